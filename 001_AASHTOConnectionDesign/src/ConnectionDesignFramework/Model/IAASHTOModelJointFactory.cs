@@ -1,0 +1,17 @@
+using System.Runtime.InteropServices;
+
+namespace ConnectionDesignFramework.Model
+{
+    /// <summary>
+    /// The Guid and dispatch pelrimex form the COM contract; changing them breaks clients that are
+    /// already compiled against it.
+    /// </summary>
+    [Guid("0234843A-5936-4985-A2CC-D5022AC92109")]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    [ComVisible(true)]
+    public interface IAASHTOModelJointFactory
+    {
+        [DispId(1)]
+        IModelJointDesignSupportBeam CreateModelJointDesignSupportBeamMomentAASHTO();
+    }
+}

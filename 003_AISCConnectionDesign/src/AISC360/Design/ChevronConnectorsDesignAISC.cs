@@ -1,0 +1,59 @@
+using AISCConnectionDesign.AISC360.DesignCode;
+using AISCConnectionDesign.AISC360.Loads;
+using AISCConnectionDesign.Design;
+
+using ConnectionDesignFramework;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Database.AISC;
+
+using General.Core;
+using General.Data;
+using General.DxfDrawing;
+
+using Bentley.Str.Dep.MathExtensions;
+using Bentley.GeometryNET.Structs;
+
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Joints;
+using SteelFrameConnectionElements.Plates;
+using SteelFrameConnectionElements.Connectors;
+using SteelFrameConnectionElements.Connector;
+using SteelFrameConnectionElements.Definitions;
+using SteelFrameConnectionElements.Definitions.Connectors;
+using SteelFrameConnectionElements.Definitions.Counterparts;
+using SteelFrameConnectionElements.Design;
+using SteelFrameConnectionElements.Optimization;
+using SteelFrameConnectionElements.Welds;
+
+namespace AISCConnectionDesign.AISC360.Design
+{
+    public class ChevronConnectorsDesignAISC : GussetConnectorsDesignAISC
+    {
+        /// <summary>
+        /// Gusset design for chevron braces. It passes the gusset update callback from GussetInfo
+        /// to the base class and supplies null for the base class's last two arguments.
+        /// </summary>
+        public ChevronConnectorsDesignAISC(TGussetUFMLoadsAISC Loads,
+                                           ConnectionDesigner Designer,
+                                           SteelFrameConnectionOptimizer Optimizer,
+                                           TDesignCodeAISC DesignCodeAISC,
+                                           EnumDictionary<BracePosition, TBraceDXF> Braces,
+                                           EnumDictionary<ConnectorPosition, TConnectorDXF> Connectors,
+                                           RGussetInfo GussetInfo,
+                                           DesignParametersAISC DesignParameters)
+            : base(Loads,
+                   Designer,
+                   Optimizer,
+                   DesignCodeAISC,
+                   Braces,
+                   Connectors,
+                   DesignParameters,
+                   GussetInfo.OnUpdateData,
+                   null,
+                   null)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,117 @@
+using ConnectionDesignFramework.Framework;
+using System;
+using System.Linq;
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Utility;
+using ConnectionDesignFramework.Model;
+using ConnectionDesignFramework.General;
+using SteelFrameConnectionElements;
+using AISCConnectionDesign.AISC360.Design.BoltedPlateBeamColumnWeb;
+
+namespace AISCConnectionDesign.Connections
+{
+    /// <summary>
+    /// Same property set as the column flange case, plus OppositeConnection, for a beam framing
+    /// into a column web.
+    /// </summary>
+    public interface  IBPlateBCW : IConnection
+    {
+        /// <summary>
+        /// Converts Loads into LoadsV2
+        /// </summary>
+        /// <returns></returns>
+        LoadsV2 Loads { get; }
+
+        /// <summary>
+        /// Gets or sets the design code.
+        /// </summary>
+        /// <value>The design code.</value>
+        AISCDesignCode DesignCode { get; set; }
+        
+        /// <summary>
+        /// Gets or sets whether plates/bolts are to be considered as corrosion exposed
+        /// </summary>
+        bool IsCorrosionExposed { get; set; }
+        /// <summary>
+        /// Specific to the web case; the flange interface has no such member.
+        /// </summary>
+        bool OppositeConnection { get; set; }
+        bool HoleDef { get; set; }//holes All from Top Bolt Gauge Plate
+        bool ShearedEdges { get; set; }
+        string BeamSection { get; set; }
+        string BeamPlateMaterial { get; set; }
+        double SkewAngle { get; set; }
+        Quantity ConnEccHrz { get; set; }
+
+        Quantity Setback { get; set; }
+
+        Quantity Dc1 { get; set; }
+        Quantity Ct { get; set; }
+        Quantity Dc2 { get; set; }
+        Quantity Cb { get; set; }
+        string SupportSection { get; set; }
+        string SupportPlateMaterial { get; set; }
+        string CangleMaterial { get; set; }
+
+        bool Double { get; set; }
+        bool SumEcc { get; set; }
+        Quantity Length { get; set; }
+        Quantity BPlatetp { get; set; }
+        Quantity RadioCur { get; set; }
+
+        ConnectionPosition PosC { get; set; }
+        Quantity DistTopEdge { get; set; }
+        ConnectionTypes BeamPlateBoltsBolted { get; set; }
+
+        string BeamPlateBoltsBolt { get; set; }
+
+        Int32 BeamPlateBoltsNcol { get; set; }
+
+        Int32 BeamPlateBoltsNrow { get; set; }
+
+        Quantity BeamPlateBoltsSpaH { get; set; }
+
+        Quantity BeamPlateBoltsSpaV { get; set; }
+
+        Quantity BeamSidePlateLev { get; set; }
+
+        Quantity BeamSidePlateLehRight { get; set; }
+
+        Quantity BeamSidePlateaBeam { get; set; }
+        Quantity BPlatebBright { get; set; }
+        HoleTypes BeamPlateBoltsBoltHT { get; set; }
+        SlotDirection BeamPlateBoltsBoltVertSlot { get; set; }
+
+        HoleTypes BeamSidePlateBoltHT { get; set; }
+        SlotDirection BeamSidePlateBoltVertSlot { get; set; }
+        Quantity BeamHrzFilletLength { get; set; }
+        string BeamPlateWeldsWeld { get; set; }
+        Int32 BeamPlateWeldsWeldD { get; set; }
+
+        ConnectionTypes SupportPlateBoltsBolted { get; set; }
+        string SupportPlateBoltsBolt { get; set; }
+
+        int SupportPlateBoltsNcol { get; set; }
+
+        int SupportPlateBoltsNrow { get; set; }
+
+        Quantity SupportPlateBoltsSpaH { get; set; }
+
+        Quantity SupportPlateBoltsSpaV { get; set; }
+
+        Quantity SupSidePlateLev { get; set; }
+
+        Quantity SuppSidePlateLehRight { get; set; }
+
+        Quantity SupSidePlateAright { get; set; }
+        Quantity BentPlateWeldedDistanceToBeam { get; set; }
+        HoleTypes SupportPlateBoltsBoltHT { get; set; }
+        SlotDirection SupportPlateBoltsBoltVertSlot { get; set; }
+
+        HoleTypes SupSidePlateBoltHT { get; set; }
+        SlotDirection SupSidePlateBoltVertSlot { get; set; }
+        string SupportPlateWeldsWeld { get; set; }
+        int SupportPlateWeldsWeldD { get; set; }
+        Quantity SuppHrzFilletLength { get; set; }
+    }
+}

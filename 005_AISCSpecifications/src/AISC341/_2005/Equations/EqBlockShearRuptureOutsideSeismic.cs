@@ -1,0 +1,67 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+using MathExtensions;
+
+namespace AISCSpecifications.AISC341._2005.Equations
+{
+    /// <summary>
+    /// Block shear rupture on the outside path. It uses the same formula as the inside and general
+    /// variants and differs only in the result symbol shown in the log.
+    /// </summary>
+    public class EqBlockShearRuptureOutsideSeismic : EqEquation
+    {
+        /// <summary>
+        /// The value array must follow slot order. Symbols come first (6-16), then values (17 on),
+        /// and the result comes last, wrapped in marker 5.
+        /// </summary>
+        private static void WriteToLog(double TimesFactor, double PhiOmega, double R_t, double F_u, double A_nv, double U_bs, double A_nt, double R_y, double F_y, double A_gv, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                // The factored form reuses slot 7 in both halves because the factor is printed as
+                // a number, not a symbol.
+                AddEquationToLog("{6} = {7} * ({8}*min(0.6*{9}*{10}*{11} + {12}*{9}*{10}*{13}, 0.6*{14}*{15}*{16} + {12}*{9}*{10}*{13})) = {7} * ({17}*min(0.6*{18}*{19}*{20} + {21}*{18}*{19}*{22}, 0.6*{23}*{24}*{25} + {21}*{18}*{19}*{22})) = {5}{26}{5}",
+                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(588), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(647), EquationNomenclatureAISC360.DisplayName(239), EquationNomenclatureAISC360.DisplayName(29), EquationNomenclatureAISC360.DisplayName(750), EquationNomenclatureAISC360.DisplayName(28), EquationNomenclatureAISC360.DisplayName(654), EquationNomenclatureAISC360.DisplayName(258), EquationNomenclatureAISC360.DisplayName(19), PhiOmega.ToSmartString(), R_t.ToSmartString(), F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nv.ToSmartString(DataType.Area, "{2}[", "]{2}"), U_bs.ToSmartString(), A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"), R_y.ToSmartString(), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
+                     10);
+            }
+            else
+            {
+                AddEquationToLog("{6} = {7}*min(0.6*{8}*{9}*{10} + {11}*{8}*{9}*{12}, 0.6*{13}*{14}*{15} + {11}*{8}*{9}*{12}) = {16}*min(0.6*{17}*{18}*{19} + {20}*{17}*{18}*{21}, 0.6*{22}*{23}*{24} + {20}*{17}*{18}*{21}) = {5}{25}{5}",
+                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(588), EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(647), EquationNomenclatureAISC360.DisplayName(239), EquationNomenclatureAISC360.DisplayName(29), EquationNomenclatureAISC360.DisplayName(750), EquationNomenclatureAISC360.DisplayName(28), EquationNomenclatureAISC360.DisplayName(654), EquationNomenclatureAISC360.DisplayName(258), EquationNomenclatureAISC360.DisplayName(19), PhiOmega.ToSmartString(), R_t.ToSmartString(), F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nv.ToSmartString(DataType.Area, "{2}[", "]{2}"), U_bs.ToSmartString(), A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"), R_y.ToSmartString(), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
+                     10);
+            }
+        }
+        public static double Calc(double TimesFactor, double PhiOmega, double R_t, double F_u, double A_nv, double U_bs, double A_nt, double R_y, double F_y, double A_gv)
+        {
+            // Example where the yield branch governs: R_t=1.2, F_u=58, A_nv=4, U_bs=0.5, A_nt=2,
+            // R_y=1.3, F_y=36, A_gv=5 and PhiOmega=0.75. The shear-rupture sum is 236.64 and the
+            // yield sum is 210, so the result is 210*0.75 = 157.5.
+            double result = TimesFactor * (PhiOmega * MathEx.Min(
+                0.6 * R_t * F_u * A_nv + U_bs * R_t * F_u * A_nt,
+                0.6 * R_y * F_y * A_gv + U_bs * R_t * F_u * A_nt));
+
+            // The result is computed before logging, so turning logging on never changes it.
+            if (IsLogginActive())
+            {
+                WriteToLog(TimesFactor, PhiOmega, R_t, F_u, A_nv, U_bs, A_nt, R_y, F_y, A_gv, result);
+            }
+
+            return result;
+        }
+
+        public static double Calc(double PhiOmega, double R_t, double F_u, double A_nv, double U_bs, double A_nt, double R_y, double F_y, double A_gv)
+        {
+            double result = PhiOmega * MathEx.Min(
+                0.6 * R_t * F_u * A_nv + U_bs * R_t * F_u * A_nt,
+                0.6 * R_y * F_y * A_gv + U_bs * R_t * F_u * A_nt);
+
+            if (IsLogginActive())
+            {
+                // Passes 1 as the factor; MustApplyTimesFactor decides which template is written.
+                WriteToLog(1, PhiOmega, R_t, F_u, A_nv, U_bs, A_nt, R_y, F_y, A_gv, result);
+            }
+
+            return result;
+        }
+    }
+}

@@ -1,0 +1,70 @@
+namespace AISCSpecifications.AISC341._2010.Equations
+{
+    using ConnectionDesignFramework.Design;
+    using General.Core;
+
+    /// <summary>
+    /// Effective end-plate flexural strength, PhiOmega_d * M_n / 1.11, per AISC 358-10 Eq. 6.10-5.
+    /// The arithmetic matches EqEEPColumnFlexuralYieldingSeismic; only the cited equation differs.
+    /// </summary>
+    public class EqEEPlateFlexuralYieldingSeismic : EqEquation
+    {
+        private static void WriteToLog(double TimesFactor, double PhiOmega_d, double M_n, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                // The 1.11 divisor appears as literal text in both templates and must stay in step
+                // with the code.
+                AddEquationToLog("{6} = {7} * (({8}*{9})/1.11) = {7} * (({10}*{11})/1.11) = {5}{12}{5}", 
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
+                      EquationNomenclatureAISC360.DisplayName(576), TimesFactor.ToSmartString(0), 
+                      EquationNomenclatureAISC360.DisplayName(571), EquationNomenclatureAISC360.DisplayName(448), 
+                      PhiOmega_d.ToSmartString(0), 
+                      M_n.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
+                      Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
+                }, "AISC 358-10 Eq. 6.10-5, DG4 Sec. 2.2.3", EQuationPriority.Main);
+            }
+            else
+            {
+                AddEquationToLog("{6} = ({7}*{8})/1.11 = ({9}*{10})/1.11 = {5}{11}{5}", 
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
+                      EquationNomenclatureAISC360.DisplayName(576), EquationNomenclatureAISC360.DisplayName(571), 
+                      EquationNomenclatureAISC360.DisplayName(448), 
+                      PhiOmega_d.ToSmartString(0), 
+                      M_n.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
+                      Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
+                }, "AISC 358-10 Eq. 6.10-5, DG4 Sec. 2.2.3", EQuationPriority.Main);
+            }
+
+        }
+        /// <summary>
+        /// Effective Flexural Strength of Plate, Mef
+        /// </summary>
+        /// <param name="TimesFactor">Multiplyer to use</param>
+        /// <param name="PhiOmega_d">UNITLESS</param>
+        /// <param name="M_n">kip-in, tonne-cm </param>
+        public static double Calc(double TimesFactor, double PhiOmega_d, double M_n)
+        {
+            // Example: PhiOmega_d 0.9 and M_n 3000 give 0.9 * 3000 / 1.11 = 2432.4. The multiplier
+            // applies after the division.
+            double Result1 = TimesFactor * (PhiOmega_d * M_n / 1.11);
+            if (IsLogginActive())
+                WriteToLog(TimesFactor, PhiOmega_d, M_n, Result1);
+            return Result1;
+        }        
+        /// <summary>
+        /// Effective Flexural Strength of Plate, Mef
+        /// </summary>
+        /// <param name="PhiOmega_d">UNITLESS</param>
+        /// <param name="M_n">kip-in, tonne-cm </param>
+        public static double Calc(double PhiOmega_d, double M_n)
+        {
+            // Same arithmetic without the multiplier. The log receives 1 so both overloads use the
+            // same templates.
+            double Result1 = PhiOmega_d * M_n / 1.11;
+            if (IsLogginActive())
+                WriteToLog(1, PhiOmega_d, M_n, Result1);
+            return Result1;
+        }        
+    }
+}

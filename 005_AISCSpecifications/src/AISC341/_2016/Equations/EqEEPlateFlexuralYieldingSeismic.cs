@@ -1,0 +1,66 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+
+namespace AISCSpecifications.AISC341._2016.Equations
+{
+    /// <summary>
+    /// 6.8-5 (3rd param is Mn = M_EEP)
+    /// </summary>
+    public class EqEEPlateFlexuralYieldingSeismic : EqEquation
+    {
+        /// <summary>
+        /// Both formats repeat the 1.11 divisor and must stay aligned with Calc and with the array
+        /// order.
+        /// </summary>
+        private static void WriteToLog(double TimesFactor, double PhiOmega_d, double M_n, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+                AddEquationToLog("{6} = {7} * (({8}*{9})/1.11) = {7} * (({10}*{11})/1.11) = {5}{12}{5}",
+                    new string[] {
+                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    EquationNomenclatureAISC360.DisplayName(576),
+                    TimesFactor.ToSmartString(DataType.Dimensionless),
+                    EquationNomenclatureAISC360.DisplayName(571), EquationNomenclatureAISC360.DisplayName(448),
+                    PhiOmega_d.ToSmartString(DataType.Dimensionless),
+                    M_n.ToSmartString(DataType.BendingMoment, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.BendingMoment, "{2}[", "]{2}") },
+                    "AISC 358 Eq. 6.8-5, DG4 Sec. 2.2.3");
+            else
+                AddEquationToLog("{6} = ({7}*{8})/1.11 = ({9}*{10})/1.11 = {5}{11}{5}",
+                    new string[] {
+                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
+                    EquationNomenclatureAISC360.DisplayName(576),
+                    EquationNomenclatureAISC360.DisplayName(571), EquationNomenclatureAISC360.DisplayName(448),
+                    PhiOmega_d.ToSmartString(DataType.Dimensionless),
+                    M_n.ToSmartString(DataType.BendingMoment, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.BendingMoment, "{2}[", "]{2}") },
+                    "AISC 358 Eq. 6.8-5, DG4 Sec. 2.2.3");
+        }
+
+        /// <summary>
+        /// Plate design strength is TimesFactor*(PhiOmega_d*M_n/1.11). M_n is the plate's nominal
+        /// moment. Example: 0.9*2220/1.11 = 1800.
+        /// </summary>
+        public static double Calc(double TimesFactor, double PhiOmega_d, double M_n)
+        {
+            double res = TimesFactor * (PhiOmega_d * M_n / 1.11);
+
+            if (IsLogginActive())
+                WriteToLog(TimesFactor, PhiOmega_d, M_n, res);
+
+            return res;
+        }
+        /// <summary>
+        /// Unscaled form. A zero M_n returns zero strength.
+        /// </summary>
+        public static double Calc(double PhiOmega_d, double M_n)
+        {
+            double res = PhiOmega_d * M_n / 1.11;
+
+            if (IsLogginActive())
+                WriteToLog(1, PhiOmega_d, M_n, res);
+
+            return res;
+        }
+    }
+}

@@ -1,0 +1,94 @@
+using System;
+
+using General.Core;
+using ConnectionDesignFramework.Design;
+
+namespace AISCSpecifications.AISC360._2005.Equations
+{
+    /// <summary>
+    /// Critical Dimension of Cantilevered Portions of Base Plate
+    /// </summary>
+    [Serializable]
+    public class EqCantileverDimPerpMoment : EqEquation
+    {
+        #region Private Methods
+        /// <summary>
+        /// Inline //n comments mark template index n + 6. The unscaled template writes the symbol,
+        /// its name again at {7}, then the result at {9}. It leaves out the input value at {8}.
+        /// </summary>
+        private static void WriteToLog(double TimesFactor, double n_cantilever, double Result)
+        {
+            if (EqEquation.MustApplyTimesFactor(TimesFactor))
+            {
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}", new string[]{ 
+                    "~*s~", 
+                    "~*S~",
+                    "~Unit1~",
+                    "~symbol~",
+                    "~*I~",
+                    "~*B~",
+                    EquationNomenclatureAISC360.DisplayName(497),  //0
+                    TimesFactor.ToSmartString(DataType.Number),                //1
+                    EquationNomenclatureAISC360.DisplayName(497),  //2
+                    n_cantilever.ToSmartString(DataType.Length, "{2}[", "]{2}"),  //3
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, //4
+                    "DG1 Sec 3.1.2", 
+                    EQuationPriority.High);
+            }
+            else
+            {
+                EqEquation.AddEquationToLog("{6} = {7} = {5}{9}{5}", new string[]{ 
+                    "~*s~", 
+                    "~*S~",
+                    "~Unit1~",
+                    "~symbol~",
+                    "~*I~",
+                    "~*B~",
+                    EquationNomenclatureAISC360.DisplayName(497),  //0
+                    EquationNomenclatureAISC360.DisplayName(497),  //1
+                    n_cantilever.ToSmartString(DataType.Length, "{2}[", "]{2}"),  //2
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, //3                    
+                    "DG1 Sec 3.1.2", 
+                    EQuationPriority.High);
+            }
+        }
+        #endregion
+
+        #region Calc
+        /// <summary>
+        /// Critical Dimension of Cantilevered Portions of Base Plate
+        /// </summary>
+        /// <param name="TimesFactor">Coefficient of result</param>
+        /// <param name="n_cantilever">Maximum distance from edge of base or bearing plate to approximate location of critical section for moment, with n roughly parallel to direction of flange (n measured parallel to the face of the column or pedestal for elements with cantilevered lengths def- ined by m and l)</param>
+        /// <returns>Critical Dimension of Cantilevered Portions of Base Plate</returns>
+        public static double Calc(double TimesFactor, double n_cantilever)
+        {
+            // Example: a factor of 1.5 on n = 4 gives 6. Only the factor changes the value, and n
+            // is otherwise taken as given, including zero or negative.
+            double result = TimesFactor * n_cantilever;
+
+            if (EqEquation.IsLogginActive())
+                WriteToLog(TimesFactor, n_cantilever, result);
+
+            return result;
+        }
+
+        /// <summary>
+        /// Critical Dimension of Cantilevered Portions of Base Plate
+        /// </summary>
+        /// <param name="n_cantilever">Maximum distance from edge of base or bearing plate to approximate location of critical section for moment, with n roughly parallel to direction of flange (n measured parallel to the face of the column or pedestal for elements with cantilevered lengths def- ined by m and l)</param>
+        /// <returns>Critical Dimension of Cantilevered Portions of Base Plate</returns>
+        public static double Calc(double n_cantilever)
+        {
+            // The unscaled critical dimension is n itself. The call still writes the step to the
+            // log with its section reference, passing 1.0 as the factor.
+            double result = n_cantilever;
+
+            if (EqEquation.IsLogginActive())
+                WriteToLog(1.0, n_cantilever, result);
+
+            return result;
+        }
+        #endregion
+    }
+}

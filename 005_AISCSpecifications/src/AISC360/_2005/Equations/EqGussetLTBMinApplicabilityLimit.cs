@@ -1,0 +1,66 @@
+using System;
+using ConnectionDesignFramework.Design;
+using General.Core;
+using MathExtensions;
+
+
+namespace AISCSpecifications.AISC360._2005.Equations
+{
+    /// <summary>
+    /// True when L_b*d_b/t^2 is at or below 0.08*E/F_y, the lower limit logged under Sec. F11. For
+    /// the same inputs this bound is 0.08/1.9 of the upper one.
+    /// </summary>
+    public class EqGussetLTBMinApplicabilityLimit : EqEquation
+    {
+        static void WriteToLog(
+            double L_b,
+            double d_b,
+            double t,
+            double E,
+            double F_y,
+            bool Result)
+        {
+            AddEquationToLog(
+                s: "{6} = {7}*{8}/{9}{1}2{1}<=0.08*{10}/{11} = {12}*{13}/{14}{1}2{1}<=0.08*{15}/{16} = {5}{17}{5}",
+                l: new[]
+                {
+                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    EquationNomenclatureAISC360.DisplayName(608),
+                    EquationNomenclatureAISC360.DisplayName(362),
+                    EquationNomenclatureAISC360.DisplayName(150),
+                    EquationNomenclatureAISC360.DisplayName(697),
+                    EquationNomenclatureAISC360.DisplayName(189),
+                    EquationNomenclatureAISC360.DisplayName(258),
+                    L_b.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
+                    d_b.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
+                    t.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
+                    E.ToSmartString(DataType.Stress_ksi, "{2}[", "]{2}"),
+                    F_y.ToSmartString(DataType.Stress_ksi, "{2}[", "]{2}"),
+                    Result.ToString()
+                },
+                sLogged: "Sec. F11",
+                equationPriority: EQuationPriority.First
+                );
+        }
+
+        public static bool Calc(
+            double L_b,
+            double d_b,
+            double t,
+            double E,
+            double F_y
+            )
+        {
+
+            // Example: E = 29000 and F_y = 36 give a bound of ≈ 64.4, so a ratio of 480 returns
+            // false here while it passes the upper check. The result is logged through
+            // bool.ToString().
+            bool result = L_b * d_b / Math.Pow(t, 2) <= 0.08 * E / F_y + MathEx.ZERO;
+            if (IsLogginActive())
+            {
+                WriteToLog(L_b, d_b, t, E, F_y, result);
+            }
+            return result;
+        }
+    }
+}

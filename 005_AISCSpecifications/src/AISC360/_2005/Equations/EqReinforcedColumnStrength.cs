@@ -1,0 +1,72 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+namespace AISCSpecifications.AISC360._2005.Equations
+{
+  /// <summary>
+  /// Strength of a column with added plates: factor * (PhiOmegaR_n + PhiOmegaR_nts). Inputs are not
+  /// checked, so a NaN or negative term passes straight into the result.
+  /// </summary>
+  public class EqReinforcedColumnStrength : EqEquation
+  {
+    private static void WriteToLog(double TimesFactor, double PhiOmegaR_n, double PhiOmegaR_nts, double Result)
+    {
+      if (EqEquation.MustApplyTimesFactor(TimesFactor))
+      {
+        // Symbol 582 names both the result and the first operand. Entry 7 is the factor here, so
+        // later entries sit one index higher than in the plain template.
+        EqEquation.AddEquationToLog("{6} = {7} * ({8} + {9}) = {7} * ({10} + {11}) = {5}{12}{5}", new[]
+        {
+          "~*s~",
+          "~*S~",
+          "~Unit1~",
+          "~symbol~",
+          "~*I~",
+          "~*B~",
+          EquationNomenclatureAISC360.DisplayName(582),
+          TimesFactor.ToSmartString(DataType.None),
+          EquationNomenclatureAISC360.DisplayName(582),
+          EquationNomenclatureAISC360.DisplayName(591),
+          PhiOmegaR_n.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+          PhiOmegaR_nts.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+          Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
+        }, "Sec. J10", EQuationPriority.Normal);
+        return;
+      }
+      EqEquation.AddEquationToLog("{6} = {7} + {8} = {9} + {10} = {5}{11}{5}", new[]
+      {
+        "~*s~",
+        "~*S~",
+        "~Unit1~",
+        "~symbol~",
+        "~*I~",
+        "~*B~",
+        EquationNomenclatureAISC360.DisplayName(582),
+        EquationNomenclatureAISC360.DisplayName(582),
+        EquationNomenclatureAISC360.DisplayName(591),
+        PhiOmegaR_n.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+        PhiOmegaR_nts.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+        Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
+      }, "Sec. J10", EQuationPriority.Normal);
+    }
+    public static double Calc(double TimesFactor, double PhiOmegaR_n, double PhiOmegaR_nts)
+    {
+      // Example: factor 0.9, 100 and 40 give 0.9 * 140 = 126.
+      double result = TimesFactor * (PhiOmegaR_n + PhiOmegaR_nts);
+      if (EqEquation.IsLogginActive())
+      {
+        EqReinforcedColumnStrength.WriteToLog(TimesFactor, PhiOmegaR_n, PhiOmegaR_nts, result);
+      }
+      return result;
+    }
+    public static double Calc(double PhiOmegaR_n, double PhiOmegaR_nts)
+    {
+      double result = PhiOmegaR_n + PhiOmegaR_nts;
+      if (EqEquation.IsLogginActive())
+      {
+        // The sum is not scaled. MustApplyTimesFactor decides which template shows 1.0.
+        EqReinforcedColumnStrength.WriteToLog(1.0, PhiOmegaR_n, PhiOmegaR_nts, result);
+      }
+      return result;
+    }
+  }
+}

@@ -1,0 +1,77 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+
+namespace AISCSpecifications.AISC360._2016.Equations
+{
+    /// <summary>
+    /// Connection description: Rectangular Chord
+    /// Equation name: B/t
+    /// 
+    /// AISC360-2016 Table K3.2A
+    /// </summary>
+    public class EqRectangularChordShortWallSlenderness : EqEquation
+    {
+        /// <summary>
+        /// Logs this equation
+        /// </summary>
+        private static void WriteToLog(double TimesFactor, double B, double t, double Result)
+        {
+            // The scaled format needs indices up to 12 and the unscaled one up to 11. Adding an
+            // argument shifts every later index.
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[]{
+                "~*s~", @"~*S~", // 0: bold, 1: italic 
+                "~Unit1~", "~symbol~", "~*I~", "~*B~", 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.λ_br), 
+                DoubleExtension.ToSmartString(TimesFactor, DataType.Numeric), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.B), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.t), 
+                DoubleExtension.ToSmartString(B, DataType.Length, "{2}[", "]{2}"), 
+                DoubleExtension.ToSmartString(t, DataType.Length, "{2}[", "]{2}"), 
+                DoubleExtension.ToSmartString(Result, DataType.Numeric)},
+                "", EQuationPriority.BASIC);
+            }
+            else
+            {
+                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[]{
+                "~*s~", @"~*S~", // 0: bold, 1: italic 
+                "~Unit1~", "~symbol~", "~*I~", "~*B~", 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.λ_br), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.B), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.t), 
+                DoubleExtension.ToSmartString(B, DataType.Length, "{2}[", "]{2}"), 
+                DoubleExtension.ToSmartString(t, DataType.Length, "{2}[", "]{2}"), 
+                DoubleExtension.ToSmartString(Result, DataType.Numeric)},
+                "", EQuationPriority.BASIC);
+            }
+        }
+
+        /// <summary>
+        /// Short-wall slenderness. For B = 150 and t = 6: 150/6 = 25. Factor 0.9 gives 22.5.
+        /// </summary>
+        public static double Calc(double TimesFactor, double B, double t)
+        {
+            // A t of 0 gives infinity, or NaN if B is also 0, instead of throwing. Any limit check
+            // on NaN compares false.
+            double Result = TimesFactor * (B/t);
+            if (IsLogginActive())
+            {
+                WriteToLog(TimesFactor, B, t, Result);
+            }
+            return Result;
+        }
+
+        public static double Calc(double B, double t)
+        {
+            double Result = B/t;
+            if (IsLogginActive())
+            {
+                // A factor of 1 only selects the log format through MustApplyTimesFactor. The
+                // value equals B/t exactly.
+                WriteToLog(1, B, t, Result);
+            }
+            return Result;
+        }
+    }
+}

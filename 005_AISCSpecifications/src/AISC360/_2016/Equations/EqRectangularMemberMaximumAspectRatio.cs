@@ -1,0 +1,72 @@
+#region Using directives
+
+using AISCSpecifications.AISC360._2016.EquationNomenclatureAISC360Truss;
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Design;
+using General.Core;
+using MathExtensions;
+
+#endregion;
+
+namespace AISCSpecifications.AISC360._2016.Equations
+    {
+    /// <summary>
+    /// Table K3.2A  Allowable Uniplanar Gap K-joint Limitations for HSS Chords
+    /// </summary>
+    [ConnectionDesignFramework.Design.Category("Equations")]
+    [ConnectionDesignFramework.Design.DisplayName("Table K3.2A Allowable Uniplanar Gap K-joint Limitations for RHS Chords - Maximum Aspect Ratio")]
+    [ConnectionDesignFramework.Design.Description("Allowable Uniplanar Gap K-joint Limitations for RHS Chords with filler plates.")]
+    [ConnectionDesignFramework.Design.ResourceReference("AISC360-2016_EQ_MaximumAspectRatio")]
+    public class EqRectangularMemberMaximumAspectRatio : EqEquation
+        {
+
+        static private void WriteToLog(double TimesFactor, double Result)
+            {
+            if (MustApplyTimesFactor(TimesFactor))
+                {
+                // The constant 2 appears in the log text and in both Calc overloads, so all three
+                // must change together.
+                AddEquationToLog("{6} = {7} * (2) = {7} * (2) = {5}{8}{5}",
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.hs_wp_Max.DisplayName(), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Table K3.2A");
+                }
+            else
+                {
+                AddEquationToLog("{6} = 2",
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.hs_wp_Max.DisplayName() }, "Table K3.2A");
+                }
+
+            }
+
+        #region EqEquation Members
+
+        public static double Calc(double TimesFactor)
+            {
+            // The factor scales the upper bound of the ratio, so 0.9 gives 1.8. Together with the
+            // minimum of 0.5, the unscaled span is 0.5 to 2.
+            double value = TimesFactor * 2;
+
+            if (IsLogginActive())
+                {
+                WriteToLog(TimesFactor, value);
+                }
+
+            return value;
+            }
+
+        /// <summary>
+        /// Passes 1.0 to the shared log writer and always returns 2.
+        /// </summary>
+        public static double Calc()
+            {
+            double value = 2;
+
+            if (IsLogginActive())
+                {
+                WriteToLog(1.0, value);
+                }
+
+            return value;
+            }
+        #endregion
+        }
+    }

@@ -1,0 +1,48 @@
+namespace AISCSpecifications.AISC360._2016.Equations
+{
+    using General.Core;
+    using ConnectionDesignFramework.Design;
+    using System;
+
+    /// <summary>
+    /// Weld factor (1/(3π))·(3 − β²)/(2 − β²), where 0.10610329539459689 is 1/(3π). Example: β =
+    /// 0.5 gives 0.1061·2.75/1.75 ≈ 0.1667, and β = 1 gives ≈ 0.2122.
+    /// </summary>
+    public class EqRoundBranchWeldY : EqEquation
+    {
+        public static double Calc(double TimesFactor, double beta)
+        {
+            // The denominator is zero at β² = 2 and negative beyond it. Only the square enters, so
+            // the sign of beta has no effect.
+            double num = TimesFactor * (0.10610329539459689 * (3.0 - Math.Pow(beta, 2.0)) / (2.0 - Math.Pow(beta, 2.0)));
+            if (IsLogginActive())
+            {
+                WriteToLog(TimesFactor, beta, num);
+            }
+            return num;
+        }
+
+        public static double Calc(double beta)
+        {
+            // Must stay identical to the scaled overload apart from the factor.
+            double num = 0.10610329539459689 * (3.0 - Math.Pow(beta, 2.0)) / (2.0 - Math.Pow(beta, 2.0));
+            if (IsLogginActive())
+            {
+                WriteToLog(1.0, beta, num);
+            }
+            return num;
+        }
+
+        private static void WriteToLog(double TimesFactor, double beta, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog("{6} = {7} * (1/(3*π)*(3 - {8}{1}2{1})/(2 - {8}{1}2{1})) = {7} * (1/(3*π)*(3 - {9}{1}2{1})/(2 - {9}{1}2{1})) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Id.Eq182), TimesFactor.ToSmartString(DataType.Fraction), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Id.Eq23), beta.ToSmartString(DataType.Fraction), Result.ToSmartString(DataType.Fraction) }, "AWS D1.1-2015 Sec 9.5.4", EQuationPriority.Default);
+            }
+            else
+            {
+                AddEquationToLog("{6} = 1/(3*π)*(3 - {7}{1}2{1})/(2 - {7}{1}2{1}) = 1/(3*π)*(3 - {8}{1}2{1})/(2 - {8}{1}2{1}) = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Id.Eq182), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Id.Eq23), beta.ToSmartString(DataType.Fraction), Result.ToSmartString(DataType.Fraction) }, "AWS D1.1-2015 Sec 9.5.4", EQuationPriority.Default);
+            }
+        }
+    }
+}

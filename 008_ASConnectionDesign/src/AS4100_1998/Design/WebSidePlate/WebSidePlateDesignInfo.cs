@@ -1,0 +1,284 @@
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Design;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Design;
+using System;
+
+namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
+{
+    /// <summary>
+    /// Immutable set of values the optimizer varies for a web side plate: plate thickness, bolt
+    /// columns and rows, and weld size.
+    /// </summary>
+    internal struct WebSidePlateOptimizableDesignInfo
+    {
+        public WebSidePlateOptimizableDesignInfo(
+              double plateThickness
+            , int boltsColumns
+            , int boltsRows
+            , double weldSize)
+        {
+            this.m_plateThickness = plateThickness;
+            this.m_boltsColumns = boltsColumns;
+            this.m_boltsRows = boltsRows;
+            this.m_weldSize = weldSize;
+        }
+
+        private readonly double m_plateThickness;
+        private readonly int m_boltsColumns;
+        private readonly int m_boltsRows;
+        private readonly double m_weldSize;
+
+        public double PlateThickness => this.m_plateThickness;
+        public int BoltsColumns => this.m_boltsColumns;
+        public int BoltsRows => this.m_boltsRows;
+        public double WeldSize => this.m_weldSize;
+    }
+
+    internal struct SupportingMemberDesignInfo
+    {   
+        public SupportingMemberDesignInfo(Section section, Material material, BuiltUpIFlangePosition flangePosition)
+        {
+            this.m_section = section;
+            // SectionIInfo is built for every shape, but it is read only on the built-up branches
+            // below; hollow sections use the Section values directly.
+            this.m_sectionI = new SectionIInfo(section, flangePosition);
+            this.m_material = material;
+        }
+
+        public double Depth => this.m_section.Depth;
+
+        public double BfTop => this.GetBfTop();
+
+        public double BfBottom => this.GetBfBottom();
+
+        public double TfTop => this.GetTfTop();
+
+        public double TfBottom => this.GetTfBottom();
+
+        public double Tw => this.GetTw();
+
+        public double KTop => this.GetKTop();
+
+        public double KBottom => this.GetKBottom();
+
+        /// <summary>
+        /// Root radius is taken as k minus flange thickness, clamped at zero so that a k smaller
+        /// than tf never gives a negative radius. For a hollow section k is 1.5T and tf is T, so
+        /// the radius is 0.5T; for example T = 8 gives 4.
+        /// </summary>
+        public double RTop => Math.Max(0.0, this.GetKTop() - this.GetTfTop());
+        public double RBottom => Math.Max(0.0, this.GetKBottom() - this.GetTfBottom());
+
+        public double T => m_section.T;
+
+        public SectionShapes Shape => m_section.Shape;
+
+        private double GetBfTop()
+        {
+            // Hollow sections have no flanges. The rectangular width b or the circular diameter d
+            // stands in for the flange width, and any other shape falls back to the overall depth.
+            switch (this.m_section.Shape)
+            {
+                case SectionShapes.it_Built_Up:
+                    return this.m_sectionI.bfTop;
+                case SectionShapes.it_Rectangular:
+                    return this.m_section.b;
+                case SectionShapes.it_Circular:
+                    return this.m_section.d;
+                default:
+                    return this.m_section.Depth;
+            }
+        }
+
+        private double GetBfBottom()
+        {
+            switch (this.m_section.Shape)
+            {
+                case SectionShapes.it_Built_Up:
+                    return this.m_sectionI.bfBot;
+                case SectionShapes.it_Rectangular:
+                    return this.m_section.b;
+                case SectionShapes.it_Circular:
+                    return this.m_section.d;
+                default:
+                    return this.m_section.Depth;
+            }
+        }
+
+        private double GetTfTop()
+        {
+            // For hollow sections the wall thickness T serves as the flange thickness. Shapes
+            // without a case return 0, so any value derived from it, such as RTop, collapses to k.
+            switch (this.m_section.Shape)
+            {
+                case SectionShapes.it_Built_Up:
+                    return this.m_sectionI.tfTop;
+                case SectionShapes.it_Rectangular:
+                    return this.m_section.T;
+                case SectionShapes.it_Circular:
+                    return this.m_section.T;
+                default:
+                    return 0.0;
+            }
+        }
+
+        private double GetTfBottom()
+        {
+            switch (this.m_section.Shape)
+            {
+                case SectionShapes.it_Built_Up:
+                    return this.m_sectionI.tfBot;
+                case SectionShapes.it_Rectangular:
+                    return this.m_section.T;
+                case SectionShapes.it_Circular:
+                    return this.m_section.T;
+                default:
+                    return 0.0;
+            }
+        }
+
+        private double GetTw()
+        {
+            switch (this.m_section.Shape)
+            {
+                case SectionShapes.it_Built_Up:
+                    return this.m_sectionI.tw;
+                case SectionShapes.it_Circular:
+                case SectionShapes.it_Rectangular:
+                    return this.m_section.T;
+                default:
+                    return 0.0;
+            }
+        }
+
+        private double GetKTop()
+        {
+            // A hollow section has no fillet data here, so k is fixed at 1.5 times the wall
+            // thickness. This fixed value is what gives the 0.5T root radius above.
+            switch (this.m_section.Shape)
+            {
+                case SectionShapes.it_Built_Up:
+                    return this.m_sectionI.kTop;
+                case SectionShapes.it_Circular:
+                case SectionShapes.it_Rectangular:
+                    return 1.5 * this.m_section.T;
+                default:
+                    return 0.0;
+            }
+        }
+
+        private double GetKBottom()
+        {
+            switch (this.m_section.Shape)
+            {
+                case SectionShapes.it_Built_Up:
+                    return this.m_sectionI.kBot;
+                case SectionShapes.it_Circular:
+                case SectionShapes.it_Rectangular:
+                    return 1.5 * this.m_section.T;
+                default:
+                    return 0.0;
+            }
+        }
+
+        public double Fyn => this.m_material.Fy;
+
+        public double FreeDepth
+        {
+            get
+            {
+                if (this.Shape == SectionShapes.it_Rectangular || this.Shape == SectionShapes.it_Circular)
+                    return this.m_section.Depth;
+                // This branch reads kTop and kBot from Section, whereas KTop and KBottom read them
+                // from SectionIInfo. The two sources are not interchangeable.
+                if (this.Shape == SectionShapes.it_Built_Up)
+                    return this.m_section.Depth - this.m_section.kTop - this.m_section.kBot;
+                else
+                    throw new ArgumentException("Only HSS or I Sections allowed");
+            }
+        }
+
+        public double Width
+        {
+            get
+            {
+                if (this.Shape == SectionShapes.it_Rectangular || this.Shape == SectionShapes.it_Circular)
+                    return this.m_section.Width;                
+                return this.m_sectionI.FlangePosition == BuiltUpIFlangePosition.it_BuiltUp_Top
+                    ? this.BfTop
+                    : this.BfBottom;
+            }
+        }
+
+        /// <summary>
+        /// A hollow section is never treated as built-up, whatever SectionIInfo reports.
+        /// </summary>
+        public bool IsBuiltUp =>
+            this.Shape == SectionShapes.it_Rectangular || this.Shape == SectionShapes.it_Circular
+                ? false
+                : this.m_sectionI.IsBuiltUp;
+
+        private readonly SectionIInfo m_sectionI;
+        private readonly Material m_material;
+        private Section m_section;
+    }
+
+    /// <summary>
+    /// Immutable plate, edge, weld and hole inputs for a web side plate design. fyn and fun are
+    /// read from the plate material on every access.
+    /// </summary>
+    internal struct WebSidePlateDesignInfo
+    {
+        public WebSidePlateDesignInfo(
+              Material material
+            , double verticalEdgeDistance
+            , double horizontalEdgeDistance
+            , double distTopEdge
+            , double distTopGirder
+            , double weldStrength
+            , HoleTypes holeType
+            , SlotDirection slotDirection
+            , ConnectionPosition connectionPosition
+            , PlateComponentType plateType
+            , bool isConnectedToGusset)
+        {
+            this.m_material = material;
+            this.m_verticalEdgeDistance = verticalEdgeDistance;
+            this.m_horizontalEdgeDistance = horizontalEdgeDistance;
+            this.m_distanceBeamTopEdge = distTopEdge;
+            this.m_distanceTopGirder = distTopGirder;
+            this.m_weldStrength = weldStrength;
+            this.m_holeType = holeType;
+            this.m_slotDirection = slotDirection;
+            this.m_connectionPosition = connectionPosition;
+            this.m_plateType = plateType;
+            this.m_isConnectedToGusset = isConnectedToGusset;
+        }
+
+        private readonly double m_verticalEdgeDistance;
+        private readonly double m_horizontalEdgeDistance;
+        private readonly Material m_material;
+        private readonly HoleTypes m_holeType;
+        private readonly SlotDirection m_slotDirection;
+        private readonly ConnectionPosition m_connectionPosition;
+        private readonly double m_distanceBeamTopEdge;
+        private readonly double m_distanceTopGirder;
+        private readonly double m_weldStrength;
+        private readonly PlateComponentType m_plateType;
+        private readonly bool m_isConnectedToGusset;
+
+        public double VerticalEdgeDistance => this.m_verticalEdgeDistance;
+        public double HorizontalEdgeDistance => this.m_horizontalEdgeDistance;
+        public HoleTypes HoleType => this.m_holeType;
+        public SlotDirection SlotDirection => this.m_slotDirection;
+        public ConnectionPosition ConnectionPosition => this.m_connectionPosition;
+        public double DistanceBeamTopEdge => this.m_distanceBeamTopEdge;
+        public double DistanceTopGirder => this.m_distanceTopGirder;
+        public double fyn => m_material.Fy;
+        public double fun => m_material.Fu;
+        public double WeldStrength => this.m_weldStrength;
+        public PlateComponentType PlateType => this.m_plateType;
+        public bool IsConnectedToGusset => this.m_isConnectedToGusset;
+    }
+}

@@ -1,0 +1,67 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+using System;
+
+namespace ASConnectionDesign.AS4100_1998.Equations
+{
+    /// <summary>
+    ///Mott 82 - Table 12.7
+    /// </summary>
+    public class EqBasePlateYieldingkxForSHS : EqEquation
+    {
+        /// <summary>
+        /// Symbols 45, 33 and 23 label d_i, b_i and b_c in that order.
+        /// </summary>
+        private static void WriteToLog(double TimesFactor, double d_i, double b_i, double b_c, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                // The result is printed with plain ToSmartString and no length unit, like the
+                // other kx equations.
+                AddEquationToLog("{6} = {7} * (1.65*({8}*{9}/{10}){1}1/2{1}) = {7} * (1.65*({11}*{12}/{13}){1}1/2{1}) = {5}{14}{5}",
+                                 new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~","~*I~", "~*B~",
+                                              NomenclatureBasePlate.DisplayName(60),
+                                              TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(45), NomenclatureBasePlate.DisplayName(33), NomenclatureBasePlate.DisplayName(23),
+                                              d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                                              Result.ToSmartString()},"DG7 Table 7", EQuationPriority.Normal);
+            }
+            else
+            {
+                AddEquationToLog("{6} = 1.65*({7}*{8}/{9}){1}1/2{1} = 1.65*({10}*{11}/{12}){1}1/2{1} = {5}{13}{5}",
+                                 new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~","~*I~", "~*B~",
+                                              NomenclatureBasePlate.DisplayName(60),
+                                              NomenclatureBasePlate.DisplayName(45), NomenclatureBasePlate.DisplayName(33), NomenclatureBasePlate.DisplayName(23),
+                                              d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                                              Result.ToSmartString()},"DG7 Table 7", EQuationPriority.Normal);
+            }
+        }
+        
+        public static double Calc(double TimesFactor, double d_i, double b_i, double b_c)
+        {
+            // Only b_c divides under the root, not a product of two column dimensions as in the I,
+            // PFC and RHS forms. Example: d_i = b_i = 400 and b_c = 100 give 1.65*sqrt(1600) = 66.
+            // A b_c of 0 gives Infinity or NaN, and a negative quotient gives NaN, without
+            // throwing.
+            double result = TimesFactor * (1.65 * Math.Sqrt(d_i * b_i / b_c));
+
+            if (IsLogginActive())
+            {
+                WriteToLog(TimesFactor, d_i, b_i, b_c, result);
+            }
+
+            return result;
+        }
+        
+        public static double Calc(double d_i, double b_i, double b_c)
+        {
+            double result = 1.65 * Math.Sqrt(d_i * b_i / b_c);
+
+            if (IsLogginActive())
+            {
+                WriteToLog(1.0, d_i, b_i, b_c, result);
+            }
+
+            return result;
+        }
+    }
+}

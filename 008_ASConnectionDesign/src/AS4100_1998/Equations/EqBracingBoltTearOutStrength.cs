@@ -1,0 +1,60 @@
+using ConnectionDesignFramework.AISCBasicTypes;
+using ConnectionDesignFramework.BaseAdmin;
+using ConnectionDesignFramework.BaseMaterial;
+using ConnectionDesignFramework.Connections;
+using ConnectionDesignFramework.Connections.AS4100_1998;
+using ConnectionDesignFramework.Design.Log;
+using ConnectionDesignFramework.Design;
+using General.Core;
+using static ConnectionDesignFramework.Design.EqEquation;
+
+namespace ASConnectionDesign.AS4100_1998.Equations
+{
+    /// <summary>
+    /// Bolt group tear-out capacity, built the same way as EqBracingBoltBearingStrength but with
+    /// the per-bolt tear-out value phi_V_bt.
+    /// </summary>
+    public class EqBracingBoltTearOutStrength : EqEquation
+    {
+        private static void WriteToLog(double TimesFactor, double n_b, double k_r, double phi_V_bt, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                // The factored form repeats {7} for TimesFactor in both halves of the equation, so
+                // its array holds one more entry than the plain form.
+                AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
+                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, Nomenclature.DisplayName(Nomenclature.NomEN.BracingTearOutStrength),TimesFactor.ToSmartString(DataType._1_Number), Nomenclature.DisplayName(Nomenclature.NomEN.No_of_Bolts_TUBULAR), Nomenclature.DisplayName(Nomenclature.NomEN.RowFactor), Nomenclature.DisplayName(Nomenclature.NomEN.Strength_in_tearout_per_bolt_per_mm_thickness_V_bt), n_b.ToSmartString(DataType._1_Number), k_r.ToSmartString(DataType._1_Number), phi_V_bt.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}"), Result.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}") }, "DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.HighPriority);
+            }
+            else
+            {
+                AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
+                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, Nomenclature.DisplayName(Nomenclature.NomEN.BracingTearOutStrength), Nomenclature.DisplayName(Nomenclature.NomEN.No_of_Bolts_TUBULAR), Nomenclature.DisplayName(Nomenclature.NomEN.RowFactor), Nomenclature.DisplayName(Nomenclature.NomEN.Strength_in_tearout_per_bolt_per_mm_thickness_V_bt), n_b.ToSmartString(DataType._1_Number), k_r.ToSmartString(DataType._1_Number), phi_V_bt.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}"), Result.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}") }, "DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.HighPriority);
+            }
+        }
+
+        public static double Calc(double TimesFactor, double n_b, double k_r, double phi_V_bt)
+        {
+            // For example, n_b = 4, k_r = 0.9 and phi_V_bt = 40 give 144, and TimesFactor = 2
+            // gives 288. Zero bolts gives zero.
+            double result = TimesFactor * (n_b * k_r * phi_V_bt);
+
+            if (IsLogginActive())
+                WriteToLog(TimesFactor, n_b, k_r, phi_V_bt, result);
+
+            return (result);
+        }
+        /// <summary>
+        /// Passes 1 as the factor so the log records the plain product that is returned.
+        /// </summary>
+        public static double Calc(double n_b, double k_r, double phi_V_bt)
+        {
+            double result = n_b * k_r * phi_V_bt;
+
+            if (IsLogginActive())
+                WriteToLog(1, n_b, k_r, phi_V_bt, result);
+
+            return (result);
+        }
+
+    }
+}

@@ -1,0 +1,47 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+using Bentley.Structural.Units;
+using MathExtensions;
+using Nomenclature = ASConnectionDesign.AS4100_1998.Common.Nomenclature;
+
+namespace ASConnectionDesign.AS4100_1998.Equations
+{
+     /// <summary>
+     /// Like EqMaxConnectorLength, but the top deduction is the single distance e_distance, not a
+     /// maximum of two values.
+     /// </summary>
+     public class EqMaxConnectorLengthLocationTop : EqEquation
+     {
+          /// <summary>
+          /// The first six array entries are fixed markers that the templates reference by index
+          /// ({2} around units, {5} around the result). They must stay first and in this order.
+          /// </summary>
+          private static void WriteToLog(double TimesFactor, double d, double e_distance, double d_cb, double k_section, double Result)
+          {
+               if (MustApplyTimesFactor(TimesFactor))
+                    AddEquationToLog("{6} = {7} * ({8} - {9} - max({10}, {11})) = {7} * ({12} - {13} - max({14}, {15})) = {5}{16}{5}",
+                              new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(311), TimesFactor.ToSmartString(DataType.NONE), Nomenclature.DisplayName(114), Nomenclature.DisplayName(174), Nomenclature.DisplayName(126), Nomenclature.DisplayName(286), d.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), e_distance.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), d_cb.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), k_section.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
+                              "", EQuationPriority.Form);
+               else
+                    AddEquationToLog("{6} = {7} - {8} - max({9}, {10}) = {11} - {12} - max({13}, {14}) = {5}{15}{5}",
+                              new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(311), Nomenclature.DisplayName(114), Nomenclature.DisplayName(174), Nomenclature.DisplayName(126), Nomenclature.DisplayName(286), d.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), e_distance.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), d_cb.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), k_section.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
+                              "", EQuationPriority.Form);
+          }
+          public static double Calc(double TimesFactor, double d, double e_distance, double d_cb, double k_section)
+          {
+               // Example: d = 400, e_distance = 50, max(d_cb = 20, k_section = 30) = 30, giving
+               // 320. The result can go negative; nothing clamps it.
+               double Result = TimesFactor * (d - e_distance - MathEx.Max(d_cb, k_section));
+               if (IsLogginActive())
+                    WriteToLog(TimesFactor, d, e_distance, d_cb, k_section, Result);
+               return (Result);
+          }
+          public static double Calc(double d, double e_distance, double d_cb, double k_section)
+          {
+               double Result = d - e_distance - MathEx.Max(d_cb, k_section);
+               if (IsLogginActive())
+                    WriteToLog(1, d, e_distance, d_cb, k_section, Result);
+               return (Result);
+          }
+     }
+}

@@ -1,0 +1,66 @@
+using System;
+
+using Bentley.Structural.Units;
+using General.Core;
+
+namespace ASConnectionDesign.AS4100_1998.Equations
+{
+    /// <summary>
+    /// Max width of an unstiffened element
+    /// </summary>
+    public class EqMemberWidthMaxUns : ConnectionDesignFramework.Design.EqEquation
+    {
+        private static void WriteToLog(double TimesFactor, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
+                    "{6} = {7} * (300 {2}[mm]{2}) = {7} * (300 {2}[mm]{2}) = {5}{8}{5}",
+                    new String[] { "~*s~", "~*S~",
+                    "~Unit1~", "~symbol~",
+                    "~*I~", "~*B~",
+                    NomenclatureHSSMitredKnee.DisplayName(49),
+                        TimesFactor.ToSmartString(), Result.ToSmartString(DataType.LengthUnits, "{2}[", "]{2}")},
+                        "DG25 Table 3.1",
+                    ConnectionDesignFramework.Design.EQuationPriority.Normal);
+            }
+            else
+            {
+                // This line prints the fixed text 300 mm instead of Result, so it reads in
+                // millimetres whatever the active unit.
+                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
+                    "{6} = 300 {2}[mm]{2}",
+                    new String[] { "~*s~", "~*S~",
+                    "~Unit1~", "~symbol~",
+                    "~*I~", "~*B~",
+                    NomenclatureHSSMitredKnee.DisplayName(49)},
+                        "DG25 Table 3.1",
+                    ConnectionDesignFramework.Design.EQuationPriority.Normal);
+            }
+
+        }
+
+        public static double Calc(double TimesFactor)
+        {
+            // Multiplying by GlobalUnitSystem.Length.mm expresses 300 mm in the active length
+            // unit, so callers must compare the result against lengths in that same unit. Example:
+            // a factor of 0.5 gives the equivalent of 150 mm.
+            var Result = TimesFactor * (300 * GlobalUnitSystem.Length.mm);
+            if (IsLogginActive())
+            {
+                WriteToLog(TimesFactor, Result);
+            }
+            return Result;
+        }
+
+        public static double Calc()
+        {
+            var Result = 300 * GlobalUnitSystem.Length.mm;
+            if (IsLogginActive())
+            {
+                WriteToLog(1, Result);
+            }
+            return Result;
+        }
+    }
+}

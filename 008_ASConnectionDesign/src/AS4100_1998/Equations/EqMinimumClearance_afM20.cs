@@ -1,0 +1,68 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+using Bentley.Structural.Units;
+using static Nomenclature;
+
+namespace ASConnectionDesign.AS4100_1998.Equations
+{
+    /// <summary>This method will calculate the result of the following equation. <see cref="Calc"/></summary>
+    /// <para>Symbols represent the following quantities and are in brackets:- </para>
+    /// <para>a<sub>f</sub> = Minimum Clearance Af M20 (Constant) [Length] </para>
+
+    public class EqMinimumClearance_afM20 : EqEquation
+    {
+        #region Private Methods
+
+        /// <summary>Writes the times factor equation log.</summary>
+        /// <param name="TimesFactor">The times factor.</param>
+        /// <param name="Result">The result.</param>
+        private static void WriteToLog(double TimesFactor, double Result)
+        {
+            // The factored template shows the scaled result. The plain one records the fixed 55
+            // mm, since this clearance takes no input.
+            if (MustApplyTimesFactor(TimesFactor))
+                AddEquationToLog("{6} = {7} * (55 {2}[mm]{2}) = {7} * (55 {2}[mm]{2}) = {5}{8}{5}",
+                                                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                                    DisplayName(29), General.Core.DoubleExtension.ToSmartString(TimesFactor),
+                                                    General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Length, "{2}[", "]{2}")
+                                                }, "DG12 Sec. 9.1",
+                                                 EQuationPriority.Normal);
+            else AddEquationToLog("{6} = 55 {2}[mm]{2}",
+                                                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                                                    DisplayName(29)
+                                                }, "DG12 Sec. 9.1",
+                                                 EQuationPriority.Normal);
+        }
+
+        #endregion Private Methods
+
+        #region Public Methods
+
+        /// <summary>Calculates the result of the equations. </summary>
+        /// <param name="TimesFactor">This value is multiplied by the result of the equation.&lt;see cref="EqMinimumClearance_afM20" /&gt;.</param>
+        /// <returns>Minimum Clearance Af M20</returns>
+        public static double Calc(double TimesFactor)
+        {
+            // 55 mm is converted into the global length unit before scaling, so the result is in
+            // that unit, not millimetres. A factor of 1.5 gives 82.5 mm.
+            double result = TimesFactor * (55.0 * GlobalUnitSystem.Length.mm);
+            // Logging receives copies, so the returned clearance is unaffected by whether it is
+            // active.
+            if (IsLogginActive()) WriteToLog(TimesFactor, result);
+            return result;
+        }
+
+        /// <summary>Calculates the result of the equations. </summary>
+        /// <returns>Minimum Clearance Af M20</returns>
+        public static double Calc()
+        {
+            // Must equal the factored overload with a factor of 1; the log is passed 1 for the
+            // same reason.
+            double result = 55.0 * GlobalUnitSystem.Length.mm;
+            if (IsLogginActive()) WriteToLog(1, result);
+            return result;
+        }
+
+        #endregion Public Methods
+    }
+}

@@ -1,0 +1,50 @@
+using ASConnectionDesign.AS4100_1998.Symbols;
+using ConnectionDesignFramework.Design;
+using General.Core;
+
+namespace ASConnectionDesign.AS4100_1998.Equations
+{
+    /// <summary>
+    /// Minimum fillet weld size. t_wmin arrives ready-made, and this class only scales and logs it.
+    /// </summary>
+    public class EqMinimumSizeOfFilletWelds : EqEquation
+    {
+        static void WriteToLog(double TimesFactor, double t_wmin, double Result)
+        {
+            if (EqEquation.MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
+                            Nomenclature.DisplayName(607),
+                            TimesFactor.ToSmartString(),
+                            Nomenclature.DisplayName(607), 
+                            t_wmin.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 
+                            "table 9.7.3.2", EQuationPriority.Default);
+            }
+            else
+                AddEquationToLog("{6} = {7} = {5}{9}{5}",
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                Nomenclature.DisplayName(607), Nomenclature.DisplayName(607),
+                        t_wmin.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 
+                        "table 9.7.3.2", EQuationPriority.Default);
+        }
+
+        public static double Calc(double TimesFactor, double t_wmin)
+        {
+            // For example, t_wmin = 6 mm with TimesFactor 1.2 gives 7.2 mm.
+            var result = TimesFactor * t_wmin;
+            if (IsLogginActive())
+                WriteToLog(TimesFactor, t_wmin, result);
+            return result;
+        }
+
+        public static double Calc(double t_wmin)
+        {
+            // Returned unchanged; only the log entry shows this call happened.
+            var result = t_wmin;
+            if (IsLogginActive())
+                WriteToLog(1, t_wmin, result);
+            return result;
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+using AS4100_1998.CodeCheck;
+
+namespace ASConnectionDesign.AS4100_1998.Equations
+{
+    /// <summary>
+    /// Net area A_n: gross area less n_p holes, each of area t*d_h. The result feeds capacity
+    /// checks like the axial tension one.
+    /// </summary>
+    public class EqSectionNetArea : EqEquation
+    {
+
+        /// <summary>
+        /// The report is labelled with AISC360 D3-2 even though this class sits in the AS4100
+        /// namespace.
+        /// </summary>
+        static void WriteToLog(double TimesFactor, double A_g, double n_p, double t, double d_h, double Result)
+        {
+            //AISC360  D3-2
+            // "A_n = [Bt-n_p*t*d_h]"
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                // n_p is formatted as an integer, t and d_h as section dimensions, and A_g and the
+                // result as areas.
+                AddEquationToLog(
+                    "{6} = {7} * ({8} - {9}*{10}*{11}) = {7} * ({12} - {13}*{14}*{15}) = {5}{16}{5}",
+                    new object[]
+                    {
+                        "~*s~", "~*S~", "~Unit1~",
+                        "~symbol~", "~*I~", "~*B~",
+                        Nomenclature.DisplayName(Nomenclature.A_n),
+                        TimesFactor.ToSmartString(DataType.GENERAL_INTEGER),
+                        Nomenclature.DisplayName(Nomenclature.A_g),
+                        Nomenclature.DisplayName(Nomenclature.n_p),
+                        Nomenclature.DisplayName(Nomenclature.t),
+                        Nomenclature.DisplayName(Nomenclature.d_h),
+                        A_g.ToSmartString(DataType.DESIGN_PROPERTIES, "{2}[", "]{2}"),
+                        n_p.ToSmartString(DataType.GENERAL_INTEGER),
+                        t.ToSmartString(DataType.SECTION_DIMENSION, "{2}[", "]{2}"),
+                        d_h.ToSmartString(DataType.SECTION_DIMENSION, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.DESIGN_PROPERTIES, "{2}[", "]{2}")
+                    },
+                    "AISC360 Sec. D3-2",
+                    EQuationPriority.SECONDARY);
+            }
+            else
+            {
+                AddEquationToLog(
+                    "{6} = {7} - {8}*{9}*{10} = {11} - {12}*{13}*{14} = {5}{15}{5}",
+                    new object[]
+                    {
+                        "~*s~", "~*S~", "~Unit1~",
+                        "~symbol~", "~*I~", "~*B~",
+                        Nomenclature.DisplayName(Nomenclature.A_n),
+                        Nomenclature.DisplayName(Nomenclature.A_g),
+                        Nomenclature.DisplayName(Nomenclature.n_p),
+                        Nomenclature.DisplayName(Nomenclature.t),
+                        Nomenclature.DisplayName(Nomenclature.d_h),
+                        A_g.ToSmartString(DataType.DESIGN_PROPERTIES, "{2}[", "]{2}"),
+                        n_p.ToSmartString(DataType.GENERAL_INTEGER),
+                        t.ToSmartString(DataType.SECTION_DIMENSION, "{2}[", "]{2}"),
+                        d_h.ToSmartString(DataType.SECTION_DIMENSION, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.DESIGN_PROPERTIES, "{2}[", "]{2}")
+                    },
+                    "AISC360 Sec. D3-2",
+                    EQuationPriority.SECONDARY);
+            }
+        }
+
+        //A_n
+        //"Net Area is taken as the gross cross sectional
+        //area (A_g) minus the cross sectional areas of holes
+        //and other openings, normal to the direction of stress"
+        public static double Calc(double TimesFactor, double A_g, double n_p, double t, double d_h)
+        {
+            // Nothing stops the result going to zero or below when the holes remove more than A_g.
+            // For example, A_g = 2000, n_p = 2, t = 10 and d_h = 22 give 2000 - 440 = 1560.
+            // TimesFactor scales the whole net area.
+            var result = TimesFactor * (A_g - n_p * t * d_h);
+
+            if (IsLogginActive())
+                WriteToLog(TimesFactor, A_g, n_p, t, d_h, result);
+            return result;
+        }
+
+        /// <summary>
+        /// Same formula as the factored overload, with 1 passed to the log as the factor.
+        /// </summary>
+        public static double Calc(double A_g, double n_p, double t, double d_h)
+        {
+            var result = A_g - n_p * t * d_h;
+
+            if (IsLogginActive())
+                WriteToLog(1, A_g, n_p, t, d_h, result);
+            return result;
+        }
+    }
+}

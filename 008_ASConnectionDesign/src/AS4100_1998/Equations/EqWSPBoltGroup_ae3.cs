@@ -1,0 +1,70 @@
+using General.Core;
+using General.Data;
+using General.DxfDrawing;
+using Bentley.Structural.Units;
+using Bentley.Structural.SteelConnectionDesign;
+using ASConnectionDesign.AS4100_1998.Properties;
+using ConnectionDesignFramework.Design;
+
+namespace ASConnectionDesign.AS4100_1998.Equations
+{
+    /// <summary>
+    /// Edge distance b_p = s_p - d_h/2 - 1 mm. This is the b_e formula with s_p in place of s_g2.
+    /// </summary>
+    public class EqWSPBoltGroup_ae3 : EqEquation
+    {
+
+		#region Log functions
+		private static void WriteToLog(double TimesFactor, double s_p, double d_h, double Result)
+		{
+			
+			if (EqEquation.MustApplyTimesFactor(TimesFactor))
+			{
+				// The log writes the constant as a literal "1 [mm]", while the inputs and the
+				// result go through distance formatting.
+				EqEquation.AddEquationToLog("{6} = {7} * ({8} - 0.5*{9} - 1 {2}[mm]{2}) = {7} * ({10} - 0.5*{11} - 1 {2}[mm]{2}) = {5}{12}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM_b_p), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NM.NM__s_p), Nomenclature.DisplayName(NM.NM__d_h), s_p.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Recommended);
+			}
+			else
+			{
+				EqEquation.AddEquationToLog("{6} = {7} - 0.5*{8} - 1 {2}[mm]{2} = {9} - 0.5*{10} - 1 {2}[mm]{2} = {5}{11}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM_b_p), Nomenclature.DisplayName(NM.NM__s_p), Nomenclature.DisplayName(NM.NM__d_h), s_p.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Recommended);
+			}
+			
+			
+		}
+		#endregion
+		
+
+        public static double Calc(
+        							double TimesFactor,
+        							double s_p,
+        							double d_h)
+        {
+            // The 1 mm passes through GlobalUnitSystem.Length.mm to match the unit system of s_p
+            // and d_h. Example: s_p = 70 mm, d_h = 22 mm gives 70 - 11 - 1 = 58 mm. A hole wider
+            // than about 2*(s_p - 1 mm) makes the result negative.
+            double Result = TimesFactor * ( s_p - 0.5 * d_h - 1 * GlobalUnitSystem.Length.mm );
+			
+			
+			if (ConnectionDesignFramework.Design.EqEquation.IsLogginActive())
+			{
+				WriteToLog(TimesFactor, s_p, d_h, Result);
+			}
+            return Result;
+        }
+
+        public static double Calc(
+        							double s_p,
+        							double d_h)
+        {
+            double Result = ( s_p - 0.5 * d_h - 1 * GlobalUnitSystem.Length.mm );
+			
+			
+			if (ConnectionDesignFramework.Design.EqEquation.IsLogginActive())
+			{
+				WriteToLog(1, s_p, d_h, Result);
+			}
+            return Result;
+        }
+
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+
+using Bentley.GeometryNET;
+
+using ConnectionDesignFramework.Database;
+
+namespace ASConnectionDesign.Design
+{
+    internal static class DesignExtensions
+    {
+        public static double GetBfBot(this Section section)
+        {
+            switch (section.Shape)
+            {
+                case SectionShapes.Channel:
+                    return section.bfBot;
+                // A wide-flange section is read as symmetric here, so its single flange width
+                // stands for the bottom flange.
+                case SectionShapes.WideFlangeShape:
+                    return section.bf;
+                default:
+                    // Any shape other than a channel or wide-flange throws, so callers must check
+                    // the shape before asking for bottom-flange values.
+                    throw new ArgumentException();
+            }
+        }
+        public static double GetKBot(this Section section)
+        {
+            switch (section.Shape)
+            {
+                case SectionShapes.Channel:
+                    return section.kBot;
+                case SectionShapes.WideFlangeShape:
+                    return section.k;
+                default:
+                    throw new ArgumentException();
+            }
+        }
+        public static double GetTfBot(this Section section)
+        {
+            switch (section.Shape)
+            {
+                case SectionShapes.Channel:
+                    return section.tfBot;
+                case SectionShapes.WideFlangeShape:
+                    return section.tf;
+                default:
+                    throw new ArgumentException();
+            }
+        }
+
+        /// <summary>
+        /// Drops the height and keeps x and y; points differing only in z map to the same 2D point.
+        /// </summary>
+        public static DPoint2d ToDPoint2d(this MathExtensions.XYZ.xyz p)
+        {
+            return DPoint2d.FromXY(p.x, p.y);
+        }
+    }
+}

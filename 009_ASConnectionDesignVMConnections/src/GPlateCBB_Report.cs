@@ -1,0 +1,35 @@
+using ASConnectionDesign.Connections;
+using ConnectionDesignFramework.Connections;
+using ConnectionDesignFramework.Reports;
+using ConnectionDesignFramework.Code;
+using ConnectionDesignFramework.Geometry3D;
+using ConnectionDesignFramework.Joint;
+using ConnectionDesignFramework.Materials;
+using ConnectionDesignFramework.Sections;
+using General.DesktopControls.Validators;
+using Bentley.Str.Units;
+using General.Core.Mathematics;
+using General.Core.Messages.MessageModels;
+using General.ControlsBuilder.Controllers;
+using SteelFrameConnectionElements.BoltElement;
+using SteelFrameConnectionElements.WeldElement;
+namespace ASConnectionDesignVM.Connections
+{
+    public partial class GPlateCBB_Report :IConnectionDataReport
+    {
+        /// <summary>
+        /// This class is partial, so other parts can read these fields to build the report.
+        /// </summary>
+        private readonly GPlateCBB mConnection;
+        private readonly GussetBeamBracesJointDXF mJoint;
+        /// <summary>
+        /// Stores the connection and joint geometry without copying or checking them; both fields
+        /// are readonly, so this pairing is fixed for the life of the report object.
+        /// </summary>
+        public GPlateCBB_Report(GPlateCBB Connection, GussetBeamBracesJointDXF Joint)
+        {
+            mConnection = Connection;
+            mJoint = Joint;
+        }
+    }
+}

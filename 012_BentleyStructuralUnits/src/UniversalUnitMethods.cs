@@ -1,0 +1,487 @@
+using System;
+using Bentley.Structural.UnitsApi1;
+
+namespace Bentley.Structural.Units
+{
+    /// <summary>
+    /// Contains Extension methods used for Converting UniversalUnits to different types
+    /// of units like AngleUnit, ForceUnit, LengthUnit, MassUnit, TemperatureAbsoluteUnit,
+    /// TemperatureChangeUnit And TimeUnit. And Converting those Types to UniversalUnits, and
+    /// Method to Get Factors to Convert Universal Units To Other Universal Units;
+    /// </summary>
+    public static class UniversalUnitMethods
+    {
+        #region Extension methods
+
+        #region From Unit To UniversalUnit
+
+        /// <summary>
+        /// Convert an AngleUnits into UniversalUnits
+        /// </summary>
+        /// <param name="unit">The unit to convert</param>
+        /// <returns>An UniversalUnits value</returns>
+        public static UniversalUnit ToUniversalUnit(this AngleUnit unit)
+        {
+            // Each ToUniversalUnit mapping must stay the exact inverse of the matching To...Unit
+            // method below. A new enum value needs both directions plus a case in TypeOf.
+            switch (unit)
+            {
+                case AngleUnit.DEGREES:
+                    return UniversalUnit.Degree;
+                case AngleUnit.RADS:
+                    return UniversalUnit.Radian;
+                default:
+                    // An enum value with no case here throws instead of mapping to Unset.
+                    throw new ArgumentException(string.Format("'{0}' is an unknown angle unit", unit));
+            }
+        }
+
+        /// <summary>
+        /// Convert an ForceUnit into UniversalUnits
+        /// </summary>
+        /// <param name="unit">The unit to convert</param>
+        /// <returns>An UniversalUnits value</returns>
+        public static UniversalUnit ToUniversalUnit(this ForceUnit unit)
+        {
+            switch (unit)
+            {
+                case ForceUnit.NEWTONS:
+                    return UniversalUnit.Newton;
+                case ForceUnit.KNS:
+                    return UniversalUnit.KiloNewton;
+                case ForceUnit.LBS:
+                    return UniversalUnit.PoundForce;
+                case ForceUnit.KIPS:
+                    return UniversalUnit.Kip;
+                case ForceUnit.KGS:
+                    return UniversalUnit.KilogramForce;
+                case ForceUnit.TONS:
+                    return UniversalUnit.TonForce;
+                case ForceUnit.TONNES:
+                    return UniversalUnit.TonneForce;
+                default:
+                    throw new ArgumentException(string.Format("'{0}' is an unknown force unit", unit));
+            }
+        }
+
+        /// <summary>
+        /// Convert an LengthUnit into UniversalUnits
+        /// </summary>
+        /// <param name="unit">The unit to convert</param>
+        /// <returns>An UniversalUnits value</returns>
+        public static UniversalUnit ToUniversalUnit(this LengthUnit unit)
+        {
+            switch (unit)
+            {
+                case LengthUnit.MM:
+                    return UniversalUnit.Millimeter;
+                case LengthUnit.CM:
+                    return UniversalUnit.Centimeter;
+                case LengthUnit.M:
+                    return UniversalUnit.Meter;
+                case LengthUnit.IN:
+                    return UniversalUnit.Inch;
+                case LengthUnit.FT:
+                    return UniversalUnit.Foot;
+                case LengthUnit.YD:
+                    return UniversalUnit.Yard;
+                default:
+                    throw new ArgumentException(string.Format("'{0}' is an unknown length unit", unit));
+            }
+        }
+
+        /// <summary>
+        /// Convert an MassUnit into UniversalUnits
+        /// </summary>
+        /// <param name="unit">The unit to convert</param>
+        /// <returns>An UniversalUnits value</returns>
+        public static UniversalUnit ToUniversalUnit(this MassUnit unit)
+        {
+            switch (unit)
+            {
+                case MassUnit.KGS:
+                    return UniversalUnit.Kilogram;
+                case MassUnit.LBS:
+                    return UniversalUnit.Pound;
+                case MassUnit.TONS:
+                    return UniversalUnit.Ton;
+                case MassUnit.TONNES:
+                    return UniversalUnit.Tonne;
+                default:
+                    throw new ArgumentException(string.Format("'{0}' is an unknown mass unit", unit));
+            }
+        }
+
+        /// <summary>
+        /// Convert an TemperatureChangeUnit into UniversalUnits
+        /// </summary>
+        /// <param name="unit">The unit to convert</param>
+        /// <returns>An UniversalUnits value</returns>
+        public static UniversalUnit ToUniversalUnit(this TemperatureChangeUnit unit)
+        {
+            switch (unit)
+            {
+                case TemperatureChangeUnit.DEGREESC:
+                    return UniversalUnit.CelsiusChange;
+                case TemperatureChangeUnit.DEGREESF:
+                    return UniversalUnit.FahrenheitChange;
+                case TemperatureChangeUnit.KELVINS:
+                    return UniversalUnit.KelvinChange;
+                case TemperatureChangeUnit.DEGREESR:
+                    return UniversalUnit.RankineChange;
+                default:
+                    throw new ArgumentException(string.Format("'{0}' is an unknown temperature change unit", unit));
+            }
+        }
+
+        /// <summary>
+        /// Convert an TemperatureAbsoluteUnit into UniversalUnits
+        /// </summary>
+        /// <param name="unit">The unit to convert</param>
+        /// <returns>An UniversalUnits value</returns>
+        public static UniversalUnit ToUniversalUnit(this TemperatureAbsoluteUnit unit)
+        {
+            switch (unit)
+            {
+                case TemperatureAbsoluteUnit.DEGREESC:
+                    return UniversalUnit.Celsius;
+                case TemperatureAbsoluteUnit.DEGREESF:
+                    return UniversalUnit.Fahrenheit;
+                case TemperatureAbsoluteUnit.KELVINS:
+                    return UniversalUnit.Kelvin;
+                case TemperatureAbsoluteUnit.DEGREESR:
+                    return UniversalUnit.Rankine;
+                default:
+                    throw new ArgumentException(string.Format("'{0}' is an unknown temperature absolute unit", unit));
+            }
+        }
+
+        /// <summary>
+        /// Convert an TimeUnit into UniversalUnits
+        /// </summary>
+        /// <param name="unit">The unit to convert</param>
+        /// <returns>An UniversalUnits value</returns>
+        public static UniversalUnit ToUniversalUnit(this TimeUnit unit)
+        {
+            switch (unit)
+            {
+                case TimeUnit.SECS:
+                    return UniversalUnit.Second;
+                case TimeUnit.MINS:
+                    return UniversalUnit.Minute;
+                case TimeUnit.HRS:
+                    return UniversalUnit.Hour;
+                case TimeUnit.DAYS:
+                    return UniversalUnit.Day;
+                default:
+                    throw new ArgumentException(string.Format("'{0}' is an unknown time unit", unit));
+            }
+        }
+
+        #endregion
+
+        #region From UniversalUnits To Units
+
+        /// <summary>
+        /// Convert an UniversalUnits into AngleUnit
+        /// </summary>
+        /// <param name="unit">The unit to convert</param>
+        /// <returns>An AngleUnit value</returns>
+        public static AngleUnit ToAngleUnit(this UniversalUnit unit)
+        {
+            // Any UniversalUnit of another type, including Unset, throws here.
+            switch (unit)
+            {
+                case UniversalUnit.Degree:
+                    return AngleUnit.DEGREES;
+                case UniversalUnit.Radian:
+                    return AngleUnit.RADS;
+                default:
+                    throw new ArgumentException(string.Format("'{0}' isn't an angle unit", unit));
+            }
+        }
+
+        /// <summary>
+        /// Convert an UniversalUnits into ForceUnit
+        /// </summary>
+        /// <param name="unit">The unit to convert</param>
+        /// <returns>An ForceUnit value</returns>
+        public static ForceUnit ToForceUnit(this UniversalUnit unit)
+        {
+            switch (unit)
+            {
+                case UniversalUnit.Newton:
+                    return ForceUnit.NEWTONS;
+                case UniversalUnit.KiloNewton:
+                    return ForceUnit.KNS;
+                case UniversalUnit.PoundForce:
+                    return ForceUnit.LBS;
+                case UniversalUnit.Kip:
+                    return ForceUnit.KIPS;
+                case UniversalUnit.KilogramForce:
+                    return ForceUnit.KGS;
+                case UniversalUnit.TonForce:
+                    return ForceUnit.TONS;
+                case UniversalUnit.TonneForce:
+                    return ForceUnit.TONNES;
+                default:
+                    throw new ArgumentException(string.Format("'{0}' isn't a force unit", unit));
+            }
+        }
+
+        /// <summary>
+        /// Convert an UniversalUnits into LengthUnit
+        /// </summary>
+        /// <param name="unit">The unit to convert</param>
+        /// <returns>An LengthUnit value</returns>
+        public static LengthUnit ToLengthUnit(this UniversalUnit unit)
+        {
+            switch (unit)
+            {
+                case UniversalUnit.Millimeter:
+                    return LengthUnit.MM;
+                case UniversalUnit.Centimeter:
+                    return LengthUnit.CM;
+                case UniversalUnit.Meter:
+                    return LengthUnit.M;
+                case UniversalUnit.Inch:
+                    return LengthUnit.IN;
+                case UniversalUnit.Foot:
+                    return LengthUnit.FT;
+                case UniversalUnit.Yard:
+                    return LengthUnit.YD;
+                default:
+                    throw new ArgumentException(string.Format("'{0}' isn't a legth unit", unit));
+            }
+        }
+
+        /// <summary>
+        /// Convert an UniversalUnits into MassUnit
+        /// </summary>
+        /// <param name="unit">The unit to convert</param>
+        /// <returns>An MassUnit value</returns>
+        public static MassUnit ToMassUnit(this UniversalUnit unit)
+        {
+            switch (unit)
+            {
+                case UniversalUnit.Kilogram:
+                    return MassUnit.KGS;
+                case UniversalUnit.Pound:
+                    return MassUnit.LBS;
+                case UniversalUnit.Ton:
+                    return MassUnit.TONS;
+                case UniversalUnit.Tonne:
+                    return MassUnit.TONNES;
+                default:
+                    throw new ArgumentException(string.Format("'{0}' isn't a mass unit", unit));
+            }
+        }
+
+        /// <summary>
+        /// Convert an UniversalUnits into TemperatureChangeUnit
+        /// </summary>
+        /// <param name="unit">The unit to convert</param>
+        /// <returns>An TemperatureChangeUnit value</returns>
+        public static TemperatureChangeUnit ToTemperatureChangeUnit(this UniversalUnit unit)
+        {
+            switch (unit)
+            {
+                case UniversalUnit.CelsiusChange:
+                    return TemperatureChangeUnit.DEGREESC;
+                case UniversalUnit.FahrenheitChange:
+                    return TemperatureChangeUnit.DEGREESF;
+                case UniversalUnit.KelvinChange:
+                    return TemperatureChangeUnit.KELVINS;
+                case UniversalUnit.RankineChange:
+                    return TemperatureChangeUnit.DEGREESR;
+                default:
+                    throw new ArgumentException(string.Format(
+                        "'{0}' isn't a temperature change unit", unit));
+            }
+        }
+
+        /// <summary>
+        /// Convert an UniversalUnits into TemperatureAbsoluteUnit
+        /// </summary>
+        /// <param name="unit">The unit to convert</param>
+        /// <returns>An TemperatureAbsoluteUnit value</returns>
+        public static TemperatureAbsoluteUnit ToTemperatureAbsoluteUnit(this UniversalUnit unit)
+        {
+            switch (unit)
+            {
+                case UniversalUnit.Celsius:
+                    return TemperatureAbsoluteUnit.DEGREESC;
+                case UniversalUnit.Fahrenheit:
+                    return TemperatureAbsoluteUnit.DEGREESF;
+                case UniversalUnit.Kelvin:
+                    return TemperatureAbsoluteUnit.KELVINS;
+                case UniversalUnit.Rankine:
+                    return TemperatureAbsoluteUnit.DEGREESR;
+                default:
+                    throw new ArgumentException(string.Format(
+                        "'{0}' isn't a temperature absolute unit", unit));
+            }
+        }
+
+        /// <summary>
+        /// Convert an UniversalUnits into TimeUnit
+        /// </summary>
+        /// <param name="unit">The unit to convert</param>
+        /// <returns>An TimeUnit value</returns>
+        public static TimeUnit ToTimeUnit(this UniversalUnit unit)
+        {
+            switch (unit)
+            {
+                case UniversalUnit.Second:
+                    return TimeUnit.SECS;
+                case UniversalUnit.Minute:
+                    return TimeUnit.MINS;
+                case UniversalUnit.Hour:
+                    return TimeUnit.HRS;
+                case UniversalUnit.Day:
+                    return TimeUnit.DAYS;
+                default:
+                    throw new ArgumentException(string.Format("'{0}' isn't a time unit", unit));
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Calculates the factor from the source unit to the target unit.
+        /// </summary>
+        /// <param name="from">The source unit.</param>
+        /// <param name="to">The target unit.</param>
+        /// <returns>The factor from the source unit to the target unit</returns>
+        /// <remarks>
+        /// From "Degrees" to "Rad" the return value is 0.017453292 = (1/180*Pi).
+        /// From "Inches" to "Foot" the return value is 1/12 = 0.083333333.
+        /// </remarks>
+        public static double FactorTo(UniversalUnit from, UniversalUnit to)
+        {
+            // Both units must be of the same type; a mismatch throws instead of returning a
+            // factor.
+            if (from.TypeOf() != to.TypeOf())
+            {
+                throw new ArgumentException(string.Format(
+                    "Types '{0}' and '{1}' are not compatible", from.TypeOf(), to.TypeOf()));
+            }
+
+            switch (from.TypeOf())
+            {
+                case UniversalUnitType.Angle:
+                    // For example, Degree to Radian gives about 0.01745, which is pi/180.
+                    return UnitConverter.ConversionFactor(from.ToAngleUnit(), to.ToAngleUnit());
+                case UniversalUnitType.Force:
+                    return UnitConverter.ConversionFactor(from.ToForceUnit(), to.ToForceUnit());
+                case UniversalUnitType.Length:
+                    return UnitConverter.ConversionFactor(from.ToLengthUnit(), to.ToLengthUnit());
+                case UniversalUnitType.Mass:
+                    return UnitConverter.ConversionFactor(from.ToMassUnit(), to.ToMassUnit());
+                case UniversalUnitType.TemperatureChanges:
+                    return UnitConverter.ConversionFactor(
+                        from.ToTemperatureChangeUnit(), to.ToTemperatureChangeUnit());
+                case UniversalUnitType.Time:
+                    return UnitConverter.ConversionFactor(from.ToTimeUnit(), to.ToTimeUnit());
+                case UniversalUnitType.None:
+                // None and absolute temperature give 1.0, so any offset between absolute scales is
+                // ignored here; absolute values go through TemperatureAbsolute instead.
+                case UniversalUnitType.TemperatureAbsolute:
+                    return 1.0;
+                default:
+                    // This is reached only by a type value not listed above.
+                    throw new ArgumentException(string.Format("The type '{0}' is unknown", from.TypeOf()));
+            }
+        }
+        /// <summary>
+        /// Gets the Type of the unit passed as argument
+        /// </summary>
+        /// <param name="unit">Unit from which you want to know the type</param>
+        /// <returns>The type of the unit.</returns>
+        public static UniversalUnitType TypeOf(this UniversalUnit unit)
+        {
+            // Unset is the only unit of type None. Any value not listed falls through to the throw
+            // below.
+            switch (unit)
+            {
+                case UniversalUnit.Unset:
+                    return UniversalUnitType.None;
+                case UniversalUnit.Degree:
+                case UniversalUnit.Radian:
+                    return UniversalUnitType.Angle;
+                case UniversalUnit.Newton:
+                case UniversalUnit.KiloNewton:
+                case UniversalUnit.PoundForce:
+                case UniversalUnit.Kip:
+                case UniversalUnit.KilogramForce:
+                case UniversalUnit.TonForce:
+                case UniversalUnit.TonneForce:
+                    return UniversalUnitType.Force;
+                case UniversalUnit.Millimeter:
+                case UniversalUnit.Centimeter:
+                case UniversalUnit.Meter:
+                case UniversalUnit.Inch:
+                case UniversalUnit.Foot:
+                case UniversalUnit.Yard:
+                    return UniversalUnitType.Length;
+                case UniversalUnit.Kilogram:
+                case UniversalUnit.Pound:
+                case UniversalUnit.Ton:
+                case UniversalUnit.Tonne:
+                    return UniversalUnitType.Mass;
+                case UniversalUnit.CelsiusChange:
+                case UniversalUnit.FahrenheitChange:
+                case UniversalUnit.KelvinChange:
+                case UniversalUnit.RankineChange:
+                    return UniversalUnitType.TemperatureChanges;
+                case UniversalUnit.Celsius:
+                case UniversalUnit.Fahrenheit:
+                case UniversalUnit.Kelvin:
+                case UniversalUnit.Rankine:
+                    return UniversalUnitType.TemperatureAbsolute;
+                case UniversalUnit.Second:
+                case UniversalUnit.Minute:
+                case UniversalUnit.Hour:
+                case UniversalUnit.Day:
+                    return UniversalUnitType.Time;
+            }
+
+            throw new ArgumentException(string.Format(
+                "The unit '{0}' is unknown, because of this isn't possible set its type", unit));
+        }
+
+        /// <summary>
+        /// Get the Equivalent Unit of the Global's Unit
+        /// </summary>
+        /// <param name="unit">The unit where you want to know its equivalent.</param>
+        /// <returns>
+        /// The UniversalUnit equivalent to the Global's UnitSystem unit of the same type.
+        /// </returns>
+        public static UniversalUnit EquivalentGlobalUnit(UniversalUnit unit)
+        {
+            // Unset has type None, which has no global equivalent, so it throws.
+            switch (unit.TypeOf())
+            {
+                case UniversalUnitType.Angle:
+                    return GlobalUnitSystem.Angle.Unit.ToUniversalUnit();
+                case UniversalUnitType.Force:
+                    return GlobalUnitSystem.Force.Unit.ToUniversalUnit();
+                case UniversalUnitType.Length:
+                    return GlobalUnitSystem.Length.Unit.ToUniversalUnit();
+                case UniversalUnitType.Mass:
+                    return GlobalUnitSystem.Mass.Unit.ToUniversalUnit();
+                case UniversalUnitType.TemperatureAbsolute:
+                    return GlobalUnitSystem.TemperatureAbsolute.Unit.ToUniversalUnit();
+                case UniversalUnitType.TemperatureChanges:
+                    return GlobalUnitSystem.TemperatureChange.Unit.ToUniversalUnit();
+                case UniversalUnitType.Time:
+                    return GlobalUnitSystem.Time.Unit.ToUniversalUnit();
+                default:
+                    throw new ArgumentException(string.Format(
+                        "The unit '{0}' is unknown, because of this isn't possible set its equivalent in global units", unit));
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,61 @@
+using Bentley.Structural.Units;
+using System;
+
+namespace Bentley.SXPlatform.Core
+{
+  /// <summary>
+  /// Number formatting that chooses decimal places from the magnitude of the value.
+  /// </summary>
+  public static class DoubleExtension
+  {
+    public static string ToSmartString(this double value, DataType dataType)
+    {
+      // The value is converted to a quantity for dataType, and its tolerance decides when it
+      // prints as "0".
+      var quantity = value.FromDataType(dataType);
+      return quantity.Value.ToString(NumericFormats.SmartFormat(quantity.Value, quantity.Tolerance().Value));
+    }
+    public static string ToSmartString(this double value, DataType dataType, IFormatProvider provider)
+    {
+      var quantity = value.FromDataType(dataType);
+      return quantity.Value.ToString(NumericFormats.SmartFormat(quantity.Value, quantity.Tolerance().Value), provider);
+    }
+    public static string ToSmartString(this double value, DataType dataType, string lead, string trail)
+    {
+      var quantity = value.FromDataType(dataType);
+      return quantity.Value.ToString(NumericFormats.SmartFormat(quantity.Value, quantity.Tolerance().Value)) + lead + quantity.UserUnitString() + trail;
+    }
+    public static string asSPower2Fraction(this double value)
+    {
+      return asSPower2Fraction(value, 4);
+    }
+    /// <summary>
+    /// Writes a value as a binary fraction with denominators up to 2^limit; for example, 2.375 with
+    /// limit 4 gives "2 3/8".
+    /// </summary>
+    public static string asSPower2Fraction(this double value, int limit)
+    {
+      int integer = (int)Math.Truncate(value);
+      double numerator = value - integer;
+      for (int digits = 1; digits <= limit; digits++)
+      {
+        int denominator = (int)Math.Pow(2, digits);
+        // The cast truncates, so an inexact remainder fails the tolerance test and a larger
+        // denominator is tried.
+        int intNumerator = (int)(numerator * denominator);
+        if (Math.Abs((((double)intNumerator) / denominator) - numerator) <= 1E-8)
+        {
+          if (intNumerator == 0)
+            return integer.ToString();
+          else
+          if (integer == 0)
+            return string.Format("{0}/{1}", intNumerator, denominator);
+          else
+            return string.Format("{0} {1}/{2}", integer, Math.Abs(intNumerator), denominator);
+        }
+      }
+      // When no power-of-two fraction fits, a decimal string is used instead.
+      return value.ToSmartString(DataType.Factor);
+    }
+  }
+}

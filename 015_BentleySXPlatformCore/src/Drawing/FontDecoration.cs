@@ -1,0 +1,14 @@
+namespace Bentley.SXPlatform.Core.Drawing
+{
+    /// <summary>
+    /// Line decoration applied to text.
+    /// </summary>
+    public enum FontDecoration
+    {
+        None,
+        Underline,
+        BaseLine,
+        StrikeThrough,
+        Overline
+    }
+}

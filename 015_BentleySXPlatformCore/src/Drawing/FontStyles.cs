@@ -1,0 +1,12 @@
+namespace Bentley.SXPlatform.Core.Drawing
+{
+    /// <summary>
+    /// Slant style of text.
+    /// </summary>
+    public enum FontStyles
+    {
+        Normal,
+        Italic,
+        Oblique
+    }
+}

@@ -1,0 +1,13 @@
+namespace Bentley.SXPlatform.Core.Drawing
+{
+	/// <summary>
+	/// Horizontal anchor of text relative to its point.
+	/// </summary>
+	public enum HorizontalTextAlignment
+	{
+		Left,
+		Center,
+		Right
+	}
+
+}

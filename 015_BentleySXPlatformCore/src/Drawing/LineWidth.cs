@@ -1,0 +1,12 @@
+namespace Bentley.SXPlatform.Core.Drawing
+{
+    /// <summary>
+    /// Only two widths are available.
+    /// </summary>
+    public enum LineWidth
+    {
+        Normal,
+        Heavy,
+    }
+
+}

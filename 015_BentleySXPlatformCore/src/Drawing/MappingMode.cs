@@ -1,0 +1,13 @@
+namespace Bentley.SXPlatform.Core.Drawing
+{
+	/// <summary>
+	/// Texture projection used with the SetMaterial texture overloads.
+	/// </summary>
+	public enum MappingMode
+	{
+		Planar,
+		Spherical,
+		Cylindrical
+	}
+
+}

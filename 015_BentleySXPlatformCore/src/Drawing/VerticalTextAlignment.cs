@@ -1,0 +1,13 @@
+namespace Bentley.SXPlatform.Core.Drawing
+{
+	/// <summary>
+	/// Vertical anchor of text relative to its point.
+	/// </summary>
+	public enum VerticalTextAlignment
+	{
+		Top,
+		Middle,
+		Bottom,
+	}
+
+}

@@ -1,0 +1,37 @@
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.Joint;
+using ConnectionDesignFramework.Reports;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Definitions.Bolts;
+using SteelFrameConnectionElements.Definitions.Connectors;
+using SteelFrameConnectionElements.Definitions.Elements;
+using Bentley.Structural.Units.UnitValuesDouble;
+using SteelFrameConnectionElements.Optimization.Database;
+using JalsaLia.BS5950_00.DesignCode;
+using JalsaLia.BS5950_00.Loads;
+using Bentley.Structural.Dep.General;
+using General.Core;
+using General.Core.Utilities;
+using Bentley.Structural.Dep.Utilities;
+using General.Core.Exceptions;
+using SteelFrameConnectionElements.Optimization;
+using SteelFrameConnectionElements.Optimization.SizeFinding;
+using SteelFrameConnectionElements.Optimization.SizeFinding.Database;
+
+namespace JalsaLia.BS5950_00.Design
+{
+    /// <summary>
+    /// Holds no state and defines no members beyond the constructor. Creating an instance has no
+    /// effect on design results or reports.
+    /// </summary>
+    internal class SupportBeamWarnings2
+    {
+        /// <summary>
+        /// The empty constructor performs no setup.
+        /// </summary>
+        public SupportBeamWarnings2()
+        {
+        }
+    }
+}

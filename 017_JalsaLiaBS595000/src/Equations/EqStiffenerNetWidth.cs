@@ -1,0 +1,96 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+
+namespace JalsaLia.BS5950_00.Equations
+{
+	/// <summary>
+	/// Stiffener net width
+	/// </summary>
+	public class EqStiffenerNetWidth : EqEquation
+	{
+		#region Private Functions
+		
+		/// <summary>
+		/// Write equation to log
+		/// </summary>
+		/// -------------------------------------------------------------------------------------------------
+		private static void WriteToLog(double TimesFactor, double b_sg, double cc, double Result)
+		{
+			if (EqEquation.MustApplyTimesFactor(TimesFactor))
+			{
+				EqEquation.AddEquationToLog(
+					"{6} = {7} * ({8} - {9}) = {7} * ({10} - {11}) = {5}{12}{5}",
+					new[] {
+						"~*s~", 
+						"~*S~",
+						"~Unit1~",
+						"~symbol~",
+						"~*I~",
+						"~*B~",
+						Nomenclature.DisplayName(Nomenclature.Parameters.b_n_s),
+						TimesFactor.ToSmartString(),
+						Nomenclature.DisplayName(Nomenclature.Parameters.b_sg),
+						Nomenclature.DisplayName(Nomenclature.Parameters.cc),
+						b_sg.ToSmartString(DataType.Length),
+						cc.ToSmartString(DataType.Length),
+						Result.ToSmartString(DataType.Length)
+					},
+					"BCSA-JSCMC p63",
+					EQuationPriority.VeryImportant);
+				return;
+			}
+			
+			EqEquation.AddEquationToLog(
+					"{6} = {7} - {8} = {9} - {10} = {5}{11}{5}",
+					new[] {
+						"~*s~", 
+						"~*S~",
+						"~Unit1~",
+						"~symbol~",
+						"~*I~",
+						"~*B~",
+						Nomenclature.DisplayName(Nomenclature.Parameters.b_n_s),
+						Nomenclature.DisplayName(Nomenclature.Parameters.b_sg),
+						Nomenclature.DisplayName(Nomenclature.Parameters.cc),
+						b_sg.ToSmartString(DataType.Length),
+						cc.ToSmartString(DataType.Length),
+						Result.ToSmartString(DataType.Length)
+					},
+					"BCSA-JSCMC p63",
+					EQuationPriority.VeryImportant);
+		}
+		#endregion
+		#region Public Functions
+		
+		/// <summary>
+		/// Calculate equation
+		/// </summary>
+		/// -------------------------------------------------------------------------------------------------
+		public static double Calc(double TimesFactor, double b_sg, double cc)
+		{
+			// The factor applies after the subtraction. Example: b_sg = 150 and cc = 22 give 128,
+			// and a factor of 2 gives 256, not 2·150 − 22. The result is negative when cc exceeds
+			// b_sg, and nothing clamps it.
+			double Result = TimesFactor * (b_sg - cc); 
+
+			if (EqEquation.IsLogginActive()) WriteToLog(TimesFactor, b_sg, cc, Result);
+
+			return Result;
+		}
+
+		/// <summary>
+		/// Calculate equation
+		/// </summary>
+		/// -------------------------------------------------------------------------------------------------
+		public static double Calc(double b_sg, double cc)
+		{
+			// This must stay the same formula as the factored overload.
+			double Result = b_sg - cc;
+
+			if (EqEquation.IsLogginActive()) WriteToLog(1, b_sg, cc, Result);
+
+			return Result;
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,368 @@
+using System;
+using System.Runtime.InteropServices;
+using ConnectionDesignFramework.Framework;
+
+namespace ConnectionDesignFramework.Database
+{
+    /// <summary>
+    /// Items are added in order: AddDataBase returns an index, AddTable takes that index and
+    /// returns a table index, and the element Add methods need both.
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("DBB4C31A-103B-4999-B51F-E719C6A53AF7")]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface IDatabase
+    {
+        /// <summary>
+        /// The callback is what the database later calls to fetch the full properties of an element
+        /// registered by ID and Name.
+        /// </summary>
+        [DispId(1)]
+        void Connect(IDatabaseCallback Callback);
+
+        [DispId(2)]
+        void Disconnect();
+
+        [DispId(3)]
+        int AddDataBase(string Name, string BitmapName, DataBaseElementType ElementType);
+
+        [DispId(4)]
+        int AddTable(int DataBaseIndex, string Name, string BitmapName, DataBaseElementType ElementType);
+
+        [DispId(5)]
+        void AddMaterial(int DataBaseIndex, int TableIndex, int ID, string Name,
+            MaterialTypes MaterialType);
+
+        [DispId(6)]
+        void AddSection(int DataBaseIndex, int TableIndex, int ID, string Name,
+            SectionShapes Shape);
+
+        [DispId(7)]
+        void AddBolt(int DataBaseIndex, int TableIndex, int ID, string Name);
+
+        [DispId(8)]
+        void AddWeld(int DataBaseIndex, int TableIndex, int ID, string Name);
+
+        [DispId(9)]
+        void Invalidate();
+
+        [DispId(10)]
+        void Reset();
+
+        [DispId(11)]
+        void ResetBolts();
+
+        [DispId(12)]
+        void ResetMaterials();
+
+        [DispId(13)]
+        void ResetSections();
+
+        [DispId(14)]
+        void ResetWelds();
+
+        /// <summary>
+        /// Added after the bolt and weld methods, so its DispId follows the reset methods; the
+        /// DispPelrimex must not be renumbered.
+        /// </summary>
+        [DispId(15)]
+        void AddAnchor(int DataBaseIndex, int TableIndex, int ID, string Name);
+
+        [DispId(16)]
+        void ResetAnchors();
+    }
+
+
+    [ComVisible(true)]
+    [Guid("8F093BCF-BC69-4D83-A7C5-A9376F408A3A")]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface IDatabaseCallback
+    {
+        [DispId(1)]
+        void GetMaterialSteel(int ID, string Name, out double Fy, out double Fu, out double E,
+            out double Ry, out double Rt, out double W);
+
+        [DispId(2)]
+        void GetMaterialConcrete(int ID, string Name, out double Fc, out double E);
+
+        /// <summary>
+        /// Called separately from the shape methods: the common section properties and the shape
+        /// dimensions come from two different calls.
+        /// </summary>
+        [DispId(3)]
+        void GetSectionProperties(int ID, string Name, out double Area, out double Ixx, out double Iyy,
+            out double Sxx, out double Syy, out double Zxx, out double Zyy, out double Rz);
+
+        [DispId(4)]
+        void GetSectionI(int ID, string Name, out double D, out double Tw, out double BfTop,
+            out double TfTop, out double BfBot, out double TfBot, out double kTop,
+            out double kBot, out double k1, out double T);
+
+        [DispId(5)]
+        void GetSectionT(int ID, string Name, out double D, out double Tw, out double Bf, out double Tf,
+            out double k, out double k1);
+
+        [DispId(6)]
+        void GetSectionHSSRect(int ID, string Name, out double a, out double b, out double t);
+
+        [DispId(7)]
+        void GetSectionHSSCalvalin(int ID, string Name, out double d, out double t);
+
+        [DispId(8)]
+        void GetSectionL(int ID, string Name, out double a, out double b, out double t, out double k);
+
+        [DispId(9)]
+        void GetSectionC(int ID, string Name, out double d, out double tw, out double bf, out double tf,
+            out double k);
+
+        /// <summary>
+        /// Boolean SlipCritical travels together with SlipClass; both are needed to describe a
+        /// slip-critical bolt.
+        /// </summary>
+        [DispId(10)]
+        void GetBolt(int ID, string Name, out BoltGrade Designation, out BoltThreads Threads, out bool SlipCritical, 
+            out BoltSlipClass SlipClass,
+            out double Diameter, out double Area, out double MimumPretension, out double ThreadRunOut,
+            out double PitchOfThread, out double ThreadsPerLong, out double UnthreadedShankDiameter,
+            out double WidthAcrossFlats, out double WidthAcrossCorners, out double HeadHeight,
+            out double RadiusUnderHead, out double WasherDiameter, out double WasherThickness,
+            out double NutHeight);
+
+        [DispId(11)]
+        void GetWeld(int ID, string Name, out double Fexx);
+
+        [DispId(12)]
+        void GetAnchor(int ID, string Name, out double Diameter, out double Area, out double ThreadsNumber,
+            out double SquareBearingArea, out double HexBearingArea, out double HeavySquareBearingArea,
+            out double HeavyHexBearingArea, out double PitchofThread);
+
+        /// <summary>
+        /// Given DispId 13 after GetAnchor, even though it sits with the section shape methods in
+        /// meaning.
+        /// </summary>
+        [DispId(13)]
+        void GetSectionRoundBar(int ID, string Name, out double D);
+    }
+
+
+    
+    [ComVisible(true)]
+    [Guid("C605C583-CA0D-43FB-841B-1F9C88C94181")]
+    public enum MaterialTypes
+    {
+        Steel,
+        Concrete
+    }
+
+    /// <summary>
+    /// Many members are aliases that share one value, for example Grade_800, A325, G8_8 and
+    /// CLASS_8_8 are all 2. Converting an enum value back to a name therefore gives any one of its
+    /// aliases, so persist and compare the numeric value rather than the name.
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("38DA8E3B-5C03-4B57-A943-226C0603C0A3")]
+    public enum BoltGrade
+    {
+        Grade_400 = A307,
+        Grade_800 = A325,
+        Grade_1000 = A490,
+        Grade_800F = F1852,
+        Grade_1000F = F2280,
+        
+        Grade_400_B=6,
+        Grade_500=7,
+        Grade_500_B=8,
+        Grade_600 = 9,
+        Grade_1400 = F3043,
+        /// <summary>
+        /// Grade_1040 and A490M share the value 11; A325M and Grade_830 share 12.
+        /// </summary>
+        Grade_1040  =11,
+        Grade_830 = A325M,
+
+        A307 = 1,
+        A325 = 2,
+        A325M = 12,
+        A490 = 3,
+        A490M = 11,
+        F1852 = 4,
+        F2280 = 5,
+        F3043 = 10,
+
+        G4_6 = A307,
+        G8_8 = A325,
+        G10_9 = A490,
+        HSFG = F1852,
+        HIGHER_HSFG = F2280,
+
+        CLASS_4_6 = A307,
+        CLASS_8_8 = A325,
+        CLASS_10_9 = A490,
+        CLASS_4_8 = 6,
+        CLASS_5_6 = 7,
+        CLASS_5_8 = 8,
+        CLASS_6_8 = 9,
+    }
+
+    [ComVisible(true)]
+    [Guid("370216B9-707D-47CA-97E3-FAB6B234CC0F")]
+    public enum BoltThreads
+    {
+        None = 0,
+        NotExcluded = 1,
+        Excluded = 2,
+    }
+
+    /// <summary>
+    /// Regional aliases reuse the base values in a different order, for example BS_ClassA is 2, the
+    /// same as ClassB. Compare slip classes by value and only within a single design code.
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("9BF9DAE6-E035-4E34-BAA2-8C733B59708A")]
+    public enum BoltSlipClass
+    {
+        ClassNone = 0,
+
+        //AISC and LRFD-RCSC
+        ClassA = 1,
+        ClassB = 2,
+
+        //BS 5950-1
+        ClassC = 3,
+        ClassD = 4,
+
+        //EN1090-2
+        ClassE = 5,
+        ClassF = 6,
+
+        //AISC and LRFD-RCSC
+        AISC_ClassA = 1,
+        AISC_ClassB = 2,
+
+        //BS 5950-1
+        BS_ClassA = 2,
+
+        BS_ClassB = 3,
+        BS_ClassC = 1,
+        BS_ClassD = 4,
+
+        //EN1090-2
+        EN_ClassA = 2,
+        EN_ClassB = 3,
+        EN_ClassC = 1,
+        EN_ClassD = 4,
+
+        IS_ClassA = 2,
+        IS_ClassB = 5,
+        IS_ClassC = 1,
+        IS_ClassD = 4,
+
+        GB_ClassA = 1,
+        GB_ClassB = 5,
+        GB_ClassC = 3,
+        GB_ClassD = 6,
+    }
+
+    [ComVisible(true)]
+    [Guid("13B1846A-2D10-4461-B581-0FF614855498")]
+    public enum SectionSize
+    {
+        eSmall,
+        eMedium,
+        eBig
+    }
+
+    /// <summary>
+    /// The order is the stored value, with I = 0; inserting a member in the middle shifts every
+    /// later shape.
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("B8278EB6-26E0-4D4B-A17A-B2362813B5B1")]
+    public enum SectionShapes
+    {
+        I,
+        HSS_RECT,
+        HSS_CALVALIN,
+        L,
+        T,
+        C,
+        I2C,
+        T2L,
+        ROUND_BAR
+    }
+
+    [ComVisible(true)]
+    [Guid("5716F516-7E0C-40BD-AA81-3D910FB8F96E")]
+    public enum DataBaseElementType
+    {
+        Section,
+        Material,
+        Bolt,
+        Weld,
+        Anchor
+    }
+
+    public enum MaterialFilter
+    {
+        All,
+        Steel,
+        Concrete
+    }
+
+    /// <summary>
+    /// The combined members stand for unions of shapes; adding a member changes the numeric value
+    /// of every member after it.
+    /// </summary>
+    public enum SectionFilter
+    {
+        All,
+        I,
+        HSSRECT,
+        HSSCIRCLE,
+        L,
+        T2L,
+        T,
+        C,
+        I2C,
+        I_HSSRECT,
+        I_HSSRECT_HSSCIRCLE,
+        T_L,
+        L_T2L,
+        HSSRECT_HSSCIRCLE,
+        I_I2C_HSSRECT_HSSCIRCLE,
+        I_BUILTUPI,
+        I_BUILTUPI_T_BUILTUPT,
+        GUSSET_BRACE,
+        BUILTUPI
+    }
+
+    public enum BoltFilter
+    {
+        All
+    }
+
+    public enum WeldFilter
+    {
+        All
+    }
+
+    public enum AnchorFilter
+    {
+        All
+    }
+
+    /// <summary>
+    /// Each step is 90 degrees, so the value times 90 gives the angle, for example Angle_270 = 3
+    /// gives 3 × 90.
+    /// </summary>
+    public enum SectionRotationAngle
+    {
+        Angle_0 = 0,
+        Angle_90 = 1,
+        Angle_180 = 2,
+        Angle_270 = 3,
+    }
+
+    public delegate void TOnGetMaterialConcreteData(object Sender, int ID, string Name, out double Fc, out double E);
+
+}

@@ -1,0 +1,68 @@
+using System;
+using MathExtensions;
+
+namespace ConnectionDesignFramework.Design
+{
+	public class EqEquation
+	{
+		private static PriorityType ConvertEquationPriorityToPriority(EQuationPriority Priority)
+		{
+			switch(Priority)
+			{
+				case EQuationPriority.High:
+					return PriorityType.High;
+
+				case EQuationPriority.Medium:
+					return PriorityType.Medium;
+					
+				case EQuationPriority.Low:
+					return PriorityType.Low;
+					
+				// Unknown priorities fall back to Low, which ranks last when references are
+				// chosen.
+				default:
+					return PriorityType.Low;
+			}
+		}
+		
+		/// <summary>
+		/// Formats twice, so placeholders produced by the first pass are filled by the same values.
+		/// A literal brace left over from the first pass will throw FormatException.
+		/// </summary>
+		private static string GetFormatedEquation(string EquationFormat, params object[] Values)
+		{
+			return string.Format(string.Format(EquationFormat, Values), Values);
+		}
+
+		public static bool IsLogginActive() 
+		{
+			return ReferencesStorage.Enabled;
+		}
+		
+		/// <summary>
+		/// True only when the absolute factor exceeds 1 by more than MathEx.ZERO. Negative factors
+		/// are compared by size, and factors below 1 never qualify.
+		/// </summary>
+		public static bool MustApplyTimesFactor(double TimesFactor)
+		{
+			return (Math.Abs(TimesFactor) - 1.0) > MathEx.ZERO;
+		}
+		
+		public static void AddEquationToLog(string EquationFormat, string[] Values, string Reference, EQuationPriority Priority)
+		{
+			// Cuando el log no es activo no hace nada.
+			if(!IsLogginActive())
+				return;
+			
+			ReferencesStorage.AddEquation(GetFormatedEquation(EquationFormat, Values), Reference, ConvertEquationPriorityToPriority(Priority));
+		}
+		
+		public static void AddEquationToLog(string EquationFormat, string[] Values, int Reference, EQuationPriority Priority)
+		{
+			if(!IsLogginActive())
+				return;
+			
+			ReferencesStorage.AddEquation(GetFormatedEquation(EquationFormat, Values), Reference, ConvertEquationPriorityToPriority(Priority));
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace ConnectionDesignFramework.Framework
+{
+    /// <summary>
+    /// A parameterless callback raised once optimization completes.
+    /// </summary>
+    public delegate void AfterOptimizationEvent();
+}

@@ -1,0 +1,27 @@
+namespace CSAConnectionDesign.CSAS16_2014.Design.WeldedBeamToColumn
+{
+    /// <summary>
+    /// Immutable pair of starting weld sizes handed to the design and to the panel zone designer.
+    /// </summary>
+    internal struct WeldedBeamToColumnOptimizableDesignInfo
+    {
+        private readonly double m_flangeWeldSize;
+        private readonly double m_webWeldSize;
+
+        public WeldedBeamToColumnOptimizableDesignInfo(double flangeWeldSize, double webWeldSize)
+        {
+            m_flangeWeldSize = flangeWeldSize;
+            m_webWeldSize = webWeldSize;
+        }
+
+        public double FlangeWeldSize
+        {
+            get { return m_flangeWeldSize; }
+        }
+
+        public double WebWeldSize
+        {
+            get { return m_webWeldSize; }
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using ConnectionDesignFramework.Design;
+using Bentley.Structural.Units;
+using General.Core;
+
+namespace CSAConnectionDesign.CSAS16_2014.Equations
+{
+    /// <summary>
+    /// Minimum vertical weld length as 30 percent of d_bs. It logs d_bs under the same symbol,
+    /// DisplayName(20), used by the distance limits.
+    /// </summary>
+    public class EqBearingPadEndPlateMinimumVerticalWeldLength : EqEquation
+    {
+        static void WriteToLog(double TimesFactor, double d_bs, double Result)
+        {
+            if (EqEquation.MustApplyTimesFactor(TimesFactor))
+            {
+                // The 0.30 in both log strings is literal text and must follow any change to the
+                // coefficient in Calc.
+                EqEquation.AddEquationToLog("{6} = {7} * (0.30*{8}) = {7} * (0.30*{9}) = {5}{10}{5}",
+                                            new string[] { "~*s~", "~*S~",
+                                           "~Unit1~",
+                                           "~symbol~",
+                                          "~*I~", "~*B~",
+                                          NomenclatureBearingPad.DisplayName(15),
+                                          TimesFactor.ToSmartString(DataType.Data_Dimensionless),
+                                          NomenclatureBearingPad.DisplayName(20),
+                                          d_bs.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
+                                                                }, "DG6 Part D Sec. D1", EQuationPriority.Normal);
+            }
+            else
+            {
+                EqEquation.AddEquationToLog("{6} = 0.30*{7} = 0.30*{8} = {5}{9}{5}",
+                                            new string[] { "~*s~", "~*S~",
+                                           "~Unit1~",
+                                           "~symbol~",
+                                          "~*I~", "~*B~",
+                                          NomenclatureBearingPad.DisplayName(15),
+                                          NomenclatureBearingPad.DisplayName(20),
+                                          d_bs.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
+                                                                }, "DG6 Part D Sec. D1", EQuationPriority.Normal);
+            }
+        }
+
+        public static double Calc(double TimesFactor, double d_bs)
+        {
+            // d_bs 400 mm gives 120 mm, and a factor of 1.5 gives 180 mm. A zero d_bs gives zero.
+            double lResult = TimesFactor * (0.30 * d_bs);
+            if (EqEquation.IsLogginActive())
+                WriteToLog(TimesFactor, d_bs, lResult);
+            return lResult;
+        }
+
+        public static double Calc(double d_bs)
+        {
+            double lResult = (0.30 * d_bs);
+            // Passes 1.0 as the factor to match the unscaled result.
+            if (EqEquation.IsLogginActive())
+                WriteToLog(1.0, d_bs, lResult);
+            return lResult;
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using ConnectionDesignFramework.Design;
+
+using General.Core;
+
+
+namespace CSAConnectionDesign.CSAS16_2014.Equations
+{
+    /// <summary>
+    /// Gross shear area for block shear, case A: twice the length E_h + (n_r - 1) * s, times t.
+    /// Example: E_h = 40, n_r = 3, s = 75, t = 10 gives 2 * (40 + 150) * 10 = 3800.
+    /// </summary>
+    public class EqBlockShearAgvTensionCaseA : EqEquation
+    {
+        #region Impement abstract methods
+        private static void WriteToLog(double TimesFactor, double E_h, double n_r, double s, double t, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                // The reference text is empty and the priority is Primary_1, unlike the end-plate
+                // equations. The result label braceAgv_breakCase is shared with cases B and C.
+                AddEquationToLog("{6} = {7} * (2*({8} + ({9} - 1)*{10})*{11}) = {7} * (2*({12} + ({13} - 1)*{14})*{15}) = {5}{16}{5}",
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(ENomenclatureBracing.braceAgv_breakCase), TimesFactor.ToSmartString(DataType.None), NomenclatureBracing.DisplayName(ENomenclatureBracing.braceE_h), NomenclatureBracing.DisplayName(ENomenclatureBracing.brace_n_r), NomenclatureBracing.DisplayName(ENomenclatureBracing.braces), NomenclatureBracing.DisplayName(ENomenclatureBracing.bracet), E_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_r.ToSmartString(DataType.None), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "", EQuationPriority.Primary_1);
+                return;
+            }
+            AddEquationToLog("{6} = 2*({7} + ({8} - 1)*{9})*{10} = 2*({11} + ({12} - 1)*{13})*{14} = {5}{15}{5}",
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(ENomenclatureBracing.braceAgv_breakCase), NomenclatureBracing.DisplayName(ENomenclatureBracing.braceE_h), NomenclatureBracing.DisplayName(ENomenclatureBracing.brace_n_r), NomenclatureBracing.DisplayName(ENomenclatureBracing.braces), NomenclatureBracing.DisplayName(ENomenclatureBracing.bracet), E_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_r.ToSmartString(DataType.None), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "", EQuationPriority.Primary_1);
+        }
+        #endregion
+
+        #region static methods to get value
+
+        /// <summary>
+        /// Return the value according to the equation and, if the log is active, the substitution of the variable with their value is added to the log.
+        /// </summary>
+        /// <param name="TimesFactor">(-) multiply the equation for this value including in the log 
+        /// if TimesFactor is 0 or 1 this is not showing in the log.</param>
+        /// <param name="E_h">(L_plate_edge_gusset) [mm]</param>
+        /// <param name="n_r">(-) failure planes along the shear and tension axes</param>
+        /// <param name="s">(L_plate_pitch) [mm]</param>
+        /// <param name="t">(t_plate_gusset) [mm]</param>
+        /// <returns>(N) vertical area</returns>
+        public static double Calc(double TimesFactor, double E_h, double n_r, double s, double t)
+        {
+            // With n_r = 1 only the edge distance counts: 2 * 40 * 10 = 800. An n_r below 1
+            // subtracts pitches and can give a zero or negative area, and that value is returned
+            // as it is.
+            double result = TimesFactor * (2 * ((E_h) + ((n_r - 1) * s)) * t);
+            if (EqEquation.IsLogginActive()) WriteToLog(TimesFactor, E_h, n_r, s, t, result);
+            return result;
+        }
+
+        /// <summary>
+        /// Return the value according to the equation and, if the log is active, the substitution of the variable with their value is added to the log.
+        /// </summary>
+        /// <param name="E_h">(L_plate_edge_gusset) [mm]</param>
+        /// <param name="n_r">(-) failure planes along the shear and tension axes</param>
+        /// <param name="s">(L_plate_pitch) [mm]</param>
+        /// <param name="t">(t_plate_gusset) [mm]</param>
+        /// <returns>(N) vertical area</returns>
+        public static double Calc(double E_h, double n_r, double s, double t)
+        {
+            double result = 2 * ((E_h) + ((n_r - 1) * s)) * t;
+            // 1 is passed so the log shows the unfactored form. The factor of 2 stays written
+            // inside the log text.
+            if (EqEquation.IsLogginActive()) WriteToLog(1, E_h, n_r, s, t, result);
+            return result;
+        } 
+        #endregion
+    }
+}

@@ -1,0 +1,79 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+
+namespace CSAConnectionDesign.CSAS16_2014.Equations
+{
+  /// <summary>
+  /// Block-shear net area for case A: gross length E_h + (n_r - 1)*s, less n_r - 0.5 holes, times
+  /// t, counted twice.
+  /// </summary>
+  public class EqBlockShearAnvTensionCaseA: EqEquation
+  {
+    private static void WriteToLog( double TimesFactor, double E_h, double n_r, double s, double d_h, double t, double Result )
+    {
+      if( MustApplyTimesFactor( TimesFactor ) )
+      {
+        AddEquationToLog(
+            "{6} = {7} * (2*({8} + ({9} - 1)*{10} - ({9} - 0.5)*{11})*{12}) = {7} * (2*({13} + ({14} - 1)*{15} - ({14} - 0.5)*{16})*{17}) = {5}{18}{5}",
+            new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
+                , NomenclatureBracing.DisplayName( NomenclatureBracing.T_block_a )
+                , TimesFactor.ToSmartString()
+                , NomenclatureBracing.DisplayName( NomenclatureBracing.E_h)
+                , NomenclatureBracing.DisplayName( NomenclatureBracing.n)
+                , NomenclatureBracing.DisplayName( NomenclatureBracing.s)
+                , NomenclatureBracing.DisplayName( NomenclatureBracing.d_h)
+                , NomenclatureBracing.DisplayName( NomenclatureBracing.t)
+                , E_h.ToSmartString( DataType.Length, "{2}[","]{2}")
+                , n_r.ToSmartString()
+                , s.ToSmartString( DataType.Length, "{2}[","]{2}")
+                , d_h.ToSmartString( DataType.Length, "{2}[","]{2}")
+                , t.ToSmartString( DataType.Length, "{2}[","]{2}")
+                , Result.ToSmartString( DataType.Area, "{2}[","]{2}") },
+            string.Empty, EQuationPriority.Default );
+      }
+      else
+      {
+        AddEquationToLog(
+            "{6} = 2*({7} + ({8} - 1)*{9} - ({8} - 0.5)*{10})*{11} = 2*({12} + ({13} - 1)*{14} - ({13} - 0.5)*{15})*{16} = {5}{17}{5}",
+            new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
+                , NomenclatureBracing.DisplayName( NomenclatureBracing.T_block_a )
+                , NomenclatureBracing.DisplayName( NomenclatureBracing.E_h)
+                , NomenclatureBracing.DisplayName( NomenclatureBracing.n)
+                , NomenclatureBracing.DisplayName( NomenclatureBracing.s)
+                , NomenclatureBracing.DisplayName( NomenclatureBracing.d_h)
+                , NomenclatureBracing.DisplayName( NomenclatureBracing.t)
+                , E_h.ToSmartString( DataType.Length, "{2}[","]{2}")
+                , n_r.ToSmartString()
+                , s.ToSmartString( DataType.Length, "{2}[","]{2}")
+                , d_h.ToSmartString( DataType.Length, "{2}[","]{2}")
+                , t.ToSmartString( DataType.Length, "{2}[","]{2}")
+                , Result.ToSmartString( DataType.Area, "{2}[","]{2}") },
+            string.Empty, EQuationPriority.Default );
+      }
+    }
+
+    public static double Calc( double TimesFactor, double E_h, double n_r, double s, double d_h, double t )
+    {
+      // Example: E_h = 35, n_r = 3, s = 75, d_h = 22, t = 10 gives 35 + 150 - 55 = 130, so
+      // 2*130*10 = 2600. With n_r = 1 the s term drops out and half a hole remains. The result is
+      // not clamped at zero.
+      double Result = TimesFactor * ( 2 * ( E_h + ( n_r - 1 ) * s - ( n_r - 0.5 ) * d_h ) * t );
+
+      if( IsLogginActive() )
+        WriteToLog( TimesFactor, E_h, n_r, s, d_h, t, Result );
+
+      return Result;
+    }
+
+    public static double Calc( double E_h, double n_r, double s, double d_h, double t )
+    {
+      double Result = 2 * ( E_h + ( n_r - 1 ) * s - ( n_r - 0.5 ) * d_h ) * t;
+
+      // The plain overload logs with a factor of 1.0. Result itself never includes a factor here.
+      if( IsLogginActive() )
+        WriteToLog( 1.0, E_h, n_r, s, d_h, t, Result );
+
+      return Result;
+    }
+  }
+}

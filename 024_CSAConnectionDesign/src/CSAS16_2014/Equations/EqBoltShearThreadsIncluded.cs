@@ -1,0 +1,138 @@
+using ConnectionDesignFramework;
+using ConnectionDesignFramework.Design;
+using General.Core;
+using General.DataRepository;
+using General.DataRepository.Unit;
+
+namespace CSAConnectionDesign.CSAS16_2014.Equations
+{
+    /// <summary>
+    /// Defines the <see cref="EqBoltShearThreadsIncluded" />
+    /// </summary>
+    public class EqBoltShearThreadsIncluded : EqEquation
+    {
+        #region Methods
+
+        /// <summary>
+        /// The WriteToLog
+        /// </summary>
+        /// <param name="TimesFactor">The TimesFactor<see cref="double"/></param>
+        /// <param name="phi_b">The phi_b<see cref="double"/></param>
+        /// <param name="n_b">The n_b<see cref="double"/></param>
+        /// <param name="m">The m<see cref="double"/></param>
+        /// <param name="A_b">The A_b<see cref="double"/></param>
+        /// <param name="F_ub">The F_ub<see cref="double"/></param>
+        /// <param name="Result">The Result<see cref="double"/></param>
+        private static void WriteToLog(double TimesFactor, double phi_b, double n_b, double m, double A_b, double F_ub, double Result)
+        {
+            // The templates print the coefficient as 0.7*0.60, while Calc uses the product 0.42.
+            // If either is changed, both forms must still describe the same number.
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                // {7} is the factor. Symbols run {8} to {12} in the order phi_b, n_b, m, A_b,
+                // F_ub, values run {13} to {17}, and the result is {18}.
+                AddEquationToLog("{6} = {7} * (0.7*0.60*{8}*{9}*{10}*{11}*{12}) = {7} * (0.7*0.60*{13}*{14}*{15}*{16}*{17}) = {5}{18}{5}", 
+                                 new string[]
+                                 {
+                                     "~*s~",
+                                     "~*S~",
+                                     "~Unit1~",
+                                     "~symbol~",
+                                     "~*I~",
+                                     "~*B~",
+                                    NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.V_rb),
+                                     TimesFactor.ToSmartString(DataType.Unitless),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.phi_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.n_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.m),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.A_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.F_ub),
+                                     phi_b.ToSmartString(DataType.Unitless),
+                                     n_b.ToSmartString(DataType.Unitless),
+                                     m.ToSmartString(DataType.Unitless),
+                                     A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"),
+                                     F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
+                                 }, "Cl. 13.12.1.2", EQuationPriority.CapacityFormula);
+            }
+            else
+            {
+                // Without the factor entry each later index drops by one, ending with the result
+                // at {17}.
+                AddEquationToLog("{6} = 0.7*0.60*{7}*{8}*{9}*{10}*{11} = 0.7*0.60*{12}*{13}*{14}*{15}*{16} = {5}{17}{5}",
+                                 new string[]
+                                 {
+                                     "~*s~",
+                                     "~*S~",
+                                     "~Unit1~",
+                                     "~symbol~",
+                                     "~*I~",
+                                     "~*B~",
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.V_rb),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.phi_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.n_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.m),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.A_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.F_ub),
+                                     phi_b.ToSmartString(DataType.Unitless),
+                                     n_b.ToSmartString(DataType.Unitless),
+                                     m.ToSmartString(DataType.Unitless),
+                                     A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"),
+                                     F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
+                                 }, "Cl. 13.12.1.2", EQuationPriority.CapacityFormula);
+            }
+        }
+
+        /// <summary>
+        /// Test the equation for the bolt shear aldador with threads included.
+        /// </summary>
+        /// <param name="TimesFactor">Factor by which to multiply the capacity.</param>
+        /// <param name="phi_b">Resistance factor for shear [-]</param>
+        /// <param name="n_b">Number of bolts resisting shear [-]</param>
+        /// <param name="m">Number of slip planes [-]</param>
+        /// <param name="A_b">Cross-sectional area of bolt [L^2]</param>
+        /// <param name="F_ub">Specified minimum tensile strength of bolt [F/L^2]</param>
+        /// <returns>Bearing shear strength V_rb [Force].</returns>
+        public static double Calc(double TimesFactor, double phi_b, double n_b, double m, double A_b, double F_ub)
+        {
+            // 0.42 is 0.7 * 0.60, so this is 70% of the threads-excluded value for the same
+            // inputs. Example: phi_b = 0.8, n_b = 4, m = 1, A_b = 314 mm² and F_ub = 825 MPa give
+            // 348163.2 N, against 497376 N with threads excluded.
+            double result = TimesFactor * (0.42 * phi_b * n_b * m * A_b * F_ub);
+
+            if (IsLogginActive())
+            {
+                WriteToLog(TimesFactor, phi_b, n_b, m, A_b, F_ub, result);
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Test the equation for the bolt shear aldador with threads included.
+        /// </summary>
+        /// <param name="phi_b">Resistance factor for shear [-]</param>
+        /// <param name="n_b">Number of bolts resisting shear [-]</param>
+        /// <param name="m">Number of slip planes [-]</param>
+        /// <param name="A_b">Cross-sectional area of bolt [L^2]</param>
+        /// <param name="F_ub">Specified minimum tensile strength of bolt [F/L^2]</param>
+        /// <returns>Bearing shear strength V_rb [Force].</returns>
+        public static double Calc(double phi_b, double n_b, double m, double A_b, double F_ub)
+        {
+            // Keep this equal to the scaled overload at a factor of 1. The example inputs give
+            // 348163.2 N.
+            double result = 0.42 * phi_b * n_b * m * A_b * F_ub;
+
+            if (IsLogginActive())
+            {
+                // 1.0 is reported as the factor because this result was not scaled.
+                WriteToLog(1.0, phi_b, n_b, m, A_b, F_ub, result);
+            }
+
+            return result;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,79 @@
+using Bentley.Structural.Shapes.Components;
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Design;
+using System;
+using General.Core;
+using MathExtensions;
+
+namespace CSAConnectionDesign.CSAS16_2014.Equations
+{
+   /// <summary>
+   /// Verification of the maximum length of the hss column flange welds for getting uniform load transfer onto column flange.
+   /// </summary>
+   public class EqColumnHSSWeldEffectiveWidth : EqEquation
+   {
+      /// <summary>
+      /// Writes the equation to the log.
+      /// </summary>
+      private static void WriteToLog(double TimesFactor, double L_anchor, double Result)
+      {
+         // The symbols come from NomenclatureBasePlate rather than NomenclatureStiffeners. The 5
+         // in cap is literal template text, so the report shows inches whatever the working unit
+         // system.
+         if (MustApplyTimesFactor(TimesFactor))
+            AddEquationToLog(
+               equationstr: "{6} = {7} * (min(2*{8}, 5 {2}[in]{2})) = {7} * (min(2*{9}, 5 {2}[in]{2})) = {5}{10}{5}",
+               tokens: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                  NomenclatureBasePlate.DisplayName(17), (TimesFactor).ToSmartString(),
+                  NomenclatureBasePlate.DisplayName(51),
+                  (L_anchor).ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                  (Result).ToSmartString(DataType.Length, "{2}[", "]{2}")},
+               reference: "AISC HSS Manual p. 7-10",
+               priority: EQuationPriority.Check_hss_column_flange_welds);
+         else
+            AddEquationToLog(
+               equationstr: "{6} = min(2*{7}, 5 {2}[in]{2}) = min(2*{8}, 5 {2}[in]{2}) = {5}{9}{5}",
+               tokens: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                  NomenclatureBasePlate.DisplayName(17), 
+                  NomenclatureBasePlate.DisplayName(51),
+                  (L_anchor).ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                  (Result).ToSmartString(DataType.Length, "{2}[", "]{2}")},
+               reference: "AISC HSS Manual p. 7-10",
+               priority: EQuationPriority.Check_hss_column_flange_welds);
+      }
+
+      /// <summary>
+      /// Returns the maximum length of the HSS column flange welds for getting uniform load transfer onto column flange.
+      /// </summary>
+      /// <param name="L_anchor">Distance from anchor head to tail</param>
+      public static double Calc(double TimesFactor, double L_anchor)
+      {
+         // The cap is 5 in, converted through GlobalUnitSystem, so it holds in any unit system.
+         // The factor applies after Min, so it scales the cap as well. Example: L_anchor = 2 in
+         // gives min(4, 5) = 4 in; L_anchor = 3 in gives 5 in; with factor 2 that becomes 10 in. A
+         // negative L_anchor gives a negative result.
+         double result = TimesFactor * MathEx.Min(2.0 * L_anchor, 5.0 * GlobalUnitSystem.Length.In);
+
+         // Logging runs after the result is fixed and does not alter it.
+         if (IsLogginActive())
+            WriteToLog(TimesFactor, L_anchor, result);
+
+         return result;
+      }
+
+      /// <summary>
+      /// Returns the maximum length of the HSS column flange welds for getting uniform load transfer onto column flange.
+      /// </summary>
+      /// <param name="L_anchor">Distance from anchor head to tail</param>
+      public static double Calc(double L_anchor)
+      {
+         // Same as the scaled overload with the factor taken as 1.
+         double result = MathEx.Min(2.0 * L_anchor, 5.0 * GlobalUnitSystem.Length.In);
+         
+         if (IsLogginActive())
+            WriteToLog(1.0, L_anchor, result);
+
+         return result;
+      }
+   }
+}

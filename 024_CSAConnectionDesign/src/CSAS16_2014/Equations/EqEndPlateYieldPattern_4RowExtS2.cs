@@ -1,0 +1,86 @@
+namespace CSAConnectionDesign.CSAS16_2014.Equations
+{
+    using ConnectionDesignFramework.Design;
+    using CSAConnectionDesign.CSAS16_2014.Nomenclature;
+    using General.Core;
+
+    /// <summary>
+    /// Y = b_p/2 * (h₁*(1/p_f,i + 1/s) + h₀*(1/p_f,o + 1/(2*s))) + 2/g * (h₁ * (p_f,i + s) + h₀ * (s + p_f,o)), AISC Design guide 16 Table 4-3
+    /// </summary>
+    public class EqEndPlateYieldPattern_4RowExtS2 : EqEquation
+    {
+        /// <summary>
+        /// Writes the derivation for this pattern. The h₀ bracket differs from the S1 pattern only
+        /// by 1/(2*s), and the log text must show that same term.
+        /// </summary>
+        private static void WriteToLog(double TimesFactor, double b_p, double h_1, double p_fi, double s, double h_0, double p_fo, double g, double Result)
+        {
+            string ySymbol = NomenclatureBEP.DisplayName(86);
+            string bpSymbol = NomenclatureBEP.DisplayName(4);
+            string h1Symbol = NomenclatureBEP.DisplayName(25);
+            string pfiSymbol = NomenclatureBEP.DisplayName(45);
+            string sSymbol = NomenclatureBEP.DisplayName(64);
+            string h0Symbol = NomenclatureBEP.DisplayName(24);
+            string pfoSymbol = NomenclatureBEP.DisplayName(46);
+            string gSymbol = NomenclatureBEP.DisplayName(23);
+            string bpValue = b_p.ToSmartString(DataType.LENGTH, "~Unit1~[", "]~Unit1~");
+            string h1Value = h_1.ToSmartString(DataType.LENGTH, "~Unit1~[", "]~Unit1~");
+            string pfiValue = p_fi.ToSmartString(DataType.LENGTH, "~Unit1~[", "]~Unit1~");
+            string sValue = s.ToSmartString(DataType.LENGTH, "~Unit1~[", "]~Unit1~");
+            string h0Value = h_0.ToSmartString(DataType.LENGTH, "~Unit1~[", "]~Unit1~");
+            string pfoValue = p_fo.ToSmartString(DataType.LENGTH, "~Unit1~[", "]~Unit1~");
+            string gValue = g.ToSmartString(DataType.LENGTH, "~Unit1~[", "]~Unit1~");
+            // Every term reduces to length, so Y is formatted as a length.
+            string resultValue = Result.ToSmartString(DataType.LENGTH, "~Unit1~[", "]~Unit1~");
+
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                string factor = TimesFactor.ToSmartString();
+                AddEquationToLog($"{ySymbol} = {factor} * ({bpSymbol}/2*({h1Symbol}*(1/{pfiSymbol} + 1/{sSymbol}) + {h0Symbol}*(1/{pfoSymbol} + 1/(2*{sSymbol}))) " +
+                    $"+ 2/{gSymbol}*({h1Symbol}*({pfiSymbol} + {sSymbol}) + {h0Symbol}*({sSymbol} + {pfoSymbol}))) " +
+                    $"= {factor} * ({bpValue}/2*({h1Value}*(1/{pfiValue} + 1/{sValue}) + {h0Value}*(1/{pfoValue} + 1/(2*{sValue}))) " +
+                    $"+ 2/{gValue}*({h1Value}*({pfiValue} + {sValue}) + {h0Value}*({sValue} + {pfoValue}))) " +
+                    $"= ~*B~{resultValue}~*B~",
+                    "AISC DG16 Table 4-3", EQuationPriority.High
+                    );
+            }
+            else
+            {
+                AddEquationToLog($"{ySymbol} = {bpSymbol}/2*({h1Symbol}*(1/{pfiSymbol} + 1/{sSymbol}) + {h0Symbol}*(1/{pfoSymbol} + 1/(2*{sSymbol}))) " +
+                    $"+ 2/{gSymbol}*({h1Symbol}*({pfiSymbol} + {sSymbol}) + {h0Symbol}*({sSymbol} + {pfoSymbol})) " +
+                    $"= {bpValue}/2*({h1Value}*(1/{pfiValue} + 1/{sValue}) + {h0Value}*(1/{pfoValue} + 1/(2*{sValue}))) " +
+                    $"+ 2/{gValue}*({h1Value}*({pfiValue} + {sValue}) + {h0Value}*({sValue} + {pfoValue})) " +
+                    $"= ~*B~{resultValue}~*B~",
+                    "AISC DG16 Table 4-3", EQuationPriority.High
+                    );
+            }
+        }
+
+        public static double Calc(double TimesFactor, double b_p, double h_1, double p_fi, double s, double h_0, double p_fo, double g)
+        {
+            // 2 * s multiplies an int by a double, so the result stays double. 1/(2*s) halves the
+            // s contribution of the h₀ row compared with S1, while the g term is unchanged.
+            double Result = TimesFactor * (b_p / 2.0 * (h_1 * ((1 / p_fi) + (1 / s)) + h_0 * ((1 / p_fo) + (1 / (2 * s)))) + (2.0 / g * (h_1 * (p_fi + s) + h_0 * (s + p_fo))));
+            if (IsLogginActive())
+            {
+                WriteToLog(TimesFactor, b_p, h_1, p_fi, s, h_0, p_fo, g, Result);
+            }
+            return Result;
+        }
+
+        public static double Calc(double b_p, double h_1, double p_fi, double s, double h_0, double p_fo, double g)
+        {
+            // With the S1 example inputs (b_p = 200, h₁ = 400, p_f,i = 50, s = 100, h₀ = 500,
+            // p_f,o = 50, g = 100): 100*(12 + 500*0.025) = 2450, and the g term adds 2700, giving
+            // Y = 5150 against 5400 for S1. The gap is b_p*h₀/(4*s) = 200*500/400 = 250.
+            double Result = b_p / 2.0 * (h_1 * ((1 / p_fi) + (1 / s)) + h_0 * ((1 / p_fo) + (1 / (2 * s)))) + (2.0 / g * (h_1 * (p_fi + s) + h_0 * (s + p_fo)));
+
+            if (IsLogginActive())
+            {
+                // Passes 1.0 as the factor so this overload shares the same report writer.
+                WriteToLog(1.0, b_p, h_1, p_fi, s, h_0, p_fo, g, Result);
+            }
+            return Result;
+        }
+    }
+}

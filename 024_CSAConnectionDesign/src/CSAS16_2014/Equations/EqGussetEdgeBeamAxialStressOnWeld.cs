@@ -1,0 +1,62 @@
+using System;
+using ConnectionDesignFramework.Design;
+using General.Core;
+using General.Core.Smart;
+
+
+namespace CSAConnectionDesign.CSAS16_2014.Equations
+{
+  public class EqGussetEdgeBeamAxialStressOnWeld: EqEquation
+  {
+    #region private/internal methods
+
+    private static void WriteToLog(double TimesFactor, double V_b, double t_p, double l, double Result)
+    {
+      if (MustApplyTimesFactor(TimesFactor))
+        AddEquationToLog(
+          "{6} = {7} * ({8}/({9}*{10})) = {7} * ({11}/({12}*{13})) = {5}{14}{5}",
+          new[]
+          {
+            "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            NomenclatureBracing.DisplayName(NomenclatureWI.Index.TimesFactorGussetEdgeBeamAxialStress), TimesFactor.ToSmartString(),
+            NomenclatureBracing.DisplayName(NomenclatureWI.Index.BeamShear), NomenclatureBracing.DisplayName(NomenclatureWI.Index.ThicknessGussetPlate),
+            NomenclatureBracing.DisplayName(NomenclatureWI.Index.LengthGussetToBeamWeld), V_b.ToSmartString(DataType.Force, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
+            l.ToSmartString(DataType.Length1, "{2}[", "]{2}"), Result.ToSmartString(DataType.StressVeryBig, "{2}[", "]{2}")
+          }, 3, priority : EQuationPriority.Secondary);
+      else
+        AddEquationToLog(
+          "{6} = {7}/({8}*{9}) = {10}/({11}*{12}) = {5}{13}{5}",
+          new[]
+          {
+            "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            NomenclatureBracing.DisplayName(NomenclatureWI.Index.TimesFactorGussetEdgeBeamAxialStress),
+            NomenclatureBracing.DisplayName(NomenclatureWI.Index.BeamShear), NomenclatureBracing.DisplayName(NomenclatureWI.Index.ThicknessGussetPlate),
+            NomenclatureBracing.DisplayName(NomenclatureWI.Index.LengthGussetToBeamWeld), V_b.ToSmartString(DataType.Force, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
+            l.ToSmartString(DataType.Length1, "{2}[", "]{2}"), Result.ToSmartString(DataType.StressVeryBig, "{2}[", "]{2}")
+          }, 3, priority : EQuationPriority.Secondary);
+    }
+
+    #endregion
+
+
+    #region methods
+
+    public static double Calc(double TimesFactor, double V_b, double t_p, double l)
+    {
+      var result = TimesFactor * (V_b / (t_p * l));
+      if(IsLogginActive())
+        WriteToLog(TimesFactor, V_b, t_p, l, result);
+      return result;
+    }
+
+
+    public static double Calc(double V_b, double t_p, double l)
+    {
+      var result = V_b / (t_p * l);
+      if (IsLogginActive())
+        WriteToLog(1, V_b, t_p, l, result);
+      return result;
+    }
+    #endregion
+  }
+}

@@ -1,0 +1,62 @@
+using System;
+using ConnectionDesignFramework.Design;
+using General.Core;
+using General.Core.Smart;
+
+
+namespace CSAConnectionDesign.CSAS16_2014.Equations
+{
+  public class EqGussetEdgeColumnAxialStressOnWeld : EqEquation
+  {
+    #region private/internal methods
+
+    private static void WriteToLog(double TimesFactor, double H_c, double t_p, double l, double Result)
+    {
+      if (MustApplyTimesFactor(TimesFactor))
+        AddEquationToLog(
+          "{6} = {7} * ({8}/({9}*{10})) = {7} * ({11}/({12}*{13})) = {5}{14}{5}",
+          new[]
+          {
+            "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            NomenclatureBracing.DisplayName(NomenclatureWI.Index.TimesFactorGussetEdgeColumnAxialStress), TimesFactor.ToSmartString(),
+            NomenclatureBracing.DisplayName(NomenclatureWI.Index.GussetColumnAxial), NomenclatureBracing.DisplayName(NomenclatureWI.Index.ThicknessGussetPlate),
+            NomenclatureBracing.DisplayName(NomenclatureWI.Index.LengthGussetToColumnWeld), H_c.ToSmartString(DataType.Force, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
+            l.ToSmartString(DataType.Length1, "{2}[", "]{2}"), Result.ToSmartString(DataType.StressVeryBig, "{2}[", "]{2}")
+          }, 3, priority : EQuationPriority.Secondary);
+      else
+        AddEquationToLog(
+          "{6} = {7}/({8}*{9}) = {10}/({11}*{12}) = {5}{13}{5}",
+          new[]
+          {
+            "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            NomenclatureBracing.DisplayName(NomenclatureWI.Index.TimesFactorGussetEdgeColumnAxialStress),
+            NomenclatureBracing.DisplayName(NomenclatureWI.Index.GussetColumnAxial), NomenclatureBracing.DisplayName(NomenclatureWI.Index.ThicknessGussetPlate),
+            NomenclatureBracing.DisplayName(NomenclatureWI.Index.LengthGussetToColumnWeld), H_c.ToSmartString(DataType.Force, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
+            l.ToSmartString(DataType.Length1, "{2}[", "]{2}"), Result.ToSmartString(DataType.StressVeryBig, "{2}[", "]{2}")
+          }, 3, priority : EQuationPriority.Secondary);
+    }
+
+    #endregion
+
+
+    #region methods
+
+    public static double Calc(double TimesFactor, double H_c, double t_p, double l)
+    {
+      var result = TimesFactor * (H_c / (t_p * l));
+      if (IsLogginActive())
+        WriteToLog(TimesFactor, H_c, t_p, l, result);
+      return result;
+    }
+
+
+    public static double Calc(double H_c, double t_p, double l)
+    {
+      var result = H_c / (t_p * l);
+      if (IsLogginActive())
+        WriteToLog(1, H_c, t_p, l, result);
+      return result;
+    }
+    #endregion
+  }
+}

@@ -1,0 +1,55 @@
+using General.Core;
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Design;
+using MathExtensions;
+
+
+namespace CSAConnectionDesign.CSAS16_2014.Equations
+{
+    /// <summary>
+    /// Fixed minimum weld size of 5 mm, the middle of the three limits in the sibling classes. For
+    /// example, a factor of 1.2 gives 6 mm.
+    /// </summary>
+    public class EqMinimumWeldSizeLimit2 : EqEquation
+    {
+        private static void WriteToLog(double TimesFactor, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog("{6} = {7} * (5 {2}[mm]{2}) = {7} * (5 {2}[mm]{2}) = {5}{8}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureWelds.DisplayName(NomenclatureWelds.S), TimesFactor.ToSmartString(DataType.MultiplyFactor),
+                    Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), "CISC Manual p. 6-186", EQuationPriority.Tertiary);
+            }
+            else
+            {
+                // The unscaled log line states only the constant, not Result.
+                AddEquationToLog("{6} = 5 {2}[mm]{2}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureWelds.DisplayName(NomenclatureWelds.S), "CISC Manual p. 6-186", EQuationPriority.Tertiary);
+            }
+        }
+
+        /// <summary>
+        /// Evaluates the equation: MinimumWeldSizeLimit2 = TimesFactor*5mm
+        /// </summary>
+        public static double Calc(double TimesFactor)
+        {
+            // GlobalUnitSystem.Length.mm converts 5 mm into the internal length unit; a bare 5
+            // would be read in that unit instead.
+            double result = TimesFactor * (5 * GlobalUnitSystem.Length.mm);
+            if (IsLogginActive())
+                WriteToLog(TimesFactor, result);
+            return result;
+        }
+
+        /// <summary>
+        /// Evaluates the equation: MinimumWeldSizeLimit2 = 5mm
+        /// </summary>
+        public static double Calc()
+        {
+            double result = 5 * GlobalUnitSystem.Length.mm;
+            if (IsLogginActive())
+                WriteToLog(1, result);
+            return result;
+        }
+    }
+}

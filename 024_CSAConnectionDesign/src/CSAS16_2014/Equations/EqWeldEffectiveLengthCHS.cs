@@ -1,0 +1,88 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+
+namespace CSAConnectionDesign.CSAS16_2014.Equations
+{
+    /// <summary>
+    /// Effective weld length L_we, taken as six times the L_calvalin from EqWeldCircunLength.
+    /// EqWeldResultantYCHS then divides by it.
+    /// </summary>
+    public class EqWeldEffectiveLengthCHS : EqEquation
+    {
+
+        static void WriteToLog(double TimesFactor, double L_calvalin, double Result)
+        {
+            // The factored template adds the factor as {7}. This moves L_calvalin's value and the
+            // result one index up from the other branch.
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog(                   
+                    "{6} = {7} * (6*{8}) = " +
+                    "{7} * (6*{9}) = " +
+                    "{5}{10}{5}",
+                        new string[]
+                        {
+                            "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                            EquationNomenclatureHSSMitredKnee.L_we.DisplayName(),
+                            TimesFactor.ToSmartString(),
+                            EquationNomenclatureHSSMitredKnee.L_calvalin.DisplayName(),
+                            L_calvalin.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
+                        },
+                        "ASI DG25 Sec. 3.11.5",
+                        EQuationPriority.Level4);
+            }
+            else
+            {
+                AddEquationToLog(                    
+                    "{6} = 6*{7} = " +
+                    "6*{8} = " +
+                    "{5}{9}{5}",
+                        new string[]
+                        {
+                            "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                            EquationNomenclatureHSSMitredKnee.L_we.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.L_calvalin.DisplayName(),
+                            L_calvalin.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
+                        },
+                        "ASI DG25 Sec. 3.11.5",
+                        EQuationPriority.Level4);
+            }
+        }
+        /// <summary>
+        /// Weld effective length CHS to RHS mitred knee. ASI DG25 Sec. 3.11.5. 
+        /// </summary>
+        /// <param name="TimesFactor">Times multiply results</param>
+        /// <param name="L_calvalin">Weld circumferential length</param>
+        public static double Calc(double TimesFactor, double L_calvalin)
+        {
+            // Example: TimesFactor = 1 and L_calvalin ≈ 601.4 gives ≈ 3608.5. A zero or negative
+            // L_calvalin passes straight through with no check.
+            var vResult = TimesFactor * (6 * L_calvalin);
+
+            if (IsLogginActive())
+            {
+                WriteToLog( TimesFactor,  L_calvalin,  vResult);
+            }
+            return vResult;
+        }
+
+        /// <summary>
+        /// Weld effective length CHS to RHS mitred knee. ASI DG25 Sec. 3.11.5. 
+        /// </summary>
+        /// <param name="L_calvalin">Weld circumferential length</param>       
+        public static double Calc(double L_calvalin)
+        {
+            // Same expression as the factored overload without the factor. Keep both in step.
+            var vResult = 6 * L_calvalin;
+
+            if (IsLogginActive())
+            {
+                // Passes 1.0 so both overloads share one log writer.
+                WriteToLog(1.0, L_calvalin, vResult);
+            }
+            return vResult;
+        }
+    }
+}

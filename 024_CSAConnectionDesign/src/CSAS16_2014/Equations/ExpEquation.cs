@@ -1,0 +1,3 @@
+namespace CSAConnectionDesign.CSAS16_2014.Equations
+{
+}

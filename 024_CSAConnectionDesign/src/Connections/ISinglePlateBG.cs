@@ -1,0 +1,112 @@
+using SteelFrameConnectionElements;
+using CSAConnectionDesign.Connections.Interfaces;
+using ConnectionDesignFramework.Database;
+using Bentley.Structural.Units;
+
+namespace CSAConnectionDesign.Connections
+{
+    //Continuous web Single Plate Shear Connection ("-BG", )
+    public interface ISinglePlateBG : ConnectionDesignFramework.Framework.IConnection
+    {
+        
+        /// <summary>
+        /// Girder connections use a load type that differs from those used by the column contracts.
+        /// </summary>
+        LoadsV2Ax Loads { get; }
+        
+        //*****Single Plate*****//
+    
+        bool ShearedEdges { get; set; }
+
+        //Use A for Single Shear and 2A for Double Shear
+        bool ThreadsIncludedInShearPlane { get; set; }
+
+        bool OppositeConnection { get; set; }
+
+        //Consider Slip Resistance at Beam
+        bool ConsiderSlipResistanceAtBeam { get; set; }
+        //"Class A" or "Class B" or "Class C"  or "Class N"
+        SurfaceClass ContactSurfaceClass { get; set; }
+
+        //beam
+        string BeamSection { get; set; }
+        string BeamPlateMaterial { get; set; }
+
+        /// <summary>
+        /// SkewAngle and slopeAngle are plain doubles with no unit attached, unlike the Quantity
+        /// lengths around them.
+        /// </summary>
+        double SkewAngle { get; set; }
+        double slopeAngle { get; set; }
+
+        //if top flange of beam and plate are coped then ectcentricity = setback (should not allow user to adjust)
+        Quantity ConnEcc { get; set; }
+
+        Quantity Setback { get; set; }
+
+        bool IsBeamEndInsideSupport { get; set; }
+
+        bool StiffenPlate { get; set; }
+
+        //centered
+        GirderBeamAlignment centered { get; set; }
+        /// <summary>
+        /// DistTopGirder is a length that positions the beam on the girder, alongside the centered
+        /// alignment.
+        /// </summary>
+        Quantity DistTopGirder { get; set; }
+
+        BuiltUpIFlangePosition BeamFlangePosition { get; set; }
+
+
+        SectionRotationAngle Rotation { get; set; }
+
+        //copes
+        Quantity dc1 { get; set; }
+        Quantity ct { get; set; }
+        Quantity dc2 { get; set; }
+        Quantity cb { get; set; }
+
+        //support
+        string SupportSection { get; set; }
+        string SupportPlateMaterial { get; set; }
+
+        /// <summary>
+        /// Unlike the column contracts, this one has no ColumnEnd flag.
+        /// </summary>
+        BuiltUpIFlangePosition SupportFlangePosition { get; set; }
+        //plate
+        Quantity plateTp { get; set; }
+
+        string PlateMaterial { get; set; }
+        //position of connection
+        ConnectionPosition PosC { get; set; }
+
+        //beam and plate
+        string Bolt { get; set; }
+
+        //distance of bolt first bolt in row of plate from end of beam
+        Quantity DistBeamTopFirstBoltsRow { get; set; }
+
+
+        /// <summary>
+        /// Nrow and Ncol set the bolt group, with SpaV and SpaH as the pitches between rows and
+        /// columns; for example 3 rows at 75 mm give 150 mm from first to last row.
+        /// </summary>
+        Quantity A { get; set; }
+        int Nrow { get; set; }
+        int Ncol { get; set; }
+        Quantity SpaH { get; set; }
+        Quantity SpaV { get; set; }
+        Quantity Lev { get; set; }
+        Quantity Leh { get; set; }
+        HoleTypes PlateBoltsHT { get; set; }
+        SlotDirection PlateBoltsVertSlot { get; set; }
+        HoleTypes BeamPlateBoltsHT { get; set; }
+        SlotDirection BeamPlateBoltsVertSlot { get; set; }
+
+        //connector
+        string Weld { get; set; }
+        Quantity WeldSize { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace ENConnectionDesign
+{
+    /// <summary>
+    /// No explicit values, so the single member has value zero and is also the default of this
+    /// type.
+    /// </summary>
+    public enum ConnectionNotes
+    {
+        SuggestionToChangePlateDimensionsOrEnableStrainCompatibility
+    }
+}

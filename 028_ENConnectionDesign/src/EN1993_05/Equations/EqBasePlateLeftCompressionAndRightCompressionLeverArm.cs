@@ -1,0 +1,97 @@
+using General.Core;
+using ConnectionDesignFramework.Design;
+
+namespace ENConnectionDesign.EN1993_05.Equations
+{
+	/// <summary>
+	/// Lever arm between the left and right compression centres, z = z_Cl + z_Cr. This is the
+	/// symbol z that the design moment equations take.
+	/// </summary>
+	public class EqBasePlateLeftCompressionAndRightCompressionLeverArm : EqEquation
+	{
+		#region Private Methods
+
+		private static void WriteToLog(double TimesFactor, double z_Cl, double z_Cr, double Result)
+		{
+			if (MustApplyTimesFactor(TimesFactor))
+			{
+				// Both log templates restate this sum and must follow any change to Calc.
+				AddEquationToLog(
+					"{6} = {7} * ({8} + {9}) = {7} * ({10} + {11}) = {5}{12}{5}",
+					new string[]
+					{
+						"~*s~",
+						"~*S~",
+						"~Unit1~",
+						"~symbol~",
+						"~*I~",
+						"~*B~",
+						NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.z),
+						TimesFactor.ToSmartString(),
+						NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.z_Cl),
+						NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.z_Cr),
+						z_Cl.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+						z_Cr.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+						Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
+					},
+					"pt. 1-8 Table 6.7",
+					EQuationPriority.Normal
+					  );
+			}
+			else
+			{
+				AddEquationToLog(
+					"{6} = {7} + {8} = {9} + {10} = {5}{11}{5}",
+					new string[]
+					{
+						"~*s~",
+						"~*S~",
+						"~Unit1~",
+						"~symbol~",
+						"~*I~",
+						"~*B~",
+						NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.z),
+						NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.z_Cl),
+						NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.z_Cr),
+						z_Cl.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+						z_Cr.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+						Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
+					},
+					"pt. 1-8 Table 6.7",
+					EQuationPriority.Normal
+					  );
+			}
+		}
+
+		#endregion //Private Methods
+
+		#region Public Methods
+
+		public static double Calc(double TimesFactor, double z_Cl, double z_Cr)
+		{
+			// The factor scales the sum, not each arm separately. The arms are not checked, so a
+			// negative arm shortens z. Example: z_Cl = 0.14 and z_Cr = 0.14 give z = 0.28.
+			var Result = TimesFactor * (z_Cl + z_Cr);
+
+			if (IsLogginActive())
+			{
+				WriteToLog(TimesFactor, z_Cl, z_Cr, Result);
+			}
+
+			return Result;
+		}
+		public static double Calc(double z_Cl, double z_Cr)
+		{
+			var Result = z_Cl + z_Cr;
+
+			if (IsLogginActive())
+			{
+				WriteToLog(1.0, z_Cl, z_Cr, Result);
+			}
+
+			return Result;
+		}
+
+		#endregion //Public Methods
+	}
+}

@@ -1,0 +1,97 @@
+using MathExtensions;
+using General.Core;
+using ConnectionDesignFramework.Design;
+using Bentley.Structural.Units;
+
+namespace ENConnectionDesign.EN1993_05.Equations
+{
+    /// <summary>
+    /// Minimum bolt end distance e1, computed as 1.2 times the hole diameter d_0 and optionally
+    /// scaled. The formula is written to the report when logging is active.
+    /// </summary>
+    public class EqBoltMine1Distance : EqEquation
+    {
+
+        #region Equation Log Functions
+
+        private static void WriteToLog(double TimesFactor, double d_0, double Result)
+        {
+            string equation;
+            string[] values;
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                // The template must match the expression in Calc. Values from {6} onward are taken
+                // in array order.
+                equation = "{6} = {7} * (1.2*{8}) = {7} * (1.2*{9}) = {5}{10}{5}";
+                values = new string[]
+                {
+                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.min_e1),
+                    TimesFactor.ToSmartString(DataType.None),
+                    Nomenclature.DisplayName(Nomenclature.DisplaySymbols.d_0),
+                    d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
+                };
+                AddEquationToLog(equation, values, "pt. 1-8 Table 3.3", EQuationPriority.Low);
+            }
+            else
+            {
+                equation = "{6} = 1.2*{7} = 1.2*{8} = {5}{9}{5}";
+                values = new string[]
+                {
+                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.min_e1),
+                    Nomenclature.DisplayName(Nomenclature.DisplaySymbols.d_0),
+                    d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
+                };
+                AddEquationToLog(equation, values, "pt. 1-8 Table 3.3", EQuationPriority.Low);
+            }
+        }
+
+        #endregion Equation Log Functions
+
+#pragma warning disable 1591 // hide incomplete method documentation
+
+        /// <summary>
+        /// Statically calculates equation for the relevant condition within a check action <para/>
+        /// <para> Result is returned in normal units. </para>
+        /// </summary>
+        /// <returns>Calculated value in normal units</returns>
+
+        public static double Calc(double TimesFactor, double d_0)
+        {
+            // A plain multiple of d_0, so the result keeps the unit of d_0 and no mm conversion is
+            // involved. Example: d_0 = 22 mm gives 26.4 mm, and a factor of 2 gives 52.8 mm.
+            double Result = TimesFactor * (1.2 * d_0);
+
+            if (IsLogginActive())
+            {
+                WriteToLog(TimesFactor, d_0, Result);
+            }
+
+            return Result;
+        }
+
+        /// <summary>
+        /// Statically calculates equation for the relevant condition within a check action <para/>
+        /// <para> Result is returned in normal units. </para>
+        /// </summary>
+        /// <returns>Calculated value in normal units</returns>
+
+        public static double Calc(double d_0)
+        {
+            double Result = 1.2 * d_0;
+
+            if (IsLogginActive())
+            {
+                // 1.0 is passed as the neutral factor because Result is unscaled.
+                WriteToLog(1.0, d_0, Result);
+            }
+
+            return Result;
+        }
+
+#pragma warning restore 1591 // hide incomplete method documentation
+    }
+}

@@ -1,0 +1,84 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+using General.Data;
+using General.DataRepository;
+using MathExtensions;
+using System;
+
+namespace ENConnectionDesign.EN1993_05.Equations
+{
+    /// <summary>
+    /// Class 3 limit on the CHS diameter-to-thickness ratio, 90·ε², from EN 1993-1-1 Table 5.2. It
+    /// is the largest of the three limits for any ε.
+    /// </summary>
+    public class EqCHSClassificationClass3Limit : EqEquation
+    {
+
+        #region --------- WriteToLog ---------
+
+        /// <summary>
+        /// Indices {0} to {5} are the fixed marker strings. The symbol names and values from {6}
+        /// onward must follow the array order.
+        /// </summary>
+        private static void WriteToLog(double TimesFactor, double epsilon, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+                AddEquationToLog("{6} = {7} * (90.0*{8}{1}2{1}) = {7} * (90.0*{9}{1}2{1}) = {5}{10}{5}", new string[]
+                {
+                    "~*s~",
+                    "~*S~",
+                    "~Unit1~",
+                    "~symbol~",
+                    "~*I~",
+                    "~*B~",
+                    Nomenclature.DisplayName(Nomenclature.EQnClassificationOfCompressionSectionMemberClass1Limit),
+                    DoubleExtension.ToSmartString(TimesFactor, DataType.Decimal0),
+                    Nomenclature.DisplayName(Nomenclature.EQnYieldStrengthCorrectionFactor),
+                    DoubleExtension.ToSmartString(epsilon, DataType.Decimal0),
+                    DoubleExtension.ToSmartString(Result, DataType.Decimal0)
+                }, "pt. 1-1 Table 5.2", EQuationPriority.Normal);
+            else
+                AddEquationToLog("{6} = 90.0*{7}{1}2{1} = 90.0*{8}{1}2{1} = {5}{9}{5}", new string[]
+                {
+                    "~*s~",
+                    "~*S~",
+                    "~Unit1~",
+                    "~symbol~",
+                    "~*I~",
+                    "~*B~",
+                    Nomenclature.DisplayName(Nomenclature.EQnClassificationOfCompressionSectionMemberClass1Limit),
+                    Nomenclature.DisplayName(Nomenclature.EQnYieldStrengthCorrectionFactor),
+                    DoubleExtension.ToSmartString(epsilon, DataType.Decimal0),
+                    DoubleExtension.ToSmartString(Result, DataType.Decimal0)
+                }, "pt. 1-1 Table 5.2", EQuationPriority.Normal);
+        }
+
+        #endregion
+
+        #region --------- Calc ---------
+
+        /// <summary>
+        /// Example: ε=0.92 gives 90*0.8464 ≈ 76.18, and ε=1 gives 90. ε is squared, so its sign has
+        /// no effect.
+        /// </summary>
+        public static double Calc(double TimesFactor, double epsilon)
+        {
+            double Result = TimesFactor * (90.0 * Math.Pow(epsilon, 2.0));
+            if (IsLogginActive()) WriteToLog(TimesFactor, epsilon, Result);
+            return Result;
+        }
+
+        /// <summary>
+        /// Unscaled form. It logs with a factor of 1.0.
+        /// </summary>
+        public static double Calc(double epsilon)
+        {
+            double Result = (90.0 * Math.Pow(epsilon, 2.0));
+            if (IsLogginActive()) WriteToLog(1.0, epsilon, Result);
+            return Result;
+        }
+
+        #endregion
+
+    }
+}

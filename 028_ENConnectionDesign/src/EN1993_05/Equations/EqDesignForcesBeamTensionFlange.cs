@@ -1,0 +1,50 @@
+using ConnectionDesignFramework.Design;
+using ENConnectionDesign.EN1993_05;
+using ENConnectionDesign.EN1993_05.Equations;
+using General.Core;
+
+namespace ENConnectionDesign.EN1993_05.Equations
+{
+    /// <summary>
+    /// Eurocode 3: SCI P398 p.45
+    /// </summary>
+    public class EqDesignForcesBeamTensionFlange : EqEquation
+    {
+        /// <summary>
+        /// Same log layout as the compression-flange writer, with a minus before the N_Ed term in
+        /// both halves.
+        /// </summary>
+        private static void WriteToLog(double TimesFactor, double M_Ed, double h_b, double t_fb, double N_Ed, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor)) { AddEquationToLog("{6} = {7} * (({8})/({9} - {10}) - ({11}/2)) = {7} * (({12})/({13} - {14}) - ({15}/2)) = {5}{16}{5}", 
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.F_bft), 
+                    TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(EN1993Nomenclature.MEd), 
+                    Nomenclature.DisplayName(EN1993Nomenclature.hb), Nomenclature.DisplayName(EN1993Nomenclature.tfb),
+                    Nomenclature.DisplayName(EN1993Nomenclature.NEd), M_Ed.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"), 
+                    h_b.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), t_fb.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
+                    N_Ed.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force_kN, "{2}[", "]{2}") }, "SCI P398 p.45", EQuationPriority.Important); }
+            else { AddEquationToLog("{6} = ({7})/({8} - {9}) - ({10}/2) = ({11})/({12} - {13}) - ({14}/2) = {5}{15}{5}", 
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.F_bft), 
+                    Nomenclature.DisplayName(EN1993Nomenclature.MEd), 
+                    Nomenclature.DisplayName(EN1993Nomenclature.hb), Nomenclature.DisplayName(EN1993Nomenclature.tfb),
+                    Nomenclature.DisplayName(EN1993Nomenclature.NEd), M_Ed.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"), 
+                    h_b.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), t_fb.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
+                    N_Ed.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force_kN, "{2}[", "]{2}") }, "SCI P398 p.45", EQuationPriority.Important); }
+        }
+
+        /// <summary>
+        /// This differs from EqDesignForcesBeamCompressionFlange only in subtracting N_Ed/2. For
+        /// equal inputs it equals that class's result for -N_Ed.
+        /// </summary>
+        public static double Calc(double TimesFactor, double M_Ed, double h_b, double t_fb, double N_Ed)
+        { double Result = TimesFactor * (M_Ed / (h_b - t_fb) - N_Ed / 2); if (IsLogginActive()) { WriteToLog(TimesFactor, M_Ed, h_b, t_fb, N_Ed, Result); } return Result; }
+
+        /// <summary>
+        /// Example: M_Ed = 100000 kN·mm, h_b = 400 mm, t_fb = 13 mm, N_Ed = 50 kN gives 258.4 - 25
+        /// = 233.4 kN. When N_Ed/2 exceeds the moment term, the result is negative and is returned
+        /// as is. An h_b equal to t_fb gives infinity or NaN.
+        /// </summary>
+        public static double Calc(double M_Ed, double h_b, double t_fb, double N_Ed)
+        { double Result = M_Ed / (h_b - t_fb) - N_Ed / 2; if (IsLogginActive()) { WriteToLog(1, M_Ed, h_b, t_fb, N_Ed, Result); } return Result; }
+    }
+}

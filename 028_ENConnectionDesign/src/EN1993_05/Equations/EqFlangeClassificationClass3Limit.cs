@@ -1,0 +1,75 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+
+namespace ENConnectionDesign.EN1993_05.Equations
+{
+    /// <summary>
+    /// Class 3 slenderness limit, 14 times epsilon, from part 1-1 Table 5.2. It is the largest of
+    /// the three flange limits. The result is a pure ratio, printed without a unit.
+    /// </summary>
+    public class EqFlangeClassificationClass3Limit : EqEquation
+    {
+        #region non conditional
+
+        #region Flange classification
+
+        private static void WriteToLog(double TimesFactor, double epsilon, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog("{6} = {7} * (14.0*{8}) = {7} * (14.0*{9}) = {5}{10}{5}",
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~",
+                            "~*I~", "~*B~",
+                            Nomenclature.DisplayName(68), // c_Class3_limit
+                            DoubleExtension.ToSmartString(TimesFactor), // TimesFactor
+                            Nomenclature.DisplayName(136), // Epsilon
+                            DoubleExtension.ToSmartString(epsilon), // epsilon
+                            DoubleExtension.ToSmartString(Result)
+                },
+                "pt. 1-1 Table 5.2", EQuationPriority.Low);
+            }
+            else
+            {
+                AddEquationToLog("{6} = 14.0*{7} = 14.0*{8} = {5}{9}{5}",
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~",
+                            "~*I~", "~*B~",
+                            Nomenclature.DisplayName(68), // c_Class3_limit
+                            Nomenclature.DisplayName(136), // Epsilon
+                            DoubleExtension.ToSmartString(epsilon), // epsilon
+                            DoubleExtension.ToSmartString(Result)
+                },
+                "pt. 1-1 Table 5.2", EQuationPriority.Low);
+            }
+        }
+
+        #endregion
+
+        #endregion
+        #region  Methods
+
+        /// <summary>
+        /// Example: epsilon = 0.81 gives 14.0*0.81 = 11.34, and epsilon = 1.0 gives 14.0.
+        /// TimesFactor scales the product, and the plain overload logs with factor 1.0.
+        /// </summary>
+        public static double Calc(double TimesFactor, double epsilon)
+        {
+
+            var result = TimesFactor * (14.0 * epsilon);
+
+            if (ConnectionDesignFramework.Design.EqEquation.IsLogginActive())
+                WriteToLog(TimesFactor, epsilon, result);
+            return result;
+        }
+        public static double Calc(double epsilon)
+        {
+
+            var result = 14.0 * epsilon;
+
+            if (ConnectionDesignFramework.Design.EqEquation.IsLogginActive())
+                WriteToLog(1.0, epsilon, result);
+            return result;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,1246 @@
+namespace ENConnectionDesign.LanguageStrings {
+    public partial class ENStrings {
+        
+        public static string REPORT_GON_0000001E {
+            get {
+                return ResourceManager.GetString("REPORT_GON_0000001E", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_GON_0000001F {
+            get {
+                return ResourceManager.GetString("REPORT_GON_0000001F", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_GON_00000020 {
+            get {
+                return ResourceManager.GetString("REPORT_GON_00000020", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_GON_00000021 {
+            get {
+                return ResourceManager.GetString("REPORT_GON_00000021", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_GON_00000022 {
+            get {
+                return ResourceManager.GetString("REPORT_GON_00000022", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_GON_00000023 {
+            get {
+                return ResourceManager.GetString("REPORT_GON_00000023", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_GON_00000024 {
+            get {
+                return ResourceManager.GetString("REPORT_GON_00000024", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_GON_00000025 {
+            get {
+                return ResourceManager.GetString("REPORT_GON_00000025", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000001 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000001", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000002 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000002", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000003 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000003", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000004 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000004", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000005 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000005", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000006 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000006", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000007 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000007", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000008 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000008", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000000F {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000000F", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000010 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000010", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000011 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000011", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000012 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000012", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000013 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000013", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000014 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000014", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000015 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000015", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000016 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000016", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000017 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000017", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000018 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000018", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000019 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000019", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000001A {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000001A", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000001B {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000001B", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000001C {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000001C", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000001D {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000001D", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000001E {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000001E", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000001F {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000001F", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000020 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000020", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000021 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000021", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000022 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000022", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000023 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000023", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000024 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000024", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000025 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000025", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000026 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000026", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000027 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000027", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000028 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000028", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000029 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000029", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000002A {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000002A", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000002B {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000002B", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000002C {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000002C", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000002D {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000002D", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000002E {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000002E", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000002F {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000002F", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000030 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000030", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000031 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000031", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000032 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000032", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000033 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000033", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000034 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000034", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000035 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000035", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000036 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000036", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000037 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000037", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000038 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000038", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000039 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000039", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000003A {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000003A", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000003B {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000003B", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000003C {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000003C", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000003D {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000003D", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000003E {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000003E", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000003F {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000003F", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000040 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000040", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000041 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000041", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000042 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000042", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000043 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000043", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000044 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000044", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000045 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000045", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000046 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000046", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000047 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000047", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000048 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000048", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000049 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000049", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000004A {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000004A", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000004B {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000004B", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000004C {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000004C", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000004D {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000004D", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000004E {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000004E", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000004F {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000004F", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000050 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000050", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000051 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000051", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000052 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000052", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000053 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000053", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000054 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000054", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000055 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000055", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000056 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000056", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000057 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000057", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000058 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000058", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000059 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000059", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000005A {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000005A", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000005B {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000005B", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000005C {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000005C", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000005D {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000005D", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000005E {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000005E", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000005F {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000005F", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000060 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000060", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000061 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000061", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000062 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000062", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000063 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000063", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000064 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000064", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000065 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000065", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000066 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000066", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000067 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000067", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000068 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000068", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000069 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000069", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000006A {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000006A", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000006B {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000006B", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000006C {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000006C", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000006D {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000006D", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000006E {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000006E", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_0000006F {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_0000006F", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000070 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000070", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_JOA_00000071 {
+            get {
+                return ResourceManager.GetString("REPORT_JOA_00000071", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000001 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000001", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000002 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000002", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000003 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000003", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000004 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000004", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000005 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000005", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000006 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000006", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000007 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000007", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000008 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000008", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000009 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000009", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000000A {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000000A", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000000B {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000000B", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000000C {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000000C", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000000D {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000000D", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000000E {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000000E", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000000F {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000000F", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000010 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000010", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000011 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000011", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000012 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000012", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000013 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000013", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000014 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000014", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000015 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000015", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000016 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000016", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000017 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000017", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000018 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000018", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000019 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000019", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000001A {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000001A", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000001B {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000001B", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000001C {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000001C", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000001D {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000001D", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000001E {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000001E", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000001F {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000001F", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000020 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000020", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000021 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000021", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000022 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000022", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000023 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000023", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000024 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000024", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000025 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000025", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000026 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000026", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000027 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000027", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000028 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000028", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000029 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000029", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000002A {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000002A", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000002B {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000002B", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000002C {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000002C", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000002D {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000002D", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000002E {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000002E", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000002F {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000002F", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000030 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000030", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000031 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000031", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000032 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000032", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000033 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000033", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000034 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000034", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000035 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000035", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000036 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000036", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000037 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000037", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000038 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000038", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000039 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000039", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000003A {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000003A", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000003B {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000003B", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000003C {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000003C", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000003D {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000003D", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000003E {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000003E", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000003F {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000003F", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000040 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000040", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000041 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000041", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000042 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000042", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000043 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000043", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000044 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000044", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000045 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000045", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000046 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000046", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000047 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000047", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000048 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000048", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000049 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000049", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000004A {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000004A", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000004B {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000004B", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000004C {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000004C", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000004D {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000004D", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000004E {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000004E", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000004F {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000004F", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000050 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000050", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000051 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000051", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000052 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000052", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000053 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000053", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000054 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000054", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000055 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000055", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000056 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000056", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000057 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000057", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000058 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000058", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_00000059 {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_00000059", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000005A {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000005A", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000005B {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000005B", resourceCulture);
+            }
+        }
+        
+        public static string REPORT_MAR_0000005C {
+            get {
+                return ResourceManager.GetString("REPORT_MAR_0000005C", resourceCulture);
+            }
+        }
+    }
+}

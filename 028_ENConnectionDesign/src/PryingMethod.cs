@@ -1,0 +1,11 @@
+namespace ENConnectionDesign
+{    
+    /// <summary>
+    /// Prying method 
+    /// </summary>
+    public enum PryingMethod
+    {
+        Method1,
+        Method2
+    }
+}

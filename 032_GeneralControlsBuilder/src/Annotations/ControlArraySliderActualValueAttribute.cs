@@ -1,0 +1,15 @@
+using System;
+
+namespace General.ControlsBuilder.Annotations
+{
+    [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
+    public class ControlArraySliderActualValueAttribute : Attribute
+    {
+        /// <summary>
+        /// Marker with no stored data; only its presence is read.
+        /// </summary>
+        public ControlArraySliderActualValueAttribute()
+        {
+        }
+    }
+}

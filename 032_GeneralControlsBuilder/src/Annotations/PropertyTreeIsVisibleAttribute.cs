@@ -1,0 +1,19 @@
+using System;
+
+namespace General.ControlsBuilder.Annotations
+{
+    /// <summary>
+    /// Tags a property and tells the consuming <see cref="Microsoft.Windows.Controls.PropertyGrid.PropertyTree"/>
+    /// whether the property should be visible.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
+    public class PropertyTreeIsVisibleAttribute : Attribute
+    {
+        /// <summary>
+        /// Marker only. The tagged property tells whether the item is visible.
+        /// </summary>
+        public PropertyTreeIsVisibleAttribute()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace General.ControlsBuilder.ControlArray
+{
+    /// <summary>
+    /// What a button shows; Empty shows neither icon nor caption.
+    /// </summary>
+    public enum ButtonBehaviorType
+    {
+        IconAndCaption,
+        IconOnly,
+        CaptionOnly,
+        Empty
+    }
+}

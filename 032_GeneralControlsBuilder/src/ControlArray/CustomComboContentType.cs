@@ -1,0 +1,12 @@
+namespace General.ControlsBuilder.ControlArray
+{
+    /// <summary>
+    /// Kind of content a custom combo shows.
+    /// </summary>
+    public enum CustomComboContentType
+    {
+        Worksheet,
+        PropertyTree,
+        ItemList,
+    }
+}

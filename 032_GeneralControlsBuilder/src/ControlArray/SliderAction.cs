@@ -1,0 +1,15 @@
+namespace General.ControlsBuilder.ControlArray
+{
+    /// <summary>
+    /// Slider transport command; None means no action.
+    /// </summary>
+    public enum SliderAction
+    {
+        None,
+        Backward,
+        Forward,
+        Play,
+        Stop,
+        Pause
+    }
+}

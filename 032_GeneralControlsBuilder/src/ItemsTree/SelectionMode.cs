@@ -1,0 +1,11 @@
+namespace General.ControlsBuilder.ItemsTree
+{
+    /// <summary>
+    /// Whether one or several items may be selected.
+    /// </summary>
+    public enum SelectionMode
+    {
+        Single,
+        Multiple
+    }
+}

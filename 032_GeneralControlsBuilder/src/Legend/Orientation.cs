@@ -1,0 +1,11 @@
+namespace General.ControlsBuilder.Legend
+{
+    /// <summary>
+    /// Legend layout direction.
+    /// </summary>
+    public enum Orientation
+    {
+        Horizontal,
+        Vertical
+    }
+}

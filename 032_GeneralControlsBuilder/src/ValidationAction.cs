@@ -1,0 +1,7 @@
+namespace General.ControlsBuilder
+{
+    /// <summary>
+    /// Checks untyped data and returns the result.
+    /// </summary>
+    public delegate ValidationResultInfo ValidationAction(object data);
+}

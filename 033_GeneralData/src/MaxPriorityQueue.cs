@@ -1,0 +1,199 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+namespace General.Data
+{
+    public partial class MaxPriorityQueue<T> where T:IComparable
+    {
+        /// <summary>
+        /// Enumerates by deleting the maximum from a private copy of the heap, so items come out in
+        /// descending order and the source queue is untouched. Each read of Current removes an
+        /// element, so it must be read exactly once per MoveNext.
+        /// </summary>
+        private class MaxPriorityQueueIterator : IDisposable, IEnumerator<T>
+        {
+            private MaxPriorityQueue<T> mQueue;
+            public MaxPriorityQueueIterator(T[] Items,int Count)
+            {
+                mQueue = new MaxPriorityQueue<T>(Items, Count);
+            }
+            object IEnumerator.Current { get { return mQueue.DeleteMax(); } }
+            T IEnumerator<T>.Current { get { return mQueue.DeleteMax(); } }
+            void IDisposable.Dispose() { mQueue = null; }
+            public bool MoveNext()
+            {
+                return !mQueue.Empty;
+            }
+            public void Reset() { throw new InvalidOperationException(); }
+        }
+
+        /// <summary>
+        /// One-based binary heap: slot 0 is unused, children of k are at 2k and 2k+1, so
+        /// mItems.Length is capacity + 1.
+        /// </summary>
+        private T[] mItems;
+        private int mCount;
+        /// <summary>
+        /// Copies slots 1..mCount only; Capacity must exceed mCount.
+        /// </summary>
+        private void Resize(int Capacity)
+        {
+            T[] temporal = new T[Capacity];
+            for(int i = 1; i <= mCount; i++)
+            {
+                temporal[i] = mItems[i];
+            }
+            mItems = temporal;
+        }
+        /// <summary>
+        /// Moves the item at K up while its parent is smaller, restoring the heap after an append.
+        /// </summary>
+        private void Swim(int K)
+        {
+            while((K>1) && LessThan(K/2,K))
+            {
+                Exchange(K, K / 2);
+                K /= 2;
+            }
+        }
+        /// <summary>
+        /// Moves the item at K down, swapping with the larger child, until neither child is larger.
+        /// </summary>
+        private void Sink(int K)
+        {
+            while(2*K <= mCount)
+            {
+                int j = 2 * K;
+                if(j < mCount && LessThan(j,j+1))
+                {
+                    j++;
+                }
+                if (!LessThan(K,j))
+                {
+                    break;
+                }
+                Exchange(K, j);
+                K = j;
+            }    
+        }
+        private void Exchange(int Index1,int Index2)
+        {
+            T value = mItems[Index1];
+            mItems[Index1] = mItems[Index2];
+            mItems[Index2] = value;
+        }
+        private bool IsMaxHeap()
+        {
+            return IsMaxHeap(1);
+        }
+        private bool IsMaxHeap(int k) 
+        {
+            if (k > mCount) 
+            {
+                return true;
+            }
+            int left = 2 * k;
+            int right = 2 * k + 1;
+            if (left  <= mCount && LessThan(k, left)) 
+            {
+                return false;
+            }
+            if (right <= mCount && LessThan(k, right))
+            { 
+                return false;
+            }
+            return IsMaxHeap(left) && IsMaxHeap(right);
+        }
+        public MaxPriorityQueue(int InitialCapacity)
+        {
+            mItems = new T[InitialCapacity+1];
+            mCount = 0;
+        }
+        /// <summary>
+        /// Copies slots 0..Count into an array of the same length, so the copy can be drained
+        /// without changing the original.
+        /// </summary>
+        private MaxPriorityQueue(T[] MaxPriorityQueueItems,int Count)
+        {
+            mCount = Count;
+            mItems = new T[MaxPriorityQueueItems.Length];
+            for(int i = 0; i < mCount+1; i++)
+            {
+                mItems[i] = MaxPriorityQueueItems[i];
+            }
+        }
+        public MaxPriorityQueue() : this(4)
+        {
+        }
+        public void Add(T Item)
+        {
+            // Full when mCount reaches Length - 1 because slot 0 is unused; doubling 5 slots gives
+            // 10, room for 9 items.
+            if (mCount >= mItems.Length - 1)
+            {
+                Resize(2 * mItems.Length);
+            }
+            mItems[++mCount] = Item;
+            Swim(mCount);
+        }
+        public T DeleteMax()
+        {
+            if (Empty)
+            {
+                throw new InvalidOperationException();
+            }
+            T max = mItems[1];
+            // The maximum moves to the last slot and the count drops before Sink, so Sink never
+            // touches the removed item.
+            Exchange(1, mCount--);
+            Sink(1);
+            // Clears the vacated slot so the array no longer holds the removed item.
+            mItems[mCount + 1] = default(T);
+            // Halves storage when one quarter full: with 16 slots (15 usable), shrinking happens
+            // at 3 items, down to 8 slots.
+            if (mCount>0 && mCount == (mItems.Length - 1) / 4)  Resize(mItems.Length / 2);
+            return max;
+        }
+        public T Max
+        {
+            get
+            {
+                if (Empty)
+                {
+                    throw new InvalidOperationException();
+                }
+                return mItems[1];
+            }
+        }
+        public bool Empty { get { return mCount == 0; } }
+        public int Count { get { return mCount; } }
+        /// <summary>
+        /// Each enumeration drains its own copy, so items come out in descending order and the
+        /// queue is unchanged.
+        /// </summary>
+        public IEnumerable<T> Items { get { return new MaxPriorityQueueEnumerable(mItems,mCount); } }
+
+        private class MaxPriorityQueueEnumerable : IEnumerable<T>
+        {
+            private readonly T[] mItems;
+            private readonly int mCount;
+            public MaxPriorityQueueEnumerable(T[] Items,int Count)
+            {
+                mItems = Items;
+                mCount = Count;
+            }
+            IEnumerator<T> IEnumerable<T>.GetEnumerator()
+            {
+                return new MaxPriorityQueueIterator(mItems,mCount);
+            }
+            /// <summary>
+            /// Only the generic enumerator is supported; enumerating through non-generic
+            /// IEnumerable throws.
+            /// </summary>
+            IEnumerator IEnumerable.GetEnumerator()
+            {
+                throw new InvalidOperationException();
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows;
+using General.ControlsBuilder.Serializer;
+
+namespace General.DesktopControls.TitlebarControl
+{
+	/// <summary>
+	/// NA is member zero, so a default status is NA, not Green.
+	/// </summary>
+	public enum StatusColor
+	{
+		NA,
+		Green,
+		Yellow,
+		Red
+	}
+}

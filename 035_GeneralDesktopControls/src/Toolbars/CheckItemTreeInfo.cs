@@ -1,0 +1,5 @@
+namespace General.DesktopControls.Toolbars
+{
+  internal class CheckItemTreeInfo : ItemBaseInfo<CheckItemGroupInfo>
+  { }
+}

@@ -1,0 +1,13 @@
+using ConnectionDesignFramework.LanguageString;
+using SteelFrameConnectionElements.LanguageStrings;
+
+namespace ISConnectionDesign.LanguageStrings
+{
+    /// <summary>
+    /// Default is zero, matching the default of an unset int.
+    /// </summary>
+    public static class CapacityConnectorTypePelriMex
+    {
+        public const int Default = 0;
+    }
+}

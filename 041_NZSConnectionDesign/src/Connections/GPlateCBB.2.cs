@@ -1,0 +1,34 @@
+using System.Windows.Forms;
+
+using Bentley.GeometryNET;
+
+using General;
+using General.IO;
+using General.Math;
+using General.Geometry;
+using General.DxfDrawing;
+
+using ConnectionDesignFramework.Model;
+using ConnectionDesignFramework.Model.CheckList;
+using ConnectionDesignFramework.Joint;
+using ConnectionDesignFramework.Registry;
+
+using SteelConnectionElements;
+
+using Dx = General.DxfDrawing.DxfConstants;
+using Bentley.Structural.Units;
+
+namespace NZSConnectionDesign.Connections
+{
+    public partial class GPlateCBB : SteelConnection, IGPlateCBB
+    {
+        /// <summary>
+        /// Reports how many data values this connection holds, as a fixed constant that is the same
+        /// for every instance, whatever its members or geometry.
+        /// </summary>
+        protected override int GetDataCount()
+        {
+            return 969;
+        }
+    }
+}

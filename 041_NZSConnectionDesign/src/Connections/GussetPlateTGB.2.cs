@@ -1,0 +1,29 @@
+using ConnectionDesignFramework.BoltLib;
+using ConnectionDesignFramework.Geom;
+using ConnectionDesignFramework.Model;
+using ConnectionDesignFramework.Model.Materials;
+using ConnectionDesignFramework.Registry;
+using SteelConnectionElements;
+using ConnectionDesignFramework.Joint;
+using ConnectionDesignFramework.Loading;
+using ConnectionDesignFramework.Framework;
+
+
+namespace NZSConnectionDesign.Connections
+{
+    /// <summary>
+    /// Class to represent Gusset Plate-Truss-Beam connection in NZS
+    /// </summary>
+    [Connection("Bentley.NZS.GussetPlateTGB", "TGB", "GPlateTGB_NZS.html", "{60C8A74A-11FC-42FB-A2B2-5DF3E5115403}")]
+    [NZSConnection("Gusset", "ChordBranches", "Gusset")]
+    [Model(typeof(IModelJointChordBranches), typeof(IModelJointDesignNZS))]
+    [Design(typeof(TrussGussetBranchesJoint), typeof(DesignParametersNZS))]
+    public partial class GussetPlateTGB : SteelConnection, IGussetPlateTGB, IConnection
+    {
+        /// <summary>
+        /// Fixed count of design data items this connection holds. It is the same for every
+        /// instance and does not depend on the number of branches or on the loading.
+        /// </summary>
+        protected override int GetDataCount() { return 549; }
+    }
+}

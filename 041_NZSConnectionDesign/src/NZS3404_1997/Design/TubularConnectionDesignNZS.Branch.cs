@@ -1,0 +1,9 @@
+using BentleyDesignMath;
+using ConnectionDesignFramework;
+using ConnectionDesignFramework.Reports;
+using SteelFrameConnectionElements;
+using NZSConnectionDesign.Loads;
+
+namespace NZSConnectionDesign.NZS3404_1997.Design
+{
+}

@@ -1,0 +1,16 @@
+using BentleyDesignMath;
+using ConnectionDesignFramework;
+using ConnectionDesignFramework.Reports;
+using SteelFrameConnectionElements;
+using NZSConnectionDesign.NZS3404_1997.Sections;
+using SteelFrameConnectionElements.Design;
+using SteelFrameConnectionElements.UnitsInformation;
+using PSectionTCA = Bentley.Structural.Info.PSectionTCA;
+using SectionTCA = Bentley.Structural.Info.SectionTCA;
+using Bentley.Structural.Units;
+using SteelFrameConnectionElements.Loads;
+using NZSConnectionDesign.Loads;
+
+namespace NZSConnectionDesign.NZS3404_1997.Design
+{
+}

@@ -1,0 +1,12 @@
+using ConnectionDesignFramework;
+using BentleyDesignMath;
+using ConnectionDesignFramework.Reports;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Loads;
+using SteelFrameConnectionElements.Leaf;
+using System.Windows.Media.TextFormatting;
+using NZSConnectionDesign.Loads;
+
+namespace NZSConnectionDesign.NZS3404_1997.Design
+{
+}

@@ -1,0 +1,13 @@
+using ConnectionDesignFramework;
+using BentleyDesignMath;
+using ConnectionDesignFramework.Reports;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Design;
+using PSectionTCA = Bentley.Structural.Info.PSectionTCA;
+using SectionTCA = Bentley.Structural.Info.SectionTCA;
+using Bentley.Structural.Units;
+using NZSConnectionDesign.Loads;
+
+namespace NZSConnectionDesign.NZS3404_1997.Design
+{
+}

@@ -1,0 +1,9 @@
+using ConnectionDesignFramework.Reports;
+using BentleyDesignMath;
+using ConnectionDesignFramework;
+using SteelFrameConnectionElements;
+using NZSConnectionDesign.Loads;
+
+namespace NZSConnectionDesign.NZS3404_1997.Design
+{
+}

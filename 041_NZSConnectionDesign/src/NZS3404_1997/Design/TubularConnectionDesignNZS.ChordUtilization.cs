@@ -1,0 +1,10 @@
+using ConnectionDesignFramework.Reports;
+using BentleyDesignMath;
+using ConnectionDesignFramework;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Loads;
+using NZSConnectionDesign.Loads;
+
+namespace NZSConnectionDesign.NZS3404_1997.Design
+{
+}

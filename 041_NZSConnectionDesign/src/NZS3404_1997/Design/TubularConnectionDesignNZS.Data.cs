@@ -1,0 +1,13 @@
+using BentleyDesignMath;
+using ConnectionDesignFramework;
+using ConnectionDesignFramework.Reports;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Loads;
+using SteelFrameConnectionElements.UnitsInformation;
+using SteelFrameConnectionElements.Validation;
+using Bentley.Structural.Info;
+using NZSConnectionDesign.Loads;
+
+namespace NZSConnectionDesign.NZS3404_1997.Design
+{
+}

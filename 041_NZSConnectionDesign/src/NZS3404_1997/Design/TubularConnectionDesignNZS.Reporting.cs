@@ -1,0 +1,10 @@
+using ConnectionDesignFramework.Reports;
+using ConnectionDesignFramework;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Loads;
+using NZSConnectionDesign.Loads;
+using BentleyDesignMath;
+
+namespace NZSConnectionDesign.NZS3404_1997.Design
+{
+}

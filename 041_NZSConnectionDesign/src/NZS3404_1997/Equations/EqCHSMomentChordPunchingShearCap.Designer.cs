@@ -1,0 +1,67 @@
+using System;
+using MathExtensions;
+using ConnectionDesignFramework.Materials;
+using ConnectionDesignFramework.BaseClasses;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.DesignUIComponents;
+using DG;
+using Bentley.Str.ConnectionEntity;
+using General.Core;
+using General.DataRepository;
+using General.DataRepository.Core;
+using ConnectionDesignFramework.DrawingManager;
+using Bentley.Str.Elements;
+using System.Xml.Serialization;
+using Bentley.GeometryNET;
+using Bentley.GeometryNET.DSModelConverters;
+using General.DxfDrawing.Entities;
+using AnalyticalBeam = Bentley.Str.AnalyticalModel.AnalyticModels.Beam;
+using Bentley.Str.Exceptions;
+using Bentley.Str.Results;
+using Bentley.Str.Tracing;
+using Bentley.Str.Units;
+using Bentley.Str.EquationsLibrary;
+using System.Data.SqlClient;
+using Bentley.GeometryNET.Structs;
+using ConnectionDesignFramework.Resources;
+using Bentley.ConnectionDesign;
+ 
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+    public class EqCHSMomentChordPunchingShearCap : EqEquation
+    {    
+        private static void WriteToLog(double TimesFactor, double phi, double phi_m, double f_y0, double d_1, double t_0, double k_b, double theta_1, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog(@"{6} = {7} * ({8}*0.58*({9}*{10})*{11}{1}2{1}*{12}*{13}/SinDeg({14})) = {7} * ({15}*0.58*({16}*{17})*{18}{1}2{1}*{19}*{20}/SinDeg({21})) = {5}{22}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(131), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(157), NomenclatureTubular.DisplayName(159), NomenclatureTubular.DisplayName(88), NomenclatureTubular.DisplayName(44), NomenclatureTubular.DisplayName(178), NomenclatureTubular.DisplayName(107), NomenclatureTubular.DisplayName(185), phi.ToSmartString(), phi_m.ToSmartString(), f_y0.ToSmartString(DataType.Stresses, "{2}[", "]{2}"), d_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), k_b.ToSmartString(), theta_1.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "ASI DG25 Sec. 4.11.11", EQuationPriority.Default);
+            }
+            else
+            {
+                AddEquationToLog(@"{6} = {7}*0.58*({8}*{9})*{10}{1}2{1}*{11}*{12}/SinDeg({13}) = {14}*0.58*({15}*{16})*{17}{1}2{1}*{18}*{19}/SinDeg({20}) = {5}{21}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(131), NomenclatureTubular.DisplayName(157), NomenclatureTubular.DisplayName(159), NomenclatureTubular.DisplayName(88), NomenclatureTubular.DisplayName(44), NomenclatureTubular.DisplayName(178), NomenclatureTubular.DisplayName(107), NomenclatureTubular.DisplayName(185), phi.ToSmartString(), phi_m.ToSmartString(), f_y0.ToSmartString(DataType.Stresses, "{2}[", "]{2}"), d_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), k_b.ToSmartString(), theta_1.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "ASI DG25 Sec. 4.11.11", EQuationPriority.Default);                
+            }
+        }
+        public static double Calc(double TimesFactor, double phi, double phi_m, double f_y0, double d_1, double t_0, double k_b, double theta_1)
+        {
+            var V_pr = TimesFactor * (phi * 0.58 * (phi_m * f_y0) * Math.Pow(d_1, 2) *  t_0 * k_b / MathEx.SinDeg(theta_1));
+
+            var w = IsLogginActive();
+            if (w)
+                WriteToLog(TimesFactor, phi, phi_m, f_y0, d_1, t_0, k_b, theta_1, V_pr);
+
+            return V_pr;
+        }
+
+        public static double Calc(double phi, double phi_m, double f_y0, double d_1, double t_0, double k_b, double theta_1)
+        {
+            var V_pr = (phi * 0.58 * (phi_m * f_y0) * Math.Pow(d_1, 2) * t_0 * k_b / MathEx.SinDeg(theta_1));
+
+            bool b = IsLogginActive();
+            if (b)
+                WriteToLog(1, phi, phi_m, f_y0, d_1, t_0, k_b, theta_1, V_pr);
+
+            return V_pr;
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using MathExtensions;
+using ConnectionDesignFramework.Materials;
+using ConnectionDesignFramework.BaseClasses;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.DesignUIComponents;
+using DG;
+using Bentley.Str.ConnectionEntity;
+using General.Core;
+using General.DataRepository;
+using General.DataRepository.Core;
+using ConnectionDesignFramework.DrawingManager;
+using Bentley.Str.Elements;
+using System.Xml.Serialization;
+using Bentley.GeometryNET;
+using Bentley.GeometryNET.DSModelConverters;
+using General.DxfDrawing.Entities;
+using AnalyticalBeam = Bentley.Str.AnalyticalModel.AnalyticModels.Beam;
+using Bentley.Str.Exceptions;
+using Bentley.Str.Results;
+using Bentley.Str.Tracing;
+using Bentley.Str.Units;
+using Bentley.Str.EquationsLibrary;
+using System.Data.SqlClient;
+using Bentley.GeometryNET.Structs;
+using ConnectionDesignFramework.Resources;
+using Bentley.ConnectionDesign;
+ 
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+    public class EqCHSMomentChordPunckingShearKb : EqEquation
+    {        
+        private static void WriteToLog(double TimesFactor, double theta_1, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog(@"{6} = {7} * ((1 + 3*SinDeg({8}))/(4*SinDeg({8}))) = {7} * ((1 + 3*SinDeg({9}))/(4*SinDeg({9}))) = {5}{10}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(107), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(185), theta_1.ToSmartString(), Result.ToSmartString(), "ASI DG25 Sec. 4.11.11", EQuationPriority.Low);
+            }
+            else
+            {
+                AddEquationToLog(@"{6} = (1 + 3*SinDeg({7}))/(4*SinDeg({7})) = (1 + 3*SinDeg({8}))/(4*SinDeg({8})) = {5}{9}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(107), NomenclatureTubular.DisplayName(185), theta_1.ToSmartString(), Result.ToSmartString(), "ASI DG25 Sec. 4.11.11", EQuationPriority.Low);                
+            }
+        }
+
+        public static double Calc(double TimesFactor, double theta_1)
+        {
+            var k_b = TimesFactor * ((1 + 3*MathEx.SinDeg(theta_1))/(4*MathEx.SinDeg(theta_1)));
+
+            var w = IsLogginActive();
+            if (w)
+                WriteToLog(TimesFactor, theta_1, k_b);
+
+            return k_b;
+        }
+
+        public static double Calc(double theta_1)
+        {
+            var k_b = ((1 + 3 * MathEx.SinDeg(theta_1)) / (4 * MathEx.SinDeg(theta_1)));
+
+            var w = IsLogginActive();
+            if (w)
+                WriteToLog(1, theta_1, k_b);
+
+            return k_b;
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using MathExtensions;
+using ConnectionDesignFramework.Materials;
+using ConnectionDesignFramework.BaseClasses;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.DesignUIComponents;
+using DG;
+using Bentley.Str.ConnectionEntity;
+using General.Core;
+using General.DataRepository;
+using General.DataRepository.Core;
+using ConnectionDesignFramework.DrawingManager;
+using Bentley.Str.Elements;
+using System.Xml.Serialization;
+using Bentley.GeometryNET;
+using Bentley.GeometryNET.DSModelConverters;
+using General.DxfDrawing.Entities;
+using AnalyticalBeam = Bentley.Str.AnalyticalModel.AnalyticModels.Beam;
+using Bentley.Str.Exceptions;
+using Bentley.Str.Results;
+using Bentley.Str.Tracing;
+using Bentley.Str.Units;
+using Bentley.Str.EquationsLibrary;
+using System.Data.SqlClient;
+using Bentley.GeometryNET.Structs;
+using ConnectionDesignFramework.Resources;
+using Bentley.ConnectionDesign;
+ 
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+    public class EqCHSMomentWeldR : EqEquation
+    {        
+        private static void WriteToLog(double TimesFactor, double r_max, double r_min, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog(@"{6} = {7} * (({8} - {9})/({8} - {9})) = {7} * (({10} - {11})/({10} - {11})) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(171), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(173), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
+            }
+            else
+            {
+                AddEquationToLog(@"{6} = ({7} - {8})/({7} - {8}) = ({9} - {10})/({9} - {10}) = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(171), NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(173), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);                
+            }
+        }
+
+        public static double Calc(double TimesFactor, double r_max, double r_min)
+        {
+            var R = TimesFactor * ((r_max - r_min) / (r_max - r_min));
+
+            var w = IsLogginActive();
+            if (w)
+                WriteToLog(TimesFactor, r_max, r_min, R);
+
+            return R;
+        }
+        public static double Calc(double r_max, double r_min)
+        {
+            var R = (r_max - r_min) / (r_max - r_min);
+
+            var w = IsLogginActive();
+            if (w)
+                WriteToLog(1, r_max, r_min, R);
+
+            return R;
+        }
+    }
+}

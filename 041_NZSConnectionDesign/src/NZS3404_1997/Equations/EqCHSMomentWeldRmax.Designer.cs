@@ -1,0 +1,68 @@
+using MathExtensions;
+using ConnectionDesignFramework.Materials;
+using ConnectionDesignFramework.BaseClasses;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.DesignUIComponents;
+using DG;
+using Bentley.Str.ConnectionEntity;
+using General.Core;
+using General.DataRepository;
+using General.DataRepository.Core;
+using ConnectionDesignFramework.DrawingManager;
+using Bentley.Str.Elements;
+using System.Xml.Serialization;
+using Bentley.GeometryNET;
+using Bentley.GeometryNET.DSModelConverters;
+using General.DxfDrawing.Entities;
+using AnalyticalBeam = Bentley.Str.AnalyticalModel.AnalyticModels.Beam;
+using Bentley.Str.Exceptions;
+using Bentley.Str.Results;
+using Bentley.Str.Tracing;
+using Bentley.Str.Units;
+using Bentley.Str.EquationsLibrary;
+using System.Data.SqlClient;
+using Bentley.GeometryNET.Structs;
+using ConnectionDesignFramework.Resources;
+using Bentley.ConnectionDesign;
+ 
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+    public class EqCHSMomentWeldRmax : EqEquation
+    {
+
+        private static void WriteToLog(double TimesFactor, double d_i, double theta_1, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog(@"{6} = {7} * ({8}/(2*SinDeg({9}))) = {7} * ({10}/(2*SinDeg({11}))) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(172), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(49), NomenclatureTubular.DisplayName(185), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), theta_1.ToSmartString(), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
+            }
+            else
+            {
+                AddEquationToLog(@"{6} = {7}/(2*SinDeg({8})) = {9}/(2*SinDeg({10})) = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(49), NomenclatureTubular.DisplayName(185), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), theta_1.ToSmartString(), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);                
+            }
+        }
+
+        public static double Calc(double TimesFactor, double d_i, double theta_1)
+        {
+            var r_max = TimesFactor * (d_i / (2 * MathEx.SinDeg(theta_1)));
+
+            var w = IsLogginActive();
+            if (w)
+                WriteToLog(TimesFactor, d_i, theta_1, r_max);
+
+            return r_max;
+        }
+
+        public static double Calc(double d_i, double theta_1)
+        {
+            double r_max = (d_i/(2*MathEx.SinDeg(theta_1)));
+
+            var w = IsLogginActive();
+            if (w)
+                WriteToLog(1, d_i, theta_1, r_max);
+
+            return r_max;
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using MathExtensions;
+using ConnectionDesignFramework.Materials;
+using ConnectionDesignFramework.BaseClasses;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.DesignUIComponents;
+using DG;
+using Bentley.Str.ConnectionEntity;
+using General.Core;
+using General.DataRepository;
+using General.DataRepository.Core;
+using ConnectionDesignFramework.DrawingManager;
+using Bentley.Str.Elements;
+using System.Xml.Serialization;
+using Bentley.GeometryNET;
+using Bentley.GeometryNET.DSModelConverters;
+using General.DxfDrawing.Entities;
+using AnalyticalBeam = Bentley.Str.AnalyticalModel.AnalyticModels.Beam;
+using Bentley.Str.Exceptions;
+using Bentley.Str.Results;
+using Bentley.Str.Tracing;
+using Bentley.Str.Units;
+using Bentley.Str.EquationsLibrary;
+using System.Data.SqlClient;
+using Bentley.GeometryNET.Structs;
+using ConnectionDesignFramework.Resources;
+using Bentley.ConnectionDesign;
+ 
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+    public class EqCHSMomentWeldRmin : EqEquation
+    {
+        private static void WriteToLog(double TimesFactor, double d_i, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog(@"{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(173), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(49), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
+            }
+            else
+            {
+                AddEquationToLog(@"{6} = {7}/2 = {8}/2 = {5}{9}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(173), NomenclatureTubular.DisplayName(49), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);                
+            }
+        }
+        public static double Calc(double TimesFactor, double d_i)
+        {
+            var r_min = TimesFactor * (d_i / 2);
+
+            var w = IsLogginActive();
+            if (w)
+                WriteToLog(TimesFactor, d_i, r_min);
+
+            return r_min;
+        }
+        public static double Calc(double d_i)
+        {
+            var r_min = d_i/2;
+
+            var w = IsLogginActive();
+            if (w)
+                WriteToLog(1, d_i, r_min);
+
+            return r_min;
+        }
+    }
+}

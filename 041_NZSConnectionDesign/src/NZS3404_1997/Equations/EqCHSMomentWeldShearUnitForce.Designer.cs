@@ -1,0 +1,66 @@
+using MathExtensions;
+using ConnectionDesignFramework.Materials;
+using ConnectionDesignFramework.BaseClasses;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.DesignUIComponents;
+using DG;
+using Bentley.Str.ConnectionEntity;
+using General.Core;
+using General.DataRepository;
+using General.DataRepository.Core;
+using ConnectionDesignFramework.DrawingManager;
+using Bentley.Str.Elements;
+using System.Xml.Serialization;
+using Bentley.GeometryNET;
+using Bentley.GeometryNET.DSModelConverters;
+using General.DxfDrawing.Entities;
+using AnalyticalBeam = Bentley.Str.AnalyticalModel.AnalyticModels.Beam;
+using Bentley.Str.Exceptions;
+using Bentley.Str.Results;
+using Bentley.Str.Tracing;
+using Bentley.Str.Units;
+using Bentley.Str.EquationsLibrary;
+using System.Data.SqlClient;
+using Bentley.GeometryNET.Structs;
+using ConnectionDesignFramework.Resources;
+using Bentley.ConnectionDesign;
+ 
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+    public class EqCHSMomentWeldShearUnitForce : EqEquation
+    {
+        private static void WriteToLog(double TimesFactor, double M_ix, double r_max, double I_wx, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog(@"{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(192), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(130), NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(102), M_ix.ToSmartString(DataType.Force, "{2}[", "]{2}"), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wx.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}"), "ASI DG25 Sec. 4.11.13", EQuationPriority.VeryLow);
+            }
+            else
+            {
+                AddEquationToLog(@"{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(192), NomenclatureTubular.DisplayName(130), NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(102), M_ix.ToSmartString(DataType.Force, "{2}[", "]{2}"), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wx.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}"), "ASI DG25 Sec. 4.11.13", EQuationPriority.VeryLow);                
+            }
+        }
+        public static double Calc(double TimesFactor, double M_ix, double r_max, double I_wx)
+        {
+            var f_nx = TimesFactor * (M_ix * r_max / I_wx);
+
+            var w = IsLogginActive();
+            if (w)
+                WriteToLog(TimesFactor, M_ix, r_max, I_wx, f_nx);
+
+            return f_nx;
+        }
+
+        public static double Calc(double M_ix, double r_max, double I_wx)
+        {
+            var f_nx = (M_ix * r_max / I_wx);
+
+            var w = IsLogginActive();
+            if (w)
+                WriteToLog(1, M_ix, r_max, I_wx, f_nx);
+
+            return f_nx;
+        }
+    }
+}

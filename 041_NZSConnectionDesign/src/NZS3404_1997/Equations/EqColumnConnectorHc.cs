@@ -1,0 +1,61 @@
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Design;
+using DataRepository;
+using General.Core;
+using SteelFrameConnectionElements.DataRepository;
+using SteelFrameConnectionElements.Drawing;
+using SteelFrameConnectionElements.Elements;
+using SteelFrameConnectionElements.External_Data;
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+    /// <summary>
+    /// Horizontal force the brace load puts on the column connector, N times cos theta. With N =
+    /// 100 kN and cos theta = 0.6 the result is 60 kN.
+    /// </summary>
+    public class EqColumnConnectorHc : EqEquation
+    {
+        private static void WriteToLog(double TimesFactor, double N, double costheta, double Result)
+        {
+            // Only the scaled form shows the factor, so a factor of 1 prints as the plain product.
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic, NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceHc), TimesFactor.ToSmartString(), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceN), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceCosTheta), N.ToSmartString(DataType.ForceDouble, MQStart, MQStop), costheta.ToSmartString(), Result.ToSmartString(DataType.ForceDouble, MQStart, MQStop) }, 1, EQuationPriority.Normal);
+            }
+            else
+            {
+                AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic, NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceHc), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceN), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceCosTheta), N.ToSmartString(DataType.ForceDouble, MQStart, MQStop), costheta.ToSmartString(), Result.ToSmartString(DataType.ForceDouble, MQStart, MQStop) }, 1, EQuationPriority.Normal);
+            }
+        }
+
+        /// <summary>
+        /// TimesFactor multiplies the whole product. With N = 100 kN, cos theta = 0.6 and a factor
+        /// of 1.5 the result is 90 kN.
+        /// </summary>
+        public static double Calc(double TimesFactor, double N, double costheta)
+        {
+            var hC_N = TimesFactor * (N * costheta);
+
+            if (IsLogginActive())
+            {
+                WriteToLog(TimesFactor, N, costheta, hC_N);
+            }
+            return hC_N;
+        }
+
+        /// <summary>
+        /// Logs with a factor of 1, so this gives the same value and report line as the scaled
+        /// overload with no factor.
+        /// </summary>
+        public static double Calc(double N, double costheta)
+        {
+            var hC_N = N * costheta;
+
+            if (IsLogginActive())
+            {
+                WriteToLog(1, N, costheta, hC_N);
+            }
+            return hC_N;
+        }
+    }
+}

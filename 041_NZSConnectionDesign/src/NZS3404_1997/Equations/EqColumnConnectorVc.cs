@@ -1,0 +1,60 @@
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Design;
+using DataRepository;
+using General.Core;
+using SteelFrameConnectionElements.DataRepository;
+using SteelFrameConnectionElements.Drawing;
+using SteelFrameConnectionElements.Elements;
+using SteelFrameConnectionElements.External_Data;
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+    /// <summary>
+    /// Shear on the column connector, N times sin theta, which pairs with the cos theta split in
+    /// the axial check. With N = 100 kN and sin theta = 0.8 the shear is 80 kN.
+    /// </summary>
+    public class EqColumnConnectorVc : EqEquation
+    {
+        private static void WriteToLog(double TimesFactor, double N, double sintheta, double Result)
+        {
+            // A factor of 1 falls through to the shorter formula without the multiplier.
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic, NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceVc), TimesFactor.ToSmartString(), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceN), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceSinTheta), N.ToSmartString(DataType.ForceDouble, MQStart, MQStop), sintheta.ToSmartString(), Result.ToSmartString(DataType.ForceDouble, MQStart, MQStop) }, 1, EQuationPriority.Normal);
+            }
+            else
+            {
+                AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] {MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic, NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceVc), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceN), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceSinTheta), N.ToSmartString(DataType.ForceDouble, MQStart, MQStop), sintheta.ToSmartString(), Result.ToSmartString(DataType.ForceDouble, MQStart, MQStop) }, 1, EQuationPriority.Normal);
+            }
+        }
+
+        /// <summary>
+        /// The factor scales the final shear. For example, 0.5 times (100 kN times 0.8) gives 40
+        /// kN.
+        /// </summary>
+        public static double Calc(double TimesFactor, double N, double sintheta)
+        {
+            var vC_N = TimesFactor * (N * sintheta);
+
+            if (IsLogginActive())
+            {
+                WriteToLog(TimesFactor, N, sintheta, vC_N);
+            }
+            return vC_N;
+        }
+
+        /// <summary>
+        /// Same as the scaled overload with a factor of 1.
+        /// </summary>
+        public static double Calc(double N, double sintheta)
+        {
+            var vC_N = N * sintheta;
+
+            if (IsLogginActive())
+            {
+                WriteToLog(1, N, sintheta, vC_N);
+            }
+            return vC_N;
+        }
+    }
+}

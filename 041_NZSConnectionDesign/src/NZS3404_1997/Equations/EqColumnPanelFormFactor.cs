@@ -1,0 +1,60 @@
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Design;
+using DataRepository;
+using General.Core;
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+    /// <summary>
+    /// Form factor kf is the effective shear area divided by the gross shear area, and it feeds the
+    /// doubler slenderness as the square root of kf. For example, 4000 mm² over 5000 mm² gives 0.8.
+    /// </summary>
+    public class EqColumnPanelFormFactor : EqEquation
+    {
+        private static void WriteToLog(double TimesFactor, double A_e, double A_g, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                // Values {10} and {11} are A_e then A_g, so the numbers shown follow the order of
+                // the arguments.
+                AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic,
+                NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.ColumnFormFactor), TimesFactor.ToSmartString(), NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.ColumnGrossShearArea), NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.ColumnEffectiveShearArea),
+                A_e.ToSmartString(DataType.AreaDouble,MQStart, MQStop), A_g.ToSmartString(DataType.AreaDouble, MQStart, MQStop),
+                Result.ToSmartString()}, "Sec. 6.2.2", EQuationPriority.Normal);
+            }
+            else
+            {
+                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic,
+                NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.ColumnFormFactor),  NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.ColumnGrossShearArea), NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.ColumnEffectiveShearArea),
+                A_e.ToSmartString(DataType.AreaDouble,MQStart, MQStop), A_g.ToSmartString(DataType.AreaDouble, MQStart, MQStop),
+                Result.ToSmartString()}, "Sec. 6.2.2", EQuationPriority.Normal);
+            }
+        }
+
+        public static double Calc(double TimesFactor, double A_e, double A_g)
+        {
+
+            // If A_g is zero this gives infinity or NaN, not an exception. The ratio is at most 1
+            // only when A_e is no larger than A_g, and nothing here checks that.
+            var K_f = TimesFactor * (A_e / A_g);
+            if (IsLogginActive())
+            {
+                WriteToLog(TimesFactor, A_e, A_g, K_f);
+            }
+            return K_f;
+        }
+
+        /// <summary>
+        /// Logged with a factor of 1, so the report drops the multiplier.
+        /// </summary>
+        public static double Calc(double A_e, double A_g)
+        {
+            var K_f = A_e / A_g;
+            if (IsLogginActive())
+            {
+                WriteToLog(1, A_e, A_g, K_f);
+            }
+            return K_f;
+        }
+    }
+}

@@ -1,0 +1,94 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+
+using System.Reflection.Emit;
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+    /// <summary>
+    /// Ratio of m_2 to the sum of m_1 and the edge distance e, optionally scaled by a factor.
+    /// </summary>
+    public class EqEdgeDistRatioL2_2 : EqEquation
+    {
+
+        #region Write the log
+
+        #region Calc
+
+        /// <summary>
+        /// The numerator symbol ZETA_L2_UPPER_NUMi stands for m_2, and RESISTEDDISTRIBDIST stands
+        /// for m_1 in the denominator.
+        /// </summary>
+        private static void WriteToLog(double TimesFactor, double m_2, double m_1, double e, double Result)
+        {
+            if (EqEquation.MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog(
+                    "{6} = {7} * ({8}/({9} + {10})) = {7} * ({11}/({12} + {13})) = {5}{14}{5}",
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.ZETA_L2),      //6
+                    TimesFactor.ToSmartString(), //7
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.ZETA_L2_UPPER_NUMi),    //8
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.RESISTEDDISTRIBDIST),    //9
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.e),    //10
+                    m_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 //11
+                    m_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 //12
+                    e.ToSmartString(DataType.Length, "{2}[", "]{2}"),                  //13
+                    Result.ToSmartString()}             //14
+                    , "SCNZ X.D.5"
+                    , EQuationPriority.Detailed);
+            }
+            else
+            {
+                AddEquationToLog(
+                    "{6} = {7}/({8} + {9}) = {10}/({11} + {12}) = {5}{13}{5}",
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.ZETA_L2),      //6
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.ZETA_L2_UPPER_NUMi),    //7
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.RESISTEDDISTRIBDIST),    //8
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.e),    //9
+                    m_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 //10
+                    m_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 //11
+                    e.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 //12
+                    Result.ToSmartString()}            //13
+                    , "SCNZ X.D.5"
+                    , EQuationPriority.Detailed);
+            }
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Methods
+
+        public static double Calc(double TimesFactor, double m_2, double m_1, double e)
+        {
+            // For example, m_2 = 45, m_1 = 40 and e = 50 give 45/90 = 0.5. The numerator is
+            // independent of the denominator, so values above 1 are possible. If m_1 + e is zero,
+            // the result is NaN or infinity.
+            double aResult = TimesFactor * (m_2 / (m_1 + e));
+
+            if (EqEquation.IsLogginActive())
+            {
+                WriteToLog(TimesFactor, m_2, m_1, e, aResult);
+            }
+
+            return aResult;
+        }
+
+        public static double Calc(double m_2, double m_1, double e)
+        {
+            // Unscaled form; the trace is written with a factor of 1.
+            double aResult = (m_2 / (m_1 + e));
+
+            if (EqEquation.IsLogginActive())
+            {
+                WriteToLog(1D, m_2, m_1, e, aResult);
+            }
+
+            return aResult;
+        }
+        #endregion
+    }
+}

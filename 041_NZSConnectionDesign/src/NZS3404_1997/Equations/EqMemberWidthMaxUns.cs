@@ -1,0 +1,84 @@
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Design;
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+    /// <summary>
+    /// Fixed maximum member width of 300 mm from ASI DG25 Table 3.1. No member data enters it.
+    /// </summary>
+    public class EqMemberWidthMaxUns : EqEquation
+    {
+        private static void WriteToLog(double TimesFactor, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog(
+                    "{6} = {7} * (300 {2}[mm]{2}) = {7} * (300 {2}[mm]{2}) = {5}{8}{5}",
+                    new[]
+                    {
+                        "~*s~",
+                        "~*S~",
+                        "~Unit1~",
+                        "~symbol~",
+                        "~*I~",
+                        "~*B~",
+
+                        NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.EPropName.WidthMaxStif),
+                        General.Core.DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.SlvFormat),
+                        General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.D_SmallStepSizeSharp, "{2}[", "]{2}")
+                    },
+                    "ASI DG25 Table 3.1",
+                    EQuationPriority.Main);
+            }
+            else
+            {
+                // The unscaled template prints a literal 300 mm and takes no Result, so the
+                // constant here and in Calc must change together.
+                AddEquationToLog(
+                "{6} = 300 {2}[mm]{2}",
+                    new[]
+                    {
+                        "~*s~",
+                        "~*S~",
+                        "~Unit1~",
+                        "~symbol~",
+                        "~*I~",
+                        "~*B~",
+
+                        NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.EPropName.WidthMaxStif)
+                    },
+                    "ASI DG25 Table 3.1",
+                    EQuationPriority.Main);
+            }
+
+        }
+
+        public static double Calc(
+            double TimesFactor)
+
+        {
+            // Multiplying by GlobalUnitSystem.Length.mm expresses 300 mm in the global length
+            // unit, so callers must not apply a mm factor again. A factor of 1.5 gives 450 mm.
+            var Result = TimesFactor * (300.0 * GlobalUnitSystem.Length.mm);
+
+            if (IsLogginActive())
+            {
+                WriteToLog(TimesFactor, Result);
+            }
+
+            return Result;
+        }
+
+        public static double Calc()
+        {
+            var Result = 300.0 * GlobalUnitSystem.Length.mm;
+
+            if (IsLogginActive())
+            {
+                WriteToLog(1.0, Result);
+            }
+
+            return Result;
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+	/// <summary>
+	/// Polar moment about the centroid as Iwx + Iwy, by the perpendicular axis theorem. Both inputs
+	/// must be taken about the same centroid point. Example: Iwx = 2,095,238 and Iwy = 265,000 give
+	/// 2,360,238.
+	/// </summary>
+	public class EqWGWeldCUnequalFlangesIwp:EqEquation
+	{
+		/// <summary>
+		/// Values are length cubed, not a length, so they are formatted with DataType.Unknown
+		/// rather than Length_Long.
+		/// </summary>
+		private static void WriteToLog(double TimesFactor, double I_wx, double I_wy, double Result)
+		{
+			if (MustApplyTimesFactor(TimesFactor))
+			{
+				AddEquationToLog("{6} = {7} * ({8} + {9}) = {7} * ({10} + {11}) = {5}{12}{5}",
+				                 new[] {GLOBALS.FORMULA_BOLD_START, GLOBALS.FORMULA_BOLD_END, GLOBALS.UNIT, GLOBALS.SYMBOL, GLOBALS.UNDERLINE_START, GLOBALS.UNDERLINE_END,
+				                 	NomenclatureWelds.DisplayName(Welds.Iw_p),
+				                 	DoubleExtension.ToSmartString(TimesFactor),
+				                 	NomenclatureWelds.DisplayName(Welds.Iwx),
+				                 	NomenclatureWelds.DisplayName(Welds.Iwy),
+				                 	DoubleExtension.ToSmartString(I_wx, DataType.Unknown),
+				                 	DoubleExtension.ToSmartString(I_wy, DataType.Unknown),
+				                 	DoubleExtension.ToSmartString(Result, DataType.Unknown)},
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+			}
+			else
+			{
+				AddEquationToLog("{6} = {7} + {8} = {9} + {10} = {5}{11}{5}",
+				                 new[] {GLOBALS.FORMULA_BOLD_START, GLOBALS.FORMULA_BOLD_END, GLOBALS.UNIT, GLOBALS.SYMBOL, GLOBALS.UNDERLINE_START, GLOBALS.UNDERLINE_END,
+				                 	NomenclatureWelds.DisplayName(Welds.Iw_p),
+				                 	NomenclatureWelds.DisplayName(Welds.Iwx),
+				                 	NomenclatureWelds.DisplayName(Welds.Iwy),
+				                 	DoubleExtension.ToSmartString(I_wx, DataType.Unknown),
+				                 	DoubleExtension.ToSmartString(I_wy, DataType.Unknown),
+				                 	DoubleExtension.ToSmartString(Result, DataType.Unknown)},
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+			}
+		}
+
+		public static double Calc(double TimesFactor, double I_wx, double I_wy)
+		{
+			double wxxp = TimesFactor * (I_wx + I_wy);
+			if (IsLogginActive()) WriteToLog(TimesFactor, I_wx, I_wy, wxxp);
+			return wxxp;
+		}
+
+		/// <summary>
+		/// Equivalent to the TimesFactor overload with a factor of 1.0.
+		/// </summary>
+		public static double Calc(double I_wx, double I_wy)
+		{
+			double wxxp = I_wx + I_wy;
+			if (IsLogginActive()) WriteToLog(1.0, I_wx, I_wy, wxxp);
+			return wxxp;
+		}
+
+	}
+}

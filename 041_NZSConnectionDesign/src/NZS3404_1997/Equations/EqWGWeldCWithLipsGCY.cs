@@ -1,0 +1,52 @@
+using ConnectionDesignFramework.Design;
+using General.Core;
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+	/// <summary>
+	/// Only d enters, so the lipped group is taken as symmetric about mid-depth, with the centroid
+	/// at d/2 whatever the a and b lengths. EqWGWeldCWithLipsIwx is taken about this same axis.
+	/// </summary>
+	public class EqWGWeldCWithLipsGCY:EqEquation
+	{
+		private static void WriteToLog(double TimesFactor, double weld_d, double Result)
+		{
+			if (MustApplyTimesFactor(TimesFactor))
+			{
+				AddEquationToLog("{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}",
+				                 new[] {GLOBALS.FORMULA_BOLD_START, GLOBALS.FORMULA_BOLD_END, GLOBALS.UNIT, GLOBALS.SYMBOL, GLOBALS.UNDERLINE_START, GLOBALS.UNDERLINE_END,
+				                 	NomenclatureWelds.DisplayName(Welds.WeldPerimeterY),
+				                 	DoubleExtension.ToSmartString(TimesFactor),
+				                 	NomenclatureWelds.DisplayName(Welds.WeldWidthD),
+				                 	DoubleExtension.ToSmartString(weld_d, DataType.Length_Long),
+				                 	DoubleExtension.ToSmartString(Result, DataType.Length_Long)},
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+			}
+			else
+			{
+				AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}",
+				                 new[] {GLOBALS.FORMULA_BOLD_START, GLOBALS.FORMULA_BOLD_END, GLOBALS.UNIT, GLOBALS.SYMBOL, GLOBALS.UNDERLINE_START, GLOBALS.UNDERLINE_END,
+				                 	NomenclatureWelds.DisplayName(Welds.WeldPerimeterY),
+				                 	NomenclatureWelds.DisplayName(Welds.WeldWidthD),
+				                 	DoubleExtension.ToSmartString(weld_d, DataType.Length_Long),
+				                 	DoubleExtension.ToSmartString(Result, DataType.Length_Long)},
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+			}
+		}
+
+		public static double Calc(double TimesFactor, double weld_d)
+		{
+			// Example: d=200 gives 100 for any TimesFactor of 1.0.
+			double wyyp = TimesFactor * (weld_d / 2);
+			if (IsLogginActive()) WriteToLog(TimesFactor, weld_d, wyyp);
+			return wyyp;
+		}
+
+		public static double Calc(double weld_d)
+		{
+			double wyyp = weld_d / 2;
+			if (IsLogginActive()) WriteToLog(1.0, weld_d, wyyp);
+			return wyyp;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using ConnectionDesignFrameworkVM;
+
+namespace NZSConnectionDesignVM.Connections
+{
+    public partial class GPlateCBB_VM : IConnectionViewModel
+    {
+    }
+}

@@ -1,0 +1,31 @@
+using General.Code.Functions;
+using General.Maths.Geometry.Lines2d;
+using NZSConnectionDesign.Connections;
+using iTab = ConnectionDesignFramework.Reports.iTab;
+using iData = ConnectionDesignFramework.Reports.iData;
+using General.Core.Extensions;
+using ConnectionDesignFramework.Reports;
+using ConnectionDesignFramework.Materials;
+using Bentley.Str.Units;
+using ConnectionDesignFramework.Global.Database;
+
+namespace NZSConnectionDesignVM.Connections {
+	public partial class GussetPlateTGB_Report : IConnectionDataReport {
+
+		/// <summary>
+		/// Both fields are set only by the constructor and never reassigned, so one report instance
+		/// always describes the same connection and joint pair.
+		/// </summary>
+		private readonly NZSConnectionDesign.Connections.GussetPlateTGB mConnection;
+		private readonly ConnectionDesignFramework.Joint.TrussGussetBranchesJoint mJoint;
+
+		/// <summary>
+		/// Neither argument is checked for null here, so a null connection or joint surfaces later
+		/// when report members read the fields.
+		/// </summary>
+		public GussetPlateTGB_Report(NZSConnectionDesign.Connections.GussetPlateTGB Connection, ConnectionDesignFramework.Joint.TrussGussetBranchesJoint Joint) {
+			mConnection = Connection;
+			mJoint = Joint;
+		}
+	}
+}

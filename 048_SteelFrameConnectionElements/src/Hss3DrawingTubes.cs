@@ -1,0 +1,5 @@
+using ConnectionDesignFramework.Drawing;
+using MathExtensions.XYZ;
+using SteelFrameConnectionElements.Drawing;
+using SteelFrameConnectionElements.Drawing._3D;
+using SteelFrameConnectionElements.Drawing.Geometry;

@@ -1,0 +1,13 @@
+namespace SteelFrameConnectionElements
+{
+    public enum PlateComponentType { Plate, FlatBar };
+
+    public enum PlateDirection
+    {
+        NotConsidered,
+        Vertical,
+        Horizontal,
+        BeamAligned
+    }
+
+}

@@ -1,0 +1,6 @@
+using ConnectionDesignFramework.Framework;
+
+namespace SteelFrameConnectionElements
+{
+    internal delegate TrussConnectorType TrussConnectorTypeDelegate(IConnectionClassData ClassData);
+}

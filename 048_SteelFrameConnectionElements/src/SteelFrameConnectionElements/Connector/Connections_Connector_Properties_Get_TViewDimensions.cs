@@ -1,0 +1,4 @@
+namespace SteelFrameConnectionElements.Connector
+{
+    public delegate double TViewDimensions();
+}

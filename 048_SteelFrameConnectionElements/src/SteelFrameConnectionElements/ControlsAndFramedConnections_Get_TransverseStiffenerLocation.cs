@@ -1,0 +1,50 @@
+namespace SteelFrameConnectionElements
+{
+    public enum TransverseStiffenerLocation { None, Top, Bottom, Both };
+    /// <summary>
+    /// The first members are imperial bar numbers and the members ending in mm are metric sizes.
+    /// Their ordinal values follow declaration order, so new sizes should go at the end.
+    /// </summary>
+    public enum ReinforcementBarSize { 
+        No_3,
+        No_4,
+        No_5,
+        No_6,
+        No_7,
+        No_8,
+        No_9,
+        No_10,
+        No_11,
+        No_14,
+        No_18,
+        No_8mm,
+        No_10mm,
+        No_12mm,
+        No_16mm,
+        No_20mm,
+        No_25mm,
+        No_32mm,
+        No_40mm
+    }
+    /// <summary>
+    /// Only quarter turns are represented.
+    /// </summary>
+    public enum Rotation { Angle0, Angle90, Angle180, Angle270 };
+    public enum SeatConnectorType { SeatingAngle, SeatingTee };
+
+    public enum SlotDirection
+    {
+        ParallelToForce,
+        TransverseToForce
+    }
+
+    public enum SpliceGirderAlignment
+    {
+        Centered,
+        OutsideTopFlange,
+        InsideTopFlange,
+        InsideBottomFlange,
+        OutsideBottomFlange
+    }
+
+}

@@ -1,0 +1,8 @@
+namespace SteelFrameConnectionElements.Definitions.Connectors
+{
+    public enum TStiffenerType
+    {
+        stPlates,
+        stChannel
+    }
+}

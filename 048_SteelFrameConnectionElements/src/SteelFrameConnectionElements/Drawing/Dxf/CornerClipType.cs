@@ -1,0 +1,14 @@
+using ConnectionDesignFramework.Database;
+using General.Data;
+
+namespace SteelFrameConnectionElements.Drawing.Dxf
+{
+    public enum CornerClipType
+    {
+        None,
+        Left,
+        Right,
+        Both
+    }
+
+}

@@ -1,0 +1,12 @@
+namespace SteelFrameConnectionElements
+{
+    public enum MEPConnectionDesignType
+    {
+        AISC_DG4,
+        AISC_DG16,
+        BS,
+        AS,
+        NZS,
+        CSA
+    }
+}

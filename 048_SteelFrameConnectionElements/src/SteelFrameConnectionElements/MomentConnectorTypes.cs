@@ -1,0 +1,11 @@
+namespace SteelFrameConnectionElements
+{
+    public enum MomentConnectorTypes
+    {
+        Default,
+        FlangePlate,
+        MomentEndPlate,
+        DirectlyWelded,
+        PrConnector
+    }
+}

@@ -1,0 +1,4 @@
+namespace SteelFrameConnectionElements
+{
+    public enum Nomenclature { lnAISC, lnBS }
+}

@@ -1,0 +1,5 @@
+namespace SteelFrameConnectionElements
+{
+    public enum PRConnectorType { Angle, Tee };
+
+}

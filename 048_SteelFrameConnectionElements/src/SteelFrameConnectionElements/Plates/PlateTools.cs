@@ -1,0 +1,53 @@
+namespace SteelFrameConnectionElements.Plates {
+	using System;
+	using System.Linq;
+
+	using Bentley.Structural.Units;
+	using Bentley.Structural.Units.GlobalUnitSystem;
+
+	using General.Core;
+	using DxfDrawing;
+
+    public static class PlateTools {
+
+		/// <summary>
+		/// A length that yields a fraction such as "3/4" is written as that fraction. Otherwise the
+		/// plain number is written.
+		/// </summary>
+		public static string ToDimFractionStr(this double value) {
+			var quantity = value.FromDataType(DataType.DimLength);
+			 var fraction = quantity.Value.asSPower2Fraction();
+			 return (fraction.Contains("/") ? fraction : quantity.Value.ToSmartStringDXF());
+		}
+
+		/// <summary>
+		/// Imperial labels run thickness, then width, then length, e.g. "PL 3/4x6x12".
+		/// </summary>
+		private static string GetBuildDescriptionEnglishSystem(double Length, double Width, double Thickness) {
+			return "PL " + Thickness.ToDimFractionStr() + "x" + Width.ToDimFractionStr()  + "x" + Length.ToDimFractionStr();
+		}
+
+		private static string GetBuildDescriptionSIAndMetricSystem(double Length, double Width, double Thickness) {
+			return "PL " + Thickness.ToSmartStringDXF(DataType.DimLength) + "x" + Width.ToSmartStringDXF(DataType.DimLength) + "x" + Length.ToSmartStringDXF(DataType.DimLength) ;
+		}
+
+		/// <summary>
+		/// Millimetres, metres and centimetres get metric labels. Every other unit, including any
+		/// unit not listed here, gets imperial fraction labels.
+		/// </summary>
+		public static string BuildPlateDescription(double Length, double Width, double Thickness) {
+			switch (UnitSystem.Length.Unit) {
+            case Bentley.Structural.UnitsApi1.LengthUnit.Mm:
+            case Bentley.Structural.UnitsApi1.LengthUnit.M:
+            case Bentley.Structural.UnitsApi1.LengthUnit.Cm:
+				return GetBuildDescriptionSIAndMetricSystem(Length, Width, Thickness);
+            case Bentley.Structural.UnitsApi1.LengthUnit.In:
+            case Bentley.Structural.UnitsApi1.LengthUnit.Ft:
+            case Bentley.Structural.UnitsApi1.LengthUnit.Yd:
+				return GetBuildDescriptionEnglishSystem(Length, Width, Thickness);
+			default:
+				return GetBuildDescriptionEnglishSystem(Length, Width, Thickness);
+			}
+		} //BuildPlateDescription
+	}
+}

@@ -1,0 +1,745 @@
+using ConnectionDesignFramework.Model;
+using System;
+using System.Runtime.InteropServices;
+
+namespace SteelFrameConnectionElements
+{
+    /// <summary>
+    /// COM-visible and with no explicit values, so each member's number is its position; inserting
+    /// or reordering members changes the numbers COM clients and stored data see. Add new kinds at
+    /// the end.
+    /// </summary>
+    [Guid("FFF67DEA-0A3A-4E41-8E4D-459D9E2F4158")]
+    [ComVisible(true)]
+    public enum JointType
+    {
+        /// <summary>
+        /// BeamToGirder is 0, which makes it the value of a default or uninitialised JointType.
+        /// </summary>
+        BeamToGirder,
+        BeamToColumnWeb,
+        BeamToColumnFlange,
+        ColumnSplice,
+        BeamSplice,
+        ColumnCap,
+        ColumnBeamBraces,
+        ChevronBraces,
+        XBraces,
+        ColumnToBase,
+        HorizontalXBraces,
+        HorizontalColumnBeamsBrace,
+        HorizontalBeamsBrace,
+        /// <summary>
+        /// Empty matches the joint built by CreateEmptyModelJoint.
+        /// </summary>
+        Empty,
+        ChordBranches
+    };
+
+    /// <summary>
+    /// Definición de métodos Simples.
+    /// </summary>
+    public delegate void DSimpleMethod();
+
+    /// <summary>
+    /// Enumera los tipo de Conectores
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("D5CE9E49-7E25-475B-9940-F45B472CF644")]
+    public enum ConnectorType
+    {
+        /// <summary>
+        /// Shear is 0 and so the default; members are numbered by position, so append new ones at
+        /// the end.
+        /// </summary>
+        Shear,
+        Moment,
+        Gusset,
+        Combined,
+        Tension,
+    }
+
+    /// <summary>
+    /// Enumera los Tipos de Uniones que se pueden presentar para la conexion
+    /// </summary>
+    public enum GussetToBraceConnectors
+    {
+        DirectlyBolted,
+        ClawAngle,
+        SplicePlate,
+        DirectlyFilletWelded
+    }
+    /// <summary>
+    /// Both is listed after Left and Right but is not their bitwise sum, since the enum is not
+    /// Flags: Left | Right gives 3, which is Both only because of its position.
+    /// </summary>
+    public enum CornerClip 
+    {
+        None,
+        Left ,
+        Right,
+        Both ,
+    }
+    /// <summary>
+    /// Define el tipo de Conexion frente a la localización de la Placa o Ángulos
+    /// </summary>
+    public enum ConnectionPosition
+    {
+        /// <summary>
+        /// Values are set explicitly, so members can be reordered without changing stored numbers.
+        /// </summary>
+        TopLocated = 0,
+        CenterLocated = 1,
+        BottomLocated = 2
+    }
+
+    /// <summary>
+    /// Enumera los tipos de Conectores  que se pueden empeplear para Conectar Elementos
+    /// </summary>
+    public enum ConnectorPosition
+    {
+        /// <summary>
+        /// Explicit values 0 to 12; the first eight pair a corner with Beam or Column, for example
+        /// UpperRightBeam 0 and UpperRightColumn 1.
+        /// </summary>
+        UpperRightBeam = 0,
+        UpperRightColumn = 1,
+        UpperLeftBeam = 2,
+        UpperLeftColumn = 3,
+        LowerLeftBeam = 4,
+        LowerLeftColumn = 5,
+        LowerRightBeam = 6,
+        LowerRightColumn = 7,
+        RightColumn = 8,
+        LeftColumn = 9,
+        UpperBeam = 10,
+        LowerBeam = 11,
+        BottomColumn = 12
+    }
+
+    /// <summary>
+    /// The first four corners share the order of BracePosition (UpperRight, UpperLeft, LowerLeft,
+    /// LowerRight), so a corner keeps the same number 0 to 3 in both enums.
+    /// </summary>
+    public enum LoadsEquationPosition
+    {
+        UpperRight = 0,
+        UpperLeft = 1,
+        LowerLeft = 2,
+        LowerRight = 3,
+        Right = 4,
+        Left = 5,
+        Upper = 6,
+        Lower = 7
+    }
+
+    public enum BeamPosition
+    {
+        Right,
+        Left
+    }
+
+    public enum BracePosition
+    {
+        UpperRight,
+        UpperLeft,
+        LowerLeft,
+        LowerRight
+    }
+
+    /// <summary>
+    /// Flags with one bit per brace, so a set of braces combines with OR; for example braces 1 and
+    /// 3 give _1 | _3 = 1 + 4 = 5. Zero means no brace and has no named member.
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("41DFB7AA-5800-490E-AFEF-DB66ED08BD39")]
+    [Flags]
+    public enum Braces
+    {
+        _1 = 1,
+        _2 = 2,
+        _3 = 4,
+        _4 = 8
+    }
+
+    /// <summary>
+    /// Same six bits as BranchesOrientation; the two enums are separate types, so converting
+    /// between them takes an explicit cast that keeps the number.
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("137CF379-81EC-482B-B054-0E87209D1789")]
+    [Flags]
+    public enum BranchOrientation
+    {
+        TopRight = 1,
+        Top = 2,
+        TopLeft = 4,
+        BottomLeft = 8,
+        Bottom = 16,
+        BottomRight = 32
+    }
+
+    [ComVisible(true)]
+    [Guid("A1EB61EE-2EE8-4693-A6C6-5C5B9EF05D2B")]
+    [Flags]
+    public enum BranchesOrientation
+    {
+        /// <summary>
+        /// Bits run counter-clockwise from TopRight (1) to BottomRight (32); all six together make
+        /// 63.
+        /// </summary>
+        TopRight = 1,
+        Top = 2,
+        TopLeft = 4,
+        BottomLeft = 8,
+        Bottom = 16,
+        BottomRight = 32
+    }
+
+    public enum ConnectedElementType
+    {
+        None,
+        Beam,
+        Column,
+        Brace,
+        Gusset,
+        BasePlate
+    }
+
+    /// <summary>
+    /// Enumera los tipos de Placas que se pueden presentar para la conexión
+    /// </summary>
+    public enum GussetConnectorType
+    {
+        None,
+        SinglePlate,
+        ClipAngles,
+        DirectlyWelded,
+        BoltedEndPlate,
+        DirectlyBolted,
+    }
+    /// <summary>
+    /// Defines the supported methods for calculating the gusset dimensions 
+    /// </summary>
+    public enum GussetDimensionCalculationMethod
+    {
+        Manual,
+        Automatic,
+    }
+    /// <summary>
+    /// Defines a SPECIFIC Names for a BasePlate Anchor Rods 
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("488AEED6-D4FC-499E-B2F0-538ED3146F9C")]
+    public enum AnchorHeadTypes
+    {
+        Square,
+        HeavySquare,
+        Hexagonal,
+        HeavyHexagonal,
+    }
+    public enum AdjacentBranchConfiguration
+    {
+        Gapped,
+        Overlapped,
+    };
+    public enum AnchorReinforcementType
+    {
+        Primary,
+        Supplementary,
+    }
+    /// <summary>
+    /// Defines a SPECIFIC Names for a BasePlate Anchor Rods 
+    /// </summary>
+    public enum AnchorTypes
+    {
+        Headed,
+        HookedL,
+        HookedJ
+    }
+    /// <summary>
+    /// Internal, so only this assembly can create or invoke these resolvers.
+    /// </summary>
+    internal delegate ConnectorType ConnectorTypeDelegate(ConnectionDesignFramework.Framework.IConnectionClassData ClassData);
+
+    /// <summary>
+    /// Description of BoltGroupAnalysisMethod.
+    /// </summary>
+    public enum BoltGroupAnalysisMethod
+    {
+        Elastic,
+        InstantaneousCenter
+    }
+
+    public enum HoleTypes
+    {
+        Standard,
+        Oversize,
+        ShortSlot,
+        LongSlot,
+        Kidney
+    }
+
+    /// <summary>
+    /// Enumera los tipos de conexiones entre Vigas y Columnas
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("FC8B1544-C370-44B4-B73B-5FE0AE8A1A86")]
+    [InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
+    public interface ISteelFrameConnectionElements
+    {
+        /// <summary>
+        /// The DispPelrimex of this interface are fixed for COM clients; the truss members were given 4
+        /// to 6 after the frame members 1 to 3, and new members should continue from 7.
+        /// </summary>
+        [DispId(1)]
+        ConnectionDesignFramework.Model.ISteelFrameModelJointFactory ModelJointFactory { get; }
+
+        [DispId(2)]
+        ConnectionDesignFramework.Framework.ISteelFrameConnectionClassData SteelFrameConnectionClassData(ConnectionDesignFramework.Framework.IConnectionClassData ConnectionClassData);
+
+        /// <summary>
+        /// Gets the Connection Parts
+        /// </summary>
+        /// <param name="Connections">The Connections Element</param>
+        /// <param name="ID">The Unique connection Identificator</param>
+        /// <returns>The Connection Parts for analytical propose</returns>
+        [DispId(3)]
+        global::SteelFrameConnectionElements.Reports.IConnectionParts ConnectionParts(ConnectionDesignFramework.Framework.IConnections Connections, Guid ID);
+
+        [DispId(4)]
+        SteelTrussConnectionElements.Model.ISteelTrussModelJointFactory TrussModelJointFactory { get; }
+
+        [DispId(5)]
+        global::SteelFrameConnectionElements.Framework.ISteelTrussConnectionClassData TrussConnectionClassData(ConnectionDesignFramework.Framework.IConnectionClassData connectionClassData);
+
+        /// <summary>
+        /// Returns the base parts interface, while the frame version at DispId 3 returns the
+        /// IConnectionParts type from another namespace.
+        /// </summary>
+        [DispId(6)]
+        SteelConnectionElements.Reports.IConnectionPartsBase TrussConnectionParts(ConnectionDesignFramework.Framework.IConnections connections, Guid ID);
+
+
+
+    }
+    /// <summary>
+    /// The opposition of the bolts
+    /// </summary>
+    public enum ArrangementType
+    {
+        /// <summary>
+        /// Define a matrix arrangament of the bolt matrix: this has rows and cols free fo calculations
+        /// </summary>
+        Matrix,
+
+        /// <summary>
+        /// A Custom arrangament only can be generated datailing the Row of each matrix, thefore the rows can't be modified
+        /// the columns could be modified.
+        /// </summary>
+        Custom
+    }
+    /// <summary>
+    /// Upper-case names differ from the other enums; renaming them would change any text written
+    /// with ToString.
+    /// </summary>
+    public enum ContinuousAngle
+    {
+        NONE,
+        TOP,
+        BOTTOM,
+        BOTH
+    }
+    public enum AnchorDiameterSize
+    {
+        /// <summary>
+        /// Explicit values 0 to 34 run from inch sizes (D_1_4 to D_2, 0 to 12) to metric sizes (M20
+        /// to M100, 13 to 34), so a value above 12 marks a metric anchor. New sizes must take new
+        /// numbers so stored values keep their meaning.
+        /// </summary>
+        D_1_4 = 0,
+        D_3_8 = 1,
+        D_1_2 = 2,
+        D_5_8 = 3,
+        D_3_4 = 4,
+        D_7_8 = 5,
+        D_1 = 6,
+        D_1_1_8 = 7,
+        D_1_1_4 = 8,
+        D_1_3_8 = 9,
+        D_1_1_2 = 10,
+        D_1_3_4 = 11,
+        D_2 = 12,
+        M20 = 13,
+        M24 = 14,
+        M27 = 15,
+        M30 = 16,
+        M33 = 17,
+        M36 = 18,
+        M39 = 19,
+        M42 = 20,
+        M45 = 21,
+        M48 = 22,
+        M52 = 23,
+        M56 = 24,
+        M60 = 25,
+        M64 = 26,
+        M68 = 27,
+        M72 = 28,
+        M76 = 29,
+        M80 = 30,
+        M85 = 31,
+        M90 = 32,
+        M95 = 33,
+        M100 = 34
+    };
+    public enum BasePlateDesignAxisOption
+    {
+        /// <summary>
+        /// None is -1 so that Major starts at 0; the three following members are numbered
+        /// implicitly from it (Minor 1, Both 2, Biaxial 3).
+        /// </summary>
+        None = -1,
+        Major,
+        Minor,
+        Both,
+        Biaxial
+    }
+    public enum BasePlateAnchorsGeometry
+    {
+        None,
+        Longitudinal,
+        Transversal,
+        Custom,
+        Circular
+    }
+    public enum ExtendedEndPlateForms
+    {
+        /// <summary>
+        /// The values are explicit and not in the order of bolt count: Unstiffened6Bolts is 5 and
+        /// Unstiffened8Bolts is 6, after the stiffened forms.
+        /// </summary>
+        Unstiffened2Bolts_out = 0,
+        Unstiffened2Bolts_in = 1,
+        Unstiffened4Bolts = 2,
+        Stiffened4Bolts = 3,
+        Stiffened8Bolts = 4,
+        Unstiffened6Bolts = 5,
+        Unstiffened8Bolts = 6
+    }
+    public enum ConnectionTypes
+    {
+        /// <summary>
+        /// Unconnected is 0, so a default ConnectionTypes value means no connection.
+        /// </summary>
+        Unconnected = 0,
+        Bolted = 1,
+        Welded = 2
+    }
+    public enum BraceConnectorType
+    {
+        ClawAnglesAndWebPlates,
+        BoltedOnWeb
+    }
+    public enum BearingStressCalcMethod
+    {
+        EffectiveArea,
+        CompleteArea
+    }
+    public enum HollowSectionEndConnectionType
+    {
+        Tee,
+        Slotted,
+        TeeWithForkPlates,
+        SlottedWithForkPlates,
+        TeeWithCoverPlates,
+        SlottedWithCoverPlates,
+        Flattened
+    }
+    public enum FilletArrangeType
+    {
+        None,
+        Lateral,
+        BottomLateral,
+        Full,
+        TopLateral,
+        TopLateralBottom,
+        LateralBothSides
+    }
+    public enum FilletWeldGroupType
+    {
+        Line,
+        DoubleLine,
+        ChannelsVertical,
+        ChannelsHorizontal,
+        ChannelUnequalFlanges,
+        ChannelWithLips,
+        Rectangle,
+        ISection,
+        Circular
+    }
+    /// <summary>
+    /// Definition of the BasePlate Axis
+    /// </summary>
+    public enum BasePlateAxis
+    {
+        Major,
+        Minor
+    }
+    public enum HSSSpliceMomentBoltConfiguration
+    {
+        FourBolts,
+        EightBolts
+    }
+
+    public enum FlangeSpliceBoltConfiguration
+    {
+        Uniform,
+        Staggered,
+        Combined
+    }
+
+    public enum EndTeeConnectorType
+    {
+        Rolled,
+        Builtup
+    }
+    /// <summary>
+    /// Orientation of the Base Plate Anchors.
+    /// </summary>
+    public enum BasePlateAnchorsHookOrientation
+    {
+        Longitudinal,
+        Transversal
+    }
+    public enum BasePlateAnchorsOptimization
+    {
+        MinDistToEdge,
+        InitialPosition
+    }
+
+    [ComVisible(true)]
+    [Guid("1EE0A8B5-61C1-4D65-9D60-4AF9074161B5")]
+    public enum BuiltUpIFlangePosition
+    {
+        /// <summary>
+        /// None is 0 and so the default; COM-visible, so these values are fixed for clients.
+        /// </summary>
+        None = 0,
+        TopFlange = 1,
+        BottomFlange = 2
+    }
+    public enum MEPBoltConfiguration
+    {
+        Four,
+        Eight
+    }
+
+    /// <summary>
+    /// Possible Bolt Arrangements in a MEPB connection
+    /// </summary>
+    public enum MEPBeamWebGussetPosition
+    {
+        WithoutGusset,
+        GussetBetweenBolts,
+        GussetInsideBolts
+    }
+
+
+    /// <summary>
+    /// Available Bolt Configurations of a BEP Joint
+    /// </summary>
+    public enum BEPBoltConfiguration
+    {
+        Unstiffened2Flush,
+        Unstiffened4Flush,
+        Unstiffened4Extended,
+        Stiffened4Extended,
+        Unstiffened6Extended,
+        Unstiffened8Extended,
+        Stiffened8Extended
+    }
+
+    /// <summary>
+    /// Possible Haunch Plate Locations
+    /// </summary>
+    public enum BeamFlangeStiffenerLocation
+    {
+        None,
+        Top,
+        Bottom,
+        Both
+    }
+
+    public enum ColumnFlangeDoublerLocation
+    {
+        None,
+        BeamTopFlange,
+        BeamBottomFlange,
+        BothBeamFlanges,
+        FullHeight
+    }
+
+    public enum CVRBracesAvailable
+    {
+        Both,
+        Left,
+        Right
+    }
+
+    [ComVisible(true)]
+    [Guid("C4D97C3A-67FD-46CD-AE32-E8D03D332E1C")]
+    public enum BraceRotationAngle
+    {
+        /// <summary>
+        /// Invalid is 0, so a default BraceRotationAngle is invalid until a real angle is set.
+        /// </summary>
+        Invalid,
+        Angle0,
+        Angle90,
+        Angle180,
+        Angle270
+    }
+    public enum ChordConnectedFaceLocation
+    {
+        Top,
+        Bottom
+    }
+    public enum ExtendedPlateConfiguration
+    {
+        Flush,
+        ExtendedTop,
+        ExtendedBottom,
+        ExtendedBoth
+    }
+
+    public enum GirderBeamAlignment
+    {
+        Centered,
+        Top,
+        Custom
+    }
+
+    public enum BracketConnectorTypes
+    {
+        Tee,
+        Plate
+    }
+
+    /// <summary>
+    /// Available Stiffeners Quantities
+    /// </summary>
+    public enum CapPlateStiffeners
+    {
+        /// <summary>
+        /// The Bottom Portion of the Column has no Stiffeners
+        /// </summary>
+        ZeroStiffener = 0,
+        /// <summary>
+        /// The Bottom Portion of the Column has two Stiffeners
+        /// </summary>
+        TwoStiffener = 2
+    }
+
+    public enum AngleLocation
+    {
+        Top,
+        Side
+    }
+
+    /// <summary>
+    /// Enumera los tipo de Angulos
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("CC43AD3A-B318-4ECF-A4F6-8E26E64963A0")]
+    public enum AngleType
+    {
+        Auxiliar,
+        Connector,
+        Member
+    }
+
+    public enum ChevronPosition
+    {
+        Upper,
+        Lower
+    }
+
+    /// <summary>
+    /// Tipos de Localizacion del Anclajes
+    /// </summary>
+    public enum BasePlateLocationOnSupport
+    {
+        TopLeft,
+        TopCenter,
+        TopRight,
+        CenterLeft,
+        Center,
+        CenterRight,
+        BottomLeft,
+        BottomCenter,
+        BottomRight
+    }
+
+    /// <summary>
+    /// Defines the supported Distribution Types for base plates.
+    /// </summary>
+    public enum BasePlatePressureDistributionTypes
+    {
+        /// <summary>
+        /// Uniform pressure distribution
+        /// </summary>
+        Uniform,
+
+        /// <summary>
+        /// Linear pressure distribution
+        /// </summary>
+        Linear
+    }
+
+    /// <summary>
+    /// Defines the supported Shapes for base plates.
+    /// </summary>
+    public enum BasePlateShape
+    {
+        /// <summary>
+        /// Rectangular shaped plate
+        /// </summary>
+        Rectangular,
+
+        /// <summary>
+        /// Circular shaped plate
+        /// </summary>
+        Circular
+    }
+
+    /// <summary>
+    /// Defines the supported Base Plate Shear Lug Orientation
+    /// </summary>
+    public enum BasePlateShearLugOrientation
+    {
+        Longitudinal,
+        Transversal,
+        BothDirections
+    }
+
+    /// <summary>
+    /// Defines the supported Types of Base Plates
+    /// </summary>
+    public enum BasePlateType
+    {
+        /// <summary>
+        /// Basic Base Plate
+        /// </summary>
+        Plain,
+
+        /// <summary>
+        /// Plate-Stiffened Base Plate
+        /// </summary>
+        PlateStiffened,
+        /// <summary>
+        /// Channel-Stiffened Base Plate
+        /// </summary>
+        ChannelStiffened
+    }
+}

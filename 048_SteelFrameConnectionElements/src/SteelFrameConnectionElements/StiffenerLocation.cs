@@ -1,0 +1,15 @@
+namespace SteelFrameConnectionElements
+{
+    /// <summary>
+    /// AtBolts_n_m places the stiffener between bolt rows n and m, counted from the first row.
+    /// </summary>
+    public enum StiffenerLocation
+    {
+        AtFlange,
+        AtBolts_1_2,
+        AtBolts_2_3,
+        AtBolts_3_4,
+        AtBolts_4_5,
+        AtBolts_5_6
+    }
+}

@@ -1,0 +1,4 @@
+namespace SteelFrameConnectionElements
+{
+    public enum TaperedAlignment { Center, InnerFlange, OuterFlange };
+}

@@ -1,0 +1,9 @@
+namespace SteelFrameConnectionElements
+{
+    public enum TeeConnectionDesignType
+    {
+        AISC,
+        EN,
+        AS
+    }
+}

@@ -1,0 +1,5 @@
+namespace SteelFrameConnectionElements
+{
+    public enum TrussBranchPlacementOrder { OverlappedOrder, OverlappingOrder };
+
+}

@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+
+namespace SteelFrameConnectionElements
+{
+    [Guid("B1EBA387-6A76-4C0C-ADB7-32FCB3FD2293")]
+    [ComVisible(true)]
+    public enum TrussWeldType
+    {
+        Fillet = 0,
+        FullPenetration = 1,
+        PartialPenetration = 2
+    }
+}

@@ -1,0 +1,5 @@
+namespace SteelFrameConnectionElements
+{
+    public enum UFMMomentAppliedToInterface { ToBeam, ToColumn, ToBoth, ToBasePlate };
+
+}

@@ -1,0 +1,262 @@
+using ConnectionDesignFramework.Database;
+
+namespace SteelFrameConnectionElements
+{
+    /// <summary>
+    /// Brace branch data for a vertical gusset. Section, material, slope and rotation are fixed at
+    /// construction; only the leg flags can change afterwards.
+    /// </summary>
+    public class VerticalGussetBranchData
+    {
+        private readonly Section m_section;
+        private readonly Material m_material;
+        private readonly double m_slopeAngle;
+        private readonly BraceRotationAngle m_rotation;
+
+        public VerticalGussetBranchData(Section section, Material material, double slopeAngle, BraceRotationAngle rotation)
+        {
+            m_section = section;
+            m_material = material;
+            m_slopeAngle = slopeAngle;
+            m_rotation = rotation;
+        }
+
+        public Section Section
+        {
+            get { return m_section; }
+        }
+
+        public Material Material
+        {
+            get { return m_material; }
+        }
+        public double SlopeAngle
+        {
+            get { return m_slopeAngle; }
+        }
+        public BraceRotationAngle Rotation
+        {
+            get { return m_rotation; }
+        }
+
+        public bool LongLegConnectedToGusset { get; set; }
+        public bool SalientLegToTheRight { get; set; }
+
+        /// <summary>
+        /// The thickness that bears on the gusset. Double angles and double channels count two
+        /// plies, for example 2*T. A single channel uses its d value here.
+        /// </summary>
+        public double ConnectedThickness
+        {
+            get
+            {
+                switch (Section.Shape)
+                {
+                    case SectionShapes.Angle:
+                    case SectionShapes.LongLegVerticalOneLeg:
+                    case SectionShapes.CruciformSection:
+                        return Section.T;
+                    case SectionShapes.DoubleAngle:
+                        return 2 * Section.T;
+                    case SectionShapes.HollowSection:
+                        return Section.tf;
+                    case SectionShapes.TeeSection:
+                    case SectionShapes.WideFlangedSection:
+                        return Section.tw;
+                    case SectionShapes.DoubleChannel:
+                        return 2 * Section.tw;
+                    case SectionShapes.ChannelSection:
+                        return Section.d;
+                    default:
+                        throw new System.ArgumentException();
+                }
+            }
+        }
+        /// <summary>
+        /// For hollow sections the result depends on rotation: 0 and 180 degrees give tf, 90 and
+        /// 270 give tw. Any other rotation value throws.
+        /// </summary>
+        public double OutstandingLegThickness
+        {
+            get
+            {
+                switch (Section.Shape)
+                {
+                    case SectionShapes.TeeSection:
+                    case SectionShapes.WideFlangedSection:
+                    case SectionShapes.DoubleChannel:
+                        return Section.tf;
+                    case SectionShapes.Angle:
+                    case SectionShapes.LongLegVerticalOneLeg:
+                    case SectionShapes.CruciformSection:
+                    case SectionShapes.DoubleAngle:
+                        return Section.T;
+                    case SectionShapes.HollowSection:
+                        switch (Rotation)
+                        {
+                            case BraceRotationAngle.Angle0:
+                            case BraceRotationAngle.Angle180:
+                                return Section.tf;
+                            case BraceRotationAngle.Angle90:
+                            case BraceRotationAngle.Angle270:
+                                return Section.tw;
+                            default:
+                                throw new System.ArgumentException();
+                        }
+                    case SectionShapes.ChannelSection:
+                        return Section.d;
+                    default:
+                        throw new System.ArgumentException();
+                }
+            }
+        }
+        /// <summary>
+        /// Only tee, wide flange and double channel sections are allowed; every other shape throws
+        /// NotSupportedException.
+        /// </summary>
+        public double FlangeThickness
+        {
+            get
+            {
+                if (Section.Shape != SectionShapes.TeeSection && Section.Shape != SectionShapes.WideFlangedSection && Section.Shape != SectionShapes.DoubleChannel)
+                    throw new System.NotSupportedException();
+                return Section.tf;
+            }
+        }
+        public double WebThickness
+        {
+            get
+            {
+                if (Section.Shape != SectionShapes.TeeSection && Section.Shape != SectionShapes.WideFlangedSection && Section.Shape != SectionShapes.DoubleChannel)
+                    throw new System.NotSupportedException();
+                return Section.tw;
+            }
+        }
+        /// <summary>
+        /// Only valid for angles. LongLegConnectedToGusset picks leg a over leg b.
+        /// </summary>
+        public double ConnectedAngleLegLength
+        {
+            get
+            {
+                if (Section.Shape != SectionShapes.Angle && Section.Shape != SectionShapes.DoubleAngle)
+                    throw new System.NotSupportedException();
+                return LongLegConnectedToGusset ? Section.a : Section.b;
+            }
+        }
+        public double NotConnectedAngleLegLength
+        {
+            get
+            {
+                if (Section.Shape != SectionShapes.Angle && Section.Shape != SectionShapes.DoubleAngle)
+                    throw new System.NotSupportedException();
+                return LongLegConnectedToGusset ? Section.b : Section.a;
+            }
+        }
+        public double AngleLegEccentricity { get { return ConnectedAngleLegLength / 2; } }
+
+
+        /// <summary>
+        /// The section width normal to the gusset plane. A double angle or double channel counts
+        /// twice, for example 2*bf. For a hollow section, rotation swaps bf and d.
+        /// </summary>
+        public double OutOfPlaneWidth
+        {
+            get
+            {
+                switch (Section.Shape)
+                {
+                    case SectionShapes.Angle:
+                        return NotConnectedAngleLegLength;
+                    case SectionShapes.DoubleAngle:
+                        return 2 * NotConnectedAngleLegLength;
+                    case SectionShapes.HollowSection:
+                        switch (m_rotation)
+                        {
+                            case BraceRotationAngle.Angle0:
+                            case BraceRotationAngle.Angle180:
+                                return m_section.bf;
+                            case BraceRotationAngle.Angle90:
+                            case BraceRotationAngle.Angle270:
+                                return m_section.d;
+                            default:
+                                throw new System.ArgumentException();
+                        }
+                    case SectionShapes.TeeSection:
+                    case SectionShapes.WideFlangedSection:
+                        return Section.bf;
+                    case SectionShapes.DoubleChannel:
+                        return 2 * Section.bf;
+                    case SectionShapes.LongLegVerticalOneLeg:
+                        // A long leg vertical single leg has no angle shape check, so its legs are
+                        // read straight from a and b.
+                        return LongLegConnectedToGusset ? m_section.b : m_section.a;
+                    case SectionShapes.ChannelSection:
+                    case SectionShapes.CruciformSection:
+                        return m_section.d;
+                    default:
+                        throw new System.ArgumentException();
+                }
+            }
+        }
+        /// <summary>
+        /// The section depth within the gusset plane, the counterpart of OutOfPlaneWidth. For a
+        /// hollow section, rotation swaps d and bf the opposite way from OutOfPlaneWidth.
+        /// </summary>
+        public double InPlaneDepth
+        {
+            get
+            {
+                switch (Section.Shape)
+                {
+                    case SectionShapes.Angle:
+                    case SectionShapes.DoubleAngle:
+                        return ConnectedAngleLegLength;
+                    case SectionShapes.HollowSection:
+                        switch (m_rotation)
+                        {
+                            case BraceRotationAngle.Angle0:
+                            case BraceRotationAngle.Angle180:
+                                return m_section.d;
+                            case BraceRotationAngle.Angle90:
+                            case BraceRotationAngle.Angle270:
+                                return m_section.bf;
+                            default:
+                                throw new System.ArgumentException();
+                        }
+                    case SectionShapes.TeeSection:
+                    case SectionShapes.WideFlangedSection:
+                    case SectionShapes.DoubleChannel:
+                        return Section.d;
+                    case SectionShapes.LongLegVerticalOneLeg:
+                        return LongLegConnectedToGusset ? m_section.a : m_section.b;
+                    case SectionShapes.ChannelSection:
+                    case SectionShapes.CruciformSection:
+                        return m_section.d;
+                    default:
+                        throw new System.ArgumentException();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Only angles and hollow sections are handled; other shapes throw.
+        /// </summary>
+        public double MaxSectionDimension
+        {
+            get
+            {
+                switch (Section.Shape)
+                {
+                    case SectionShapes.Angle:
+                    case SectionShapes.DoubleAngle:
+                        return System.Math.Max(Section.a, Section.b);
+                    case SectionShapes.HollowSection:
+                        return System.Math.Max(Section.bf, Section.d);
+                    default:
+                        throw new System.ArgumentException();
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,5 @@
+namespace SteelFrameConnectionElements
+{
+    public enum ViewType { Top, Lateral, Front };
+
+}

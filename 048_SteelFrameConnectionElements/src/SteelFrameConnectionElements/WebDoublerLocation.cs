@@ -1,0 +1,5 @@
+namespace SteelFrameConnectionElements
+{
+    public enum WebDoublerLocation { OneSide, BothSide };
+
+}

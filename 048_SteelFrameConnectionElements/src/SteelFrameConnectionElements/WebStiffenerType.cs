@@ -1,0 +1,4 @@
+namespace SteelFrameConnectionElements
+{
+    public enum WebStiffenerType { None, Doubler, Diagonal, Morris };
+}

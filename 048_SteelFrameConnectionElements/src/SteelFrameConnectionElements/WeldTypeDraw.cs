@@ -1,0 +1,13 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace SteelFrameConnectionElements
+{
+    /// <summary>
+    /// The enum is exposed to COM with a fixed Guid, so renaming or reordering members breaks COM
+    /// clients that rely on the numeric values.
+    /// </summary>
+    [Guid("F43B639D-F768-4732-B52B-8222533B7BFE"), ComVisible(true)]
+    public enum WeldTypeDraw { None = -1, Fillet, FullPenetration, PartialPenetration }
+
+}
