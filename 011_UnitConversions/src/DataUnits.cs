@@ -26,8 +26,8 @@ namespace UnitConversions {
         }
 
         public static string DisplayClasp(EDataType DataType) {
-            // Normal has no unit, so it gets no brackets and returns an empty string.
-            if(DataType == EDataType.Normal) return "";
+            // None has no unit, so it gets no brackets and returns an empty string.
+            if(DataType == EDataType.None) return "";
             return "[" + Display(DataType) + "]";
         }
 
