@@ -270,7 +270,10 @@ namespace Bentley.Structural.Ism.Api_8_1
         None = 400,
 
         /// \~English Not used at this time
-        NonStructural = 400
+        NonStructural = 400,
+
+        /// \~English Force member.
+        ForceMember = 500
 
     }
 

@@ -66,6 +66,21 @@ namespace Bentley.Structural.Ism.Api_8_1
         WebStiffener = 1100,
 
         /// <summary>
+        /// An opening, such as a hole left in a plate.
+        /// </summary>
+        Opening = 1200,
+
+        /// <summary>
+        /// A stair.
+        /// </summary>
+        Stair = 1300,
+
+        /// <summary>
+        /// A free edge line.
+        /// </summary>
+        FreeEdgeLine = 1400,
+
+        /// <summary>
         /// Catch all.
         /// </summary>
         Other = 10000

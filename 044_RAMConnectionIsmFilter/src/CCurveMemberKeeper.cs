@@ -21,7 +21,7 @@ namespace RAMConnectionIsmFilter
                 }
 
                 // Force members are dropped without being counted.
-                if ((Member.LoadResistance != null) && (Member.LoadResistance == IsmLoadResistance.LrForceMember)) return false;
+                if ((Member.LoadResistance != null) && (Member.LoadResistance == IsmLoadResistance.ForceMember)) return false;
 
                 return true;
             }

@@ -19,10 +19,10 @@ namespace RAMConnectionIsmFilter
                 return false;
             }
 
-            if ((Object.Use == IsmFeatureAdditionUse.FauNone) ||
-                (Object.Use == IsmFeatureAdditionUse.FauOpening) ||
-                (Object.Use == IsmFeatureAdditionUse.FauStair) ||
-                (Object.Use == IsmFeatureAdditionUse.FauFreeEdgeLine))
+            if ((Object.Use == IsmFeatureAdditionUse.Unset) ||
+                (Object.Use == IsmFeatureAdditionUse.Opening) ||
+                (Object.Use == IsmFeatureAdditionUse.Stair) ||
+                (Object.Use == IsmFeatureAdditionUse.FreeEdgeLine))
             {
                 Omission.Add(EOmission.FeatureAdditionDifferentUseKind);
                 return false;

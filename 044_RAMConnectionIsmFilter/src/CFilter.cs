@@ -86,11 +86,11 @@ namespace RAMConnectionIsmFilter
             // keeps, never restore an object.
             if (!base.KeepObject(ismObject)) return false;
 
-            if (ismObject.IsmType == IsmObjectType.ItCurveMember)
+            if (ismObject.IsmType == IsmObjectType.CurveMember)
             {
                 return mCurveMemberKeeper.Keep((IIsmCurveMember)ismObject);
             }
-            if (ismObject.IsmType == IsmObjectType.ItFeaturesAddition)
+            if (ismObject.IsmType == IsmObjectType.FeatureAddition)
             {
                 return mFeatureAdditionKeeper.Keep((IIsmFeatureAddition)ismObject);
             }

@@ -27,20 +27,20 @@ namespace RAMConnectionIsmFilter
         /// </summary>
         private void AddKeeperCurveMember()
         {
-            AddKeeperObjectType(IsmObjectType.ItCurveMember);
+            AddKeeperObjectType(IsmObjectType.CurveMember);
 
-            AddKeeperProperty(IsmObjectType.ItCurveMember, "Features");
-            AddKeeperProperty(IsmObjectType.ItCurveMember, "SteelConnectionTagAtStart");
-            AddKeeperProperty(IsmObjectType.ItCurveMember, "SteelConnectionTagAtEnd");
+            AddKeeperProperty(IsmObjectType.CurveMember, "Features");
+            AddKeeperProperty(IsmObjectType.CurveMember, "SteelConnectionTagAtStart");
+            AddKeeperProperty(IsmObjectType.CurveMember, "SteelConnectionTagAtEnd");
         }
 
         private void AddFeaturesAddition()
         {
-            AddKeeperObjectType(IsmObjectType.ItFeaturesAddition);
+            AddKeeperObjectType(IsmObjectType.FeatureAddition);
 
-            AddKeeperProperty(IsmObjectType.ItFeaturesAddition, "Location");
-            AddKeeperProperty(IsmObjectType.ItFeaturesAddition, "Member");
-            AddKeeperProperty(IsmObjectType.ItFeaturesAddition, "Use");
+            AddKeeperProperty(IsmObjectType.FeatureAddition, "Location");
+            AddKeeperProperty(IsmObjectType.FeatureAddition, "Member");
+            AddKeeperProperty(IsmObjectType.FeatureAddition, "Use");
         }
 
         public CObjectsKeeper(AddKeeperObjectTypeDelegate OnAddKeeperObjectType, AddKeeperPropertyDelegate OnAddKeeperProperty)

@@ -1,0 +1,6 @@
+namespace Bentley.Structural.Ism.Api_8_1
+{
+    public interface IIsmDiamondTieRebar : IIsmPerpendicularRebar
+    {
+    }
+}
