@@ -538,7 +538,7 @@ namespace General.Data
 		bool Contains<T>(string name);
 		T Get<T>(string name);
 		object Get(string name);
-		bool TryGet<T>(string name, out object value);
+		bool TryGet<T>(string name, out T value);
 		Type TypeOfValue(string name);
 		
 		/// <summary>

@@ -77,6 +77,10 @@ namespace General.Data
                 K = j;
             }
         }
+        private bool GreaterThan(int Index1, int Index2)
+        {
+            return mItems[Index1].CompareTo(mItems[Index2]) > 0;
+        }
         private void Exchange(int Index1, int Index2)
         {
             T value = mItems[Index1];

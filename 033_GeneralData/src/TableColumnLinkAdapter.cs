@@ -36,7 +36,7 @@ namespace General.Data
 
         IEnumerable<Guid> IField<O, C>.Find<VT>(VT value)
         {
-            throw new NotImplementedException($"The table column and the linked table column, do not implement the {nameof(Find)} method");
+            throw new NotImplementedException($"The table column and the linked table column, do not implement the Find method");
         }
 
         public C DefaultValue => throw new NotImplementedException();
