@@ -70,6 +70,12 @@ namespace General.DataRepository
         [DispId(17)]
         bool Exists(string Name);
 
+        [DispId(18)]
+        DataValueType ValueType(string Name);
+
+        [DispId(19)]
+        bool ExistsValue(string Name, DataValueType Type);
+
         /// <summary>
         /// Hidden from COM; gives managed code the stored value of any type.
         /// </summary>
