@@ -1,4 +1,4 @@
-using Bentley.SXPlatform.Core.DataRepository;
+using General.DataRepository;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using DataContainer;

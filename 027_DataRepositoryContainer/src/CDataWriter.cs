@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Bentley.SXPlatform.Core.DataRepository;
+using General.DataRepository;
 using DataContainer;
 
 namespace DataRepositoryContainer
@@ -163,13 +163,13 @@ namespace DataRepositoryContainer
 		{
 			switch (Column.Type)
 			{
-				case EColumnType.DOUBLE:
+				case EColumnType.Double:
 					WriteDoubleColumn(Column as IDoubleDataColumn, RecordCount);
 					break;
-				case EColumnType.INTEGER:
+				case EColumnType.Int:
 					WriteIntColumn(Column as IIntDataColumn, RecordCount);
 					break;
-				case EColumnType.STRING:
+				case EColumnType.String:
 					WriteStringColumn(Column as IStringDataColumn, RecordCount);
 					break;
 			}

@@ -1,5 +1,5 @@
 using Bentley.SXPlatform.Core;
-using Bentley.SXPlatform.Core.DataRepository;
+using General.DataRepository;
 using Bentley.SXPlatform.Core.Testing;
 using Bentley.Structural.Units;
 using DataContainer;

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Bentley.SXPlatform.Core.DataRepository;
+using General.DataRepository;
 using DataContainer;
 using System.Runtime.InteropServices;
 

@@ -7,7 +7,6 @@ using ENConnectionDesign.Connections;
 using General.Core;
 using General.Data;
 using General.DataRepository;
-using General.DataRepository.Parameters;
 using SteelFrameConnectionElements.Element;
 using SteelFrameConnectionElements.ModelGeometry;
 

@@ -7,7 +7,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using General;
-using General.DataRepository.CDResult.HelperClasses;
 using General.UnitConverter;
 using SteelFrameConnectionElements;
 

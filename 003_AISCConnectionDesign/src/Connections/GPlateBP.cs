@@ -31,8 +31,6 @@ using Table = ConnectionDesignFramework.Table;
 using XElement = System.Xml.Linq.XElement;
 using MathHelpers = ConnectionDesignFramework.Utilities.Helpers;
 using StuctSection = SteelFrameConnectionElements.HelperObject.StuctSection;
-using General.DataRepository.Table;
-using General.DataRepository.Access;
 
 
 namespace AISCConnectionDesign.Connections

@@ -13,7 +13,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.MemberGusset.Design.ConnectionJoints;
 using AISCConnectionDesign.MemberGusset.Design.ConnectionJoints;
 using SteelFrameConnectionElements.Loads;
-using General.DataRepository.Tables;
 using SteelFrameConnectionElements.MemberGusset;
 
 namespace AISCConnectionDesign.Connections

@@ -90,10 +90,10 @@ namespace AISCConnectionDesign.Connections
 		{
 			// Stored column names. The report headers below read M3 and V2 instead, and the two
 			// are set separately.
-			Descriptor.AddColumn("Description", DataValueType.TString);
-			Descriptor.AddColumn("Axial", DataValueType.TQuantity);
-			Descriptor.AddColumn("M33", DataValueType.TQuantity);
-			Descriptor.AddColumn("V22", DataValueType.TQuantity);
+			Descriptor.AddColumn("Description", DataValueType.String);
+			Descriptor.AddColumn("Axial", DataValueType.Quantity);
+			Descriptor.AddColumn("M33", DataValueType.Quantity);
+			Descriptor.AddColumn("V22", DataValueType.Quantity);
 		}
 
 		public void CopyDataTo(LoadsCM3CV2CAx target)

@@ -149,13 +149,13 @@ namespace AISCConnectionDesign.Connections
 		{
 			// Stored column names keep the underscore, while the report headers below drop it (P1,
 			// M1p). The two lists are set separately, so renaming one does not rename the other.
-			Descriptor.AddColumn("Description", DataValueType.TString);
-			Descriptor.AddColumn("P_1", DataValueType.TQuantity);
-			Descriptor.AddColumn("V_1", DataValueType.TQuantity);
-			Descriptor.AddColumn("M_1p", DataValueType.TQuantity);
-			Descriptor.AddColumn("P_2", DataValueType.TQuantity);
-			Descriptor.AddColumn("V_2", DataValueType.TQuantity);
-			Descriptor.AddColumn("M_2p", DataValueType.TQuantity);
+			Descriptor.AddColumn("Description", DataValueType.String);
+			Descriptor.AddColumn("P_1", DataValueType.Quantity);
+			Descriptor.AddColumn("V_1", DataValueType.Quantity);
+			Descriptor.AddColumn("M_1p", DataValueType.Quantity);
+			Descriptor.AddColumn("P_2", DataValueType.Quantity);
+			Descriptor.AddColumn("V_2", DataValueType.Quantity);
+			Descriptor.AddColumn("M_2p", DataValueType.Quantity);
 		}
 
 		public void CopyDataTo(LoadsHSSMitredKnee target)

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using General.DataRepository.EngineeringType;
 using MathExtensions;
 using System;
 using SteelFrameConnectionElements.Loads;

@@ -29,14 +29,6 @@ namespace ASConnectionDesign.Connections
 	using General.Core.Sections;
 	using General.Data;
 	using General.DataRepository;
-	using General.DataRepository.Basic;
-	using General.DataRepository.SteelTables;
-	using General.DataRepository.SteelTables.GeneralFormat;
-	using General.DataRepository.SteelTables.W;
-	using General.DataRepository.SteelTables.ISections;
-	using General.DataRepository.SteelTables.MCShape;
-	using General.DataRepository.SteelTables.HP;
-	using General.DataRepository.SteelTables.AISCSingleAngles;
 
 	using System;
 	using System.Linq;

@@ -1,15 +1,6 @@
 using Bentley.Structural.Units.Unit;
 using JalsaLia.BS5950_00.Equations;
 using General.Core.Math;
-using General.DataRepository.Repository.BS5950_00;
-using General.DataRepository.Repository.BS5950_00.Bolt;
-using General.DataRepository.Repository.BS5950_00.Fillet;
-using General.DataRepository.Repository.BS5950_00.General;
-using General.DataRepository.Repository.BS5950_00.HoleClearances;
-using General.DataRepository.Repository.BS5950_00.LimitingRatios;
-using General.DataRepository.Repository.BS5950_00.LimitingWidths;
-using General.DataRepository.Repository.BS5950_00.Material;
-using General.DataRepository.Repository.BS5950_00.Strain;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Beam;

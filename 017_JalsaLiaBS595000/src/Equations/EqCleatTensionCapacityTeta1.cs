@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework.CustomExceptions;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DataRepository.NameNumberDictionary;
 
 namespace JalsaLia.BS5950_00.Equations
 {

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.CustomExceptions;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DataRepository.NameNumberDictionary;
 
 namespace JalsaLia.BS5950_00.Equations
 {

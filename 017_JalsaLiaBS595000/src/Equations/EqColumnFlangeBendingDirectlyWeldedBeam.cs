@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DataRepository.NameNumberDictionary;
 
 namespace JalsaLia.BS5950_00.Equations
 {

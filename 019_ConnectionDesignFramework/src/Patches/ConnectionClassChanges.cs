@@ -49,23 +49,23 @@ namespace ConnectionDesignFramework.Patches
         {
             switch (dataType)
             {
-                case DataValueType.TypeStr:
+                case DataValueType.String:
                     m_data.Write(name, value.ToString());
                     break;
-                case DataValueType.TypeTable:
+                case DataValueType.Table:
                     // A value that is not an ITable is written as null.
                     m_data.Write(name, value as ITable);
                     break;
-                case DataValueType.TypeBool:
+                case DataValueType.Bool:
                     m_data.Write(name, Convert.ToBoolean(value));
                     break;
-                case DataValueType.TypeInt:
+                case DataValueType.Int:
                     m_data.Write(name, Convert.ToInt32(value));
                     break;
-                case DataValueType.TypeDbl:
+                case DataValueType.Double:
                     m_data.Write(name, Convert.ToDouble(value));
                     break;
-                case DataValueType.TypeUndefined:
+                case DataValueType.Quantity:
                     if (value == null)
                     {
                         m_data.Write(name, string.Empty);
@@ -145,20 +145,20 @@ namespace ConnectionDesignFramework.Patches
             // integers.
             if (string.Equals(propertyName, VarName.ExtensionPlateWeldsWeld))
             {
-                AddNewVar(VarName.ExtensionPlateWeldsWeld, 2, DataValueType.TypeInt);
-                AddNewVar(VarName.ExtensionPlateWeldsWeldD, 1, DataValueType.TypeInt);
+                AddNewVar(VarName.ExtensionPlateWeldsWeld, 2, DataValueType.Int);
+                AddNewVar(VarName.ExtensionPlateWeldsWeldD, 1, DataValueType.Int);
             }
 
             // A stored true depth is written back as a boolean true. The step after it then sets
             // the same name to false.
             if (string.Equals(propertyName, VarName.ExtensionPlateWeldsWeldD) && Convert.ToBoolean(propertyValue))
             {
-                AddNewVar(VarName.NewExtensionPlateWeldsWeldD, true, DataValueType.TypeBool);
+                AddNewVar(VarName.NewExtensionPlateWeldsWeldD, true, DataValueType.Bool);
             }
 
             if (string.Equals(propertyName, VarName.ExtensionPlateWeldsWeldD))
             {
-                ChangeVarValue(VarName.ExtensionPlateWeldsWeldD, false, DataValueType.TypeBool);
+                ChangeVarValue(VarName.ExtensionPlateWeldsWeldD, false, DataValueType.Bool);
             }
         }
     }

@@ -77,22 +77,22 @@ namespace ConnectionDesignFramework.Patches
         {
             switch (dataType)
             {
-                case DataValueType.TypeStr:
+                case DataValueType.String:
                     m_data.Write(name, value.ToString());
                     break;
-                case DataValueType.TypeTable:
+                case DataValueType.Table:
                     m_data.Write(name, value as ITable);
                     break;
-                case DataValueType.TypeBool:
+                case DataValueType.Bool:
                     m_data.Write(name, Convert.ToBoolean(value));
                     break;
-                case DataValueType.TypeInt:
+                case DataValueType.Int:
                     m_data.Write(name, Convert.ToInt32(value));
                     break;
-                case DataValueType.TypeDbl:
+                case DataValueType.Double:
                     m_data.Write(name, Convert.ToDouble(value));
                     break;
-                case DataValueType.TypeUndefined:
+                case DataValueType.Quantity:
                     if (value == null)
                     {
                         m_data.Write(name, string.Empty);
@@ -113,22 +113,22 @@ namespace ConnectionDesignFramework.Patches
             m_data.Exists(name);
             switch (dataType)
             {
-                case DataValueType.TypeStr:
+                case DataValueType.String:
                     m_data.SetAsStr(name, value.ToString());
                     break;
                 // Table values are not changed by this method.
-                case DataValueType.TypeTable:
+                case DataValueType.Table:
                     break;
-                case DataValueType.TypeBool:
+                case DataValueType.Bool:
                     m_data.SetAsBool(name, Convert.ToBoolean(value));
                     break;
-                case DataValueType.TypeInt:
+                case DataValueType.Int:
                     m_data.SetAsInt(name, Convert.ToInt32(value));
                     break;
-                case DataValueType.TypeDbl:
+                case DataValueType.Double:
                     m_data.SetAsDouble(name, Convert.ToDouble(value));
                     break;
-                case DataValueType.TypeUndefined:
+                case DataValueType.Quantity:
                     if (value == null)
                     {
                         m_data.SetAsStr(name, string.Empty);

@@ -72,18 +72,18 @@ namespace ConnectionDesignFramework.Patches
             {
                 if (!ExistsVar(VarNames.HasBeamAtColumnFlange))
                 {
-                    AddNewVar(VarNames.HasBeamAtColumnFlange, true, DataValueType.TypeBool);
+                    AddNewVar(VarNames.HasBeamAtColumnFlange, true, DataValueType.Bool);
                 }
                 if (!ExistsVar(VarNames.HasBeamAtColumnWeb))
                 {
-                    AddNewVar(VarNames.HasBeamAtColumnWeb, true, DataValueType.TypeBool);
+                    AddNewVar(VarNames.HasBeamAtColumnWeb, true, DataValueType.Bool);
                 }
             }
             if (ClassInfo.ClassName == VarNames.HorizontalGussetBBB)
             {
                 if (!ExistsVar(VarNames.AttachedOnlyToGirder))
                 {
-                    AddNewVar(VarNames.AttachedOnlyToGirder, false, DataValueType.TypeBool);
+                    AddNewVar(VarNames.AttachedOnlyToGirder, false, DataValueType.Bool);
                 }
             }
         }
@@ -94,11 +94,11 @@ namespace ConnectionDesignFramework.Patches
             {
                 if (!ExistsVar(VarNames.UpperBracesMembersAvailable))
                 {
-                    AddNewVar(VarNames.UpperBracesMembersAvailable, 0, DataValueType.TypeInt);
+                    AddNewVar(VarNames.UpperBracesMembersAvailable, 0, DataValueType.Int);
                 }
                 if (!ExistsVar(VarNames.LowerBracesMembersAvailable))
                 {
-                    AddNewVar(VarNames.LowerBracesMembersAvailable, 0, DataValueType.TypeInt);
+                    AddNewVar(VarNames.LowerBracesMembersAvailable, 0, DataValueType.Int);
                 }
             }
         }
@@ -130,19 +130,19 @@ namespace ConnectionDesignFramework.Patches
         {
             if (!ExistsVar(VarNames.HasFullEndPlateAtRightSide))
             {
-                AddNewVar(VarNames.HasFullEndPlateAtRightSide, false, DataValueType.TypeBool);
+                AddNewVar(VarNames.HasFullEndPlateAtRightSide, false, DataValueType.Bool);
             }
             if (!ExistsVar(VarNames.RColCnx_ClipType))
             {
-                AddNewVar(VarNames.RColCnx_ClipType, 2, DataValueType.TypeInt);//due to a bug in framework
+                AddNewVar(VarNames.RColCnx_ClipType, 2, DataValueType.Int);//due to a bug in framework
             }
             if (!ExistsVar(VarNames.HasFullEndPlateAtLeftSide))
             {
-                AddNewVar(VarNames.HasFullEndPlateAtLeftSide, false, DataValueType.TypeBool);
+                AddNewVar(VarNames.HasFullEndPlateAtLeftSide, false, DataValueType.Bool);
             }
             if (!ExistsVar(VarNames.LColCnx_ClipType))
             {
-                AddNewVar(VarNames.LColCnx_ClipType, 2, DataValueType.TypeInt);
+                AddNewVar(VarNames.LColCnx_ClipType, 2, DataValueType.Int);
             }
         }
 
@@ -162,7 +162,7 @@ namespace ConnectionDesignFramework.Patches
                     {
                         if (!ExistsVar(VarNames.HasFullEndPlateAtRightSide))
                         {
-                            AddNewVar(VarNames.HasFullEndPlateAtRightSide, true, DataValueType.TypeBool);
+                            AddNewVar(VarNames.HasFullEndPlateAtRightSide, true, DataValueType.Bool);
                         }
                     }
                     break;
@@ -170,21 +170,21 @@ namespace ConnectionDesignFramework.Patches
                     {
                         if (!ExistsVar(VarNames.HasFullEndPlateAtRightSide))
                         {
-                            AddNewVar(VarNames.HasFullEndPlateAtRightSide, false, DataValueType.TypeBool);
+                            AddNewVar(VarNames.HasFullEndPlateAtRightSide, false, DataValueType.Bool);
                         }
                         if (!ExistsVar(VarNames.URColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.URColCnx_ClipType, GUSSET_DIRECTLY_WELDED, DataValueType.TypeInt);
+                            AddNewVar(VarNames.URColCnx_ClipType, GUSSET_DIRECTLY_WELDED, DataValueType.Int);
                         }
                         if (!ExistsVar(VarNames.LRColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.LRColCnx_ClipType, GUSSET_DIRECTLY_WELDED, DataValueType.TypeInt);
+                            AddNewVar(VarNames.LRColCnx_ClipType, GUSSET_DIRECTLY_WELDED, DataValueType.Int);
                         }
                         if (!ExistsVar(VarNames.RColCnx_ClipType))
                         {
                             // For a directly welded side, the side clip type is stored as 2, not
                             // as the directly welded code 3.
-                            AddNewVar(VarNames.RColCnx_ClipType, 2, DataValueType.TypeInt);//due to a bug in framework
+                            AddNewVar(VarNames.RColCnx_ClipType, 2, DataValueType.Int);//due to a bug in framework
                         }
                     }
                     break;
@@ -192,19 +192,19 @@ namespace ConnectionDesignFramework.Patches
                     {
                         if (!ExistsVar(VarNames.HasFullEndPlateAtRightSide))
                         {
-                            AddNewVar(VarNames.HasFullEndPlateAtRightSide, false, DataValueType.TypeBool);
+                            AddNewVar(VarNames.HasFullEndPlateAtRightSide, false, DataValueType.Bool);
                         }
                         if (!ExistsVar(VarNames.URColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.URColCnx_ClipType, GUSSET_SINGLE_PLATE, DataValueType.TypeInt);
+                            AddNewVar(VarNames.URColCnx_ClipType, GUSSET_SINGLE_PLATE, DataValueType.Int);
                         }
                         if (!ExistsVar(VarNames.LRColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.LRColCnx_ClipType, GUSSET_SINGLE_PLATE, DataValueType.TypeInt);
+                            AddNewVar(VarNames.LRColCnx_ClipType, GUSSET_SINGLE_PLATE, DataValueType.Int);
                         }
                         if (!ExistsVar(VarNames.RColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.RColCnx_ClipType, GUSSET_SINGLE_PLATE, DataValueType.TypeInt);
+                            AddNewVar(VarNames.RColCnx_ClipType, GUSSET_SINGLE_PLATE, DataValueType.Int);
                         }
                     }
                     break;
@@ -212,19 +212,19 @@ namespace ConnectionDesignFramework.Patches
                     {
                         if (!ExistsVar(VarNames.HasFullEndPlateAtRightSide))
                         {
-                            AddNewVar(VarNames.HasFullEndPlateAtRightSide, false, DataValueType.TypeBool);
+                            AddNewVar(VarNames.HasFullEndPlateAtRightSide, false, DataValueType.Bool);
                         }
                         if (!ExistsVar(VarNames.URColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.URColCnx_ClipType, GUSSET_CLIP_ANGLE, DataValueType.TypeInt);
+                            AddNewVar(VarNames.URColCnx_ClipType, GUSSET_CLIP_ANGLE, DataValueType.Int);
                         }
                         if (!ExistsVar(VarNames.LRColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.LRColCnx_ClipType, GUSSET_CLIP_ANGLE, DataValueType.TypeInt);
+                            AddNewVar(VarNames.LRColCnx_ClipType, GUSSET_CLIP_ANGLE, DataValueType.Int);
                         }
                         if (!ExistsVar(VarNames.RColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.RColCnx_ClipType, GUSSET_CLIP_ANGLE, DataValueType.TypeInt);
+                            AddNewVar(VarNames.RColCnx_ClipType, GUSSET_CLIP_ANGLE, DataValueType.Int);
                         }
                     }
                     break;
@@ -235,7 +235,7 @@ namespace ConnectionDesignFramework.Patches
                     {
                         if (!ExistsVar(VarNames.HasFullEndPlateAtLeftSide))
                         {
-                            AddNewVar(VarNames.HasFullEndPlateAtLeftSide, true, DataValueType.TypeBool);
+                            AddNewVar(VarNames.HasFullEndPlateAtLeftSide, true, DataValueType.Bool);
                         }
                     }
                     break;
@@ -243,19 +243,19 @@ namespace ConnectionDesignFramework.Patches
                     {
                         if (!ExistsVar(VarNames.HasFullEndPlateAtLeftSide))
                         {
-                            AddNewVar(VarNames.HasFullEndPlateAtLeftSide, false, DataValueType.TypeBool);
+                            AddNewVar(VarNames.HasFullEndPlateAtLeftSide, false, DataValueType.Bool);
                         }
                         if (!ExistsVar(VarNames.ULColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.ULColCnx_ClipType, GUSSET_DIRECTLY_WELDED, DataValueType.TypeInt);
+                            AddNewVar(VarNames.ULColCnx_ClipType, GUSSET_DIRECTLY_WELDED, DataValueType.Int);
                         }
                         if (!ExistsVar(VarNames.LLColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.LLColCnx_ClipType, GUSSET_DIRECTLY_WELDED, DataValueType.TypeInt);
+                            AddNewVar(VarNames.LLColCnx_ClipType, GUSSET_DIRECTLY_WELDED, DataValueType.Int);
                         }
                         if (!ExistsVar(VarNames.LColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.LColCnx_ClipType, 2, DataValueType.TypeInt);
+                            AddNewVar(VarNames.LColCnx_ClipType, 2, DataValueType.Int);
                         }
                     }
                     break;
@@ -263,19 +263,19 @@ namespace ConnectionDesignFramework.Patches
                     {
                         if (!ExistsVar(VarNames.HasFullEndPlateAtLeftSide))
                         {
-                            AddNewVar(VarNames.HasFullEndPlateAtLeftSide, false, DataValueType.TypeBool);
+                            AddNewVar(VarNames.HasFullEndPlateAtLeftSide, false, DataValueType.Bool);
                         }
                         if (!ExistsVar(VarNames.ULColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.ULColCnx_ClipType, GUSSET_SINGLE_PLATE, DataValueType.TypeInt);
+                            AddNewVar(VarNames.ULColCnx_ClipType, GUSSET_SINGLE_PLATE, DataValueType.Int);
                         }
                         if (!ExistsVar(VarNames.LLColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.LLColCnx_ClipType, GUSSET_SINGLE_PLATE, DataValueType.TypeInt);
+                            AddNewVar(VarNames.LLColCnx_ClipType, GUSSET_SINGLE_PLATE, DataValueType.Int);
                         }
                         if (!ExistsVar(VarNames.LColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.LColCnx_ClipType, GUSSET_SINGLE_PLATE, DataValueType.TypeInt);
+                            AddNewVar(VarNames.LColCnx_ClipType, GUSSET_SINGLE_PLATE, DataValueType.Int);
                         }
                     }
                     break;
@@ -283,19 +283,19 @@ namespace ConnectionDesignFramework.Patches
                     {
                         if (!ExistsVar(VarNames.HasFullEndPlateAtLeftSide))
                         {
-                            AddNewVar(VarNames.HasFullEndPlateAtLeftSide, false, DataValueType.TypeBool);
+                            AddNewVar(VarNames.HasFullEndPlateAtLeftSide, false, DataValueType.Bool);
                         }
                         if (!ExistsVar(VarNames.ULColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.ULColCnx_ClipType, GUSSET_CLIP_ANGLE, DataValueType.TypeInt);
+                            AddNewVar(VarNames.ULColCnx_ClipType, GUSSET_CLIP_ANGLE, DataValueType.Int);
                         }
                         if (!ExistsVar(VarNames.LLColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.LLColCnx_ClipType, GUSSET_CLIP_ANGLE, DataValueType.TypeInt);
+                            AddNewVar(VarNames.LLColCnx_ClipType, GUSSET_CLIP_ANGLE, DataValueType.Int);
                         }
                         if (!ExistsVar(VarNames.LColCnx_ClipType))
                         {
-                            AddNewVar(VarNames.LColCnx_ClipType, GUSSET_CLIP_ANGLE, DataValueType.TypeInt);
+                            AddNewVar(VarNames.LColCnx_ClipType, GUSSET_CLIP_ANGLE, DataValueType.Int);
                         }
                     }
                     break;

@@ -36,7 +36,7 @@ namespace ConnectionDesignFramework.Patches
                 int minRows = GetIntValue(VarNames.MinRows);
                 if (minCols == 1 && minRows == 1)
                 {
-                    ChangeVarValue(VarNames.MinRows, 2, DataValueType.TypeInt);
+                    ChangeVarValue(VarNames.MinRows, 2, DataValueType.Int);
                 }
             }
         }

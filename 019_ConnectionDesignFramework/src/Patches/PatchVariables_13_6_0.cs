@@ -49,7 +49,7 @@ namespace ConnectionDesignFramework.Patches
                 // fails.
                 double val = GetBoolValue(VarNames.ConsiderGrout) ? 0.55 : 0.7;
 
-                AddNewVar(VarNames.FrictionCoefficient, val, DataValueType.TypeDbl);
+                AddNewVar(VarNames.FrictionCoefficient, val, DataValueType.Double);
             }
         }
     }

@@ -107,7 +107,7 @@ namespace ConnectionDesignFramework.Registry
                 if (prop.PropertyType == typeof(double))
                     propertyDescriptorCollector.Add(prop.Name, DataValueType.Double);
                 else if (prop.PropertyType == typeof(int))
-                    propertyDescriptorCollector.Add(prop.Name, DataValueType.Integer);
+                    propertyDescriptorCollector.Add(prop.Name, DataValueType.Int);
                 else if (prop.PropertyType == typeof(bool))
                     propertyDescriptorCollector.Add(prop.Name, DataValueType.Bool);
                 else if (prop.PropertyType == typeof(string))
@@ -115,7 +115,7 @@ namespace ConnectionDesignFramework.Registry
                 else if (prop.PropertyType == typeof(Bentley.Structural.Units.Quantity))
                     propertyDescriptorCollector.Add(prop.Name, DataValueType.Quantity);
                 else if (prop.PropertyType.IsEnum)
-                    propertyDescriptorCollector.Add(prop.Name, DataValueType.Integer);
+                    propertyDescriptorCollector.Add(prop.Name, DataValueType.Int);
                 else if (prop.PropertyType.IsClass)
                 {
                     // The delegate captures prop. An unhandled column type in a table only throws
@@ -147,7 +147,7 @@ namespace ConnectionDesignFramework.Registry
             if (Property.PropertyType == typeof(IDoubleColumn))
                 return DataValueType.Double;
             if (Property.PropertyType == typeof(IIntColumn))
-                return DataValueType.Integer;
+                return DataValueType.Int;
             if (Property.PropertyType == typeof(IBoolColumn))
                 return DataValueType.Bool;
             if (Property.PropertyType == typeof(IStringColumn))

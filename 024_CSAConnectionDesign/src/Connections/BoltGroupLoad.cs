@@ -106,12 +106,12 @@ namespace CSAConnectionDesign.Connections
         {
             // Each column name is spelled as the record property it holds and follows the record's
             // order. The report indexer below lists the columns in the same order.
-            Descriptor.AddColumn("Description", DataValueType.StringType);
-            Descriptor.AddColumn("EccentricityX", DataValueType.QuantityType);
-            Descriptor.AddColumn("EccentricityZ", DataValueType.QuantityType);
-            Descriptor.AddColumn("Shear", DataValueType.QuantityType);
-            Descriptor.AddColumn("Angle", DataValueType.QuantityType);
-            Descriptor.AddColumn("Axial", DataValueType.QuantityType);
+            Descriptor.AddColumn("Description", DataValueType.String);
+            Descriptor.AddColumn("EccentricityX", DataValueType.Quantity);
+            Descriptor.AddColumn("EccentricityZ", DataValueType.Quantity);
+            Descriptor.AddColumn("Shear", DataValueType.Quantity);
+            Descriptor.AddColumn("Angle", DataValueType.Quantity);
+            Descriptor.AddColumn("Axial", DataValueType.Quantity);
         }
 
         /// <summary>

@@ -122,15 +122,15 @@ namespace CSAConnectionDesign.Connections
         /// <param name="Descriptor"></param>
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
-            Descriptor.AddColumn("Description", DataValueType.StringType);
-            Descriptor.AddColumn("ColAxial", DataValueType.QuantityType);
-            Descriptor.AddColumn("ColV2", DataValueType.QuantityType);
-            Descriptor.AddColumn("ColV3", DataValueType.QuantityType);
-            Descriptor.AddColumn("ColM22", DataValueType.QuantityType);
-            Descriptor.AddColumn("ColM33", DataValueType.QuantityType);
+            Descriptor.AddColumn("Description", DataValueType.String);
+            Descriptor.AddColumn("ColAxial", DataValueType.Quantity);
+            Descriptor.AddColumn("ColV2", DataValueType.Quantity);
+            Descriptor.AddColumn("ColV3", DataValueType.Quantity);
+            Descriptor.AddColumn("ColM22", DataValueType.Quantity);
+            Descriptor.AddColumn("ColM33", DataValueType.Quantity);
             // The load type is stored as an integer, not as its label, so the label strings are
             // not part of the stored columns.
-            Descriptor.AddColumn("LoadType", DataValueType.IntType);
+            Descriptor.AddColumn("LoadType", DataValueType.Int);
         }
 
         /// <summary>

@@ -58,8 +58,8 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
-            Descriptor.AddColumn("Description", DataValueType.tString);
-            Descriptor.AddColumn("V2", DataValueType.tQuantity);
+            Descriptor.AddColumn("Description", DataValueType.String);
+            Descriptor.AddColumn("V2", DataValueType.Quantity);
         }
 
         /// <summary>

@@ -74,13 +74,13 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
-            Descriptor.AddColumn("Description", DataValueType.tString);
-            Descriptor.AddColumn("P_1", DataValueType.tQuantity);
-            Descriptor.AddColumn("V_1", DataValueType.tQuantity);
-            Descriptor.AddColumn("M_1p", DataValueType.tQuantity);
-            Descriptor.AddColumn("P_2", DataValueType.tQuantity);
-            Descriptor.AddColumn("V_2", DataValueType.tQuantity);
-            Descriptor.AddColumn("M_2p", DataValueType.tQuantity);
+            Descriptor.AddColumn("Description", DataValueType.String);
+            Descriptor.AddColumn("P_1", DataValueType.Quantity);
+            Descriptor.AddColumn("V_1", DataValueType.Quantity);
+            Descriptor.AddColumn("M_1p", DataValueType.Quantity);
+            Descriptor.AddColumn("P_2", DataValueType.Quantity);
+            Descriptor.AddColumn("V_2", DataValueType.Quantity);
+            Descriptor.AddColumn("M_2p", DataValueType.Quantity);
         }
 
         /// <summary>

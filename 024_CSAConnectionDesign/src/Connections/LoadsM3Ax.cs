@@ -79,10 +79,10 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
-            Descriptor.AddColumn("Description", General.DataRepository.DataValueType.STRING);
-            Descriptor.AddColumn("Axial", General.DataRepository.DataValueType.FLOAT);
-            Descriptor.AddColumn("M33", General.DataRepository.DataValueType.FLOAT);
-            Descriptor.AddColumn("LoadType", General.DataRepository.DataValueType.INTEGER);
+            Descriptor.AddColumn("Description", General.DataRepository.DataValueType.String);
+            Descriptor.AddColumn("Axial", General.DataRepository.DataValueType.Quantity);
+            Descriptor.AddColumn("M33", General.DataRepository.DataValueType.Quantity);
+            Descriptor.AddColumn("LoadType", General.DataRepository.DataValueType.Int);
         }
         /// <summary>
         /// An empty source returns early and leaves the target as it was; otherwise the target is

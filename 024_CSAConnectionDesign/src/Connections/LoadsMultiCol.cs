@@ -80,11 +80,11 @@ namespace CSAConnectionDesign.Connections
         /// <param name="Descriptor"></param>
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
-            Descriptor.AddColumn("Description", DataValueType.StringType);
-            Descriptor.AddColumn("Axial", DataValueType.QuantityType);
+            Descriptor.AddColumn("Description", DataValueType.String);
+            Descriptor.AddColumn("Axial", DataValueType.Quantity);
             // LoadType is stored as an integer. Its label is added only when the report columns
             // are built.
-            Descriptor.AddColumn("LoadType", DataValueType.IntType);
+            Descriptor.AddColumn("LoadType", DataValueType.Int);
         }
 
         /// <summary>

@@ -69,12 +69,12 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
-            Descriptor.AddColumn("Description", DataValueType.tString);
-            Descriptor.AddColumn("P1", DataValueType.tQuantity);
-            Descriptor.AddColumn("V1", DataValueType.tQuantity);
-            Descriptor.AddColumn("M", DataValueType.tQuantity);
-            Descriptor.AddColumn("P2", DataValueType.tQuantity);
-            Descriptor.AddColumn("V2", DataValueType.tQuantity);
+            Descriptor.AddColumn("Description", DataValueType.String);
+            Descriptor.AddColumn("P1", DataValueType.Quantity);
+            Descriptor.AddColumn("V1", DataValueType.Quantity);
+            Descriptor.AddColumn("M", DataValueType.Quantity);
+            Descriptor.AddColumn("P2", DataValueType.Quantity);
+            Descriptor.AddColumn("V2", DataValueType.Quantity);
         }
 
         /// <summary>

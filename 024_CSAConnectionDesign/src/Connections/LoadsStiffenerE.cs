@@ -120,15 +120,15 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
-            Descriptor.AddColumn("Description", General.DataRepository.DataValueType.STRING);
-            Descriptor.AddColumn("Axial", General.DataRepository.DataValueType.FLOAT);
-            Descriptor.AddColumn("V2", General.DataRepository.DataValueType.FLOAT);
-            Descriptor.AddColumn("M33", General.DataRepository.DataValueType.FLOAT);
-            Descriptor.AddColumn("LeftBeamAxial", General.DataRepository.DataValueType.FLOAT);
-            Descriptor.AddColumn("LeftBeamM3", General.DataRepository.DataValueType.FLOAT);
-            Descriptor.AddColumn("ColAxial", General.DataRepository.DataValueType.FLOAT);
-            Descriptor.AddColumn("ColV2", General.DataRepository.DataValueType.FLOAT);
-            Descriptor.AddColumn("LoadType", General.DataRepository.DataValueType.INTEGER);
+            Descriptor.AddColumn("Description", General.DataRepository.DataValueType.String);
+            Descriptor.AddColumn("Axial", General.DataRepository.DataValueType.Quantity);
+            Descriptor.AddColumn("V2", General.DataRepository.DataValueType.Quantity);
+            Descriptor.AddColumn("M33", General.DataRepository.DataValueType.Quantity);
+            Descriptor.AddColumn("LeftBeamAxial", General.DataRepository.DataValueType.Quantity);
+            Descriptor.AddColumn("LeftBeamM3", General.DataRepository.DataValueType.Quantity);
+            Descriptor.AddColumn("ColAxial", General.DataRepository.DataValueType.Quantity);
+            Descriptor.AddColumn("ColV2", General.DataRepository.DataValueType.Quantity);
+            Descriptor.AddColumn("LoadType", General.DataRepository.DataValueType.Int);
         }
         /// <summary>
         /// An empty source returns early and leaves the target as it was; otherwise the target is

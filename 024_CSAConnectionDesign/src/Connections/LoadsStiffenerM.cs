@@ -257,7 +257,7 @@ namespace CSAConnectionDesign.Connections
             Descriptor.AddColumn("ColAxial", DataValueType.Quantity);
             Descriptor.AddColumn("ColV2", DataValueType.Quantity);
             // The load type is held as an int on the record but stored as a Long value.
-            Descriptor.AddColumn("LoadType", DataValueType.Long);
+            Descriptor.AddColumn("LoadType", DataValueType.Int);
         }
 
         public void CopyDataTo(LoadsStiffenerM target)

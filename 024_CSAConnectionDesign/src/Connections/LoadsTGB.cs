@@ -270,19 +270,19 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
-            Descriptor.AddColumn("Description", DataValueType.STRING);
-            Descriptor.AddColumn("RightChordAxial", DataValueType.FORCE);
-            Descriptor.AddColumn("RightChordMoment", DataValueType.FORCE);
-            Descriptor.AddColumn("RightChordShear", DataValueType.FORCE);
-            Descriptor.AddColumn("LeftChordAxial", DataValueType.FORCE);
-            Descriptor.AddColumn("LeftChordMoment", DataValueType.FORCE);
-            Descriptor.AddColumn("LeftChordShear", DataValueType.FORCE);
-            Descriptor.AddColumn("Branch1Axial", DataValueType.FORCE);
-            Descriptor.AddColumn("Branch2Axial", DataValueType.FORCE);
-            Descriptor.AddColumn("Branch3Axial", DataValueType.FORCE);
-            Descriptor.AddColumn("Branch4Axial", DataValueType.FORCE);
-            Descriptor.AddColumn("Branch5Axial", DataValueType.FORCE);
-            Descriptor.AddColumn("Branch6Axial", DataValueType.FORCE);
+            Descriptor.AddColumn("Description", DataValueType.String);
+            Descriptor.AddColumn("RightChordAxial", DataValueType.Quantity);
+            Descriptor.AddColumn("RightChordMoment", DataValueType.Quantity);
+            Descriptor.AddColumn("RightChordShear", DataValueType.Quantity);
+            Descriptor.AddColumn("LeftChordAxial", DataValueType.Quantity);
+            Descriptor.AddColumn("LeftChordMoment", DataValueType.Quantity);
+            Descriptor.AddColumn("LeftChordShear", DataValueType.Quantity);
+            Descriptor.AddColumn("Branch1Axial", DataValueType.Quantity);
+            Descriptor.AddColumn("Branch2Axial", DataValueType.Quantity);
+            Descriptor.AddColumn("Branch3Axial", DataValueType.Quantity);
+            Descriptor.AddColumn("Branch4Axial", DataValueType.Quantity);
+            Descriptor.AddColumn("Branch5Axial", DataValueType.Quantity);
+            Descriptor.AddColumn("Branch6Axial", DataValueType.Quantity);
         }
 
         public void CopyDataTo(LoadsTGB target)

@@ -72,8 +72,8 @@ namespace CSAConnectionDesign.Connections
 
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
-            Descriptor.AddColumn("Description", DataValueType.STRING);
-            Descriptor.AddColumn("V2", DataValueType.FORCE);
+            Descriptor.AddColumn("Description", DataValueType.String);
+            Descriptor.AddColumn("V2", DataValueType.Quantity);
         }
 
         public void CopyDataTo(LoadsV2 target)

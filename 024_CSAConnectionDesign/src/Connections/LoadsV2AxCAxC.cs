@@ -126,11 +126,11 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
-            Descriptor.AddColumn("Description", DataValueType.STRING);
-            Descriptor.AddColumn("Axial", DataValueType.FORCE);
-            Descriptor.AddColumn("V2", DataValueType.FORCE);
-            Descriptor.AddColumn("ColAxial", DataValueType.FORCE);
-            Descriptor.AddColumn("ColM22", DataValueType.FORCE);
+            Descriptor.AddColumn("Description", DataValueType.String);
+            Descriptor.AddColumn("Axial", DataValueType.Quantity);
+            Descriptor.AddColumn("V2", DataValueType.Quantity);
+            Descriptor.AddColumn("ColAxial", DataValueType.Quantity);
+            Descriptor.AddColumn("ColM22", DataValueType.Quantity);
         }
 
         public void CopyDataTo(LoadsV2AxCAxCM2 target)

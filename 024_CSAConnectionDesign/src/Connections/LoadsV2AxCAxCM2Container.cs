@@ -133,15 +133,15 @@ namespace CSAConnectionDesign.Connections
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
             Descriptor.AddColumn("Description",
-                                 DataValueType.DataString);
+                                 DataValueType.String);
             Descriptor.AddColumn("Axial",
-                                 DataValueType.DataQuantity);
+                                 DataValueType.Quantity);
             Descriptor.AddColumn("M33",
-                                 DataValueType.DataQuantity);
+                                 DataValueType.Quantity);
             Descriptor.AddColumn("M22",
-                                 DataValueType.DataQuantity);
+                                 DataValueType.Quantity);
             Descriptor.AddColumn("LoadType",
-                                 DataValueType.DataInt);
+                                 DataValueType.Int);
         }
         /// <summary>
         /// An empty source returns at once and leaves the target's existing rows untouched.

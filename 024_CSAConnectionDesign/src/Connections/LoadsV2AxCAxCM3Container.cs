@@ -103,15 +103,15 @@ namespace CSAConnectionDesign.Connections
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
             Descriptor.AddColumn("Description",
-                                 DataValueType.DataString);
+                                 DataValueType.String);
             Descriptor.AddColumn("Axial",
-                                 DataValueType.DataQuantity);
+                                 DataValueType.Quantity);
             Descriptor.AddColumn("V2",
-                                 DataValueType.DataQuantity);
+                                 DataValueType.Quantity);
             Descriptor.AddColumn("ColAxial",
-                                 DataValueType.DataQuantity);
+                                 DataValueType.Quantity);
             Descriptor.AddColumn("ColM33",
-                                 DataValueType.DataQuantity);
+                                 DataValueType.Quantity);
         }
         /// <summary>
         /// An empty source leaves the target as it was, without clearing it. A non-empty source

@@ -92,13 +92,13 @@ namespace CSAConnectionDesign.Connections
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
             Descriptor.AddColumn("Description",
-                                 DataValueType.DataString);
+                                 DataValueType.String);
             Descriptor.AddColumn("Axial",
-                                 DataValueType.DataQuantity);
+                                 DataValueType.Quantity);
             Descriptor.AddColumn("V2",
-                                 DataValueType.DataQuantity);
+                                 DataValueType.Quantity);
             Descriptor.AddColumn("M33",
-                                 DataValueType.DataQuantity);
+                                 DataValueType.Quantity);
         }
         /// <summary>
         /// If this table has no rows, the call returns without touching the target, so the target

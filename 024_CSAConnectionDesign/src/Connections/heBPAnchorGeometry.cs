@@ -62,8 +62,8 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
-            Descriptor.AddColumn("XCoord", General.DataRepository.DataValueType.FLOAT);
-            Descriptor.AddColumn("YCoord", General.DataRepository.DataValueType.FLOAT);
+            Descriptor.AddColumn("XCoord", General.DataRepository.DataValueType.Quantity);
+            Descriptor.AddColumn("YCoord", General.DataRepository.DataValueType.Quantity);
         }
         /// <summary>
         /// An empty source returns early and leaves the target untouched, so copying an empty table

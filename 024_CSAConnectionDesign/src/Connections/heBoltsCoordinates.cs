@@ -68,8 +68,8 @@ namespace CSAConnectionDesign.Connections
         {
             // Only these two columns are described. Their names match the record properties XCoord
             // and YCoord.
-            Descriptor.AddColumn("XCoord", DataValueType.QuantityType);
-            Descriptor.AddColumn("YCoord", DataValueType.QuantityType);
+            Descriptor.AddColumn("XCoord", DataValueType.Quantity);
+            Descriptor.AddColumn("YCoord", DataValueType.Quantity);
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using General.Core;
-using General.DataRepository.Schema;
 using General.DataRepository;
 using Bentley.Structural.Geometry;
 using Bentley.Structural.Units;

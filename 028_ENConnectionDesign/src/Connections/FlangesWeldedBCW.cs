@@ -16,7 +16,6 @@ using ENConnectionDesign.NationalAnnex;
 using General.Core;
 using General.Core.Collections;
 using General.DataRepository;
-using General.DataRepository.Shared;
 using General.DxfDrawing;
 using MathExtensions;
 using SteelConnectionElements;

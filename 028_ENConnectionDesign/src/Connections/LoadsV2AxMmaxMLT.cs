@@ -68,7 +68,7 @@ namespace ENConnectionDesign.Connections
             Descriptor.AddColumn("V2", DataValueType.Quantity);
             Descriptor.AddColumn("Mmax", DataValueType.Quantity);
             // mLT is stored as a plain number with no unit, unlike the force and moment columns.
-            Descriptor.AddColumn("mLT", DataValueType.Number);
+            Descriptor.AddColumn("mLT", DataValueType.Double);
         }
 
         #region ILoadsV2AxMmaxMLT Members

@@ -72,7 +72,7 @@ namespace ENConnectionDesign.Connections
             Descriptor.AddColumn("Axial", DataValueType.Quantity);
             Descriptor.AddColumn("V2", DataValueType.Quantity);
             Descriptor.AddColumn("Mmax", DataValueType.Quantity);
-            Descriptor.AddColumn("mLT", DataValueType.Number);
+            Descriptor.AddColumn("mLT", DataValueType.Double);
             Descriptor.AddColumn("LeftBeamV2", DataValueType.Quantity);
         }
 

@@ -126,13 +126,13 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
-            Descriptor.AddColumn("Description", DataValueType.DVT_STRING);
-            Descriptor.AddColumn("Fx", DataValueType.DVT_QUANTITY);
-            Descriptor.AddColumn("Fy", DataValueType.DVT_QUANTITY);
-            Descriptor.AddColumn("Fz", DataValueType.DVT_QUANTITY);
-            Descriptor.AddColumn("Mx", DataValueType.DVT_QUANTITY);
-            Descriptor.AddColumn("My", DataValueType.DVT_QUANTITY);
-            Descriptor.AddColumn("Mz", DataValueType.DVT_QUANTITY);
+            Descriptor.AddColumn("Description", DataValueType.String);
+            Descriptor.AddColumn("Fx", DataValueType.Quantity);
+            Descriptor.AddColumn("Fy", DataValueType.Quantity);
+            Descriptor.AddColumn("Fz", DataValueType.Quantity);
+            Descriptor.AddColumn("Mx", DataValueType.Quantity);
+            Descriptor.AddColumn("My", DataValueType.Quantity);
+            Descriptor.AddColumn("Mz", DataValueType.Quantity);
         }
 
         /// <summary>

@@ -100,7 +100,7 @@ namespace ISConnectionDesign.Connections
             Descriptor.AddColumn("Description", DataValueType.String);
             Descriptor.AddColumn("Axial", DataValueType.Quantity);
             Descriptor.AddColumn("V2", DataValueType.Quantity);
-            Descriptor.AddColumn("LoadType", DataValueType.Integer);
+            Descriptor.AddColumn("LoadType", DataValueType.Int);
         }
 
         /// <summary>

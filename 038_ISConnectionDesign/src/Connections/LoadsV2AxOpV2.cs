@@ -111,7 +111,7 @@ namespace ISConnectionDesign.Connections
             Descriptor.AddColumn("Axial", DataValueType.Quantity);
             Descriptor.AddColumn("V2", DataValueType.Quantity);
             Descriptor.AddColumn("LeftBeamV2", DataValueType.Quantity);
-            Descriptor.AddColumn("LoadType", DataValueType.Integer);
+            Descriptor.AddColumn("LoadType", DataValueType.Int);
         }
 
         /// <summary>

@@ -75,9 +75,9 @@ namespace NZSConnectionDesign.Connections
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
             Descriptor.AddColumn("Description", DataValueType.String);
-            Descriptor.AddColumn("Axial", DataValueType.ForcePerUnit);
-            Descriptor.AddColumn("M33", DataValueType.ForcePerUnit);
-            Descriptor.AddColumn("V22", DataValueType.ForcePerUnit);
+            Descriptor.AddColumn("Axial", DataValueType.Quantity);
+            Descriptor.AddColumn("M33", DataValueType.Quantity);
+            Descriptor.AddColumn("V22", DataValueType.Quantity);
         }
 
         /// <summary>

@@ -85,12 +85,12 @@ namespace NZSConnectionDesign.Connections
         public static void CreateDescriptor(TableDescriptor Descriptor)
         {
             Descriptor.AddColumn("Description", DataValueType.String);
-            Descriptor.AddColumn("Nx_2", DataValueType.ForcePerUnit);
-            Descriptor.AddColumn("Vx_2", DataValueType.ForcePerUnit);
-            Descriptor.AddColumn("Mx_2", DataValueType.ForcePerUnit);
-            Descriptor.AddColumn("Nx_1", DataValueType.ForcePerUnit);
-            Descriptor.AddColumn("Vx_1", DataValueType.ForcePerUnit);
-            Descriptor.AddColumn("Mx_1", DataValueType.ForcePerUnit);
+            Descriptor.AddColumn("Nx_2", DataValueType.Quantity);
+            Descriptor.AddColumn("Vx_2", DataValueType.Quantity);
+            Descriptor.AddColumn("Mx_2", DataValueType.Quantity);
+            Descriptor.AddColumn("Nx_1", DataValueType.Quantity);
+            Descriptor.AddColumn("Vx_1", DataValueType.Quantity);
+            Descriptor.AddColumn("Mx_1", DataValueType.Quantity);
         }
 
         /// <summary>

@@ -225,7 +225,7 @@ namespace NZSConnectionDesign.Connections
 			Descriptor.AddColumn("Branch5Axial", General.DataRepository.DataValueType.Quantity);
 			Descriptor.AddColumn("Branch6Axial", General.DataRepository.DataValueType.Quantity);
 			// LoadType is stored as Integer, not Quantity, so it carries no unit.
-			Descriptor.AddColumn("LoadType", General.DataRepository.DataValueType.Integer);
+			Descriptor.AddColumn("LoadType", General.DataRepository.DataValueType.Int);
 		}
 
 		public void CopyDataTo (LoadsTGB target)

@@ -2,7 +2,6 @@ using ConnectionDesignFramework.DatabaseElements.Nomenclature;
 using General.Core;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.DesignBase;
-using General.DataRepository.DataSources;
 using General.DxfDrawing;
 using System;
 using CSAConnectionDesign.CSAS16_2014.Sundries;

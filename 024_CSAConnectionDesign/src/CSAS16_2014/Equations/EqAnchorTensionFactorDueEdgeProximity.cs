@@ -3,7 +3,6 @@ using ConnectionDesignFramework.DatabaseElements.Nomenclature;
 using General.Core;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.DesignBase;
-using General.DataRepository.DataSources;
 using General.DxfDrawing;
 using CSAConnectionDesign.CSAS16_2014.Sundries;
 using CSAConnectionDesign.CSAS16_2014.BaseConnectionDesign.Database.Sundries;

@@ -3,7 +3,6 @@ using General.Core;
 using MathExtensions;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.DesignBase;
-using General.DataRepository.DataSources;
 using General.DxfDrawing;
 using System;
 using CSAConnectionDesign.CSAS16_2014.Sundries;

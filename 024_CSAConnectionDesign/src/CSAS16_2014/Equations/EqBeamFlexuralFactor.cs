@@ -1,7 +1,6 @@
 using System;
 using General.Core;
 using General.DataRepository;
-using General.DataRepository.DX;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 

@@ -1,6 +1,5 @@
 using General.Core;
 using General.DataRepository;
-using General.DataRepository.DX;
 using ConnectionDesignFramework.Design;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations

@@ -2,7 +2,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
-using General.DataRepository.Unit;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {

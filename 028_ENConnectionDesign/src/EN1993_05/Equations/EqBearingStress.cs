@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DataRepository.Items.Units;
 using ENConnectionDesign;
 
 namespace ENConnectionDesign.EN1993_05.Equations

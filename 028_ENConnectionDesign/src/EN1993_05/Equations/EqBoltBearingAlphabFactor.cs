@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DataRepository.Items.Units;
 using ENConnectionDesign;
 using MathExtensions;
 using System.Linq;

@@ -1,9 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DataRepository.Design;
-using General.DataRepository.ENDesignCode;
-using General.DataRepository.ENDesignCode.Dimensions;
-using General.DataRepository.ENDesignCode.Enums;
 using MathExtensions;
 using SteelFrameConnectionElements.Connections;
 using SteelFrameConnectionElements.Members;

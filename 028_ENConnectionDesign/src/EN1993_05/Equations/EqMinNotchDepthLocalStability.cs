@@ -5,7 +5,6 @@ using General.Core;
 using General.Core.UnitsApi;
 
 using General.DataRepository;
-using General.DataRepository.Components;
 using ConnectionDesignFramework.BoltGroups;
 using ConnectionDesignFramework.Base;
 using ConnectionDesignFramework.Design;

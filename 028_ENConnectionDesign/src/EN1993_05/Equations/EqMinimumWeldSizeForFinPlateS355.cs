@@ -10,9 +10,6 @@ using General.ConnectionDesignEN.SteelFrameConnectionElements;
 using General.Core;
 using General.Core.UnitsApi;
 using General.DataRepository;
-using General.DataRepository.Components;
-using General.DataRepository.Components.Steel;
-using General.DataRepository.Verifications;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {

@@ -7,7 +7,6 @@ using DG;
 using Bentley.Str.ConnectionEntity;
 using General.Core;
 using General.DataRepository;
-using General.DataRepository.Core;
 using ConnectionDesignFramework.DrawingManager;
 using Bentley.Str.Elements;
 using System.Xml.Serialization;

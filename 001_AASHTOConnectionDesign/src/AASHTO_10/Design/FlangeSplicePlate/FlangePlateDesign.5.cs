@@ -6,7 +6,6 @@ using AASHTOConnectionDesign.Loads;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using General.Core;
-using General.DataRepository.Repository;
 using General.DxfDrawing;
 using SteelFrameConnectionElements.Design;
 using System;

@@ -2,7 +2,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.DesignCodeManager;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DataRepository.Services.NamingPolicy;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.BeamSplice;

@@ -9,7 +9,6 @@ using AASHTOConnectionDesign.Loads;
 using Bentley.Structural.DetailingEngine.Connections.WebPlate;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DataRepository.Model;
 using SteelFrameConnectionElements;
 using MathEx = MathExtensions.MathEx;
 

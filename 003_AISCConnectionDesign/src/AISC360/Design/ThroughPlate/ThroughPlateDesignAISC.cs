@@ -9,7 +9,6 @@ using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Warnings;
 using AISCConnectionDesign.Loads;
 using General.Core;
-using General.DataRepository.DesignData;
 using System;
 using SteelConnectionElements.Warnings;
 using ConnectionDesignFramework;

@@ -5,7 +5,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
-using General.DataRepository.Interfaces;
 using General.DxfDrawing;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;

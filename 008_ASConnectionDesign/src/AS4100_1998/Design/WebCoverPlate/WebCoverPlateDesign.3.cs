@@ -1,6 +1,5 @@
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using General.DataRepository;
-using General.DataRepository.Interfaces;
 using ConnectionDesignFramework.Design;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;

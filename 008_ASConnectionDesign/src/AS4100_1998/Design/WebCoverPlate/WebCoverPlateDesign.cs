@@ -4,8 +4,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
-using General.DataRepository.DataBase;
-using General.DataRepository.Interfaces;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelModel;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using General.Core;
-using General.DataRepository.Catalog;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
