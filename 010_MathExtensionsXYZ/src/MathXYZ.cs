@@ -70,7 +70,7 @@ namespace MathExtensions.XYZ
             IwwL = (Point1.x - Point2.x) * (Point2.y + Point1.y) / 24.0 * (Math.Pow(Point2.y + Point1.y, 2) + Math.Pow(Point2.y - Point1.y, 2));
             IvvL = (Point2.y - Point1.y) * (Point2.x + Point1.x) / 24.0 * (Math.Pow(Point2.x + Point1.x, 2) + Math.Pow(Point2.x - Point1.x, 2));
             IwvL = 0.0;
-            if (Point2.x - Point1.x > MathEx.ZERO)
+            if (Math.Abs(Point2.x - Point1.x) > MathEx.ZERO)
             {
                 IwvL = 1.0 / (Point1.x - Point2.x) * (
                  (1.0 / 8.0) * Math.Pow(Point2.y - Point1.y, 2) * (Point2.x + Point1.x) * (Point2.x * Point2.x + Point1.x * Point1.x) +
@@ -643,7 +643,7 @@ namespace MathExtensions.XYZ
             return IsPointInPolygonPlane(Point, PlaneVtxs, MathEx.ZERO);
         }
 
-        public static bool IsPointInPolygonExcludingContours(xyz P, xyz[] Polygon, bool VerifyCoplanarity, double Tolerance)
+        public static bool IsPointInPolygonExcludingContours(this xyz P, xyz[] Polygon, bool VerifyCoplanarity, double Tolerance)
         {
             if (MathXYZ.IsPointInContour(P, Polygon, Tolerance)) return false;
             return IsPointInPolygon(P, Polygon, VerifyCoplanarity, Tolerance);

@@ -34,7 +34,7 @@ namespace Bentley.Structural.Units
         {
             // To... methods read the input in Unit and return the named scale; From... methods do
             // the reverse.
-            return UnitConverter.ConvertAbsoluteTemperature(baseTemp, Unit, UnitsApi1.TemperatureAbsoluteUnit.DEGREESC);
+            return UnitConverter.ConvertAbsoluteTemperature(baseTemp, Unit, UnitsApi1.TemperatureAbsoluteUnit.Celsius);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace Bentley.Structural.Units
         public double FromCelsius(double CelsiusTemp)
         {
             // The input is in Celsius and the result is in this instance's Unit.
-            return UnitConverter.ConvertAbsoluteTemperature(CelsiusTemp, UnitsApi1.TemperatureAbsoluteUnit.DEGREESC, Unit);
+            return UnitConverter.ConvertAbsoluteTemperature(CelsiusTemp, UnitsApi1.TemperatureAbsoluteUnit.Celsius, Unit);
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace Bentley.Structural.Units
         /// </returns>
         public double ToFahrenheit(double baseTemp)
         {
-            return UnitConverter.ConvertAbsoluteTemperature(baseTemp, Unit, UnitsApi1.TemperatureAbsoluteUnit.DEGREESF);
+            return UnitConverter.ConvertAbsoluteTemperature(baseTemp, Unit, UnitsApi1.TemperatureAbsoluteUnit.Fahrenheit);
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace Bentley.Structural.Units
         /// </returns>
         public double FromFahrenheit(double FahrenheitTemp)
         {
-            return UnitConverter.ConvertAbsoluteTemperature(FahrenheitTemp, UnitsApi1.TemperatureAbsoluteUnit.DEGREESF, Unit);
+            return UnitConverter.ConvertAbsoluteTemperature(FahrenheitTemp, UnitsApi1.TemperatureAbsoluteUnit.Fahrenheit, Unit);
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace Bentley.Structural.Units
         /// <returns>The temperature in the corresponding temperature unit</returns>
         public double ToKelvin(double baseTemp)
         {
-            return UnitConverter.ConvertAbsoluteTemperature(baseTemp, Unit, UnitsApi1.TemperatureAbsoluteUnit.KELVINS);
+            return UnitConverter.ConvertAbsoluteTemperature(baseTemp, Unit, UnitsApi1.TemperatureAbsoluteUnit.Kelvin);
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace Bentley.Structural.Units
         /// <returns>The temperature in the corresponding temperature unit.</returns>
         public double FromKelvin(double kelvinTemp)
         {
-            return UnitConverter.ConvertAbsoluteTemperature(kelvinTemp, UnitsApi1.TemperatureAbsoluteUnit.KELVINS, Unit);
+            return UnitConverter.ConvertAbsoluteTemperature(kelvinTemp, UnitsApi1.TemperatureAbsoluteUnit.Kelvin, Unit);
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace Bentley.Structural.Units
         /// <returns>The temperature in the corresponding temperature unit</returns>
         public double ToRankine(double baseTemp)
         {
-            return UnitConverter.ConvertAbsoluteTemperature(baseTemp, Unit, UnitsApi1.TemperatureAbsoluteUnit.DEGREESR);
+            return UnitConverter.ConvertAbsoluteTemperature(baseTemp, Unit, UnitsApi1.TemperatureAbsoluteUnit.Rankine);
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace Bentley.Structural.Units
         /// </returns>
         public double FromRankine(double rankineTemp)
         {
-            return UnitConverter.ConvertAbsoluteTemperature(rankineTemp, UnitsApi1.TemperatureAbsoluteUnit.DEGREESR, Unit);
+            return UnitConverter.ConvertAbsoluteTemperature(rankineTemp, UnitsApi1.TemperatureAbsoluteUnit.Rankine, Unit);
         }
     }
 }

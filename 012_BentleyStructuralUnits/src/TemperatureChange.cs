@@ -18,12 +18,12 @@ namespace Bentley.Structural.Units
             Unit = unit;
             // All four factors are computed once here; Unit has a private setter, so they stay
             // consistent with it.
-            Celsius = UnitConverter.ConversionFactor(UnitsApi1.TemperatureChangeUnit.DEGREESC, unit);
-            Fahrenheit = UnitConverter.ConversionFactor(UnitsApi1.TemperatureChangeUnit.DEGREESF, unit);
-            Kelvin = UnitConverter.ConversionFactor(UnitsApi1.TemperatureChangeUnit.KELVINS, unit);
+            Celsius = UnitConverter.ConversionFactor(UnitsApi1.TemperatureChangeUnit.Celsius, unit);
+            Fahrenheit = UnitConverter.ConversionFactor(UnitsApi1.TemperatureChangeUnit.Fahrenheit, unit);
+            Kelvin = UnitConverter.ConversionFactor(UnitsApi1.TemperatureChangeUnit.Kelvin, unit);
             // Changes have no offset, so a single multiplicative factor per scale is enough,
             // unlike absolute temperatures.
-            Rankine = UnitConverter.ConversionFactor(UnitsApi1.TemperatureChangeUnit.DEGREESR, unit);
+            Rankine = UnitConverter.ConversionFactor(UnitsApi1.TemperatureChangeUnit.Rankine, unit);
         }
 
         /// <summary>

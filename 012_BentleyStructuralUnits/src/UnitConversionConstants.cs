@@ -162,7 +162,7 @@ internal static class UnitConversionConstants
             {
             // The product of the two outputs is the unit's size in newtons. Lb is 4.4482216152605,
             // and Ton is 4.4482216152605 * 2000.
-            case ForceUnit.Kgf:
+            case ForceUnit.Kilogram:
                 x_to_Newton = Kilogram_to_Newton;
                 y_to_x      = 1.0;
                 return;
@@ -180,7 +180,7 @@ internal static class UnitConversionConstants
                 return;
 
             // The value is 1000 kgf, or 9806.65 N.
-            case ForceUnit.Mgf:
+            case ForceUnit.Tonne:
                 x_to_Newton = Kilogram_to_Newton;
                 y_to_x      = KiloNewton_to_Newton;
                 return;
@@ -195,7 +195,7 @@ internal static class UnitConversionConstants
                 y_to_x      = Ton_to_Pound;
                 return;
 
-            case ForceUnit.Lb:
+            case ForceUnit.Pound:
                 x_to_Newton = Pound_to_Newton;
                 y_to_x      = 1.0;
                 return;
@@ -293,8 +293,8 @@ internal static class UnitConversionConstants
         }
 
     /// <summary>
-    /// Absolute temperatures need an offset as well as a factor. The offsets are -273.15 for
-    /// Celsius, -32 for Fahrenheit and -491.67 for Rankine, and Kelvin's offset is zero.
+    /// Absolute temperatures need an offset as well as a factor. The offset is absolute zero in
+    /// the unit: -273.15 for Celsius, -459.67 for Fahrenheit, and zero for Kelvin and Rankine.
     /// </summary>
     public static void ToAbsoluteStdTempOffsetAndFactor(TemperatureAbsoluteUnit unit, out double offset, out double factor)
         {
@@ -311,12 +311,12 @@ internal static class UnitConversionConstants
                 return;
 
             case TemperatureAbsoluteUnit.Rankine:
-                offset = -491.67;
+                offset = 0.0;
                 factor = Rankine_to_DeciRankine;
                 return;
 
             case TemperatureAbsoluteUnit.Fahrenheit:
-                offset = -32.0;
+                offset = AbsoluteZeroFahrenheit;
                 factor = Rankine_to_DeciRankine;
                 return;
 

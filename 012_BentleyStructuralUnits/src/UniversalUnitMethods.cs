@@ -26,9 +26,9 @@ namespace Bentley.Structural.Units
             // method below. A new enum value needs both directions plus a case in TypeOf.
             switch (unit)
             {
-                case AngleUnit.DEGREES:
+                case AngleUnit.Degree:
                     return UniversalUnit.Degree;
-                case AngleUnit.RADS:
+                case AngleUnit.Radian:
                     return UniversalUnit.Radian;
                 default:
                     // An enum value with no case here throws instead of mapping to Unset.
@@ -45,19 +45,19 @@ namespace Bentley.Structural.Units
         {
             switch (unit)
             {
-                case ForceUnit.NEWTONS:
+                case ForceUnit.Newton:
                     return UniversalUnit.Newton;
-                case ForceUnit.KNS:
+                case ForceUnit.KiloNewton:
                     return UniversalUnit.KiloNewton;
-                case ForceUnit.LBS:
+                case ForceUnit.Pound:
                     return UniversalUnit.PoundForce;
-                case ForceUnit.KIPS:
+                case ForceUnit.Kip:
                     return UniversalUnit.Kip;
-                case ForceUnit.KGS:
+                case ForceUnit.Kilogram:
                     return UniversalUnit.KilogramForce;
-                case ForceUnit.TONS:
+                case ForceUnit.Ton:
                     return UniversalUnit.TonForce;
-                case ForceUnit.TONNES:
+                case ForceUnit.Tonne:
                     return UniversalUnit.TonneForce;
                 default:
                     throw new ArgumentException(string.Format("'{0}' is an unknown force unit", unit));
@@ -73,17 +73,17 @@ namespace Bentley.Structural.Units
         {
             switch (unit)
             {
-                case LengthUnit.MM:
+                case LengthUnit.Millimeter:
                     return UniversalUnit.Millimeter;
-                case LengthUnit.CM:
+                case LengthUnit.Centimeter:
                     return UniversalUnit.Centimeter;
-                case LengthUnit.M:
+                case LengthUnit.Meter:
                     return UniversalUnit.Meter;
-                case LengthUnit.IN:
+                case LengthUnit.Inch:
                     return UniversalUnit.Inch;
-                case LengthUnit.FT:
+                case LengthUnit.Foot:
                     return UniversalUnit.Foot;
-                case LengthUnit.YD:
+                case LengthUnit.Yard:
                     return UniversalUnit.Yard;
                 default:
                     throw new ArgumentException(string.Format("'{0}' is an unknown length unit", unit));
@@ -99,13 +99,13 @@ namespace Bentley.Structural.Units
         {
             switch (unit)
             {
-                case MassUnit.KGS:
+                case MassUnit.Kilogram:
                     return UniversalUnit.Kilogram;
-                case MassUnit.LBS:
+                case MassUnit.Pound:
                     return UniversalUnit.Pound;
-                case MassUnit.TONS:
+                case MassUnit.Ton:
                     return UniversalUnit.Ton;
-                case MassUnit.TONNES:
+                case MassUnit.Tonne:
                     return UniversalUnit.Tonne;
                 default:
                     throw new ArgumentException(string.Format("'{0}' is an unknown mass unit", unit));
@@ -121,13 +121,13 @@ namespace Bentley.Structural.Units
         {
             switch (unit)
             {
-                case TemperatureChangeUnit.DEGREESC:
+                case TemperatureChangeUnit.Celsius:
                     return UniversalUnit.CelsiusChange;
-                case TemperatureChangeUnit.DEGREESF:
+                case TemperatureChangeUnit.Fahrenheit:
                     return UniversalUnit.FahrenheitChange;
-                case TemperatureChangeUnit.KELVINS:
+                case TemperatureChangeUnit.Kelvin:
                     return UniversalUnit.KelvinChange;
-                case TemperatureChangeUnit.DEGREESR:
+                case TemperatureChangeUnit.Rankine:
                     return UniversalUnit.RankineChange;
                 default:
                     throw new ArgumentException(string.Format("'{0}' is an unknown temperature change unit", unit));
@@ -143,13 +143,13 @@ namespace Bentley.Structural.Units
         {
             switch (unit)
             {
-                case TemperatureAbsoluteUnit.DEGREESC:
+                case TemperatureAbsoluteUnit.Celsius:
                     return UniversalUnit.Celsius;
-                case TemperatureAbsoluteUnit.DEGREESF:
+                case TemperatureAbsoluteUnit.Fahrenheit:
                     return UniversalUnit.Fahrenheit;
-                case TemperatureAbsoluteUnit.KELVINS:
+                case TemperatureAbsoluteUnit.Kelvin:
                     return UniversalUnit.Kelvin;
-                case TemperatureAbsoluteUnit.DEGREESR:
+                case TemperatureAbsoluteUnit.Rankine:
                     return UniversalUnit.Rankine;
                 default:
                     throw new ArgumentException(string.Format("'{0}' is an unknown temperature absolute unit", unit));
@@ -165,13 +165,13 @@ namespace Bentley.Structural.Units
         {
             switch (unit)
             {
-                case TimeUnit.SECS:
+                case TimeUnit.Second:
                     return UniversalUnit.Second;
-                case TimeUnit.MINS:
+                case TimeUnit.Minute:
                     return UniversalUnit.Minute;
-                case TimeUnit.HRS:
+                case TimeUnit.Hour:
                     return UniversalUnit.Hour;
-                case TimeUnit.DAYS:
+                case TimeUnit.Day:
                     return UniversalUnit.Day;
                 default:
                     throw new ArgumentException(string.Format("'{0}' is an unknown time unit", unit));
@@ -193,9 +193,9 @@ namespace Bentley.Structural.Units
             switch (unit)
             {
                 case UniversalUnit.Degree:
-                    return AngleUnit.DEGREES;
+                    return AngleUnit.Degree;
                 case UniversalUnit.Radian:
-                    return AngleUnit.RADS;
+                    return AngleUnit.Radian;
                 default:
                     throw new ArgumentException(string.Format("'{0}' isn't an angle unit", unit));
             }
@@ -211,19 +211,19 @@ namespace Bentley.Structural.Units
             switch (unit)
             {
                 case UniversalUnit.Newton:
-                    return ForceUnit.NEWTONS;
+                    return ForceUnit.Newton;
                 case UniversalUnit.KiloNewton:
-                    return ForceUnit.KNS;
+                    return ForceUnit.KiloNewton;
                 case UniversalUnit.PoundForce:
-                    return ForceUnit.LBS;
+                    return ForceUnit.Pound;
                 case UniversalUnit.Kip:
-                    return ForceUnit.KIPS;
+                    return ForceUnit.Kip;
                 case UniversalUnit.KilogramForce:
-                    return ForceUnit.KGS;
+                    return ForceUnit.Kilogram;
                 case UniversalUnit.TonForce:
-                    return ForceUnit.TONS;
+                    return ForceUnit.Ton;
                 case UniversalUnit.TonneForce:
-                    return ForceUnit.TONNES;
+                    return ForceUnit.Tonne;
                 default:
                     throw new ArgumentException(string.Format("'{0}' isn't a force unit", unit));
             }
@@ -239,17 +239,17 @@ namespace Bentley.Structural.Units
             switch (unit)
             {
                 case UniversalUnit.Millimeter:
-                    return LengthUnit.MM;
+                    return LengthUnit.Millimeter;
                 case UniversalUnit.Centimeter:
-                    return LengthUnit.CM;
+                    return LengthUnit.Centimeter;
                 case UniversalUnit.Meter:
-                    return LengthUnit.M;
+                    return LengthUnit.Meter;
                 case UniversalUnit.Inch:
-                    return LengthUnit.IN;
+                    return LengthUnit.Inch;
                 case UniversalUnit.Foot:
-                    return LengthUnit.FT;
+                    return LengthUnit.Foot;
                 case UniversalUnit.Yard:
-                    return LengthUnit.YD;
+                    return LengthUnit.Yard;
                 default:
                     throw new ArgumentException(string.Format("'{0}' isn't a legth unit", unit));
             }
@@ -265,13 +265,13 @@ namespace Bentley.Structural.Units
             switch (unit)
             {
                 case UniversalUnit.Kilogram:
-                    return MassUnit.KGS;
+                    return MassUnit.Kilogram;
                 case UniversalUnit.Pound:
-                    return MassUnit.LBS;
+                    return MassUnit.Pound;
                 case UniversalUnit.Ton:
-                    return MassUnit.TONS;
+                    return MassUnit.Ton;
                 case UniversalUnit.Tonne:
-                    return MassUnit.TONNES;
+                    return MassUnit.Tonne;
                 default:
                     throw new ArgumentException(string.Format("'{0}' isn't a mass unit", unit));
             }
@@ -287,13 +287,13 @@ namespace Bentley.Structural.Units
             switch (unit)
             {
                 case UniversalUnit.CelsiusChange:
-                    return TemperatureChangeUnit.DEGREESC;
+                    return TemperatureChangeUnit.Celsius;
                 case UniversalUnit.FahrenheitChange:
-                    return TemperatureChangeUnit.DEGREESF;
+                    return TemperatureChangeUnit.Fahrenheit;
                 case UniversalUnit.KelvinChange:
-                    return TemperatureChangeUnit.KELVINS;
+                    return TemperatureChangeUnit.Kelvin;
                 case UniversalUnit.RankineChange:
-                    return TemperatureChangeUnit.DEGREESR;
+                    return TemperatureChangeUnit.Rankine;
                 default:
                     throw new ArgumentException(string.Format(
                         "'{0}' isn't a temperature change unit", unit));
@@ -310,13 +310,13 @@ namespace Bentley.Structural.Units
             switch (unit)
             {
                 case UniversalUnit.Celsius:
-                    return TemperatureAbsoluteUnit.DEGREESC;
+                    return TemperatureAbsoluteUnit.Celsius;
                 case UniversalUnit.Fahrenheit:
-                    return TemperatureAbsoluteUnit.DEGREESF;
+                    return TemperatureAbsoluteUnit.Fahrenheit;
                 case UniversalUnit.Kelvin:
-                    return TemperatureAbsoluteUnit.KELVINS;
+                    return TemperatureAbsoluteUnit.Kelvin;
                 case UniversalUnit.Rankine:
-                    return TemperatureAbsoluteUnit.DEGREESR;
+                    return TemperatureAbsoluteUnit.Rankine;
                 default:
                     throw new ArgumentException(string.Format(
                         "'{0}' isn't a temperature absolute unit", unit));
@@ -333,13 +333,13 @@ namespace Bentley.Structural.Units
             switch (unit)
             {
                 case UniversalUnit.Second:
-                    return TimeUnit.SECS;
+                    return TimeUnit.Second;
                 case UniversalUnit.Minute:
-                    return TimeUnit.MINS;
+                    return TimeUnit.Minute;
                 case UniversalUnit.Hour:
-                    return TimeUnit.HRS;
+                    return TimeUnit.Hour;
                 case UniversalUnit.Day:
-                    return TimeUnit.DAYS;
+                    return TimeUnit.Day;
                 default:
                     throw new ArgumentException(string.Format("'{0}' isn't a time unit", unit));
             }
@@ -357,7 +357,7 @@ namespace Bentley.Structural.Units
         /// From "Degrees" to "Rad" the return value is 0.017453292 = (1/180*Pi).
         /// From "Inches" to "Foot" the return value is 1/12 = 0.083333333.
         /// </remarks>
-        public static double FactorTo(UniversalUnit from, UniversalUnit to)
+        public static double FactorTo(this UniversalUnit from, UniversalUnit to)
         {
             // Both units must be of the same type; a mismatch throws instead of returning a
             // factor.

@@ -65,5 +65,7 @@ namespace Bentley.Structural.Units
     TemperatureChanges,
     TemperatureAbsolute,
     Time,
+    Area,
+    Acceleration,
   }
 }

@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   /// <summary>
   /// Keeps the value as given; Value is always the string form, and it throws when the value is

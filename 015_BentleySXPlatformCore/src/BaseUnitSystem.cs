@@ -3,7 +3,7 @@ using Bentley.Structural.UnitsApi1;
 using System;
 using System.Collections.Generic;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
     {
     /// <summary>
     /// Holds, for every DataType, a zero-valued sample quantity whose units are the current display
@@ -58,47 +58,47 @@ namespace Bentley.SXPlatform.Core
         private static readonly Dictionary<DataType, DataTypeConfig> m_dataTypeConfig = new Dictionary<DataType, DataTypeConfig>
             {
         { DataType.Factor, new DataTypeConfig(Quantity.FromFactor(0), 4, true) },
-        { DataType.Length, new DataTypeConfig(Quantity.FromL(0, LengthUnit.METER), 4, true) },
-        { DataType.Mass, new DataTypeConfig(Quantity.FromM(0, MassUnit.KILOGRAM), 4, true) },
-        { DataType.Force, new DataTypeConfig(Quantity.FromF(0, ForceUnit.KILOGRAM), 4, true) },
-        { DataType.Temperature, new DataTypeConfig(Quantity.FromTemp(0, TemperatureAbsoluteUnit.CELSIUS), 4, true) },
-        { DataType.Rotation, new DataTypeConfig(Quantity.FromA(0, AngleUnit.RADIAN), 4, true) },
-        { DataType.Damping, new DataTypeConfig(Quantity.FromF_T_PER_L(0, ForceUnit.KILONEWTON, TimeUnit.SECOND, LengthUnit.METER), 4, true) },
-        { DataType.Displacement, new DataTypeConfig(Quantity.FromL(0, LengthUnit.CENTIMETER), 4, true) },
-        { DataType.SectionDimension, new DataTypeConfig(Quantity.FromL(0, LengthUnit.CENTIMETER), 4, true) },
-        { DataType.SectionArea, new DataTypeConfig(Quantity.FromL2(0, LengthUnit.CENTIMETER), 4, true) },
-        { DataType.Moment, new DataTypeConfig(Quantity.FromF_L(0, ForceUnit.KILOGRAM, LengthUnit.METER), 4, true) },
-        { DataType.DistributedForce, new DataTypeConfig(Quantity.FromF_PER_L(0, ForceUnit.KILOGRAM, LengthUnit.METER), 4, true) },
-        { DataType.SpringStiffness, new DataTypeConfig(Quantity.FromF_PER_L(0, ForceUnit.KILONEWTON, LengthUnit.METER), 4, true) },
-        { DataType.RotationalSpringStiffness, new DataTypeConfig(Quantity.FromF_L_PER_A(0, ForceUnit.KILONEWTON, LengthUnit.METER, AngleUnit.RADIAN), 4, true) },
-        { DataType.Acceleration, new DataTypeConfig(Quantity.FromL_PER_T2(0, LengthUnit.METER, TimeUnit.SECOND), 4, true) },
-        { DataType.Alpha, new DataTypeConfig(Quantity.FromONE_PER_Temp(0, TemperatureAbsoluteUnit.CELSIUS), 4, true) },
-        { DataType.Area, new DataTypeConfig(Quantity.FromL2(0, LengthUnit.METER), 4, true) },
-        { DataType.Density, new DataTypeConfig(Quantity.FromF_PER_L3(0, ForceUnit.KILONEWTON, LengthUnit.CENTIMETER), 4, true) },
-        { DataType.DistributedMass, new DataTypeConfig(Quantity.FromM_PER_L(0, MassUnit.KILOGRAM, LengthUnit.METER), 4, true) },
-        { DataType.DistributedMoment, new DataTypeConfig(Quantity.FromF_L_PER_L(0, ForceUnit.KILOGRAM, LengthUnit.METER, LengthUnit.METER), 4, true) },
-        { DataType.Length6, new DataTypeConfig(Quantity.FromL6(0, LengthUnit.CENTIMETER), 4, true) },
-        { DataType.MassDensity, new DataTypeConfig(Quantity.FromM_PER_L3(0, MassUnit.KILOGRAM, LengthUnit.METER), 4, true) },
-        { DataType.Pressure, new DataTypeConfig(Quantity.FromF_PER_L2(0, ForceUnit.KILOGRAM, LengthUnit.METER), 4, true) },
-        { DataType.Stress, new DataTypeConfig(Quantity.FromF_PER_L2(0, ForceUnit.KILONEWTON, LengthUnit.CENTIMETER), 4, true) },
-        { DataType.RotationalMass, new DataTypeConfig(Quantity.FromM_L_L(0, MassUnit.KILOGRAM, LengthUnit.METER, LengthUnit.METER), 4, true) },
-        { DataType.RotationalSpringStiffnessForLinearSupport, new DataTypeConfig(Quantity.FromF_L_PER_A_PER_L(0, ForceUnit.KILONEWTON, LengthUnit.METER, AngleUnit.RADIAN, LengthUnit.METER), 4, true) },
-        { DataType.RotationalSpringStiffnessForAreaSupport, new DataTypeConfig(Quantity.FromF_L_PER_A_PER_L2(0, ForceUnit.KILONEWTON, LengthUnit.METER, AngleUnit.RADIAN, LengthUnit.METER), 4, true) },
-        { DataType.SecondMomentArea, new DataTypeConfig(Quantity.FromL4(0, LengthUnit.CENTIMETER), 4, true) },
-        { DataType.SectionModulus, new DataTypeConfig(Quantity.FromL3(0, LengthUnit.CENTIMETER), 4, true) },
-        { DataType.SpringStiffnessForLinearSupport, new DataTypeConfig(Quantity.FromF_PER_L_PER_L(0, ForceUnit.KILOGRAM, LengthUnit.METER, LengthUnit.METER), 4, true) },
-        { DataType.SpringStiffnessForAreaSupport, new DataTypeConfig(Quantity.FromF_PER_L_PER_L2(0, ForceUnit.KILOGRAM, LengthUnit.METER, LengthUnit.METER), 4, true) },
-        { DataType.SubgradeModulus, new DataTypeConfig(Quantity.FromF_PER_L2_PER_L(0, ForceUnit.KILOGRAM, LengthUnit.METER, LengthUnit.METER), 4, true) },
-        { DataType.LengthTolerance, new DataTypeConfig(Quantity.FromL(0, LengthUnit.CENTIMETER), 4, true) },
-        { DataType.Velocity, new DataTypeConfig(Quantity.FromL_PER_T(0, LengthUnit.METER, TimeUnit.SECOND), 4, true) },
-        { DataType.Volume, new DataTypeConfig(Quantity.FromL3(0, LengthUnit.METER), 4, true) },
-        { DataType.Angle, new DataTypeConfig(Quantity.FromA(0, AngleUnit.DEGREE), 4, true) },
-        { DataType.Time, new DataTypeConfig(Quantity.FromT(0, TimeUnit.SECOND), 4, true) },
-        { DataType.Frequency, new DataTypeConfig(1 / Quantity.FromT(0, TimeUnit.SECOND), 4, true) },
-        { DataType.MassPerArea, new DataTypeConfig(Quantity.FromM(0, MassUnit.KILOGRAM) / Quantity.FromL2(0, LengthUnit.METER), 4, true) },
-        { DataType.AngularAcceleration, new DataTypeConfig(Quantity.FromA(0, AngleUnit.RADIAN) / Quantity.FromT(0, TimeUnit.SECOND) / Quantity.FromT(0, TimeUnit.SECOND), 4, true) },
-        { DataType.AngularVelocity, new DataTypeConfig(Quantity.FromA(0, AngleUnit.RADIAN) / Quantity.FromT(0, TimeUnit.SECOND), 4, true) },
-        { DataType.Energy, new DataTypeConfig(Quantity.FromF_L(0, ForceUnit.KILOGRAM, LengthUnit.METER), 4, true) },
+        { DataType.Length, new DataTypeConfig(Quantity.FromL(0, LengthUnit.Meter), 4, true) },
+        { DataType.Mass, new DataTypeConfig(Quantity.FromM(0, MassUnit.Kilogram), 4, true) },
+        { DataType.Force, new DataTypeConfig(Quantity.FromF(0, ForceUnit.Kilogram), 4, true) },
+        { DataType.Temperature, new DataTypeConfig(Quantity.FromTemp(0, TemperatureAbsoluteUnit.Celsius), 4, true) },
+        { DataType.Rotation, new DataTypeConfig(Quantity.FromA(0, AngleUnit.Radian), 4, true) },
+        { DataType.Damping, new DataTypeConfig(Quantity.FromF_T_PER_L(0, ForceUnit.KiloNewton, TimeUnit.Second, LengthUnit.Meter), 4, true) },
+        { DataType.Displacement, new DataTypeConfig(Quantity.FromL(0, LengthUnit.Centimeter), 4, true) },
+        { DataType.SectionDimension, new DataTypeConfig(Quantity.FromL(0, LengthUnit.Centimeter), 4, true) },
+        { DataType.SectionArea, new DataTypeConfig(Quantity.FromL2(0, LengthUnit.Centimeter), 4, true) },
+        { DataType.Moment, new DataTypeConfig(Quantity.FromF_L(0, ForceUnit.Kilogram, LengthUnit.Meter), 4, true) },
+        { DataType.DistributedForce, new DataTypeConfig(Quantity.FromF_PER_L(0, ForceUnit.Kilogram, LengthUnit.Meter), 4, true) },
+        { DataType.SpringStiffness, new DataTypeConfig(Quantity.FromF_PER_L(0, ForceUnit.KiloNewton, LengthUnit.Meter), 4, true) },
+        { DataType.RotationalSpringStiffness, new DataTypeConfig(Quantity.FromF_L_PER_A(0, ForceUnit.KiloNewton, LengthUnit.Meter, AngleUnit.Radian), 4, true) },
+        { DataType.Acceleration, new DataTypeConfig(Quantity.FromL_PER_T2(0, LengthUnit.Meter, TimeUnit.Second), 4, true) },
+        { DataType.Alpha, new DataTypeConfig(Quantity.FromONE_PER_Temp(0, TemperatureAbsoluteUnit.Celsius), 4, true) },
+        { DataType.Area, new DataTypeConfig(Quantity.FromL2(0, LengthUnit.Meter), 4, true) },
+        { DataType.Density, new DataTypeConfig(Quantity.FromF_PER_L3(0, ForceUnit.KiloNewton, LengthUnit.Centimeter), 4, true) },
+        { DataType.DistributedMass, new DataTypeConfig(Quantity.FromM_PER_L(0, MassUnit.Kilogram, LengthUnit.Meter), 4, true) },
+        { DataType.DistributedMoment, new DataTypeConfig(Quantity.FromF_L_PER_L(0, ForceUnit.Kilogram, LengthUnit.Meter, LengthUnit.Meter), 4, true) },
+        { DataType.Length6, new DataTypeConfig(Quantity.FromL6(0, LengthUnit.Centimeter), 4, true) },
+        { DataType.MassDensity, new DataTypeConfig(Quantity.FromM_PER_L3(0, MassUnit.Kilogram, LengthUnit.Meter), 4, true) },
+        { DataType.Pressure, new DataTypeConfig(Quantity.FromF_PER_L2(0, ForceUnit.Kilogram, LengthUnit.Meter), 4, true) },
+        { DataType.Stress, new DataTypeConfig(Quantity.FromF_PER_L2(0, ForceUnit.KiloNewton, LengthUnit.Centimeter), 4, true) },
+        { DataType.RotationalMass, new DataTypeConfig(Quantity.FromM_L_L(0, MassUnit.Kilogram, LengthUnit.Meter, LengthUnit.Meter), 4, true) },
+        { DataType.RotationalSpringStiffnessForLinearSupport, new DataTypeConfig(Quantity.FromF_L_PER_A_PER_L(0, ForceUnit.KiloNewton, LengthUnit.Meter, AngleUnit.Radian, LengthUnit.Meter), 4, true) },
+        { DataType.RotationalSpringStiffnessForAreaSupport, new DataTypeConfig(Quantity.FromF_L_PER_A_PER_L2(0, ForceUnit.KiloNewton, LengthUnit.Meter, AngleUnit.Radian, LengthUnit.Meter), 4, true) },
+        { DataType.SecondMomentArea, new DataTypeConfig(Quantity.FromL4(0, LengthUnit.Centimeter), 4, true) },
+        { DataType.SectionModulus, new DataTypeConfig(Quantity.FromL3(0, LengthUnit.Centimeter), 4, true) },
+        { DataType.SpringStiffnessForLinearSupport, new DataTypeConfig(Quantity.FromF_PER_L_PER_L(0, ForceUnit.Kilogram, LengthUnit.Meter, LengthUnit.Meter), 4, true) },
+        { DataType.SpringStiffnessForAreaSupport, new DataTypeConfig(Quantity.FromF_PER_L_PER_L2(0, ForceUnit.Kilogram, LengthUnit.Meter, LengthUnit.Meter), 4, true) },
+        { DataType.SubgradeModulus, new DataTypeConfig(Quantity.FromF_PER_L2_PER_L(0, ForceUnit.Kilogram, LengthUnit.Meter, LengthUnit.Meter), 4, true) },
+        { DataType.LengthTolerance, new DataTypeConfig(Quantity.FromL(0, LengthUnit.Centimeter), 4, true) },
+        { DataType.Velocity, new DataTypeConfig(Quantity.FromL_PER_T(0, LengthUnit.Meter, TimeUnit.Second), 4, true) },
+        { DataType.Volume, new DataTypeConfig(Quantity.FromL3(0, LengthUnit.Meter), 4, true) },
+        { DataType.Angle, new DataTypeConfig(Quantity.FromA(0, AngleUnit.Degree), 4, true) },
+        { DataType.Time, new DataTypeConfig(Quantity.FromT(0, TimeUnit.Second), 4, true) },
+        { DataType.Frequency, new DataTypeConfig(1 / Quantity.FromT(0, TimeUnit.Second), 4, true) },
+        { DataType.MassPerArea, new DataTypeConfig(Quantity.FromM(0, MassUnit.Kilogram) / Quantity.FromL2(0, LengthUnit.Meter), 4, true) },
+        { DataType.AngularAcceleration, new DataTypeConfig(Quantity.FromA(0, AngleUnit.Radian) / Quantity.FromT(0, TimeUnit.Second) / Quantity.FromT(0, TimeUnit.Second), 4, true) },
+        { DataType.AngularVelocity, new DataTypeConfig(Quantity.FromA(0, AngleUnit.Radian) / Quantity.FromT(0, TimeUnit.Second), 4, true) },
+        { DataType.Energy, new DataTypeConfig(Quantity.FromF_L(0, ForceUnit.Kilogram, LengthUnit.Meter), 4, true) },
             };
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace Bentley.SXPlatform.Core
         /// </summary>
         static BaseUnitSystem()
             {
-            if (Enum.GetValues(typeof(DataType)).Length != m_dataTypeConfig.Count)
+            if (new HashSet<DataType>((DataType[])Enum.GetValues(typeof(DataType))).Count != m_dataTypeConfig.Count)
                 throw new System.InvalidOperationException("Some DataTypes has no configuration. Complete m_dataTypeConfig dictionary");
             }
 
@@ -158,33 +158,33 @@ namespace Bentley.SXPlatform.Core
             switch (unitsSystem)
                 {
                 case UnitSystems.English:
-                    config.Angle = AngleUnit.DEGREE;
-                    config.Force = ForceUnit.POUND;
-                    config.Length = LengthUnit.INCH;
-                    config.Mass = MassUnit.POUND;
-                    config.TemperatureAbsolute = TemperatureAbsoluteUnit.FAHRENHEIT;
-                    config.TemperatureChange = TemperatureChangeUnit.FAHRENHEIT;
-                    config.Time = TimeUnit.SECOND;
+                    config.Angle = AngleUnit.Degree;
+                    config.Force = ForceUnit.Pound;
+                    config.Length = LengthUnit.Inch;
+                    config.Mass = MassUnit.Pound;
+                    config.TemperatureAbsolute = TemperatureAbsoluteUnit.Fahrenheit;
+                    config.TemperatureChange = TemperatureChangeUnit.Fahrenheit;
+                    config.Time = TimeUnit.Second;
                     break;
 
                 case UnitSystems.Metric:
-                    config.Angle = AngleUnit.DEGREE;
-                    config.Force = ForceUnit.TONNE;
-                    config.Length = LengthUnit.MILLIMETER;
-                    config.Mass = MassUnit.KILOGRAM;
-                    config.TemperatureAbsolute = TemperatureAbsoluteUnit.CELSIUS;
-                    config.TemperatureChange = TemperatureChangeUnit.CELSIUS;
-                    config.Time = TimeUnit.SECOND;
+                    config.Angle = AngleUnit.Degree;
+                    config.Force = ForceUnit.Tonne;
+                    config.Length = LengthUnit.Millimeter;
+                    config.Mass = MassUnit.Kilogram;
+                    config.TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius;
+                    config.TemperatureChange = TemperatureChangeUnit.Celsius;
+                    config.Time = TimeUnit.Second;
                     break;
 
                 case UnitSystems.SI:
-                    config.Angle = AngleUnit.DEGREE;
-                    config.Force = ForceUnit.KILONEWTON;
-                    config.Length = LengthUnit.CENTIMETER;
-                    config.Mass = MassUnit.KILOGRAM;
-                    config.TemperatureAbsolute = TemperatureAbsoluteUnit.CELSIUS;
-                    config.TemperatureChange = TemperatureChangeUnit.CELSIUS;
-                    config.Time = TimeUnit.SECOND;
+                    config.Angle = AngleUnit.Degree;
+                    config.Force = ForceUnit.KiloNewton;
+                    config.Length = LengthUnit.Centimeter;
+                    config.Mass = MassUnit.Kilogram;
+                    config.TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius;
+                    config.TemperatureChange = TemperatureChangeUnit.Celsius;
+                    config.Time = TimeUnit.Second;
                     break;
 
 

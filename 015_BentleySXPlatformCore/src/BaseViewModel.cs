@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
     public class BaseViewModel : INotifyPropertyChanged
     {

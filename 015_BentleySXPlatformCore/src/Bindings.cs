@@ -1,6 +1,6 @@
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
-    using Structural.Units;
+    using Bentley.Structural.Units;
 
     /// <summary>
     /// Represent a generic column object

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Bentley.Math.Expressions;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
     public class CEquationCalculator
     {

@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
 	internal class CTokenPriority
 	{

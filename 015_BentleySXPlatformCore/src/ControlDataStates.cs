@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   /// <summary>
   /// Keeps one saved tree for each source name of a single control; saving again under the same

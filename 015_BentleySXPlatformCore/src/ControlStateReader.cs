@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   /// <summary>
   /// Reads a saved tree while the control walks into and out of named groups; an empty stack means

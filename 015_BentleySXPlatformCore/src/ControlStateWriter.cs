@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   /// <summary>
   /// Builds a tree as the control writes; BeginGroup and EndGroup calls must be balanced, and an

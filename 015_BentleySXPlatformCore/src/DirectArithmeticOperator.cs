@@ -1,6 +1,6 @@
 using System;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
     /// <summary>
     /// Arithmetic node whose value comes from a delegate that is called afresh on each Calculate.

@@ -1,6 +1,6 @@
 using System;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
     /// <summary>
     /// Logic constant. Calculate always yields 0.0, so the boolean can only be read through

@@ -1,6 +1,6 @@
 using System;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
     /// <summary>
     /// Numeric constant used for plain numbers. Evaluate always returns true, whatever the number,

@@ -1,6 +1,6 @@
 using System;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
     public struct DisplayedKeyValuePair<T> : IDisplayedKeyValuePair
     {

@@ -1,7 +1,8 @@
 using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
 using System;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   /// <summary>
   /// Number formatting that chooses decimal places from the magnitude of the value.
@@ -24,6 +25,39 @@ namespace Bentley.SXPlatform.Core
     {
       var quantity = value.FromDataType(dataType);
       return quantity.Value.ToString(NumericFormats.SmartFormat(quantity.Value, quantity.Tolerance().Value)) + lead + quantity.UserUnitString() + trail;
+    }
+    /// <summary>
+    /// A plain number, shown as a Factor (no units).
+    /// </summary>
+    public static string ToSmartString(this double value)
+    {
+      return value.ToSmartString(DataType.Factor);
+    }
+    /// <summary>
+    /// The value is read in the fixed unit, e.g. 12.5 with Length_mm gives "12.5" + lead + "mm" + trail.
+    /// </summary>
+    public static string ToSmartString(this double value, UnitDisplay unit, string lead, string trail)
+    {
+      var quantity = Quantity.FromSample(value, Sample(unit));
+      return quantity.Value.ToString(NumericFormats.SmartFormat(quantity.Value, quantity.Tolerance().Value)) + lead + quantity.UserUnitString() + trail;
+    }
+    private static Quantity Sample(UnitDisplay unit)
+    {
+      switch (unit)
+      {
+        case UnitDisplay.Length_mm:
+          return Quantity.FromL(0, LengthUnit.Millimeter);
+        case UnitDisplay.Length_mm2:
+          return Quantity.FromL2(0, LengthUnit.Millimeter);
+        case UnitDisplay.Volume_mm3:
+          return Quantity.FromL3(0, LengthUnit.Millimeter);
+        case UnitDisplay.Stress_MPa:
+          return Quantity.FromF_PER_L2(0, ForceUnit.Newton, LengthUnit.Millimeter);
+        case UnitDisplay.Force_kN:
+          return Quantity.FromF(0, ForceUnit.KiloNewton);
+        default:
+          return Quantity.FromF_L(0, ForceUnit.KiloNewton, LengthUnit.Meter);
+      }
     }
     public static string asSPower2Fraction(this double value)
     {

@@ -1,6 +1,6 @@
 using System;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
     /// <summary>
     /// Applies a two-argument function to two sub-calculators, e.g. Math.Pow for a power node. Both

@@ -1,7 +1,7 @@
 using System;
-using Bentley.SXPlatform.Core.Resources;
+using General.Core.Resources;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
 	public class EquationException : SXPlatformException {
 		public EquationException(Exception InnerException, string Message) : base(InnerException, Message)

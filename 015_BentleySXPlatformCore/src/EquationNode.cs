@@ -1,6 +1,6 @@
 using System;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
 	/// <summary>
 	/// Base for every node in a parsed tree. Leaves have no children; only operator nodes override

@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
 	/// <summary>
 	/// Node for both binary operators and functions; mType tells them apart. A function's arguments

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
 	public class EquationParser
 	{

@@ -1,6 +1,6 @@
-using Bentley.SXPlatform.Core.Resources;
+using General.Core.Resources;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
 	internal class EquationUnits : EquationNode
 	{

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   public static class GeometryTools
   {

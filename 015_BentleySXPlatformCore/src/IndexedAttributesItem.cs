@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
    /// <summary>
    /// One group of properties and methods sharing a primary Index, each list ordered by its

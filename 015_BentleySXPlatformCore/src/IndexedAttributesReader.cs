@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
    /// <summary>
    /// Groups indexed members of a type by IndexingAttribute.Index; enumerating yields

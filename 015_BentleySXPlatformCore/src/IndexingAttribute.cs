@@ -1,6 +1,6 @@
 using System;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
    /// <summary>
    /// This attribute lets you identify a list of properties and methods

@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
    /// <summary>
    /// Thin wrapper over a MethodInfo that may be null; with null, every call does nothing and Get

@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   /// <summary>
   /// Immutable log entry; Detail is null when the entry was made without detail lines.

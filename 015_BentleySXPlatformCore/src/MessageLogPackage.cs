@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
   {
     /// <summary>
     /// Keeps messages in memory and mirrors them as text to a file in the temp folder once

@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
    /// <summary>
    /// Pairs a method name with its invoker.

@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
    /// <summary>
    /// Couples method data with the reader for that method's attributes.

@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   /// <summary>
   /// Fixed snapshot of a written node; Attributes and Children are null, not empty, when there are

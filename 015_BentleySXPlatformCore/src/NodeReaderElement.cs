@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   /// <summary>
   /// Lookups by child or attribute name ignore case, and children that share a name are kept in

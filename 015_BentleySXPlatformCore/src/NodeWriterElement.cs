@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   /// <summary>
   /// Mutable tree node; lists are created on first use, and Attributes returns a new array on each

@@ -1,6 +1,6 @@
 using System;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
 	/// <summary>
 	/// Logical negation node, typed Logic; Evaluate always returns the opposite of the operand's

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
     [Serializable]
     public class NotifyObject : INotifyPropertyChanged

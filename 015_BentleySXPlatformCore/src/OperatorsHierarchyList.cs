@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
 	/// <summary>
 	/// Operator table. A lower number binds tighter, and the parser splits at the largest number.

@@ -1,7 +1,5 @@
-using Bentley.SXPlatform.AnalyticalDomain.EquationImpl;
-using Bentley.SXPlatform.Core;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
     internal class Or : DoubleOperandOperator
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   /// <summary>
   /// Holds state for subscribed controls; a control must be subscribed before it can be saved or

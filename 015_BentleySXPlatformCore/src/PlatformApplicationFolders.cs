@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
   {
     /// <summary>
     /// Builds the application's folder paths once at construction; every folder except Temporal is

@@ -1,6 +1,6 @@
 using System;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
     /// <summary>
     /// Unary plus, so a leading "+x" still gets a node. It passes the value through unchanged.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
     public class PropertyCommonValue
     {

@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
    /// <summary>
    /// Couples property data with the reader for that property's attributes.

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   /// <summary>
   /// COM-creatable factory; every result is wrapped so COM clients only see IQuantityCOM.

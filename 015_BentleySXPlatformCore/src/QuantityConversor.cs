@@ -4,7 +4,7 @@ using Bentley.Structural.Units;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   /// <summary>
   /// Collection of utilities for displaying information of quantities

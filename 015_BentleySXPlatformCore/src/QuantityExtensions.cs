@@ -1,13 +1,13 @@
 using Bentley.Structural.Units;
 using System;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
     {
     public static class QuantityExtensions
         {
         #region Métodos
 
-        public static Quantity FromDataType(double value, DataType dataType)
+        public static Quantity FromDataType(this double value, DataType dataType)
             {
             return BaseUnitSystem.FromDataType(value, dataType);
             }
@@ -63,53 +63,53 @@ namespace Bentley.SXPlatform.Core
                 {
                 switch (unit)
                     {
-                    case UniversalUnit.NONE:
-                        return UniversalUnit.NONE;
+                    case UniversalUnit.Unset:
+                        return UniversalUnit.Unset;
 
-                    case UniversalUnit.DEGREE:
-                    case UniversalUnit.RADIAN:
-                        return UniversalUnit.RADIAN;
+                    case UniversalUnit.Degree:
+                    case UniversalUnit.Radian:
+                        return UniversalUnit.Radian;
 
-                    case UniversalUnit.MILLIMETER:
-                    case UniversalUnit.CENTIMETER:
-                    case UniversalUnit.METER:
-                    case UniversalUnit.KILOMETER:
-                    case UniversalUnit.INCH:
-                    case UniversalUnit.FOOT:
-                    case UniversalUnit.YARD:
-                        return UniversalUnit.METER;
+                    case UniversalUnit.Millimeter:
+                    case UniversalUnit.Centimeter:
+                    case UniversalUnit.Meter:
+                    case UniversalUnit.Inch:
+                    case UniversalUnit.Foot:
+                    case UniversalUnit.Yard:
+                        return UniversalUnit.Meter;
 
-                    case UniversalUnit.KILOGRAM_FORCE:
-                    case UniversalUnit.TONNE_FORCE:
-                    case UniversalUnit.POUND_FORCE:
-                    case UniversalUnit.NEWTON:
-                    case UniversalUnit.KILONEWTON:
-                    case UniversalUnit.KIP:
-                        return UniversalUnit.NEWTON;
+                    case UniversalUnit.KilogramForce:
+                    case UniversalUnit.TonneForce:
+                    case UniversalUnit.TonForce:
+                    case UniversalUnit.PoundForce:
+                    case UniversalUnit.Newton:
+                    case UniversalUnit.KiloNewton:
+                    case UniversalUnit.Kip:
+                        return UniversalUnit.Newton;
 
-                    case UniversalUnit.GRAM:
-                    case UniversalUnit.KILOGRAM:
-                    case UniversalUnit.TONNE:
-                    case UniversalUnit.POUND:
-                        return UniversalUnit.KILOGRAM;
+                    case UniversalUnit.Kilogram:
+                    case UniversalUnit.Tonne:
+                    case UniversalUnit.Ton:
+                    case UniversalUnit.Pound:
+                        return UniversalUnit.Kilogram;
 
-                    case UniversalUnit.SECOND:
-                    case UniversalUnit.MINUTE:
-                    case UniversalUnit.HOUR:
-                    case UniversalUnit.DAY:
-                        return UniversalUnit.SECOND;
+                    case UniversalUnit.Second:
+                    case UniversalUnit.Minute:
+                    case UniversalUnit.Hour:
+                    case UniversalUnit.Day:
+                        return UniversalUnit.Second;
 
-                    case UniversalUnit.KELVIN:
-                    case UniversalUnit.CELSIUS:
-                    case UniversalUnit.FAHRENHEIT:
-                    case UniversalUnit.RANKINE:
-                        return UniversalUnit.KELVIN;
+                    case UniversalUnit.Kelvin:
+                    case UniversalUnit.Celsius:
+                    case UniversalUnit.Fahrenheit:
+                    case UniversalUnit.Rankine:
+                        return UniversalUnit.Kelvin;
 
-                    case UniversalUnit.KELVIN_CHANGE:
-                    case UniversalUnit.CELSIUS_CHANGE:
-                    case UniversalUnit.FAHRENHEIT_CHANGE:
-                    case UniversalUnit.RANKINE_CHANGE:
-                        return UniversalUnit.KELVIN_CHANGE;
+                    case UniversalUnit.KelvinChange:
+                    case UniversalUnit.CelsiusChange:
+                    case UniversalUnit.FahrenheitChange:
+                    case UniversalUnit.RankineChange:
+                        return UniversalUnit.KelvinChange;
 
                     default:
                         throw new ArgumentOutOfRangeException("Unknown UniversalUnit");
@@ -136,13 +136,10 @@ namespace Bentley.SXPlatform.Core
                 {
                 switch (type)
                     {
-                    case UniversalUnitType.Acceleration:
-                        return Quantity.ParseOptions.UseFactor;
-
                     case UniversalUnitType.Angle:
                         return Quantity.ParseOptions.UseAngleFactor;
 
-                    case UniversalUnitType.Temperature:
+                    case UniversalUnitType.TemperatureAbsolute:
                         return Quantity.ParseOptions.UseTemperatureOffset;
 
                     case UniversalUnitType.Force:

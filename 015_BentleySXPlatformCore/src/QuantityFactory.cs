@@ -1,6 +1,6 @@
 using Bentley.Structural.Units;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   public class QuantityFactory
   {

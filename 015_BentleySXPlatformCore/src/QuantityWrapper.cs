@@ -1,7 +1,7 @@
 using System;
 using Bentley.Structural.Units;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
   /// <summary>
   /// Cuantity wrapper class

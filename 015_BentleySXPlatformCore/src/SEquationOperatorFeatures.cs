@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
 	/// <summary>
 	/// Immutable bundle used to build an operator node: the symbol, both operands, and whether each

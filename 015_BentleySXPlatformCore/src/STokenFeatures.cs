@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
 	/// <summary>
 	/// Immutable set of tokenizer flags; each property returns the value passed to the constructor

@@ -1,6 +1,6 @@
 using System;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
 	/// <summary>
 	/// Delimitter for a list of tokens: the smaller subset of a list of tokens

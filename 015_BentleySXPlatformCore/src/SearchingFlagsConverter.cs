@@ -1,6 +1,6 @@
 using System.Reflection;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
    /// <summary>
    /// Maps the application's search flags onto reflection BindingFlags.

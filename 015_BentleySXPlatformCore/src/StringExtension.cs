@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
     {
     /// <summary>
     /// String helpers; Value must not be null in any of them, or the call throws

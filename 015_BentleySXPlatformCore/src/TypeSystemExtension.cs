@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
     {
     public static class TypeSystemExtension
         {

@@ -1,7 +1,7 @@
 using System;
 using Bentley.Structural.Units;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
    /// <summary>
    /// Swaps a unit for its counterpart in the chosen unit system; units without a mapped
@@ -19,9 +19,9 @@ namespace Bentley.SXPlatform.Core
          switch (m_unitSystem)
          {
             case UnitSystems.English:
-               if (unit == UniversalUnit.UnitsTempAbsoluteMetric)
+               if (unit == UniversalUnit.Celsius)
                {
-                  return UniversalUnit.UnitsTempAbsoluteEnglish;
+                  return UniversalUnit.Fahrenheit;
                }
                else
                {
@@ -29,9 +29,9 @@ namespace Bentley.SXPlatform.Core
                }
             case UnitSystems.Metric:
             case UnitSystems.SI:
-               if (unit == UniversalUnit.UnitsTempAbsoluteEnglish)
+               if (unit == UniversalUnit.Fahrenheit)
                {
-                  return UniversalUnit.UnitsTempAbsoluteMetric;
+                  return UniversalUnit.Celsius;
                }
                else
                {
@@ -49,9 +49,9 @@ namespace Bentley.SXPlatform.Core
          switch (m_unitSystem)
          {
             case UnitSystems.English:
-               if (unit == UniversalUnit.UnitsTempAbsoluteMetric)
+               if (unit == UniversalUnit.Celsius)
                {
-                  return UniversalUnit.UnitsTempAbsoluteEnglish;
+                  return UniversalUnit.Fahrenheit;
                }
                else
                {
@@ -59,9 +59,9 @@ namespace Bentley.SXPlatform.Core
                }
             case UnitSystems.Metric:
             case UnitSystems.SI:
-               if (unit == UniversalUnit.UnitsTempAbsoluteEnglish)
+               if (unit == UniversalUnit.Fahrenheit)
                {
-                  return UniversalUnit.UnitsTempAbsoluteMetric;
+                  return UniversalUnit.Celsius;
                }
                else
                {
@@ -77,13 +77,13 @@ namespace Bentley.SXPlatform.Core
          switch (m_unitSystem)
          {
             case UnitSystems.English:
-               if (unit == UniversalUnit.UnitsMassMetric)
+               if (unit == UniversalUnit.Kilogram)
                {
-                  return UniversalUnit.UnitsMassEnglish;
+                  return UniversalUnit.Pound;
                }
-               else if (unit == UniversalUnit.UnitsMassEnglishForce)
+               else if (unit == UniversalUnit.TonForce)
                {
-                  return UniversalUnit.UnitsMassMetricForce;
+                  return UniversalUnit.TonneForce;
                }
                else
                {
@@ -91,13 +91,13 @@ namespace Bentley.SXPlatform.Core
                }
             case UnitSystems.Metric:
             case UnitSystems.SI:
-               if (unit == UniversalUnit.UnitsMassEnglish)
+               if (unit == UniversalUnit.Pound)
                {
-                  return UniversalUnit.UnitsMassMetric;
+                  return UniversalUnit.Kilogram;
                }
-               else if (unit == UniversalUnit.UnitsMassMetricForce)
+               else if (unit == UniversalUnit.TonneForce)
                {
-                  return UniversalUnit.UnitsMassEnglishForce;
+                  return UniversalUnit.TonForce;
                }
                else
                {
@@ -115,47 +115,47 @@ namespace Bentley.SXPlatform.Core
             // Each system has its own mapping of force units; e.g. for English, Newton becomes
             // Kilogramf.
             case UnitSystems.English:
-               if (unit == UniversalUnit.UnitsForcePoundlef ||
-                   unit == UniversalUnit.UnitsForceUSTon)
+               if (unit == UniversalUnit.PoundForce ||
+                   unit == UniversalUnit.TonForce)
                {
-                  return UniversalUnit.UnitsForceKGf;
+                  return UniversalUnit.KilogramForce;
                }
-               else if (unit == UniversalUnit.UnitsForceNewton ||
-                        unit == UniversalUnit.UnitsForcekNewton)
+               else if (unit == UniversalUnit.Newton ||
+                        unit == UniversalUnit.KiloNewton)
                {
-                  return UniversalUnit.UnitsForceKilogramf;
+                  return UniversalUnit.KilogramForce;
                }
                else
                {
                   return unit;
                }
             case UnitSystems.Metric:
-               if (unit == UniversalUnit.UnitsForcePoundlef ||
-                   unit == UniversalUnit.UnitsForceKGf)
+               if (unit == UniversalUnit.PoundForce ||
+                   unit == UniversalUnit.KilogramForce)
                {
-                  return UniversalUnit.UnitsForceUSTon;
+                  return UniversalUnit.TonForce;
                }
-               else if (unit == UniversalUnit.UnitsForceNewton ||
-                        unit == UniversalUnit.UnitsForceKilogramf ||
-                        unit == UniversalUnit.UnitsMassMetricForce)
+               else if (unit == UniversalUnit.Newton ||
+                        unit == UniversalUnit.KilogramForce ||
+                        unit == UniversalUnit.TonneForce)
                {
-                  return UniversalUnit.UnitsForcekNewton;
+                  return UniversalUnit.KiloNewton;
                }
                else
                {
                   return unit;
                }
             case UnitSystems.SI:
-               if (unit == UniversalUnit.UnitsForceKGf ||
-                   unit == UniversalUnit.UnitsForceUSTon)
+               if (unit == UniversalUnit.KilogramForce ||
+                   unit == UniversalUnit.TonForce)
                {
-                  return UniversalUnit.UnitsForcePoundlef;
+                  return UniversalUnit.PoundForce;
                }
-               else if (unit == UniversalUnit.UnitsForcekNewton ||
-                        unit == UniversalUnit.UnitsForceKilogramf ||
-                        unit == UniversalUnit.UnitsMassMetricForce)
+               else if (unit == UniversalUnit.KiloNewton ||
+                        unit == UniversalUnit.KilogramForce ||
+                        unit == UniversalUnit.TonneForce)
                {
-                  return UniversalUnit.UnitsForceNewton;
+                  return UniversalUnit.Newton;
                }
                else
                {
@@ -173,44 +173,44 @@ namespace Bentley.SXPlatform.Core
             // Each system maps several length units to one target; e.g. for Metric, feet becomes
             // mm and inch becomes meter.
             case UnitSystems.English:
-               if (unit == UniversalUnit.UnitsLengthMetric ||
-                   unit == UniversalUnit.UnitsLengthmm)
+               if (unit == UniversalUnit.Centimeter ||
+                   unit == UniversalUnit.Millimeter)
                {
-                  return UniversalUnit.UnitsLengthFeet;
+                  return UniversalUnit.Foot;
                }
-               else if (unit == UniversalUnit.UnitsLengthMeter)
+               else if (unit == UniversalUnit.Meter)
                {
-                  return UniversalUnit.UnitsLengthInch;
+                  return UniversalUnit.Inch;
                }
                else
                {
                   return unit;
                }
             case UnitSystems.Metric:
-               if (unit == UniversalUnit.UnitsLengthMetric ||
-                   unit == UniversalUnit.UnitsLengthFeet)
+               if (unit == UniversalUnit.Centimeter ||
+                   unit == UniversalUnit.Foot)
                {
-                  return UniversalUnit.UnitsLengthmm;
+                  return UniversalUnit.Millimeter;
                }
-               else if (unit == UniversalUnit.UnitsLengthInch ||
-                        unit == UniversalUnit.UnitsLengthcm)
+               else if (unit == UniversalUnit.Inch ||
+                        unit == UniversalUnit.Centimeter)
                {
-                  return UniversalUnit.UnitsLengthMeter;
+                  return UniversalUnit.Meter;
                }
                else
                {
                   return unit;
                }
             case UnitSystems.SI:
-               if (unit == UniversalUnit.UnitsLengthmm ||
-                   unit == UniversalUnit.UnitsLengthFeet)
+               if (unit == UniversalUnit.Millimeter ||
+                   unit == UniversalUnit.Foot)
                {
-                  return UniversalUnit.UnitsLengthMetric;
+                  return UniversalUnit.Centimeter;
                }
-               else if (unit == UniversalUnit.UnitsLengthInch ||
-                        unit == UniversalUnit.UnitsLengthcm)
+               else if (unit == UniversalUnit.Inch ||
+                        unit == UniversalUnit.Centimeter)
                {
-                  return UniversalUnit.UnitsLengthMeter;
+                  return UniversalUnit.Meter;
                }
                else
                {
@@ -223,11 +223,10 @@ namespace Bentley.SXPlatform.Core
 
       internal UniversalUnit ConvertTo(UniversalUnit unit)
       {
-         // Angle, Area and Time pass through; any type not listed throws ArgumentException.
+         // Angle and Time pass through; any type not listed throws ArgumentException.
          switch (unit.TypeOf())
          {
             case UniversalUnitType.Angle:
-            case UniversalUnitType.Area:
             case UniversalUnitType.Time:
                return unit;
             case UniversalUnitType.Force:
@@ -236,9 +235,9 @@ namespace Bentley.SXPlatform.Core
                return ConvertLength(unit);
             case UniversalUnitType.Mass:
                return ConvertMass(unit);
-            case UniversalUnitType.TempAbsolute:
+            case UniversalUnitType.TemperatureAbsolute:
                return ConvertTempAbsolute(unit);
-            case UniversalUnitType.TempChange:
+            case UniversalUnitType.TemperatureChanges:
                return ConvertTempChange(unit);
             default:
                throw new ArgumentException(string.Format("The unit '{0}' is unknown, because of this isn't possible set its equivalent in global units", unit));

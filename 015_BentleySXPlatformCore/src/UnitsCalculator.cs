@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Bentley.Structural.Units;
 using UnitsApi1 = Bentley.Structural.UnitsApi1;
 
-namespace Bentley.SXPlatform.Core
+namespace General.Core
 {
     /// <summary>
     /// Turns a parsed units expression such as kN/m^2 into a descriptor holding a conversion-factor
@@ -264,23 +264,23 @@ namespace Bentley.SXPlatform.Core
             {
                 switch (LengthSymbol.Value)
                 {
-                    case UnitsApi1.LengthUnit.m:
+                    case UnitsApi1.LengthUnit.Meter:
                         {
                             return "ton_m";
                         }
-                    case UnitsApi1.LengthUnit.cm:
+                    case UnitsApi1.LengthUnit.Centimeter:
                         {
                             return "ton_cm";
                         }
-                    case UnitsApi1.LengthUnit.ft:
+                    case UnitsApi1.LengthUnit.Foot:
                         {
                             return "kip_ft";
                         }
-                    case UnitsApi1.LengthUnit.In:
+                    case UnitsApi1.LengthUnit.Inch:
                         {
                             return "kip_in";
                         }
-                    case UnitsApi1.LengthUnit.mm:
+                    case UnitsApi1.LengthUnit.Millimeter:
                         {
                             return "kN_mm";
                         }
@@ -294,27 +294,27 @@ namespace Bentley.SXPlatform.Core
             {
                 switch (ForceSymbol.Value)
                 {
-                    case UnitsApi1.ForceUnit.N:
+                    case UnitsApi1.ForceUnit.Newton:
                         {
                             return "N_m";
                         }
-                    case UnitsApi1.ForceUnit.lb:
+                    case UnitsApi1.ForceUnit.Pound:
                         {
                             return "lb_ft";
                         }
-                    case UnitsApi1.ForceUnit.kN:
+                    case UnitsApi1.ForceUnit.KiloNewton:
                         {
                             return "kN_m";
                         }
-                    case UnitsApi1.ForceUnit.kg:
+                    case UnitsApi1.ForceUnit.Kilogram:
                         {
                             return "kg_m";
                         }
-                    case UnitsApi1.ForceUnit.kip:
+                    case UnitsApi1.ForceUnit.Kip:
                         {
                             return "kip_ft";
                         }
-                    case UnitsApi1.ForceUnit.ton:
+                    case UnitsApi1.ForceUnit.Ton:
                         {
                             return "ton_m";
                         }
@@ -331,27 +331,27 @@ namespace Bentley.SXPlatform.Core
                 // gives "kN_mm".
                 switch (ForceSymbol.Value)
                 {
-                    case UnitsApi1.ForceUnit.N:
+                    case UnitsApi1.ForceUnit.Newton:
                         {
                             switch (LengthSymbol.Value)
                             {
-                                case UnitsApi1.LengthUnit.m:
+                                case UnitsApi1.LengthUnit.Meter:
                                     {
                                         return "N_m";
                                     }
-                                case UnitsApi1.LengthUnit.mm:
+                                case UnitsApi1.LengthUnit.Millimeter:
                                     {
                                         return "N_mm";
                                     }
-                                case UnitsApi1.LengthUnit.cm:
+                                case UnitsApi1.LengthUnit.Centimeter:
                                     {
                                         return "N_mm";
                                     }
-                                case UnitsApi1.LengthUnit.In:
+                                case UnitsApi1.LengthUnit.Inch:
                                     {
                                         return "N_mm";
                                     }
-                                case UnitsApi1.LengthUnit.ft:
+                                case UnitsApi1.LengthUnit.Foot:
                                     {
                                         return "N_m";
                                     }
@@ -361,27 +361,27 @@ namespace Bentley.SXPlatform.Core
                                     }
                             }
                         }
-                    case UnitsApi1.ForceUnit.kN:
+                    case UnitsApi1.ForceUnit.KiloNewton:
                         {
                             switch (LengthSymbol.Value)
                             {
-                                case UnitsApi1.LengthUnit.m:
+                                case UnitsApi1.LengthUnit.Meter:
                                     {
                                         return "kN_m";
                                     }
-                                case UnitsApi1.LengthUnit.mm:
+                                case UnitsApi1.LengthUnit.Millimeter:
                                     {
                                         return "kN_mm";
                                     }
-                                case UnitsApi1.LengthUnit.cm:
+                                case UnitsApi1.LengthUnit.Centimeter:
                                     {
                                         return "kN_mm";
                                     }
-                                case UnitsApi1.LengthUnit.In:
+                                case UnitsApi1.LengthUnit.Inch:
                                     {
                                         return "kN_mm";
                                     }
-                                case UnitsApi1.LengthUnit.ft:
+                                case UnitsApi1.LengthUnit.Foot:
                                     {
                                         return "kN_m";
                                     }
@@ -391,27 +391,27 @@ namespace Bentley.SXPlatform.Core
                                     }
                             }
                         }
-                    case UnitsApi1.ForceUnit.lb:
+                    case UnitsApi1.ForceUnit.Pound:
                         {
                             switch (LengthSymbol.Value)
                             {
-                                case UnitsApi1.LengthUnit.mm:
+                                case UnitsApi1.LengthUnit.Millimeter:
                                     {
                                         return "lb_in";
                                     }
-                                case UnitsApi1.LengthUnit.cm:
+                                case UnitsApi1.LengthUnit.Centimeter:
                                     {
                                         return "lb_in";
                                     }
-                                case UnitsApi1.LengthUnit.In:
+                                case UnitsApi1.LengthUnit.Inch:
                                     {
                                         return "lb_in";
                                     }
-                                case UnitsApi1.LengthUnit.m:
+                                case UnitsApi1.LengthUnit.Meter:
                                     {
                                         return "lb_ft";
                                     }
-                                case UnitsApi1.LengthUnit.ft:
+                                case UnitsApi1.LengthUnit.Foot:
                                     {
                                         return "lb_ft";
                                     }
@@ -421,27 +421,27 @@ namespace Bentley.SXPlatform.Core
                                     }
                             }
                         }
-                    case UnitsApi1.ForceUnit.kip:
+                    case UnitsApi1.ForceUnit.Kip:
                         {
                             switch (LengthSymbol.Value)
                             {
-                                case UnitsApi1.LengthUnit.mm:
+                                case UnitsApi1.LengthUnit.Millimeter:
                                     {
                                         return "kip_in";
                                     }
-                                case UnitsApi1.LengthUnit.cm:
+                                case UnitsApi1.LengthUnit.Centimeter:
                                     {
                                         return "kip_in";
                                     }
-                                case UnitsApi1.LengthUnit.In:
+                                case UnitsApi1.LengthUnit.Inch:
                                     {
                                         return "kip_in";
                                     }
-                                case UnitsApi1.LengthUnit.m:
+                                case UnitsApi1.LengthUnit.Meter:
                                     {
                                         return "kip_ft";
                                     }
-                                case UnitsApi1.LengthUnit.ft:
+                                case UnitsApi1.LengthUnit.Foot:
                                     {
                                         return "kip_ft";
                                     }
@@ -451,27 +451,27 @@ namespace Bentley.SXPlatform.Core
                                     }
                             }
                         }
-                    case UnitsApi1.ForceUnit.ton:
+                    case UnitsApi1.ForceUnit.Ton:
                         {
                             switch (LengthSymbol.Value)
                             {
-                                case UnitsApi1.LengthUnit.m:
+                                case UnitsApi1.LengthUnit.Meter:
                                     {
                                         return "ton_m";
                                     }
-                                case UnitsApi1.LengthUnit.cm:
+                                case UnitsApi1.LengthUnit.Centimeter:
                                     {
                                         return "ton_cm";
                                     }
-                                case UnitsApi1.LengthUnit.In:
+                                case UnitsApi1.LengthUnit.Inch:
                                     {
                                         return "ton_cm";
                                     }
-                                case UnitsApi1.LengthUnit.ft:
+                                case UnitsApi1.LengthUnit.Foot:
                                     {
                                         return "ton_m";
                                     }
-                                case UnitsApi1.LengthUnit.mm:
+                                case UnitsApi1.LengthUnit.Millimeter:
                                     {
                                         return "ton_cm";
                                     }
@@ -481,27 +481,27 @@ namespace Bentley.SXPlatform.Core
                                     }
                             }
                         }
-                    case UnitsApi1.ForceUnit.kg:
+                    case UnitsApi1.ForceUnit.Kilogram:
                         {
                             switch (LengthSymbol.Value)
                             {
-                                case UnitsApi1.LengthUnit.m:
+                                case UnitsApi1.LengthUnit.Meter:
                                     {
                                         return "kg_m";
                                     }
-                                case UnitsApi1.LengthUnit.cm:
+                                case UnitsApi1.LengthUnit.Centimeter:
                                     {
                                         return "kg_cm";
                                     }
-                                case UnitsApi1.LengthUnit.In:
+                                case UnitsApi1.LengthUnit.Inch:
                                     {
                                         return "kg_cm";
                                     }
-                                case UnitsApi1.LengthUnit.ft:
+                                case UnitsApi1.LengthUnit.Foot:
                                     {
                                         return "kg_m";
                                     }
-                                case UnitsApi1.LengthUnit.mm:
+                                case UnitsApi1.LengthUnit.Millimeter:
                                     {
                                         return "kg_cm";
                                     }
@@ -687,27 +687,27 @@ namespace Bentley.SXPlatform.Core
         /// </summary>
         private static ICalculator Inches(IEquationNode Node, ref UnitsData Data)
         {
-            return GetCalculator(UnitsApi1.LengthUnit.In, GlobalUnitSystem.Length.In, ref Data);
+            return GetCalculator(UnitsApi1.LengthUnit.Inch, GlobalUnitSystem.Length.Inch, ref Data);
         }
 
         private static ICalculator Centimeters(IEquationNode Node, ref UnitsData Data)
         {
-            return GetCalculator(UnitsApi1.LengthUnit.cm, GlobalUnitSystem.Length.cm, ref Data);
+            return GetCalculator(UnitsApi1.LengthUnit.Centimeter, GlobalUnitSystem.Length.Centimeter, ref Data);
         }
 
         private static ICalculator Meters(IEquationNode Node, ref UnitsData Data)
         {
-            return GetCalculator(UnitsApi1.LengthUnit.m, GlobalUnitSystem.Length.m, ref Data);
+            return GetCalculator(UnitsApi1.LengthUnit.Meter, GlobalUnitSystem.Length.Meter, ref Data);
         }
 
         private static ICalculator Millimeters(IEquationNode Node, ref UnitsData Data)
         {
-            return GetCalculator(UnitsApi1.LengthUnit.mm, GlobalUnitSystem.Length.mm, ref Data);
+            return GetCalculator(UnitsApi1.LengthUnit.Millimeter, GlobalUnitSystem.Length.Millimeter, ref Data);
         }
 
         private static ICalculator Feets(IEquationNode Node, ref UnitsData Data)
         {
-            return GetCalculator(UnitsApi1.LengthUnit.ft, GlobalUnitSystem.Length.ft, ref Data);
+            return GetCalculator(UnitsApi1.LengthUnit.Foot, GlobalUnitSystem.Length.Foot, ref Data);
         }
 
         #endregion
@@ -719,32 +719,32 @@ namespace Bentley.SXPlatform.Core
         /// </summary>
         private static ICalculator Kilograms(IEquationNode Node, ref UnitsData Data)
         {
-            return GetCalculator(UnitsApi1.ForceUnit.kg, GlobalUnitSystem.Force.kg, ref Data);
+            return GetCalculator(UnitsApi1.ForceUnit.Kilogram, GlobalUnitSystem.Force.Kilogram, ref Data);
         }
 
         private static ICalculator Kips(IEquationNode Node, ref UnitsData Data)
         {
-            return GetCalculator(UnitsApi1.ForceUnit.kip, GlobalUnitSystem.Force.kip, ref Data);
+            return GetCalculator(UnitsApi1.ForceUnit.Kip, GlobalUnitSystem.Force.Kip, ref Data);
         }
 
         private static ICalculator KiloNewtons(IEquationNode Node, ref UnitsData Data)
         {
-            return GetCalculator(UnitsApi1.ForceUnit.kN, GlobalUnitSystem.Force.kN, ref Data);
+            return GetCalculator(UnitsApi1.ForceUnit.KiloNewton, GlobalUnitSystem.Force.KiloNewton, ref Data);
         }
 
         private static ICalculator Pounds(IEquationNode Node, ref UnitsData Data)
         {
-            return GetCalculator(UnitsApi1.ForceUnit.lb, GlobalUnitSystem.Force.lb, ref Data);
+            return GetCalculator(UnitsApi1.ForceUnit.Pound, GlobalUnitSystem.Force.Pound, ref Data);
         }
 
         private static ICalculator Newtons(IEquationNode Node, ref UnitsData Data)
         {
-            return GetCalculator(UnitsApi1.ForceUnit.N, GlobalUnitSystem.Force.N, ref Data);
+            return GetCalculator(UnitsApi1.ForceUnit.Newton, GlobalUnitSystem.Force.Newton, ref Data);
         }
 
         private static ICalculator Tons(IEquationNode Node, ref UnitsData Data)
         {
-            return GetCalculator(UnitsApi1.ForceUnit.ton, GlobalUnitSystem.Force.ton, ref Data);
+            return GetCalculator(UnitsApi1.ForceUnit.Ton, GlobalUnitSystem.Force.Ton, ref Data);
         }
 
         #endregion

@@ -1,5 +1,5 @@
 using System;
-using Bentley.SXPlatform.Core.DataRepository;
+using General.DataRepository;
 
 namespace DataConversor
 {
@@ -14,15 +14,15 @@ namespace DataConversor
         public ChangesBottomFlangeWeld()
         {
             AddBottomFlangeWeldProperty("DWflangesBCW", "ExtensionPlateWeldsWeld", DataValueType.String);
-            AddBottomFlangeWeldProperty("DWflangesBCW", "ExtensionPlateWeldsWeldD", DataValueType.Integer);
+            AddBottomFlangeWeldProperty("DWflangesBCW", "ExtensionPlateWeldsWeldD", DataValueType.Int);
             AddBottomFlangeWeldProperty("DWflangesBCW", "WeldColumnWeb", DataValueType.String);
-            AddBottomFlangeWeldProperty("DWflangesBCW", "WeldColumnWebD", DataValueType.Integer);
+            AddBottomFlangeWeldProperty("DWflangesBCW", "WeldColumnWebD", DataValueType.Int);
             AddBottomFlangeWeldProperty("FPlatesBCF", "MemberPlateWeldsWeld", DataValueType.String);
-            AddBottomFlangeWeldProperty("FPlatesBCF", "MemberPlateWeldsWeldD", DataValueType.Integer);
+            AddBottomFlangeWeldProperty("FPlatesBCF", "MemberPlateWeldsWeldD", DataValueType.Int);
             AddBottomFlangeWeldProperty("FPlatedBCW", "MemberPlateWeldsWeld", DataValueType.String);
-            AddBottomFlangeWeldProperty("FPlatedBCW", "MemberPlateWeldsWeldD", DataValueType.Integer);
+            AddBottomFlangeWeldProperty("FPlatedBCW", "MemberPlateWeldsWeldD", DataValueType.Int);
             AddBottomFlangeWeldProperty("FPlatedBCW", "WeldColumnWeb", DataValueType.String);
-            AddBottomFlangeWeldProperty("FPlatedBCW", "WeldColumnWebD", DataValueType.Integer);
+            AddBottomFlangeWeldProperty("FPlatedBCW", "WeldColumnWebD", DataValueType.Int);
         }
 
         private void AddBottomFlangeWeldProperty(string ClassName, string Property, DataValueType ValueType)
@@ -35,7 +35,7 @@ namespace DataConversor
                         // dropping even the original property.
                         switch (ValueType)
                         {
-                            case DataValueType.Integer:
+                            case DataValueType.Int:
                                 // The original name is written back as well, because the action's
                                 // output replaces the incoming property.
                                 Result.Write(Name, Convert.ToInt32(Value));

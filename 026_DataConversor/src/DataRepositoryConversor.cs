@@ -1,4 +1,4 @@
-using Bentley.SXPlatform.Core.DataRepository;
+using General.DataRepository;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -78,11 +78,11 @@ namespace DataConversor
             {                
                 if( item1.Key.Equals( CLASS_NAME, StringComparison.OrdinalIgnoreCase ) )
                 {
-                    WriteData( ResultData , item1.Key , item1.Value , DataValueType.kVALUETYPE_STRING );
+                    WriteData( ResultData , item1.Key , item1.Value , DataValueType.String );
                     continue;
                 }
                 
-                if (SourceData.ValueType(item1.Key) == DataValueType.kVALUETYPE_TABLE)
+                if (SourceData.ValueType(item1.Key) == DataValueType.Table)
                 {
                     WriteData(ResultData, item1.Key, SourceData[item1.Key], SourceData.ValueType (item1.Key));
                     continue;
@@ -114,10 +114,10 @@ namespace DataConversor
                     // The class name has to come first in the source, because it selects the
                     // change tables used by every later key of the record.
                     ResultData.Write(CLASS_NAME, GetClassName(SourceData[CLASS_NAME].ToString()));
-                    Bentley.SXPlatform.Core.Testing.DefectsTracker.WriteLine(string.Format("Converter {0}", SourceData[CLASS_NAME].ToString()));
+                    General.Core.Testing.DefectsTracker.WriteLine(string.Format("Converter {0}", SourceData[CLASS_NAME].ToString()));
                     continue;
                 }
-                if (SourceData.ValueType(item1.Key) == DataValueType.kVALUETYPE_TABLE)
+                if (SourceData.ValueType(item1.Key) == DataValueType.Table)
                 {
                     WriteData(ResultData, item1.Key, SourceData[item1.Key], SourceData.ValueType(item1.Key));
                     continue;
@@ -158,11 +158,11 @@ namespace DataConversor
                 if (item1.Key.Equals(CLASS_NAME, StringComparison.OrdinalIgnoreCase))
                 {
                     ResultData.Write (CLASS_NAME, GetClassNameVersion0(SourceData[CLASS_NAME].ToString()));
-                    Bentley.SXPlatform.Core.Testing.DefectsTracker.WriteLine(string.Format("Converter {0}", SourceData[CLASS_NAME].ToString()));
+                    General.Core.Testing.DefectsTracker.WriteLine(string.Format("Converter {0}", SourceData[CLASS_NAME].ToString()));
                     continue;
                 }
                 
-                if (SourceData.ValueType(item1.Key) == DataValueType.kVALUETYPE_TABLE)
+                if (SourceData.ValueType(item1.Key) == DataValueType.Table)
                 {
                     WriteData(ResultData, item1.Key, SourceData[item1.Key], SourceData.ValueType (item1.Key));
                     continue;
@@ -178,7 +178,7 @@ namespace DataConversor
                 // value is not also stored under its old key.
                 if (m_propertychanges != null && m_propertychanges[item1.Key] != null)
                 {
-                    Action<string, object, IData> action = m_propertychanges[item1.Key];
+                    Action action = m_propertychanges[item1.Key];
                     action(item1.Key, value, ResultData);
                     continue;
                 }
@@ -197,13 +197,13 @@ namespace DataConversor
                 if (item1.Key.Equals(CLASS_NAME, StringComparison.OrdinalIgnoreCase))
                 {
                     ResultData.Write(CLASS_NAME, SourceData[CLASS_NAME].ToString());
-                    Bentley.SXPlatform.Core.Testing.DefectsTracker.WriteLine(string.Format("Converter {0}", SourceData[CLASS_NAME].ToString()));
+                    General.Core.Testing.DefectsTracker.WriteLine(string.Format("Converter {0}", SourceData[CLASS_NAME].ToString()));
                     mClassPropertyChanges = mConnectionPropertyValuesChanges[GetClaasName(SourceData[CLASS_NAME].ToString())];
                     mClassPropertyNameChanges = mConnectionPropertyNameChanges[GetClaasName(SourceData[CLASS_NAME].ToString())];
 
                     continue;
                 }
-                if (SourceData.ValueType(item1.Key) == DataValueType.kVALUETYPE_TABLE)
+                if (SourceData.ValueType(item1.Key) == DataValueType.Table)
                 {
                     WriteData(ResultData, item1.Key, SourceData[item1.Key], SourceData.ValueType(item1.Key));
                     continue;
@@ -252,7 +252,7 @@ namespace DataConversor
                     continue;
                 }
 
-                if (sourceData.ValueType(item1.Key) == DataValueType.kVALUETYPE_TABLE)
+                if (sourceData.ValueType(item1.Key) == DataValueType.Table)
                 {
                     WriteData(resultData, item1.Key, sourceData[item1.Key], sourceData.ValueType(item1.Key));
                     continue;
@@ -266,7 +266,7 @@ namespace DataConversor
 
                 if (m_propertychanges != null && m_propertychanges[item1.Key] != null)
                 {
-                    Action<string, object, IData> action = m_propertychanges[item1.Key];
+                    Action action = m_propertychanges[item1.Key];
                     action(item1.Key, value, resultData);
                     continue;
                 }
@@ -281,19 +281,19 @@ namespace DataConversor
         {
             switch (DataType)
             {
-                case DataValueType.kVALUETYPE_BOOL:
+                case DataValueType.Bool:
                     resultData.Write(propertyNameResult, System.Convert.ToBoolean(valueResult));
                     break;
-                case DataValueType.kVALUETYPE_DOUBLE:
+                case DataValueType.Double:
                     resultData.Write(propertyNameResult, System.Convert.ToDouble(valueResult));
                     break;
-                case DataValueType.kVALUETYPE_ENUM:
+                case DataValueType.Quantity:
                     resultData.Write(propertyNameResult, valueResult.ToString());
                     break;
-                case DataValueType.kVALUETYPE_INTEGER:
+                case DataValueType.Int:
                     resultData.Write(propertyNameResult, System.Convert.ToInt32(valueResult));
                     break;
-                case DataValueType.kVALUETYPE_STRING:
+                case DataValueType.String:
                     // Null strings are stored as empty strings.
                     if (valueResult == null)
                     {
@@ -302,7 +302,7 @@ namespace DataConversor
                     }
                     resultData.Write(propertyNameResult, valueResult.ToString ());
                     break;
-                case DataValueType.kVALUETYPE_TABLE:
+                case DataValueType.Table:
                     // A value that is not an ITable is written as null.
                     resultData.Write(propertyNameResult, valueResult as ITable);
                     break;
@@ -345,7 +345,7 @@ namespace DataConversor
         }
         private IDataRepository RunConnectionVersion0Conversor(IDataRepository dataRepository)
         {
-            Bentley.SXPlatform.Core.Testing.DefectsTracker.WriteLine("Initialize DataConversor Version 0");
+            General.Core.Testing.DefectsTracker.WriteLine("Initialize DataConversor Version 0");
             AssignConnectionsChangesVersion0FromDataRepository();
 
             var result = new DataRepository ();
@@ -357,12 +357,12 @@ namespace DataConversor
                 
             }
 
-            Bentley.SXPlatform.Core.Testing.DefectsTracker.WriteLine("Finalize DataConversor Version 0");
+            General.Core.Testing.DefectsTracker.WriteLine("Finalize DataConversor Version 0");
             return result;
         }
         private IDataRepository RunConnectionVersion2Conversor(IDataRepository dataRepository)
         {
-            Bentley.SXPlatform.Core.Testing.DefectsTracker.WriteLine("Initialize DataConversor Version 2");
+            General.Core.Testing.DefectsTracker.WriteLine("Initialize DataConversor Version 2");
             this.AssignConnectionsChangesVersion2FromDataRepository();
 
             IDataRepository result = new DataRepository();
@@ -373,7 +373,7 @@ namespace DataConversor
                 this.ConnectionConvertDataVersion2(oldData, newData);
             }
 
-            Bentley.SXPlatform.Core.Testing.DefectsTracker.WriteLine("Finalize DataConversor Version 2");
+            General.Core.Testing.DefectsTracker.WriteLine("Finalize DataConversor Version 2");
             // Version 2 output is always fed through version 3, so the chain ends at the newest
             // format.
             result = this.RunConnectionVersion3Conversor(result);
@@ -382,7 +382,7 @@ namespace DataConversor
         }
         private IDataRepository RunConnectionVersion3Conversor(IDataRepository dataRepository)
         {
-            Bentley.SXPlatform.Core.Testing.DefectsTracker.WriteLine("Initialize DataConversor Version 3");
+            General.Core.Testing.DefectsTracker.WriteLine("Initialize DataConversor Version 3");
             AssignConnectionsChangesVersion3FromDataRepository();
 
             IDataRepository result = new DataRepository();
@@ -394,7 +394,7 @@ namespace DataConversor
 
             }
 
-            Bentley.SXPlatform.Core.Testing.DefectsTracker.WriteLine("Finalize DataConversor Version 3");
+            General.Core.Testing.DefectsTracker.WriteLine("Finalize DataConversor Version 3");
             return result;
         }
 
@@ -407,7 +407,7 @@ namespace DataConversor
             if (dataRepository.Version < 1)
                 dataRepository = RunConnectionVersion0Conversor(dataRepository);
 
-            Bentley.SXPlatform.Core.Testing.DefectsTracker.WriteLine("Initialize DataConversor Version 1");
+            General.Core.Testing.DefectsTracker.WriteLine("Initialize DataConversor Version 1");
             AssignConnectionsChangesFromDataRepository();
 
             IDataRepository result = new DataRepository();
@@ -421,7 +421,7 @@ namespace DataConversor
                 ConvertData (oldData, newData);
             }
 
-            Bentley.SXPlatform.Core.Testing.DefectsTracker.WriteLine("Finalize DataConversor Version 1");
+            General.Core.Testing.DefectsTracker.WriteLine("Finalize DataConversor Version 1");
             result = this.RunConnectionVersion2Conversor(result);
             return result;
         }

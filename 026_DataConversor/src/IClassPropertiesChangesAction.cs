@@ -6,7 +6,7 @@ namespace DataConversor
     /// This delegate shares its name with System.Action, and this file imports System, so inside
     /// this namespace Action means this delegate.
     /// </summary>
-    public delegate void Action(string ID, object Value, Bentley.SXPlatform.Core.DataRepository.IData Result);
+    public delegate void Action(string ID, object Value, General.DataRepository.IData Result);
 
     /// <summary>
     /// Set a function to receive a Value and change the item value in a Data

@@ -1,4 +1,4 @@
-using Bentley.SXPlatform.Core.DataRepository;
+using General.DataRepository;
 using System.Runtime.InteropServices;
 
 namespace DataConversor

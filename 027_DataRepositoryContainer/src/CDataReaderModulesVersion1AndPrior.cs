@@ -85,43 +85,43 @@ namespace DataRepositoryContainer
 			switch (OldUnitsString.Trim().ToLower())
 			{
 				case "ton_m":
-					Dims = new FloatUnitDimensions(LengthUnit.LengthUnitM, ForceUnit.ForceUnitTonf);
+					Dims = new FloatUnitDimensions(LengthUnit.Meter, ForceUnit.Tonne);
 					break;
 				case "kg_m":
-					Dims = new FloatUnitDimensions(LengthUnit.LengthUnitM, ForceUnit.ForceUnitKgf);
+					Dims = new FloatUnitDimensions(LengthUnit.Meter, ForceUnit.Kilogram);
 					break;
 				case "ton_cm":
-					Dims = new FloatUnitDimensions(LengthUnit.LengthUnitCm, ForceUnit.ForceUnitTonf);
+					Dims = new FloatUnitDimensions(LengthUnit.Centimeter, ForceUnit.Tonne);
 					break;
 				case "kg_cm":
-					Dims = new FloatUnitDimensions(LengthUnit.LengthUnitCm, ForceUnit.ForceUnitKgf);
+					Dims = new FloatUnitDimensions(LengthUnit.Centimeter, ForceUnit.Kilogram);
 					break;
 				case "kip_ft":
-					Dims = new FloatUnitDimensions(LengthUnit.LengthUnitFt, ForceUnit.ForceUnitKip);
+					Dims = new FloatUnitDimensions(LengthUnit.Foot, ForceUnit.Kip);
 					break;
 				case "lb_ft":
-					Dims = new FloatUnitDimensions(LengthUnit.LengthUnitFt, ForceUnit.ForceUnitLb);
+					Dims = new FloatUnitDimensions(LengthUnit.Foot, ForceUnit.Pound);
 					break;
 				case "kip_in":
-					Dims = new FloatUnitDimensions(LengthUnit.LengthUnitIn, ForceUnit.ForceUnitKip);
+					Dims = new FloatUnitDimensions(LengthUnit.Inch, ForceUnit.Kip);
 					break;
 				case "lb_in":
-					Dims = new FloatUnitDimensions(LengthUnit.LengthUnitIn, ForceUnit.ForceUnitLb);
+					Dims = new FloatUnitDimensions(LengthUnit.Inch, ForceUnit.Pound);
 					break;
 				case "kn_m":
-					Dims = new FloatUnitDimensions(LengthUnit.LengthUnitM, ForceUnit.ForceUnitKN);
+					Dims = new FloatUnitDimensions(LengthUnit.Meter, ForceUnit.KiloNewton);
 					break;
 				case "n_m":
-					Dims = new FloatUnitDimensions(LengthUnit.LengthUnitM, ForceUnit.ForceUnitN);
+					Dims = new FloatUnitDimensions(LengthUnit.Meter, ForceUnit.Newton);
 					break;
 				case "kn_mm":
-					Dims = new FloatUnitDimensions(LengthUnit.LengthUnitMM, ForceUnit.ForceUnitKN);
+					Dims = new FloatUnitDimensions(LengthUnit.Millimeter, ForceUnit.KiloNewton);
 					break;
 				case "n_mm":
-					Dims = new FloatUnitDimensions(LengthUnit.LengthUnitMM, ForceUnit.ForceUnitN);
+					Dims = new FloatUnitDimensions(LengthUnit.Millimeter, ForceUnit.Newton);
 					break;
 				default:
-					Dims = new FloatUnitDimensions(LengthUnit.LengthUnitMM, ForceUnit.ForceUnitN);
+					Dims = new FloatUnitDimensions(LengthUnit.Millimeter, ForceUnit.Newton);
 					break;
 			}
 			return Dims;
@@ -241,6 +241,7 @@ namespace DataRepositoryContainer
 						}
 						ITable Table = mData.NewTable(TableName, RecordCount);
 						ReadTableContents(Table);
+						mData.Write(TableName, Table);
 					}
 					finally
 					{

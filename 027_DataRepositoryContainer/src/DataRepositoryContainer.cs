@@ -1,6 +1,6 @@
-using Bentley.SXPlatform.Core;
+using General.Core;
 using General.DataRepository;
-using Bentley.SXPlatform.Core.Testing;
+using General.Core.Testing;
 using Bentley.Structural.Units;
 using DataContainer;
 using System;

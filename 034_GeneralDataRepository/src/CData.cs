@@ -163,11 +163,13 @@ namespace General.DataRepository
         }
 
         /// <summary>
-        /// The type the value was last written as; an absent name throws KeyNotFoundException.
+        /// The type the value was last written as; an absent name gives the default, String.
         /// </summary>
         public DataValueType ValueType(string Name)
         {
-            return mTypes[Name];
+            DataValueType type;
+            mTypes.TryGetValue(Name, out type);
+            return type;
         }
 
         public bool ExistsValue(string Name, DataValueType Type)

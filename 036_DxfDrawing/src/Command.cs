@@ -247,7 +247,7 @@ namespace DxfDrawing
                         result = GetTextHeight();
                         break;
 
-                    case  VerticalTextAlignment.Central:
+                    case  VerticalTextAlignment.Middle:
                         result = GetTextHeight() / 2.0D;
                         break;
                 }
@@ -277,7 +277,7 @@ namespace DxfDrawing
                         result = 0;
                         break;
 
-                    case VerticalTextAlignment.Central:
+                    case VerticalTextAlignment.Middle:
                         result = GetTextHeight() / 2.0D;
                         break;
                 }

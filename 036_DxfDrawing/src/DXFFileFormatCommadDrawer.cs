@@ -1,5 +1,4 @@
 using General.Core.Drawing;
-using GeneralPowerDrawing.GpdCommands;
 using MathExtensions;
 using MathExtensions.XYZ;
 using System.Windows.Media;
@@ -29,7 +28,7 @@ namespace DxfDrawing
                 m_FileFormatWriter.DXFwrite(100, "AcDbEntity");
                 // layer
                 m_FileFormatWriter.DXFwrite(8, m_FileFormatWriter.LayerNameAsDxfValidName(m_Command.LayerID));
-                m_FileFormatWriter.DXFwrite(6, LineStyles.Solid);
+                m_FileFormatWriter.DXFwrite(6, LineStyles.Continuous);
                 m_FileFormatWriter.DXFwrite(62, m_Command.VertexColor);
 
                 m_FileFormatWriter.DXFwrite(100, "AcDbPoint");
@@ -116,7 +115,7 @@ namespace DxfDrawing
             m_FileFormatWriter.DXFwrite(5, m_FileFormatWriter.DXFGetHandle());
             m_FileFormatWriter.DXFwrite(100, "AcDbEntity");
             m_FileFormatWriter.DXFwrite(8, m_FileFormatWriter.LayerNameAsDxfValidName(m_Command.LayerID));
-            m_FileFormatWriter.DXFwrite(6, LineStyles.Solid);
+            m_FileFormatWriter.DXFwrite(6, LineStyles.Continuous);
             m_FileFormatWriter.DXFwrite(62, Vertex.PenColor);
 
             m_FileFormatWriter.DXFwrite(100, "AcDbTrace");

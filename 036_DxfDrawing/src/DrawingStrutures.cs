@@ -77,16 +77,16 @@ namespace DxfDrawing
 
         private Pen GetTextGeometryPen()
         {
-            return GetPen(LineStyles.Continuous, LineWidth.Default, 1.0, RGBAColor.DarkRed);
+            return GetPen(LineStyles.Continuous, LineWidth.Normal, 1.0, RGBAColor.DarkRed);
         }
 
         /// <summary>
-        /// Keys without a recorded width fall back to LineWidth.Default, so an unknown key yields
+        /// Keys without a recorded width fall back to LineWidth.Normal, so an unknown key yields
         /// the default width factor of 1.0.
         /// </summary>
         private double GetPenWidth(string penKey)
         {
-            LineWidth lineWidth = LineWidth.Default;
+            LineWidth lineWidth = LineWidth.Normal;
             // TryGetValue writes the default enum value into lineWidth on a miss, overwriting the
             // Default set above.
             m_LineWidths.TryGetValue(penKey, out lineWidth);
@@ -95,7 +95,7 @@ namespace DxfDrawing
             {
                 case LineWidth.Heavy:
                     return LINE_WIDTH_HEAVY;
-                case LineWidth.Default:
+                case LineWidth.Normal:
                 default:
                     return LINE_WIDTH_DEFAULT;
             }
@@ -113,7 +113,7 @@ namespace DxfDrawing
                 case LineWidth.Heavy:
                     return DpiTools.DiuToPixel(LINE_WIDTH_HEAVY);
 
-                case LineWidth.Default:
+                case LineWidth.Normal:
                 default:
                     return DpiTools.DiuToPixel(LINE_WIDTH_DEFAULT);
             }
@@ -131,11 +131,11 @@ namespace DxfDrawing
             {
                 case LineStyles.Continuous:
                     return DashStyles.Solid;
-                case LineStyles.Dash_Dot:
+                case LineStyles.DashDot:
                     // Pattern 5-2-1-2: long dash, gap, dot, gap. With Dash1 = 2 this gives 10, 4,
                     // 2, 4.
                     return new DashStyle(new double[] { 5 * Dash1, 2 * Dash1, Dash1, 2 * Dash1 }, 0);
-                case LineStyles.Dash_Dot_Dot:
+                case LineStyles.DashDotDot:
                     return new DashStyle(new double[] { 5 * Dash1, 2 * Dash1, Dash1, 2 * Dash1, Dash1, 2 * Dash1 }, 0);
                 case LineStyles.Dashed:
                     return new DashStyle(new double[] { 5 * Dash1, 5 * Dash1 }, 0);
@@ -160,7 +160,7 @@ namespace DxfDrawing
 
             // The background pen goes through the shared cache, so it may be the same instance
             // handed out for drawing lines of that colour.
-            m_BackgroungPen = GetPen(LineStyles.Continuous, LineWidth.Default, 1.0, backgroungColor);
+            m_BackgroungPen = GetPen(LineStyles.Continuous, LineWidth.Normal, 1.0, backgroungColor);
         }
 
         /// <summary>

@@ -1,6 +1,8 @@
 using System.Windows;
 using System.Windows.Media;
 using General.Core.Drawing;
+using FontFamily = System.Windows.Media.FontFamily;
+using FlowDirection = System.Windows.FlowDirection;
 
 using System;
 using System.Collections.Generic;

@@ -48,10 +48,10 @@ namespace DxfDrawing
         private FontStyles m_TextFontStyle;
         private EFontDecoration m_TextFontDecoration;
         /// <summary>
-        /// Text starts with the Special weight, so FontExportAttributes uses the normal, non-bold
+        /// Text starts with the Normal weight, so FontExportAttributes uses the normal, non-bold
         /// font tables until Bold is set.
         /// </summary>
-        private FontWeights m_TextFontWeights = FontWeights.Special;
+        private FontWeights m_TextFontWeights = FontWeights.Normal;
 
         //--Text position attributes
         private bool m_JustificationTextEnabled = false;

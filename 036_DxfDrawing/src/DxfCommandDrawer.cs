@@ -55,10 +55,10 @@ namespace DxfDrawing
             double y = default;
             switch (jv)
             {
-                case VerticalTextAlignment.Txa_VTOP:
+                case VerticalTextAlignment.Top:
                     y = v.Location.y - v.Radius2;
                     break;
-                case VerticalTextAlignment.Txa_VBOTTOM:
+                case VerticalTextAlignment.Bottom:
                     y = v.Location.y + v.Radius2;
                     break;
                 default:
@@ -77,10 +77,10 @@ namespace DxfDrawing
             double x = default;
             switch (jh)
             {
-                case HorizontalTextAlignment.Txa_HLEFT:
+                case HorizontalTextAlignment.Left:
                     x = v.Location.x + v.Radius;
                     break;
-                case HorizontalTextAlignment.Txa_HRIGHT:
+                case HorizontalTextAlignment.Right:
                     x = v.Location.x - v.Radius;
                     break;
                 default:
@@ -119,7 +119,7 @@ namespace DxfDrawing
         /// </summary>
         private void DrawArrowHeadForEllipse(TVertex v)
         {
-            if (v.ArrowDirection == EArrowPosition.NoneArrow)
+            if (v.ArrowDirection == EArrowPosition.None)
             {
                 return;
             }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Media;
 using General.Core.Drawing;
+using FontFamily = System.Windows.Media.FontFamily;
 
 namespace DxfDrawing
 {

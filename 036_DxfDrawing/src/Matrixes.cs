@@ -53,10 +53,10 @@ namespace DxfDrawing
 
         public Matrixes()
         {
-            m_Rotation = new System.Windows.Media.Matrix();
-            m_Scale = new System.Windows.Media.Matrix();
-            m_Translation = new System.Windows.Media.Matrix();
-            m_All = new System.Windows.Media.Matrix();
+            m_Rotation = System.Windows.Media.Matrix.Identity;
+            m_Scale = System.Windows.Media.Matrix.Identity;
+            m_Translation = System.Windows.Media.Matrix.Identity;
+            m_All = System.Windows.Media.Matrix.Identity;
         }
 
         public void Rotate(double angle)

@@ -1,4 +1,5 @@
 using MathExtensions;
+using XYZ = MathExtensions.XYZ;
 using System.Windows;
 using System.Windows.Media;
 

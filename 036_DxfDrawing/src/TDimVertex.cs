@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Media;
 using MathExtensions;
+using XYZ = MathExtensions.XYZ;
 
 namespace DxfDrawing
 {

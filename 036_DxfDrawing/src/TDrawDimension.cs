@@ -83,7 +83,7 @@ namespace DxfDrawing
         // Special Calculations
         private VerticalTextAlignment VerticalFlipOnTextAlignment(VerticalTextAlignment alignment)
         {
-            if (m_GraphQuadrant == GraphQuadrant.First) return alignment;
+            if (m_GraphQuadrant == GraphQuadrant.QuadrantI) return alignment;
 
             switch (alignment)
             {
@@ -118,7 +118,7 @@ namespace DxfDrawing
             VerticalTextAlignment result;
 
             if (Math.Abs(distancePercentInY) > PERCENT_TEXT_IN)
-                result = VerticalTextAlignment.Center;
+                result = VerticalTextAlignment.Middle;
             else if (distancePercentInX * GetDimDirection() > MathEx.ZERO)
                 result = VerticalTextAlignment.Top;
             else
@@ -132,7 +132,7 @@ namespace DxfDrawing
             VerticalTextAlignment result;
 
             if (Math.Abs(distancePercentInY) < PERCENT_TEXT_IN)
-                result = VerticalTextAlignment.Center;
+                result = VerticalTextAlignment.Middle;
             else if (distancePercentInY > MathEx.ZERO)
                 result = VerticalTextAlignment.Bottom;
             else
@@ -251,7 +251,7 @@ namespace DxfDrawing
             switch (justVertical)
             {
                 case VerticalTextAlignment.Bottom: addToY = GetTextHeightOfCommand(); break;
-                case VerticalTextAlignment.Center:
+                case VerticalTextAlignment.Middle:
                     if (p1.y > MathEx.ZERO)
                         addToY = GetTextHeightOfCommand();
                     else
@@ -331,9 +331,9 @@ namespace DxfDrawing
 
             // The text takes m_V2's pen colour only when m_V2 carries text, otherwise m_V1's.
             if (m_V2.Texts.Count == 0)
-                DrawDimText(m_V1, text, textID, p1, HorizontalTextAlignment.Center, VerticalTextAlignment.Center);
+                DrawDimText(m_V1, text, textID, p1, HorizontalTextAlignment.Center, VerticalTextAlignment.Middle);
             else
-                DrawDimText(m_V2, text, textID, p1, HorizontalTextAlignment.Center, VerticalTextAlignment.Center);
+                DrawDimText(m_V2, text, textID, p1, HorizontalTextAlignment.Center, VerticalTextAlignment.Middle);
         }
 
         private void DrawDimText(TVertex vertex, string text, uint? textID, xyz p1, HorizontalTextAlignment justHorizontal, VerticalTextAlignment justVertical)

@@ -256,7 +256,7 @@ namespace DxfDrawing
 
         protected virtual Matrix GetRotationMat()
         {
-            return new Matrix();
+            return Matrix.Identity;
         }
 
         protected virtual Point GetFlipPoint()

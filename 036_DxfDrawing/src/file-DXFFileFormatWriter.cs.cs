@@ -93,7 +93,7 @@ namespace DxfDrawing
                 case VerticalTextAlignment.Bottom:
                     return 1;
 
-                case VerticalTextAlignment.Center:
+                case VerticalTextAlignment.Middle:
                     return 2;
 
                 case VerticalTextAlignment.Top:
@@ -162,13 +162,13 @@ namespace DxfDrawing
             {
                 default:
                     return "CONTINUOUS";
-                case LineStyles.Dotted:
+                case LineStyles.Dot:
                     return "DOT";
                 case LineStyles.Dashed:
                     return "DASHED";
-                case LineStyles.DashDotted:
+                case LineStyles.DashDot:
                     return "DASHDOT";
-                case LineStyles.DashDotDotted:
+                case LineStyles.DashDotDot:
                     return "DIVIDE";
             }
         }
@@ -179,9 +179,9 @@ namespace DxfDrawing
         {
             switch (lineWidth)
             {
-                case LineWidth.TraceWidth18:
+                case LineWidth.Normal:
                     return 18;
-                case LineWidth.TraceWidth35:
+                case LineWidth.Heavy:
                     return 35;
                 default:
                     return 1;
@@ -613,7 +613,7 @@ namespace DxfDrawing
             DXFwrite(2, "0");
             DXFwrite(70, "0");
             DXFwrite(62, DxfColorAsDxfConstant(RGBAColor.White));
-            DXFwrite(6, LineStyleAsDxfConstant(LineStyles.Solid));
+            DXFwrite(6, LineStyleAsDxfConstant(LineStyles.Continuous));
             for (int i = 0; i < m_ActiveLayers.Length; i++)
             {
                 DXFwrite(0, "LAYER");
@@ -626,7 +626,7 @@ namespace DxfDrawing
                 // Write out the color.
                 DXFwrite(62, DxfColorAsDxfConstant(RGBAColor.White));
                 // Write out the line type.
-                DXFwrite(6, LineStyleAsDxfConstant(LineStyles.Solid));
+                DXFwrite(6, LineStyleAsDxfConstant(LineStyles.Continuous));
             }
             DXFwrite(0, "ENDTAB");
         }

@@ -29,11 +29,11 @@ namespace General.GraphicsCore
     {
       switch (mappingMode)
       {
-        case Core.Drawing.MappingMode.TileRepeat:
+        case Core.Drawing.MappingMode.Planar:
           return CsQvMappingMode.CS_QVMAP_REPEAT;
-        case Core.Drawing.MappingMode.MappingOnly:
+        case Core.Drawing.MappingMode.Spherical:
           return CsQvMappingMode.CS_QVMAP_SINGLE;
-        case Core.Drawing.MappingMode.Scaled:
+        case Core.Drawing.MappingMode.Cylindrical:
           return CsQvMappingMode.CS_QVMAP_SCALED;
         default:
           throw new ArgumentException("Invalid mapping mode");
@@ -79,16 +79,16 @@ namespace General.GraphicsCore
     {
       switch (lineStyle)
       {
-        case Core.Drawing.LineStyles.Solid:
+        case Core.Drawing.LineStyles.Continuous:
           return 0x0000000000000000L;
-        case Core.Drawing.LineStyles.SmallDashed:
+        case Core.Drawing.LineStyles.DashDot:
           return 0x00000000FF10FF10L;
         case Core.Drawing.LineStyles.Dashed:
           return 0x00000000F0A1F0A1L;
-        case Core.Drawing.LineStyles.Dotted:
+        case Core.Drawing.LineStyles.Dot:
           return 0x00000000F0F0F0F0L;
 
-        case Core.Drawing.LineStyles.VisualWarningLight:
+        case Core.Drawing.LineStyles.DashDotDot:
           return 0x0000000011111111L;
 
         default:

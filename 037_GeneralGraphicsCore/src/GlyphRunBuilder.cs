@@ -22,7 +22,7 @@ namespace General.GraphicsCore {
 			totalWidth	  = 0;
 
 			foreach (Tuple<string, double> fontFamilyName in FontFamilyNames) {
-				var typeFace = new Typeface(new FontFamily (fontFamilyName.Item1).ToString());
+				var typeFace = new Typeface(new System.Windows.Media.FontFamily (fontFamilyName.Item1).ToString());
 				if (typeFace.TryGetGlyphTypeface(out glyphTypeFace) && TryCalculateIndexSizes (text, fontFamilyName.Item2 * size, glyphTypeFace, out indexes, out advanceWidths, out totalWidth))
 					return true;
 			}

@@ -634,7 +634,7 @@ namespace General.GraphicsCore
 
                     switch (position.HorizontalAlignment)
                     {
-                        case HorizontalTextAlignment.Centre:
+                        case HorizontalTextAlignment.Center:
                             resultPoint = 0.5 * (startPoint + endPoint);
                             resultDepth = 0.5 * (depth + otherDepth);
                             break;

@@ -24,6 +24,13 @@ namespace General.GraphicsCore
     private readonly int m_penSize;
     private readonly LineStyles m_lineStyle;
 
+    /// <summary>
+    /// A plain colour: solid lines one pixel wide.
+    /// </summary>
+    public ColoredMaterial(RGBAColor lineColor, RGBAColor fillColor) : this(lineColor, fillColor, 1, LineStyles.Continuous)
+    {
+    }
+
     public ColoredMaterial(RGBAColor lineColor, RGBAColor fillColor, int penSize, LineStyles lineStyle)
     {
       m_lineColor = lineColor;

@@ -41,13 +41,13 @@ namespace General.GraphicsCore
           mapping = CsQvMapping.ByUorSpace;
           break;
 
-        case TextureType.Glulam:
+        case TextureType.GlulamWood:
           bitmap = Properties.Resources.Glulam;
           bitmapName = "Glulam wood";
           mapping = CsQvMapping.ByElementSpace;
           break;
 
-        case TextureType.Lumber:
+        case TextureType.LumberWood:
           bitmap = Properties.Resources.Lumber;
           bitmapName = "Lumber wood";
           mapping = CsQvMapping.ByElementSpace;
@@ -169,19 +169,19 @@ namespace General.GraphicsCore
             0.50754, 0.19225, 0, 0, 1 - material.Alpha / 255D, 0.508273, 0, "Silver", CsQvRenderMaterial.Pattern);
           break;
 
-        case MaterialTypes.Aluminum:
+        case MaterialTypes.BlueSilver:
           m_qv.cs_qv_defineFullRenderMaterial(m_rendMatID,
             new CsQVrgb(0.6784314f, 0.69803923f, 0.7411765f), new CsQVrgb(1, 1, 1), null,
             0.50754, 0.19225, 0, 0, 1 - material.Alpha / 255D, 0.35, 0, "Aluminum", CsQvRenderMaterial.Pattern);
           break;
 
-        case MaterialTypes.BackRubber:
+        case MaterialTypes.BlackRubber:
           m_qv.cs_qv_defineFullRenderMaterial(m_rendMatID,
             new CsQVrgb(1, 1, 1), new CsQVrgb(1, 1, 1), null,
             0.01, 0.02, 0, 0, 1 - material.Alpha / 255D, 0.4, 0, "Back rubber", CsQvRenderMaterial.Pattern);
           break;
 
-        case MaterialTypes.BohardoSteel:
+        case MaterialTypes.RedSteel:
           m_qv.cs_qv_defineFullRenderMaterial(m_rendMatID,
             new CsQVrgb(0.5411765f, 0.2f, 0.14117648f), new CsQVrgb(1, 1, 1), null,
             0.2775, 0.23125, 0, 1, 0, 1, 0, "Red Steel", CsQvRenderMaterial.Pattern);

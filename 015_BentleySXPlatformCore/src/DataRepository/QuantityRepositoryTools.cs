@@ -1,7 +1,8 @@
+using General.DataRepository;
 using Bentley.Structural.Units;
 using System.Globalization;
 
-namespace Bentley.SXPlatform.Core.DataRepository
+namespace General.Core
 {
   public static class QuantityRepositoryTools
   {

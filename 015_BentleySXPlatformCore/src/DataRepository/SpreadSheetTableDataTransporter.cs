@@ -1,10 +1,11 @@
+using General.DataRepository;
 using Bentley.Structural.Units;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 
-namespace Bentley.SXPlatform.Core.DataRepository
+namespace General.Core
 {
 
   /// <summary>

@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core.Drawing
+namespace General.Core.Drawing
 {
     /// <summary>
     /// Controls where dimension text sits relative to the dimension line.

@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core.Drawing
+namespace General.Core.Drawing
 {
     /// <summary>
     /// Several names overlap, such as Normal and Regular or Black and Heavy, but each member still

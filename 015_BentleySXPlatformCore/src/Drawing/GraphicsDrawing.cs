@@ -6,7 +6,7 @@ using Bentley.Structural.Units;
 
 #endregion
 
-namespace Bentley.SXPlatform.Core.Drawing
+namespace General.Core.Drawing
 {
     /// <summary>
     /// Marker shapes for snap points; None draws no marker.

@@ -2,7 +2,7 @@ using Bentley.GeometryNET;
 using Bentley.Structural.Units;
 using System.Collections.Generic;
 
-namespace Bentley.SXPlatform.Core.Drawing
+namespace General.Core.Drawing
 {
     /// <summary>
     /// A reusable geometry group with its own matrix stack. Its contents are placed through

@@ -1,7 +1,7 @@
 using Bentley.GeometryNET;
 using Bentley.Structural.Units;
 using System.Collections.Generic;
-namespace Bentley.SXPlatform.Core.Drawing
+namespace General.Core.Drawing
 {
 	/// <summary>
 	/// The main 3D drawing surface. Attribute, matrix and ID calls each come in pairs, and each Pop

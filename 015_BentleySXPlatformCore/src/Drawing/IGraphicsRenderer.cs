@@ -1,6 +1,6 @@
 using System;
 
-namespace Bentley.SXPlatform.Core.Drawing
+namespace General.Core.Drawing
 {
 	/// <summary>
 	/// Disposing the renderer releases it.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Bentley.GeometryNET;
 
-namespace Bentley.SXPlatform.Core.Drawing
+namespace General.Core.Drawing
 {
 	/// <summary>
 	/// Records geometry for hit testing. Everything between BeginID and EndID is linked to the

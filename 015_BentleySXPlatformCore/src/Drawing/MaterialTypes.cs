@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core.Drawing
+namespace General.Core.Drawing
 {
 	/// <summary>
 	/// Preset materials for SetMaterial; the order sets each member's integer value.

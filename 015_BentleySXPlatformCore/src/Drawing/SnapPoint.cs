@@ -1,6 +1,6 @@
 using Bentley.GeometryNET;
 
-namespace Bentley.SXPlatform.Core.Drawing
+namespace General.Core.Drawing
   {
     /// <summary>
     /// Immutable snap point: a model-space position and the marker shape to draw there.

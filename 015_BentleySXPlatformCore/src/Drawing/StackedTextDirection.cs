@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core.Drawing
+namespace General.Core.Drawing
 {
     /// <summary>
     /// Unstacked lays text out normally; the other two stack it upwards or downwards.

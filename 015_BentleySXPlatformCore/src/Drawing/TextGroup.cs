@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 
 
-namespace Bentley.SXPlatform.Core.Drawing
+namespace General.Core.Drawing
   {
     /// <summary>
     /// Immutable block of text lines that share one anchor point, rotation, alignment and depth.

@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core.Drawing
+namespace General.Core.Drawing
   {
     /// <summary>
     /// Immutable pair of one line of text and the style used to draw it.

@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core.Drawing
+namespace General.Core.Drawing
   {
     /// <summary>
     /// Immutable text appearance: colour and size.

@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core.Drawing
+namespace General.Core.Drawing
 {
 	/// <summary>
 	/// Textures combined with a MappingMode in SetMaterial.

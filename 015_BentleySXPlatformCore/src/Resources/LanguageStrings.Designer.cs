@@ -1,4 +1,4 @@
-namespace Bentley.SXPlatform.Core.Resources {
+namespace General.Core.Resources {
     /// <summary>
     ///   Clase de recurso fuertemente tipado, para buscar cadenas traducidas, etc.
     /// </summary>
@@ -24,7 +24,7 @@ namespace Bentley.SXPlatform.Core.Resources {
         public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Bentley.SXPlatform.Core.Resources.LanguageStrings", typeof(LanguageStrings).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("General.Core.Resources.LanguageStrings", typeof(LanguageStrings).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

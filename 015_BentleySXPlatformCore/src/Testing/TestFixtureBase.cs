@@ -1,7 +1,7 @@
 using System.Globalization;
 using System.Threading;
 
-namespace Bentley.SXPlatform.Core.Testing
+namespace General.Core.Testing
 {
    /// <summary>
    /// Base for tests needing fixed number formatting and a chosen unit system.
@@ -50,7 +50,7 @@ namespace Bentley.SXPlatform.Core.Testing
          BaseUnitSystem.Set(TEST_APPLICATION_NAME, unitSystem);
       }
 
-      public static void SetUnitsSystem(UnitSystems unitSystem, Structural.UnitsApi1.UnitSystemSpec unitSystemSpec)
+      public static void SetUnitsSystem(UnitSystems unitSystem, Bentley.Structural.UnitsApi1.UnitSystemSpec unitSystemSpec)
       {
          BaseUnitSystem.Set(TEST_APPLICATION_NAME, unitSystem, unitSystemSpec);
       }

@@ -490,7 +490,7 @@ namespace Bentley.GeometryNET.FB
             DgnExtrusion.AddBaseCurve (m_fbb, offsetToCurveVector);
             // DVector3d is a struct, so it is created right before AddExtrusionVector and inside
             // the open table, as flat buffer requires for inline structs.
-            int offsetToDVector3d = DVector3d.CreateDVector3d (m_fbb, extrusionVector.X, extrusionVector.Y, extrusionVector.Z);
+            int offsetToDVector3d = FlatBuffers.DVector3d.CreateDVector3d (m_fbb, extrusionVector.X, extrusionVector.Y, extrusionVector.Z);
             DgnExtrusion.AddExtrusionVector (m_fbb, offsetToDVector3d);
             DgnExtrusion.AddCapped (m_fbb, BoolToByte (capped));
             int offsetToDgnExtrusion = DgnExtrusion.EndDgnExtrusion (m_fbb);
@@ -505,7 +505,7 @@ namespace Bentley.GeometryNET.FB
             DgnRotationalSweep.StartDgnRotationalSweep (m_fbb);
             DgnRotationalSweep.AddBaseCurve (m_fbb, offsetToCurveVector);
             // The ray struct is created right before AddAxis, inside the open table.
-            int offsetToDRay3d = DRay3d.CreateDRay3d (m_fbb, center.X, center.Y, center.Z, axis.X, axis.Y, axis.Z);
+            int offsetToDRay3d = FlatBuffers.DRay3d.CreateDRay3d (m_fbb, center.X, center.Y, center.Z, axis.X, axis.Y, axis.Z);
             DgnRotationalSweep.AddAxis (m_fbb, offsetToDRay3d);
             DgnRotationalSweep.AddSweepRadians (m_fbb, sweep.Radians);
             DgnRotationalSweep.AddCapped (m_fbb, BoolToByte (capped));
@@ -643,8 +643,8 @@ namespace Bentley.GeometryNET.FB
                     g.GetActiveEndFraction (),
                     g.GetStartBearing ().Radians,
                     g.GetEndBearing ().Radians,
-                    g.GetStartRadius (),
-                    g.GetEndRadius (),
+                    DSpiral2d.RadiusToCurvature (g.GetStartRadius ()),
+                    DSpiral2d.RadiusToCurvature (g.GetEndRadius ()),
                     curveType,
                     curveTypeModifier1
                     );
@@ -870,7 +870,7 @@ namespace Bentley.GeometryNET.FB
             Bentley.GeometryNET.DPoint3d point0;
             Bentley.GeometryNET.DPoint3d point1;
             g.GetLineSegment (out point0, out point1);
-                int offsetToSegment = DSegment3d.CreateDSegment3d (m_fbb, point0.X, point0.Y, point0.Z, point1.X, point1.Y, point1.Z);
+                int offsetToSegment = FlatBuffers.DSegment3d.CreateDSegment3d (m_fbb, point0.X, point0.Y, point0.Z, point1.X, point1.Y, point1.Z);
             LineSegment.StartLineSegment (m_fbb);
             LineSegment.AddSegment (m_fbb, offsetToSegment);
             int offsetToReturn = LineSegment.EndLineSegment (m_fbb);
@@ -888,7 +888,7 @@ namespace Bentley.GeometryNET.FB
             Bentley.GeometryNET.DPoint3d point;
             g.GetCoordinate (out point);
                 // A point is stored as a line segment whose two ends are the same point.
-                int offsetToSegment = DSegment3d.CreateDSegment3d (m_fbb, point.X, point.Y, point.Z, point.X, point.Y, point.Z);
+                int offsetToSegment = FlatBuffers.DSegment3d.CreateDSegment3d (m_fbb, point.X, point.Y, point.Z, point.X, point.Y, point.Z);
             LineSegment.StartLineSegment (m_fbb);
             LineSegment.AddSegment (m_fbb, offsetToSegment);
             int offsetToReturn = LineSegment.EndLineSegment (m_fbb);
@@ -979,7 +979,7 @@ namespace Bentley.GeometryNET.FB
             Bentley.GeometryNET.DVector3d vectorX, vectorY;
             // The arc axes are scaled by r, so r = 2 makes both axis vectors length 2.
             placement.GetScaledXYVectors (r, r, out center, out vectorX, out vectorY);
-                int locationOffset = DEllipse3d.CreateDEllipse3d (m_fbb, center.X, center.Y, center.Z,
+                int locationOffset = FlatBuffers.DEllipse3d.CreateDEllipse3d (m_fbb, center.X, center.Y, center.Z,
                              vectorX.X, vectorX.Y, vectorX.Z, vectorY.X, vectorY.Y, vectorY.Z,
                              startAngle.Radians, sweepAngle.Radians
                              );
@@ -1008,7 +1008,7 @@ namespace Bentley.GeometryNET.FB
             Bentley.GeometryNET.DPoint3d center;
             Bentley.GeometryNET.DVector3d vectorX, vectorY;
             placement.GetScaledXYVectors (radiusA, radiusB, out center, out vectorX, out vectorY);
-            int locationOffset = DEllipse3d.CreateDEllipse3d (m_fbb, center.X, center.Y, center.Z,
+            int locationOffset = FlatBuffers.DEllipse3d.CreateDEllipse3d (m_fbb, center.X, center.Y, center.Z,
                          vectorX.X, vectorX.Y, vectorX.Z, vectorY.X, vectorY.Y, vectorY.Z,
                          startAngle.Radians, sweepAngle.Radians
                          );
@@ -1069,8 +1069,7 @@ namespace Bentley.GeometryNET.FB
             int weightOffset = 0;
 
             int orderU = g.GetOrderU ();
-            // The U closure flag is read from GetClosedV.
-            bool closedU = g.GetClosedV ();
+            bool closedU = g.GetClosedU ();
             int numControlPointU = g.GetNumUControlPoint ();
             int numKnotU = g.GetKnotUCount ();
             int orderV = g.GetOrderV ();

@@ -1,4 +1,4 @@
-namespace Bentley.GeometryNET.FB
+namespace FlatBuffers
 {
 using FlatBuffers;
 

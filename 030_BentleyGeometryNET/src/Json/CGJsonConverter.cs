@@ -72,13 +72,11 @@ namespace Bentley.GeometryNET.Json
             // we look to see if there's an initial { or initial "fields": [..]
             if (reader.TokenType == JsonToken.StartObject)
             {
-                // The reader is read from this position, but the geometry it builds is not
-                // returned here. ReadJson returns null on every path.
-                jreader.ReadFromJsonStartObject();
+                return jreader.ReadFromJsonStartObject();
             }
             else if (reader.TokenType == JsonToken.PropertyName)
             {
-                jreader.ReadFromJsonPropertyName();
+                return jreader.ReadFromJsonPropertyName();
             }
             return null;
         }

@@ -1,0 +1,11 @@
+namespace General.Core
+{
+    public enum EEquationNodeType
+    {
+        Operator,
+        Function,
+        Variable,
+        Units,
+        Constant
+    }
+}

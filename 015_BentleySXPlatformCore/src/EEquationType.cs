@@ -1,0 +1,8 @@
+namespace General.Core
+{
+    public enum EEquationType
+    {
+        Arithmetic,
+        Logic
+    }
+}

@@ -1,0 +1,7 @@
+namespace General.Core
+{
+  public enum MessageLogType
+    {
+    Error
+    }
+  }

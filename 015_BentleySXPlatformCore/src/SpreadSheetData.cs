@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+
+namespace General.Core
+{
+    /// <summary>
+    /// A named table whose rows are records; Count and Name are what callers read without knowing
+    /// the record type.
+    /// </summary>
+    public interface ISpreadSheetData
+    {
+        string Name { get; }
+
+        int Count { get; }
+    }
+
+    /// <summary>
+    /// Rows of T records; the derived table says which record class a new row gets. Its columns
+    /// (CStringColumn, CQuantityColumn...) read and write the records through the indexer.
+    /// </summary>
+    public abstract class SpreadSheetData<T> : ISpreadSheetData
+    {
+        private readonly List<T> mRecords = new List<T>();
+
+        protected SpreadSheetData(string Name)
+        {
+            this.Name = Name;
+        }
+
+        protected abstract T CreateRecord();
+
+        public string Name { get; private set; }
+
+        public int Count
+        {
+            get { return mRecords.Count; }
+        }
+
+        public T this[int Row]
+        {
+            get { return mRecords[Row]; }
+        }
+
+        /// <summary>
+        /// Adds a new record at the end and returns its row.
+        /// </summary>
+        public int Append()
+        {
+            mRecords.Add(CreateRecord());
+            return mRecords.Count - 1;
+        }
+
+        public void Clear()
+        {
+            mRecords.Clear();
+        }
+    }
+}

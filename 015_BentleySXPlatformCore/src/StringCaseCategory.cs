@@ -1,0 +1,13 @@
+namespace General.Core
+{
+    /// <summary>
+    /// Result of StringExtension.CaseCategory.
+    /// </summary>
+    public enum StringCaseCategory
+    {
+        NoLettersFound,
+        UpperCase,
+        LowerCase,
+        Mixed
+    }
+}

@@ -1,0 +1,12 @@
+namespace General.Core
+    {
+    /// <summary>
+    /// The unit systems BaseUnitSystem.Set knows.
+    /// </summary>
+    public enum UnitSystems
+        {
+        SI,
+        English,
+        Metric
+        }
+    }
