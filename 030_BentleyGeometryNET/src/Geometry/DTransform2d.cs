@@ -22,7 +22,6 @@ namespace Bentley.GeometryNET
         public DVector2d ColumnX => m_matrix.ColumnX;
 
         public DPoint2d Multiply(DPoint2d point) => m_matrix.Multiply(point) + (DVector2d)m_translation;
-        public DVector2d Multiply(DVector2d vector) => m_matrix.Multiply(vector);
 
         public static DPoint2d operator *(DTransform2d t, DPoint2d p) => t.Multiply(p);
     }
