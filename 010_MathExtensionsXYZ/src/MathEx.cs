@@ -32,7 +32,7 @@ namespace MathExtensions
 
         public const double PI = Math.PI;
 
-        public static double DegToRad(this double AngleDeg)
+        public static double DegToRad(double AngleDeg)
         {
             return AngleDeg * Math.PI / 180.0;
         }
@@ -42,27 +42,27 @@ namespace MathExtensions
             return DegToRad(AngleDeg);
         }
 
-        public static double RadToDeg(this double AngleRad)
+        public static double RadToDeg(double AngleRad)
         {
             return AngleRad * 180.0 / Math.PI;
         }
 
-        public static double SinDeg(this double AngleDeg)
+        public static double SinDeg(double AngleDeg)
         {
             return Math.Sin(DegToRad(AngleDeg));
         }
 
-        public static double CosDeg(this double AngleDeg)
+        public static double CosDeg(double AngleDeg)
         {
             return Math.Cos(DegToRad(AngleDeg));
         }
 
-        public static double TanDeg(this double AngleDeg)
+        public static double TanDeg(double AngleDeg)
         {
             return Math.Tan(DegToRad(AngleDeg));
         }
 
-        public static double Sqr(this double Value)
+        public static double Sqr(double Value)
         {
             return Value * Value;
         }
@@ -183,5 +183,39 @@ namespace MathExtensions
             }
             return Ys[Ys.Length - 1];
         }
+    }
+
+    /// <summary>
+    /// The MathEx functions written as extensions on double (angle.CosDeg()).
+    /// </summary>
+    public static class DoubleExtensions
+    {
+        public static double DegToRad(this double AngleDeg) => MathEx.DegToRad(AngleDeg);
+
+        public static double RadToDeg(this double AngleRad) => MathEx.RadToDeg(AngleRad);
+
+        public static double SinDeg(this double AngleDeg) => MathEx.SinDeg(AngleDeg);
+
+        public static double CosDeg(this double AngleDeg) => MathEx.CosDeg(AngleDeg);
+
+        public static double TanDeg(this double AngleDeg) => MathEx.TanDeg(AngleDeg);
+
+        public static double Sqr(this double Value) => MathEx.Sqr(Value);
+
+        public static bool IsZero(this double Value) => MathEx.IsZero(Value);
+
+        public static bool IsEqual(this double A, double B) => MathEx.IsEqual(A, B);
+
+        public static bool IsEqual(this double A, double B, double Tolerance) => MathEx.IsEqual(A, B, Tolerance);
+
+        public static bool IsApproximatelyEqual(this double A, double B) => MathEx.IsApproximatelyEqual(A, B);
+
+        public static bool IsGreaterThan(this double A, double B) => MathEx.IsGreaterThan(A, B);
+
+        public static bool IsLessThan(this double A, double B) => MathEx.IsLessThan(A, B);
+
+        public static bool IsGreaterOrEqualThan(this double A, double B) => MathEx.IsGreaterOrEqualThan(A, B);
+
+        public static bool IsLessOrEqualThan(this double A, double B) => MathEx.IsLessOrEqualThan(A, B);
     }
 }
