@@ -1,4 +1,5 @@
 using AISCConnectionDesign.AISC360.Design.Angle;
+using XYZ = MathExtensions.XYZ;
 using AISCConnectionDesign.AISC360.Design.BracingConnections;
 using AISCConnectionDesign.AISC360.Design.DirectlyBolted;
 using AISCConnectionDesign.AISC360.Design.HorizontalBraces;

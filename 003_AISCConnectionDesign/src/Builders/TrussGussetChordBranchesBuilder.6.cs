@@ -26,7 +26,6 @@ using General.DataStructs.Derivatives.Referencable;
 using General.Library.Interfaces;
 using Bentley.GeometryNET;
 using General.Library.Logging;
-using Bentley.GeometryNET.Structs;
 using General.Library.Reporting;
 using General.Library.Reporting.Components;
 using ConnectionDesignFramework.Reporting;

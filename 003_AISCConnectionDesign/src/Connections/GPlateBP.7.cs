@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Security.Cryptography;
-using Bentley.GeometryNET.Expressions;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Analysis;
 using ConnectionDesignFramework.DesignRules.AnalysisEquations;

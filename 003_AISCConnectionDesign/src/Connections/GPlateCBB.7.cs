@@ -2,7 +2,6 @@ using Bentley.Structural.Units;
 using System.Collections.Generic;
 using System.Linq;
 
-using Dep_MathExtensions;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Component;
 using ConnectionDesignFramework.Drawing;

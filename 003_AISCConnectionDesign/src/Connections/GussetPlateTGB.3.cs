@@ -8,7 +8,6 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using SteelConnectionElements;
 
-using Bentley.Str.MathExtensions;
 using SteelEnum = ConnectionDesignFramework.Enums;
 
 namespace AISCConnectionDesign.Connections

@@ -16,7 +16,6 @@ using General.Core;
 using General.Data.CodeIdentification;
 using General.DxfDrawing;
 using Geometry;
-using MathExtensions.Matrices;
 using ShapesDatabaseConnector;
 using SteelConnectionElements;
 using System;

@@ -2,7 +2,6 @@ using AISCSpecifications;
 using AISCSpecifications.Interfaces;
 using AISCSpecifications.Manual.Tables;
 using Bentley.GeometryNET;
-using Bentley.GeometryNET.Intersection;
 using Bentley.Str.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;

@@ -9,7 +9,6 @@ using AISCSpecifications.LRFD;
 using ConnectionDesignFramework.Helpers;
 using AISCSpecifications;
 using SteelFrameConnectionElements;
-using Bentley.Str.Dep.MathExtensions;
 using Bentley.GeometryNET;
 using static AISCConnectionDesign.Helpers.FieldValidationHelper;
 

@@ -10,7 +10,6 @@ using AISCSpecifications.LRFD;
 using ConnectionDesignFramework.Helpers;
 using AISCSpecifications;
 using SteelFrameConnectionElements;
-using Bentley.Str.Dep.MathExtensions;
 using Bentley.GeometryNET;
 using AISCSpecifications.ASDStandard;
 using AISCSpecifications.ASD;

@@ -1,6 +1,5 @@
 using AISCConnectionDesign.LanguageStrings;
 using AISCSpecifications;
-using Bentley.GeometryNET.Structs;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Control.Framework;
 using ConnectionDesignFramework.Control.Messages;

@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using Bentley.Structural.Units;
 using Bentley.GeometryNET;
-using Bentley.GeometryNET.Structs;
 using System.Linq;
 namespace AISCConnectionDesign.Connections {
 

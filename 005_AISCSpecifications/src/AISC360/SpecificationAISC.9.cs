@@ -194,7 +194,7 @@ namespace AISCSpecifications.AISC360
         /// The size is rounded up to the next 1/16 in before conversion, so a 0.20 in result
         /// becomes 4 sixteenths, never 3.
         /// </summary>
-        public int RecommendedSinglePlateWeldSize(double PlateThickness) => WeldsTools.WeldSizeToWeldD(MathEx.Round(ERoundingType.UP,
+        public int RecommendedSinglePlateWeldSize(double PlateThickness) => WeldsTools.WeldSizeToWeldD(MathEx.Round(ERoundingType.RoundUp,
             m_specificationChanges.RecommendedSinglePlateWeldSize(PlateThickness), GlobalUnitSystem.Length.In / 16.0));
 
 		public double PlateWeldLengthToSupportBCF_BG(double PlateWidth) => EqWeldFlangePlateLengthBCF_BG.Calc(PlateWidth);

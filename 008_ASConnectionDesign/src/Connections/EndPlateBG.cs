@@ -9,7 +9,7 @@ using General.Data;
 using General.DataRepository;
 using General.DxfDrawing;
 using General.Core;
-using Bentley.Str.Dep.MathExtensions;
+using MathExtensions;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Registry;

@@ -1,5 +1,4 @@
 using ASConnectionDesign.LanguageStrings;
-using Bentley.Str.Dep.MathExtensions;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;

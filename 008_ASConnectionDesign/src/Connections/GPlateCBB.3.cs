@@ -1,6 +1,5 @@
 using System;
 using Bentley.GeometryNET;
-using Bentley.GeometryNET.Relational;
 using Bentley.Structures.Geometry.Relational.Solids;
 using Bentley.Structures.UI;
 using ConnectionDesignFramework.Diagnostics;
@@ -30,7 +29,6 @@ using ASConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements.Bases;
 using SteelFrameConnectionElements.Errors;
 using SteelFrameConnectionElements.Connections;
-using RallaNo.MathExtensions;
 using DataRepository.SectionProperties;
 using SteelFrameConnectionElements.Fasteners;
 using SteelFrameConnectionElements.Plates;

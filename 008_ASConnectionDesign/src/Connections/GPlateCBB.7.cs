@@ -25,7 +25,6 @@ using General.DxfDrawing;
 using General.Core;
 using General.Core.UnitsUtilities;
 
-using Bentley.GeometryNET.Structs;
 
 namespace ASConnectionDesign.Connections
 {

@@ -12,7 +12,6 @@ using CF = SteelConnectionElements;
 using General.Core;
 using General.DxfDrawing;
 using Bentley.Str.UnitsNET1;
-using Bentley.Str.Dep.MathExtensions;
 using Bentley.GeometryNET;
 using ASConnectionDesign.LanguageStrings;
 

@@ -1321,15 +1321,15 @@ namespace JalsaLia.BS5950_00.Design
 				BoltHoleInfo = m_plateInfo.BoltHoleInfo;
 				// The edge is rounded up and the spacing rounded down, both to 5 mm, so the
 				// rounded pair still fits within the flange width.
-				BoltHoleInfo.Leh = MathEx.Round (ERoundingType.ToUp, MinimumEdgeV, 5.0 * GlobalUnitSystem.Length.mm);
+				BoltHoleInfo.Leh = MathEx.Round (ERoundingType.RoundUp, MinimumEdgeV, 5.0 * GlobalUnitSystem.Length.mm);
 				m_plateInfo.BoltHoleInfo = BoltHoleInfo;
 				
 				CenterToCenterSpacing = InitializeOptimizationGetRecommendedPlateWidth () - 2.0 * MinimumEdgeV;
 				
-				m_boltsDesignInfo.HorizontalSpacing = MathEx.Round (ERoundingType.ToDown, CenterToCenterSpacing, 5.0 * GlobalUnitSystem.Length.mm);
+				m_boltsDesignInfo.HorizontalSpacing = MathEx.Round (ERoundingType.Floor, CenterToCenterSpacing, 5.0 * GlobalUnitSystem.Length.mm);
 			} else {
 				BoltHoleInfo = m_plateInfo.BoltHoleInfo;
-				BoltHoleInfo.Leh = MathEx.Round (ERoundingType.ToUp, EdgePretendResult, 5.0 * GlobalUnitSystem.Length.mm);
+				BoltHoleInfo.Leh = MathEx.Round (ERoundingType.RoundUp, EdgePretendResult, 5.0 * GlobalUnitSystem.Length.mm);
 				m_plateInfo.BoltHoleInfo = BoltHoleInfo;
 				// When the edge is adequate, the spacing stays unchanged and only the edge
 				// distance is rounded up to 5 mm.

@@ -13,7 +13,7 @@ using SteelFrameConnectionElements.Optimization.SizeFinding.Database;
 using ConnectionDesignFramework.Reports;
 using General.Core.Utilities;
 using SteelFrameConnectionElements;
-using Bentley.Structural.Dep.MathExtensions;
+using MathExtensions;
 using JalsaLia.LanguageStrings;
 using General.Core.Localization;
 using General.DxfDrawing.Base;

@@ -12,7 +12,6 @@ using SteelFrameConnectionElements.Optimization.SizeFinding;
 using SteelFrameConnectionElements.Optimization.SizeFinding.Database;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Reports;
-using Bentley.Structural.Dep.MathExtensions;
 using JalsaLia.LanguageStrings;
 using General.Core.Localization;
 using JalsaLia.BS5950_00.Loads;

@@ -3,7 +3,6 @@ using General.Core.Utilities;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using General.Core.Localization;
-using Bentley.Structural.Dep.MathExtensions;
 using JalsaLia.BS5950_00.DesignCode;
 using JalsaLia.BS5950_00.Drawing;
 using ConnectionDesignFramework;

@@ -17,7 +17,6 @@ using General.Core.CommonDataTypes.Geometry.LinearAlgebra.Points;
 using General.Core.CommonDataTypes.Geometry.LinearAlgebra.Vectors;
 using General.Core.CommonDataTypes.Geometry.MathAlgorithms;
 using General.Core.Extensions;
-using General.Core.MathExtensions.Intervals;
 using SteelFrameConnectionElements;
 using System;
 

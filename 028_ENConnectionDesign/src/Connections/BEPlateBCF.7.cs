@@ -15,7 +15,6 @@ using Beam = ConnectionDesignFramework.Model.ModelObject.ModelBeam;
 using Column = ConnectionDesignFramework.Model.ModelObject.ModelColumn;
 using ColumnSection = ConnectionDesignFramework.Database.Section.ColumnSection;
 using Bentley.Structural.Units;
-using Bentley.MathExtensions;
 using ConnectionDesignFramework.Helpers.ExtensionMethods;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Helpers.DockingUI;

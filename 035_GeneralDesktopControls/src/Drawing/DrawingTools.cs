@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media;
-using MathExtensions.RECTANGLE;
 using MathExtensions.XYZ;
 using General.Core.Structs;
 using MathExtensions;

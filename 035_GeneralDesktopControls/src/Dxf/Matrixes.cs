@@ -1,4 +1,5 @@
 using System;
+using XYZ = MathExtensions.XYZ;
 using System.Windows;
 using System.Windows.Media;
 using MathExtensions;

@@ -1,4 +1,5 @@
 using System.Windows;
+using XYZ = MathExtensions.XYZ;
 using MathExtensions;
 using General.Core.Data;
 using General.Core.Drawing;

@@ -46,7 +46,7 @@ namespace General.DesktopControls.XYScatterChart {
             // Half of the power of ten of the step, so steps snap to multiples such as 0.5, 5 or
             // 50.
             var divider = Math.Pow(10, Math.Truncate(Math.Log10(step))) / 2;
-            step = MathEx.Round(ERoundingType.Up, step, divider);
+            step = MathEx.Round(ERoundingType.RoundUp, step, divider);
 
             div1 = Math.Ceiling(maximum / step);
             div2 = Math.Ceiling(-minimum / step);

@@ -8,7 +8,6 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Optimize;
 using ConnectionDesignFramework.Registry;
 using SteelConnectionElements;
-using Bentley.Str.Dep.MathExtensions;
 using ConnectionDesignFramework.Joint;
 
 namespace ISConnectionDesign.Connections {

@@ -10,7 +10,6 @@ using NZSConnectionDesign.LanguageStrings;
 using General.Core;
 using General.Data;
 using General.DataRepository;
-using Bentley.GeometryNET.Interfaces;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi;
 

@@ -3,7 +3,6 @@ using General.Core;
 using General.Core.Base;
 using SteelProfileElements;
 using Utility;
-using Bentley.GeometryNET.Structs;
 using Bentley.GeometryNET;
 using DxfLibrary;
 using LanguageReport = NZSConnectionDesign.LanguageStrings.LanguageReport;

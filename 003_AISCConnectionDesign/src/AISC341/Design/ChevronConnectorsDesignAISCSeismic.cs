@@ -15,7 +15,6 @@ using ConnectionDesignFramework.Geometry;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using Bentley.Str.Units;
-using Bentley.GeometryNET.Structs;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Controls;

@@ -11,8 +11,6 @@ using General.Core;
 using General.Data;
 using General.DxfDrawing;
 
-using Bentley.Str.Dep.MathExtensions;
-using Bentley.GeometryNET.Structs;
 
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Joints;

@@ -14,7 +14,6 @@ using Connections.Model.Load;
 using General.Core;
 using General.Data;
 using General.DataRuntimeEvaluation;
-using Bentley.Str.MathExtensions;
 using SteelConnectionElements;
 using SteelConnectionElements.Definitions;
 using SteelFrameConnectionElements;

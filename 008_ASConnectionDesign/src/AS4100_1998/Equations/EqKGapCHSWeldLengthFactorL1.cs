@@ -1,6 +1,6 @@
 using System;
 using General.Core;
-using Bentley.Str.Dep.MathExtensions;
+using MathExtensions;
 using ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations

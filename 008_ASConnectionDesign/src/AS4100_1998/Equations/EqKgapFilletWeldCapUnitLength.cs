@@ -1,5 +1,4 @@
 using General.Core;
-using Bentley.Str.Dep.MathExtensions;
 using ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Database;
 using MathExtensions;
 using JalsaLia.DetailingStrings;
-using MathExtensions.LinearEquation;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Optimization.OptimizableVariables.Geometrics;
 using SteelFrameConnectionElements.Optimization.OptimizableVariables.Geometrics.Distances.Base;

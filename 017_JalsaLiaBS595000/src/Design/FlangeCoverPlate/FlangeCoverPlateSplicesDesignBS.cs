@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Database.Bolts;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using MathExtensions;
-using MathExtensions.LinearEquation;
 using JalsaLia;
 using JalsaLia.DetailingStrings;
 using JalsaLia.LanguageStrings;

@@ -358,7 +358,7 @@ namespace JalsaLia.BS5950_00.Design.WebCoverPlate
             // the same bolts pass through both. It is rounded up to the next 5 mm, so a minimum of
             // 52 becomes 55. This step does not run from Optimize, so it has to be called before
             // the row check if a spacing-based row limit is wanted.
-            m_bolts.LongitudinalSpacing = MathEx.Round(MathEx.ERoundingType.Up, Math.Max(GetMinimumPlateBoltsSpacing(), GetMinimumWebBoltsSpacing()), GlobalUnitSystem.Length.mm * 5);
+            m_bolts.LongitudinalSpacing = MathEx.Round(ERoundingType.RoundUp, Math.Max(GetMinimumPlateBoltsSpacing(), GetMinimumWebBoltsSpacing()), GlobalUnitSystem.Length.mm * 5);
         }
 
         private void OptimizeBoltsRows()

@@ -10,7 +10,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 using General.Core;
 using SteelFrameConnectionElements;
-using Bentley.Str.Dep.MathExtensions;
+using MathExtensions;
 using JalsaLia.LanguageStrings;
 
 namespace JalsaLia.Connections

@@ -629,7 +629,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             }
             // The gauge is rounded with the Minimum rounding type on a 10 mm step; e.g. 93 mm
             // becomes 90 mm.
-            return MathEx.Round(ERoundingType.Minimum, ret, 10 * Length.mm);
+            return MathEx.Round(ERoundingType.Floor, ret, 10 * Length.mm);
         }
 
         public double CalculatedEdgeDistance(HoleTypes holeType, bool hasVerticalStress, SlotDirection slotDirection, double diameter, double centerEdgeDistance)

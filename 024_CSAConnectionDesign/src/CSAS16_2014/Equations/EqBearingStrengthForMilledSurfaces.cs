@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DxfDrawing.Dxf;
-using Bentley.Str.Dep.MathExtensions;
 
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations

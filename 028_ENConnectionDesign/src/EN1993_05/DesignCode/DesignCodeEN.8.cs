@@ -19,7 +19,6 @@ using SteelCalculations.RoundValues;
 using MemberElements.Sections.SteelSections.Shapes;
 using SteelFrameConnectionElements.Miscellaneous;
 using ENConnectionDesign.SCI_P398.Equations;
-using Bentley.GeometryNET.Geometry3d;
 using ENConnectionDesign.EN1993_1_1_2005.Equations;
 
 namespace ENConnectionDesign.EN1993_05.DesignCode

@@ -1,9 +1,9 @@
-using Bentley.Str.Dep.MathExtensions;
+using MathExtensions;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
 using static System.Convert;
-using static Bentley.Str.Dep.MathExtensions.MathEx;
+using static MathExtensions.MathEx;
 
 
 

@@ -4,7 +4,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using ISConnectionDesign.IS800_07.Equations;
-using MathExtensions.Eqtn;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Analysis;
@@ -13,7 +12,6 @@ using SteelProjectReference;
 using static ConnectionDesignFramework.Design.ReferencesStorage;
 using static ISConnectionDesign.IS800_07.Equations.EqEffectiveLengthMode1;
 using static ISConnectionDesign.IS800_07.Equations.EqEffectiveLengthMode2;
-using static MathExtensions.FpMath;
 
 namespace ISConnectionDesign.IS800_07.DesignCode
 {

@@ -5,7 +5,6 @@ using General.DxfDrawing;
 using General.DxfDrawing.Entities;
 using General.DxfDrawing.DataStructures.SimpleTypes;
 using Bentley.Str.Units;
-using Bentley.Str.Dep.MathExtensions;
 using MathExtensions;
 using SteelFrameConnectionElements.Elements;
 using ConnectionDesignFramework.Design;

@@ -4,7 +4,6 @@ using System.Linq;
 using Database;
 
 using Bentley.GeometryNET;
-using Bentley.GeometryNET.BentleyOMDel.Tolerances;
 
 using Bentley.Structural.Codes;
 using ConnectionDesignFramework;
@@ -20,7 +19,6 @@ using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_7.Functions;
 using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_8.Functions;
 using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_12.Functions;
 using Bentley.Structural.Units;
-using Bentley.Structural.Dep.MathExtensions;
 using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_1.Functions;
 using NZSConnectionDesign.Code.NZS3404_1997.Tables1998.Table_3_1;
 using Bentley.Structural.Units.TypeSystem;

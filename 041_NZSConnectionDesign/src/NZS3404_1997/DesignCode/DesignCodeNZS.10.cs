@@ -4,7 +4,7 @@ using Bentley.GeometryNET;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Joint;
-using Bentley.Str.Dep.MathExtensions;
+using MathExtensions;
 using Equations = NZSConnectionDesign.NZS3404_1997.Equations;
 
 namespace NZSConnectionDesign.NZS3404_1997.DesignCode

@@ -11,7 +11,6 @@ using ConnectionDesignFramework.DrawingManager;
 using Bentley.Str.Elements;
 using System.Xml.Serialization;
 using Bentley.GeometryNET;
-using Bentley.GeometryNET.DSModelConverters;
 using General.DxfDrawing.Entities;
 using AnalyticalBeam = Bentley.Str.AnalyticalModel.AnalyticModels.Beam;
 using Bentley.Str.Exceptions;
@@ -20,7 +19,6 @@ using Bentley.Str.Tracing;
 using Bentley.Str.Units;
 using Bentley.Str.EquationsLibrary;
 using System.Data.SqlClient;
-using Bentley.GeometryNET.Structs;
 using ConnectionDesignFramework.Resources;
 using Bentley.ConnectionDesign;
  

@@ -1,6 +1,4 @@
 using General.Core;
-using Bentley.GeometryNET.Structs;
-using Bentley.Str.Dep.MathExtensions;
 
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Geometry;

@@ -17,7 +17,6 @@ using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using Bentley.Structural.Units;
-using Bentley.Str.Dep.MathExtensions;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.LoadCases;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Metalwork;
-using Bentley.GeometryNET.BentleyOMDel.Tolerances;
 using Bentley.Structural.Units;
 using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_1.Functions;
 using NZSConnectionDesign.NZS3404_1997.Metalwork.Bolts.Functions;

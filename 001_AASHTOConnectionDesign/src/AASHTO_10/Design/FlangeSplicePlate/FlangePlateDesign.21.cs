@@ -13,7 +13,6 @@ using Bentley.Structural.Global.Units;
 using AASHTOConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements.Shapes;
 using SteelFrameConnectionElements.Plates;
-using Bentley.Talrivan.MathExtensions;
 using LanguageStrings;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate

@@ -212,7 +212,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             double minPlateThickness = System.Math.Max(m_LeftDesign.TopOuterPlateThickness, MINIMUM_PLATE_THICKNESS * Units.GlobalUnitSystem.Length.In);
             // The lower bound is rounded up to a 1/16 step so the search grid lines up with
             // standard plate increments.
-            minPlateThickness = MathEx.Round(ERoundingType.ROUND_UP, minPlateThickness, 1.0 / 16.0);
+            minPlateThickness = MathEx.Round(ERoundingType.RoundUp, minPlateThickness, 1.0 / 16.0);
 
             // The outer plate thickness is searched from the lower bound up to 1.8125 in, in 1/16
             // in steps.
@@ -259,7 +259,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             // The bottom plates use the same lower bound rule as the top plates: the larger of the
             // current thickness and 5/16 in, rounded up to 1/16.
             double minPlateThickness = System.Math.Max(m_LeftDesign.BottomOuterPlateThickness, MINIMUM_PLATE_THICKNESS * Units.GlobalUnitSystem.Length.In);
-            minPlateThickness = MathEx.Round(ERoundingType.ROUND_UP, minPlateThickness, 1.0 / 16.0);
+            minPlateThickness = MathEx.Round(ERoundingType.RoundUp, minPlateThickness, 1.0 / 16.0);
 
             // The bottom outer plate thickness is searched over the same range and step as the top
             // plate.
@@ -271,7 +271,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // This uses the same area-matching rule as the top plates: inner thickness = outer
                 // thickness * outer width / (2 * inner width), rounded up to a 1/16 step.
                 double thk = value * m_LeftDesign.BottomOuterSplicePlateWidth / (2 * m_LeftDesign.BottomInnerSplicePlateWidth);
-                thk = MathEx.Round(ERoundingType.ROUND_UP, thk, 1.0 / 16.0);
+                thk = MathEx.Round(ERoundingType.RoundUp, thk, 1.0 / 16.0);
                 m_LeftDesign.BottomInnerPlateThickness = thk;
                 // Filler plates are updated after the inner thickness is set, because their size
                 // follows from the plate thicknesses. Reversing these two steps would leave the
@@ -280,7 +280,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // The right inner plate is sized from the left design's widths, so both sides get
                 // the same bottom inner thickness.
                 thk = value * m_LeftDesign.BottomOuterSplicePlateWidth / (2 * m_LeftDesign.BottomInnerSplicePlateWidth);
-                thk = MathEx.Round(ERoundingType.ROUND_UP, thk, 1.0 / 16.0);
+                thk = MathEx.Round(ERoundingType.RoundUp, thk, 1.0 / 16.0);
                 m_rightDesign.BottomInnerPlateThickness = thk;
                 m_rightDesign.UpDateFillerPlates();
             }, info, info1);

@@ -1,6 +1,5 @@
 using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework.Design;
-using Bentley.Structural.Dep.MathExtensions;
 using Bentley.Structural.Units;
 using AASHTOConnectionDesign.AASHTO_10.Equations;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;

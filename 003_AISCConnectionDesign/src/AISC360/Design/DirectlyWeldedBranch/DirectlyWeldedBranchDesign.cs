@@ -122,12 +122,12 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedBranch
 
             // Heel share is (w/2 + |e|)/w of the total; with w 4, e 1 and total 12 the heel gets 9
             // and the toe 3, then each is rounded up to the plate thickness step.
-            double heelWeldLength = MathEx.Round(ERoundingType.eRoundUpCompareToTolerance,
+            double heelWeldLength = MathEx.Round(ERoundingType.RoundUp,
                                                  (m_brace.Width / 2.0 + Math.Abs(m_brace.VerticalEccentricity)) / m_brace.Width * equalLength,
                                                  PlateThickessOptimization.DeltaThickness);
             // If |e| exceeds half the width this fraction turns negative, so the toe length goes
             // below zero.
-            double toeWeldLength = MathEx.Round(ERoundingType.eRoundUpCompareToTolerance,
+            double toeWeldLength = MathEx.Round(ERoundingType.RoundUp,
                                                 (m_brace.Width / 2.0 - Math.Abs(m_brace.VerticalEccentricity)) / m_brace.Width * equalLength,
                                                 PlateThickessOptimization.DeltaThickness);
 

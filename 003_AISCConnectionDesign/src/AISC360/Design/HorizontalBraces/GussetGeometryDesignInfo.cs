@@ -1,4 +1,5 @@
 using MathExtensions;
+using XYZ = MathExtensions.XYZ;
 using System.Collections.Generic;
 
 namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces

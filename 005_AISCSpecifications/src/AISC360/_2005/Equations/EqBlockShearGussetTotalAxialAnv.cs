@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using Bentley.Str.Dep.MathExtensions;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Bentley.Str.Dep.MathExtensions;
 using Bentley.Str.Units;
 
 namespace AISCSpecifications.AISC360._2005.Equations

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using MathExtensionsNS;
 
 namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat
 {

@@ -3161,7 +3161,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 				var lengthModified = Math.Max(m_brace.SectionWidth,
 				                              (capacity.Ratio/ DesignCalculator.UserMaxRatio) * m_slottedBraceFilletWeldLength.Value);
 
-				m_slottedBraceFilletWeldLength = MathEx.Round(ERoundingType.Near, lengthModified,
+				m_slottedBraceFilletWeldLength = MathEx.Round(ERoundingType.MathRoundLibrary, lengthModified,
 					PlateThickessOptimization.DeltaThickness);
 			}
 		}

@@ -1,7 +1,6 @@
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
-using MathExtensionsNS;
 using SteelFrameConnectionElements.Components;
 using SteelFrameConnectionElements.Loads;
 

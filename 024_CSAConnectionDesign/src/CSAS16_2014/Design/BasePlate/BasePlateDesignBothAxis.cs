@@ -1,4 +1,5 @@
 using System;
+using XYZ = MathExtensions.XYZ;
 using System.Collections;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.Loads;
@@ -177,8 +178,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
 			// Rounding always up to PlateDimStep keeps the minimums at or above the
 			// bearing-derived values, so the plate never starts below the required area.
-			mMinDepth = MathEx.Round( ERoundingType.AlwaysUp, mMinDepth.Value,    FOptimizationParameters.PlateDimStep );
-			mMinWidth = MathEx.Round( ERoundingType.AlwaysUp, mMinWidth.Value,    FOptimizationParameters.PlateDimStep );
+			mMinDepth = MathEx.Round( ERoundingType.RoundUp, mMinDepth.Value,    FOptimizationParameters.PlateDimStep );
+			mMinWidth = MathEx.Round( ERoundingType.RoundUp, mMinWidth.Value,    FOptimizationParameters.PlateDimStep );
 	}
 
 		/// <summary>
@@ -250,7 +251,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 			// 200 give 400.
 			n = 2.0 * Math.Max(Math.Abs(minY), Math.Abs(maxY));
 
-			n = MathEx.Round(ERoundingType.AlwaysUp, n, FOptimizationParameters.PlateDimStep);
+			n = MathEx.Round(ERoundingType.RoundUp, n, FOptimizationParameters.PlateDimStep);
 
 			return n;
 		}
@@ -267,7 +268,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 			// B is twice the largest distance in X from the origin, the same symmetric rule as N.
 			b = 2.0 * Math.Max(Math.Abs(minX), Math.Abs(maxX));
 
-			b = MathEx.Round(ERoundingType.AlwaysUp, b, FOptimizationParameters.PlateDimStep);
+			b = MathEx.Round(ERoundingType.RoundUp, b, FOptimizationParameters.PlateDimStep);
 
 			return b;
 		}

@@ -1,7 +1,6 @@
 using System;
 using General.DataRepository;
 using MathExtensions;
-using MathExtensions.MultiPivotBeams;
 using CSAConnectionDesign.BeamColumn;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;

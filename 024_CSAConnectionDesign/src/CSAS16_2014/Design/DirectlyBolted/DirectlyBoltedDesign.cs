@@ -2451,7 +2451,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
 
                 // The length is rounded up to the plate thickness step, except that zero stays
                 // zero.
-                m_slottedBraceFilletWeldLength = MathEx.Round(ERoundingType.CeilingExceptZero, requiredSize, SteelFrameConnectionElements.Optimization.PlateThickessOptimization.DeltaThickness);
+                m_slottedBraceFilletWeldLength = MathEx.Round(ERoundingType.RoundUp, requiredSize, SteelFrameConnectionElements.Optimization.PlateThickessOptimization.DeltaThickness);
                 }
             }
 

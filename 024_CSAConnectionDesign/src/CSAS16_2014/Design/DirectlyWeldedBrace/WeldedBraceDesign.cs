@@ -261,8 +261,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedBrace
             // The toe takes (W/2 + |e|)/W of the total. With W = 200, e = 20 and a total of 400,
             // that is 0.6 * 400 = 240 before rounding up to the thickness step. The heel gets 0.4
             // * 400 = 160. If |e| exceeds W/2, the heel length goes negative.
-            double toeWeldLength = MathEx.Round(ERoundingType.Upwards, (m_brace.Width / 2 + Math.Abs(m_brace.VerticalEccentricity)) / m_brace.Width * totalWeldLength, PlateThickessOptimization.DeltaThickness);
-            double heelWeldLength = MathEx.Round(ERoundingType.Upwards, (m_brace.Width / 2 - Math.Abs(m_brace.VerticalEccentricity)) / m_brace.Width * totalWeldLength, PlateThickessOptimization.DeltaThickness);
+            double toeWeldLength = MathEx.Round(ERoundingType.RoundUp, (m_brace.Width / 2 + Math.Abs(m_brace.VerticalEccentricity)) / m_brace.Width * totalWeldLength, PlateThickessOptimization.DeltaThickness);
+            double heelWeldLength = MathEx.Round(ERoundingType.RoundUp, (m_brace.Width / 2 - Math.Abs(m_brace.VerticalEccentricity)) / m_brace.Width * totalWeldLength, PlateThickessOptimization.DeltaThickness);
 
             // The constructor takes (heel, toe), but this call passes the toe value first, so
             // HeelWeldLength receives the toe result.

@@ -1842,7 +1842,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
             // the web fillet. For example, 370/2 - 30 = 155 mm.
             m_interiorPlateWidth = Math.Min(GetTopFlangePlateWidth(), GetBottomFlangePlateWidth()) / 2.0 - minimumMemberK1; // Take K1 clear from the bolts line.
             // Rounds down to a multiple of 10 mm, so that 155 becomes 150.
-            m_interiorPlateWidth = MathEx.Round(ERoundingType.Down, m_interiorPlateWidth, 10.0 * GlobalUnitSystem.Length.mm);
+            m_interiorPlateWidth = MathEx.Round(ERoundingType.Floor, m_interiorPlateWidth, 10.0 * GlobalUnitSystem.Length.mm);
         }
         #endregion
 

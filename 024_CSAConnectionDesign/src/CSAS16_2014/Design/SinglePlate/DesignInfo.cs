@@ -2,7 +2,6 @@ using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Database.Soils;
 using ConnectionDesignFramework.Database.Materials;
-using Bentley.GeometryNET.Structs;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Properties;
 using SteelFrameConnectionElements.Definitions.Elements;

@@ -10,7 +10,6 @@ using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Design;
 
 using Bentley.GeometryNET;
-using Bentley.GeometryNET.Structs;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Properties;
 using SteelFrameConnectionElements.Definitions.Elements;

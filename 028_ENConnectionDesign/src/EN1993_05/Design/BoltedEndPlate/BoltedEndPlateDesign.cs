@@ -1772,7 +1772,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
       // Gauge = widest beam flange minus twice the minimum horizontal edge distance, rounded up to
       // a 5 mm step. For example, 200 mm - 2 × 32.4 mm = 135.2 mm, which rounds to 140 mm.
       double recommendedGauge = minimumPlateWidth - 2.0 * CheckPlateHorizontalEdgeDistance().MinValue.Value;
-      m_geometry.Gauge = MathEx.Round(ERoundingType.RoundUpAlways, recommendedGauge, 5.0 * GlobalUnitSystem.Length.mm);
+      m_geometry.Gauge = MathEx.Round(ERoundingType.RoundUp, recommendedGauge, 5.0 * GlobalUnitSystem.Length.mm);
     }
 
     /// <summary>

@@ -2482,7 +2482,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                 // ratio of 1.2 against a maximum of 1.0 turns 150 mm into 180 mm, but a 200 mm
                 // deep section lifts it to 200 mm before rounding.
                 double length = Math.Max(m_brace.SectionDepth, rCapacity.Ratio/DesignCalculator.UserMaxRatio*m_slottedBraceFilletWeldLength.Value);
-                m_slottedBraceFilletWeldLength = MathEx.Round(ERoundingType.elrUp,length,
+                m_slottedBraceFilletWeldLength = MathEx.Round(ERoundingType.RoundUp,length,
                                                             PlateThickessOptimization.DeltaThickness);
             }
         }

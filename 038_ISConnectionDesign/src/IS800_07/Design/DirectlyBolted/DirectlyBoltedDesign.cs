@@ -2574,7 +2574,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                 // scaled by the utilization. Example: ratio 1.2 against a limit of 1.0 on 150 mm
                 // gives 180 mm, which is then rounded up to the thickness step.
                 var weldLength = Math.Max(Math.Max(m_brace.AttachedDepth, 100 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm), report.Ratio / DesignCalculator.UserMaxRatio * m_slottedBraceFilletWeldLength.Value);
-                m_slottedBraceFilletWeldLength = MathEx.Round(ERoundingType.Up, weldLength, PlateThickessOptimization.DeltaThickness);
+                m_slottedBraceFilletWeldLength = MathEx.Round(ERoundingType.RoundUp, weldLength, PlateThickessOptimization.DeltaThickness);
             }
         }
 

@@ -1230,7 +1230,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate
             // The gauge is the wider beam flange less the minimum edge distance on each side,
             // rounded up to 5 mm. Example: a 180 flange with an edge of 30 gives 120.
             var plateRequiredWidth = InitializeOptimizationGetRecommendedPlateWidth() - 2 * CheckEndPlateHorizontalEdgeDistance().MinValue.Value;
-            m_geometry.Gauge = MathExtensions.MathEx.Round(ERoundingType.Ceiling, plateRequiredWidth, 5.0 * GlobalUnitSystem.Length.mm);
+            m_geometry.Gauge = MathExtensions.MathEx.Round(ERoundingType.RoundUp, plateRequiredWidth, 5.0 * GlobalUnitSystem.Length.mm);
         }
 
         private void OptimizeInternalBoltsTop()

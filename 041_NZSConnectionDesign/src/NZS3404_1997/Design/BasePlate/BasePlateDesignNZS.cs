@@ -1,4 +1,5 @@
 using System;
+using XYZ = MathExtensions.XYZ;
 using System.Linq;
 using NZSConnectionDesign.DesignCode;
 using NZSConnectionDesign.LanguageStrings;

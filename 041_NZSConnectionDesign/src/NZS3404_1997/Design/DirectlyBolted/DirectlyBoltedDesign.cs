@@ -2727,7 +2727,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                 // limit of 1.0 on 100 gives 120.
                 double toCap = Math.Max(m_brace.SectionWidth, (cap.Ratio / DesignCalculator.UserMaxRatio) * m_slottedBraceFilletWeldLength.Value);
                 // Rounding up keeps the ratio at or below the limit.
-                m_slottedBraceFilletWeldLength = MathEx.Round(MathExtensions.ERoundingType.Up, toCap, PlateThickessOptimization.DeltaThickness);
+                m_slottedBraceFilletWeldLength = MathEx.Round(MathExtensions.ERoundingType.RoundUp, toCap, PlateThickessOptimization.DeltaThickness);
             }
         }
 

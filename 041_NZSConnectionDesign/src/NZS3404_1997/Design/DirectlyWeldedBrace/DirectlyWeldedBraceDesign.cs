@@ -420,10 +420,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedBrace
       // The heel takes the share (W/2 + |e|)/W and the toe the rest, rounded up to the
       // optimisation step. For example, W=100, e=10 and a total of 300 give a heel of 180 and a
       // toe of 120.
-      var heelLength = MathEx.Round((ERoundingType.Up),
+      var heelLength = MathEx.Round((ERoundingType.RoundUp),
         (m_brace.Width / 2 + Math.Abs(m_brace.VerticalEccentricity)) / m_brace.Width * newAppliedLength, PlateThickessOptimization.DeltaThickness);
 
-      var toeLength = MathEx.Round((ERoundingType.Up),
+      var toeLength = MathEx.Round((ERoundingType.RoundUp),
        (m_brace.Width / 2 - Math.Abs(m_brace.VerticalEccentricity)) / m_brace.Width * newAppliedLength, PlateThickessOptimization.DeltaThickness);
 
       m_optimizableParameters = new WeldedBraceOptimizableDesignInfo(heelLength, toeLength);
