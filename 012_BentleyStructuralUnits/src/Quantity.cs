@@ -306,6 +306,8 @@ namespace Bentley.Structural.Units
 
         public string ToPersistenceString()
         {
+            if (m_units == null)
+                return m_value.ToString("R", CultureInfo.InvariantCulture);
             return QuantityParserToPersistence.ToPersistenceString(m_value, m_units, "R");
         }
 
@@ -372,17 +374,6 @@ namespace Bentley.Structural.Units
         }
 
         /// <summary>
-        /// The same amount in the units of the given unit system.
-        /// </summary>
-        public Quantity ConvertTo(UnitSystemSpec unitSystemSpec)
-        {
-            if (m_units == null)
-                return this;
-            var units = m_units.ConvertTo(unitSystemSpec);
-            return new Quantity(m_value * QuantityUnits.FactorForConvertions(m_units, units), units);
-        }
-
-        /// <summary>
         /// The same amount in the units of the target; the units must be of compatible kinds.
         /// </summary>
         public Quantity TransformedTo(Quantity target)
@@ -424,7 +415,7 @@ namespace Bentley.Structural.Units
 
         public string UserUnitString()
         {
-            return QuantityParse.UserUnitString(m_units);
+            return UserUnitString(false);
         }
 
         public string UserUnitString(bool includeUnitBrackets)
@@ -434,7 +425,7 @@ namespace Bentley.Structural.Units
 
         public override string ToString()
         {
-            return ToString(null, true, CultureInfo.CurrentCulture);
+            return ToString(null, false, CultureInfo.CurrentCulture);
         }
 
         public string ToString(bool includeUnitBrackets)
@@ -500,11 +491,6 @@ namespace Bentley.Structural.Units
             return new Quantity(left.m_value - right.ValueIn(left), left.m_units);
         }
 
-        public static Quantity operator -(Quantity quantity)
-        {
-            return new Quantity(-quantity.m_value, quantity.m_units);
-        }
-
         public static bool operator <(Quantity left, Quantity right)
         {
             return left.m_value < right.ValueIn(left);
@@ -513,16 +499,6 @@ namespace Bentley.Structural.Units
         public static bool operator >(Quantity left, Quantity right)
         {
             return left.m_value > right.ValueIn(left);
-        }
-
-        public static bool operator <=(Quantity left, Quantity right)
-        {
-            return left.m_value <= right.ValueIn(left);
-        }
-
-        public static bool operator >=(Quantity left, Quantity right)
-        {
-            return left.m_value >= right.ValueIn(left);
         }
 
         public static bool operator ==(Quantity left, Quantity right)

@@ -65,7 +65,5 @@ namespace Bentley.Structural.Units
     TemperatureChanges,
     TemperatureAbsolute,
     Time,
-    Area,
-    Acceleration,
   }
 }
