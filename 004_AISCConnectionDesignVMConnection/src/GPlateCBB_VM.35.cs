@@ -12,7 +12,6 @@ using General.DesktopControls.PropertyEditor;
 using General.DesktopControls.Reports.Generation;
 
 using Bentley.Structural.Units;
-using Bentley.Structural.Units.Extensions;
 
 using SteelFrameConnectionElements;
 using AISCConnectionDesign;

@@ -18,7 +18,6 @@ using General.Materials;
 using General.DesktopControls.Wpf;
 using General.Structural.SectionRecognition;
 using General.Localization;
-using Bentley.Structural.Units.Dimensions;
 using ConnectionDesignFramework.Loading;
 using AISCConnectionDesign.Connections;
 using Bentley.Structural.Units;

@@ -1,4 +1,3 @@
-using Bentley.Structural.Units.Imperial;
 using ConnectionDesignFramework.Enums;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Helpers;

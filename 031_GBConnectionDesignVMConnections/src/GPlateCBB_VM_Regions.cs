@@ -1,5 +1,4 @@
 using Bentley.Structural.Units;
-using Bentley.Structural.Units.Conversion;
 using ConnectionDesignFramework.DesignCodes;
 using ConnectionDesignFramework.Dialogs;
 using ConnectionDesignFramework.Framework;

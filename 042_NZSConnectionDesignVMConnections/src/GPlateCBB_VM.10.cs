@@ -1,7 +1,6 @@
 using System;
 using Bentley.Structural.Analysis;
 using Bentley.Structural.Units;
-using Bentley.Structural.Units.Si;
 using ADB = ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Database;

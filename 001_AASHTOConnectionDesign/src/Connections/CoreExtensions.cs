@@ -1,5 +1,4 @@
 using DxfDrawing;
-using PhysicalDimension = Bentley.Structural.Units.PhysicalDimension;
 using Quantity = Bentley.Structural.Units.Quantity;
 
 namespace AASHTOConnectionDesign.Connections

@@ -20,7 +20,6 @@ using ConnectionDesignFramework.Calculation;
 using ConnectionDesignFramework.Geometry.Layout;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using Bentley.Structural.Units.Connections;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Bentley.Structural.Units;
-using Bentley.Structural.Units.SI;
 using General.Logging;
 
 

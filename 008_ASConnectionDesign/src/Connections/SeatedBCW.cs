@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Bentley.ExternalApplication;
 using Bentley.GeometryNET;
 using Bentley.Structural.Units;
-using Bentley.Structural.Units.Robot;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Drawings;
 using ConnectionDesignFramework.Framework;

@@ -6,7 +6,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Bolts;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Elements;
-using Bentley.Structural.Units.UnitValuesDouble;
 using SteelFrameConnectionElements.Optimization.Database;
 using JalsaLia.BS5950_00.DesignCode;
 using JalsaLia.BS5950_00.Loads;

@@ -6,7 +6,6 @@ using JalsaLia.BS5950_00.DesignCode;
 using JalsaLia.BS5950_00.Drawing;
 using SteelFrameConnectionElements.Definitions.Elements;
 using ConnectionDesignFramework.Joint;
-using Bentley.Structural.Units.UnitValuesDouble;
 using SteelFrameConnectionElements.Optimization.Database;
 using SteelFrameConnectionElements.Optimization.SizeFinding;
 using SteelFrameConnectionElements.Optimization.SizeFinding.Database;

@@ -1,4 +1,3 @@
-using Bentley.Structural.Units.Unit;
 using JalsaLia.BS5950_00.Equations;
 using General.Core.Math;
 using MathExtensions;

@@ -2,7 +2,6 @@ using General.Core;
 using General.DataRepository;
 using Bentley.Structural.Geometry;
 using Bentley.Structural.Units;
-using Bentley.Structural.UnitsProvider;
 using ConnectionDesignFramework.Framework;
 using General.DxfDrawing;
 

@@ -1,4 +1,3 @@
-using Bentley.Structural.UnitsApi;
 using General.Core;
 using General.Data;
 using General.DataRepository;

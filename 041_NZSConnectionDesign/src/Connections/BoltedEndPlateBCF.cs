@@ -3,8 +3,6 @@ namespace NZSConnectionDesign.Connections
 	using System;
 	using System.Collections.Generic;
 	using Bentley.Structural.Units;
-	using Bentley.Structural.Units.Prefixes;
-	using Bentley.Structural.Units.CustomUnitSystems;
 	using General.Core;
 	using General.Core.Context;
 	using General.Core.Markers;

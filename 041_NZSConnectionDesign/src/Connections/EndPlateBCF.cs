@@ -11,7 +11,6 @@ using General.Core;
 using General.Data;
 using General.DataRepository;
 using Bentley.Structural.Units;
-using Bentley.Structural.UnitsApi;
 
 namespace NZSConnectionDesign.Connections
 {

@@ -2,7 +2,6 @@ using System;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
-using Bentley.Structural.Units.UnitSystem;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Database;

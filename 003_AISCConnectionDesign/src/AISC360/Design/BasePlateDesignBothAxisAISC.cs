@@ -557,14 +557,12 @@ namespace AISCConnectionDesign.AISC360.Design
             // 1/2 in for anything else.
             switch (GlobalUnitSystem.UnitSystem.Length.Unit)
             {
-                case LengthUnit.millimeter_CGS:
-                case LengthUnit.centimeter_CGS:
-                case LengthUnit.meter_CGS:
+                case LengthUnit.Millimeter:
+                case LengthUnit.Centimeter:
+                case LengthUnit.Meter:
                     return 2 * GlobalUnitSystem.Length.mm;
 
-                case LengthUnit.foot_US:
-                case LengthUnit.US_survey_foot_US:
-                case LengthUnit.foot_building_in_decimals_US:
+                case LengthUnit.Foot:
                     return 0.0625 * GlobalUnitSystem.Length.In;
 
                 default:

@@ -1,8 +1,7 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Force = Bentley.Structural.Units.GlobalUnitSystem.Force;
-using Length = Bentley.Structural.Units.GlobalUnitSystem.Length;
+using static Bentley.Structural.Units.GlobalUnitSystem;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {

@@ -182,7 +182,7 @@ namespace ConnectionDesignFramework.Model
                     // member: at 90 degrees (within tolerance) Vr and Mt are used, at any other
                     // angle Vt and Mr. For example, 89.9999 degrees may still count as 90 if the
                     // difference is inside the tolerance.
-                    if ((Quantity.FromA(beam.RotationAngle - 90.0, Bentley.Structural.UnitsApi1.AngleUnit.DEGREE)).IsLessThanTolerance())
+                    if ((Quantity.FromA(beam.RotationAngle - 90.0, Bentley.Structural.UnitsApi1.AngleUnit.Degree)).IsLessThanTolerance())
                     {
                         // Do not invert M_x, V_x for connections with rotation angle of 90 deg
                         sheetLoads.Nx_2[row] = Quantity.FromF(beam.Forces.Ps[i], GlobalUnitSystem.Force.Unit);

@@ -1,7 +1,7 @@
 namespace CSAConnectionDesign.CSAS16_2014.DesignCode
 {
     using System;
-    using Bentley.Structural.Units;
+    using GlobalUnitSystem = Bentley.Structural.Units.GlobalUnitSystem;
     using ConnectionDesignFramework.Database;
     using ConnectionDesignFramework.Design;
     using ConnectionDesignFramework.Joint;

@@ -3,11 +3,6 @@ using General.Core;
 using System;
 using Bentley.Structural.Units;
 using static Bentley.Structural.Units.GlobalUnitSystem;
-using Force = Bentley.Structural.Units.GlobalUnitSystem.Force;
-using Mass = Bentley.Structural.Units.GlobalUnitSystem.Mass;
-using Moment = Bentley.Structural.Units.GlobalUnitSystem.Moment;
-using Pressure = Bentley.Structural.Units.GlobalUnitSystem.Pressure;
-using Torsion = Bentley.Structural.Units.GlobalUnitSystem.Torsion;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {

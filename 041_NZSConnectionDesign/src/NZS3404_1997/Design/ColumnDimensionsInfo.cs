@@ -21,7 +21,6 @@ using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_12.Functions;
 using Bentley.Structural.Units;
 using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_1.Functions;
 using NZSConnectionDesign.Code.NZS3404_1997.Tables1998.Table_3_1;
-using Bentley.Structural.Units.TypeSystem;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design
 {

@@ -199,11 +199,11 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // The stresses are wrapped as kip per square inch only for display. The raw
                 // doubles are assumed to already be in those units.
                 var fcfTopPosQ = Quantity.FromF_PER_L2(
-                    fcfTopPos, global::Bentley.Structural.UnitsApi1.ForceUnit.kip, global::Bentley.Structural.UnitsApi1.LengthUnit.inch);
+                    fcfTopPos, global::Bentley.Structural.UnitsApi1.ForceUnit.Kip, global::Bentley.Structural.UnitsApi1.LengthUnit.Inch);
                 var fcfTopNegQ = Quantity.FromF_PER_L2(
-                    fcfTopNeg, global::Bentley.Structural.UnitsApi1.ForceUnit.kip, global::Bentley.Structural.UnitsApi1.LengthUnit.inch);
+                    fcfTopNeg, global::Bentley.Structural.UnitsApi1.ForceUnit.Kip, global::Bentley.Structural.UnitsApi1.LengthUnit.Inch);
                 var deltaFcfQ = Quantity.FromF_PER_L2(
-                    deltaFcf, global::Bentley.Structural.UnitsApi1.ForceUnit.kip, global::Bentley.Structural.UnitsApi1.LengthUnit.inch);
+                    deltaFcf, global::Bentley.Structural.UnitsApi1.ForceUnit.Kip, global::Bentley.Structural.UnitsApi1.LengthUnit.Inch);
                 ReferencesStorage.AddEquation(
                     String.Format(""),
                     "",

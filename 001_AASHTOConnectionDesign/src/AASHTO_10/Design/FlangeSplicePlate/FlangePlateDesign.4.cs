@@ -162,7 +162,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     // Stresses are wrapped as force over length squared in kilonewtons and
                     // millimetres for display only. The raw doubles are taken to already be in
                     // those units.
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC1, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC1, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format("{0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDC1().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -174,7 +174,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += 1 / m_loads.Eta() * m_loads.MinFactorDC1() * sDC1;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC1, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC1, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format("(1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDC1().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -185,7 +185,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += m_loads.Eta() * m_loads.MaxFactorDC2() * sDC2;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC2, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC2, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDC2().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -195,7 +195,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += 1 / m_loads.Eta() * m_loads.MinFactorDC2() * sDC2;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC2, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC2, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDC2().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -206,7 +206,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += m_loads.Eta() * m_loads.MaxFactorDW() * sDW;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDW, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDW, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDW().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -216,7 +216,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += 1 / m_loads.Eta() * m_loads.MinFactorDW() * sDW;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDW, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDW, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDW().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -227,7 +227,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += m_loads.Eta() * m_loads.MaxFactorFSW() * sFWS;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sFWS, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sFWS, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorFSW().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -237,7 +237,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += 1 / m_loads.Eta() * m_loads.MinFactorFSW() * sFWS;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sFWS, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sFWS, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorFSW().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -248,14 +248,14 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             factoredBendingStress += m_loads.Eta() * m_loads.MaxFactorLL() * sLL;
             if (ReferencesStorage.Enabled)
             {
-                Quantity fb_LL = Quantity.FromF_PER_L2(sLL, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                Quantity fb_LL = Quantity.FromF_PER_L2(sLL, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                 mulFactor = string.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorLL().ToString("F2"), QuantityExtensions.ToSmartString(fb_LL));
                 refString += mulFactor;
             }
 
             if (ReferencesStorage.Enabled)
             {
-                Quantity fb_Bending_Stress = Quantity.FromF_PER_L2(factoredBendingStress, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                Quantity fb_Bending_Stress = Quantity.FromF_PER_L2(factoredBendingStress, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                 ReferencesStorage.AddEquation(string.Format(""));
                 // Argument {0} wraps the total on both sides as report markup. {1} is the load
                 // sign, {2} the expression and {3} the formatted total.
@@ -388,7 +388,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += m_loads.Eta() * m_loads.MaxFactorDC1() * sDC1;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC1, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC1, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format("{0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDC1().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -399,7 +399,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += 1 / m_loads.Eta() * m_loads.MinFactorDC1() * sDC1;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC1, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC1, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format("(1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDC1().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -410,7 +410,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += m_loads.Eta() * m_loads.MaxFactorDC2() * sDC2;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC2, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC2, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDC2().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -420,7 +420,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += 1 / m_loads.Eta() * m_loads.MinFactorDC2() * sDC2;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC2, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDC2, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDC2().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -431,7 +431,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += m_loads.Eta() * m_loads.MaxFactorDW() * sDW;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDW, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDW, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDW().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -441,7 +441,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += 1 / m_loads.Eta() * m_loads.MinFactorDW() * sDW;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDW, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sDW, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDW().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -452,7 +452,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += m_loads.Eta() * m_loads.MaxFactorFSW() * sFWS;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sFWS, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sFWS, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorFSW().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -462,7 +462,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 factoredBendingStress += 1 / m_loads.Eta() * m_loads.MinFactorFSW() * sFWS;
                 if (ReferencesStorage.Enabled)
                 {
-                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sFWS, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                    Quantity fb_DC1 = Quantity.FromF_PER_L2(sFWS, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                     mulFactor = string.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorFSW().ToString("F2"), QuantityExtensions.ToSmartString(fb_DC1));
                     refString += mulFactor;
                 }
@@ -472,7 +472,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             factoredBendingStress += m_loads.Eta() * m_loads.MaxFactorLL() * sLL;
             if (ReferencesStorage.Enabled)
             {
-                Quantity fb_LL = Quantity.FromF_PER_L2(sLL, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                Quantity fb_LL = Quantity.FromF_PER_L2(sLL, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                 mulFactor = string.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorLL().ToString("F2"), QuantityExtensions.ToSmartString(fb_LL));
                 refString += mulFactor;
             }
@@ -481,7 +481,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             // apart.
             if (ReferencesStorage.Enabled)
             {
-                Quantity fb_Bending_Stress = Quantity.FromF_PER_L2(factoredBendingStress, ForceUnit.Kilonewtons, LengthUnit.Millimeter);
+                Quantity fb_Bending_Stress = Quantity.FromF_PER_L2(factoredBendingStress, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                 ReferencesStorage.AddEquation(string.Format(""));
                 ReferencesStorage.AddEquation(string.Format("{1} Top flange factored bending stress under positive LL = {2} = {0}{3}{0}\n", "~*B~", WhichSide == SideOfBeam.Left ? "Left" : "Right", refString, QuantityExtensions.ToSmartString(fb_Bending_Stress)));
                 ReferencesStorage.AddEquation(string.Format(""));

@@ -135,7 +135,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 fbBottomPosLL += m_loads.Eta() * m_loads.MaxFactorDC1() * fbDC1;
                 if (ReferencesStorage.Enabled)
                 {
-                    var strss0 = Quantity.FromF_PER_L2(fbDC1, ForceUnit.KipSI, LengthUnit.InchSI);
+                    var strss0 = Quantity.FromF_PER_L2(fbDC1, ForceUnit.Kip, LengthUnit.Inch);
                     equationComponent = String.Format("{0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDC1().ToString("F2"), strss0.ToSmartString());
                     resultEquation += equationComponent;
                 }
@@ -146,7 +146,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 fbBottomPosLL += (1.0 / m_loads.Eta()) * m_loads.MinFactorDC1() * fbDC1;
                 if (ReferencesStorage.Enabled)
                 {
-                    var strss0 = Quantity.FromF_PER_L2(fbDC1, ForceUnit.KipSI, LengthUnit.InchSI);
+                    var strss0 = Quantity.FromF_PER_L2(fbDC1, ForceUnit.Kip, LengthUnit.Inch);
                     equationComponent = String.Format("(1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDC1().ToString("F2"), strss0.ToSmartString());
                     resultEquation += equationComponent;
                 }
@@ -158,7 +158,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 fbBottomPosLL += m_loads.Eta() * m_loads.MaxFactorDC2() * fbDC2;
                 if (ReferencesStorage.Enabled)
                 {
-                    var strss1 = Quantity.FromF_PER_L2(fbDC2, ForceUnit.KipSI, LengthUnit.InchSI);
+                    var strss1 = Quantity.FromF_PER_L2(fbDC2, ForceUnit.Kip, LengthUnit.Inch);
                     equationComponent = String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDC2().ToString("F2"), strss1.ToSmartString());
                     resultEquation += equationComponent;
                 }
@@ -168,7 +168,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 fbBottomPosLL += (1.0 / m_loads.Eta()) * m_loads.MinFactorDC2() * fbDC2;
                 if (ReferencesStorage.Enabled)
                 {
-                    var strss1 = Quantity.FromF_PER_L2(fbDC2, ForceUnit.KipSI, LengthUnit.InchSI);
+                    var strss1 = Quantity.FromF_PER_L2(fbDC2, ForceUnit.Kip, LengthUnit.Inch);
                     equationComponent = String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDC2().ToString("F2"), strss1.ToSmartString());
                     resultEquation += equationComponent;
                 }
@@ -178,7 +178,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 fbBottomPosLL += m_loads.Eta() * m_loads.MaxFactorDW() * fbDW;
                 if (ReferencesStorage.Enabled)
                 {
-                    var strss2 = Quantity.FromF_PER_L2(fbDW, ForceUnit.KipSI, LengthUnit.InchSI);
+                    var strss2 = Quantity.FromF_PER_L2(fbDW, ForceUnit.Kip, LengthUnit.Inch);
                     equationComponent = String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDW().ToString("F2"), strss2.ToSmartString());
                     resultEquation += equationComponent;
                 }
@@ -188,7 +188,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 fbBottomPosLL += (1.0 / m_loads.Eta()) * m_loads.MinFactorDW() * fbDW;
                 if (ReferencesStorage.Enabled)
                 {
-                    var strss2 = Quantity.FromF_PER_L2(fbDW, ForceUnit.KipSI, LengthUnit.InchSI);
+                    var strss2 = Quantity.FromF_PER_L2(fbDW, ForceUnit.Kip, LengthUnit.Inch);
                     equationComponent = String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDW().ToString("F2"), strss2.ToSmartString());
                     resultEquation += equationComponent;
                 }
@@ -198,7 +198,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 fbBottomPosLL += m_loads.Eta() * m_loads.MaxFactorFSW() * fbFSW;
                 if (ReferencesStorage.Enabled)
                 {
-                    var strss3 = Quantity.FromF_PER_L2(fbFSW, ForceUnit.KipSI, LengthUnit.InchSI);
+                    var strss3 = Quantity.FromF_PER_L2(fbFSW, ForceUnit.Kip, LengthUnit.Inch);
                     equationComponent = String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorFSW().ToString("F2"), strss3.ToSmartString());
                     resultEquation += equationComponent;
                 }
@@ -208,7 +208,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 fbBottomPosLL += (1.0 / m_loads.Eta()) * m_loads.MinFactorFSW() * fbFSW;
                 if (ReferencesStorage.Enabled)
                 {
-                    var strss3 = Quantity.FromF_PER_L2(fbFSW, ForceUnit.KipSI, LengthUnit.InchSI);
+                    var strss3 = Quantity.FromF_PER_L2(fbFSW, ForceUnit.Kip, LengthUnit.Inch);
                     equationComponent = String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorFSW().ToString("F2"), strss3.ToSmartString());
                     resultEquation += equationComponent;
                 }
@@ -217,7 +217,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             fbBottomPosLL += m_loads.Eta() * m_loads.MaxFactorLL() * fbLLpos;
             if (ReferencesStorage.Enabled)
             {
-                var strss4 = Quantity.FromF_PER_L2(fbLLpos, ForceUnit.KipSI, LengthUnit.InchSI);
+                var strss4 = Quantity.FromF_PER_L2(fbLLpos, ForceUnit.Kip, LengthUnit.Inch);
                 equationComponent = String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorLL().ToString("F2"), strss4.ToSmartString());
                 resultEquation += equationComponent;
             }
@@ -226,7 +226,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 // The stresses were computed in kip per square inch. They are wrapped as that unit
                 // only for display.
-                var strss8 = Quantity.FromF_PER_L2(fbBottomPosLL, ForceUnit.KipSI, LengthUnit.InchSI);
+                var strss8 = Quantity.FromF_PER_L2(fbBottomPosLL, ForceUnit.Kip, LengthUnit.Inch);
                 ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.None);
                 // The "~*B~" marker is placed on both sides of the final value. Argument {1} is
                 // the beam side, {2} is the assembled expression, and {3} is the result.

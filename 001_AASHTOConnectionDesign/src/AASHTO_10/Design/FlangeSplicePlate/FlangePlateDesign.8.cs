@@ -25,7 +25,6 @@ using System;
 using System.Linq;
 using Bentley.Structural.UnitsApi1;
 using Bentley.Structural.Units;
-using Bentley.Structural.Units.SiPrefixes;
 using static General.Core.UnitsConvValues;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
@@ -499,8 +498,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             if (ReferencesStorage.Enabled == true)
             {
                 ReferencesStorage.AddEquation(string.Format("Controlling Flange is {0}{1}{0} and non-controlling flange is {0}{2}{0}", ReferenceItemObj.B, DesignCodeAASHTO.FlangeLocationToString(controlFlange), DesignCodeAASHTO.FlangeLocationToString(controlFlangeOpp)));
-                ReferencesStorage.AddEquation(string.Format("Controlling Flange stress, f_cf = {0}{1}{0}; Oppsite side, f_cf, opposite = {0}{2}{0}", ReferenceItemObj.B, Quantity.FromF_PER_L2(fcf, ForceUnit.kip, LengthUnit.Inch).ToSmartString(), Quantity.FromF_PER_L2(fncf, ForceUnit.kip, LengthUnit.Inch).ToSmartString()));
-                ReferencesStorage.AddEquation(string.Format("non-controlling flange stress, f_ncf = {0}{1}{0}; Oppsite side, f_ncf, opposite = {0}{2}{0}", ReferenceItemObj.B, Quantity.FromF_PER_L2(fcfOpp, ForceUnit.kip, LengthUnit.Inch).ToSmartString(), Quantity.FromF_PER_L2(fnCfOpp, ForceUnit.kip, LengthUnit.Inch).ToSmartString()));
+                ReferencesStorage.AddEquation(string.Format("Controlling Flange stress, f_cf = {0}{1}{0}; Oppsite side, f_cf, opposite = {0}{2}{0}", ReferenceItemObj.B, Quantity.FromF_PER_L2(fcf, ForceUnit.Kip, LengthUnit.Inch).ToSmartString(), Quantity.FromF_PER_L2(fncf, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
+                ReferencesStorage.AddEquation(string.Format("non-controlling flange stress, f_ncf = {0}{1}{0}; Oppsite side, f_ncf, opposite = {0}{2}{0}", ReferenceItemObj.B, Quantity.FromF_PER_L2(fcfOpp, ForceUnit.Kip, LengthUnit.Inch).ToSmartString(), Quantity.FromF_PER_L2(fnCfOpp, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
             }
 
 

@@ -30,35 +30,35 @@ internal partial class FlangePlateDesign : SteelFrameConnectionElements.Design.I
             m_designer.ReportBegin(EParagraphType.Rubrique, $"Splice Plates:");
             // TopSplicePlateLength holds half the plate length, one side of the splice, so the
             // full plate is twice this value.
-            m_designer.ReportText($"Length: {Quantity.FromL(2*TopSplicePlateLength, LengthUnit.Global).ToSmartString()}");
-            m_designer.ReportText($"Outer: Plate Width: {Quantity.FromL(TopOuterSplicePlateWidth, LengthUnit.Global).ToSmartString()}" + " " + $"Thickness: {Quantity.FromL(TopOuterPlateThickness, LengthUnit.Global).ToSmartString()}");
+            m_designer.ReportText($"Length: {Quantity.FromL(2*TopSplicePlateLength, GlobalUnitSystem.Length.Unit).ToSmartString()}");
+            m_designer.ReportText($"Outer: Plate Width: {Quantity.FromL(TopOuterSplicePlateWidth, GlobalUnitSystem.Length.Unit).ToSmartString()}" + " " + $"Thickness: {Quantity.FromL(TopOuterPlateThickness, GlobalUnitSystem.Length.Unit).ToSmartString()}");
             if (TopOuterFillerPlateThickness > MathExtensions.MathEx.ZERO)
             {
                 // Filler length is half the splice plate length less half the gap, i.e. one side
                 // of the joint up to the gap edge. For example, a half length of 12 and a gap of
                 // 0.5 gives 11.75. The right filler also uses LeftBeam.Gap.
                 m_designer.ReportText($"Filler Plate (Left): {PlateTools.BuildPlateDescription(TopSplicePlateLength - LeftBeam.Gap / 2, TopOuterSplicePlateWidth, TopOuterFillerPlateThickness)} ({TopPlate.NameOuterPlate})");
-                m_designer.ReportText($"Filler Thickness (Left): {Quantity.FromL(TopOuterFillerPlateThickness, LengthUnit.Global).ToSmartString()}");
+                m_designer.ReportText($"Filler Thickness (Left): {Quantity.FromL(TopOuterFillerPlateThickness, GlobalUnitSystem.Length.Unit).ToSmartString()}");
             }
             if (TopOuterFillerPlateThicknessOS > MathExtensions.MathEx.ZERO)
             {
                 m_designer.ReportText($"Filler Plate (Right): {PlateTools.BuildPlateDescription(TopSplicePlateLength - LeftBeam.Gap / 2, TopOuterSplicePlateWidth, TopOuterFillerPlateThicknessOS)} ({TopPlate.NameOuterPlate})");
-                m_designer.ReportText($"Filler Thickness (Right): {Quantity.FromL(TopOuterFillerPlateThicknessOS, LengthUnit.Global).ToSmartString()}");
+                m_designer.ReportText($"Filler Thickness (Right): {Quantity.FromL(TopOuterFillerPlateThicknessOS, GlobalUnitSystem.Length.Unit).ToSmartString()}");
             }
-            m_designer.ReportText($"Inner: Plate Width: {Quantity.FromL(TopInnerSplicePlateWidth, LengthUnit.Global).ToSmartString()}" + " " + $"Thickness: {Quantity.FromL(TopInnerPlateThickness, LengthUnit.Global).ToSmartString()}");
+            m_designer.ReportText($"Inner: Plate Width: {Quantity.FromL(TopInnerSplicePlateWidth, GlobalUnitSystem.Length.Unit).ToSmartString()}" + " " + $"Thickness: {Quantity.FromL(TopInnerPlateThickness, GlobalUnitSystem.Length.Unit).ToSmartString()}");
             if (TopInnerFillerPlateThickness > MathExtensions.MathEx.ZERO)
             {
                 m_designer.ReportText($"Filler Plate (Left): {PlateTools.BuildPlateDescription(TopSplicePlateLength - LeftBeam.Gap / 2, TopInnerSplicePlateWidth, TopInnerFillerPlateThickness)} ({TopPlate.NameInnerPlate})");
-                m_designer.ReportText($"Filler Thickness (Left): {Quantity.FromL(TopInnerFillerPlateThickness, LengthUnit.Global).ToSmartString()}");
+                m_designer.ReportText($"Filler Thickness (Left): {Quantity.FromL(TopInnerFillerPlateThickness, GlobalUnitSystem.Length.Unit).ToSmartString()}");
             }
             if (TopInnerFillerPlateThicknessOS > MathExtensions.MathEx.ZERO)
             {
                 m_designer.ReportText($"Filler Plate (Right): {PlateTools.BuildPlateDescription(TopSplicePlateLength - LeftBeam.Gap / 2, TopInnerSplicePlateWidth, TopInnerFillerPlateThicknessOS)} ({TopPlate.NameInnerPlate})");
-                m_designer.ReportText($"Filler Thickness (Right): {Quantity.FromL(TopInnerFillerPlateThicknessOS, LengthUnit.Global).ToSmartString()}");
+                m_designer.ReportText($"Filler Thickness (Right): {Quantity.FromL(TopInnerFillerPlateThicknessOS, GlobalUnitSystem.Length.Unit).ToSmartString()}");
             }
             // The polar moment of the top bolt group is taken from the left top flange location
             // only.
-            m_designer.ReportText($"Polar MOI of the Bolts: {Quantity.FromL2(PolarMomentOfInertia(FlangeLocation.LeftTopFlange), LengthUnit.Global).ToSmartString()}");
+            m_designer.ReportText($"Polar MOI of the Bolts: {Quantity.FromL2(PolarMomentOfInertia(FlangeLocation.LeftTopFlange), GlobalUnitSystem.Length.Unit).ToSmartString()}");
 
             // Closes the "Splice Plates:" section so the bolt checks that follow sit directly
             // under the flange heading, not under the plate list.
@@ -94,34 +94,34 @@ internal partial class FlangePlateDesign : SteelFrameConnectionElements.Design.I
             m_designer.ReportBegin(EParagraphType.Rubrique, $"Splice Plates:");
             // BottomSplicePlateLength is the half length per side; the reported plate length
             // doubles it.
-            m_designer.ReportText($"Length: {Quantity.FromL(2*BottomSplicePlateLength, LengthUnit.Global).ToSmartString()}");
-            m_designer.ReportText($"Outer: Plate Width: {Quantity.FromL(BottomOuterSplicePlateWidth, LengthUnit.Global).ToSmartString()}" + " " + $"Thickness: {Quantity.FromL(BottomOuterPlateThickness, LengthUnit.Global).ToSmartString()}");
+            m_designer.ReportText($"Length: {Quantity.FromL(2*BottomSplicePlateLength, GlobalUnitSystem.Length.Unit).ToSmartString()}");
+            m_designer.ReportText($"Outer: Plate Width: {Quantity.FromL(BottomOuterSplicePlateWidth, GlobalUnitSystem.Length.Unit).ToSmartString()}" + " " + $"Thickness: {Quantity.FromL(BottomOuterPlateThickness, GlobalUnitSystem.Length.Unit).ToSmartString()}");
             // Bottom filler plates are listed only above 0.0625 inch, unlike the top flange, which
             // lists any filler above zero; thinner bottom fillers are left out of this report.
             if (BottomOuterFillerPlateThickness > 0.0625 * GlobalUnitSystem.Length.In)
             {
                 m_designer.ReportText($"Filler Plate (Left): {PlateTools.BuildPlateDescription(BottomSplicePlateLength - LeftBeam.Gap / 2, BottomOuterSplicePlateWidth, BottomOuterFillerPlateThickness)} ({BottomPlate.NameOuterPlate})");
-                m_designer.ReportText($"Filler Thickness (Letf): {Quantity.FromL(BottomOuterFillerPlateThickness, LengthUnit.Global).ToSmartString()}");
+                m_designer.ReportText($"Filler Thickness (Letf): {Quantity.FromL(BottomOuterFillerPlateThickness, GlobalUnitSystem.Length.Unit).ToSmartString()}");
             }
             if (BottomOuterFillerPlateThicknessOS > 0.0625 * GlobalUnitSystem.Length.In)
             {
                 m_designer.ReportText($"Filler Plate (Right): {PlateTools.BuildPlateDescription(BottomSplicePlateLength - LeftBeam.Gap / 2, BottomOuterSplicePlateWidth, BottomOuterFillerPlateThicknessOS)} ({BottomPlate.NameOuterPlate})");
-                m_designer.ReportText($"Filler Thickness (Right): {Quantity.FromL(BottomOuterFillerPlateThicknessOS, LengthUnit.Global).ToSmartString()}");
+                m_designer.ReportText($"Filler Thickness (Right): {Quantity.FromL(BottomOuterFillerPlateThicknessOS, GlobalUnitSystem.Length.Unit).ToSmartString()}");
             }
-            m_designer.ReportText($"Inner: Plate Width: {Quantity.FromL(BottomInnerSplicePlateWidth, LengthUnit.Global).ToSmartString()}" + " " + $"Thickness: {Quantity.FromL(BottomInnerPlateThickness, LengthUnit.Global).ToSmartString()}");
+            m_designer.ReportText($"Inner: Plate Width: {Quantity.FromL(BottomInnerSplicePlateWidth, GlobalUnitSystem.Length.Unit).ToSmartString()}" + " " + $"Thickness: {Quantity.FromL(BottomInnerPlateThickness, GlobalUnitSystem.Length.Unit).ToSmartString()}");
             if (BottomInnerFillerPlateThickness > 0.0625 * GlobalUnitSystem.Length.In)
             {
                 m_designer.ReportText($"Filler Plate (Left): {PlateTools.BuildPlateDescription(BottomSplicePlateLength - LeftBeam.Gap / 2, BottomInnerSplicePlateWidth, BottomInnerFillerPlateThickness)} ({BottomPlate.NameInnerPlate})");
-                m_designer.ReportText($"Filler Thickness (Left): {Quantity.FromL(BottomInnerFillerPlateThickness, LengthUnit.Global).ToSmartString()}");
+                m_designer.ReportText($"Filler Thickness (Left): {Quantity.FromL(BottomInnerFillerPlateThickness, GlobalUnitSystem.Length.Unit).ToSmartString()}");
             }
             if (BottomInnerFillerPlateThicknessOS > 0.0625 * GlobalUnitSystem.Length.In)
             {
                 m_designer.ReportText($"Filler Plate (Right): {PlateTools.BuildPlateDescription(BottomSplicePlateLength - LeftBeam.Gap / 2, BottomInnerSplicePlateWidth, BottomInnerFillerPlateThicknessOS)} ({BottomPlate.NameInnerPlate})");
-                m_designer.ReportText($"Filler Thickness (Right): {Quantity.FromL(BottomInnerFillerPlateThicknessOS, LengthUnit.Global).ToSmartString()}");
+                m_designer.ReportText($"Filler Thickness (Right): {Quantity.FromL(BottomInnerFillerPlateThicknessOS, GlobalUnitSystem.Length.Unit).ToSmartString()}");
             }
             // The polar moment of the bottom bolt group is taken from the left bottom flange
             // location only.
-            m_designer.ReportText($"Polar MOI of the Bolts: {Quantity.FromL2(PolarMomentOfInertia(FlangeLocation.LeftBottomFlange), LengthUnit.Global).ToSmartString()}");
+            m_designer.ReportText($"Polar MOI of the Bolts: {Quantity.FromL2(PolarMomentOfInertia(FlangeLocation.LeftBottomFlange), GlobalUnitSystem.Length.Unit).ToSmartString()}");
 
             m_designer.ReportEnd();
             m_designer.ReportCheck(LanguageReport.NumberOfBoltRows, CheckNumberOfBoltRowsBottom, IntDataType.None);

@@ -15,7 +15,6 @@ using SteelFrameConnectionElements.Materials;
 using SteelFrameConnectionElements.Geom;
 using SteelFrameConnectionElements.FlangePlate;
 using SteelFrameConnectionElements.FlangePlateDesign;
-using Bentley.Structural.Units.QuantityFacet;
 using General.Core;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate

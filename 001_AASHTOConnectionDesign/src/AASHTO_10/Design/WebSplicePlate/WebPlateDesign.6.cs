@@ -481,10 +481,10 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                                               $"~*B~{DesignCodeAASHTO.FlangeLocationToString(lowerFlangeMember)}" +
                                               $"~*B~");
 
-                Quantity f_cfQ = Quantity.FromF_PER_L2(f_cf, ForceUnit.kip,LengthUnit.inch);
-                Quantity f_ncfQ = Quantity.FromF_PER_L2(f_ncf, ForceUnit.kip, LengthUnit.inch);
-                Quantity f_cfOppQ = Quantity.FromF_PER_L2(f_cfOpp, ForceUnit.kip,LengthUnit.inch);
-                Quantity f_ncfOppQ = Quantity.FromF_PER_L2(f_ncfOpp, ForceUnit.kip, LengthUnit.inch);
+                Quantity f_cfQ = Quantity.FromF_PER_L2(f_cf, ForceUnit.Kip,LengthUnit.Inch);
+                Quantity f_ncfQ = Quantity.FromF_PER_L2(f_ncf, ForceUnit.Kip, LengthUnit.Inch);
+                Quantity f_cfOppQ = Quantity.FromF_PER_L2(f_cfOpp, ForceUnit.Kip,LengthUnit.Inch);
+                Quantity f_ncfOppQ = Quantity.FromF_PER_L2(f_ncfOpp, ForceUnit.Kip, LengthUnit.Inch);
 
                 ReferencesStorage.AddEquation($"Controlling Flange stress, f_cf = " +
                                               $"~*B~{f_cfQ.ToSmartString()}~*B~" +

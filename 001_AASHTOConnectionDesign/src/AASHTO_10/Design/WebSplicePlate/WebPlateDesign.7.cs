@@ -155,27 +155,27 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 				girderProperties[n].Description = "A (in2):";
 				// Values are wrapped as lengths in inches and turned back into plain doubles. The
 				// report therefore shows in2, in, in4 and in3 to match the row labels.
-				girderProperties[n].SteelOnly = Quantity.FromL2(leftBeamArea, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL2(leftBeamCompositeArea1, LengthUnit.Inches).ToDouble(); ;
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL2(leftBeamCompositeArea3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL2(leftBeamCompositeArea1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL2(leftBeamCompositeArea3S, LengthUnit.Inches).ToDouble(); ;
+				girderProperties[n].SteelOnly = Quantity.FromL2(leftBeamArea, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL2(leftBeamCompositeArea1, LengthUnit.Inch).ToDouble(); ;
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL2(leftBeamCompositeArea3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL2(leftBeamCompositeArea1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL2(leftBeamCompositeArea3S, LengthUnit.Inch).ToDouble(); ;
 
 				girderProperties[n].Description = "CG from Top of TOPFL (in):";
 				// The centroid is labelled as measured from the top of the top flange. All five
 				// columns use that same reference as returned by the beam.
-				girderProperties[n].SteelOnly = Quantity.FromL(leftBeamCGy, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL(leftBeamCompositeCg1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL(leftBeamCompositeCg3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL(leftBeamCompositeCg1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL(leftBeamCompositeCg3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL(leftBeamCGy, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL(leftBeamCompositeCg1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL(leftBeamCompositeCg3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL(leftBeamCompositeCg1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL(leftBeamCompositeCg3S, LengthUnit.Inch).ToDouble();
 
 				girderProperties[n].Description = "I (in4):"; ;
-				girderProperties[n].SteelOnly = Quantity.FromL4(leftBeamIxx, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL4(leftBeamCompositeIxx1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL4(leftBeamCompositeIxx3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL4(leftBeamCompositeIxx1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL4(leftBeamCompositeIxx3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL4(leftBeamIxx, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL4(leftBeamCompositeIxx1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL4(leftBeamCompositeIxx3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL4(leftBeamCompositeIxx1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL4(leftBeamCompositeIxx3S, LengthUnit.Inch).ToDouble();
 
 				// The slab-top modulus exists only for the cases computed with false. The
 				// steel-only and SteelAndRebar columns are set to 0.0 rather than left unset.
@@ -183,52 +183,52 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 				girderProperties[n].SteelOnly = 0.0;
 				girderProperties[n].SteelAndRebar = 0.0;
 				girderProperties[n].SteelAndRebar3N = 0.0;
-				girderProperties[n].CompN = Quantity.FromL3(leftBeamCompositeSxxSlabTop1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL3(leftBeamCompositeSxxSlabTop3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL3(leftBeamCompositeSxxSlabTop1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL3(leftBeamCompositeSxxSlabTop3S, LengthUnit.Inch).ToDouble();
 
 				girderProperties[n].Description = "S TOP of TOPFL (in3):";
-				girderProperties[n].SteelOnly = Quantity.FromL3(leftBeamSxxTopFlangeTop, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL3(leftBeamCompositeSxxTopFlangeTop1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(leftBeamCompositeSxxTopFlangeTop3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL3(leftBeamCompositeSxxTopFlangeTop1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL3(leftBeamCompositeSxxTopFlangeTop3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL3(leftBeamSxxTopFlangeTop, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL3(leftBeamCompositeSxxTopFlangeTop1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(leftBeamCompositeSxxTopFlangeTop3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL3(leftBeamCompositeSxxTopFlangeTop1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL3(leftBeamCompositeSxxTopFlangeTop3S, LengthUnit.Inch).ToDouble();
 
 				girderProperties[n].Description = "S MID of TOPFL (in3):";
-				girderProperties[n].SteelOnly = Quantity.FromL3(leftBeamSxxMidFlangeThicknessTop, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessTop1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessTop3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessTop1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessTop3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL3(leftBeamSxxMidFlangeThicknessTop, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessTop1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessTop3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessTop1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessTop3S, LengthUnit.Inch).ToDouble();
 
 				girderProperties[n].Description = "S TOP of Web (in3):";
-				girderProperties[n].SteelOnly = Quantity.FromL3(leftBeamSxxTopWeb, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL3(leftBeamCompositeSxxTopWeb1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(leftBeamCompositeSxxTopWeb3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL3(leftBeamCompositeSxxTopWeb1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL3(leftBeamCompositeSxxTopWeb3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL3(leftBeamSxxTopWeb, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL3(leftBeamCompositeSxxTopWeb1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(leftBeamCompositeSxxTopWeb3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL3(leftBeamCompositeSxxTopWeb1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL3(leftBeamCompositeSxxTopWeb3S, LengthUnit.Inch).ToDouble();
 
 				girderProperties[n].Description = "S BOT of Web (in3):";
-				girderProperties[n].SteelOnly = Quantity.FromL3(leftBeamSxxBotWeb, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL3(leftBeamCompositeSxxBotWeb1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(leftBeamCompositeSxxBotWeb3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL3(leftBeamCompositeSxxBotWeb1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL3(leftBeamCompositeSxxBotWeb3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL3(leftBeamSxxBotWeb, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL3(leftBeamCompositeSxxBotWeb1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(leftBeamCompositeSxxBotWeb3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL3(leftBeamCompositeSxxBotWeb1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL3(leftBeamCompositeSxxBotWeb3S, LengthUnit.Inch).ToDouble();
 
 				// The bottom-flange rows keep the same order as the top-flange rows in reverse
 				// depth, so the table reads from top to bottom of the section.
 				girderProperties[n].Description = "S MID BOTFL (in3):";
-				girderProperties[n].SteelOnly = Quantity.FromL3(leftBeamSxxMidFlangeThicknessBottom, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessBottom1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessBottom3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessBottom1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessBottom3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL3(leftBeamSxxMidFlangeThicknessBottom, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessBottom1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessBottom3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessBottom1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL3(leftBeamCompositeSxxMidFlangeThicknessBottom3S, LengthUnit.Inch).ToDouble();
 
 				girderProperties[n].Description = "S BOT BOTFL (in3):";
-				girderProperties[n].SteelOnly = Quantity.FromL3(leftBeamSxxBotFlangeBottom, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL3(leftBeamCompositeSxxBotFlangeBottom1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(leftBeamCompositeSxxBotFlangeBottom3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL3(leftBeamCompositeSxxBotFlangeBottom1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL3(leftBeamCompositeSxxBotFlangeBottom3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL3(leftBeamSxxBotFlangeBottom, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL3(leftBeamCompositeSxxBotFlangeBottom1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(leftBeamCompositeSxxBotFlangeBottom3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL3(leftBeamCompositeSxxBotFlangeBottom1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL3(leftBeamCompositeSxxBotFlangeBottom3S, LengthUnit.Inch).ToDouble();
 
 				// The left table is built and reported before the array is refilled for the right
 				// girder. Keep this order so the left report is finished before its rows are
@@ -241,25 +241,25 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 				// table.
 				n = 0;
 				girderProperties[n].Description = "A (in2):";
-				girderProperties[n].SteelOnly = Quantity.FromL2(rightBeamArea, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL2(rightBeamCompositeArea1, LengthUnit.Inches).ToDouble(); ;
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL2(rightBeamCompositeArea3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL2(rightBeamCompositeArea1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL2(rightBeamCompositeArea3S, LengthUnit.Inches).ToDouble(); ;
+				girderProperties[n].SteelOnly = Quantity.FromL2(rightBeamArea, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL2(rightBeamCompositeArea1, LengthUnit.Inch).ToDouble(); ;
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL2(rightBeamCompositeArea3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL2(rightBeamCompositeArea1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL2(rightBeamCompositeArea3S, LengthUnit.Inch).ToDouble(); ;
 
 				girderProperties[n].Description = "CG from Top of TOPFL (in):";
-				girderProperties[n].SteelOnly = Quantity.FromL(rightBeamCGy, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL(rightBeamCompositeCg1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL(rightBeamCompositeCg3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL(rightBeamCompositeCg1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL(rightBeamCompositeCg3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL(rightBeamCGy, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL(rightBeamCompositeCg1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL(rightBeamCompositeCg3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL(rightBeamCompositeCg1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL(rightBeamCompositeCg3S, LengthUnit.Inch).ToDouble();
 
 				girderProperties[n].Description = "I (in4):"; ;
-				girderProperties[n].SteelOnly = Quantity.FromL4(rightBeamIxx, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL4(rightBeamCompositeIxx1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL4(rightBeamCompositeIxx3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL4(rightBeamCompositeIxx1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL4(rightBeamCompositeIxx3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL4(rightBeamIxx, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL4(rightBeamCompositeIxx1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL4(rightBeamCompositeIxx3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL4(rightBeamCompositeIxx1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL4(rightBeamCompositeIxx3S, LengthUnit.Inch).ToDouble();
 
 				// As for the left girder, only the CompN and Comp3N columns carry a slab-top
 				// modulus here.
@@ -267,50 +267,50 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 				girderProperties[n].SteelOnly = 0.0;
 				girderProperties[n].SteelAndRebar = 0.0;
 				girderProperties[n].SteelAndRebar3N = 0.0;
-				girderProperties[n].CompN = Quantity.FromL3(rightBeamCompositeSxxSlabTop1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL3(rightBeamCompositeSxxSlabTop3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL3(rightBeamCompositeSxxSlabTop1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL3(rightBeamCompositeSxxSlabTop3S, LengthUnit.Inch).ToDouble();
 
 				girderProperties[n].Description = "S TOP of TOPFL (in3):";
-				girderProperties[n].SteelOnly = Quantity.FromL3(rightBeamSxxTopFlangeTop, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL3(rightBeamCompositeSxxTopFlangeTop1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(rightBeamCompositeSxxTopFlangeTop3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL3(rightBeamCompositeSxxTopFlangeTop1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL3(rightBeamCompositeSxxTopFlangeTop3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL3(rightBeamSxxTopFlangeTop, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL3(rightBeamCompositeSxxTopFlangeTop1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(rightBeamCompositeSxxTopFlangeTop3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL3(rightBeamCompositeSxxTopFlangeTop1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL3(rightBeamCompositeSxxTopFlangeTop3S, LengthUnit.Inch).ToDouble();
 
 				girderProperties[n].Description = "S MID of TOPFL (in3):";
-				girderProperties[n].SteelOnly = Quantity.FromL3(rightBeamSxxMidFlangeThicknessTop, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessTop1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessTop3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessTop1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessTop3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL3(rightBeamSxxMidFlangeThicknessTop, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessTop1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessTop3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessTop1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessTop3S, LengthUnit.Inch).ToDouble();
 
 				girderProperties[n].Description = "S TOP of Web (in3):";
-				girderProperties[n].SteelOnly = Quantity.FromL3(rightBeamSxxTopWeb, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL3(rightBeamCompositeSxxTopWeb1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(rightBeamCompositeSxxTopWeb3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL3(rightBeamCompositeSxxTopWeb1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL3(rightBeamCompositeSxxTopWeb3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL3(rightBeamSxxTopWeb, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL3(rightBeamCompositeSxxTopWeb1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(rightBeamCompositeSxxTopWeb3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL3(rightBeamCompositeSxxTopWeb1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL3(rightBeamCompositeSxxTopWeb3S, LengthUnit.Inch).ToDouble();
 
 				girderProperties[n].Description = "S BOT of Web (in3):";
-				girderProperties[n].SteelOnly = Quantity.FromL3(rightBeamSxxBotWeb, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL3(rightBeamCompositeSxxBotWeb1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(rightBeamCompositeSxxBotWeb3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL3(rightBeamCompositeSxxBotWeb1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL3(rightBeamCompositeSxxBotWeb3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL3(rightBeamSxxBotWeb, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL3(rightBeamCompositeSxxBotWeb1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(rightBeamCompositeSxxBotWeb3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL3(rightBeamCompositeSxxBotWeb1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL3(rightBeamCompositeSxxBotWeb3S, LengthUnit.Inch).ToDouble();
 
 				girderProperties[n].Description = "S MID BOTFL (in3):";
-				girderProperties[n].SteelOnly = Quantity.FromL3(rightBeamSxxMidFlangeThicknessBottom, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessBottom1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessBottom3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessBottom1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessBottom3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL3(rightBeamSxxMidFlangeThicknessBottom, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessBottom1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessBottom3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessBottom1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL3(rightBeamCompositeSxxMidFlangeThicknessBottom3S, LengthUnit.Inch).ToDouble();
 
 				girderProperties[n].Description = "S BOT BOTFL (in3):";
-				girderProperties[n].SteelOnly = Quantity.FromL3(rightBeamSxxBotFlangeBottom, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar = Quantity.FromL3(rightBeamCompositeSxxBotFlangeBottom1, LengthUnit.Inches).ToDouble();
-				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(rightBeamCompositeSxxBotFlangeBottom3, LengthUnit.Inches).ToDouble();
-				girderProperties[n].CompN = Quantity.FromL3(rightBeamCompositeSxxBotFlangeBottom1S, LengthUnit.Inches).ToDouble();
-				girderProperties[n++].Comp3N = Quantity.FromL3(rightBeamCompositeSxxBotFlangeBottom3S, LengthUnit.Inches).ToDouble();
+				girderProperties[n].SteelOnly = Quantity.FromL3(rightBeamSxxBotFlangeBottom, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar = Quantity.FromL3(rightBeamCompositeSxxBotFlangeBottom1, LengthUnit.Inch).ToDouble();
+				girderProperties[n].SteelAndRebar3N = Quantity.FromL3(rightBeamCompositeSxxBotFlangeBottom3, LengthUnit.Inch).ToDouble();
+				girderProperties[n].CompN = Quantity.FromL3(rightBeamCompositeSxxBotFlangeBottom1S, LengthUnit.Inch).ToDouble();
+				girderProperties[n++].Comp3N = Quantity.FromL3(rightBeamCompositeSxxBotFlangeBottom3S, LengthUnit.Inch).ToDouble();
 
 				// The right-girder table is reported from the same array after all ten rows have
 				// been rewritten.

@@ -247,7 +247,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 topStressNeg += (m_loads.Eta() * m_loads.MaxFactorDC1() * bDC1);
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format("{0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDC1().ToString("F2"), Quantity.FromF_PER_L2(bDC1, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format("{0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDC1().ToString("F2"), Quantity.FromF_PER_L2(bDC1, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -258,7 +258,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 topStressNeg += 1.0 / m_loads.Eta() * m_loads.MinFactorDC1() * bDC1;
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format("(1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDC1().ToString("F2"), Quantity.FromF_PER_L2(bDC1, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format("(1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDC1().ToString("F2"), Quantity.FromF_PER_L2(bDC1, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -267,7 +267,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 topStressNeg += (m_loads.Eta() * m_loads.MaxFactorDC2() * bDC2);
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDC2().ToString("F2"), Quantity.FromF_PER_L2(bDC2, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDC2().ToString("F2"), Quantity.FromF_PER_L2(bDC2, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -276,7 +276,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 topStressNeg += 1.0 / m_loads.Eta() * m_loads.MinFactorDC2() * bDC2;
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDC2().ToString("F2"), Quantity.FromF_PER_L2(bDC2, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDC2().ToString("F2"), Quantity.FromF_PER_L2(bDC2, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -285,7 +285,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 topStressNeg += (m_loads.Eta() * m_loads.MaxFactorDW() * bDW);
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDW().ToString("F2"), Quantity.FromF_PER_L2(bDW, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDW().ToString("F2"), Quantity.FromF_PER_L2(bDW, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -294,7 +294,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 topStressNeg += 1.0 / m_loads.Eta() * m_loads.MinFactorDW() * bDW;
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDW().ToString("F2"), Quantity.FromF_PER_L2(bDW, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDW().ToString("F2"), Quantity.FromF_PER_L2(bDW, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -303,7 +303,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 topStressNeg += (m_loads.Eta() * m_loads.MaxFactorFSW() * bFSW);
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorFSW().ToString("F2"), Quantity.FromF_PER_L2(bFSW, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorFSW().ToString("F2"), Quantity.FromF_PER_L2(bFSW, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -312,7 +312,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 topStressNeg += 1.0 / m_loads.Eta() * m_loads.MinFactorFSW() * bFSW;
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorFSW().ToString("F2"), Quantity.FromF_PER_L2(bFSW, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorFSW().ToString("F2"), Quantity.FromF_PER_L2(bFSW, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -321,7 +321,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             topStressNeg += m_loads.Eta() * m_loads.MinFactorLL() * bLL;
             if (ReferencesStorage.Enabled)
             {
-                calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorLL().ToString("F2"), Quantity.FromF_PER_L2(bLL, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorLL().ToString("F2"), Quantity.FromF_PER_L2(bLL, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                 strEquation += (calcEQ);
             }
 
@@ -330,7 +330,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 ReferencesStorage.AddEquation(String.Format(""), "", default(PriorityType));
                 // {0} is the "~*B~" marker and wraps only the final stress value. {1} is the side,
                 // {2} the term-by-term sum and {3} the total, all in kip per square inch.
-                ReferencesStorage.AddEquation(String.Format("{1} Top flange factored bending stress under negative LL = {2} = {0}{3}{0}\n", "~*B~", WhichSide == SideOfBeam.Left ? "Left" : "Right", strEquation, Quantity.FromF_PER_L2(topStressNeg, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()), "", default(PriorityType));
+                ReferencesStorage.AddEquation(String.Format("{1} Top flange factored bending stress under negative LL = {2} = {0}{3}{0}\n", "~*B~", WhichSide == SideOfBeam.Left ? "Left" : "Right", strEquation, Quantity.FromF_PER_L2(topStressNeg, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()), "", default(PriorityType));
             }
             return topStressNeg;
         }
@@ -439,7 +439,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 bottomStressNeg += (m_loads.Eta() * m_loads.MaxFactorDC1() * bDC1);
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format("{0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDC1().ToString("F2"), Quantity.FromF_PER_L2(bDC1, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format("{0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDC1().ToString("F2"), Quantity.FromF_PER_L2(bDC1, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -448,7 +448,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 bottomStressNeg += 1.0 / m_loads.Eta() * m_loads.MinFactorDC1() * bDC1;
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format("(1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDC1().ToString("F2"), Quantity.FromF_PER_L2(bDC1, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format("(1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDC1().ToString("F2"), Quantity.FromF_PER_L2(bDC1, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -457,7 +457,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 bottomStressNeg += (m_loads.Eta() * m_loads.MaxFactorDC2() * bDC2);
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDC2().ToString("F2"), Quantity.FromF_PER_L2(bDC2, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDC2().ToString("F2"), Quantity.FromF_PER_L2(bDC2, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -466,7 +466,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 bottomStressNeg += 1.0 / m_loads.Eta() * m_loads.MinFactorDC2() * bDC2;
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDC2().ToString("F2"), Quantity.FromF_PER_L2(bDC2, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDC2().ToString("F2"), Quantity.FromF_PER_L2(bDC2, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -475,7 +475,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 bottomStressNeg += (m_loads.Eta() * m_loads.MaxFactorDW() * bDW);
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDW().ToString("F2"), Quantity.FromF_PER_L2(bDW, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorDW().ToString("F2"), Quantity.FromF_PER_L2(bDW, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -484,7 +484,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 bottomStressNeg += 1.0 / m_loads.Eta() * m_loads.MinFactorDW() * bDW;
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDW().ToString("F2"), Quantity.FromF_PER_L2(bDW, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorDW().ToString("F2"), Quantity.FromF_PER_L2(bDW, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -493,7 +493,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 bottomStressNeg += (m_loads.Eta() * m_loads.MaxFactorFSW() * bFSW);
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorFSW().ToString("F2"), Quantity.FromF_PER_L2(bFSW, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MaxFactorFSW().ToString("F2"), Quantity.FromF_PER_L2(bFSW, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
@@ -502,21 +502,21 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 bottomStressNeg += 1.0 / m_loads.Eta() * m_loads.MinFactorFSW() * bFSW;
                 if (ReferencesStorage.Enabled)
                 {
-                    calcEQ = (String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorFSW().ToString("F2"), Quantity.FromF_PER_L2(bFSW, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                    calcEQ = (String.Format(" + (1.0/{0}) * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorFSW().ToString("F2"), Quantity.FromF_PER_L2(bFSW, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                     strEquation += calcEQ;
                 }
             }
             bottomStressNeg += m_loads.Eta() * m_loads.MinFactorLL() * bLL;
             if (ReferencesStorage.Enabled)
             {
-                calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorLL().ToString("F2"), Quantity.FromF_PER_L2(bLL, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()));
+                calcEQ = (String.Format(" + {0} * {1} * {2}", m_loads.Eta().ToString("F2"), m_loads.MinFactorLL().ToString("F2"), Quantity.FromF_PER_L2(bLL, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()));
                 strEquation += (calcEQ);
             }
 
             if (ReferencesStorage.Enabled)
             {
                 ReferencesStorage.AddEquation(String.Format(""), "", default(PriorityType));
-                ReferencesStorage.AddEquation(String.Format("{1} Bottom flange factored bending stress under negative LL = {2} = {0}{3}{0}\n", "~*B~", WhichSide == SideOfBeam.Left ? "Left" : "Right", strEquation, Quantity.FromF_PER_L2(bottomStressNeg, ForceUnit.KilopoundForce, LengthUnit.Inch).ToSmartString()), "", default(PriorityType));
+                ReferencesStorage.AddEquation(String.Format("{1} Bottom flange factored bending stress under negative LL = {2} = {0}{3}{0}\n", "~*B~", WhichSide == SideOfBeam.Left ? "Left" : "Right", strEquation, Quantity.FromF_PER_L2(bottomStressNeg, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()), "", default(PriorityType));
             }
             return bottomStressNeg;
         }

@@ -542,12 +542,12 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 
 			if (ReferencesStorage.Enabled)
 			{
-				Quantity plateStress1PosBend = Quantity.FromF_PER_L2(flexuralBeamStressPositiveFlexureTop, Bentley.Structural.UnitsApi1.ForceUnit.Kip, Bentley.Structural.UnitsApi1.LengthUnit.In);
-				Quantity plateStress2PosBend = Quantity.FromF_PER_L2(normalStressFromDesignMomentFlexuralPlateTopPositive, Bentley.Structural.UnitsApi1.ForceUnit.Kip, Bentley.Structural.UnitsApi1.LengthUnit.In);
-				Quantity plateStress2NegBend = Quantity.FromF_PER_L2(flexuralBeamStressPositiveFlexureBottom, Bentley.Structural.UnitsApi1.ForceUnit.Kip, Bentley.Structural.UnitsApi1.LengthUnit.In);
-				Quantity plateStress3NegBend = Quantity.FromF_PER_L2(normalStressFromDesignMomentFlexuralPlateTopNegative, Bentley.Structural.UnitsApi1.ForceUnit.Kip, Bentley.Structural.UnitsApi1.LengthUnit.In);
+				Quantity plateStress1PosBend = Quantity.FromF_PER_L2(flexuralBeamStressPositiveFlexureTop, Bentley.Structural.UnitsApi1.ForceUnit.Kip, Bentley.Structural.UnitsApi1.LengthUnit.Inch);
+				Quantity plateStress2PosBend = Quantity.FromF_PER_L2(normalStressFromDesignMomentFlexuralPlateTopPositive, Bentley.Structural.UnitsApi1.ForceUnit.Kip, Bentley.Structural.UnitsApi1.LengthUnit.Inch);
+				Quantity plateStress2NegBend = Quantity.FromF_PER_L2(flexuralBeamStressPositiveFlexureBottom, Bentley.Structural.UnitsApi1.ForceUnit.Kip, Bentley.Structural.UnitsApi1.LengthUnit.Inch);
+				Quantity plateStress3NegBend = Quantity.FromF_PER_L2(normalStressFromDesignMomentFlexuralPlateTopNegative, Bentley.Structural.UnitsApi1.ForceUnit.Kip, Bentley.Structural.UnitsApi1.LengthUnit.Inch);
 
-				Quantity totalStressRange1 = Quantity.FromF_PER_L2(totalStressRange, Bentley.Structural.UnitsApi1.ForceUnit.Kip, Bentley.Structural.UnitsApi1.LengthUnit.In);
+				Quantity totalStressRange1 = Quantity.FromF_PER_L2(totalStressRange, Bentley.Structural.UnitsApi1.ForceUnit.Kip, Bentley.Structural.UnitsApi1.LengthUnit.Inch);
 
 				ReferencesStorage.AddEquation("");
 				ReferencesStorage.AddEquation(

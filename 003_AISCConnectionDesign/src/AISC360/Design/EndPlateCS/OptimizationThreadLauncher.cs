@@ -13,7 +13,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Utility;
 using SteelFrameConnectionElements;
-using Dimension = Bentley.Structural.Units.Dimension;
 
 namespace AISCConnectionDesign.AISC360.Design.EndPlateCS
 {

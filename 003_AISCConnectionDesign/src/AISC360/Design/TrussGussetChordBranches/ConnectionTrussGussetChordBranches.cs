@@ -7,7 +7,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Utility;
-using Dimension = Bentley.Structural.Units.Dimension;
 using Point3d = Bentley.GeometryNET.DPoint3d;
 using AISCConnectionDesign.AISC360.DesignCode.StiffenerPlate;
 using AISCConnectionDesign.AISC360.DesignCode.WeldGroup;

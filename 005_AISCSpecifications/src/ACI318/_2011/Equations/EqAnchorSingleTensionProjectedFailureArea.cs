@@ -2,7 +2,6 @@
 //──────────────────────────────────────────────────────────────────────────────────────────────────
 using System;
 using Bentley.Structural.Units;
-using Bentley.Structural.Units.Operators;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;

@@ -1,7 +1,6 @@
 #region Using Directives
 //──────────────────────────────────────────────────────────────────────────────────────────────────
 using System;
-using Bentley.Structural.Units.Operators;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;

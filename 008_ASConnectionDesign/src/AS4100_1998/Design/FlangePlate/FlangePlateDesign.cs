@@ -4,7 +4,6 @@ using System.Linq;
 using General.Core;
 
 using Bentley.Structural.Units;
-using Bentley.Structural.Units.SIMetric;
 
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;

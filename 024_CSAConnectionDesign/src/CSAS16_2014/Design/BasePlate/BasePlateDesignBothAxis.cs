@@ -384,10 +384,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 					// Foot_US and any unlisted unit fall to the default 0.5 in step.
 					return 2.0 * GlobalUnitSystem.Length.mm;
 				case Bentley.Structural.UnitsApi1.LengthUnit.Inch:
-				case Bentley.Structural.UnitsApi1.LengthUnit.Feet:
+				case Bentley.Structural.UnitsApi1.LengthUnit.Foot:
 				case Bentley.Structural.UnitsApi1.LengthUnit.Yard:
 					return 0.0625 * GlobalUnitSystem.Length.In;
-				case Bentley.Structural.UnitsApi1.LengthUnit.Foot_US:
 				default:
 					return 0.5				* GlobalUnitSystem.Length.In;
 			}

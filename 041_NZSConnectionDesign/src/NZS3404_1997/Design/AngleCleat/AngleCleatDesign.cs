@@ -21,7 +21,7 @@ using System.Collections.Generic;
 using ConnectionDesignFramework;
 using MathExtensions;
 using Database;
-using Bentley.Structural.Units.GlobalUnitSystem;
+using static Bentley.Structural.Units.GlobalUnitSystem;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
 {
