@@ -1,7 +1,6 @@
 using System;
 using General.DesktopControls.PropertyEditor;
 
-using General.ControlsBuilder.GStrings;
 using ConnectionDesignFrameworkVM;
 using General.Core.SystemServices;
 using General.Core.Logger;

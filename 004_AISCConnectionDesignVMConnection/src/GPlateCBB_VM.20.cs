@@ -14,7 +14,6 @@ using General.Settings.Base;
 using General.DesktopControls.Browsers;
 using General.DesktopControls.ModelessDialog;
 using General.DesktopControls.PropertyEditor;
-using General.ControlsBuilder.Bentley;
 using General.DesktopControls;
 
 using ConnectionDesignFramework;

@@ -10,7 +10,6 @@ using ConnectionDesignFrameworkVM.Database;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
-using General.ControlsBuilder.UI_Elements;
 
 namespace AISCConnectionDesignVM.Connections
 {

@@ -18,7 +18,6 @@ using AISCConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements.ConnectionLib;
 using Bentley.Structural.Units;
 using General.ControlsBuilder;
-using General.ControlsBuilder.Wrappers;
 using System.Xml.XPath;
 using SteelFrameConnectionElements;
 using Environment = System.Environment;

@@ -20,8 +20,6 @@ using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 
 using General.DesktopControls.PropertyEditor;
-using General.ControlsBuilder.ResourceAccess;
-using General.ControlsBuilder.DataType;
 using General.ControlsBuilder;
 using ConnectionDesignFrameworkVM.Util;
 

@@ -1,5 +1,4 @@
 using Bentley.Structural.Units;
-using General.ControlsBuilder.Default;
 using General.Core;
 using General.Core.UnitsOfMeasurement;
 using General.DesktopControls.PropertyEditor;

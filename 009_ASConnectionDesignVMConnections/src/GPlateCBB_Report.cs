@@ -10,7 +10,6 @@ using General.DesktopControls.Validators;
 using Bentley.Str.Units;
 using General.Core.Mathematics;
 using General.Core.Messages.MessageModels;
-using General.ControlsBuilder.Controllers;
 using SteelFrameConnectionElements.BoltElement;
 using SteelFrameConnectionElements.WeldElement;
 namespace ASConnectionDesignVM.Connections

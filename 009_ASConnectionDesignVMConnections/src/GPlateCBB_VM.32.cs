@@ -3,8 +3,6 @@ using General.Core;
 using General.Core.Collections;
 using General.DesktopControls.PropertyEditor;
 using General.ControlsBuilder;
-using General.ControlsBuilder.Elements;
-using General.ControlsBuilder.Abstractions;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;

@@ -7,7 +7,6 @@ using ASConnectionDesign.Connections;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using General.ControlsBuilder.TypeEditors;
 
 namespace ASConnectionDesignVM.Connections
 {

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 
 namespace General.Core
@@ -17,7 +18,7 @@ namespace General.Core
     /// Rows of T records; the derived table says which record class a new row gets. Its columns
     /// (CStringColumn, CQuantityColumn...) read and write the records through the indexer.
     /// </summary>
-    public abstract class SpreadSheetData<T> : ISpreadSheetData
+    public abstract class SpreadSheetData<T> : ISpreadSheetData, IEnumerable<T>
     {
         private readonly List<T> mRecords = new List<T>();
 
@@ -52,6 +53,16 @@ namespace General.Core
         public void Clear()
         {
             mRecords.Clear();
+        }
+
+        public IEnumerator<T> GetEnumerator()
+        {
+            return mRecords.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
     }
 }

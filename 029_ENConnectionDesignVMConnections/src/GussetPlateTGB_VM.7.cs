@@ -5,7 +5,6 @@ using General.DesktopControls.PropertyEditor;
 using General.DesktopControls.PropertyEditor.Attributes;
 using ConnectionDesignFramework.Framework;
 
-using General.ControlsBuilder.TreeView.Interface;
 
 using SteelFrameConnectionElements;
 

@@ -5,9 +5,7 @@ using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using General.ControlsBuilder.Controls;
 using SteelFrameConnectionElements;
-using General.ControlsBuilder.DataContracts;
 using GBConnectionDesign.LanguageStrings;
 using ConnectionDesignFrameworkVM.Database;
 

@@ -499,7 +499,7 @@ namespace General.ControlsBuilder
                 }
                 else if (property.Value.GetType() == typeof(string))
                 {
-                    columns.Add(new ColumnConfiguration(property.Key, ColumnDataType.String, 80, default(string), ColumnCellJustification.Default, isReadOnly, default(object)));
+                    columns.Add(new ColumnConfiguration(property.Key, Worksheet.ColumnDataType.String, 80, default(string), ColumnCellJustification.Default, isReadOnly, default(object)));
                     opennedWorksheetRow.Add(property.Key, string.Empty);
                 }
             }

@@ -6,7 +6,6 @@ using ConnectionDesignFramework.ViewModels;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using Bentley.Structural.Units;
-using General.ControlsBuilder.ScreenGenerator;
 using ConnectionDesignFramework.Common;
 using ConnectionDesignFramework.ViewModels.UserControls.SectionSelector;
 using ISConnectionDesign.LanguageStrings;

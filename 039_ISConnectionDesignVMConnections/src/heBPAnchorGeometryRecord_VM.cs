@@ -8,7 +8,6 @@ using ISConnectionDesign.Connections;
 using General.ControlsBuilder.Annotations;
 using ISConnectionDesign.LanguageStrings;
 using ISConnectionDesign.Model.Plates;
-using General.ControlsBuilder.Selectors;
 using ISConnectionDesign.Model.ModifyParameters.Parameters;
 using ISConnectionDesign.Model.DataTableCache;
 using ConnectionDesignFramework.Rule;

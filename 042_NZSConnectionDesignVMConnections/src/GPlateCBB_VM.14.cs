@@ -8,7 +8,6 @@ using NZSConnectionDesign.Connections;
 using NZSConnectionDesign.LanguageStrings;
 using System;
 using Bentley.Structural.Units;
-using General.ControlsBuilder.ViewModelPartial;
 
 namespace NZSConnectionDesignVM.Connections
 {

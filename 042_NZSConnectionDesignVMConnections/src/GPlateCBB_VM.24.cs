@@ -4,7 +4,6 @@ using General.Core;
 using General.Desktop.Utilities;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
-using General.ControlsBuilder.PropertyEditor;
 using NZSConnectionDesign.LanguageStrings;
 using NZSConnectionDesign.Connections;
 using SteelFrameConnectionElements;

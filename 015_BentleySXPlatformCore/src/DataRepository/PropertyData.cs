@@ -3,7 +3,6 @@ using System.Linq;
 using Bentley.StructAnalytics.BSProperty;
 using Bentley.Structure.Dep;
 using Bentley.SXPlatform.Core.TableApi;
-using Bentley.GeometryNET.ProjectWise;
 
 namespace Bentley.SXPlatform.Core.DataRepository
 {

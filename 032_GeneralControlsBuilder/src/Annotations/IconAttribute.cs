@@ -43,17 +43,10 @@ namespace General.ControlsBuilder.Annotations
     }
 
     /// <summary>
-    /// Defaults to Half, the first enum value, when it is not set.
+    /// Defaults to Large, the first enum value, when it is not set.
     /// </summary>
     public IconSize IconSize { get; set; }
 
     #endregion
-  }
-
-  public enum IconSize
-  {
-    Half,
-    Quater,
-    Double
   }
 }

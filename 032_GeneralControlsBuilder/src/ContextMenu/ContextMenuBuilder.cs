@@ -77,7 +77,7 @@ namespace General.ControlsBuilder.ContextMenu
       {
         foreach (var attribute in reader.Attributes<ResourceUriAttribute>())
         {
-          m_resourceUriList.Add(new ResourceDictionaryUri(attribute.ID, attribute.ResourceDictionaryUri));
+          m_resourceUriList.Add(new ResourceDictionaryUri(attribute.ID, attribute.ResourceDictionaryUri_1));
         }
       }
     }

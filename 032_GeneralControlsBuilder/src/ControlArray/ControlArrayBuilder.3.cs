@@ -214,14 +214,14 @@ namespace General.ControlsBuilder.ControlArray
     public System.Windows.Input.KeyGesture Shortcut { get; set; }
 
     /// <summary>
-    /// Any style other than CheckBox or CollapsableButton, including ones added later, falls back
+    /// Any style other than Check or CollapsableButton, including ones added later, falls back
     /// to ToggleButton.
     /// </summary>
     protected override EditorType GetEditorType()
     {
       switch (ToggleStyle)
       {
-        case ToggleStyle.CheckBox:
+        case ToggleStyle.Check:
             return EditorType.CheckBox;
         case ToggleStyle.CollapsableButton:
             return EditorType.CollapsableButton;

@@ -515,8 +515,8 @@ namespace General.ControlsBuilder.ControlArray
 
         protected override EditorType GetEditorType()
         {
-            // Every value other than RadioButtonList falls back to a check box list.
-            if (ItemListType == ToggleItemListType.RadioButtonList)
+            // Every value other than RadioButton falls back to a check box list.
+            if (ItemListType == ToggleItemListType.RadioButton)
                 return EditorType.RadioButtonList;
             return EditorType.CheckBoxList;
         }

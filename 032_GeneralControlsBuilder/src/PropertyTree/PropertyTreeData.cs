@@ -6,13 +6,6 @@ using General.Core;
 
 namespace General.ControlsBuilder.PropertyTree
 {
-    public enum TextJustification
-    {
-        DontCare,
-        Right,
-        Middle,
-    }
-
     /// <summary>
     /// Base for every entry in a property tree; the caption passed in is fixed for the life of the
     /// item.

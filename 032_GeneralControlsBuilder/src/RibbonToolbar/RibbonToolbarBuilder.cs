@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Bentley.Structural.Units;
-using General.ControlsBuilder.Controls;
 using General.ControlsBuilder.RibbonToolbar;
 using General.ControlsBuilder.Annotations;
 

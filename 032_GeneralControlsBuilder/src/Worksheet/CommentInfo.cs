@@ -1,5 +1,4 @@
 using General.Core;
-using General.Data.Bindings.Annotations;
 using System.Windows;
 
 namespace General.ControlsBuilder.Worksheet

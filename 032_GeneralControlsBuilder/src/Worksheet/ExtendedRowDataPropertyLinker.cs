@@ -1,4 +1,3 @@
-using General.Data.Bindings.Annotations;
 using System;
 
 namespace General.ControlsBuilder.Worksheet

@@ -1,4 +1,3 @@
-using General.Data.Bindings.Annotations;
 
 namespace General.ControlsBuilder.Worksheet
 {

@@ -1,4 +1,3 @@
-using General.Data.Bindings.Annotations;
 using Bentley.Structural.Units;
 
 namespace General.ControlsBuilder.Worksheet

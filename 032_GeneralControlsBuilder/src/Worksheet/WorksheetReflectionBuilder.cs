@@ -161,9 +161,9 @@ namespace General.ControlsBuilder.Worksheet
             result.AutoAdjustWidth = idAttribute.AutoWidth;
             result.Width = idAttribute.Width;
             result.CellJustification = idAttribute.CellJustification;
-            // Unspecified justification on an Id column is centred; other column kinds keep
-            // Unspecified.
-            if (result.CellJustification == ColumnCellJustification.Unspecified)
+            // Default justification on an Id column is centred; other column kinds keep
+            // Default.
+            if (result.CellJustification == ColumnCellJustification.Default)
             {
                 result.CellJustification = ColumnCellJustification.Center;
             }
@@ -333,7 +333,7 @@ namespace General.ControlsBuilder.Worksheet
                 });
 
             reader.ReadIndexedAttributes(CreateColumns,
-                SearchingAttributeFlags.Properties | SearchingAttributeFlags.Methods);
+                SearchingAttributeFlags.Public | SearchingAttributeFlags.Instance | SearchingAttributeFlags.Static);
             // A type with no worksheet columns is rejected before any heading groups are built.
             if (m_columns.Count == 0)
             {

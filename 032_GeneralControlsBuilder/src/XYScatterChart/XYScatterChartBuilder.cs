@@ -1,7 +1,6 @@
 using General.ControlsBuilder.Annotations;
 using General.Core;
 using General.Core.Drawing;
-using General.Data.Bindings.Annotations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
