@@ -2,16 +2,11 @@ using System;
 using General.DesktopControls.PropertyEditor;
 
 using ConnectionDesignFrameworkVM;
-using General.Core.SystemServices;
-using General.Core.Logger;
 using General.DesktopControls.Explorer;
 using ConnectionDesignFramework.Framework;
-using General.Core.DatabaseAccessLayer;
 using ConnectionDesignFramework;
 using AISCConnectionDesign.SchemaClasses;
 using ConnectionDesignFrameworkVM.Forms;
-using General.Core.UnitsAndFormating;
-using General.Core.SchemaClasses;
 using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesign.Model;
 using AISCConnectionDesign.Connections;

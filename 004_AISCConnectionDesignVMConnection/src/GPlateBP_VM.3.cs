@@ -1,7 +1,5 @@
 using System;
 using General.Core;
-using General.Core.IO;
-using General.Core.Resource;
 using Bentley.Structural.Units;
 using General.DesktopControls.PropertyEditor;
 

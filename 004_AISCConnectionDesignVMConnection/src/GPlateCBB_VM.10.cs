@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Tools;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.Core.GlobalValidationRules;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;

@@ -20,7 +20,6 @@ using ConnectionDesignFrameworkVM.SectionCheck;
 using ConnectionDesignFrameworkVM.ViewModel;
 using ConnectionDesignFrameworkVM.Standard;
 using Bentley.Structural.Units;
-using General.Core.Extensions;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;

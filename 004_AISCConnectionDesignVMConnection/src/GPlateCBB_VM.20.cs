@@ -8,7 +8,6 @@ using AISCConnectionDesignCore;
 using Bentley.Structural.Units;
 
 using General.Core;
-using General.Core.Reflection;
 using General.MenubarsAndToolbars;
 using General.Settings.Base;
 using General.DesktopControls.Browsers;

@@ -4,7 +4,6 @@ using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using Bentley.Structural.Units;
 using General.Core;
-using General.Core.Connection;
 using General.DesktopControls.PropertyEditor;
 using Base = SteelFrameConnectionElements;
 using DB = ConnectionDesignFramework.Database;
@@ -13,7 +12,6 @@ using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesign;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.Connections.Results;
-using General.Core.HtmlParser;
 namespace AISCConnectionDesignVM.Connections
 {
     public partial class GPlateCBB_VM : IConnectionViewModel

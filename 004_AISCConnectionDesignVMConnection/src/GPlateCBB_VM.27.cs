@@ -1,6 +1,4 @@
 using General.Core;
-using General.Core.PropertyNumClasses;
-using General.Core.UI.CommonViews;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Framework;
 using AISCConnectionDesign.Connections;

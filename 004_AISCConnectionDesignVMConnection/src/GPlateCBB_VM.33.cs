@@ -9,7 +9,6 @@ using General.Core;
 using General.DesktopControls.PropertyEditor;
 using System;
 using SteelFrameConnectionElements;
-using General.Core.MessageService;
 using AISCConnection.Report.Calculator;
 using AISCConnection.Report;
 

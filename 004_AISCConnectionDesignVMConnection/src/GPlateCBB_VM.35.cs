@@ -1,11 +1,6 @@
 using System;
 
 using General.Core; using General.Core.Output;
-using General.Core.Diagnostic;
-using General.Core.IO;
-using General.Core.Reports;
-using General.Core.Reports.Contents;
-using General.Core.Reports.Styles;
 
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;

@@ -15,7 +15,6 @@ using AISCConnectionDesign.Resources;
 using AISCConnectionDesign.Design.Entities;
 
 //General.Core
-using General.Core.ViewModel;
 using General.Core;
 
 //General.DesktopControl

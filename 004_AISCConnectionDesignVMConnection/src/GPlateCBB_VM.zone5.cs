@@ -7,7 +7,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.Core.EventsEx;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;

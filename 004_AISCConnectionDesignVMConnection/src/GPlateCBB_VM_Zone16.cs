@@ -1,6 +1,5 @@
 using System;
 using General.Core;
-using General.Core.MathAndMeasurement.Sections.CrossSectionalGeometry.Rectangle;
 using General.DesktopControls.ErrorProvider;
 using General.DesktopControls.PropertyEditor;
 using AISCConnectionDesign.Connections;

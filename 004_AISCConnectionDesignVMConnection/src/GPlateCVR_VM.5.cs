@@ -9,7 +9,6 @@ using General.Core;
 using General.Controls;
 using General.DesktopControls.PropertyEditor;
 using General.Structural;
-using General.Core.Globalization;
 using General.DesktopControls.Wpf.ComponentModel;
 using General.Structural.Units;
 using General.Enums;

@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 using General.DesktopControls.PropertyEditor;
 using General.Core;
-using General.Core.CoreAPI;
 using General.ControlsBuilder;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFrameworkVM;

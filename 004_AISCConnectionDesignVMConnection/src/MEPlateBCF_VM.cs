@@ -1,6 +1,5 @@
 using Bentley.Structural.Units;
 using General.Core;
-using General.Core.UnitsOfMeasurement;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Framework;

@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
 using General.Core;
 using General.DesktopControls;
-using General.Core.Validator;
 using Bentley.Structural.Units;
 
 namespace AISCConnectionDesignVM.Connections

@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.UtilityFunctions;
 using General.Core;
-using General.Core.DataTypes;
 using Bentley.Structural.Units;
 
 

@@ -1,5 +1,4 @@
 using General.Core;
-using General.Core.Extensions;
 using General.ControlsBuilder;
 using General.ControlsBuilder.Annotations;
 

@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.ValidationCheck;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.Core.ValidationCheck;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;

@@ -7,7 +7,6 @@ using ConnectionDesignFramework.ValidationCheck;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.Core.ValidationCheck;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;

@@ -8,8 +8,6 @@ using ConnectionDesignFramework.Materials;
 using ConnectionDesignFramework.Sections;
 using General.DesktopControls.Validators;
 using Bentley.Str.Units;
-using General.Core.Mathematics;
-using General.Core.Messages.MessageModels;
 using SteelFrameConnectionElements.BoltElement;
 using SteelFrameConnectionElements.WeldElement;
 namespace ASConnectionDesignVM.Connections

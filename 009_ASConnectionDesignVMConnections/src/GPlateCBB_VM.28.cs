@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using General.Core;
-using General.Core.DataTools;
-using General.Core.Units;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using ConnectionDesignFrameworkVM;

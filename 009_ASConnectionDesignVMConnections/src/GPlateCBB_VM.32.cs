@@ -1,6 +1,5 @@
 using System;
 using General.Core;
-using General.Core.Collections;
 using General.DesktopControls.PropertyEditor;
 using General.ControlsBuilder;
 using SteelFrameConnectionElements;

@@ -30,7 +30,6 @@ using Bentley.Structural.Steel.Connection.Analysis;
 using General.ControlsBuilder;
 using ConnectionDesignFrameworkVM;
 using General.DrawingElementBuilders;
-using General.Core.Layout.Description;
 
 namespace ASConnectionDesignVM.Connections
 {

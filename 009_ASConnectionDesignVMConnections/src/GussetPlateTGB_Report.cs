@@ -4,8 +4,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Design;
 using Bentley.Str.Units;
 using ConnectionDesignFramework.Connections;
-using General.Core.Extensions;
-using General.Core.SI.Extensions;
 using ConnectionDesignFramework.Material;
 
 namespace ASConnectionDesignVM.Connections

@@ -4,7 +4,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 using General.Core;
-using General.Core.CultureInfo;
 using General.DesktopControls.ErrorCheckingSupport;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM;

@@ -6,8 +6,6 @@ using ConnectionDesignFramework.Diagram;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.Core.Diagram;
-using General.Core.Units.Service;
 using General.DesktopControls.PropertyEditor;
 using GeneralControls;
 using System;

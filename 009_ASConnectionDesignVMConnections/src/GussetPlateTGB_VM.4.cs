@@ -7,8 +7,6 @@ using General.Imaging;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
 using General.ControlsBuilder;
-using General.Core.Measurement;
-using General.Core.Unit.Length;
 using ASConnectionDesign.LanguageStrings;
 using ASConnectionDesign.Connections;
 using ASConnectionDesign.Engineering;
@@ -23,8 +21,6 @@ using MessageEventArgs=General.DesktopControls.Messages.MessageEventArgs;
 using ConnectionDesignFramework;
 using General.DesktopControls.Graphics;
 
-using General.Core.Commands;
-using General.Core.Custom.CaseSensitive;
 
 using Force = Bentley.Structural.Units.Force;
 using Moment = Bentley.Structural.Units.Moment;

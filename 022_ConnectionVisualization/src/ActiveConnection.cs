@@ -58,9 +58,9 @@ namespace ConnectionVisualization
             switch (BaseUnitSystem.UnitSystem)
             {
                 case UnitSystems.Metric:
-                case UnitSystems.MetricMkS:
+                case UnitSystems.SI:
                     return UnitSystemDxf.Metric;
-                case UnitSystems.Imperial:
+                case UnitSystems.English:
                     return UnitSystemDxf.Imperial;
                 default:
                     return UnitSystemDxf.Metric;

@@ -12,7 +12,6 @@ using Bentley.Structural.Units;
 using General.DesktopControls.PropertyEditor;
 using General.ControlsBuilder;
 using SteelFrameConnectionElements;
-using General.Core.Language;
 using static CSAConnectionDesign.LanguageStrings.CSAStrings;
 using static General.Core.QuantityDescriptor;
 using StringQuantityDescriptor = ConnectionDesignFrameworkVM.Connections.ConnectionViewModelHelper.StringQuantityDescriptor;

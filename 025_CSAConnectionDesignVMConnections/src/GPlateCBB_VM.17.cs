@@ -9,7 +9,6 @@ using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
 using CSAConnectionDesignVM.Framework;
 using General.Core;
-using General.Core.Services;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
 using General.DesktopControls.Services;

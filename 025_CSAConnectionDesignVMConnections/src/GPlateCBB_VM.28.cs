@@ -3,7 +3,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Controls.FileSystemExplorer;
-using General.Core.Options;
 using System;
 using General.Core;
 using System.Windows;

@@ -2,7 +2,6 @@ using System;
 using Bentley.Structural.Units;
 using General.Controls;
 using General.Core;
-using General.Core.Serializing;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;

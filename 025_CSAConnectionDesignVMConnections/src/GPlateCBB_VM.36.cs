@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using General.Core;
-using General.Core.Extensions;
 using General.ControlsBuilder;
 using General.Base;
 using General.DesktopControls.PropertyEditor;

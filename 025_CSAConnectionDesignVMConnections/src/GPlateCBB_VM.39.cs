@@ -1,6 +1,5 @@
 using System;
 using General.Core;
-using General.Core.Math;
 using General.DesktopControls.PropertyEditor;
 using General.DesktopControls.PropertyEditor.Extensions;
 using ConnectionDesignFramework.Database;

@@ -17,7 +17,6 @@ using ConnectionDesignFrameworkVM.Connections;
 using ConnectionDesignFrameworkVM.Connections.VMBase.ConcreteVM;
 using CSAConnectionDesignVM.Connections.GussetPlateTGB;
 using System;
-using General.Core.MultilingualSupport;
 
 namespace CSAConnectionDesignVM.Connections
 {

@@ -6,7 +6,6 @@ using ENConnectionDesign;
 using ENConnectionDesign.Connections;
 using ENConnectionDesign.LanguageStrings;
 using General.Core;
-using General.Core.Geometry;
 
 namespace ENConnectionDesignVM.Connections
 {

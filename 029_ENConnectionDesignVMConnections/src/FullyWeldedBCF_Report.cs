@@ -3,13 +3,9 @@ using ConnectionDesignFramework.Reports;
 using ENConnectionDesign.Connections;
 using ConnectionDesignFramework.Joint;
 using ENConnectionDesign.LanguageStrings;
-using General.Core.Data;
 using Bentley.Structural.Units;
 
 using General.Core;
-using General.Core.Quantities;
-using General.Core.Math;
-using General.Core.Maps;
 
 namespace ENConnectionDesignVM.Connections
 {

@@ -4,7 +4,6 @@ using ENConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using General.Core;
-using General.Core.Serialization;
 using Bentley.Structural.Units;
 
 namespace ENConnectionDesignVM.Connections

@@ -1,5 +1,4 @@
 using General.Core;
-using General.Core.GraphicsStorage;
 using General.DesktopControls.PropertyEditor;
 using General.DesktopControls.Report.Eurocode;
 using Bentley.Structural.Units;

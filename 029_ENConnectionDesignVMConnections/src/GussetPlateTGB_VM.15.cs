@@ -9,8 +9,6 @@ namespace ENConnectionDesignVM.Connections
     using ConnectionDesignFrameworkVM;
 
     using General.Core;
-    using General.Core.EventArguments;
-    using General.Core.Settings;
     using General.DataModel;
     using General.DesktopControls.PropertyEditor;
 

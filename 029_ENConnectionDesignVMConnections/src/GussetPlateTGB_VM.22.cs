@@ -10,12 +10,8 @@ using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFrameworkVM;
 using ENConnectionDesign.Connections;
 using SteelFrameConnectionElements;
-using General.Core.Applications.Documentation.Configuration;
-using General.Core.Configuration;
 using ENConnectionDesign.LanguageStrings;
-using General.Core.Drawing.CoordinateSystem;
 using General.Core.Drawing;
-using General.Core.Drawing.ImageWrapper;
 using General.DesktopControls.PropertyEditor.Ribbon;
 
 namespace ENConnectionDesignVM.Connections

@@ -11,9 +11,7 @@ using ConnectionDesignFrameworkVM.Database;
 using ENConnectionDesign.Export;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Extensions;
-using General.Core.Geometry.Generic;
 using ENConnectionDesign.LanguageStrings;
-using General.Core.UnitManagement;
 
 namespace ENConnectionDesignVM.Connections
 {

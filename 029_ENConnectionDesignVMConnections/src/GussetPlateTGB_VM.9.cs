@@ -1,7 +1,5 @@
 using System;
 using General.Core;
-using General.Core.Comparables;
-using General.Core.Numbers.DecimalNumbers;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using Connection;

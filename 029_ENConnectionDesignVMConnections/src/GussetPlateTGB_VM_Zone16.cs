@@ -2,7 +2,6 @@ namespace ENConnectionDesignVM.Connections
 {
     using System;
     using General.Core;
-    using General.Core.Utilities;
     using Bentley.Structural.Units;
     using General.DesktopControls.PropertyEditor;
     using ConnectionDesignFramework.Framework;

@@ -1,6 +1,5 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
-using General.Core.Pixels;
 using ENConnectionDesign.Connections;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;

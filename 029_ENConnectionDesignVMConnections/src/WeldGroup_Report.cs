@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Framework;
-using General.Core.Pixels;
 using ENConnectionDesign.Connections;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;

@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
 using General.Core;
-using General.Core.CommonIO;
 using GBConnectionDesign.Connections;
 using GBConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements.Connectors.Plates;

@@ -8,7 +8,6 @@ using GBConnectionDesign.Connections;
 using GBConnectionDesign.Connections.ViewModels;
 using GBConnectionDesign.LanguageStrings;
 using General.Core;
-using General.Core.Mathematics;
 using General.DesktopControls.PropertyEditor;
 using System;
 using System.Xml.Serialization;

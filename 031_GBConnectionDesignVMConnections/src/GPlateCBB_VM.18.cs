@@ -1,9 +1,6 @@
 using System;
 
 using General.Core;
-using General.Core.Controls;
-using General.Core.Framework;
-using General.Core.Reports;
 
 using General.DesktopControls;
 using General.DesktopControls.Controls;

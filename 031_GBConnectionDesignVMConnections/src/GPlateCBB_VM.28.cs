@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.Core.Utils;
 using General.DesktopControls.PropertyEditor;
 using GBConnectionDesign.Connections;
 using GBConnectionDesign.LanguageStrings;

@@ -1,7 +1,6 @@
 using General.Core;
 using System;
 using System.Collections.Generic;
-using General.Core.Extensions;
 using System.Linq;
 using General.ControlsBuilder.Annotations;
 using GBConnectionDesign.LanguageStrings;

@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Reports;
 using GBConnectionDesign.Connections;
 using GBConnectionDesign.LanguageStrings;
 using General.Core;
-using General.Core.Interfaces;
 using System.Runtime.CompilerServices;
 
 namespace GBConnectionDesignVM.Connections

@@ -3,7 +3,6 @@ using System.Linq;
 using General.DesktopControls.PropertyEditor;
 using General.DesktopControls.ViewModel;
 using General.Core;
-using General.Core.Events;
 using General.DesktopControls.Tools;
 using ISConnectionDesign.Connections;
 using Bentley.Str.DefinedQuantities;

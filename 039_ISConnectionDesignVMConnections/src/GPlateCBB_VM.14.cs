@@ -8,7 +8,6 @@ using General.Core;
 using General.DesktopControls.IconBuilder;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database.Interfaces;
-using General.Core.Runtime;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using Section = ConnectionDesignFramework.Database.Section;

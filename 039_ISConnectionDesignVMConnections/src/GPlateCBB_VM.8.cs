@@ -1,8 +1,5 @@
 using System;
 using General.Core;
-using General.Core.Calculation.AldaDors;
-using General.Core.CollectionUtilities;
-using General.Core.DataInput;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;

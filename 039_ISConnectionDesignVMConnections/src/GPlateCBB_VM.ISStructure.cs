@@ -7,7 +7,6 @@ using ConnectionDesignFramework.UI.Services;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.Core.Runtime.Library;
 using General.DesktopControls.PropertyEditor;
 using ISConnectionDesign.Connections;
 using ISConnectionDesign.LanguageStrings;

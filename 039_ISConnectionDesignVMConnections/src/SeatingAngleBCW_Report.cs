@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
 using General.Core;
-using General.Core.Reports;
 using ISConnectionDesign.Connections;
 using ISConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements.Interfaces;

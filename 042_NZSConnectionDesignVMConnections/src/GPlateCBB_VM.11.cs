@@ -4,7 +4,6 @@ using NZSConnectionDesign.Connections;
 using Bentley.Structural.Units;
 using General.DesktopControls.PropertyEditor;
 using General.Core;
-using General.Core.ControlsBuilder;
 using System.Linq.Expressions;
 using System.Xml.XPath;
 using ConnectionDesignFramework.Framework;

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.Core.Validations;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using NZSConnectionDesign.Connections;

@@ -8,7 +8,6 @@ using ConnectionDesignFramework.Messages;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFrameworkVM.Framework;
 using ConnectionDesignFrameworkVM.Messages;
-using General.Core.Messages;
 using General.DesktopControls.PropertyEditor;
 using NZSConnectionDesign.Connections;
 using NZSConnectionDesign.Framework;

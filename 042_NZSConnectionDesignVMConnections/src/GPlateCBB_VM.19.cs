@@ -7,7 +7,6 @@ using ConnectionDesignFramework.XmlHandling;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.Core.Utilities;
 using General.DesktopControls.PropertyEditor;
 using General.XsdHandling;
 using NZSConnectionDesign.Connections;

@@ -8,8 +8,6 @@ using Bentley.Structural.Representation;
 using Bentley.Engineering.API.Drawings;
 using Bentley.Structural.Units;
 using General.Core;
-using General.Core.Log;
-using General.Core.Math;
 using NZSConnectionDesign.OperationsAndRules.Interfaces;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;

@@ -11,7 +11,6 @@ using ConnectionDesignFramework.Database;
 using General.Controls.ControlTypeRegistration;
 using General.Controls.PropertyIndicator;
 using General.Core;
-using General.Core.Framework.Coordinates;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
 

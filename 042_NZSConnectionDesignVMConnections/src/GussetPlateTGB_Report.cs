@@ -3,7 +3,6 @@ using General.Maths.Geometry.Lines2d;
 using NZSConnectionDesign.Connections;
 using iTab = ConnectionDesignFramework.Reports.iTab;
 using iData = ConnectionDesignFramework.Reports.iData;
-using General.Core.Extensions;
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Materials;
 using Bentley.Str.Units;

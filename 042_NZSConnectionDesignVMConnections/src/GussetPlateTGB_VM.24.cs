@@ -9,7 +9,6 @@ using NZSConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.VM;
 using SteelFrameConnectionElements;
-using General.Core.Model;
 using SFUnits = Bentley.Structural.Units;
 using NZSConnectionDesign;
 using General.DesktopControls.PropertyEditor.Editors.Interfaces;

@@ -12,7 +12,6 @@ using General.Core;
 using System.Windows;
 using ConnectionDesignFramework.Graphics.Contracts;
 using ConnectionDesignFramework.Graphics.Cache.Connection;
-using General.Core.IO;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
-using General.Core.Utilities;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Reports;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using General.Data;
-using General.Core.Exceptions;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Resources;
 using ConnectionDesignFramework.Design;

@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Resources;
 using SteelFrameConnectionElements.Optimization;
-using General.Core.Exceptions;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.AISC360.Design;
 using AISCConnectionDesign.AISC341.DesignCode;

@@ -20,8 +20,6 @@ using AISCFramework.Design;
 using MathExtensions;
 using General.Core;
 using General.Core.Drawing;
-using General.Core.Exceptions;
-using General.Core.Report;
 using General.Data;
 using General.DataRepository;
 

@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using General.Core;
-using General.Core.Core;
 using General.Data;
 using General.Data.Property;
 using General.Data.Record;

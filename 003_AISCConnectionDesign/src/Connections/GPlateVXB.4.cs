@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
-using General.Core.RCP;
 using System;
 using SteelConnectionElements;
 

@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Report;
 using ConnectionDesignFramework.Speadsheet;
 using ConnectionDesignFramework.Steel;
-using General.Core.Geometry;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 

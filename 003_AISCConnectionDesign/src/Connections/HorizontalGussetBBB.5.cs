@@ -4,7 +4,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
 using General.Core;
-using General.Core.Errors;
 using System.Linq;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;

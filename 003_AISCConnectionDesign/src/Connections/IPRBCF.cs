@@ -3,7 +3,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using AnalysisModelInformation;
-using General.Core.Units;
 using Bentley.Structural.Units;
 using AISCSpecifications.LRFD;
 using ConnectionDesignFramework.Helpers;

@@ -2,8 +2,6 @@ using System.Xml.Serialization;
 using ConnectionDesignFramework.Database.SectionsCatalog;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Utility;
-using General.Core.Core.Geometries;
-using General.Core.Reporting;
 using Bentley.GeometryNET;
 using AISCSpecifications.Codes;
 using Bentley.Structural.ConnectionModeling;

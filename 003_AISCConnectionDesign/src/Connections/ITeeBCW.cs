@@ -7,8 +7,6 @@ using ConnectionDesignFramework.Database.SectionsCatalog;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Utility;
 using ConnectionDesignFramework.Vba;
-using General.Core.Core.Geometries;
-using General.Core.Reporting;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Forces;
 using ConnectionDesignFramework.Database;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using General.Core;
-using General.Core.Extensions.Collections;
 using General.DataRepository;
 using General.Data.DataRepository;
 using General.Data.Extensions;
@@ -14,8 +13,6 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Units;
 using ConnectionDesignFramework.Checking;
-using General.Core.Exceptions;
-using General.Core.Extensions;
 using Bentley.Structural.Units;
 using MathExtensions;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using Bentley.Structural.Units;
 
 using General.Core;
-using General.Core.SpreadsheetExtensions;
 using General.DataRepository;
 
 using MathExtensions;

@@ -7,7 +7,6 @@ using System.Dynamic;
 
 using General.DataRepository;
 using General.Core;
-using General.Core.Locations;
 using MathExtensions;
 
 using ConnectionDesignFramework.Database;

@@ -22,7 +22,6 @@ using Bentley.Structural.Drawing;
 
 using General.DxfDrawing;
 using General.Core;
-using General.Core.UnitsUtilities;
 
 
 namespace ASConnectionDesign.Connections

@@ -22,11 +22,6 @@ namespace ASConnectionDesign.Connections
 
 	using DxfVisualizerAndModifier;
 
-	using General.Core.System;
-	using General.Core.Calculation;
-	using General.Core.Geometry;
-	using General.Core.Materials;
-	using General.Core.Sections;
 	using General.Data;
 	using General.DataRepository;
 

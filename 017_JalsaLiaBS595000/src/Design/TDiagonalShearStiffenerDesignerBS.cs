@@ -11,11 +11,9 @@ using SteelFrameConnectionElements.Optimization.Database;
 using SteelFrameConnectionElements.Optimization.SizeFinding;
 using SteelFrameConnectionElements.Optimization.SizeFinding.Database;
 using ConnectionDesignFramework.Reports;
-using General.Core.Utilities;
 using SteelFrameConnectionElements;
 using MathExtensions;
 using JalsaLia.LanguageStrings;
-using General.Core.Localization;
 using General.DxfDrawing.Base;
 
 namespace JalsaLia.BS5950_00.Design

@@ -1,4 +1,3 @@
-using General.Core.Utilities;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Optimization;
@@ -12,7 +11,6 @@ using SteelFrameConnectionElements.Optimization.SizeFinding.Database;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Reports;
 using JalsaLia.LanguageStrings;
-using General.Core.Localization;
 using JalsaLia.BS5950_00.Loads;
 using General.DxfDrawing.Base;
 

@@ -1,8 +1,6 @@
 using System;
-using General.Core.Utilities;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.Definitions.Connectors;
-using General.Core.Localization;
 using JalsaLia.BS5950_00.DesignCode;
 using JalsaLia.BS5950_00.Drawing;
 using ConnectionDesignFramework;

@@ -1,5 +1,4 @@
 using JalsaLia.BS5950_00.Equations;
-using General.Core.Math;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Beam;

@@ -10,7 +10,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Database.Connections;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Design.CodeChecking;
-using General.Core.Caching.Cache;
 using General.DataRepository;
 using Bentley.Structural.Units;
 using MathExtensions;

@@ -11,12 +11,6 @@ using ConnectionDesignFramework.Calculators;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model.Members;
-using General.Core.CommonDataTypes.Geometry.Coordinates2D;
-using General.Core.CommonDataTypes.Geometry.LinearAlgebra.Main;
-using General.Core.CommonDataTypes.Geometry.LinearAlgebra.Points;
-using General.Core.CommonDataTypes.Geometry.LinearAlgebra.Vectors;
-using General.Core.CommonDataTypes.Geometry.MathAlgorithms;
-using General.Core.Extensions;
 using SteelFrameConnectionElements;
 using System;
 

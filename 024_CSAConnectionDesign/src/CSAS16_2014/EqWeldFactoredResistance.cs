@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using Tools = General.Core.Tools;
 
 namespace CSAConnectionDesign.CSAS16_2014
 {

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Tools = General.Core.Tools;
 
 namespace CSAConnectionDesign.CSAS16_2014
 {

@@ -7,7 +7,6 @@ using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
 using MathExtensions;
 using General.Core;
-using General.Core.VectorMath;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Connection;

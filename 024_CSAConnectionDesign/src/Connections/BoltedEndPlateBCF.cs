@@ -1,6 +1,5 @@
 using ConnectionDesignFramework;
 using General.Core; 
-using General.Core.LocalizedNumericalFormatter;
 using General.DataRepository;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;

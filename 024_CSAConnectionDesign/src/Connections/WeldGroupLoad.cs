@@ -1,6 +1,4 @@
 using General.Core;
-using General.Core.Data.Constraints;
-using General.Core.Data.ValueConverters;
 using General.DataRepository;
 using System;
 using System.Linq;

@@ -2,8 +2,6 @@ using CSAConnectionDesign;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.LanguageStrings;
 using ConnectionDesignFramework.Reports;
-using General.Core.References;
-using General.Core.Units;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;
 using System.Data;

@@ -1,8 +1,6 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.LanguageStrings;
 using ConnectionDesignFramework.Reports;
-using General.Core.References;
-using General.Core.Units;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;
 using System.Data;

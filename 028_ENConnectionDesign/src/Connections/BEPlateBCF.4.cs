@@ -12,9 +12,7 @@ namespace ENConnectionDesign.Connections
     using ConnectionDesignFramework.Registry;
     using ConnectionDesignFramework.UIElements;
     using DataRepository;
-    using General.Core.ErrorHandling;
     using SteelFrameConnectionElements;
-    using General.Core.Extensions;
     using ConnectionDesignFramework.DesignCode;
     using General.DxfDrawing.ModelObjects;
     using Point3D = General.Data.Structs.Point3D;

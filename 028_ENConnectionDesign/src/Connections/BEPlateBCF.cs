@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Templates;
-using General.Core.Spreadsheet;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
 

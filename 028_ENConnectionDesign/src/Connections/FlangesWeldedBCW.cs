@@ -14,7 +14,6 @@ using ConnectionDesignFramework.XML;
 using ENConnectionDesign.LanguageStrings;
 using ENConnectionDesign.NationalAnnex;
 using General.Core;
-using General.Core.Collections;
 using General.DataRepository;
 using General.DxfDrawing;
 using MathExtensions;

@@ -11,7 +11,6 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Registry.Drawings;
 using ENConnectionDesign.LanguageStrings;
 using General.Core;
-using General.Core.Printing;
 using General.Data;
 using General.DataRepository;
 using General.DxfDrawing;

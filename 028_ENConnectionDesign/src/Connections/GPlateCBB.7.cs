@@ -1,8 +1,6 @@
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using General.Core;
-using General.Core.DXFReport;
-using General.Core.Files;
 using General.DxfDrawing.ObjectData;
 using General.Files.Arrangement;
 using General.Files.Source;

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using General.Core;
-using General.Core.ADONET;
 using General.Data;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions;

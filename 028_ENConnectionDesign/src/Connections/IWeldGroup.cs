@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 using General.Core;
-using General.Core.ADONET;
 using General.Data;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions;

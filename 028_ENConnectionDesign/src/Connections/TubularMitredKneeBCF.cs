@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Proof.EN;
 using ConnectionDesignFramework.Registry;
 using General.Core;
-using General.Core.Events;
 using General.DataRepository;
 using ENConnectionDesign.LanguageStrings;
 using MathExtensions;

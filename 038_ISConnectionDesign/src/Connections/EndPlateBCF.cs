@@ -5,7 +5,6 @@ using System.ComponentModel;
 using Bentley.Structural.Units;
 using General.Core;
 using General.DataRepository;
-using General.Core.Exceptions;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Registry;

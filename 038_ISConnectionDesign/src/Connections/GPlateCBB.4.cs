@@ -6,7 +6,6 @@ using Models = ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Framework.ParameterObject;
 using ConnectionDesignFramework.ConnCdb.Entity;
 using ConnectionDesignFramework.MVM;
-using General.Core.Entity.Beam;
 
 namespace ISConnectionDesign.Connections
 {

@@ -6,11 +6,9 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using General.Core;
-using General.Core.Units;
 using Quantity = Bentley.Structural.Units.Quantity;
 using ISStrings = global::ISConnectionDesign.LanguageStrings.ISStrings;
 using LanguageReport = global::ISConnectionDesign.LanguageStrings.LanguageReport;
-using General.Core.Language;
 using MathExtensions;
 using System.Collections.Generic;
 

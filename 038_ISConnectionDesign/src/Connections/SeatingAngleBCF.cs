@@ -9,7 +9,6 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.QuantitySupport;
 using ConnectionDesignFramework.Registry;
 using General.Core;
-using General.Core.Providers;
 using General.DataRepository;
 using MathExtensions;
 using SteelConnectionElements;

@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Geometry;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.SteelMember;
-using General.Core.Common;
 using MathExtensions;
 using NZSConnectionDesign.NZS3404_1997.Design;
 using NZSConnectionDesign.NZS3404_1997.Design.Braces;

@@ -4,8 +4,6 @@ namespace NZSConnectionDesign.Connections
 	using System.Collections.Generic;
 	using Bentley.Structural.Units;
 	using General.Core;
-	using General.Core.Context;
-	using General.Core.Markers;
 	using ConnectionDesignFramework.Database;
 	using ConnectionDesignFramework.Database.Filters;
 	using ConnectionDesignFramework.Framework;

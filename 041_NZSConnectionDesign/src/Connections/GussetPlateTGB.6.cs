@@ -1,6 +1,5 @@
 using System;
 using General.Core;
-using General.Core.Base;
 using SteelProfileElements;
 using Utility;
 using Bentley.GeometryNET;

@@ -18,7 +18,6 @@ using AISCConnectionDesign.AISC360.ProductLibrary;
 using AISCConnectionDesign.Common.DesignCodes;
 using AISCConnectionDesign.Loads;
 using General.Core;
-using General.Core.Units;
 using General.Data;
 using System;
 using SteelFrameConnectionElements;

@@ -2,7 +2,6 @@ using ASConnectionDesign.AS4100_1998.Equations;
 using ConnectionDesignFramework.Calculation;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
-using General.Core.Logging;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Geometry;
 using MathExtensions;

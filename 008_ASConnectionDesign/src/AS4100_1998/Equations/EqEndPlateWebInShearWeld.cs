@@ -17,7 +17,6 @@ using ConnectionDesignFramework.SteelSections.Welded_TC;
 using ConnectionDesignFramework.SteelSections.Welded_TC2;
 using ConnectionDesignFramework.SteelSections.Welded_TH;
 using General.Core;
-using General.Core.Extensions;
 #endregion
 
 namespace ASConnectionDesign.AS4100_1998.Equations

@@ -3,7 +3,6 @@
 using Bentley.Str.Units;
 
 using General.Core;
-using General.Core.Design;
 
 using ASConnectionDesign.AS4100_1998.Nomenclatures;
 

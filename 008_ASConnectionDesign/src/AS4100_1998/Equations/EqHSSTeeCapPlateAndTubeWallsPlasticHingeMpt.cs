@@ -4,7 +4,6 @@ using System;
 using Bentley.Str.Units;
 
 using General.Core;
-using General.Core.Design;
 
 using ASConnectionDesign.AS4100_1998.Nomenclatures;
 

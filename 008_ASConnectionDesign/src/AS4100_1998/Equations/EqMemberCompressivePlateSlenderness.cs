@@ -6,7 +6,6 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 	using ConnectionDesignFramework.Idealization;
 	using ConnectionDesignFramework.General;
 	using General.Core;
-	using General.Core.CalcOptions;
 	using ASConnectionDesign;
 	using General.CmpRepository;
 	using Bentley.Structural.Units;

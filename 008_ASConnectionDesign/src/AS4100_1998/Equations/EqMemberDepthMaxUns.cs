@@ -5,7 +5,6 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 	using ConnectionDesignFramework.Design;
 	using ConnectionDesignFramework.Idealization;
 	using General.Core;
-	using General.Core.CalcOptions;
 	using ASConnectionDesign;
 	using General.CmpRepository;
 	using Bentley.Structural.Units;

@@ -1,7 +1,6 @@
 using ASConnectionDesign.AS4100_1998.Worksteps.WsSCMinTee;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Core.Units;
 using General.Data.Database;
 using ConnectionDesignFramework.Logger.Interfaces;
 using ConnectionDesignFramework.Utility;

@@ -1,6 +1,5 @@
 using ASConnectionDesign.AS4100_1998.Worksteps.WsSCOneSideTee;
 using ConnectionDesignFramework.Design;
-using General.Core.Units;
 using General.Core;
 using General.Data.Database;
 using ConnectionDesignFramework.Logger.Interfaces;

@@ -4,7 +4,6 @@ using System.Linq;
 using ASConnectionDesign.AS4100_1998.Worksteps.WsSCOneSideTee;
 using ConnectionDesignFramework.Design;
 using General.Data.Database;
-using General.Core.Units;
 using General.Core;
 using ConnectionDesignFramework.Logger.Interfaces;
 using ConnectionDesignFramework.Utility;

@@ -3,7 +3,6 @@ using General.Core;
 
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
-using General.Core.Analysis;
 using StrDepUtility.LogsAndDrawings;
 using ConnectionDesignFramework.CodeCheck;
 using ConnectionDesignFramework.CodeCheckNomenclature;

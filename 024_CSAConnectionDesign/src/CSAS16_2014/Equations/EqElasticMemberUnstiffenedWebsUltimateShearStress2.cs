@@ -4,7 +4,6 @@ using System;
 
 
 using General.Core;
-using UnitConverter = General.Core.UnitConverter;
 using DataType = General.Core.DataType;
 using DoubleExtension = General.Core.DoubleExtension;
 

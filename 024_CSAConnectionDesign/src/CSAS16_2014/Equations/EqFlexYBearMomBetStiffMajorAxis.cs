@@ -5,7 +5,6 @@ using System.Linq;
 
 
 using General.Core;
-using UnitConverter = General.Core.UnitConverter;
 using DataType = General.Core.DataType;
 using DoubleExtension = General.Core.DoubleExtension;
 

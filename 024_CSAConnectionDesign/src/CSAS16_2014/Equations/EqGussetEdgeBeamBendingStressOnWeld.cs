@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Core.Smart;
 
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Core.Smart;
 
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations

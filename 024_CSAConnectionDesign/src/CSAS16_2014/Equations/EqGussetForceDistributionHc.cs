@@ -2,7 +2,6 @@ using CSAConnectionDesign.Generic;
 using General.Core;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.CSAS16;
-using General.Core.Extensions;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {

@@ -19,9 +19,6 @@ using SteelFrameConnectionElements.Stiffener;
 using SteelFrameConnectionElements.GussetPlates;
 
 using General.Core;
-using General.Core.Checking;
-using General.Core.Enumerations;
-using General.Core.Geometry.General;
 
 using MathExtensions;
 

@@ -1,7 +1,6 @@
 namespace ENConnectionDesign.EN1993_05.Equations {
     using ConnectionDesignFramework.Design;
     using General.Core;
-    using General.Core.UnitConvert;
 
     /// <summary>
     /// Design steel shear resistance V_Rks / gamma_Ms, optionally scaled. Example: V_Rks = 100 kN

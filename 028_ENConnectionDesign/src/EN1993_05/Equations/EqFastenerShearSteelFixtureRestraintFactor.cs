@@ -2,7 +2,6 @@ namespace ENConnectionDesign.EN1993_05.Equations {
     using System;
     using ConnectionDesignFramework.Design;
     using General.Core;
-    using General.Core.UnitConvert;
     using MathExtensions;
 
 

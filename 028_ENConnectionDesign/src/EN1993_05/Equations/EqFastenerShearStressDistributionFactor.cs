@@ -1,7 +1,6 @@
 namespace ENConnectionDesign.EN1993_05.Equations {
     using ConnectionDesignFramework.Design;
     using General.Core;
-    using General.Core.UnitConvert;
     using MathExtensions;
 
 

@@ -2,7 +2,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Flags;
 using General.ConnectionDesignEN.SteelFrameConnectionElements;
 using General.Core;
-using General.Core.UnitsApi;
 
 using General.DataRepository;
 using ConnectionDesignFramework.BoltGroups;

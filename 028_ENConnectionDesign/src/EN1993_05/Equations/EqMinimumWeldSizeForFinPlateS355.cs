@@ -8,7 +8,6 @@ using ConnectionDesignFramework.Properties;
 using DataExchange;
 using General.ConnectionDesignEN.SteelFrameConnectionElements;
 using General.Core;
-using General.Core.UnitsApi;
 using General.DataRepository;
 
 namespace ENConnectionDesign.EN1993_05.Equations

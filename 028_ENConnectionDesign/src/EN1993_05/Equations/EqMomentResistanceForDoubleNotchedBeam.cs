@@ -2,7 +2,6 @@ namespace ENConnectionDesign.EN1993_05.Equations
 {
   using ConnectionDesignFramework.Design.Interfaces;
   using General.Core;
-  using General.Core.Structures;
   using System;
   using ConnectionDesignFramework.Design;
 

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.CSLAFramework.BusinessBase;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Core.Traceability;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {

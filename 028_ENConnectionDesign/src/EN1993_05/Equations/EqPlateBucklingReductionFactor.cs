@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework.CSLAFramework.BusinessBase;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Core.Traceability;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {

@@ -1,8 +1,5 @@
 using System;
 using General.Core;
-using General.Core.Logging;
-using General.Core.MathSupport;
-using General.Core.WPF.Logging;
 using ConnectionDesignFramework.Drawing;
 using ConnectionElements;
 using ConnectionElements.Drawing;

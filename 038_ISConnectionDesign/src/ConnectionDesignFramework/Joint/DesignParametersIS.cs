@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Base;
 using ConnectionDesignFramework.Core;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Math;
-using General.Core.Base;
 using General.DxfDrawing;
 using ISConnectionDesign;
 using SteelFrameConnectionElements;

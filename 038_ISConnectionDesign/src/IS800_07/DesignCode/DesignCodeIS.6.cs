@@ -4,7 +4,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Analysis;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements.Equations;
-using General.Core.Extensions;
 using ConnectionDesignFramework.Joint;
 using General.Core;
 using ConnectionDesignFramework.CheckCalcOutput.DesignCode;

@@ -1,5 +1,4 @@
 using General.Core;
-using General.Core.UI;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 namespace ISConnectionDesign.IS800_07.Equations

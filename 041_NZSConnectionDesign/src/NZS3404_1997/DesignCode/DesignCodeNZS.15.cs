@@ -8,7 +8,6 @@ using ConnectionDesignFramework.AldaDors;
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework;
 using General.Core;
-using General.Core.Collection;
 using General.DataRepository;
 using General.DxfDrawing;
 using MathExtensions;

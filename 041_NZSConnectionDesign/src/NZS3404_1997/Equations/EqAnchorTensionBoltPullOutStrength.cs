@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Core.Basic;
 using MathExtensions;
 using System;
 

@@ -1,7 +1,6 @@
 using Bentley.Structural.Connection.Elements;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Core.Basic;
 using MathExtensions;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

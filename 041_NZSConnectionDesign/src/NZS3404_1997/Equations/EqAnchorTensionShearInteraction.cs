@@ -4,7 +4,6 @@ using MathExtensions;
 using Bentley.Structural.Units;
 
 using General.Core;
-using General.Core.Sections;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

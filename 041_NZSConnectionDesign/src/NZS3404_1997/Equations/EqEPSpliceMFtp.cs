@@ -7,7 +7,6 @@ using General.DataRepository;
 using ConstantsAndEnumerators.NZS3404_1997;
 using ConnectionDesignFramework.CustomMessage;
 using General.Core;
-using General.Core.Collections;
 using Bentley.Structural.Loads.Analysis.Algorithms.Errors.Results;
 using Bentley.Structural.Loads;
 using Bentley.Structural.Units;

@@ -6,7 +6,6 @@ using General.DataRepository;
 using ConstantsAndEnumerators.AS_NZS_3679_1_2OO7;
 using ConnectionDesignFramework.CustomMessage;
 using General.Core;
-using General.Core.Collections;
 using Bentley.Structural.Loads.Analysis.Algorithms.Errors.Results;
 using Bentley.Structural.Loads;
 using Bentley.Structural.Units;

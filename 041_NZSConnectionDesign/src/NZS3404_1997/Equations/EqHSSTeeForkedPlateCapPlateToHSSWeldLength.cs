@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Core.Messaging;
 using MathExtensions;
 using NomenclatureSolver;
 using static General.Core.DoubleExtension;

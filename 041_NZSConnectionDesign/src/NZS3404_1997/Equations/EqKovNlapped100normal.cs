@@ -1,7 +1,6 @@
 using General.Core;
 using MathExtensions;
 using ConnectionDesignFramework.Design;
-using General.Core.IO.WPF;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Core.IO.WPF;
 using MathExtensions;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

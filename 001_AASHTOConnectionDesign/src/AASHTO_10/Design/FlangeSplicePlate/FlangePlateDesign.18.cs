@@ -3,8 +3,6 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 	using ConnectionDesignFramework.Design;
 	using ConnectionDesignFramework.Parts;
 	using ConnectionDesignFramework.Reports;
-	using General.Core.Factors;
-	using General.Core.Math;
 	using Helpers;
 	using Service;
 	using SteelFrameConnectionElements.Design;

@@ -8,7 +8,6 @@ using AASHTOConnectionDesign.AASHTO_10.DesignCode;
 using AASHTOConnectionDesign.Loads;
 using ConnectionDesignFramework.Reporting;
 using ConnectionDesignFramework.Reporting.Reports;
-using General.Core.Message;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.LoadCombinationPropertites;
 using ConnectionDesignFramework.Design;

@@ -4,7 +4,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Core.DataEntities;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculations;
 using SteelFrameConnectionElements.Design;

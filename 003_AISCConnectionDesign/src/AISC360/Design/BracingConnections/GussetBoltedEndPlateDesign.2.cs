@@ -10,7 +10,6 @@ using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Vectorial;
 using ConnectionDesignFramework;
 using General.Core;
-using General.Core.Vectorial;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;

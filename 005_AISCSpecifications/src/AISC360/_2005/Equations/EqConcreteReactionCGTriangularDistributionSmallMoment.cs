@@ -1,6 +1,4 @@
 using General.Core;
-using General.Core.Logging;
-using General.Core.Exceptions;
 using ConnectionDesignFramework.Design;
 
 namespace AISCSpecifications.AISC360._2005.Equations

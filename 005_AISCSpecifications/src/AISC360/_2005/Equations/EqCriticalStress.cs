@@ -1,7 +1,5 @@
 using System;
 using General.Core;
-using General.Core.Logging;
-using General.Core.Exceptions;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using Bentley.Str.Units;

@@ -2,7 +2,6 @@ using System;
 using General.Core;
 using Bentley.Str.Units;
 using ConnectionDesignFramework.Design;
-using General.Core.Algorithm3D;
 using ConnectionDesignFramework.DBAccess;
 using AISCSpecifications.AISC360._2005.Equations;
 

@@ -1,7 +1,6 @@
 using General.Core;
 using Bentley.Str.Units;
 using ConnectionDesignFramework.Design;
-using General.Core.Algorithm3D;
 using ConnectionDesignFramework.DBAccess;
 using AISCSpecifications.AISC360._2005.Equations;
 

@@ -1,7 +1,4 @@
 using General.Core;
-using General.Core.Geometry;
-using General.Core.Units;
-using General.Core.Units.Database;
 using ConnectionDesignFramework.Design;
 using AISCSpecifications.AISC360._2010;
 

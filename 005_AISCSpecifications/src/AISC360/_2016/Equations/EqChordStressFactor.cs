@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Units;
 using General.Core;
-using General.Core.UI;
 using static ConnectionDesignFramework.Design.Log.GlobalLog;
 
 namespace AISCSpecifications.AISC360._2016.Equations

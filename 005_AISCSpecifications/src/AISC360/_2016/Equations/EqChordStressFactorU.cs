@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Units;
 using System;
 using General.Core;
-using General.Core.UI;
 using static ConnectionDesignFramework.Design.Log.GlobalLog;
 using MathExtensions;
 

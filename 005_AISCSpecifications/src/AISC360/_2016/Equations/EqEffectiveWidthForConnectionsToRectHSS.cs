@@ -2,8 +2,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Units;
 using MathExtensions;
 using General.Core;
-using General.Core.UI;
-using General.Core.Types;
 using static ConnectionDesignFramework.Design.Log.GlobalLog;
 
 

@@ -3,8 +3,6 @@ using System.Linq;
 
 using AISCTrussConnectionDesign.Loads;
 using General.Core;
-using General.Core.BasicTypes.Comparers;
-using General.Core.Types;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Exceptions;
 using ConnectionDesignFramework.Framework;

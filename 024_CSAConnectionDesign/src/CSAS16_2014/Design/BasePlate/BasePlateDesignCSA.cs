@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
-using General.Core.IO;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using System;

@@ -10,7 +10,6 @@ using SteelFrameConnectionElements.Geometry;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.RecordSets;
 using General.Core;
-using General.Core.User_Interface;
 using General.Data.ConversionCore;
 using General.DxfDrawing;
 using General.DxfDrawing.View;

@@ -9,7 +9,6 @@ using MathExtensions;
 using CSAConnectionDesign.Loads;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using ConnectionDesignFramework;
-using General.Core.ObjectDump;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
 using CSAConnectionDesign.LanguageStrings;

@@ -20,7 +20,6 @@ using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Optimization.Solutions;
 using MathExtensions;
 using General.Core;
-using General.Core.Collections;
 
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate

@@ -18,7 +18,6 @@ using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Members;
-using General.Core.Debug;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Report.Drawing;
 using ENConnectionDesign.Drawing;

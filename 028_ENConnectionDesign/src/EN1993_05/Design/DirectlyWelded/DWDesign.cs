@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Framework;
 using ENConnectionDesign.EN1993_05.CodeDescription;
 using EquationsEN;
 using General.Core;
-using General.Core.Base.Validator;
 using General.DxfDrawing;
 using MathExtensions;
 using SteelConnectionElements.Optimization;

@@ -5,7 +5,6 @@ using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Checkers;
 using SteelFrameConnectionElements; 
 using MathExtensions.XYZ; 
-using General.Core.Math; 
 using General.Data.DBEntities;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;

@@ -5,7 +5,6 @@ using MathExtensions.Solvers;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Database;
 using General.Core;
-using General.Core.Strings;
 using ConnectionDesignFramework;
 using SteelFrameConnectionElements.Loads;
 using ConnectionDesignFramework.Reports;

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Core.Log;
 
 namespace LanroNex.NZS3404_1997.Equations
 {

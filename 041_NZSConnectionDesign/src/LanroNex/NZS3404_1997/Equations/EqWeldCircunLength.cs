@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Core.Enums;
-using General.Core.Log;
 using System;
 using static LanroNex.NZS3404_1997.Equations.NomenclatureHSSMitredKnee;
 

@@ -5,7 +5,6 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
     using ConnectionDesignFramework.Joint;
     using ConnectionDesignFramework.Reports;
     using General.Core;
-    using General.Core.Notes;
     using SteelFrameConnectionElements;
     using SteelFrameConnectionElements.Connector;
     using SteelFrameConnectionElements.Definitions.Elements;

@@ -2,7 +2,6 @@ using System;
 using NZSConnectionDesign.LanguageStrings;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using General.Core;
-using General.Core.MessageHandling;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
