@@ -31,7 +31,7 @@ namespace SetupPagesLib
             this.ShieldIcon.Visibility = Visibility.Collapsed;
             // The shield image stays collapsed when no system image can be produced, leaving a
             // text-only action button.
-            BitmapImage bitImg = WixInstallBA.Util.GetSystemImage(SystemIcons.Shield);
+            BitmapImage bitImg = Util.GetSystemImage(SystemIcons.Shield);
             if (bitImg != null)
             {
                 this.ShieldIcon.Source = bitImg;

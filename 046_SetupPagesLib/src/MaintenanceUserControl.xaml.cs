@@ -44,5 +44,49 @@ namespace SetupPagesLib
             // changes do not stack.
             SetBinding(MaitenanceUserControlProperty, binding);
         }
+
+        /// <summary>
+        /// Each reported install state takes the model's planned action into PlannedAction, whose
+        /// own callback runs only when the action really changes.
+        /// </summary>
+        private static void IsMaitenanceModeOccuredCallBack(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            MaintenanceUserControl pc = d as MaintenanceUserControl;
+            if (pc != null && WixInstallBA.WixInstallBA.SetupModel != null)
+                pc.SetValue(MaitenanceUserControlPlannedActionProperty, WixInstallBA.WixInstallBA.SetupModel.PlannedAction);
+        }
+
+        /// <summary>
+        /// Names the planned maintenance action with the same labels as the feature page's action
+        /// button; other actions show their enum name.
+        /// </summary>
+        private static void IsPlannedActionChangeOccuredCallBack(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            MaintenanceUserControl pc = d as MaintenanceUserControl;
+            if (pc == null)
+                return;
+            switch ((LaunchAction)e.NewValue)
+            {
+                case LaunchAction.Modify:
+                    pc.SetValue(MaitenanceUserControlActionModifiedProperty, Properties.Resources.ActionButtonName_Modify);
+                    break;
+                case LaunchAction.Repair:
+                    pc.SetValue(MaitenanceUserControlActionModifiedProperty, Properties.Resources.ActionButtonName_Repair);
+                    break;
+                case LaunchAction.Uninstall:
+                    pc.SetValue(MaitenanceUserControlActionModifiedProperty, Properties.Resources.ActionButtonName_Uninstall);
+                    break;
+                default:
+                    pc.SetValue(MaitenanceUserControlActionModifiedProperty, e.NewValue.ToString());
+                    break;
+            }
+        }
+
+        private static void IsActionModifiedChangeOccuredCallBack(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            MaintenanceUserControl pc = d as MaintenanceUserControl;
+            if (pc != null)
+                pc.MaintenanceDisplayBox.Text = e.NewValue as string;
+        }
     }
 }

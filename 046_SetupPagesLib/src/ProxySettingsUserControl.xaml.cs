@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using WixInstallBA;
+using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
 
 namespace SetupPagesLib
 {

@@ -75,6 +75,12 @@ namespace SetupPagesLib
 
     }
 
+    public enum RunningAppResult
+    {
+        COMPLETED,
+        CANCELLED,
+    }
+
     public class RunningApp
     {
         public string Name { get; set; }

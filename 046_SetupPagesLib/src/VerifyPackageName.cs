@@ -238,7 +238,7 @@ namespace SetupPagesLib
     public abstract class FileAttributes
     {
         public string m_path = string.Empty;
-        public string m_regex = string.Empty;
+        public string m_regex = VerifyPackageName.AddedPackRegex;
 
         /// <summary>
         /// Returns true when matching fails, including when reading the version info or the regex
