@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
+using UnitConversions;
 
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
@@ -95,12 +96,12 @@ namespace ConnectionDesignFramework
       {
         get
         {
-          return Framework.Units.Current;
+          return UnitConversions.Units.Current;
         }
 
         set
         {
-          Framework.Units.Current = value;
+          UnitConversions.Units.Current = value;
         }
       }
 

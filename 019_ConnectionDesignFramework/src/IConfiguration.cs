@@ -2,6 +2,7 @@ using ConnectionDesignFramework.Framework;
 using Microsoft.Win32;
 using System;
 using System.Runtime.InteropServices;
+using UnitConversions;
 
 namespace ConnectionDesignFramework
 {

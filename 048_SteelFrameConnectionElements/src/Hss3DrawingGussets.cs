@@ -1,9 +1,6 @@
 using Bentley.GeometryNET;
 using ConnectionDesignFramework.Drawing;
-using Connections.WebApi.DXFDrawing;
 using MathExtensions.XYZ;
-using StandardSectionsData;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing._3D;
-using SteelFrameConnectionElements.Drawing.Export;
 using SteelFrameConnectionElements.Drawing.Geometry;

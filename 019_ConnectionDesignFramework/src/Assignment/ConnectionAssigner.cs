@@ -354,9 +354,9 @@ namespace ConnectionDesignFramework.Assignment
 
                 IConnectionClassDesignData ClassDesignData = new ConnectionClassDesignData(ConnectionRunner.ClassData, new ConnectionDesignData(DesignResults.Status, Connection, Template.TemplateName));
 
-                AssignConnectionResults AssignResults = Assigner.TryAssign(ClassDesignData);
+                AssignerAction AssignResults = Assigner.TryAssign(ClassDesignData);
 
-                if (AssignResults == AssignConnectionResults.Assigned)
+                if (AssignResults == AssignerAction.Stop)
                 {
                     break;
                 }

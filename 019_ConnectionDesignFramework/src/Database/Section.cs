@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MathExtensions.XYZ;
+using XYZ = MathExtensions.XYZ;
 using MathExtensions;
 using Bentley.Structural.Units;
 using General.DataRepository;
@@ -1123,7 +1124,7 @@ namespace ConnectionDesignFramework.Database
             // 2*ArcTopNumberPoints+4 points.
             for (int i = 0; i < 2* ArcBotNumberPoints+4; i++)
             {
-                IPolyLine[0][(2*ArcTopNumberPoints+4) + i] = HalfBot[i].Inverted();
+                IPolyLine[0][(2*ArcTopNumberPoints+4) + i] = -HalfBot[i];
             }
             
             // Closes the outline by repeating the first point in the last slot. The array holds 9

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using ConnectionDesignFramework.Design.FormCollections;
 namespace ConnectionDesignFramework.Design {
     /// <summary>
     /// Runs delegates once per load case by moving the shared loads cursor. The cursor is unlocked

@@ -1,7 +1,6 @@
 using static MathExtensions.MathEx;
 using General.Core;
 using ConnectionDesignFramework.LanguageStrings;
-using ConnectionDesignFramework.Design.FormCollections;
 
 namespace ConnectionDesignFramework.Design {
     /// <summary>

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Framework.Interpreter;
 
 namespace ConnectionDesignFramework.Design
 {

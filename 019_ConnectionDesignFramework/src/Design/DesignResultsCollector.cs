@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using ConnectionDesignFramework.LanguageStrings;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.ToolbarAppearance.DesignLogs;
 namespace ConnectionDesignFramework.Design
 {
     /// <summary>

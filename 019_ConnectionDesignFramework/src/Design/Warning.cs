@@ -1,5 +1,3 @@
-using ConnectionDesignFramework.Design.FormCollections;
-using ConnectionDesignFramework.Frame3DDLL;
 namespace ConnectionDesignFramework.Design
 {
     public class Warning {

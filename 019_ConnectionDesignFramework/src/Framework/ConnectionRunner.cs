@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.Utilities.DxfDrawerComposer;
 using System;
 using System.Collections.Generic;
 using DxfDrawing;
@@ -8,15 +7,12 @@ using General.Core;
 using Bentley.Structural.UnitsApi1;
 using Bentley.Structural.Units;
 using General.DataRepository;
-using Bentley.Structural.Units.Conversors;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
-using General.DrawerComposer;
-using Loads.LoadConditions;
 
 
 namespace ConnectionDesignFramework.Framework

@@ -323,7 +323,7 @@ namespace ConnectionDesignFramework.Framework
                 CDFConnection Connection = GetConnection(ID);
                 // The joint is filled from the connection before the report is built from both.
                 Connection.AssingData(Joint, null);
-                ConnectionDataReport d = ViewModel.CreateDataReport(Connection, Joint);
+                IConnectionDataReport d = ViewModel.CreateDataReport(Connection, Joint);
                 d.Run(DataReporter);
             }
             catch (COMException ex)
@@ -376,7 +376,7 @@ namespace ConnectionDesignFramework.Framework
         {
             // Bitmaps use the inverted quadrant and always the first diagram; DXF export uses the
             // standard quadrant.
-            DXFDrawer drawer = new DXFDrawer(GraphQuadrant.Inverted);
+            DXFDrawer drawer = new DXFDrawer(GraphQuadrant.QuadrantIV);
             RenderDxf(ID, drawer, 0);
             DXFRendering rend = new DXFRendering(drawer, new IDxfLayer[0], false, true);
             rend.SaveAsBitmapFile(fileName, width, height);
@@ -391,7 +391,7 @@ namespace ConnectionDesignFramework.Framework
         public void ExportToCustomizedDXF(Guid ID, int index, double scale, double startingPointX, double startingPointY, string fileName)
         {
             MathExtensions.XYZ.xyz POC = new MathExtensions.XYZ.xyz(startingPointX, startingPointY);
-            DXFDrawer drawer = new DXFDrawer(GraphQuadrant.Standard, scale, POC);
+            DXFDrawer drawer = new DXFDrawer(GraphQuadrant.QuadrantI, scale, POC);
             RenderDxf(ID, drawer, index);
             DXFRendering rend = new DXFRendering(drawer, new IDxfLayer[0], false, false);
             rend.ExportToDXF(fileName);

@@ -1,4 +1,3 @@
-using Bentley.Str.Units;
 using General.DataRepository;
 using System;
 using System.Collections.Generic;

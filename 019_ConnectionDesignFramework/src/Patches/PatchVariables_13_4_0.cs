@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Framework;
-using Bentley.Str.Units;
 using General.DataRepository;
 
 namespace ConnectionDesignFramework.Patches

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Framework;
 using General.DataRepository;
-using Bentley.Str.Units;
 using System;
 
 namespace ConnectionDesignFramework.Patches

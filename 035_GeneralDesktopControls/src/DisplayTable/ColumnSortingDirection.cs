@@ -1,9 +1,4 @@
 using System.Resources;
-using General.Core._Collections.List;
-using General.ControlsBuilder.Utility;
-using General.DesktopControls._Controller;
-using General.DesktopControls._Model;
-using General.DesktopControls._Model._Column;
 
 namespace General.DesktopControls.DisplayTable
 {

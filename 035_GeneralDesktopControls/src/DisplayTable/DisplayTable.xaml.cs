@@ -151,7 +151,7 @@ namespace General.DesktopControls.DisplayTable
                 }
 
                 // Only quantity columns take the custom path in gridView_Sorting.
-                if (columnProperty.DataType == ColumnDataType.QUANTITY)
+                if (columnProperty.DataType == ColumnDataType.Quantity)
                     newColumn.IsCustomSortingEnabled = true;
                 else
                     newColumn.IsCustomSortingEnabled = false;
@@ -197,7 +197,7 @@ namespace General.DesktopControls.DisplayTable
         {
             switch (columnAlignment)
             {
-                case ColumnCellJustification.Justified:
+                case ColumnCellJustification.Center:
                     // Justified cells are shown centred. Unknown values are right-aligned.
                     return HorizontalAlignment.Center;
                 case ColumnCellJustification.Left:
@@ -226,7 +226,7 @@ namespace General.DesktopControls.DisplayTable
         {
             // Unconfigured, "ID" and non-quantity columns use the grid's built-in sorting.
             if (!ColumnConfiguration.ContainsKey(e.Column.UniqueName) || e.Column.UniqueName == "ID"
-                    || ColumnConfiguration[e.Column.UniqueName].DataType != ColumnDataType.QUANTITY)
+                    || ColumnConfiguration[e.Column.UniqueName].DataType != ColumnDataType.Quantity)
             {
                 e.Cancel = false;
                 return;

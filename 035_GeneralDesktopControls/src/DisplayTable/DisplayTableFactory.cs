@@ -53,15 +53,15 @@ namespace General.DesktopControls.DisplayTable
             // Making switch-case over enum
             switch (dataType)
             {
-                case ColumnDataType.BOOLEAN:
+                case ColumnDataType.Bool:
                     return typeof(bool);
-                case ColumnDataType.DOUBLE:
+                case ColumnDataType.Double:
                     return typeof(double);
-                case ColumnDataType.INTEGER:
+                case ColumnDataType.Int:
                     return typeof(Int32);
-                case ColumnDataType.QUANTITY:
+                case ColumnDataType.Quantity:
                     return typeof(QuantityFilterColumn);
-                case ColumnDataType.STRING:
+                case ColumnDataType.String:
                     return typeof(string);
                 default:
                     return typeof(string);

@@ -1,6 +1,5 @@
 using System.Windows.Media;
 using System.Windows;
-using General.ControlsBuilder.Utility;
 using MathExtensions.XYZ;
 
 namespace General.DesktopControls.Drawing

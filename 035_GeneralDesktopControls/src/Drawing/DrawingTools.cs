@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 using MathExtensions.XYZ;
-using General.Core.Structs;
 using MathExtensions;
 using Bentley.Geometry;
 using General.Core.Drawing;

@@ -77,7 +77,7 @@ namespace General.DesktopControls.Drawing
 
         private Pen GetTextGeometryPen()
         {
-            return GetPen(LineStyles.vlnSolid, LineWidth.lwtDefault, 1.0, RGBAColor.DarkRed);
+            return GetPen(LineStyles.Continuous, LineWidth.Normal, 1.0, RGBAColor.DarkRed);
         }
 
         /// <summary>
@@ -86,18 +86,18 @@ namespace General.DesktopControls.Drawing
         /// </summary>
         private double GetPenWidth(string penKey)
         {
-            LineWidth w = LineWidth.lwtDefault;
+            LineWidth w = LineWidth.Normal;
 
             m_LineWidths.TryGetValue(penKey, out w);
 
-            return w == LineWidth.lwtDefault ? LINE_WIDTH_DEFAULT :
-                w == LineWidth.lwtHeavy ? LINE_WIDTH_HEAVY : LINE_WIDTH_DEFAULT;
+            return w == LineWidth.Normal ? LINE_WIDTH_DEFAULT :
+                w == LineWidth.Heavy ? LINE_WIDTH_HEAVY : LINE_WIDTH_DEFAULT;
         }
 
         private double GetLineWidthPixels(LineWidth lineWidth)
         {
-            return lineWidth == LineWidth.lwtDefault ? DpiTools.DiuToPixel(LINE_WIDTH_DEFAULT) :
-                lineWidth == LineWidth.lwtHeavy ? DpiTools.DiuToPixel(LINE_WIDTH_HEAVY) : DpiTools.DiuToPixel(LINE_WIDTH_DEFAULT);
+            return lineWidth == LineWidth.Normal ? DpiTools.DiuToPixel(LINE_WIDTH_DEFAULT) :
+                lineWidth == LineWidth.Heavy ? DpiTools.DiuToPixel(LINE_WIDTH_HEAVY) : DpiTools.DiuToPixel(LINE_WIDTH_DEFAULT);
         }
 
         /// <summary>
@@ -115,18 +115,18 @@ namespace General.DesktopControls.Drawing
 
             switch (lineStyle)
             {
-                case LineStyles.vlnSolid:
+                case LineStyles.Continuous:
                     return DashStyles.Solid;
-                case LineStyles.vlnDashDot:
+                case LineStyles.DashDot:
                     dashArray = new double[] { 5 * lwidth, 2 * lwidth, 1 * lwidth, 2 * lwidth };
                     return new DashStyle(dashArray, 0.0);
-                case LineStyles.vlnDashDotDot:
+                case LineStyles.DashDotDot:
                     dashArray = new double[] { 5 * lwidth, 2 * lwidth, 1 * lwidth, 2 * lwidth, 1 * lwidth, 2 * lwidth };
                     return new DashStyle(dashArray, 0.0);
-                case LineStyles.vlnDash:
+                case LineStyles.Dashed:
                     dashArray = new double[] { 5 * lwidth, 5 * lwidth };
                     return new DashStyle(dashArray, 0.0);
-                case LineStyles.vlnDot:
+                case LineStyles.Dot:
                     dashArray = new double[] { 1 * lwidth, 2 * lwidth };
                     return new DashStyle(dashArray, 0.0);
             }

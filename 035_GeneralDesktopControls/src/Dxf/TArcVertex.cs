@@ -3,7 +3,6 @@ using XYZ = MathExtensions.XYZ;
 using System.Windows;
 using System.Windows.Media;
 using MathExtensions;
-using General.Core.Data;
 using General.Core.Drawing;
 
 namespace General.DesktopControls.Dxf

@@ -1,7 +1,6 @@
 using System.Windows;
 using XYZ = MathExtensions.XYZ;
 using MathExtensions;
-using General.Core.Data;
 using General.Core.Drawing;
 
 namespace General.DesktopControls.Dxf

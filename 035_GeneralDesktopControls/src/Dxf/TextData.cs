@@ -1,5 +1,4 @@
 using System.Windows;
-using General.Core.Data;
 using General.Core.Drawing;
 
 namespace General.DesktopControls.Dxf

@@ -1,4 +1,3 @@
-using General.Core.Data;
 using General.Core.Drawing;
 
 namespace General.DesktopControls.Dxf

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows;
-using General.Core.Data;
 using General.Core.Drawing;
 
 namespace General.DesktopControls.Dxf

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Controls;
-using General.ControlsBuilder.Serializer;
 
 namespace General.DesktopControls.ItemList
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls.Primitives;
-using General.ControlsBuilder.Serializer;
 using General.DesktopControls.Toolbars;
 
 namespace General.DesktopControls.MatrixToolbarDeprecated

@@ -98,7 +98,7 @@ namespace General.DesktopControls.MessageLog
         {
             switch (MsgType)
             {
-                case MessageType.Information:
+                case MessageType.Info:
                     return LanguageStrings.LABEL_INFO;
                 case MessageType.Warning:
                     return LanguageStrings.LABEL_WARNING;

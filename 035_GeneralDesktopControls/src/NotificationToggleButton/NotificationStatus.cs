@@ -1,5 +1,4 @@
 using System.Windows;
-using General.ControlsBuilder.Serializer;
 using General.DesktopControls.Toolbars;
 
 namespace General.DesktopControls.NotificationToggleButton

@@ -23,7 +23,7 @@ namespace General.DesktopControls.PropertyEditor
         /// Catalogue picker editor. The region collection and title are fixed values, and the
         /// selected item name is bound two-way to the property.
         /// </summary>
-        private DataTemplate GetArticleTemplate(string Name, bool IsLeading, ArticleCombo ArticleCombo, string PropertyDifferentValuesName)
+        private DataTemplate GetArticleTemplate(string Name, bool IsLeading, ArticleRegionData ArticleCombo, string PropertyDifferentValuesName)
         {
             FrameworkElementFactory element = new FrameworkElementFactory(typeof(ArticleControlView));
             element.SetValue(ArticleControlView.CollectionProperty, ArticleCombo.Collection);
@@ -290,7 +290,7 @@ namespace General.DesktopControls.PropertyEditor
                 {
                     BindingOperations.SetBinding(propDef, PropertyDefinition.VisibilityProperty, new Binding(item.VisibilityName)
                     {
-                        Converter = new BoolToVisibilityConverter(),
+                        Converter = new System.Windows.Controls.BooleanToVisibilityConverter(),
                         Source = Item,
                     });
                 }

@@ -1,11 +1,8 @@
-using General.ControlsBuilder.Serializer;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Versioning;
 using System.Windows;
 using System.Windows.Controls;
-using General.ControlsBuilder.DataLibrary;
-using General.ControlsBuilder.Utility;
 
 namespace General.DesktopControls.PropertyEditor
 {

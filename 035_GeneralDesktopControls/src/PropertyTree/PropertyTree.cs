@@ -8,7 +8,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Media.Effects;
 using System.Windows.Threading;
 using System.ComponentModel.Design;
-using General.ControlsBuilder.Serializer;
 
 namespace General.DesktopControls.PropertyTree
 {

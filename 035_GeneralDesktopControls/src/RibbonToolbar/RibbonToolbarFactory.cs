@@ -689,19 +689,19 @@ namespace General.DesktopControls.RibbonToolbar
                 case RibbonItemType.ComboBox:
                     return (CreateComboBox(item as RibbonComboBoxItem));
 
-                case RibbonItemType.DropDown:
+                case RibbonItemType.DropDownButton:
                     return (CreateDropDown(item as RibbonDropDownItem));
                 
-                case RibbonItemType.EditBoxItem:
+                case RibbonItemType.EditBox:
                     return (CreateTextBoxWithPopUp(item as IEditBoxItem));
 
                 case RibbonItemType.SplitButton:
                     return (CreateSplit(item as RibbonSplitToggleItem));
 
-                case RibbonItemType.SplitCheck:
+                case RibbonItemType.SplitToggle:
                     return (CreateSplit(item as RibbonSplitButtonItem));
 
-                case RibbonItemType.Toggle:
+                case RibbonItemType.ToggleButton:
                     // A toggle flagged as a checkbox is built as a plain CheckBox with the same
                     // bindings instead of a ribbon toggle button.
                     if ((item as RibbonToggleItem).IsCheckbox)
@@ -823,7 +823,7 @@ namespace General.DesktopControls.RibbonToolbar
                     // the following panel's gap is Normal. Its gap type comes from the Tag set in
                     // CreateRibbonGroupPanelList, so that Tag must stay a GapType.
                     if (i>0)
-                        if((GapType)panelList[i].Tag == GapType.Normal)
+                        if((GapType)panelList[i].Tag == GapType.Separator)
                             group.Items.Add(new RadToolBarSeparator());
                     group.Items.Add(panelList[i]);
                 }                    
@@ -979,11 +979,11 @@ namespace General.DesktopControls.RibbonToolbar
                         radItemList.Add(this.CreateComboBox(item as RibbonComboBoxItem));
                         break;
 
-                    case RibbonItemType.DropDown:
+                    case RibbonItemType.DropDownButton:
                         radItemList.Add(this.CreateDropDown(item as RibbonDropDownItem));
                         break;
 
-                    case RibbonItemType.EditBoxItem:
+                    case RibbonItemType.EditBox:
                         radItemList.Add(this.CreateEditBox(item as IEditBoxItem));
                         break;
 
@@ -991,11 +991,11 @@ namespace General.DesktopControls.RibbonToolbar
                         radItemList.Add(this.CreateSplit(item as RibbonSplitToggleItem));
                         break;
 
-                    case RibbonItemType.SplitCheck:
+                    case RibbonItemType.SplitToggle:
                         radItemList.Add(this.CreateSplit(item as RibbonSplitButtonItem));
                         break;
 
-                    case RibbonItemType.Toggle:
+                    case RibbonItemType.ToggleButton:
                         radItemList.Add(this.CreateToggle(item as RibbonToggleItem));
                         break;
 

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using General.DesktopControls.ControlArray;
-using General.DesktopControls.Validation;
 
 // ReSharper disable once CheckNamespace
 namespace General.DesktopControls.TextboxWithPopup

@@ -1,5 +1,4 @@
 using System.Windows;
-using General.ControlsBuilder.Serializer;
 
 namespace General.DesktopControls.TitlebarControl
 {

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.Versioning;
 using System.Windows;
 
-using General.ControlsBuilder.Serializer;
-using General.ControlsBuilder.Utility;
 using Telerik.Windows.Controls;
 
 namespace General.DesktopControls.Toolbars

@@ -1,4 +1,3 @@
-using General.ControlsBuilder.Serializer;
 using System.Windows;
 using System.Windows.Controls;
 

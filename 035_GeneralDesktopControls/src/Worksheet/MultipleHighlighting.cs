@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using General.ControlsBuilder.Worksheet.ViewModel;
 
 namespace General.DesktopControls.Worksheet
 {

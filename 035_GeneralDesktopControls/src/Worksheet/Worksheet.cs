@@ -2,10 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using General.ControlsBuilder.Converters;
-using General.ControlsBuilder.Serializer;
-using General.ControlsBuilder.Utility;
-using General.Core._Collections.List;
 using General.DesktopControls.Drawing;
 using General.DesktopControls.Worksheet.Columns;
 using MathExtensions.XYZ;
@@ -13,7 +9,6 @@ using System.Windows.Media.Effects;
 using General.ControlsBuilder.Navigation;
 using General.DesktopControls.Worksheet.ColumnsMethods;
 using System.Windows.Media.Animation;
-using General.ControlsBuilder.DataAnnotations;
 using General.DesktopControls.Worksheet.Drawing;
 
 namespace General.DesktopControls.Worksheet

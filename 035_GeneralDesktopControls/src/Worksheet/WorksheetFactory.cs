@@ -1,12 +1,8 @@
 using General.ControlsBuilder;
-using General.ControlsBuilder.Extensions;
 using General.ControlsBuilder.Worksheet;
-using General.ControlsBuilder.Worksheet.WorksheetFactory;
 using General.Core;
-using General.Core.Extensions;
 using General.DesktopControls.Worksheet.Columns;
 using General.DesktopControls.Worksheet.Headings;
-using General.Utils;
 using System;
 using System.Collections.Generic;
 
@@ -29,14 +25,14 @@ namespace General.DesktopControls.Worksheet
         {
             switch (columnType)
             {
-                case ColumnDataType.ID:
-                case ColumnDataType.Boolean:
+                case ColumnDataType.Id:
+                case ColumnDataType.Bool:
                     return ColumnCellJustification.Center;
-                case ColumnDataType.Integer:
+                case ColumnDataType.Int:
                 case ColumnDataType.Double:
                 case ColumnDataType.Quantity:
                     return ColumnCellJustification.Right;
-                case ColumnDataType.Combo:
+                case ColumnDataType.List:
                 default:
                     return ColumnCellJustification.Left;
             }
@@ -51,7 +47,7 @@ namespace General.DesktopControls.Worksheet
                     return TextAligment.Center;
                 case ColumnCellJustification.Right:
                     return TextAligment.Right;                
-                case ColumnCellJustification.NotDefined:
+                case ColumnCellJustification.Default:
                 default:
                     return TextAligment.Left;
             }
@@ -64,13 +60,13 @@ namespace General.DesktopControls.Worksheet
         {
             switch (dataType)
             {
-                case ColumnDataType.Integer: return 0;
-                case ColumnDataType.Boolean: return false;
-                case ColumnDataType.ID: return 0;
+                case ColumnDataType.Int: return 0;
+                case ColumnDataType.Bool: return false;
+                case ColumnDataType.Id: return 0;
                 case ColumnDataType.Double: return 0.0;
                 case ColumnDataType.Quantity: return null;
                 case ColumnDataType.String: return null;
-                case ColumnDataType.Combo: return 0;
+                case ColumnDataType.List: return 0;
                 default:
                     return null;                
             }
@@ -103,7 +99,7 @@ namespace General.DesktopControls.Worksheet
                 if (!Data.IsValid())
                     throw new ArgumentException(string.Format(@"The definition of the column ""{0}"", has invalid arguments or it is not completely defined",index));
                 //Calculamos datos comunes a todas las columnas
-                TextAligment columnAligment = Data.CellJustification == ColumnCellJustification.NotDefined ?
+                TextAligment columnAligment = Data.CellJustification == ColumnCellJustification.Default ?
                     GetTextAligmentFrom(GetCellJustificationFrom(Data.DataType)) : GetTextAligmentFrom(Data.CellJustification);
                 // autoAdjustMethod receives the title text; from Build it returns the text width
                 // plus 5.
@@ -111,18 +107,18 @@ namespace General.DesktopControls.Worksheet
                 DataColumn NewColumn = null;
                 switch (Data.DataType)
                 {
-                    case ColumnDataType.Boolean:
+                    case ColumnDataType.Bool:
                         // Each case casts Data to its typed subclass, so a definition whose
                         // DataType disagrees with its class throws InvalidCastException.
                         NewColumn = new CheckBoxColumn(Data.PropertyName, Data.Title, width, Data.Help, columnAligment, Data.Readonly, ((BoolColumnData)Data).LinkedData);
                         break;
-                    case ColumnDataType.Integer:
+                    case ColumnDataType.Int:
                         NewColumn = new IntDataColumn(Data.PropertyName, Data.Title, width, Data.Help, columnAligment, Data.Readonly, ((IntColumnData)Data).LinkedData);
                         break;
                     case ColumnDataType.Double:
                         NewColumn = new DoubleDataColumn(Data.PropertyName, Data.Title, width, Data.Help, columnAligment, Data.Readonly, ((DoubleColumnData)Data).LinkedData);
                         break;
-                    case ColumnDataType.Combo:
+                    case ColumnDataType.List:
                         {
                             ListColumnData list = (ListColumnData)Data;
                             var comboColumn = new ComboBoxColumn(Data.PropertyName, Data.Title, width,Data.Help, columnAligment, Data.Readonly, (list.LinkedData));
@@ -145,7 +141,7 @@ namespace General.DesktopControls.Worksheet
                         NewColumn = new StringDataColumn(Data.PropertyName, Data.Title, width, Data.Help, columnAligment,
                             Data.Readonly, ((StringColumnData)Data).LinkedData);
                         break;
-                    case ColumnDataType.ID:
+                    case ColumnDataType.Id:
                         {
                             hasIdColumn = true;
                             // ID columns are created without help text and with the fourth flag
@@ -164,7 +160,7 @@ namespace General.DesktopControls.Worksheet
                 if (Data.DataType != ColumnDataType.Quantity)
                     NewColumn.DefaultValue = GetColumnDefaultValue(Data);
                 // The ID column goes through AddIdColumn rather than the ordinary column list.
-                if (Data.DataType == ColumnDataType.ID)
+                if (Data.DataType == ColumnDataType.Id)
                     columns.AddIdColumn(NewColumn as IdColumn);
                 else
                     columns.Add(NewColumn);

@@ -1,4 +1,3 @@
-using General.Core.Utils;
 using System.Windows;
 
 namespace General.DesktopControls.Worksheet

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.Definitions.CoreElements;
 
 namespace SteelFrameConnectionElements
 {

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.Design.CanteredColumn;
 using SteelFrameConnectionElements.Plates;
 
 namespace SteelFrameConnectionElements

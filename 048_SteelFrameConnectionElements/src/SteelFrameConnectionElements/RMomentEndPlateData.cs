@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.DAO;
 using General.Data;
 using SteelFrameConnectionElements.Connector;
 

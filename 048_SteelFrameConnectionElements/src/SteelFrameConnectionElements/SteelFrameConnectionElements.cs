@@ -2,7 +2,7 @@ using ConnectionDesignFramework.Model;
 using System;
 using System.Runtime.InteropServices;
 
-namespace SteelFrameConnectionElements
+namespace SteelFrameConnectionElements.Framework
 {
     /// <summary>
     /// COM visible entry component. Its Guid and ProgId identify it to COM clients, so changing

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using SteelFrameConnectionElements.Supports;
 using SteelFrameConnectionElements.LanguageStrings;
 
 

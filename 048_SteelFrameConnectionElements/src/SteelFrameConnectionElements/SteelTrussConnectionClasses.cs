@@ -2,7 +2,6 @@ using SteelFrameConnectionElements.Framework;
 using ConnectionDesignFramework.Registry;
 using System;
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.Supports;
 using System.ComponentModel;
 using SteelFrameConnectionElements.LanguageStrings;
 using ConnectionDesignFramework.Framework;

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements.LanguageStrings;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Supports;
 using System;
 
 namespace SteelFrameConnectionElements

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Utilities;
 using System;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements.LanguageStrings;
@@ -7,8 +6,6 @@ using SteelFrameConnectionElements.Framework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Properties;
-using ConnectionDesignFramework.Resources;
 using SteelTrussConnectionElements.Model;
 using SteelTrussConnectionElements.Drawing;
 using ConnectionGraphics._3D;

@@ -1,10 +1,9 @@
 using System;
+using XYZ = MathExtensions.XYZ;
 using Bentley.Structural.Units;
-using General.DxfDrawing.Graphics;
 using Bentley.GeometryNET;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Reports;
-using GeneralStructuralAppLibrary.Elements;
 using MathExtensions;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Analysis;
@@ -13,12 +12,10 @@ using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Data;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Definitions.Graphics;
-using SteelFrameConnectionElements.Definitions.Settings;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Elements;
 using SteelFrameConnectionElements.LanguageStrings;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Resources;
 
 namespace SteelFrameConnectionElements
 {
@@ -1044,13 +1041,13 @@ namespace SteelFrameConnectionElements
     /// rounded up to the step from SURoundingLength. For a 400 x 500 plate the candidates are 25.4,
     /// 12 and 15, so 12 is then rounded up.
     /// </summary>
-    private double GetStiffenerPlateThickness() => MathEx.Round(ERoundingType.Up, MathEx.Min(new double[] { 1.0 * GlobalUnitSystem.Length.In, 0.03 * BasePlateLongitudinalDim, 0.03 * BasePlateTransversalDim }), Utilities.SURoundingLength(0.125, 5));
+    private double GetStiffenerPlateThickness() => MathEx.Round(ERoundingType.RoundUp, MathEx.Min(new double[] { 1.0 * GlobalUnitSystem.Length.In, 0.03 * BasePlateLongitudinalDim, 0.03 * BasePlateTransversalDim }), Utilities.SURoundingLength(0.125, 5));
 
     /// <summary>
     /// Height is a quarter of the smaller plate dimension, rounded up to the step from
     /// SURoundingLength. A 400 x 500 plate gives 100 before rounding.
     /// </summary>
-    private double GetStiffenerPlateHeight() => MathEx.Round(ERoundingType.Up, 0.25 * Math.Min(BasePlateLongitudinalDim, BasePlateTransversalDim), Utilities.SURoundingLength(0.5, 10));
+    private double GetStiffenerPlateHeight() => MathEx.Round(ERoundingType.RoundUp, 0.25 * Math.Min(BasePlateLongitudinalDim, BasePlateTransversalDim), Utilities.SURoundingLength(0.5, 10));
 
     /// <summary>
     /// The scale fits the anchor length plus one diameter into 95% of the support length. A ratio

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Bentley.GeometryNET;
-using Bentley.GeometryNET.Spatial;
 using MathExtensions;
 using SteelFrameConnectionElements.Definitions.Elements;
 using ConnectionDesignFramework.Database;
@@ -9,10 +8,8 @@ using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Drawing.ConnectionDrawer;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements.Drawing.Plate;
-using SteelFrameConnectionElements.Properties;
 using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.Connector;
 using static SteelFrameConnectionElements.Drawing.TUtilities;

@@ -1,10 +1,8 @@
-using ConnectionDesignFramework.Helper;
 using SteelFrameConnectionElements.Connector;
 using System;
 using System.Collections
     .Generic;
 using System.Collections;
-using ConnectionGraphics.Drawing._2D;
 
 namespace SteelFrameConnectionElements
 {

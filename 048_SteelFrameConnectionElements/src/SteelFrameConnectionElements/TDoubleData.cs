@@ -1,5 +1,4 @@
 using Bentley.Structural.Units;
-using Bentley.Structural.Units.Catalog;
 using MathExtensions;
 using System;
 

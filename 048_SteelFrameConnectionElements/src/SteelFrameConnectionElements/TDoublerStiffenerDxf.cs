@@ -122,7 +122,7 @@ namespace SteelFrameConnectionElements
                 this.m_dxf.PushAll();
                 this.m_dxf.Translate(this.m_drawOffset.LateralOffset, this.m_drawOffset.VerticalOffset);
                 this.m_dxf.StiffenerGeometry();
-                this.m_dxf.LineStyle(LineStyles.ContinuousThin);
+                this.m_dxf.LineStyle(LineStyles.Continuous);
                 this.m_dxf.cdxfGeneralPlate(this.m_doublerGeometry.Thickness, this.m_doublerGeometry.Length, 0.0, false);
                 if (this.m_doublerGeometry.Location == WebDoublerLocation.BothSide)
                 {
@@ -184,7 +184,7 @@ namespace SteelFrameConnectionElements
                 // style is kept.
                 if (this.m_doublerGeometry.IsDoublersFlush)
                 {
-                    this.m_dxf.LineStyle(LineStyles.ContinuousThin);
+                    this.m_dxf.LineStyle(LineStyles.Continuous);
                 }
                 this.m_dxf.Translate(-this.m_doublerGeometry.Width / 2.0, 0.0);
                 this.m_dxf.cdxfGeneralPlate(this.m_doublerGeometry.Width, this.m_doublerGeometry.Thickness, 0.0, false);
@@ -207,7 +207,7 @@ namespace SteelFrameConnectionElements
                     this.m_dxf.StiffenerGeometry();
                     if (this.m_doublerGeometry.IsDoublersFlush)
                     {
-                        this.m_dxf.LineStyle(LineStyles.ContinuousThin);
+                        this.m_dxf.LineStyle(LineStyles.Continuous);
                     }
                     this.m_dxf.Translate(-this.m_doublerGeometry.Width / 2.0, 0.0);
                     this.m_dxf.cdxfGeneralPlate(this.m_doublerGeometry.Width, this.m_doublerGeometry.Thickness, 0.0, false);

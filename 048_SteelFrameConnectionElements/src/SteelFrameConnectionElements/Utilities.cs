@@ -24,11 +24,10 @@ namespace SteelFrameConnectionElements
             {
                 case Bentley.Structural.UnitsApi1.LengthUnit.Millimeter:
                 case Bentley.Structural.UnitsApi1.LengthUnit.Centimeter:
-                case Bentley.Structural.UnitsApi1.LengthUnit.Metre:
+                case Bentley.Structural.UnitsApi1.LengthUnit.Meter:
                     return (Millimetre * GlobalUnitSystem.Length.Millimeter);
                 case Bentley.Structural.UnitsApi1.LengthUnit.Inch:
                 case Bentley.Structural.UnitsApi1.LengthUnit.Foot:
-                case Bentley.Structural.UnitsApi1.LengthUnit.UsSurveyFoot:
                     return (Inch * GlobalUnitSystem.Length.Inch);
                 // Any other length unit throws.
                 default:

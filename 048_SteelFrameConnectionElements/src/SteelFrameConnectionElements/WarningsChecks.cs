@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using ConnectionDesignFramework.Connections;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements.Definitions.Elements;
 using Bentley.Structural.Units;

@@ -1,5 +1,6 @@
 using System;
 using Bentley.GeometryNET;
+using SteelFrameConnectionElements.Drawing._3D;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using SteelTrussConnectionElements.Drawing;

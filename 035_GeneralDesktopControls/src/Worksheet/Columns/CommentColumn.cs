@@ -75,11 +75,11 @@ namespace General.DesktopControls.Worksheet.Columns
             // Unknown categories fall back to Color1, the same brush as alerts.
             switch (CategoryItem(item))
             {
-                case CommentCategory.AlertComment:
+                case CommentCategory.Green:
                     return m_commentControlConf.Color1;
-                case CommentCategory.InformationComment:
+                case CommentCategory.Blue:
                     return m_commentControlConf.Color2;
-                case CommentCategory.WarningComment:
+                case CommentCategory.Orange:
                     return m_commentControlConf.Color3;
                 default:
                     return m_commentControlConf.Color1;

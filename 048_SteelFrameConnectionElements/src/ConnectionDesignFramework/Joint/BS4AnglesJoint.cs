@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
-using Bentley.Str.Units;
 
 
 using ConnectionDesignFramework;

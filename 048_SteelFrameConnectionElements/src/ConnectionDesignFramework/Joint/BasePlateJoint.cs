@@ -1,7 +1,4 @@
-using ConnectionDesignFramework.Attributes;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.DesignCheck;
-using ConnectionDesignFramework.Graphics;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
 using MathExtensions.XYZ;

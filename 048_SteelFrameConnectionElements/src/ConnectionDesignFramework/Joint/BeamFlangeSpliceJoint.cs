@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.ReportGeneration;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;
 using SteelFrameConnectionElements.Connector;

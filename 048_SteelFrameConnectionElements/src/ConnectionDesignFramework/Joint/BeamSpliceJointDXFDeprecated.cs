@@ -1,12 +1,8 @@
-using ConnectionDesignFramework.JointModel;
 using General.Core;
-using General.Core.Definitions;
 using General.Core.Drawing;
 using MathExtensions;
 using SteelFrameConnectionElements.Connector;
-using SteelFrameConnectionElements.DataBase.BeamColumn;
 using SteelFrameConnectionElements.Drawing.Dxf;
-using SteelFrameConnectionElements.Error;
 using SteelFrameConnectionElements.Members;
 using SteelFrameConnectionElements.Plates;
 using System;

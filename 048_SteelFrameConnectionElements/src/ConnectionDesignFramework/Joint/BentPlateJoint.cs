@@ -1,14 +1,9 @@
 using System;
-using ConnectionDesignFramework.JointBase;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Database;
-using SteelFrameConnectionElements.SectionProfiles;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Bolts;
 using SteelFrameConnectionElements.Connector;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Registry;
-using SteelFrameConnectionElements.Plates.Profiles;
 
 
 namespace ConnectionDesignFramework.Joint

@@ -272,8 +272,8 @@ namespace ConnectionDesignFramework.Joint
 
                 // Stiffener
                 dxf.Color(dxfConnectionConstants.DXF_COLOR_STIFFENER);
-                dxf.LineWidth(LineWidth.Line_3pix);
-                dxf.LineStyle(LineStyles.SOLID_LINE);
+                dxf.LineWidth(LineWidth.Heavy);
+                dxf.LineStyle(LineStyles.Continuous);
 
                 var plate1Coordinates = GetPlate1Coordinates();
 
@@ -282,14 +282,14 @@ namespace ConnectionDesignFramework.Joint
                     dxf.Vertex(point.X, point.Y);
                 dxf.End();
 
-                dxf.LineStyle(LineStyles.DOT2_LINE);
+                dxf.LineStyle(LineStyles.Dot);
                 dxf.Begin(EElement.Line);
                 // The dotted line over the left edge of the first plate, where the two plates
                 // overlap, marks it as hidden behind the second plate.
                 dxf.Vertex(plate1Coordinates[0].X, plate1Coordinates[0].Y);
                 dxf.Vertex(plate1Coordinates[3].X, plate1Coordinates[3].Y);
                 dxf.End();
-                dxf.LineStyle(LineStyles.SOLID_LINE);
+                dxf.LineStyle(LineStyles.Continuous);
 
                 // Splice plate
                 dxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTIONS);

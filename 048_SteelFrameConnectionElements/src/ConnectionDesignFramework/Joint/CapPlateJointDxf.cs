@@ -1,11 +1,9 @@
 using System;
 using Bentley.Structural.Units;
-using Structs;
 using ConnectionDesignFramework.Drawing;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using System.Drawing;
-using Bentley.Structural.GSA.DomainObjects2;
 using DxfDrawing;
 
 namespace ConnectionDesignFramework.Joint

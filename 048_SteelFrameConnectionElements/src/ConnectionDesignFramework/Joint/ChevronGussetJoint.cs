@@ -6,7 +6,6 @@ using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Drawing._2D;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Members;
-using GeneralDxfDrawing;
 using ConnectionDesignFramework.Database;
 
 namespace ConnectionDesignFramework.Joint

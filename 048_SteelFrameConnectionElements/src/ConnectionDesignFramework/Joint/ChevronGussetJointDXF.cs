@@ -1,5 +1,4 @@
 using Bentley.Structural.Units;
-using Structs;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using System;

@@ -1,29 +1,13 @@
-using General.Core.Exceptions;
-using General.Core.Scripting;
 
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.DebugHelpers;
-using ConnectionDesignFramework.DebugHelpers.Geometry;
-using ConnectionDesignFramework.Definitions.Connectors.Metrics;
-using ConnectionDesignFramework.GetTable;
-using ConnectionDesignFramework.Geometry;
-using ConnectionDesignFramework.Intersection;
-using ConnectionDesignFramework.Interfaces;
-using ConnectionDesignFramework.Joint.Metrics;
-using ConnectionDesignFramework.Joints;
 
 
 
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Connectors;
-using SteelFrameConnectionElements.Connectors.Fasteners.Anchors;
 using SteelFrameConnectionElements.Definitions.Connectors;
-using SteelFrameConnectionElements.Fasteners;
-using SteelFrameConnectionElements.Material;
 using SteelFrameConnectionElements.Members;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Profiles.Catalog;
 
 namespace ConnectionDesignFramework.Joint
 {

@@ -1,6 +1,4 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Elements;
-using ConnectionDesignFramework.Enums;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing;

@@ -1,16 +1,12 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionGraphics.B2D;
 using General.Core.Drawing;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Definitions.Graphics;
-using SteelFrameConnectionElements.Descriptors;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;
-using SteelFrameConnectionElements.Drawing.Text;
-using SteelFrameConnectionElements.Drawing.View;
 using Bentley.Structural.Units;
 using System;
 

@@ -1,10 +1,7 @@
 using General.Core.Drawing;
-using General.Core.Exceptions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
-using SteelFrameConnectionElements.DataBase.BeamColumn;
 using SteelFrameConnectionElements.Drawing.Dxf;
-using SteelFrameConnectionElements.DWG.SplicePlate;
 using SteelFrameConnectionElements.Members;
 using SteelFrameConnectionElements.Plates;
 using System;

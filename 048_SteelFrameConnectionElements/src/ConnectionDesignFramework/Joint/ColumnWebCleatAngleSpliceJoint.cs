@@ -7,7 +7,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Graphics;
-using SteelFrameConnectionElements.Definitions.Members;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing._3D;

@@ -1,13 +1,8 @@
 using System.Linq;
-using ObjectInspectorApi;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Analysis;
 using LAB = SteelFrameConnectionElements.LanguageStrings;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Report.Filters;
-using SteelFrameConnectionElements.Configuration;
-using SteelFrameConnectionElements.StructuralIntegrity;
 using SteelFrameConnectionElements.Drawing.Dxf;
 
 namespace ConnectionDesignFramework.Joint

@@ -4,7 +4,6 @@ using MathExtensions;
 using MathExtensions.XYZ;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.LineConnection.Connector;
 
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Elements;
@@ -20,7 +19,6 @@ using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.Joint;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.LanguageStrings;
-using Strings = SteelFrameConnectionElements.LanguageStrings.StringExtension;
 using Bentley.Structural.Units;
 
 namespace ConnectionDesignFramework.Joint

@@ -6,8 +6,6 @@ using ConnectionDesignFramework.Database ;
 using SteelFrameConnectionElements;
 using Math = System.Math ;
 using MathExtensions ;
-using Bentley.Geometry ;
-using Bentley.Geometry.Algorithms ;
 
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing._3D;
@@ -17,13 +15,10 @@ using SteelFrameConnectionElements.Design ;
 using SteelFrameConnectionElements.Drawing.Dxf ;
 
 
-using SteelFrameConnectionElements.Input.Form.BaseControls ;
-using SteelFrameConnectionElements.Input.Form ;
 using SteelFrameConnectionElements.Definitions.Connectors ;
 
 using SteelFrameConnectionElements.Definitions.Elements ;
 using SteelFrameConnectionElements.Plates;
-using General.DxfDrawing;
 
 namespace ConnectionDesignFramework.Joint
 {

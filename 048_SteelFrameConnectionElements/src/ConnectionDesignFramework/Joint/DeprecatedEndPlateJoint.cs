@@ -9,7 +9,6 @@ using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Sections;
 
 namespace ConnectionDesignFramework.Joint
 {

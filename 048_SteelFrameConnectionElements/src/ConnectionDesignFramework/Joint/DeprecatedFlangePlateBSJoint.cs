@@ -1,16 +1,12 @@
 using System;
 using System.Linq;
-using ConnectionDesignFramework.Mounting;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing._3D;
-using SteelFrameConnectionElements.Drawing.Graph;
-using SteelFrameConnectionElements.Drawing.Graph._3D;
 using static SteelFrameConnectionElements.Math.MathTools;
 using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.Reports;
-using SteelFrameConnectionElements.UIT_CDF;
 using ConnectionDesignFramework.Database;
 
 namespace ConnectionDesignFramework.Joint {

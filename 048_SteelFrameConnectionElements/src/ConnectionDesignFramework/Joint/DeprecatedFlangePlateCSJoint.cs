@@ -797,7 +797,7 @@ namespace ConnectionDesignFramework.Joint
             // above zero. A nonzero depth difference therefore always switches the filler on here,
             // and the flag is never cleared.
             FillerThickness =
-                MathEx.Round(ERoundingType.Machine,
+                MathEx.Round(ERoundingType.MathRoundLibrary,
                              (GetColumnBottomSectionDepth() - GetColumnTopSectionDepth()) / 2.0 - (1.0 / 8.0) * GlobalUnitSystem.Length.In,
                              (1.0 / 8.0) * GlobalUnitSystem.Length.In);
             // With packing on, the full half-difference is rounded on a 10 mm step instead, with
@@ -806,7 +806,7 @@ namespace ConnectionDesignFramework.Joint
             if (m_considerPackingThickness)
             {
                 PackingThickness =
-                    MathEx.Round(ERoundingType.Machine,
+                    MathEx.Round(ERoundingType.MathRoundLibrary,
                                  (GetColumnBottomSectionDepth() - GetColumnTopSectionDepth()) / 2,
                                   10.0 * GlobalUnitSystem.Length.mm);
                            FillerThickness = PackingThickness;

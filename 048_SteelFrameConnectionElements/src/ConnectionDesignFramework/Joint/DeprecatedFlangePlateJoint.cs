@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.IO;
 using ConnectionGraphics;
 using System;
 using SteelFrameConnectionElements;

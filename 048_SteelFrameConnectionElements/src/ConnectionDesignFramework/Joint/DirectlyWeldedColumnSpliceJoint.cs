@@ -5,7 +5,6 @@ using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Elements;
 using ConnectionDesignFramework.Database;
-using DxfLibrary;
 using System;
 using ConnectionDesignFramework.Registry;
 using ConnectionGraphics;

@@ -1,4 +1,5 @@
 using MathExtensions;
+using XYZ = MathExtensions.XYZ;
 using System;
 using ConnectionDesignFramework.Framework;
 

@@ -1,7 +1,6 @@
 using System;
 using General.Core.Drawing;
 using MathExtensions;
-using MathExtensions.MatrixDouble;
 using MathExtensions.XYZ;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
@@ -10,7 +9,6 @@ using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.BoltInfo;
 using SteelFrameConnectionElements.Drawing.BoltedPlate;
 using SteelFrameConnectionElements.Drawing.Dxf;
-using SteelFrameConnectionElements.Drawing.General;
 using SteelFrameConnectionElements.Definitions.Graphics;
 using SteelFrameConnectionElements.LanguageStrings;
 using DxfDrawing;

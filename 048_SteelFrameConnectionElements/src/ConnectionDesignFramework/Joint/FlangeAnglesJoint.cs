@@ -20,9 +20,7 @@ using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Elements;
 using SteelConnectionElements.Elements;
-using General.UnitsApi;
 using ConnectionGraphics;
-using General.Graphics.VisualDesign;
 
 namespace ConnectionDesignFramework.Joint {
    public class FlangeAnglesJoint : SteelFrameJoint {

@@ -3,14 +3,9 @@ using System;
 using MathExtensions;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.Definitions.FrameJoint;
-using SteelFrameConnectionElements.Settings.Frame;
 using SteelFrameConnectionElements;
-using LO = SteelFrameConnectionElements.Definitions.Connectors.LineOperations;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Calculators;
-using SteelFrameConnectionElements.Definitions.FrameJoint.Results;
-using SteelFrameConnectionElements.Elements.SteelFrame;
 using LabelData = SteelFrameConnectionElements.LanguageStrings;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements.Drawing;
@@ -1182,7 +1177,7 @@ namespace ConnectionDesignFramework.Joint
 					// 1/8 in; for example bottom depth 14 in and top 12 in gives 0.5*2 - 0.125 =
 					// 0.875 in, already a multiple of 1/8. The expression is signed, so when the
 					// top column is deeper the result is zero or negative.
-					thickness = MathEx.Round(ERoundingType.Ceiling,
+					thickness = MathEx.Round(ERoundingType.RoundUp,
 						0.5 * (BottomColumnSection.Depth - TopColumnSection.Depth) - 0.125 * Bentley.Structural.Units.GlobalUnitSystem.Length.In,
 						0.125 * Bentley.Structural.Units.GlobalUnitSystem.Length.In);
 					return thickness;
@@ -1229,7 +1224,7 @@ namespace ConnectionDesignFramework.Joint
 					// Packing is half the signed depth difference rounded up to the next 10 mm, so
 					// 23 mm becomes 30 mm; it can be zero or negative when the top column is
 					// deeper.
-					packingThickness = MathEx.Round(ERoundingType.Ceiling,
+					packingThickness = MathEx.Round(ERoundingType.RoundUp,
 						(BottomColumnSection.Depth - TopColumnSection.Depth) / 2,
 						10 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm);
 					return packingThickness;

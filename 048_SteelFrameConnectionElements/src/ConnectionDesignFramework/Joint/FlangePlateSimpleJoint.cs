@@ -1,5 +1,4 @@
 using System;
-using Bentley.Str.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Registry;
 using MathExtensions;

@@ -5,7 +5,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Definitions.Graphics;
-using SteelFrameConnectionElements.Definitions.Loading;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing._3D;

@@ -6,13 +6,11 @@ using Bentley.GeometryNET;
 using MathExtensions.XYZ;
 
 using General.Data;
-using General.DxfDrawing.Geometry;
 
 using Bentley.Structural.Units;
 
 using ConnectionDesignFramework.Database;
 
-using ConnectionGraphics.General;
 
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Members;

@@ -1,11 +1,7 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Entity;
+using XYZ = MathExtensions.XYZ;
 using ConnectionDesignFramework.Joint;
-using ConnectionGraphics.Connection;
 using General.Data;
-using General.DxfDrawing.Entity;
-using General.Information;
-using General.TypeExtensions;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Members;

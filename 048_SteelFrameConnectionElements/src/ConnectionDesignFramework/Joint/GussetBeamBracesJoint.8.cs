@@ -1,13 +1,6 @@
 using System;
-using ConnectionDesignFramework.Joint.Geometry;
-using ConnectionDesignFramework.Members.Geometry;
-using Point = ConnectionGraphics.Point;
 using System.Linq;
-using ConnectionDesignFramework.Joint.Design;
-using General.DxfDrawing;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.General.General;
-using ConnectionDesignFramework.Utility;
 
 namespace ConnectionDesignFramework.Joint
 {

@@ -1,10 +1,10 @@
 using MathExtensions;
+using XYZ = MathExtensions.XYZ;
 using System;
 using ConnectionDesignFramework.Framework;
 using SystemExtensions.IList;
 using static SystemExtensions.IList.IListExtension;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Connection;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;

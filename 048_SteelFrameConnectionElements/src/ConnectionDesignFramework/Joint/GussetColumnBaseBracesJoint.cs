@@ -1,17 +1,15 @@
 using System;
+using XYZ = MathExtensions.XYZ;
 using System.Collections;
 using System.Collections.Generic;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Members;
-using SteelFrameConnectionElements.Connector.Print;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Drawing._3D;
 using MathExtensions;
 using SteelFrameConnectionElements.LanguageStrings;
-using SteelFrameConnectionElements.Components;
-using SteelFrameConnectionElements.Physics;
 using ConnectionDesignFramework.Database;
 
 namespace ConnectionDesignFramework.Joint

@@ -1,6 +1,4 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Domain;
-using ConnectionGraphics.Geometry;
 using System;
 using System.Linq;
 

@@ -1,24 +1,11 @@
 using System;
-using ConnectionGraphics.Drawing;
-using ConnectionGraphics.Objects3D;
-using Model3D.Physical3D;
-using ConnectionDesignFramework.Element;
 using ConnectionDesignFramework.Database;
 using General.Data;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Helpers;    // Included for using extensions functions
-using SteelFrameConnectionElements.Built_UpMember;
 using SteelFrameConnectionElements.Connector;
-using SteelFrameConnectionElements.ConnectorArray;
-using SteelFrameConnectionElements.ConnectorSinglePlate;
 using SteelFrameConnectionElements.Drawing._3D;
-using SteelFrameConnectionElements.Structures;
-using SteelFrameConnectionElements.Structures.Gusset;
-using obj_connMatColl = SteelFrameConnectionElements.Database.ConnectionDatabase.MaterialCollection;
-using Line = MathExtensions.Line.line;
-using Plane = MathExtensions.Plane.plane;
 using Vec = MathExtensions.XYZ.xyz;
-using Utils = SteelFrameConnectionElements.Utility.utils;
 
 namespace ConnectionDesignFramework.Joint
 {

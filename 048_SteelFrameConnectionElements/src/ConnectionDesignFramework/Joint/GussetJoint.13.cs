@@ -1,10 +1,6 @@
 using ConnectionDesignFramework.Database;
 
-using ConnectionGraphics.Libraries;
 
-using General.DxfDrawing;
-using General.DxfDrawing.Libraries;
-using General.Units;
 
 namespace ConnectionDesignFramework.Joint;
 

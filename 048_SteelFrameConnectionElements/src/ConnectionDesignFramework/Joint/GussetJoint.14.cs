@@ -1,11 +1,6 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Tables;
-using ConnectionDesignFramework.JointAssembly;
 using ConnectionGraphics;
-using ConnectionGraphics.Primitives;
-using Dxf;
 using General;
-using Op2;
 using System;
 
 namespace ConnectionDesignFramework.Joint

@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Plates;
-using ConnectionDesignFramework.Helpers;
 
 namespace ConnectionDesignFramework.Joint
 {

@@ -1,25 +1,16 @@
 using System;
 using System.Collections.Generic;
 
-using UnitsNet;
-using UnitsNet.Units;
 
-using General.Units;
-using Bentley.Structural.GeometryDataSchema;
 using Bentley.GeometryNET;
-using Bentley.Structural.BasicGeometryDataSchema;
 
-using Bentley.Structural.Common.Element;
 
 using CDF = ConnectionDesignFramework.Database;
-using SFM = SteelFrameMembers;
 using SFCE = SteelFrameConnectionElements;
 using SFCEPlates = SteelFrameConnectionElements.Plates;
-using CDFElement = ConnectionDesignFramework.Element;
 
 using MathExtensions;
 using MathExtensions.XYZ;
-using General.DxfDrawing;
 using General.Data;
 using ConnectionDesignFramework.Design;
 

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Drawing;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.SectionProperty;
 using SteelFrameConnectionElements;
 
 namespace ConnectionDesignFramework.Joint

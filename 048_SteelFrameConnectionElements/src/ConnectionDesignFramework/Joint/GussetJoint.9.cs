@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Database;
 using System.Management.Instrumentation;
-using SteelFrameConnectionElements.ConnectionElement;
 using SteelFrameConnectionElements;
 using static ConnectionDesignFramework.Utility.MiscellaneousUtility;
 

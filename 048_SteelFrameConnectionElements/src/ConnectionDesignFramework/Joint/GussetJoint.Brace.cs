@@ -2,13 +2,11 @@ using System;
 using System.Collections;
 using ConnectionDesignFramework.Database;
 using ConnectionGraphics;
-using ConnectionGraphics.Drawing._3D;
 using General.Data;
 using Bentley.Structural.Units;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
-using SteelFrameConnectionElements.Database;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Brace;
 using SteelFrameConnectionElements.Drawing._3D;
@@ -250,9 +248,9 @@ namespace ConnectionDesignFramework.Joint {
     private double AdjustGeometry_GetInitialL() {
       if
         (
-        Bentley.Structural.Units.GlobalUnitSystem.UnitSystem.Length.Unit != LengthUnit.In &&
-        Bentley.Structural.Units.GlobalUnitSystem.UnitSystem.Length.Unit != LengthUnit.Ft &&
-        Bentley.Structural.Units.GlobalUnitSystem.UnitSystem.Length.Unit != LengthUnit.Yd)
+        Bentley.Structural.Units.GlobalUnitSystem.UnitSystem.Length.Unit != LengthUnit.Inch &&
+        Bentley.Structural.Units.GlobalUnitSystem.UnitSystem.Length.Unit != LengthUnit.Foot &&
+        Bentley.Structural.Units.GlobalUnitSystem.UnitSystem.Length.Unit != LengthUnit.Yard)
         return 50*Bentley.Structural.Units.GlobalUnitSystem.Length.mm;
       return 2*Bentley.Structural.Units.GlobalUnitSystem.Length.In;
     }

@@ -4,29 +4,16 @@ using MathExtensions.XYZ;
 
 using General;
 using General.Data;
-using General.Data.Nodes;
-using General.Data.Nodes.Lists;
-using General.Structures;
-using General.Exceptions;
-using General.DxfDrawing;
 
-using Modeling;
-using Modeling.Frames;
-using Modeling.Frames.Loads;
-using Modeling.FoundationDesign;
 
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Memberwise;
-using ConnectionDesignFramework.Database.Nodes;
 
-using ConnectionDrawing;
 
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Drawing._2D;
 using SteelFrameConnectionElements.LanguageStrings;
 
-using Bentley.Str.UnitsApi1;
 
 namespace ConnectionDesignFramework.Joint
 {

@@ -1,4 +1,5 @@
 using System;
+using XYZ = MathExtensions.XYZ;
 
 using ConnectionDesignFramework.Framework;
 

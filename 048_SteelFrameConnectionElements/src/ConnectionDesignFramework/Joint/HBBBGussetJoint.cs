@@ -1260,14 +1260,14 @@ namespace ConnectionDesignFramework.Joint
         private void SetGussetDrawingColors(IDxf dxf)
         {
             dxf.ConnectorGeometry();
-            dxf.LineWidth(LineWidth.Thin);
+            dxf.LineWidth(LineWidth.Normal);
             dxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTION_PLATE);
         }
 
         private void SetConnectorDrawingColors(IDxf dxf)
         {
             dxf.ConnectorGeometry();
-            dxf.LineWidth(LineWidth.Thin);
+            dxf.LineWidth(LineWidth.Normal);
             dxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTIONS);
         }
         

@@ -16,7 +16,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ConnectionDesignFramework.Database;
-using General.DxfDrawing;
 using MathExtensions;
 using MathExtensions.XYZ;
 using ConnectionDesignFramework.Registry;
@@ -1342,14 +1341,14 @@ namespace ConnectionDesignFramework.Joint
         private void SetGussetDrawingColors(IDxf dxf)
         {
             dxf.ConnectorGeometry();
-            dxf.LineWidth(LineWidth.Thin);
+            dxf.LineWidth(LineWidth.Normal);
             dxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTION_PLATE);
         }
 
         private void SetConnectorDrawingColors(IDxf dxf)
         {
             dxf.ConnectorGeometry();
-            dxf.LineWidth(LineWidth.Thin);
+            dxf.LineWidth(LineWidth.Normal);
             dxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTIONS);
         }
 

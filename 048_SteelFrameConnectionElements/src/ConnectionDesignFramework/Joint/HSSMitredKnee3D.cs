@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using Bentley.GeometryNET;
+using Angle = Bentley.GeometryNET.Angle;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Drawing;

@@ -106,7 +106,7 @@ namespace ConnectionDesignFramework.Joint
             // The attribute push here is matched by the pop in the finally block below, so the
             // thin broken-line style does not leak into later elements.
             m_dxf.PushAttrib();
-            m_dxf.LineWidth(LineWidth.Thin);
+            m_dxf.LineWidth(LineWidth.Normal);
             m_dxf.Color(dxfConnectionConstants.DXF_COLOR_BROKEN_LINE);
             {
                 m_dxf.Begin(EElement.Polyline);
@@ -184,8 +184,8 @@ namespace ConnectionDesignFramework.Joint
             // Only the first inner wall line gets the dashed line style. The attribute pop in its
             // finally block restores the previous style before the second line is drawn.
             m_dxf.PushAttrib();
-            m_dxf.LineStyle(LineStyles.PGULIHH);
-            m_dxf.LineWidth(LineWidth.Default);
+            m_dxf.LineStyle(LineStyles.Continuous);
+            m_dxf.LineWidth(LineWidth.Normal);
             m_dxf.Begin(EElement.Line);
             try {
                 m_dxf.Vertex(stretch * D, stretch * (diameter / 2.0 - thicnkess));

@@ -879,19 +879,19 @@ namespace ConnectionDesignFramework.Joint {
 
 		private void SetGussetDrawingColors(IDxf dxf) {
 			dxf.ConnectorGeometry();
-			dxf.LineWidth(LineWidth.WIDTH_1);
+			dxf.LineWidth(LineWidth.Normal);
 			dxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTION_PLATE);
 		}
 
 		private void SetConnectorDrawingColors(IDxf dxf) {
 			dxf.ConnectorGeometry();
-			dxf.LineWidth(LineWidth.WIDTH_1);
+			dxf.LineWidth(LineWidth.Normal);
 			dxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTIONS);
 		}
 
 		private void SetMembersDrawingColors(IDxf dxf) {
 			dxf.ConnectorGeometry();
-			dxf.LineWidth(LineWidth.WIDTH_1);
+			dxf.LineWidth(LineWidth.Normal);
 			dxf.Color(dxfConnectionConstants.DXF_COLOR_MEMBERS);
 		}
 

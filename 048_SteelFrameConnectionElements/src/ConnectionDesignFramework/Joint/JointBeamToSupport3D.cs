@@ -1,5 +1,6 @@
 using System;
 using Bentley.GeometryNET;
+using Angle = Bentley.GeometryNET.Angle;
 using MathExtensions;
 using Bentley.Structural.Units;
 using System.Diagnostics;
@@ -227,7 +228,7 @@ namespace ConnectionDesignFramework.Joint
     private bool GetIsBeamRotated90Degrees()
     {
       // True when the beam rotation is within tolerance of 90.
-      return (Quantity.FromA(Math.Abs(m_beam.Rotation - 90), AngleUnit.Radians) as Quantity).IsLessThanTolerance();
+      return (Quantity.FromA(Math.Abs(m_beam.Rotation - 90), AngleUnit.Radian) as Quantity).IsLessThanTolerance();
     }
 
     private bool GetIsColumnRotated()

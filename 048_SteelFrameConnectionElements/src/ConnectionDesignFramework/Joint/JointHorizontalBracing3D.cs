@@ -11,7 +11,6 @@ using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Drawing.Geometry;
 using MathExtensions.XYZ;
 using System;
-using ConnectionDesignFramework.Members;
 using System.Linq;
 
 namespace ConnectionDesignFramework.Joint

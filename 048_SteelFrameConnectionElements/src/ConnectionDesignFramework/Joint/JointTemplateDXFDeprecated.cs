@@ -1,7 +1,5 @@
 using System;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Drawing.Dxf.Files;
-using ConnectionDesignFramework.DXF.Drawing.Dxf;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;

@@ -7,7 +7,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;
-using SteelFrameConnectionElements.Drawing.Dxf.Data;
 using SteelFrameConnectionElements.LanguageStrings;
 using static SteelFrameConnectionElements.Drawing.RelativeLength;
 using static System.Math;

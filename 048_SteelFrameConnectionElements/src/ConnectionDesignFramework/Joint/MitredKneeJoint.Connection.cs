@@ -6,6 +6,7 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using MathExtensions.XYZ;
 using Bentley.GeometryNET;
+using Angle = Bentley.GeometryNET.Angle;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Drawing._3D;

@@ -4,12 +4,9 @@ using System.Drawing;
 using System.Linq;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.ParametricJoints.ConnectionGraphics;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.SteelBuilding.Connections;
 using General.Core.Drawing;
 using DxfDrawing;
-using General.Data.Evaluation;
 using MathExtensions.XYZ;
 using Bentley.GeometryNET;
 using SteelFrameConnectionElements;
@@ -920,7 +917,7 @@ namespace ConnectionDesignFramework.Joint
                         segment.PointAtFraction(0.5 + fraction), segment.PointAtFraction(1 + fraction),
                     };
                 m_dxf.PushAttrib();
-                m_dxf.LineWidth(LineWidth.NORMALWIDTH);
+                m_dxf.LineWidth(LineWidth.Normal);
                 m_dxf.Color(dxfConnectionConstants.DXF_COLOR_BROKEN_LINE);
                 m_dxf.Begin(EElement.LINESTRIP);
                 try

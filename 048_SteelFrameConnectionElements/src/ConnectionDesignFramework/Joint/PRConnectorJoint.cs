@@ -1,13 +1,8 @@
 using System;
-using ConnectionDesignFramework.UI;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Drawing.Dxf;
-using SteelFrameConnectionElements.UI;
-using Utility;
-using UserInterfaceResources;
-using SteelFrameConnectionElements.EC_3_1._3._6;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements.Definitions;
@@ -15,16 +10,9 @@ using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Drawing._2D;
-using SteelFrameConnectionElements.Drawing._3D.Connectors;
-using SteelFrameConnectionElements.Drawing._3D.Elements;
-using SteelFrameConnectionElements.Drawing.Common;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Tools;
 using SteelFrameConnectionElements.Loads;
-using SteelFrameConnectionElements.Welds;
 using static SteelFrameConnectionElements.ToleranceProcessor;
-using EOTerminalStiffenerAngleBetweenFlange = SteelFrameConnectionElements.Connector.EOTerminalStiffenerAngleBetweenFlange;
-using EOTerminalStiffenerTransverse = SteelFrameConnectionElements.Connector.EOTerminalStiffenerTransverse;
 namespace ConnectionDesignFramework.Joint
 {
     /// <summary>

@@ -8,8 +8,6 @@ using SteelFrameConnectionElements.Elements;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Constants;
-using SteelFrameConnectionElements.Definitions.Joint;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.LanguageStrings;
 using SteelFrameConnectionElements.Plates;

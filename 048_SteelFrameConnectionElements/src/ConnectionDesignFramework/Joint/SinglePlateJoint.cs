@@ -19,7 +19,7 @@ using SteelFrameConnectionElements.Elements;
 using SteelFrameConnectionElements.LanguageStrings;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Plates;
-using Bentley.Str.Dep.MathExtensions;
+using MathExtensions;
 
 namespace ConnectionDesignFramework.Joint
 {

@@ -1,24 +1,16 @@
 using System;
-using ConnectionDesignFramework.UI;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Drawing.Dxf;
-using SteelFrameConnectionElements.UI;
 using static SteelFrameConnectionElements.ToleranceProcessor;
-using Utility;
-using UserInterfaceResources;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Drawing._3D.Connectors;
-using SteelFrameConnectionElements.Drawing._3D.Elements;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Tools;
 using SteelFrameConnectionElements.Loads;
-using SteelFrameConnectionElements.Welds;
 
 namespace ConnectionDesignFramework.Joint
 {

@@ -1,23 +1,13 @@
 namespace ConnectionDesignFramework.Joint
 {
-	using Bentley.Structural.Geometry.Geometry3d;
 	using ConnectionDesignFramework.Database;
-	using ConnectionDesignFramework.Fabrication;
-	using ConnectionDesignFramework.Fabrication.Dxf;
-	using ConnectionDesignFramework.Fabrication.Overall3d;
-	using ConnectionDesignFramework.Logging.Advisors;
-	using ConnectionDesignFramework.Members;
-	using ConnectionDesignFramework.Operations;
 	using ConnectionDesignFramework.Registry;
-	using ConnectionDesignFramework.Units;
 	using ConnectionGraphics;
 	using SteelFrameConnectionElements;
 	using SteelFrameConnectionElements.Connector;
 	using SteelFrameConnectionElements.Drawing._3D;
-	using SteelFrameConnectionElements.Drawing._3D.Components;
 	using SteelFrameConnectionElements.Drawing.Dxf;
 	using SteelFrameConnectionElements.Plates;
-	using SteelFrameConnectionElements.Tools;
 	using System;
 	using System.Drawing;
 

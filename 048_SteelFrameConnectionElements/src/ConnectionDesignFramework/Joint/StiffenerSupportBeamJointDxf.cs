@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Nodes;
 using ConnectionDesignFramework.Registry;
 using MathExtensions;
 using SteelFrameConnectionElements;

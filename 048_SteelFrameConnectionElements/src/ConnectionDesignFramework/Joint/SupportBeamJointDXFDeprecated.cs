@@ -1,5 +1,4 @@
 using System;
-using ConnectionDesignFramework.Main;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using Mex = MathExtensions.MathEx;
@@ -9,7 +8,6 @@ using System.Collections.Generic;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Connector;
-using SteelFrameConnectionElements.Element;
 
 namespace ConnectionDesignFramework.Joint
 {

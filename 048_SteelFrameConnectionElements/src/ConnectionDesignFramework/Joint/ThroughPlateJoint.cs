@@ -5,20 +5,12 @@ namespace ConnectionDesignFramework.Joint
     using SteelFrameConnectionElements.Drawing._3D;
     using SteelFrameConnectionElements.Drawing.Dxf;
     using SteelFrameConnectionElements.Connector;
-    using SteelFrameConnectionElements.Tools;
     using SteelFrameConnectionElements;
-    using SteelFrameConnectionElements.Utilities;
     using SteelFrameConnectionElements.Plates;
     using ConnectionDesignFramework.Database;
-    using ConnectionDesignFramework.Members;
-    using ConnectionDesignFramework.Operations;
-    using ConnectionDesignFramework.Units;
     using SteelFrameConnectionElements.Definitions.Elements;
     using MathExtensions;
-    using Bentley.Structural.Geometry.Geometry3d;
     using ConnectionDesignFramework.Registry;
-    using ConnectionDesignFramework.Logging.Advisors;
-    using SteelFrameConnectionElements.Drawing._3D.Components;
 
     /// <summary>
     /// Joint in which a plate passes through the support. The support side is welded and the beam

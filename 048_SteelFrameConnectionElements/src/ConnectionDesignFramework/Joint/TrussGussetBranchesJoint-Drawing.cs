@@ -4,7 +4,6 @@ using System.Windows;
 
 using ConnectionGraphics;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Drawing.Text;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Drawing.Members;
 using SteelFrameConnectionElements.Drawing._2D.BracingConnections;

@@ -1,6 +1,5 @@
 namespace ConnectionDesignFramework.Joint
 {
-    using Database;
     using System;
     
     public partial class TrussGussetBranchesJoint : SteelFrameJoint

@@ -455,7 +455,7 @@ namespace ConnectionDesignFramework.Joint
         private void SetGussetDrawingColors(IDxf dxf)
         {
             dxf.ConnectorGeometry();
-            dxf.LineWidth(LineWidth.Width2);
+            dxf.LineWidth(LineWidth.Heavy);
             dxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTION_PLATE);
         }
 

@@ -4,39 +4,20 @@ using System.Diagnostics;
 
 using General.Core;
 using General.Core.Drawing;
-using General.Core.Dxf;
 
 using MathExtensions.XYZ;
 
 using Bentley.Structural.Units;
 using DxfDrawing;
 
-using ConnectionDesignFramework.DesignCode;
-using ConnectionDesignFramework.Material;
-using ConnectionDesignFramework.Calculation.Helper;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Connection;
-using ConnectionDesignFramework.Connection._2D.Welding.Fillet;
-using ConnectionDesignFramework.Connection._2D.RI.Global;
-using ConnectionDesignFramework.Connection._2D.RI.Attributes;
-using ConnectionDesignFramework.Parts;
-using ConnectionDesignFramework.Parts.Plates;
-using ConnectionDesignFramework.Parts.Plates.Attributes;
-using ConnectionDesignFramework.Profiles;
-using ConnectionDesignFramework.Profiles.Attributes;
-using ConnectionDesignFramework.Connection._2D.BP;
-using ConnectionDesignFramework.Connection._2D.BP.Attributes;
 
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.UserControls.Graphics;
-using SteelFrameConnectionElements.UserControls.Generic;
 using SteelFrameConnectionElements.Drawing.Members;
-using SteelFrameConnectionElements.Drawing.Connections;
 using SteelFrameConnectionElements.Definitions.Graphics;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.LanguageStrings;
-using SteelFrameConnectionElements.LoadsProcessing;
 
 using SteelFrameConnectionElements.Drawing._2D.BracingConnections;
 

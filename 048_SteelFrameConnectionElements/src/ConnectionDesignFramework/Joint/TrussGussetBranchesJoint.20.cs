@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Drawing.Dxf;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.RuleChecker;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Graphics;

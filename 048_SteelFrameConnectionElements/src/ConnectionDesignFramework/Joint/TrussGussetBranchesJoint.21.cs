@@ -2,23 +2,9 @@ using System.Linq;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Model;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Base;
-using Bentley.Str.MathExtensions.GeometryMath;
 using SteelFrameConnectionElements.Plates;
-using Bentley.Str.MathExtensions;
-using ConnectionDesignFramework.Analysis.StructureAnalysis;
-using SteelFrameConnectionElements.Bolts;
-using Bentley.Str.Units.API;
-using SteelFrameConnectionElements.Braces;
-using Bentley.Str.Units;
 using ConnectionGraphics;
-using ConnectionGraphics.Util;
-using SteelFrameConnectionElements.Joints;
 using ConnectionDesignFramework.Joint;
-using Bentley.Str.Units.UnitsClasses;
-using SteelFrameConnectionElements.Chords;
-using ConnectionDesignFramework.Analysis;
-using ConnectionDesignFramework.Load;
 
 namespace ConnectionDesignFramework.Joint
 {

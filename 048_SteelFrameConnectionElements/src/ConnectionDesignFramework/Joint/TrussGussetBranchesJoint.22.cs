@@ -1,20 +1,10 @@
 using System;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.DataLoader;
-using ConnectionDesignFramework.Utility.MathTools;
 using MathExtensions;
-using ConnectionDesignFramework.Joint.ComponentParts;
-using ConnectionDesignFramework.Utility;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Utility.GeometryTools;
-using ConnectionDesignFramework.Utility.Collections;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Screws;
 using ConnectionDesignFramework.Joint;
-using SteelFrameConnectionElements.Plates.Gussets;
-using SteelFrameConnectionElements.Fitting.Bolted;
-using SteelFrameConnectionElements.Fitting.Welded;
 
 namespace ConnectionDesignFramework.Joint
 {

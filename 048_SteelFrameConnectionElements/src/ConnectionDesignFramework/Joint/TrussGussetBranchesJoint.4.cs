@@ -1,25 +1,11 @@
 using System.Linq;
-using DebugLog = ConnectionDesignFramework.Framework.DebugLog;
-using ILogger = ConnectionDesignFramework.Framework.ILogger;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Options;
-using ConnectionDesignFramework.Reporting;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.KeyElements;
-using ConnectionDesignFramework.DomainRules;
-using ConnectionDesignFramework.ProxyDb;
-using ConnectionDesignFramework.ProxyDb.MetaData;
-using ConnectionDesignFramework.ProxyDb.Storage;
-using ConnectionDesignFramework.Utilities;
 using System;
 using Drawing = SteelFrameConnectionElements.Drawing;
 using Drawing3d = SteelFrameConnectionElements.Drawing._3D;
-using Bentley.Str.Units;
-using FlangeArc = SteelFrameConnectionElements.Drawing.Geometry.FlangeArc;
 using static UnitConverter;
-using Bentley.Str.Units.Convert;
 using xyz = MathExtensions.XYZ.xyz;
-using xy = MathExtensions.XYZ.xy;
 
 namespace ConnectionDesignFramework.Joint
 {

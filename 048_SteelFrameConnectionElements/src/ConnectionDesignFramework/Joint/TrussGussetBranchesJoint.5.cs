@@ -1,14 +1,8 @@
 using System;
 
-using ConnectionDesigner.Products.Bolt;
-using ConnectionDesigner.Products.PlateProduct;
 
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Stress;
 
-using SteelFrameConnectionElements.Connector.StiffenerPlate;
-using ConnectionDesignFramework.Factory;
-using ConnectionDesignFramework.Database.Fillers;
 
 namespace ConnectionDesignFramework.Joint {
     public partial class TrussGussetBranchesJoint : SteelFrameJoint {

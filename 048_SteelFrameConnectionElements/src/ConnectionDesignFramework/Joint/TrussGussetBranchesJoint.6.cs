@@ -1,31 +1,14 @@
-using ConnectionDesignFramework.Errors;
-using ConnectionDesignFramework.Extensions;
-using ConnectionDesignFramework.Fabrication;
 using System;
 using System.Linq;
 using ConnectionGraphics;
-using Bentley.Str.Dep.MathExtensions;
 using System.Windows;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.Joint.Results;
-using SteelFrameConnectionElements.DrawingLocation;
-using ConnectionDesignFramework.Building;
 using Bentley.GeometryNET;
-using ConnectionDesignFramework.DataImportExport.IFC;
-using ConnectionDesignFramework.DataImportExport.Json;
-using ConnectionDesignFramework.DataImportExport.JsonCppCoreConverter;
 
 #region Drawing
 
 using SteelFrameConnectionElements.Drawing;
-using SteelFrameConnectionElements.Drawing.HorizontalBranch;
-using General.DxfDrawing;
-using General.DxfDrawing.Drawing.EntityProperties.Text;
 using SteelFrameConnectionElements.Drawing.Geometry;
-using SteelFrameConnectionElements.Drawing.InclinedBranch;
-using SteelFrameConnectionElements.Drawing.VerticalBranch;
-using ConnectionGraphics.Mesh;
-using SteelFrameConnectionElements.HollowSectionConnectors;
 
 #endregion
 

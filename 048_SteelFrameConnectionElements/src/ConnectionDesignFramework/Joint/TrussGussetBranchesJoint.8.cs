@@ -1,9 +1,6 @@
 using System;
-using ConnectionDesignFramework.Connector;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Utility;
 using ConnectionGraphics;
-using Drawing3D;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Drawing;

@@ -2,17 +2,9 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using General.Core;
-using General.Core.DesignExceptions;
-using General.Core.Exceptions;
-using General.Core.Graphics.UnitConvert;
-using General.Drawing.Geometry;
-using General.Drawing.Geometry.Intersection;
-using Graphic.ObjectPresentation;
-using Presentation.DistortedBeams;
 using SteelFrameConnectionElements;
 using System;
 using System.Linq;
-using TrussBranchLocationPresentation;
 
 namespace ConnectionDesignFramework.Joint
 {

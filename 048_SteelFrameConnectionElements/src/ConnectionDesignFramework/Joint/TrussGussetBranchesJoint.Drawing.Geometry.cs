@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionGraphics.GeomInfo;
-using ConnectionGraphics.GeomInfo.GusInfo.GusCurve;
-using MathExtensions.Matrices;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing.Geometry;
-using SteelFrameConnectionElements.Materials;
 
 namespace ConnectionDesignFramework.Joint
 {

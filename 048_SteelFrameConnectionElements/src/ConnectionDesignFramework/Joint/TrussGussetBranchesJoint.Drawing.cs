@@ -1,18 +1,11 @@
 using System;
 using System.Diagnostics;
-using Bentley.Str.Units;
 using System.Drawing;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.BoltedPlateConnector;
 using SteelFrameConnectionElements.Drawing._3D;
-using SteelFrameConnectionElements.Drawing._3D.Internal;
-using SteelFrameConnectionElements.WeldedFilletPlateConnector;
 using MathExtensions;
 using MathExtensions.XYZ;
-using MathExtensions.Interval_;
-using SteelDesignOptions;
-using SteelFrameConnectionElements.SteelDesignCode;
-using static MathExtensions.Calculations;
+using static MathExtensions.MathEx;
 using static MathExtensions.MathEx;
 
 namespace ConnectionDesignFramework.Joint

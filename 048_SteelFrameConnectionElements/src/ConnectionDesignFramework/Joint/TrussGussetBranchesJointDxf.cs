@@ -1,8 +1,6 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Drawing.Graphics.Joint;
 using DxfDrawing;
 using General.Core.Drawing;
-using General.DxfDrawing;
 using MathExtensions.XYZ;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;

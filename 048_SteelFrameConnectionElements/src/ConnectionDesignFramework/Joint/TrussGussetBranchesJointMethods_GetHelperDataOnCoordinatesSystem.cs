@@ -1,8 +1,5 @@
 using MathExtensions.XYZ;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.DynamicFrameMembers;
-using ConnectionDesignFramework.UI_Sheets;
-using ConnectionDesignFramework.Utility;
 using System;
 
 namespace ConnectionDesignFramework.Joint

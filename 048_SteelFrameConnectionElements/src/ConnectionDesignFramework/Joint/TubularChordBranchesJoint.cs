@@ -1991,7 +1991,7 @@ namespace ConnectionDesignFramework.Joint
             // Graphic attributes of the parameter set
             dxf.PushAttrib();
             dxf.Color(RGBAColor.White);
-            dxf.LineWidth(LineWidth.Width100);
+            dxf.LineWidth(LineWidth.Normal);
             dxf.GroupLayer(SteelFrameConnectionElements.LanguageStrings.LanguageDXF.DxfGroupLayerGeometry);
             dxf.Layer(SteelFrameConnectionElements.LanguageStrings.LanguageDXF.DxfLayerMembers);
             dxf.FontSize(0.02 * lenGdraw);

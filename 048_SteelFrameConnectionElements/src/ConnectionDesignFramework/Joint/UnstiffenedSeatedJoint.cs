@@ -1,7 +1,4 @@
-using Bentley.Structural.GSA.Graphics;
 using Bentley.Structural.Units;
-using Structs;
-using ConnectionDesignFramework.AbstractManager;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;

@@ -3,9 +3,6 @@ using System.Collections;
 namespace ConnectionDesignFramework.Joint
 {
     using Connector;
-    using Database;
-    using Element;
-    using General.DxfDrawing;
     using MathExtensions.XYZ;
     using SteelFrameConnectionElements;
     using SteelFrameConnectionElements.Connector;

@@ -560,7 +560,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 dxf.Layer(LanguageDXF.DxfLayerConnectors);
                 dxf.Color(RGBAColor.Green);
-                dxf.LineWidth(LineWidth.Line1);
+                dxf.LineWidth(LineWidth.Normal);
                 dxf.LineStyle(LineStyles.Continuous);
                 dxf.Begin(EElement.LineStrip);
                 foreach (var vert in GetPlateCoordinates())
@@ -582,7 +582,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 dxf.Layer(LanguageDXF.DxfLayerConnectors);
                 dxf.Color(RGBAColor.Blue);
-                dxf.LineWidth(LineWidth.Line1);
+                dxf.LineWidth(LineWidth.Normal);
                 dxf.LineStyle(LineStyles.Continuous);
 
                 switch (WeldGroupType)

@@ -1,9 +1,6 @@
-using ConnectionDesignFramework.DataBaseManager;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Serializer;
-using ConnectionGraphics.Drawing.Drawing3D.BasicElements;
 using SteelFrameConnectionElements.Drawing._3D;
 using System;
 using System.Runtime.InteropServices;

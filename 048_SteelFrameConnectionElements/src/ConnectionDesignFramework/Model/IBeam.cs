@@ -3,9 +3,6 @@ using System.Runtime.InteropServices;
 using ConnectionDesignFramework.Design;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Analysis;
-using SteelFrameConnectionElements.Configuration;
-using SectionProperties;
 
 namespace ConnectionDesignFramework.Model
 {

@@ -1,6 +1,5 @@
 using System;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Check_List;
 using SteelFrameConnectionElements.LanguageStrings;
 using SteelFrameConnectionElements.Model;
 using Bentley.GeometryNET;

@@ -2,7 +2,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Drawing._3D;
 
 using ConnectionDesignFramework.Joint;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Database;
 
 namespace ConnectionDesignFramework.Model

@@ -4,17 +4,7 @@ using CGeometry = Bentley.GeometryNET;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.GeometryFramework;
-using ConnectionDesignFramework.Graph;
-using ConnectionDesignFramework.Rendering.DXF;
-using ConnectionDesignFramework.Utilities;
-using ConnectionDesignFramework.Units;
 using SteelFrameConnectionElements;
-using WorkspaceContentsStrings = SteelFrameConnectionElements.LanguageStrings.WorkspaceContentsStrings;
-using LoadGroup = SteelFrameConnectionElements.WorkspaceContents.LoadGroup;
-using MessageModelJointError = SteelFrameConnectionElements.LanguageStrings.MessageModelJointError;
-using MessageModelJointWarning = SteelFrameConnectionElements.LanguageStrings.MessageModelJointWarning;
-using MessageModelJointSuggestion = SteelFrameConnectionElements.LanguageStrings.MessageModelJointSuggestion;
 using SteelFrameConnectionElements.Loads;
 
 namespace ConnectionDesignFramework.Model

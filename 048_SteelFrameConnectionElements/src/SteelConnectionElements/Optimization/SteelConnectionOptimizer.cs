@@ -37,8 +37,8 @@ namespace SteelConnectionElements.Optimization
             // Any of the three inch unit settings picks the imperial range; every other unit uses
             // the metric range.
             if(Bentley.Structural.Units.GlobalUnitSystem.UnitSystem.Length.Unit== Bentley.Structural.UnitsApi1.LengthUnit.Inch
-                || Bentley.Structural.Units.GlobalUnitSystem.UnitSystem.Length.Unit == Bentley.Structural.UnitsApi1.LengthUnit.Inch2
-                || Bentley.Structural.Units.GlobalUnitSystem.UnitSystem.Length.Unit == Bentley.Structural.UnitsApi1.LengthUnit.Inch3)
+                || Bentley.Structural.Units.GlobalUnitSystem.UnitSystem.Length.Unit == Bentley.Structural.UnitsApi1.LengthUnit.Inch
+                || Bentley.Structural.Units.GlobalUnitSystem.UnitSystem.Length.Unit == Bentley.Structural.UnitsApi1.LengthUnit.Inch)
             {
                 max = 2 * Bentley.Structural.Units.GlobalUnitSystem.Length.In;
                 min = 0.25 * Bentley.Structural.Units.GlobalUnitSystem.Length.In;

@@ -2,10 +2,8 @@ using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Records;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
-using Structural;
 
 namespace SteelFrameConnectionElements.Analysis
 {

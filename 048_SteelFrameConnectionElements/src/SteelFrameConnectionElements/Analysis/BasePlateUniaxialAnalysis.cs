@@ -3,8 +3,6 @@ using System.Linq;
 using Bentley.Structural.Units;
 using MathExtensions;
 using MathExtensions.Solvers;
-using MathExtensions.Matrix;
-using Structural;
 using SteelFrameConnectionElements.BasePlate;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using MathExtensions.XYZ;
@@ -12,6 +10,9 @@ using MathExtensions.XYZ;
 
 namespace SteelFrameConnectionElements.Analysis
 {
+    internal delegate bool TOnCalculateFunction();
+    internal delegate void TOnInitializeProcedure(Int32 Step, Int32 MaxSteps);
+
     /// <summary>
     /// Solves the base plate under axial load and moment for the concrete bearing length, peak
     /// bearing stress and maximum anchor tension. It tries tension-only, then mixed, then
@@ -19,8 +20,6 @@ namespace SteelFrameConnectionElements.Analysis
     /// </summary>
     public class BasePlateUniaxialAnalysis
     {
-        private delegate bool TOnCalculateFunction();
-        private delegate void TOnInitializeProcedure(Int32 Step, Int32 MaxSteps);
         private const Int32 MAX_STEPS = 10;
 
         private readonly BasePlateBaseAnalysisGeometryInfo mBasePlate;

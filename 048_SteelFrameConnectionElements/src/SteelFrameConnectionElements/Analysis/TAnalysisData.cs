@@ -1,7 +1,5 @@
 using System;
-using ConnectionDesignFramework.Utils;
 using System.Collections.Generic;
-using TPointClass=General.Data.GDATA.TPointCPC;
 using ConnectionDesignFramework.Database;
 using System.Linq;
 using SteelFrameConnectionElements.BasePlate;

@@ -12,8 +12,6 @@ namespace SteelFrameConnectionElements.Analysis
 /// </summary>
 public class TBasePlateCalculator
 {
-    private delegate bool TOnCalculateFunction();
-    private delegate void TOnInitializeProcedure(int Step, int MaxSteps);
     /// <summary>
     /// Biaxial tension case: unknowns are bearing length, neutral-axis angle and maximum anchor
     /// tension, matched to axial force and both moments.

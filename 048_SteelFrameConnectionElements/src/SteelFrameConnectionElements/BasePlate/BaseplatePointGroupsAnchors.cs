@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using MathExtensions.XYZ;
 using System.Linq;
-using Bentley.Structural.GlobalStructs.Geometry3d;
 using Bentley.Structural.Units;
 using MathExtensions;
 

@@ -1,4 +1,3 @@
-using SteelFrameConnectionElements.Connection;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using System;
 using System.Linq;

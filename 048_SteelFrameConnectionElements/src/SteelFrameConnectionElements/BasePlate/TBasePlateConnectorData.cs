@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using General.Data;
 using MathExtensions.XYZ;
-using SteelFrameConnectionElements.Connection;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Elements;

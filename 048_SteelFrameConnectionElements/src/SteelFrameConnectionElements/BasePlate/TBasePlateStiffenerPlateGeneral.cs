@@ -1,9 +1,7 @@
 using System;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Records;
 using ConnectionDesignFramework.Design;
-using Structural;
 
 namespace SteelFrameConnectionElements.BasePlate
 {

@@ -7,7 +7,6 @@ using Bentley.Structural.Units;
 using MathExtensions.XYZ;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Database.Records;
 
 namespace SteelFrameConnectionElements.BasePlate
 {

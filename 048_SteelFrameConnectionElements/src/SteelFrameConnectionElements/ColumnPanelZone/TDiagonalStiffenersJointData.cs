@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Connections;
 using SteelFrameConnectionElements.Definitions.Elements;
 using ConnectionDesignFramework.Database;
 

@@ -1,16 +1,10 @@
 using ConnectionDesignFramework.Design;
-using MathExtensions.LA;
 using MathExtensions.XYZ;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Offshore;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.AnalyzedNodes.Joint;
-using SteelFrameConnectionElements.Splicing;
-using MemberForces = ConnectionDesignFramework.DesignLoads.MemberForces;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Drawing._3D;
-using SteelFrameConnectionElements.Drawing._3D.Primitives;
 
 namespace SteelFrameConnectionElements.Connector
 {

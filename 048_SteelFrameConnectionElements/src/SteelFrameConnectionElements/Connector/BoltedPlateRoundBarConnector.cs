@@ -2,19 +2,15 @@ using System;
 using ConnectionDesignFramework.Database;
 
 using MathExtensions.XYZ;
-using MathExtensions.LA;
 
-using Bentley.Structural.Applications;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Drawing._3D;
-using SteelFrameConnectionElements.Drawing._3D.Primitives;
 using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.Elements;
 using SteelFrameConnectionElements.Plates;
 
-using Bolt = ConnectionDesignFramework.Offshore.Bolt;
 
 using ST = Bentley.Structural;
 

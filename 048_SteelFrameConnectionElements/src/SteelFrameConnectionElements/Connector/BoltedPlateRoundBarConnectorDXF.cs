@@ -1,12 +1,7 @@
 using ConnectionDesignFramework.Design;
-using MathExtensions.LA;
 using MathExtensions.XYZ;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Offshore;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.AnalyzedNodes.Joint;
-using SteelFrameConnectionElements.Splicing;
-using MemberForces = ConnectionDesignFramework.DesignLoads.MemberForces;
 using SteelFrameConnectionElements.Drawing.Dxf;
 
 namespace SteelFrameConnectionElements.Connector

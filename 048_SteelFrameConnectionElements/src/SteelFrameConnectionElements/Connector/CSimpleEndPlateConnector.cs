@@ -1,7 +1,6 @@
 using SteelSection = ConnectionDesignFramework.Database.Section;
 using Weld = ConnectionDesignFramework.Database.Weld;
 using System;
-using SteelFrameConnectionElements.Databases;
 using SectionRotation = ConnectionDesignFramework.Database.SectionRotationAngle;
 
 namespace SteelFrameConnectionElements.Connector

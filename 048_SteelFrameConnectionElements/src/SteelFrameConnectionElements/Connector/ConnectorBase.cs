@@ -1,24 +1,18 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
-using DCS.Math;
 
 using MathExtensions;
-using General.DxfDrawing;
 
 using Bentley.Structural.Units;
 
 
-using BentleyStructural.Display;
 
-using BentleyStructuralAdapter;
 
-using Bentley.GeometryNET.Structs;
 
 using SteelFrameConnectionElements.Elements;
 using SteelFrameConnectionElements.LanguageStrings;
 using SteelFrameConnectionElements.Drawing._3D;
-using CommonCoreGUIComponents.Controls;
 using ConnectionDesignFramework.Database;
 using Bentley.GeometryNET;
 

@@ -3,7 +3,6 @@ using MathExtensions;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Elements;
-using SteelFrameConnectionElements.Generators;
 using SteelFrameConnectionElements.LanguageStrings;
 using SteelFrameConnectionElements.Members;
 using SteelFrameConnectionElements.Plates;

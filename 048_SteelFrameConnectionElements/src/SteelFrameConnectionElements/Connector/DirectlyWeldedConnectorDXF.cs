@@ -7,7 +7,6 @@ using General.Core.Drawing;
 using static SteelFrameConnectionElements.LanguageStrings.LanguageDXF;
 using System.Linq;
 using static MathExtensions.MathEx;
-using static MathExtensions.XYZ.xyz;
 using Bentley.Structural.Units;
 
 namespace SteelFrameConnectionElements.Connector

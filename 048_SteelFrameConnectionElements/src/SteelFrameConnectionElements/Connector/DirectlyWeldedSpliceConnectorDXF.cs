@@ -1,8 +1,6 @@
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions.Graphics;
-using SteelFrameConnectionElements.Drawing.DimensionDxfBlock;
 using SteelFrameConnectionElements.Drawing.Dxf;
-using SteelFrameConnectionElements.Drawing.SymbolsDxf;
 using SteelFrameConnectionElements.LanguageStrings;
 using MathExtensions.XYZ;
 using Bentley.Structural.Units;

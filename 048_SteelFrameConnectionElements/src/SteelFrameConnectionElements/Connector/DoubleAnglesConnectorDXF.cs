@@ -1,6 +1,5 @@
 using System;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.ConnectorDesigns;
 using ConnectionGraphics;
 using SteelFrameConnectionElements.Definitions.Graphics;
 using SteelFrameConnectionElements.Drawing;
@@ -208,7 +207,7 @@ namespace SteelFrameConnectionElements.Connector
             // At a girder the angles sit below the girder flange in plan, so they are drawn
             // hidden.
             if (m_membersInfo.SupportPositionType == JointType.BeamToGirder)
-                m_dxf.LineStyle(General.Core.Drawing.LineStyles.Hidden);
+                m_dxf.LineStyle(General.Core.Drawing.LineStyles.Dashed);
 
             // The half clearance is divided by cos(skew) so the gap measured square to the skewed
             // beam stays half the clearance. For example, 0.5 in at 30° gives 0.25 / 0.866 ≈ 0.289

@@ -6,9 +6,7 @@ using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Drawing.BoltedPlate;
 using SteelFrameConnectionElements.Drawing.BoltInfo;
-using SteelFrameConnectionElements.Drawing.DimensionDxfBlock;
 using SteelFrameConnectionElements.Drawing.Dxf;
-using SteelFrameConnectionElements.Drawing.SymbolsDxf;
 using SteelFrameConnectionElements.LanguageStrings;
 using Bentley.Structural.Units;
 using General.Core.Drawing;
@@ -173,7 +171,7 @@ namespace SteelFrameConnectionElements.Connector
             // In a splice the plate is drawn dash-dot. The style is reset by PopMatrix only if the
             // matrix stack also saves the line style.
             if (m_membersInfo.SupportPositionType == JointType.BeamSplice)
-                m_dxf.LineStyle(LineStyles.Dashdot);
+                m_dxf.LineStyle(LineStyles.DashDot);
             
             m_dxf.Translate(m_endPlateInfo.Thickness / 2, -m_membersInfo.HorizontalEccentricity);
             m_dxf.cdxfGeneralPlate(m_endPlateInfo.Thickness, m_endPlateInfo.Width);

@@ -2,7 +2,6 @@ using SteelFrameConnectionElements.Drawing._2D;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Elements;
 using System;
-using C2d = MathExtensions.XYZ.xy;
 using C3d = MathExtensions.XYZ.xyz;
 using static SteelFrameConnectionElements.Connector.PlateInfo;
 using SteelFrameConnectionElements.Definitions.Elements;

@@ -1,8 +1,6 @@
 using Bentley.Structural.Units;
 using General.Core.Drawing;
-using General.Core.Providers.Path;
 using MathExtensions.XYZ;
-using SteelFrameConnectionElements.BasicGeometry;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Graphics;
 using SteelFrameConnectionElements.Drawing;
@@ -10,7 +8,6 @@ using SteelFrameConnectionElements.Drawing.BoltInfo;
 using SteelFrameConnectionElements.Drawing.BoltedPlate;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Drawing._3D;
-using SteelFrameConnectionElements.Graphics;
 using SteelFrameConnectionElements.LanguageStrings;
 
 namespace SteelFrameConnectionElements.Connector

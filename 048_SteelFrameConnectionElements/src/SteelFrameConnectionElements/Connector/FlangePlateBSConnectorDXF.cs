@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Logging;
 using Bentley.Structural.Units;
 using System;
 using MathExtensions.XYZ;
@@ -6,7 +5,6 @@ using SteelFrameConnectionElements.Definitions.Graphics;
 using SteelFrameConnectionElements.Drawing._3D;
 using MathExtensions;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Utilities;
 using General.Core.Drawing;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Definitions.Connectors;
@@ -1624,7 +1622,7 @@ namespace SteelFrameConnectionElements.Connector
 
 			//Plate of the bottom flange
 			m_dxf.PushAttrib();
-            m_dxf.LineWidth(LineWidth.Thin);
+            m_dxf.LineWidth(LineWidth.Normal);
             m_dxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTIONS);
 			m_dxf.cdxfGeneralPlate(m_firstQuadrantBottomOutsidePlate.Width + m_fourthQuadrantBottomOutsidePlate.Width, m_firstQuadrantBottomOutsidePlate.Length + m_fourthQuadrantBottomOutsidePlate.Length);
 			m_dxf.PopAttrib();

@@ -1,27 +1,15 @@
 using System;
-using SteelFrameConnectionElements.Definitions.EventTarget;
 using SteelFrameConnectionElements.Definitions.Graphics;
-using SteelFrameConnectionElements.Definitions.Graphics.Interface;
 using SteelFrameConnectionElements.Drawing.Dxf;
-using SteelFrameConnectionElements.Drawing.Dxf.Validations;
 using SteelFrameConnectionElements.Drawing._3D;
-using SteelFrameConnectionElements.Definitions.StructuralElements.Interface;
-using SteelFrameConnectionElements.Drawing._3D.Interface;
-using SteelFrameConnectionElements.StructuralData.Beams;
 using SteelFrameConnectionElements.Plates;
 using MathExtensions;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.LanguageStrings;
 using SteelFrameConnectionElements.Drawing;
-using SteelFrameConnectionElements.Drawing.BoltLength;
 using SteelFrameConnectionElements.Drawing.BoltInfo;
 using SteelFrameConnectionElements.Drawing.WeldedPlate;
-using SteelFrameConnectionElements.Drawing.ConectorConstantsDXF;
 using SteelFrameConnectionElements.Drawing.BoltedPlate;
-using SteelFrameConnectionElements.Drawing.WeldedPlate.Interface;
-using SteelFrameConnectionElements.Transitions.HorizontalRestraints.Measures;
-using SteelFrameConnectionElements.Transitions.HorizontalRestraints;
-using SteelFrameConnectionElements.Definitions.StructuralDesign;
 using General.Core.Drawing;
 using Bentley.Structural.Units;
 
@@ -221,7 +209,7 @@ namespace SteelFrameConnectionElements.Connector
                 // Without packing thickness, the fill thickness is the gap between plate line and
                 // flange less 1/8 in, rounded up in 1/8 in steps. For example, a gap of 0.30 in
                 // gives 0.175 in, which rounds up to 0.25 in.
-                return MathEx.Round(ERoundingType.Up, GetUserSeparationToBeamEdge(userPlatesSeparation, memberDepth) - 0.125 * GlobalUnitSystem.Length.In, 0.125 * GlobalUnitSystem.Length.In);
+                return MathEx.Round(ERoundingType.RoundUp, GetUserSeparationToBeamEdge(userPlatesSeparation, memberDepth) - 0.125 * GlobalUnitSystem.Length.In, 0.125 * GlobalUnitSystem.Length.In);
             }
         }
 
@@ -783,7 +771,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             mDxf.PushAll();
             // The part hidden under the flange plate is drawn dashed.
-            mDxf.LineStyle(LineStyles.CenterDash);
+            mDxf.LineStyle(LineStyles.DashDot);
             mDxf.Translate(plateLength / 2, 0.0);
             // After the 180 degree rotation, the open side of the plate faces the other way for
             // this part.
@@ -824,14 +812,14 @@ namespace SteelFrameConnectionElements.Connector
             // it is drawn dashed or split into parts.
             if (GetUserPlateWidth(flangePlateWidthCS) < GetUserFillPlateWidth(connectionType, flangeWidth, flangePlateWidthCS, developedFillers))
             {
-                DrawFrontPlateFillPlate(connectionType, plateLength, flangeWidth, flangePlateWidthCS, developedFillers, LineStyles.Solid);
+                DrawFrontPlateFillPlate(connectionType, plateLength, flangeWidth, flangePlateWidthCS, developedFillers, LineStyles.Continuous);
             }
             else
             {
                 // The bolted/welded choice here follows the top member's connector type.
                 if (mTopMembersInfo.BeamConnectorType == ConnectionTypes.Bolted)
                 {
-                    DrawFrontPlateFillPlate(connectionType, plateLength, flangeWidth, flangePlateWidthCS, developedFillers, LineStyles.CenterDash);
+                    DrawFrontPlateFillPlate(connectionType, plateLength, flangeWidth, flangePlateWidthCS, developedFillers, LineStyles.DashDot);
                 }
                 else
                 {

@@ -4,7 +4,6 @@ namespace SteelFrameConnectionElements.Connector
     using Bentley.Structural.Units;
     using ConnectionDesignFramework.Database;
     using DxfDrawing;
-    using LanguageStrings;
     using MathExtensions;
     using SteelFrameConnectionElements.Definitions.Graphics;
     using SteelFrameConnectionElements.Drawing;
@@ -3394,7 +3393,7 @@ namespace SteelFrameConnectionElements.Connector
         private void DrawBottomViewDetailingConnector()
         {
             this.m_dxf.PushAttrib();
-            this.m_dxf.LineWidth(General.Core.Drawing.LineWidth.Medium);
+            this.m_dxf.LineWidth(General.Core.Drawing.LineWidth.Normal);
             this.DrawBottomConnectorView();
             this.m_dxf.PopAttrib();
         }
@@ -3405,7 +3404,7 @@ namespace SteelFrameConnectionElements.Connector
         private void DrawTopViewDetailingConnector()
         {
             this.m_dxf.PushAttrib();
-            this.m_dxf.LineWidth(General.Core.Drawing.LineWidth.Medium);
+            this.m_dxf.LineWidth(General.Core.Drawing.LineWidth.Normal);
             this.DrawTopConnectorView();
             this.m_dxf.PopAttrib();
         }
@@ -3598,7 +3597,7 @@ namespace SteelFrameConnectionElements.Connector
             this.m_dxf.PushMatrix();
             this.m_dxf.PushAttrib();
             this.m_dxf.ConnectorGeometry();
-            this.m_dxf.LineWidth(General.Core.Drawing.LineWidth.Medium);
+            this.m_dxf.LineWidth(General.Core.Drawing.LineWidth.Normal);
             this.m_dxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTIONS);
 
             this.DrawBottomViewConnectorBCF();

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using SteelFrameConnectionElements.Drawing.Applications2DGeometry;
 using SteelFrameConnectionElements.Drawing.Members;
 using SteelFrameConnectionElements.Drawing.WeldedPlate;
 using SteelFrameConnectionElements.LanguageStrings;

@@ -1,7 +1,6 @@
 using System;
-using ConnectionDesignFramework.Basic;
+using XYZ = MathExtensions.XYZ;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Tools.VariousForms.DataEdition;
 using General.Core.Drawing;
 using MathExtensions;
 using DxfDrawing;

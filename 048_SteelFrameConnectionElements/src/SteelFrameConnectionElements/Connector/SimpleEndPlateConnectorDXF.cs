@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework.Database;
 using General.Core;
 using General.Core.Drawing;
-using General.DxfDrawing;
 using MathExtensions;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Connector;

@@ -1,4 +1,5 @@
 using MathExtensions;
+using XYZ = MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.BoltInfo;
 using SteelFrameConnectionElements.Drawing.BoltedPlate;
@@ -73,7 +74,7 @@ namespace SteelFrameConnectionElements.Connector
 
         void SetStiffenerProperties()
         {
-            m_dxf.LineWidth(General.Core.Drawing.LineWidth.Default);
+            m_dxf.LineWidth(General.Core.Drawing.LineWidth.Normal);
             m_dxf.Color(dxfConnectionConstants.DXF_COLOR_STIFFENER);
 
         }

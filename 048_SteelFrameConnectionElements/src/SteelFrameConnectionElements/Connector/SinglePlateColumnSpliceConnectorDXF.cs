@@ -1,5 +1,4 @@
 using System;
-using ConnectionGraphics.Arrow.Declarations;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.BoltedPlate;
 using SteelFrameConnectionElements.Drawing.BoltInfo;
@@ -10,9 +9,7 @@ using SteelFrameConnectionElements.Definitions.Graphics;
 using SteelFrameConnectionElements.LanguageStrings;
 using SteelFrameConnectionElements.Plates;
 using MathExtensions.XYZ;
-using Bentley.Str.Units;
 using Bentley.Structural.Units;
-using Bentley.Str.UnitsApi1;
 using MathExtensions;
 
 namespace SteelFrameConnectionElements.Connector

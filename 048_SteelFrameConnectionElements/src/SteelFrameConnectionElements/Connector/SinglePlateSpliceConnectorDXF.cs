@@ -1,5 +1,6 @@
 using ConnectionDesignFramework.Database;
 using MathExtensions;
+using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Definitions.Graphics;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Drawing.BoltedPlate;

@@ -3,12 +3,10 @@ using ConnectionDesignFramework.Framework;
 using DxfDrawing;
 using Dxf = SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Drawing.Bolts;
-using SteelFrameConnectionElements.Drawing.Dxf.DxfLib;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using AnchorHeadTypes = SteelFrameConnectionElements.Definitions.Connectors.AnchorHeadTypes;
-using Point = Bentley.GeometryNET.Point;
 
 namespace SteelFrameConnectionElements.Connector {
     

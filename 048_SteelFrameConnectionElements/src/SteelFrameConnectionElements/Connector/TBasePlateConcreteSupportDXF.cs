@@ -1,7 +1,6 @@
 using System;
 using Bentley.GeometryNET;
 using ConnectionDesignFramework.Framework;
-using ConnectionGraphics.Common.DxfDrawing;
 
 using Bentley.Structural.Units;
 

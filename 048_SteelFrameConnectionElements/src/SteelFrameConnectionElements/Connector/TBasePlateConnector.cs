@@ -2,7 +2,6 @@ using System;
 using SteelFrameConnectionElements.BasePlate;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Drawing._2D;
-using SteelFrameConnectionElements.Databases;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelSection = ConnectionDesignFramework.Database.Section;

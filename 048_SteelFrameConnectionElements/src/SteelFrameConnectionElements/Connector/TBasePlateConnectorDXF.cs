@@ -1,7 +1,5 @@
-using General.Data.Common;
 using System;
 using MathExtensions.XYZ;
-using Bentley.DataFormulas;
 using General.Core.Drawing;
 using DxfDrawing;
 
@@ -11,14 +9,9 @@ namespace SteelFrameConnectionElements.Connector
     using SteelFrameConnectionElements.Drawing.Dxf;
     using ConnectionDesignFramework.Database;
     using ConnectionDesignFramework.Framework;
-    using ConnectionDesignFramework.Resources;
-    using ConnectionDesignFramework.DataTypes;
-    using SteelFrameConnectionElements.CommonTemplates;
     using SteelFrameConnectionElements.Definitions.Connectors;
     using SteelFrameConnectionElements.Definitions.Elements;
-    using SteelFrameConnectionElements.BasePlate.DXF_interface;
     using SteelFrameConnectionElements.Definitions.Graphics;
-    using SteelFrameConnectionElements.Definitions.Settings;
     using SteelFrameConnectionElements.LanguageStrings;
     /// <summary>
     /// Draws the base plate joint in front, lateral and top views plus a scaled anchor detail view.

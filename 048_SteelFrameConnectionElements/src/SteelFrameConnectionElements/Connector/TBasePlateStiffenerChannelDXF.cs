@@ -30,7 +30,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             mDxf.PushAll();
             mDxf.Translate(X, Y);
-            mDxf.LineStyle(LineStyles.Center);
+            mDxf.LineStyle(LineStyles.DashDot);
             mDxf.Begin(DxfDrawing.EElement.Line);
             mDxf.Vertex(0.0, 0.0);
             mDxf.Vertex(Length, 0.0);

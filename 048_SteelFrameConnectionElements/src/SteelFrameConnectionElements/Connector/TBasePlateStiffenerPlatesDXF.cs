@@ -5,7 +5,6 @@ namespace SteelFrameConnectionElements.Connector
 {
     using ConnectionDesignFramework.Framework;
     using ConnectionDesignFramework.Database;
-    using General.Data.Common;
     using SteelFrameConnectionElements.Drawing.Dxf;
 
     public class TBasePlateStiffenerPlatesDXF

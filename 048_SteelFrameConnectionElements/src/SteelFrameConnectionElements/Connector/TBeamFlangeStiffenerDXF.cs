@@ -268,7 +268,7 @@ namespace SteelFrameConnectionElements.Connector
                 // PushAll keeps the dashed line style local to the hidden bottom plate; PopAll
                 // restores the style used by anything drawn after it.
                 m_dxf.PushAll();
-                m_dxf.LineStyle(LineStyles.eDashed);
+                m_dxf.LineStyle(LineStyles.Dashed);
                 m_dxf.Translate(m_bottomBeamStiffener.Length / 2 + m_plateThickness, 0);
                 m_dxf.cdxfGeneralPlate(m_bottomBeamStiffener.Length, m_bottomBeamStiffener.Thickness, 0, false);
                 m_dxf.PopAll();

@@ -1,9 +1,7 @@
 using System;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Elements;
 using ConnectionGraphics;
 using General.Data;
-using General.DxfDrawing;
 using MathExtensions;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Elements;

@@ -1,29 +1,12 @@
 using System.ComponentModel;
 using Bentley.GeometryNET;
-using SteelFrameConnectionElements.Plates.ConstantsSFC;
-using Grout.Connection;
-using SteelFrameConnectionElements.Parameters;
 using Bentley.Structural.Units;
-using Bentley.Structural.ModelProcessing;
-using Bentley.Structural.Aim.Connections;
-using Bentley.Structural.Aim;
-using Bentley.Structural.SharedApis.Model;
 using SteelFrameConnectionElements.Connector;
-using General.DxfDrawing;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using static SteelFrameConnectionElements.Drawing.Dxf.dxfConnectionConstants;
-using SteelFrameConnectionElements.Shearplate;
-using Bentley.Structural.SharedApis.Sections;
-using MathExtensions.Spatial;
-using Bentley.Structural.SharedApis.Sections.Library;
 using MathExtensions.XYZ;
 using General.Core.Drawing;
-using MathExtensions.Linear;
-using SteelFrameConnectionElements.DesignParamPanel;
-using SteelFrameConnectionElements.Standards;
-using SteelFrameConnectionElements.Corail;
 using SteelFrameConnectionElements.Plates;
-using Connection = Bentley.Structural.Aim.Connections.Connection;
 
 namespace SteelFrameConnectionElements.Connector
 {
@@ -286,7 +269,7 @@ namespace SteelFrameConnectionElements.Connector
             // In a beam-to-girder connection the plate is drawn with hidden lines in the top view.
             if (IsBeamToGirder())
             {
-                Dxf.LineStyle(LineStyles.edxfHidden);
+                Dxf.LineStyle(LineStyles.Dashed);
             }
             // These two checks are not exclusive, so a double plate draws both the right and the
             // left bent plate.

@@ -93,8 +93,8 @@ namespace SteelFrameConnectionElements.Connector
 		{
 			Dxf.PushAll();
 			Dxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTIONS);
-			Dxf.LineWidth(LineWidth.LWDEFAULT);
-			Dxf.LineStyle(LineStyles.SOLID);
+			Dxf.LineWidth(LineWidth.Normal);
+			Dxf.LineStyle(LineStyles.Continuous);
 			Dxf.Translate(GetGussetOnXForFrontView(), GetGussetOnYForFrontView());
 			Dxf.cdxfGeneralPlate(GussetPlate.tp, GetGussetFrontViewHeigth(), 0.0, false);
 			Dxf.PopAll();
@@ -109,7 +109,7 @@ namespace SteelFrameConnectionElements.Connector
 			Dxf.Layer(LanguageDXF.DxfLayerAxes);
 			Dxf.FontSize(num * GlobalUnitSystem.Length.In);
 			Dxf.Color(dxfConnectionConstants.DXF_COLOR_DIMS);
-			Dxf.LineStyle(LineStyles.SOLID);
+			Dxf.LineStyle(LineStyles.Continuous);
 			Dxf.Translate(WPx, WPy);
 			Dxf.cdxfSolidCircle(num2 * GlobalUnitSystem.Length.In);
 			Dxf.Begin(EElement.Text);
@@ -127,7 +127,7 @@ namespace SteelFrameConnectionElements.Connector
 			Dxf.GroupLayer(LanguageDXF.DxfLayerReferenceLines);
 			Dxf.Layer(LanguageDXF.DxfLayerAxes);
 			Dxf.Color(dxfConnectionConstants.DXF_COLOR_REFERENCE_LINES);
-			Dxf.LineStyle(LineStyles.DASH);
+			Dxf.LineStyle(LineStyles.Dashed);
 			Dxf.Begin(EElement.Lines);
 			Dxf.Vertex(0.0 - GetDistanceToWP(), 0.0);
 			Dxf.Vertex(DrawingLength, 0.0);
@@ -214,8 +214,8 @@ namespace SteelFrameConnectionElements.Connector
 		protected void ReinforcementDxfStyle(IDxf Dxf)
 		{
 			Dxf.Color(dxfConnectionConstants.DXF_COLOR_MEMBERS);
-			Dxf.LineWidth(LineWidth.LW2MM);
-			Dxf.LineStyle(LineStyles.DASH);
+			Dxf.LineWidth(LineWidth.Heavy);
+			Dxf.LineStyle(LineStyles.Dashed);
 		}
 
 		private void DrawDxfTabConnectorReferenceView_DrawLateralView(IDxf Dxf)

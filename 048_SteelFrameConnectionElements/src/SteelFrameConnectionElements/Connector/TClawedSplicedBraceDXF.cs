@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using MathExtensions.XYZ;
-using SteelFrameConnectionElements.Appearance.RenderX3D;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Plates;
 

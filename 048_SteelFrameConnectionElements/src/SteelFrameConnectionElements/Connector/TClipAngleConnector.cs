@@ -3,7 +3,7 @@ using System.Collections;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Elements;
-using SteelFrameConnectionElements.MathExtensions;
+using MathExtensions;
 using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.LanguageStrings;
 using SectionShapes = ConnectionDesignFramework.Database.SectionShapes;

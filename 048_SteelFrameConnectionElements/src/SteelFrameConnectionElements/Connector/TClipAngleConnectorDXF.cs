@@ -6,15 +6,12 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using General.Data;
 using General.Core.Drawing;
-using Miscellaneous;
 using MathExtensions;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.LanguageStrings;
-using static MathExtensions.EasyMath;
 using static MathExtensions.XYZ.xyz;
-using SteelFrameConnectionElements.Appearance.RenderX3D;
 
 namespace SteelFrameConnectionElements.Connector{
     /// <summary>

@@ -1,14 +1,7 @@
 using ConnectionDesignFramework.Database;
-using General.Geometry;
 using ConnectionGraphics;
 using SteelFrameConnectionElements.Definitions;
-using SteelFrameConnectionElements.Formulas;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Plates.PlateGeometryGenerators;
-using SteelFrameConnectionElements.Plates.Path;
-using SteelFrameConnectionElements.Plates.PlateDesigners;
-using SteelFrameConnectionElements.Plates.PlateDrawers;
-using SteelFrameConnectionElements.Drawing.Dxf.ElementPlateDrawerDxf;
 using ConnectionDesignFramework.Framework;
 
 namespace SteelFrameConnectionElements.Connector

@@ -2,21 +2,12 @@ using System;
 using System.Linq;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Properties.Material;
-using ConnectionDesignFramework.Database.Properties.Weld;
 using ConnectionDesignFramework.Framework;
-using ConnectionViewer.Framework.DataModel.Geometry;
 using General.Core.Drawing;
-using General.DxfDrawing.Misc;
 using MathExtensions;
-using SteelFrameConnectionElements.Connectors.DataModel.Parameters;
-using SteelFrameConnectionElements.Database.DataModel;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;
-using SteelFrameConnectionElements.Drawing.Dxf.Variables;
-using SteelFrameConnectionElements.InformationRequestManager;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Results;
 using xyz = MathExtensions.XYZ.xyz;
 
 namespace SteelFrameConnectionElements.Connector
@@ -1123,7 +1114,7 @@ namespace SteelFrameConnectionElements.Connector
         protected override void DrawDxfLateralPlate(IDxf Dxf)
         {
             Dxf.PushAttrib();
-            Dxf.LineWidth(LineWidth.Wider);
+            Dxf.LineWidth(LineWidth.Heavy);
 
             Dxf.Color(DXF_COLOR_DOUBLERS);
 
@@ -1155,7 +1146,7 @@ namespace SteelFrameConnectionElements.Connector
         protected override void DrawDxfFrontPlate(IDxf Dxf)
         {
             Dxf.PushAttrib();
-            Dxf.LineWidth(LineWidth.Wider);
+            Dxf.LineWidth(LineWidth.Heavy);
 
             Dxf.Color(DXF_COLOR_DOUBLERS);
 

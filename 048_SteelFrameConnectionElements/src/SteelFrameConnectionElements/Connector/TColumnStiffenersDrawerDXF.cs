@@ -1,17 +1,10 @@
 using ConnectionDesignFramework.Database;
-using General.Geometry;
 using ConnectionGraphics;
 using SteelFrameConnectionElements.Definitions;
-using SteelFrameConnectionElements.Formulas;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Plates.PlateGeometryGenerators;
-using SteelFrameConnectionElements.Plates.Path;
-using SteelFrameConnectionElements.Plates.PlateDesigners;
-using SteelFrameConnectionElements.Plates.PlateDrawers;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using ConnectionDesignFramework.Framework;
 using Dxf = SteelFrameConnectionElements.Drawing.Dxf;
-using Bentley.StructuralAnalysisNET.GraphicClasses;
 using SteelFrameConnectionElements.Definitions.Graphics;
 using SteelFrameConnectionElements.Definitions.Elements;
 

@@ -1,10 +1,6 @@
 using System;
 using ConnectionDesignFramework.Database;
-using ConnectionGraphics.GraphicsElements;
-using ConnectionGraphics.GraphicsElements.Graphs;
 using MathExtensions;
-using MathExtensions.Elements;
-using MathExtensions.Polygons;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.Definitions.Elements;

@@ -1,11 +1,7 @@
 using ConnectionDesignFramework.Framework;
+using XYZ = MathExtensions.XYZ;
 using General.Core.Drawing;
-using General.Core.ErrorHandling;
-using General.DxfDrawing.Shapes;
-using General.Entity;
 using MathExtensions;
-using MathExtensions.Interface;
-using MathExtensions.RMatrix;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.BoltedPlate;
@@ -903,7 +899,7 @@ namespace SteelFrameConnectionElements.Connector
                 // before the beam and support sides so they draw with the geometry properties
                 // alone. The outer pop then drops those geometry properties too.
                 Dxf.PushAttrib();
-                Dxf.LineWidth(LineWidth.Thick);
+                Dxf.LineWidth(LineWidth.Heavy);
                 DrawDxfLateralPlate(Dxf);
                 Dxf.PopAttrib();
                 DrawDxfLateralBeamSide(Dxf);

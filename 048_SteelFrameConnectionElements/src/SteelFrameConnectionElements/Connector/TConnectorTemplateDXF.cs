@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Framework;
 using General.Core.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;
-using SteelFrameConnectionElements.Drawing.Interface;
 using SteelFrameConnectionElements.LanguageStrings;
 using Bentley.Structural.Units;
 using DxfDrawing;

@@ -3,13 +3,9 @@ using System.Linq;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements.Drawing._3D;
 using MathExtensions.XYZ;
-using SteelFrameConnectionElements.Definitions.Database;
 using SteelFrameConnectionElements.LanguageStrings;
-using SteelFrameConnectionElements.GeneralTools;
 using SteelFrameConnectionElements.Plates;
-using BuiltUpSection = SteelFrameConnectionElements.Design.BuiltUpSection;
 using SectionIInfo = SteelFrameConnectionElements.Design.SectionIInfo;
-using ConnectionDefinitions = SteelFrameConnectionElements.Definitions.Database;
 using Bentley.Structural.Units;
 //---------------------------------------------------------------------
 // Temporary Comments Start - Dissable compiler warning

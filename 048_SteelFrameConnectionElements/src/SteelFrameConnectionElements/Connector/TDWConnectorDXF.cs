@@ -1,8 +1,6 @@
 using System;
 using Bentley.Structural.Units;
 using General.Core.Drawing;
-using General.Core.UnitConversion;
-using General.DxfDrawing;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;
@@ -186,7 +184,7 @@ namespace SteelFrameConnectionElements.Connector
     {
       Dxf.PushMatrix();
       Dxf.Translate(this.ExtentionLength / 2.0, 0.0);
-      Dxf.LineStyle(LineStyles.CENTERLINES);
+      Dxf.LineStyle(LineStyles.DashDot);
       Dxf.Color(dxfConnectionConstants.DXF_COLOR_STIFFENER);
       Dxf.cdxfGeneralPlate(this.ExtentionLength, this.VerticalStiffenerThickness, 0.0, false);
       Dxf.PopMatrix();

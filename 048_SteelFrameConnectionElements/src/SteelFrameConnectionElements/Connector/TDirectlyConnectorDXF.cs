@@ -1,5 +1,3 @@
-using ConnectionGraphics.Drawing;
-using ConnectionGraphics.Secondaries;
 using DxfDrawing;
 using General.Core.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;

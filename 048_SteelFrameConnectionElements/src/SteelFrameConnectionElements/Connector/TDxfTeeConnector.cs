@@ -2,7 +2,6 @@ using System;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using General.Core.Drawing;
 using DxfDrawing;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Database;
 using static MathExtensions.MathEx;
 
@@ -66,7 +65,7 @@ namespace SteelFrameConnectionElements.Connector
         /// <param name="Setback"></param>
         private void DrawTeeBCForBCW(double Setback)
         {
-            DrawHeadTee(LineStyles.solid);
+            DrawHeadTee(LineStyles.Continuous);
 
             // Setback strictly between tf and d puts the bolt face inside the fillet or stem, so
             // those parts split into solid and hidden pieces. When Setback equals tf exactly, no
@@ -79,14 +78,14 @@ namespace SteelFrameConnectionElements.Connector
             // Setback below the flange thickness means everything past the flange is hidden.
             if (Setback < tf)
             {
-                DrawAnglesTee(LineStyles.hidden);
-                DrawStickTee(LineStyles.hidden);
+                DrawAnglesTee(LineStyles.Dashed);
+                DrawStickTee(LineStyles.Dashed);
             }
             // Setback at or beyond the stem tip means the whole piece is visible.
             if (Setback >= d)
             {
-                DrawAnglesTee(LineStyles.solid);
-                DrawStickTee(LineStyles.solid);
+                DrawAnglesTee(LineStyles.Continuous);
+                DrawStickTee(LineStyles.Continuous);
             }
         }
 
@@ -182,7 +181,7 @@ namespace SteelFrameConnectionElements.Connector
             // drawn solid.
             if (Setback < k)
             {
-                mDxf.LineStyle(LineStyles.solid);
+                mDxf.LineStyle(LineStyles.Continuous);
                 mDxf.Begin(EElement.line_list);
                 {
                     mDxf.Vertex(tf, tw / 2 + k1);
@@ -196,7 +195,7 @@ namespace SteelFrameConnectionElements.Connector
                 }
                 mDxf.End();
 
-                mDxf.LineStyle(LineStyles.hidden);
+                mDxf.LineStyle(LineStyles.Dashed);
                 mDxf.Begin(EElement.line_list);
                 {
                     mDxf.Vertex(Setback, tw / 2 + k1 - (Setback - tf));
@@ -209,7 +208,7 @@ namespace SteelFrameConnectionElements.Connector
             }
             else
             {
-                DrawAnglesTee(LineStyles.solid);
+                DrawAnglesTee(LineStyles.Continuous);
             }
 
             mDxf.PopAttrib();
@@ -228,7 +227,7 @@ namespace SteelFrameConnectionElements.Connector
             // hidden while the fillet above stays solid.
             if (Setback > k)
             {
-                mDxf.LineStyle(LineStyles.solid);
+                mDxf.LineStyle(LineStyles.Continuous);
                 mDxf.Begin(EElement.line_list);
                 {
                     mDxf.Vertex(tf + k1, tw / 2);
@@ -239,7 +238,7 @@ namespace SteelFrameConnectionElements.Connector
                 }
                 mDxf.End();
 
-                mDxf.LineStyle(LineStyles.hidden);
+                mDxf.LineStyle(LineStyles.Dashed);
                 mDxf.Begin(EElement.line_strip);
                 {
                     // The hidden part of the stem continues from the bolt face to the tip and
@@ -253,7 +252,7 @@ namespace SteelFrameConnectionElements.Connector
             }
             else
             {
-                DrawStickTee(LineStyles.hidden);
+                DrawStickTee(LineStyles.Dashed);
             }
 
             mDxf.PopAttrib();
@@ -275,9 +274,9 @@ namespace SteelFrameConnectionElements.Connector
         {
             // This variant draws all three parts hidden with no Setback, using the same geometry
             // as the standard tee.
-            DrawHeadTee(LineStyles.hidden);
-            DrawAnglesTee(LineStyles.hidden);
-            DrawStickTee(LineStyles.hidden);
+            DrawHeadTee(LineStyles.Dashed);
+            DrawAnglesTee(LineStyles.Dashed);
+            DrawStickTee(LineStyles.Dashed);
         }
     }
 }

@@ -1,6 +1,7 @@
 #region
 
 using ConnectionDesignFramework.Database;
+using XYZ = MathExtensions.XYZ;
 using MathExtensions;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Elements;

@@ -78,7 +78,7 @@ namespace SteelFrameConnectionElements.Connector
             // Phantom line only for a flange joint. The lateral plate is phantom only for a web
             // joint.
             if (SupportPositionType == JointType.BeamToColumnFlange)
-                Dxf.LineStyle(LineStyles.PHANTOM_LINE);
+                Dxf.LineStyle(LineStyles.DashDot);
             Dxf.cdxfGeneralPlate(EndPlateSupport.tp, EndPlateSupport.b, 0, false);
             Dxf.PopAll();
         }
@@ -129,7 +129,7 @@ namespace SteelFrameConnectionElements.Connector
             Dxf.PushAll();
             Dxf.Translate(EndPlateSupport.tp / 2d, 0);
             if (this.SupportPositionType == JointType.BeamToColumnWeb)
-                Dxf.LineStyle(LineStyles.PHANTOM_LINE);
+                Dxf.LineStyle(LineStyles.DashDot);
             Dxf.cdxfGeneralPlate(EndPlateSupport.tp, this.EndPlateLength, 0, false);
             Dxf.PopAll();
         }

@@ -2,7 +2,6 @@ using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Plates;
 using Bentley.Structural.Units;
-using SteelFrameConnectionElements.Results;
 
 namespace SteelFrameConnectionElements.Connector
 {

@@ -9,7 +9,7 @@ namespace SteelFrameConnectionElements.Connector
             
         private void SetStiffenerProperties (IDxf Dxf)
         {
-            Dxf.LineWidth(General.Core.Drawing.LineWidth.Default);
+            Dxf.LineWidth(General.Core.Drawing.LineWidth.Normal);
             Dxf.Color (dxfConnectionConstants.DXF_COLOR_STIFFENER);
         }
         private double GetConnectionEccentricityValues ()

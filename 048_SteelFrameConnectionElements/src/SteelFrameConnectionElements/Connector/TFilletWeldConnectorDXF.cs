@@ -3,13 +3,11 @@ using System.Collections;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using General.Core.Drawing;
-using General.Math;
 using MathExtensions;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.LanguageStrings;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Reports.Tools;
 
 namespace SteelFrameConnectionElements.Connector
 {

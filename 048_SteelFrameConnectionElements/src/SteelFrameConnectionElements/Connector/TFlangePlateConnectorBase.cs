@@ -8,8 +8,6 @@ using SteelFrameConnectionElements.Plates;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements.Drawing;
 using ConnectionGraphics;
-using General.DxfDrawing;
-using General.DxfDrawing.Entities;
 namespace SteelFrameConnectionElements.Connector
 {
     /// <summary>

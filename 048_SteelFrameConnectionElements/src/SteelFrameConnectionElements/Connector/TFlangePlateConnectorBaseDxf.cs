@@ -655,7 +655,7 @@ namespace SteelFrameConnectionElements.Connector
             // origin.
             if(ExistSlantedBeam()) { Dxf.Translate(-TopFlangePlateLength / 2, GetDetailingTopYForSeparted()); }
             Dxf.PushAttrib();
-            Dxf.LineWidth(LineWidth.Medium);
+            Dxf.LineWidth(LineWidth.Normal);
             DrawDxfDetailingPlateTopView(Dxf);
             Dxf.PopAttrib();   
             DrawDxfDetailingBeamSideTopView(Dxf);
@@ -689,7 +689,7 @@ namespace SteelFrameConnectionElements.Connector
             try
             {
                 Dxf.PushAttrib();
-                Dxf.LineWidth(LineWidth.Medium);
+                Dxf.LineWidth(LineWidth.Normal);
                 DrawDxfDetailingPlateBottomView(Dxf);
                 Dxf.PopAttrib();
                 DrawDxfDetailingBeamSideBottomView(Dxf);
@@ -818,7 +818,7 @@ namespace SteelFrameConnectionElements.Connector
             Dxf.PushAttrib();
             SetGeometroProperties(Dxf);
             Dxf.PushAttrib();
-            Dxf.LineWidth(LineWidth.Medium);
+            Dxf.LineWidth(LineWidth.Normal);
             DrawDxfBottomPlate(Dxf);
             Dxf.PopAttrib();
             DrawDxfBottomBeamSide(Dxf);

@@ -136,7 +136,7 @@ namespace SteelFrameConnectionElements.Connector {
             xyz Points = new xyz(GetBottomDimensionForWeldedCommonPointX(), - BeamPlate.Section.bf / 2);
             xyz EndPoint1 = GetBottomDimensionForWeldedStartPoint();
             Dxf.cdxfLeader(new xyz[] { Points, EndPoint1 });
-            xyz EndPoint2 = new xyz(Points.X, BeamPlate.Section.bf / 2);
+            xyz EndPoint2 = new xyz(Points.x, BeamPlate.Section.bf / 2);
             new DrawCompoundDXF(Dxf, OnDxfVariable).dxfWeldFilletBasic(new xyz[] { EndPoint2, EndPoint1 }, Location, 543, 1);
             Dxf.PopAttrib();
         }

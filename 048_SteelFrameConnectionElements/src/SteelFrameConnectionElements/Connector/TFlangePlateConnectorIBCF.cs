@@ -1,14 +1,10 @@
 using System;
 using MathExtensions;
-using MathExtensions.XY;
 using MathExtensions.XYZ;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing._3D;
-using SteelFrameConnectionElements.Sections;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Planes;
-using IGraphics3D;
 
 namespace SteelFrameConnectionElements.Connector
 {

@@ -1,5 +1,4 @@
 using Bentley.GeometryNET;
-using SteelFrameConnectionElements.Bolt;
 using SteelFrameConnectionElements.Drawing;
 using MathExtensions;
 using MathExtensions.XYZ;

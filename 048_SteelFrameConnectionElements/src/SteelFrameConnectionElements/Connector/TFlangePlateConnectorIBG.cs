@@ -5,7 +5,6 @@ using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Elements;
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.Sections;
 
 namespace SteelFrameConnectionElements.Connector
 {

@@ -1,10 +1,4 @@
-using ConnectionDesignFramework.StructuralMaterials;
-using GeneralDataService2.GeneralData;
-using SteelFrameConnectionElements.Buckling;
-using SteelFrameConnectionElements.ICSGenericStructures.DStv.Geometry;
-using SteelFrameConnectionElements.ICSGenericStructures.Geometry;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Welding;
 using System;
 using System.Runtime.Remoting.Contexts;
 using System.Security.AccessControl;

@@ -2,11 +2,8 @@ using System;
 using System.Linq;
 using System.CodeDom;
 using MathExtensions.XYZ;
-using MathExtensions.Lines2D;
-using MathExtensions.Lines3D;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Drawing;
-using SteelFrameConnectionElements.Components;
 using Bentley.Structural.Units;
 using General.Core.Drawing;
 using SteelFrameConnectionElements.Plates;
@@ -56,7 +53,7 @@ namespace SteelFrameConnectionElements.Connector
             if (ExistsPackingThickness()) return PackingThickness;            
             // Packing thickness, when given, wins. Otherwise the gap less 1/8 in, rounded
             // (ToPositive) to a 1/8 in step, e.g. a 0.6 in gap gives 0.475 in before rounding.
-            return MathEx.Round(MathEx.ERoundingType.ToPositive, GetUserSeparationToBeamEdge() - 0.125 * GlobalUnitSystem.Length.In, 0.125 * GlobalUnitSystem.Length.In);
+            return MathEx.Round(ERoundingType.RoundUp, GetUserSeparationToBeamEdge() - 0.125 * GlobalUnitSystem.Length.In, 0.125 * GlobalUnitSystem.Length.In);
         }        
         private double GetUserFillPlateWidth()
         {
@@ -212,7 +209,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             Dxf.PushAll();
             // This part lies under the flange plate, so it is drawn hidden.
-            Dxf.LineStyle(LineStyles.Hidden);
+            Dxf.LineStyle(LineStyles.Dashed);
             Dxf.Translate(TopFPLength / 2, 0);
             // Turning the plate by 180 degrees about the plate's middle moves the open side to the
             // right, so this copy spans the plate length and abuts the right part.
@@ -340,8 +337,8 @@ namespace SteelFrameConnectionElements.Connector
             Dxf.Color(dxfConnectionConstants.DXF_COLOR_STIFFENER);
             // A filler wider than the plate shows solid. A bolted one is fully hidden. A welded
             // one is split into a visible extension and a hidden part.
-            if (GetUserPlateWidth() < GetUserFillPlateWidth()) DrawFrontPlateFillPlate(Dxf, LineStyles.Solid);
-            else if (IsTopFlangePlateBolted()) DrawFrontPlateFillPlate(Dxf, LineStyles.Hidden);
+            if (GetUserPlateWidth() < GetUserFillPlateWidth()) DrawFrontPlateFillPlate(Dxf, LineStyles.Continuous);
+            else if (IsTopFlangePlateBolted()) DrawFrontPlateFillPlate(Dxf, LineStyles.Dashed);
             else
             {
                 DrawFrontPlateFillPlateRight(Dxf);

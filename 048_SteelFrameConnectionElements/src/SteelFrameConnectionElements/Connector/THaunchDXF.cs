@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using DxfDrawing;
 using General.Core.Drawing;
-using General.Data.Shapes;
 using MathExtensions;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing;

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using MathExtensions.MatrixRotation;
 using MathExtensions.XYZ;
 using MathExtensions;
 using General.Core.Drawing;
-using General.DxfDrawing;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Drawing.Dxf;

@@ -1,9 +1,7 @@
 using System;
-using MathExtensions.MatrixRotation;
 using MathExtensions.XYZ;
 using MathExtensions;
 using General.Core.Drawing;
-using General.DxfDrawing;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Drawing.Dxf;

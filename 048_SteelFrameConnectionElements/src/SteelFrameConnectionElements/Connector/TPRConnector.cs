@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Database;
-using CORE;
 using MathExtensions;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Elements;

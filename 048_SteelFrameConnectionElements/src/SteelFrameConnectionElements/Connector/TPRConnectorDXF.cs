@@ -1,5 +1,4 @@
 using System;
-using ConnectionDesignFramework.Connector;
 using MathExtensions;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing;

@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Framework;
-using ConnectionDxfDraw.DXF.Geometried;
 using MathExtensions;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing;

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 
-using ConnectionGraphics.Elements;
 
 using MathExtensions;
 using MathExtensions.XYZ;

@@ -1,8 +1,4 @@
-using ConnectionDesignFramework.Definitions;
-using ConnectionDesignFramework.Settings;
 using SteelFrameConnectionElements.Elements;
-using SteelFrameConnectionElements.EndPlates;
-using SteelFrameConnectionElements.FilletWeld;
 using SteelFrameConnectionElements.Plates;
 using System;
 using System.Linq;

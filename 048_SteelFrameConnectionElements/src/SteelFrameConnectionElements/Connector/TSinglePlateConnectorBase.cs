@@ -4,7 +4,6 @@ using SteelFrameConnectionElements.Elements;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Plates;
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.Specifications;
 using MathExtensions;
 
 namespace SteelFrameConnectionElements.Connector

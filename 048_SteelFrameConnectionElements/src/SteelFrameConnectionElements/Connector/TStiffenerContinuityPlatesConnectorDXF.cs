@@ -4,7 +4,6 @@ using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Framework;
-using SteelFrameConnectionElements.Resources;
 
 namespace SteelFrameConnectionElements.Connector
 {
@@ -162,7 +161,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 // This hidden style stays active after the call and is undone only by the caller's
                 // PopAll.
-                m_dxf.LineStyle(LineStyles.HiddenLine);
+                m_dxf.LineStyle(LineStyles.Dashed);
                 DrawTopConnectorViewCornerClip();
             }
         }

@@ -84,7 +84,7 @@ namespace SteelFrameConnectionElements.Connector
                 // horizontal eccentricity.
                 m_dxf.Translate(-m_tapered.InitialDepth / 2, 0);
                 m_dxf.Translate(m_data.HorizontalEccentricity, 0);
-                m_dxf.LineStyle(LineStyles.ENGINEERING_STYLE);
+                m_dxf.LineStyle(LineStyles.Continuous);
             }
             TDxfTaperedSupport ts = new TDxfTaperedSupport(
                 m_dxf, GetSection(), GetLength(), m_tapered,

@@ -2,10 +2,8 @@ namespace SteelFrameConnectionElements.Connector
 {
 
     using ConnectionDesignFramework.Database;
-    using SteelFrameConnectionElements.Bolts;
     using System;
     using SteelFrameConnectionElements.Drawing.Dxf;
-    using SteelFrameConnectionElements.Drawing.Meta;
     using SteelFrameConnectionElements.Drawing._3D;
     using SteelFrameConnectionElements.Plates;
     using static SteelFrameConnectionElements.Drawing.General.GlobalConstants;

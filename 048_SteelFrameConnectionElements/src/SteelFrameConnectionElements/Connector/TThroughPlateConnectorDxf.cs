@@ -1,4 +1,3 @@
-using SteelFrameConnectionElements.Connection;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Plates;
 using System;

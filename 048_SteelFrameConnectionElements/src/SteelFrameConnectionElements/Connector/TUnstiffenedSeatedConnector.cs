@@ -1,14 +1,10 @@
 using System;
 using System.Linq;
-using General.Format;
-using General.Formulas;
-using SteelFrameConnectionElements.Connections;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Elements;
 using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.LanguageStrings;
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.Database;
 using Bentley.GeometryNET;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
@@ -143,14 +139,13 @@ namespace SteelFrameConnectionElements.Connector
         {
             switch (GlobalUnitSystem.UnitSystem.Length.Unit)
             {
-                case LengthUnit.In:
-                case LengthUnit.Ft:
-                case LengthUnit.Yd:
+                case LengthUnit.Inch:
+                case LengthUnit.Foot:
+                case LengthUnit.Yard:
                     return (1.0 * GlobalUnitSystem.Length.mm);
 
-                case LengthUnit.Mm:
-                case LengthUnit.Cm:
-                case LengthUnit.Scm:
+                case LengthUnit.Millimeter:
+                case LengthUnit.Centimeter:
                     return (0.0625 * GlobalUnitSystem.Length.In);
                 default:
                     return 0;
@@ -166,7 +161,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             // Uses RoundingValue, which is 0 for unlisted length units; MathEx.Round then gets a
             // zero step.
-            SeatAngleLength = MathEx.Round(ERoundingType.EVEN,
+            SeatAngleLength = MathEx.Round(ERoundingType.MathRoundLibrary,
                                        Math.Min(BeamSectionBf + 8 * SeatAngleSupportWeldSize, SupportConnectionWidth),
                                        RoundingValue());
         }

@@ -264,7 +264,7 @@ namespace SteelFrameConnectionElements.Connector
             // Paired with PopAll so the phantom line style stays with this plate only.
             Dxf.PushAll();
             Dxf.Translate(GetSeatAngleBeamWidth() / 2d, 0);
-            Dxf.LineStyle(LineStyles.PHANTOM_LINE);
+            Dxf.LineStyle(LineStyles.DashDot);
             Dxf.cdxfGeneralPlate(GetSeatAngleBeamWidth(), GetSeatAngleLength(), GetSeatAngleBeamTp(), false);
             Dxf.PopAll();
         }

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Framework;
 using General.Core.Drawing;
-using General.Core.Providers.Path;
 using SteelFrameConnectionElements.Definitions.Graphics;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing._3D;

@@ -216,7 +216,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 mDxf.PushAttrib();
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_BOLTS);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 // The top and bottom bolt groups each take their front-view offset from
                 // InsertionPoint.x. The vertical side comes from the caller's flip.
@@ -241,7 +241,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 mDxf.PushAttrib();
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_BOLTS);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 // The rotation turns the bolt line to run through the cleat pair. The thickness
                 // offset then centres it across both cleats.
@@ -293,7 +293,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 mDxf.PushAttrib();
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTION_PLATE);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 mDxf.cdxfGeneralPlate(mDivisionPlateInfo.Width, mDivisionPlateInfo.Thickness);
 
@@ -320,7 +320,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 mDxf.PushAttrib();
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_REFERENCE_LINES);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 mDxf.Rotate(90);
                 // After the rotation, the filler is centred on the leg, starting at the plate
@@ -426,7 +426,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 mDxf.PushAttrib();
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTIONS);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 mDxf.cdxfGeneralPlate(Length, LegDimension);
                 mDxf.Translate(0, -(LegDimension / 2 - Thickness / 2));
@@ -448,7 +448,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 mDxf.PushAttrib();
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTION_PLATE);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 mDxf.cdxfGeneralPlate(mDivisionPlateInfo.Length, mDivisionPlateInfo.Thickness);
 
@@ -468,7 +468,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 mDxf.PushAttrib();
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_BOLTS);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 mDxf.Rotate(90);
                 mDxf.Translate(Group[0].InsertionPoint.x, Group[0].InsertionPoint.y);
@@ -492,7 +492,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 mDxf.PushAttrib();
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_BOLTS);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 mDxf.Rotate(90);
                 mDxf.Translate(-GetAngleCleatsDeltaThickness(), Group[0].InsertionPoint.y);
@@ -704,7 +704,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 mDxf.PushAttrib();
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTION_PLATE);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 mDxf.cdxfGeneralPlate(mDivisionPlateInfo.Length, mDivisionPlateInfo.Width);
 
@@ -724,7 +724,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 mDxf.PushAttrib();
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_BOLTS);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 mDxf.Rotate(90);
                 mDxf.Translate(0, Group[0].InsertionPoint.y);
@@ -748,7 +748,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 mDxf.PushAttrib();
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_BOLTS);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 mDxf.Rotate(90);
                 mDxf.Translate(Group[0].InsertionPoint.x, Group[0].InsertionPoint.y);
@@ -775,7 +775,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 mDxf.PushAttrib();
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_REFERENCE_LINES);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 // Places the filler so its outer face lines up with the gap edge at half the cleat
                 // spacing.
@@ -1034,7 +1034,7 @@ namespace SteelFrameConnectionElements.Connector
             try
             {
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_DIMS);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 DrawTopViewDivisionPlateDim();
                 DrawTopViewConnectionAngleBoltsLevDim();
@@ -1063,7 +1063,7 @@ namespace SteelFrameConnectionElements.Connector
             try
             {
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_DIMS);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 DrawLateralViewTopAngleSectionLeaderInfo();
 
@@ -1101,7 +1101,7 @@ namespace SteelFrameConnectionElements.Connector
             try
             {
                 mDxf.Color(dxfConnectionConstants.DXF_COLOR_DIMS);
-                mDxf.LineWidth(LineWidth.Zero);
+                mDxf.LineWidth(LineWidth.Normal);
 
                 if (mTopBoltGroup[0].ColumnCount > 1)
                     DrawFrontViewTopAngleBoltsSpaHDim();

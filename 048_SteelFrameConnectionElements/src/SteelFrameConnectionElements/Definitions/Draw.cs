@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Database;
 using MathExtensions.XYZ;
-using SteelFrameConnectionElements.Members.ExtendedPlate;
 
 namespace SteelFrameConnectionElements.Definitions
 {

@@ -1,8 +1,5 @@
-using Bentley.Structural.Members;
-using ConnData = SteelFrameConnectionElements.ConnectionData;
 using Plates = SteelFrameConnectionElements.Plates;
 
-using Bentley.Str.Dxf;
 using MathExtensions.XYZ;
 
 namespace SteelFrameConnectionElements.Drawing

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.Properties;
 
 namespace SteelFrameConnectionElements.Drawing
 {

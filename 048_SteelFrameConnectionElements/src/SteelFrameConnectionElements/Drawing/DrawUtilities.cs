@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using ConnectionDesignFramework.GlobalParameters;
 using MathExtensions.XYZ;
 using static MathExtensions.MathEx;
 using Bentley.Structural.Units;

@@ -1,5 +1,4 @@
 using static MathExtensions.MathEx;
-using ConnectionDesignFramework.GlobalParameters;
 
 
 namespace SteelFrameConnectionElements.Drawing

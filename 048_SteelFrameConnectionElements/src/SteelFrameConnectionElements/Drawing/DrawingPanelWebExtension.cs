@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.GlobalParameters;
 
 
 namespace SteelFrameConnectionElements.Drawing

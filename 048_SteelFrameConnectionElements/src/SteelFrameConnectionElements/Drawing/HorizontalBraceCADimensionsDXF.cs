@@ -5,9 +5,6 @@ using Bentley.Structural.Units;
 using SteelFrameConnectionElements.Drawing.BoltInfo;
 using dxf = SteelFrameConnectionElements.Drawing.Dxf.dxf;
 using dxfConnectionConstants = SteelFrameConnectionElements.Drawing.Dxf.dxfConnectionConstants;
-using dxfUtilities = SteelFrameConnectionElements.Drawing.Dxf.dxfUtilities;
-using cdxfLeaderAlignment = SteelFrameConnectionElements.Drawing.Dxf.cdxfLeaderAlignment;
-using cdxfLeaderArrow = SteelFrameConnectionElements.Drawing.Dxf.cdxfLeaderArrow;
 using SteelFrameConnectionElements.LanguageStrings;
 
 namespace SteelFrameConnectionElements.Drawing

@@ -1,7 +1,6 @@
 using System;
 using MathExtensions.XYZ;
 using static MathExtensions.MathEx;
-using ConnectionDesignFramework.GlobalParameters;
 
 
 namespace SteelFrameConnectionElements.Drawing

@@ -1,11 +1,7 @@
-using Bentley.Structural.Members;
 using MathExtensions.XYZ;
 using Plates = SteelFrameConnectionElements.Plates;
 
 using SteelFrameConnectionElements.Drawing.BoltInfo;
-using GrChannel = ConnectionGraphics.Channel;
-using Bentley.Str.Dxf;
-using Bentley.Str.Dep.MathExtensions.CXYZ;
 
 namespace SteelFrameConnectionElements.Drawing
 {

@@ -1,6 +1,5 @@
 using SteelFrameConnectionElements.Analysis;
 using SteelFrameConnectionElements.Definitions.Connectors;
-using ConnectionGraphics.Elements;
 using MathExtensions;
 using MathExtensions.XYZ;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using SteelFrameConnectionElements.BasePlate;
 using SteelFrameConnectionElements.Analysis;
-using SteelFrameConnectionElements.Definitions.BasePlate;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using General.Data;
 using ConnectionDesignFramework.Design;

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Base;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.BasePlate;
 using MathExtensions;

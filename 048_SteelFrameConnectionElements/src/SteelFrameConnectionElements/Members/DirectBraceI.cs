@@ -2,18 +2,12 @@ using System;
 using MathExtensions;
 using MathExtensions.XYZ;
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.Database;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Members;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Definitions.Elements;
-using GeneralCore.Reporting;
-using GeneralCore.TransformationMatrix;
-using GeneralCore.Databases;
 using SteelFrameConnectionElements.Framework;
-using ConnectionDesignFramework.Framework.UserForm;
-using GeneralCore.Forms;
 
 namespace SteelFrameConnectionElements.Members
 {

@@ -1,7 +1,6 @@
 using System;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing._3D;
-using SteelFrameConnectionElements.Members.Rein;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements.Connector;
 using MathExtensions;

@@ -1,7 +1,7 @@
 using System;
+using XYZ = MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing._3D;
-using SteelFrameConnectionElements.Members.Rein;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements.Connector;
 using MathExtensions;

@@ -1,6 +1,4 @@
 using System;
-using ConnectionGraphics.Drawing._3D;
-using ConnectionGraphics.Members;
 using ConnectionDesignFramework.Database;
 using MathExtensions;
 using MathExtensions.XYZ;

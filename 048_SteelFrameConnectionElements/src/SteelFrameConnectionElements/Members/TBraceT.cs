@@ -1,8 +1,5 @@
 using System;
 using System.Linq;
-using ConnectionGraphics.Drawing._3D;
-using ConnectionGraphics.VisualElements;
-using ConnectionGraphics.Members;
 using ConnectionDesignFramework.Database;
 using Bentley.Structural.Units;
 using MathExtensions;

@@ -9,11 +9,7 @@ using System;
 using MathExtensions;
 using MathExtensions.XYZ;
 using ConnectionGraphics;
-using ConnectionGraphics.Drawing;
-using ConnectionGraphics.Drawing.Drw3d;
-using ConnectionGraphics.Drawing.Drw2d;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Utility;
 
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Drawing._3D;

@@ -10,17 +10,12 @@ using System.Collections;
 using MathExtensions;
 using MathExtensions.XYZ;
 using ConnectionGraphics;
-using ConnectionGraphics.Drawing;
-using ConnectionGraphics.Drawing.Drw3d;
-using ConnectionGraphics.Drawing.Drw2d;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Utility;
 
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Drawing._2D;
 using SteelFrameConnectionElements.Connector;
-using SteelFrameConnectionElements.Connector.BoltedConnectors;
 using SteelFrameConnectionElements.Plates;
 
 

@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Database;
 
 namespace SteelFrameConnectionElements.Members
 {
-	public enum JointType{BeamToColumnFlange, BeamToColumnWeb, BeamToGirder, ColumnSplice, ColumnToBase}
 	/// <summary>
 	/// Support member whose reported depths depend on how the beam frames into it, which is set by
 	/// PositionType.

@@ -3,7 +3,7 @@ namespace SteelFrameConnectionElements.Plates {
 	using System.Linq;
 
 	using Bentley.Structural.Units;
-	using Bentley.Structural.Units.GlobalUnitSystem;
+	using UnitSystem = Bentley.Structural.Units.GlobalUnitSystem;
 
 	using General.Core;
 	using DxfDrawing;
@@ -37,13 +37,13 @@ namespace SteelFrameConnectionElements.Plates {
 		/// </summary>
 		public static string BuildPlateDescription(double Length, double Width, double Thickness) {
 			switch (UnitSystem.Length.Unit) {
-            case Bentley.Structural.UnitsApi1.LengthUnit.Mm:
-            case Bentley.Structural.UnitsApi1.LengthUnit.M:
-            case Bentley.Structural.UnitsApi1.LengthUnit.Cm:
+            case Bentley.Structural.UnitsApi1.LengthUnit.Millimeter:
+            case Bentley.Structural.UnitsApi1.LengthUnit.Meter:
+            case Bentley.Structural.UnitsApi1.LengthUnit.Centimeter:
 				return GetBuildDescriptionSIAndMetricSystem(Length, Width, Thickness);
-            case Bentley.Structural.UnitsApi1.LengthUnit.In:
-            case Bentley.Structural.UnitsApi1.LengthUnit.Ft:
-            case Bentley.Structural.UnitsApi1.LengthUnit.Yd:
+            case Bentley.Structural.UnitsApi1.LengthUnit.Inch:
+            case Bentley.Structural.UnitsApi1.LengthUnit.Foot:
+            case Bentley.Structural.UnitsApi1.LengthUnit.Yard:
 				return GetBuildDescriptionEnglishSystem(Length, Width, Thickness);
 			default:
 				return GetBuildDescriptionEnglishSystem(Length, Width, Thickness);

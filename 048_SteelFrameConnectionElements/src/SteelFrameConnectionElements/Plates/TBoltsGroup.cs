@@ -1,5 +1,4 @@
 namespace SteelFrameConnectionElements.Plates {
-	using Prime.Types;
 
 	using MathExtensions.XYZ;
 	using ConnectionDesignFramework.Database;

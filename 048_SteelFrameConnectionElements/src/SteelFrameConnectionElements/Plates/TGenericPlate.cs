@@ -2,9 +2,7 @@ using DxfDrawing;
 using MathExtensions;
 using MathExtensions.XYZ;
 using System;
-using Bentley.Structural.Progress;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Managers;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using SteelFrameConnectionElements.LanguageStrings;
@@ -157,14 +155,13 @@ namespace SteelFrameConnectionElements.Plates
             // meters share the cm step, and every imperial or unknown unit falls back to one inch.
             switch (GlobalUnitSystem.UnitSystem.Length.Unit)
             {
-                case LengthUnit.mm:
+                case LengthUnit.Millimeter:
                     return GlobalUnitSystem.Length.mm;
-                case LengthUnit.cm:
-                case LengthUnit.m:
+                case LengthUnit.Centimeter:
+                case LengthUnit.Meter:
                     return GlobalUnitSystem.Length.cm;
-                case LengthUnit.ft:
-                case LengthUnit.inch:
-                case LengthUnit.ft_in:
+                case LengthUnit.Foot:
+                case LengthUnit.Inch:
                     return GlobalUnitSystem.Length.In;
                 default:
                     return GlobalUnitSystem.Length.In;
@@ -272,15 +269,14 @@ namespace SteelFrameConnectionElements.Plates
         {   
             switch (GlobalUnitSystem.UnitSystem.Length.Unit)
             {
-                case LengthUnit.mm:               
-                case LengthUnit.cm:
-                case LengthUnit.m:
+                case LengthUnit.Millimeter:               
+                case LengthUnit.Centimeter:
+                case LengthUnit.Meter:
                     // In metric units the description is built in the order thickness, width,
                     // length. Any unit not handled in the switch yields an empty string.
                     return string.Format(LanguageReport.PlateDescription, Thickness.ToSmartStringDXF(), Width.ToSmartStringDXF(), Length.ToSmartStringDXF());
-                case LengthUnit.ft:
-                case LengthUnit.inch:
-                case LengthUnit.ft_in:
+                case LengthUnit.Foot:
+                case LengthUnit.Inch:
                     // Imperial units print each dimension as a fraction, in the same thickness,
                     // width, length order.
                     return string.Format(LanguageReport.PlateDescription, PlateTools.ToDimFractionStr(Thickness), PlateTools.ToDimFractionStr(Width), PlateTools.ToDimFractionStr(Length));
@@ -294,15 +290,14 @@ namespace SteelFrameConnectionElements.Plates
         {
             switch (GlobalUnitSystem.UnitSystem.Length.Unit)
             {
-                case LengthUnit.mm:
-                case LengthUnit.cm:
-                case LengthUnit.m:
+                case LengthUnit.Millimeter:
+                case LengthUnit.Centimeter:
+                case LengthUnit.Meter:
                     // A circular plate lists diameter first, then thickness. This order is the
                     // reverse of the rectangular description.
                     return string.Format(LanguageReport.CircularPlateDescription, diameter.ToSmartStringDXF(), thickness.ToSmartStringDXF());
-                case LengthUnit.ft:
-                case LengthUnit.inch:
-                case LengthUnit.ft_in:
+                case LengthUnit.Foot:
+                case LengthUnit.Inch:
                     return string.Format(LanguageReport.CircularPlateDescription, PlateTools.ToDimFractionStr(diameter), PlateTools.ToDimFractionStr(thickness));
                 default:
                     return string.Empty;
@@ -314,15 +309,14 @@ namespace SteelFrameConnectionElements.Plates
         {
             switch (GlobalUnitSystem.UnitSystem.Length.Unit)
             {
-                case LengthUnit.mm:
-                case LengthUnit.cm:
-                case LengthUnit.m:
+                case LengthUnit.Millimeter:
+                case LengthUnit.Centimeter:
+                case LengthUnit.Meter:
                     // The minimum edge distance is a fixed 50 mm in metric units and 3 in in
                     // imperial units. An unhandled unit returns 0, which imposes no minimum.
                     return 50 * GlobalUnitSystem.Length.mm;
-                case LengthUnit.ft:
-                case LengthUnit.inch:
-                case LengthUnit.ft_in:
+                case LengthUnit.Foot:
+                case LengthUnit.Inch:
                     return 3 * GlobalUnitSystem.Length.In;
                 default:
                     return 0;
@@ -332,18 +326,17 @@ namespace SteelFrameConnectionElements.Plates
         public static double RoundPlateDistance(double Distance) {
             switch (GlobalUnitSystem.UnitSystem.Length.Unit)
             {
-                case LengthUnit.mm:
-                case LengthUnit.cm:
-                case LengthUnit.m:
+                case LengthUnit.Millimeter:
+                case LengthUnit.Centimeter:
+                case LengthUnit.Meter:
                     // This rounds down to a multiple of 5 mm. Example: 147 mm becomes 145 mm. An
                     // unhandled unit returns 0.
-                    return MathEx.Round(ERoundingType.MinorEqualTo, Distance, 5 * GlobalUnitSystem.Length.mm);
-                case LengthUnit.ft:
-                case LengthUnit.inch:
-                case LengthUnit.ft_in:
+                    return MathEx.Round(ERoundingType.Floor, Distance, 5 * GlobalUnitSystem.Length.mm);
+                case LengthUnit.Foot:
+                case LengthUnit.Inch:
                     // In imperial units the distance rounds down to a multiple of half an inch.
                     // Example: 3.7 in becomes 3.5 in.
-                    return MathEx.Round(ERoundingType.MinorEqualTo, Distance, 0.5 * GlobalUnitSystem.Length.In);
+                    return MathEx.Round(ERoundingType.Floor, Distance, 0.5 * GlobalUnitSystem.Length.In);
                 default:
                     return 0;
             }

@@ -5,26 +5,14 @@ namespace SteelFrameConnectionElements.Plates {
     using General.Data;
     using DxfDrawing;
 
-    using Prime.Types;
 
-    using ConnectionGraphics.Data;
-    using ConnectionGraphics.Data.Connection._2D.Constructors.Bolts;
     using ConnectionDesignFramework.Framework;
-    using ConnectionGraphics.Connection;
-    using ConnectionGraphics.Common.Element;
-    using ConnectionGraphics.Data.View;
-    using ConnectionGraphics.Data.Geometry._2D;
 
     using MathExtensions.XYZ;
 	using SteelFrameConnectionElements.Drawing;
 	using SteelFrameConnectionElements.Definitions.Connectors;
-	using ConnectionGraphics.Data.Constants;
-	using ConnectionGraphics.Data.Connection._3D;
-	using ConnectionGraphics.Data.Connection._2D;
 	using SteelFrameConnectionElements.Drawing._3D;
-	using ConnectionGraphics.Data.Connection._3D.Geometry;
 	using ConnectionDesignFramework.Database;
-	using SteelFrameConnectionElements.Elements.Settings;
 
 	/// <summary>
 	/// Rectangular end plate. The weld, haunch and bolt data are attached after construction by the

@@ -1,17 +1,7 @@
 namespace SteelFrameConnectionElements.Plates {
 	using General.Data;
 	using MathExtensions.XYZ;
-	using Prime.Types;
-	using ConnectionGraphics.Data.Connection._2D.Constructors;
-	using ConnectionGraphics.Data.View;
-	using ConnectionGraphics.Common.Element;
-	using ConnectionGraphics.Connection;
-	using SteelFrameConnectionElements.Elements.Settings;
-	using ConnectionGraphics.Data.Geometry._2D;
-	using ConnectionGraphics.Data;
 	using General.Core;
-	using ConnectionGraphics.Data.Connection._2D.Constructors.Bolts;
-	using ConnectionGraphics.Data.Constants;
 	using ConnectionDesignFramework.Framework;
 	using DxfDrawing;
 	using SteelFrameConnectionElements.Definitions.Elements;

@@ -2,8 +2,6 @@ namespace SteelFrameConnectionElements.Plates {
 	using ConnectionDesignFramework.Database;
 	using MathExtensions.XYZ;
 	using SteelFrameConnectionElements.Elements;
-	using SteelFrameConnectionElements.Common.Elements;
-	using SteelFrameConnectionElements.Elements.Settings;
 	using SteelFrameConnectionElements.Definitions.Elements;
 
 	public class TShearLugPlate {

@@ -6,7 +6,6 @@ namespace SteelFrameConnectionElements.Plates {
 	using ConnectionDesignFramework.Database;
 	using MathExtensions.XYZ;
     using SteelFrameConnectionElements.Drawing._3D;
-    using ConnectionGraphics.Data.Geometry._2D;
 
     public class TWeldsGroup : TGroup {
 		private readonly Weld FWeld;

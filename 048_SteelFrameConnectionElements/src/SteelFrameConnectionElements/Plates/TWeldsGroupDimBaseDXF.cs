@@ -1,13 +1,8 @@
 namespace SteelFrameConnectionElements.Plates {
 	using System;
-	using ConnectionGraphics.Data.Constants;
 	using MathExtensions.XYZ;
-	using ConnectionGraphics.Data.Connection._3D;
 	using SteelFrameConnectionElements.Drawing.WeldedPlate;
-	using SteelFrameConnectionElements.Elements.Settings;
-	using SteelFrameConnectionElements.Common.Elements;
 	using SteelFrameConnectionElements.Elements;
-    using ConnectionGraphics.Data;
     using SteelFrameConnectionElements.Drawing.Dxf;
     using ConnectionDesignFramework.Framework;
 

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Connections;
 using SteelFrameConnectionElements.Elements;
 
 namespace SteelFrameConnectionElements.Reports

@@ -1,5 +1,4 @@
 using System;
-using ConnectionDesignFramework.Connections;
 using SteelFrameConnectionElements.Elements;
 
 namespace SteelFrameConnectionElements.Reports

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Connections;
 using ConnectionDesignFramework.Database;
 
 namespace SteelFrameConnectionElements.Warnings

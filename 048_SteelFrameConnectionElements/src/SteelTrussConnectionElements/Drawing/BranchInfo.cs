@@ -2,7 +2,6 @@ using System;
 
 using Bentley.GeometryNET;
 
-using SteelTrussConnectionElements.BaseElements;
 
 namespace SteelTrussConnectionElements.Drawing
 {

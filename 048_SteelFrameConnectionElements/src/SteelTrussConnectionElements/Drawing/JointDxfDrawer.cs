@@ -1,5 +1,4 @@
 using Bentley.GeometryNET;
-using Bentley.Structural.Units;
 using ConnectionGraphics.Dxf;
 using DxfDrawing;
 using General.Core;
@@ -46,7 +45,7 @@ namespace SteelTrussConnectionElements.Drawing
         {
             m_dxf.PushAttrib();
             m_dxf.DimSize(GetDimSize());
-            m_dxf.LineWidth(LineWidth.Thin);
+            m_dxf.LineWidth(LineWidth.Normal);
             m_dxf.TextColor(RGBAColor.White);
             m_dxf.TextAlignment(mirror ? HorizontalTextAlignment.Right : HorizontalTextAlignment.Left, VerticalTextAlignment.Middle);
             try { SetLayer(LanguageDXF.DxfGroupLayerDimensions, LanguageDXF.DxfLayerMemberDimensions, RGBAColor.White, action); }
@@ -58,7 +57,7 @@ namespace SteelTrussConnectionElements.Drawing
             m_dxf.PushAttrib();
             m_dxf.TextAlignment(HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
             m_dxf.TextColor(RGBAColor.White);
-            m_dxf.LineWidth(LineWidth.Thin);
+            m_dxf.LineWidth(LineWidth.Normal);
             m_dxf.TextDirection(EStackedTextDirection.Vertical);
             try { SetLayer(LanguageDXF.DxfGroupLayerLabels, LanguageDXF.DxfLayerMemberProperties, RGBAColor.White, action); }
             finally { m_dxf.PopAttrib(); }
@@ -67,8 +66,8 @@ namespace SteelTrussConnectionElements.Drawing
         private void SetAxesLayer(Action action)
         {
             m_dxf.PushAttrib();
-            m_dxf.LineWidth(LineWidth.Thin);
-            m_dxf.LineStyle(LineStyles.Center);
+            m_dxf.LineWidth(LineWidth.Normal);
+            m_dxf.LineStyle(LineStyles.DashDot);
             try { SetLayer(LanguageDXF.DxfGroupLayerReferenceLines, LanguageDXF.DxfLayerAxes, RGBAColor.Aqua, action); }
             finally { m_dxf.PopAttrib(); }
         }
@@ -204,8 +203,8 @@ namespace SteelTrussConnectionElements.Drawing
             }
 
             m_dxf.PushAttrib();
-            m_dxf.LineStyle(LineStyles.Hidden);
-            m_dxf.LineWidth(LineWidth.Thin);
+            m_dxf.LineStyle(LineStyles.Dashed);
+            m_dxf.LineWidth(LineWidth.Normal);
 
             m_dxf.Begin(EElement.PL);
             try
@@ -261,8 +260,8 @@ namespace SteelTrussConnectionElements.Drawing
             }
 
             m_dxf.PushAttrib();
-            m_dxf.LineStyle(LineStyles.Hidden);
-            m_dxf.LineWidth(LineWidth.Thin);
+            m_dxf.LineStyle(LineStyles.Dashed);
+            m_dxf.LineWidth(LineWidth.Normal);
 
             m_dxf.Begin(EElement.PL);
             try
@@ -295,8 +294,8 @@ namespace SteelTrussConnectionElements.Drawing
         private void DrawChordWalls(double thickness, double radius)
         {
             m_dxf.PushAttrib();
-            m_dxf.LineStyle(LineStyles.Hidden);
-            m_dxf.LineWidth(LineWidth.Thin);
+            m_dxf.LineStyle(LineStyles.Dashed);
+            m_dxf.LineWidth(LineWidth.Normal);
 
             m_dxf.Begin(EElement.PL);
             try
@@ -669,8 +668,8 @@ namespace SteelTrussConnectionElements.Drawing
             DrawBranchLine(branch, limits, 0, -branch.Section.Radius);
 
             m_dxf.PushAttrib();
-            m_dxf.LineStyle(LineStyles.Hidden);
-            m_dxf.LineWidth(LineWidth.Thin);
+            m_dxf.LineStyle(LineStyles.Dashed);
+            m_dxf.LineWidth(LineWidth.Normal);
             try
             {
                 DrawBranchLine(branch, limits, 0, branch.Section.Radius - branch.Section.Thickness);
@@ -842,8 +841,8 @@ namespace SteelTrussConnectionElements.Drawing
         private void DrawOverlapedExtraLines()
         {
             m_dxf.PushAttrib();
-            m_dxf.LineWidth(LineWidth.Thin);
-            m_dxf.LineStyle(LineStyles.Hidden);
+            m_dxf.LineWidth(LineWidth.Normal);
+            m_dxf.LineStyle(LineStyles.Dashed);
             try
             {
                 DrawBranchLine(m_left, GetSegmentLimits(BranchPosition.Left), true);
@@ -1125,8 +1124,8 @@ namespace SteelTrussConnectionElements.Drawing
                 }
 
                 m_dxf.PushAttrib();
-                m_dxf.LineStyle(LineStyles.Hidden);
-                m_dxf.LineWidth(LineWidth.Thin);
+                m_dxf.LineStyle(LineStyles.Dashed);
+                m_dxf.LineWidth(LineWidth.Normal);
                 m_dxf.Begin(EElement.PL);
                 try
                 {

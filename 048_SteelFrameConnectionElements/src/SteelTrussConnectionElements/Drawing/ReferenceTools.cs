@@ -1,6 +1,6 @@
 using Bentley.GeometryNET;
+using SteelFrameConnectionElements.Drawing._3D;
 
-using SteelTrussConnectionElements.BaseElements;
 
 namespace SteelTrussConnectionElements.Drawing
 {

@@ -7,6 +7,7 @@ namespace SteelTrussConnectionElements.Joint
     using ConnectionDesignFramework.Database;
     using ConnectionDesignFramework.Model;
     using SteelTrussConnectionElements.Drawing;    
+    using SteelFrameConnectionElements.Drawing._3D;
 
     /// <summary>
     /// Builds the 3D view of a tubular chord with up to three branches on each side. There are top

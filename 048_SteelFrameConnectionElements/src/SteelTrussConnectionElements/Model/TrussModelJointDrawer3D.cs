@@ -1,4 +1,5 @@
 using ConnectionGraphics._3D;
+using SteelFrameConnectionElements.Drawing._3D;
 using ConnectionDesignFramework.Model;
 
 using SteelTrussConnectionElements.Drawing;

@@ -2,20 +2,15 @@ using System;
 using System.Linq;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.UIFramework;
 using MathExtensions;
 using MathExtensions.XYZ;
-using MathExtensions.Coordinates;
 using General.Data;
-using General.Data.Units;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Definitions.Analysis;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Analysis;
-using SteelFrameConnectionElements.Analysis.Elements;
 
 namespace SteelFrameConnectionElements.Definitions.Connectors
 {

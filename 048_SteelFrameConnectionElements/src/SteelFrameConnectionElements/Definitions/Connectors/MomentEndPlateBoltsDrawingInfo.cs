@@ -1,8 +1,6 @@
 using SteelFrameConnectionElements.Definitions.Data;
-using SteelFrameConnectionElements.Helpers;
 using SteelFrameConnectionElements.Definitions.Elements;
 using MathExtensions.XYZ;
-using ConnectionGraphics.BoltsGroups;
 using ConnectionDesignFramework.Database;
 
 namespace SteelFrameConnectionElements.Definitions.Connectors

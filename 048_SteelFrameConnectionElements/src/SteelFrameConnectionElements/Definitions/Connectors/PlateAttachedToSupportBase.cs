@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SteelFrameConnectionElements.Helpers;
 using ConnectionDesignFramework.Database;
 using MathExtensions;
 using MathExtensions.XYZ;

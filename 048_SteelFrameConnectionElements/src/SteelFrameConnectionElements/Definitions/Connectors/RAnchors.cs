@@ -1,6 +1,5 @@
 using MathExtensions;
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.Tools.RegularExp;
 using xyz = MathExtensions.XYZ.xyz;
 
 namespace SteelFrameConnectionElements.Definitions.Connectors

@@ -1,4 +1,3 @@
-using SteelFrameConnectionElements.Tools.RegularExp;
 using MathExtensions;
 using ConnectionDesignFramework.Database;
 using xyz = MathExtensions.XYZ.xyz;

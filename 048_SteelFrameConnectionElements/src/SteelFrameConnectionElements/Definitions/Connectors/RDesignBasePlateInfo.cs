@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ConnectionDesignFramework.Database;
 using MathExtensions;
-using SteelFrameConnectionElements.Tools.RegularExp;
 using xyz = MathExtensions.XYZ.xyz;
 
 namespace SteelFrameConnectionElements.Definitions.Connectors

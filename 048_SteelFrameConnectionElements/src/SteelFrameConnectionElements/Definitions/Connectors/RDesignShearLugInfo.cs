@@ -1,7 +1,5 @@
 using SteelFrameConnectionElements.Plates;
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.Tools.RegularExp;
-using SteelFrameConnectionElements.Definitions.Frames;
 using MathExtensions;
 
 namespace SteelFrameConnectionElements.Definitions.Connectors

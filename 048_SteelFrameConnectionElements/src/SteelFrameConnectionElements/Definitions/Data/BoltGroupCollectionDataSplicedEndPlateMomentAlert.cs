@@ -1,7 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Alerts;
-using SteelFrameConnectionElements.Helpers;
 
 namespace SteelFrameConnectionElements.Definitions.Data
 {

@@ -3,7 +3,6 @@ using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Definitions.Data;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Members;
-using SteelFrameConnectionElements.Members.ExtendedPlate;
 
 //Administra los datos a reportar en la tabla de datos... para cada elemento...
 namespace SteelFrameConnectionElements.Definitions.DataReport

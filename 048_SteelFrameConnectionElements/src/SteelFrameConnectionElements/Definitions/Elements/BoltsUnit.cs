@@ -2,10 +2,7 @@ using System;
 using System.Linq.Expressions;
 using MathExtensions;
 using MathExtensions.XYZ;
-using Database;
-using General.DxfDrawing;
 using Drawing = System.Drawing;
-using SteelFrameConnectionElements.Standards;
 
 namespace SteelFrameConnectionElements.Definitions.Elements
 {

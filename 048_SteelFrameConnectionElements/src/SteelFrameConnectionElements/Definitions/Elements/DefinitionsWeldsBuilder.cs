@@ -1,4 +1,3 @@
-using Database;
 
 namespace SteelFrameConnectionElements.Definitions.Elements
 {

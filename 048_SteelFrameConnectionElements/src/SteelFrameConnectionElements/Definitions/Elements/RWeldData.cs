@@ -1,4 +1,3 @@
-using GeneralServices.GeneralClasses;
 using SteelFrameConnectionElements.Plates;
 using ConnectionDesignFramework.Database;
 

@@ -1,5 +1,4 @@
 using MathExtensions.XYZ;
-using Database;
 using General.Data;
 
 namespace SteelFrameConnectionElements.Definitions.Graphics

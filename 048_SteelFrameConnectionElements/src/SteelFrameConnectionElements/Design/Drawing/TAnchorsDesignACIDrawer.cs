@@ -1,4 +1,5 @@
 using DxfDrawing;
+using XYZ = MathExtensions.XYZ;
 using MathExtensions;
 
 namespace SteelFrameConnectionElements.Design.Drawing

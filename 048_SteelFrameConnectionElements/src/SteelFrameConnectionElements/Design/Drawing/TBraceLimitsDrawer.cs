@@ -1,4 +1,5 @@
 using MathExtensions;
+using XYZ = MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing._3D;
 using System.Drawing;
 

@@ -28,7 +28,7 @@ namespace SteelFrameConnectionElements.Drawing.BoltedPlate
 
             m_dxf.PushAttrib();
 
-            m_dxf.LineWidth(LineWidth._1Medium);
+            m_dxf.LineWidth(LineWidth.Normal);
 
             m_dxf.cdxfGeneralPlate(Width, Diameter, 0, false);
 
@@ -64,7 +64,7 @@ namespace SteelFrameConnectionElements.Drawing.BoltedPlate
         {
             m_dxf.PushAttrib();
 
-            m_dxf.LineStyle(LineStyles.CNX_LINE_DASHDOT);
+            m_dxf.LineStyle(LineStyles.DashDot);
 
             m_dxf.Begin(EElement.DXFE_LINES);
 
@@ -85,7 +85,7 @@ namespace SteelFrameConnectionElements.Drawing.BoltedPlate
         {
             m_dxf.PushAttrib();
 
-            m_dxf.LineStyle(LineStyles.CNX_LINE_DASHDOT);
+            m_dxf.LineStyle(LineStyles.DashDot);
 
             m_dxf.Begin(EElement.DXFE_LINES);
 

@@ -1,4 +1,5 @@
 using System;
+using XYZ = MathExtensions.XYZ;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Drawing.Dxf;
@@ -74,7 +75,7 @@ namespace SteelFrameConnectionElements.Drawing.Bolts
 			mDxf.Translate(X,Y);
 			mDxf.Translate(Width / 2, 0);
 
-			mDxf.LineWidth(General.Core.Drawing.LineWidth.SingleWidth);
+			mDxf.LineWidth(General.Core.Drawing.LineWidth.Normal);
 			mDxf.cdxfGeneralPlate(Width, 2 * FAnchor.HeadRadius, 0, false);
 
 			mDxf.PopAll();
@@ -434,7 +435,7 @@ namespace SteelFrameConnectionElements.Drawing.Bolts
 		void DrawAxisLine()
 		{
 			mDxf.PushAttrib();
-			mDxf.LineStyle(General.Core.Drawing.LineStyles.AxisLine);
+			mDxf.LineStyle(General.Core.Drawing.LineStyles.DashDot);
 			mDxf.Begin(DxfDrawing.EElement.Lines);
 			// The axis runs half a diameter past each end of the bolt length.
 			mDxf.Vertex((FBolt.Diameter + FBolt.Length) / 2, 0);
@@ -446,7 +447,7 @@ namespace SteelFrameConnectionElements.Drawing.Bolts
 		public void DrawBodyTopViewAxisLines()
 		{
 			mDxf.PushAttrib();
-			mDxf.LineStyle(General.Core.Drawing.LineStyles.AxisLine);
+			mDxf.LineStyle(General.Core.Drawing.LineStyles.DashDot);
 			mDxf.Begin(DxfDrawing.EElement.Lines);
 			mDxf.Vertex(- FBolt.Diameter, 0);
 			mDxf.Vertex(FBolt.Diameter, 0);

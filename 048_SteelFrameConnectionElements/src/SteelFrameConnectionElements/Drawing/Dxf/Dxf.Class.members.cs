@@ -12,7 +12,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         {
             dxfMemberSupportBase(SupportLength, Width, BrokenX, BrokenY);
             PushAttrib();
-            if (IsFlangeDashed) LineStyle(LineStyles.Dash_LinCode5);
+            if (IsFlangeDashed) LineStyle(LineStyles.Dashed);
             dxfMemberSupportFlange_DrawLineFlangeLeft(SupportLength, Width, LeftThickness);
             dxfMemberSupportFlange_DrawLineFlangeRight(SupportLength, Width, RightThickness);
             PopAttrib();
@@ -42,7 +42,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         {
             dxfMemberSupportBase(Length, Width, BrokenX, BrokenY);
             PushAttrib();
-            if (IsWebDashed) LineStyle(LineStyles.Dash_LinCode5);
+            if (IsWebDashed) LineStyle(LineStyles.Dashed);
             dxfVerticalBrokenLineWeb(Length, Thickness, BrokenX, BrokenY, 0, -Length / 2);
             PopAttrib();
         }
@@ -104,7 +104,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         {
             dxfVerticalLine(SupportLength, -D / 2, -(SupportLength / 2));
             PushAttrib();
-            LineStyle(LineStyles.Dash_LinCode5);
+            LineStyle(LineStyles.Dashed);
             dxfVerticalLine(SupportLength, -D / 2 + Tp, -(SupportLength / 2));
             PopAttrib();
         }
@@ -175,13 +175,13 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
                     break;
                 case 1:
                     if (!DoubleSection)
-                        this.LineStyle(LineStyles.Dash_LinCode5);
+                        this.LineStyle(LineStyles.Dashed);
 
                     this.dxfHorizontalLine(Length, 0, -Height / 2 + Thickness);
                     break;
                 case 2:
                     if (!DoubleSection)
-                        this.LineStyle(LineStyles.Dash_LinCode5);
+                        this.LineStyle(LineStyles.Dashed);
 
                     this.dxfHorizontalLine(Length, 0, Height / 2 - Thickness);
                     break;
@@ -197,7 +197,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             dxfMemberBeamBase(Length, Height, Height * 0.03, Height * 0.1, doubleBrokenLine, false);
 
             this.PushAttrib();
-            this.LineStyle(LineStyles.Dash_LinCode5);
+            this.LineStyle(LineStyles.Dashed);
             this.dxfHorizontalLine(Length, 0, -Height / 2 + Thickness);
             this.dxfHorizontalLine(Length, 0, Height / 2 - Thickness);
             this.PopAttrib();
@@ -249,7 +249,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             this.dxfHorizontalLine(Length, 0, Height);
             this.dxfHorizontalLine(Length);
 
-            this.LineStyle(LineStyles.Dash_LinCode5);
+            this.LineStyle(LineStyles.Dashed);
             this.dxfHorizontalLine(Length, 0, Height - Thickness);
             this.dxfHorizontalLine(Length, 0, Thickness);
 
@@ -302,7 +302,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
             this.Translate(FlattenedLength, 0d);
             // Inner wall edges of the taper are dashed.
-            this.LineStyle(LineStyles.Dash_LinCode5);
+            this.LineStyle(LineStyles.Dashed);
 
             this.Begin(EElement.enumPolygon);
             this.Vertex(0, -FlattenedWidth / 2d + Thickness);

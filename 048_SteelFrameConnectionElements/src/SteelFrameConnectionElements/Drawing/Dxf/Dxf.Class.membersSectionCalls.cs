@@ -44,7 +44,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             dxfMemberBeamBase(Length, dxfTaperedISectionFrontal_GetMaxWidth(BfTop, BfBot), BrokenX, BrokenY);
 
             this.PushAttrib();
-            this.LineStyle(LineStyles.Dash_LinCode5);
+            this.LineStyle(LineStyles.Dashed);
             dxfHorizontalBrokenLineWeb(Length, Tw, BrokenX, BrokenY, 0, 0, false);
             this.PopAttrib();
 
@@ -52,7 +52,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             if (dxfTaperedISectionFrontal_UnEqualWidthFLanges(BfTop, BfBot))
             {
                 this.PushAttrib();
-                if (LittleFlangeDashed) this.LineStyle(LineStyles.Dash_LinCode5);
+                if (LittleFlangeDashed) this.LineStyle(LineStyles.Dashed);
 
                 this.Begin(EElement.enumPolyLine);
                 this.Vertex(0, dxfTaperedISectionFrontal_GetMinxWidth(BfTop, BfBot) / 2);

@@ -323,7 +323,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public void ConnectorDimension()
         {
             // Dimensiones de las uniones
-            mDrawingDxf.LineWidth(global::General.Core.Drawing.LineWidth.Thin);
+            mDrawingDxf.LineWidth(global::General.Core.Drawing.LineWidth.Normal);
             mDrawingDxf.GroupLayer(global::SteelFrameConnectionElements.LanguageStrings.LanguageDXF.DxfLayerDimensions);
             mDrawingDxf.Layer(global::SteelFrameConnectionElements.LanguageStrings.LanguageDXF.DxfLayerConnectorDimensions);
             mDrawingDxf.Color(dxfConnectionConstants.DXF_COLOR_DIMS);
@@ -336,7 +336,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         {
             // Disable
             mDrawingDxf.Color(dxfConnectionConstants.DXF_COLOR_TENUOUS);
-            mDrawingDxf.LineWidth(global::General.Core.Drawing.LineWidth.Thin);
+            mDrawingDxf.LineWidth(global::General.Core.Drawing.LineWidth.Normal);
         }
 
         public void Welding()
@@ -345,7 +345,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             mDrawingDxf.GroupLayer(global::SteelFrameConnectionElements.LanguageStrings.LanguageDXF.DxfLayerGeometry);
             mDrawingDxf.Layer(global::SteelFrameConnectionElements.LanguageStrings.LanguageDXF.DxfLayerWelds);
             mDrawingDxf.Color(dxfConnectionConstants.DXF_COLOR_WELD_DIMS);
-            mDrawingDxf.LineWidth(global::General.Core.Drawing.LineWidth.Thin);
+            mDrawingDxf.LineWidth(global::General.Core.Drawing.LineWidth.Normal);
         }
 
         public void ConcreteBaseGeometry()

@@ -315,7 +315,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             this.dxfMemberBeamBase(Length, Height, BrokenX, BrokenY);
 
             this.PushAttrib();
-            if (IsFlangeDashed) this.LineStyle(LineStyles.Dash_LinCode5);
+            if (IsFlangeDashed) this.LineStyle(LineStyles.Dashed);
             this.dxfHorizontalLine(Length, 0, -Height / 2 + LeftThickness);
             this.dxfHorizontalLine(Length, 0, Height / 2 - RightThickness);
             this.PopAttrib();
@@ -331,7 +331,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             this.dxfMemberBeamBase(Length, Height, BrokenX, BrokenY, doubleBrokenLine, leftBroken);
 
             this.PushAttrib();
-            if (IsWebDashed) this.LineStyle(LineStyles.Dash_LinCode5);
+            if (IsWebDashed) this.LineStyle(LineStyles.Dashed);
 
             this.dxfHorizontalBrokenLineWeb(Length, Thickness, BrokenX, BrokenY, 0, 0, false);
             this.PopAttrib();

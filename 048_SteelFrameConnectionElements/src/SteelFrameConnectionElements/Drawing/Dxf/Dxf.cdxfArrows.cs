@@ -94,7 +94,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 		{
 			this.PushAll();
 			this.Translate(X, Y);
-			if (IsDashed) this.LineStyle(LineStyles.Dash_LinCode5);
+			if (IsDashed) this.LineStyle(LineStyles.Dashed);
 			this.Begin(EElement.enumLines);
 			this.Vertex(0d, 0d);
 			this.Vertex(Length, 0d);
@@ -112,7 +112,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 			this.GroupLayer(LanguageDXF.DxfLayerReferenceLines);
 			this.Layer(LanguageDXF.DxfLayerPlaceMarkers);
 			this.FontSize(2.5 * GlobalUnitSystem.Length.In);
-			this.LineWidth(global::General.Core.Drawing.LineWidth.Thin);
+			this.LineWidth(global::General.Core.Drawing.LineWidth.Normal);
 			this.Color(dxfConnectionConstants.DXF_COLOR_DIMS);
 
 			// Order P2, P1 becomes P1 then P2 once cdxfLeader reverses it.

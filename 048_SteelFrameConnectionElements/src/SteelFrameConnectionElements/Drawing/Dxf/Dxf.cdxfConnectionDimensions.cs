@@ -125,7 +125,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             PushAll();
 
             Color(dxfConnectionConstants.DXF_COLOR_DIMS);
-            LineWidth(global::General.Core.Drawing.LineWidth.Thin);
+            LineWidth(global::General.Core.Drawing.LineWidth.Normal);
             DimSize((Invert ? 1d : -1d) * .2d * rDimSize);
             DimStyle(EDimStyles.enumNormalDimension);
 

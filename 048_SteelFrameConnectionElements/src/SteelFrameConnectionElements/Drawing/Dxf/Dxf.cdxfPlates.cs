@@ -46,7 +46,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             // The rectangle is built before the attribute push; only drawing happens inside it.
             var myRectangle = new TDxfRectangle(this, XSide, YSide, FromTheCorner);
             this.PushAttrib();
-            if (IsLineDashed) this.LineStyle(LineStyles.Dash_LinCode5);
+            if (IsLineDashed) this.LineStyle(LineStyles.Dashed);
             if (Math.Abs(Line1DistanceInX) > MathEx.ZERO) myRectangle.AddLine(Line1DistanceInX);
             if (Math.Abs(Line2DistanceInX) > MathEx.ZERO) myRectangle.AddLine(Line2DistanceInX);
             myRectangle.Draw();

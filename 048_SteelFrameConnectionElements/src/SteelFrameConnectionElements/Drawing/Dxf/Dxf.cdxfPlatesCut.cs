@@ -29,7 +29,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
             // Line in Middle X
             this.PushAttrib();
-            if (IsLineDashed) this.LineStyle(LineStyles.Dash_LinCode5);
+            if (IsLineDashed) this.LineStyle(LineStyles.Dashed);
 
             // A distance of zero, within the tolerance, draws no middle line.
             if (Math.Abs(DistanceInX) > MathEx.ZERO)

@@ -156,7 +156,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         private void cdxfSlantedBox_DrawBoxWithDashed(bool IsDashedInLeft, double YSide, double CosA, xyz PosRightTop, xyz PosRightBottom, xyz PosSetbackTop, xyz PosSetbackBottom)
         {
             this.PushAttrib();
-            if (IsDashedInLeft) this.LineStyle(LineStyles.Dash_LinCode5);
+            if (IsDashedInLeft) this.LineStyle(LineStyles.Dashed);
 
             this.Begin(EElement.enumPolyLine);
             this.Vertex(PosSetbackTop.x, PosSetbackTop.y);
@@ -167,8 +167,8 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
             // Sets dashed, then back to normal when the left side was dashed, so only one part is
             // dashed.
-            this.LineStyle(LineStyles.Dash_LinCode5);
-            if (IsDashedInLeft) this.LineStyle(LineStyles.Normal);
+            this.LineStyle(LineStyles.Dashed);
+            if (IsDashedInLeft) this.LineStyle(LineStyles.Continuous);
 
             this.Begin(EElement.enumPolyLine);
             this.Vertex(PosSetbackTop.x, PosSetbackTop.y);

@@ -1,10 +1,6 @@
 using System;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.General.Geometry;
-using SteelFrameConnectionElements.Drawing._2D.BasePlate;
 using SteelFrameConnectionElements.Drawing._3D;
-using SteelFrameConnectionElements.Drawing._3D.Plates;
-using SteelFrameConnectionElements.Drawing._3D.Sections;
 
 namespace SteelFrameConnectionElements.Drawing.Geometry
 {

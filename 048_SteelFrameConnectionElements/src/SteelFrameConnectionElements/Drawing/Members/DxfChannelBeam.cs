@@ -249,13 +249,13 @@ namespace SteelFrameConnectionElements.Drawing.Members
             else
             {
                 dxfSlantedBeam.DrawOutLine();
-                dxfSlantedBeam.DrawLeftLine(LineStyles.Dotted);
+                dxfSlantedBeam.DrawLeftLine(LineStyles.Dot);
                 dxfSlantedBeam.DrawRightLine(GetBrokenX(), GetBrokenY());
             }
 
             // Moves back to the web line before drawing it.
             m_dxf.Translate(0, m_section.bf / 2 - m_section.tw / 2);
-            dxfSlantedBeam.DrawWebLine(m_section.tw, GetDeltaEndBeam(), LineStyles.Dotted);
+            dxfSlantedBeam.DrawWebLine(m_section.tw, GetDeltaEndBeam(), LineStyles.Dot);
             m_dxf.PopMatrix();
         }
         private void DrawBeamTopViewForCopedBeamForDifferentTopAndBottomCoped()
@@ -271,13 +271,13 @@ namespace SteelFrameConnectionElements.Drawing.Members
 
             var dxfSlantedCutBeam = new TDxfDrawSlantedCutBeam(m_dxf, GetBeamTopViewForCopedSizeForDifferentCoped(), m_section.bf, m_skewAngle);
             dxfSlantedCutBeam.DrawOutLine();
-            dxfSlantedCutBeam.DrawLeftLine(LineStyles.Invisible);
+            dxfSlantedCutBeam.DrawLeftLine(LineStyles.Dashed);
 
             m_dxf.Translate(0, m_section.bf / 2 - m_section.tw / 2);
             if (m_coped.ct > m_coped.cb - MathEx.ZERO)
-                dxfSlantedCutBeam.DrawWebLine(m_section.tw, 0, LineStyles.Invisible);
+                dxfSlantedCutBeam.DrawWebLine(m_section.tw, 0, LineStyles.Dashed);
             else
-                dxfSlantedCutBeam.DrawWebLine(m_section.tw, 0, LineStyles.Dotted);
+                dxfSlantedCutBeam.DrawWebLine(m_section.tw, 0, LineStyles.Dot);
 
             m_dxf.PopMatrix();
         }
@@ -293,7 +293,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
 
             var dxfSlantedCutBeam = new TDxfDrawSlantedCutBeam(m_dxf, GetBeamTopViewForCopedSMallBeamForCopedSizeMinCoped(), m_section.tw, m_skewAngle);
             dxfSlantedCutBeam.DrawOutLine();
-            dxfSlantedCutBeam.DrawLeftLine(LineStyles.Invisible);
+            dxfSlantedCutBeam.DrawLeftLine(LineStyles.Dashed);
             m_dxf.PopMatrix();
         }
         private void DrawBeamTopViewForCoped()
@@ -315,12 +315,12 @@ namespace SteelFrameConnectionElements.Drawing.Members
             else
             {
                 dxfSlantedBeam.DrawOutLine();
-                dxfSlantedBeam.DrawLeftLine(LineStyles.Dotted);
+                dxfSlantedBeam.DrawLeftLine(LineStyles.Dot);
                 dxfSlantedBeam.DrawRightLine(GetBrokenX(), GetBrokenY());
             }
 
             m_dxf.Translate(0, m_section.bf / 2 - m_section.tw / 2);
-            dxfSlantedBeam.DrawWebLine(m_section.tw, GetDeltaEndBeam(), LineStyles.Dotted);
+            dxfSlantedBeam.DrawWebLine(m_section.tw, GetDeltaEndBeam(), LineStyles.Dot);
             m_dxf.PopMatrix();
         }
         /// <summary>
@@ -393,7 +393,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             if (flipBeam)
             {
                 m_dxf.PushAttrib();
-                m_dxf.LineStyle(LineStyles.Dotted);
+                m_dxf.LineStyle(LineStyles.Dot);
                 DrawLateralViewTopFlangeLines(dxfSlantedBeam);
                 m_dxf.PopAttrib();
             }
@@ -404,7 +404,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             if (flipBeam)
             {
                 m_dxf.PushAttrib();
-                m_dxf.LineStyle(LineStyles.Dotted);
+                m_dxf.LineStyle(LineStyles.Dot);
                 DrawLateralViewBottomFlangeLines(dxfSlantedBeam);
                 m_dxf.PopAttrib();
             }

@@ -233,7 +233,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
                 Dxf.GroupLayer(LanguageDXF.DxfLayerReferenceLines);
                 Dxf.Layer(LanguageDXF.DxfLayerAxes);
                 Dxf.Color(dxfConnectionConstants.DXF_COLOR_REFERENCE_LINES);
-                Dxf.LineStyle(LineStyles.Hidden2);
+                Dxf.LineStyle(LineStyles.Dashed);
                 Dxf.Begin(EElement.eLines);
                 Dxf.Vertex(0.0, 0.0);
                 Dxf.Vertex(braceData.Length, 0.0);

@@ -60,7 +60,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             m_dxf.PopMatrix();
             // This line is drawn after PopMatrix, so it is in unrotated coordinates; it marks the
             // hidden inner face of the web at flange tip plus web thickness.
-            m_dxf.LineStyle(LineStyles.Hidden2);
+            m_dxf.LineStyle(LineStyles.Dashed);
             m_dxf.Begin(EElement.eLines);
             m_dxf.Vertex(-m_section.bf / 2 + m_section.tw, Length);
             m_dxf.Vertex(-m_section.bf / 2 + m_section.tw, 0);

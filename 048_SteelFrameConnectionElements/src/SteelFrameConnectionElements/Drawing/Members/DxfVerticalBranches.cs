@@ -78,7 +78,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             m_dxf.GroupLayer(LanguageDXF.DxfLayerReferenceLines);
             m_dxf.Layer(LanguageDXF.DxfLayerAxes);
             m_dxf.Color(dxfConnectionConstants.DXF_COLOR_REFERENCE_LINES);
-            m_dxf.LineStyle(LineStyles.Hidden2);
+            m_dxf.LineStyle(LineStyles.Dashed);
             m_dxf.Begin(EElement.eLines);
             m_dxf.Vertex(0.0, 0.0);
             m_dxf.Vertex(branchDistanceToWP + 1.25 * length, 0.0);

@@ -1,4 +1,5 @@
 using General.Core.Drawing;
+using XYZ = MathExtensions.XYZ;
 using MathExtensions;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Design;
@@ -187,11 +188,11 @@ namespace SteelFrameConnectionElements.Drawing.Members
             var dxfSlantedCutBeam = new TDxfDrawSlantedCutBeam(m_dxf, XSide: GetBeamTopViewForCopedSizeForDifferentCoped(),
                 YSide: bfTop, Angle: m_skewAngle);
             dxfSlantedCutBeam.DrawOutLine();
-            dxfSlantedCutBeam.DrawLeftLine(LineStyles.SOLID);
+            dxfSlantedCutBeam.DrawLeftLine(LineStyles.Continuous);
             if (CopedCT > CopedCB - MathEx.ZERO)
-                dxfSlantedCutBeam.DrawWebLine(tw, 0d, LineStyles.SOLID);
+                dxfSlantedCutBeam.DrawWebLine(tw, 0d, LineStyles.Continuous);
             else
-                dxfSlantedCutBeam.DrawWebLine(tw, 0d, LineStyles.BROKEN);
+                dxfSlantedCutBeam.DrawWebLine(tw, 0d, LineStyles.Dashed);
             m_dxf.PopMatrix();
         }
         /// <summary>
@@ -207,7 +208,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             var dxfSlantedCutBeam = new TDxfDrawSlantedCutBeam(m_dxf,
                 XSide: GetBeamTopViewForCopedSMallBeamForCopedSizeMinCoped(), YSide: tw, Angle: m_skewAngle);
             dxfSlantedCutBeam.DrawOutLine();
-            dxfSlantedCutBeam.DrawLeftLine(LineStyles.SOLID);
+            dxfSlantedCutBeam.DrawLeftLine(LineStyles.Continuous);
             m_dxf.PopMatrix();
         }
         private void DrawBeveledPointsForLateralViewGenerateTopPoint(TDxfDrawSlantedCutBeam DxfSlantedCutBeam, int Index, bool Invert,
@@ -336,10 +337,10 @@ namespace SteelFrameConnectionElements.Drawing.Members
             else
             {
                 dxfDrawBeam.DrawOutLine();
-                dxfDrawBeam.DrawLeftLine(LineStyles.BROKEN);
+                dxfDrawBeam.DrawLeftLine(LineStyles.Dashed);
                 dxfDrawBeam.DrawRightLine(BrokenX: GetBrokenX(), BrokenY: GetBrokenY());
             }
-            dxfDrawBeam.DrawWebLine(tw, DeltaEnd: GetDeltaEndBeam(), LineStyle: LineStyles.BROKEN);
+            dxfDrawBeam.DrawWebLine(tw, DeltaEnd: GetDeltaEndBeam(), LineStyle: LineStyles.Dashed);
             m_dxf.PopMatrix();
         }
         protected void DrawBeamTopViewForCoped()
@@ -362,10 +363,10 @@ namespace SteelFrameConnectionElements.Drawing.Members
             else
             {
                 dxfDrawBeam.DrawOutLine();
-                dxfDrawBeam.DrawLeftLine(LineStyles.BROKEN);
+                dxfDrawBeam.DrawLeftLine(LineStyles.Dashed);
                 dxfDrawBeam.DrawRightLine(BrokenX: GetBrokenX(), BrokenY: GetBrokenY());
             }
-            dxfDrawBeam.DrawWebLine(tw, DeltaEnd: GetDeltaEndBeam(), LineStyle: LineStyles.BROKEN);
+            dxfDrawBeam.DrawWebLine(tw, DeltaEnd: GetDeltaEndBeam(), LineStyle: LineStyles.Dashed);
             m_dxf.PopMatrix();
         }
         /// <summary>
@@ -447,7 +448,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             DrawDogBoneTopViewGeneratePointTop(dxfDrawBeam, DogBone, RBSRatio);
             DrawDogBoneTopViewGeneratePointBottom(dxfDrawBeam, DogBone, RBSRatio);
             m_dxf.End();
-            dxfDrawBeam.DrawWebLine(tw, DeltaEnd: GetDeltaEndBeam(), LineStyle: LineStyles.BROKEN);
+            dxfDrawBeam.DrawWebLine(tw, DeltaEnd: GetDeltaEndBeam(), LineStyle: LineStyles.Dashed);
             dxfDrawBeam.DrawRightLine(BrokenX: GetBrokenX(), BrokenY: GetBrokenY());
             m_dxf.PopMatrix();
         }
@@ -461,7 +462,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             DrawDogBoneTopViewGeneratePointTop(dxfDrawBeam, DogBone, RBSRatio);
             DrawDogBoneTopViewGeneratePointBottom(dxfDrawBeam, DogBone, RBSRatio);
             m_dxf.End();
-            dxfDrawBeam.DrawWebLine(tw, DeltaEnd: GetDeltaEndBeam(), LineStyle: LineStyles.BROKEN);
+            dxfDrawBeam.DrawWebLine(tw, DeltaEnd: GetDeltaEndBeam(), LineStyle: LineStyles.Dashed);
             dxfDrawBeam.DrawRightLine(BrokenX: GetBrokenX(), BrokenY: GetBrokenY());
             m_dxf.PopMatrix();
         }

@@ -1,4 +1,5 @@
 using System;
+using XYZ = MathExtensions.XYZ;
 using General.Core.Drawing;
 using MathExtensions;
 using SteelFrameConnectionElements.Drawing.Dxf;

@@ -1,4 +1,5 @@
 using MathExtensions;
+using XYZ = MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing.Dxf;
 
 namespace SteelFrameConnectionElements.Drawing.Members

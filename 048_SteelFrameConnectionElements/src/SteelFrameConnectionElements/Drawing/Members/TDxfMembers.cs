@@ -1,6 +1,5 @@
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Design;
-using ConnectionDesignFramework.Input;
 using System;
 using MathExtensions;
 

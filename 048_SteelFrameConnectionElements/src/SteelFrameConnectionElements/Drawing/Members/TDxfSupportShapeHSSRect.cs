@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Input;
 using SteelFrameConnectionElements.Drawing.Dxf;
 
 namespace SteelFrameConnectionElements.Drawing.Members

@@ -1,6 +1,7 @@
 namespace SteelFrameConnectionElements.Drawing.Plate
 {
     using SteelFrameConnectionElements.Drawing.Dxf;
+using XYZ = MathExtensions.XYZ;
     using MathExtensions;
 
     /// <summary>

@@ -50,7 +50,7 @@ namespace SteelFrameConnectionElements.Drawing.Plate
             mDxf.PushAttrib();
             // Color and line width are set inside PushAttrib so they do not leak to later drawing.
             mDxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTIONS);
-            mDxf.LineWidth(LineWidth.Normal1);
+            mDxf.LineWidth(LineWidth.Normal);
 
             TDxfRectangle DxfRct = CreateDrawer(View);
             DxfRct.Draw();

@@ -1,6 +1,7 @@
 namespace SteelFrameConnectionElements.Drawing.Plate
 {
     using MathExtensions;
+using XYZ = MathExtensions.XYZ;
     using SteelFrameConnectionElements.Drawing.Dxf;
     using SteelFrameConnectionElements.Plates;
     using SteelFrameConnectionElements.Drawing;

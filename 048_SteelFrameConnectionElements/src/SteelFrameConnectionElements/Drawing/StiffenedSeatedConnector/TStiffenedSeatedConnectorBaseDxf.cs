@@ -1,4 +1,5 @@
 using ConnectionDesignFramework.Database;
+using XYZ = MathExtensions.XYZ;
 using ConnectionDesignFramework.Framework;
 using General.Core.Drawing;
 using MathExtensions;
@@ -258,7 +259,7 @@ namespace SteelFrameConnectionElements.Drawing.StiffenedSeatedConnector
             mDxf.PushAll();
 
             // Shown hidden in the top view, since it lies under the beam.
-            mDxf.LineStyle(LineStyles.HIDDEN);
+            mDxf.LineStyle(LineStyles.Dashed);
 
             // Moved half its width so the plate starts at the origin edge rather than being
             // centred on it.

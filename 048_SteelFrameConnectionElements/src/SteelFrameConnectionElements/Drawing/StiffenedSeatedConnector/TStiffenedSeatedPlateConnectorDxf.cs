@@ -1,4 +1,5 @@
 using General.Core.Drawing;
+using XYZ = MathExtensions.XYZ;
 using MathExtensions;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing.Dxf;

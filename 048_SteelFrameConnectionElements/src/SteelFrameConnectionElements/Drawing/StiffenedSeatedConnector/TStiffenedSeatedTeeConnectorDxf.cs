@@ -32,7 +32,7 @@ namespace SteelFrameConnectionElements.Drawing.StiffenedSeatedConnector
             // PushAll also saves the dotted line style so it does not leak into later drawing.
             mDxf.PushAll();
             {
-                mDxf.LineStyle(LineStyles.Dotted);
+                mDxf.LineStyle(LineStyles.Dot);
                 mDxf.Translate(GetStiffenerBeamBase() / 2, 0);
                 mDxf.cdxfGeneralPlate(GetStiffenerBeamBase(), GetStiffenerSupportBase());
             }

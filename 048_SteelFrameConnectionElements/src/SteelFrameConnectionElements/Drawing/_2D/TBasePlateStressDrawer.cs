@@ -4,8 +4,6 @@ using General.Core.Drawing;
 using MathExtensions;
 using MathExtensions.XYZ;
 using DxfDrawing;
-using ConnectionGraphics.ThreeDimable;
-using ConnectionGraphics.ThreeDimable3d;
 
 using SteelFrameConnectionElements.Analysis;
 using SteelFrameConnectionElements.BasePlate;

@@ -5,7 +5,6 @@ using General.Core;
 using General.Core.Drawing;
 using DxfDrawing;
 
-using ConnectionGraphics.ThreeDimable3d;
 
 using Vertex = MathExtensions.XYZ.xyz;
 

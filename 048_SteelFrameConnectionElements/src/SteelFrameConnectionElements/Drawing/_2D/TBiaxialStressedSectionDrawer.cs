@@ -5,7 +5,6 @@ using MathExtensions;
 using MathExtensions.XYZ;
 using DxfDrawing;
 
-using ConnectionGraphics.ThreeDimable3d;
 
 using Vertex = MathExtensions.XYZ.xyz;
 

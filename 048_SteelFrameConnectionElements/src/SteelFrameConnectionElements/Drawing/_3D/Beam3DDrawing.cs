@@ -1,16 +1,10 @@
 using ConnectionDesignFramework.Database;
 using ConnectionGraphics;
-using ConnectionGraphics.Size;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Definitions.Bolts;
-using SteelFrameConnectionElements.Definitions.Connection;
 using SteelFrameConnectionElements.Drawing;
-using SteelFrameConnectionElements.Definitions.Devices;
 using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.Drawing._3D;
-using SteelFrameConnectionElements.Drawing.EditorObjects;
-using ConnectionDesign.FrameConnection._3DView._3D.BeamJoint;
 
 namespace SteelFrameConnectionElements.Drawing._3D
 {

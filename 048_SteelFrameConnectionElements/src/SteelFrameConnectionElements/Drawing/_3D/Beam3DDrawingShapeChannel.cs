@@ -1,13 +1,8 @@
 using System;
-using ConnectionDesign.FrameConnection._3DView._3D.BeamJoint;
 using ConnectionGraphics;
-using ConnectionGraphics.Size;
 using MathExtensions;
-using SteelFrameConnectionElements.Definitions.Devices;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Drawing._3D.BeamJoint;
-using SteelFrameConnectionElements.Drawing._3D.Plates;
 using SteelFrameConnectionElements.Plates;
 
 namespace SteelFrameConnectionElements.Drawing._3D

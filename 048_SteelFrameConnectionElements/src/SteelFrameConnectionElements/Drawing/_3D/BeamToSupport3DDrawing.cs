@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Drawing;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Tools.GeometryTools;
 using System;
 using System.Collections;
 using System.Linq;

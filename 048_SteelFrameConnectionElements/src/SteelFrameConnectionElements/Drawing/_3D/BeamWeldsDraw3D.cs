@@ -1,12 +1,9 @@
 using ConnectionDesignFramework.Database;
 using ConnectionGraphics;
-using ConnectionGraphics.Size;
 using General.Core;
-using SteelFrameConnectionElements.Design.ConnectionDesing;
 using SteelFrameConnectionElements.Drawing;
-using Id3d = ConnectionGraphics.Id3d;
+using Id3d = SteelFrameConnectionElements.Drawing._3D.Id3d;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Definitions.Connection;
 using MathExtensions.XYZ;
 
 namespace SteelFrameConnectionElements.Drawing._3D

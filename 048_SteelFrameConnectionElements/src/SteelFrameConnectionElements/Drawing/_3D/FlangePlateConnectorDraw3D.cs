@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Sections;
 using MathExtensions;
 using MathExtensions.XYZ;
 using System;

@@ -1,6 +1,5 @@
-using ConnectionGraphics.Size;
 using ConnectionGraphics;
-using Id3d = ConnectionGraphics.Id3d;
+using Id3d = SteelFrameConnectionElements.Drawing._3D.Id3d;
 
 namespace SteelFrameConnectionElements.Drawing._3D
 {

@@ -268,6 +268,19 @@ namespace SteelFrameConnectionElements.Drawing._3D
 
         void DrawPlate(double length, double width, double thickness, Color color);
 
+        void DrawPlate(double length, double width, double thickness);
+
+        void DrawPipe(DPoint3d p1, DPoint3d p2, double diameter, double thickness);
+
+        void DrawPoints(IReadOnlyList<DPoint3d> points);
+
+        void DrawLines(IReadOnlyList<DPoint3d> points);
+
+        /// <summary>
+        /// The angle is given in degrees.
+        /// </summary>
+        void Rotate(double angleDeg, DVector3d vector);
+
         void Color(Color Value);
 
         void Point(xyz Coord, double Size);

@@ -1,7 +1,5 @@
 using MathExtensions;
 
-using SteelFrameConnectionElements.Definitions.Bolts;
-using StrUnits.Services;
 
 
 using ConnectionDesignFramework.Database;

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Database;
 using General.Data;
-using General.Graphics;
 
 namespace SteelFrameConnectionElements.Drawing._3D
 {

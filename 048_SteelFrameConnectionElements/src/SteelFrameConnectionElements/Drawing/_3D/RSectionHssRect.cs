@@ -1,4 +1,3 @@
-using General.Graphics;
 
 namespace SteelFrameConnectionElements.Drawing._3D
 {

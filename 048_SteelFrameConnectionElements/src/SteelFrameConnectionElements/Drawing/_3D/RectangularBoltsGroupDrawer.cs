@@ -1,6 +1,3 @@
-using ConnectionDesignFramework.Graph;
-using General.Graphics;
-using General.Math;
 
 namespace SteelFrameConnectionElements.Drawing._3D
 {

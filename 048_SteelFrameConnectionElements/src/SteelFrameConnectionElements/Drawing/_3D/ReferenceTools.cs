@@ -1,4 +1,5 @@
 using System.Drawing;
+using XYZ = MathExtensions.XYZ;
 using MathExtensions;
 using SteelFrameConnectionElements.Design;
 

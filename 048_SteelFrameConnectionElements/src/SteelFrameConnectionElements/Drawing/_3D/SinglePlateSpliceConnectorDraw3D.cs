@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using MathExtensions;
-using SteelDesign.GenericConnection.Contracts;
 using static MathExtensions.MathEx;
 using static SteelDesign.GenericConnection.Contracts.ConnectionTypes;
 using static SteelDesign.GenericConnection.Drawing.HelperConnectionGraphics;

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using General.Core.StructuralMath.Geometric;
 using SteelFrameConnectionElements.Drawing._2D;
 using SteelFrameConnectionElements.Definitions.Elements;
 using MathExtensions;

@@ -2,7 +2,6 @@ using Bentley.GeometryNET;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.Drawing.Types;
 using ConnectionDesignFramework.Joint;
 using MathExtensions;
 using SteelFrameConnectionElements.Definitions;

@@ -1,8 +1,6 @@
 using Bentley.GeometryNET;
-using ConnectionDesignFramework.Applied;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.Drawing.Types;
 using MathExtensions;
 using SteelFrameConnectionElements.Design;
 

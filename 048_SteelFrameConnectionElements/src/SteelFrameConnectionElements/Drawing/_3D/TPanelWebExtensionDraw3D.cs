@@ -1,7 +1,6 @@
 using Bentley.GeometryNET;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.Drawing.Types;
 using MathExtensions;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Plates;

@@ -1,10 +1,7 @@
 using Bentley.GeometryNET;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.Drawing.Types;
 using MathExtensions;
-using SteelFrameConnectionElements.Applied;
-using SteelFrameConnectionElements.Beam_and_Support;
 
 namespace SteelFrameConnectionElements.Drawing._3D
 {

@@ -1,10 +1,8 @@
 using Bentley.GeometryNET;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.Drawing.Types;
 using ConnectionDesignFramework.Joint;
 using MathExtensions;
-using SteelFrameConnectionElements.Applied;
 
 namespace SteelFrameConnectionElements.Drawing._3D
 {

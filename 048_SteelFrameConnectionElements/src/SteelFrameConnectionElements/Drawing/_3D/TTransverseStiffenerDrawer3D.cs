@@ -1,6 +1,5 @@
 using Bentley.GeometryNET;
 using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.Drawing.Types;
 using MathExtensions;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Definitions;

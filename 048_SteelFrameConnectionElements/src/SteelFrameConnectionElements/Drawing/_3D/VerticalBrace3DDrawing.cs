@@ -1,10 +1,9 @@
 using MathExtensions;
+using XYZ = MathExtensions.XYZ;
 using System;
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.Definitions.Materials;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Definitions.Elements;
-using DRC = SteelFrameConnectionElements.Validations.ItemValidations.DesignRuleChecks;
 
 namespace SteelFrameConnectionElements.Drawing._3D
 {

@@ -1,14 +1,12 @@
 using System.Collections.Generic;
+using XYZ = MathExtensions.XYZ;
 using System;
 using System.Diagnostics;
 using System.Drawing;
 using ConnectionDesignFramework.Database;
 using MathExtensions;
-using SteelFrameConnectionElements.Designer;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Definitions.Materials;
 using SteelFrameConnectionElements.Drawing.Geometry;
-using DRC = SteelFrameConnectionElements.Validations.ItemValidations.DesignRuleChecks;
 
 namespace SteelFrameConnectionElements.Drawing._3D
 {

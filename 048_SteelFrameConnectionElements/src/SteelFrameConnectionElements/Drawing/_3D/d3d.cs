@@ -1,7 +1,4 @@
 using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.Exceptions;
-using ConnectionDesignFramework.Helpers;
-using General.Core.Helpers;
 using MathExtensions;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Definitions;
@@ -1551,6 +1548,35 @@ namespace SteelFrameConnectionElements.Drawing._3D
         {
             var d = this.m_drawing3DBase as ConnectionGraphics._3D.IGraphics3D;
             d.DrawPlate(length, width, thickness, color);
+        }
+
+        public void DrawPlate(double length, double width, double thickness)
+        {
+            var d = this.m_drawing3DBase as ConnectionGraphics._3D.IGraphics3D;
+            d.DrawPlate(length, width, thickness);
+        }
+
+        public void DrawPipe(Bentley.GeometryNET.DPoint3d p1, Bentley.GeometryNET.DPoint3d p2, double diameter, double thickness)
+        {
+            var d = this.m_drawing3DBase as ConnectionGraphics._3D.IGraphics3D;
+            d.DrawPipe(Utilities.ToXYZ(p1), Utilities.ToXYZ(p2), diameter, thickness);
+        }
+
+        public void DrawPoints(System.Collections.Generic.IReadOnlyList<Bentley.GeometryNET.DPoint3d> points)
+        {
+            var d = this.m_drawing3DBase as ConnectionGraphics._3D.IGraphics3D;
+            d.DrawPoints(ConnectionGraphics.TypesConversors.ToXYZArray(points));
+        }
+
+        public void DrawLines(System.Collections.Generic.IReadOnlyList<Bentley.GeometryNET.DPoint3d> points)
+        {
+            var d = this.m_drawing3DBase as ConnectionGraphics._3D.IGraphics3D;
+            d.DrawLines(ConnectionGraphics.TypesConversors.ToXYZArray(points));
+        }
+
+        public void Rotate(double angleDeg, Bentley.GeometryNET.DVector3d vector)
+        {
+            this.Rotate(angleDeg, new xyz(vector.X, vector.Y, vector.Z));
         }
     }
 }

@@ -1,7 +1,7 @@
 using MathExtensions;
 using System;
 
-namespace SteelFrameConnectionElements.Drawing.Structure.Geometry
+namespace SteelFrameConnectionElements
 {
     /// <summary>
     /// Drawing extents of the support and beam around a joint; optional data is added after

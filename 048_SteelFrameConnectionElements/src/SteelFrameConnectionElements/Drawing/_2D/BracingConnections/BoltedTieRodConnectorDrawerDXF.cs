@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.DesignEngine._03_Connectors.BracedConnections;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Drawing.BoltInfo;
@@ -9,7 +8,6 @@ using SteelFrameConnectionElements.Drawing.WeldedPlate;
 using SteelFrameConnectionElements.LanguageStrings;
 using SteelFrameConnectionElements.Plates;
 using System.Collections.Generic;
-using test;
 using Units = Bentley.Structural.Units;
 using XYZ = MathExtensions.XYZ.xyz;
 
