@@ -12,6 +12,8 @@ namespace General.Core
         string Name { get; }
 
         int Count { get; }
+
+        void Clear();
     }
 
     /// <summary>

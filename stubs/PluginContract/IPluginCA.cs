@@ -1,7 +1,6 @@
 // Stand-in for the host program's plug-in contract (PluginContract): the interface a content
 // plug-in implements, with the members part 047 implements for the host to call.
 using System.Collections.Generic;
-using System.Windows;
 
 namespace PluginContract
 {
@@ -25,7 +24,8 @@ namespace PluginContract
         List<CAProperties> GetRootFolderList(string libraryName, string generation, string releaseLabel);
         List<CAProperties> GetRootFolderList(string libraryName);
         List<CAProperties> GetModulesList(string libraryName, string serverRelativeUrl, string rootFolderId);
-        List<TreeItem> getFolderData(Window ownerWindow, string libraryName, string title, string serverRelativeUrl, string rootFolderId);
+        List<TreeItem> createDLTreeViewAsync(string serverRelativeUrl, string libraryName, string rootFolderId);
+        List<TreeItem> createALTreeViewAsync(string serverRelativeUrl, string libraryName, string rootFolderId);
         List<string> getProductFolder(string productId);
 
         void LoginForYammer();

@@ -19,7 +19,7 @@ namespace Microsoft.SharePoint.Client
     /// ExecutingWebRequest with the request about to go out, so handlers can set its cookies; the
     /// site then checks sign-in and runs the queued loads in order.
     /// </summary>
-    public class ClientContext : IDisposable
+    public class ClientContext
     {
         private readonly List<ClientObject> m_pending = new List<ClientObject>();
         private Web m_web;
@@ -33,7 +33,7 @@ namespace Microsoft.SharePoint.Client
             Url = webFullUrl;
         }
 
-        public string Url { get; }
+        internal string Url { get; }
         public ClientAuthenticationMode AuthenticationMode { get; set; }
         public ICredentials Credentials { get; set; }
         public event EventHandler<WebRequestEventArgs> ExecutingWebRequest;
@@ -85,10 +85,6 @@ namespace Microsoft.SharePoint.Client
             if (site.RequireSignIn && !site.IsSignedIn(request.CookieContainer?.GetCookies(new Uri(url)), Credentials))
                 throw new WebException("The remote server returned an error: (403) Forbidden.", WebExceptionStatus.ProtocolError);
             return site;
-        }
-
-        public void Dispose()
-        {
         }
     }
 

@@ -102,11 +102,6 @@ namespace Microsoft.SharePoint.Client
             get { return Items.Count; }
         }
 
-        public ListItem this[int index]
-        {
-            get { return Items[index]; }
-        }
-
         private List<ListItem> Items
         {
             get { return m_items ?? throw new CollectionNotInitializedException(); }
@@ -179,7 +174,7 @@ namespace Microsoft.SharePoint.Client
         }
     }
 
-    public class FileCollection : ClientObject, IEnumerable<File>
+    public class FileCollection : ClientObject
     {
         private readonly string m_folderUrl;
         private List<File> m_files;
@@ -208,30 +203,18 @@ namespace Microsoft.SharePoint.Client
         {
             if (!site.TryGetFolderFiles(m_folderUrl, out List<InMemoryFile> files))
                 throw new ServerException("File Not Found.");
-            m_files = files.Select(f => new File(Context, f.ServerRelativeUrl, f.Name)).ToList();
-        }
-
-        public IEnumerator<File> GetEnumerator()
-        {
-            return Files.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
+            m_files = files.Select(f => new File(Context, f.ServerRelativeUrl)).ToList();
         }
     }
 
     public class File : ClientObject
     {
-        internal File(ClientContext context, string serverRelativeUrl, string name) : base(context)
+        internal File(ClientContext context, string serverRelativeUrl) : base(context)
         {
             ServerRelativeUrl = serverRelativeUrl;
-            Name = name;
         }
 
         public string ServerRelativeUrl { get; }
-        public string Name { get; }
 
         /// <summary>
         /// Downloads a file straight from the site, outside the queued requests, so none may be

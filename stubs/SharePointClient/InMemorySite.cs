@@ -28,7 +28,7 @@ namespace Microsoft.SharePoint.Client
         }
 
         public string Url { get; }
-        public string ServerRelativeUrl { get; }
+        internal string ServerRelativeUrl { get; }
         public bool RequireSignIn { get; set; }
 
         /// <summary>Creates an empty site at the URL, replacing any site registered there.</summary>
@@ -52,16 +52,6 @@ namespace Microsoft.SharePoint.Client
         public void AddAccount(string userName, string password)
         {
             m_accounts[userName] = password;
-        }
-
-        /// <summary>
-        /// Signs in as a browser would and returns the FedAuth cookie the site sets, or null when
-        /// the name or password is wrong.
-        /// </summary>
-        public Cookie SignIn(string userName, string password)
-        {
-            string token = IssueToken(userName, password);
-            return token == null ? null : new Cookie("FedAuth", token, "/", new Uri(Url).Host);
         }
 
         internal string IssueToken(string userName, string password)
@@ -109,13 +99,13 @@ namespace Microsoft.SharePoint.Client
                 if (SameUrl(list.RootFolderUrl, url) || list.Items.Any(i => i.IsFolder && SameUrl(i.FileRef, url)))
                 {
                     files = list.Items.Where(i => !i.IsFolder && i.Content != null && SameUrl(i.FileDirRef, url))
-                        .Select(i => new InMemoryFile(i.FileRef, i.FileLeafRef, i.Content)).ToList();
+                        .Select(i => new InMemoryFile(i.FileRef, i.Content)).ToList();
                     return true;
                 }
                 InMemoryItem owner = list.Items.FirstOrDefault(i => i.Attachments.Count > 0 && SameUrl(list.RootFolderUrl + "/Attachments/" + i.ID, url));
                 if (owner != null)
                 {
-                    files = owner.Attachments.Select(a => new InMemoryFile(url + "/" + a.Key, a.Key, a.Value)).ToList();
+                    files = owner.Attachments.Select(a => new InMemoryFile(url + "/" + a.Key, a.Value)).ToList();
                     return true;
                 }
             }
@@ -149,7 +139,7 @@ namespace Microsoft.SharePoint.Client
     /// <summary>
     /// A list or library of an in-memory site. Every item gets the standard fields the server
     /// keeps (ID, UniqueId, FileRef, FileDirRef, FileLeafRef, FSObjType, ParentUniqueId,
-    /// File_x0020_Type); the list's fields are all the field names its items were given.
+    /// File_x0020_Type); the list's other fields are those added and those its items were given.
     /// </summary>
     public class InMemoryList
     {
@@ -169,6 +159,12 @@ namespace Microsoft.SharePoint.Client
         public string RootFolderUrl { get; }
         internal List<InMemoryItem> Items { get; } = new List<InMemoryItem>();
         internal HashSet<string> FieldNames { get; }
+
+        /// <summary>Adds a column, which every item then has (null where unset).</summary>
+        public void AddField(string name)
+        {
+            FieldNames.Add(name);
+        }
 
         /// <summary>Adds a plain list item in the root folder.</summary>
         public InMemoryItem AddItem(IDictionary<string, object> fields)
@@ -227,15 +223,14 @@ namespace Microsoft.SharePoint.Client
             Content = content;
         }
 
-        public int ID { get; }
+        internal int ID { get; }
         public Guid UniqueId { get; }
-        public bool IsFolder { get; }
+        internal bool IsFolder { get; }
         internal byte[] Content { get; }
         internal Dictionary<string, object> Fields { get; } = new Dictionary<string, object>(StringComparer.Ordinal);
         internal List<KeyValuePair<string, byte[]>> Attachments { get; } = new List<KeyValuePair<string, byte[]>>();
         public string FileRef { get { return (string)Fields["FileRef"]; } }
         internal string FileDirRef { get { return (string)Fields["FileDirRef"]; } }
-        internal string FileLeafRef { get { return (string)Fields["FileLeafRef"]; } }
 
         public void AddAttachment(string fileName, byte[] content)
         {
@@ -255,15 +250,13 @@ namespace Microsoft.SharePoint.Client
 
     internal class InMemoryFile
     {
-        internal InMemoryFile(string serverRelativeUrl, string name, byte[] content)
+        internal InMemoryFile(string serverRelativeUrl, byte[] content)
         {
             ServerRelativeUrl = serverRelativeUrl;
-            Name = name;
             Content = content;
         }
 
         internal string ServerRelativeUrl { get; }
-        internal string Name { get; }
         internal byte[] Content { get; }
     }
 }

@@ -8,6 +8,7 @@ namespace General.Core.Drawing
 		Top,
 		Middle,
 		Bottom,
+		BaseLine,
 	}
 
 }

@@ -505,7 +505,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 }
 
                 // Report
-                mDesigner.ForceStatus(StatusType.Critical);
+                mDesigner.ForceStatus(StatusType.NoGood);
 
                 mDesigner.ReportText(
                     string.Format(

@@ -19,7 +19,7 @@ namespace ConnectionDesignFramework.Model
                 return false;
             }
 
-            if (m_assigned.Status == Design.StatusType.Completed)
+            if (m_assigned.Status == Design.StatusType.OK)
             { 
                 return true;
             }

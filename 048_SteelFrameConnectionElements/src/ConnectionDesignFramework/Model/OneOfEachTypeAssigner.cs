@@ -28,7 +28,7 @@ namespace ConnectionDesignFramework.Model
 
             foreach ( var slot in mSlots.Values )
             {
-                if ( slot.Status != StatusType.Optimized ) return false;
+                if ( slot.Status != StatusType.OK ) return false;
             }
 
             return true;
@@ -60,7 +60,7 @@ namespace ConnectionDesignFramework.Model
             if ( mSlots[type] == null ) mSlots[type] = ConnectionClassDesignData.ConnectionDesignData;
             else if ( ConnectionClassDesignData.ConnectionDesignData.BetterThan ( mSlots[type] )) mSlots[type] = ConnectionClassDesignData.ConnectionDesignData;
             
-            if ( !CheckIfStop() ) return AssignerAction.KeepPlugginAway;
+            if ( !CheckIfStop() ) return AssignerAction.Continue;
             else return AssignerAction.Stop;
         }
 

@@ -26,12 +26,12 @@ namespace ConnectionDesignFramework.Model
         {
             var prev = mShearSlot ?? mMomentSlot ?? mCombinedSlot;
 
-            return prev != null && prev.Status == Design.StatusType.Completed;
+            return prev != null && prev.Status == Design.StatusType.OK;
         }
 
         private bool CheckIfStopShearAndMoment()
         {
-            return mShearSlot != null && mMomentSlot != null && (mShearSlot.Status == Design.StatusType.Completed && mMomentSlot.Status == Design.StatusType.Completed);
+            return mShearSlot != null && mMomentSlot != null && (mShearSlot.Status == Design.StatusType.OK && mMomentSlot.Status == Design.StatusType.OK);
         }
 
         /// <summary>
@@ -42,15 +42,15 @@ namespace ConnectionDesignFramework.Model
         {
             if (mShearSlot != null) 
             { 
-                return mShearSlot.Status == Design.StatusType.Completed;
+                return mShearSlot.Status == Design.StatusType.OK;
             }
 
             if (mMomentSlot != null)
             {
-                return mMomentSlot.Status == Design.StatusType.Completed;
+                return mMomentSlot.Status == Design.StatusType.OK;
             }
 
-            return mCombinedSlot != null && mCombinedSlot.Status == Design.StatusType.Completed;
+            return mCombinedSlot != null && mCombinedSlot.Status == Design.StatusType.OK;
         }
 
         /// <summary>
@@ -61,10 +61,10 @@ namespace ConnectionDesignFramework.Model
         {
             if (mCombinedSlot != null)
             {
-                return mCombinedSlot.Status == Design.StatusType.Completed;
+                return mCombinedSlot.Status == Design.StatusType.OK;
             }
 
-            return mShearSlot != null && mMomentSlot != null && (mShearSlot.Status == Design.StatusType.Completed && mMomentSlot.Status == Design.StatusType.Completed);
+            return mShearSlot != null && mMomentSlot != null && (mShearSlot.Status == Design.StatusType.OK && mMomentSlot.Status == Design.StatusType.OK);
         }
 
         /// <summary>

@@ -595,7 +595,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
             void ReportFailedLoadCase()
             {
                 if (Loads.AnalysisSolved) return;
-                this.m_designer.ForceStatus(ConnectionDesignFramework.Design.StatusType.CannotDesign);
+                this.m_designer.ForceStatus(ConnectionDesignFramework.Design.StatusType.NoGood);
                 this.m_designer.ReportText(string.Format(LanguageStrings.LanguageReport.ReportFailedLoadCase, m_loads.Description));
                 reported = true;
             }

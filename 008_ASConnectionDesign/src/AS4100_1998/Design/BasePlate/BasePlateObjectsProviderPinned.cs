@@ -104,7 +104,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
                 // A case without moment is fine for a pinned base, so nothing is reported and the
                 // result stays false.
                 if (MathEx.IsZero(Loads.Moment)) return;
-                m_designer.ForceStatus(StatusType.Warning);
+                m_designer.ForceStatus(StatusType.HasWarnings);
                 m_designer.ReportText(string.Format(LanguageReport.ReportLoadCaseWithMoments, Loads.Description));
                 reported = true;
             });

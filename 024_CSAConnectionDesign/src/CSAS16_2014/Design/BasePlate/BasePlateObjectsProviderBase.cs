@@ -1259,7 +1259,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             {
                 if (Loads.AnalysisSolved) return;
 
-                m_designer.ForceStatus(StatusType.Fail);
+                m_designer.ForceStatus(StatusType.NoGood);
                 m_designer.ReportText(string.Format(LanguageReport.ReportFailedLoadCase, m_loads.Description));
                 reported = true;
             });

@@ -447,7 +447,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             m_designer.ExecuteMethod(() =>
             {
                 if (Loads.AnalysisSolved) return;
-                m_designer.ForceStatus(StatusType.Failed);
+                m_designer.ForceStatus(StatusType.NoGood);
                 m_designer.ReportText(string.Format(ENConnectionDesign.LanguageStrings.LanguageReport.ReportFailedLoadCase, m_loads.Description));
                 reported = true;
             });

@@ -184,7 +184,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                 }
 
                 // A nonzero moment marks the whole design as failed, not just this load case.
-                m_designer.ForceStatus(StatusType.CheckFailed);
+                m_designer.ForceStatus(StatusType.NoGood);
                 // The message names the load case through its Description.
                 m_designer.ReportText(string.Format(LanguageReport.ReportLoadCaseWithMoments, Loads.Description));
                 // Returns true only when the failure message has been written.
