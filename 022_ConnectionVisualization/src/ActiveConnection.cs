@@ -203,7 +203,7 @@ namespace ConnectionVisualization
         {
             // The drawer is built fresh on each call, so layers and geometry from an earlier
             // diagram are never carried over.
-            var dxfDrawer = new DxfDrawing.DXFDrawer(GraphQuadrant.FourthOrThirdPlan);
+            var dxfDrawer = new DxfDrawing.DXFDrawer(GraphQuadrant.QuadrantIV);
             dxfDrawer.TextZoomFactor = rendering3DConfiguration.ZoomText;
             mConnections.RenderDxf(mConnectionID, dxfDrawer, Index);
 
@@ -225,7 +225,7 @@ namespace ConnectionVisualization
             }
             if (printDrawer.ShowDialog())
             {
-                var dxfDrawer = new DxfDrawing.DXFDrawer(GraphQuadrant.FourthOrThirdPlan);
+                var dxfDrawer = new DxfDrawing.DXFDrawer(GraphQuadrant.QuadrantIV);
                 dxfDrawer.TextZoomFactor = rendering3DConfiguration.ZoomText;
                 mConnections.RenderDxf(mConnectionID, dxfDrawer, index);
                 // Both pan components use the same aspect ratio, so a pan set on screen keeps its
@@ -361,7 +361,7 @@ namespace ConnectionVisualization
             // The pan is scaled by the factors, but zoom and text zoom below come from the
             // unscaled configuration, which TransformConfiguration leaves unchanged anyway.
             var translation = new xyz(configuration3D.PanDelta.X, configuration3D.PanDelta.Y);
-            var dxfDrawer = new DxfDrawing.DXFDrawer(GraphQuadrant.FourthOrThirdPlan);
+            var dxfDrawer = new DxfDrawing.DXFDrawer(GraphQuadrant.QuadrantIV);
             dxfDrawer.TextZoomFactor = configuration.ZoomText;
             mConnections.RenderDxf(mConnectionID, dxfDrawer, index);
             var rendering = new DxfDrawing.DXFRendering(dxfDrawer, inActiveLayers, false, true);
