@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Collections;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
-using SteelFrameConnectionElements.ReportHeader;
 using AISCConnectionDesign.LanguageStrings;
 using static AISCConnectionDesign.LanguageStrings.AISCStrings;
 using static AISCConnectionDesign.LanguageStrings.LanguageReport;

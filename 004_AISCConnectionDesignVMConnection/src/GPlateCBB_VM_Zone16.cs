@@ -12,7 +12,6 @@ using ConnectionDesignFramework.Callbacks;
 using ConnectionDesignFrameworkVM;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Drawing;
-using SteelFrameConnectionElements.CrossSections.WideFlanges;
 
 namespace AISCConnectionDesignVM.Connections
 {

@@ -15,7 +15,6 @@ using AISCConnectionDesign;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.Miscellaneous;
 using AISCConnectionDesign.LanguageStrings;
-using SteelFrameConnectionElements.ConnectionLib;
 using Bentley.Structural.Units;
 using General.ControlsBuilder;
 using System.Xml.XPath;

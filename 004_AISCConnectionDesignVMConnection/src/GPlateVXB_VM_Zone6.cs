@@ -8,7 +8,6 @@ using General.Core;
 using General.DesktopControls.PropertyEditor;
 using System;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Utilities;
 
 namespace AISCConnectionDesignVM.Connections
 {

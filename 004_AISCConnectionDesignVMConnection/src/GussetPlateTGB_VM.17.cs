@@ -7,8 +7,6 @@ using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.SteelShapes;
-using SteelFrameConnectionElements.Utility;
 using System;
 using System.Linq;
 

@@ -15,7 +15,6 @@ using General.DesktopControls.PropertyEditor;
 using General.DesktopControls.Utility;
 using General.GraphicsModels.Core;
 using StructuresSite.Messages;
-using SteelFrameConnectionElements.Connection_Elements.Fittings;
 using System.Windows.Threading;
 using Connection = SteelFrameConnectionElements.Connection;
 

@@ -8,8 +8,6 @@ using ConnectionDesignFramework.Materials;
 using ConnectionDesignFramework.Sections;
 using General.DesktopControls.Validators;
 using Bentley.Str.Units;
-using SteelFrameConnectionElements.BoltElement;
-using SteelFrameConnectionElements.WeldElement;
 namespace ASConnectionDesignVM.Connections
 {
     public partial class GPlateCBB_Report :IConnectionDataReport

@@ -7,7 +7,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using SteelFrameConnectionElements.Interfaces;
 using Strings = ASConnectionDesign.LanguageStrings.ASStrings;
 
 

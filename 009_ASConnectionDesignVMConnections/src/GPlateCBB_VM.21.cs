@@ -8,8 +8,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Computing;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM;
-using SteelFrameConnectionElements.Articles;
-using SteelFrameConnectionElements.Bolts;
 using System;
 
 namespace ASConnectionDesignVM.Connections

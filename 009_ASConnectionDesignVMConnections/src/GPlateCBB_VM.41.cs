@@ -10,10 +10,6 @@ using ConnectionDesignFramework.Elements.Standards;
 using ConnectionDesignFramework.Elements.Fabrication;
 using ConnectionDesignFramework.Elements.Geometry;
 
-using SteelFrameConnectionElements.Utility;
-using SteelFrameConnectionElements.Fabrication.Symbols;
-using SteelFrameConnectionElements.Terminology;
-using SteelFrameConnectionElements.Utility.Queries;
 
 using ASConnectionDesign.Connections;
 using General.DesktopControls.ModelBrowser;

@@ -17,7 +17,6 @@ using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
 
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.DataTypes;
 
 namespace ASConnectionDesignVM.Connections
 {

@@ -21,7 +21,6 @@ using General.DesktopControls.ItemListEditor;
 using General.DesktopControls.PropertyEditor;
 using General.IServerCom;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.StandardMembers;
 using SteelFrameDrawingElements.Elements;
 using SteelFrameDrawingElements.Elements.DetailItem;
 using SteelFrameTools;

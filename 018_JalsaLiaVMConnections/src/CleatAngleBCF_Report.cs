@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
 using General.Core;
-using SteelFrameConnectionElements.Connections;
 using BASE = JalsaLia.LanguageStrings.LanguageReport;
 using PARENT = JalsaLia.LanguageStrings.BSStrings;
 using RPT = ConnectionDesignFramework.Reports.BooleanExtension;

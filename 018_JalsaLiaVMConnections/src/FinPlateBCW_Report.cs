@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Utility;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.Preferences;
-using SteelFrameConnectionElements.SubElements;
 using JalsaLia.Connections;
 using ConnectionDesignFramework.Joint;
 using System.ComponentModel;

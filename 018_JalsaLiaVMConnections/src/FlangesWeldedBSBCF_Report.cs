@@ -5,7 +5,6 @@ using Bentley.Structural.Units;
 using JalsaLia.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
-using SteelFrameConnectionElements.ConnectionDV;
 using System;
 using ConnectionDesignFramework.Joint;
 

@@ -4,7 +4,6 @@ using General.Core;
 using JalsaLia.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
-using SteelFrameConnectionElements.ConnectionDV;
 using System;
 using ConnectionDesignFramework.Joint;
 

@@ -8,7 +8,6 @@ using CSAConnectionDesign.LanguageStrings;
 using General.Core;
 using General.DesktopControls.Geometry2D;
 using General.DesktopControls.PropertyEditor;
-using SteelFrameConnectionElements.Load;
 using ConnectionDesignFramework.Framework.Views;
 using ConnectionDesignFrameworkVM;
 

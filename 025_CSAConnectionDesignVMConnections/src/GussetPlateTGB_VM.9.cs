@@ -4,7 +4,6 @@ using General.Core;
 using General.Units;
 using General.DesktopControls.PropertyEditor;
 using CSAConnectionDesign.Connections;
-using SteelFrameConnectionElements.HelperLibrary;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using CSAConnectionDesign.LanguageStrings;

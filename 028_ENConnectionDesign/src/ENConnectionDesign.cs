@@ -7,8 +7,6 @@ using ENConnectionDesign.Connections;
 using General.Core;
 using General.Data;
 using General.DataRepository;
-using SteelFrameConnectionElements.Element;
-using SteelFrameConnectionElements.ModelGeometry;
 
 namespace ENConnectionDesign
 {

@@ -19,7 +19,6 @@ using ENConnectionDesign.Connections;
 using ENConnectionDesignVM.Diagnostics;
 using ENConnectionDesign.Diagnostics;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Validation;
 
 using C = ENConnectionDesign.LanguageStrings.ENStrings;
 

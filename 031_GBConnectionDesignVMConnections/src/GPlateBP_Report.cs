@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Reports;
 using General.Core;
 using GBConnectionDesign.Connections;
 using GBConnectionDesign.LanguageStrings;
-using SteelFrameConnectionElements.Connectors.Plates;
 
 using LanguageReport = GBConnectionDesign.LanguageStrings.LanguageReport;
 

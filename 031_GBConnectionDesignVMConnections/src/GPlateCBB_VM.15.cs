@@ -4,7 +4,6 @@ using General.DesktopControls.Interfaces;
 using ConnectionDesignFramework.Interfaces;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using SteelFrameConnectionElements.Interfaces;
 using GBConnectionDesign.LanguageStrings;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Database;

@@ -9,7 +9,6 @@ using ISConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Connections;
-using SteelFrameConnectionElements.Connections;
 
 
 

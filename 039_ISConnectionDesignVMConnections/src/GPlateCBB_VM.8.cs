@@ -10,12 +10,9 @@ using ConnectionDesignFrameworkVM.ViewModels;
 using General.Controls.PropertyEditorBuilder;
 using General.DesktopControls.DataInput;
 using General.DesktopControls.Utils;
-using SteelFrameConnectionElements.SteelFrame.Connection.Endplate;
 using ISConnectionDesign.LanguageStrings;
 using ISConnectionDesign.Connections;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.SteelFrame.Cap.GussetPlate;
-using SteelFrameConnectionElements.SteelFrame.Connection;
 
 namespace ISConnectionDesignVM.Connections
 {

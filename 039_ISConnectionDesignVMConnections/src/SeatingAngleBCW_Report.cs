@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Reports;
 using General.Core;
 using ISConnectionDesign.Connections;
 using ISConnectionDesign.LanguageStrings;
-using SteelFrameConnectionElements.Interfaces;
 
 namespace ISConnectionDesignVM.Connections
 {

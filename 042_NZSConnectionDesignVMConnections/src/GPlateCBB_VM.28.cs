@@ -7,7 +7,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using Bentley.Structural.Units;
 using NZSConnectionDesign.LanguageStrings;
-using SteelFrameConnectionElements.Extensions;
 
 namespace NZSConnectionDesignVM.Connections
 {

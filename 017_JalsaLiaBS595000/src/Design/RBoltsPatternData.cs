@@ -1,4 +1,3 @@
-using SteelFrameConnectionElements.Bolts;
 using GeneralDataRepository.Database;
 using Bentley.Structural.Units;
 

@@ -3,18 +3,14 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Definitions.Bolts;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Optimization.Database;
 using JalsaLia.BS5950_00.DesignCode;
 using JalsaLia.BS5950_00.Loads;
 using Bentley.Structural.Dep.General;
 using General.Core;
 using Bentley.Structural.Dep.Utilities;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Optimization.SizeFinding;
-using SteelFrameConnectionElements.Optimization.SizeFinding.Database;
 
 namespace JalsaLia.BS5950_00.Design
 {

@@ -1,8 +1,6 @@
 using JalsaLia.BS5950_00.Equations;
 using MathExtensions;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Beam;
-using SteelFrameConnectionElements.Parts;
 using SteelFrameConnectionElements.Plates;
 using System;
 using System.Linq;

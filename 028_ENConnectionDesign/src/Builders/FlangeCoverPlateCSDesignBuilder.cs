@@ -10,7 +10,6 @@ using ENConnectionDesign.Loads;
 using General.Core;
 using MathExtensions;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Database;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 

@@ -9,7 +9,6 @@ using ENConnectionDesign.EN1993_05.Design.DirectlyWeldedBrace;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Database;
 using ConnectionDesignFramework.Joint;
 
 namespace ENConnectionDesign.Builders

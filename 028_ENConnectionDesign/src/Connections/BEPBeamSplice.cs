@@ -18,10 +18,6 @@ using General.Core;
 using General.DataRepository;
 using MathExtensions;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Bolts;
-using SteelFrameConnectionElements.BoltTables;
-using SteelFrameConnectionElements.BoltUtilities;
-using SteelFrameConnectionElements.RefConnections;
 
 namespace ENConnectionDesign.Connections
 {

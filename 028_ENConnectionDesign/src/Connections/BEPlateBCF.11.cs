@@ -10,11 +10,6 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Serialize;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.ColumnPlateElements;
-using SteelFrameConnectionElements.CommonElements;
-using SteelFrameConnectionElements.ConnectionElements;
-using SteelFrameConnectionElements.Database;
-using SteelFrameConnectionElements.StiffenerElements;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -15,7 +15,6 @@ using Database = ConnectionDesignFramework.Database;
 using TransverseStiffenerLocation = SteelFrameConnectionElements.TransverseStiffenerLocation;
 using BuiltUpIFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition;
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.ENDesign;
 using System.Linq;
 
 namespace ENConnectionDesign.Connections

@@ -18,8 +18,6 @@ using General.DxfDrawing.Entities;
 using General.Geometry;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.WeldElements;
-using SteelFrameConnectionElements.WeldLines;
 using System.Linq;
 
 namespace ENConnectionDesign.Connections {

@@ -4,18 +4,6 @@ using General.Core;
 using General.DxfDrawing.ObjectData;
 using General.Files.Arrangement;
 using General.Files.Source;
-using SteelConnectionElements.ConnectionCode;
-using SteelConnectionElements.ConnectionComponents;
-using SteelConnectionElements.Design;
-using SteelConnectionElements.Geometry;
-using SteelConnectionElements.Loading;
-using SteelConnectionElements.Materials;
-using SteelConnectionElements.ObjectData;
-using SteelConnectionElements.Sections;
-using SteelConnectionElements.Steel;
-using SteelConnectionElements.SteelConnectionComponents.Plates;
-using SteelConnectionElements.SteelConnectionComponents.SteelConnection;
-using SteelConnectionElements.Welds;
 using System;
 
 namespace ENConnectionDesign.Connections

@@ -12,9 +12,7 @@ using ConnectionDesignFramework.Controls.Components.Checkbox;
 using ConnectionDesignFramework.Framework.Labels;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
-using SteelConnectionElements.Element;
 using ConnectionDesignFramework.Controls.Components.Label;
-using SteelConnectionElements.Connection;
 
 namespace ENConnectionDesign.Connections
 {

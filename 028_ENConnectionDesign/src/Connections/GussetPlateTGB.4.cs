@@ -5,8 +5,6 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Serialization;
 using SteelConnectionElements;
-using SteelConnectionElements.Bolting.Export.Bolt;
-using SteelConnectionElements.Physical;
 
 namespace ENConnectionDesign.Connections
 {

@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements.Loads;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Connections.MomentConnectionCheckers;
 using ENConnectionDesign.LanguageStrings;
 
 namespace ENConnectionDesign.Loads

@@ -7,7 +7,6 @@ using ISConnectionDesign.IS800_07.DesignCode;
 using ISConnectionDesign.Loads;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.EndPlate;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 

@@ -8,7 +8,6 @@ using ISConnectionDesign.Loads;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.EndPlate;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 

@@ -11,7 +11,6 @@ using System.Linq;
 using General.Core;
 using General.DxfDrawing;
 using General.DataRepository;
-using SteelFrameConnectionElements.Spreadsheet;
 using ConnectionDesignFramework.Log;
 using General.Documentation.Html;
 using General.Coordinates;

@@ -8,8 +8,6 @@ using ISConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Utility;
 using SteelConnectionElements;
-using SteelFrameConnectionElements.Connection;
-using SteelFrameConnectionElements.General;
 
 namespace ISConnectionDesign.Connections
 {

@@ -9,7 +9,6 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Utilities;
 using ISConnectionDesign.Connections.GBT;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Code.Codes;
 using Bentley.Structural.Units;
 
 namespace ISConnectionDesign.Connections

@@ -13,8 +13,6 @@ using General.DataRepository;
 using MathExtensions;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.AuxiliaryPlates;
-using SteelFrameConnectionElements.Bolts;
 using ISConnectionDesign.LanguageStrings;
    
 

@@ -10,7 +10,6 @@ namespace NZSConnectionDesign.Builders
     using NZS3404_1997.Design;
     using NZS3404_1997.Design.AngleCleat;
     using SteelFrameConnectionElements;
-    using SteelFrameConnectionElements.Connectors;
     using SteelFrameConnectionElements.Definitions.Elements;
     using SteelFrameConnectionElements.Optimization;
 

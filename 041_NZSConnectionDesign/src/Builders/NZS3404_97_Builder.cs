@@ -12,8 +12,6 @@ using NZSConnectionDesign.NZS3404_1997.Design.HSSMitredKnee;
 using NZSConnectionDesign.NZS3404_1997.Design.Stiffeners;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Definitions.Elements.BoltsGroup;
-using SteelFrameConnectionElements.Definitions.Members;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Design.BoltsGroup;
 using SteelFrameConnectionElements.Loads;

@@ -8,8 +8,6 @@ using NZSConnectionDesign.NZS3404_1997.Design.Braces;
 using NZSConnectionDesign.NZS3404_1997.Design.BranchChordMemberDesign;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;
-using SteelFrameConnectionElements.StationInterface.Logic;
-using SteelFrameConnectionElements.SteelElements;
 using System;
 
 namespace NZSConnectionDesign.Builders

@@ -15,7 +15,6 @@ using NZSConnectionDesign.LanguageStrings;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using NZSConnectionDesign.NZS3404_1997.Geometry;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Drawing.DesignerGeometry;
 using SteelFrameConnectionElements.Drawing.Geometry;
 using SteelFrameConnectionElements.Optimization;
 using System;

@@ -1,4 +1,3 @@
-using SteelFrameConnectionElements.model;
 using SteelFrameConnectionElements;
 using SteelConnectionElements;
 using SteelFrameShapesDB;

@@ -11,9 +11,6 @@ using ConnectionDesignFramework.ModelTools.DataExchange;
 using ConnectionDesignFramework.UserControls;
 using ConnectionDesignFramework.Utilities;
 using SteelConnectionElements;
-using SteelConnectionElements.GussetPlate;
-using SteelConnectionElements.Model;
-using SteelConnectionElements.Utilities;
 
 namespace NZSConnectionDesign.Connections
 {

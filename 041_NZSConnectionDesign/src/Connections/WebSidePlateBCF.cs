@@ -12,7 +12,6 @@ using MathExtensions;
 using Bentley.Structural.Units;
 using NZSConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Database;
 using System;
 using System.Collections.Generic;
 using System.Linq;

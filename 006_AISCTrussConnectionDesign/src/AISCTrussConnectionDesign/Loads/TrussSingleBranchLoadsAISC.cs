@@ -10,7 +10,6 @@ using ConnectionDesignFramework.Reports;
 
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;
-using SteelFrameConnectionElements.Utilities;
 using System.Linq.Expressions;
 using static AISCTrussConnectionDesign.LanguageStrings;
 using AISCTrussConnectionDesign.Connections;

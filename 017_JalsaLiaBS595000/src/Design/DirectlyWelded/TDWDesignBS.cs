@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
-using SteelConnectionElements.Database;
 using SteelConnectionElements.Optimization;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;

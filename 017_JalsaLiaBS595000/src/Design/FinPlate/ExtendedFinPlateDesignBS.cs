@@ -6,8 +6,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Design.CalculationTask;
-using SteelFrameConnectionElements.Design.CalculationValue;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Optimization;
 using System;

@@ -2,18 +2,13 @@ using ConnectionDesignFramework.Database;
 using MathExtensions;
 using JalsaLia.DetailingStrings;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Optimization.OptimizableVariables.Geometrics;
-using SteelFrameConnectionElements.Optimization.OptimizableVariables.Geometrics.Distances.Base;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Design.CalculationValue;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Database.Bolts;
 using ConnectionDesignFramework.Joint;
-using SteelFrameConnectionElements.Design.Items;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Design.CalculationTask;
 using JalsaLia.LanguageStrings;
 using JalsaLia.BS5950_00.DesignCode;
 

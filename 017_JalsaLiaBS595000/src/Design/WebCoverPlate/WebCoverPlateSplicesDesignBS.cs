@@ -8,7 +8,6 @@ using JalsaLia.Reporting;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using SteelFrameConnectionElements.Database;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Elements;
 using SteelFrameConnectionElements.Optimization;

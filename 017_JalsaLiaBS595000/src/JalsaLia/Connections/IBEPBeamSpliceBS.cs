@@ -3,7 +3,6 @@ using GeneralDataRepository.Database;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Bolts;
 using SteelFrameConnectionElements.Plates; 
 
 namespace JalsaLia.Connections

@@ -1,10 +1,6 @@
 using System;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Analysis;
-using SteelFrameConnectionElements.Options;
-using SteelFrameConnectionElements.Helper;
-using SteelFrameConnectionElements.Report;
-using SteelFrameConnectionElements.Input;
 using ConnectionDesignFramework.Database;
 using ENConnectionDesign.EN1993_05.Failures;
 using ENConnectionDesign.EN1993_05.Reports;

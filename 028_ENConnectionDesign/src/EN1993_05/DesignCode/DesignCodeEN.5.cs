@@ -5,7 +5,6 @@ using ENConnectionDesign.Tools;
 using ParametersEN;
 
 using SteelFrameConnectionElements.Analysis;
-using SteelFrameConnectionElements.Analysis.InternalForces;
 
 using System;
 using System.Linq;

@@ -17,7 +17,6 @@ using ConnectionDesignFramework.AnalysisModule;
 using Bentley.GeometryNET;
 using SteelCalculations.RoundValues;
 using MemberElements.Sections.SteelSections.Shapes;
-using SteelFrameConnectionElements.Miscellaneous;
 using ENConnectionDesign.SCI_P398.Equations;
 using ENConnectionDesign.EN1993_1_1_2005.Equations;
 

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using SteelFrameConnectionElements.EN1993;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {

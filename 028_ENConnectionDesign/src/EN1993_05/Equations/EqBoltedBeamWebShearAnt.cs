@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using SteelFrameConnectionElements.Connections;
 using SteelFrameConnectionElements.Members;
 using System;
 using System.Linq;

@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.Models.Member.ENMembers;
 using MathExtensions;
-using SteelFrameConnectionElements.Connections;
 using SteelFrameConnectionElements.Members;
 using System.Linq;
 

@@ -13,10 +13,6 @@ using ConnectionDesignFramework.UserInterfaceBuilder;
 
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Bolts;
-using SteelFrameConnectionElements.Welds;
-using SteelFrameConnectionElements.Stiffener;
-using SteelFrameConnectionElements.GussetPlates;
 
 using General.Core;
 

@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using SteelFrameConnectionElements.Geometry;
-using SteelFrameConnectionElements.Common;
 
 namespace ENConnectionDesign.EN1993_1_8_2005.Equations
 {

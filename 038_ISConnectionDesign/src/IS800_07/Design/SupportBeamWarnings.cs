@@ -3,8 +3,6 @@ using ConnectionDesignFramework.Design;
 using ISConnectionDesign.Loads;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Definitions.Limits;
-using SteelFrameConnectionElements.Messages;
 
 namespace ISConnectionDesign.IS800_07.Design
 {

@@ -9,12 +9,6 @@ using System.Xml.Linq;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements.Analysis;
 using SteelFrameConnectionElements.Calculators;
-using SteelFrameConnectionElements.Database.CheckingReports;
-using SteelFrameConnectionElements.SteelEntitiesApi.Results;
-using SteelFrameConnectionElements.SteelEntitiesApi.DesignIntegration.Database;
-using SteelFrameConnectionElements.SteelEntitiesApi.DesignIntegration;
-using SteelFrameConnectionElements.CheckingReports;
-using SteelFrameConnectionElements.SteelEntitiesApi.DesignIntegration.CheckingReports;
 using Bentley.Structural;
 using Bentley.Structural.Units;
 

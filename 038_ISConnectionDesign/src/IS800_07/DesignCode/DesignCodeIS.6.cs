@@ -3,7 +3,6 @@ using System.Linq;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Analysis;
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.Equations;
 using ConnectionDesignFramework.Joint;
 using General.Core;
 using ConnectionDesignFramework.CheckCalcOutput.DesignCode;

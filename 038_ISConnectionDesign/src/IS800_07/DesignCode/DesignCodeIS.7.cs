@@ -6,7 +6,6 @@ using ISConnectionDesign.Types;
 using Bentley.Structural.Units;
 using ISConnectionDesign.IS800_07.Equations;
 using MathExtensions;
-using SteelFrameConnectionElements.ConnectionEntities;
 using System.Linq;
 using SteelFrameConnectionElements;
 

@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements.Analysis;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
-using SteelFrameConnectionElements.Database.PartsOfSize;
 using ISConnectionDesign.IS800_07.Equations;
 
 namespace ISConnectionDesign.IS800_07.DesignCode

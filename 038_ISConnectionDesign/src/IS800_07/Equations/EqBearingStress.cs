@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
 using Bentley.Str.Units.Api;
-using SteelFrameConnectionElements.SectionElements;
 
 namespace ISConnectionDesign.IS800_07.Equations
 {

@@ -3,7 +3,6 @@ using General.Core;
 using General.DataRepository;
 using Bentley.Str.Units.Api;
 using MathExtensions;
-using SteelFrameConnectionElements.SectionElements;
 
 namespace ISConnectionDesign.IS800_07.Equations
 {

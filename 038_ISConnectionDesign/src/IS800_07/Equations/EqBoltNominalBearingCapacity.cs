@@ -2,7 +2,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Loggers;
 using MathExtensions;
-using SteelFrameConnectionElements.FrameElements;
 using General.Core;
 
 namespace ISConnectionDesign.IS800_07.Equations

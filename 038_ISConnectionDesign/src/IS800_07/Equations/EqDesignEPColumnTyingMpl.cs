@@ -8,10 +8,6 @@ using General.ReportGenerator;
 using General.UnitConversion.UnitSelector;
 using General.UnitConversion;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.SectionData;
-using SteelFrameConnectionElements.ConnectionComponents;
-using SteelFrameConnectionElements.ConnectionComponents.Stiffeners;
-using SteelFrameConnectionElements.ResultantForces;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Drawing;
 

@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DxfDrawing;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Parameters;
 using Bentley.Structural;
 using Bentley.Structural.Units;
 using Steel = ConnectionDesignFramework.Constants.IS800_07.Material_Constants.Steel;

@@ -6,7 +6,6 @@ using ConnectionDesignFramework;
 using MathExtensions;
 using ConnectionDesignFramework.CostOptimization;
 using ConnectionDesignFramework.AdditionalClasses;
-using SteelFrameConnectionElements.Steel.IS800_2007.SteelMaterials;
 
 namespace ISConnectionDesign.IS800_07.Equations
 {

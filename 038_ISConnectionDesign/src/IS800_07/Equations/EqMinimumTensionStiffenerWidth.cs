@@ -1,7 +1,6 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using SteelFrameConnectionElements.Code;
 
 namespace ISConnectionDesign.IS800_07.Equations
 {

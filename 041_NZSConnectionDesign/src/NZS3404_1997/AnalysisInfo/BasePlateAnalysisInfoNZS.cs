@@ -6,12 +6,10 @@ namespace NZSConnectionDesign.NZS3404_1997.AnalysisInfo
     using MathExtensions;
     using SteelFrameConnectionElements;
     using SteelFrameConnectionElements.Analysis;
-    using SteelFrameConnectionElements.BaseClasses;
     using SteelFrameConnectionElements.Definitions;
     using SteelFrameConnectionElements.Definitions.Connectors;
     using System;
     using SteelFrameConnectionElements.Design;
-    using SteelFrameConnectionElements.DataDefinitions;
     using NZSConnectionDesign.NZS3404_1997.DesignCode;
     /// <summary>
     /// Defines the <see cref="BasePlateAnalysisInfoNZS" />.

@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;
 using NZSConnectionDesign.NZS3404_1997.Sections;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.UnitsInformation;
 using PSectionTCA = Bentley.Structural.Info.PSectionTCA;
 using SectionTCA = Bentley.Structural.Info.SectionTCA;
 using Bentley.Structural.Units;

@@ -3,7 +3,6 @@ using BentleyDesignMath;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;
-using SteelFrameConnectionElements.Leaf;
 using System.Windows.Media.TextFormatting;
 using NZSConnectionDesign.Loads;
 

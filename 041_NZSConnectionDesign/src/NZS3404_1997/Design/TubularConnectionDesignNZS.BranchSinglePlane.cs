@@ -5,7 +5,6 @@ using PSectionTCA = Bentley.Structural.Info.PSectionTCA;
 using SectionTCA = Bentley.Structural.Info.SectionTCA;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.UnitsInformation;
 using ConnectionDesignFramework.Geometry;
 using NZSConnectionDesign.Loads;
 

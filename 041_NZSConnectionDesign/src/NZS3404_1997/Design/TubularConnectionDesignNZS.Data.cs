@@ -3,8 +3,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;
-using SteelFrameConnectionElements.UnitsInformation;
-using SteelFrameConnectionElements.Validation;
 using Bentley.Structural.Info;
 using NZSConnectionDesign.Loads;
 

@@ -4,8 +4,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;
-using SteelFrameConnectionElements.UnitsInformation;
-using SteelFrameConnectionElements.Validation;
 using NZSConnectionDesign.Loads;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design

@@ -13,7 +13,6 @@ using NZSConnectionDesign.LanguageStrings;
 using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using NZSConnectionDesign.NZS3404_1997.Design.TubularChordBranches;
-using SteelFrameConnectionElements.Data;
 using SteelFrameConnectionElements.Design;
 using SteelTrussConnectionElements.Design;
 using MathExtensions;

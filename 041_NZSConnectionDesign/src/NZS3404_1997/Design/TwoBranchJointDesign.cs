@@ -4,7 +4,6 @@ using System.Linq;
 using NZSConnectionDesign.NZS3404_1997.Design.TubularChordBranches;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;
-using SteelFrameConnectionElements.Section;
 using SteelFrameConnectionElements.TrussConnectionLoadsClassification;
 using MathExtensions;
 using NZSConnectionDesign.Loads;

@@ -1,8 +1,6 @@
 using BentleyDesignMath;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Reports;
-using SteelFrameConnectionElements.UnitsInformation;
-using SteelFrameConnectionElements.Validation;
 using Bentley.Structural.Units;
 using NZSConnectionDesign.Loads;
 

@@ -19,9 +19,6 @@ using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.NZS3404_1997.Engineering;
 using NZSConnectionDesign.NZS3404_1997.Equations;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.DrawingData;
-using SteelFrameConnectionElements.EntityProperties;
-using SteelFrameConnectionElements.Entities;
 using SteelFrameConnectionElements.Loads;
 
 namespace NZSConnectionDesign.NZS3404_1997.DesignCode

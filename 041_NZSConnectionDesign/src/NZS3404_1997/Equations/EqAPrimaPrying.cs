@@ -2,8 +2,6 @@ using MathExtensions;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.FunctionTest;
 using General.Core;
-using SteelFrameConnectionElements.Nomenclature;
-using SteelFrameConnectionElements.Nomenclature.Bolts;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

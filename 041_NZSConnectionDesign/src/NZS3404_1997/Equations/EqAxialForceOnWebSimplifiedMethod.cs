@@ -1,8 +1,6 @@
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.FunctionTest;
 using General.Core;
-using SteelFrameConnectionElements.Nomenclature;
-using SteelFrameConnectionElements.Nomenclature.Members;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using SteelFrameConnectionElements.Nomenclature;
-using SteelFrameConnectionElements.Nomenclature.BasePlate;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -1,8 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using SteelFrameConnectionElements.Nomenclature;
-using SteelFrameConnectionElements.Nomenclature.BasePlate;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -2,7 +2,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using SteelFrameConnectionElements.Nomenclature;
 
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

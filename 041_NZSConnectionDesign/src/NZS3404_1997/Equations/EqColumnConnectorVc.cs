@@ -2,10 +2,8 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using DataRepository;
 using General.Core;
-using SteelFrameConnectionElements.DataRepository;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Elements;
-using SteelFrameConnectionElements.External_Data;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using MathExtensions;
-using SteelFrameConnectionElements.NZ;
 using General.Core;
 using SteelFrameConnectionElements;
 

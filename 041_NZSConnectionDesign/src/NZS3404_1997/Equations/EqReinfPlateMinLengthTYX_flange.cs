@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using MathExtensions;
-using SteelFrameConnectionElements.NZ;
 using System;
 using General.Core;
 using SteelFrameConnectionElements;

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using SteelFrameConnectionElements.Data;
 using System.Linq;
 using static General.Core.DoubleExtension;
 

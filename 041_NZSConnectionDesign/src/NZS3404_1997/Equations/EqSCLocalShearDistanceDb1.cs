@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using SteelFrameConnectionElements.Data;
 using static General.Core.DoubleExtension;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

@@ -4,7 +4,6 @@ using General.Core;
 using General.DataRepository;
 using MathExtensions;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.NZS3404_1997_Enums;
 using System;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

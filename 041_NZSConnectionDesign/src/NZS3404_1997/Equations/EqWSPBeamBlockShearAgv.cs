@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using NZSConnectionDesign.NZS3404_1997.Members;
 using Bentley.Structural.Units;
-using SteelFrameConnectionElements.SteelMemberElements;
 using NZSConnectionDesign.NZS3404_1997.DesignCheckers.CheckboxesAndDropboxes;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using SteelFrameConnectionElements.SteelMemberElements;
 using Bentley.Structural.Units;
 using NZSConnectionDesign.NZS3404_1997.DesignCheckers.MiscChecks;
 

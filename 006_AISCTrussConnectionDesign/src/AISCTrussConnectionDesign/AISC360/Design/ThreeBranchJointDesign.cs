@@ -7,8 +7,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
 using MathExtensions;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Code;
-using SteelFrameConnectionElements.TrussConnectionGeometries;
 using AISCTrussConnectionDesign.Reports;
 using SteelFrameConnectionElements.TrussConnectionLoadsClassification;
 using AISCTrussConnectionDesign.Loads;

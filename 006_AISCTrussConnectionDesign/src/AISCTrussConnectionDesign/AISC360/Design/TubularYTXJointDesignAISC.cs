@@ -12,7 +12,6 @@ using General.Repository.Data.Records;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelTrussConnectionElements.Design;
-using SteelTrussConnectionElements.Design.DesignHelper;
 using System;
 
 namespace AISCTrussConnectionDesign.AISC360.Design

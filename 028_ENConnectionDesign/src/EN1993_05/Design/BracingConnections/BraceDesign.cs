@@ -10,7 +10,6 @@ using General.Core;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
-using SteelFrameConnectionElements.Database;
 using ENConnectionDesign.Loads;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Members;

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.ElementsSpecifics;
 
 namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 {

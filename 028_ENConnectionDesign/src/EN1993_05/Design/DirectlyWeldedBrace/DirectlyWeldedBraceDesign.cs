@@ -4,7 +4,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
 using ENConnectionDesign.EN1993_05.DesignCode;
-using SteelFrameConnectionElements.ElementsSpecifics;
 using ENConnectionDesign.LanguageStrings;
 using ENConnectionDesign.Loads;
 using General.Core;

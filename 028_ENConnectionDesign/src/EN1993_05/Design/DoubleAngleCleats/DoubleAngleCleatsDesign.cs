@@ -13,7 +13,6 @@ using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Definitions.Elements;
 using MathExtensions;
-using SteelConnectionElements.ConnectionDesigns.FinPlateConnectionDesigns;
 using Bentley.Structural.Units;
 
 namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats

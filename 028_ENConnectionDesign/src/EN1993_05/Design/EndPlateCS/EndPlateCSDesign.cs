@@ -3,7 +3,6 @@ using System.Linq;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Definitions.Loads;
 using ENConnectionDesign.EN1993_05.DesignCode;
 using ENConnectionDesign.Loads;
 using ConnectionDesignFramework.Database;

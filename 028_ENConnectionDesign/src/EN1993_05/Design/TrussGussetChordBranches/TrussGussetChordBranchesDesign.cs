@@ -1,8 +1,6 @@
 using SteelFrameConnectionElements.Design; 
-using SteelFrameConnectionElements.Displayers; 
 using SteelFrameConnectionElements.Elements;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Checkers;
 using SteelFrameConnectionElements; 
 using MathExtensions.XYZ; 
 using General.Data.DBEntities;

@@ -1,6 +1,5 @@
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Irregularities;
 using SteelFrameConnectionElements.Optimization;
 using ISConnectionDesign.Loads;
 using DesignCodeIS = ISConnectionDesign.IS800_07.DesignCode.DesignCodeIS;

@@ -13,8 +13,6 @@ using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Definitions.Connectors;
-using SteelFrameConnectionElements.Design.EndPlate;
-using SteelFrameConnectionElements.HelperMethods.Extensions;
 using SteelFrameConnectionElements.Optimization;
 
 

@@ -17,7 +17,6 @@ using ISConnectionDesign.Loads;
 using ISConnectionDesign.IS800_07.DesignCode;
 using ISConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements.Optimization;
-using SteelConnectionElements.LanguageStrings;
 using ConnectionDesignFramework.LanguageStrings;
 using Gusset = ISConnectionDesign.IS800_07.Design.DirectlyWeldedPlate.GussetDWPlateDesignInfo;
 using Member = ISConnectionDesign.IS800_07.Design.DirectlyWeldedPlate.MemberDesignInfo;

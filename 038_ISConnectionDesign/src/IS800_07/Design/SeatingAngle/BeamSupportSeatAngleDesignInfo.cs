@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Database;
 using ISConnectionDesign.IS800_07.DesignCode;
 using SteelFrameConnectionElements.Definitions.Connectors;
-using SteelFrameConnectionElements.Geometries;
 
 namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
 {

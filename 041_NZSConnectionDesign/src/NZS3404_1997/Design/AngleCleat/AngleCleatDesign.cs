@@ -14,7 +14,6 @@ using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Plates;
-using SteelConnectionElements.Design;
 using SteelConnectionElements.Optimization;
 using System;
 using System.Collections.Generic;

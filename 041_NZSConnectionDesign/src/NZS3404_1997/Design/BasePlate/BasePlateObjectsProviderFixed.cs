@@ -7,7 +7,6 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
     using NZSConnectionDesign.LanguageStrings;
     using ConnectionDesignFramework.Design;
     using ConnectionDesignFramework.Joint;
-    using SteelFrameConnectionElements.Parameters;
     using NZSConnectionDesign.NZS3404_1997.Connectors;
     using SteelFrameConnectionElements.Loads;
     using ConnectionDesignFramework;

@@ -5,8 +5,6 @@ using Bentley.Structural.Units;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Attributes;
-using SteelFrameConnectionElements.Customization;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Definitions.Elements;
 using ConnectionDesignFramework;

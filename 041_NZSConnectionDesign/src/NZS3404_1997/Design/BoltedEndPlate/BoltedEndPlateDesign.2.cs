@@ -6,9 +6,7 @@ using ConnectionDesignFramework.Reports;
 using IComponent = SteelFrameConnectionElements.IComponent;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Formatters.Soap;
-using SteelFrameConnectionElements.Validation;
 using ConnectionDesignFramework.Design;
-using SteelFrameConnectionElements.Communication;
 using AISC_14.Loads;
 using Bentley.Structural.OM.Services.Communication;
 using Bentley.Structural.Info;
@@ -16,7 +14,6 @@ using Bentley.Structural.Utils;
 using NZSConnectionDesign.NZS3404_1997.Definitions;
 using NZSConnectionDesign.Loads;
 using SteelFrameConnectionElements.Loads;
-using SteelFrameConnectionElements.UnitsInformation;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
 {

@@ -8,7 +8,6 @@ using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Loads;
 using General.Units;
-using SteelFrameConnectionElements.Braces;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
 {

@@ -12,7 +12,6 @@ using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using System;
 using General.Core;
-using SteelFrameConnectionElements.DirectlyWeldedPlate;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
 {

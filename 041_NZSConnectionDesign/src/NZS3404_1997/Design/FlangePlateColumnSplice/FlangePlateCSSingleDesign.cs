@@ -16,7 +16,6 @@ using Structural.Conversions;
 using NZSConnectionDesign.LanguageStrings;
 using MathExtensions;
 using SteelFrameConnectionElements;
-using SteelConnectionElements.Shared.IO.Notes;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.SectionsData;

@@ -7,9 +7,7 @@ using NZSConnectionDesign.NZS3404_1997.Design;
 using NZSConnectionDesign.NZS3404_1997.Design.FlangePlate;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Common;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Markups;
 using System;
 using System.Linq;
 

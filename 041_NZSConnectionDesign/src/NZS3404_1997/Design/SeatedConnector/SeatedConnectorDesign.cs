@@ -9,7 +9,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Optimization;
-using SteelConnectionElements.Design;
 using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.Design;
 using SteelFrameConnectionElements.Design;

@@ -6,7 +6,6 @@ using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Design.Stiffeners;
 using System;
 using System.Collections.Generic;
 using NZSConnectionDesign.LanguageStrings;

@@ -4,7 +4,6 @@ using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Design.Stiffeners;
 using System;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design.Stiffeners

@@ -3,7 +3,6 @@ using Bentley.Structural.Engine.Analysis.StandardLibrary.Plates;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Geometry;
 using ConnectionDesignFramework.Reports;
-using SteelFrameConnectionElements.UnitsInformation;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using NZSConnectionDesign.Loads;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Components.Plates;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;

@@ -16,7 +16,6 @@ using NZSConnectionDesign.Warnings;
 using SteelConnectionElements.Optimization;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;
-using SteelFrameConnectionElements.Database;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
