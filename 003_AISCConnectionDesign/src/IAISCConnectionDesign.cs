@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.General;
-using ConnectionDesignFramework.Utility;
 using System;
 using SteelFrameConnectionElements;
 using System.Runtime.InteropServices;

@@ -1,6 +1,4 @@
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.General;
-using ConnectionDesignFramework.Utility;
 
 namespace AISCConnectionDesign
 {

@@ -47,7 +47,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [Property(260,
-                label: "LABEL_SCR_00000081",labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_00000081",labelTypeResource: typeof(AISCVM),
                 Html = "BoltsGroup", OrderIndex = 37, IsLeading = false)]
             public int URColCnx_CA_BP_bolts_nrow
             {
@@ -72,7 +72,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [Property(261,
-                label: "LABEL_SCR_00000080",labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_00000080",labelTypeResource: typeof(AISCVM),
                 Html = "BoltsGroup", OrderIndex = 38, IsLeading = false)]
             public int URColCnx_CA_BP_bolts_ncol
             {
@@ -99,7 +99,7 @@ namespace AISCConnectionDesignVM.Connections
             /// </summary>
             [QuantitySpecifications("3.0 in")]
             [Property(262,
-                label: "LABEL_SCR_00000082",labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_00000082",labelTypeResource: typeof(AISCVM),
                 Html = "BoltsGroup", OrderIndex = 39, IsLeading = false)]
             public Quantity URColCnx_CA_BP_bolts_spaH
             {
@@ -125,7 +125,7 @@ namespace AISCConnectionDesignVM.Connections
 
             [QuantitySpecifications("3.0 in")]
             [Property(263,
-                label: "LABEL_SCR_00000083",labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_00000083",labelTypeResource: typeof(AISCVM),
                 Html = "BoltsGroup", OrderIndex = 40, IsLeading = false)]
             public Quantity URColCnx_CA_BP_bolts_spaV
             {
@@ -152,7 +152,7 @@ namespace AISCConnectionDesignVM.Connections
             /// </summary>
             [QuantitySpecifications("1.25 in")]
             [Property(264,
-                label: "LABEL_SCR_00000182",labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_00000182",labelTypeResource: typeof(AISCVM),
                 Html = "BoltsGroup", OrderIndex = 41, IsLeading = false)]
             public Quantity URColCnx_CA_BP_Leh
             {
@@ -175,7 +175,7 @@ namespace AISCConnectionDesignVM.Connections
 
             [QuantitySpecifications("1.25 in")]
             [Property(265,
-                label: "LABEL_SCR_00000183",labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_00000183",labelTypeResource: typeof(AISCVM),
                 Html = "BoltsGroup", OrderIndex = 42, IsLeading = false)]
             public Quantity URColCnx_CA_BP_Lev
             {
@@ -197,7 +197,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [Property(266,
-                label: "LABEL_SCR_0000007F", labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_0000007F", labelTypeResource: typeof(AISCVM),
                 Html = "Bolt", OrderIndex = 43, IsLeading = false)]
             public string URColCnx_CA_BP_bolts_bolt
             {
@@ -256,7 +256,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The framework pairs these three members through that id.
             /// </summary>
             [Property(267,
-                label: "LABEL_SCR_0000016D", labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_0000016D", labelTypeResource: typeof(AISCVM),
                 Html = "HoleSlotAllCodes", OrderIndex = 44, IsLeading = false)]
             public int URColCnx_CA_BP_bolts_bolt_HT
             {
@@ -313,7 +313,7 @@ namespace AISCConnectionDesignVM.Connections
             /// shared id 268. There is no IsAnyDataActive override shown for this zone.
             /// </summary>
             [Property(268,
-                label:"LABEL_SCR_0000016E", labelType: typeof(AISCVM),
+                label:"LABEL_SCR_0000016E", labelTypeResource: typeof(AISCVM),
                 Html = "HoleSlotAllCodes", OrderIndex = 45, IsLeading = false)]
             public int URColCnx_CA_BP_bolts_bolt_VertSlot
             {
@@ -333,7 +333,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [Property(269,
-                label: "LABEL_SCR_00000185", labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_00000185", labelTypeResource: typeof(AISCVM),
                 Html = "FilletWeld", OrderIndex = 46, IsLeading = false)]
             public string URColCnx_CA_BP_welds_Weld
             {
@@ -355,7 +355,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [Property(270,
-                label: "LABEL_SCR_00000172", labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_00000172", labelTypeResource: typeof(AISCVM),
                 Html = "FilletWeld", OrderIndex = 47, IsLeading = false)]
             public int URColCnx_CA_BP_welds_Weld_D
             {
@@ -380,7 +380,7 @@ namespace AISCConnectionDesignVM.Connections
             /// </summary>
             [QuantitySpecifications("10.0 in")]
             [Property(271,
-                label: "LABEL_SCR_00000186", labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_00000186", labelTypeResource: typeof(AISCVM),
                 Html = "LengthCnx", OrderIndex = 48, IsLeading = false)]
             public Quantity URColCnx_CA_SP_L
             {
@@ -452,7 +452,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValues(272,
-                label: "LABEL_SCR_00000277", labelType: typeof(AISCVM))]
+                labelResourceKey: "LABEL_SCR_00000277", labelTypeResource: typeof(AISCVM))]
             public NameImagePair[] URBeamCnx_DW_BP_welds_WeldArticleContent(
                 string[] Criteria)
             {
@@ -470,7 +470,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [Property(272,
-                label: "LABEL_SCR_00000042", labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_00000042", labelTypeResource: typeof(AISCVM),
                 Html = "FilletWeld", OrderIndex = 0, IsLeading = false)]
             public string URBeamCnx_DW_BP_welds_Weld
             {
@@ -491,7 +491,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [Property(273,
-                label: "LABEL_SCR_00000187", labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_00000187", labelTypeResource: typeof(AISCVM),
                 Html = "FilletWeld", OrderIndex = 1, IsLeading = false)]
             public int URBeamCnx_DW_BP_welds_Weld_D
             {
@@ -573,7 +573,7 @@ namespace AISCConnectionDesignVM.Connections
             /// </summary>
             [QuantitySpecifications("0.75 in")]
             [Property(274,
-                label: "LABEL_SCR_00000163", labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_00000163", labelTypeResource: typeof(AISCVM),
                 Html = "Gusset", OrderIndex = 0, IsLeading = false)]
             public Quantity ULBrace_GussetPlate_t
             {
@@ -594,7 +594,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValues(275,
-                label: "LABEL_SCR_00000276", labelType: typeof(AISCVM))]
+                labelResourceKey: "LABEL_SCR_00000276", labelTypeResource: typeof(AISCVM))]
             public NameImagePair[] ULBrace_GussetPlate_MaterialArticleContent(
                 string[] Criteria)
             {
@@ -610,7 +610,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [Property(275,
-                label: "LABEL_SCR_0000002D", labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_0000002D", labelTypeResource: typeof(AISCVM),
                 Html = "Material", OrderIndex = 1, IsLeading = false)]
             public string ULBrace_GussetPlate_Material
             {
@@ -636,7 +636,7 @@ namespace AISCConnectionDesignVM.Connections
             /// </summary>
             [QuantitySpecifications("32 in")]
             [Property(276,
-                label: "LABEL_SCR_00000164", labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_00000164", labelTypeResource: typeof(AISCVM),
                 Html = "Gusset", OrderIndex = 2, IsLeading = false)]
             public Quantity ULBrace_GussetPlate_VerLength
             {
@@ -658,7 +658,7 @@ namespace AISCConnectionDesignVM.Connections
 
             [QuantitySpecifications("37 in")]
             [Property(277,
-                label: "LABEL_SCR_00000165", labelType: typeof(AISCVM),
+                labelResourceKey: "LABEL_SCR_00000165", labelTypeResource: typeof(AISCVM),
                 Html = "Gusset", OrderIndex = 3, IsLeading = false)]
             public Quantity ULBrace_GussetPlate_HorLength
             {

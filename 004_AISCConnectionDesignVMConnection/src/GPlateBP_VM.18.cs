@@ -2,7 +2,6 @@ using System;
 using General.DesktopControls.PropertyEditor;
 
 using ConnectionDesignFrameworkVM;
-using General.DesktopControls.Explorer;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework;
 using AISCConnectionDesign.SchemaClasses;

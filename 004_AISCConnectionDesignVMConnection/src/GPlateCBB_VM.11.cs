@@ -23,7 +23,6 @@ using Bentley.Structural.Units;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Templates;
 
 namespace AISCConnectionDesignVM.Connections
 {

@@ -2,7 +2,6 @@ using System;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.PropertyEditor.PropForms;
 using CdfCore = ConnectionDesignFramework;
 using CdfVM = ConnectionDesignFrameworkVM;
 using AISCConnectionDesign.LanguageStrings;

@@ -10,8 +10,6 @@ using Bentley.Structural.Units;
 using General.Core;
 using General.MenubarsAndToolbars;
 using General.Settings.Base;
-using General.DesktopControls.Browsers;
-using General.DesktopControls.ModelessDialog;
 using General.DesktopControls.PropertyEditor;
 using General.DesktopControls;
 

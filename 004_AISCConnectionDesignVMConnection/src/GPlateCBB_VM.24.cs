@@ -1,7 +1,6 @@
 namespace AISCConnectionDesignVM.Connections
 {
   using General.Core;
-	using General.DesktopControls.Framework;
 	using General.DesktopControls.PropertyEditor;
 	using ConnectionDesignFramework.Framework;
 	using ConnectionDesignFrameworkVM;

@@ -4,7 +4,6 @@ using General.Core; using General.Core.Output;
 
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Reports.Generation;
 
 using Bentley.Structural.Units;
 

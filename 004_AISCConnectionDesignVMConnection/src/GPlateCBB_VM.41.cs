@@ -1,7 +1,6 @@
 using System;
 using General.Core;
 using SteelFrameConnectionElements;
-using General.DesktopControls.Commands;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;

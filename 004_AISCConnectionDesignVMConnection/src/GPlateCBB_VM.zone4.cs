@@ -116,7 +116,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Sections are stored and compared as names, not as section objects.
             /// </summary>
-            [PropertyAttribute(35, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 0, HtmlItems = "StandardBeamSections", IsLeading = true)]
+            [PropertyAttribute(35, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 0, Html = "StandardBeamSections", IsLeading = true)]
             public String LeftBeam_Section
             {
                 get

@@ -1,6 +1,5 @@
 using System;
 using General.Core;
-using General.DesktopControls.ErrorProvider;
 using General.DesktopControls.PropertyEditor;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;

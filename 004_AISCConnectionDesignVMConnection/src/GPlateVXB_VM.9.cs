@@ -20,7 +20,6 @@ using General.ControlsBuilder;
 using System.Xml.XPath;
 using SteelFrameConnectionElements;
 using Environment = System.Environment;
-using General.DesktopControls.PropertyEditor.PropertyEditor;
 using AISCConnectionDesign.Contribution;
 using AISCConnectionDesignVM.Design_Verification_Reports;
 

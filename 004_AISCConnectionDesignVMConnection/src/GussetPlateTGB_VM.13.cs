@@ -10,7 +10,6 @@ using General.Core;
 using ConnectionDesignFramework;
 
 
-using General.DesktopControls.FileBrowsing;
 
 using ConnectionDesignFrameworkVM.DesktopControls.RadGridViewExtension;
 

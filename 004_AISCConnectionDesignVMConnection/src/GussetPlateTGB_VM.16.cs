@@ -12,14 +12,9 @@ using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 
 using General.Core;
-using General.DesktopControls.Application;
-using General.DesktopControls.FileToolbar;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Report;
-using General.DesktopControls.DataGrid;
 
 using Bentley.Structural.Units;
-using General.DesktopControls.PropertyEditor.Primitives;
 using General.ControlsBuilder;
 
 using SteelFrameConnectionElements;

@@ -15,7 +15,6 @@ using ConnectionDesignFrameworkVM.Database;
 using AISCConnectionDesign.Table;
 using SteelFrameConnectionElements;
 using AISCConnectionDesignVM.Elements;
-using General.DesktopControls.Delegate;
 using AISCConnectionDesignVM.Utilities;
 using AISCConnectionDesign.LanguageStrings;
 using Connection = AISCConnectionDesign.Connections;

@@ -11,7 +11,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using System;
 using SteelFrameConnectionElements;
-using General.DesktopControls.Controls.ControlsBuilder;
 
 namespace AISCConnectionDesignVM.Connections
 {

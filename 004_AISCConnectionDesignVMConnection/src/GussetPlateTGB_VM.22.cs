@@ -7,7 +7,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Framework;
 using General.Controls;
-using General.DesktopControls.Common;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;

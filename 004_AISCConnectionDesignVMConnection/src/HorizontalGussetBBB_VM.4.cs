@@ -8,7 +8,6 @@ using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFrameworkVM.MainWindowViewModels;
 using General.Core;
-using General.DesktopControls.Main.Command;
 using General.DesktopControls.PropertyEditor;
 using System;
 using static AISCConnectionDesign.Connections.IHorizontalGussetBBB;

@@ -12,7 +12,6 @@ using ConnectionDesignFrameworkVM.TabsDesign;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Utility;
 using General.GraphicsModels.Core;
 using StructuresSite.Messages;
 using System.Windows.Threading;

@@ -1,4 +1,4 @@
-using static AISCSpecifications.AISC360._2005.Equations.EquationNomenclatureAISC360;
+using static AISCSpecifications.EquationNomenclatureAISC360;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;

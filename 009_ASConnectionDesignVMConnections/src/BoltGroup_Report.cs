@@ -1,7 +1,6 @@
 using Bentley.Structural.Units;
 
 using General.Core;
-using General.DesktopControls.Reports;
 
 using ConnectionDesignFramework.LanguageStrings;
 using ConnectionDesignFramework.Reports;

@@ -1,5 +1,4 @@
 using General.Core;
-using General.DesktopControls.Reports;
 
 using ConnectionDesignFramework.LanguageStrings;
 using ConnectionDesignFramework.Joint;

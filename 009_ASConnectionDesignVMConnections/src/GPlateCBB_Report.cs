@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Geometry3D;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Materials;
 using ConnectionDesignFramework.Sections;
-using General.DesktopControls.Validators;
 using Bentley.Str.Units;
 namespace ASConnectionDesignVM.Connections
 {

@@ -8,7 +8,6 @@ using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.ControlsBuilder;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Repetition;
 using SteelFrameConnectionElements;
 using System;
 

@@ -12,7 +12,6 @@ using ConnectionDesignFramework.Elements.Geometry;
 
 
 using ASConnectionDesign.Connections;
-using General.DesktopControls.ModelBrowser;
 using ASConnectionDesign.Elements.Geometry;
 
 namespace ASConnectionDesignVM.Connections

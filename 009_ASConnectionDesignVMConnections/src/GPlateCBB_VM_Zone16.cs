@@ -13,7 +13,6 @@ using SteelFrameConnectionElements;
 using ASConnectionDesign.LanguageStrings;
 
 using ASConnectionDesign.Connections;
-using General.DesktopControls.Converters;
 
 namespace ASConnectionDesignVM.Connections
 {

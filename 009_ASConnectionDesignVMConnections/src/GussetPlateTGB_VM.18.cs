@@ -4,7 +4,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 using General.Core;
-using General.DesktopControls.ErrorCheckingSupport;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;

@@ -14,7 +14,6 @@ using ConnectionDesignFrameworkVM.Database;
 using ASConnectionDesign.MathEval;
 using General.Controls;
 using General.Core;
-using General.DesktopControls.DesignedComponents;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using ASConnectionDesign;

@@ -16,10 +16,8 @@ using ASConnectionDesign.Engineering;
 using MultiplicityApplicabilityTypes=ConnectionDesignFramework.Framework.MultiplicityApplicabilityTypes;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
-using General.DesktopControls.Messages;
 using MessageEventArgs=General.DesktopControls.Messages.MessageEventArgs;
 using ConnectionDesignFramework;
-using General.DesktopControls.Graphics;
 
 
 using Force = Bentley.Structural.Units.Force;

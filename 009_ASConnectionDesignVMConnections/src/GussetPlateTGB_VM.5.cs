@@ -17,7 +17,6 @@ using ConnectionDesignFrameworkVM.ViewSource;
 using General.ArticlesHandler;
 using General.ControlsBuilder;
 using General.Core;
-using General.DesktopControls.ItemListEditor;
 using General.DesktopControls.PropertyEditor;
 using General.IServerCom;
 using SteelFrameConnectionElements;

@@ -12,7 +12,6 @@ using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFrameworkVM.Serialization;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.VectorGraphic;
 using System;
 using System.Runtime.CompilerServices;
 

@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Utility;
 using General.Core;
 using General.DesktopControls;
-using General.DesktopControls.Preferences;
 using JalsaLia.Connections;
 using ConnectionDesignFramework.Joint;
 using System.ComponentModel;

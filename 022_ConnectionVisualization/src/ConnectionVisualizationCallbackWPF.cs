@@ -42,11 +42,11 @@ namespace ConnectionVisualization
                 m_gc.DCSize = DPoint2d.FromXY(width, heigth);
                 if (outline)
                 {
-                    m_gc.DisplayMode = DisplayModes.Outline;
+                    m_gc.DisplayMode = DisplayModes.HideLine;
                 }
                 else
                 {
-                    m_gc.DisplayMode = DisplayModes.View;
+                    m_gc.DisplayMode = DisplayModes.Smooth;
                 }
                 m_gc.Zoom = renderingConfiguration.ZoomFactor;
                 if (renderingConfiguration.PerspectiveActive)

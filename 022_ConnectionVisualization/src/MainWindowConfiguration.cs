@@ -1,5 +1,4 @@
 using System.Windows;
-using General.DesktopControls.WindowConfiguration;
 using ConnectionVisualization.Properties;
 
 namespace ConnectionVisualization

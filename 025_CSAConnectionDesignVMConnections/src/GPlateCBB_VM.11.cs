@@ -8,13 +8,11 @@ using ConnectionDesignFramework.Helpers.HTML_Highlighting;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.PropertyEditor.ArticleItems;
 using General.Model.LanguageDic;
 using General.Model.Localization;
 using SteelFrameConnectionElements;
 using System;
 using General.DesktopControls;
-using General.DesktopControls.PropertyEditor.Values;
 using static General.Model.Localization.DescriptionText;
 
 namespace CSAConnectionDesignVM.Connections

@@ -11,7 +11,6 @@ using CSAConnectionDesignVM.Framework;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Services;
 using SteelFrameConnectionElements;
 using System;
 

@@ -310,19 +310,19 @@ namespace CSAConnectionDesignVM.Connections
 
 
         [PropertyGroup(nameof(CSAStrings.LABEL_DEP_0000004A), typeof(CSAStrings),
-            IntegerIdentifierFrom: 0, IntegerIdentifierTo: 1)]
+            orderStartIndex: 0, orderEndIndex: 1)]
         [PropertyGroup(nameof(CSAStrings.LABEL_MAR_00000001), typeof(CSAStrings),
-     IntegerIdentifierFrom: 2, IntegerIdentifierTo: 16)]
+     orderStartIndex: 2, orderEndIndex: 16)]
         [PropertyGroup(nameof(CSAStrings.LABEL_SER_0000006F), typeof(CSAStrings),
-     IntegerIdentifierFrom: 17, IntegerIdentifierTo: 18)]
+     orderStartIndex: 17, orderEndIndex: 18)]
         [PropertyGroup(nameof(CSAStrings.LABEL_SER_00000070), typeof(CSAStrings),
-     IntegerIdentifierFrom: 19, IntegerIdentifierTo: 22)]
+     orderStartIndex: 19, orderEndIndex: 22)]
 
         [PropertyGroup(nameof(CSAStrings.LABEL_SER_00000069), typeof(CSAStrings),
-     IntegerIdentifierFrom: 23, IntegerIdentifierTo: 35)]
+     orderStartIndex: 23, orderEndIndex: 35)]
 
         [PropertyGroup(nameof(CSAStrings.LABEL_SER_00000071), typeof(CSAStrings),
-     IntegerIdentifierFrom: 36, IntegerIdentifierTo: 48)]
+     orderStartIndex: 36, orderEndIndex: 48)]
 
         private partial class GPlateCBB_VM_Zone21 : RegionZoneViewModel
 

@@ -1,7 +1,6 @@
 using System;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.PropertyEditor.Extensions;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Database.Extensions;

@@ -335,7 +335,7 @@ namespace CSAConnectionDesignVM.Connections
         /// The column region shares its group label with both beam regions and is ordered after
         /// them by Display_Order 4, against 2 for the beam regions.
         /// </summary>
-        [PropertyGroup("LABEL_DEP_0000004A", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), Zone_Start: 0, Display_Order: 4)]
+        [PropertyGroup("LABEL_DEP_0000004A", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), orderStartIndex: 0, orderEndIndex: 4)]
         private class GPlateCBB_VM_Zone2 : RegionZoneViewModel
         {
             //接続オブジェクト
@@ -658,7 +658,7 @@ namespace CSAConnectionDesignVM.Connections
         /// The right and left beam regions both use Display_Order 2 with the same group label as
         /// the column region.
         /// </summary>
-        [PropertyGroup("LABEL_DEP_0000004A", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), Zone_Start: 0, Display_Order: 2)]
+        [PropertyGroup("LABEL_DEP_0000004A", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), orderStartIndex: 0, orderEndIndex: 2)]
         private class GPlateCBB_VM_Zone3 : RegionZoneViewModel
         {
             //接続オブジェクト
@@ -885,7 +885,7 @@ namespace CSAConnectionDesignVM.Connections
         /// Same group label and display order as the right beam region; the two beam regions are
         /// set up alike.
         /// </summary>
-        [PropertyGroup("LABEL_DEP_0000004A", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), Zone_Start: 0, Display_Order: 2)]
+        [PropertyGroup("LABEL_DEP_0000004A", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), orderStartIndex: 0, orderEndIndex: 2)]
         private class GPlateCBB_VM_Zone4 : RegionZoneViewModel
         {
             //接続オブジェクト

@@ -29,9 +29,9 @@ namespace CSAConnectionDesignVM.Connections
         /// <summary>
         /// VM class implementing the TGBConnectionZone15.
         /// </summary>
-        [PropertyGroup("LABEL_DEP_0000004A", typeof(CSAStrings), OrderIndexFirst = 0, OrderIndexLast = 45)]
-        [PropertyGroup("LABEL_CAR_00000034", typeof(CSAStrings), OrderIndexFirst = 46, OrderIndexLast = 57)]
-        [PropertyGroup("LABEL_CAR_00000035", typeof(CSAStrings), OrderIndexFirst = 58, OrderIndexLast = 70)]
+        [PropertyGroup("LABEL_DEP_0000004A", typeof(CSAStrings), orderStartIndex: 0, orderEndIndex: 45)]
+        [PropertyGroup("LABEL_CAR_00000034", typeof(CSAStrings), orderStartIndex: 46, orderEndIndex: 57)]
+        [PropertyGroup("LABEL_CAR_00000035", typeof(CSAStrings), orderStartIndex: 58, orderEndIndex: 70)]
         private partial class GussetPlateTGB_VM_Zone15 : RegionZoneViewModel
         {
             #region Private Members

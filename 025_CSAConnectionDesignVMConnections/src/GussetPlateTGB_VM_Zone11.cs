@@ -13,8 +13,6 @@ using CSAConnectionDesign.LanguageStrings;
 using CSAConnectionDesignVM.Resources;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Resources;
-using General.DesktopControls.Resources.AssembleModelResources;
 using SteelFrameConnectionElements;
 using System;
 using System.Diagnostics.CodeAnalysis;

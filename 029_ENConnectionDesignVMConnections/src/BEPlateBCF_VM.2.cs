@@ -8,7 +8,6 @@ using ENConnectionDesign.LanguageStrings;
 using ENConnectionDesignVM.Connections.Perspectives.PModel;
 using ENConnectionDesignVM.Extensions;
 using General.Core;
-using General.DesktopControls.DiagramGraph;
 using General.DesktopControls.PropertyEditor;
 using System;
 using Bentley.Structural.Units;

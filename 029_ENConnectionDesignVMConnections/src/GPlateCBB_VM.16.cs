@@ -107,7 +107,7 @@ namespace ENConnectionDesignVM.Connections
     /// The order range 0 to 7 covers the OrderIndex values of the eight fields below. A field given
     /// an index outside it would fall out of this group.
     /// </summary>
-    [PropertyGroup("LABEL_SCR_00000087", typeof (ENStrings), OrderStartIndex = 0, OrderEndIndex = 7)]
+    [PropertyGroup("LABEL_SCR_00000087", typeof (ENStrings), orderStartIndex: 0, orderEndIndex: 7)]
     private class GPlateCBB_VM_Zone18 : RegionZoneViewModel
     {
       private readonly IGPlateCBB mConnection;
@@ -329,9 +329,9 @@ namespace ENConnectionDesignVM.Connections
       public NameImagePair[] LRBeamCnx_DW_BP_welds_WeldArticleContent(string[] Criteria) => Criteria == null ? this.mArticleFactoryLRBeamCnx_DW_BP_welds_Weld.CreateCollection() : (Criteria.Length <= 1 ? this.mArticleFactoryLRBeamCnx_DW_BP_welds_Weld.CreateCollection(Criteria[0]) : this.mArticleFactoryLRBeamCnx_DW_BP_welds_Weld.CreateCollection(Criteria[0], Criteria[1]));
     }
 
-    [PropertyGroup("LABEL_SCR_00000087", typeof (ENStrings), OrderStartIndex = 0, OrderEndIndex = 43)]
-    [PropertyGroup("LABEL_JOA_00000036", typeof (ENStrings), OrderStartIndex = 44, OrderEndIndex = 55)]
-    [PropertyGroup("LABEL_JOA_00000037", typeof (ENStrings), OrderStartIndex = 56, OrderEndIndex = 68)]
+    [PropertyGroup("LABEL_SCR_00000087", typeof (ENStrings), orderStartIndex: 0, orderEndIndex: 43)]
+    [PropertyGroup("LABEL_JOA_00000036", typeof (ENStrings), orderStartIndex: 44, orderEndIndex: 55)]
+    [PropertyGroup("LABEL_JOA_00000037", typeof (ENStrings), orderStartIndex: 56, orderEndIndex: 68)]
     private partial class GPlateCBB_VM_Zone19 : RegionZoneViewModel
     {
       private readonly IGPlateCBB mConnection;

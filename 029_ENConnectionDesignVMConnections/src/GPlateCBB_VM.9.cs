@@ -1,12 +1,9 @@
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Report.Eurocode;
 using Bentley.Structural.Units;
-using General.DesktopControls.Report.Tables;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM.Database;
 using ENConnectionDesign.Connections;
-using General.DesktopControls.Report;
 
 namespace ENConnectionDesignVM.Connections
 {

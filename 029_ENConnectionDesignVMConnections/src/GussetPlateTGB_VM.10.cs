@@ -5,8 +5,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Selection;
-using General.DesktopControls.TypeAssistants;
 using ENConnectionDesignVM.Properties;
 using System;
 using ConnectionDesignFrameworkVM.Database;

@@ -12,8 +12,6 @@ using ConnectionDesignFrameworkVM.Database;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Diagnostics;
-using General.DesktopControls.DragAndDrop;
 
 using ENConnectionDesign.Connections;
 using ENConnectionDesignVM.Diagnostics;

@@ -12,7 +12,6 @@ using ENConnectionDesign.Connections;
 using SteelFrameConnectionElements;
 using ENConnectionDesign.LanguageStrings;
 using General.Core.Drawing;
-using General.DesktopControls.PropertyEditor.Ribbon;
 
 namespace ENConnectionDesignVM.Connections
 {

@@ -9,7 +9,6 @@ using ENConnectionDesign.LanguageStrings;
 using ENConnectionDesignVM.Common;
 using ENConnectionDesignVM.Connections.ConnectionDesignVisuals;
 using General.Core;
-using General.DesktopControls.ConnectionDesignVisuals;
 using General.DesktopControls.PropertyEditor;
 
 namespace ENConnectionDesignVM.Connections {

@@ -2,7 +2,6 @@ using System;
 
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.PropertyEditor.Attributes;
 using ConnectionDesignFramework.Framework;
 
 

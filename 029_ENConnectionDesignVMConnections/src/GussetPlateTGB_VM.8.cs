@@ -5,7 +5,6 @@ using ENConnectionDesign;
 using ENConnectionDesign.Connections;
 using ENConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.Graphics;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;

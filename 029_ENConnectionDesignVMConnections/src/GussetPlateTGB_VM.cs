@@ -7,7 +7,6 @@ using ENConnectionDesign;
 using ENConnectionDesign.Connections;
 using ENConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.Controllers;
 using General.DesktopControls.PropertyEditor;
 
 namespace ENConnectionDesignVM.Connections

@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Framework;
 using Bentley.Structural.Units;
 using GBConnectionDesign;
 using General.Core;
-using General.DesktopControls.Controls.Property;
 using GBConnectionDesign.LanguageStrings;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;

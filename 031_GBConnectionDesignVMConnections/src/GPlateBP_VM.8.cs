@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Wizard;
 using SteelFrameModel;
 using SteelprofilesGeneralized;
 using GeneralVM;

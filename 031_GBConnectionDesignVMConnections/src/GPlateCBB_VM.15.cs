@@ -1,6 +1,5 @@
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Interfaces;
 using ConnectionDesignFramework.Interfaces;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;

@@ -3,8 +3,6 @@ using System;
 using General.Core;
 
 using General.DesktopControls;
-using General.DesktopControls.Controls;
-using General.DesktopControls.Framework;
 using General.DesktopControls.PropertyEditor;
 
 using Bentley.Structural.Units;

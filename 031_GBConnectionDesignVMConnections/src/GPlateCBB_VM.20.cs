@@ -3,7 +3,6 @@ using GBConnectionDesign.Connections;
 using GBConnectionDesign.LanguageStrings;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.UIEvents;
 using System;
 using SteelFrameConnectionElements;
 using ConnectionDesignFrameworkVM;

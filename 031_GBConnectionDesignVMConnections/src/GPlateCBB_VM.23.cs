@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Logging;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.Commands;
 using General.DesktopControls.PropertyEditor;
 using GBConnectionDesign.LanguageStrings;
 using GBConnectionDesign.Connections;

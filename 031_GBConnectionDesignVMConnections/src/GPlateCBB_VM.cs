@@ -9,7 +9,6 @@ using ConnectionDesignFramework.CoordinateCalculator;
 using ConnectionDesignFramework.Utilities;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.PropertyEditor.Editors;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
 using GBConnectionDesign.LanguageStrings;

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.ViewModel;
 using General.Core;
-using General.DesktopControls.Tools;
 using ISConnectionDesign.Connections;
 using Bentley.Str.DefinedQuantities;
 using SteelFrameConnectionElements;
@@ -18,7 +16,6 @@ using Bentley.Str.AnalyticalModel.Loads;
 using General.ControlsBuilder;
 using ISConnectionDesign.Tools;
 using ConnectionDesignFramework.Database.Specification;
-using General.DesktopControls.Exceptions;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;

@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Framework;
 using ISConnectionDesign.LanguageStrings;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.IconBuilder;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database.Interfaces;
 using Bentley.Structural.Units;

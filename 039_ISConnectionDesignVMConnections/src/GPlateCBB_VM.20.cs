@@ -5,7 +5,6 @@ using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Validation;
 using ISConnectionDesign.Connections;
 using ISConnectionDesign.LanguageStrings;
 using ISConnectionDesignVM.Connections.Controls;

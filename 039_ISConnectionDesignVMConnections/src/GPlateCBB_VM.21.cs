@@ -10,8 +10,6 @@ using ConnectionDesignFrameworkVM.Database;
 using General.Core;
 using General.DataMapping;
 using General.Description;
-using General.DesktopControls.Framework;
-using General.DesktopControls.Model;
 using General.DesktopControls.PropertyEditor;
 using ISConnectionDesign.Connections;
 using ISConnectionDesign.LanguageStrings;

@@ -8,7 +8,6 @@ namespace ISConnectionDesignVM.Connections
     using ConnectionDesignFrameworkVM;
     using ConnectionDesignFrameworkVM.Database;
     using General.Core;
-    using General.DesktopControls.LanguageModel;
     using General.DesktopControls.PropertyEditor;
     using ISConnectionDesign.Connections;
     using ISConnectionDesign.LanguageStrings;

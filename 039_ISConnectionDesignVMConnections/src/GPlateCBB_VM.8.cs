@@ -8,8 +8,6 @@ using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM.ViewModels;
 using General.Controls.PropertyEditorBuilder;
-using General.DesktopControls.DataInput;
-using General.DesktopControls.Utils;
 using ISConnectionDesign.LanguageStrings;
 using ISConnectionDesign.Connections;
 using SteelFrameConnectionElements;

@@ -15,8 +15,6 @@ namespace NZSConnectionDesignVM.Connections
     using General.ControlsBuilder;
     using General.Core;
     using General.DesktopControls.PropertyEditor;
-    using General.DesktopControls.Reporting;
-    using General.DesktopControls.WPFEditor;
     using General.Editor.Commands;
     using General.Editor.Commands.EditorCommands;
     using General.Editor.Commands.GroupCommands;

@@ -7,7 +7,6 @@ using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.TreeView;
 
 namespace NZSConnectionDesignVM.Connections
 {

@@ -1,6 +1,5 @@
 using System;
 using General.Core;
-using General.DesktopControls.Database;
 using General.DesktopControls.PropertyEditor;
 
 using SteelFrameConnectionElements;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Bentley.Structural.Units;
 using General.Core;
-using General.DesktopControls.Controls.Standard;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.SystemCore;
 using ConnectionDesignFramework.IOCore;

@@ -12,7 +12,6 @@ using NZSConnectionDesign.OperationsAndRules.Interfaces;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
 using NZSConnectionDesign.LanguageStrings;
-using General.DesktopControls.EditControls;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Services.Dxfgs.GraphicsSupport;
 using ConnectionDesignFrameworkVM.Model;

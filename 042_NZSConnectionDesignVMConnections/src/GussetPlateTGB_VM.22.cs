@@ -11,8 +11,6 @@ using ConnectionDesignFrameworkVM.Database;
 
 using General.Controls.MessageBoxE;
 using General.Core;
-using General.DesktopControls.Helpers;
-using General.DesktopControls.Aids;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 

@@ -2,7 +2,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Messaging;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.LogPanel;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using General.ControlsBuilder;

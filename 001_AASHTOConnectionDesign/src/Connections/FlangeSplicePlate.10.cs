@@ -9,7 +9,6 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Code;
 
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;

@@ -1,25 +1,11 @@
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Registry.MetaData;
-using ConnectionDesignFramework.Registry.Support;
 using SteelConnectionElements;
 
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.EventsArgs;
 using SteelFrameConnectionElements;
 using General.DataRepository;
-using ConnectionDesignFramework.IO.XML;
-using ConnectionDesignFramework.IO.DXF;
-using General.DxfDrawing.EventsArgs;
-using General.DxfDrawing.Delegates;
-using General.DxfDrawing;
-using General.DxfDrawing.Drawings;
-using ConnectionDesignFramework.Result;
 using ConnectionDesignFramework.Model;
-using General.DxfDrawing.Primitives;
-using General.DxfDrawing.Primitives.General;
-using General.DxfDrawing.Primitives.Base;
-using General.DxfDrawing.Encoders;
 using Bentley.Structural.Units;
 
 namespace AASHTOConnectionDesign.Connections

@@ -2,27 +2,10 @@ using System;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Loader;
 using ConnectionDesignFramework.Registry;
-using ConstructionDataBase;
-using CdfUnits;
-using ConnectionDesignFramework.Response;
-using SteelDesignCodeCheck;
-using SteelDesignCodeCheck.AISC_360_10;
 using SteelConnectionElements;
-using SteelDesignCodeCheck.Results;
-using ConnectionDesignFramework.DesignCodes.AISC_241_14;
-using uom = CdfUnits.UnitsManager;
-using cus = CdfUnits.CommonUnits;
-using ConnectionDesignFramework.Model.EnumLists;
-using ConstructionDataBase.EnumLists;
 
-using ConnectionDesignFramework.DesignCodes.AISC_341_05;
-using ConstructionDataBase.Deprecated;
-using ConnectionDesignFramework.DesignCodes;
-using ConstructionDataBase.DataTypes;
 
-using StructuralCommon.DesignCodes_SteelCheckCode.Utility;
 
 namespace AASHTOConnectionDesign.Connections
 {

@@ -2,12 +2,9 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.DesignCode;
-using ConnectionDesignFramework.UIModel;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using General.Core;
-using AASHTOConnectionDesign.Core.Spreadsheets;
 
 namespace AASHTOConnectionDesign.Connections
 {

@@ -1,44 +1,17 @@
 using System;
-using ConnectionDesignFramework.Command;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Geometry;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Elements;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Data;
 using ConnectionDesignFramework.Design;
-using SteelDesignPack;
-using Bentley.Structure.IO.Elements;
-using Bentley.Structure.IO.Serialization;
-using ConnectionDesignFramework.ConnectionRule;
 using SteelConnectionElements;
-using SteelConnectionElements.Data;
-using SteelConnectionElements.DataComponents;
-using ConnectionDesignFramework.Interfaces.UI;
-using ConnectionDesignFramework.GUI.Dialogs.DesignReports.Styles;
-using ConnectionDesignFramework.GUI.Dialogs.DesignReports.Interfaces;
 using System.CodeDom.Compiler;
-using DxfDrawing.DxfObjects.Entities;
-using DesignPackage.Exceptions;
-using BarManager;
-using General.DxfDrawing.DxfObjects.Enums;
 using System.Linq.Expressions;
 
-using AASHTOConnectionDesign.Joint;
-using SteelConnectionElements.Joint;
-using SteelConnectionElements.Configuration.Data.TubGirder;
-using AASHTOConnectionDesign.Configuration.Data.TubGirder;
 using MathExtensions;
 
 namespace AASHTOConnectionDesign.Connections
 {
-    [Connection("Bentley.AASHTO.FlangeSplicePlate", "FCP", "FlangeSplicePlateAASHTO.htm", "")]
-    [AASHTOConnection("Moment", "BeamSplice", "Flange-plated")]
-    [ModelAttribute(typeof(IModelJointBeamSplice), typeof(IModelJointDesignSupportBeam))]
-
-    [DesignAttribute(typeof(ConnectionDesignFramework.Joint.BeamFlangeSpliceJoint), typeof(ConnectionDesignFramework.Joint.DesignParametersAASHTO))]
-
     public partial class FlangeSplicePlate : SteelConnection, IFlangeSplicePlate
     {
         #region Overrides

@@ -7,7 +7,6 @@ using General.DataRepository;
 using Bentley.Structural.Units;
 using General.Core;
 using Core = General.Core;
-using ConnectionDesignFramework.Registry.AttributeHelpers;
 
 namespace AASHTOConnectionDesign.Connections
 {

@@ -1,4 +1,3 @@
-using AASHTOConnectionDesign.Properties;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework.Database;
@@ -7,7 +6,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using General;
-using General.UnitConverter;
 using SteelFrameConnectionElements;
 
 namespace AASHTOConnectionDesign.Connections

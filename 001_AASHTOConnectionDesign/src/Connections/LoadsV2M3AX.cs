@@ -1588,7 +1588,7 @@ namespace AASHTOConnectionDesign.Connections
         /// column caption and the second is the group heading it is shown under. Positions follow
         /// the order of CreateDescriptor, with LoadType at 45 and Composite at 46.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {
@@ -1603,16 +1603,16 @@ namespace AASHTOConnectionDesign.Connections
                         // The four alpha factors share one group heading and are told apart only
                         // by their captions.
                         return new DataColumm<IDoubleColumn>("Top (Positive)", "Stress Reduction Factor, Alpha",
-                            EColumnDataType.Number, AlphaFactorTopPos);
+                            EColumnDataType.Double, AlphaFactorTopPos);
                     case 2:
                         return new DataColumm<IDoubleColumn>("Bottom (Positive)", "Stress Reduction Factor, Alpha",
-                            EColumnDataType.Number, AlphaFactorBotPos);
+                            EColumnDataType.Double, AlphaFactorBotPos);
                     case 3:
                         return new DataColumm<IDoubleColumn>("Top (Negative)", "Stress Reduction Factor, Alpha",
-                            EColumnDataType.Number, AlphaFactorTopNeg);
+                            EColumnDataType.Double, AlphaFactorTopNeg);
                     case 4:
                         return new DataColumm<IDoubleColumn>("Bottom (Negative)", "Stress Reduction Factor, Alpha",
-                            EColumnDataType.Number, AlphaFactorBotNeg);
+                            EColumnDataType.Double, AlphaFactorBotNeg);
                     case 5:
                         return new DataColumm<IQuantityColumn>("V2 DC1", "DC1",
                             EColumnDataType.Quantity, V2DC1);
@@ -1705,37 +1705,37 @@ namespace AASHTOConnectionDesign.Connections
                             EColumnDataType.Quantity, M11LLNegative);
                     case 34:
                         return new DataColumm<IDoubleColumn>("Eta", "Factors",
-                            EColumnDataType.Number, Eta);
+                            EColumnDataType.Double, Eta);
                     case 35:
                         return new DataColumm<IDoubleColumn>("DC1 Min", "DC1",
-                            EColumnDataType.Number, DC1Min);
+                            EColumnDataType.Double, DC1Min);
                     case 36:
                         return new DataColumm<IDoubleColumn>("DC1 Max", "DC1",
-                            EColumnDataType.Number, DC1Max);
+                            EColumnDataType.Double, DC1Max);
                     case 37:
                         return new DataColumm<IDoubleColumn>("DC2 Min", "DC2",
-                            EColumnDataType.Number, DC2Min);
+                            EColumnDataType.Double, DC2Min);
                     case 38:
                         return new DataColumm<IDoubleColumn>("DC2 Max", "DC2",
-                            EColumnDataType.Number, DC2Max);
+                            EColumnDataType.Double, DC2Max);
                     case 39:
                         return new DataColumm<IDoubleColumn>("DW Min", "DW",
-                            EColumnDataType.Number, DWMin);
+                            EColumnDataType.Double, DWMin);
                     case 40:
                         return new DataColumm<IDoubleColumn>("DW Max", "DW",
-                            EColumnDataType.Number, DWMax);
+                            EColumnDataType.Double, DWMax);
                     case 41:
                         return new DataColumm<IDoubleColumn>("FWS Min", "FWS",
-                            EColumnDataType.Number, FSWMin);
+                            EColumnDataType.Double, FSWMin);
                     case 42:
                         return new DataColumm<IDoubleColumn>("FWS Max", "FWS",
-                            EColumnDataType.Number, FSWMax);
+                            EColumnDataType.Double, FSWMax);
                     case 43:
                         return new DataColumm<IDoubleColumn>("LL Min", "LL",
-                            EColumnDataType.Number, LLMin);
+                            EColumnDataType.Double, LLMin);
                     case 44:
                         return new DataColumm<IDoubleColumn>("LL Max", "LL",
-                            EColumnDataType.Number, LLMax);
+                            EColumnDataType.Double, LLMax);
                     case 45:
                         // LoadType is stored as an integer. For the report it is turned into one
                         // display string per row, using this label list. The conversion gets the

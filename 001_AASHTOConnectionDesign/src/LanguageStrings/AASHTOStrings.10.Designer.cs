@@ -484,5 +484,38 @@ namespace AASHTOConnectionDesign.LanguageStrings {
 				return ResourceManager.GetString("REPORT_VOY_00000001", resourceCulture);
 			}
 		}
+
+		/// <summary>
+		///  Looks up a localized string similar to Pu
+		/// </summary>
+		public static string Pu {
+			get {
+				return ResourceManager.GetString("Pu", resourceCulture);
+			}
+		}
+
+		/// <summary>
+		///  Looks up a localized string similar to Mu33
+		/// </summary>
+		public static string Mu33 {
+			get {
+				return ResourceManager.GetString("Mu33", resourceCulture);
+			}
+		}
+
+		/// <summary>
+		///  Looks up a localized string similar to Mu22
+		/// </summary>
+		public static string Mu22 {
+			get {
+				return ResourceManager.GetString("Mu22", resourceCulture);
+			}
+		}
+
+		public static string REPORT_SCR_00000334 {
+			get {
+				return ResourceManager.GetString("REPORT_SCR_00000334", resourceCulture);
+			}
+		}
     }
 }

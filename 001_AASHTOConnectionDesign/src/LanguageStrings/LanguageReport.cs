@@ -1,6 +1,4 @@
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.DesignCodes;
-using ConnectionDesignFramework.Incompatibilities;
 using System;
 using static ConnectionDesignFramework.Connections.BaseConnection;
 using SteelFrameConnectionElements;

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Engine;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements.Loads;
 

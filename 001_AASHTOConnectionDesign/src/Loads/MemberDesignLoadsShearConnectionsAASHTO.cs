@@ -4,8 +4,6 @@ using General.Core;
 using SteelFrameConnectionElements.Loads;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.DrawingGeneration;
-using ConnectionDesignFramework.DrawingGeneration.Forces;
 
 namespace AASHTOConnectionDesign.Loads
 {

@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Definitions.Alert;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.AISC360.Design;
 using AISCConnectionDesign.Loads;

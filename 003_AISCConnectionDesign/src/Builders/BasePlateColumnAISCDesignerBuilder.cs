@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using General.Data;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Resources;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;

@@ -1,7 +1,6 @@
 using AISCConnectionDesign.AISC360.Design;
 using AISCConnectionDesign.AISC360.Design.EndPlate;
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Geometries;
 using AISCConnectionDesign.Loads;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
@@ -11,11 +10,9 @@ using ConnectionDesignFramework.Joint;
 using General.Core;
 using MathExtensions;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.AISC360;
 
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Geometries;
 using SteelFrameConnectionElements.Loads;
 using System;
 

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Resources;
 using SteelFrameConnectionElements.Optimization;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.AISC360.Design;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Connectors;
-using AISCConnectionDesign.Definitions.Base;
 using AISCConnectionDesign.AISC341.Design;
 using AISCConnectionDesign.Loads;
 using AISCConnectionDesign.AISC360.Design;

@@ -7,22 +7,16 @@ using AISCConnectionDesign.AISC360.Design;
 using AISCConnectionDesign.AISC360.Design.SinglePlate;
 using AISCConnectionDesign.AISC360.Design.ThroughPlate;
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Geometries;
 using AISCConnectionDesign.Loads;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Forces;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Joint.Parameters;
-using ConnectionDesignFramework.Materials;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.AISC360;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Geometries;
 using SteelFrameConnectionElements.Loads;
 
 namespace AISCConnectionDesign.Builders

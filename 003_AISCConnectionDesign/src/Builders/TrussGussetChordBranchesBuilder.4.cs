@@ -1,7 +1,6 @@
 using AISCConnectionDesign.AISC360.Design.Branch;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Design.ConnectionPart;
 using ConnectionDesignFramework.Joint;
 using MathExtensions;
 using SteelFrameConnectionElements;

@@ -1,13 +1,8 @@
 using System;
-using AISCConnectionDesign.AISC360.Components;
 using AISCConnectionDesign.AISC360.Design.Branch;
-using AISCConnectionDesign.AISC360.Design.Branch.Lugs;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.Drawing.Orientator;
-using ConnectionDesignFramework.FrameElements;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.SteelCalculator.Branch;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;

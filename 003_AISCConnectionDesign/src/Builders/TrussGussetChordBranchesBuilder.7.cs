@@ -1,12 +1,10 @@
 using AISCConnectionDesign.AISC360.Design.Branch;
-using AISCConnectionDesign.AISC360.Design.BranchFillerPlate;
 using AISCConnectionDesign.AISC360.Design.ClawAngles;
 using AISCConnectionDesign.AISC360.Design.DirectlyBolted;
 using AISCConnectionDesign.AISC360.Design.DirectlyWeldedBranch;
 using AISCConnectionDesign.AISC360.Design.SplicePlates;
 using AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches;
 using AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches.Branches;
-using AISCConnectionDesign.AISC360.Design.UnstiffenedChord;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;

@@ -1,17 +1,12 @@
 using System;
 using System.Linq;
-using ConnectionDesignFramework.JointQRSTransfer;
-using ConnectionDesignFramework.Primitives;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Database;
 using AISCConnectionDesign.Loads;
-using AISCConnectionDesign.Input;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesign.Database;
 using AISCConnectionDesign.AISC360;
 using AISCConnectionDesign.AISC360.DesignCode;
-using AISCConnectionDesign.AISC360.TableDefinitions;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Drawing.Geometry;

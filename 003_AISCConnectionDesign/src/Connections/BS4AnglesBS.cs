@@ -2,23 +2,15 @@
 using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Interface;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.DataAccess;
-using ConnectionDesignFramework.Properties;
-using ConnectionDesignFramework.Documentation;
-using ConnectionDesignFramework.Connections;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Utilities;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
 
 using AISCConnectionDesign.Connections;
 
 using System.Collections.Generic;
-using ConnectionDesignFramework.Spreadsheet;
-using ConnectionDesignFramework.DocumentationTools;
 
 using General.Data;
 using AISCConnectionDesign;

@@ -8,7 +8,6 @@ using Bentley.Structural.Units;
 using General.Core;
 using General.Data;
 using General.DataRepository;
-using General.DxfDrawing;
 using MathExtensions;
 
 
@@ -16,7 +15,6 @@ using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Graphics;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;

@@ -11,7 +11,6 @@ using General.Data;
 using General.Core;
 using MathExtensions;
 using General.DataRepository;
-using ConnectionDesignFramework.Language;
 using AISCConnectionDesign.LanguageStrings;
 
 namespace AISCConnectionDesign.Connections

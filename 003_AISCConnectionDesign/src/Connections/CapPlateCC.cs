@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using General.Core;
 using General.DataRepository;
-using General.DxfDrawing;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;

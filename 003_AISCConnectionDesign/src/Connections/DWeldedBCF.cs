@@ -3,9 +3,6 @@
 using System;
 using System.Linq;
 using SteelFrameConnectionElements;
-using AISCConnectionDesign.Code;
-using AISCConnectionDesign.Connections.CCModel;
-using AISCConnectionDesign.Joint;
 using Bentley.Structural.Units;
 using General.Core;
 using General.DataRepository;

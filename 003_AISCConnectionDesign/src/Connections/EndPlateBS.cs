@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Report;
 using ConnectionDesignFramework.Model;
 using General.DataRepository;
 using Bentley.Structural.Units;
@@ -16,7 +15,7 @@ using AISCConnectionDesign.LanguageStrings;
 namespace AISCConnectionDesign.Connections
 {
     [ConnectionAttribute("Bentley.AISC.EndPlateBS", "EP", "EndPlateBS.html", "{6A759EA6-08C9-4D8E-A8C7-D38D1BD291C9}")]
-    [AISCConnectionAttribute("Combined", "BeamSplice", "End plate")]
+    [AISCConnection("Combined", "BeamSplice", "End plate")]
     [Model(typeof(IModelJointBeamSplice), typeof(IModelJointDesignSupportBeamMomentAISC))]
     [Design(typeof(EndPlateBSJoint), typeof(DesignParametersAISC))]
 

@@ -1,6 +1,5 @@
 using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Exceptions;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;

@@ -11,7 +11,6 @@ using MathExtensions;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Tools;
 
 namespace AISCConnectionDesign.Connections
 {

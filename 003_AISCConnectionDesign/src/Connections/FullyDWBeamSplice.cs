@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using AISCConnectionDesign.Columns;
 using AISCConnectionDesign.LanguageStrings;
 using AISCSpecifications;
-using AISCSpecifications.Checks;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Core;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;

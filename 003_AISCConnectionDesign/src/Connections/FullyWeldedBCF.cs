@@ -8,7 +8,6 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Exceptions;
 using General.Core;
 using MathExtensions;
 

@@ -5,17 +5,14 @@ using System.ComponentModel;
 using ConnectionDesignFramework.Framework;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Columns;
 using SteelFrameConnectionElements.Plates;
 using AISCSpecifications;
-using ConnectionDesignFramework.Methods;
 using Force = Bentley.Structural.Units.Quantity;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
 using Text = SteelFrameConnectionElements.Drawings.Text;
-using SACI318_11_02;
 
 namespace AISCConnectionDesign.Connections
 {

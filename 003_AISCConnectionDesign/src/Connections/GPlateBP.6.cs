@@ -9,9 +9,6 @@ using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.PanelZone;
-using ConnectionDesignFramework.Writer;
-using AISCConnectionDesign.ConnectionHelper;
 using ConnectionDesignFramework.Model;
 
 namespace AISCConnectionDesign.Connections

@@ -2,22 +2,13 @@ using System;
 using System.Linq;
 using System.Security.Cryptography;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Analysis;
-using ConnectionDesignFramework.DesignRules.AnalysisEquations;
-using ConnectionDesignFramework.Diagnostics;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Graph;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.OutputString;
 using ConnectionDesignFramework.Registry;
 using General.Core;
 using Bentley.GeometryNET;
-using ConnectionDesignFramework.Template;
-using SteelFrameConnectionElements.Templates;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Relevancy;
-using ConnectionDesignFramework.UI;
 
 namespace AISCConnectionDesign.Connections
 {

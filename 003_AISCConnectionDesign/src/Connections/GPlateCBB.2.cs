@@ -1,20 +1,9 @@
-using Bentley.ProtoTypes;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Data;
-using Bentley.Str.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.DrawingData;
-using ConnectionDesignFramework.Framework.Collections;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Framework.Interfaces;
-using ConnectionDesignFramework.Modeling;
-using ConnectionDesignFramework.Material;
-using ConnectionDesignFramework.Code;
-using ConnectionDesignFramework.Section;
 
 using SteelConnectionElements;
-using ConnectionDesignFramework.Utilities;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -1,32 +1,12 @@
 using AISCSpecifications;
-using Bentley.Structural.Connection.DesignData;
-using ConnectionDesignFramework.Error;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using General.Core;
 using General.Data;
-using General.Data.Property;
-using General.Data.Record;
-using General.Dxf;
-using General.Dxf.Geometry;
-using General.Dxf.Geometry.Shapes;
-using General.Lite.Results;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Design.Elements;
-using SteelFrameConnectionElements.Design.Elements.Plates;
 using SteelFrameConnectionElements.Model;
-using SteelFrameConnectionElements.Modeling;
-using SteelFrameConnectionElements.Modeling.Components;
-using SteelFrameConnectionElements.Modeling.Components.BaseClasses;
-using SteelFrameConnectionElements.Modeling.Components.Beam;
-using SteelFrameConnectionElements.Modeling.Components.Bolt;
-using SteelFrameConnectionElements.Modeling.Components.Column;
-using SteelFrameConnectionElements.Modeling.Components.TemplateComponents;
-using SteelFrameConnectionElements.Modeling.Parts;
-using SteelFrameConnectionElements.Modeling.Parts.Beam;
 using System;
-using Units;
 
 namespace AISCConnectionDesign.Connections
 {

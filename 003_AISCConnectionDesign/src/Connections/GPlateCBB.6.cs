@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.DataTypes;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements;
 

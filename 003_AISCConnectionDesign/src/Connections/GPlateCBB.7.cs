@@ -3,24 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Component;
 using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.Drawing.Primitives;
-using ConnectionDesignFramework.Errors;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Limits;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Reporting;
 
-using SteelFrameConnectionElements.GussetPlateConnections.GussetPlateConnectionFramework;
-using SteelFrameConnectionElements.GussetPlateConnections.GussetPlateConnectionComponents;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Extended;
 
 using Bentley.Structural;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Member;
 
 namespace AISCConnectionDesign.Connections
 {

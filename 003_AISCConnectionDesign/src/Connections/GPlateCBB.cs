@@ -1,15 +1,9 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.IO;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Math;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Output;
-using ConnectionDesignFramework.Row;
-using ConnectionDesignFramework.Spreadsheet;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Registry;
-using SteelFrameConnectionElements.Rows;
 
 namespace AISCConnectionDesign.Connections
 {

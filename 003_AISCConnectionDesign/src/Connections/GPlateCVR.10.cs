@@ -1,17 +1,9 @@
 using System;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
-using Bentley.Structural.DataRepository;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
-using AISCConnectionDesign.Addins;
 using ConnectionDesignFramework.Model;
-using Bentley.Structural.Math;
-using ConnectionDesignFramework.Registry.Data;
-using ConnectionDesignFramework.Joint.Checking;
-using Specifications;
-using Bentley.GS.GeometryNET.Structs;
-using Bentley.GS.GeometryNET;
 using ConnectionDesignFramework.Drawing;
 
 namespace AISCConnectionDesign.Connections

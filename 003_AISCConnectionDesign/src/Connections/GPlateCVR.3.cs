@@ -1,30 +1,11 @@
 #region Using directives
 
 using AISCConnectionDesign.LanguageStrings;
-using AISCSpecifications.Check;
-using AISCSpecifications.Code;
-using AISCSpecifications.Weld;
 using Bentley.GeometryNET;
-using Bentley.Structure.Analysis;
-using Bentley.Structure.Analysis.Connections;
-using Bentley.Structure.Analysis.Connections.Components;
-using Bentley.Structure.Analysis.Connections.Components.Units;
-using Bentley.Structure.Analysis.Connections.Components.Utilities.Database.Records;
-using Bentley.Structure.Analysis.Connections.Components.Validation;
-using Bentley.Structure.Analysis.Connections.DesignResults;
-using Bentley.Structure.Analysis.Connections.InputValues;
-using Bentley.Structure.Analysis.Connections.Utilities;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using Steel.Connections.Components.FilletWeld;
-using Steel.Connections.Components.MaterialProperties;
-using Steel.Connections.Geometry;
-using Steel.Connections.Utilities;
-using Steel.Connections.Utilities.ConnectionData;
-using Steel.Connections.Utilities.Equation.Structs;
-using Steel.Geometry;
 using SteelConnectionElements;
 using System;
 using RECT = Bentley.Structure.Analysis.Rectangle;

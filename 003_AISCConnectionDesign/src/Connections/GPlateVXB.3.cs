@@ -2,7 +2,6 @@ using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using General.DxfDrawing;
 using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections

@@ -1,4 +1,3 @@
-using AISCConnectionDesign.Model;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;

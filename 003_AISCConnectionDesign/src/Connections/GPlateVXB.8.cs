@@ -1,7 +1,6 @@
 using System;
 
 using General.DataRepository;
-using General.DxfDrawing;
 
 using Bentley.Structural.Units;
 using Bentley.GeometryNET;
@@ -10,7 +9,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Output;
 
 using SteelConnectionElements;
 using SteelFrameConnectionElements;

@@ -3,9 +3,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Report;
-using ConnectionDesignFramework.Speadsheet;
-using ConnectionDesignFramework.Steel;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 

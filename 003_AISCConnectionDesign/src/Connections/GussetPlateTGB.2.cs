@@ -2,10 +2,6 @@ using System;
 
 using Bentley.GeometryNET;
 
-using SteelConnectionElements.Steel;
-using SteelConnectionElements.AutoPlacement;
-using SteelConnectionElements.BoltGroup;
-using SteelConnectionElements.Utility;
 using SteelConnectionElements;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;

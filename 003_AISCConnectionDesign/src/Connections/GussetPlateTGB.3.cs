@@ -1,8 +1,6 @@
 using System;
 
 using AISCSpecifications;
-using ConnectionDesignFramework.Framework.Calculations;
-using ConnectionDesignFramework.Connection.Calculations.AISC;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;

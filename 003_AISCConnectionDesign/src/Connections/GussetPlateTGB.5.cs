@@ -1,22 +1,12 @@
 using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Checking;
-using ConnectionDesignFramework.Checking.CheckParametersTreeView;
-using ConnectionDesignFramework.DetailingAndSharedConcepts;
 using ConnectionDesignFramework.Drawing;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.ReportGeneration;
-using ConnectionDesignFramework.SteelShapes;
-using ConnectionDesignFramework.Support;
 using General;
 using General.Core;
-using General.Data.CodeIdentification;
-using General.DxfDrawing;
-using Geometry;
-using ShapesDatabaseConnector;
 using SteelConnectionElements;
 using System;
 

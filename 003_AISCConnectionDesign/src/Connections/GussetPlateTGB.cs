@@ -1,11 +1,8 @@
 using System;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Drawings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Lists;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Report;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Database;
 using SteelConnectionElements;

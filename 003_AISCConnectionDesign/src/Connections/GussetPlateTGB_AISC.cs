@@ -1,11 +1,7 @@
 using AISCSpecifications;
-using AISCSpecifications.Interfaces;
-using AISCSpecifications.Manual.Tables;
 using Bentley.GeometryNET;
-using Bentley.Str.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.ManageForces.CalculateModelForces;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using SteelConnectionElements;

@@ -1,17 +1,9 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.DataSet;
-using ConnectionDesignFramework.Dependency;
-using ConnectionDesignFramework.Editor;
-using ConnectionDesignFramework.Equation;
-using ConnectionDesignFramework.FabricationSystem;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Resources;
-using ConnectionDesignFramework.ThreeDModel;
-using ConnectionDesignFramework.Units;
 using SteelConnectionElements;
 using System;
 

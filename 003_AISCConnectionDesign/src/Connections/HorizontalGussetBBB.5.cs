@@ -7,12 +7,8 @@ using General.Core;
 using System.Linq;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
-using General.SpecificationClauses;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.MemberGusset.Design.ConnectionJoints;
-using AISCConnectionDesign.MemberGusset.Design.ConnectionJoints;
 using SteelFrameConnectionElements.Loads;
-using SteelFrameConnectionElements.MemberGusset;
 
 namespace AISCConnectionDesign.Connections
 {

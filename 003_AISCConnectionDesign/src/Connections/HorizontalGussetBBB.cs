@@ -2,14 +2,10 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.UI;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.DataStore;
-using ConnectionDesignFramework.Functions;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Joint;
 using DxfDrawing;
-using ConnectionDesignFramework.Spreadsheet2;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -2,11 +2,8 @@ using ConnectionDesignFramework.Framework;
 using System;
 using System.Linq;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Utility;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.General;
 using SteelFrameConnectionElements;
-using AISCConnectionDesign.AISC360.Design.BoltedPlateBeamColumnWeb;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -3,9 +3,7 @@ using System.Linq;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Utility;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.General;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -1,9 +1,7 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.DesignCodes;
 using SteelFrameConnectionElements;
-using AISCConnectionDesign.Database;
 using General.Core;
 
 namespace AISCConnectionDesign.Connections

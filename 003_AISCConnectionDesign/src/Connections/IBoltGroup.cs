@@ -1,9 +1,7 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.DesignCodes;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
-using AISCConnectionDesign.Database;
 using General.Core;
 
 namespace AISCConnectionDesign.Connections

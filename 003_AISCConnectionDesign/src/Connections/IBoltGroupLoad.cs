@@ -1,6 +1,4 @@
-using AISCConnectionDesign.Database;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Loading;
 using General.Core;
 
 namespace AISCConnectionDesign.Connections

@@ -2,7 +2,6 @@ using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.DesignCodes;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 

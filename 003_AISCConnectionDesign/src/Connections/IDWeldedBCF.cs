@@ -1,4 +1,3 @@
-using CommonConnectionElements;
 using ConnectionDesignFramework.Framework;
 using System;
 using SCE = SteelFrameConnectionElements;

@@ -1,4 +1,3 @@
-using CommonConnectionElements;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using SCE = SteelFrameConnectionElements;

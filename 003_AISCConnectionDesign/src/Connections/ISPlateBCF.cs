@@ -2,15 +2,10 @@ using System;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using AnalysisModelInformation;
 using Bentley.Structural.Units;
-using AISCSpecifications.LRFD;
-using ConnectionDesignFramework.Helpers;
 using AISCSpecifications;
 using SteelFrameConnectionElements;
 using Bentley.GeometryNET;
-using AISCSpecifications.ASDStandard;
-using AISCSpecifications.ASD;
 
 namespace AISCConnectionDesign.Connections
 {

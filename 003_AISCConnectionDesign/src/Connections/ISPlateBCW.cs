@@ -3,15 +3,10 @@ using System.Linq;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using AnalysisModelInformation;
 using Bentley.Structural.Units;
-using AISCSpecifications.LRFD;
-using ConnectionDesignFramework.Helpers;
 using AISCSpecifications;
 using SteelFrameConnectionElements;
 using Bentley.GeometryNET;
-using AISCSpecifications.ASDStandard;
-using AISCSpecifications.ASD;
 
 namespace AISCConnectionDesign.Connections
 {

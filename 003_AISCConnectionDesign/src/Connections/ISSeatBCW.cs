@@ -1,23 +1,8 @@
 using System.Xml.Serialization;
-using ConnectionDesignFramework.Database.SectionsCatalog;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Utility;
 using Bentley.GeometryNET;
-using AISCSpecifications.Codes;
-using Bentley.Structural.ConnectionModeling;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.Vba;
-using Bentley.Structural.Forces;
-using SteelFrameConnectionElements.Aisc360_05LRFD;
-using SteelFrameConnectionElements.Aisc360_10LRFD;
-using SteelFrameConnectionElements.Aisc360_10LRFDv16_1;
-using SteelFrameConnectionElements.Aisc360_10ASD;
-using SteelFrameConnectionElements.Aisc360_10ASDv15_1;
-using SteelFrameConnectionElements.Aisc360_16LRFD;
-using SteelFrameConnectionElements.Aisc360_16LRFDv16_1;
-using SteelFrameConnectionElements.Aisc360_16ASD;
-using SteelFrameConnectionElements.Aisc360_16ASDv16_1;
 
 namespace AISCConnectionDesign.Connections
 {

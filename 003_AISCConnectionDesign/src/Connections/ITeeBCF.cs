@@ -1,25 +1,9 @@
 using System.Xml.Serialization;
-using AISCSpecifications.Codes;
 using Bentley.GeometryNET;
-using Bentley.Structural.ConnectionModeling;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Database.SectionsCatalog;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Utility;
-using ConnectionDesignFramework.Vba;
 using SteelFrameConnectionElements;
-using Bentley.Structural.Forces;
 using ConnectionDesignFramework.Database;
-using SteelFrameConnectionElements.Aisc360_05LRFD;
-using SteelFrameConnectionElements.Aisc360_10LRFD;
-using SteelFrameConnectionElements.Aisc360_10LRFDv16_1;
-using SteelFrameConnectionElements.Aisc360_10ASD;
-using SteelFrameConnectionElements.Aisc360_10ASDv15_1;
-using SteelFrameConnectionElements.Aisc360_16LRFD;
-using SteelFrameConnectionElements.Aisc360_16LRFDv16_1;
-using SteelFrameConnectionElements.Aisc360_16ASD;
-using SteelFrameConnectionElements.Aisc360_16ASDv16_1;
-using ConnectionDesignFramework.Serialization;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -186,20 +186,20 @@ namespace AISCConnectionDesign.Connections
 			get { return Count; }
 		}
 
-		IDataColumn IDataTable.this[int Index]
+		ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
 		{
 			get
 			{
 				switch (Index)
 				{
 					case 0:
-						return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.ctString, Description);
+						return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, Description);
 					case 1:
-						return new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.ctQuantity, Axial);
+						return new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.Quantity, Axial);
 					case 2:
-						return new DataColumm<IQuantityColumn>("M3", "Column", EColumnDataType.ctQuantity, M33);
+						return new DataColumm<IQuantityColumn>("M3", "Column", EColumnDataType.Quantity, M33);
 					case 3:
-						return new DataColumm<IQuantityColumn>("V2", "Column", EColumnDataType.ctQuantity, V22);
+						return new DataColumm<IQuantityColumn>("V2", "Column", EColumnDataType.Quantity, V22);
 					default:
 						return null;
 				}

@@ -290,27 +290,27 @@ namespace AISCConnectionDesign.Connections
             get { return Count; }
         }
 
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {
                 switch (Index)
                 {
                     case 0:
-                        return new DataColumm<IStringColumn>("Description", "", EColumnDataType.ctString, Description);
+                        return new DataColumm<IStringColumn>("Description", "", EColumnDataType.String, Description);
                     case 1:
                         // Headers group the _1 loads under Beam and the _2 loads under Column.
-                        return new DataColumm<IQuantityColumn>("P1", "Beam", EColumnDataType.ctQuantity, P_1);
+                        return new DataColumm<IQuantityColumn>("P1", "Beam", EColumnDataType.Quantity, P_1);
                     case 2:
-                        return new DataColumm<IQuantityColumn>("V1","Beam", EColumnDataType.ctQuantity, V_1);
+                        return new DataColumm<IQuantityColumn>("V1","Beam", EColumnDataType.Quantity, V_1);
                     case 3:
-                        return new DataColumm<IQuantityColumn>("M1p", "Beam", EColumnDataType.ctQuantity, M_1p);
+                        return new DataColumm<IQuantityColumn>("M1p", "Beam", EColumnDataType.Quantity, M_1p);
                     case 4:
-                        return new DataColumm<IQuantityColumn>("P2", "Column", EColumnDataType.ctQuantity, P_2);
+                        return new DataColumm<IQuantityColumn>("P2", "Column", EColumnDataType.Quantity, P_2);
                     case 5:
-                        return new DataColumm<IQuantityColumn>("V2", "Column", EColumnDataType.ctQuantity, V_2);
+                        return new DataColumm<IQuantityColumn>("V2", "Column", EColumnDataType.Quantity, V_2);
                     case 6:
-                        return new DataColumm<IQuantityColumn>("M2p", "Column", EColumnDataType.ctQuantity, M_2p);                        
+                        return new DataColumm<IQuantityColumn>("M2p", "Column", EColumnDataType.Quantity, M_2p);                        
                     default:
                         return null;
                 }

@@ -1,22 +1,13 @@
 using System;
 using System.Linq;
-using AISCConnectionDesign.Connections.Results;
-using AISCConnectionDesign.Connections.Shared;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesign.Model;
-using AISCConnectionDesign.Model.JointObtainValues;
 using AISCSpecifications;
-using AISCSpecifications.AISC_16.LRFD;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.MultiLanguage;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Model.Results;
-using ConnectionDesignFramework.Results;
-using ConnectionDesignFramework.KernelSpecific;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 

@@ -3,10 +3,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Validation;
-using CrossSectionDesignUtilitiesAISC.Message;
 using SteelFrameConnectionElements;
-using ____AISCSpecifications;
 
 namespace AISCConnectionDesign.Connections
 {

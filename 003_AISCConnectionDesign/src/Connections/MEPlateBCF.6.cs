@@ -1,10 +1,8 @@
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Scene;
 using SteelFrameConnectionElements;
 using AISCSpecifications;
-using AISCSpecifications.Code;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -2,7 +2,6 @@ using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Utilities;
 using General.Core;
 using General.DataRepository;
 using MathExtensions;

@@ -1,10 +1,7 @@
 using AISCConnectionDesign.LanguageStrings;
 using AISCSpecifications;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Control.Framework;
-using ConnectionDesignFramework.Control.Messages;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.OdbcSource;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;

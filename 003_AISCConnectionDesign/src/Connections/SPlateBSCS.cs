@@ -2,19 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Exceptions;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Radio;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Registry.CommandLine;
-using ConnectionDesignFramework.Report;
 using General.Core;
 using General.Data;
 using General.DataRepository;
 
-using AISCConnectionDesign.WPF.Connections.AISC_Base.ViewModel;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
@@ -28,7 +23,7 @@ namespace AISCConnectionDesign.Connections
     /// </summary>
     [ConnectionDesignFramework.Registry.ConnectionAttribute("Bentley.AISC.SPlateBSCS", "SP", "SPlateBSCS.html",
     "{D1BAAFA9-6478-4ECD-B877-651BF3D5B007}")]
-    [AISCConnectionAttribute("Shear", "ColumnSplice", "Shear web plate(s)")]
+    [AISCConnection("Shear", "ColumnSplice", "Shear web plate(s)")]
     [ConnectionDesignFramework.Registry.ModelAttribute(typeof(IModelJointColumnSplice), typeof(IModelJointDesignSupportBeamMomentAISC))]
     [ConnectionDesignFramework.Registry.DesignAttribute(typeof(CSShearPlateJoint), typeof(DesignParametersAISC))]
     public class SPlateBSCS : SteelConnection, ISPlateBSCS

@@ -22,7 +22,7 @@ namespace AISCConnectionDesign.Connections
     /// and ObtainEditionVariableData, so an ID must mean the same property in all of them.
     /// </summary>
     [ConnectionAttribute("Bentley.AISC.SSeatBCF", "SS", "SSeatBCF.html", "{882855D2-A776-4604-8149-3D95A8A81AA8}")]
-    [AISCConnectionAttribute("Shear", "BeamToColumnFlange", "Stiffened Seated")]
+    [AISCConnection("Shear", "BeamToColumnFlange", "Stiffened Seated")]
     [ModelAttribute(typeof(IModelJointBeamColumnFlange), typeof(IModelJointDesignSupportBeamMomentAISC))]
     [DesignAttribute(typeof(StiffenedSeatedJoint), typeof(DesignParameters))]
     public class SSeatBCF : SteelConnection, ISSeatBCF

@@ -9,12 +9,9 @@ using General.Core;
 
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Topology;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.ConversorBentley;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Operations;
 
 using SteelConnectionElements;
 using SteelFrameConnectionElements;

@@ -15,9 +15,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Geometry;
-using ConnectionDesignFramework.Calculation;
-using ConnectionDesignFramework.Geometry.Layout;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 

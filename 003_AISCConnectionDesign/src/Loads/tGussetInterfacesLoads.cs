@@ -8,7 +8,6 @@ using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Loads;
 using SteelFrameConnectionElements.Members;
-using General.DxfDrawing;
 
 
 namespace AISCConnectionDesign.Loads

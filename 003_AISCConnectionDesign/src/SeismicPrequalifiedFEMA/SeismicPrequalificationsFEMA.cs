@@ -1,5 +1,4 @@
 using System;
-using ConnectionDesignFramework.Geometry;
 using System.Collections.Generic;
 using AISCConnectionDesign;
 using AISCConnectionDesign.AISC341.Design;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using AISCConnectionDesign.AISC341.ConnectionTypes;
 using AISCConnectionDesign.AISC341.DesignCode;
 using AISCConnectionDesign.SeismicPrequalified;
 using ConnectionDesignFramework;
@@ -9,22 +8,17 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
-using CSiInterfaceConnections;
 using General.Core;
 using General.Data;
 using General.DataRepository;
-using General.DxfDrawing;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.DrawElements;
-using SteelFrameConnectionElements.Materials;
 
 using Bentley.Structural;
 using Bentley.Structural.Units;
-using CSiInterfaceConnections.KuraStructInterface;
 using AISCConnectionDesign.LanguageStrings;
 
 namespace AISCConnectionDesign.SeismicPrequalified_358

@@ -1,9 +1,7 @@
 using System;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.DesignCheck;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
-using Bentley.Structural.Core;
 using Bentley.Structural;
 using AISCSpecifications.AISC341._2005.Equations;
 

@@ -2,7 +2,6 @@ using AISCSpecifications.AISC360._2005.Equations;
 using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using AISCSpecifications.AISCShape;
 using General.Core;
 using MathExtensions;
 using Math = System.Math;

@@ -10,7 +10,6 @@ using AISCSpecifications.ACI318._2008.Equations;
 
 using AISCSpecifications.AISC360._2005.Equations;
 
-using Bentley.Structural.Connections.Interfaces;
 
 namespace AISCSpecifications.AISC360
 {

@@ -1,4 +1,3 @@
-using AisC;
 using Bentley.Structural.Units;
 using MathExtensions;
 using System;

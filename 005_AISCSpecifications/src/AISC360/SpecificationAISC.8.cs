@@ -1,7 +1,4 @@
 using AISCSpecifications.AISC360._2005.Equations;
-using AISCSpecifications.ConnectionEntities;
-using AISCSpecifications.EndPlate.Behavior;
-using AISCSpecifications.Helper;
 using MathExtensions;
 using System;
 

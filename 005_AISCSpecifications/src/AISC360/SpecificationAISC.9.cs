@@ -1,5 +1,4 @@
 using System;
-using ConnectionDesignFramework.Utility;
 using AISCSpecifications.AISC360._2005.Equations;
 using MathExtensions;
 using Bentley.Structural.Units;

@@ -1,12 +1,10 @@
 using AISCSpecifications.AISC360._2016.Equations;
-using AISCSpecifications.AISC360._2016.Value;
-using Bentley.StructuralSteel.Equations.Shared;
 using ConnectionDesignFramework.Database;
 using System;
 
 namespace AISCSpecifications.AISC360
 {
-    public class SpecificationAISC : SpecificationBase
+    public partial class SpecificationAISC : SpecificationBase
     {
         private AISCFactors m_factors;
         private readonly ISpecificationChanges m_specificationChanges;

@@ -48,7 +48,7 @@ namespace ConnectionDesignFramework.Design
 			return (Math.Abs(TimesFactor) - 1.0) > MathEx.ZERO;
 		}
 		
-		public static void AddEquationToLog(string EquationFormat, string[] Values, string Reference, EQuationPriority Priority)
+		public static void AddEquationToLog(string EquationFormat, string[] Values, string Reference = "", EQuationPriority Priority = EQuationPriority.Low)
 		{
 			// Cuando el log no es activo no hace nada.
 			if(!IsLogginActive())

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Framework;
 using General.Core;
-using General.DesktopControls.MessageTextBox;
 using System.Windows;
 
 namespace ConnectionVisualization.ViewModels

@@ -106,6 +106,7 @@ namespace Bentley.GeometryNET
             => new DVector3d(XX * v.X + YX * v.Y + ZX * v.Z, XY * v.X + YY * v.Y + ZY * v.Z, XZ * v.X + YZ * v.Y + ZZ * v.Z);
 
         public static DMatrix3d Multiply(DMatrix3d a, DMatrix3d b) => a * b;
+        public static DPoint3d Multiply(DMatrix3d a, double x, double y, double z) => a.Multiply(new DPoint3d(x, y, z));
 
         public DMatrix3d Transpose() => new DMatrix3d(XX, YX, ZX, XY, YY, ZY, XZ, YZ, ZZ);
 

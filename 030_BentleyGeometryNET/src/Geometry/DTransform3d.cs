@@ -36,7 +36,7 @@ namespace Bentley.GeometryNET
         public static DTransform3d Identity => new DTransform3d(DMatrix3d.Identity);
 
         public DMatrix3d Matrix => m_matrix;
-        public DPoint3d Translation => m_translation;
+        public DPoint3d Translation { get => m_translation; set => m_translation = value; }
         public DVector3d ColumnX => m_matrix.ColumnX;
         public DVector3d ColumnY => m_matrix.ColumnY;
         public DVector3d ColumnZ => m_matrix.ColumnZ;

@@ -70,7 +70,7 @@ namespace General.DesktopControls.PropertyEditor
     /// it gives the regions, with { region } that region's tables and with { region, table } the
     /// table's items.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property, AllowMultiple = false)]
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]
     public class PropertyArticleItemsValuesAttribute : Attribute
     {
         public PropertyArticleItemsValuesAttribute(int id, string labelResourceKey, Type labelTypeResource)

@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using General.DesktopControls.ControlArray;
+using General.ControlsBuilder.Navigation;
 
 // ReSharper disable once CheckNamespace
 namespace General.DesktopControls.TextboxWithPopup
@@ -236,13 +236,13 @@ namespace General.DesktopControls.TextboxWithPopup
 
                     // The key is marked handled even when nobody subscribes, so at an edge it is
                     // consumed either way.
-                    POnExclusiveNavigationArrowKey(sender, new NavigationOptionsEventArgs(General.ControlsBuilder.NavigationArrowDirection.Left));
+                    POnExclusiveNavigationArrowKey(sender, new NavigationArrowEventArgs(General.ControlsBuilder.NavigationArrowDirection.Left));
                     e.Handled = true;
                     break;
                 case Key.Right:
                     if (textBox.SelectionLength != 0 || textBox.CaretIndex != textBox.Text.Length) break;
 
-                    POnExclusiveNavigationArrowKey(sender, new NavigationOptionsEventArgs(General.ControlsBuilder.NavigationArrowDirection.Right));
+                    POnExclusiveNavigationArrowKey(sender, new NavigationArrowEventArgs(General.ControlsBuilder.NavigationArrowDirection.Right));
                     e.Handled = true;
                     break;
                 case Key.Up:
@@ -251,13 +251,13 @@ namespace General.DesktopControls.TextboxWithPopup
                     // LineCount.
                     if (textBox.GetLineIndexFromCharacterIndex(textBox.SelectionStart) + 1 != 1) break;
 
-                    POnExclusiveNavigationArrowKey(sender, new NavigationOptionsEventArgs(General.ControlsBuilder.NavigationArrowDirection.Up));
+                    POnExclusiveNavigationArrowKey(sender, new NavigationArrowEventArgs(General.ControlsBuilder.NavigationArrowDirection.Up));
                     e.Handled = true;
                     break;
                 case Key.Down:
                     if (textBox.GetLineIndexFromCharacterIndex(textBox.SelectionStart) + 1 != textBox.LineCount) break;
 
-                    POnExclusiveNavigationArrowKey(sender, new NavigationOptionsEventArgs(General.ControlsBuilder.NavigationArrowDirection.Down));
+                    POnExclusiveNavigationArrowKey(sender, new NavigationArrowEventArgs(General.ControlsBuilder.NavigationArrowDirection.Down));
                     e.Handled = true;
                     break;
                 case Key.Enter:
@@ -267,11 +267,11 @@ namespace General.DesktopControls.TextboxWithPopup
             }
         }
 
-        public event EventHandler<NavigationOptionsEventArgs> ExclusiveNavigationArrowKey;
+        public event EventHandler<NavigationArrowEventArgs> ExclusiveNavigationArrowKey;
         /// <summary>
         /// Raised with the inner TextBox as sender. If there are no subscribers, nothing happens.
         /// </summary>
-        void POnExclusiveNavigationArrowKey(object sender, NavigationOptionsEventArgs args)
+        void POnExclusiveNavigationArrowKey(object sender, NavigationArrowEventArgs args)
         {
             if (ExclusiveNavigationArrowKey != null)
             {

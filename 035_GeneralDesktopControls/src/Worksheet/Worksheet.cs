@@ -2,12 +2,10 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using General.DesktopControls.Drawing;
 using General.DesktopControls.Worksheet.Columns;
 using MathExtensions.XYZ;
 using System.Windows.Media.Effects;
 using General.ControlsBuilder.Navigation;
-using General.DesktopControls.Worksheet.ColumnsMethods;
 using System.Windows.Media.Animation;
 using General.DesktopControls.Worksheet.Drawing;
 

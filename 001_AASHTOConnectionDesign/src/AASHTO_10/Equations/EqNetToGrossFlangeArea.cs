@@ -1,6 +1,5 @@
 using General.Core;
 using ConnectionDesignFramework.Design;
-using Bentley.Structural.AnalysisAndDesign.Design.Nomenclature;
 using MathExtensions;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Equations

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Bentley.Structural.AnalysisAndDesign.Design.Nomenclature;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Equations
 {

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Bentley.Structural.AnalysisAndDesign.Design.Nomenclature;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Equations
 {

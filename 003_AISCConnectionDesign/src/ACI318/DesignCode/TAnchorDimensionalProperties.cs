@@ -1,14 +1,11 @@
 using AISCConnectionDesign.Loads;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Anchor;
 using SteelFrameConnectionElements.Members;
 using System;
 using static Bentley.Structural.Units.GlobalUnitSystem.Length;
 using Bentley.GeometryNET;
 using ConnectionDesignFramework.Design;
-using SteelFrameConnectionElements.Connections;
 using ConnectionDesignFramework.Joint;
-using AISCConnectionDesign.Earthquake;
 using MathExtensions;
 
 namespace AISCConnectionDesign.ACI318.DesignCode

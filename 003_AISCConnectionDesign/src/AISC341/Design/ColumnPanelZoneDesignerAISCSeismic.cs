@@ -11,7 +11,6 @@ using System;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
 using General.Core;
-using SteelFrameConnectionElements.Global;
 using AISCConnectionDesign.Loads;
 
 namespace AISCConnectionDesign.AISC341.Design

@@ -6,7 +6,6 @@ namespace AISCConnectionDesign.AISC341.Design
     using AISCConnectionDesign.AISC360.Design;
     using AISCConnectionDesign.AISC360.Design.DirectlyBolted;
     using AISCConnectionDesign.Loads;
-    using AISCConnectionDesign.Material;
     using ConnectionDesignFramework.Design;
     using ConnectionDesignFramework.Joint;
     using SteelFrameConnectionElements;

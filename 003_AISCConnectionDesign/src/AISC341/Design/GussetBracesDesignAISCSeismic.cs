@@ -22,7 +22,6 @@ using AISCConnectionDesign.AISC360.Design.Branch;
 using AISCConnectionDesign.AISC360.Design.Branches;
 using AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches.Branches;
 using AISCConnectionDesign.Loads;
-using AISCConnectionDesign.Reports;
 
 namespace AISCConnectionDesign.AISC341.Design
 {

@@ -1,17 +1,11 @@
 namespace AISCConnectionDesign.AISC341.Design
 {
-    using AISC360.Design;
-    using AISC341.DesignCode;
-    using Loads;
     using ConnectionDesignFramework.Design;
     using SteelFrameConnectionElements.Optimization;
     using SteelFrameConnectionElements.Connector;
-    using AISC360.DesignCode;
 
     using static AISCSpecifications.AISC360.HSSMemberChecks;
-    using SteelFrameConnectionElements.Connections.ConnectionTypes;
     using ConnectionDesignFramework.Joint;
-    using AISCConnectionDesign.AISC341.AISC341_16SeismicProvisions;
     using SteelFrameConnectionElements.Plates;
     using MathExtensions;
 

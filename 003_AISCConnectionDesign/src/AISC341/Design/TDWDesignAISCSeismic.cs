@@ -10,13 +10,10 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
 using General.Core;
-using General.DxfDrawing.DataStructures;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Local;
-using SteelFrameConnectionElements.Global;
 
 namespace AISCConnectionDesign.AISC341.Design
 {

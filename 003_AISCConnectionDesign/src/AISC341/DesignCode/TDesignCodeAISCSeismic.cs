@@ -1,11 +1,7 @@
 using System;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.Design;
-using AISCConnectionDesign.Interfaces;
-using ConnectionDesignFramework.DataManager.ListEntries;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Interfaces;
-using SteelFrameConnectionElements.Connectors.Welds;
 using SteelFrameConnectionElements.Design;
 
 // ReSharper disable once CheckNamespace

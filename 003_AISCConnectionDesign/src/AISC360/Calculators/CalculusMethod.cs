@@ -1,4 +1,3 @@
-using AISCConnectionDesign.AISC360.DesignCode.InteractionEquation;
 using ConnectionDesignFramework.Framework;
 
 namespace AISCConnectionDesign.AISC360.Calculators

@@ -5,7 +5,6 @@ using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesign.Loads;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Hook;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;

@@ -20,25 +20,16 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.BasePlate;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Design.DesignParameters;
 using SteelFrameConnectionElements.Loads;
 using SteelFrameConnectionElements.Optimization;
 
-using AISCConnectionDesign.AISC360.Classes;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.ACI318.Design;
-using AISCConnectionDesign.ACI318.Classes;
 using AISCConnectionDesign.ACI318.DesignCode;
 using AISCConnectionDesign.Design;
-using AISCConnectionDesign.Geometry;
 using AISCConnectionDesign.Loads;
 
-using SteelConnectionElements.Database;
-using SteelConnectionElements.Databases;
-using SteelConnectionElements.Design;
-using SteelConnectionElements.Local;
 using SteelConnectionElements.Optimization;
-using SteelConnectionElements.Property;
 
 using LanguageReport = AISCConnectionDesign.LanguageStrings.LanguageReport;
 

@@ -3,7 +3,6 @@ using Bentley.GeometryNET;
 using MathExtensions;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Constraints;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;

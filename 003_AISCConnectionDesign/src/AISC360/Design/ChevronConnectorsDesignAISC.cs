@@ -5,24 +5,18 @@ using AISCConnectionDesign.Design;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.AISC;
 
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 
 
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Joints;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Connectors;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Definitions.Connectors;
-using SteelFrameConnectionElements.Definitions.Counterparts;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Welds;
 
 namespace AISCConnectionDesign.AISC360.Design
 {

@@ -1,4 +1,3 @@
-using AISCConnectionDesign.AISC360.Database;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.AISC360.Design.ClawAngles;
 using AISCConnectionDesign.LanguageStrings;
@@ -6,20 +5,15 @@ using AISCConnectionDesign.Loads;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Design.Reports.RecordsReport;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
-using Connections.Model.Load;
 using General.Core;
 using General.Data;
-using General.DataRuntimeEvaluation;
 using SteelConnectionElements;
-using SteelConnectionElements.Definitions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Geometry;
 using SteelFrameConnectionElements.Optimization;
 using System;
 

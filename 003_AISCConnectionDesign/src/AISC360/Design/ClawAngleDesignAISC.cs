@@ -7,7 +7,6 @@ using ConnectionDesignFramework.Database;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.Loads;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Database;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Design;

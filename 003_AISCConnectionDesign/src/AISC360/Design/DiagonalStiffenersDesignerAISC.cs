@@ -15,7 +15,6 @@ using SteelFrameConnectionElements.Definitions.Elements;
 using System;
 using LanguageReport = AISCConnectionDesign.LanguageStrings.LanguageReport;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Definitions.Supports;
 
 
 namespace AISCConnectionDesign.AISC360.Design

@@ -12,7 +12,6 @@ namespace AISCConnectionDesign.AISC360.Design
 	using SteelFrameConnectionElements;
 	using SteelFrameConnectionElements.Connector;
 	using SteelFrameConnectionElements.Definitions.Connectors;
-	using SteelFrameConnectionElements.Descriptions;
 	using SteelFrameConnectionElements.Members;
 	using SteelFrameConnectionElements.Optimization;
 	using SteelFrameConnectionElements.Plates;
@@ -20,20 +19,10 @@ namespace AISCConnectionDesign.AISC360.Design
 	using ConnectionDesignFramework.Database;
 	using ConnectionDesignFramework.Design;
 	using ConnectionDesignFramework.Framework;
-	using ConnectionDesignFramework.Graphics;
 	using ConnectionDesignFramework.Joint;
 
-	using Branch;
-	using ClawAngles;
-	using DirectlyBolted;
-	using DirectlyWeldedBranch;
-	using Points;
-	using SplicePlates;
-	using TrussGussetChordBranches.Branches;
 
-	using Loads;
 
-	using DesignCode;
 	
 	/// <summary>
 	/// Builds the AISC design checks for the braces of one gusset joint: a member check per brace

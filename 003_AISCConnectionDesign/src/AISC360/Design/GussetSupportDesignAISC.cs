@@ -2,19 +2,15 @@ using AISCConnectionDesign.Loads;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Plates;
 using ConnectionDesignFramework.Reports;
 using General.Core;
 using General.Data;
-using General.Debug;
 using AISCConnectionDesign.AISC360.Loads;
 using AISCConnectionDesign.AISC360.DesignCode;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Elements;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Plates.AngularPlate;
-using SteelFrameConnectionElements.Plates.StiffenerPlate;
 namespace AISCConnectionDesign.AISC360.Design
 {
 

@@ -1,5 +1,4 @@
 using AISCConnectionDesign.AISC360.DesignCode;
-using AISCConnectionDesign.AISC360.DesignFramework;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;

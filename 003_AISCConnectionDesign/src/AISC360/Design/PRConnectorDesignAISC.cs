@@ -4,7 +4,6 @@ using AISCConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Plates;
 using MathExtensions;
-using ConnectionDesignFramework.Extensions;
 using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;

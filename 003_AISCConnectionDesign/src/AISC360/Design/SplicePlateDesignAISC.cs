@@ -4,7 +4,6 @@ using SteelFrameConnectionElements.Design;
 using AISCConnectionDesign.AISC360.DesignCode;
 using System;
 using AISCConnectionDesign.Loads;
-using AISCConnectionDesign.AISC360.UserPreferences;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Plates;

@@ -4,17 +4,12 @@ using System.Data;
 
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Errors;
-using ConnectionDesignFramework.Output;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Geometry;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Symbols;
-using ConnectionDesignFramework.Units;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.Loads;
 using General.Core;

@@ -10,7 +10,6 @@ using ConnectionDesignFramework.Framework;
 using AISCConnectionDesign.AISC360.DesignCode;
 using ConnectionDesignFramework.Joint;
 using AISCConnectionDesign.Loads;
-using SteelFrameConnectionElements.Bolt;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework.Reports;

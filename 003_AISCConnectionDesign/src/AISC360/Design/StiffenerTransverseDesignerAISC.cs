@@ -9,7 +9,6 @@ using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements.Optimization;
 using MathExtensions;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesign.Converter;
 using AISCConnectionDesign.Loads;
 
 

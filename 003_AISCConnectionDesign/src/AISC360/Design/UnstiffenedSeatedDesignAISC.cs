@@ -14,16 +14,11 @@ using AISCConnectionDesign.AISC360.DesignCode;
 using SteelFrameConnectionElements.Design;
 using AISCConnectionDesign.Design;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Connectors;
 using SteelFrameConnectionElements.Definitions;
-using SteelFrameConnectionElements.Definitions.Counterparts;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Bolts;
-using SteelFrameConnectionElements.Welds;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Members;
-using SteelFrameConnectionElements.Members.Plates;
 using SteelFrameConnectionElements.Warnings;
 
 namespace AISCConnectionDesign.AISC360.Design

@@ -11,7 +11,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Standards;
 
 using Bentley.Structural.Units;
 

@@ -1,16 +1,11 @@
 using AISCSpecifications;
 using AISCSpecifications.AISC360;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.ADePa;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.MultipleValue;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Plates.Interfaces;
-using SteelFrameConnectionElements.Panels;
-using SteelFrameConnectionElements.Definitions.Bolt;
 
 namespace AISCConnectionDesign.AISC360.DesignCode
 {

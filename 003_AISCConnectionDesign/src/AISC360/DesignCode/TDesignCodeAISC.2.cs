@@ -1,9 +1,7 @@
 using System;
 using AISCConnectionDesign.AISC360.Calculators;
 using AISCSpecifications.AISC360;
-using ConnectionDesignFramework.Calculus;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.DesignTypes;
 using Bentley.Structural.Units;
 using MathExtensions;
 using SteelFrameConnectionElements;

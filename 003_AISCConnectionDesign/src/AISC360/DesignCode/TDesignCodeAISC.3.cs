@@ -6,7 +6,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
 using AISCConnectionDesign.AISC360.Calculators;
 using ConnectionDesignFramework.Database;
-using AISCSpecifications.AISC360.Chapter_J.HSSConnections;
 
 namespace AISCConnectionDesign.AISC360.DesignCode
 {

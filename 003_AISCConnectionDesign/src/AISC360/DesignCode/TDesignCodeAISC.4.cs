@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using AISCConnectionDesign.AISC360.Calculators;
-using AISCConnectionDesign.CapacityCalculator;
 using AISCSpecifications.AISC360;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;

@@ -2,12 +2,10 @@ using System;
 using System.Collections;
 using AISCSpecifications.AISC360;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Dim;
 using General.Core;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Elements;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Plates.Gussets;
 using SectionShapes = ConnectionDesignFramework.Database.SectionShapes;
 using TGeneralWeldDimensions = SteelFrameConnectionElements.Dim.TGeneralWeldDimensions;
 

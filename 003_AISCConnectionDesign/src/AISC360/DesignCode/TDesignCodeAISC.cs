@@ -1,10 +1,8 @@
 using ConnectionDesignFramework.Database;
-using AISCConnectionDesign.AISC360.ForceMethods;
 using AISCConnectionDesign.AISC360.Calculators;
 using ConnectionDesignFramework;
 using AISCSpecifications;
 using AISCSpecifications.AISC360;
-using General.Units;
 using MathExtensions;
 using SteelFrameConnectionElements;
 namespace AISCConnectionDesign.AISC360.DesignCode

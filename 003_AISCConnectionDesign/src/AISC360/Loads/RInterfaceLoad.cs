@@ -1,7 +1,5 @@
-using AISCConnectionDesign.AISC360.Guidance;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Utility;
 
 namespace AISCConnectionDesign.AISC360.Loads
 {

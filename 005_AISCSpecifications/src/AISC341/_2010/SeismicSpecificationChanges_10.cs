@@ -2,7 +2,6 @@ using AISCSpecifications.AISC341._2010.Equations;
 using ConnectionDesignFramework.Design;
 using System;
 using MathExtensions;
-using Units;
 
 namespace AISCSpecifications.AISC341._2010
 {

@@ -1,6 +1,5 @@
 using MathExtensions;
 using System;
-using SteelFrameConnectionElements.Geometry2d;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
 using AASHTOConnectionDesign.Loads;
 namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate

@@ -1,15 +1,9 @@
-using AASHTOConnectionDesign.AASHTO_10.Elements;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Loads;
 using ConnectionDesignFramework.Reports;
 using MathExtensions;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Design.DrawingApiWrapper;
-using SteelFrameConnectionElements.Material;
-using SteelFrameConnectionElements.ShapeDatabase;
-using SteelFrameConnectionElements.Utility;
 using System;
 using System.Linq;
 

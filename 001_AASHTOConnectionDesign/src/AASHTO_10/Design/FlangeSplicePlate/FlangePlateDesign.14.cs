@@ -2,7 +2,6 @@ using AASHTOConnectionDesign.AASHTO_10.DesignCode;
 using AASHTOConnectionDesign.AASHTO_10.Equations;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Loading;
 using System;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate

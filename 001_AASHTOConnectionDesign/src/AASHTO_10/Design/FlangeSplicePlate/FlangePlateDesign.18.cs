@@ -1,16 +1,8 @@
 namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 {
 	using ConnectionDesignFramework.Design;
-	using ConnectionDesignFramework.Parts;
 	using ConnectionDesignFramework.Reports;
-	using Helpers;
-	using Service;
 	using SteelFrameConnectionElements.Design;
-	using SteelFrameConnectionElements.Design.Plates;
-	using SteelFrameConnectionElements.Design.Plates.Forces;
-	using SteelFrameConnectionElements.Design.SystemDesign;
-	using SteelFrameConnectionElements.Design.SystemDesign.Specification;
-	using Bolts = SteelFrameConnectionElements.Design.Bolts;
 	using AASHTO_10.DesignCode;
 
 	internal partial class FlangePlateDesign : IDesignReport

@@ -1,15 +1,9 @@
 using System.Collections.Generic;
-using Bentley.Global;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.SupportClasses;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
 using AASHTOConnectionDesign.Loads;
-using Bentley.StructuralDesign.UnitsApi;
-using Bentley.StructuralDesign.OptimizationEngine;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Materials.Soils;
-using GeneralStructuresClasses;
 using SteelFrameConnectionElements;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate

@@ -1,16 +1,7 @@
-using ConnectionDesignFramework.Algorithms;
-using ConnectionDesignFramework.CodeReporting;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.ProductSupport;
-using ConnectionDesignFramework.Scripting;
-using ConnectionDesignFramework.Utilities;
 using SteelFrameConnectionElements.Design;
 
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
-using Language;
-using PhysicalQuantity;
-using AASHTOConnectionDesign.AASHTO_10.Design.Utilities;
-using AASHTOConnectionDesign.Design;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 {

@@ -1,7 +1,6 @@
 using System.Data;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Graphics;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;

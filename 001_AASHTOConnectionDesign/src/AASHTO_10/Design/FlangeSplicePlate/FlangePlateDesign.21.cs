@@ -1,19 +1,9 @@
 using System;
-using SteelFrameConnectionElements.ConnectionImplementation;
-using SteelFrameConnectionElements.Bolts;
 using System.Windows;
-using Bentley.Structural.Global;
 using ConnectionDesignFramework.Reports;
-using SteelFrameConnectionElements.Connections;
-using ConnectionDesignFramework.ConnectionImplementation;
 using SteelFrameConnectionElements.Design;
-using Constants = Bentley.Structural.Global.Constants;
-using ConnectionDesignFramework.Nodes;
-using Bentley.Structural.Global.Units;
 using AASHTOConnectionDesign.LanguageStrings;
-using SteelFrameConnectionElements.Shapes;
 using SteelFrameConnectionElements.Plates;
-using LanguageStrings;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 {

@@ -1,15 +1,11 @@
 using System;
 using System.Linq;
-using ConnectionDesignFramework.Reporting.Logic;
 using General.Core;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
 using AASHTOConnectionDesign.Loads;
-using ConnectionDesignFramework.Reporting;
-using ConnectionDesignFramework.Reporting.Reports;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.LoadCombinationPropertites;
 using ConnectionDesignFramework.Design;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate

@@ -4,8 +4,6 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
 using AASHTOConnectionDesign.AASHTO_10.Equations;
-using AASHTOConnectionDesign.AASHTO_10.Loads.LoadEffect;
-using AASHTOConnectionDesign.AASHTO_10.Result.FlangeSplicePlate;
 using SteelFrameConnectionElements.Design;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate

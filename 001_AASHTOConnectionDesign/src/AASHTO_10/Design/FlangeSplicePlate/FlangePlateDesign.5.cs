@@ -1,12 +1,10 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Utility;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
 using AASHTOConnectionDesign.Loads;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using General.Core;
-using General.DxfDrawing;
 using SteelFrameConnectionElements.Design;
 using System;
 

@@ -1,15 +1,9 @@
 using AASHTOConnectionDesign.Loads;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Loads;
-using ConnectionDesignFramework.Properties;
-using ConnectionDesignFramework.Utility.CommonCalculations;
-using ConnectionDesignFramework.Design.Base.Code;
-using AASHTOConnectionDesign.HtmlReport;
 using SteelFrameConnectionElements.Design;
 using General.Core;
 using General.DataRepository;
-using Entities = SteelFrameConnectionElements.Entities;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 {

@@ -3,7 +3,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
-using General.DxfDrawing;
 using SteelFrameConnectionElements.Design;
 using Structural = Bentley.Structural.Units;
 

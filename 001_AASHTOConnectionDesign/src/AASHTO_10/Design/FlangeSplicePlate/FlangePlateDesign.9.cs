@@ -1,7 +1,5 @@
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
-using AASHTOConnectionDesign.Geometry;
 using AASHTOConnectionDesign.Loads;
-using AASHTOConnectionDesign.AASHTO_10.Design.ShearConnection;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using SteelFrameConnectionElements.Design;

@@ -1,16 +1,9 @@
 using System;
 using System.Collections.Generic;
-using ConnectionDesignFramework.SteelMemberBaseClasses;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DisplayResult;
 using AASHTOConnectionDesign.Loads;
-using General.Extensions;
 
-using Bentley.Str.Units;
-using SteelFrameConnectionElements.DesignAPICollection.CapacityCalculationAPIs;
 using SteelFrameConnectionElements;
-using AASHTOConnectionDesign.Output;
-using AASHTOConnectionDesign.Units;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Design;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;

@@ -1,13 +1,6 @@
 using System;
 using AASHTOConnectionDesign.AASHTO_10.Equations;
-using AASHTOConnectionDesign.Connections.WebPlateSplicedSteelDesign;
-using AASHTOConnectionDesign.Connections.WebPlateSplicedSteelDesign.Graphics;
-using AASHTOConnectionDesign.Connections.WebPlateSplicedSteelDesign.RelationGraph;
-using AASHTOConnectionDesign.Connections.WebSplicedShearBolting;
-using AASHTOConnectionDesign.Connections.WebSplicedSteel;
-using AASHTOConnectionDesign.Connections.WebSplicedSteel.Graphics;
 using AASHTOConnectionDesign.Loads;
-using AASHTOConnectionDesign.UI.UserControls.Reports.E2BoltedFlexShearConnections.PreliminaryDesignBoltsInWebLocationStress;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;

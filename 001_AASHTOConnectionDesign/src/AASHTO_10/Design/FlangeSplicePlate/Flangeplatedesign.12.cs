@@ -6,11 +6,7 @@ using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework.Reports;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
 using AASHTOConnectionDesign.Loads;
-using ConnectionDesignFramework.Design.EquationTables;
-using AASHTOConnectionDesign.AASHTO_10.DesignEquationTables;
-using ConnectionDesignFramework.ConnectionElements;
 using General.Core;
-using General.DxfDrawing;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 {

@@ -1,30 +1,19 @@
-using ConnectionDesignFramework.Graphics;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Graphics.PrimitiveObjects;
-using ConnectionDesignFramework.Geometry;
-using Bentley.Structural.Unit.Data;
-using General.DxfDrawing;
 using General.Core;
-using Bentley.Repository;
 using SteelFrameConnectionElements.Loads;
 using General.DataRepository;
 using SteelFrameConnectionElements;
 using AASHTOConnectionDesign.AASHTO_10.Equations;
 using Bentley.Structural.Units;
-using MATH_API_UNITS;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Design;
-using AASHTOConnectionDesign.AASHTO_10.UI;
-using AASHTOConnectionDesign.AASHTO_10.Design.StiffenerPlate;
-using AASHTOConnectionDesign.AASHTO_10.Design.FillerPlate;
 
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
 using AASHTOConnectionDesign.Loads;
-using AASHTOConnectionDesign.AASHTO_10.DesignCode.AnalysisProperties;
 using LanguageReport = AASHTOConnectionDesign.LanguageStrings.LanguageReport;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate

@@ -1,20 +1,12 @@
 using System;
 using System.Linq;
-using Bentley.Structural.BeamDesign;
 using Bentley.Structural.Units;
 using System.Windows;
-using UnitsBlock = AASHTOConnectionDesign.Design.UnitsBlock;
-using AASHTOConnectionDesign.Design.ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using AASHTOConnectionDesign.Loads;
 using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
-using SteelFrameConnectionElements.Detailing;
-using SteelFrameConnectionElements.Materials;
-using SteelFrameConnectionElements.Geom;
-using SteelFrameConnectionElements.FlangePlate;
-using SteelFrameConnectionElements.FlangePlateDesign;
 using General.Core;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate

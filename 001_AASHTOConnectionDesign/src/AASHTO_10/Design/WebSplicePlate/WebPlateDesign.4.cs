@@ -3,10 +3,7 @@
 using System;
 using System.Linq;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
-using AASHTOConnectionDesign.AASHTO_10.ErrorReport;
-using AASHTOConnectionDesign.AASHTO_10.Shear;
 using AASHTOConnectionDesign.Loads;
-using Bentley.Structural.DetailingEngine.Connections.WebPlate;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using SteelFrameConnectionElements;

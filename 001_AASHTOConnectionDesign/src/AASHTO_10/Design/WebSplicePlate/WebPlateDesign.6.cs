@@ -5,7 +5,6 @@ using Bentley.Structural.UnitsApi1;
 using General.DataRepository;
 using MathExtensions;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
-using AASHTOConnectionDesign.AASHTO_10.Entities.Components;
 using AASHTOConnectionDesign.AASHTO_10.Equations;
 using AASHTOConnectionDesign.Loads;
 using SteelFrameConnectionElements.Design;

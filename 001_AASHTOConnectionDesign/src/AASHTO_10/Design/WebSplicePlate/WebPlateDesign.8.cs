@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Units;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
 using General.Core;
@@ -6,7 +5,6 @@ using System;
 using SteelFrameConnectionElements.Design;
 using Bentley.Structural.UnitsApi1;
 using Bentley.Structural.Units;
-using AASHTOConnectionDesign.AASHTO_10.Design.BoltedFlangeSplicePlate;
 using AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate

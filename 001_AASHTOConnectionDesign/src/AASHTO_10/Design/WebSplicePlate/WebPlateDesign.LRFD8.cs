@@ -16,7 +16,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
     /// Report row with the service-load results for one plate. Column indices 19 to 34 continue
     /// after the design-load table, which ends at index 18, so the two can share one report layout.
     /// </summary>
-    private struct ServiceLoadDetailsLRFD8
+    private partial struct ServiceLoadDetailsLRFD8
     {
       [DataTableColumn(19, "Positive Hw", typeof(double))]
       public double Hw_pos { get; set; }

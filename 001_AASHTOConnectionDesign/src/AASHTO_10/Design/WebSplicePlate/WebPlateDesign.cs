@@ -5,10 +5,8 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Calculations;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using AASHTOConnectionDesign.AASHTO_10.Design.Beam;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
 using AASHTOConnectionDesign.AASHTO_10.Equations;
 

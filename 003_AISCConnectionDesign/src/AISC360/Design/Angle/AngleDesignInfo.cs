@@ -1,7 +1,4 @@
-using ConnectionDesignFramework.Framework.Design;
 using MathExtensions;
-using MiscServices;
-using MiscServices.Extensions;
 
 namespace AISCConnectionDesign.AISC360.Design.Angle
 {

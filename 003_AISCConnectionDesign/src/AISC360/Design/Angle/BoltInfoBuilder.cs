@@ -1,10 +1,5 @@
-using ConnectionDesignFramework.Framework.Design;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Joint.Bolted;
-using ConnectionDesignFramework.Joint.Bolted.Gusseted;
 using MathExtensions;
-using MiscServices;
-using MiscServices.Extensions;
 
 namespace AISCConnectionDesign.AISC360.Design.Angle
 {

@@ -2,18 +2,9 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.GUI;
-using SteelFrameConnectionElements.Settings;
-using GeneralCompany.GeometryCore.Elements.Plate;
 using ConnectionDesignFramework;
-using GeometryNET;
-using GeneralCompany.GeometryCore.Elements.BasicShapes;
-using GeneralCompany.GeometryCore.Geometry;
-using GeneralCompany.GeometryCore.Linear;
 using System.Windows;
-using SteelFrameConnectionElements.GUI.Drawing;
 using AISCSpecifications;
-using AISCSpecifications.MemberData.Sections;
 
 namespace AISCConnectionDesign.AISC360.Design.BracingConnections
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using AISCConnectionDesign.AISC360.DesignCode;
-using AISCConnectionDesign.Database;
-using AISCConnectionDesign.Loads.BranchLoads;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Reports;

@@ -2,7 +2,6 @@ using System;
 using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Database;
 using AISCConnectionDesign.AISC360.DesignCode;
-using AISCConnectionDesign.AISC360.Utils;
 using AISCConnectionDesign.Loads;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
@@ -12,7 +11,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Plates;
-using Utils;
 
 namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using AISCConnectionDesign.Design;
-using AISCSpecifications.Database;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Design.Notes;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using SteelConnectionElements.Optimization;
@@ -15,14 +13,11 @@ using SteelFrameConnectionElements.Warnings;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.Loads;
 using General.Core;
-using General.Data.Units;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Position;
 using MathExtensions;
 using SteelFrameConnectionElements.Plates;
 using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Database;
-using UnitsAPI;
 using ConnectionDesignFramework.Reports;
 
 namespace AISCConnectionDesign.AISC360.Design.EndPlate

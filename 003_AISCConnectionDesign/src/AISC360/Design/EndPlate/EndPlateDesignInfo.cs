@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using ConnectionDesignFramework.Design.Equations;
 
 namespace AISCConnectionDesign.AISC360.Design.EndPlate
 {

@@ -3,7 +3,6 @@ using SteelFrameConnectionElements;
 namespace AISCConnectionDesign.AISC360.Design.EndPlate
 {
     using ConnectionDesignFramework.Database;
-    using Design;
     using SteelFrameConnectionElements.Design;
 
 

@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Database;
 
 namespace AISCConnectionDesign.AISC360.Design.EndPlate
 {
-    using Design;
     using SteelFrameConnectionElements.Design;
 
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Utility.General;
 using General.Core;
 using SteelConnectionElements.Optimization;
 using SteelFrameConnectionElements;

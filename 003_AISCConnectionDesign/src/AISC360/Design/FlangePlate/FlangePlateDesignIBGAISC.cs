@@ -1,21 +1,14 @@
 using AISCConnectionDesign.AISC360.DesignCode;
 using SteelConnectionElements.Optimization;
-using SteelConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.FlangePlates;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Connections;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
-using SteelConnectionElements.Loads;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign.Loads;
 using AISCConnectionDesign.LanguageStrings;
-using General.Units;
-using General.Geometry;
-using General.Drawing;
 using General.Core;
 
 namespace AISCConnectionDesign.AISC360.Design.FlangePlate

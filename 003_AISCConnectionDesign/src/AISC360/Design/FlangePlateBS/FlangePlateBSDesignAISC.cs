@@ -1,6 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Design.Equations;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using AISCConnectionDesign.Loads;

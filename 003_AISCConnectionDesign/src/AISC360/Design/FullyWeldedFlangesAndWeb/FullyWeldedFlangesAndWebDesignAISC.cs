@@ -8,7 +8,6 @@ using Bentley.Structural;
 using Bentley.Structural.Units;
 using MathExtensions;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Base;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Plates;

@@ -1,10 +1,7 @@
 using System;
 using System.Collections;
-using AISCConnectionDesign.AISC360.Database;
 using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.AISC360.Design;
-using AISCConnectionDesign.AISC360.Design.Implementation;
-using AISCConnectionDesign.AISC360.Design.Implementation.Weld;
 using AISCConnectionDesign.Design;
 using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesign.Loads;
@@ -21,8 +18,6 @@ using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Warnings;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.SteelSolutions.Implementation.SinglePlate;
-using ConnectionDesignFramework.Implementation;
 using SteelConnectionElements.Optimization;
 using System.Linq;
 

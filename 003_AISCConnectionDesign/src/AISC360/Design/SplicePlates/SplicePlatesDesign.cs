@@ -1,7 +1,6 @@
 using AISCConnectionDesign.Loads;
 using AISCConnectionDesign.AISC360.DesignCode;
 using System;
-using ConnectionDesignFramework.Consts.Database;
 using System.Data.SqlTypes;
 using System.Linq;
 using SteelFrameConnectionElements.Design;

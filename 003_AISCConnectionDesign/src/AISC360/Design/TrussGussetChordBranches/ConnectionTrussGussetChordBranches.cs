@@ -1,17 +1,9 @@
-using AISCConnectionDesign.AISC360.DesignCode.Block;
-using AISCConnectionDesign.AISC360.DesignCode.ConnectedPlate;
-using AISCConnectionDesign.AISC360.DesignCode.InteractionEquation;
 using AISCConnectionDesign.AISC360.Loads;
-using AISCConnectionDesign.AISC360.Guidance;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Utility;
 using Point3d = Bentley.GeometryNET.DPoint3d;
-using AISCConnectionDesign.AISC360.DesignCode.StiffenerPlate;
-using AISCConnectionDesign.AISC360.DesignCode.WeldGroup;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.General;
 
 namespace AISCConnectionDesign.AISC360.Design.TrussGussetChordBranches
 {

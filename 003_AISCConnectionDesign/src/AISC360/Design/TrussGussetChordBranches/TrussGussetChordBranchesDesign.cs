@@ -1,14 +1,11 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
-using General.Data.Interfaces.Units;
 using LanguageReport = AISCConnectionDesign.LanguageStrings.LanguageReport;
 using Reports = ConnectionDesignFramework.Reports;
 
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.ConnectorPlatesService;
-using SteelFrameConnectionElements.Bolted;
 using ConnectionDesignFramework.Joint;
 using AISCConnectionDesign.AISC360.DesignCode;
 
@@ -26,7 +23,6 @@ using AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate;
 
 
 
-using General.Data.Geometry;
 
 using MathExtensions;
 using MathExtensions.XYZ;

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign.AISC360.DesignCode;
-using AISCConnectionDesign.AISC360.Design.Geometry;
 
 namespace AISCConnectionDesign.AISC360.Design.WebSplicePlate
 {

@@ -5,9 +5,7 @@ using MathExtensions;
 
 using AISCSpecifications.ACI318._2008;
 using AISCSpecifications.AISC360._2005;
-using AISCSpecifications10TH;
 using AISCSpecifications.AISC360._2010;
-using AISCSpecifications.AISC360._2014;
 using ConnectionDesignFramework;
 using AISCSpecifications;
 

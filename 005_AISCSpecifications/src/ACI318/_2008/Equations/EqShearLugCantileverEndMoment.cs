@@ -5,9 +5,7 @@ using MathExtensions;
 
 using AISCSpecifications.ACI318._2008;
 using AISCSpecifications.AISC360._2005;
-using AISCSpecifications10TH;
 using AISCSpecifications.AISC360._2010;
-using AISCSpecifications.AISC360._2014;
 using ConnectionDesignFramework;
 using AISCSpecifications;
 
@@ -96,7 +94,7 @@ namespace AISCSpecifications.ACI318._2008.Equations
 				    d_lug.ToSmartString(DataType.lENGTH, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}") },
 					"DG1 p. 43",
-					EQuationPriority.Receding);
+					EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = {7}*({8} + {9}/2) = {10}*({11} + {12}/2) = {5}{13}{5}",
                     new string[] {
@@ -115,7 +113,7 @@ namespace AISCSpecifications.ACI318._2008.Equations
                     d_lug.ToSmartString(DataType.lENGTH, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}") },
                     "DG1 p. 43",
-					EQuationPriority.Receding);
+					EQuationPriority.Low);
         }
 
     }

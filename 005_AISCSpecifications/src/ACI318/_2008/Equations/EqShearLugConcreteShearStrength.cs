@@ -5,9 +5,7 @@ using MathExtensions;
 
 using AISCSpecifications.ACI318._2008;
 using AISCSpecifications.AISC360._2005;
-using AISCSpecifications10TH;
 using AISCSpecifications.AISC360._2010;
-using AISCSpecifications.AISC360._2014;
 using ConnectionDesignFramework;
 using System;
 using AISCSpecifications;
@@ -98,7 +96,7 @@ namespace AISCSpecifications.ACI318._2008.Equations
 				    A_v.ToSmartString(DataType.aREA, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.fORCE, "{2}[", "]{2}") },
 					"DG1 Sec 3.5.2",
-					EQuationPriority.Receding);
+					EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = 4*{7}*({8}/(1 {2}[psi]{2})){1}1/2{1} {2}[psi]{2}*{9} = 4*{10}*({11}/(1 {2}[psi]{2})){1}1/2{1} {2}[psi]{2}*{12} = {5}{13}{5}",
                     new string[] {
@@ -117,7 +115,7 @@ namespace AISCSpecifications.ACI318._2008.Equations
                     A_v.ToSmartString(DataType.aREA, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.fORCE, "{2}[", "]{2}") },
                     "DG1 Sec 3.5.2",
-					EQuationPriority.Receding);
+					EQuationPriority.Low);
         }
 
     }

@@ -5,9 +5,7 @@ using MathExtensions;
 
 using AISCSpecifications.ACI318._2008;
 using AISCSpecifications.AISC360._2005;
-using AISCSpecifications10TH;
 using AISCSpecifications.AISC360._2010;
-using AISCSpecifications.AISC360._2014;
 using ConnectionDesignFramework;
 using AISCSpecifications;
 
@@ -90,7 +88,7 @@ namespace AISCSpecifications.ACI318._2008.Equations
                     b_lug.ToSmartString(DataType.lENGTH, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.aREA, "{2}[", "]{2}") },
 					"DG1 Sec 3.5.2",
-					EQuationPriority.Receding);
+					EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[] {
@@ -107,7 +105,7 @@ namespace AISCSpecifications.ACI318._2008.Equations
                     b_lug.ToSmartString(DataType.lENGTH, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.aREA, "{2}[", "]{2}") },
                     "DG1 Sec 3.5.2",
-					EQuationPriority.Receding);
+					EQuationPriority.Low);
         }
 
     }

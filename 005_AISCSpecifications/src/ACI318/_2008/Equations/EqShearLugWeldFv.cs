@@ -29,16 +29,16 @@ namespace AISCSpecifications.ACI318._2008.Equations
                         EquationParams.StartSymbol,
                         EquationParams.EndItalics,
                         EquationParams.EndBold,
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.F_vWeld),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_vWeld),
                         TimesFactor.ToSmartString(DataType.NoUnit),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.V),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.b_lug),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_lug),
                         V.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         b_lug.ToSmartString(DataType.SmallDisplacement, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     },
                     Reference.DG1_p43,
-                    EQuationPriority.Hard);
+                    EQuationPriority.High);
             }
             else
             {
@@ -52,15 +52,15 @@ namespace AISCSpecifications.ACI318._2008.Equations
                         EquationParams.StartSymbol,
                         EquationParams.EndItalics,
                         EquationParams.EndBold,
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.F_vWeld),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.V),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.b_lug),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_vWeld),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_lug),
                         V.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         b_lug.ToSmartString(DataType.SmallDisplacement, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     },
                     Reference.DG1_p43,
-                    EQuationPriority.Hard);
+                    EQuationPriority.High);
             }
         }
 

@@ -27,16 +27,16 @@ namespace AISCSpecifications.ACI318._2008.Equations
                         EquationParams.StartSymbol,
                         EquationParams.EndItalics,
                         EquationParams.EndBold,
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.R_weld),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_weld),
                         TimesFactor.ToSmartString(DataType.NoUnit),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.f_cWeld),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.F_vWeld),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_cWeld),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_vWeld),
                         f_cWeld.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         f_vWeld.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     },
                     Reference.DG1_p43,
-                    EQuationPriority.Hard);
+                    EQuationPriority.High);
             }
             else
             {
@@ -52,15 +52,15 @@ namespace AISCSpecifications.ACI318._2008.Equations
                         EquationParams.StartSymbol,
                         EquationParams.EndItalics,
                         EquationParams.EndBold,
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.R_weld),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.f_cWeld),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.F_vWeld),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_weld),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_cWeld),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_vWeld),
                         f_cWeld.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         f_vWeld.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     },
                     Reference.DG1_p43,
-                    EQuationPriority.Hard);
+                    EQuationPriority.High);
             }
         }
 

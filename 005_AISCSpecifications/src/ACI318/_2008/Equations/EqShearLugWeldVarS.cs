@@ -26,16 +26,16 @@ namespace AISCSpecifications.ACI318._2008.Equations
                         EquationParams.StartSymbol,
                         EquationParams.EndItalics,
                         EquationParams.EndBold,
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.s),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s),
                         TimesFactor.ToSmartString(DataType.NoUnit),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.t_lug),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.w),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_lug),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.w),
                         t_lug.ToSmartString(DataType.SmallDisplacement, "{2}[", "]{2}"),
                         w_size.ToSmartString(DataType.SmallDisplacement, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.SmallDisplacement, "{2}[", "]{2}"),
                     },
                     Reference.DG1_p43,
-                    EQuationPriority.Hard);
+                    EQuationPriority.High);
             }
             else
             {
@@ -49,15 +49,15 @@ namespace AISCSpecifications.ACI318._2008.Equations
                         EquationParams.StartSymbol,
                         EquationParams.EndItalics,
                         EquationParams.EndBold,
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.s),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.t_lug),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.w),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_lug),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.w),
                         t_lug.ToSmartString(DataType.SmallDisplacement, "{2}[", "]{2}"),
                         w_size.ToSmartString(DataType.SmallDisplacement, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.SmallDisplacement, "{2}[", "]{2}"),
                     },
                     Reference.DG1_p43,
-                    EQuationPriority.Hard);
+                    EQuationPriority.High);
             }
         }
 

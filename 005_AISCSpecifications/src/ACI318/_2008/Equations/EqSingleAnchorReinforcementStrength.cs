@@ -26,16 +26,16 @@ namespace AISCSpecifications.ACI318._2008.Equations
                         EquationParams.StartSymbol,
                         EquationParams.EndItalics,
                         EquationParams.EndBold,
-                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Enum.v_s),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.v_s),
                         TimesFactor.ToSmartString(DataType.NoUnit),
                         EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Enum.ϕ_2),
-                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Enum.A_s),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.A_s),
                         A_s.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         F_y.ToSmartString(DataType.MaterialStress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     },
                     Reference.Sec_D5_2_9_and_D6_2_9,
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -49,15 +49,15 @@ namespace AISCSpecifications.ACI318._2008.Equations
                         EquationParams.StartSymbol,
                         EquationParams.EndItalics,
                         EquationParams.EndBold,
-                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Enum.v_s),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.v_s),
                         EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Enum.ϕ_2),
-                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Enum.A_s),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.A_s),
                         A_s.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         F_y.ToSmartString(DataType.MaterialStress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     },
                     Reference.Sec_D5_2_9_and_D6_2_9,
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 

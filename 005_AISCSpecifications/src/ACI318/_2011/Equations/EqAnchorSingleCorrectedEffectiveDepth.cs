@@ -1,10 +1,7 @@
 using System;
 using AISCSpecifications.ACI318._2011.Equations;
 using General.Core;
-using ConnectionDesignFramework.Analysis;
-using ConnectionDesignFramework.BaseClass;
 using ConnectionDesignFramework.Design;
-using Units;
 
 namespace AISCSpecifications.ACI318._2011.Equations
 {
@@ -20,7 +17,7 @@ namespace AISCSpecifications.ACI318._2011.Equations
         {
             // Placeholders index this array. {0} to {5} are the shared markup tokens and {6}
             // onward are the values, so the token block must stay first and in this order.
-            AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureACI318.IsCloseToThreeEdges.DisplayName(), IsCloseToThreeEdges.ToString(), Convert.ToString(Result) });
+            AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.IsCloseToThreeEdges), IsCloseToThreeEdges.ToString(), Convert.ToString(Result) });
         }
 
         /// <summary>
@@ -41,9 +38,9 @@ namespace AISCSpecifications.ACI318._2011.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureACI318.h_ef.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.h_ef),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureACI318.c_amax.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.c_amax),
                         c_amax.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
@@ -56,8 +53,8 @@ namespace AISCSpecifications.ACI318._2011.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureACI318.h_ef.DisplayName(),
-                        EquationNomenclatureACI318.c_amax.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.h_ef),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.c_amax),
                         c_amax.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
@@ -83,9 +80,9 @@ namespace AISCSpecifications.ACI318._2011.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureACI318.h_ef.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.h_ef),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureACI318.h_ef.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.h_ef),
                         h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
@@ -98,8 +95,8 @@ namespace AISCSpecifications.ACI318._2011.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureACI318.h_ef.DisplayName(),
-                        EquationNomenclatureACI318.h_ef.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.h_ef),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.h_ef),
                         h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },

@@ -1,9 +1,6 @@
 using AISCSpecifications.ACI318._2011.Equations;
 using General.Core;
-using ConnectionDesignFramework.Analysis;
-using ConnectionDesignFramework.BaseClass;
 using ConnectionDesignFramework.Design;
-using Units;
 
 namespace AISCSpecifications.ACI318._2011.Equations
 {
@@ -39,14 +36,14 @@ namespace AISCSpecifications.ACI318._2011.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureACI318.V_cb.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.V_cb),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureACI318.A_Vc.DisplayName(),
-                        EquationNomenclatureACI318.A_Vco.DisplayName(),
-                        EquationNomenclatureACI318.PSI_edV.DisplayName(),
-                        EquationNomenclatureACI318.PSI_cV.DisplayName(),
-                        EquationNomenclatureACI318.PSI_hV.DisplayName(),
-                        EquationNomenclatureACI318.V_bAnchor.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.A_Vc),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.A_Vco),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PSI_edV),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PSI_cV),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PSI_hV),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.V_bAnchor),
                         A_Vc.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         A_Vco.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         PSI_edV.ToSmartString(),
@@ -64,13 +61,13 @@ namespace AISCSpecifications.ACI318._2011.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureACI318.V_cb.DisplayName(),
-                        EquationNomenclatureACI318.A_Vc.DisplayName(),
-                        EquationNomenclatureACI318.A_Vco.DisplayName(),
-                        EquationNomenclatureACI318.PSI_edV.DisplayName(),
-                        EquationNomenclatureACI318.PSI_cV.DisplayName(),
-                        EquationNomenclatureACI318.PSI_hV.DisplayName(),
-                        EquationNomenclatureACI318.V_bAnchor.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.V_cb),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.A_Vc),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.A_Vco),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PSI_edV),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PSI_cV),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PSI_hV),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.V_bAnchor),
                         A_Vc.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         A_Vco.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         PSI_edV.ToSmartString(),

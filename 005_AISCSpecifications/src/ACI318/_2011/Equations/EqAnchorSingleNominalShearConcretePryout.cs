@@ -1,9 +1,6 @@
 using AISCSpecifications.ACI318._2011.Equations;
 using General.Core;
-using ConnectionDesignFramework.Analysis;
-using ConnectionDesignFramework.BaseClass;
 using ConnectionDesignFramework.Design;
-using Units;
 
 namespace AISCSpecifications.ACI318._2011.Equations
 {
@@ -34,10 +31,10 @@ namespace AISCSpecifications.ACI318._2011.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureACI318.V_cp.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.V_cp),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureACI318.k_cp.DisplayName(),
-                        EquationNomenclatureACI318.N_cb.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.k_cp),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.N_cb),
                         k_cp.ToSmartString(),
                         N_cb.ToSmartString(DataType.ForceStrength, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.ForceStrength, "{2}[", "]{2}")
@@ -51,9 +48,9 @@ namespace AISCSpecifications.ACI318._2011.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureACI318.V_cp.DisplayName(),
-                        EquationNomenclatureACI318.k_cp.DisplayName(),
-                        EquationNomenclatureACI318.N_cb.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.V_cp),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.k_cp),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.N_cb),
                         k_cp.ToSmartString(),
                         N_cb.ToSmartString(DataType.ForceStrength, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.ForceStrength, "{2}[", "]{2}")

@@ -1,9 +1,6 @@
 using AISCSpecifications.ACI318._2011.Equations;
 using General.Core;
-using ConnectionDesignFramework.Analysis;
-using ConnectionDesignFramework.BaseClass;
 using ConnectionDesignFramework.Design;
-using Units;
 
 namespace AISCSpecifications.ACI318._2011.Equations
 {
@@ -38,14 +35,14 @@ namespace AISCSpecifications.ACI318._2011.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureACI318.N_cb.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.N_cb),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureACI318.A_Nc.DisplayName(),
-                        EquationNomenclatureACI318.A_Nco.DisplayName(),
-                        EquationNomenclatureACI318.PSI_edN.DisplayName(),
-                        EquationNomenclatureACI318.PSI_cN.DisplayName(),
-                        EquationNomenclatureACI318.PSI_cpN.DisplayName(),
-                        EquationNomenclatureACI318.N_bAnchor.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.A_Nc),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.A_Nco),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PSI_edN),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PSI_cN),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PSI_cpN),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.N_bAnchor),
                         A_Nc.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         A_Nco.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         PSI_edN.ToSmartString(),
@@ -63,13 +60,13 @@ namespace AISCSpecifications.ACI318._2011.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureACI318.N_cb.DisplayName(),
-                        EquationNomenclatureACI318.A_Nc.DisplayName(),
-                        EquationNomenclatureACI318.A_Nco.DisplayName(),
-                        EquationNomenclatureACI318.PSI_edN.DisplayName(),
-                        EquationNomenclatureACI318.PSI_cN.DisplayName(),
-                        EquationNomenclatureACI318.PSI_cpN.DisplayName(),
-                        EquationNomenclatureACI318.N_bAnchor.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.N_cb),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.A_Nc),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.A_Nco),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PSI_edN),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PSI_cN),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PSI_cpN),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.N_bAnchor),
                         A_Nc.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         A_Nco.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         PSI_edN.ToSmartString(),

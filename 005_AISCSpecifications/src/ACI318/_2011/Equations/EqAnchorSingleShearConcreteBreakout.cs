@@ -1,9 +1,6 @@
 using AISCSpecifications.ACI318._2011.Equations;
 using General.Core;
-using ConnectionDesignFramework.Analysis;
-using ConnectionDesignFramework.BaseClass;
 using ConnectionDesignFramework.Design;
-using Units;
 
 namespace AISCSpecifications.ACI318._2011.Equations
 {
@@ -33,10 +30,10 @@ namespace AISCSpecifications.ACI318._2011.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureACI318.PHIV_cb.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PHIV_cb),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureACI318.PHI.DisplayName(),
-                        EquationNomenclatureACI318.V_cb.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PHI),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.V_cb),
                         phi.ToSmartString(),
                         V_cb.ToSmartString(DataType.ForceStrength, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.ForceStrength, "{2}[", "]{2}")
@@ -50,9 +47,9 @@ namespace AISCSpecifications.ACI318._2011.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureACI318.PHIV_cb.DisplayName(),
-                        EquationNomenclatureACI318.PHI.DisplayName(),
-                        EquationNomenclatureACI318.V_cb.DisplayName(),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PHIV_cb),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.PHI),
+                        EquationNomenclatureACI318.DisplayName(EquationNomenclatureACI318.Symbol.V_cb),
                         phi.ToSmartString(),
                         V_cb.ToSmartString(DataType.ForceStrength, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.ForceStrength, "{2}[", "]{2}")

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Codes.AISC;
 using ConnectionDesignFramework.Design;
 using General.Core;
 
@@ -22,9 +21,9 @@ namespace AISCSpecifications.AISC341._2005.Equations
         {
             //Write to log
             if (MustApplyTimesFactor(TimesFactor))
-                AddEquationToLog("{6} = {7} * (({8}*{9})/1.11) = {7} * (({10}*{11})/1.11) = {5}{12}{5}", new string[] { EquationLogger.SuperScript, EquationLogger.SuperScriptEnd, EquationLogger.Unit1, EquationLogger.Symbol, EquationLogger.Italic, EquationLogger.Bold, EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.M_pp), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Omega_d), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.M_p), PhiOmega_d.ToSmartString(), M_n.ToSmartString(DataType.Newton_MeterLarge), Result.ToSmartString(DataType.Newton_MeterLarge) }, "AISC 358 Eq. 6.9-8, DG4 Sec. 2.2.3");
+                AddEquationToLog("{6} = {7} * (({8}*{9})/1.11) = {7} * (({10}*{11})/1.11) = {5}{12}{5}", new string[] { EquationLogger.SuperScript, EquationLogger.SuperScriptEnd, EquationLogger.Unit1, EquationLogger.Symbol, EquationLogger.Italic, EquationLogger.Bold, EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_pp), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Omega_d), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_p), PhiOmega_d.ToSmartString(), M_n.ToSmartString(DataType.Newton_MeterLarge), Result.ToSmartString(DataType.Newton_MeterLarge) }, "AISC 358 Eq. 6.9-8, DG4 Sec. 2.2.3");
             else
-                AddEquationToLog("{6} = ({7}*{8})/1.11 = ({9}*{10})/1.11 = {5}{11}{5}", new string[] { EquationLogger.SuperScript, EquationLogger.SuperScriptEnd, EquationLogger.Unit1, EquationLogger.Symbol, EquationLogger.Italic, EquationLogger.Bold, EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.M_pp), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Omega_d), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.M_p), PhiOmega_d.ToSmartString(), M_n.ToSmartString(DataType.Newton_MeterLarge), Result.ToSmartString(DataType.Newton_MeterLarge) }, "AISC 358 Eq. 6.9-8, DG4 Sec. 2.2.3");
+                AddEquationToLog("{6} = ({7}*{8})/1.11 = ({9}*{10})/1.11 = {5}{11}{5}", new string[] { EquationLogger.SuperScript, EquationLogger.SuperScriptEnd, EquationLogger.Unit1, EquationLogger.Symbol, EquationLogger.Italic, EquationLogger.Bold, EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_pp), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Omega_d), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_p), PhiOmega_d.ToSmartString(), M_n.ToSmartString(DataType.Newton_MeterLarge), Result.ToSmartString(DataType.Newton_MeterLarge) }, "AISC 358 Eq. 6.9-8, DG4 Sec. 2.2.3");
         }
         /// <summary>Equation for the Plate flexural yield moment. Involves times factor</summary>
         /// <param name="TimesFactor"></param>

@@ -31,7 +31,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                 L_TF3top.ToSmartString(),
                 L_TF3bot.ToSmartString(),
                 Result.ToSmartString()
-                }, "FEMA-350 Eq. 3-48", EQuationPriority.Critical);
+                }, "FEMA-350 Eq. 3-48", EQuationPriority.High);
             }
             else
             {
@@ -49,7 +49,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                 L_TF3top.ToSmartString(),
                 L_TF3bot.ToSmartString(),
                 Result.ToSmartString()
-                }, "FEMA-350 Eq. 3-48", EQuationPriority.Critical);
+                }, "FEMA-350 Eq. 3-48", EQuationPriority.High);
             }
         }
         /// <summary>

@@ -39,7 +39,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                 depth_b.ToSmartString(DataType.length1, "{2}[", "]{2}"),
                 L_TF3.ToSmartString(),
                 Result.ToSmartString(DataType.moment1, "{2}[", "]{2}")
-                }, "FEMA-350 Eq. 3-47", EQuationPriority.Minor);
+                }, "FEMA-350 Eq. 3-47", EQuationPriority.Low);
             }
             else
             {
@@ -65,7 +65,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                 depth_b.ToSmartString(DataType.length1, "{2}[", "]{2}"),
                 L_TF3.ToSmartString(),
                 Result.ToSmartString(DataType.moment1, "{2}[", "]{2}")
-                }, "FEMA-350 Eq. 3-47", EQuationPriority.Minor);
+                }, "FEMA-350 Eq. 3-47", EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor, double F_ub, double Z_b, double d, double t_fb, double depth_b, double L_TF3)

@@ -62,7 +62,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
 					t_pbot.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					L_TF1.ToSmartString(DataType.General_),
 					Result.ToSmartString(DataType.InertiaUnitLess, "{2}[", "]{2}"),
-				}, "FEMA-350 Eq. 3-49", EQuationPriority.Normal);
+				}, "FEMA-350 Eq. 3-49", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -79,7 +79,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
 				t_pbot.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				L_TF1.ToSmartString(DataType.General_),
 				Result.ToSmartString(DataType.InertiaUnitLess, "{2}[", "]{2}"),
-				}, "FEMA-350 Eq. 3-49", EQuationPriority.Normal);
+				}, "FEMA-350 Eq. 3-49", EQuationPriority.Medium);
 			}
 		}
 

@@ -58,7 +58,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
 					depth_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					L_TF1.ToSmartString(DataType.General_),
 					Result.ToSmartString(DataType.InertiaUnitLess, "{2}[", "]{2}"),
-				}, "FEMA-350 Eq. 3-43", EQuationPriority.Normal);
+				}, "FEMA-350 Eq. 3-43", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -78,7 +78,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
 				depth_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				L_TF1.ToSmartString(DataType.General_),
 				Result.ToSmartString(DataType.InertiaUnitLess, "{2}[", "]{2}"),
-				}, "FEMA-350 Eq. 3-43", EQuationPriority.Normal);
+				}, "FEMA-350 Eq. 3-43", EQuationPriority.Medium);
 			}
 		}
 

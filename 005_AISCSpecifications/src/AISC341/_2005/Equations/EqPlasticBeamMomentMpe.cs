@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
 					R_y.ToSmartString(DataType.General_),
 					F_y.ToSmartString(DataType.Stress1, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.InertiaUnitLess, "{2}[", "]{2}"),
-				}, "AISC 358 Eq. 5.8-7", EQuationPriority.Normal);
+				}, "AISC 358 Eq. 5.8-7", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -68,7 +68,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
 				R_y.ToSmartString(DataType.General_),
 				F_y.ToSmartString(DataType.Stress1, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.InertiaUnitLess, "{2}[", "]{2}"),
-				}, "AISC 358 Eq. 5.8-7", EQuationPriority.Normal);
+				}, "AISC 358 Eq. 5.8-7", EQuationPriority.Medium);
 			}
 		}
 

@@ -1,5 +1,3 @@
-using AISCSpecifications.AISCProvisions.AISC360._16.Commentary;
-using AISCSpecifications.AISCProvisions.AISC360._16.Nomenclature;
 
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -31,16 +29,16 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.M_f),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_f),
                     TimesFactor.ToSmartString(DataType.DIMENSIONLESS),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.M_pr),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.V_h),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.S_h),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_pr),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V_h),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.S_h),
                     M_pr.ToSmartString(DataType.LENGTH_FORCE_UNIT, "{2}[", "]{2}"),
                     V_h.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),
                     S_h.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.LENGTH_FORCE_UNIT, "{2}[", "]{2}")
-                }, "AISC 358 Eq. 7.6-6", EQuationPriority.Normal);
+                }, "AISC 358 Eq. 7.6-6", EQuationPriority.Medium);
             }
             else
             {
@@ -52,15 +50,15 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.M_f),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.M_pr),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.V_h),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.S_h),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_f),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_pr),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V_h),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.S_h),
                     M_pr.ToSmartString(DataType.LENGTH_FORCE_UNIT, "{2}[", "]{2}"),
                     V_h.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),
                     S_h.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.LENGTH_FORCE_UNIT, "{2}[", "]{2}")
-                }, "AISC 358 Eq. 7.6-6", EQuationPriority.Normal);
+                }, "AISC 358 Eq. 7.6-6", EQuationPriority.Medium);
             }
         }
 

@@ -1,5 +1,3 @@
-using AISCSpecifications.AISCProvisions.AISC360._16.Commentary;
-using AISCSpecifications.AISCProvisions.AISC360._16.Nomenclature;
 
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -27,18 +25,18 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.M_pr),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_pr),
                     TimesFactor.ToSmartString(DataType.DIMENSIONLESS),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.Cpr),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.R_y),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.F_y),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.Z_e),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Cpr),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Z_e),
                     C_pr.ToSmartString(DataType.DIMENSIONLESS),
                     R_y.ToSmartString(DataType.DIMENSIONLESS),
                     F_y.ToSmartString(DataType.FORCE_PER_AREA, "{2}[", "]{2}"),
                     Z_e.ToSmartString(DataType.SECTION_MODULUS, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.LENGTH_FORCE_UNIT, "{2}[", "]{2}")
-                }, "AISC 358 Eq. 2.4.3-1", EQuationPriority.VeryHigh);
+                }, "AISC 358 Eq. 2.4.3-1", EQuationPriority.High);
             }
             else
             {
@@ -52,17 +50,17 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.M_pr),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.Cpr),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.R_y),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.F_y),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.Z_e),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_pr),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Cpr),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Z_e),
                     C_pr.ToSmartString(DataType.DIMENSIONLESS),
                     R_y.ToSmartString(DataType.DIMENSIONLESS),
                     F_y.ToSmartString(DataType.FORCE_PER_AREA, "{2}[", "]{2}"),
                     Z_e.ToSmartString(DataType.SECTION_MODULUS, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.LENGTH_FORCE_UNIT, "{2}[", "]{2}")
-                }, "AISC 358 Eq. 2.4.3-1", EQuationPriority.VeryHigh);
+                }, "AISC 358 Eq. 2.4.3-1", EQuationPriority.High);
             }
         }
 

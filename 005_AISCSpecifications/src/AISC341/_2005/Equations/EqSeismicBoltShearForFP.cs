@@ -1,5 +1,3 @@
-using AISCSpecifications.AISCProvisions.AISC360._16.Commentary;
-using AISCSpecifications.AISCProvisions.AISC360._16.Nomenclature;
 
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -37,17 +35,17 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.Rn),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Rn),
                     TimesFactor.ToSmartString(DataType.DIMENSIONLESS),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.phi_Omega_n),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.nb_number_of_bolts_at_bolted_flange_plate_connections),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.Fnv),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.Ab),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.F_ub),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.d_b),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.tf),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.F_u_plate),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.t_p),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.phi_Omega_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.nb_number_of_bolts_at_bolted_flange_plate_connections),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Fnv),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Ab),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_ub),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_b),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tf),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_u_plate),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                     PhiOmega_n.ToSmartString(DataType.DIMENSIONLESS),
                     n.ToSmartString(DataType.DIMENSIONLESS),
                     F_nv.ToSmartString(DataType.FORCE_PER_AREA, "{2}[", "]{2}"),
@@ -58,7 +56,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     F_up.ToSmartString(DataType.FORCE_PER_AREA, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
-                }, "AISC 358 Eq. 7.6-3", EQuationPriority.VeryHigh);
+                }, "AISC 358 Eq. 7.6-3", EQuationPriority.High);
             }
             else
             {
@@ -70,16 +68,16 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.Rn),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.phi_Omega_n),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.nb_number_of_bolts_at_bolted_flange_plate_connections),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.Fnv),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.Ab),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.F_ub),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.d_b),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.tf),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.F_u_plate),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.t_p),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Rn),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.phi_Omega_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.nb_number_of_bolts_at_bolted_flange_plate_connections),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Fnv),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Ab),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_ub),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_b),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tf),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_u_plate),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                     PhiOmega_n.ToSmartString(DataType.DIMENSIONLESS),
                     n.ToSmartString(DataType.DIMENSIONLESS),
                     F_nv.ToSmartString(DataType.FORCE_PER_AREA, "{2}[", "]{2}"),
@@ -90,7 +88,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     F_up.ToSmartString(DataType.FORCE_PER_AREA, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
-                }, "AISC 358 Eq. 7.6-3", EQuationPriority.VeryHigh);
+                }, "AISC 358 Eq. 7.6-3", EQuationPriority.High);
             }
         }
 

@@ -1,5 +1,3 @@
-using AISCSpecifications.AISCProvisions.AISC360._16.Commentary;
-using AISCSpecifications.AISCProvisions.AISC360._16.Nomenclature;
 
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -30,16 +28,16 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.Rn),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Rn),
                     TimesFactor.ToSmartString(DataType.DIMENSIONLESS),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.phi_Omega_n),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.F_u),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.An),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.phi_Omega_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_u),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.An),
                     PhiOmega_n.ToSmartString(DataType.DIMENSIONLESS),
                     F_u.ToSmartString(DataType.FORCE_PER_AREA, "{2}[", "]{2}"),
                     A_e.ToSmartString(DataType.AREA_PER_LENGTH, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
-                }, "AISC 358 Eq. 7.6-10", EQuationPriority.VeryHigh);
+                }, "AISC 358 Eq. 7.6-10", EQuationPriority.High);
             }
             else
             {
@@ -51,15 +49,15 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.Rn),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.phi_Omega_n),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.F_u),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.An),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Rn),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.phi_Omega_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_u),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.An),
                     PhiOmega_n.ToSmartString(DataType.DIMENSIONLESS),
                     F_u.ToSmartString(DataType.FORCE_PER_AREA, "{2}[", "]{2}"),
                     A_e.ToSmartString(DataType.AREA_PER_LENGTH, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
-                }, "AISC 358 Eq. 7.6-10", EQuationPriority.VeryHigh);
+                }, "AISC 358 Eq. 7.6-10", EQuationPriority.High);
             }
         }
 

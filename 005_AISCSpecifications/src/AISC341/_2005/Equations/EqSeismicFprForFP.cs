@@ -1,5 +1,3 @@
-using AISCSpecifications.AISCProvisions.AISC360._16.Commentary;
-using AISCSpecifications.AISCProvisions.AISC360._16.Nomenclature;
 
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -26,11 +24,11 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.F_pr),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_pr),
                     TimesFactor.ToSmartString(DataType.DIMENSIONLESS),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.M_f),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.d),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.t_p),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_f),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                     M_f.ToSmartString(DataType.LENGTH_FORCE_UNIT, "{2}[", "]{2}"),
                     d.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
@@ -47,10 +45,10 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.F_pr),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.M_f),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.d),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.t_p),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_pr),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_f),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                     M_f.ToSmartString(DataType.LENGTH_FORCE_UNIT, "{2}[", "]{2}"),
                     d.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),

@@ -1,5 +1,3 @@
-using AISCSpecifications.AISCProvisions.AISC360._16.Commentary;
-using AISCSpecifications.AISCProvisions.AISC360._16.Nomenclature;
 
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -26,16 +24,16 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.S_h),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.S_h),
                     TimesFactor.ToSmartString(DataType.DIMENSIONLESS),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.S_1),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.s),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.nb_number_of_bolts_at_bolted_flange_plate_connections),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.S_1),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.nb_number_of_bolts_at_bolted_flange_plate_connections),
                     S_1.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
                     s.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
                     n.ToSmartString(DataType.DIMENSIONLESS),
                     Result.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}")
-                }, "AISC 358 Eq. 7.6-5", EQuationPriority.Normal);
+                }, "AISC 358 Eq. 7.6-5", EQuationPriority.Medium);
             }
             else
             {
@@ -47,15 +45,15 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.S_h),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.S_1),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.s),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.nb_number_of_bolts_at_bolted_flange_plate_connections),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.S_h),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.S_1),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.nb_number_of_bolts_at_bolted_flange_plate_connections),
                     S_1.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
                     s.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
                     n.ToSmartString(DataType.DIMENSIONLESS),
                     Result.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}")
-                }, "AISC 358 Eq. 7.6-5", EQuationPriority.Normal);
+                }, "AISC 358 Eq. 7.6-5", EQuationPriority.Medium);
             }
         }
 

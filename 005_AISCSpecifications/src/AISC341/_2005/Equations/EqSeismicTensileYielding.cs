@@ -1,5 +1,3 @@
-using AISCSpecifications.AISCProvisions.AISC360._16.Commentary;
-using AISCSpecifications.AISCProvisions.AISC360._16.Nomenclature;
 
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -28,18 +26,18 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.Rn),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Rn),
                     TimesFactor.ToSmartString(DataType.DIMENSIONLESS),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.phi_Omega_d),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.F_y),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.b),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.t_p),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.phi_Omega_d),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                     PhiOmega_d.ToSmartString(DataType.DIMENSIONLESS),
                     F_y.ToSmartString(DataType.FORCE_PER_AREA, "{2}[", "]{2}"),
                     b_p.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
-                }, "AISC 358 Eq. 7.6-9", EQuationPriority.VeryHigh);
+                }, "AISC 358 Eq. 7.6-9", EQuationPriority.High);
             }
             else
             {
@@ -51,17 +49,17 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.Rn),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.phi_Omega_d),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.F_y),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.b),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EquationNo.t_p),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Rn),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.phi_Omega_d),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                     PhiOmega_d.ToSmartString(DataType.DIMENSIONLESS),
                     F_y.ToSmartString(DataType.FORCE_PER_AREA, "{2}[", "]{2}"),
                     b_p.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.LENGTH_SHORT, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
-                }, "AISC 358 Eq. 7.6-9", EQuationPriority.VeryHigh);
+                }, "AISC 358 Eq. 7.6-9", EQuationPriority.High);
             }
         }
 

@@ -2,7 +2,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using Units;
 
 namespace AISCSpecifications.AISC341._2010.Equations
 {

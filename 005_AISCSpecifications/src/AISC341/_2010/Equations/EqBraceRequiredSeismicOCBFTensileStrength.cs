@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Units;
 using ConnectionDesignFramework;
 
 namespace AISCSpecifications.AISC341._2010.Equations

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Units;
 
 namespace AISCSpecifications.AISC341._2010.Equations
 {

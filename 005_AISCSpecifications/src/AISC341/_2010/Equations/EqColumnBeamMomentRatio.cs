@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       SIGMAM_pr.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       SIGMAM_v.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
-                }, "AISC 341 Sec. E3.4a.", EQuationPriority.Secondary);
+                }, "AISC 341 Sec. E3.4a.", EQuationPriority.Low);
             }
             else
             {
@@ -34,7 +34,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       SIGMAM_pr.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       SIGMAM_v.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
-                }, "AISC 341 Sec. E3.4a.", EQuationPriority.Secondary);
+                }, "AISC 341 Sec. E3.4a.", EQuationPriority.Low);
             }
 
         }

@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       F_yc.ToSmartString(datatype:DataType.Stress, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Y_c.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Result.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
-                }, "AISC 358-10 Eq. 6.10-13", EQuationPriority.Main);
+                }, "AISC 358-10 Eq. 6.10-13", EQuationPriority.High);
             }
             else
             {
@@ -41,7 +41,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       F_yc.ToSmartString(datatype:DataType.Stress, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Y_c.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Result.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
-                }, "AISC 358-10 Eq. 6.10-13", EQuationPriority.Main);
+                }, "AISC 358-10 Eq. 6.10-13", EQuationPriority.High);
             }
 
         }

@@ -25,7 +25,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       Y_c.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       t_cf.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
-                }, "AISC 358-10 Eq. 6.10-13, DG4 Sec. 2.2.3", EQuationPriority.Main);
+                }, "AISC 358-10 Eq. 6.10-13, DG4 Sec. 2.2.3", EQuationPriority.High);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       Y_c.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       t_cf.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
-                }, "AISC 358-10 Eq. 6.10-13, DG4 Sec. 2.2.3", EQuationPriority.Main);
+                }, "AISC 358-10 Eq. 6.10-13, DG4 Sec. 2.2.3", EQuationPriority.High);
             }
 
         }

@@ -22,7 +22,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       PhiOmega_d.ToSmartString(0), 
                       M_n.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
-                }, "AISC 358-10 Eq. 6.10-5, DG4 Sec. 2.2.3", EQuationPriority.Main);
+                }, "AISC 358-10 Eq. 6.10-5, DG4 Sec. 2.2.3", EQuationPriority.High);
             }
             else
             {
@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       PhiOmega_d.ToSmartString(0), 
                       M_n.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
-                }, "AISC 358-10 Eq. 6.10-5, DG4 Sec. 2.2.3", EQuationPriority.Main);
+                }, "AISC 358-10 Eq. 6.10-5, DG4 Sec. 2.2.3", EQuationPriority.High);
             }
 
         }

@@ -26,7 +26,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       Y_p.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       t_p.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
-                }, "AISC 358-10 Eq. 6.10-5, DG4 Sec. 2.2.3", EQuationPriority.Main);
+                }, "AISC 358-10 Eq. 6.10-5, DG4 Sec. 2.2.3", EQuationPriority.High);
             }
             else
             {
@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       Y_p.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       t_p.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
-                }, "AISC 358-10 Eq. 6.10-5, DG4 Sec. 2.2.3", EQuationPriority.Main);
+                }, "AISC 358-10 Eq. 6.10-5, DG4 Sec. 2.2.3", EQuationPriority.High);
             }
 
         }

@@ -25,7 +25,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       F_up.ToSmartString(datatype:DataType.Stress, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       A_n.ToSmartString(datatype:DataType.Area, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Result.ToSmartString(datatype:DataType.Force_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
-                }, "AISC 358-10 Eq. 6.10-8", EQuationPriority.Main);
+                }, "AISC 358-10 Eq. 6.10-8", EQuationPriority.High);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       F_up.ToSmartString(datatype:DataType.Stress, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       A_n.ToSmartString(datatype:DataType.Area, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Result.ToSmartString(datatype:DataType.Force_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
-                }, "AISC 358-10 Eq. 6.10-8", EQuationPriority.Main);
+                }, "AISC 358-10 Eq. 6.10-8", EQuationPriority.High);
             }
 
         }

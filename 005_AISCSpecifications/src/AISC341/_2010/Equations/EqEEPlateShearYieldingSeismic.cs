@@ -26,7 +26,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       b_p.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       t_p.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Result.ToSmartString(datatype:DataType.Force_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
-                }, "AISC 358-10 Eq. 6.10-7", EQuationPriority.Main);
+                }, "AISC 358-10 Eq. 6.10-7", EQuationPriority.High);
             }
             else
             {
@@ -40,7 +40,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       b_p.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       t_p.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
                       Result.ToSmartString(datatype:DataType.Force_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
-                }, "AISC 358-10 Eq. 6.10-7", EQuationPriority.Main);
+                }, "AISC 358-10 Eq. 6.10-7", EQuationPriority.High);
             }
 
         }

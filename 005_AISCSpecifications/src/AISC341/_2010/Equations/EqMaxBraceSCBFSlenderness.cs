@@ -18,7 +18,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                       EquationNomenclatureAISC360.DisplayName(420), TimesFactor.ToSmartString(0), 
                       Result.ToSmartString(0)
-                }, "AISC 341 Sec. F2.5b.", EQuationPriority.Main);
+                }, "AISC 341 Sec. F2.5b.", EQuationPriority.High);
             }
             else
             {
@@ -26,7 +26,7 @@ namespace AISCSpecifications.AISC341._2010.Equations
                 AddEquationToLog("{6} = 200", 
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                       EquationNomenclatureAISC360.DisplayName(420)}
-                , "AISC 341 Sec. F2.5b.", EQuationPriority.Main);
+                , "AISC 341 Sec. F2.5b.", EQuationPriority.High);
             }
 
         }

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Store;
 using static Bentley.Structural.Units.GlobalUnitSystem;
 
 namespace AISCSpecifications.AISC341._2010.Equations
@@ -17,9 +16,9 @@ namespace AISCSpecifications.AISC341._2010.Equations
         private static void WriteToLog(double TimesFactor, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor))
-            { AddEquationToLog("{6} = {7} * (42.6 {2}[in]{2}) = {7} * (42.6 {2}[in]{2}) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.Qreq_EEP), TimesFactor.ToSmartString(DataType.SimpleNumber), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "AISC 358 Sect 6.5.2", EQuationPriority.High); }
+            { AddEquationToLog("{6} = {7} * (42.6 {2}[in]{2}) = {7} * (42.6 {2}[in]{2}) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Qreq_EEP), TimesFactor.ToSmartString(DataType.SimpleNumber), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "AISC 358 Sect 6.5.2", EQuationPriority.High); }
             else
-            { AddEquationToLog("{6} = 42.6 {2}[in]{2}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.Qreq_EEP) }, "AISC 358 Sect 6.5.2", EQuationPriority.High); }
+            { AddEquationToLog("{6} = 42.6 {2}[in]{2}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Qreq_EEP) }, "AISC 358 Sect 6.5.2", EQuationPriority.High); }
         }
         public static double Calc(double TimesFactor)
         {

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Store;
 
 namespace AISCSpecifications.AISC341._2010.Equations
 {
@@ -13,9 +12,9 @@ namespace AISCSpecifications.AISC341._2010.Equations
         private static void WriteToLog(double TimesFactor, double M_pr, double V_u, double S_h, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor))
-            { AddEquationToLog("{6} = {7} * ({8} + {9}*{10}) = {7} * ({11} + {12}*{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.Mf), TimesFactor.ToSmartString(DataType.SimpleNumber), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.Mpr_max), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.Vup), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.Sh), M_pr.ToSmartString(DataType.Moment, "{2}[", "]{2}"), V_u.ToSmartString(DataType.Force, "{2}[", "]{2}"), S_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "AISC 358 Eq. 6.10-1", EQuationPriority.High); }
+            { AddEquationToLog("{6} = {7} * ({8} + {9}*{10}) = {7} * ({11} + {12}*{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mf), TimesFactor.ToSmartString(DataType.SimpleNumber), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mpr_max), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Vup), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Sh), M_pr.ToSmartString(DataType.Moment, "{2}[", "]{2}"), V_u.ToSmartString(DataType.Force, "{2}[", "]{2}"), S_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "AISC 358 Eq. 6.10-1", EQuationPriority.High); }
             else
-            { AddEquationToLog("{6} = {7} + {8}*{9} = {10} + {11}*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.Mf), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.Mpr_max), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.Vup), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.Sh), M_pr.ToSmartString(DataType.Moment, "{2}[", "]{2}"), V_u.ToSmartString(DataType.Force, "{2}[", "]{2}"), S_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "AISC 358 Eq. 6.10-1", EQuationPriority.High); }
+            { AddEquationToLog("{6} = {7} + {8}*{9} = {10} + {11}*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mf), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mpr_max), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Vup), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Sh), M_pr.ToSmartString(DataType.Moment, "{2}[", "]{2}"), V_u.ToSmartString(DataType.Force, "{2}[", "]{2}"), S_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "AISC 358 Eq. 6.10-1", EQuationPriority.High); }
         }
         public static double Calc(double TimesFactor, double M_pr, double V_u, double S_h)
         {

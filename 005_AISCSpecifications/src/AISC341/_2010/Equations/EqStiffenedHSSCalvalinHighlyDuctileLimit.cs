@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Store;
 
 namespace AISCSpecifications.AISC341._2010.Equations
 {
@@ -13,9 +12,9 @@ namespace AISCSpecifications.AISC341._2010.Equations
         private static void WriteToLog(double TimesFactor, double E, double F_y, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor))
-            { AddEquationToLog("{6} = {7} * (0.038*({8}/{9})) = {7} * (0.038*({10}/{11})) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.lambdamhd), TimesFactor.ToSmartString(DataType.SimpleNumber), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.E), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.FY), E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.SimpleNumber) }, "Seismic Manual Table D1.1", EQuationPriority.Low); }
+            { AddEquationToLog("{6} = {7} * (0.038*({8}/{9})) = {7} * (0.038*({10}/{11})) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.lambdamhd), TimesFactor.ToSmartString(DataType.SimpleNumber), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.FY), E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.SimpleNumber) }, "Seismic Manual Table D1.1", EQuationPriority.Low); }
             else
-            { AddEquationToLog("{6} = 0.038*({7}/{8}) = 0.038*({9}/{10}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.lambdamhd), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.E), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureProperty.FY), E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.SimpleNumber) }, "Seismic Manual Table D1.1", EQuationPriority.Low); }
+            { AddEquationToLog("{6} = 0.038*({7}/{8}) = 0.038*({9}/{10}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.lambdamhd), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.FY), E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.SimpleNumber) }, "Seismic Manual Table D1.1", EQuationPriority.Low); }
         }
         public static double Calc(double TimesFactor, double E, double F_y)
         {

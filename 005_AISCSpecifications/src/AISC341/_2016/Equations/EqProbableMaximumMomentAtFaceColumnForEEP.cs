@@ -23,18 +23,18 @@ namespace AISCSpecifications.AISC341._2016.Equations
                     new string[]
                         {
                             LogSpaces, LogSmallSpaces, Unit1, LogSymbol, LogIndnt, LogBullet,
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.M_pr), //6
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_pr), //6
                             TimesFactor.ToSmartString(), //7
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.R_yb), //8
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.F_yb), //9
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Z_e), //10
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_yb), //8
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yb), //9
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Z_e), //10
                             M_pr.ToSmartString(DataType.Moment, StartGreek, EndGreek), //11
                             V_u.ToSmartString(DataType.ShearForce, StartGreek, EndGreek), //12
                             S_h.ToSmartString(DataType.Length, StartGreek, EndGreek), //13
                             Result.ToSmartString(DataType.Moment, StartGreek, EndGreek) //14                            
                         },
                     "AISC 358 Eq. 6.8-1",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -42,17 +42,17 @@ namespace AISCSpecifications.AISC341._2016.Equations
                     new string[]
                         {
                             LogSpaces, LogSmallSpaces, Unit1, LogSymbol, LogIndnt, LogBullet,
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.M_pr), //6
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.R_yb), //7
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.F_yb), //8
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Z_e), //9  
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_pr), //6
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_yb), //7
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yb), //8
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Z_e), //9  
                             M_pr.ToSmartString(DataType.Moment, StartGreek, EndGreek), //10
                             V_u.ToSmartString(DataType.ShearForce, StartGreek, EndGreek), //11
                             S_h.ToSmartString(DataType.Length, StartGreek, EndGreek), //12
                             Result.ToSmartString(DataType.Moment, StartGreek, EndGreek) //13                            
                         },
                     "AISC 358 Eq. 6.8-1",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 

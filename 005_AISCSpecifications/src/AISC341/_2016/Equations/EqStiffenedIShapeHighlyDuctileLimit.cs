@@ -21,11 +21,11 @@ namespace AISCSpecifications.AISC341._2016.Equations
                     new string[]
                         {
                             LogSpaces, LogSmallSpaces, Unit1, LogSymbol, LogIndnt, LogBullet,
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.lambda_hd), //6
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.lambda_hd), //6
                             TimesFactor.ToSmartString(), //7
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E), //8
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.R_y), //9
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.F_y), //10
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E), //8
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_y), //9
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y), //10
                             E.ToSmartString(DataType.Stress, StartGreek, EndGreek), //11
                             R_y.ToSmartString(), //12
                             F_y.ToSmartString(DataType.Stress, StartGreek, EndGreek), //13
@@ -40,10 +40,10 @@ namespace AISCSpecifications.AISC341._2016.Equations
                     new string[]
                         {
                             LogSpaces, LogSmallSpaces, Unit1, LogSymbol, LogIndnt, LogBullet,
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.lambda_hd), //6
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E), //7
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.R_y), //8
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.F_y), //9
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.lambda_hd), //6
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E), //7
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_y), //8
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y), //9
                             E.ToSmartString(DataType.Stress, StartGreek, EndGreek), //10
                             R_y.ToSmartString(), //11
                             F_y.ToSmartString(DataType.Stress, StartGreek, EndGreek), //12

@@ -1,7 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Log;
-using EngData;
-using EngData.Log.Parts;
 using General.Core;
 using System;
 
@@ -20,17 +17,17 @@ namespace AISCSpecifications.AISC341._2016.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.40*({8}/({9}*{10})){1}1/2{1}) = {7} * (0.40*({11}/({12}*{13})){1}1/2{1}) = {5}{14}{5}"
                , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-   , EquationNomenclatureAISC360.DisplayName(eEquationNomenclatureAISC360.r_umd)
+   , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.r_umd)
    , TimesFactor.ToSmartString()
-   , EquationNomenclatureAISC360.DisplayName(eEquationNomenclatureAISC360.E)
-   , EquationNomenclatureAISC360.DisplayName(eEquationNomenclatureAISC360.R_y)
-   , EquationNomenclatureAISC360.DisplayName(eEquationNomenclatureAISC360.F_y)
+   , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E)
+   , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_y)
+   , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y)
    , E.ToSmartString(DataType.Number, "{2}[", "]{2}")
    , R_y.ToSmartString()
    , F_y.ToSmartString(DataType.Number, "{2}[", "]{2}")
    , (Result).ToSmartString()
                }, "Seismic Manual Table D1.1"
-               , EQuationPriority.Important);
+               , EQuationPriority.High);
             }
             else
             {
@@ -38,16 +35,16 @@ namespace AISCSpecifications.AISC341._2016.Equations
                 // template.
                 AddEquationToLog("{6} = 0.40*({7}/({8}*{9})){1}1/2{1} = 0.40*({10}/({11}*{12})){1}1/2{1} = {5}{13}{5}"//Seismic Manual: Table D1-1
                , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-   , EquationNomenclatureAISC360.DisplayName(eEquationNomenclatureAISC360.r_umd)
-   , EquationNomenclatureAISC360.DisplayName(eEquationNomenclatureAISC360.E)
-   , EquationNomenclatureAISC360.DisplayName(eEquationNomenclatureAISC360.R_y)
-   , EquationNomenclatureAISC360.DisplayName(eEquationNomenclatureAISC360.F_y)
+   , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.r_umd)
+   , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E)
+   , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_y)
+   , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y)
    , E.ToSmartString(DataType.Number, "{2}[", "]{2}")
    , R_y.ToSmartString()
    , F_y.ToSmartString(DataType.Number, "{2}[", "]{2}")
    , (Result).ToSmartString()
                }, "Seismic Manual Table D1.1"
-               , EQuationPriority.Important);
+               , EQuationPriority.High);
             }
         }
 

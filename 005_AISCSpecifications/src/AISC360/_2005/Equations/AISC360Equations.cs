@@ -37,10 +37,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.l_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_c),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Double),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.A_1),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.Delta_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Delta_v),
                         DoubleExtension.ToSmartString(A_1req, DataType.NoDecimal, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Delta_dim, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),
@@ -59,9 +59,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.l_c),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.A_1),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.Delta_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Delta_v),
                         DoubleExtension.ToSmartString(A_1req, DataType.NoDecimal, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Delta_dim, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),
@@ -135,9 +135,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.l0),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l0),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Double),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.d_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_c),
                         DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),
                     }, "");
@@ -154,8 +154,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.l0),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.d_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l0),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_c),
                         DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
                     }, "");
@@ -221,11 +221,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.l_s),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_s),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Double),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.d_c),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.b_c),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.Delta_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Delta_v),
                         DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(b_c, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Delta_dim, DataType.Length, "{2}[", "]{2}"),
@@ -244,10 +244,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.l_s),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.d_c),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.b_c),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.Delta_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_s),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Delta_v),
                         DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(b_c, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Delta_dim, DataType.Length, "{2}[", "]{2}"),
@@ -323,10 +323,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.b_s),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_s),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Double),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.A_1),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.ref_basePlateBoltTable_N_eff),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ref_basePlateBoltTable_N_eff),
                         DoubleExtension.ToSmartString(A_1req, DataType.NoDecimal, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(N_eff, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),
@@ -344,9 +344,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.b_s),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.A_1),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.ref_basePlateBoltTable_N_eff),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_s),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ref_basePlateBoltTable_N_eff),
                         DoubleExtension.ToSmartString(A_1req, DataType.NoDecimal, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(N_eff, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),
@@ -413,10 +413,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.n_l),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_l),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Double),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.d_c),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.Delta_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Delta_v),
                         DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Delta_dim, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),
@@ -435,9 +435,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.n_l),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.d_c),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.Delta_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_l),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Delta_v),
                         DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Delta_dim, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),
@@ -508,9 +508,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.m_l),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.m_l),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Double),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.b_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_c),
                         DoubleExtension.ToSmartString(b_c, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),
                     }, "");
@@ -527,8 +527,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.m_l),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.b_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.m_l),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_c),
                         DoubleExtension.ToSmartString(b_c, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
                     }, "");
@@ -592,12 +592,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.l1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l1),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Double),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.d_rigid),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_rigid),
                         DoubleExtension.ToSmartString(d_rigid, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),
-                    }, "DG1 B.4.1", EQuationPriority.Normal);
+                    }, "DG1 B.4.1", EQuationPriority.Medium);
             }
             else
             {
@@ -611,11 +611,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.l1),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.d_rigid),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_rigid),
                         DoubleExtension.ToSmartString(d_rigid, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                    }, "DG1 B.4.1", EQuationPriority.Normal);
+                    }, "DG1 B.4.1", EQuationPriority.Medium);
             }
         }
 
@@ -680,12 +680,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.n_1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_1),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Double),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.b_rigid),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_rigid),
                         DoubleExtension.ToSmartString(b_rigid, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),
-                    }, "DG1 B.4.1", EQuationPriority.Normal);
+                    }, "DG1 B.4.1", EQuationPriority.Medium);
             }
             else
             {
@@ -699,11 +699,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.n_1),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.b_rigid),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_rigid),
                         DoubleExtension.ToSmartString(b_rigid, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                    }, "DG1 B.4.1", EQuationPriority.Normal);
+                    }, "DG1 B.4.1", EQuationPriority.Medium);
             }
         }
 
@@ -763,10 +763,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.f_t),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_t),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Double),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.f_v),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.f_a),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_a),
                         DoubleExtension.ToSmartString(f_vWeldHSS, DataType.Force, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(f_aWeld, DataType.Force, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}"),
@@ -784,9 +784,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.f_t),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.f_v),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.f_a),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_t),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_a),
                         DoubleExtension.ToSmartString(f_vWeldHSS, DataType.Force, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(f_aWeld, DataType.Force, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}"),
@@ -855,10 +855,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.N_bp_des),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_bp_des),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Double),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.ref_basePlateBoltTable_N_eff),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.ref_basePlateBoltTable_N_bpDim),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ref_basePlateBoltTable_N_eff),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ref_basePlateBoltTable_N_bpDim),
                         DoubleExtension.ToSmartString(N_eff, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(N_bpDim, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),
@@ -876,9 +876,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.N_bp_des),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.ref_basePlateBoltTable_N_eff),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.ref_basePlateBoltTable_N_bpDim),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_bp_des),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ref_basePlateBoltTable_N_eff),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ref_basePlateBoltTable_N_bpDim),
                         DoubleExtension.ToSmartString(N_eff, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(N_bpDim, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),
@@ -947,12 +947,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.l1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l1),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Double),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.d_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_c),
                         DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),
-                    }, "DG1 B.4.1", EQuationPriority.Normal);
+                    }, "DG1 B.4.1", EQuationPriority.Medium);
             }
             else
             {
@@ -966,11 +966,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*I~",
                         "~*B~",
 
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.l1),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Enum.d_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_c),
                         DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                    }, "DG1 B.4.1", EQuationPriority.Normal);
+                    }, "DG1 B.4.1", EQuationPriority.Medium);
             }
         }
 

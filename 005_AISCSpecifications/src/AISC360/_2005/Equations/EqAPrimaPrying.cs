@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.CDFServices;
 using General.Core;
 using MathExtensions;
 
@@ -21,8 +20,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (Min({8} + {9}/2, 1.25*{10} + {9}/2)) = {7} * (Min({11} + {12}/2, 1.25*{13} + {12}/2)) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.a_prime), TimesFactor.ToSmartString(DataType.None),
-                        EquationNomenclatureAISC360.DisplayName(EQName.a), EquationNomenclatureAISC360.DisplayName(EQName.d), EquationNomenclatureAISC360.DisplayName(EQName.b_prime),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a_prime), TimesFactor.ToSmartString(DataType.None),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_prime),
                         a.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         bPrying.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "p. 9-12", EQuationPriority.Low);
@@ -30,8 +29,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             else
                 AddEquationToLog("{6} = Min({7} + {8}/2, 1.25*{9} + {8}/2) = Min({10} + {11}/2, 1.25*{12} + {11}/2) = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.a_prime),
-                        EquationNomenclatureAISC360.DisplayName(EQName.a), EquationNomenclatureAISC360.DisplayName(EQName.d), EquationNomenclatureAISC360.DisplayName(EQName.b_prime),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a_prime),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_prime),
                         a.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         bPrying.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "p. 9-12", EQuationPriority.Low);

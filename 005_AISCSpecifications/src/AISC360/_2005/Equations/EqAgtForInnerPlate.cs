@@ -31,16 +31,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.A_gt),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_gt),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.l_eh),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.b),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.t_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_eh),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                         L_eh.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         b_inner.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-                    }, "Sec. J4-3", EQuationPriority.PlusOne);
+                    }, "Sec. J4-3", EQuationPriority.Low);
                 return;
             }
             AddEquationToLog(
@@ -53,15 +53,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.A_gt),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.l_eh),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.b),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.t_p),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_gt),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_eh),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                     L_eh.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b_inner.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-                }, "Sec. J4-3", EQuationPriority.PlusOne);
+                }, "Sec. J4-3", EQuationPriority.Low);
         }
 
         /// <summary>

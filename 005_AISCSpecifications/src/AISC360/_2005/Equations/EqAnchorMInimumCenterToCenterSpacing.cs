@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.IsUntorqued),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.IsUntorqued),
                         IsUntorquedAnchor.ToString(),
                         Convert.ToString(Result)
                     }, "");
@@ -52,9 +52,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.s_min),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s_min),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.d_a),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_a),
                         d_a.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     }, "ACI D.8.1");
@@ -70,8 +70,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.s_min),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.d_a),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s_min),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_a),
                     d_a.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 }, "ACI D.8.1");
@@ -94,9 +94,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.s_min),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s_min),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.d_a),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_a),
                         d_a.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     }, "ACI D.8.1");
@@ -112,8 +112,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.s_min),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.d_a),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s_min),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_a),
                     d_a.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 }, "ACI D.8.1");

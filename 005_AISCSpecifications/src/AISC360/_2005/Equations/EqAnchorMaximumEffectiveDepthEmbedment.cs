@@ -32,9 +32,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.L_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_c),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.h_a),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_a),
                         h_a.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     }, "ACI D.8.5");
@@ -50,8 +50,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.L_c),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.h_a),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_c),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_a),
                     h_a.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 }, "ACI D.8.5");

@@ -30,18 +30,18 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.L_max),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_max),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.beam_d),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.angle_FilletRadius),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.angle_d_ct),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.angle_d_cb),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.beam_d),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.angle_FilletRadius),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.angle_d_ct),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.angle_d_cb),
                         d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         k_radious.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         d_ct.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         d_cb.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                    }, "p. 10-8",EQuationPriority.PlusOne);
+                    }, "p. 10-8",EQuationPriority.Low);
                 return;
             }
             AddEquationToLog(
@@ -54,17 +54,17 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.L_max),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.beam_d),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.angle_FilletRadius),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.angle_d_ct),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.angle_d_cb),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_max),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.beam_d),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.angle_FilletRadius),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.angle_d_ct),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.angle_d_cb),
                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     k_radious.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_ct.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_cb.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "p. 10-8",EQuationPriority.PlusOne);
+                }, "p. 10-8",EQuationPriority.Low);
         }
         /// <summary>
         /// Maximum length of outstanding angle legs.

@@ -28,10 +28,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.angle_Maximum_Thickness),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.angle_Maximum_Thickness),
                         TimesFactor.ToSmartString(),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                    }, "p. 10-9",EQuationPriority.PlusOne);
+                    }, "p. 10-9",EQuationPriority.Low);
                 return;
             }
 
@@ -46,8 +46,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.angle_Maximum_Thickness)
-                }, "p. 10-9",EQuationPriority.PlusOne);
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.angle_Maximum_Thickness)
+                }, "p. 10-9",EQuationPriority.Low);
         }
 
         /// <summary>

@@ -28,12 +28,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.L_min),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_min),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.T),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T),
                         T.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                    }, "p. 10-8",EQuationPriority.PlusOne);
+                    }, "p. 10-8",EQuationPriority.Low);
                 return;
             }
             AddEquationToLog(
@@ -46,11 +46,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.L_min),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ParameterName.T),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_min),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T),
                     T.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "p. 10-8",EQuationPriority.PlusOne);
+                }, "p. 10-8",EQuationPriority.Low);
         }
 
         /// <summary>

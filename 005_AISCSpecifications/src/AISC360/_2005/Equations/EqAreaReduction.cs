@@ -1,6 +1,5 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.CDFServices;
 using General.Core;
 
 namespace AISCSpecifications.AISC360._2005.Equations
@@ -16,16 +15,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8} + 1/16 {2}[in]{2}) = {7} * ({9} + 1/16 {2}[in]{2}) = {5}{10}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.L_red), TimesFactor.ToSmartString(DataType.None),
-                        EquationNomenclatureAISC360.DisplayName(EQName.d_h),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_red), TimesFactor.ToSmartString(DataType.None),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_h),
                         d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "Sec. D3-2", EQuationPriority.Low);
             }
             else
                 AddEquationToLog("{6} = {7} + 1/16 {2}[in]{2} = {8} + 1/16 {2}[in]{2} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.L_red),
-                        EquationNomenclatureAISC360.DisplayName(EQName.d_h),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_red),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_h),
                         d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "Sec. D3-2", EQuationPriority.Low);
         }

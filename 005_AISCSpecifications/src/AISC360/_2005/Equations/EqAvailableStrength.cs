@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.CDFServices;
 using General.Core;
 
 namespace AISCSpecifications.AISC360._2005.Equations
@@ -20,8 +19,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.PhiR_n), TimesFactor.ToSmartString(DataType.None),
-                        EquationNomenclatureAISC360.DisplayName(EQName.PhiOmega), EquationNomenclatureAISC360.DisplayName(EQName.R_n),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiR_n), TimesFactor.ToSmartString(DataType.None),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_n),
                         PhiOmega.ToSmartString(DataType.None),
                         R_n.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     "J3-10", EQuationPriority.High);
@@ -29,8 +28,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.PhiR_n),
-                        EquationNomenclatureAISC360.DisplayName(EQName.PhiOmega), EquationNomenclatureAISC360.DisplayName(EQName.R_n),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiR_n),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_n),
                         PhiOmega.ToSmartString(DataType.None),
                         R_n.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     "J3-10", EQuationPriority.High);

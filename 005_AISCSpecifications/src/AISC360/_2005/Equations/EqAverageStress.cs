@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.CDFServices;
 using General.Core;
 
 namespace AISCSpecifications.AISC360._2005.Equations
@@ -16,9 +15,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.f_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_v),
                         TimesFactor.ToSmartString(DataType.None), 
-                        EquationNomenclatureAISC360.DisplayName(EQName.V), EquationNomenclatureAISC360.DisplayName(EQName.A_g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_g),
                         V.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), 
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
@@ -27,8 +26,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.f_v),
-                        EquationNomenclatureAISC360.DisplayName(EQName.V), EquationNomenclatureAISC360.DisplayName(EQName.A_g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_g),
                         V.ToSmartString(DataType.Force, "{2}[", "]{2}"), 
                         A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), 
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.CDFServices;
 using General.Core;
 
 namespace AISCSpecifications.AISC360._2005.Equations
@@ -16,8 +15,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.A_BM), TimesFactor.ToSmartString(DataType.None),
-                        EquationNomenclatureAISC360.DisplayName(EQName.L), EquationNomenclatureAISC360.DisplayName(EQName.t),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_BM), TimesFactor.ToSmartString(DataType.None),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
                         L.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
                     "Eq. J2-2", EQuationPriority.Medium);
@@ -25,8 +24,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.A_BM),
-                        EquationNomenclatureAISC360.DisplayName(EQName.L), EquationNomenclatureAISC360.DisplayName(EQName.t),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_BM),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
                         L.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
                     "Eq. J2-2", EQuationPriority.Medium);

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.CDFServices;
 using General.Core;
 
 namespace AISCSpecifications.AISC360._2005.Equations
@@ -16,8 +15,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.A_1), TimesFactor.ToSmartString(DataType.None),
-                        EquationNomenclatureAISC360.DisplayName(EQName.B_bp), EquationNomenclatureAISC360.DisplayName(EQName.N_bp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_1), TimesFactor.ToSmartString(DataType.None),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_bp), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_bp),
                         B_bp.ToSmartString(DataType.Length, "{2}[", "]{2}"), N_bp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
                     "DG1 Sec 3.1.1", EQuationPriority.Low);
@@ -25,8 +24,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.A_1),
-                        EquationNomenclatureAISC360.DisplayName(EQName.B_bp), EquationNomenclatureAISC360.DisplayName(EQName.N_bp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_bp), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_bp),
                         B_bp.ToSmartString(DataType.Length, "{2}[", "]{2}"), N_bp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
                     "DG1 Sec 3.1.1", EQuationPriority.Low);

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.CDFServices;
 using General.Core;
 
 namespace AISCSpecifications.AISC360._2005.Equations

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.CDFServices;
 using General.Core;
 
 namespace AISCSpecifications.AISC360._2005.Equations
@@ -22,8 +21,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(EQName.ΔDim),
                         TimesFactor.ToSmartString(DataType.None),
-                        EquationNomenclatureAISC360.DisplayName(EQName.depth_c),
-                        EquationNomenclatureAISC360.DisplayName(EQName.b_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.depth_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_c),
                         depth_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
@@ -33,8 +32,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = (0.95*{7} - 0.8*{8})/2 = (0.95*{9} - 0.8*{10})/2 = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(EQName.ΔDim),
-                        EquationNomenclatureAISC360.DisplayName(EQName.depth_c),
-                        EquationNomenclatureAISC360.DisplayName(EQName.b_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.depth_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_c),
                         depth_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },

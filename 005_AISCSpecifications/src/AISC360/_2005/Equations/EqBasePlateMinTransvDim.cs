@@ -26,9 +26,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.s_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s_p),
                         TimesFactor.ToSmartString(DataType.NONE),
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.b_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_c),
                         b_c.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}")
                     }
@@ -44,8 +44,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.s_p),
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.b_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_c),
                         b_c.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}")
                     }

@@ -24,16 +24,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.A_1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_1),
                         TimesFactor.ToSmartString(DataType.NONE),
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.P),
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_c),
                         P.ToSmartString(DataType.NORM_FORCE1, "{2}[", "]{2}"),
                         f_pmax.ToSmartString(DataType.NORM_STRESS_CONCRETE, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.NORM_STRESS, "{2}[", "]{2}")
                     }
                     ,
-                    "DG1 Sec 3.1.1", EQuationPriority.Normal);
+                    "DG1 Sec 3.1.1", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     new[]
@@ -44,15 +44,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.A_1),
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.P),
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_c),
                         P.ToSmartString(DataType.NORM_FORCE1, "{2}[", "]{2}"),
                         f_pmax.ToSmartString(DataType.NORM_STRESS_CONCRETE, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.NORM_STRESS, "{2}[", "]{2}")
                     }
                     ,
-                    "DG1 Sec 3.1.1", EQuationPriority.Normal);
+                    "DG1 Sec 3.1.1", EQuationPriority.Medium);
 
         }
         public static double Calc(double TimesFactor, double P, double f_pmax)

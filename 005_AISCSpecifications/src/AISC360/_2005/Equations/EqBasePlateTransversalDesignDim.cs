@@ -30,16 +30,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.B_bp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_bp),
                         TimesFactor.ToSmartString(DataType.NONE),
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.B_bp_eff),
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.B_bp_dim),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_bp_eff),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_bp_dim),
                         B_bpEff.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}"),
                         B_bpDim.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}")
                     }
                     ,
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = min({7}, {8}) = min({9}, {10}) = {5}{11}{5}",
                     new[]
@@ -50,15 +50,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.B_bp),
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.B_bp_eff),
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.B_bp_dim),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_bp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_bp_eff),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_bp_dim),
                         B_bpEff.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}"),
                         B_bpDim.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}")
                     }
                     ,
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
 
         }
 

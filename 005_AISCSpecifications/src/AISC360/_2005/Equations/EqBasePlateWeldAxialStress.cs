@@ -24,16 +24,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~", 
                     "~*I~", 
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_aWeld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_aWeld),
                     TimesFactor.ToSmartString(DataType.NONE), 
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.P),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.L_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_w),
                     P.ToSmartString(DataType.NORM_FORCE1, "{2}[", "]{2}"), 
                     L_w.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}")
                     }
                 , 
-                "", EQuationPriority.Normal);
+                "", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     new[]
@@ -44,15 +44,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~", 
                     "~*I~", 
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_aWeld),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.P),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.L_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_aWeld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_w),
                     P.ToSmartString(DataType.NORM_FORCE1, "{2}[", "]{2}"),
                     L_w.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}")
                     }
                 ,
-                "", EQuationPriority.Normal);
+                "", EQuationPriority.Medium);
 
         }
 

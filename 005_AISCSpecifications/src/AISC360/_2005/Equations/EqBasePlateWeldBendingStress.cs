@@ -21,18 +21,18 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~", 
                     "~*I~", 
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_bWeld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_bWeld),
                     TimesFactor.ToSmartString(DataType.NONE), 
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.M),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.c_weld),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.I),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_weld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.I),
                     M.ToSmartString(DataType.NORM_MOMENT1, "{2}[", "]{2}"), 
                     cWeld.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}"),
                     Iweld.ToSmartString(DataType.SECTION_MODULUS, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}")
                     }
                 , 
-                "", EQuationPriority.Normal);
+                "", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
                     new[]
@@ -43,17 +43,17 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~", 
                     "~*I~", 
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_bWeld),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.M),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.c_weld),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.I),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_bWeld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_weld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.I),
                     M.ToSmartString(DataType.NORM_MOMENT1, "{2}[", "]{2}"),
                     cWeld.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}"),
                     Iweld.ToSmartString(DataType.SECTION_MODULUS, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}")
                     }
                 ,
-                "", EQuationPriority.Normal);
+                "", EQuationPriority.Medium);
 
         }
 

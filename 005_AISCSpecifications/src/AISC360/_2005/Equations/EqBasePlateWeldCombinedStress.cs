@@ -27,18 +27,18 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~", 
                     "~*I~", 
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_Weld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_Weld),
                     TimesFactor.ToSmartString(DataType.NONE), 
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_bWeld),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_aWeld),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_vWeld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_bWeld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_aWeld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_vWeld),
                     f_bWeld.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}"), 
                     f_aWeld.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}"),
                     f_vWeld.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}")
                     }
                 , 
-                "", EQuationPriority.Normal);
+                "", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = ((max({7} + {8}, 0.0)){1}2{1} + {9}{1}2{1}){1}1/2{1} = ((max({10} + {11}, 0.0)){1}2{1} + {12}{1}2{1}){1}1/2{1} = {5}{13}{5}",
                     new[]
@@ -49,17 +49,17 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~", 
                     "~*I~", 
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_Weld),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_bWeld),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_aWeld),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_vWeld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_Weld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_bWeld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_aWeld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_vWeld),
                     f_bWeld.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}"), 
                     f_aWeld.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}"),
                     f_vWeld.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}")
                     }
                 ,
-                "", EQuationPriority.Normal);
+                "", EQuationPriority.Medium);
 
         }
         /// <summary>

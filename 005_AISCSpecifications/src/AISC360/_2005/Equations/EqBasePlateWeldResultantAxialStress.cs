@@ -29,16 +29,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_Weld),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_Weld),
                         TimesFactor.ToSmartString(DataType.NONE),
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_bWeld),
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_aWeld),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_bWeld),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_aWeld),
                         f_bWeld.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}"),
                         f_aWeld.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}")
                     }
                     ,
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = max({7} + {8}, 0.0) = max({9} + {10}, 0.0) = {5}{11}{5}",
                     new[]
@@ -49,15 +49,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_Weld),
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_bWeld),
-                        EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_aWeld),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_Weld),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_bWeld),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_aWeld),
                         f_bWeld.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}"),
                         f_aWeld.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}")
                     }
                     ,
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
 
         }
 

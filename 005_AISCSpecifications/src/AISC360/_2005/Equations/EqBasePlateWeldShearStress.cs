@@ -23,16 +23,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~", 
                     "~*I~", 
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_vWeld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_vWeld),
                     TimesFactor.ToSmartString(DataType.NONE), 
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.V),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.L_w_shear),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_w_shear),
                     V.ToSmartString(DataType.NORM_FORCE1, "{2}[", "]{2}"), 
                     L_wShear.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}")
                     }
                 , 
-                "", EQuationPriority.Normal);
+                "", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     new[]
@@ -43,15 +43,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~", 
                     "~*I~", 
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.f_vWeld),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.V),
-                    EquationNomenclatureAISC360.DisplayName(nomenclatureIndex.L_w_shear),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_vWeld),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_w_shear),
                     V.ToSmartString(DataType.NORM_FORCE1, "{2}[", "]{2}"),
                     L_wShear.ToSmartString(DataType.NORM_LENGTH1, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.NORM_FORCE_PER_LENGTH, "{2}[", "]{2}")
                     }
                 ,
-                "", EQuationPriority.Normal);
+                "", EQuationPriority.Medium);
 
         }
 

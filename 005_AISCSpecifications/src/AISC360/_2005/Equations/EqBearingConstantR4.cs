@@ -48,7 +48,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.UFAD, "{2}[", "]{2}")
                     },
                     "p9-18",
-                    EQuationPriority.Additional
+                    EQuationPriority.Low
                 );
             }
             else
@@ -71,7 +71,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.UFAD, "{2}[", "]{2}")
                     },
                     "p9-18",
-                    EQuationPriority.Additional
+                    EQuationPriority.Low
                 );
             }
         }

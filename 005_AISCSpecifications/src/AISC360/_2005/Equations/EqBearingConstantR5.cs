@@ -44,7 +44,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "p9-18",
-                    EQuationPriority.Additional
+                    EQuationPriority.Low
                 );
             }
             else
@@ -65,7 +65,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "p9-18",
-                    EQuationPriority.Additional
+                    EQuationPriority.Low
                 );
             }
         }

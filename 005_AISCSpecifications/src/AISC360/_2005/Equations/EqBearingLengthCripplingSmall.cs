@@ -46,7 +46,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     1,
-                    EQuationPriority.Additional
+                    EQuationPriority.Low
                 );
             }
             else
@@ -67,7 +67,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     1,
-                    EQuationPriority.Additional
+                    EQuationPriority.Low
                 );
             }
         }

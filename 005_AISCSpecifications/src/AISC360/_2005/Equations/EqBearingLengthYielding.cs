@@ -48,7 +48,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     1,
-                    EQuationPriority.Additional
+                    EQuationPriority.Low
                 );
             }
             else
@@ -71,7 +71,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     1,
-                    EQuationPriority.Additional
+                    EQuationPriority.Low
                 );
             }
         }

@@ -13,29 +13,29 @@ namespace AISCSpecifications.AISC360._2005.Equations {
 				// the substituted half.
 				AddEquationToLog( "{6} = {7} * (({8} - {9}/2 + ({10} - 1)*({11} - {9}))*{12}) = {7} * (({13} - {14}/2 + ({15} - 1)*({16} - {14}))*{17}) = {5}{18}{5}",
 					new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.A_nv_p), 		TimesFactor.ToSmartString( DataType.Count),
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.L_ev), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.dh_v_p),
-						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.n),				EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.spa_V),
-						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.t_p),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_nv_p), 		TimesFactor.ToSmartString( DataType.Count),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_ev), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.dh_v_p),
+						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.n),				EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.spa_V),
+						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.t_p),
 						 		L_ev.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		dh_v.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		n.ToSmartString( DataType.Count),
 						 		spa_V.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		t_p.ToSmartString( DataType.Length, "{2}[", "]{2}"),
-						 		Result.ToSmartString( DataType.Area, "{2}[", "]{2}")}, "Sec J4-5", EQuationPriority.Less);
+						 		Result.ToSmartString( DataType.Area, "{2}[", "]{2}")}, "Sec J4-5", EQuationPriority.Low);
 			}
 			else {
 				AddEquationToLog( "{6} = ({7} - {8}/2 + ({9} - 1)*({10} - {8}))*{11} = ({12} - {13}/2 + ({14} - 1)*({15} - {13}))*{16} = {5}{17}{5}",
 					new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.A_nv_p), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.L_ev),
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.dh_v_p), 		EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.n),
-						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.spa_V),	 		EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.t_p),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_nv_p), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_ev),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.dh_v_p), 		EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.n),
+						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.spa_V),	 		EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.t_p),
 						 		L_ev.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		dh_v.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		n.ToSmartString( DataType.Count),
 						 		spa_V.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		t_p.ToSmartString( DataType.Length, "{2}[", "]{2}"),
-						 		Result.ToSmartString( DataType.Area, "{2}[", "]{2}")}, "Sec J4-5", EQuationPriority.Less);
+						 		Result.ToSmartString( DataType.Area, "{2}[", "]{2}")}, "Sec J4-5", EQuationPriority.Low);
 			}
 		}
 		public static double Calc( double TimesFactor,double L_ev,double dh_v,double n,double spa_V,double t_p) {

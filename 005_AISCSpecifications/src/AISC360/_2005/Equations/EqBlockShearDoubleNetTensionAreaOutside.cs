@@ -11,23 +11,23 @@ namespace AISCSpecifications.AISC360._2005.Equations {
 			if ( MustApplyTimesFactor( TimesFactor)) { 
 				AddEquationToLog( "{6} = {7} * (2*{8}*({9} - {10}/2)) = {7} * (2*{11}*({12} - {13}/2)) = {5}{14}{5}",
 					new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.A_ntb), 		TimesFactor.ToSmartString( DataType.Count),
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.t), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.L_ev),
-						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.L_h),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_ntb), 		TimesFactor.ToSmartString( DataType.Count),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_ev),
+						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.L_h),
 						 		t.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		L_ev.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		L_h.ToSmartString( DataType.Length, "{2}[", "]{2}"),
-						 		Result.ToSmartString( DataType.Area, "{2}[", "]{2}")}, "Sec. J4.3", EQuationPriority.Less);
+						 		Result.ToSmartString( DataType.Area, "{2}[", "]{2}")}, "Sec. J4.3", EQuationPriority.Low);
 			}
 			else {
 				AddEquationToLog( "{6} = 2*{7}*({8} - {9}/2) = 2*{10}*({11} - {12}/2) = {5}{13}{5}",
 					new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.A_ntb), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.t),
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.L_ev), 		EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.L_h),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_ntb), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_ev), 		EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.L_h),
 						 		t.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		L_ev.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		L_h.ToSmartString( DataType.Length, "{2}[", "]{2}"),
-						 		Result.ToSmartString( DataType.Area, "{2}[", "]{2}")}, "Sec. J4.3", EQuationPriority.Less);
+						 		Result.ToSmartString( DataType.Area, "{2}[", "]{2}")}, "Sec. J4.3", EQuationPriority.Low);
 			}
 		}
 		public static double Calc( double TimesFactor,double t,double L_ev,double L_h) {

@@ -13,26 +13,26 @@ namespace AISCSpecifications.AISC360._2005.Equations {
 				// so every later index moves down by one.
 				AddEquationToLog( "{6} = {7} * (2*{8}*({9} + ({10} - 1)*{11})) = {7} * (2*{12}*({13} + ({14} - 1)*{15})) = {5}{16}{5}",
 					new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.A_gv), 		TimesFactor.ToSmartString( DataType.Count),
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.t), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.L_eh),
-						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.n_c),				EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.spa_V),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_gv), 		TimesFactor.ToSmartString( DataType.Count),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_eh),
+						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.n_c),				EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.spa_V),
 						 		t.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		L_eh.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		n_c.ToSmartString( DataType.Count),
 						 		spa_V.ToSmartString( DataType.Length, "{2}[", "]{2}"),
-						 		Result.ToSmartString( DataType.Area, "{2}[", "]{2}")}, "Sec. J4.3", EQuationPriority.Less);
+						 		Result.ToSmartString( DataType.Area, "{2}[", "]{2}")}, "Sec. J4.3", EQuationPriority.Low);
 			}
 			else {
 				AddEquationToLog( "{6} = 2*{7}*({8} + ({9} - 1)*{10}) = 2*{11}*({12} + ({13} - 1)*{14}) = {5}{15}{5}",
 					new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.A_gv), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.t),
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.L_eh), 		EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.n_c),
-						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.spa_V),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_gv), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_eh), 		EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.n_c),
+						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.spa_V),
 						 		t.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		L_eh.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		n_c.ToSmartString( DataType.Count),
 						 		spa_V.ToSmartString( DataType.Length, "{2}[", "]{2}"),
-						 		Result.ToSmartString( DataType.Area, "{2}[", "]{2}")}, "Sec. J4.3", EQuationPriority.Less);
+						 		Result.ToSmartString( DataType.Area, "{2}[", "]{2}")}, "Sec. J4.3", EQuationPriority.Low);
 			}
 		}
 		public static double Calc( double TimesFactor,double t,double L_eh,double n_c,double spa_V) {

@@ -11,23 +11,23 @@ namespace AISCSpecifications.AISC360._2005.Equations {
 			if ( MustApplyTimesFactor( TimesFactor)) { 
 				AddEquationToLog( "{6} = {7} * (({8} - 1)*{9} + {10}) = {7} * (({11} - 1)*{12} + {13}) = {5}{14}{5}",
 					new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.L_csg), 		TimesFactor.ToSmartString( DataType.Count),
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.n_c), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.spa),
-						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.L_eh),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_csg), 		TimesFactor.ToSmartString( DataType.Count),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_c), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.spa),
+						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.L_eh),
 						 		n_c.ToSmartString( DataType.Count),
 						 		spa.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		L_eh.ToSmartString( DataType.Length, "{2}[", "]{2}"),
-						 		Result.ToSmartString( DataType.Length, "{2}[", "]{2}")}, "Sec. J4-5", EQuationPriority.Greater);
+						 		Result.ToSmartString( DataType.Length, "{2}[", "]{2}")}, "Sec. J4-5", EQuationPriority.High);
 			}
 			else {
 				AddEquationToLog( "{6} = ({7} - 1)*{8} + {9} = ({10} - 1)*{11} + {12} = {5}{13}{5}",
 					new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.L_csg), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.n_c),
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.spa), 		EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.L_eh),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_csg), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_c),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.spa), 		EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.L_eh),
 						 		n_c.ToSmartString( DataType.Count),
 						 		spa.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		L_eh.ToSmartString( DataType.Length, "{2}[", "]{2}"),
-						 		Result.ToSmartString( DataType.Length, "{2}[", "]{2}")}, "Sec. J4-5", EQuationPriority.Greater);
+						 		Result.ToSmartString( DataType.Length, "{2}[", "]{2}")}, "Sec. J4-5", EQuationPriority.High);
 			}
 		}
 		public static double Calc( double TimesFactor,double n_c,double spa,double L_eh) {

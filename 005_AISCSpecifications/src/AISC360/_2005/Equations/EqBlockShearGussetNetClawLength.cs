@@ -11,23 +11,23 @@ namespace AISCSpecifications.AISC360._2005.Equations {
 			if ( MustApplyTimesFactor( TimesFactor)) { 
 				AddEquationToLog( "{6} = {7} * ({8} - ({9} - 0.5)*{10}) = {7} * ({11} - ({12} - 0.5)*{13}) = {5}{14}{5}",
 					new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.L_cgnv), 		TimesFactor.ToSmartString( DataType.Count),
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.L_cgv), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.n_c),
-						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.d_h),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_cgnv), 		TimesFactor.ToSmartString( DataType.Count),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_cgv), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_c),
+						EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.d_h),
 						 		L_cgv.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		n_c.ToSmartString( DataType.Count),
 						 		d_h.ToSmartString( DataType.Length, "{2}[", "]{2}"),
-						 		Result.ToSmartString( DataType.Length, "{2}[", "]{2}")}, "Sec. J4-5", EQuationPriority.Greater);
+						 		Result.ToSmartString( DataType.Length, "{2}[", "]{2}")}, "Sec. J4-5", EQuationPriority.High);
 			}
 			else {
 				AddEquationToLog( "{6} = {7} - ({8} - 0.5)*{9} = {10} - ({11} - 0.5)*{12} = {5}{13}{5}",
 					new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.L_cgnv), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.L_cgv),
-						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.E.n_c), 		EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.E.d_h),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_cgnv), 		EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_cgv),
+						EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_c), 		EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Symbol.d_h),
 						 		L_cgv.ToSmartString( DataType.Length, "{2}[", "]{2}"),
 						 		n_c.ToSmartString( DataType.Count),
 						 		d_h.ToSmartString( DataType.Length, "{2}[", "]{2}"),
-						 		Result.ToSmartString( DataType.Length, "{2}[", "]{2}")}, "Sec. J4-5", EQuationPriority.Greater);
+						 		Result.ToSmartString( DataType.Length, "{2}[", "]{2}")}, "Sec. J4-5", EQuationPriority.High);
 			}
 		}
 		public static double Calc( double TimesFactor,double L_cgv,double n_c,double d_h) {

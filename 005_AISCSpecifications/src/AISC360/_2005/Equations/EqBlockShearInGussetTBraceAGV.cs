@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.spa,
                     EquationNomenclatureAISC360.n_c,
                     EquationNomenclatureAISC360.t_p,L_eh.ToSmartString(DataType.Length,"{2}[","]{2}"),spa.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),t_p.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
-                    "Sec. J4-5", EQuationPriority.Priority1);
+                    "Sec. J4-5", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = ({7} + {8}*({9} - 1))*{10}" +
                     " = ({11} + {12}*({13} - 1))*{14} = {5}{15}{5}",
@@ -34,7 +34,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.spa,
                     EquationNomenclatureAISC360.n_c,
                     EquationNomenclatureAISC360.t_p,L_eh.ToSmartString(DataType.Length,"{2}[","]{2}"),spa.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),t_p.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
-                    "Sec. J4-5", EQuationPriority.Priority1);
+                    "Sec. J4-5", EQuationPriority.High);
         }
 
 

@@ -20,7 +20,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.d_h,
                     EquationNomenclatureAISC360.n_c,
                     EquationNomenclatureAISC360.t_p,A_gv.ToSmartString(DataType.AreaBig,"{2}[","]{2}"),d_h.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),t_p.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
-                    "Sec. J4-5", EQuationPriority.Priority1);
+                    "Sec. J4-5", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} - ({8}*({9} - 0.5))*{10}" +
                     " = {11} - ({12}*({13} - 0.5))*{14} = {5}{15}{5}",
@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.d_h,
                     EquationNomenclatureAISC360.n_c,
                     EquationNomenclatureAISC360.t_p,A_gv.ToSmartString(DataType.AreaBig,"{2}[","]{2}"),d_h.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),t_p.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
-                    "Sec. J4-5", EQuationPriority.Priority1);
+                    "Sec. J4-5", EQuationPriority.High);
         }
 
 

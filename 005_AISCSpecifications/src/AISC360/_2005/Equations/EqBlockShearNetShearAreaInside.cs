@@ -22,7 +22,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.n_c,
                     EquationNomenclatureAISC360.spa_V,
                     EquationNomenclatureAISC360.L_h,t.ToSmartString(DataType.Length,"{2}[","]{2}"),L_eh.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),spa_V.ToSmartString(DataType.Length,"{2}[","]{2}"),L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
-                    "Sec. J4.3", EQuationPriority.Priority1);
+                    "Sec. J4.3", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = 2*{7}*({8} + ({9} - 1)*({10} - {11}) - {11}/2)" +
                     " = 2*{12}*({13} + ({14} - 1)*({15} - {16}) - {16}/2) = {5}{17}{5}",
@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.n_c,
                     EquationNomenclatureAISC360.spa_V,
                     EquationNomenclatureAISC360.L_h,t.ToSmartString(DataType.Length,"{2}[","]{2}"),L_eh.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),spa_V.ToSmartString(DataType.Length,"{2}[","]{2}"),L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
-                    "Sec. J4.3", EQuationPriority.Priority1);
+                    "Sec. J4.3", EQuationPriority.High);
         }
 
 

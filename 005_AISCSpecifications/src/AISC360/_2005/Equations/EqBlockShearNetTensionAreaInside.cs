@@ -20,7 +20,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.n,
                     EquationNomenclatureAISC360.g,
                     EquationNomenclatureAISC360.L_h,t.ToSmartString(DataType.Length,"{2}[","]{2}"),n.ToSmartString(DataType.Rounding0),g.ToSmartString(DataType.Length,"{2}[","]{2}"),L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
-                    "Sec. J4.3", EQuationPriority.Priority1);
+                    "Sec. J4.3", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*(({8} - 1)*({9} - {10}))" +
                     " = {11}*(({12} - 1)*({13} - {14})) = {5}{15}{5}",
@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.n,
                     EquationNomenclatureAISC360.g,
                     EquationNomenclatureAISC360.L_h,t.ToSmartString(DataType.Length,"{2}[","]{2}"),n.ToSmartString(DataType.Rounding0),g.ToSmartString(DataType.Length,"{2}[","]{2}"),L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
-                    "Sec. J4.3", EQuationPriority.Priority1);
+                    "Sec. J4.3", EQuationPriority.High);
         }
 
 

@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.Agv,
                     PhiOmega.ToSmartString(DataType.Rounding0),F_u.ToSmartString(DataType.Stress,"{2}[","]{2}"),
                     A_nv.ToSmartString(DataType.AreaBig,"{2}[","]{2}"),U_bs.ToSmartString(DataType.Rounding0),A_nt.ToSmartString(DataType.AreaBig,"{2}[","]{2}"),F_y.ToSmartString(DataType.Stress,"{2}[","]{2}"),A_gv.ToSmartString(DataType.AreaBig,"{2}[","]{2}"),Result.ToSmartString(DataType.ForceBig,"{2}[","]{2}")},
-                    "Eq. J4-5", EQuationPriority.Priority0);
+                    "Eq. J4-5", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*min(0.6*{8}*{9} + {10}*{8}*{11}, 0.6*{12}*{13} + {10}*{8}*{11})" +
                     " = {14}*min(0.6*{15}*{16} + {17}*{15}*{18}, 0.6*{19}*{20} + {17}*{15}*{18}) = {5}{21}{5}",
@@ -47,7 +47,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.Agv,
                     PhiOmega.ToSmartString(DataType.Rounding0),F_u.ToSmartString(DataType.Stress,"{2}[","]{2}"),
                     A_nv.ToSmartString(DataType.AreaBig,"{2}[","]{2}"),U_bs.ToSmartString(DataType.Rounding0),A_nt.ToSmartString(DataType.AreaBig,"{2}[","]{2}"),F_y.ToSmartString(DataType.Stress,"{2}[","]{2}"),A_gv.ToSmartString(DataType.AreaBig,"{2}[","]{2}"),Result.ToSmartString(DataType.ForceBig,"{2}[","]{2}")},
-                    "Eq. J4-5", EQuationPriority.Priority0);
+                    "Eq. J4-5", EQuationPriority.High);
 
         }
 

@@ -25,7 +25,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.DisplayName(447), TimesFactor.ToSmartString(DataType.DimesionLess), EquationNomenclatureAISC360.DisplayName(254), EquationNomenclatureAISC360.DisplayName(5),
                         EquationNomenclatureAISC360.DisplayName(135), F_vbolt.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"), Cprima.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.KipInch, "{2}[", "]{2}")
-                    }, "p. 10-103", EQuationPriority.Secondary);
+                    }, "p. 10-103", EQuationPriority.Low);
 
                 return;
             }
@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(447), EquationNomenclatureAISC360.DisplayName(254), EquationNomenclatureAISC360.DisplayName(5),
                     EquationNomenclatureAISC360.DisplayName(135), F_vbolt.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"), Cprima.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.KipInch, "{2}[", "]{2}")
-                }, "p. 10-103", EQuationPriority.Secondary);
+                }, "p. 10-103", EQuationPriority.Low);
         }
 
 

@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(582), TimesFactor.ToSmartString(DataType.DimesionLess), EquationNomenclatureAISC360.DisplayName(101), EquationNomenclatureAISC360.DisplayName(582),
                         C.ToSmartString(DataType.DimesionLess), PhiOmegaR_n.ToSmartString(DataType.KipPerFeet, "{2}[", "]{2}"), Result.ToSmartString(DataType.KipPerFeet, "{2}[", "]{2}")
-                    }, "Tables (7-1..14)", EQuationPriority.Primary);
+                    }, "Tables (7-1..14)", EQuationPriority.High);
 
                 return;
             }
@@ -34,7 +34,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(582), EquationNomenclatureAISC360.DisplayName(101), EquationNomenclatureAISC360.DisplayName(582),
                     C.ToSmartString(DataType.DimesionLess), PhiOmegaR_n.ToSmartString(DataType.KipPerFeet, "{2}[", "]{2}"), Result.ToSmartString(DataType.KipPerFeet, "{2}[", "]{2}")
-                }, "Tables (7-1..14)", EQuationPriority.Primary);
+                }, "Tables (7-1..14)", EQuationPriority.High);
         }
 
 

@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.DisplayName(582), TimesFactor.ToSmartString(DataType.DimesionLess), EquationNomenclatureAISC360.DisplayName(101), EquationNomenclatureAISC360.DisplayName(90),
                         EquationNomenclatureAISC360.DisplayName(98), C.ToSmartString(DataType.DimesionLess), B_v.ToSmartString(DataType.KipPerFeet, "{2}[", "]{2}"), BoltFactor.ToSmartString(DataType.DimesionLess),
                         Result.ToSmartString(DataType.KipPerFeet, "{2}[", "]{2}")
-                    }, "Tables (7-1..14)", EQuationPriority.Primary);
+                    }, "Tables (7-1..14)", EQuationPriority.High);
 
                 return;
             }
@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(582), EquationNomenclatureAISC360.DisplayName(101), EquationNomenclatureAISC360.DisplayName(90),
                     EquationNomenclatureAISC360.DisplayName(98), C.ToSmartString(DataType.DimesionLess), B_v.ToSmartString(DataType.KipPerFeet, "{2}[", "]{2}"), BoltFactor.ToSmartString(DataType.DimesionLess),
                     Result.ToSmartString(DataType.KipPerFeet, "{2}[", "]{2}")
-                }, "Tables (7-1..14)", EQuationPriority.Primary);
+                }, "Tables (7-1..14)", EQuationPriority.High);
         }
 
 

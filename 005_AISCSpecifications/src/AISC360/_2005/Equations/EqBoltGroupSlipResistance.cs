@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(59), TimesFactor.ToSmartString(DataType.DimesionLess), EquationNomenclatureAISC360.DisplayName(582), EquationNomenclatureAISC360.DisplayName(493),
                         PhiOmegaR_n.ToSmartString(DataType.KipPerFeet, "{2}[", "]{2}"), N_bolts.ToSmartString(DataType.DimesionLess), Result.ToSmartString(DataType.KipPerFeet, "{2}[", "]{2}")
-                    }, "p. 16.1-109", EQuationPriority.Primary);
+                    }, "p. 16.1-109", EQuationPriority.High);
 
                 return;
             }
@@ -34,7 +34,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(59), EquationNomenclatureAISC360.DisplayName(582), EquationNomenclatureAISC360.DisplayName(493),
                     PhiOmegaR_n.ToSmartString(DataType.KipPerFeet, "{2}[", "]{2}"), N_bolts.ToSmartString(DataType.DimesionLess), Result.ToSmartString(DataType.KipPerFeet, "{2}[", "]{2}")
-                }, "p. 16.1-109", EQuationPriority.Primary);
+                }, "p. 16.1-109", EQuationPriority.High);
         }
 
 

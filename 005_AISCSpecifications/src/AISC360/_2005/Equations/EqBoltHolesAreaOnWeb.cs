@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.DisplayName(22), TimesFactor.ToSmartString(DataType.DimesionLess), EquationNomenclatureAISC360.DisplayName(487), EquationNomenclatureAISC360.DisplayName(741),
                         EquationNomenclatureAISC360.DisplayName(384), n.ToSmartString(DataType.DimesionLess), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-                    }, "Sec. D3.2", EQuationPriority.Tertiary);
+                    }, "Sec. D3.2", EQuationPriority.Low);
 
                 return;
             }
@@ -35,7 +35,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(22), EquationNomenclatureAISC360.DisplayName(487), EquationNomenclatureAISC360.DisplayName(741), EquationNomenclatureAISC360.DisplayName(384),
                     n.ToSmartString(DataType.DimesionLess), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-                }, "Sec. D3.2", EQuationPriority.Tertiary);
+                }, "Sec. D3.2", EQuationPriority.Low);
         }
 
 

@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.DisplayName(269), TimesFactor.ToSmartString(DataType.DimesionLess), EquationNomenclatureAISC360.DisplayName(228), EquationNomenclatureAISC360.DisplayName(238),
                         EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(227), F_nv.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), f_t.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
                         PhiOmega.ToSmartString(DataType.DimesionLess), F_nt.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), Result.ToSmartString(DataType.Pressure, "{2}[", "]{2}")
-                    }, "Eq. J3-3", EQuationPriority.Tertiary);
+                    }, "Eq. J3-3", EQuationPriority.Low);
 
                 return;
             }
@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(269), EquationNomenclatureAISC360.DisplayName(228), EquationNomenclatureAISC360.DisplayName(238),
                     EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(227), F_nv.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), f_t.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
                     PhiOmega.ToSmartString(DataType.DimesionLess), F_nt.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), Result.ToSmartString(DataType.Pressure, "{2}[", "]{2}")
-                }, "Eq. J3-3", EQuationPriority.Tertiary);
+                }, "Eq. J3-3", EQuationPriority.Low);
         }
 
 

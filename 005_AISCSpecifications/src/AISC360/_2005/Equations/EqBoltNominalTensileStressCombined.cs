@@ -25,7 +25,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.DisplayName(268), TimesFactor.ToSmartString(DataType.DimesionLess), EquationNomenclatureAISC360.DisplayName(227), EquationNomenclatureAISC360.DisplayName(253),
                         EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(228), F_nt.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), f_v.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
                         PhiOmega.ToSmartString(DataType.DimesionLess), F_nv.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), Result.ToSmartString(DataType.Pressure, "{2}[", "]{2}")
-                    }, "Eq. J3-3", EQuationPriority.Tertiary);
+                    }, "Eq. J3-3", EQuationPriority.Low);
 
                 return;
             }
@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(268), EquationNomenclatureAISC360.DisplayName(227), EquationNomenclatureAISC360.DisplayName(253),
                     EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(228), F_nt.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), f_v.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
                     PhiOmega.ToSmartString(DataType.DimesionLess), F_nv.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), Result.ToSmartString(DataType.Pressure, "{2}[", "]{2}")
-                }, "Eq. J3-3", EQuationPriority.Tertiary);
+                }, "Eq. J3-3", EQuationPriority.Low);
         }
 
 

@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(12), TimesFactor.ToSmartString(DataType.DimesionLess), EquationNomenclatureAISC360.DisplayName(749), EquationNomenclatureAISC360.DisplayName(25),
                         U.ToSmartString(DataType.DimesionLess), A_n.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-                    }, "Sec. D3-3", EQuationPriority.Secondary);
+                    }, "Sec. D3-3", EQuationPriority.Low);
 
                 return;
             }
@@ -34,7 +34,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(12), EquationNomenclatureAISC360.DisplayName(749), EquationNomenclatureAISC360.DisplayName(25),
                     U.ToSmartString(DataType.DimesionLess), A_n.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-                }, "Sec. D3-3", EQuationPriority.Secondary);
+                }, "Sec. D3-3", EQuationPriority.Low);
         }
 
 

@@ -25,7 +25,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               TimesFactor.ToSmartString(),
                               EquationNomenclatureAISC360.DisplayName(503),
                               EquationNomenclatureAISC360.DisplayName(827),
-                              N_cs.ToSmartString(DataType.Length), d_po.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Area) }, "", EQuationPriority.Detail);
+                              N_cs.ToSmartString(DataType.Length), d_po.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Area) }, "", EQuationPriority.Low);
             }
             else
             {
@@ -34,7 +34,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               EquationNomenclatureAISC360.DisplayName(4),
                               EquationNomenclatureAISC360.DisplayName(503),
                               EquationNomenclatureAISC360.DisplayName(827),
-                              N_cs.ToSmartString(DataType.Length), d_po.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Area) }, "", EQuationPriority.Detail);
+                              N_cs.ToSmartString(DataType.Length), d_po.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Area) }, "", EQuationPriority.Low);
             }
         }
 

@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               TimesFactor.ToSmartString(),
                               EquationNomenclatureAISC360.DisplayName(225),
                               EquationNomenclatureAISC360.DisplayName(799),
-                              f_max.ToSmartString(DataType.LineLoad), Y.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Force) }, "", EQuationPriority.AsRef);
+                              f_max.ToSmartString(DataType.LineLoad), Y.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Force) }, "", EQuationPriority.Low);
             }
             else
             {
@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               EquationNomenclatureAISC360.DisplayName(581),
                               EquationNomenclatureAISC360.DisplayName(225),
                               EquationNomenclatureAISC360.DisplayName(799),
-                              f_max.ToSmartString(DataType.LineLoad), Y.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Force) }, "", EQuationPriority.AsRef);
+                              f_max.ToSmartString(DataType.LineLoad), Y.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Force) }, "", EQuationPriority.Low);
             }
         }
 

@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               TimesFactor.ToSmartString(),
                               EquationNomenclatureAISC360.DisplayName(625),
                               EquationNomenclatureAISC360.DisplayName(799),
-                              q_max.ToSmartString(DataType.LineLoad), Y.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Force) }, "", EQuationPriority.AsRef);
+                              q_max.ToSmartString(DataType.LineLoad), Y.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Force) }, "", EQuationPriority.Low);
             }
             else
             {
@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               EquationNomenclatureAISC360.DisplayName(581),
                               EquationNomenclatureAISC360.DisplayName(625),
                               EquationNomenclatureAISC360.DisplayName(799),
-                              q_max.ToSmartString(DataType.LineLoad), Y.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Force) }, "", EQuationPriority.AsRef);
+                              q_max.ToSmartString(DataType.LineLoad), Y.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Force) }, "", EQuationPriority.Low);
             }
         }
 

@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               EquationNomenclatureAISC360.DisplayName(225),
                               EquationNomenclatureAISC360.DisplayName(494),
                               f_min.ToSmartString(DataType.LineLoad), f_max.ToSmartString(DataType.LineLoad),
-                              N_bp.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Force) }, "", EQuationPriority.AsRef);
+                              N_bp.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Force) }, "", EQuationPriority.Low);
             }
             else
             {
@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               EquationNomenclatureAISC360.DisplayName(225),
                               EquationNomenclatureAISC360.DisplayName(494),
                               f_min.ToSmartString(DataType.LineLoad), f_max.ToSmartString(DataType.LineLoad),
-                              N_bp.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Force) }, "", EQuationPriority.AsRef);
+                              N_bp.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Force) }, "", EQuationPriority.Low);
             }
         }
 

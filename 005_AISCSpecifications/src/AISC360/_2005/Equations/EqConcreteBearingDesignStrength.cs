@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               TimesFactor.ToSmartString(),
                               EquationNomenclatureAISC360.DisplayName(568),
                               EquationNomenclatureAISC360.DisplayName(546),
-                              PhiOmega.ToSmartString(), P_p.ToSmartString(DataType.Force), Result.ToSmartString(DataType.Force) }, "Sec. J8", EQuationPriority.Main);
+                              PhiOmega.ToSmartString(), P_p.ToSmartString(DataType.Force), Result.ToSmartString(DataType.Force) }, "Sec. J8", EQuationPriority.High);
             }
             else
             {
@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               EquationNomenclatureAISC360.DisplayName(581),
                               EquationNomenclatureAISC360.DisplayName(568),
                               EquationNomenclatureAISC360.DisplayName(546),
-                              PhiOmega.ToSmartString(), P_p.ToSmartString(DataType.Force), Result.ToSmartString(DataType.Force) }, "Sec. J8", EQuationPriority.Main);
+                              PhiOmega.ToSmartString(), P_p.ToSmartString(DataType.Force), Result.ToSmartString(DataType.Force) }, "Sec. J8", EQuationPriority.High);
             }
         }
 

@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               TimesFactor.ToSmartString(),
                               EquationNomenclatureAISC360.DisplayName(232),
                               EquationNomenclatureAISC360.DisplayName(60),
-                              f_pmax.ToSmartString(DataType.Pressure), B_bp.ToSmartString(DataType.Length), Result.ToSmartString(DataType.LineLoad) }, "DG1 Eq. 3.3.4", EQuationPriority.AsRef);
+                              f_pmax.ToSmartString(DataType.Pressure), B_bp.ToSmartString(DataType.Length), Result.ToSmartString(DataType.LineLoad) }, "DG1 Eq. 3.3.4", EQuationPriority.Low);
             }
             else
             {
@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               EquationNomenclatureAISC360.DisplayName(625),
                               EquationNomenclatureAISC360.DisplayName(232),
                               EquationNomenclatureAISC360.DisplayName(60),
-                              f_pmax.ToSmartString(DataType.Pressure), B_bp.ToSmartString(DataType.Length), Result.ToSmartString(DataType.LineLoad) }, "DG1 Eq. 3.3.4", EQuationPriority.AsRef);
+                              f_pmax.ToSmartString(DataType.Pressure), B_bp.ToSmartString(DataType.Length), Result.ToSmartString(DataType.LineLoad) }, "DG1 Eq. 3.3.4", EQuationPriority.Low);
             }
         }
 

@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               TimesFactor.ToSmartString(),
                               EquationNomenclatureAISC360.DisplayName(214),
                               EquationNomenclatureAISC360.DisplayName(2),
-                              f_c.ToSmartString(DataType.Pressure), A_1.ToSmartString(DataType.Area), Result.ToSmartString(DataType.Force) }, "Eq. J8-1", EQuationPriority.AsRef);
+                              f_c.ToSmartString(DataType.Pressure), A_1.ToSmartString(DataType.Area), Result.ToSmartString(DataType.Force) }, "Eq. J8-1", EQuationPriority.Low);
             }
             else
             {
@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               EquationNomenclatureAISC360.DisplayName(546),
                               EquationNomenclatureAISC360.DisplayName(214),
                               EquationNomenclatureAISC360.DisplayName(2),
-                              f_c.ToSmartString(DataType.Pressure), A_1.ToSmartString(DataType.Area), Result.ToSmartString(DataType.Force) }, "Eq. J8-1", EQuationPriority.AsRef);
+                              f_c.ToSmartString(DataType.Pressure), A_1.ToSmartString(DataType.Area), Result.ToSmartString(DataType.Force) }, "Eq. J8-1", EQuationPriority.Low);
             }
         }
 

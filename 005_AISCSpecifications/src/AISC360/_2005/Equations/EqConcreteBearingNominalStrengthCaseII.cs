@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               EquationNomenclatureAISC360.DisplayName(214),
                               EquationNomenclatureAISC360.DisplayName(2),
                               EquationNomenclatureAISC360.DisplayName(52),
-                              f_c.ToSmartString(DataType.Pressure), A_1.ToSmartString(DataType.Area), AreaRatio.ToSmartString(), Result.ToSmartString(DataType.Force) }, "Eq. J8-2", EQuationPriority.AsRef);
+                              f_c.ToSmartString(DataType.Pressure), A_1.ToSmartString(DataType.Area), AreaRatio.ToSmartString(), Result.ToSmartString(DataType.Force) }, "Eq. J8-2", EQuationPriority.Low);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               EquationNomenclatureAISC360.DisplayName(214),
                               EquationNomenclatureAISC360.DisplayName(2),
                               EquationNomenclatureAISC360.DisplayName(52),
-                              f_c.ToSmartString(DataType.Pressure), A_1.ToSmartString(DataType.Area), AreaRatio.ToSmartString(), Result.ToSmartString(DataType.Force) }, "Eq. J8-2", EQuationPriority.AsRef);
+                              f_c.ToSmartString(DataType.Pressure), A_1.ToSmartString(DataType.Area), AreaRatio.ToSmartString(), Result.ToSmartString(DataType.Force) }, "Eq. J8-2", EQuationPriority.Low);
             }
         }
 

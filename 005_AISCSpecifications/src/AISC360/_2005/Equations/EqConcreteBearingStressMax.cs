@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               EquationNomenclatureAISC360.DisplayName(568),
                               EquationNomenclatureAISC360.DisplayName(214),
                               EquationNomenclatureAISC360.DisplayName(52),
-                              PhiOmega.ToSmartString(), f_c.ToSmartString(DataType.Pressure), AreaRatio.ToSmartString(), Result.ToSmartString(DataType.Pressure) }, "DG1 3.1.1", EQuationPriority.Main);
+                              PhiOmega.ToSmartString(), f_c.ToSmartString(DataType.Pressure), AreaRatio.ToSmartString(), Result.ToSmartString(DataType.Pressure) }, "DG1 3.1.1", EQuationPriority.High);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                               EquationNomenclatureAISC360.DisplayName(568),
                               EquationNomenclatureAISC360.DisplayName(214),
                               EquationNomenclatureAISC360.DisplayName(52),
-                              PhiOmega.ToSmartString(), f_c.ToSmartString(DataType.Pressure), AreaRatio.ToSmartString(), Result.ToSmartString(DataType.Pressure) }, "DG1 3.1.1", EQuationPriority.Main);
+                              PhiOmega.ToSmartString(), f_c.ToSmartString(DataType.Pressure), AreaRatio.ToSmartString(), Result.ToSmartString(DataType.Pressure) }, "DG1 3.1.1", EQuationPriority.High);
             }
         }
 

@@ -1,7 +1,6 @@
 using General.Core;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
-using Bentley.Str.Units;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -72,7 +71,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   DoubleExtension.ToSmartString(Result,DataType.Scientific, "{2}[", "]{2}") //10
                     },
-                    "", EQuationPriority.Important);
+                    "", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}",
                     new string[]{
@@ -94,7 +93,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   DoubleExtension.ToSmartString(Result,DataType.Scientific, "{2}[", "]{2}") //9
                     },
-                    "", EQuationPriority.Important);
+                    "", EQuationPriority.High);
         }
 
         /// <summary>

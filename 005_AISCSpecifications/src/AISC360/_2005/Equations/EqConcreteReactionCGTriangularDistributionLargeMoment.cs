@@ -67,7 +67,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   DoubleExtension.ToSmartString(Result,DataType.Scientific, "{2}[", "]{2}") //10
                     },
-                    "", EQuationPriority.Important);
+                    "", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}/3 = {8}/3 = {5}{9}{5}",
                     new string[]{
@@ -89,7 +89,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   DoubleExtension.ToSmartString(Result,DataType.Scientific, "{2}[", "]{2}") //9
                     },
-                    "", EQuationPriority.Important);
+                    "", EQuationPriority.High);
         }
 
         /// <summary>

@@ -65,7 +65,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   DoubleExtension.ToSmartString(Result,DataType.Scientific, "{2}[", "]{2}") //14
                     },
-                    "", EQuationPriority.Important);
+                    "", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = ({7}*(2*{8} + {9}))/(3*({8} + {9})) = ({10}*(2*{11} + {12}))/(3*({11} + {12})) = {5}{13}{5}",
                     new string[]{
@@ -91,7 +91,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   DoubleExtension.ToSmartString(Result,DataType.Scientific, "{2}[", "]{2}") //13
                     },
-                    "", EQuationPriority.Important);
+                    "", EQuationPriority.High);
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using General.Core;
 using ConnectionDesignFramework.Design;
-using Bentley.Str.Units;
 using AISCSpecifications.AISC360._2005;
 
 namespace AISCSpecifications.AISC360._2005.Equations
@@ -43,7 +42,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // (G) - Variable (Result Validation)
                 DoubleExtension.ToSmartString(Result,DataType.Stress, "{2}[", "]{2}") //12
                     },
-                    "p. 9-8", EQuationPriority.Legend);
+                    "p. 9-8", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[]{
@@ -67,7 +66,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   DoubleExtension.ToSmartString(Result,DataType.Stress, "{2}[", "]{2}") //11
                     },
-                    "p. 9-8", EQuationPriority.Legend);
+                    "p. 9-8", EQuationPriority.Low);
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using General.Core;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
-using Bentley.Str.Units;
 using AISCSpecifications.AISC360._2005;
 
 namespace AISCSpecifications.AISC360._2005.Equations
@@ -65,7 +64,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // (G) - Variable (Result Validation)
                 DoubleExtension.ToSmartString(Result,DataType.Stress, "{2}[", "]{2}") //14
                     },
-                    "p. 10-103", EQuationPriority.Important);
+                    "p. 10-103", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = (max(0, ({7}*{8}){1}2{1} - 3*{9}{1}2{1})){1}1/2{1} = (max(0, ({10}*{11}){1}2{1} - 3*{12}{1}2{1})){1}1/2{1} = {5}{13}{5}",
                     new string[]{
@@ -91,7 +90,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // (G) - Variable (Result Validation)
                 DoubleExtension.ToSmartString(Result,DataType.Stress, "{2}[", "]{2}") //13
                     },
-                    "p. 10-103", EQuationPriority.Important);
+                    "p. 10-103", EQuationPriority.High);
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using General.Core;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
-using Bentley.Str.Units;
 using AISCSpecifications.AISC360._2005;
 
 namespace AISCSpecifications.AISC360._2005.Equations
@@ -70,7 +69,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   Result.ToString() //17
                     },
-                    "Sec. G2.1", EQuationPriority.Obsolete);
+                    "Sec. G2.1", EQuationPriority.Low);
         }
 
         /// <summary>

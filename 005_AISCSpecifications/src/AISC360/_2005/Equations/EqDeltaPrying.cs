@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   DoubleExtension.ToSmartString(Result,DataType.Integer) //12
                     },
-                    "p. 9-11", EQuationPriority.Obsolete);
+                    "p. 9-11", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = 1 - {7}/{8} = 1 - {9}/{10} = {5}{11}{5}",
                     new string[]{
@@ -66,7 +66,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   DoubleExtension.ToSmartString(Result,DataType.Integer) //11
                     },
-                    "p. 9-11", EQuationPriority.Obsolete);
+                    "p. 9-11", EQuationPriority.Low);
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   DoubleExtension.ToSmartString(Result,DataType.Double, "{2}[", "]{2}") //12
                     },
-                    "DG13 Sec. 5.6", EQuationPriority.Important);
+                    "DG13 Sec. 5.6", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[]{
@@ -73,7 +73,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // (G) - Variable (Result Validation)
                 DoubleExtension.ToSmartString(Result,DataType.Double, "{2}[", "]{2}") //11
                     },
-                    "DG13 Sec. 5.6", EQuationPriority.Important);
+                    "DG13 Sec. 5.6", EQuationPriority.High);
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using General.Core;
 using ConnectionDesignFramework.Design;
-using Bentley.Str.Units;
 using AISCSpecifications.AISC360._2005;
 
 namespace AISCSpecifications.AISC360._2005.Equations
@@ -42,7 +41,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   DoubleExtension.ToSmartString(Result,DataType.Area, "{2}[", "]{2}") //12
                     },
-                    "Sec. D3.2", EQuationPriority.Obsolete);
+                    "Sec. D3.2", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7} - {8} = {9} - {10} = {5}{11}{5}",
                     new string[]{
@@ -66,7 +65,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   DoubleExtension.ToSmartString(Result,DataType.Area, "{2}[", "]{2}") //11
                     },
-                    "Sec. D3.2", EQuationPriority.Obsolete);
+                    "Sec. D3.2", EQuationPriority.Low);
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   DoubleExtension.ToSmartString(Result,DataType.Area, "{2}[", "]{2}") //10
                     },
-                    "Sec. D3.2", EQuationPriority.Obsolete);
+                    "Sec. D3.2", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new string[]{
@@ -64,7 +64,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                   // (G) - Variable (Result Validation)
                   DoubleExtension.ToSmartString(Result,DataType.Area, "{2}[", "]{2}") //9
                     },
-                    "Sec. D3.2", EQuationPriority.Obsolete);
+                    "Sec. D3.2", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double A_g)

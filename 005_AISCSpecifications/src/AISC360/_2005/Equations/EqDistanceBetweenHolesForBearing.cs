@@ -28,7 +28,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					},
 					"Sec. J3.10",
-					EQuationPriority.Level2);
+					EQuationPriority.Low);
 			}
 			else
 			{
@@ -44,7 +44,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					},
 					"Sec. J3.10",
-					EQuationPriority.Level2);
+					EQuationPriority.Low);
 			}
 		}
 

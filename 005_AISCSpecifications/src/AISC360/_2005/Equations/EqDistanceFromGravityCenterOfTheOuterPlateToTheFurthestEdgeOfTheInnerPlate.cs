@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					},
 					"",
-					EQuationPriority.Level2);
+					EQuationPriority.Low);
 			}
 			else
 			{
@@ -43,7 +43,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					},
 					"",
-					EQuationPriority.Level2);
+					EQuationPriority.Low);
 			}
 		}
 

@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.Unitless)
 					},
 					"p. 10-11",
-					EQuationPriority.Level1);
+					EQuationPriority.Medium);
 			}
 			else
 			{
@@ -58,7 +58,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.Unitless)
 					},
 					"p. 10-11",
-					EQuationPriority.Level1);
+					EQuationPriority.Medium);
 			}
 		}
 

@@ -34,7 +34,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
 					},
 					"p. 10-11",
-					EQuationPriority.Undefined);
+					EQuationPriority.Low);
 			}
 			else
 			{
@@ -56,7 +56,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
 					},
 					"p. 10-11",
-					EQuationPriority.Undefined);
+					EQuationPriority.Low);
 			}
 		}
 

@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					Convert.ToString(Result)
 				}, 
 				"", 
-				EQuationPriority.Level1);
+				EQuationPriority.Medium);
 		}
 
 		/// <summary>
@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
 					},
 					"Eq. J10-3",
-					EQuationPriority.Level1);
+					EQuationPriority.Medium);
 			}
 			else
 			{
@@ -77,7 +77,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
 					},
 					"Eq. J10-3",
-					EQuationPriority.Level1);
+					EQuationPriority.Medium);
 			}
 		}
 
@@ -104,7 +104,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
 					},
 					"Eq. J10-2",
-					EQuationPriority.Level1);
+					EQuationPriority.Medium);
 			}
 			else
 			{
@@ -126,7 +126,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
 					},
 					"Eq. J10-2",
-					EQuationPriority.Level1);
+					EQuationPriority.Medium);
 			}
 		}
 

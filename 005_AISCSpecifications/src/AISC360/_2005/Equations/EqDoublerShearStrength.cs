@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
 					},
 					"DG13 Eq. 4.4-1",
-					EQuationPriority.Level1);
+					EQuationPriority.Medium);
 			}
 			else
 			{
@@ -52,7 +52,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
 					},
 					"DG13 Eq. 4.4-1",
-					EQuationPriority.Level1);
+					EQuationPriority.Medium);
 			}
 		}
 

@@ -43,7 +43,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                 , h_0.ToSmartString(DataType.LengthDataType)
                                                 , g.ToSmartString(DataType.LengthDataType)
                                                 , c_EEP.ToSmartString(DataType.LengthDataType)
-                                                , Result.ToSmartString(DataType.LengthDataType)}, "DG4 Table 3.4, AISC 358 Table 6.5", EQuationPriority.Normal);
+                                                , Result.ToSmartString(DataType.LengthDataType)}, "DG4 Table 3.4, AISC 358 Table 6.5", EQuationPriority.Medium);
             }
             else
             {
@@ -64,7 +64,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                 , h_0.ToSmartString(DataType.LengthDataType)
                                                 , g.ToSmartString(DataType.LengthDataType)
                                                 , c_EEP.ToSmartString(DataType.LengthDataType)
-                                                , Result.ToSmartString(DataType.LengthDataType)}, "DG4 Table 3.4, AISC 358 Table 6.5", EQuationPriority.Normal);
+                                                , Result.ToSmartString(DataType.LengthDataType)}, "DG4 Table 3.4, AISC 358 Table 6.5", EQuationPriority.Medium);
             }
 
         }

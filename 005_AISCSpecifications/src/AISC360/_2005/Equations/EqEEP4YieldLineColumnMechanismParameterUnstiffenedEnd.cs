@@ -25,7 +25,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                 , EquationNomenclatureAISC360.DisplayName(381)
                                                 , s.ToSmartString(DataType.LengthDataType)
                                                 , L_ev.ToSmartString(DataType.LengthDataType)
-                                                , Convert.ToString(Result)}, "", EQuationPriority.Normal);
+                                                , Convert.ToString(Result)}, "", EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                 , L_ev.ToSmartString(DataType.LengthDataType)
                                                 , g.ToSmartString(DataType.LengthDataType)
                                                 , c_EEP.ToSmartString(DataType.LengthDataType)
-                                                , Result.ToSmartString(DataType.LengthDataType)}, "DG4 Table 3.4, AISC 358 Table 6.5", EQuationPriority.Normal);
+                                                , Result.ToSmartString(DataType.LengthDataType)}, "DG4 Table 3.4, AISC 358 Table 6.5", EQuationPriority.Medium);
             }
             else
             {
@@ -83,7 +83,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                 , L_ev.ToSmartString(DataType.LengthDataType)
                                                 , g.ToSmartString(DataType.LengthDataType)
                                                 , c_EEP.ToSmartString(DataType.LengthDataType)
-                                                , Result.ToSmartString(DataType.LengthDataType)}, "DG4 Table 3.4, AISC 358 Table 6.5", EQuationPriority.Normal);
+                                                , Result.ToSmartString(DataType.LengthDataType)}, "DG4 Table 3.4, AISC 358 Table 6.5", EQuationPriority.Medium);
             }
 
         }
@@ -116,7 +116,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                 , h_0.ToSmartString(DataType.LengthDataType)
                                                 , g.ToSmartString(DataType.LengthDataType)
                                                 , c_EEP.ToSmartString(DataType.LengthDataType)
-                                                , Result.ToSmartString(DataType.LengthDataType)}, "DG4 Table 3.4, AISC 358 Table 6.5", EQuationPriority.Normal);
+                                                , Result.ToSmartString(DataType.LengthDataType)}, "DG4 Table 3.4, AISC 358 Table 6.5", EQuationPriority.Medium);
             }
             else
             {
@@ -136,7 +136,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                 , h_0.ToSmartString(DataType.LengthDataType)
                                                 , g.ToSmartString(DataType.LengthDataType)
                                                 , c_EEP.ToSmartString(DataType.LengthDataType)
-                                                , Result.ToSmartString(DataType.LengthDataType)}, "DG4 Table 3.4, AISC 358 Table 6.5", EQuationPriority.Normal);
+                                                , Result.ToSmartString(DataType.LengthDataType)}, "DG4 Table 3.4, AISC 358 Table 6.5", EQuationPriority.Medium);
             }
 
         }

@@ -84,10 +84,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * (({8}*{9}*{10}*(1 + {11}*{12})*{13}{1}2{1})/(3.33*{14})) = {7} * (({15}*{16}*{17}*(1 + {18}*{19})*{20}{1}2{1})/(3.33*{21})) = {5}{22}{5}",
                 new string[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(Symbols.PryingForce), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor),
-                    EquationNomenclatureAISC360.DisplayName(Symbols.PhiOmega), EquationNomenclatureAISC360.DisplayName(Symbols.TributaryWidthPrying), EquationNomenclatureAISC360.DisplayName(Symbols.YieldStrength),
-                    EquationNomenclatureAISC360.DisplayName(Symbols.DeltaPrying), EquationNomenclatureAISC360.DisplayName(Symbols.AlphaPrying), EquationNomenclatureAISC360.DisplayName(Symbols.ThicknessEndPlate),
-                    EquationNomenclatureAISC360.DisplayName(Symbols.BPrimePrying), DoubleExtension.ToSmartString(PhiOmega, DataType.UnitlessFactor), DoubleExtension.ToSmartString(pPrying, DataType.Length, "{2}[", "]{2}"),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PryingForce), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.TributaryWidthPrying), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.YieldStrength),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DeltaPrying), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.AlphaPrying), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ThicknessEndPlate),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.BPrimePrying), DoubleExtension.ToSmartString(PhiOmega, DataType.UnitlessFactor), DoubleExtension.ToSmartString(pPrying, DataType.Length, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(F_y, DataType.StressSingle, "{2}[", "]{2}"), DoubleExtension.ToSmartString(DeltaPrying, DataType.UnitlessFactor), DoubleExtension.ToSmartString(Alpha1Prying, DataType.UnitlessFactor),
                     DoubleExtension.ToSmartString(t_p, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(b1Prying, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.LineForce, "{2}[", "]{2}")
                 }, "HSS Manual p. 5-25");
@@ -101,9 +101,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = ({7}*{8}*{9}*(1 + {10}*{11})*{12}{1}2{1})/(3.33*{13}) = ({14}*{15}*{16}*(1 + {17}*{18})*{19}{1}2{1})/(3.33*{20}) = {5}{21}{5}",
                 new string[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(Symbols.PryingForce), EquationNomenclatureAISC360.DisplayName(Symbols.PhiOmega), EquationNomenclatureAISC360.DisplayName(Symbols.TributaryWidthPrying),
-                    EquationNomenclatureAISC360.DisplayName(Symbols.YieldStrength), EquationNomenclatureAISC360.DisplayName(Symbols.DeltaPrying), EquationNomenclatureAISC360.DisplayName(Symbols.AlphaPrying),
-                    EquationNomenclatureAISC360.DisplayName(Symbols.ThicknessEndPlate), EquationNomenclatureAISC360.DisplayName(Symbols.BPrimePrying),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PryingForce), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.TributaryWidthPrying),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.YieldStrength), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DeltaPrying), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.AlphaPrying),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ThicknessEndPlate), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.BPrimePrying),
                     DoubleExtension.ToSmartString(PhiOmega, DataType.UnitlessFactor), DoubleExtension.ToSmartString(pPrying, DataType.Length, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(F_y, DataType.StressSingle, "{2}[", "]{2}"), DoubleExtension.ToSmartString(DeltaPrying, DataType.UnitlessFactor), DoubleExtension.ToSmartString(Alpha1Prying, DataType.UnitlessFactor),
                     DoubleExtension.ToSmartString(t_p, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(b1Prying, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.LineForce, "{2}[", "]{2}")

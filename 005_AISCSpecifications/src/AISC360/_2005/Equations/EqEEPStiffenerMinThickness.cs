@@ -80,9 +80,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * (max({8}*({9}/{10}), ({11}/0.56)*({10}/{12}){1}1/2{1})) = {7} * (max({13}*({14}/{15}), ({16}/0.56)*({15}/{17}){1}1/2{1})) = {5}{18}{5}",
                      new string[] {
                          "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         EquationNomenclatureAISC360.DisplayName(Symbols.MinThicknessStiffener), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor), EquationNomenclatureAISC360.DisplayName(Symbols.ThicknessWebBeam),
-                         EquationNomenclatureAISC360.DisplayName(Symbols.YieldStrenghtBeamWeb), EquationNomenclatureAISC360.DisplayName(Symbols.YieldStrenghtStiffener), EquationNomenclatureAISC360.DisplayName(Symbols.HeightStiffener),
-                         EquationNomenclatureAISC360.DisplayName(Symbols.ModulusOfElasticity), DoubleExtension.ToSmartString(t_wb, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(F_yb, DataType.StressSingle, "{2}[", "]{2}"), DoubleExtension.ToSmartString(F_ys, DataType.StressSingle, "{2}[", "]{2}"),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MinThicknessStiffener), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ThicknessWebBeam),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.YieldStrenghtBeamWeb), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.YieldStrenghtStiffener), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HeightStiffener),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ModulusOfElasticity), DoubleExtension.ToSmartString(t_wb, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(F_yb, DataType.StressSingle, "{2}[", "]{2}"), DoubleExtension.ToSmartString(F_ys, DataType.StressSingle, "{2}[", "]{2}"),
                          DoubleExtension.ToSmartString(h_st, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(E, DataType.StressSingle, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
                      }, "DG4 Eq. 3.15, AISC 358 Eq. 6.9-13, Eq. 6.9-14");
             }
@@ -91,9 +91,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Equation with los symbols
                 AddEquationToLog("{6} = max({7}*({8}/{9}), ({10}/0.56)*({9}/{11}){1}1/2{1}) = max({12}*({13}/{14}), ({15}/0.56)*({14}/{16}){1}1/2{1}) = {5}{17}{5}",
                      new string[] {
-                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(Symbols.MinThicknessStiffener),
-                         EquationNomenclatureAISC360.DisplayName(Symbols.ThicknessWebBeam), EquationNomenclatureAISC360.DisplayName(Symbols.YieldStrenghtBeamWeb), EquationNomenclatureAISC360.DisplayName(Symbols.YieldStrenghtStiffener), 
-                         EquationNomenclatureAISC360.DisplayName(Symbols.HeightStiffener), EquationNomenclatureAISC360.DisplayName(Symbols.ModulusOfElasticity),DoubleExtension.ToSmartString(t_wb, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(F_yb, DataType.StressSingle, "{2}[", "]{2}"), DoubleExtension.ToSmartString(F_ys, DataType.StressSingle, "{2}[", "]{2}"),
+                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MinThicknessStiffener),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ThicknessWebBeam), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.YieldStrenghtBeamWeb), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.YieldStrenghtStiffener), 
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HeightStiffener), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ModulusOfElasticity),DoubleExtension.ToSmartString(t_wb, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(F_yb, DataType.StressSingle, "{2}[", "]{2}"), DoubleExtension.ToSmartString(F_ys, DataType.StressSingle, "{2}[", "]{2}"),
                          DoubleExtension.ToSmartString(h_st, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(E, DataType.StressSingle, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
                      }, "DG4 Eq. 3.15, AISC 358 Eq. 6.9-13, Eq. 6.9-14");
             }

@@ -67,8 +67,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Equation with los symbols
                 AddEquationToLog("{6} = {7} * (1.79*{8}*({9}/{10}){1}1/2{1}) = {7} * (1.79*{11}*({12}/{13}){1}1/2{1}) = {5}{14}{5}",
                      new string[] {
-                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(Symbols.MinThicknessStiffener), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor),
-                         EquationNomenclatureAISC360.DisplayName(Symbols.HeightStiffener), EquationNomenclatureAISC360.DisplayName(Symbols.YieldStrenghtStiffener), EquationNomenclatureAISC360.DisplayName(Symbols.ModulusOfElasticity), DoubleExtension.ToSmartString(h_st, DataType.Length, "{2}[", "]{2}"),
+                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MinThicknessStiffener), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HeightStiffener), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.YieldStrenghtStiffener), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ModulusOfElasticity), DoubleExtension.ToSmartString(h_st, DataType.Length, "{2}[", "]{2}"),
                          DoubleExtension.ToSmartString(F_ys, DataType.StressSingle, "{2}[", "]{2}"), DoubleExtension.ToSmartString(E, DataType.StressSingle, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
                      }, "DG4 Eq. 3.16, AISC 358 Eq. 6.9-14");
             }
@@ -77,8 +77,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Equation with los symbols
                 AddEquationToLog("{6} = 1.79*{7}*({8}/{9}){1}1/2{1} = 1.79*{10}*({11}/{12}){1}1/2{1} = {5}{13}{5}",
                      new string[] {
-                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(Symbols.MinThicknessStiffener), EquationNomenclatureAISC360.DisplayName(Symbols.HeightStiffener),
-                         EquationNomenclatureAISC360.DisplayName(Symbols.YieldStrenghtStiffener), EquationNomenclatureAISC360.DisplayName(Symbols.ModulusOfElasticity), DoubleExtension.ToSmartString(h_st, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(F_ys, DataType.StressSingle, "{2}[", "]{2}"),
+                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MinThicknessStiffener), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HeightStiffener),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.YieldStrenghtStiffener), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ModulusOfElasticity), DoubleExtension.ToSmartString(h_st, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(F_ys, DataType.StressSingle, "{2}[", "]{2}"),
                          DoubleExtension.ToSmartString(E, DataType.StressSingle, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
                      }, "DG4 Eq. 3.16, AISC 358 Eq. 6.9-14");
             }

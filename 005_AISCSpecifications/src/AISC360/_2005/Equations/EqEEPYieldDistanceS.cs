@@ -64,18 +64,18 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * (0.5*({8}*{9}){1}1/2{1}) = {7} * (0.5*({10}*{11}){1}1/2{1}) = {5}{12}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(Symbols.DistancePlasticHinge), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor), EquationNomenclatureAISC360.DisplayName(Symbols.Width), EquationNomenclatureAISC360.DisplayName(Symbols.Gauge),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DistancePlasticHinge), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Width), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Gauge),
                         DoubleExtension.ToSmartString(b_p, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(g, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                    }, "DG4 Table 3.1, AISC 358 Table 6.2", EQuationPriority.Important);
+                    }, "DG4 Table 3.1, AISC 358 Table 6.2", EQuationPriority.High);
             }
             else
             {
                 // Equation with los symbols
                 AddEquationToLog("{6} = 0.5*({7}*{8}){1}1/2{1} = 0.5*({9}*{10}){1}1/2{1} = {5}{11}{5}",
                     new string[] {
-                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(Symbols.DistancePlasticHinge), EquationNomenclatureAISC360.DisplayName(Symbols.Width),
-                        EquationNomenclatureAISC360.DisplayName(Symbols.Gauge), DoubleExtension.ToSmartString(b_p, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(g, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                    }, "DG4 Table 3.1, AISC 358 Table 6.2", EQuationPriority.Important);
+                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DistancePlasticHinge), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Width),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Gauge), DoubleExtension.ToSmartString(b_p, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(g, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
+                    }, "DG4 Table 3.1, AISC 358 Table 6.2", EQuationPriority.High);
             }
         }
 

@@ -62,19 +62,19 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Write to log
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(Symbols.EffectiveNetArea), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor),
-                        EquationNomenclatureAISC360.DisplayName(Symbols.NetArea), EquationNomenclatureAISC360.DisplayName(Symbols.CourtFactor),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EffectiveNetArea), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.NetArea), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CourtFactor),
                         DoubleExtension.ToSmartString(A_n, DataType.Area, "{2}[", "]{2}"), DoubleExtension.ToSmartString(U, DataType.UnitlessFactor), DoubleExtension.ToSmartString(result, DataType.Area, "{2}[", "]{2}")
-                    }, "Eq. D3-1", EQuationPriority.MightBeImportant);
+                    }, "Eq. D3-1", EQuationPriority.Low);
             }
             else
             {
                 // Write to log
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(Symbols.EffectiveNetArea), 
-                        EquationNomenclatureAISC360.DisplayName(Symbols.NetArea), EquationNomenclatureAISC360.DisplayName(Symbols.CourtFactor), DoubleExtension.ToSmartString(A_n, DataType.Area, "{2}[", "]{2}"),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EffectiveNetArea), 
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.NetArea), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CourtFactor), DoubleExtension.ToSmartString(A_n, DataType.Area, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(U, DataType.UnitlessFactor), DoubleExtension.ToSmartString(result, DataType.Area, "{2}[", "]{2}")
-                    }, "Eq. D3-1", EQuationPriority.MightBeImportant);
+                    }, "Eq. D3-1", EQuationPriority.Low);
             }
         }
 

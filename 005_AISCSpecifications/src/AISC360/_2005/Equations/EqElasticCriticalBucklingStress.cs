@@ -76,13 +76,13 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * (π{1}2{1}*{8}/({9}*{10}/{11}){1}2{1}) = {7} * (π{1}2{1}*{12}/({13}*{14}/{15}){1}2{1}) = {5}{16}{5}",
                 new string[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(Symbols.EulerStress), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor),
-                    EquationNomenclatureAISC360.DisplayName(Symbols.ModulusOfElasticity), EquationNomenclatureAISC360.DisplayName(Symbols.EffectiveLengthFactor),
-                    EquationNomenclatureAISC360.DisplayName(Symbols.UnbracedMemberLength), EquationNomenclatureAISC360.DisplayName(Symbols.RadiusOfGyration),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EulerStress), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ModulusOfElasticity), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EffectiveLengthFactor),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.UnbracedMemberLength), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.RadiusOfGyration),
                     DoubleExtension.ToSmartString(E, DataType.StressSingle, "{2}[", "]{2}"), DoubleExtension.ToSmartString(K, DataType.UnitlessFactor),
                     DoubleExtension.ToSmartString(L, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(r, DataType.Length, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(Result, DataType.StressSingle, "{2}[", "]{2}")
-                }, "Eq. E3-4", EQuationPriority.MightBeImportant);
+                }, "Eq. E3-4", EQuationPriority.Low);
             }
             else
             {
@@ -90,11 +90,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = π{1}2{1}*{7}/({8}*{9}/{10}){1}2{1} = π{1}2{1}*{11}/({12}*{13}/{14}){1}2{1} = {5}{15}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(Symbols.EulerStress), EquationNomenclatureAISC360.DisplayName(Symbols.ModulusOfElasticity), EquationNomenclatureAISC360.DisplayName(Symbols.EffectiveLengthFactor),
-                        EquationNomenclatureAISC360.DisplayName(Symbols.UnbracedMemberLength), EquationNomenclatureAISC360.DisplayName(Symbols.RadiusOfGyration),DoubleExtension.ToSmartString(E, DataType.StressSingle, "{2}[", "]{2}"), 
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EulerStress), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ModulusOfElasticity), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EffectiveLengthFactor),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.UnbracedMemberLength), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.RadiusOfGyration),DoubleExtension.ToSmartString(E, DataType.StressSingle, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(K, DataType.UnitlessFactor), DoubleExtension.ToSmartString(L, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(r, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.StressSingle, "{2}[", "]{2}")
-                    }, "Eq. E3-4", EQuationPriority.MightBeImportant);
+                    }, "Eq. E3-4", EQuationPriority.Low);
             }
         }
 

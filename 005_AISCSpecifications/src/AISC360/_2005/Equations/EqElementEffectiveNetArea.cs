@@ -116,8 +116,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                 new string[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(Symbols.CouponsCondition), IsBoltedConnection.ToString(), Convert.ToString(Result)
-                }, "", EQuationPriority.Important);
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CouponsCondition), IsBoltedConnection.ToString(), Convert.ToString(Result)
+                }, "", EQuationPriority.High);
         }
 
         /// <summary>
@@ -134,10 +134,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * (min(0.85*{8}, {9})) = {7} * (min(0.85*{10}, {11})) = {5}{12}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(Symbols.EffectiveNetArea), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor),
-                        EquationNomenclatureAISC360.DisplayName(Symbols.GrossArea), EquationNomenclatureAISC360.DisplayName(Symbols.NetArea), DoubleExtension.ToSmartString(A_g, DataType.Area, "{2}[", "]{2}"),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EffectiveNetArea), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.GrossArea), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.NetArea), DoubleExtension.ToSmartString(A_g, DataType.Area, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(A_n, DataType.Area, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Area, "{2}[", "]{2}")
-                    }, "Sec. J4-1", EQuationPriority.Important);
+                    }, "Sec. J4-1", EQuationPriority.High);
             }
             else
             {
@@ -145,9 +145,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = min(0.85*{7}, {8}) = min(0.85*{9}, {10}) = {5}{11}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(Symbols.EffectiveNetArea), EquationNomenclatureAISC360.DisplayName(Symbols.GrossArea), EquationNomenclatureAISC360.DisplayName(Symbols.NetArea),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EffectiveNetArea), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.GrossArea), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.NetArea),
                         DoubleExtension.ToSmartString(A_g, DataType.Area, "{2}[", "]{2}"), DoubleExtension.ToSmartString(A_n, DataType.Area, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Area, "{2}[", "]{2}")
-                    }, "Sec. J4-1", EQuationPriority.Important);
+                    }, "Sec. J4-1", EQuationPriority.High);
             }
         }
 
@@ -164,9 +164,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(Symbols.EffectiveNetArea), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor), EquationNomenclatureAISC360.DisplayName(Symbols.GrossArea),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EffectiveNetArea), DoubleExtension.ToSmartString(TimesFactor, DataType.UnitlessFactor), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.GrossArea),
                         DoubleExtension.ToSmartString(A_g, DataType.Area, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Area, "{2}[", "]{2}")
-                    }, "Sec. J4-1", EQuationPriority.Important);
+                    }, "Sec. J4-1", EQuationPriority.High);
             }
             else
             {
@@ -174,9 +174,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(Symbols.EffectiveNetArea), EquationNomenclatureAISC360.DisplayName(Symbols.GrossArea),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EffectiveNetArea), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.GrossArea),
                         DoubleExtension.ToSmartString(A_g, DataType.Area, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Area, "{2}[", "]{2}")
-                    }, "Sec. J4-1", EQuationPriority.Important);
+                    }, "Sec. J4-1", EQuationPriority.High);
             }
         }
 

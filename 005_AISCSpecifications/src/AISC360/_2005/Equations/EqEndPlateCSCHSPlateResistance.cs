@@ -1,8 +1,6 @@
 using System;
 using General.Core;
-using Bentley.Str.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DBAccess;
 using AISCSpecifications.AISC360._2005.Equations;
 
 

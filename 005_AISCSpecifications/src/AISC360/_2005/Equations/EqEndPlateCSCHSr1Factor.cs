@@ -1,7 +1,5 @@
 using General.Core;
-using Bentley.Str.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DBAccess;
 using AISCSpecifications.AISC360._2005.Equations;
 
 

@@ -17,7 +17,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
     private static void WriteConditionToLog(double Beta, bool Result)
     {
       AddEquationToLog("{6}>1.0{3} ® {3}{7}>1.0{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.Beta),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Beta),
                                                           Beta.ToSmartString(DataType.NoUnit), Convert.ToString(Result) }, "", EQuationPriority.Low);
     }    
 
@@ -44,14 +44,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
       if (MustApplyTimesFactor(TimesFactor))
       {
         AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}",
-                                                          new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.alpha), TimesFactor.ToSmartString(DataType.NoUnit), 
+                                                          new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alpha), TimesFactor.ToSmartString(DataType.NoUnit), 
                                                           Result.ToSmartString(DataType.NoUnit) }, "", EQuationPriority.Low);
       }
       else
       {
         // Without a factor the log shows only "alpha = 1", with no substituted-values step.
         AddEquationToLog("{6} = 1",
-                                                          new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.alpha) }, "", EQuationPriority.Low);
+                                                          new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alpha) }, "", EQuationPriority.Low);
       }
     }
 
@@ -92,9 +92,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
       if (MustApplyTimesFactor(TimesFactor))
       {
         AddEquationToLog("{6} = {7} * (Min((1/{8})*({9}/(1 - {9})), 1.0)) = {7} * (Min((1/{10})*({11}/(1 - {11})), 1.0)) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.alpha), TimesFactor.ToSmartString(DataType.NoUnit),
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.delta),
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.Beta),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alpha), TimesFactor.ToSmartString(DataType.NoUnit),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.delta),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Beta),
                                                           delta.ToSmartString(DataType.NoUnit),
                                                           Beta.ToSmartString(DataType.NoUnit),
                                                           Result.ToSmartString(DataType.NoUnit) }, "", EQuationPriority.Low);
@@ -102,9 +102,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
       else
       {
         AddEquationToLog("{6} = Min((1/{7})*({8}/(1 - {8})), 1.0) = Min((1/{9})*({10}/(1 - {10})), 1.0) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.alpha), 
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.delta),
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.Beta),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alpha), 
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.delta),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Beta),
                                                           delta.ToSmartString(DataType.NoUnit),
                                                           Beta.ToSmartString(DataType.NoUnit),
                                                           Result.ToSmartString(DataType.NoUnit) }, "", EQuationPriority.Low);

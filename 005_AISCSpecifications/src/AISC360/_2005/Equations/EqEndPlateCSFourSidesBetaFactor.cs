@@ -22,11 +22,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
       if (MustApplyTimesFactor(TimesFactor))
       {
         AddEquationToLog("{6} = {7} * ((({8})/({9}/{10}) - 1)*(1/{11})) = {7} * ((({12})/({13}/{14}) - 1)*(1/{15})) = {5}{16}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.BetaPrying), TimesFactor.ToSmartString(DataType.NoUnit),
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.T_avail),
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.P_r),
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.N_bolts),
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.rho),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.BetaPrying), TimesFactor.ToSmartString(DataType.NoUnit),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T_avail),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P_r),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_bolts),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.rho),
                                                           T_avail.ToSmartString(DataType.forces, "{2}[", "]{2}"),
                                                           P_r.ToSmartString(DataType.forces, "{2}[", "]{2}"),
                                                           N_bolts.ToSmartString(DataType.NoUnit),
@@ -36,11 +36,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
       else
       {
         AddEquationToLog("{6} = (({7})/({8}/{9}) - 1)*(1/{10}) = (({11})/({12}/{13}) - 1)*(1/{14}) = {5}{15}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.BetaPrying),
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.T_avail),
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.P_r),
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.N_bolts),
-                                                          EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.rho),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.BetaPrying),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T_avail),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P_r),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_bolts),
+                                                          EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.rho),
                                                           T_avail.ToSmartString(DataType.forces, "{2}[", "]{2}"),
                                                           P_r.ToSmartString(DataType.forces, "{2}[", "]{2}"),
                                                           N_bolts.ToSmartString(DataType.NoUnit),

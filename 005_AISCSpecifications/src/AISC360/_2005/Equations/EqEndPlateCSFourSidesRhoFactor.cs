@@ -15,18 +15,18 @@ namespace AISCSpecifications.AISC360._2005.Equations
     {
       if (MustApplyTimesFactor(TimesFactor))
       {
-        AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.rho), TimesFactor.ToSmartString(DataType.NoUnit),
-                                                                                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.b1Prying),
-                                                                                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.a1Prying),
+        AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.rho), TimesFactor.ToSmartString(DataType.NoUnit),
+                                                                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b1Prying),
+                                                                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a1Prying),
                                                                                         b1Prying.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                         a1Prying.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                         Result.ToSmartString(DataType.NoUnit) }, "", EQuationPriority.High);
       }
       else
       {
-        AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.rho),
-                                                                                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.b1Prying),
-                                                                                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.a1Prying),
+        AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.rho),
+                                                                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b1Prying),
+                                                                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a1Prying),
                                                                                         b1Prying.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                         a1Prying.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                         Result.ToSmartString(DataType.NoUnit) }, "", EQuationPriority.High);

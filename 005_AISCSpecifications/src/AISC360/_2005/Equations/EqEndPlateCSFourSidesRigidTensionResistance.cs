@@ -21,11 +21,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
         // The constant 3.33 is written into both log templates as well as Calc, so a change to it
         // must be made in all four places.
         AddEquationToLog("{6} = {7} * (({8}*{9}{1}2{1}*{10}*{11}*{12})/(3.33*{13})) = {7} * (({14}*{15}{1}2{1}*{16}*{17}*{18})/(3.33*{19})) = {5}{20}{5}", new string[] { "~*s~", "~*S~"
-                            , "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.P_int), TimesFactor.ToSmartString(DataType.NoUnit)
-                            , EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.PhiOmega), EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.t_p)
-                            , EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.p)
-                            , EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.Fyp), EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.N_bolts)
-                            , EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.b1Prying)
+                            , "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P_int), TimesFactor.ToSmartString(DataType.NoUnit)
+                            , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p)
+                            , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p)
+                            , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Fyp), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_bolts)
+                            , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b1Prying)
                             , PhiOmega.ToSmartString(DataType.NoUnit), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), p.ToSmartString(DataType.Length, "{2}[", "]{2}")
                             , F_yp.ToSmartString(DataType.forcesbylength, "{2}[", "]{2}")
                             , N_bolts.ToSmartString(DataType.NoUnit), b1Prying.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.forces, "{2}[", "]{2}") }, "DG. 24 p.53", EQuationPriority.High);
@@ -33,13 +33,13 @@ namespace AISCSpecifications.AISC360._2005.Equations
       else
       {
         AddEquationToLog("{6} = ({7}*{8}{1}2{1}*{9}*{10}*{11})/(3.33*{12}) = ({13}*{14}{1}2{1}*{15}*{16}*{17})/(3.33*{18}) = {5}{19}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~"
-                            , "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.P_int)
-                                                          , EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.PhiOmega)
-                                                          , EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.t_p)
-                                                          , EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.p)
-                                                          , EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.Fyp)
-                                                          , EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.N_bolts)
-                                                          , EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.EquationVar.b1Prying), PhiOmega.ToSmartString(DataType.NoUnit)
+                            , "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P_int)
+                                                          , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega)
+                                                          , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p)
+                                                          , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p)
+                                                          , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Fyp)
+                                                          , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_bolts)
+                                                          , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b1Prying), PhiOmega.ToSmartString(DataType.NoUnit)
                                                           , t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), p.ToSmartString(DataType.Length, "{2}[", "]{2}"), F_yp.ToSmartString(DataType.forcesbylength, "{2}[", "]{2}")
                                                           , N_bolts.ToSmartString(DataType.NoUnit), b1Prying.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.forces, "{2}[", "]{2}") }, "DG. 24 p.53", EQuationPriority.High);
       }

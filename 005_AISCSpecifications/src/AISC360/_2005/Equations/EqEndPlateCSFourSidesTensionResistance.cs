@@ -1,5 +1,4 @@
 using System;
-using Bentley.Str.Units;
 using MathExtensions;
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -40,7 +39,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     N_bolts.ToSmartString(DataType.Unitless), //22 
                     b1Prying.ToSmartString(DataType.Length, "{2}[", "]{2}"), //23 
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, //24
-                    "DG. 24 p.53", EQuationPriority.Debug);
+                    "DG. 24 p.53", EQuationPriority.Low);
                 // Returns so the factor-free form below is not logged as well.
                 return;
             }
@@ -63,7 +62,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     N_bolts.ToSmartString(DataType.Unitless), //21 
                     b1Prying.ToSmartString(DataType.Length, "{2}[", "]{2}"), //22 
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, //23 
-                    "DG. 24 p.53", EQuationPriority.Debug);
+                    "DG. 24 p.53", EQuationPriority.Low);
         }
 
         /// <summary>

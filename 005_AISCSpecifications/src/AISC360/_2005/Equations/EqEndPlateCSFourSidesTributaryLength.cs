@@ -1,5 +1,4 @@
 using System;
-using Bentley.Str.Units;
 using MathExtensions;
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -24,7 +23,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), //10 
                     n_c.ToSmartString(DataType.Unitless), //11 
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 
-                    "", EQuationPriority.Debug);
+                    "", EQuationPriority.Low);
                 // Returns so that only one log entry is written per call.
                 return;
             }
@@ -35,7 +34,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), //9 
                     n_c.ToSmartString(DataType.Unitless), //10 
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, 
-                    "", EQuationPriority.Debug);
+                    "", EQuationPriority.Low);
         }
         
                 

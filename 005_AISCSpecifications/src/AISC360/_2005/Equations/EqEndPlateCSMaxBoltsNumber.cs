@@ -1,5 +1,4 @@
 using System;
-using Bentley.Str.Units;
 using MathExtensions;
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -20,7 +19,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     h.ToSmartString(DataType.Length, "{2}[", "]{2}"), //9 
                     p.ToSmartString(DataType.Length, "{2}[", "]{2}"), //10 
                     Convert.ToString(Result) }, 
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
         }
 
         /// <summary>

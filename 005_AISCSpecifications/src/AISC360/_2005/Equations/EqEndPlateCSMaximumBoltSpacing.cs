@@ -45,7 +45,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                          N_bolts.ToSmartString(), 
                                          Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")}, 
                                  "HSS-1711 p. 90", 
-                                 EQuationPriority.ShowOnlyIfTopLevel);
+                                 EQuationPriority.Low);
             }
             else
             {
@@ -64,7 +64,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                          N_bolts.ToSmartString(), 
                                          Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")}, 
                                  "HSS-1711 p. 90", 
-                                 EQuationPriority.ShowOnlyIfTopLevel);
+                                 EQuationPriority.Low);
             }
         }
         

@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                          TimesFactor.ToSmartString(), 
                                          Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")}, 
                                  "", 
-                                 EQuationPriority.ShowOnlyIfTopLevel);
+                                 EQuationPriority.Low);
             }
             else
             {
@@ -50,7 +50,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                          "~*B~", 
                                          EquationNomenclatureAISC360.DisplayName(728)}, 
                                  "", 
-                                 EQuationPriority.ShowOnlyIfTopLevel);
+                                 EQuationPriority.Low);
             }
         }
         

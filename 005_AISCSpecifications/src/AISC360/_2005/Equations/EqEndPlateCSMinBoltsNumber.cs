@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                      "~*B~", 
                                      EquationNomenclatureAISC360.DisplayName(513)}, 
                              "", 
-                             EQuationPriority.ShowOnlyIfTopLevel);
+                             EQuationPriority.Low);
         }
         
         /// <summary>

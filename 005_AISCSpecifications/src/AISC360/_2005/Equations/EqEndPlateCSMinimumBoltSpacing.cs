@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                          d.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}"), 
                                          Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")}, 
                                  "J3.3", 
-                                 EQuationPriority.ShowOnlyIfTopLevel);
+                                 EQuationPriority.Low);
             }
             else
             {
@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                          d.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}"), 
                                          Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")}, 
                                  "J3.3", 
-                                 EQuationPriority.ShowOnlyIfTopLevel);
+                                 EQuationPriority.Low);
             }
         }
         

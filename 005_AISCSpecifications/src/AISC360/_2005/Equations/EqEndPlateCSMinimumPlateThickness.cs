@@ -41,7 +41,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                          F_u.ToSmartString(General.Core.DataType.UnitStress, "{2}[", "]{2}"), 
                                          Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")}, 
                                  "", 
-                                 EQuationPriority.ShowOnlyIfTopLevel);
+                                 EQuationPriority.Low);
             }
             else
             {
@@ -60,7 +60,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                          F_u.ToSmartString(General.Core.DataType.UnitStress, "{2}[", "]{2}"), 
                                          Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")}, 
                                  "", 
-                                 EQuationPriority.ShowOnlyIfTopLevel);
+                                 EQuationPriority.Low);
             }
         }
         

@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                         EquationNomenclatureAISC360.DisplayName(99),
                         BoltOnFourSides.ToString(),
                         Convert.ToString(Result)
-                    }, "", EQuationPriority.ShowOnlyIfTopLevel);
+                    }, "", EQuationPriority.Low);
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                         b.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}"),
                         h.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}"),
                         Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")
-                    }, "", EQuationPriority.ShowOnlyIfTopLevel);
+                    }, "", EQuationPriority.Low);
             }
             else
             {
@@ -78,7 +78,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                         b.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}"),
                         h.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}"),
                         Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")
-                    }, "", EQuationPriority.ShowOnlyIfTopLevel);
+                    }, "", EQuationPriority.Low);
             }
         }
 
@@ -103,7 +103,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                         EquationNomenclatureAISC360.DisplayName(278),
                         h.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}"),
                         Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")
-                    }, "", EQuationPriority.ShowOnlyIfTopLevel);
+                    }, "", EQuationPriority.Low);
             }
             else
             {
@@ -120,7 +120,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                         EquationNomenclatureAISC360.DisplayName(278),
                         h.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}"),
                         Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")
-                    }, "", EQuationPriority.ShowOnlyIfTopLevel);
+                    }, "", EQuationPriority.Low);
             }
         }
 

@@ -61,7 +61,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                          p.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}"), 
                                          Result.ToSmartString(General.Core.DataType.UnitForce, "{2}[", "]{2}")}, 
                                  "DG. 24 p.53", 
-                                 EQuationPriority.EvenIfUnderAnotherEquations);
+                                 EQuationPriority.Low);
             }
             else
             {
@@ -98,7 +98,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                          p.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}"), 
                                          Result.ToSmartString(General.Core.DataType.UnitForce, "{2}[", "]{2}")}, 
                                  "DG. 24 p.53", 
-                                 EQuationPriority.EvenIfUnderAnotherEquations);
+                                 EQuationPriority.Low);
             }
         }
         

@@ -40,7 +40,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                          t_p.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}"), 
                                          Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")}, 
                                  11, 
-                                 EQuationPriority.ShowOnlyIfTopLevel);
+                                 EQuationPriority.Low);
             }
             else
             {
@@ -59,7 +59,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                          t_p.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}"), 
                                          Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")}, 
                                  11, 
-                                 EQuationPriority.ShowOnlyIfTopLevel);
+                                 EQuationPriority.Low);
             }
         }
         

@@ -47,7 +47,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                          d_cb.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}"), 
                                          Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")}, 
                                  "p. 10-49", 
-                                 EQuationPriority.ShowOnlyIfTopLevel);
+                                 EQuationPriority.Low);
             }
             else
             {
@@ -72,7 +72,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                          d_cb.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}"), 
                                          Result.ToSmartString(General.Core.DataType.UnitLength, "{2}[", "]{2}")}, 
                                  "p. 10-49", 
-                                 EQuationPriority.ShowOnlyIfTopLevel);
+                                 EQuationPriority.Low);
             }
         }
         

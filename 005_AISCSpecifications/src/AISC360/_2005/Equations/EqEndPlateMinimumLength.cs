@@ -13,11 +13,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // The first six array entries are fixed markup tokens referenced by index, so
                 // equation values start at {6}; inserting or reordering entries shifts every
                 // placeholder.
-                AddEquationToLog("{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}", new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbols.a_min), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbols.t), T.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "p. 10-49", EQuationPriority.PriorityB);
+                AddEquationToLog("{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}", new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a_min), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t), T.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "p. 10-49", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}", new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbols.a_min), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbols.t), T.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "p. 10-49", EQuationPriority.PriorityB);
+                AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}", new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a_min), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t), T.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "p. 10-49", EQuationPriority.Low);
             }
         }
 

@@ -4,7 +4,6 @@ using System.Linq;
 using General.Core;
 using ConnectionDesignFramework.Design;
 
-using AISCSpecifications.AISC360._2005.Tables.Nomenclature;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {

@@ -3,7 +3,6 @@ using System;
 using General.Core;
 using ConnectionDesignFramework.Design;
 
-using AISCSpecifications.AISC360._2005.Tables.Nomenclature;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {

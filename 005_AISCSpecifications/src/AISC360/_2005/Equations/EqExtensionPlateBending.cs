@@ -5,7 +5,6 @@ using General.Core;
 using MathExtensions;
 using ConnectionDesignFramework.Design;
 
-using AISCSpecifications.AISC360._2005.Tables.Nomenclature;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {

@@ -20,26 +20,26 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Result is printed as a unitless coefficient.
                 AddEquationToLog("{6} = {7} * (1.39 - 2.2*{8}/{9} + 1.27*({8}/{9}){1}2{1} - 0.25*({8}/{9}){1}3{1}) = {7} * (1.39 - 2.2*{10}/{11} + 1.27*({10}/{11}){1}2{1} - 0.25*({10}/{11}){1}3{1}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.Zfactor.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Zfactor),
                         TimesFactor.ToSmartString(DataType.Coefficient),
-                        EquationNomenclatureAISC360.b.DisplayName(),
-                        EquationNomenclatureAISC360.a.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a),
                         b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         a.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Coefficient),},
-                "p. 15-3", EQuationPriority.Normal);
+                "p. 15-3", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 1.39 - 2.2*{7}/{8} + 1.27*({7}/{8}){1}2{1} - 0.25*({7}/{8}){1}3{1} = 1.39 - 2.2*{9}/{10} + 1.27*({9}/{10}){1}2{1} - 0.25*({9}/{10}){1}3{1} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.Zfactor.DisplayName(),
-                        EquationNomenclatureAISC360.b.DisplayName(),
-                        EquationNomenclatureAISC360.a.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Zfactor),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a),
                         b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         a.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Coefficient),},
-                "p. 15-3", EQuationPriority.Normal);
+                "p. 15-3", EQuationPriority.Medium);
             }
         }
 

@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         PhiOmega.ToSmartString(DataType.Coefficient),
                         M_LTB.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),},
-                "Sec. F11", EQuationPriority.Normal);
+                "Sec. F11", EQuationPriority.Medium);
             }
             else
             {
@@ -39,7 +39,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         PhiOmega.ToSmartString(DataType.Coefficient),
                         M_LTB.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),},
-                "Sec. F11", EQuationPriority.Normal);
+                "Sec. F11", EQuationPriority.Medium);
             }
         }
 

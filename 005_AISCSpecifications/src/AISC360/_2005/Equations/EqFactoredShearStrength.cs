@@ -19,26 +19,26 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // MustApplyTimesFactor accepts it.
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.PhiVn.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiVn),
                         TimesFactor.ToSmartString(DataType.Coefficient),
                         EquationNomenclatureAISC360.ϕ.DisplayName(),
-                        EquationNomenclatureAISC360.Vn.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Vn),
                         PhiOmega.ToSmartString(DataType.Coefficient),
                         V_n.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),},
-                "Sec. G1", EQuationPriority.Normal);
+                "Sec. G1", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.PhiVn.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiVn),
                         EquationNomenclatureAISC360.ϕ.DisplayName(),
-                        EquationNomenclatureAISC360.Vn.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Vn),
                         PhiOmega.ToSmartString(DataType.Coefficient),
                         V_n.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),},
-                "Sec. G1", EQuationPriority.Normal);
+                "Sec. G1", EQuationPriority.Medium);
             }
         }
 

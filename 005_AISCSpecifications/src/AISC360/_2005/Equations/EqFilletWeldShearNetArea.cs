@@ -17,9 +17,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.Anv.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Anv),
                         TimesFactor.ToSmartString(DataType.Coefficient),
-                        EquationNomenclatureAISC360.Agv.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Agv),
                         A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),},
                 "Sec. J4.3", EQuationPriority.High);
@@ -29,8 +29,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.Anv.DisplayName(),
-                        EquationNomenclatureAISC360.Agv.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Anv),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Agv),
                         A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),},
                 "Sec. J4.3", EQuationPriority.High);

@@ -15,10 +15,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
         {
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.IsMemberEnd.DisplayName(),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.IsMemberEnd),
                      IsMemberEnd.ToString(),
                      Convert.ToString(Result), },
-                "", EQuationPriority.Normal);
+                "", EQuationPriority.Medium);
         }
         /// <summary>
         /// Report line for CalcTrue. It prints the 0.5 reduction explicitly so the reader sees the
@@ -32,30 +32,30 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // its value.
                 AddEquationToLog("{6} = {7} * ({8}*0.5*6.25*{9}{1}2{1}*{10}) = {7} * ({11}*0.5*6.25*{12}{1}2{1}*{13}) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.RnLocalPB.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.RnLocalPB),
                         TimesFactor.ToSmartString(DataType.Coefficient),
                         EquationNomenclatureAISC360.ϕ.DisplayName(),
-                        EquationNomenclatureAISC360.t_g.DisplayName(),
-                        EquationNomenclatureAISC360.Fy.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Fy),
                         PhiOmega.ToSmartString(DataType.Coefficient),
                         t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         F_yf.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),},
-                "Eq. J10-1", EQuationPriority.Normal);
+                "Eq. J10-1", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*0.5*6.25*{8}{1}2{1}*{9} = {10}*0.5*6.25*{11}{1}2{1}*{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.RnLocalPB.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.RnLocalPB),
                         EquationNomenclatureAISC360.ϕ.DisplayName(),
-                        EquationNomenclatureAISC360.t_g.DisplayName(),
-                        EquationNomenclatureAISC360.Fy.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Fy),
                         PhiOmega.ToSmartString(DataType.Coefficient),
                         t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         F_yf.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),},
-                "Eq. J10-1", EQuationPriority.Normal);
+                "Eq. J10-1", EQuationPriority.Medium);
             }
         }
         /// <summary>
@@ -68,30 +68,30 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*6.25*{9}{1}2{1}*{10}) = {7} * ({11}*6.25*{12}{1}2{1}*{13}) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.RnLocalPB.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.RnLocalPB),
                         TimesFactor.ToSmartString(DataType.Coefficient),
                         EquationNomenclatureAISC360.ϕ.DisplayName(),
-                        EquationNomenclatureAISC360.t_g.DisplayName(),
-                        EquationNomenclatureAISC360.Fy.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Fy),
                         PhiOmega.ToSmartString(DataType.Coefficient),
                         t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         F_yf.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),},
-                "Eq. J10-1", EQuationPriority.Normal);
+                "Eq. J10-1", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*6.25*{8}{1}2{1}*{9} = {10}*6.25*{11}{1}2{1}*{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.RnLocalPB.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.RnLocalPB),
                         EquationNomenclatureAISC360.ϕ.DisplayName(),
-                        EquationNomenclatureAISC360.t_g.DisplayName(),
-                        EquationNomenclatureAISC360.Fy.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Fy),
                         PhiOmega.ToSmartString(DataType.Coefficient),
                         t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         F_yf.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),},
-                "Eq. J10-1", EQuationPriority.Normal);
+                "Eq. J10-1", EQuationPriority.Medium);
             }
         }
         

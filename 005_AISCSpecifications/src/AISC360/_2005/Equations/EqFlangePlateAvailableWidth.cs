@@ -26,7 +26,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     spa.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     AvailableWidth.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7} + 2*{8} = {9} + 2*{10} = {5}{11}{5}",
                     new string[] {
@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     spa.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     AvailableWidth.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
         }
 
         /// <summary>

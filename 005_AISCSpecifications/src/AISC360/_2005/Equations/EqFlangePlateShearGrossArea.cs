@@ -25,7 +25,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(381), EquationNomenclatureAISC360.DisplayName(487), EquationNomenclatureAISC360.DisplayName(690), EquationNomenclatureAISC360.DisplayName(726),
                     L_ev.ToSmartString(DataType.Length, "{2}[", "]{2}"), n.ToSmartString(DataType.None), spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "Sec. J4-3", EQuationPriority.Normal);
+                    "Sec. J4-3", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 2*({7} + ({8} - 1)*{9})*{10} = 2*({11} + ({12} - 1)*{13})*{14} = {5}{15}{5}",
                     new string[] {
@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(726),
                     L_ev.ToSmartString(DataType.Length, "{2}[", "]{2}"), n.ToSmartString(DataType.None), spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "Sec. J4-3", EQuationPriority.Normal);
+                    "Sec. J4-3", EQuationPriority.Medium);
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(19), EquationNomenclatureAISC360.DisplayName(487), EquationNomenclatureAISC360.DisplayName(384), EquationNomenclatureAISC360.DisplayName(726),
                     A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), n.ToSmartString(DataType.None), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "Sec. J4-3", EQuationPriority.Normal);
+                    "Sec. J4-3", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7} - 2*(({8} - 0.5)*{9})*{10} = {11} - 2*(({12} - 0.5)*{13})*{14} = {5}{15}{5}",
                     new string[] {
@@ -35,7 +35,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(726),
                     A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), n.ToSmartString(DataType.None), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "Sec. J4-3", EQuationPriority.Normal);
+                    "Sec. J4-3", EQuationPriority.Medium);
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(496), EquationNomenclatureAISC360.DisplayName(270), EquationNomenclatureAISC360.DisplayName(82), EquationNomenclatureAISC360.DisplayName(726),
                     n_c.ToSmartString(DataType.None), g.ToSmartString(DataType.Length, "{2}[", "]{2}"), B_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "Sec. J4-3", EQuationPriority.Normal);
+                    "Sec. J4-3", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = min(({7} - 1)*{8}, {9} - {8})*{10} = min(({11} - 1)*{12}, {13} - {12})*{14} = {5}{15}{5}",
                     new string[] {
@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(726),
                     n_c.ToSmartString(DataType.None), g.ToSmartString(DataType.Length, "{2}[", "]{2}"), B_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "Sec. J4-3", EQuationPriority.Normal);
+                    "Sec. J4-3", EQuationPriority.Medium);
         }
 
         /// <summary>

@@ -28,12 +28,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(NomenclatureAISC360._F_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol._F_p),
                         TimesFactor.ToSmartString(DataType.Unitless),
-                        EquationNomenclatureAISC360.DisplayName(NomenclatureAISC360._f_pmin),
-                        EquationNomenclatureAISC360.DisplayName(NomenclatureAISC360._f_pmax),
-                        EquationNomenclatureAISC360.DisplayName(NomenclatureAISC360._B_eff),
-                        EquationNomenclatureAISC360.DisplayName(NomenclatureAISC360._Y),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol._f_pmin),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol._f_pmax),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol._B_eff),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol._Y),
                         f_pmin.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         f_pmax.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         B_eff.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -41,7 +41,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -50,11 +50,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(NomenclatureAISC360._F_p),
-                        EquationNomenclatureAISC360.DisplayName(NomenclatureAISC360._f_pmin),
-                        EquationNomenclatureAISC360.DisplayName(NomenclatureAISC360._f_pmax),
-                        EquationNomenclatureAISC360.DisplayName(NomenclatureAISC360._B_eff),
-                        EquationNomenclatureAISC360.DisplayName(NomenclatureAISC360._Y),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol._F_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol._f_pmin),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol._f_pmax),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol._B_eff),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol._Y),
                         f_pmin.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         f_pmax.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         B_eff.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -62,7 +62,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 

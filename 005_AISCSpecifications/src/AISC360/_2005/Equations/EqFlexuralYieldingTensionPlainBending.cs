@@ -1,11 +1,6 @@
-using AISCSpecifications.Unit;
-using ConnectionDesignFramework.Systems.Units;
-using ExtensionFunctions;
-using Bentley.Str.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using User.Server.Base.Strings;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -36,10 +31,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_unsymPlainStrip),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_unsymPlainStrip),
                         TimesFactor.ToSmartString(DataType.UnitLength),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_strip),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_B_bp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_strip),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_B_bp),
                         M_strip.ToSmartString(DataType.ForceMoment),
                         B_bp.ToSmartString(DataType.ForceLength),
                         Result.ToSmartString(DataType.UnitDimensionless)
@@ -58,9 +53,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_unsymPlainStrip),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_strip),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_B_bp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_unsymPlainStrip),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_strip),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_B_bp),
                         M_strip.ToSmartString(DataType.ForceMoment),
                         B_bp.ToSmartString(DataType.ForceLength),
                         Result.ToSmartString(DataType.UnitDimensionless)

@@ -1,11 +1,6 @@
-using AISCSpecifications.Unit;
-using ConnectionDesignFramework.Systems.Units;
-using ExtensionFunctions;
-using Bentley.Str.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using User.Server.Base.Strings;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -30,10 +25,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_p),
                         TimesFactor.ToSmartString(DataType.UnitLength),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_unsymPlainStrip),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_pC),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_unsymPlainStrip),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_pC),
                         M_pT.ToSmartString(DataType.UnitDimensionless),
                         M_pC.ToSmartString(DataType.UnitDimensionless),
                         Result.ToSmartString(DataType.UnitDimensionless)
@@ -52,9 +47,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_p),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_unsymPlainStrip),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_pC),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_unsymPlainStrip),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_pC),
                         M_pT.ToSmartString(DataType.UnitDimensionless),
                         M_pC.ToSmartString(DataType.UnitDimensionless),
                         Result.ToSmartString(DataType.UnitDimensionless)

@@ -1,11 +1,6 @@
-using AISCSpecifications.Unit;
-using ConnectionDesignFramework.Systems.Units;
-using ExtensionFunctions;
-using Bentley.Str.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using User.Server.Base.Strings;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -35,11 +30,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_pC),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_pC),
                         TimesFactor.ToSmartString(DataType.UnitLength),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_T_anchor),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_L_anchor),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_b_eff),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_T_anchor),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_L_anchor),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_b_eff),
                         T_anchor.ToSmartString(DataType.Force),
                         L_anchor.ToSmartString(DataType.ForceLength),
                         b_eff.ToSmartString(DataType.ForceLength),
@@ -59,10 +54,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_pC),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_T_anchor),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_L_anchor),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_b_eff),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_pC),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_T_anchor),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_L_anchor),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_b_eff),
                         T_anchor.ToSmartString(DataType.Force),
                         L_anchor.ToSmartString(DataType.ForceLength),
                         b_eff.ToSmartString(DataType.ForceLength),

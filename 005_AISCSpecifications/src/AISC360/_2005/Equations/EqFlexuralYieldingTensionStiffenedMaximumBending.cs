@@ -1,11 +1,6 @@
-using AISCSpecifications.Unit;
-using ConnectionDesignFramework.Systems.Units;
-using ExtensionFunctions;
-using Bentley.Str.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using User.Server.Base.Strings;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -33,10 +28,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_p),
                         TimesFactor.ToSmartString(DataType.UnitLength),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_pS),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_pC),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_pS),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_pC),
                         M_pS.ToSmartString(DataType.UnitDimensionless),
                         M_pC.ToSmartString(DataType.UnitDimensionless),
                         Result.ToSmartString(DataType.UnitDimensionless)
@@ -55,9 +50,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_p),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_pS),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_M_pC),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_pS),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_M_pC),
                         M_pS.ToSmartString(DataType.UnitDimensionless),
                         M_pC.ToSmartString(DataType.UnitDimensionless),
                         Result.ToSmartString(DataType.UnitDimensionless)

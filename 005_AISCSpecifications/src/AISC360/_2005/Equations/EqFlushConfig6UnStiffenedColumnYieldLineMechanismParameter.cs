@@ -1,9 +1,5 @@
-using AISCSpecifications.Unit;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Systems.Units;
-using ExtensionFunctions;
 using General.Core;
-using User.Server.Base.Strings;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -35,17 +31,17 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_Y_),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_Y_),
                         TimesFactor.ToSmartString(DataType.UnitLength),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_b_cf),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_d),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_p_t1),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_p_f),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_p_t3),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_u),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_g),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_p_b1_3),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_t_f),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_b_cf),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_d),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_p_t1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_p_f),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_p_t3),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_u),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_p_b1_3),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_t_f),
                         b_cf.ToSmartString(DataType.ForceLength),
                         depth.ToSmartString(DataType.ForceLength),
                         p_t.ToSmartString(DataType.ForceLength),
@@ -58,7 +54,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.ForceLength)
                     },
                     "[20]",
-                    EQuationPriority.Second);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -72,16 +68,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_Y_),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_b_cf),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_d),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_p_t1),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_p_f),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_p_t3),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_u),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_g),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_p_b1_3),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_t_f),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_Y_),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_b_cf),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_d),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_p_t1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_p_f),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_p_t3),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_u),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_p_b1_3),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_t_f),
                         b_cf.ToSmartString(DataType.ForceLength),
                         depth.ToSmartString(DataType.ForceLength),
                         p_t.ToSmartString(DataType.ForceLength),
@@ -93,7 +89,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         t_f.ToSmartString(DataType.ForceLength),
                         Result.ToSmartString(DataType.ForceLength)
                     },
-                    "[20]", EQuationPriority.Second
+                    "[20]", EQuationPriority.Medium
                 );
             }
         }

@@ -1,9 +1,5 @@
-using AISCSpecifications.Unit;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Systems.Units;
-using ExtensionFunctions;
 using General.Core;
-using User.Server.Base.Strings;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -33,15 +29,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_u),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_u),
                         TimesFactor.ToSmartString(DataType.UnitLength),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_b_cf),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_b_cf),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_g),
                         b_cf.ToSmartString(DataType.ForceLength),
                         g.ToSmartString(DataType.ForceLength),
                         Result.ToSmartString(DataType.ForceLength)
                     }, "[20]",
-                    EQuationPriority.Third
+                    EQuationPriority.Low
                     );
             }
             else
@@ -56,14 +52,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_u),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_b_cf),
-                        EquationNomenclatureAISC360.DisplayName(FormattedStringPelrimex.EquationNomenclature_g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_u),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_b_cf),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EquationNomenclature_g),
                         b_cf.ToSmartString(DataType.ForceLength),
                         g.ToSmartString(DataType.ForceLength),
                         Result.ToSmartString(DataType.ForceLength)
                     }, "[20]",
-                    EQuationPriority.Third
+                    EQuationPriority.Low
                     );
             }
         }

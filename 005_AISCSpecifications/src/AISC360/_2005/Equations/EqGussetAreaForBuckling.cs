@@ -1,5 +1,3 @@
-using CS2EqEngine;
-using ConnectionDesignFramework.GustoConfig;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
 using General.Core;

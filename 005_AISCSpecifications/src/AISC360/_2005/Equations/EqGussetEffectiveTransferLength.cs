@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}")
                     },
                     sLogged: "",
-                    equationPriority: EQuationPriority.First
+                    equationPriority: EQuationPriority.High
                     );
             }
             else
@@ -62,7 +62,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}")
                     },
                     sLogged: "",
-                    equationPriority: EQuationPriority.First
+                    equationPriority: EQuationPriority.High
                     );
             }
         }

@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Stress_ksi, "{2}[", "]{2}")
                     },
                     sLogged: "Eq. F11-4",
-                    equationPriority: EQuationPriority.First
+                    equationPriority: EQuationPriority.High
                     );
             }
             else
@@ -60,7 +60,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Stress_ksi, "{2}[", "]{2}")
                     },
                     sLogged: "Eq. F11-4",
-                    equationPriority: EQuationPriority.First
+                    equationPriority: EQuationPriority.High
                     );
             }
         }

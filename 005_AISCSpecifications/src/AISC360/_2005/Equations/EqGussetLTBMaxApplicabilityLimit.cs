@@ -39,7 +39,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     Result.ToString()
                 },
                 sLogged: "Sec. F11",
-                equationPriority: EQuationPriority.First
+                equationPriority: EQuationPriority.High
                 );
         }
 

@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
                     sLogged: "Sec. F11",
-                    equationPriority: EQuationPriority.First
+                    equationPriority: EQuationPriority.High
                     );
             }
             else
@@ -53,7 +53,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
                     sLogged: "Sec. F11",
-                    equationPriority: EQuationPriority.First
+                    equationPriority: EQuationPriority.High
                     );
             }
         }

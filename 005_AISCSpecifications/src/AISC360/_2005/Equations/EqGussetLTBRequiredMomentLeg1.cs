@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
                     sLogged: "",
-                    equationPriority: EQuationPriority.First
+                    equationPriority: EQuationPriority.High
                     );
             }
             else
@@ -50,7 +50,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
                     sLogged: "",
-                    equationPriority: EQuationPriority.First
+                    equationPriority: EQuationPriority.High
                     );
             }
         }

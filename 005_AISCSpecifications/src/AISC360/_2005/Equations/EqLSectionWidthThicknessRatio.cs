@@ -7,7 +7,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 {
     /// <summary>
     /// Angle leg width-to-thickness ratio b/t, logged against Seismic Manual Table I-8-1 with
-    /// EQuationPriority.Second. The result is dimensionless, so b and t only need the same length
+    /// EQuationPriority.Medium. The result is dimensionless, so b and t only need the same length
     /// unit.
     /// </summary>
     public class EqLSectionWidthThicknessRatio : EqEquation
@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     b.ToSmartString(DataType.in_, "{2}[", "]{2}"),
                     t.ToSmartString(DataType.in_, "{2}[", "]{2}"),
                     Result.ToSmartString()
-                   }, "Seismic Manual Table I-8-1",EQuationPriority.Second);
+                   }, "Seismic Manual Table I-8-1",EQuationPriority.Medium);
             else
                 AddEquationToLog(
                    "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
@@ -39,7 +39,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     b.ToSmartString(DataType.in_, "{2}[", "]{2}"),
                     t.ToSmartString(DataType.in_, "{2}[", "]{2}"),
                     Result.ToSmartString()
-                   }, "Seismic Manual Table I-8-1", EQuationPriority.Second);
+                   }, "Seismic Manual Table I-8-1", EQuationPriority.Medium);
         }
         #endregion
 

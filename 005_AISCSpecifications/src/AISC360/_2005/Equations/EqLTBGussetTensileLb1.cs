@@ -1,6 +1,5 @@
 using AISCSpecifications.AISC360._2005;
 using General.Core;
-using Bentley.Str.Units;
 using ConnectionDesignFramework.Design;
 
 namespace AISCSpecifications.AISC360._2005.Equations

@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 TimesFactor.ToSmartString(DataType.NoUnit),
                 Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }
                    , "Sec. K1.2"
-                , EQuationPriority.PrimaryEssential);
+                , EQuationPriority.High);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             "~*B~"
            , EquationNomenclatureAISC360.DisplayName(263) }
                   , "Sec. K1.2"
-               , EQuationPriority.PrimaryEssential);
+               , EQuationPriority.High);
             }
         }
 

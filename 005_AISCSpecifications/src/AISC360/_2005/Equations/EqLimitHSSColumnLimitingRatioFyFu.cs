@@ -41,7 +41,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 TimesFactor.ToSmartString(DataType.NoUnit),
                 Result.ToSmartString(DataType.NoUnit) }
                    , "Sec. K1.2"
-                , EQuationPriority.PrimaryEssential);
+                , EQuationPriority.High);
             }
             else
             {
@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             "~*B~"
            , EquationNomenclatureAISC360.DisplayName(657) }
                   , "Sec. K1.2"
-               , EQuationPriority.PrimaryEssential);
+               , EQuationPriority.High);
             }
         }
 

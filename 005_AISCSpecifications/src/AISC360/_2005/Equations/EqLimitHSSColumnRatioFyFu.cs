@@ -46,7 +46,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.NoUnit) }
                    , "Sec. K1.2"
-                , EQuationPriority.PrimaryEssential);
+                , EQuationPriority.High);
             }
             else
             {
@@ -65,7 +65,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                      Result.ToSmartString(DataType.NoUnit) }
                   , "Sec. K1.2"
-               , EQuationPriority.PrimaryEssential);
+               , EQuationPriority.High);
             }
         }
 

@@ -53,7 +53,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")
                 }
                    , "p. 10-158"
-                , EQuationPriority.PrimaryEssential);
+                , EQuationPriority.High);
             }
             else
             {
@@ -75,7 +75,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")
                 }
                   , "p. 10-158"
-               , EQuationPriority.PrimaryEssential);
+               , EQuationPriority.High);
             }
         }
 

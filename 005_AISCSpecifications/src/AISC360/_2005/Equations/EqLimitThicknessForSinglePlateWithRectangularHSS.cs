@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")
                 }
                    , "p. 10-158"
-                , EQuationPriority.PrimaryEssential);
+                , EQuationPriority.High);
             }
             else
             {
@@ -77,7 +77,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")
                 }
                   , "p. 10-158"
-               , EQuationPriority.PrimaryEssential);
+               , EQuationPriority.High);
             }
         }
 

@@ -45,7 +45,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 theta.ToSmartString(DataType.NoUnit),
                 Result.ToSmartString(DataType.NoUnit) }
                    , "p. 8-9"
-                , EQuationPriority.Secondary);
+                , EQuationPriority.Low);
             }
             else
             {
@@ -62,7 +62,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
              theta.ToSmartString(DataType.NoUnit),
              Result.ToSmartString(DataType.NoUnit) }
                   , "p. 8-9"
-               , EQuationPriority.Secondary);
+               , EQuationPriority.Low);
             }
         }
 

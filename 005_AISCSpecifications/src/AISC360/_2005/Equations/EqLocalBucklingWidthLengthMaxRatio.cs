@@ -41,7 +41,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 TimesFactor.ToSmartString(DataType.NoUnit),
                 Result.ToSmartString(DataType.NoUnit) }
                    , "p. 15-4"
-                , EQuationPriority.PrimaryEssential);
+                , EQuationPriority.High);
             }
             else
             {
@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             "~*B~"
            , EquationNomenclatureAISC360.DisplayName(479) }
                   , "p. 15-4"
-               , EQuationPriority.PrimaryEssential);
+               , EQuationPriority.High);
             }
         }
 

@@ -8,7 +8,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
     /// <summary>
     /// Bearing length used in local web yielding. For a beam reaction (CalcTrue) the length is
     /// raised to at least k; otherwise (CalcFalse) the supplied length is kept. All log entries use
-    /// EQuationPriority.Second.
+    /// EQuationPriority.Medium.
     /// </summary>
     public class EqLocalWebYieldingBearingLength : EqEquation
     {
@@ -22,7 +22,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(319),
                     IsBeamReaction.ToString(),
                     Convert.ToString(Result)
-                }, "",EQuationPriority.Second);
+                }, "",EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         BearingLength.ToSmartString(DataType.in_, "{2}[", "]{2}"),
                         k_radious.ToSmartString(DataType.in_, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.in_, "{2}[", "]{2}")
-                    }, "Sec. J10-2",EQuationPriority.Second);
+                    }, "Sec. J10-2",EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = max({7}, {8}) = max({9}, {10}) = {5}{11}{5}",
@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         BearingLength.ToSmartString(DataType.in_, "{2}[", "]{2}"),
                         k_radious.ToSmartString(DataType.in_, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.in_, "{2}[", "]{2}")
-                    }, "Sec. J10-2", EQuationPriority.Second);
+                    }, "Sec. J10-2", EQuationPriority.Medium);
         }
 
         private static void WriteCalcFalseToLog(double TimesFactor, double BearingLength, double Result)
@@ -70,7 +70,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.DisplayName(93),
                         BearingLength.ToSmartString(DataType.in_, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.in_, "{2}[", "]{2}")
-                    }, "Sec. J10-2", EQuationPriority.Second);
+                    }, "Sec. J10-2", EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = {7} = {5}{9}{5}",
@@ -80,7 +80,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.DisplayName(93),
                         BearingLength.ToSmartString(DataType.in_, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.in_, "{2}[", "]{2}")
-                    }, "Sec. J10-2", EQuationPriority.Second);
+                    }, "Sec. J10-2", EQuationPriority.Medium);
         }
         #endregion
 

@@ -6,7 +6,7 @@ using MathExtensions;
 namespace AISCSpecifications.AISC360._2005.Equations
 {
     /// <summary>
-    /// Longitudinal weld strength PhiOmega*F_w*A_w, logged as Eq. J2-9 with EQuationPriority.First.
+    /// Longitudinal weld strength PhiOmega*F_w*A_w, logged as Eq. J2-9 with EQuationPriority.High.
     /// Inputs are multiplied as given, so F_w and A_w must share one unit system.
     /// </summary>
     public class EqLongitudinalWeldCapacitySimple : EqEquation
@@ -28,7 +28,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     F_w.ToSmartString(DataType.kip_div_in2, "{2}[", "]{2}"),
                     A_w.ToSmartString(DataType.in2, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.kip_div_in, "{2}[", "]{2}")
-                   }, "Eq. J2-9",EQuationPriority.First);
+                   }, "Eq. J2-9",EQuationPriority.High);
             else
                 AddEquationToLog(
                    "{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     F_w.ToSmartString(DataType.kip_div_in2, "{2}[", "]{2}"),
                     A_w.ToSmartString(DataType.in2, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.kip_div_in, "{2}[", "]{2}")
-                }, "Eq. J2-9", EQuationPriority.First);
+                }, "Eq. J2-9", EQuationPriority.High);
         }
         #endregion
 

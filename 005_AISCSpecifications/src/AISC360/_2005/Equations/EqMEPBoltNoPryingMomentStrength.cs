@@ -21,26 +21,26 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (2*{8}*({9})) = {7} * (2*{10}*({11})) = {5}{12}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", 
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.M_c),//6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_c),//6
                     DoubleExtension.ToSmartString(TimesFactor, DataType.Factor),//7
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.T),//8
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.sumd_n),//9
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T),//8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.sumd_n),//9
                     DoubleExtension.ToSmartString(P_t, DataType.LoadLb, "{2}[","]{2}"),//10
                     DoubleExtension.ToSmartString(sumd_n, DataType.LengthIn, "{2}[","]{2}"),//11
                     DoubleExtension.ToSmartString(Result, DataType.LoadmomentKinft, "{2}[","]{2}")},//12
-                    "DG16 Sec 2.5", EQuationPriority.PRIORITY_SHOW_IMMEDIATE);
+                    "DG16 Sec 2.5", EQuationPriority.High);
             }
             else
             {
                     AddEquationToLog("{6} = 2*{7}*({8}) = 2*{9}*({10}) = {5}{11}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", 
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.M_c),//6
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.T),//7
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.sumd_n),//8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_c),//6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T),//7
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.sumd_n),//8
                     DoubleExtension.ToSmartString(P_t, DataType.LoadLb, "{2}[","]{2}"),//9
                     DoubleExtension.ToSmartString(sumd_n, DataType.LengthIn, "{2}[","]{2}"),//10
                     DoubleExtension.ToSmartString(Result, DataType.LoadmomentKinft, "{2}[","]{2}")},//11
-                    "DG16 Sec 2.5", EQuationPriority.PRIORITY_SHOW_IMMEDIATE);
+                    "DG16 Sec 2.5", EQuationPriority.High);
             }
         }
 

@@ -18,26 +18,26 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {  
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", 
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", 
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.M_s),//6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_s),//6
                     DoubleExtension.ToSmartString(TimesFactor, DataType.Factor),//7
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.Phi),//8
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.M_q),//9
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Phi),//8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_q),//9
                     DoubleExtension.ToSmartString(PhiOmega, DataType.Factor),//10
                     DoubleExtension.ToSmartString(M_q, DataType.LoadmomentKinft, "{2}[","]{2}"),//11
                     DoubleExtension.ToSmartString(Result, DataType.LoadmomentKinft, "{2}[","]{2}")},//12
-                    "DG16 Sec 2.5", EQuationPriority.PRIORITY_SHOW_IMMEDIATE);
+                    "DG16 Sec 2.5", EQuationPriority.High);
             }
             else
             {
                     AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", 
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", 
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.M_s),//6
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.Phi),//7
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.M_q),//8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_s),//6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Phi),//7
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_q),//8
                     DoubleExtension.ToSmartString(PhiOmega, DataType.Factor),//9
                     DoubleExtension.ToSmartString(M_q, DataType.LoadmomentKinft, "{2}[","]{2}"),//10
                     DoubleExtension.ToSmartString(Result, DataType.LoadmomentKinft, "{2}[","]{2}")},//11
-                    "DG16 Sec 2.5", EQuationPriority.PRIORITY_SHOW_IMMEDIATE);
+                    "DG16 Sec 2.5", EQuationPriority.High);
             }
         }
 

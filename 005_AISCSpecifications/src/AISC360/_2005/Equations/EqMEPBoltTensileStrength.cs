@@ -29,7 +29,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					 A_b.ToSmartString(DataType.SquareInch, "{2}[", "]{2}"),
 					 F_nt.ToSmartString(DataType.ksi, "{2}[", "]{2}"),
 					 Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					 "DG16 Sec 2.5", EQuationPriority.Normal);
+					 "DG16 Sec 2.5", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					 A_b.ToSmartString(DataType.SquareInch, "{2}[", "]{2}"),
 					 F_nt.ToSmartString(DataType.ksi, "{2}[", "]{2}"),
 					 Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					 "DG16 Sec 2.5", EQuationPriority.Normal);
+					 "DG16 Sec 2.5", EQuationPriority.Medium);
 			}
 		}
 

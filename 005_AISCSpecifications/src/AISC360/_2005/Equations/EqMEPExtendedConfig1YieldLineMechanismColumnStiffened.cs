@@ -1,5 +1,4 @@
 using MathExtensions;
-using ConnectionDesignFramework.Units;
 using General.Core;
 
 namespace AISCSpecifications.AISC360._2005.Equations
@@ -17,15 +16,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			if ( MustApplyTimesFactor(TimesFactor) ) 
 				AddEquationToLog( "{6} = {7} * ({8}/2*({9}*(1/{10} + 1/{11}) + {12}*(1/{10} + 1/{13})) + 2/{14}*({9}*({10} + {11}) + {12}*({10} + {13}))) = {7} * ({15}/2*({16}*(1/{17} + 1/{18}) + {19}*(1/{17} + 1/{20})) + 2/{21}*({16}*({17} + {18}) + {19}*({17} + {20}))) = {5}{22}{5}", 
 									new[]{ "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPYForceInPartialMEtension_Y_mep),
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPYForceInPartialMEtension_Y_mep),
 										TimesFactor.ToSmartString(DataType.Factor),
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPCDFoundationSetWidth_b_cf),
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPMEPExtendedConfig1_h_1),
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPMEPExtendedConfig1_s),
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPMEPExtendedConfig1_p_si),
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPMEPExtendedConfig1_h_0),
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPMEPExtendedConfig1_p_so),
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPBoltSpacingGageDistanceInBoltTensioning_g), 
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPCDFoundationSetWidth_b_cf),
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPMEPExtendedConfig1_h_1),
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPMEPExtendedConfig1_s),
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPMEPExtendedConfig1_p_si),
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPMEPExtendedConfig1_h_0),
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPMEPExtendedConfig1_p_so),
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPBoltSpacingGageDistanceInBoltTensioning_g), 
 										b_cf.ToSmartString(DataType.TinyScalingCoefficient, "{2}[", "]{2}"),
 										h_1mep.ToSmartString(DataType.TinyScalingCoefficient, "{2}[", "]{2}"),
 										s.ToSmartString(DataType.TinyScalingCoefficient, "{2}[", "]{2}"),
@@ -38,14 +37,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			else
 				AddEquationToLog( "{6} = {7}/2*({8}*(1/{9} + 1/{10}) + {11}*(1/{9} + 1/{12})) + 2/{13}*({8}*({9} + {10}) + {11}*({9} + {12})) = {14}/2*({15}*(1/{16} + 1/{17}) + {18}*(1/{16} + 1/{19})) + 2/{20}*({15}*({16} + {17}) + {18}*({16} + {19})) = {5}{21}{5}", 
 									new[]{ "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPYForceInPartialMEtension_Y_mep),
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPCDFoundationSetWidth_b_cf),
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPMEPExtendedConfig1_h_1),
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPMEPExtendedConfig1_s),
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPMEPExtendedConfig1_p_si),
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPMEPExtendedConfig1_h_0),
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPMEPExtendedConfig1_p_so),
-										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.DPBoltSpacingGageDistanceInBoltTensioning_g), 
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPYForceInPartialMEtension_Y_mep),
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPCDFoundationSetWidth_b_cf),
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPMEPExtendedConfig1_h_1),
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPMEPExtendedConfig1_s),
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPMEPExtendedConfig1_p_si),
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPMEPExtendedConfig1_h_0),
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPMEPExtendedConfig1_p_so),
+										EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DPBoltSpacingGageDistanceInBoltTensioning_g), 
 										b_cf.ToSmartString(DataType.TinyScalingCoefficient, "{2}[", "]{2}"),
 										h_1mep.ToSmartString(DataType.TinyScalingCoefficient, "{2}[", "]{2}"),
 										s.ToSmartString(DataType.TinyScalingCoefficient, "{2}[", "]{2}"),

@@ -21,7 +21,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             // later index in the template.
             AddEquationToLog("{6}>={7}{3} ® {3}{8}>={9}{3} ® {3}{5}{10}{5}",
                                  new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                        EquationNomenclatureAISC360.DisplayName(Nomenclature.h_i), EquationNomenclatureAISC360.DisplayName(Nomenclature.L_ev),
+                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_i), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_ev),
                                         s.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_ev.ToSmartString(DataType.Length, "{2}[", "]{2}"), System.Convert.ToString(Result)}, String.Empty);
         }
 
@@ -41,10 +41,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     ") = {7} * ({16}/2*({17}*(1/{18} + 1/{19}) + {20}*(1/(2*{18}) + 1/{21})) + 2/{22}*({17}*({18} + {19}) + {20}*({23} + {21}))) = {5}{24}{5}",
                                     new[]
                                     {
-                                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(Nomenclature.Q_M),
-                                        TimesFactor.ToSmartString(DataType.Factor), EquationNomenclatureAISC360.DisplayName(Nomenclature.b_cf),
-                                        EquationNomenclatureAISC360.DisplayName(Nomenclature.h_1mep), EquationNomenclatureAISC360.DisplayName(Nomenclature.h_i),
-                                        EquationNomenclatureAISC360.DisplayName(Nomenclature.p_si), EquationNomenclatureAISC360.DisplayName(Nomenclature.h_0mep), EquationNomenclatureAISC360.DisplayName(Nomenclature.p_s0), EquationNomenclatureAISC360.DisplayName(Nomenclature.g), EquationNomenclatureAISC360.DisplayName(Nomenclature.L_ev),
+                                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_M),
+                                        TimesFactor.ToSmartString(DataType.Factor), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_cf),
+                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_1mep), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_i),
+                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_si), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_0mep), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_s0), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_ev),
                                         b_cf.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         h_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), p_si.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_0mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         p_s0.ToSmartString(DataType.Length, "{2}[", "]{2}"), g.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_ev.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -61,10 +61,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     " = {5}{23}{5}",
                                     new[]
                                     {
-                                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(Nomenclature.Q_M),
-                                        EquationNomenclatureAISC360.DisplayName(Nomenclature.b_cf),
-                                        EquationNomenclatureAISC360.DisplayName(Nomenclature.h_1mep), EquationNomenclatureAISC360.DisplayName(Nomenclature.h_i),
-                                        EquationNomenclatureAISC360.DisplayName(Nomenclature.p_si), EquationNomenclatureAISC360.DisplayName(Nomenclature.h_0mep), EquationNomenclatureAISC360.DisplayName(Nomenclature.p_s0), EquationNomenclatureAISC360.DisplayName(Nomenclature.g), EquationNomenclatureAISC360.DisplayName(Nomenclature.L_ev), b_cf.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_M),
+                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_cf),
+                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_1mep), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_i),
+                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_si), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_0mep), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_s0), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_ev), b_cf.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         h_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), p_si.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_0mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         p_s0.ToSmartString(DataType.Length, "{2}[", "]{2}"), g.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_ev.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
@@ -88,10 +88,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     ") = {7} * ({15}/2*({16}*(1/{17} + 1/{18}) + {19}*(1/{17} + 1/{20})) + 2/{21}*({16}*({17} + {18}) + {19}*({17} + {20}))) = {5}{22}{5}",
                                     new[]
                                     {
-                                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(Nomenclature.Q_M),
-                                        TimesFactor.ToSmartString(DataType.Factor), EquationNomenclatureAISC360.DisplayName(Nomenclature.b_cf),
-                                        EquationNomenclatureAISC360.DisplayName(Nomenclature.h_1mep), EquationNomenclatureAISC360.DisplayName(Nomenclature.h_i),
-                                        EquationNomenclatureAISC360.DisplayName(Nomenclature.p_si), EquationNomenclatureAISC360.DisplayName(Nomenclature.h_0mep), EquationNomenclatureAISC360.DisplayName(Nomenclature.p_s0), EquationNomenclatureAISC360.DisplayName(Nomenclature.g),
+                                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_M),
+                                        TimesFactor.ToSmartString(DataType.Factor), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_cf),
+                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_1mep), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_i),
+                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_si), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_0mep), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_s0), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g),
                                         b_cf.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         h_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), p_si.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_0mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         p_s0.ToSmartString(DataType.Length, "{2}[", "]{2}"), g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -108,10 +108,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     " = {5}{21}{5}",
                                     new[]
                                     {
-                                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(Nomenclature.Q_M),
-                                        EquationNomenclatureAISC360.DisplayName(Nomenclature.b_cf),
-                                        EquationNomenclatureAISC360.DisplayName(Nomenclature.h_1mep), EquationNomenclatureAISC360.DisplayName(Nomenclature.h_i),
-                                        EquationNomenclatureAISC360.DisplayName(Nomenclature.p_si), EquationNomenclatureAISC360.DisplayName(Nomenclature.h_0mep), EquationNomenclatureAISC360.DisplayName(Nomenclature.p_s0), EquationNomenclatureAISC360.DisplayName(Nomenclature.g), b_cf.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_M),
+                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_cf),
+                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_1mep), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_i),
+                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_si), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_0mep), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_s0), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g), b_cf.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         h_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), p_si.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_0mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         p_s0.ToSmartString(DataType.Length, "{2}[", "]{2}"), g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")

@@ -24,9 +24,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     " = {5}{20}{5}",
                                     new[]
                                     {
-                                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(Nomenclature.Q_M),
-                                        TimesFactor.ToSmartString(DataType.Factor), EquationNomenclatureAISC360.DisplayName(Nomenclature.b_cf),
-                                        EquationNomenclatureAISC360.DisplayName(Nomenclature.h_1mep), EquationNomenclatureAISC360.DisplayName(Nomenclature.h_i), EquationNomenclatureAISC360.DisplayName(Nomenclature.h_0mep), EquationNomenclatureAISC360.DisplayName(Nomenclature.g), EquationNomenclatureAISC360.DisplayName(Nomenclature.c_EEP),
+                                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_M),
+                                        TimesFactor.ToSmartString(DataType.Factor), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_cf),
+                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_1mep), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_i), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_0mep), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_EEP),
                                         b_cf.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         h_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_0mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         g.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_EEP.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -43,9 +43,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     " = {5}{19}{5}",
                                     new[]
                                     {
-                                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(Nomenclature.Q_M),
-                                        EquationNomenclatureAISC360.DisplayName(Nomenclature.b_cf),
-                                        EquationNomenclatureAISC360.DisplayName(Nomenclature.h_1mep), EquationNomenclatureAISC360.DisplayName(Nomenclature.h_i), EquationNomenclatureAISC360.DisplayName(Nomenclature.h_0mep), EquationNomenclatureAISC360.DisplayName(Nomenclature.g), EquationNomenclatureAISC360.DisplayName(Nomenclature.c_EEP), b_cf.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_M),
+                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_cf),
+                                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_1mep), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_i), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_0mep), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_EEP), b_cf.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         h_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_0mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         g.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_EEP.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")

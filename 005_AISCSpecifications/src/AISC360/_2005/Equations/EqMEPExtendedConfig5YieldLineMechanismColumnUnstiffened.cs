@@ -1,11 +1,5 @@
-using ConnectionDesignFramework.Data.Connections.BoltedMoments;
-using Bentley.Str.Global.Design.Steel.Classes;
-using N5 = Bentley.Str.Dep.Core.RuntimeData.Units.Units;
 using General.Core;
-using C360 = Bentley.Str.Global.Data.Design.Steel.AISC360;
 using ConnectionDesignFramework.Design;
-using Bentley.Str.Global.Data.Design.Steel.AISC360;
-using ConnectionDesignFramework.Data;
 using AISCSpecifications.AISC360._2005;
 
 namespace AISCSpecifications.AISC360._2005.Equations

@@ -43,7 +43,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     TimesFactor.ToSmartString(),             EquationNomenclatureAISC360.DisplayName(64),  EquationNomenclatureAISC360.DisplayName(281), EquationNomenclatureAISC360.DisplayName(381), EquationNomenclatureAISC360.DisplayName(288), EquationNomenclatureAISC360.DisplayName(661),
                                     EquationNomenclatureAISC360.DisplayName(270),         EquationNomenclatureAISC360.DisplayName(530), EquationNomenclatureAISC360.DisplayName(113), EquationNomenclatureAISC360.DisplayName(284),
                                     EquationNomenclatureAISC360.DisplayName(286),         b_cf.ToSmartString(DataType.ForceAndMomentUnit),     h_0mep.ToSmartString(DataType.ForceAndMomentUnit),    L_ev.ToSmartString(DataType.ForceAndMomentUnit),      h_3mep.ToSmartString(DataType.ForceAndMomentUnit),    s.ToSmartString(DataType.ForceAndMomentUnit),      g.ToSmartString(DataType.ForceAndMomentUnit),      p_b.ToSmartString(DataType.ForceAndMomentUnit),       c_EEP.ToSmartString(DataType.ForceAndMomentUnit),      h_1mep.ToSmartString(DataType.ForceAndMomentUnit),    h_2mep.ToSmartString(DataType.ForceAndMomentUnit),    Result.ToSmartString(DataType.ForceAndMomentUnit) },
-                                12, EQuationPriority.Lowest);
+                                12, EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7}/2*({8}*(1/(2*{9})) + {10}*(1/{11})) + 2/{12}*({8}*({13}/2 + {14} + {9}) + {15}*(3*{13}/4) + {16}*(3*{13}/4) + {10}*({11})) + {12}/2 = {17}/2*({18}*(1/(2*{19})) + {20}*(1/{21})) + 2/{22}*({18}*({23}/2 + {24} + {19}) + {25}*(3*{23}/4) + {26}*(3*{23}/4) + {20}*({21})) + {22}/2 = {5}{27}{5}",
                                     new [] { "~*s~",                              "~*S~",                 "~Unit1~",                  "~symbol~",                  "~*I~",               "~*B~",               EquationNomenclatureAISC360.DisplayName(802), 
@@ -51,7 +51,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                         EquationNomenclatureAISC360.DisplayName(530),     EquationNomenclatureAISC360.DisplayName(113), EquationNomenclatureAISC360.DisplayName(284), EquationNomenclatureAISC360.DisplayName(286), b_cf.ToSmartString(DataType.ForceAndMomentUnit),
                                         h_0mep.ToSmartString(DataType.ForceAndMomentUnit),L_ev.ToSmartString(DataType.ForceAndMomentUnit),      h_3mep.ToSmartString(DataType.ForceAndMomentUnit), s.ToSmartString(DataType.ForceAndMomentUnit),      g.ToSmartString(DataType.ForceAndMomentUnit),
                                         p_b.ToSmartString(DataType.ForceAndMomentUnit),   c_EEP.ToSmartString(DataType.ForceAndMomentUnit),      h_1mep.ToSmartString(DataType.ForceAndMomentUnit), h_2mep.ToSmartString(DataType.ForceAndMomentUnit), Result.ToSmartString(DataType.ForceAndMomentUnit) },
-                                    12, EQuationPriority.Lowest);
+                                    12, EQuationPriority.Low);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     EquationNomenclatureAISC360.DisplayName(113),         EquationNomenclatureAISC360.DisplayName(284), EquationNomenclatureAISC360.DisplayName(286), b_cf.ToSmartString(DataType.ForceAndMomentUnit),     h_0mep.ToSmartString(DataType.ForceAndMomentUnit),
                                     s.ToSmartString(DataType.ForceAndMomentUnit),     h_3mep.ToSmartString(DataType.ForceAndMomentUnit),      g.ToSmartString(DataType.ForceAndMomentUnit),      p_b.ToSmartString(DataType.ForceAndMomentUnit),      c_EEP.ToSmartString(DataType.ForceAndMomentUnit),
                                     h_1mep.ToSmartString(DataType.ForceAndMomentUnit),    h_2mep.ToSmartString(DataType.ForceAndMomentUnit),      Result.ToSmartString(DataType.ForceAndMomentUnit) },
-                                12, EQuationPriority.Lowest);
+                                12, EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7}/2*({8}*(1/{9}) + {10}*(1/{9})) + 2/{11}*({8}*({12}/2 + {13} + {9}) + {14}*(3*{12}/4) + {15}*(3*{12}/4) + {10}*({9})) + {11}/2 = {16}/2*({17}*(1/{18}) + {19}*(1/{18})) + 2/{20}*({17}*({21}/2 + {22} + {18}) + {23}*(3*{21}/4) + {24}*(3*{21}/4) + {19}*({18})) + {20}/2 = {5}{25}{5}",
                                     new [] { "~*s~",                              "~*S~",                 "~Unit1~",                  "~symbol~",                  "~*I~",               "~*B~",               EquationNomenclatureAISC360.DisplayName(802),
@@ -77,7 +77,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                         EquationNomenclatureAISC360.DisplayName(113),     EquationNomenclatureAISC360.DisplayName(284), EquationNomenclatureAISC360.DisplayName(286), b_cf.ToSmartString(DataType.ForceAndMomentUnit),    h_0mep.ToSmartString(DataType.ForceAndMomentUnit),
                                         s.ToSmartString(DataType.ForceAndMomentUnit),     h_3mep.ToSmartString(DataType.ForceAndMomentUnit),      g.ToSmartString(DataType.ForceAndMomentUnit),      p_b.ToSmartString(DataType.ForceAndMomentUnit),      c_EEP.ToSmartString(DataType.ForceAndMomentUnit),
                                         h_1mep.ToSmartString(DataType.ForceAndMomentUnit),    h_2mep.ToSmartString(DataType.ForceAndMomentUnit),      Result.ToSmartString(DataType.ForceAndMomentUnit) },
-                                    12, EQuationPriority.Lowest);
+                                    12, EQuationPriority.Low);
         }
 
         #region Condition

@@ -39,7 +39,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                 new [] { "~*s~",                                                       "~*S~",                 "~Unit1~",                  "~symbol~",                  "~*I~",               "~*B~",               EquationNomenclatureAISC360.DisplayName(806),
                                     TimesFactor.ToSmartString(),             EquationNomenclatureAISC360.DisplayName(83),  EquationNomenclatureAISC360.DisplayName(284), EquationNomenclatureAISC360.DisplayName(538), EquationNomenclatureAISC360.DisplayName(288), EquationNomenclatureAISC360.DisplayName(661), EquationNomenclatureAISC360.DisplayName(281),
                                     EquationNomenclatureAISC360.DisplayName(537), EquationNomenclatureAISC360.DisplayName(270), EquationNomenclatureAISC360.DisplayName(530), EquationNomenclatureAISC360.DisplayName(159), b_p.ToSmartString(DataType.ForceAndMomentUnit),       h_1mep.ToSmartString(DataType.ForceAndMomentUnit),    p_fi.ToSmartString(DataType.ForceAndMomentUnit),     h_3mep.ToSmartString(DataType.ForceAndMomentUnit),    s.ToSmartString(DataType.ForceAndMomentUnit),         h_0mep.ToSmartString(DataType.ForceAndMomentUnit),    p_f0.ToSmartString(DataType.ForceAndMomentUnit),      g.ToSmartString(DataType.ForceAndMomentUnit),      p_b.ToSmartString(DataType.ForceAndMomentUnit),       d_e.ToSmartString(DataType.ForceAndMomentUnit),      Result.ToSmartString(DataType.ForceAndMomentUnit) },
-                                "DG16 Table 4-6", EQuationPriority.Lowest);
+                                "DG16 Table 4-6", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7}/2*({8}*(1/{9}) + {10}*(1/{11}) + {12}*(1/{13} + 1/(2*{11}))) + 2/{14}*({8}*({9} + 1.5*{15}) + {10}*({11} + 0.5*{15}) + {12}*({16} + {13})) + {14}/2 = {17}/2*({18}*(1/{19}) + {20}*(1/{21}) + {22}*(1/{23} + 1/(2*{21}))) + 2/{24}*({18}*({19} + 1.5*{25}) + {20}*({21} + 0.5*{25}) + {22}*({26} + {23})) + {24}/2 = {5}{27}{5}",
                                     new [] { "~*s~",                              "~*S~",                 "~Unit1~",                  "~symbol~",                  "~*I~",               "~*B~",               EquationNomenclatureAISC360.DisplayName(806), 
@@ -47,7 +47,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                         EquationNomenclatureAISC360.DisplayName(537),     EquationNomenclatureAISC360.DisplayName(270), EquationNomenclatureAISC360.DisplayName(530), EquationNomenclatureAISC360.DisplayName(159), b_p.ToSmartString(DataType.ForceAndMomentUnit),        h_1mep.ToSmartString(DataType.ForceAndMomentUnit),
                                         p_fi.ToSmartString(DataType.ForceAndMomentUnit),  h_3mep.ToSmartString(DataType.ForceAndMomentUnit),      s.ToSmartString(DataType.ForceAndMomentUnit),      h_0mep.ToSmartString(DataType.ForceAndMomentUnit),      p_f0.ToSmartString(DataType.ForceAndMomentUnit),
                                         g.ToSmartString(DataType.ForceAndMomentUnit),     p_b.ToSmartString(DataType.ForceAndMomentUnit),      d_e.ToSmartString(DataType.ForceAndMomentUnit),         Result.ToSmartString(DataType.ForceAndMomentUnit) },
-                                    "DG16 Table 4-6", EQuationPriority.Lowest);
+                                    "DG16 Table 4-6", EQuationPriority.Low);
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     EquationNomenclatureAISC360.DisplayName(537), EquationNomenclatureAISC360.DisplayName(270), EquationNomenclatureAISC360.DisplayName(530), b_p.ToSmartString(DataType.ForceAndMomentUnit),             h_1mep.ToSmartString(DataType.ForceAndMomentUnit),
                                     p_fi.ToSmartString(DataType.ForceAndMomentUnit),  h_3mep.ToSmartString(DataType.ForceAndMomentUnit),      s.ToSmartString(DataType.ForceAndMomentUnit),      h_0mep.ToSmartString(DataType.ForceAndMomentUnit),      p_f0.ToSmartString(DataType.ForceAndMomentUnit),
                                     g.ToSmartString(DataType.ForceAndMomentUnit),     p_b.ToSmartString(DataType.ForceAndMomentUnit),      Result.ToSmartString(DataType.ForceAndMomentUnit) },
-                                "DG16 Table 4-6", EQuationPriority.Lowest);
+                                "DG16 Table 4-6", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7}/2*({8}*(1/{9}) + {10}*(1/{11}) + {12}*(1/{11} + 1/{13})) + 2/{14}*({8}*({9} + 1.5*{15}) + {10}*({11} + 0.5*{15}) + {12}*({11} + {13})) + {14}/2 = {16}/2*({17}*(1/{18}) + {19}*(1/{20}) + {21}*(1/{20} + 1/{22})) + 2/{23}*({17}*({18} + 1.5*{24}) + {19}*({20} + 0.5*{24}) + {21}*({20} + {22})) + {23}/2 = {5}{25}{5}",
                                     new [] { "~*s~",                              "~*S~",                 "~Unit1~",                  "~symbol~",                  "~*I~",               "~*B~",               EquationNomenclatureAISC360.DisplayName(806),
@@ -73,7 +73,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                         EquationNomenclatureAISC360.DisplayName(537),     EquationNomenclatureAISC360.DisplayName(270), EquationNomenclatureAISC360.DisplayName(530), b_p.ToSmartString(DataType.ForceAndMomentUnit),      h_1mep.ToSmartString(DataType.ForceAndMomentUnit),
                                         p_fi.ToSmartString(DataType.ForceAndMomentUnit),  h_3mep.ToSmartString(DataType.ForceAndMomentUnit),      s.ToSmartString(DataType.ForceAndMomentUnit),      h_0mep.ToSmartString(DataType.ForceAndMomentUnit),      p_f0.ToSmartString(DataType.ForceAndMomentUnit),
                                         g.ToSmartString(DataType.ForceAndMomentUnit),     p_b.ToSmartString(DataType.ForceAndMomentUnit),      Result.ToSmartString(DataType.ForceAndMomentUnit) },
-                                    "DG16 Table 4-6", EQuationPriority.Lowest);
+                                    "DG16 Table 4-6", EQuationPriority.Low);
         }
 
         #region Condition

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
-using Bentley.Str.Units;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -24,16 +23,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (Max(2*({8} - {9})*{10} + 2*({8} - {11})*({12} + {13}) + 2*{14}*{15}, 2*({8} - {9})*{10} + 2*{14}*({12} + {15} + {13}), 2*({8} - {11})*({12} + {13}) + 2*{14}*({10} + {15}), 2*{14}*({10} + {12} + {15} + {13}))) = {7} * (Max(2*({16} - {17})*{18} + 2*({16} - {19})*({20} + {21}) + 2*{22}*{23}, 2*({16} - {17})*{18} + 2*{22}*({20} + {23} + {21}), 2*({16} - {19})*({20} + {21}) + 2*{22}*({18} + {23}), 2*{22}*({18} + {20} + {23} + {21}))) = {5}{24}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.sec_page65_Mq),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.sec_page65_Mq),
                         TimesFactor.ToSmartString(DataType.Ratio),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.P_t),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.Q_maxo),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.d_0mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.Q_maxi),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.d_1mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.d_3mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.T_b),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.d_2mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P_t),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_maxo),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_0mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_maxi),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_1mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_3mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T_b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_2mep),
                         P_t.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         Q_maxo.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         d_0mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -51,15 +50,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = Max(2*({7} - {8})*{9} + 2*({7} - {10})*({11} + {12}) + 2*{13}*{14}, 2*({7} - {8})*{9} + 2*{13}*({11} + {14} + {12}), 2*({7} - {10})*({11} + {12}) + 2*{13}*({9} + {14}), 2*{13}*({9} + {11} + {14} + {12})) = Max(2*({15} - {16})*{17} + 2*({15} - {18})*({19} + {20}) + 2*{21}*{22}, 2*({15} - {16})*{17} + 2*{21}*({19} + {22} + {20}), 2*({15} - {18})*({19} + {20}) + 2*{21}*({17} + {22}), 2*{21}*({17} + {19} + {22} + {20})) = {5}{23}{5}",
                      new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.sec_page65_Mq),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.P_t),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.Q_maxo),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.d_0mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.Q_maxi),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.d_1mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.d_3mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.T_b),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.d_2mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.sec_page65_Mq),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P_t),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_maxo),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_0mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_maxi),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_1mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_3mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T_b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_2mep),
                         P_t.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         Q_maxo.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         d_0mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
-using Bentley.Str.Units;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -21,11 +20,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.M_dp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_dp),
                         TimesFactor.ToSmartString(DataType.Ratio),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.PhiOmega_b),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.M_pl),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.gamma_r),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega_b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_pl),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.gamma_r),
                         PhiOmega_b.ToSmartString(DataType.Ratio),
                         M_pl.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         gamma_r.ToSmartString(DataType.Ratio),
@@ -38,10 +37,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.M_dp),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.PhiOmega_b),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.M_pl),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.gamma_r),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_dp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega_b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_pl),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.gamma_r),
                         PhiOmega_b.ToSmartString(DataType.Ratio),
                         M_pl.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         gamma_r.ToSmartString(DataType.Ratio),

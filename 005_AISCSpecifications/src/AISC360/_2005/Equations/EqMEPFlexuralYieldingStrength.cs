@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
-using Bentley.Str.Units;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -20,11 +19,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // squared. Removing the tokens would print a literal 2 after the symbol.
                 AddEquationToLog("{6} = {7} * ({8}*{9}{1}2{1}*{10}) = {7} * ({11}*{12}{1}2{1}*{13}) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.M_pl),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_pl),
                         TimesFactor.ToSmartString(DataType.Ratio),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.F_yp),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.t_p),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.Y_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Y_p),
                         F_yp.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Y_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -37,10 +36,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7}*{8}{1}2{1}*{9} = {10}*{11}{1}2{1}*{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.M_pl),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.F_yp),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.t_p),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.Y_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_pl),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Y_p),
                         F_yp.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Y_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),

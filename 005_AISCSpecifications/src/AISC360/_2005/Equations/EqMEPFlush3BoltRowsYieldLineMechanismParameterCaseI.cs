@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
-using Bentley.Str.Units;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -21,14 +20,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}/2*({9}*(1/{10}) + {11}*(1/{10})) + 2/{12}*({9}*({10} + 1.5*{13}) + {11}*({10} + 0.5*{13})) + {12}/2) = {7} * ({14}/2*({15}*(1/{16}) + {17}*(1/{16})) + 2/{18}*({15}*({16} + 1.5*{19}) + {17}*({16} + 0.5*{19})) + {18}/2) = {5}{20}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.Y_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Y_p),
                         TimesFactor.ToSmartString(DataType.Ratio),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.b_p),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.h_1mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.s),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.h_3mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.g),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.p_b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_1mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_3mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_b),
                         b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         h_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         s.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -44,13 +43,13 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7}/2*({8}*(1/{9}) + {10}*(1/{9})) + 2/{11}*({8}*({9} + 1.5*{12}) + {10}*({9} + 0.5*{12})) + {11}/2 = {13}/2*({14}*(1/{15}) + {16}*(1/{15})) + 2/{17}*({14}*({15} + 1.5*{18}) + {16}*({15} + 0.5*{18})) + {17}/2 = {5}{19}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.Y_p),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.b_p),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.h_1mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.s),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.h_3mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.g),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.p_b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Y_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_1mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_3mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_b),
                         b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         h_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         s.ToSmartString(DataType.Length, "{2}[", "]{2}"),

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
-using Bentley.Str.Units;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -23,15 +22,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // print a formula that no longer matches the computed value.
                 AddEquationToLog("{6} = {7} * ({8}/2*({9}*(1/{10}) + {11}*(1/{12})) + 2/{13}*({9}*({10} + 1.5*{14}) + {11}*({12} + 0.5*{14})) + {13}/2) = {7} * ({15}/2*({16}*(1/{17}) + {18}*(1/{19})) + 2/{20}*({16}*({17} + 1.5*{21}) + {18}*({19} + 0.5*{21})) + {20}/2) = {5}{22}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.Y_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Y_p),
                         TimesFactor.ToSmartString(DataType.Ratio),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.b_p),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.h_1mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.p_f),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.h_3mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.s),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.g),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.p_b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_1mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_f),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_3mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_b),
                         b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         h_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         p_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -48,14 +47,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7}/2*({8}*(1/{9}) + {10}*(1/{11})) + 2/{12}*({8}*({9} + 1.5*{13}) + {10}*({11} + 0.5*{13})) + {12}/2 = {14}/2*({15}*(1/{16}) + {17}*(1/{18})) + 2/{19}*({15}*({16} + 1.5*{20}) + {17}*({18} + 0.5*{20})) + {19}/2 = {5}{21}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.Y_p),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.b_p),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.h_1mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.p_f),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.h_3mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.s),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.g),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.p_b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Y_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_1mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_f),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_3mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_b),
                         b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         h_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         p_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),

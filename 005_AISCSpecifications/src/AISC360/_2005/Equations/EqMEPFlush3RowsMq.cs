@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
-using Bentley.Str.Units;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -20,14 +19,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // so the log entry carries no section tag.
                 AddEquationToLog("{6} = {7} * (Max(2*({8} - {9})*({10} + {11}) + 2*{12}*{13}, 2*{12}*({10} + {13} + {11}))) = {7} * (Max(2*({14} - {15})*({16} + {17}) + 2*{18}*{19}, 2*{18}*({16} + {19} + {17}))) = {5}{20}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.sec_page65_Mq),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.sec_page65_Mq),
                         TimesFactor.ToSmartString(DataType.Ratio),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.P_t),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.Q_maxi),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.d_1mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.d_3mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.T_b),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.d_2mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P_t),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_maxi),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_1mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_3mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T_b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_2mep),
                         P_t.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         Q_maxi.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         d_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -43,13 +42,13 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = Max(2*({7} - {8})*({9} + {10}) + 2*{11}*{12}, 2*{11}*({9} + {12} + {10})) = Max(2*({13} - {14})*({15} + {16}) + 2*{17}*{18}, 2*{17}*({15} + {18} + {16})) = {5}{19}{5}",
                      new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.sec_page65_Mq),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.P_t),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.Q_maxi),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.d_1mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.d_3mep),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.T_b),
-                        EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.InputEquationID.d_2mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.sec_page65_Mq),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P_t),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_maxi),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_1mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_3mep),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T_b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_2mep),
                         P_t.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         Q_maxi.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         d_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),

@@ -16,16 +16,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // The source label here is the table reference, whereas the four-row classes pass
                 // a method label instead.
                 AddEquationToLog("{6} = {7} * ({8}/2*({9}*(1/{10} + 1/{11})) + 2/{12}*({9}*({10} + {11}))) = {7} * ({13}/2*({14}*(1/{15} + 1/{16})) + 2/{17}*({14}*({15} + {16}))) = {5}{18}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(ECellLocation.CN29), TimesFactor.ToSmartString(DataType.Ductility),
-                        EquationNomenclatureAISC360.DisplayName(ECellLocation.CN7), EquationNomenclatureAISC360.DisplayName(ECellLocation.CO5), EquationNomenclatureAISC360.DisplayName(ECellLocation.CO7), EquationNomenclatureAISC360.DisplayName(ECellLocation.CN5), EquationNomenclatureAISC360.DisplayName(ECellLocation.CO6), b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        h_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"), p_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), g.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),}, "DG16 Table 3-2", EQuationPriority.MoreImportant);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CN29), TimesFactor.ToSmartString(DataType.Ductility),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CN7), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CO5), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CO7), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CN5), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CO6), b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        h_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"), p_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), g.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),}, "DG16 Table 3-2", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = {7}/2*({8}*(1/{9} + 1/{10})) + 2/{11}*({8}*({9} + {10})) = {12}/2*({13}*(1/{14} + 1/{15})) + 2/{16}*({13}*({14} + {15})) = {5}{17}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(ECellLocation.CN29),
-                        EquationNomenclatureAISC360.DisplayName(ECellLocation.CN7), EquationNomenclatureAISC360.DisplayName(ECellLocation.CO5), EquationNomenclatureAISC360.DisplayName(ECellLocation.CO7), EquationNomenclatureAISC360.DisplayName(ECellLocation.CN5), EquationNomenclatureAISC360.DisplayName(ECellLocation.CO6), b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        h_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"), p_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), g.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),}, "DG16 Table 3-2", EQuationPriority.MoreImportant);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CN29),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CN7), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CO5), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CO7), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CN5), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CO6), b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        h_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"), p_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), g.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),}, "DG16 Table 3-2", EQuationPriority.High);
             }
         }
         #endregion

@@ -40,7 +40,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         F_nt.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         p_fi.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, @"DG16 Sec 2.5", EQuationPriority.Step);
+                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, @"DG16 Sec 2.5", EQuationPriority.Medium);
             }
             else
             {
@@ -63,7 +63,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         F_nt.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         p_fi.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, @"DG16 Sec 2.5", EQuationPriority.Step);
+                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, @"DG16 Sec 2.5", EQuationPriority.Medium);
             }
         }
         #endregion

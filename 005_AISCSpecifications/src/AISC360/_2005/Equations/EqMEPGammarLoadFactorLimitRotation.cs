@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*B~",
                         EquationNomenclatureAISC360.DisplayName(323),
                         IsFlushConnection.ToString(),                 
-                        Convert.ToString(Result)},@"", EQuationPriority.Step);
+                        Convert.ToString(Result)},@"", EQuationPriority.Medium);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double Result)
         {
@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*B~",
                         EquationNomenclatureAISC360.DisplayName(275),
                         TimesFactor.ToSmartString(),                 
-                        Result.ToSmartString()},@"DG16 Sec 2.5", EQuationPriority.Step);
+                        Result.ToSmartString()},@"DG16 Sec 2.5", EQuationPriority.Medium);
             }
             else
             {
@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",                 
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(275)},@"DG16 Sec 2.5", EQuationPriority.Step);
+                        EquationNomenclatureAISC360.DisplayName(275)},@"DG16 Sec 2.5", EQuationPriority.Medium);
             }
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double Result)
@@ -71,7 +71,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*B~",
                         EquationNomenclatureAISC360.DisplayName(275),
                         TimesFactor.ToSmartString(),                 
-                        Result.ToSmartString()},@"DG16 Sec 2.5", EQuationPriority.Step);
+                        Result.ToSmartString()},@"DG16 Sec 2.5", EQuationPriority.Medium);
             }
             else
             {
@@ -84,7 +84,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~symbol~",                 
                         "~*I~",
                         "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(275)},@"DG16 Sec 2.5", EQuationPriority.Step);
+                        EquationNomenclatureAISC360.DisplayName(275)},@"DG16 Sec 2.5", EQuationPriority.Medium);
             }
         }
         #endregion

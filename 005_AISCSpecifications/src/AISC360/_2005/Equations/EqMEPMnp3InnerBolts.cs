@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         d_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 
                         d_2mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         d_3mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 
-                        Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, @"", EQuationPriority.Step);
+                        Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, @"", EQuationPriority.Medium);
             }
             else
             {
@@ -47,7 +47,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         d_1mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 
                         d_2mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         d_3mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 
-                        Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, @"", EQuationPriority.Step);
+                        Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, @"", EQuationPriority.Medium);
             }
         }
         #endregion

@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         d_2mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         d_3mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         d_4mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, @"", EQuationPriority.Step);
+                        Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, @"", EQuationPriority.Medium);
             }
             else
             {
@@ -50,7 +50,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         d_2mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         d_3mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 
                         d_4mep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, @"", EQuationPriority.Step);
+                        Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, @"", EQuationPriority.Medium);
             }
         }
         #endregion

@@ -22,7 +22,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.DisplayName(449),                     
                         PhiOmega.ToSmartString(),
                         M_np.ToSmartString(DataType.Moment, "{2}[", "]{2}"),                 
-                        Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, @"DG16 Sec 2.5", EQuationPriority.Body);
+                        Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, @"DG16 Sec 2.5", EQuationPriority.Medium);
             }
             else
             {
@@ -35,7 +35,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.DisplayName(449),                 
                         PhiOmega.ToSmartString(),
                         M_np.ToSmartString(DataType.Moment, "{2}[", "]{2}"),                 
-                        Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, @"DG16 Sec 2.5", EQuationPriority.Body);
+                        Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, @"DG16 Sec 2.5", EQuationPriority.Medium);
             }
         }
         #endregion

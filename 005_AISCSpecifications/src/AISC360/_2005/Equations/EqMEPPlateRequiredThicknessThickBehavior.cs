@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         PhiOmega_b.ToSmartString(),
                         F_yp.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Y_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 
-                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, @"DG16 Eq. 2-7", EQuationPriority.Body);
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, @"DG16 Eq. 2-7", EQuationPriority.Medium);
             }
             else
             {
@@ -51,7 +51,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         PhiOmega_b.ToSmartString(),
                         F_yp.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Y_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 
-                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, @"DG16 Eq. 2-7", EQuationPriority.Body);
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, @"DG16 Eq. 2-7", EQuationPriority.Medium);
             }
         }
         #endregion

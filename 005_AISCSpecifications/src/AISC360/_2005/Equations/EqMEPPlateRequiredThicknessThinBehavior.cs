@@ -34,7 +34,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     F_yp.ToSmartString(DataType.Stress, "{2}[", "]{2}"), //16
                     Y_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), //17
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, //18
-                    "DG16 Eq. 2-7", EQuationPriority.Primary);
+                    "DG16 Eq. 2-7", EQuationPriority.High);
             }
             else
             {
@@ -53,7 +53,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     F_yp.ToSmartString(DataType.Stress, "{2}[", "]{2}"), //15
                     Y_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), //16
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, //17
-                    "DG16 Eq. 2-7", EQuationPriority.Primary);
+                    "DG16 Eq. 2-7", EQuationPriority.High);
             }
         }
 

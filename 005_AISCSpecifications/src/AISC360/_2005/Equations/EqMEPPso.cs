@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"), //12
                     t_s.ToSmartString(DataType.Length, "{2}[", "]{2}"), //13
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, //14
-                    "DG4 Table 3.4", EQuationPriority.Secondary);
+                    "DG4 Table 3.4", EQuationPriority.Low);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"), //11
                     t_s.ToSmartString(DataType.Length, "{2}[", "]{2}"), //12
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, //13
-                    "DG4 Table 3.4", EQuationPriority.Secondary);
+                    "DG4 Table 3.4", EQuationPriority.Low);
             }
         }
 

@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     F_yp.ToSmartString(DataType.Stress, "{2}[", "]{2}"), //16
                     F_primai.ToSmartString(DataType.Force, "{2}[", "]{2}"), //17
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, //18
-                    "DG16 Sec 2.5", EQuationPriority.Secondary);
+                    "DG16 Sec 2.5", EQuationPriority.Low);
             }
             else
             {
@@ -52,7 +52,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     F_yp.ToSmartString(DataType.Stress, "{2}[", "]{2}"), //15
                     F_primai.ToSmartString(DataType.Force, "{2}[", "]{2}"), //16
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, //17
-                    "DG16 Sec 2.5", EQuationPriority.Secondary);
+                    "DG16 Sec 2.5", EQuationPriority.Low);
             }
         }
 

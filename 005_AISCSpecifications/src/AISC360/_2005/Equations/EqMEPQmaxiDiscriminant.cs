@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     w_prima.ToSmartString(DataType.Length, "{2}[", "]{2}"), //14
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), //15
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, //16
-                    "DG16 Sec 2.5", EQuationPriority.Secondary);
+                    "DG16 Sec 2.5", EQuationPriority.Low);
             }
             else
             {
@@ -47,7 +47,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     w_prima.ToSmartString(DataType.Length, "{2}[", "]{2}"), //13
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), //14
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, //15
-                    "DG16 Sec 2.5", EQuationPriority.Secondary);
+                    "DG16 Sec 2.5", EQuationPriority.Low);
             }
         }
 

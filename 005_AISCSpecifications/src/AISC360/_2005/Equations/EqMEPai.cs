@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Bentley.Structural.Globals;
 using Bentley.Structural.Units;
 
 namespace AISCSpecifications.AISC360._2005.Equations
@@ -23,26 +22,26 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (3.682*({8}/{9}){1}3{1} {2}[in]{2} - 0.085 {2}[in]{2}) = {7} * (3.682*({10}/{11}){1}3{1} {2}[in]{2} - 0.085 {2}[in]{2}) = {5}{12}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.pai),//6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.pai),//6
                     DoubleExtension.ToSmartString(TimesFactor, DataType.Factor),//7
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.t_p),//8
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.d),//9
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),//8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),//9
                     DoubleExtension.ToSmartString(t_p, DataType.LengthIn, "{2}[","]{2}"),//10
                     DoubleExtension.ToSmartString(d, DataType.LengthIn, "{2}[","]{2}"),//11
                     DoubleExtension.ToSmartString(Result, DataType.LengthIn, "{2}[","]{2}")},//12
-                    "DG16 Sec 2.5", EQuationPriority.PRIORITY_SHOW_DETAILED);
+                    "DG16 Sec 2.5", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = 3.682*({7}/{8}){1}3{1} {2}[in]{2} - 0.085 {2}[in]{2} = 3.682*({9}/{10}){1}3{1} {2}[in]{2} - 0.085 {2}[in]{2} = {5}{11}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", 
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.pai),//6
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.t_p),//7
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.d),//8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.pai),//6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),//7
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),//8
                     DoubleExtension.ToSmartString(t_p, DataType.LengthIn, "{2}[","]{2}"),//9
                     DoubleExtension.ToSmartString(d, DataType.LengthIn, "{2}[","]{2}"),//10
                     DoubleExtension.ToSmartString(Result, DataType.LengthIn, "{2}[","]{2}")},//11
-                    "DG16 Sec 2.5", EQuationPriority.PRIORITY_SHOW_DETAILED);
+                    "DG16 Sec 2.5", EQuationPriority.Low);
 
             }
         }

@@ -3,7 +3,6 @@ using System.Linq;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Bentley.Structural.Globals;
 using Bentley.Structural.Units;
 using MathExtensions;
 
@@ -23,34 +22,34 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (min(3.682*({8}/{9}){1}3{1} {2}[in]{2} - 0.085 {2}[in]{2}, {10} - {11})) = {7} * (min(3.682*({12}/{13}){1}3{1} {2}[in]{2} - 0.085 {2}[in]{2}, {14} - {15})) = {5}{16}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", 
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.pao),//6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.pao),//6
                     DoubleExtension.ToSmartString(TimesFactor, DataType.Factor),//7
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.t_p),//8
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.d),//9
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.p_ext),//10
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.p_f0),//11
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),//8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),//9
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_ext),//10
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_f0),//11
                     DoubleExtension.ToSmartString(t_p, DataType.LengthIn, "{2}[","]{2}"),//12
                     DoubleExtension.ToSmartString(d, DataType.LengthIn, "{2}[","]{2}"),//13
                     DoubleExtension.ToSmartString(p_ext, DataType.LengthIn, "{2}[","]{2}"),//14
                     DoubleExtension.ToSmartString(p_f0, DataType.LengthIn, "{2}[","]{2}"),//15
                     DoubleExtension.ToSmartString(Result, DataType.LengthIn, "{2}[","]{2}")},//16
-                    "DG16 Sec 2.5", EQuationPriority.PRIORITY_SHOW_DETAILED);
+                    "DG16 Sec 2.5", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = min(3.682*({7}/{8}){1}3{1} {2}[in]{2} - 0.085 {2}[in]{2}, {9} - {10}) = min(3.682*({11}/{12}){1}3{1} {2}[in]{2} - 0.085 {2}[in]{2}, {13} - {14}) = {5}{15}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", 
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.pao),//6
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.t_p),//7 
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.d),//8
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.p_ext),//9 
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.p_f0),//10              
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.pao),//6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),//7 
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),//8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_ext),//9 
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_f0),//10              
                     DoubleExtension.ToSmartString(t_p, DataType.LengthIn, "{2}[","]{2}"),//11
                     DoubleExtension.ToSmartString(d, DataType.LengthIn, "{2}[","]{2}"),//12
                     DoubleExtension.ToSmartString(p_ext, DataType.LengthIn, "{2}[","]{2}"),//13
                     DoubleExtension.ToSmartString(p_f0, DataType.LengthIn, "{2}[","]{2}"),//14
                     DoubleExtension.ToSmartString(Result, DataType.LengthIn, "{2}[","]{2}")},//15
-                    "DG16 Sec 2.5", EQuationPriority.PRIORITY_SHOW_DETAILED);
+                    "DG16 Sec 2.5", EQuationPriority.Low);
 
             }
         }

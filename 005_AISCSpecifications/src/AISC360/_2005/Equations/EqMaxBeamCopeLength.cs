@@ -13,9 +13,9 @@ namespace AISCSpecifications.AISC360._2005.Equations {
         /// </summary>
         private static void WriteToLog ( System.Double TimesFactor, System.Double depth, System.Double Result ) {
             if ( ConnectionDesignFramework.Design.EqEquation.MustApplyTimesFactor ( TimesFactor ) ) {
-                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog ("{6} = {7} * (2*{8}) = {7} * (2*{9}) = {5}{10}{5}", new System.String [11] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName ( 122 ), TimesFactor.ToSmartString ( General.Core.DataType.NotDefined ), EquationNomenclatureAISC360.DisplayName ( 180 ), depth.ToSmartString ( General.Core.DataType.Length, "{2}[", "]{2}" ), Result.ToSmartString ( General.Core.DataType.Length, "{2}[", "]{2}" )}, "", EQuationPriority.Note );
+                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog ("{6} = {7} * (2*{8}) = {7} * (2*{9}) = {5}{10}{5}", new System.String [11] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName ( 122 ), TimesFactor.ToSmartString ( General.Core.DataType.NotDefined ), EquationNomenclatureAISC360.DisplayName ( 180 ), depth.ToSmartString ( General.Core.DataType.Length, "{2}[", "]{2}" ), Result.ToSmartString ( General.Core.DataType.Length, "{2}[", "]{2}" )}, "", EQuationPriority.Low );
             } else {
-                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog ("{6} = 2*{7} = 2*{8} = {5}{9}{5}", new System.String [10] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName ( 122 ), EquationNomenclatureAISC360.DisplayName ( 180 ), depth.ToSmartString ( General.Core.DataType.Length, "{2}[", "]{2}" ), Result.ToSmartString ( General.Core.DataType.Length, "{2}[", "]{2}" )}, "", EQuationPriority.Note );
+                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog ("{6} = 2*{7} = 2*{8} = {5}{9}{5}", new System.String [10] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName ( 122 ), EquationNomenclatureAISC360.DisplayName ( 180 ), depth.ToSmartString ( General.Core.DataType.Length, "{2}[", "]{2}" ), Result.ToSmartString ( General.Core.DataType.Length, "{2}[", "]{2}" )}, "", EQuationPriority.Low );
             }
         }
 

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Bentley.Structural.Globals;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -24,7 +23,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // placeholder and its trailing index comment.
                 AddEquationToLog("{6} = {7} * (1.0) = {7} * (1.0) = {5}{8}{5}", 
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", 
-                EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.MaxRatio),//6
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MaxRatio),//6
                 DoubleExtension.ToSmartString(TimesFactor, DataType.Factor),//7
                 DoubleExtension.ToSmartString(Result, DataType.Factor)},//8
                 "Sec. K1.3");                                                             
@@ -33,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                     AddEquationToLog("{6} = 1.0", 
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", 
-                    EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.MaxRatio)},//6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MaxRatio)},//6
                     "Sec. K1.3");
             }
         }

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Bentley.Structural.Globals;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -22,26 +21,26 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // EQ. G5 - 1
                 AddEquationToLog("{6} = {7} * (2*{8}*{9}) = {7} * (2*{10}*{11}) = {5}{12}{5}", 
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.A_w), //6
+                EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.A_w), //6
                 DoubleExtension.ToSmartString(TimesFactor, DataType.Factor),//7
-                EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.h),//8
-                EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.t) ,//9
+                EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.h),//8
+                EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.t) ,//9
                 DoubleExtension.ToSmartString(h, DataType.LengthIn, "{2}[","]{2}"),//10
                 DoubleExtension.ToSmartString(t, DataType.LengthIn, "{2}[","]{2}"),//11
                 DoubleExtension.ToSmartString(Result, DataType.Area, "{2}[","]{2}")},//12
-                "Sec. G5", EQuationPriority.PRIORITY_SHOW_DETAILED);                                    //Sec. G5
+                "Sec. G5", EQuationPriority.Low);                                    //Sec. G5
             }
             else
             {
                 AddEquationToLog("{6} = 2*{7}*{8} = 2*{9}*{10} = {5}{11}{5}", 
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", 
-                EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.A_w),//6 
-                EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.h),//7
-                EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.t),//8
+                EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.A_w),//6 
+                EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.h),//7
+                EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.t),//8
                 DoubleExtension.ToSmartString(h, DataType.LengthIn, "{2}[","]{2}"),//9
                 DoubleExtension.ToSmartString(t, DataType.LengthIn, "{2}[","]{2}"),//10
                 DoubleExtension.ToSmartString(Result, DataType.Area, "{2}[","]{2}")},//11
-                "Sec. G5", EQuationPriority.PRIORITY_SHOW_DETAILED);                                                                                                            //Sec. G5
+                "Sec. G5", EQuationPriority.Low);                                                                                                            //Sec. G5
             }
         }
 

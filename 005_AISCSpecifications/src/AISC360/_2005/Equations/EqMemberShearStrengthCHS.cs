@@ -1,7 +1,6 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Bentley.Structural.Globals;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -21,16 +20,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Eq. G6-1 : Branch Shear Strength (Out of Plane)
                 AddEquationToLog("{6} = {7} * ({8}*0.6*{9}*{10}/2) = {7} * ({11}*0.6*{12}*{13}/2) = {5}{14}{5}", 
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", 
-                EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.V_p), //6
+                EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.V_p), //6
                  DoubleExtension.ToSmartString(TimesFactor, DataType.Factor),//7
-                    EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.Phi_omega),//8
-                    EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.F_y), //9
-                    EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.A),//10
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.Phi_omega),//8
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.F_y), //9
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.A),//10
                     DoubleExtension.ToSmartString(PhiOmega, DataType.Factor),//11
                     DoubleExtension.ToSmartString(F_y, DataType.Fy, "{2}[","]{2}"),//12
                     DoubleExtension.ToSmartString(A, DataType.Area, "{2}[","]{2}"),//13
                     DoubleExtension.ToSmartString(Result, DataType.LoadLb, "{2}[","]{2}")},//14
-                    "Eq. G6-1", EQuationPriority.PRIORITY_SHOW_IMMEDIATE);
+                    "Eq. G6-1", EQuationPriority.High);
 			}
 			else
 			{
@@ -38,15 +37,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
             // formula must be made in both strings and both overloads.
             AddEquationToLog("{6} = {7}*0.6*{8}*{9}/2 = {10}*0.6*{11}*{12}/2 = {5}{13}{5}", 
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.V_p),  //6
-                EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.Phi_omega),//7
-                EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.F_y),//8
-                EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.A),//9
+                EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.V_p),  //6
+                EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.Phi_omega),//7
+                EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.F_y),//8
+                EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.A),//9
                 DoubleExtension.ToSmartString(PhiOmega, DataType.Factor),//10
                 DoubleExtension.ToSmartString(F_y, DataType.Fy,"{2}[","]{2}"),//11
                 DoubleExtension.ToSmartString(A,DataType.Area, "{2}[","]{2}"),//12
                 DoubleExtension.ToSmartString(Result, DataType.LoadLb,"{2}[","]{2}")},//13
-                "Eq. G6-1", EQuationPriority.PRIORITY_SHOW_IMMEDIATE);
+                "Eq. G6-1", EQuationPriority.High);
 			}            
         }
 

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Bentley.Structural.Globals;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -20,18 +19,18 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // EQ. G2.1 - Non-Rolled Section &  AISC 13th: G2-1 - Rolled & Non-Rolled Section
                 AddEquationToLog("{6} = {7} * ({8}*0.6*{9}*{10}*{11}) = {7} * ({12}*0.6*{13}*{14}*{15}) = {5}{16}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                    EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.V_p),//6
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.V_p),//6
                     DoubleExtension.ToSmartString(TimesFactor, DataType.Factor),//7
-                    EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.Phi_omega),//8
-                    EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.F_y), //9
-                    EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.A_w),//10
-                    EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.C_v),//11
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.Phi_omega),//8
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.F_y), //9
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.A_w),//10
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.C_v),//11
                     DoubleExtension.ToSmartString(PhiOmega, DataType.Factor),//12
                     DoubleExtension.ToSmartString(F_y, DataType.Fy, "{2}[","]{2}"),//13
                     DoubleExtension.ToSmartString(A_w, DataType.Area, "{2}[","]{2}"),//14
                     DoubleExtension.ToSmartString(C_v, DataType.Factor),//15
                     DoubleExtension.ToSmartString(Result, DataType.LoadLb,"{2}[","]{2}")},//16
-                    "Eq. G2-1", EQuationPriority.PRIORITY_SHOW_IMMEDIATE);                                                                                //Sec. G2-1
+                    "Eq. G2-1", EQuationPriority.High);                                                                                //Sec. G2-1
             }
             else
             {
@@ -39,17 +38,17 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // in step with Calc.
                 AddEquationToLog("{6} = {7}*0.6*{8}*{9}*{10} = {11}*0.6*{12}*{13}*{14} = {5}{15}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", 
-                    EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.V_p),//6
-                    EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.Phi_omega),//7
-                    EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.F_y),//8
-                    EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.A_w),//9
-                    EquationNomenclatureHSSMitredKnee.DisplayName((int)EquationNomenclatureHSSMitredKnee.Symbol.C_v),//10
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.V_p),//6
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.Phi_omega),//7
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.F_y),//8
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.A_w),//9
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.C_v),//10
                     DoubleExtension.ToSmartString(PhiOmega, DataType.Factor),//11
                     DoubleExtension.ToSmartString(F_y, DataType.Fy, "{2}[","]{2}"),//12
                     DoubleExtension.ToSmartString(A_w, DataType.Area, "{2}[","]{2}"),//13
                     DoubleExtension.ToSmartString(C_v, DataType.Factor),//14
                     DoubleExtension.ToSmartString(Result, DataType.LoadLb, "{2}[","]{2}")},//15
-                    "Eq. G2-1", EQuationPriority.PRIORITY_SHOW_IMMEDIATE);                                //Sec. G2-1
+                    "Eq. G2-1", EQuationPriority.High);                                //Sec. G2-1
 
             }
         }

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Bentley.Structural.Globals;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -21,16 +20,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // EQ. D2.1
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}", 
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", 
-                EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.Pn), //6
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Pn), //6
                 DoubleExtension.ToSmartString(TimesFactor, DataType.Factor),//7
-                EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.Phi),//8
-                EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.F_y),//9
-                EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.A_g),//10
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Phi),//8
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),//9
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_g),//10
                 DoubleExtension.ToSmartString(PhiOmega, DataType.Factor),//11
                 DoubleExtension.ToSmartString(F_y, DataType.Fy, "{2}[","]{2}"),//12
                 DoubleExtension.ToSmartString(A_g, DataType.Area, "{2}[","]{2}"),//13
                 DoubleExtension.ToSmartString(Result, DataType.LoadLb,"{2}[","]{2}")},//14
-                "Eq. D2-1", EQuationPriority.PRIORITY_SHOW_IMMEDIATE);//Sec. D2.1
+                "Eq. D2-1", EQuationPriority.High);//Sec. D2.1
             }
             else
             {
@@ -38,15 +37,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // carries no index comments, so count from 6 when editing it.
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}", 
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", 
-                EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.Pn),
-                EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.Phi),
-                EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.F_y),
-                EquationNomenclatureAISC360.DisplayName((int)EquationNomenclatureAISC360.Symbol.A_g),
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Pn),
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Phi),
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_g),
                 DoubleExtension.ToSmartString(PhiOmega, DataType.Factor),
                 DoubleExtension.ToSmartString(F_y, DataType.Fy,"{2}[","]{2}"),
                 DoubleExtension.ToSmartString(A_g, DataType.Area, "{2}[","]{2}"),
                 DoubleExtension.ToSmartString(Result, DataType.LoadLb, "{2}[","]{2}")},
-                "Eq. D2-1", EQuationPriority.PRIORITY_SHOW_IMMEDIATE);//Sec. D2.1
+                "Eq. D2-1", EQuationPriority.High);//Sec. D2.1
             }
             
         }

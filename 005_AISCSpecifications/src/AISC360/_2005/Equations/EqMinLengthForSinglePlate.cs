@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					EquationNomenclatureAISC360.DisplayName(698),
 					DoubleExtension.ToSmartString(T, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")
-				}, "p. 10-104", EQuationPriority.Negligible);
+				}, "p. 10-104", EQuationPriority.Low);
 				return;
 			}
 			AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}", new string[]
@@ -45,7 +45,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 				EquationNomenclatureAISC360.DisplayName(698),
 				DoubleExtension.ToSmartString(T, (DataType)8, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")
-			}, "p. 10-104", EQuationPriority.Negligible);
+			}, "p. 10-104", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double T)

@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					DoubleExtension.ToSmartString(r_max, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(r_min, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(Result, (DataType)0)
-				}, "ASI DG25 Sec. 3.11.5", EQuationPriority.FirstConstant);
+				}, "ASI DG25 Sec. 3.11.5", EQuationPriority.Low);
 				return;
 			}
 			AddEquationToLog("{6} = ({7} - {8})/({7} + {8}) = ({9} - {10})/({9} + {10}) = {5}{11}{5}", new string[]
@@ -49,7 +49,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 				DoubleExtension.ToSmartString(r_max, (DataType)8, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(r_min, (DataType)8, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(Result, (DataType)0)
-			}, "ASI DG25 Sec. 3.11.5", EQuationPriority.FirstConstant);
+			}, "ASI DG25 Sec. 3.11.5", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double r_max, double r_min)

@@ -66,7 +66,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "p. 9-5",
-                    EQuationPriority.Min);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -88,7 +88,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "p. 9-5",
-                    EQuationPriority.Min);
+                    EQuationPriority.Low);
             }
         }
 
@@ -122,7 +122,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "p. 9-5",
-                    EQuationPriority.Min);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -143,7 +143,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "p. 9-5",
-                    EQuationPriority.Min);
+                    EQuationPriority.Low);
             }
         }
 

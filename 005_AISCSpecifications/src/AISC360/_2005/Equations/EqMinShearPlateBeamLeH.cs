@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "p. 10-102",
-                    EQuationPriority.Min);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -64,7 +64,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "p. 10-102",
-                    EQuationPriority.Min);
+                    EQuationPriority.Low);
             }
         }
 

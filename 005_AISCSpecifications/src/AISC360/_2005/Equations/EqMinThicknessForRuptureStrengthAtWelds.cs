@@ -48,7 +48,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "p. 9-5",
-                    EQuationPriority.Min);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -74,7 +74,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "p. 9-5",
-                    EQuationPriority.Min);
+                    EQuationPriority.Low);
             }
         }
 

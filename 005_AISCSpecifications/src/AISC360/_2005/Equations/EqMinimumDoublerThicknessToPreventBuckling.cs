@@ -35,7 +35,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					DoubleExtension.ToSmartString(E, (DataType)34, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(F_y, (DataType)34, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")
-				}, "Sec. G2.1", EQuationPriority.Negligible);
+				}, "Sec. G2.1", EQuationPriority.Low);
 				return;
 			}
 			AddEquationToLog("{6} = {7}/(1.1*(5*{8}/{9}){1}1/2{1}) = {10}/(1.1*(5*{11}/{12}){1}1/2{1}) = {5}{13}{5}", new string[]
@@ -54,7 +54,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 				DoubleExtension.ToSmartString(E, (DataType)34, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(F_y, (DataType)34, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")
-			}, "Sec. G2.1", EQuationPriority.Negligible);
+			}, "Sec. G2.1", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double h, double E, double F_y)

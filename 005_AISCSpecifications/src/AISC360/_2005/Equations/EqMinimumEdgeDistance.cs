@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					DoubleExtension.ToSmartString(MinimumEdgeDistance, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(C_2, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")
-				}, "Tables J3.4, J3.5", EQuationPriority.FirstConstant);
+				}, "Tables J3.4, J3.5", EQuationPriority.Low);
 				// Returning here keeps each call to one log entry; the shorter template below is
 				// used otherwise.
 				return;
@@ -49,7 +49,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 				DoubleExtension.ToSmartString(MinimumEdgeDistance, (DataType)8, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(C_2, (DataType)8, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")
-			}, "Tables J3.4, J3.5", EQuationPriority.FirstConstant);
+			}, "Tables J3.4, J3.5", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double MinimumEdgeDistance, double C_2)

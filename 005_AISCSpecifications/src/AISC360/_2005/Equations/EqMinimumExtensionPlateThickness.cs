@@ -28,7 +28,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					EquationNomenclatureAISC360.DisplayName(710),
 					DoubleExtension.ToSmartString(t_f, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")
-				}, "p. 12-17", EQuationPriority.Negligible);
+				}, "p. 12-17", EQuationPriority.Low);
 				return;
 			}
 			AddEquationToLog("{6} = {7} = {5}{9}{5}", new string[]
@@ -43,7 +43,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 				EquationNomenclatureAISC360.DisplayName(710),
 				DoubleExtension.ToSmartString(t_f, (DataType)8, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")
-			}, "p. 12-17", EQuationPriority.Negligible);
+			}, "p. 12-17", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double t_f)

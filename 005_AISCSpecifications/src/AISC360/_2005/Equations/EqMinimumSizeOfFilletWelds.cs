@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					EquationNomenclatureAISC360.DisplayName(782),
 					DoubleExtension.ToSmartString(w_minsize, (DataType)0),
 					DoubleExtension.ToSmartString(Result, (DataType)0)
-				}, "table J2.4", EQuationPriority.Negligible);
+				}, "table J2.4", EQuationPriority.Low);
 				return;
 			}
 			AddEquationToLog("{6} = {7} = {5}{9}{5}", new string[]
@@ -45,7 +45,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 				EquationNomenclatureAISC360.DisplayName(782),
 				DoubleExtension.ToSmartString(w_minsize, (DataType)0),
 				DoubleExtension.ToSmartString(Result, (DataType)0)
-			}, "table J2.4", EQuationPriority.Negligible);
+			}, "table J2.4", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double w_minsize)

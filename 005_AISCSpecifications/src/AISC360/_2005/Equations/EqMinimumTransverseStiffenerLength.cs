@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					DoubleExtension.ToSmartString(depth_c, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(t_cf, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")
-				}, "Sec. J10.8", EQuationPriority.Negligible);
+				}, "Sec. J10.8", EQuationPriority.Low);
 				return;
 			}
 			AddEquationToLog("{6} = ({7} - 2*{8})/2 = ({9} - 2*{10})/2 = {5}{11}{5}", new string[]
@@ -49,7 +49,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 				DoubleExtension.ToSmartString(depth_c, (DataType)8, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(t_cf, (DataType)8, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")
-			}, "Sec. J10.8", EQuationPriority.Negligible);
+			}, "Sec. J10.8", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double depth_c, double t_cf)

@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 				EquationNomenclatureAISC360.DisplayName(311),
 				Convert.ToString(HasOppositeConnection),
 				Convert.ToString(Result)
-			}, "", EQuationPriority.Negligible);
+			}, "", EQuationPriority.Low);
 		}
 
 		/// <summary>
@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					DoubleExtension.ToSmartString(t_left, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(b_s, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")
-				}, "Sec. J10.8", EQuationPriority.Negligible);
+				}, "Sec. J10.8", EQuationPriority.Low);
 				return;
 			}
 			AddEquationToLog("{6} = Max(Max({7}, {8})*0.5, {9}/15) = Max(Max({10}, {11})*0.5, {12}/15) = {5}{13}{5}", new string[]
@@ -74,7 +74,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 				DoubleExtension.ToSmartString(t_left, (DataType)8, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(b_s, (DataType)8, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")
-			}, "Sec. J10.8", EQuationPriority.Negligible);
+			}, "Sec. J10.8", EQuationPriority.Low);
 		}
 
 		private static void WriteCalcFalseToLog(double TimesFactor, double t, double b_s, double Result)
@@ -96,7 +96,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					DoubleExtension.ToSmartString(t, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(b_s, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")
-				}, "Sec. J10.8", EQuationPriority.Negligible);
+				}, "Sec. J10.8", EQuationPriority.Low);
 				return;
 			}
 			AddEquationToLog("{6} = Max({7}*0.5, {8}/15) = Max({9}*0.5, {10}/15) = {5}{11}{5}", new string[]
@@ -113,7 +113,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 				DoubleExtension.ToSmartString(t, (DataType)8, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(b_s, (DataType)8, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")
-			}, "Sec. J10.8", EQuationPriority.Negligible);
+			}, "Sec. J10.8", EQuationPriority.Low);
 		}
 
 		public static bool Condition(bool HasOppositeConnection)

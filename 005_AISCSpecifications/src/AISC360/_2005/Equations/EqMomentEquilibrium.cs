@@ -2,7 +2,6 @@ namespace AISCSpecifications.AISC360._2005.Equations
 {
     using ConnectionDesignFramework.Design;
     using General.Core;
-    using Units;
 
 	/// <summary>
 	/// Moment balance about yna: SumAb*yna minus b_eff*dcb²/2, the first moment of a b_eff-wide
@@ -38,7 +37,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.SectionPropertyBIG, "{2}[", "]{2}"),
 					},
 					"p 7-11",
-					priority: EQuationPriority.EquationImportant
+					priority: EQuationPriority.High
 				);
 			else
 			    AddEquationToLog("{6} = {7}*{8} - {9}*{10}*{10}/2 = {11}*{12} - {13}*{14}*{14}/2 = {5}{15}{5}", 
@@ -62,7 +61,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.SectionPropertyBIG, "{2}[", "]{2}"),
 					},
 					"p 7-11",
-					priority: EQuationPriority.EquationImportant
+					priority: EQuationPriority.High
 				);
 		}
 		/// <summary>

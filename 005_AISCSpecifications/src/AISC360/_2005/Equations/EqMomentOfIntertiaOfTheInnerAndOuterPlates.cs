@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					    Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"),
 					},
 					"",
-                ConnectionDesignFramework.Design.EQuationPriority.SubEquations
+                ConnectionDesignFramework.Design.EQuationPriority.Low
 			    );
 		    else
 			    AddEquationToLog("{6} = {7}{1}3{1}/12.0*({8} + {9}) + {7}*(({10} - {11}){1}2{1}*{8} + ({10} - {12}){1}2{1}*{9}) = {13}{1}3{1}/12.0*({14} + {15}) + {13}*(({16} - {17}){1}2{1}*{14} + ({16} - {18}){1}2{1}*{15}) = {5}{19}{5}", 
@@ -70,7 +70,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					    Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"),
 					},
 					"",
-                    ConnectionDesignFramework.Design.EQuationPriority.SubEquations
+                    ConnectionDesignFramework.Design.EQuationPriority.Low
 			    );    
 		}
 		/// <summary>

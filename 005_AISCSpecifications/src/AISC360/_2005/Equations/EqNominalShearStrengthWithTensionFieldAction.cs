@@ -27,9 +27,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
             // boolean result at {16}.
             AddEquationToLog("{6}/{7}<=1.10*({8}*{9}/{10}){1}1/2{1}{3} ® {3}{11}/{12}<=1.10*({13}*{14}/{15}){1}1/2{1}{3} ® {3}{5}{16}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.h),EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.t_w),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.k_v),EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.E),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_y),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h),EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k_v),EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
                         h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),k_v.ToSmartString(DataType.None),E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),Convert.ToString(Result)},
                 "");
@@ -51,10 +51,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // when the slenderness condition holds.
                 AddEquationToLog("{6} = {7} * (0.6*{8}*{9}*{10}) = {7} * (0.6*{11}*{12}*{13}) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.V_n),TimesFactor.ToSmartString(DataType.None),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.A_v),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.t_w),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V_n),TimesFactor.ToSmartString(DataType.None),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_v),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
                     a_v.ToSmartString(DataType.Length, "{2}[", "]{2}"),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
                     "Eq. G3-1");
             }
@@ -62,10 +62,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = 0.6*{7}*{8}*{9} = 0.6*{10}*{11}*{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.V_n),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.A_v),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.t_w),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_v),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
                     a_v.ToSmartString(DataType.Length, "{2}[", "]{2}"),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
                     "Eq. G3-1");
             }
@@ -82,12 +82,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // must keep A_v at {8} and h at {12}.
                 AddEquationToLog("{6} = {7} * (0.6*{8}*{9}*{10}*({11} + (1 - {11})/(1.15*(1.0 + ({8}/{12}){1}2.0{1}){1}1/2{1}))) = {7} * (0.6*{13}*{14}*{15}*({16} + (1 - {16})/(1.15*(1.0 + ({13}/{17}){1}2.0{1}){1}1/2{1}))) = {5}{18}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.V_n),TimesFactor.ToSmartString(DataType.None),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.A_v),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.t_w),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_y),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.C_v),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.h),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V_n),TimesFactor.ToSmartString(DataType.None),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_v),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.C_v),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h),
                     a_v.ToSmartString(DataType.Length, "{2}[", "]{2}"),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     C_v.ToSmartString(DataType.None),h.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
                     "Eq. G3-2");
@@ -96,12 +96,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = 0.6*{7}*{8}*{9}*({10} + (1 - {10})/(1.15*(1.0 + ({7}/{11}){1}2.0{1}){1}1/2{1})) = 0.6*{12}*{13}*{14}*({15} + (1 - {15})/(1.15*(1.0 + ({12}/{16}){1}2.0{1}){1}1/2{1})) = {5}{17}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.V_n),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.A_v),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.t_w),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_y),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.C_v),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.h),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_v),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.C_v),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h),
                     a_v.ToSmartString(DataType.Length, "{2}[", "]{2}"),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     C_v.ToSmartString(DataType.None),h.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
                     "Eq. G3-2");

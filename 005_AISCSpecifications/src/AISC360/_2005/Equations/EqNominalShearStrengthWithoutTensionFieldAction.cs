@@ -28,9 +28,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
             // the template.
             AddEquationToLog("{6}/{7}<=1.10*({8}*{9}/{10}){1}1/2{1}{3} ® {3}{11}/{12}<=1.10*({13}*{14}/{15}){1}1/2{1}{3} ® {3}{5}{16}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.h),EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.t_w),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.k_v),EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.E),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_y),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h),EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k_v),EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
                         h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),k_v.ToSmartString(DataType.None),E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),Convert.ToString(Result)},
                 "");
@@ -54,10 +54,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // and the numeric half of the equation.
                 AddEquationToLog("{6} = {7} * (0.6*{8}*{9}*{10}) = {7} * (0.6*{11}*{12}*{13}) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.V_n),TimesFactor.ToSmartString(DataType.None),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.A_v),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.t_w),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V_n),TimesFactor.ToSmartString(DataType.None),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_v),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
                     a_v.ToSmartString(DataType.Length, "{2}[", "]{2}"),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
                     "Sec. G2.1");
             }
@@ -65,10 +65,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = 0.6*{7}*{8}*{9} = 0.6*{10}*{11}*{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.V_n),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.A_v),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.t_w),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_v),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
                     a_v.ToSmartString(DataType.Length, "{2}[", "]{2}"),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
                     "Sec. G2.1");
             }
@@ -85,11 +85,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.6*{8}*{9}*{10}*{11}) = {7} * (0.6*{12}*{13}*{14}*{15}) = {5}{16}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.V_n),TimesFactor.ToSmartString(DataType.None),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.A_v),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.t_w),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_y),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.C_v),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V_n),TimesFactor.ToSmartString(DataType.None),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_v),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.C_v),
                     a_v.ToSmartString(DataType.Length, "{2}[", "]{2}"),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     C_v.ToSmartString(DataType.None),Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
                     "Sec. G2.1");
@@ -98,11 +98,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = 0.6*{7}*{8}*{9}*{10} = 0.6*{11}*{12}*{13}*{14} = {5}{15}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.V_n),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.A_v),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.t_w),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_y),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.C_v),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.V_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_v),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.C_v),
                     a_v.ToSmartString(DataType.Length, "{2}[", "]{2}"),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     C_v.ToSmartString(DataType.None),Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
                     "Sec. G2.1");

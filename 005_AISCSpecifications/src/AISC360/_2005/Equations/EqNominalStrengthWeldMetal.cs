@@ -26,17 +26,17 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.6*{8}) = {7} * (0.6*{9}) = {5}{10}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_Nw),TimesFactor.ToSmartString(DataType.None),EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_EXX),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_Nw),TimesFactor.ToSmartString(DataType.None),EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_EXX),
                     F_EXX.ToSmartString(DataType.Stress, "{2}[", "]{2}"),Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                    "Sec. J2.4", EQuationPriority.normal);
+                    "Sec. J2.4", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 0.6*{7} = 0.6*{8} = {5}{9}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_Nw),EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_EXX),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_Nw),EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_EXX),
                     F_EXX.ToSmartString(DataType.Stress, "{2}[", "]{2}"),Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                    "Sec. J2.4", EQuationPriority.normal);
+                    "Sec. J2.4", EQuationPriority.Medium);
             }
 
         }

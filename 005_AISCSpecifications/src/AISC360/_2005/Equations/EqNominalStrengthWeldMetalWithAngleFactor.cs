@@ -26,20 +26,20 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // without a unit.
                 AddEquationToLog("{6} = {7} * (0.6*{8}*{9}) = {7} * (0.6*{10}*{11}) = {5}{12}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_Nw),TimesFactor.ToSmartString(DataType.None),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_EXX),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.f),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_Nw),TimesFactor.ToSmartString(DataType.None),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_EXX),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f),
                     F_EXX.ToSmartString(DataType.Stress, "{2}[", "]{2}"),LoadAngleFactor.ToSmartString(DataType.None),Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                    "Sec. J2.5", EQuationPriority.normal);
+                    "Sec. J2.5", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 0.6*{7}*{8} = 0.6*{9}*{10} = {5}{11}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_Nw),EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.F_EXX),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.f),F_EXX.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_Nw),EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_EXX),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f),F_EXX.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     LoadAngleFactor.ToSmartString(DataType.None),Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                    "Sec. J2.5", EQuationPriority.normal);
+                    "Sec. J2.5", EQuationPriority.Medium);
             }
 
         }

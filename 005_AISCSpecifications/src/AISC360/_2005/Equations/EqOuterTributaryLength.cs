@@ -26,10 +26,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // the same quantity, optionally scaled.
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.p_outer_prying_plate),TimesFactor.ToSmartString(DataType.None),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.p_outer_prying_plate),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_outer_prying_plate),TimesFactor.ToSmartString(DataType.None),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_outer_prying_plate),
                     pOuterPrying.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "p. 9-11", EQuationPriority.low);
+                    "p. 9-11", EQuationPriority.Low);
 
             }
             else
@@ -39,10 +39,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // printed value is the same.
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.p_outer_prying_plate),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EVariable.p_outer_prying_plate),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_outer_prying_plate),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_outer_prying_plate),
                     pOuterPrying.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "p. 9-11", EQuationPriority.low);
+                    "p. 9-11", EQuationPriority.Low);
             }
 
         }

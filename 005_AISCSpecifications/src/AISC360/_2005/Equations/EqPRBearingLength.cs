@@ -16,9 +16,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * (2*{8}) = {7} * (2*{9}) = {5}{10}{5}",
                             new string[] {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.l_b),
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_b),
                             TimesFactor.ToSmartString(),
-                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.t_p),
+                            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                             t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                             "",
@@ -29,8 +29,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = 2*{7} = 2*{8} = {5}{9}{5}",
                 new string[] {
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.l_b),
-                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.t_p),
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_b),
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                 t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                 "",

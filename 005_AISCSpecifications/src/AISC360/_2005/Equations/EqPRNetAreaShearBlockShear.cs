@@ -44,7 +44,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         n.ToSmartString(DataType.Default), spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-                    }, "Sec. J4.3", EQuationPriority.Highest);
+                    }, "Sec. J4.3", EQuationPriority.High);
             else
                 AddEquationToLog(
                     "{6} = 2*{7}*({8} + ({9} - 1)*({10} - {11}) - {11}/2) = 2*{12}*({13} + ({14} - 1)*({15} - {16}) - {16}/2) = {5}{17}{5}",
@@ -68,7 +68,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         n.ToSmartString(DataType.Default), spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-                    }, "Sec. J4.3", EQuationPriority.Highest);
+                    }, "Sec. J4.3", EQuationPriority.High);
         }
         #region Methods
 

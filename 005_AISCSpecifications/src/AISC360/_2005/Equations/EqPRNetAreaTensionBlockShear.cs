@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         n_c.ToSmartString(DataType.Default), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-                    }, "Sec. J4.3", EQuationPriority.Highest);
+                    }, "Sec. J4.3", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*({8} - ({9} - 1)*{10}) = {11}*({12} - ({13} - 1)*{14}) = {5}{15}{5}",
                     new[]
@@ -58,7 +58,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         n_c.ToSmartString(DataType.Default), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-                    }, "Sec. J4.3", EQuationPriority.Highest);
+                    }, "Sec. J4.3", EQuationPriority.High);
         }
         #region Methods
 

@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(487),
                     EquationNomenclatureAISC360.DisplayName(697), EquationNomenclatureAISC360.DisplayName(384),
                     n.ToSmartString(DataType.Unitless), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "Sec. D3.2", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "Sec. D3.2", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
@@ -31,7 +31,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(487),
                     EquationNomenclatureAISC360.DisplayName(697), EquationNomenclatureAISC360.DisplayName(384),
                     n.ToSmartString(DataType.Unitless), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "Sec. D3.2", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "Sec. D3.2", EQuationPriority.Medium);
         }
         /// <summary>
         /// Calculates: A_hn = TimesFactor*n*t_p*L_h

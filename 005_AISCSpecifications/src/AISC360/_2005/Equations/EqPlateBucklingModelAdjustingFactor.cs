@@ -18,7 +18,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
                     , EquationNomenclatureAISC360.DisplayName(102),
                     EquationNomenclatureAISC360.DisplayName(138),
-                    c.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Convert.ToString(Result) }, "", EQuationPriority.Normal);
+                    c.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Convert.ToString(Result) }, "", EQuationPriority.Medium);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double c, double d, double Result)
         {
@@ -28,14 +28,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     , EquationNomenclatureAISC360.DisplayName(205),
                     TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(102),
                     EquationNomenclatureAISC360.DisplayName(138), c.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
-                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 2*{7}/{8} = 2*{9}/{10} = {5}{11}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
                     , EquationNomenclatureAISC360.DisplayName(205),
                     EquationNomenclatureAISC360.DisplayName(102),EquationNomenclatureAISC360.DisplayName(138), 
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
-                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Medium);
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double c, double d, double Result)
         {
@@ -45,14 +45,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     , EquationNomenclatureAISC360.DisplayName(205),
                     TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(102),
                     EquationNomenclatureAISC360.DisplayName(138), c.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
-                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 1 + {7}/{8} = 1 + {9}/{10} = {5}{11}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
                     , EquationNomenclatureAISC360.DisplayName(205),
                     EquationNomenclatureAISC360.DisplayName(102),EquationNomenclatureAISC360.DisplayName(138), 
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
-                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Medium);
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(560),
                     EquationNomenclatureAISC360.DisplayName(258), EquationNomenclatureAISC360.DisplayName(811),
                     phi.ToSmartString(DataType.Unitless), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                    Z.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "Eq. F2-1", EQuationPriority.VeryHigh);
+                    Z.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "Eq. F2-1", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(560),
                     EquationNomenclatureAISC360.DisplayName(258), EquationNomenclatureAISC360.DisplayName(811),
                     phi.ToSmartString(DataType.Unitless), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                    Z.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "Eq. F2-1", EQuationPriority.VeryHigh);
+                    Z.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "Eq. F2-1", EQuationPriority.High);
         }
         /// <summary>
         /// Calculates: M_n = TimesFactor*phi*F_y*Z

@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(160), EquationNomenclatureAISC360.DisplayName(695),
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), L.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                     n.ToSmartString(DataType.Unitless), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), SumSqrDist.ToSmartString(DataType.Area, "{2}[", "]{2}"), 
-                    Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}") }, "", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*{8}{1}3{1}/12 - {9}*{7}*{10}{1}3{1}/12 - {7}*{10}*{11} = {12}*{13}{1}3{1}/12 - {14}*{12}*{15}{1}3{1}/12 - {12}*{15}*{16} = {5}{17}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(160), EquationNomenclatureAISC360.DisplayName(695),
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), L.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                     n.ToSmartString(DataType.Unitless), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), SumSqrDist.ToSmartString(DataType.Area, "{2}[", "]{2}"), 
-                    Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}") }, "", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
         }
         /// <summary>
         /// Calculates: I_np = TimesFactor*(t_p*L^3/12 - n*t_p*d_h^3/12 - t_p*d_h*SumSqrDist)

@@ -18,7 +18,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(314),  
                     EquationNomenclatureAISC360.DisplayName(356), 
                     I_np.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"), L.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
-                    Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}") }, "", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}/({8}/2) = {9}/({10}/2) = {5}{11}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
@@ -26,7 +26,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(314),  
                     EquationNomenclatureAISC360.DisplayName(356), 
                     I_np.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"), L.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
-                    Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}") }, "", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
         }
         /// <summary>
         /// Calculates: S_np = TimesFactor*I_np/(L/2)

@@ -21,9 +21,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * (0.5*{8}) = {7} * (0.5*{9}) = {5}{10}{5}",
                                 new string[] {
                                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.PhiOmega_n),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega_n),
                                 TimesFactor.ToSmartString(),
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.PhiOmega_n),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega_n),
                                 PhiOmegaR_n.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                                 "AISC Manual 15th Ed. p.9-16",
@@ -34,8 +34,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}",
                                 new string[] {
                                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.PhiOmega_n),
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.PhiOmega_n),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega_n),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega_n),
                                 PhiOmegaR_n.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                                 "AISC Manual 15th Ed. p.9-16",

@@ -22,9 +22,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * (max(3/8 {2}[in]{2}, 2.0*{8})) = {7} * (max(3/8 {2}[in]{2}, 2.0*{9})) = {5}{10}{5}",
                             new string[] {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.t_minGusset),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.t_minGusset),
                             TimesFactor.ToSmartString(),
-                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.t_mainMemb),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.t_mainMemb),
                             t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                             18,
@@ -35,8 +35,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = max(3/8 {2}[in]{2}, 2.0*{7}) = max(3/8 {2}[in]{2}, 2.0*{8}) = {5}{9}{5}",
                             new string[] {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.t_minGusset),
-                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.t_mainMemb),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.t_minGusset),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.t_mainMemb),
                             t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                              18,

@@ -19,7 +19,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
                     , EquationNomenclatureAISC360.DisplayName(102),
                     EquationNomenclatureAISC360.DisplayName(303),
-                    c.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_o.ToSmartString(DataType.Length, "{2}[", "]{2}"), Convert.ToString(Result) }, "", EQuationPriority.Normal);
+                    c.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_o.ToSmartString(DataType.Length, "{2}[", "]{2}"), Convert.ToString(Result) }, "", EQuationPriority.Medium);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double h_o, double c, double Result)
         {
@@ -29,14 +29,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     , EquationNomenclatureAISC360.DisplayName(335),
                     TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(303),
                     EquationNomenclatureAISC360.DisplayName(102), h_o.ToSmartString(DataType.Length, "{2}[", "]{2}"), c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 2.2*({7}/{8}){1}1.65{1} = 2.2*({9}/{10}){1}1.65{1} = {5}{11}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
                     , EquationNomenclatureAISC360.DisplayName(335),
                     EquationNomenclatureAISC360.DisplayName(303),
                     EquationNomenclatureAISC360.DisplayName(102), h_o.ToSmartString(DataType.Length, "{2}[", "]{2}"), c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Medium);
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double h_o, double c, double Result)
         {
@@ -46,14 +46,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     , EquationNomenclatureAISC360.DisplayName(335),
                     TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(303),
                     EquationNomenclatureAISC360.DisplayName(102), h_o.ToSmartString(DataType.Length, "{2}[", "]{2}"), c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 2.2*{7}/{8} = 2.2*{9}/{10} = {5}{11}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
                     , EquationNomenclatureAISC360.DisplayName(335),
                     EquationNomenclatureAISC360.DisplayName(303),
                     EquationNomenclatureAISC360.DisplayName(102), h_o.ToSmartString(DataType.Length, "{2}[", "]{2}"), c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Unitless) }, "p. 9-7", EQuationPriority.Medium);
         }
 
         /// <summary>

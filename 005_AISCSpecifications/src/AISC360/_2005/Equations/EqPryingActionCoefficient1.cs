@@ -22,7 +22,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.DisplayName(
                             EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_8_PryingActionCoeff),
                         TimesFactor.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
-                    }, "p. 9-12", EQuationPriority.Highest);
+                    }, "p. 9-12", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = 1",
                     new[]
@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
                             EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_8_PryingActionCoeff)
-                    }, "p. 9-12", EQuationPriority.Highest);
+                    }, "p. 9-12", EQuationPriority.High);
         }
         #region Methods
 

@@ -39,7 +39,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         t_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         DeltaPrying.ToSmartString(DataType.Default),
                         Alpha1Prying.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
-                    }, "p. 9-12", EQuationPriority.Highest);
+                    }, "p. 9-12", EQuationPriority.High);
             else
                 AddEquationToLog(
                     "{6} = ({7}/{8}){1}2{1}*(1 + {9}*{10}) = ({11}/{12}){1}2{1}*(1 + {13}*{14}) = {5}{15}{5}",
@@ -60,7 +60,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         t_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         DeltaPrying.ToSmartString(DataType.Default),
                         Alpha1Prying.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
-                    }, "p. 9-12", EQuationPriority.Highest);
+                    }, "p. 9-12", EQuationPriority.High);
         }
         #region Methods
 

@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         t_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         DeltaPrying.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
-                    }, "p. 9-13", EQuationPriority.Highest);
+                    }, "p. 9-13", EQuationPriority.High);
             else
                 AddEquationToLog(
                     "{6} = ({7}/{8}){1}2{1}*(1 + {9}) = ({10}/{11}){1}2{1}*(1 + {12}) = {5}{13}{5}",
@@ -50,7 +50,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         t_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         DeltaPrying.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
-                    }, "p. 9-13", EQuationPriority.Highest);
+                    }, "p. 9-13", EQuationPriority.High);
         }
         #region Methods
 

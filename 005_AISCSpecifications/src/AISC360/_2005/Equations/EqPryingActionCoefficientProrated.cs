@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(
                         EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_6_ConditionEqualTributaryLengths),
                     HasEqualTributaryLengthsForExtAndInt.ToString(), Convert.ToString(Result)
-                }, "", EQuationPriority.VeryHigh);
+                }, "", EQuationPriority.High);
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                             EquationNomenclatureAISC360.Member
                                 .QForAdjacentPryingActionCoeffsAreDifferent_Int),
                         Q_int.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
-                    }, "p. 9-13", EQuationPriority.VeryHigh);
+                    }, "p. 9-13", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new[]
@@ -56,7 +56,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                             EquationNomenclatureAISC360.Member
                                 .QForAdjacentPryingActionCoeffsAreDifferent_Int),
                         Q_int.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
-                    }, "p. 9-13", EQuationPriority.VeryHigh);
+                    }, "p. 9-13", EQuationPriority.High);
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                 .QForAdjacentPryingActionCoeffsAreDifferent_Int),
                         Q_ext.ToSmartString(DataType.Default), n.ToSmartString(DataType.Default),
                         Q_int.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
-                    }, "p. 9-13", EQuationPriority.VeryHigh);
+                    }, "p. 9-13", EQuationPriority.High);
             else
                 AddEquationToLog(
                     "{6} = (2*{7} + ({8} - 2)*{9})/{8} = (2*{10} + ({11} - 2)*{12})/{11} = {5}{13}{5}",
@@ -103,7 +103,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                 .QForAdjacentPryingActionCoeffsAreDifferent_Int),
                         Q_ext.ToSmartString(DataType.Default), n.ToSmartString(DataType.Default),
                         Q_int.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
-                    }, "p. 9-13", EQuationPriority.VeryHigh);
+                    }, "p. 9-13", EQuationPriority.High);
         }
         #region Methods
 

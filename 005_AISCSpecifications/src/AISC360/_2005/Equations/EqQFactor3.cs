@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     lambda.ToSmartString(),
                     Result.ToSmartString()
                     },
-                    "p. 9-9", EQuationPriority.Level2);
+                    "p. 9-9", EQuationPriority.Low);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     lambda.ToSmartString(),
                     Result.ToSmartString()
                     },
-                    "p. 9-9", EQuationPriority.Level2);
+                    "p. 9-9", EQuationPriority.Low);
             }
         }
 

@@ -31,7 +31,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "Sec. E2", EQuationPriority.Level2);
+                    "Sec. E2", EQuationPriority.Low);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "Sec. E2", EQuationPriority.Level2);
+                    "Sec. E2", EQuationPriority.Low);
             }
         }
 

@@ -35,7 +35,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "", EQuationPriority.Level2);
+                    "", EQuationPriority.Low);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "", EQuationPriority.Level2);
+                    "", EQuationPriority.Low);
             }
         }
 

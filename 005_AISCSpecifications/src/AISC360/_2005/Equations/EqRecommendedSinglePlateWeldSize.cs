@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "p. 10-101", EQuationPriority.Level0);
+                    "p. 10-101", EQuationPriority.High);
             }
             else
             {
@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "p. 10-101", EQuationPriority.Level0);
+                    "p. 10-101", EQuationPriority.High);
             }
         }
 

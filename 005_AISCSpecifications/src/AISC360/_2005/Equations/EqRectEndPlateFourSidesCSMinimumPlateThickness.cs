@@ -51,7 +51,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     F_y.ToSmartString(DataType.bStress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "", EQuationPriority.Level2);
+                    "", EQuationPriority.Low);
             }
             else
             {
@@ -72,7 +72,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     F_y.ToSmartString(DataType.bStress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "", EQuationPriority.Level2);
+                    "", EQuationPriority.Low);
             }
         }
 

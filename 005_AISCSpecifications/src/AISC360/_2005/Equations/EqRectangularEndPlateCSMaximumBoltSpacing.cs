@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "HSS-1711 p. 98", EQuationPriority.Level2);
+                    "HSS-1711 p. 98", EQuationPriority.Low);
             }
             else
             {
@@ -41,7 +41,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "HSS-1711 p. 98", EQuationPriority.Level2);
+                    "HSS-1711 p. 98", EQuationPriority.Low);
             }
         }
 

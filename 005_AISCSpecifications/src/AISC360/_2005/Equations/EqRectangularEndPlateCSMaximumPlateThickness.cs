@@ -54,7 +54,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     N_bolts.ToSmartString(),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "", EQuationPriority.Level2);
+                    "", EQuationPriority.Low);
             }
             else
             {
@@ -75,7 +75,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     N_bolts.ToSmartString(),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "", EQuationPriority.Level2);
+                    "", EQuationPriority.Low);
             }
         }
 

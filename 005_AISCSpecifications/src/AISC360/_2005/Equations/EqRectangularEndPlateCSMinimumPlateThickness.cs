@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     N_bolts.ToSmartString(),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "", EQuationPriority.Level2);
+                    "", EQuationPriority.Low);
             }
             else
             {
@@ -78,7 +78,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     N_bolts.ToSmartString(),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "", EQuationPriority.Level2);
+                    "", EQuationPriority.Low);
             }
         }
 

@@ -35,7 +35,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.ShortLength, "{2}[", "]{2}")
                     },
-                    14, EQuationPriority.Level1);
+                    14, EQuationPriority.Medium);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.ShortLength, "{2}[", "]{2}")
                     },
-                    14, EQuationPriority.Level1);
+                    14, EQuationPriority.Medium);
             }
         }
 

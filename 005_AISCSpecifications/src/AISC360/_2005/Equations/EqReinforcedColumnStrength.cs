@@ -29,7 +29,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
           PhiOmegaR_n.ToSmartString(DataType.Force, "{2}[", "]{2}"),
           PhiOmegaR_nts.ToSmartString(DataType.Force, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-        }, "Sec. J10", EQuationPriority.Normal);
+        }, "Sec. J10", EQuationPriority.Medium);
         return;
       }
       EqEquation.AddEquationToLog("{6} = {7} + {8} = {9} + {10} = {5}{11}{5}", new[]
@@ -46,7 +46,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
         PhiOmegaR_n.ToSmartString(DataType.Force, "{2}[", "]{2}"),
         PhiOmegaR_nts.ToSmartString(DataType.Force, "{2}[", "]{2}"),
         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-      }, "Sec. J10", EQuationPriority.Normal);
+      }, "Sec. J10", EQuationPriority.Medium);
     }
     public static double Calc(double TimesFactor, double PhiOmegaR_n, double PhiOmegaR_nts)
     {

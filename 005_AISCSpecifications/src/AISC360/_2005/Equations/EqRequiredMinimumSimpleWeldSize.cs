@@ -1,12 +1,10 @@
 namespace AISCSpecifications.AISC360._2005.Equations
 {
     using ConnectionDesignFramework.Database;
-    using ConnectionDesignFramework.GlobalData;
     using System;
     using Bentley.Structural.Units;
     using ConnectionDesignFramework.Design;
     using General.Core;
-    using Enums;
 
     /// <summary>
     /// Minimum fillet weld size in sixteenths of an inch for a straight weld group under load P,
@@ -22,11 +20,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
         {
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * ({8}*16/(1 {2}[in]{2})/({9}*0.6*{10}*(2){1}1/2{1}/2*{11})) = {7} * ({12}*16/(1 {2}[in]{2})/({13}*0.6*{14}*(2){1}1/2{1}/2*{15})) = {5}{16}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.D), TimesFactor.ToSmartString(DataType.Double), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.P), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.PhiOmega), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.F_EXX), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.L_w), P.ToSmartString(DataType.PureDimension, "{2}[", "]{2}"), PhiOmega.ToSmartString(DataType.Double), F_EXX.ToSmartString(DataType.Stress, "{2}[", "]{2}"), L_w.ToSmartString(DataType.LengthDouble, "{2}[", "]{2}"), Result.ToSmartString(DataType.Double) }, "Eq. J2-4", EQuationPriority.Normal);
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}*16/(1 {2}[in]{2})/({9}*0.6*{10}*(2){1}1/2{1}/2*{11})) = {7} * ({12}*16/(1 {2}[in]{2})/({13}*0.6*{14}*(2){1}1/2{1}/2*{15})) = {5}{16}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.D), TimesFactor.ToSmartString(DataType.Double), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_EXX), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_w), P.ToSmartString(DataType.PureDimension, "{2}[", "]{2}"), PhiOmega.ToSmartString(DataType.Double), F_EXX.ToSmartString(DataType.Stress, "{2}[", "]{2}"), L_w.ToSmartString(DataType.LengthDouble, "{2}[", "]{2}"), Result.ToSmartString(DataType.Double) }, "Eq. J2-4", EQuationPriority.Medium);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = {7}*16/(1 {2}[in]{2})/({8}*0.6*{9}*(2){1}1/2{1}/2*{10}) = {11}*16/(1 {2}[in]{2})/({12}*0.6*{13}*(2){1}1/2{1}/2*{14}) = {5}{15}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.D), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.P), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.PhiOmega), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.F_EXX), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.L_w), P.ToSmartString(DataType.PureDimension, "{2}[", "]{2}"), PhiOmega.ToSmartString(DataType.Double), F_EXX.ToSmartString(DataType.Stress, "{2}[", "]{2}"), L_w.ToSmartString(DataType.LengthDouble, "{2}[", "]{2}"), Result.ToSmartString(DataType.Double) }, "Eq. J2-4", EQuationPriority.Normal);
+                EqEquation.AddEquationToLog("{6} = {7}*16/(1 {2}[in]{2})/({8}*0.6*{9}*(2){1}1/2{1}/2*{10}) = {11}*16/(1 {2}[in]{2})/({12}*0.6*{13}*(2){1}1/2{1}/2*{14}) = {5}{15}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.D), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_EXX), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_w), P.ToSmartString(DataType.PureDimension, "{2}[", "]{2}"), PhiOmega.ToSmartString(DataType.Double), F_EXX.ToSmartString(DataType.Stress, "{2}[", "]{2}"), L_w.ToSmartString(DataType.LengthDouble, "{2}[", "]{2}"), Result.ToSmartString(DataType.Double) }, "Eq. J2-4", EQuationPriority.Medium);
             }
         }
 

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using System;
 using General.Core;
-using Enums;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -27,17 +26,17 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.Revised_claw_bolt_strength),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Revised_claw_bolt_strength),
                     TimesFactor.ToSmartString(DataType.Double),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.R_nbe),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.n),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.R_ns),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_nbe),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_ns),
                     PhiOmegaR_nbe.ToSmartString(DataType.PureDimension, "{2}[", "]{2}"),
                     n.ToSmartString(DataType.Double),
                     PhiOmegaR_ns.ToSmartString(DataType.PureDimension, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.PureDimension, "{2}[", "]{2}") }
                     , "Eq. J3-6"
-                    , EQuationPriority.Tiny);
+                    , EQuationPriority.Low);
             }
             else
             {
@@ -49,16 +48,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.Revised_claw_bolt_strength),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.R_nbe),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.n),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.R_ns),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Revised_claw_bolt_strength),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_nbe),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_ns),
                     PhiOmegaR_nbe.ToSmartString(DataType.PureDimension, "{2}[", "]{2}"),
                     n.ToSmartString(DataType.Double),
                     PhiOmegaR_ns.ToSmartString(DataType.PureDimension, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.PureDimension, "{2}[", "]{2}") }
                     , "Eq. J3-6"
-                    , EQuationPriority.Tiny);
+                    , EQuationPriority.Low);
             }
         }
 

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using System;
 using General.Core;
-using Enums;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -27,15 +26,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.part_rho),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.part_rho),
                     TimesFactor.ToSmartString(DataType.Double),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.b1Prying),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.a1Prying),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b1Prying),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a1Prying),
                     b1Prying.ToSmartString(DataType.LengthDouble, "{2}[", "]{2}"),
                     a1Prying.ToSmartString(DataType.LengthDouble, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Double) }
                     , "p. 9-12"
-                    , EQuationPriority.Tiny);
+                    , EQuationPriority.Low);
             }
             else
             {
@@ -47,14 +46,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.part_rho),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.b1Prying),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.a1Prying),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.part_rho),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b1Prying),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a1Prying),
                     b1Prying.ToSmartString(DataType.LengthDouble, "{2}[", "]{2}"),
                     a1Prying.ToSmartString(DataType.LengthDouble, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Double) }
                     , "p. 9-12"
-                    , EQuationPriority.Tiny);
+                    , EQuationPriority.Low);
             }
         }
 

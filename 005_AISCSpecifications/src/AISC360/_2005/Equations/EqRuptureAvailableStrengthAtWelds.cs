@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using System;
 using General.Core;
-using Enums;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -27,15 +26,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.resistance_rupture_formula_1),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.resistance_rupture_formula_1),
                     TimesFactor.ToSmartString(DataType.Double),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.F_u),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.t_p),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_u),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                     F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.LengthDouble, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.AISCTablesC_w, "{2}[", "]{2}") }
                     , "p. 9-5"
-                    , EQuationPriority.Highest);
+                    , EQuationPriority.High);
             }
             else
             {
@@ -47,14 +46,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.resistance_rupture_formula_1),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.F_u),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Item.t_p),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.resistance_rupture_formula_1),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_u),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                     F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.LengthDouble, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.AISCTablesC_w, "{2}[", "]{2}") }
                     , "p. 9-5"
-                    , EQuationPriority.Highest);
+                    , EQuationPriority.High);
             }
         }
 

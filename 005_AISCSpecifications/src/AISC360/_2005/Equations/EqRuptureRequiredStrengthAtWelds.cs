@@ -16,7 +16,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			// entries; the symbol name is {6}, so it must stay seventh.
 			AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
 				new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-				EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_HasWeldsBothSides),
+				EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_HasWeldsBothSides),
 				HasWeldsOnBothSides.ToString(), Convert.ToString(Result) },
 			"");
 		}
@@ -32,15 +32,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * (0.6*{8}*(2){1}1/2{1}/2*{9}/16 {2}[in]{2}*2) = {7} * (0.6*{10}*(2){1}1/2{1}/2*{11}/16 {2}[in]{2}*2) = {5}{12}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_RuptureStrengthWelds),
-					TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_StrecthUltimateElectrodeMat), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_MinShearDimensionReliefGreveHolesParallelLoad),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_RuptureStrengthWelds),
+					TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_StrecthUltimateElectrodeMat), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_MinShearDimensionReliefGreveHolesParallelLoad),
 					F_EXX.ToSmartString(DataType.ForcePerArea,"{2}[", "]{2}"), Dwmin.ToSmartString(), Result.ToSmartString(DataType.ForcePerLength,"{2}[", "]{2}") },
 				"p. 9-5");
 			else
 				AddEquationToLog("{6} = 0.6*{7}*(2){1}1/2{1}/2*{8}/16 {2}[in]{2}*2 = 0.6*{9}*(2){1}1/2{1}/2*{10}/16 {2}[in]{2}*2 = {5}{11}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_RuptureStrengthWelds),
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_StrecthUltimateElectrodeMat), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_MinShearDimensionReliefGreveHolesParallelLoad),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_RuptureStrengthWelds),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_StrecthUltimateElectrodeMat), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_MinShearDimensionReliefGreveHolesParallelLoad),
 					F_EXX.ToSmartString(DataType.ForcePerArea,"{2}[", "]{2}"), Dwmin.ToSmartString(), Result.ToSmartString(DataType.ForcePerLength,"{2}[", "]{2}") },
 				"p. 9-5");
 		}
@@ -51,15 +51,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * (0.6*{8}*(2){1}1/2{1}/2*{9}/16 {2}[in]{2}) = {7} * (0.6*{10}*(2){1}1/2{1}/2*{11}/16 {2}[in]{2}) = {5}{12}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_RuptureStrengthWelds),
-					TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_StrecthUltimateElectrodeMat), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_MinShearDimensionReliefGreveHolesParallelLoad),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_RuptureStrengthWelds),
+					TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_StrecthUltimateElectrodeMat), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_MinShearDimensionReliefGreveHolesParallelLoad),
 					F_EXX.ToSmartString(DataType.ForcePerArea,"{2}[", "]{2}"), Dwmin.ToSmartString(), Result.ToSmartString(DataType.ForcePerLength,"{2}[", "]{2}") },
 				"p. 9-5");
 			else
 				AddEquationToLog("{6} = 0.6*{7}*(2){1}1/2{1}/2*{8}/16 {2}[in]{2} = 0.6*{9}*(2){1}1/2{1}/2*{10}/16 {2}[in]{2} = {5}{11}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_RuptureStrengthWelds),
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_StrecthUltimateElectrodeMat), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_MinShearDimensionReliefGreveHolesParallelLoad),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_RuptureStrengthWelds),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_StrecthUltimateElectrodeMat), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_MinShearDimensionReliefGreveHolesParallelLoad),
 					F_EXX.ToSmartString(DataType.ForcePerArea,"{2}[", "]{2}"), Dwmin.ToSmartString(), Result.ToSmartString(DataType.ForcePerLength,"{2}[", "]{2}") },
 				"p. 9-5");
 		}

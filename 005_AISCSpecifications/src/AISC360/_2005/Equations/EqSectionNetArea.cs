@@ -16,18 +16,18 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * ({8} - {9}*{10}*{11}) = {7} * ({12} - {13}*{14}*{15}) = {5}{16}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_NetSectionArea),
-					TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_Area), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_TotalHoles),
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_TotalThicknessRemovedBySlots), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_Diameter),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_NetSectionArea),
+					TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_Area), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_TotalHoles),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_TotalThicknessRemovedBySlots), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_Diameter),
 					A_g.ToSmartString(DataType.Area,"{2}[", "]{2}"),  n_h.ToSmartString(),
 					t_p.ToSmartString(DataType.Length,"{2}[", "]{2}"),  L_h.ToSmartString(DataType.Length,"{2}[", "]{2}"), Result.ToSmartString(DataType.Area,"{2}[", "]{2}") },
 					"Sec. D3-2", EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = {7} - {8}*{9}*{10} = {11} - {12}*{13}*{14} = {5}{15}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_NetSectionArea),
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_Area), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_TotalHoles),
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_TotalThicknessRemovedBySlots), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_Diameter),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_NetSectionArea),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_Area), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_TotalHoles),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_TotalThicknessRemovedBySlots), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_Diameter),
 					A_g.ToSmartString(DataType.Area,"{2}[", "]{2}"),  n_h.ToSmartString(),
 					t_p.ToSmartString(DataType.Length,"{2}[", "]{2}"),  L_h.ToSmartString(DataType.Length,"{2}[", "]{2}"), Result.ToSmartString(DataType.Area,"{2}[", "]{2}") },
 					"Sec. D3-2", EQuationPriority.Low);

@@ -14,19 +14,19 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * ({8} - {9}*{10}) = {7} * ({11} - {12}*{13}) = {5}{14}{5}",
 				new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_SheddLagEffectiveLength),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_SheddLagEffectiveLength),
 					TimesFactor.ToSmartString(),
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_ShearMemberLength),
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_InLineHoles), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_Diameter),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_ShearMemberLength),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_InLineHoles), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_Diameter),
 					L.ToSmartString(DataType.Length,"{2}[", "]{2}"),  n.ToSmartString(),
 					L_h.ToSmartString(DataType.Length,"{2}[", "]{2}"),  Result.ToSmartString(DataType.Length,"{2}[", "]{2}") },
 				"DG4 Eq. 3-13", EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = {7} - {8}*{9} = {10} - {11}*{12} = {5}{13}{5}",
 				new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_SheddLagEffectiveLength),
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_ShearMemberLength),
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_InLineHoles), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_Diameter), 
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_SheddLagEffectiveLength),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_ShearMemberLength),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_InLineHoles), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_Diameter), 
 					L.ToSmartString(DataType.Length,"{2}[", "]{2}"),  n.ToSmartString(),
 					L_h.ToSmartString(DataType.Length,"{2}[", "]{2}"),  Result.ToSmartString(DataType.Length,"{2}[", "]{2}") },
 				"DG4 Eq. 3-13", EQuationPriority.Low);

@@ -15,20 +15,20 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * ({8}*{9}*{10}/{11}) = {7} * ({12}*{13}*{14}/{15}) = {5}{16}{5}",
 				new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_ReducedValueMaxStrength),
-					TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_PhiOmegaReductionFactor),
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_MinUltimateTensileStretch),
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_NetPlasticSectionModulus), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_Distance),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_ReducedValueMaxStrength),
+					TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_PhiOmegaReductionFactor),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_MinUltimateTensileStretch),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_NetPlasticSectionModulus), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_Distance),
 					PhiOmega.ToSmartString(),  F_u.ToSmartString(DataType.ForcePerArea,"{2}[", "]{2}"),
 					Z_net.ToSmartString(DataType.Volume,"{2}[", "]{2}"),  e.ToSmartString(DataType.Length,"{2}[", "]{2}"), Result.ToSmartString(DataType.Force,"{2}[", "]{2}") },
 				"p. 9-6");
 			else
 				AddEquationToLog("{6} = {7}*{8}*{9}/{10} = {11}*{12}*{13}/{14} = {5}{15}{5}",
 				new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_ReducedValueMaxStrength),
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_PhiOmegaReductionFactor),
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_MinUltimateTensileStretch),
-					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_NetPlasticSectionModulus), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ID_Distance),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_ReducedValueMaxStrength),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_PhiOmegaReductionFactor),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_MinUltimateTensileStretch),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_NetPlasticSectionModulus), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ID_Distance),
 					PhiOmega.ToSmartString(),  F_u.ToSmartString(DataType.ForcePerArea,"{2}[", "]{2}"),
 					Z_net.ToSmartString(DataType.Volume,"{2}[", "]{2}"),  e.ToSmartString(DataType.Length,"{2}[", "]{2}"), Result.ToSmartString(DataType.Force,"{2}[", "]{2}") },
 				"p. 9-6");

@@ -25,7 +25,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
         {
             AddEquationToLog("{6}>1{3} ® {3}{7}>1{3} ® {3}{5}{8}{5}",
             new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.n),
+            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n),
             n.ToSmartString(),
             Convert.ToString(Result)
             }, "");
@@ -46,12 +46,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // half of the equation.
                 AddEquationToLog("{6} = {7} * (2*({8} + ({9} - 1)*{10})*{11}) = {7} * (2*({12} + ({13} - 1)*{14})*{15}) = {5}{16}{5}",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.R_n),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_n),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.L),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.n_c),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.g),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.t_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                         L.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), g.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                        }, "Sec. J4-3");
             }
@@ -61,11 +61,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // one lower than in the factored form.
                 AddEquationToLog("{6} = 2*({7} + ({8} - 1)*{9})*{10} = 2*({11} + ({12} - 1)*{13})*{14} = {5}{15}{5}",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.R_n),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.L),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.n_c),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.g),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.t_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_n),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                         L.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), g.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                        }, "Sec. J4-3");
             }
@@ -80,12 +80,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (({8} + ({9} - 1)*{10})*{11}) = {7} * (({12} + ({13} - 1)*{14})*{15}) = {5}{16}{5}",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.R_n),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_n),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.L),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.n_c),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.g),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.t_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                         L.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), g.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                        }, "Sec. J4-3");
             }
@@ -93,11 +93,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = ({7} + ({8} - 1)*{9})*{10} = ({11} + ({12} - 1)*{13})*{14} = {5}{15}{5}",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.R_n),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.L),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.n_c),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.g),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.t_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_n),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                         L.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), g.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                        }, "Sec. J4-3");
             }

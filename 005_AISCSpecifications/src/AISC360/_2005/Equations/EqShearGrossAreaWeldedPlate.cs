@@ -24,10 +24,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.R_n),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_n),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.L),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.t_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                         L.ToSmartString(DataType.Length, "{2}[", "]{2}"),t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),  Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                        }, "Sec. J4-3");
             }
@@ -38,9 +38,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // values take {9} and {10}.
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
               new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.R_n),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.L),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.t_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_n),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                         L.ToSmartString(DataType.Length, "{2}[", "]{2}"),t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
               }, "Sec. J4-3");
 

@@ -22,8 +22,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
         {
             AddEquationToLog("{6}>=1.3*{7}{3} ® {3}{8}>=1.3*{9}{3} ® {3}{5}{10}{5}",
             new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.l),
-            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.D),
+            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l),
+            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.D),
             l.ToSmartString(DataType.Length, "{2}[", "]{2}"), D.ToSmartString(DataType.Length, "{2}[", "]{2}"),Convert.ToString(Result)
             },"");
         }
@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.U),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U),
                         TimesFactor.ToSmartString(),
                         Result.ToSmartString()
                        }, "Table D3.1");
@@ -48,7 +48,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 
                 AddEquationToLog("{6} = 1",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.U)
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U)
 
                        }, "Table D3.1");
 
@@ -63,10 +63,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (1 - {8}/{9}) = {7} * (1 - {10}/{11}) = {5}{12}{5}",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.U),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.xeccBP),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.l),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.xeccBP),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l),
                         x_ecc.ToSmartString(DataType.Length, "{2}[", "]{2}"), l.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString()
                        }, "Table D3.1");
             }
@@ -75,9 +75,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
 
                 AddEquationToLog("{6} = 1 - {7}/{8} = 1 - {9}/{10} = {5}{11}{5}",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.U),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.xeccBP),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.l),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.xeccBP),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l),
                         x_ecc.ToSmartString(DataType.Length, "{2}[", "]{2}"), l.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString()
 
                        }, "Table D3.1");

@@ -22,7 +22,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
         {
             AddEquationToLog("{6}>=4{3} ® {3}{7}>=4{3} ® {3}{5}{8}{5}",
             new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.n),
+            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n),
             n.ToSmartString(),
             Convert.ToString(Result)
             },"");
@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.8) = {7} * (0.8) = {5}{8}{5}",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.U),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U),
                         TimesFactor.ToSmartString(),
                         Result.ToSmartString()
                        }, "Table D3.1");
@@ -48,7 +48,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 
                 AddEquationToLog("{6} = 0.8",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.U)
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U)
 
                        }, "Table D3.1");
             }
@@ -62,7 +62,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.6) = {7} * (0.6) = {5}{8}{5}",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.U),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U),
                         TimesFactor.ToSmartString(),
                         Result.ToSmartString()
                        }, "Table D3.1");
@@ -72,7 +72,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 
                 AddEquationToLog("{6} = 0.6",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.U)
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U)
                        }, "Table D3.1");
 
             }

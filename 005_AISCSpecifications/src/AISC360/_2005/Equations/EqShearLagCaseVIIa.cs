@@ -22,8 +22,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
         {
             AddEquationToLog("{6}>=2/3*{7}{3} ® {3}{8}>=2/3*{9}{3} ® {3}{5}{10}{5}",
             new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.b_f),
-            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.depth),
+            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_f),
+            EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.depth),
             b_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), depth.ToSmartString(DataType.Length, "{2}[", "]{2}"), Convert.ToString(Result)
             },"");
         }
@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.9) = {7} * (0.9) = {5}{8}{5}",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.U),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U),
                         TimesFactor.ToSmartString(),
                         Result.ToSmartString()
                        }, "Table D3.1");
@@ -48,7 +48,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 
                 AddEquationToLog("{6} = 0.9",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.U)
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U)
 
                        }, "Table D3.1");
 
@@ -63,7 +63,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.85) = {7} * (0.85) = {5}{8}{5}",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.U),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U),
                         TimesFactor.ToSmartString(),
                         Result.ToSmartString()
                        }, "Table D3.1");
@@ -73,7 +73,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 
                 AddEquationToLog("{6} = 0.85",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.U)
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U)
                        }, "Table D3.1");
 
             }

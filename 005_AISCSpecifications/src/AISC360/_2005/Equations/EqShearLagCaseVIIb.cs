@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.7) = {7} * (0.7) = {5}{8}{5}",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.U),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U),
                         TimesFactor.ToSmartString(),Result.ToSmartString()
                        }, "Table D3.1");
             }
@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 
                 AddEquationToLog("{6} = 0.7",
                        new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~",  "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.ConstantsAISC360.U)
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U)
 
                        }, "Table D3.1");
 

@@ -13,10 +13,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
 
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (Min(1.3*{8}, Max({8}, {9}))) = {7} * (Min(1.3*{10}, Max({10}, {11}))) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(388), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(139), EquationNomenclatureAISC360.DisplayName(355), D.ToSmartString(DataType.Length, "{2}[", "]{2}"), l.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.Primary);
+                    EquationNomenclatureAISC360.DisplayName(388), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(139), EquationNomenclatureAISC360.DisplayName(355), D.ToSmartString(DataType.Length, "{2}[", "]{2}"), l.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.High);
             else
                 AddEquationToLog("{6} = Min(1.3*{7}, Max({7}, {8})) = Min(1.3*{9}, Max({9}, {10})) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(388), EquationNomenclatureAISC360.DisplayName(139), EquationNomenclatureAISC360.DisplayName(355), D.ToSmartString(DataType.Length, "{2}[", "]{2}"), l.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.Primary);
+                    EquationNomenclatureAISC360.DisplayName(388), EquationNomenclatureAISC360.DisplayName(139), EquationNomenclatureAISC360.DisplayName(355), D.ToSmartString(DataType.Length, "{2}[", "]{2}"), l.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double D, double l)

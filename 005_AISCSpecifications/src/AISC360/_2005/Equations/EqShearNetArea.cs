@@ -16,11 +16,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (({8} + ({9} - 1)*({10} - {11}) - {11}/2)*{12}) = {7} * (({13} + ({14} - 1)*({15} - {16}) - {16}/2)*{17}) = {5}{18}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(29), TimesFactor.ToSmartString(),
                     EquationNomenclatureAISC360.DisplayName(381), EquationNomenclatureAISC360.DisplayName(487), EquationNomenclatureAISC360.DisplayName(690), EquationNomenclatureAISC360.DisplayName(184), EquationNomenclatureAISC360.DisplayName(726), L_ev.ToSmartString(DataType.Length, "{2}[", "]{2}"), n.ToSmartString(),
-                    spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"), dh_v.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.Primary);
+                    spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"), dh_v.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.High);
             else
                 AddEquationToLog("{6} = ({7} + ({8} - 1)*({9} - {10}) - {10}/2)*{11} = ({12} + ({13} - 1)*({14} - {15}) - {15}/2)*{16} = {5}{17}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(29),
                     EquationNomenclatureAISC360.DisplayName(381), EquationNomenclatureAISC360.DisplayName(487), EquationNomenclatureAISC360.DisplayName(690), EquationNomenclatureAISC360.DisplayName(184), EquationNomenclatureAISC360.DisplayName(726), L_ev.ToSmartString(DataType.Length, "{2}[", "]{2}"), n.ToSmartString(),
-                    spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"), dh_v.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.Primary);
+                    spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"), dh_v.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double L_ev, double n, double spa_V, double dh_v, double t_p)

@@ -14,7 +14,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
         private static void WriteConditionToLog(double n, bool Result)
         {
             AddEquationToLog("{6}>1{3} ® {3}{7}>1{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(487),
-                n.ToSmartString(), Convert.ToString(Result) }, "", EQuationPriority.Primary);
+                n.ToSmartString(), Convert.ToString(Result) }, "", EQuationPriority.High);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double L, double n_c, double g, double dh_h, double t_p, double Result)
@@ -26,12 +26,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * (2*({8} + ({9} - 1)*{10} - {11}*({9} - 0.5))*{12}) = {7} * (2*({13} + ({14} - 1)*{15} - {16}*({14} - 0.5))*{17}) = {5}{18}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(29), TimesFactor.ToSmartString(),
                     EquationNomenclatureAISC360.DisplayName(356), EquationNomenclatureAISC360.DisplayName(496), EquationNomenclatureAISC360.DisplayName(270), EquationNomenclatureAISC360.DisplayName(183), EquationNomenclatureAISC360.DisplayName(726), L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     n_c.ToSmartString(),
-                    g.ToSmartString(DataType.Length, "{2}[", "]{2}"), dh_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.Primary);
+                    g.ToSmartString(DataType.Length, "{2}[", "]{2}"), dh_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.High);
             else
                 AddEquationToLog("{6} = 2*({7} + ({8} - 1)*{9} - {10}*({8} - 0.5))*{11} = 2*({12} + ({13} - 1)*{14} - {15}*({13} - 0.5))*{16} = {5}{17}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(29),
                     EquationNomenclatureAISC360.DisplayName(356), EquationNomenclatureAISC360.DisplayName(496), EquationNomenclatureAISC360.DisplayName(270), EquationNomenclatureAISC360.DisplayName(183), EquationNomenclatureAISC360.DisplayName(726), L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     n_c.ToSmartString(),
-                    g.ToSmartString(DataType.Length, "{2}[", "]{2}"), dh_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.Primary);
+                    g.ToSmartString(DataType.Length, "{2}[", "]{2}"), dh_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.High);
         }
 
         private static void WriteCalcFalseToLog(double TimesFactor, double L, double n_c, double g, double dh_h, double t_p, double Result)
@@ -42,12 +42,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * (({8} + ({9} - 1)*{10} - {11}*({9} - 0.5))*{12}) = {7} * (({13} + ({14} - 1)*{15} - {16}*({14} - 0.5))*{17}) = {5}{18}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(29), TimesFactor.ToSmartString(),
                     EquationNomenclatureAISC360.DisplayName(356), EquationNomenclatureAISC360.DisplayName(496), EquationNomenclatureAISC360.DisplayName(270), EquationNomenclatureAISC360.DisplayName(183), EquationNomenclatureAISC360.DisplayName(726), L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     n_c.ToSmartString(),
-                    g.ToSmartString(DataType.Length, "{2}[", "]{2}"), dh_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.Primary);
+                    g.ToSmartString(DataType.Length, "{2}[", "]{2}"), dh_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.High);
             else
                 AddEquationToLog("{6} = ({7} + ({8} - 1)*{9} - {10}*({8} - 0.5))*{11} = ({12} + ({13} - 1)*{14} - {15}*({13} - 0.5))*{16} = {5}{17}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(29),
                     EquationNomenclatureAISC360.DisplayName(356), EquationNomenclatureAISC360.DisplayName(496), EquationNomenclatureAISC360.DisplayName(270), EquationNomenclatureAISC360.DisplayName(183), EquationNomenclatureAISC360.DisplayName(726), L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     n_c.ToSmartString(),
-                    g.ToSmartString(DataType.Length, "{2}[", "]{2}"), dh_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.Primary);
+                    g.ToSmartString(DataType.Length, "{2}[", "]{2}"), dh_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.High);
         }
 
         public static bool Condition(double n)

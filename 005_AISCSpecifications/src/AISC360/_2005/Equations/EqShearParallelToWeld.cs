@@ -17,12 +17,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * ({8}*0.6*{9}*{10}*{11}) = {7} * ({12}*0.6*{13}*{14}*{15}) = {5}{16}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(582), TimesFactor.ToSmartString(),
                     EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(258), EquationNomenclatureAISC360.DisplayName(726), EquationNomenclatureAISC360.DisplayName(356),
-                    PhiOmega.ToSmartString(), F_y.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), L.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 3, EQuationPriority.Mandatory);
+                    PhiOmega.ToSmartString(), F_y.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), L.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 3, EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*0.6*{8}*{9}*{10} = {11}*0.6*{12}*{13}*{14} = {5}{15}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(582),
                     EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(258), EquationNomenclatureAISC360.DisplayName(726), EquationNomenclatureAISC360.DisplayName(356),
-                    PhiOmega.ToSmartString(), F_y.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), L.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 3, EQuationPriority.Mandatory);
+                    PhiOmega.ToSmartString(), F_y.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), L.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 3, EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double PhiOmega, double F_y, double t_p, double L)

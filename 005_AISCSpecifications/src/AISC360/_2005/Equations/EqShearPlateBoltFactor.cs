@@ -16,7 +16,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             // The condition is logged twice, first with symbols and then with the actual values,
             // then the boolean outcome.
             AddEquationToLog("({6}>=10) and ({6}<=12) and ({7}){3} ® {3}({8}>=10) and ({8}<=12) and ({9}){3} ® {3}{5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                EquationNomenclatureAISC360.DisplayName(487), EquationNomenclatureAISC360.DisplayName(329), n.ToSmartString(), IsStandardHole.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Secondary);
+                EquationNomenclatureAISC360.DisplayName(487), EquationNomenclatureAISC360.DisplayName(329), n.ToSmartString(), IsStandardHole.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Low);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double Result)
@@ -25,10 +25,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
 
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (1.25) = {7} * (1.25) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(98),
-                    TimesFactor.ToSmartString(), Result.ToSmartString() }, FLabelTable, EQuationPriority.Secondary);
+                    TimesFactor.ToSmartString(), Result.ToSmartString() }, FLabelTable, EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = 1.25", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(98) },
-                    FLabelTable, EQuationPriority.Secondary);
+                    FLabelTable, EQuationPriority.Low);
         }
 
         private static void WriteCalcFalseToLog(double TimesFactor,  double Result)
@@ -37,10 +37,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
 
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(98),
-                    TimesFactor.ToSmartString(), Result.ToSmartString() }, FLabelTable, EQuationPriority.Secondary);
+                    TimesFactor.ToSmartString(), Result.ToSmartString() }, FLabelTable, EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = 1", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(98) },
-                    FLabelTable, EQuationPriority.Secondary);
+                    FLabelTable, EQuationPriority.Low);
         }
 
         /// <summary>

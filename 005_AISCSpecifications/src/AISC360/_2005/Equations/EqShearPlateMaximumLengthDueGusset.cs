@@ -15,10 +15,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
 
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(386), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(356), L.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.Mandatory);
+                    EquationNomenclatureAISC360.DisplayName(386), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(356), L.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(386), EquationNomenclatureAISC360.DisplayName(356), L.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.Mandatory);
+                    EquationNomenclatureAISC360.DisplayName(386), EquationNomenclatureAISC360.DisplayName(356), L.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, FLabelTable, EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double L)

@@ -34,7 +34,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                       Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),  //8 
                                                },
                                                 "Tables J3.4",
-                                                 EQuationPriority.NoChoice
+                                                 EQuationPriority.Low
                                                );
             }
             else
@@ -46,7 +46,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                     EquationNomenclatureAISC360.DisplayName(378), //6,Minimum horizontal edge distance for vertical bolt groups on shear plate connections
                                                },
                                                 "Tables J3.4",
-                                                 EQuationPriority.NoChoice
+                                                 EQuationPriority.Low
                                                );
             }
         }

@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                       Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),  //8 
                                                },
                                                 "Tables J3.4",
-                                                 EQuationPriority.NoChoice
+                                                 EQuationPriority.Low
                                                );
             }
             else
@@ -44,7 +44,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                     EquationNomenclatureAISC360.DisplayName(382), //6,Minimum vertical edge distance for horizontal bolt groups on shear plate connections
                                                },
                                                 "Tables J3.4",
-                                                 EQuationPriority.NoChoice
+                                                 EQuationPriority.Low
                                                );
             }
         }

@@ -40,7 +40,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                       Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),     //14
                                                },
                                                 "Eq. J4-4",
-                                                 EQuationPriority.Important
+                                                 EQuationPriority.High
                                                );
             }
             else
@@ -59,7 +59,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),     //13
                                                },
                                                 "Eq. J4-4",
-                                                 EQuationPriority.Important
+                                                 EQuationPriority.High
                                                );
             }
         }

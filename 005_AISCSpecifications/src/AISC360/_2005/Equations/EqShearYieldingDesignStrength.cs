@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                       Result.ToSmartString(DataType.PRESSURE, "{2}[", "]{2}"),     //12
                                                },
                                                 "J4-1",
-                                                 EQuationPriority.Ignorable
+                                                 EQuationPriority.Low
                                                );
             }
             else
@@ -53,7 +53,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 Result.ToSmartString(DataType.PRESSURE, "{2}[", "]{2}"),     //11
                                                },
                                                 "J4-1",
-                                                 EQuationPriority.Ignorable
+                                                 EQuationPriority.Low
                                                );
             }
         }

@@ -39,7 +39,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                       Result.ToSmartString(DataType.AREA, "{2}[", "]{2}"),     //12
                                                },
                                                 "Sec. J2.4",
-                                                 EQuationPriority.Ignorable
+                                                 EQuationPriority.Low
                                                );
             }
             else
@@ -56,7 +56,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 Result.ToSmartString(DataType.AREA, "{2}[", "]{2}"),     //11
                                                },
                                                 "Sec. J2.4",
-                                                 EQuationPriority.Ignorable
+                                                 EQuationPriority.Low
                                                );
             }
         }

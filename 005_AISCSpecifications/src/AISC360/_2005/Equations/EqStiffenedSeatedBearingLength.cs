@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                       Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")  //12
                                                },
                                                 "p. 10-95",
-                                                 EQuationPriority.NoChoice
+                                                 EQuationPriority.Low
                                                );
             }
             else
@@ -53,7 +53,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                       Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")  //11
                                                },
                                                 "p. 10-95",
-                                                 EQuationPriority.NoChoice
+                                                 EQuationPriority.Low
                                                );
             }
         }

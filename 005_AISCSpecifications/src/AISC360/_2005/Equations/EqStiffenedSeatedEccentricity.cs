@@ -35,7 +35,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                       Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")  //10
                                                },
                                                 2,
-                                                 EQuationPriority.Ignorable
+                                                 EQuationPriority.Low
                                                );
             }
             else
@@ -50,7 +50,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                   Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")  //9
                                                },
                                                 2,
-                                                 EQuationPriority.Ignorable
+                                                 EQuationPriority.Low
                                                );
             }
         }

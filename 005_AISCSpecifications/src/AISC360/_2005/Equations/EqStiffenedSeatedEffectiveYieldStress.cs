@@ -35,7 +35,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                       Result.ToSmartString(DataType.PRESSURE, "{2}[", "]{2}")     //12
                                                },
                                                 2,
-                                                 EQuationPriority.Ignorable
+                                                 EQuationPriority.Low
                                                );
             }
             else
@@ -52,7 +52,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                       Result.ToSmartString(DataType.PRESSURE, "{2}[", "]{2}")     //11
                                                },
                                                 2,
-                                                 EQuationPriority.Ignorable
+                                                 EQuationPriority.Low
                                                );
             }
         }

@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                       Result.ToSmartString(DataType.UNITLESS)    //12
                                                },
                                                 2,
-                                                 EQuationPriority.NoChoice
+                                                 EQuationPriority.Low
                                                );
             }
             else
@@ -53,7 +53,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                       Result.ToSmartString(DataType.UNITLESS)    //11
                                                },
                                                 2,
-                                                 EQuationPriority.NoChoice
+                                                 EQuationPriority.Low
                                                );
             }
         }

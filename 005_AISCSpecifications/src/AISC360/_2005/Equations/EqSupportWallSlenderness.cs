@@ -18,10 +18,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog(
                     "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EqSupportWallSlendernessSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqSupportWallSlendernessSymbol),
                     TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.BiSymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.tWSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.BiSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tWSymbol),
                     B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(),
                     "Sec. K1.3b - Sec. K1.4b", EQuationPriority.Low);
             }
@@ -30,9 +30,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog(
                     "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EqSupportWallSlendernessSymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.BiSymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.tWSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqSupportWallSlendernessSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.BiSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tWSymbol),
                     B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(),
                     "Sec. K1.3b - Sec. K1.4b", EQuationPriority.Low);
             }

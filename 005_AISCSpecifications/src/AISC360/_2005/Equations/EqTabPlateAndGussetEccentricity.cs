@@ -18,10 +18,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog(
                     "{6} = {7} * (({8} + {9})/2) = {7} * (({10} + {11})/2) = {5}{12}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.eyccSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.eyccSymbol),
                     TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.tpSymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.tgSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tpSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tgSymbol),
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     "DG. 24 Sec. 5.2", EQuationPriority.Medium);
             }
@@ -30,9 +30,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog(
                     "{6} = ({7} + {8})/2 = ({9} + {10})/2 = {5}{11}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.eyccSymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.tpSymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.tgSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.eyccSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tpSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tgSymbol),
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     "DG. 24 Sec. 5.2", EQuationPriority.Medium);
             }

@@ -16,9 +16,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog(
                     "{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EqTeeMinimumLengthSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqTeeMinimumLengthSymbol),
                     TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.TSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.TSymbol),
                     T.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     "P. 10-129", EQuationPriority.Medium);
             }
@@ -29,8 +29,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog(
                     "{6} = {7}/2 = {8}/2 = {5}{9}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EqTeeMinimumLengthSymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.TSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqTeeMinimumLengthSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.TSymbol),
                     T.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     "P. 10-129", EQuationPriority.Medium);
             }

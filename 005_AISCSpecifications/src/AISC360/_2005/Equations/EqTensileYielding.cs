@@ -18,27 +18,27 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog(
                     "{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EqTensileYieldingSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqTensileYieldingSymbol),
                     TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.PhiLRFDOmegaASDSymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.FySymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.AgSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiLRFDOmegaASDSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.FySymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.AgSymbol),
                     PhiOmega.ToSmartString(),
                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                    "Eq. J4-1", EQuationPriority.Highest);
+                    "Eq. J4-1", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog(
                     "{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EqTensileYieldingSymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.PhiLRFDOmegaASDSymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.FySymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.AgSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqTensileYieldingSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiLRFDOmegaASDSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.FySymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.AgSymbol),
                     PhiOmega.ToSmartString(),
                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                    "Eq. J4-1", EQuationPriority.Highest);
+                    "Eq. J4-1", EQuationPriority.High);
             }
         }
 

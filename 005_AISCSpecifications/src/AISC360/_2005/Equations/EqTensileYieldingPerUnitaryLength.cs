@@ -18,27 +18,27 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog(
                     "{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EqTensileYieldingPerUnitaryLengthSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqTensileYieldingPerUnitaryLengthSymbol),
                     TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.PhiLRFDOmegaASDSymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.FySymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.twSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiLRFDOmegaASDSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.FySymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.twSymbol),
                     PhiOmega.ToSmartString(),
                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.UnitaryForce, "{2}[", "]{2}"),
-                    "Eq. J4-1", EQuationPriority.Highest);
+                    "Eq. J4-1", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog(
                     "{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EqTensileYieldingPerUnitaryLengthSymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.PhiLRFDOmegaASDSymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.FySymbol),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.twSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqTensileYieldingPerUnitaryLengthSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiLRFDOmegaASDSymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.FySymbol),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.twSymbol),
                     PhiOmega.ToSmartString(),
                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.UnitaryForce, "{2}[", "]{2}"),
-                    "Eq. J4-1", EQuationPriority.Highest);
+                    "Eq. J4-1", EQuationPriority.High);
             }
         }
 

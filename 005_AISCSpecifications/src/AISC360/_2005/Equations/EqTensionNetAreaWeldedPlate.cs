@@ -30,10 +30,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationsConstants.SmallItalicSection,
                     EquationsConstants.BoldSection,
 
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.A_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_n),
                     TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.L_w),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.t_p),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                     L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
@@ -50,9 +50,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationsConstants.SmallItalicSection,
                     EquationsConstants.BoldSection,
 
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.A_n),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.L_w),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.t_p),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                     L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}")

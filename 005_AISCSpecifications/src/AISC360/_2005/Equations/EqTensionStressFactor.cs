@@ -29,7 +29,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 EquationsConstants.SmallItalicSection,
                 EquationsConstants.BoldSection,
 
-                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.U),
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U),
                 IsStressUniform.ToString(),
                 Convert.ToString(Result)
             }, "");
@@ -51,7 +51,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationsConstants.SmallItalicSection,
                     EquationsConstants.BoldSection,
 
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.U_bs),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U_bs),
                     TimesFactor.ToSmartString(),
                     Result.ToSmartString()
                 }, "Sec. J4-3");
@@ -67,7 +67,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationsConstants.SmallItalicSection,
                     EquationsConstants.BoldSection,
 
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.U_bs)
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U_bs)
                 }
                 , "Sec. J4-3");
             }
@@ -89,7 +89,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationsConstants.SmallItalicSection,
                     EquationsConstants.BoldSection,
 
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.U_bs),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U_bs),
                     TimesFactor.ToSmartString(),
                     Result.ToSmartString()
                 }, "Sec. J4-3");
@@ -105,7 +105,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationsConstants.SmallItalicSection,
                     EquationsConstants.BoldSection,
 
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.U_bs)
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U_bs)
                 }
                 , "Sec. J4-3");
             }

@@ -30,15 +30,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationsConstants.SmallItalicSection,
                     EquationsConstants.BoldSection,
 
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.R_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_n),
                     TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.F_n),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
                     PhiOmega.ToSmartString(),
                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
 
-                }, "J4-1", EQuationPriority.Mid);
+                }, "J4-1", EQuationPriority.Medium);
             }
             else
             {
@@ -51,14 +51,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationsConstants.SmallItalicSection,
                     EquationsConstants.BoldSection,
 
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.R_n),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.F_n),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.EParameter.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
                     PhiOmega.ToSmartString(),
                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                 }
-                , "J4-1", EQuationPriority.Mid);
+                , "J4-1", EQuationPriority.Medium);
             }
         }
 

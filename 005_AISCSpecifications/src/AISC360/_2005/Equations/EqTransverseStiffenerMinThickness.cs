@@ -20,10 +20,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "{7} * (max(0.5*{10}, {11}/15)) = " +
                     "{5}{12}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.t_p_thickness_of_the_stiffener.DisplayName(),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p_thickness_of_the_stiffener),
                     TimesFactor.ToSmartString(DataType.NoDimension),
-                    EquationNomenclatureAISC360.t_f_thickness_of_flange.DisplayName(),
-                    EquationNomenclatureAISC360.b_width.DisplayName(),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_f_thickness_of_flange),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_width),
                     t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
@@ -34,9 +34,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "max(0.5*{9}, {10}/15) = " +
                     "{5}{11}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.t_p_thickness_of_the_stiffener.DisplayName(),
-                    EquationNomenclatureAISC360.t_f_thickness_of_flange.DisplayName(),
-                    EquationNomenclatureAISC360.b_width.DisplayName(),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p_thickness_of_the_stiffener),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_f_thickness_of_flange),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_width),
                     t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")

@@ -26,18 +26,18 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			{
 				AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.alpha.DisplayName(), TimesFactor.ToSmartString(DataType.Unitless),
-					EquationNomenclatureAISC360.alphaBar.DisplayName(), alphaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alpha), TimesFactor.ToSmartString(DataType.Unitless),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alphaBar), alphaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"p. 13-10", EQuationPriority.Normal);
+					"p. 13-10", EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog("{6} = {7} = {5}{9}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.alpha.DisplayName(), EquationNomenclatureAISC360.alphaBar.DisplayName(),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alpha), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alphaBar),
 					alphaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"p. 13-10", EQuationPriority.Normal);
+					"p. 13-10", EQuationPriority.Medium);
 			}
 		}
 		#endregion Форматировать и записать в лог формат

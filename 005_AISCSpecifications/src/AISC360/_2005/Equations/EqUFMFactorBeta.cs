@@ -22,33 +22,33 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			{
 				AddEquationToLog("{6} = {7} * (({8} - {9}*{10})/{11}) = {7} * (({12} - {13}*{14})/{15}) = {5}{16}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.beta.DisplayName(), TimesFactor.ToSmartString(DataType.Unitless),
-					EquationNomenclatureAISC360.Kp.DisplayName(),
-					EquationNomenclatureAISC360.KUFMFormula.DisplayName(),
-					EquationNomenclatureAISC360.tanTHETA.DisplayName(),
-					EquationNomenclatureAISC360.DUFMFormula.DisplayName(),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.beta), TimesFactor.ToSmartString(DataType.Unitless),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Kp),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.KUFMFormula),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tanTHETA),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DUFMFormula),
 					Kp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					K_UFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					tanTHETA.ToSmartString(DataType.Unitless),
 					D_UFM.ToSmartString(DataType.Unitless),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"p. 13-10", EQuationPriority.Normal);
+					"p. 13-10", EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog("{6} = ({7} - {8}*{9})/{10} = ({11} - {12}*{13})/{14} = {5}{15}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.beta.DisplayName(),
-					EquationNomenclatureAISC360.Kp.DisplayName(),
-					EquationNomenclatureAISC360.KUFMFormula.DisplayName(),
-					EquationNomenclatureAISC360.tanTHETA.DisplayName(),
-					EquationNomenclatureAISC360.DUFMFormula.DisplayName(),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.beta),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Kp),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.KUFMFormula),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tanTHETA),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DUFMFormula),
 					Kp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					K_UFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					tanTHETA.ToSmartString(DataType.Unitless),
 					D_UFM.ToSmartString(DataType.Unitless),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"p. 13-10", EQuationPriority.Normal);
+					"p. 13-10", EQuationPriority.Medium);
 			}
 		}
 		#endregion Форматировать и записать в лог формат

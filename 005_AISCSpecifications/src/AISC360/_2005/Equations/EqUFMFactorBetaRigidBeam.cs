@@ -25,18 +25,18 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			{
 				AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.beta.DisplayName(), TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.betaBar.DisplayName(), betaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.beta), TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.betaBar), betaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"p. 13-10", EQuationPriority.Normal);
+					"p. 13-10", EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog("{6} = {7} = {5}{9}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.beta.DisplayName(), EquationNomenclatureAISC360.betaBar.DisplayName(),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.beta), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.betaBar),
 					betaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"p. 13-10", EQuationPriority.Normal);
+					"p. 13-10", EQuationPriority.Medium);
 			}
 		}
 		#endregion Форматировать и записать в лог формат

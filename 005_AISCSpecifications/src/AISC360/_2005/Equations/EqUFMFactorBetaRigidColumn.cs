@@ -25,33 +25,33 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			{
 				AddEquationToLog("{6} = {7} * (({8} + {9})/{10} - {11}) = {7} * (({12} + {13})/{14} - {15}) = {5}{16}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.beta.DisplayName(), TimesFactor.ToSmartString(DataType.Unitless),
-					EquationNomenclatureAISC360.alpha.DisplayName(),
-					EquationNomenclatureAISC360.e_c.DisplayName(),
-					EquationNomenclatureAISC360.tanTHETA.DisplayName(),
-					EquationNomenclatureAISC360.e_b.DisplayName(),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.beta), TimesFactor.ToSmartString(DataType.Unitless),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alpha),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e_c),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tanTHETA),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e_b),
 					alpha.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					e_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					tanTHETA.ToSmartString(DataType.Unitless),
 					e_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"p. 13-10", EQuationPriority.Normal);
+					"p. 13-10", EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog("{6} = ({7} + {8})/{9} - {10} = ({11} + {12})/{13} - {14} = {5}{15}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.beta.DisplayName(),
-					EquationNomenclatureAISC360.alpha.DisplayName(),
-					EquationNomenclatureAISC360.e_c.DisplayName(),
-					EquationNomenclatureAISC360.tanTHETA.DisplayName(),
-					EquationNomenclatureAISC360.e_b.DisplayName(),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.beta),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alpha),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e_c),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tanTHETA),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e_b),
 					alpha.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					e_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					tanTHETA.ToSmartString(DataType.Unitless),
 					e_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"p. 13-10", EQuationPriority.Normal);
+					"p. 13-10", EQuationPriority.Medium);
 			}
 		}
 		#endregion Форматировать и записать в лог формат

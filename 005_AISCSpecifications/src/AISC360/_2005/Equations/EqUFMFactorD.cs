@@ -26,19 +26,19 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			{
 				AddEquationToLog("{6} = {7} * (({8}){1}2{1} + ({9}/{10}){1}2{1}) = {7} * (({11}){1}2{1} + ({12}/{13}){1}2{1}) = {5}{14}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.DUFMFormula.DisplayName(), TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.tanTHETA.DisplayName(), EquationNomenclatureAISC360.alphaBar.DisplayName(), EquationNomenclatureAISC360.betaBar.DisplayName(),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DUFMFormula), TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tanTHETA), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alphaBar), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.betaBar),
 					tanTHETA.ToSmartString(DataType.Unitless), alphaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"), betaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Unitless) },
-					"p. 13-10", EQuationPriority.Normal);
+					"p. 13-10", EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog("{6} = ({7}){1}2{1} + ({8}/{9}){1}2{1} = ({10}){1}2{1} + ({11}/{12}){1}2{1} = {5}{13}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.DUFMFormula.DisplayName(), EquationNomenclatureAISC360.tanTHETA.DisplayName(), EquationNomenclatureAISC360.alphaBar.DisplayName(), EquationNomenclatureAISC360.betaBar.DisplayName(),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DUFMFormula), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tanTHETA), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alphaBar), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.betaBar),
 					tanTHETA.ToSmartString(DataType.Unitless), alphaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"), betaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Unitless) },
-					"p. 13-10", EQuationPriority.Normal);
+					"p. 13-10", EQuationPriority.Medium);
 			}
 		}
 		#endregion Форматировать и записать в лог формат

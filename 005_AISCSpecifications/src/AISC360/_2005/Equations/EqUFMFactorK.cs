@@ -26,19 +26,19 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			{
 				AddEquationToLog("{6} = {7} * ({8}*{9} - {10}) = {7} * ({11}*{12} - {13}) = {5}{14}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.KUFMFormula.DisplayName(), TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.e_b.DisplayName(), EquationNomenclatureAISC360.tanTHETA.DisplayName(), EquationNomenclatureAISC360.e_c.DisplayName(),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.KUFMFormula), TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e_b), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tanTHETA), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e_c),
 					e_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), tanTHETA.ToSmartString(DataType.Unitless), e_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"p. 13-10", EQuationPriority.Normal);
+					"p. 13-10", EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog("{6} = {7}*{8} - {9} = {10}*{11} - {12} = {5}{13}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.KUFMFormula.DisplayName(), EquationNomenclatureAISC360.e_b.DisplayName(), EquationNomenclatureAISC360.tanTHETA.DisplayName(), EquationNomenclatureAISC360.e_c.DisplayName(),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.KUFMFormula), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e_b), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tanTHETA), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e_c),
 					e_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), tanTHETA.ToSmartString(DataType.Unitless), e_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"p. 13-10", EQuationPriority.Normal);
+					"p. 13-10", EQuationPriority.Medium);
 			}
 		}
 		#endregion Форматировать и записать в лог формат

@@ -25,19 +25,19 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			{
 				AddEquationToLog("{6} = {7} * ({8}*({9} + {8}/{10})) = {7} * ({11}*({12} + {11}/{13})) = {5}{14}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.Kp.DisplayName(), TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.alphaBar.DisplayName(), EquationNomenclatureAISC360.tanTHETA.DisplayName(), EquationNomenclatureAISC360.betaBar.DisplayName(),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Kp), TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alphaBar), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tanTHETA), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.betaBar),
 					alphaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"), tanTHETA.ToSmartString(DataType.Unitless), betaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"p. 13-10", EQuationPriority.Normal);
+					"p. 13-10", EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog("{6} = {7}*({8} + {7}/{9}) = {10}*({11} + {10}/{12}) = {5}{13}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					EquationNomenclatureAISC360.Kp.DisplayName(), EquationNomenclatureAISC360.alphaBar.DisplayName(), EquationNomenclatureAISC360.tanTHETA.DisplayName(), EquationNomenclatureAISC360.betaBar.DisplayName(),
+					EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Kp), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alphaBar), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tanTHETA), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.betaBar),
 					alphaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"), tanTHETA.ToSmartString(DataType.Unitless), betaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"p. 13-10", EQuationPriority.Normal);
+					"p. 13-10", EQuationPriority.Medium);
 			}
 		}
 		#endregion Форматировать и записать в лог формат

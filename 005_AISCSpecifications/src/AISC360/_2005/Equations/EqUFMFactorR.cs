@@ -27,21 +27,21 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * ((({8} + {9}){1}2{1} + ({10} + {11}){1}2{1}){1}1/2{1}) = {7} * ((({12} + {13}){1}2{1} + ({14} + {15}){1}2{1}){1}1/2{1}) = {5}{16}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.RUFMFormula.DisplayName(), TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.alpha.DisplayName(), EquationNomenclatureAISC360.e_c.DisplayName(), 
-                    EquationNomenclatureAISC360.beta.DisplayName(), EquationNomenclatureAISC360.e_b.DisplayName(),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.RUFMFormula), TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alpha), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e_c), 
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.beta), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e_b),
                     alpha.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), beta.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "p. 13-5", EQuationPriority.Normal);
+                    "p. 13-5", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = (({7} + {8}){1}2{1} + ({9} + {10}){1}2{1}){1}1/2{1} = (({11} + {12}){1}2{1} + ({13} + {14}){1}2{1}){1}1/2{1} = {5}{15}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.RUFMFormula.DisplayName(), EquationNomenclatureAISC360.alpha.DisplayName(), EquationNomenclatureAISC360.e_c.DisplayName(),
-                    EquationNomenclatureAISC360.beta.DisplayName(), EquationNomenclatureAISC360.e_b.DisplayName(),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.RUFMFormula), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alpha), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e_c),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.beta), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e_b),
                     alpha.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), beta.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "p. 13-5", EQuationPriority.Normal);
+                    "p. 13-5", EQuationPriority.Medium);
             }
         }
         #endregion Форматировать и записать в лог формат

@@ -22,19 +22,19 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.hb.DisplayName(), TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.alpha.DisplayName(), EquationNomenclatureAISC360.P.DisplayName(), EquationNomenclatureAISC360.RUFMFormula.DisplayName(),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.hb), TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alpha), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.RUFMFormula),
                     alpha.ToSmartString(DataType.Length, "{2}[", "]{2}"), P.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     r_UFM.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "p. 13-5", EQuationPriority.Normal);
+                    "p. 13-5", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.hb.DisplayName(), EquationNomenclatureAISC360.alpha.DisplayName(), EquationNomenclatureAISC360.P.DisplayName(), EquationNomenclatureAISC360.RUFMFormula.DisplayName(),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.hb), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.alpha), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.RUFMFormula),
                     alpha.ToSmartString(DataType.Length, "{2}[", "]{2}"), P.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     r_UFM.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "p. 13-5", EQuationPriority.Normal);
+                    "p. 13-5", EQuationPriority.Medium);
             }
         }
         #endregion Форматировать и записать в лог формат

@@ -1,8 +1,7 @@
-using AISCSpecifications.Properties;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using static AISCSpecifications.AISC360._2005.Equations.EquationNomenclatureAISC360;
+using static AISCSpecifications.EquationNomenclatureAISC360;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -82,7 +81,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     r_UFM.ToSmartString(DataType.Dimension, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
                           "p. 13-5",
-                          EQuationPriority.Important);
+                          EQuationPriority.High);
             }
             else
             {
@@ -99,7 +98,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     r_UFM.ToSmartString(DataType.Dimension, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
                           "p. 13-5",
-                          EQuationPriority.Important);
+                          EQuationPriority.High);
             }
         }
         #endregion

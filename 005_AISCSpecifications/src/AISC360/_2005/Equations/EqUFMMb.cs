@@ -1,9 +1,8 @@
-using AISCSpecifications.Properties;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using static AISCSpecifications.AISC360._2005.Equations.EquationNomenclatureAISC360;
+using static AISCSpecifications.EquationNomenclatureAISC360;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -84,7 +83,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     DELTAV.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
                           "p. 13-10",
-                          EQuationPriority.Important);
+                          EQuationPriority.High);
             }
             else
             {
@@ -103,7 +102,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     DELTAV.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
                           "p. 13-10",
-                          EQuationPriority.Important);
+                          EQuationPriority.High);
             }
         }
         #endregion

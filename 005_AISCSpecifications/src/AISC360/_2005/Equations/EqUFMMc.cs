@@ -1,9 +1,8 @@
-using AISCSpecifications.Properties;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using static AISCSpecifications.AISC360._2005.Equations.EquationNomenclatureAISC360;
+using static AISCSpecifications.EquationNomenclatureAISC360;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -79,7 +78,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     betaBar.ToSmartString(DataType.Dimension, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
                           "p. 13-10",
-                          EQuationPriority.Important);
+                          EQuationPriority.High);
             }
             else
             {
@@ -95,7 +94,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     betaBar.ToSmartString(DataType.Dimension, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
                           "p. 13-10",
-                          EQuationPriority.Important);
+                          EQuationPriority.High);
             }
         }
         #endregion

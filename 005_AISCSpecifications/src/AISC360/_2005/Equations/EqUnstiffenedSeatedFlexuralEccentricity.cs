@@ -1,8 +1,7 @@
-using AISCSpecifications.Properties;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using static AISCSpecifications.AISC360._2005.Equations.EquationNomenclatureAISC360;
+using static AISCSpecifications.EquationNomenclatureAISC360;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -80,7 +79,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     t_a.ToSmartString(DataType.Dimension, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Dimension, "{2}[", "]{2}")},
                           "HSS Manual Eq. 4-8a",
-                          EQuationPriority.Important);
+                          EQuationPriority.High);
             }
             else
             {
@@ -96,7 +95,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                     t_a.ToSmartString(DataType.Dimension, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Dimension, "{2}[", "]{2}")},
                           "HSS Manual Eq. 4-8a",
-                          EQuationPriority.Important);
+                          EQuationPriority.High);
             }
         }
         #endregion

@@ -1,9 +1,8 @@
-using AISCSpecifications.Properties;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using static AISCSpecifications.AISC360._2005.Equations.EquationNomenclatureAISC360;
+using static AISCSpecifications.EquationNomenclatureAISC360;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {

@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						c_setback.ToSmartString (),
 						Result.ToSmartString(),
 					},
-					"p. 10-87",EQuationPriority.Priority9
+					"p. 10-87",EQuationPriority.Low
 				);
 			}
 			else
@@ -54,7 +54,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						c_setback.ToSmartString (),
 						Result.ToSmartString(),
 					},
-					"p. 10-87",EQuationPriority.Priority9
+					"p. 10-87",EQuationPriority.Low
 				);
 			}
 		}

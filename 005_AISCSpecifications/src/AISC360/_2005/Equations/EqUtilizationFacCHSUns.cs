@@ -35,7 +35,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						F_y.ToSmartString (DataType.Stress),
 						Result.ToSmartString (DataType.Utilization),
 					},
-					18,EQuationPriority.Priority7
+					18,EQuationPriority.Low
 				);
 			}
 			else
@@ -58,7 +58,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						F_y.ToSmartString (DataType.Stress),
 						Result.ToSmartString (DataType.Utilization),
 					},
-					18,EQuationPriority.Priority7
+					18,EQuationPriority.Low
 				);
 			}
 		}

@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						alpha_90.ToSmartString (DataType.Utilization),
 						Result.ToSmartString (DataType.Utilization),
 					},
-					18,EQuationPriority.Priority7
+					18,EQuationPriority.Low
 				);
 			}
 			else
@@ -48,7 +48,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						alpha_90.ToSmartString (DataType.Utilization),
 						Result.ToSmartString (DataType.Utilization),
 					},
-					18,EQuationPriority.Priority7
+					18,EQuationPriority.Low
 				);
 			}
 		}

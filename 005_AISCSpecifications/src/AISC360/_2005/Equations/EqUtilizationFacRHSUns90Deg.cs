@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						F_y.ToSmartString (DataType.Stress),
 						Result.ToSmartString (DataType.Utilization),
 					},
-					18,EQuationPriority.Priority7
+					18,EQuationPriority.Low
 				);
 			}
 			else
@@ -62,7 +62,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						F_y.ToSmartString (DataType.Stress),
 						Result.ToSmartString (DataType.Utilization),
 					},
-					18,EQuationPriority.Priority7
+					18,EQuationPriority.Low
 				);
 			}
 		}

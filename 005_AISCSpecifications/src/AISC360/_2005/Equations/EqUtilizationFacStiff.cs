@@ -26,7 +26,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						TimesFactor.ToSmartString (DataType.Utilization),
 						Result.ToSmartString (DataType.Utilization),
 					},
-					18,EQuationPriority.Priority7
+					18,EQuationPriority.Low
 				);
 			}
 			else
@@ -44,7 +44,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						"~*B~",
 						EquationNomenclatureHSSMitredKnee.DisplayName(003),
 					},
-					18,EQuationPriority.Priority7
+					18,EQuationPriority.Low
 				);
 			}
 		}

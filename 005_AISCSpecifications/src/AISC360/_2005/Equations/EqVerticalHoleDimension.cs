@@ -28,7 +28,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						d_h.ToSmartString (),
 						Result.ToSmartString (),
 					},
-					"Sec. D3-2",EQuationPriority.Priority9
+					"Sec. D3-2",EQuationPriority.Low
 				);
 			}
 			else
@@ -47,7 +47,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						d_h.ToSmartString (),
 						Result.ToSmartString (),
 					},
-					"Sec. D3-2",EQuationPriority.Priority9
+					"Sec. D3-2",EQuationPriority.Low
 				);
 			}
 		}

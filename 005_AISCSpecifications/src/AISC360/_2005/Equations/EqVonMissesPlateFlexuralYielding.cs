@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString (DataType.Force),
 					}, 
 					"p. 10-103",
-					EQuationPriority.Priority6
+					EQuationPriority.Low
 				);
 			}
 			else
@@ -51,7 +51,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString (DataType.Force),
 					}, 
 					"p. 10-103",
-					EQuationPriority.Priority6
+					EQuationPriority.Low
 				);
 			}
 		}

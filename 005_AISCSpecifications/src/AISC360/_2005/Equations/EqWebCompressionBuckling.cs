@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					Convert.ToString(Result),
 				}, 
 				"", 
-				EQuationPriority.Priority6
+				EQuationPriority.Low
 			);
 		}
 
@@ -65,7 +65,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString (DataType.LoadForce),
 					},
 					"Eq. J10-8",
-					EQuationPriority.Priority6
+					EQuationPriority.Low
 				);
 			}
 			else
@@ -93,7 +93,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString (DataType.LoadForce),
 					},
 					"Eq. J10-8",
-					EQuationPriority.Priority6
+					EQuationPriority.Low
 				);
 			}
 		}
@@ -127,7 +127,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString (DataType.LoadForce),
 					},
 					"Eq. J10-8",
-					EQuationPriority.Priority6
+					EQuationPriority.Low
 				);
 			}
 			else
@@ -155,7 +155,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString (DataType.LoadForce),
 					},
 					"Eq. J10-8",
-					EQuationPriority.Priority6
+					EQuationPriority.Low
 				);
 			}
 		}

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Bentley.Str.Units;
 
 namespace AISCSpecifications.AISC360._2005.Equations
 {
@@ -51,7 +50,7 @@ public class EqWebCrippling : EqEquation
                 E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),  //  ~21     E
                 F_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), // ~22      fyw
                 Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}"),
-            }, "Eq. J10-4", EQuationPriority.Normal);
+            }, "Eq. J10-4", EQuationPriority.Medium);
             // Stops the unscaled template from being logged as a second entry.
             return;
         }
@@ -82,7 +81,7 @@ public class EqWebCrippling : EqEquation
                 E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),  //  ~20     E
                 F_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), // ~21      fyw
                 Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}"),
-            }, "Eq. J10-4", EQuationPriority.Normal);
+            }, "Eq. J10-4", EQuationPriority.Medium);
 
     }
     //************************************************************

@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.NomenclatureIndex.WeldLength_y), H.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(),
                     "p. 15-4",
-                    priority: EQuationPriority.Detailed);
+                    priority: EQuationPriority.Low);
             }
             else
             {
@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.NomenclatureIndex.WeldLength_y), H.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(),
                     "p. 15-4",
-                    priority: EQuationPriority.Detailed);
+                    priority: EQuationPriority.Low);
             }
         }
         /// <summary>

@@ -27,15 +27,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.MemberWidthtoDepthRatio),
+                        EquationNomenclatureHSSMitredKnee.Symbol.MemberWidthtoDepthRatio),
                     TimesFactor.ToSmartString(), EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.FlatWidthPerpendicularExcludingCorner),
+                        EquationNomenclatureHSSMitredKnee.Symbol.FlatWidthPerpendicularExcludingCorner),
                     EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee
                         .NomenclatureIndex.MemberDepthPerpendicular),
                     B.ToSmartString(DataType.Length, "{2}[", "]{2}"), H.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(),
                     18,
-                    priority: EQuationPriority.Detailed);
+                    priority: EQuationPriority.Low);
             }
             else
             {
@@ -43,15 +43,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.MemberWidthtoDepthRatio),
+                        EquationNomenclatureHSSMitredKnee.Symbol.MemberWidthtoDepthRatio),
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.FlatWidthPerpendicularExcludingCorner),
+                        EquationNomenclatureHSSMitredKnee.Symbol.FlatWidthPerpendicularExcludingCorner),
                     EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee
                         .NomenclatureIndex.MemberDepthPerpendicular),
                     B.ToSmartString(DataType.Length, "{2}[", "]{2}"), H.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(),
                     18,
-                    priority: EQuationPriority.Detailed);
+                    priority: EQuationPriority.Low);
             }
         }
         /// <summary>

@@ -28,15 +28,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "{6} = {7} * (0.11*{8}/{9}) = {7} * (0.11*{10}/{11}) = {5}{12}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.DiameterThicknessRatioCHS),
+                        EquationNomenclatureHSSMitredKnee.Symbol.DiameterThicknessRatioCHS),
                     TimesFactor.ToSmartString(), EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.ModulusofElasticityofSteel),
+                        EquationNomenclatureHSSMitredKnee.Symbol.ModulusofElasticityofSteel),
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.SpecifiedMinimumYieldStress),
+                        EquationNomenclatureHSSMitredKnee.Symbol.SpecifiedMinimumYieldStress),
                     E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(),
                     "Table B4.1a",
-                    priority: EQuationPriority.Detailed);
+                    priority: EQuationPriority.Low);
             }
             else
             {
@@ -44,15 +44,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "{6} = 0.11*{7}/{8} = 0.11*{9}/{10} = {5}{11}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.DiameterThicknessRatioCHS),
+                        EquationNomenclatureHSSMitredKnee.Symbol.DiameterThicknessRatioCHS),
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.ModulusofElasticityofSteel),
+                        EquationNomenclatureHSSMitredKnee.Symbol.ModulusofElasticityofSteel),
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.SpecifiedMinimumYieldStress),
+                        EquationNomenclatureHSSMitredKnee.Symbol.SpecifiedMinimumYieldStress),
                     E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(),
                     "Table B4.1a",
-                    priority: EQuationPriority.Detailed);
+                    priority: EQuationPriority.Low);
             }
         }
         /// <summary>

@@ -29,15 +29,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "{6} = {7} * (1.40*({8}/{9}){1}1/2{1}) = {7} * (1.40*({10}/{11}){1}1/2{1}) = {5}{12}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.WidthThicknessRatioRHS),
+                        EquationNomenclatureHSSMitredKnee.Symbol.WidthThicknessRatioRHS),
                     TimesFactor.ToSmartString(), EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.ModulusofElasticityofSteel),
+                        EquationNomenclatureHSSMitredKnee.Symbol.ModulusofElasticityofSteel),
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.SpecifiedMinimumYieldStress),
+                        EquationNomenclatureHSSMitredKnee.Symbol.SpecifiedMinimumYieldStress),
                     E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(),
                     "Table B4.1a",
-                    priority: EQuationPriority.Detailed);
+                    priority: EQuationPriority.Low);
             }
             else
             {
@@ -45,15 +45,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "{6} = 1.40*({7}/{8}){1}1/2{1} = 1.40*({9}/{10}){1}1/2{1} = {5}{11}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.WidthThicknessRatioRHS),
+                        EquationNomenclatureHSSMitredKnee.Symbol.WidthThicknessRatioRHS),
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.ModulusofElasticityofSteel),
+                        EquationNomenclatureHSSMitredKnee.Symbol.ModulusofElasticityofSteel),
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.SpecifiedMinimumYieldStress),
+                        EquationNomenclatureHSSMitredKnee.Symbol.SpecifiedMinimumYieldStress),
                     E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(),
                     "Table B4.1a",
-                    priority: EQuationPriority.Detailed);
+                    priority: EQuationPriority.Low);
             }
         }
         /// <summary>

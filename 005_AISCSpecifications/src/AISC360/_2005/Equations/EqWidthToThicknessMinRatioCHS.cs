@@ -29,11 +29,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "{6} = {7} * (8.0) = {7} * (8.0) = {5}{8}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.DiameterThicknessRatioCHSBraceBranch),
+                        EquationNomenclatureHSSMitredKnee.Symbol.DiameterThicknessRatioCHSBraceBranch),
                     TimesFactor.ToSmartString(),
                     Result.ToSmartString(),
                     18,
-                    priority: EQuationPriority.Detailed);
+                    priority: EQuationPriority.Low);
             }
             else
             {
@@ -41,9 +41,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "{6} = 8.0",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.DiameterThicknessRatioCHSBraceBranch), 
+                        EquationNomenclatureHSSMitredKnee.Symbol.DiameterThicknessRatioCHSBraceBranch), 
                     18,
-                    priority: EQuationPriority.Detailed);
+                    priority: EQuationPriority.Low);
             }
         }
         /// <summary>

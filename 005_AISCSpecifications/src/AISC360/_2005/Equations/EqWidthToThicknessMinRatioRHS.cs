@@ -29,11 +29,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "{6} = {7} * (10.0) = {7} * (10.0) = {5}{8}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.WidthThicknessRatioRHSBraceBranch),
+                        EquationNomenclatureHSSMitredKnee.Symbol.WidthThicknessRatioRHSBraceBranch),
                     TimesFactor.ToSmartString(),
                     Result.ToSmartString(),
                     18,
-                    priority: EQuationPriority.Detailed);
+                    priority: EQuationPriority.Low);
             }
             else
             {
@@ -41,9 +41,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "{6} = 10.0",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.WidthThicknessRatioRHSBraceBranch), 
+                        EquationNomenclatureHSSMitredKnee.Symbol.WidthThicknessRatioRHSBraceBranch), 
                     18,
-                    priority: EQuationPriority.Detailed);
+                    priority: EQuationPriority.Low);
             }
         }
         /// <summary>

@@ -27,14 +27,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.WallWidthtoThicknessRatioRHS),
+                        EquationNomenclatureHSSMitredKnee.Symbol.WallWidthtoThicknessRatioRHS),
                     TimesFactor.ToSmartString(), EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.OutsideMemberDiameter),
+                        EquationNomenclatureHSSMitredKnee.Symbol.OutsideMemberDiameter),
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.DesignWallThicknessofMember),
+                        EquationNomenclatureHSSMitredKnee.Symbol.DesignWallThicknessofMember),
                     D.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(),
                     18,
-                    priority: EQuationPriority.Detailed);
+                    priority: EQuationPriority.Low);
             }
             else
             {
@@ -44,14 +44,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.WallWidthtoThicknessRatioRHS),
+                        EquationNomenclatureHSSMitredKnee.Symbol.WallWidthtoThicknessRatioRHS),
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.OutsideMemberDiameter),
+                        EquationNomenclatureHSSMitredKnee.Symbol.OutsideMemberDiameter),
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.NomenclatureIndex.DesignWallThicknessofMember),
+                        EquationNomenclatureHSSMitredKnee.Symbol.DesignWallThicknessofMember),
                     D.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(),
                     18,
-                    priority: EQuationPriority.Detailed);
+                    priority: EQuationPriority.Low);
             }
         }
         /// <summary>

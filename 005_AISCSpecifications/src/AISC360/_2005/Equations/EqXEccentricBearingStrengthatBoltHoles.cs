@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     spc.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     "p. 7-18, Sec. J3.10",
-                    priority: EQuationPriority.Major);
+                    priority: EQuationPriority.High);
             }
             else
             {
@@ -94,7 +94,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     spc.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     "p. 7-18, Sec. J3.10",
-                    priority: EQuationPriority.Major);
+                    priority: EQuationPriority.High);
             }
         }
         /// <summary>

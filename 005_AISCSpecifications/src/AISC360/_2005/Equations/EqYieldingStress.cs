@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.NomenclatureIndex.GrossAreaofMember),
                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     "Eq. J4-3",
-                    priority: EQuationPriority.Major);
+                    priority: EQuationPriority.High);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.NomenclatureIndex.GrossAreaofMember),
                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     "Eq. J4-3",
-                    priority: EQuationPriority.Major);
+                    priority: EQuationPriority.High);
             }
         }
         /// <summary>

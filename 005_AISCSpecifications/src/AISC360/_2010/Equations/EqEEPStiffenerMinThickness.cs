@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E),
                     t_wb.ToSmartString(DataType.Length, "{2}[", "]{2}"), F_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"), F_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}"), h_st.ToSmartString(DataType.Length, "{2}[", "]{2}"), E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "DG4 Eq. 3.15, AISC 358-10 Eq. 6.10-9, Eq. 6.10-10", EQuationPriority.Normal);
+                    "DG4 Eq. 3.15, AISC 358-10 Eq. 6.10-9, Eq. 6.10-10", EQuationPriority.Medium);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E),
                     t_wb.ToSmartString(DataType.Length, "{2}[", "]{2}"), F_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"), F_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}"), h_st.ToSmartString(DataType.Length, "{2}[", "]{2}"), E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "DG4 Eq. 3.15, AISC 358-10 Eq. 6.10-9, Eq. 6.10-10", EQuationPriority.Normal);
+                    "DG4 Eq. 3.15, AISC 358-10 Eq. 6.10-9, Eq. 6.10-10", EQuationPriority.Medium);
             }
         }
 

@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_p_ext),
                     M_max.ToSmartString(DataType.Moment, "{2}[", "]{2}"), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), L_plate.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "p. 10-104", EQuationPriority.Normal);
+                    "p. 10-104", EQuationPriority.Medium);
             }
             else
             {
@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_p_ext),
                     M_max.ToSmartString(DataType.Moment, "{2}[", "]{2}"), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), L_plate.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "p. 10-104", EQuationPriority.Normal);
+                    "p. 10-104", EQuationPriority.Medium);
             }
         }
 

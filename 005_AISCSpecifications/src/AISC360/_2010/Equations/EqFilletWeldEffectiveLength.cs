@@ -22,7 +22,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.w_size),
                     L_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), w_size.ToSmartString(DataType.Length, "{2}[", "]{2}"), Convert.ToString(Result)
                     },
-                    "", EQuationPriority.Tiny);            
+                    "", EQuationPriority.Low);            
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double Beta, double L_w, double Result)
@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_w),
                     Beta.ToSmartString(DataType.Integer), L_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                        "Sec. J2.2b", EQuationPriority.Tiny);
+                        "Sec. J2.2b", EQuationPriority.Low);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_w),
                     Beta.ToSmartString(DataType.Integer), L_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "Sec. J2.2b", EQuationPriority.Tiny);
+                    "Sec. J2.2b", EQuationPriority.Low);
             }
         }
 
@@ -63,7 +63,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_w),
                     L_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "Sec. J2.2b", EQuationPriority.Tiny);
+                    "Sec. J2.2b", EQuationPriority.Low);
             }
             else
             {
@@ -73,7 +73,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_w),
                     L_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "Sec. J2.2b", EQuationPriority.Tiny);
+                    "Sec. J2.2b", EQuationPriority.Low);
 
             }
         }

@@ -20,7 +20,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.w_size),
                     L_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), w_size.ToSmartString(DataType.Length, "{2}[", "]{2}"), Convert.ToString(Result)
                     },
-                    "", EQuationPriority.Tiny);
+                    "", EQuationPriority.Low);
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.w_size),
                     w_size.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                        "Sec. J2.2b", EQuationPriority.Tiny);
+                        "Sec. J2.2b", EQuationPriority.Low);
             }
             else
             {
@@ -47,7 +47,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.w_size),
                     w_size.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "Sec. J2.2b", EQuationPriority.Tiny);
+                    "Sec. J2.2b", EQuationPriority.Low);
             }
         }
 
@@ -62,7 +62,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_w),
                     L_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "Sec. J2.2b", EQuationPriority.Tiny);
+                    "Sec. J2.2b", EQuationPriority.Low);
             }
             else
             {
@@ -72,7 +72,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_w),
                     L_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "Sec. J2.2b", EQuationPriority.Tiny);
+                    "Sec. J2.2b", EQuationPriority.Low);
 
             }
         }

@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                         , EquationNomenclatureAISC360.DisplayName(784) // w
                         , w_size.ToSmartString(DataType.Units_sl, "{2}[", "]{2}")
                         , Result.ToSmartString(DataType.Units_sl, "{2}[", "]{2}")}
-                    , "Sec. J2.2b", EQuationPriority.Detailed);
+                    , "Sec. J2.2b", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = 4.0*{7} = 4.0*{8} = {5}{9}{5}"
                     , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                         , EquationNomenclatureAISC360.DisplayName(784) // w
                         , w_size.ToSmartString(DataType.Units_sl, "{2}[", "]{2}")
                         , Result.ToSmartString(DataType.Units_sl, "{2}[", "]{2}")}
-                    , "Sec. J2.2b", EQuationPriority.Detailed);
+                    , "Sec. J2.2b", EQuationPriority.Low);
         }
 
         //──────────────────────────────────────────────────

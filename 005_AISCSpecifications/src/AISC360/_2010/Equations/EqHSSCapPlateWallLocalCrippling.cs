@@ -40,7 +40,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                         , E.ToSmartString(DataType.Units_st, "{2}[", "]{2}")
                         , F_y.ToSmartString(DataType.Units_st, "{2}[", "]{2}")
                         , Result.ToSmartString(DataType.Units_k_n, "{2}[", "]{2}")}
-                    , "Eq. K1-15", EQuationPriority.Essential);
+                    , "Eq. K1-15", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8}*0.8*{9}{1}2{1}*(1 + (6*{10}/{11})*({9}/{12}){1}1.5{1})*({13}*{14}*{12}/{9}){1}0.5{1} = {15}*{16}*0.8*{17}{1}2{1}*(1 + (6*{18}/{19})*({17}/{20}){1}1.5{1})*({21}*{22}*{20}/{17}){1}0.5{1} = {5}{23}{5}"
                     , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
@@ -62,7 +62,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                         , E.ToSmartString(DataType.Units_st, "{2}[", "]{2}")
                         , F_y.ToSmartString(DataType.Units_st, "{2}[", "]{2}")
                         , Result.ToSmartString(DataType.Units_k_n, "{2}[", "]{2}")}
-                    , "Eq. K1-15", EQuationPriority.Essential);
+                    , "Eq. K1-15", EQuationPriority.High);
         }
 
         //──────────────────────────────────────────────────

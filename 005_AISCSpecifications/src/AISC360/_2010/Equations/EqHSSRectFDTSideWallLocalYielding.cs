@@ -23,13 +23,13 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.N_i_rni_ult),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_i_rni_ult),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.PhiOmega),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.F_y),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.t),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.k_dist),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.N),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k_dist),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N),
                         PhiOmega.ToSmartString(),
                         F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -37,19 +37,19 @@ namespace AISCSpecifications.AISC360._2010.Equations
                         N.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
-                    "Eq. K1-9", EQuationPriority.Normal);
+                    "Eq. K1-9", EQuationPriority.Medium);
                 return;
             }
             AddEquationToLog("{6} = {7}*2*{8}*{9}*(5*{10} + {11}) = {12}*2*{13}*{14}*(5*{15} + {16}) = {5}{17}{5}",
                 new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.N_i_rni_ult),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.PhiOmega),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.F_y),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.t),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.k_dist),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.N),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_i_rni_ult),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k_dist),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N),
                     PhiOmega.ToSmartString(),
                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -57,7 +57,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     N.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                 },
-                "Eq. K1-9", EQuationPriority.Normal);
+                "Eq. K1-9", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double PhiOmega, double F_y, double t, double k_dist, double N)

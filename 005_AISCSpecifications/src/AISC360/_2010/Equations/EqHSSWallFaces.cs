@@ -17,15 +17,15 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.N),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.t_p),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.l_b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_b),
                         t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         l_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
                 return;
             }
             // Placeholders {6} onward must follow the array order; the factored template shifts
@@ -34,14 +34,14 @@ namespace AISCSpecifications.AISC360._2010.Equations
                 new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.N),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.t_p),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.l_b),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_b),
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     l_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 },
-                "", EQuationPriority.Normal);
+                "", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double t_p, double l_b)

@@ -22,15 +22,15 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.N_i_rni_ult),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_i_rni_ult),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.PhiOmega),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.F_y),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.t_guess),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.l_b),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.B_1),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.t_p),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.Q_f),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_guess),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_f),
                         PhiOmega.ToSmartString(),
                         F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         t_design.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -40,7 +40,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                         Q_f.ToSmartString(),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
-                    "Eq. K1-13", EQuationPriority.Normal);
+                    "Eq. K1-13", EQuationPriority.Medium);
                 return;
             }
             AddEquationToLog(
@@ -48,14 +48,14 @@ namespace AISCSpecifications.AISC360._2010.Equations
                 new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.N_i_rni_ult),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.PhiOmega),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.F_y),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.t_guess),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.l_b),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.B_1),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.t_p),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.Q_f),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_i_rni_ult),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_guess),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_b),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_1),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_f),
                     PhiOmega.ToSmartString(),
                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     t_design.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -65,7 +65,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     Q_f.ToSmartString(),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                 },
-                "Eq. K1-13", EQuationPriority.Normal);
+                "Eq. K1-13", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double PhiOmega, double F_y, double t_design, double l_b,

@@ -17,29 +17,29 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.beta),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.beta),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.B_p),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.B_1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_1),
                         B_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.General)
                     },
-                    "Table K1.2", EQuationPriority.Normal);
+                    "Table K1.2", EQuationPriority.Medium);
                 return;
             }
             AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                 new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.beta),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.B_p),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.B_1),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.beta),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_p),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_1),
                     B_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.General)
                 },
-                "Table K1.2", EQuationPriority.Normal);
+                "Table K1.2", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double B_p, double B_HSS)

@@ -22,33 +22,33 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.p_s),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_s),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.s_prying),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.spa_V),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclature.b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s_prying),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.spa_V),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b),
                         pPrying.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "p. 9-11", EQuationPriority.Normal);
+                    "p. 9-11", EQuationPriority.Medium);
                 return;
             }
             AddEquationToLog("{6} = min({7}, {8}, 2*{9}) = min({10}, {11}, 2*{12}) = {5}{13}{5}",
                 new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.p_s),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.s_prying),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.spa_V),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.b),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_s),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.s_prying),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.spa_V),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b),
                     pPrying.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 },
-                "p. 9-11", EQuationPriority.Normal);
+                "p. 9-11", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double pPrying, double spa_V, double b)

@@ -18,12 +18,12 @@ namespace AISCSpecifications.AISC360._2010.Equations
                 new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.IsBeamCopedAtBothFlanges),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.c_t),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.d),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.dct),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.c_b),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.dcb),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.IsBeamCopedAtBothFlanges),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_t),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.dct),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_b),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.dcb),
                     c_t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_ct.ToSmartString(DataType.Length, "{2}[", "]{2}"),

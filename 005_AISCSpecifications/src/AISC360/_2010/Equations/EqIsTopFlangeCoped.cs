@@ -16,10 +16,10 @@ namespace AISCSpecifications.AISC360._2010.Equations
                 new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.IsTopFlangeCoped),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.c),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.d),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclature.dc),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.IsTopFlangeCoped),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.dc),
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),

@@ -21,7 +21,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                 EquationNomenclatureAISC360.DisplayName(263),
                 TimesFactor.ToSmartString(),  // {7}
                 Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                "Tables K1.1A, K1.2A", EQuationPriority.Normal);
+                "Tables K1.1A, K1.2A", EQuationPriority.Medium);
 
             }
             else
@@ -31,7 +31,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
 
                 AddEquationToLog(Equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 EquationNomenclatureAISC360.DisplayName(263) },
-                "Tables K1.1A, K1.2A", EQuationPriority.Normal);
+                "Tables K1.1A, K1.2A", EQuationPriority.Medium);
 
             }
         }

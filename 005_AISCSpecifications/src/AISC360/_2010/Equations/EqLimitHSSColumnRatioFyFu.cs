@@ -28,7 +28,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                 F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),  // {10}
                 F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 Result.ToSmartString() },
-                "Tables K1.1A, K1.2A", EQuationPriority.Normal);
+                "Tables K1.1A, K1.2A", EQuationPriority.Medium);
 
             }
             else
@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                 F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 Result.ToSmartString() },
-                "Tables K1.1A, K1.2A", EQuationPriority.Normal);
+                "Tables K1.1A, K1.2A", EQuationPriority.Medium);
 
             }
         }

@@ -31,7 +31,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                 F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "p. 10-167, p. 10-168", EQuationPriority.Normal);
+                "p. 10-167, p. 10-168", EQuationPriority.Medium);
 
             }
             else
@@ -47,7 +47,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                 F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "p. 10-167, p. 10-168", EQuationPriority.Normal);
+                "p. 10-167, p. 10-168", EQuationPriority.Medium);
 
             }
         }

@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                 EquationNomenclatureAISC360.DisplayName(326),
                 IsMemberEnd.ToString(),
                 Convert.ToString(Result) },
-                "", EQuationPriority.Normal);
+                "", EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     F_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),  // {16}
                     t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),  // {17}
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "Eq. J10-3", EQuationPriority.Normal);
+                    "Eq. J10-3", EQuationPriority.Medium);
 
             }
             else
@@ -75,7 +75,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     F_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),  // {15}
                     t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),  // {16}
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "Eq. J10-3", EQuationPriority.Normal);
+                    "Eq. J10-3", EQuationPriority.Medium);
 
             }
         }
@@ -103,7 +103,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     F_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),  // {16}
                     t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),  // {17}
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "Eq. J10-2", EQuationPriority.Normal);
+                    "Eq. J10-2", EQuationPriority.Medium);
 
             }
             else
@@ -123,7 +123,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                     F_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),  // {15}
                     t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),  // {16}
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "Eq. J10-2", EQuationPriority.Normal);
+                    "Eq. J10-2", EQuationPriority.Medium);
 
             }
         }

@@ -22,10 +22,10 @@ namespace AISCSpecifications.AISC360._2010.Equations
         {
             EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.Bearing_Length_In),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Bearing_Length_In),
                                                                IsBeamReaction.ToString(),
                                                                System.Convert.ToString(Result)},
-                                    "", EQuationPriority.CALCULATION_STEP);
+                                    "", EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -61,25 +61,25 @@ namespace AISCSpecifications.AISC360._2010.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (max({8}, {9})) = {7} * (max({10}, {11})) = {5}{12}{5}",
                                                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.l_b),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_b),
                                                                DoubleExtension.ToSmartString(TimesFactor),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.k),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.c_t),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_t),
                                                                DoubleExtension.ToSmartString(BearingLength, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(k_radious, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(Result, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}")},
-                                                     "Sec. J10-2", EQuationPriority.CALCULATION_STEP);
+                                                     "Sec. J10-2", EQuationPriority.Medium);
             else
 
                 AddEquationToLog("{6} = max({7}, {8}) = max({9}, {10}) = {5}{11}{5}",
                                                        new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.l_b),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.k),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.c_t),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_b),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_t),
                                                                DoubleExtension.ToSmartString(BearingLength, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(k_radious, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(Result, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}")},
-                                                     "Sec. J10-2", EQuationPriority.CALCULATION_STEP);
+                                                     "Sec. J10-2", EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -91,20 +91,20 @@ namespace AISCSpecifications.AISC360._2010.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                                                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.l_b),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_b),
                                                                DoubleExtension.ToSmartString(TimesFactor),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.k),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k),
                                                                DoubleExtension.ToSmartString(BearingLength, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(Result, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}")},
-                                                     "Sec. J10-2", EQuationPriority.CALCULATION_STEP);
+                                                     "Sec. J10-2", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                                                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.l_b),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.k),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_b),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k),
                                                                DoubleExtension.ToSmartString(BearingLength, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(Result, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}")},
-                                                     "Sec. J10-2", EQuationPriority.CALCULATION_STEP);
+                                                     "Sec. J10-2", EQuationPriority.Medium);
         }
 
         /// <summary>

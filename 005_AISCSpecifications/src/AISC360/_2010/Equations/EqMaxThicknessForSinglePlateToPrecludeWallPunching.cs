@@ -18,28 +18,28 @@ namespace AISCSpecifications.AISC360._2010.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (({8}*{9})/{10}) = {7} * (({11}*{12})/{13}) = {5}{14}{5}",
                                                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t_max),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_max),
                                                                DoubleExtension.ToSmartString(TimesFactor),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.F_u),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t_des),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.F_y),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_u),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_des),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
                                                                DoubleExtension.ToSmartString(F_uc, DataType.STRESS_UNIT, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(t_HSS, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(F_yp, DataType.STRESS_UNIT, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(Result, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}")},
-                                                    "Eq. K1-3", EQuationPriority.FINAL_STEP);
+                                                    "Eq. K1-3", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = ({7}*{8})/{9} = ({10}*{11})/{12} = {5}{13}{5}",
                                                        new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t_max),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.F_u),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t_des),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.F_y),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_max),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_u),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_des),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
                                                                DoubleExtension.ToSmartString(F_uc, DataType.STRESS_UNIT, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(t_HSS, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(F_yp, DataType.STRESS_UNIT, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(Result, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}")},
-                                                    "Eq. K1-3", EQuationPriority.FINAL_STEP);
+                                                    "Eq. K1-3", EQuationPriority.High);
         }
 
         /// <summary>

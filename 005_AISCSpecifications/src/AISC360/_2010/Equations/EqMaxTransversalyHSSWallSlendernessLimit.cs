@@ -18,15 +18,15 @@ namespace AISCSpecifications.AISC360._2010.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (35) = {7} * (35) = {5}{8}{5}",
                                                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.Lambda_Max_L),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Lambda_Max_L),
                                                                DoubleExtension.ToSmartString(TimesFactor),
                                                                DoubleExtension.ToSmartString(Result),},
-                                                    "Table K1.2", EQuationPriority.FINAL_STEP);
+                                                    "Table K1.2", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = 35",
                                                        new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.Lambda_Max_L)},
-                                                    "Table K1.2", EQuationPriority.FINAL_STEP);
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Lambda_Max_L)},
+                                                    "Table K1.2", EQuationPriority.High);
         }
 
         /// <summary>

@@ -17,15 +17,15 @@ namespace AISCSpecifications.AISC360._2010.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (1.0) = {7} * (1.0) = {5}{8}{5}",
                                                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.b_oHSS_max),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_oHSS_max),
                                                                DoubleExtension.ToSmartString(TimesFactor),
                                                                DoubleExtension.ToSmartString(Result),},
-                                                    "Table K1.2A", EQuationPriority.FINAL_STEP);
+                                                    "Table K1.2A", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = 1.0",
                                                        new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.b_oHSS_max)},
-                                                    "Table K1.2A", EQuationPriority.FINAL_STEP);
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_oHSS_max)},
+                                                    "Table K1.2A", EQuationPriority.High);
         }
 
         /// <summary>

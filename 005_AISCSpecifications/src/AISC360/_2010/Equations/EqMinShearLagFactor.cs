@@ -15,33 +15,33 @@ namespace AISCSpecifications.AISC360._2010.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (({8} - 2.0*{9})*{10}/{11}) = {7} * (({12} - 2.0*{13})*{14}/{15}) = {5}{16}{5}",
                                                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.U_min),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U_min),
                                                                DoubleExtension.ToSmartString(TimesFactor),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.d),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t_f),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t_w),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.A_g),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_f),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_g),
                                                                DoubleExtension.ToSmartString(d, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(t_f, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(t_w, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(A_g, DataType.AREA_WEIGHT_PER_LENGTH, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(Result)},
-                                                     "Sec. D3", EQuationPriority.CALCULATION_STEP);
+                                                     "Sec. D3", EQuationPriority.Medium);
             else
 
                 AddEquationToLog("{6} = ({7} - 2.0*{8})*{9}/{10} = ({11} - 2.0*{12})*{13}/{14} = {5}{15}{5}",
                                                        new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.U_min),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.d),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t_f),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t_w),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.A_g),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U_min),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_f),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_g),
                                                                DoubleExtension.ToSmartString(d, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(t_f, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(t_w, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(A_g, DataType.AREA_WEIGHT_PER_LENGTH, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(Result)},
-                                                     "Sec. D3", EQuationPriority.CALCULATION_STEP);
+                                                     "Sec. D3", EQuationPriority.Medium);
         }
 
         /// <summary>

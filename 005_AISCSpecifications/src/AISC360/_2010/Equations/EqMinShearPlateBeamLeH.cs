@@ -15,21 +15,21 @@ namespace AISCSpecifications.AISC360._2010.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (2*{8}) = {7} * (2*{9}) = {5}{10}{5}",
                                                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.L_e_H),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_e_H),
                                                                DoubleExtension.ToSmartString(TimesFactor),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.d),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
                                                                DoubleExtension.ToSmartString(d, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(Result, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}")},
-                                                     "p. 10-103", EQuationPriority.FINAL_STEP);
+                                                     "p. 10-103", EQuationPriority.High);
             else
 
                 AddEquationToLog("{6} = 2*{7} = 2*{8} = {5}{9}{5}",
                                                        new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.L_e_H),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.d),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_e_H),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
                                                                DoubleExtension.ToSmartString(d, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(Result, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}")},
-                                                     "p. 10-103", EQuationPriority.FINAL_STEP);
+                                                     "p. 10-103", EQuationPriority.High);
         }
 
         /// <summary>

@@ -20,10 +20,10 @@ namespace AISCSpecifications.AISC360._2010.Equations
         {
             EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.HasOppositeConnection),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HasOppositeConnection),
                                                                HasOppositeConnection.ToString(),
                                                                System.Convert.ToString(Result)},
-                                    "", EQuationPriority.FINAL_STEP);
+                                    "", EQuationPriority.High);
         }
 
         /// <summary>
@@ -57,28 +57,28 @@ namespace AISCSpecifications.AISC360._2010.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (Max(Max({8}, {9})*0.5, {10}/16)) = {7} * (Max(Max({11}, {12})*0.5, {13}/16)) = {5}{14}{5}",
                                                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t_np_min),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_np_min),
                                                                DoubleExtension.ToSmartString(TimesFactor),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t_left),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.b_l),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_left),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_l),
                                                                DoubleExtension.ToSmartString(t, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(t_left, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(b_s, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(Result, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}")},
-                                                     "Sec. J10.8", EQuationPriority.FINAL_STEP);
+                                                     "Sec. J10.8", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = Max(Max({7}, {8})*0.5, {9}/16) = Max(Max({10}, {11})*0.5, {12}/16) = {5}{13}{5}",
                                                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t_np_min),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t_left),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.b_l),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_np_min),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_left),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_l),
                                                                DoubleExtension.ToSmartString(t, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(t_left, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(b_s, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(Result, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}")},
-                                                     "Sec. J10.8", EQuationPriority.FINAL_STEP);
+                                                     "Sec. J10.8", EQuationPriority.High);
         }
 
         /// <summary>
@@ -91,24 +91,24 @@ namespace AISCSpecifications.AISC360._2010.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (Max({8}*0.5, {9}/16)) = {7} * (Max({10}*0.5, {11}/16)) = {5}{12}{5}",
                                                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t_np_min),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_np_min),
                                                                DoubleExtension.ToSmartString(TimesFactor),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.b_l),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_l),
                                                                DoubleExtension.ToSmartString(t, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(b_s, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(Result, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}")},
-                                                     "Sec. J10.8", EQuationPriority.FINAL_STEP);
+                                                     "Sec. J10.8", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = Max({7}*0.5, {8}/16) = Max({9}*0.5, {10}/16) = {5}{11}{5}",
                                                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t_np_min),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.t),
-                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Key.b_l),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_np_min),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+                                                               EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_l),
                                                                DoubleExtension.ToSmartString(t, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(b_s, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}"),
                                                                DoubleExtension.ToSmartString(Result, DataType.LENGTH_AREA_VOL, "{2}[", "]{2}")},
-                                                     "Sec. J10.8", EQuationPriority.FINAL_STEP);
+                                                     "Sec. J10.8", EQuationPriority.High);
         }
 
         /// <summary>

@@ -22,14 +22,14 @@ namespace AISCSpecifications.AISC360._2010.Equations
         AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
           new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
           EquationNomenclatureAISC360.DisplayName(688), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(76), EquationNomenclatureAISC360.DisplayName(697), B_HSS.ToSmartString(DataType.Length_in), t.ToSmartString(DataType.Length_in), Result.ToSmartString()
-          }, "Table K1.2", EQuationPriority.Secondary);
+          }, "Table K1.2", EQuationPriority.Low);
       }
       else
       {
         AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
           EquationNomenclatureAISC360.DisplayName(688), EquationNomenclatureAISC360.DisplayName(76), EquationNomenclatureAISC360.DisplayName(697), B_HSS.ToSmartString(DataType.Length_in), t.ToSmartString(DataType.Length_in), Result.ToSmartString()
-}, "Table K1.2", EQuationPriority.Secondary);
+}, "Table K1.2", EQuationPriority.Low);
       }
     }
 

@@ -23,14 +23,14 @@ namespace AISCSpecifications.AISC360._2010.Equations
         AddEquationToLog("{6} = {7} * (((4*{8}*{9})/({10}*{11}*{12})){1}0.5{1}) = {7} * (((4*{13}*{14})/({15}*{16}*{17})){1}0.5{1}) = {5}{18}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
           EquationNomenclatureAISC360.DisplayName(705), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(56), EquationNomenclatureAISC360.DisplayName(92), EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(610), EquationNomenclatureAISC360.DisplayName(239), B.ToSmartString(DataType.Force_kips), b1Prying.ToSmartString(DataType.Length_in), PhiOmega.ToSmartString(), pPrying.ToSmartString(DataType.Length_in), F_u.ToSmartString(DataType.Pressure_ksi), Result.ToSmartString(DataType.Length_in)
-          }, "p. 9-13", EQuationPriority.Intermediate);
+          }, "p. 9-13", EQuationPriority.Medium);
       }
       else
       {
         AddEquationToLog("{6} = ((4*{7}*{8})/({9}*{10}*{11})){1}0.5{1} = ((4*{12}*{13})/({14}*{15}*{16})){1}0.5{1} = {5}{17}{5}",
 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
           EquationNomenclatureAISC360.DisplayName(705), EquationNomenclatureAISC360.DisplayName(56), EquationNomenclatureAISC360.DisplayName(92), EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(610), EquationNomenclatureAISC360.DisplayName(239), B.ToSmartString(DataType.Force_kips), b1Prying.ToSmartString(DataType.Length_in), PhiOmega.ToSmartString(), pPrying.ToSmartString(DataType.Length_in), F_u.ToSmartString(DataType.Pressure_ksi), Result.ToSmartString(DataType.Length_in)
-          }, "p. 9-13", EQuationPriority.Intermediate);
+          }, "p. 9-13", EQuationPriority.Medium);
       }
     }
 

@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                         , S_net.ToSmartString(DataType.Units_m3, "{2}[", "]{2}")
                         , e.ToSmartString(DataType.Units_sl, "{2}[", "]{2}")
                         , Result.ToSmartString(DataType.Units_k_n, "{2}[", "]{2}")}
-                    , "Eq. 9-6", EQuationPriority.Essential);
+                    , "Eq. 9-6", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8}*{9}/{10} = {11}*{12}*{13}/{14} = {5}{15}{5}"
                     , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
@@ -47,7 +47,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                         , S_net.ToSmartString(DataType.Units_m3, "{2}[", "]{2}")
                         , e.ToSmartString(DataType.Units_sl, "{2}[", "]{2}")
                         , Result.ToSmartString(DataType.Units_k_n, "{2}[", "]{2}")}
-                    , "Eq. 9-6", EQuationPriority.Essential);
+                    , "Eq. 9-6", EQuationPriority.High);
         }
 
         //──────────────────────────────────────────────────
@@ -108,7 +108,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                         , S_net.ToSmartString(DataType.Units_m3, "{2}[", "]{2}")
                         , e.ToSmartString(DataType.Units_sl, "{2}[", "]{2}")
                         , Result.ToSmartString(DataType.Units_k_n, "{2}[", "]{2}")}
-                    , "Eq. 9-19", EQuationPriority.Essential);
+                    , "Eq. 9-19", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8}*{9}/{10} = {11}*{12}*{13}/{14} = {5}{15}{5}"
                     , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
@@ -122,7 +122,7 @@ namespace AISCSpecifications.AISC360._2010.Equations
                         , S_net.ToSmartString(DataType.Units_m3, "{2}[", "]{2}")
                         , e.ToSmartString(DataType.Units_sl, "{2}[", "]{2}")
                         , Result.ToSmartString(DataType.Units_k_n, "{2}[", "]{2}")}
-                    , "Eq. 9-19", EQuationPriority.Essential);
+                    , "Eq. 9-19", EQuationPriority.High);
         }
 
         //──────────────────────────────────────────────────

@@ -15,11 +15,11 @@ namespace AISCSpecifications.AISC360._2010.Equations
             // with the same priority.
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(0xd8), DoubleExtension.ToSmartString(TimesFactor, DataType.Number), EquationNomenclatureAISC360.DisplayName(0x102), EquationNomenclatureAISC360.DisplayName(0x277), DoubleExtension.ToSmartString(F_y, DataType.ElasticModulus, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Qfactor, DataType.Number), DoubleExtension.ToSmartString(Result, DataType.ElasticModulus, "{2}[", "]{2}") }, "Eq. 9-14", EQuationPriority.FundamentalReferenced);
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(0xd8), DoubleExtension.ToSmartString(TimesFactor, DataType.Number), EquationNomenclatureAISC360.DisplayName(0x102), EquationNomenclatureAISC360.DisplayName(0x277), DoubleExtension.ToSmartString(F_y, DataType.ElasticModulus, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Qfactor, DataType.Number), DoubleExtension.ToSmartString(Result, DataType.ElasticModulus, "{2}[", "]{2}") }, "Eq. 9-14", EQuationPriority.High);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(0xd8), EquationNomenclatureAISC360.DisplayName(0x102), EquationNomenclatureAISC360.DisplayName(0x277), DoubleExtension.ToSmartString(F_y, DataType.ElasticModulus, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Qfactor, DataType.Number), DoubleExtension.ToSmartString(Result, DataType.ElasticModulus, "{2}[", "]{2}") }, "Eq. 9-14", EQuationPriority.FundamentalReferenced);
+                EqEquation.AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(0xd8), EquationNomenclatureAISC360.DisplayName(0x102), EquationNomenclatureAISC360.DisplayName(0x277), DoubleExtension.ToSmartString(F_y, DataType.ElasticModulus, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Qfactor, DataType.Number), DoubleExtension.ToSmartString(Result, DataType.ElasticModulus, "{2}[", "]{2}") }, "Eq. 9-14", EQuationPriority.High);
             }
         }
 

@@ -15,11 +15,11 @@ namespace AISCSpecifications.AISC360._2010.Equations
             // so whether that form appears depends on MustApplyTimesFactor.
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * (3.5 - 7.5*({8}/{9})) = {7} * (3.5 - 7.5*({10}/{11})) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(0xda), DoubleExtension.ToSmartString(TimesFactor, DataType.Number), EquationNomenclatureAISC360.DisplayName(0x9a), EquationNomenclatureAISC360.DisplayName(0x8a), DoubleExtension.ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Number) }, "Eq. 9-13", EQuationPriority.Equation);
+                EqEquation.AddEquationToLog("{6} = {7} * (3.5 - 7.5*({8}/{9})) = {7} * (3.5 - 7.5*({10}/{11})) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(0xda), DoubleExtension.ToSmartString(TimesFactor, DataType.Number), EquationNomenclatureAISC360.DisplayName(0x9a), EquationNomenclatureAISC360.DisplayName(0x8a), DoubleExtension.ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Number) }, "Eq. 9-13", EQuationPriority.Medium);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = 3.5 - 7.5*({7}/{8}) = 3.5 - 7.5*({9}/{10}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(0xda), EquationNomenclatureAISC360.DisplayName(0x9a), EquationNomenclatureAISC360.DisplayName(0x8a), DoubleExtension.ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Number) }, "Eq. 9-13", EQuationPriority.Equation);
+                EqEquation.AddEquationToLog("{6} = 3.5 - 7.5*({7}/{8}) = 3.5 - 7.5*({9}/{10}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(0xda), EquationNomenclatureAISC360.DisplayName(0x9a), EquationNomenclatureAISC360.DisplayName(0x8a), DoubleExtension.ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Number) }, "Eq. 9-13", EQuationPriority.Medium);
             }
         }
 

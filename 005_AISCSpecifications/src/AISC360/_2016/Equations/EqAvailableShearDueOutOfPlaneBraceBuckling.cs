@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                                    t_p.ToSmartString(DataType.Thickness),
                                                    alpha_s.ToSmartString(),
                                                    Result.ToSmartString(DataType.MomentPerLength)}
-                    , "AISC 341 Sec. F2.6c.4", EQuationPriority.Normal);
+                    , "AISC 341 Sec. F2.6c.4", EQuationPriority.Medium);
             }
             else
             {
@@ -49,7 +49,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                                    t_p.ToSmartString(DataType.Thickness),
                                                    alpha_s.ToSmartString(),
                                                    Result.ToSmartString(DataType.MomentPerLength)}
-                    , "AISC 341 Sec. F2.6c.4", EQuationPriority.Normal);
+                    , "AISC 341 Sec. F2.6c.4", EQuationPriority.Medium);
             }
         }
 

@@ -25,7 +25,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                                    P.ToSmartString(DataType.Force),
                                                    A_g.ToSmartString(DataType.Area),
                                                    Result.ToSmartString(DataType.Stress)}
-                    , "", EQuationPriority.Normal);
+                    , "", EQuationPriority.Medium);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                                    P.ToSmartString(DataType.Force),
                                                    A_g.ToSmartString(DataType.Area),
                                                    Result.ToSmartString(DataType.Stress)}
-                    , "", EQuationPriority.Normal);
+                    , "", EQuationPriority.Medium);
             }
         }
 

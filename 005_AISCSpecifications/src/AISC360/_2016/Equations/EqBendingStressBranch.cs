@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.AISC360._2016.Truss.Nomenclature;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -19,11 +18,11 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = " + "{7}" + " * ({8}/{9}) = " + "{7}" + " * ({10}/{11}) = " + "{5}" + "{12}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(eAISC360Truss.Tf), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360Truss.DisplayName(eAISC360Truss.M), EquationNomenclatureAISC360Truss.DisplayName(eAISC360Truss.S), M.ToSmartString(DataType.Moment, "{2}[", "]{2}"), S.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}") }, "", EQuationPriority.High);
+                AddEquationToLog("{6} = " + "{7}" + " * ({8}/{9}) = " + "{7}" + " * ({10}/{11}) = " + "{5}" + "{12}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Tf), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.M), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.S), M.ToSmartString(DataType.Moment, "{2}[", "]{2}"), S.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}") }, "", EQuationPriority.High);
             }
             else
             {
-                AddEquationToLog("{6} = " + "{7}" + "/" + "{8}" + " = " + "{9}" + "/" + "{10}" + " = " + "{5}" + "{11}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(eAISC360Truss.Tf), EquationNomenclatureAISC360Truss.DisplayName(eAISC360Truss.M), EquationNomenclatureAISC360Truss.DisplayName(eAISC360Truss.S), M.ToSmartString(DataType.Moment, "{2}[", "]{2}"), S.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}") }, "", EQuationPriority.High);
+                AddEquationToLog("{6} = " + "{7}" + "/" + "{8}" + " = " + "{9}" + "/" + "{10}" + " = " + "{5}" + "{11}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Tf), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.M), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.S), M.ToSmartString(DataType.Moment, "{2}[", "]{2}"), S.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}") }, "", EQuationPriority.High);
             }
         }
         #endregion

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.AISC360._2016.Splice.Nomenclature;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {

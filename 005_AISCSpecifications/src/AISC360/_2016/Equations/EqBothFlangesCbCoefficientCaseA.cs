@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.AISC360._2016.Code.EQ3;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -20,11 +19,11 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = " + "{7}" + " * (Max((3 + ln(" + "{8}" + "/" + "{9}" + "))*(1 - " + "{10}" + "/" + "{9}" + "), 1.84)) = " + "{7}" + " * (Max((3 + ln(" + "{11}" + "/" + "{12}" + "))*(1 - " + "{13}" + "/" + "{12}" + "), 1.84)) = " + "{5}" + "{14}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(eAISC360.Cb), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360.DisplayName(eAISC360.Lb), EquationNomenclatureAISC360.DisplayName(eAISC360.d), EquationNomenclatureAISC360.DisplayName(eAISC360.d_ct), L_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_ct.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.None) }, "Eq. 9-15", EQuationPriority.High);
+                AddEquationToLog("{6} = " + "{7}" + " * (Max((3 + ln(" + "{8}" + "/" + "{9}" + "))*(1 - " + "{10}" + "/" + "{9}" + "), 1.84)) = " + "{7}" + " * (Max((3 + ln(" + "{11}" + "/" + "{12}" + "))*(1 - " + "{13}" + "/" + "{12}" + "), 1.84)) = " + "{5}" + "{14}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Cb), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Lb), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_ct), L_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_ct.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.None) }, "Eq. 9-15", EQuationPriority.High);
             }
             else
             {
-                AddEquationToLog("{6} = Max((3 + ln(" + "{7}" + "/" + "{8}" + "))*(1 - " + "{9}" + "/" + "{8}" + "), 1.84) = Max((3 + ln(" + "{10}" + "/" + "{11}" + "))*(1 - " + "{12}" + "/" + "{11}" + "), 1.84) = " + "{5}" + "{13}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(eAISC360.Cb), EquationNomenclatureAISC360.DisplayName(eAISC360.Lb), EquationNomenclatureAISC360.DisplayName(eAISC360.d), EquationNomenclatureAISC360.DisplayName(eAISC360.d_ct), L_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_ct.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.None) }, "Eq. 9-15", EQuationPriority.High);
+                AddEquationToLog("{6} = Max((3 + ln(" + "{7}" + "/" + "{8}" + "))*(1 - " + "{9}" + "/" + "{8}" + "), 1.84) = Max((3 + ln(" + "{10}" + "/" + "{11}" + "))*(1 - " + "{12}" + "/" + "{11}" + "), 1.84) = " + "{5}" + "{13}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Cb), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Lb), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_ct), L_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_ct.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.None) }, "Eq. 9-15", EQuationPriority.High);
             }
         }
         #endregion

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.AISC360._2016.Code.EQ3;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -18,7 +17,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
         /// </summary>
         private static void WriteToLog(double L_b, double d, double t, double E, double F_y, bool Result)
         {
-            AddEquationToLog("{6} = (" + "{7}" + "*" + "{8}" + ")/" + "{9}" + "{1}2{1}" + "<=0.08*" + "{10}" + "/" + "{11}" + " = (" + "{12}" + "*" + "{13}" + ")/" + "{14}" + "{1}2{1}" + "<=0.08*" + "{15}" + "/" + "{16}" + " = " + "{5}" + "{17}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(eAISC360.L_pd), EquationNomenclatureAISC360.DisplayName(eAISC360.Lb), EquationNomenclatureAISC360.DisplayName(eAISC360.d), EquationNomenclatureAISC360.DisplayName(eAISC360.t), EquationNomenclatureAISC360.DisplayName(eAISC360.E), EquationNomenclatureAISC360.DisplayName(eAISC360.F_y), L_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), E.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}"), F_y.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}"), Result.ToString() }, "Sec. F11.2", EQuationPriority.High);
+            AddEquationToLog("{6} = (" + "{7}" + "*" + "{8}" + ")/" + "{9}" + "{1}2{1}" + "<=0.08*" + "{10}" + "/" + "{11}" + " = (" + "{12}" + "*" + "{13}" + ")/" + "{14}" + "{1}2{1}" + "<=0.08*" + "{15}" + "/" + "{16}" + " = " + "{5}" + "{17}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_pd), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Lb), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y), L_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), E.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}"), F_y.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}"), Result.ToString() }, "Sec. F11.2", EQuationPriority.High);
         }
         #endregion
 

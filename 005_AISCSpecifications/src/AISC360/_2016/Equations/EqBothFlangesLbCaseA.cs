@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.AISC360._2016.Code.EQ3;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -20,11 +19,11 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = " + "{7}" + " * (" + "{8}" + ") = " + "{7}" + " * (" + "{9}" + ") = " + "{5}" + "{10}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(eAISC360.Lb), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360.DisplayName(eAISC360.c_t), c_t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "p. 9-9", EQuationPriority.High);
+                AddEquationToLog("{6} = " + "{7}" + " * (" + "{8}" + ") = " + "{7}" + " * (" + "{9}" + ") = " + "{5}" + "{10}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Lb), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_t), c_t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "p. 9-9", EQuationPriority.High);
             }
             else
             {
-                AddEquationToLog("{6} = " + "{7}" + " = " + "{5}" + "{9}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(eAISC360.Lb), EquationNomenclatureAISC360.DisplayName(eAISC360.c_t), c_t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "p. 9-9", EQuationPriority.High);
+                AddEquationToLog("{6} = " + "{7}" + " = " + "{5}" + "{9}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Lb), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_t), c_t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "p. 9-9", EQuationPriority.High);
             }
         }
         #endregion

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.AISC360._2016.Code.EQ3;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -20,11 +19,11 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = " + "{7}" + " * ((" + "{8}" + " + " + "{9}" + ")/2) = " + "{7}" + " * ((" + "{10}" + " + " + "{11}" + ")/2) = " + "{5}" + "{12}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(eAISC360.Lb), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360.DisplayName(eAISC360.c_t), EquationNomenclatureAISC360.DisplayName(eAISC360.C_bot), c_t.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "p. 9-10", EQuationPriority.High);
+                AddEquationToLog("{6} = " + "{7}" + " * ((" + "{8}" + " + " + "{9}" + ")/2) = " + "{7}" + " * ((" + "{10}" + " + " + "{11}" + ")/2) = " + "{5}" + "{12}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Lb), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_t), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.C_bot), c_t.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "p. 9-10", EQuationPriority.High);
             }
             else
             {
-                AddEquationToLog("{6} = (" + "{7}" + " + " + "{8}" + ")/2 = (" + "{9}" + " + " + "{10}" + ")/2 = " + "{5}" + "{11}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(eAISC360.Lb), EquationNomenclatureAISC360.DisplayName(eAISC360.c_t), EquationNomenclatureAISC360.DisplayName(eAISC360.C_bot), c_t.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "p. 9-10", EQuationPriority.High);
+                AddEquationToLog("{6} = (" + "{7}" + " + " + "{8}" + ")/2 = (" + "{9}" + " + " + "{10}" + ")/2 = " + "{5}" + "{11}" + "{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Lb), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_t), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.C_bot), c_t.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "p. 9-10", EQuationPriority.High);
             }
         }
         #endregion

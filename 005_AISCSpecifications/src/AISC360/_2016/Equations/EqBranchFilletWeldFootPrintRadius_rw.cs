@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Units;
 using General.Core;
-using static ConnectionDesignFramework.Design.Log.GlobalLog;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {

@@ -1,8 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Units;
 using General.Core;
-using static ConnectionDesignFramework.Design.Log.GlobalLog;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -19,7 +17,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[9]
             {
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~",
-                "~*B~",  EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.SurfaceInTension),
+                "~*B~",  EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.SurfaceInTension),
 
                 SurfaceInTension.ToString(),System.Convert.ToString(Result)
             }, "", EQuationPriority.Low);
@@ -32,7 +30,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7} * (1.0) = {7} * (1.0) = {5}{8}{5}",
                     new string[9]
                     { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~",
-                "~*B~",  EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Q_f), DoubleExtension.ToSmartString(TimesFactor,DataType.Ratio) ,
+                "~*B~",  EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_f), DoubleExtension.ToSmartString(TimesFactor,DataType.Ratio) ,
                     DoubleExtension.ToSmartString(Result,DataType.Ratio)
                     }, "Eq. K2-3", EQuationPriority.Low);
                 return;
@@ -41,7 +39,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             AddEquationToLog("{6} = 1.0",
               new string[7]
               { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~",
-                "~*B~",  EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Q_f),
+                "~*B~",  EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_f),
               }, "Eq. K2-3", EQuationPriority.Low);
         }
 
@@ -52,8 +50,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7} * (1.0 - 0.3*{8}*(1 + {8})) = {7} * (1.0 - 0.3*{9}*(1 + {9})) = {5}{10}{5}",
                     new string[11]
                     { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~",
-                "~*B~",  EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Q_f), DoubleExtension.ToSmartString(TimesFactor,DataType.Ratio) ,
-                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.U_ch) , DoubleExtension.ToSmartString(Uchord,DataType.Ratio),
+                "~*B~",  EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_f), DoubleExtension.ToSmartString(TimesFactor,DataType.Ratio) ,
+                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U_ch) , DoubleExtension.ToSmartString(Uchord,DataType.Ratio),
                     DoubleExtension.ToSmartString(Result,DataType.Ratio)
                     }, "Eq. K2-3", EQuationPriority.Low);
                 return;
@@ -61,8 +59,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
             AddEquationToLog("{6} = 1.0 - 0.3*{7}*(1 + {7}) = 1.0 - 0.3*{8}*(1 + {8}) = {5}{9}{5}",
                new string[10]
                { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~",
-                "~*B~",  EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Q_f) ,
-                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.U_ch) , DoubleExtension.ToSmartString(Uchord,DataType.Ratio),
+                "~*B~",  EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_f) ,
+                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U_ch) , DoubleExtension.ToSmartString(Uchord,DataType.Ratio),
                     DoubleExtension.ToSmartString(Result,DataType.Ratio)
                }, "Eq. K2-3", EQuationPriority.Low);
         }

@@ -1,8 +1,6 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Units;
 using MathExtensions;
 using General.Core;
-using static ConnectionDesignFramework.Design.Log.GlobalLog;
 
 
 namespace AISCSpecifications.AISC360._2016.Equations

@@ -21,10 +21,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8} + ({9}){1}2{1} + {10}) = {7} * ({11} + ({12}){1}2{1} + {13}) = {5}{14}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(187), TimesFactor.ToSmartString(), EquationNomenclatureAISC360Truss.DisplayName(133), EquationNomenclatureAISC360Truss.DisplayName(130), EquationNomenclatureAISC360Truss.DisplayName(131), R_truss.ToSmartString(), R_mip.ToSmartString(), R_mop.ToSmartString(), Result.ToSmartString() }, "", EQuationPriority.Normal);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(187), TimesFactor.ToSmartString(), EquationNomenclatureAISC360Truss.DisplayName(133), EquationNomenclatureAISC360Truss.DisplayName(130), EquationNomenclatureAISC360Truss.DisplayName(131), R_truss.ToSmartString(), R_mip.ToSmartString(), R_mop.ToSmartString(), Result.ToSmartString() }, "", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7} + ({8}){1}2{1} + {9} = {10} + ({11}){1}2{1} + {12} = {5}{13}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(187), EquationNomenclatureAISC360Truss.DisplayName(133), EquationNomenclatureAISC360Truss.DisplayName(130), EquationNomenclatureAISC360Truss.DisplayName(131), R_truss.ToSmartString(), R_mip.ToSmartString(), R_mop.ToSmartString(), Result.ToSmartString() }, "", EQuationPriority.Normal);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(187), EquationNomenclatureAISC360Truss.DisplayName(133), EquationNomenclatureAISC360Truss.DisplayName(130), EquationNomenclatureAISC360Truss.DisplayName(131), R_truss.ToSmartString(), R_mip.ToSmartString(), R_mop.ToSmartString(), Result.ToSmartString() }, "", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double R_truss, double R_mip, double R_mop)

@@ -56,7 +56,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         sintheta_LoadAngle.ToSmartString(DataType.Unitless),    // sintheta_LoadAngle
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")    // Result
                     },
-                    "Eq. J4-5", EQuationPriority.Main);
+                    "Eq. J4-5", EQuationPriority.High);
             }
             else
             {
@@ -94,7 +94,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     sintheta_LoadAngle.ToSmartString(DataType.Unitless),    // sintheta_LoadAngle
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")    // Result
                     },
-                    "Eq. J4-5", EQuationPriority.Main);
+                    "Eq. J4-5", EQuationPriority.High);
             }
         }
 

@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"),   // B_HSS
                     Convert.ToString(Result)
                     },
-                "", EQuationPriority.Main);
+                "", EQuationPriority.High);
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         l_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),     // l_b
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")    // Result
                         },
-                    "Eq. J10-2", EQuationPriority.Main);
+                    "Eq. J10-2", EQuationPriority.High);
             }
             else
             {
@@ -136,7 +136,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         l_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),     // l_b
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")    // Result
                         },
-                    "Eq. J10-2", EQuationPriority.Main);
+                    "Eq. J10-2", EQuationPriority.High);
             }
         }
 
@@ -170,7 +170,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"),       // A_g
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")    // Result
                         },
-                        "Eq. J4-1", EQuationPriority.Main);
+                        "Eq. J4-1", EQuationPriority.High);
             }
             else
             {
@@ -194,7 +194,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"),       // A_g
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")    // Result
                         },
-                    "Eq. J4-1", EQuationPriority.Main);
+                    "Eq. J4-1", EQuationPriority.High);
             }
         }
 

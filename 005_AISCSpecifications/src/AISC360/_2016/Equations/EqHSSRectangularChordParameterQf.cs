@@ -40,7 +40,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         B.ToSmartString(DataType.Force, "{2}[", "]{2}"),        // B
                         Result.ToSmartString(DataType.Unitless)         // Result
                         },
-                    "Eq. K1-17", EQuationPriority.AfterMain);
+                    "Eq. K1-17", EQuationPriority.Medium);
             }
             else
             {
@@ -64,7 +64,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         B.ToSmartString(DataType.Force, "{2}[", "]{2}"),        // B
                         Result.ToSmartString(DataType.Unitless)         // Result
                         },
-                    "Eq. K1-17", EQuationPriority.AfterMain);
+                    "Eq. K1-17", EQuationPriority.Medium);
             }
         }
 

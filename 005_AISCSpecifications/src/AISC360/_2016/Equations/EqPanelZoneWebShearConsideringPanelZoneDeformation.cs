@@ -1,4 +1,3 @@
-using AESC;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;

@@ -1,4 +1,3 @@
-using AESC;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
@@ -24,7 +23,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                   EquationNomenclatureAISC360Truss.DisplayName(174),
                                   theta.ToSmartString(),
                                   Result.ToSmartString()},
-                "AWS D1.1: 2004",EQuationPriority.AWS);
+                "AWS D1.1: 2004",EQuationPriority.Low);
             else
                 EqEquation.AddEquationToLog("{6} = (1 + 1/SinDeg({7}))/2 = (1 + 1/SinDeg({8}))/2 = {5}{9}{5}",
                     new string[] {"~*s~", "~*S~", "~Unit1~",
@@ -33,7 +32,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                   EquationNomenclatureAISC360Truss.DisplayName(174),
                                   theta.ToSmartString(),
                                   Result.ToSmartString()},
-                    "AWS D1.1: 2004", EQuationPriority.AWS);
+                    "AWS D1.1: 2004", EQuationPriority.Low);
         }
 
         /// <summary>

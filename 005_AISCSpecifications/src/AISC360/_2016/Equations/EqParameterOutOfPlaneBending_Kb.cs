@@ -1,4 +1,3 @@
-using AESC;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
@@ -25,7 +24,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                   EquationNomenclatureAISC360Truss.DisplayName(174),
                                   theta.ToSmartString(),
                                   Result.ToSmartString()},
-                "AWS D1.1: 2004",EQuationPriority.AWS);
+                "AWS D1.1: 2004",EQuationPriority.Low);
             else
                 EqEquation.AddEquationToLog("{6} = (1 + 3/SinDeg({7}))/4 = (1 + 3/SinDeg({8}))/4 = {5}{9}{5}",
                     new string[] {"~*s~", "~*S~", "~Unit1~",
@@ -34,7 +33,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                   EquationNomenclatureAISC360Truss.DisplayName(174),
                                   theta.ToSmartString(),
                                   Result.ToSmartString()},
-                    "AWS D1.1: 2004", EQuationPriority.AWS);
+                    "AWS D1.1: 2004", EQuationPriority.Low);
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     M_ro.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     S.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Unitless)
-                }, "Eq. K2-4", EQuationPriority.General);
+                }, "Eq. K2-4", EQuationPriority.Medium);
                 return;
             }
             AddEquationToLog("{6} = Abs({7}/({8}*{9}) + {10}/({8}*{11})) = Abs({12}/({13}*{14}) + {15}/({13}*{16})) = {5}{17}{5}", new string[]
@@ -61,7 +61,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 M_ro.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                 S.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Unitless)
-            }, "Eq. K2-4", EQuationPriority.General);
+            }, "Eq. K2-4", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double P_ro, double F_c, double A_g, double M_ro, double S)

@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     PhiOmega.ToSmartString(DataType.Unitless),
                     M_n.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                }, "", EQuationPriority.Detail);
+                }, "", EQuationPriority.Low);
                 return;
             }
             AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[]
@@ -47,7 +47,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 PhiOmega.ToSmartString(DataType.Unitless),
                 M_n.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-            }, "", EQuationPriority.Detail);
+            }, "", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double PhiOmega, double M_n)

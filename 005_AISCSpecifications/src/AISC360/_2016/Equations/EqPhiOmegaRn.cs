@@ -26,10 +26,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360Truss.DisplayName(eAISC360Truss.phiR_n_Or_Omega_R_n),
+                        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.phiR_n_Or_Omega_R_n),
                         TimesFactor.ToSmartString(DataType.F0),
-                        EquationNomenclatureAISC360Truss.DisplayName(eAISC360Truss.phi_Or_Omega),
-                        EquationNomenclatureAISC360Truss.DisplayName(eAISC360Truss.R_n),
+                        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.phi_Or_Omega),
+                        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.R_n),
                         PhiOmega.ToSmartString(DataType.F0),
                         R_n.ToSmartString(DataType.F3, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.F3, "{2}[", "]{2}") });
@@ -40,9 +40,9 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360Truss.DisplayName(eAISC360Truss.phiR_n_Or_Omega_R_n),
-                        EquationNomenclatureAISC360Truss.DisplayName(eAISC360Truss.phi_Or_Omega),
-                        EquationNomenclatureAISC360Truss.DisplayName(eAISC360Truss.R_n),
+                        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.phiR_n_Or_Omega_R_n),
+                        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.phi_Or_Omega),
+                        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.R_n),
                         PhiOmega.ToSmartString(DataType.F0),
                         R_n.ToSmartString(DataType.F3, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.F3, "{2}[", "]{2}") });

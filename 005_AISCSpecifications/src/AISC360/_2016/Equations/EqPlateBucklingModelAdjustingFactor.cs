@@ -20,13 +20,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6}/{7}<=1{3} ® {3}{8}/{9}<=1{3} ® {3}{5}{10}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.c),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.d),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
                         c.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         d.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         Convert.ToString(Result)},
                     "",
-                    ConnectionDesignFramework.Design.EQuationPriority.Detail);
+                    ConnectionDesignFramework.Design.EQuationPriority.Low);
         }
         private static void WriteCalcTrueToLog(
             double TimesFactor,
@@ -42,15 +42,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7} * (2*{8}/{9}) = {7} * (2*{10}/{11}) = {5}{12}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.omega_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.omega_v),
                         TimesFactor.ToSmartString(DataType.F0),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.c),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.d),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
                         c.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         d.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.F0) },
                     "Eq. 9-14a",
-                    ConnectionDesignFramework.Design.EQuationPriority.Detail);
+                    ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
             else
             {
@@ -58,14 +58,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = 2*{7}/{8} = 2*{9}/{10} = {5}{11}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.omega_v),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.c),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.d),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.omega_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
                         c.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         d.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.F0) },
                     "Eq. 9-14a",
-                    ConnectionDesignFramework.Design.EQuationPriority.Detail);
+                    ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
         }
         private static void WriteCalcFalseToLog(
@@ -80,15 +80,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7} * (Min(1 + {8}/{9}, 3)) = {7} * (Min(1 + {10}/{11}, 3)) = {5}{12}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.omega_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.omega_v),
                         TimesFactor.ToSmartString(DataType.F0),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.c),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.d),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
                         c.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         d.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.F0) },
                     "Eq. 9-14b",
-                    ConnectionDesignFramework.Design.EQuationPriority.Detail);
+                    ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
             else
             {
@@ -96,14 +96,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = Min(1 + {7}/{8}, 3) = Min(1 + {9}/{10}, 3) = {5}{11}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.omega_v),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.c),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.d),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.omega_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
                         c.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         d.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.F0) },
                     "Eq. 9-14b",
-                    ConnectionDesignFramework.Design.EQuationPriority.Detail);
+                    ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
         }
         public static bool Condition(double c, double d)

@@ -22,13 +22,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6}/{7}<=1{3} ® {3}{8}/{9}<=1{3} ® {3}{5}{10}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.c),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.h_o),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_o),
                         c.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         h_o.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         Convert.ToString(Result)},
                     "",
-                    ConnectionDesignFramework.Design.EQuationPriority.Detail);
+                    ConnectionDesignFramework.Design.EQuationPriority.Low);
         }
         private static void WriteCalcTrueToLog(
             double TimesFactor,
@@ -44,15 +44,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7} * (2.2*({8}/{9}){1}1.65{1}) = {7} * (2.2*({10}/{11}){1}1.65{1}) = {5}{12}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.k_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k_v),
                         TimesFactor.ToSmartString(DataType.F0),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.h_o),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_o),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c),
                         h_o.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         c.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.F0) },
                     "Eq. 9-13a",
-                    ConnectionDesignFramework.Design.EQuationPriority.Detail);
+                    ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
             else
             {
@@ -60,14 +60,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = 2.2*({7}/{8}){1}1.65{1} = 2.2*({9}/{10}){1}1.65{1} = {5}{11}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.k_v),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.h_o),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_o),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c),
                         h_o.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         c.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.F0) },
                     "Eq. 9-13a",
-                    ConnectionDesignFramework.Design.EQuationPriority.Detail);
+                    ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
         }
         private static void WriteCalcFalseToLog(
@@ -82,15 +82,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7} * (2.2*{8}/{9}) = {7} * (2.2*{10}/{11}) = {5}{12}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.k_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k_v),
                         TimesFactor.ToSmartString(DataType.F0),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.h_o),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_o),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c),
                         h_o.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         c.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.F0) },
                     "Eq. 9-13b",
-                    ConnectionDesignFramework.Design.EQuationPriority.Detail);
+                    ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
             else
             {
@@ -98,14 +98,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = 2.2*{7}/{8} = 2.2*{9}/{10} = {5}{11}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.k_v),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.h_o),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.c),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k_v),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_o),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c),
                         h_o.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         c.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.F0) },
                     "Eq. 9-13b",
-                    ConnectionDesignFramework.Design.EQuationPriority.Detail);
+                    ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
         }
         /// <summary>

@@ -22,9 +22,9 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7} * ((5/8)*{8}) = {7} * ((5/8)*{9}) = {5}{10}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.w_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.w_p),
                         TimesFactor.ToSmartString(DataType.F0),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.t_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                         t_p.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.F8, "{2}[", "]{2}") },
                     "p. 10-87");
@@ -35,8 +35,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = (5/8)*{7} = (5/8)*{8} = {5}{9}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.w_p),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.t_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.w_p),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
                         t_p.ToSmartString(DataType.F8, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.F8, "{2}[", "]{2}") },
                     "p. 10-87");

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DocumentModel;
 using General.Core;
-using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.AISC360._2016.Equations.EquationNomenclatureAISC360Truss;
+using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.EquationNomenclatureAISC360Truss;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -28,7 +27,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Synonim_EquationNomenclatureAISC360Truss.DisplayName(139),
                     TimesFactor.ToSmartString(DataType.__GENERIC),
                     Result.ToSmartString(DataType.__GENERIC)
-				}, "Table K3.2A", EQuationPriority.MostImportant);
+				}, "Table K3.2A", EQuationPriority.High);
 				return;
 			}
 			// The plain template writes the literal 35 and never shows Result, so its array has
@@ -42,7 +41,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 				"~*I~",
 				"~*B~",
                 Synonim_EquationNomenclatureAISC360Truss.DisplayName(139),
-            }, "Table K3.2A", EQuationPriority.MostImportant);
+            }, "Table K3.2A", EQuationPriority.High);
 		}
 
 		/// <summary>

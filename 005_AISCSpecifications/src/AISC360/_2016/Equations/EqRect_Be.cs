@@ -1,8 +1,7 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DocumentModel;
 using General.Core;
 using MathExtensions;
-using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.AISC360._2016.Equations.EquationNomenclatureAISC360Truss;
+using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.EquationNomenclatureAISC360Truss;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -43,7 +42,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						t_b.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 						B_b.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}")
-					}, "Eq. K1-1", EQuationPriority.MostImportant);
+					}, "Eq. K1-1", EQuationPriority.High);
 				return;
 			}
 			AddEquationToLog("{6} = Min((10*{7}/{8})*({9}*{7})/({10}*{11})*{12}, {12}) = Min((10*{13}/{14})*({15}*{13})/({16}*{17})*{18}, {18}) = {5}{19}{5}", new string[]
@@ -68,7 +67,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 					t_b.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 					B_b.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}")
-			}, "Eq. K1-1", EQuationPriority.MostImportant);
+			}, "Eq. K1-1", EQuationPriority.High);
 		}
 
 		/// <summary>

@@ -27,17 +27,17 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7} * ({8}/SinDeg({9}) + {10}/2) = {7} * ({11}/SinDeg({12}) + {13}/2) = {5}{14}{5}",
                     new string[] 
                     {"~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.l_b), 
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_b), 
                     TimesFactor.ToSmartString(DataType.Factor),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.H_b),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.theta),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.g),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.H_b),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.g),
                     H_b.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     theta.ToSmartString(DataType.Factor),
                     g.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     Result.ToSmartString(DataType.Length,"{2}[","]{2}")},
                     "",
-                    EQuationPriority.Prio2);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -45,16 +45,16 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7}/SinDeg({8}) + {9}/2 = {10}/SinDeg({11}) + {12}/2 = {5}{13}{5}",
                     new string[] 
                     {"~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.l_b),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.H_b),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.theta),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.g),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_b),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.H_b),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.g),
                     H_b.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     theta.ToSmartString(DataType.Factor),
                     g.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     Result.ToSmartString(DataType.Length,"{2}[","]{2}")},
                     "",
-                    EQuationPriority.Prio2);
+                    EQuationPriority.Low);
             }
         }
 

@@ -30,14 +30,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7} * ({8}*{9}{1}2{1}*(9.8*{10}*{11}{1}0.5{1})*{12}/SinDeg({13})) = {7} * ({14}*{15}{1}2{1}*(9.8*{16}*{17}{1}0.5{1})*{18}/SinDeg({19})) = {5}{20}{5}",
                     new string[] 
                     {"~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.Force_Branch_Axial),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Force_Branch_Axial),
                     TimesFactor.ToSmartString(DataType.Factor),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.F_y),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.t),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.beta_eff),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.gamma),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.Q_f),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.theta),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_y),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.beta_eff),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.gamma),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Q_f),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
                     F_y.ToSmartString(DataType.StressStrength,"{2}[","]{2}"),
                     t.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     beta_eff.ToSmartString(DataType.Factor),
@@ -46,7 +46,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     theta.ToSmartString(DataType.Factor),
                     Result.ToSmartString(DataType.Force,"{2}[","]{2}")},
                     "Eq. K3-7",
-                    EQuationPriority.Prio0);
+                    EQuationPriority.High);
             }
             else
             {
@@ -54,13 +54,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7}*{8}{1}2{1}*(9.8*{9}*{10}{1}0.5{1})*{11}/SinDeg({12}) = {13}*{14}{1}2{1}*(9.8*{15}*{16}{1}0.5{1})*{17}/SinDeg({18}) = {5}{19}{5}",
                     new string[] 
                     {"~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.Force_Branch_Axial),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.F_y),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.t),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.beta_eff),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.gamma),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.Q_f),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.theta),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Force_Branch_Axial),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_y),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.beta_eff),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.gamma),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Q_f),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
                     F_y.ToSmartString(DataType.StressStrength,"{2}[","]{2}"),
                     t.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     beta_eff.ToSmartString(DataType.Factor),
@@ -69,7 +69,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     theta.ToSmartString(DataType.Factor),
                     Result.ToSmartString(DataType.Force,"{2}[","]{2}")},
                     "Eq. K3-7",
-                    EQuationPriority.Prio0);
+                    EQuationPriority.High);
             }
         }
 

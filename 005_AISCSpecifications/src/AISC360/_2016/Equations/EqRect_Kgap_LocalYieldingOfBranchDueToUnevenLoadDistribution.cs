@@ -28,13 +28,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7} * ({8}*{9}*(2*{10} + {11} + {12} - 4*{9})) = {7} * ({13}*{14}*(2*{15} + {16} + {17} - 4*{14})) = {5}{18}{5}",
                     new string[] 
                     {"~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.Force_Branch_Axial),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Force_Branch_Axial),
                     TimesFactor.ToSmartString(DataType.Factor),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.F_yb),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.t_b),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.H_b),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.B_b),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.B_e),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_yb),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_b),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.H_b),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_b),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_e),
                     F_yb.ToSmartString(DataType.StressStrength,"{2}[","]{2}"),
                     t_b.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     H_b.ToSmartString(DataType.Length,"{2}[","]{2}"),
@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     B_e.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     Result.ToSmartString(DataType.Force,"{2}[","]{2}")},
                     "Eq. K3-9",
-                    EQuationPriority.Prio0);
+                    EQuationPriority.High);
             }
             else
             {
@@ -50,12 +50,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7}*{8}*(2*{9} + {10} + {11} - 4*{8}) = {12}*{13}*(2*{14} + {15} + {16} - 4*{13}) = {5}{17}{5}",
                     new string[] 
                     {"~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.Force_Branch_Axial),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.F_yb),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.t_b),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.H_b),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.B_b),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.B_e),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Force_Branch_Axial),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_yb),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_b),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.H_b),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_b),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_e),
                     F_yb.ToSmartString(DataType.StressStrength,"{2}[","]{2}"),
                     t_b.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     H_b.ToSmartString(DataType.Length,"{2}[","]{2}"),
@@ -63,7 +63,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     B_e.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     Result.ToSmartString(DataType.Force,"{2}[","]{2}")},
                     "Eq. K3-9",
-                    EQuationPriority.Prio0);
+                    EQuationPriority.High);
             }
         }
 

@@ -19,14 +19,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
             AddEquationToLog("{6} = {7}/{8}<15 = {9}/{10}<15 = {5}{11}{5}",
                 new string[] 
                 {"~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.B_over_t),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.B),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.t),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_over_t),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
                     B.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     t.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     Result.ToString()}, 
                 "Table K3.2", 
-                EQuationPriority.Prio1);
+                EQuationPriority.Medium);
         }
 
         #endregion

@@ -19,16 +19,16 @@ namespace AISCSpecifications.AISC360._2016.Equations
             AddEquationToLog("{6} = {7}<{8} - 2*{9} = {10}<{11} - 2*{12} = {5}{13}{5}",
                 new string[] 
                 {"~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.ShearYieldingApply),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.B_b),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.B),
-                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.ID.t),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.ShearYieldingApply),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_b),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
                     B_b.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     B.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     t.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     Result.ToString()}, 
                 "Table K3.2", 
-                EQuationPriority.Prio1);
+                EQuationPriority.Medium);
         }
 
         #endregion

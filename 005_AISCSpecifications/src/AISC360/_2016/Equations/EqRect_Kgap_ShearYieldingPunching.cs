@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Default;
 using General.Core;
-using General.Design;
 using MathExtensions;
 
 namespace AISCSpecifications.AISC360._2016.Equations
@@ -44,7 +42,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     , (Result.ToSmartString(DataType.ForceNormal, "{2}[", "]{2}"))
                     },
                     "Eq. K3-8",
-                    EQuationPriority.Main
+                    EQuationPriority.High
                     );
             }
             else
@@ -73,7 +71,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     , (Result.ToSmartString(DataType.ForceNormal, "{2}[", "]{2}"))
                     },
                     "Eq. K3-8",
-                    EQuationPriority.Main
+                    EQuationPriority.High
                     );
             }
         }

@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Default;
 using General.Core;
-using General.Design;
 using MathExtensions;
 
 namespace AISCSpecifications.AISC360._2016.Equations
@@ -35,7 +33,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     , (Result.ToSmartString(DataType.LengthNormal, "{2}[", "]{2}"))
                     },
                     "Eq. K5-9",
-                    EQuationPriority.Secondary
+                    EQuationPriority.Low
                     );
             }
             else
@@ -57,7 +55,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     , (Result.ToSmartString(DataType.LengthNormal, "{2}[", "]{2}"))
                     },
                     "Eq. K5-9",
-                    EQuationPriority.Secondary
+                    EQuationPriority.Low
                     );
             }
         }

@@ -35,7 +35,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}")          //12
                   },
                   "Sec. G4",
-                  EQuationPriority.ExtractedFromClause
+                  EQuationPriority.Low
                   );
             }
             else
@@ -58,7 +58,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}")          //11
                   },
                   "Sec. G4",
-                  EQuationPriority.ExtractedFromClause
+                  EQuationPriority.Low
                   );
             }
         }

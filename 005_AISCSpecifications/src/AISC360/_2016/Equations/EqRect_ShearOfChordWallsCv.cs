@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToString()                                                   //16
                   },
                   "",
-                  EQuationPriority.ExtractedFromClause
+                  EQuationPriority.Low
                   );
         }
         /// <summary>
@@ -79,7 +79,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToSmartString(),                                      //18
                   },
                   "Eq. G2-4",
-                  EQuationPriority.ExtractedFromClause
+                  EQuationPriority.Low
                   );
             }
             else
@@ -108,7 +108,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToSmartString(),                                      //17
                   },
                   "Eq. G2-4",
-                  EQuationPriority.ExtractedFromClause
+                  EQuationPriority.Low
                   );
             }
         }
@@ -135,7 +135,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToSmartString(),                                      //8
                   },
                   "Eq. G2-3",
-                  EQuationPriority.ExtractedFromClause
+                  EQuationPriority.Low
                   );
             }
             else
@@ -153,7 +153,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360Truss.DisplayName(27),            // 6
                   },
                   "Eq. G2-3",
-                  EQuationPriority.ExtractedFromClause
+                  EQuationPriority.Low
                   );
             }
         }

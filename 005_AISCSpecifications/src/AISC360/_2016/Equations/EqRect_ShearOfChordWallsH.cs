@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")        //12
                   },
                   "Sec. G4",
-                  EQuationPriority.ExtractedFromClause
+                  EQuationPriority.Low
                   );
             }
             else
@@ -56,7 +56,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")        //11
                   },
                   "Sec. G4",
-                  EQuationPriority.ExtractedFromClause
+                  EQuationPriority.Low
                   );
             }
         }

@@ -29,7 +29,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToSmartString(),                                      //8
                   },
                   "Sec. G4",
-                  EQuationPriority.ExtractedFromClause
+                  EQuationPriority.Low
                   );
             }
             else
@@ -47,7 +47,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360Truss.DisplayName(83),            // 6
                   },
                   "Sec. G4",
-                  EQuationPriority.ExtractedFromClause
+                  EQuationPriority.Low
                   );
             }
         }

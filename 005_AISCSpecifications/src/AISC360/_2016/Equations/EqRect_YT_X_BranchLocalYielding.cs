@@ -35,7 +35,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         H_b.ToSmartString(DataType.Length_MilliMeter, "{2}[", "]{2}"),  //14
                         B_e.ToSmartString(DataType.Length_MilliMeter, "{2}[", "]{2}"), //15
                         Result.ToSmartString(DataType.Force_Kilo_kN, "{2}[", "]{2}") }, //16
-                        "Eq. K2-12  (2010)", EQuationPriority.NORMAL_EQUATION);
+                        "Eq. K2-12  (2010)", EQuationPriority.Medium);
             }
             else
             {
@@ -51,7 +51,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         H_b.ToSmartString(DataType.Length_MilliMeter, "{2}[", "]{2}"),  //13
                         B_e.ToSmartString(DataType.Length_MilliMeter, "{2}[", "]{2}"),  //14
                         Result.ToSmartString(DataType.Force_Kilo_kN, "{2}[", "]{2}") },  //15
-                        "Eq. K2-12  (2010)", EQuationPriority.NORMAL_EQUATION);
+                        "Eq. K2-12  (2010)", EQuationPriority.Medium);
             }
         }
         #endregion

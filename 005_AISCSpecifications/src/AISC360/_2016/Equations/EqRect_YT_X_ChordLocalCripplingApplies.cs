@@ -22,7 +22,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360Truss.DisplayName(23),
                     DoubleExtension.ToSmartString(beta, DataType.Number_General_Decimal),
                     Result.ToString() }, //9
-                    "K2-10 (2010)", EQuationPriority.SECONDARY_EQUATION);
+                    "K2-10 (2010)", EQuationPriority.Low);
 
         }
 

@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     l_b.ToSmartString(DataType.Length_MilliMeter, "{2}[", "]{2}"),    //16                    
                     theta.ToSmartString(), //17                    
                     Result.ToSmartString(DataType.Force_Kilo_kN, "{2}[", "]{2}") }, //18    
-                    "Eq. K2-9  (2010)", EQuationPriority.NORMAL_EQUATION);
+                    "Eq. K2-9  (2010)", EQuationPriority.Medium);
             }
             else
             {
@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     l_b.ToSmartString(DataType.Length_MilliMeter, "{2}[", "]{2}"),    //15                    
                     theta.ToSmartString(), //16                    
                     Result.ToSmartString(DataType.Force_Kilo_kN, "{2}[", "]{2}") }, //17    
-                    "Eq. K2-9  (2010)", EQuationPriority.NORMAL_EQUATION);
+                    "Eq. K2-9  (2010)", EQuationPriority.Medium);
             }
         }
         #endregion

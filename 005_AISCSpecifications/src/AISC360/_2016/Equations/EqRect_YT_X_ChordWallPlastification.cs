@@ -39,7 +39,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Q_f.ToSmartString(), //18                    
                     theta.ToSmartString(), //19                    
                     Result.ToSmartString(DataType.Force_Kilo_kN, "{2}[", "]{2}") }, //20    
-                    "Eq. K2-7  (2010)", EQuationPriority.NORMAL_EQUATION);
+                    "Eq. K2-7  (2010)", EQuationPriority.Medium);
             }
             else
             {
@@ -59,7 +59,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Q_f.ToSmartString(), //17                    
                     theta.ToSmartString(), //18                    
                     Result.ToSmartString(DataType.Force_Kilo_kN, "{2}[", "]{2}") }, //19    
-                    "Eq. K2-7  (2010)", EQuationPriority.NORMAL_EQUATION);
+                    "Eq. K2-7  (2010)", EQuationPriority.Medium);
             }
         }
         #endregion

@@ -31,7 +31,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                      theta.ToSmartString(),      //12
                      B_e.ToSmartString(DataType.Length_MilliMeter, "{2}[", "]{2}"),      //13
                      Result.ToSmartString(DataType.Length_MilliMeter, "{2}[", "]{2}") }, //14   
-                    "Eq. K5-5", EQuationPriority.NORMAL_EQUATION);
+                    "Eq. K5-5", EQuationPriority.Medium);
             }
             else
             {
@@ -45,7 +45,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                      theta.ToSmartString(),      //11
                      B_e.ToSmartString(DataType.Length_MilliMeter, "{2}[", "]{2}"),      //12
                      Result.ToSmartString(DataType.Length_MilliMeter, "{2}[", "]{2}") }, //13    
-                    "Eq. K5-5", EQuationPriority.NORMAL_EQUATION);
+                    "Eq. K5-5", EQuationPriority.Medium);
             }
         }
         #endregion

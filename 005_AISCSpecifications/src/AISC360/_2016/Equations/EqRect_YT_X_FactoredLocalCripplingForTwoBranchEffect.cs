@@ -29,7 +29,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         PhiOmega.ToSmartString(),  //10
                         R_n.ToSmartString(DataType.Force_Kilo_kN, "{2}[", "]{2}"),  //11
                         Result.ToSmartString(DataType.Force_Kilo_kN, "{2}[", "]{2}") }, //12
-                        17, EQuationPriority.NORMAL_EQUATION);
+                        17, EQuationPriority.Medium);
             }
             else
             {
@@ -41,7 +41,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         PhiOmega.ToSmartString(),  //9
                         R_n.ToSmartString(DataType.Force_Kilo_kN, "{2}[", "]{2}"),  //10
                         Result.ToSmartString(DataType.Force_Kilo_kN, "{2}[", "]{2}") }, //11
-                        17, EQuationPriority.NORMAL_EQUATION);
+                        17, EQuationPriority.Medium);
             }
         }
         #endregion

@@ -39,7 +39,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     B.ToSmartString(DataType.Length_MilliMeter, "{2}[", "]{2}"),    //16                    
                     H.ToSmartString(DataType.Length_MilliMeter, "{2}[", "]{2}"), //17                    
                     Result.ToSmartString(DataType.Moment_Kilo_kN_m, "{2}[", "]{2}") }, //18    
-                    "", EQuationPriority.NORMAL_EQUATION);
+                    "", EQuationPriority.Medium);
             }
             else
             {
@@ -57,7 +57,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     B.ToSmartString(DataType.Length_MilliMeter, "{2}[", "]{2}"),    //15                    
                     H.ToSmartString(DataType.Length_MilliMeter, "{2}[", "]{2}"), //16                    
                     Result.ToSmartString(DataType.Moment_Kilo_kN_m, "{2}[", "]{2}") }, //17   
-                    "", EQuationPriority.NORMAL_EQUATION);
+                    "", EQuationPriority.Medium);
             }
         }
         #endregion

@@ -21,7 +21,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360Truss.DisplayName(23),
                     DoubleExtension.ToSmartString(beta, DataType.Number_General_Decimal),
                     Result.ToString() }, //9
-                    "Table K3.2 (2010)",EQuationPriority.KEY_EQUATION);
+                    "Table K3.2 (2010)",EQuationPriority.High);
 
         }
 

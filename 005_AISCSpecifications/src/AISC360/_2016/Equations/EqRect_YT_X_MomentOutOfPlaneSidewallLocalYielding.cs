@@ -34,7 +34,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                  H_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                  Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                  "K3-10 (2010)",
-                                 EQuationPriority.Highest);
+                                 EQuationPriority.High);
             }
             else
             {
@@ -54,7 +54,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                  H_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                  Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                  "K3-10 (2010)",
-                                 EQuationPriority.Highest);
+                                 EQuationPriority.High);
             }
         }
 

@@ -1,8 +1,6 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Properties;
 using General.Core;
 using MathExtensions;
-using Bentley.Str.Units;
 using ConnectionDesignFramework;
 
 namespace AISCSpecifications.AISC360._2016.Equations
@@ -39,14 +37,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.P_nShearYielding),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_nShearYielding),
           TimesFactor.ToSmartString(),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.F_y),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.B),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.eta),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.beta_eop),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.theta),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_y),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.eta),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.beta_eop),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
           F_y.ToSmartString(DataType.UnitlessDouble, "{2}[", "]{2}"),
           t.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
           B.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
@@ -66,13 +64,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.P_nShearYielding),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.F_y),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.B),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.eta),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.beta_eop),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.theta),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_nShearYielding),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_y),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.eta),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.beta_eop),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
           F_y.ToSmartString(DataType.UnitlessDouble, "{2}[", "]{2}"),
           t.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
           B.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),

@@ -1,8 +1,6 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Properties;
 using General.Core;
 using MathExtensions;
-using Bentley.Str.Units;
 using ConnectionDesignFramework;
 
 namespace AISCSpecifications.AISC360._2016.Equations
@@ -27,17 +25,17 @@ namespace AISCSpecifications.AISC360._2016.Equations
         "~symbol~",
         "~*I~",
         "~*B~",
-        EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.ShearYieldingApplies),
-        EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.beta),
-        EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.gamma),
-        EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.B),
-        EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t),
+        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.ShearYieldingApplies),
+        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.beta),
+        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.gamma),
+        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B),
+        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
         beta.ToSmartString(),
         gamma.ToSmartString(),
         B.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
         t.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
         Result.ToString(),
-      }, "K2-8 (2010)", EQuationPriority.Complementary);
+      }, "K2-8 (2010)", EQuationPriority.Low);
     }
 
     public static bool Calc(double beta, double gamma, double B, double t)

@@ -1,9 +1,7 @@
 using System;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Properties;
 using General.Core;
 using MathExtensions;
-using Bentley.Str.Units;
 using ConnectionDesignFramework;
 
 namespace AISCSpecifications.AISC360._2016.Equations
@@ -35,13 +33,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.S_op),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.S_op),
           TimesFactor.ToSmartString(),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t_w),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.H_b),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.theta),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.B_b),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.B_e),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_w),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.H_b),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_b),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_e),
           t_w.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
           H_b.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
           theta.ToSmartString(),
@@ -60,12 +58,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.S_op),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t_w),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.H_b),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.theta),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.B_b),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.B_e),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.S_op),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_w),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.H_b),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_b),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_e),
           t_w.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
           H_b.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
           theta.ToSmartString(),

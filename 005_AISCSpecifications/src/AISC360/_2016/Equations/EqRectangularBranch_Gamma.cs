@@ -28,12 +28,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                 EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.γ), 
                 DoubleExtension.ToSmartString(TimesFactor, DataType.Numeric), 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.b_b), 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.t_b), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.b_b), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_b), 
                 DoubleExtension.ToSmartString(B_b, DataType.Length, "{2}[", "]{2}"), 
                 DoubleExtension.ToSmartString(t_b, DataType.Length, "{2}[", "]{2}"), 
                 DoubleExtension.ToSmartString(Result, DataType.Numeric)},
-                "Table K3.2A", EQuationPriority.BASIC);
+                "Table K3.2A", EQuationPriority.Medium);
             }
             else
             {
@@ -41,12 +41,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 "~*s~", @"~*S~", // 0: bold, 1: italic 
                 "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                 EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.γ), 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.b_b), 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.t_b), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.b_b), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_b), 
                 DoubleExtension.ToSmartString(B_b, DataType.Length, "{2}[", "]{2}"), 
                 DoubleExtension.ToSmartString(t_b, DataType.Length, "{2}[", "]{2}"), 
                 DoubleExtension.ToSmartString(Result, DataType.Numeric)},
-                "Table K3.2A", EQuationPriority.BASIC);
+                "Table K3.2A", EQuationPriority.Medium);
             }
         }
 

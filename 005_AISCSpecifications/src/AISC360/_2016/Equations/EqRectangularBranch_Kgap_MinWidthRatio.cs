@@ -23,23 +23,23 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7} * (0.1 + {8}/50) = {7} * (0.1 + {9}/50) = {5}{10}{5}", new string[]{
                 "~*s~", @"~*S~", // 0: bold, 1: italic 
                 "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.K3_6_3), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K3_6_3), 
                 DoubleExtension.ToSmartString(TimesFactor, DataType.Numeric), 
                 EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.γ), 
                 DoubleExtension.ToSmartString(gamma, DataType.Numeric), 
                 DoubleExtension.ToSmartString(Result, DataType.Numeric)},
-                "Table K3.2A", EQuationPriority.BASIC);
+                "Table K3.2A", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 0.1 + {7}/50 = 0.1 + {8}/50 = {5}{9}{5}", new string[]{
                 "~*s~", @"~*S~", // 0: bold, 1: italic 
                 "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.K3_6_3), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K3_6_3), 
                 EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.γ), 
                 DoubleExtension.ToSmartString(gamma, DataType.Numeric), 
                 DoubleExtension.ToSmartString(Result, DataType.Numeric)},
-                "Table K3.2A", EQuationPriority.BASIC);
+                "Table K3.2A", EQuationPriority.Medium);
             }
         }
 

@@ -23,14 +23,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[]{
                 "~*s~", @"~*S~", // 0: bold, 1: italic 
                 "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.X3), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.X3), 
                 DoubleExtension.ToSmartString(TimesFactor, DataType.Numeric), 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.F_u), 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.F_y), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_u), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_y), 
                 DoubleExtension.ToSmartString(F_y, DataType.StressOrModulus, "{2}[", "]{2}"), 
                 DoubleExtension.ToSmartString(F_u, DataType.StressOrModulus, "{2}[", "]{2}"), 
                 DoubleExtension.ToSmartString(Result, DataType.Numeric)},
-                "", EQuationPriority.BASIC);
+                "", EQuationPriority.Medium);
             }
             else
             {
@@ -39,13 +39,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[]{
                 "~*s~", @"~*S~", // 0: bold, 1: italic 
                 "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.X3), 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.F_u), 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.F_y), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.X3), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_u), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_y), 
                 DoubleExtension.ToSmartString(F_y, DataType.StressOrModulus, "{2}[", "]{2}"), 
                 DoubleExtension.ToSmartString(F_u, DataType.StressOrModulus, "{2}[", "]{2}"), 
                 DoubleExtension.ToSmartString(Result, DataType.Numeric)},
-                "", EQuationPriority.BASIC);
+                "", EQuationPriority.Medium);
             }
         }
 

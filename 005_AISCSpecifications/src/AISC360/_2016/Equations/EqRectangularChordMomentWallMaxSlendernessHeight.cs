@@ -23,10 +23,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7} * (35) = {7} * (35) = {5}{8}{5}", new string[]{
                 "~*s~", @"~*S~", // 0: bold, 1: italic 
                 "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.K3_10), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K3_10), 
                 DoubleExtension.ToSmartString(TimesFactor, DataType.Numeric), 
                 DoubleExtension.ToSmartString(Result, DataType.Numeric)},
-                "Table K4.2A", EQuationPriority.BASIC);
+                "Table K4.2A", EQuationPriority.Medium);
             }
             else
             {
@@ -35,8 +35,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = 35", new string[]{
                 "~*s~", @"~*S~", // 0: bold, 1: italic 
                 "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.K3_10)},
-                "Table K4.2A", EQuationPriority.BASIC);
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K3_10)},
+                "Table K4.2A", EQuationPriority.Medium);
             }
         }
 

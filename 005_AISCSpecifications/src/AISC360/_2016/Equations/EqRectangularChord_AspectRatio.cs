@@ -25,12 +25,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                 EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.α), 
                 DoubleExtension.ToSmartString(TimesFactor, DataType.Numeric), 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.H), 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.B), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.H), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B), 
                 DoubleExtension.ToSmartString(H, DataType.Length, "{2}[", "]{2}"), 
                 DoubleExtension.ToSmartString(B, DataType.Length, "{2}[", "]{2}"), 
                 DoubleExtension.ToSmartString(Result, DataType.Numeric)},
-                "", EQuationPriority.BASIC);
+                "", EQuationPriority.Medium);
             }
             else
             {
@@ -38,12 +38,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 "~*s~", @"~*S~", // 0: bold, 1: italic 
                 "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                 EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.α), 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.H), 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.B), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.H), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B), 
                 DoubleExtension.ToSmartString(H, DataType.Length, "{2}[", "]{2}"), 
                 DoubleExtension.ToSmartString(B, DataType.Length, "{2}[", "]{2}"), 
                 DoubleExtension.ToSmartString(Result, DataType.Numeric)},
-                "", EQuationPriority.BASIC);
+                "", EQuationPriority.Medium);
             }
         }
 

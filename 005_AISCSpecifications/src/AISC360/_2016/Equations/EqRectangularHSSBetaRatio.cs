@@ -18,21 +18,21 @@ namespace AISCSpecifications.AISC360._2016.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName((int)NomenclatureAISC360.EtaMax), TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360.DisplayName((int)NomenclatureAISC360.HSSBranchOutOfPlaneWidth),
-                    EquationNomenclatureAISC360.DisplayName((int)NomenclatureAISC360.HSSBranchInPlaneWidth),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EtaMax), TimesFactor.ToSmartString(),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchOutOfPlaneWidth),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchInPlaneWidth),
                     B_b.ToSmartString(wrapInUnit: false), B_HSS.ToSmartString(wrapInUnit: false), Result.ToSmartString() },
-                    "Table K3.2A", EQuationPriority.Equation);
+                    "Table K3.2A", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName((int)NomenclatureAISC360.EtaMax),
-                    EquationNomenclatureAISC360.DisplayName((int)NomenclatureAISC360.HSSBranchOutOfPlaneWidth),
-                    EquationNomenclatureAISC360.DisplayName((int)NomenclatureAISC360.HSSBranchInPlaneWidth),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EtaMax),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchOutOfPlaneWidth),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchInPlaneWidth),
                     B_b.ToSmartString(wrapInUnit: false), B_HSS.ToSmartString(wrapInUnit: false), Result.ToSmartString() },
-                    "Table K3.2A", EQuationPriority.Equation);
+                    "Table K3.2A", EQuationPriority.Medium);
             }
         }
 

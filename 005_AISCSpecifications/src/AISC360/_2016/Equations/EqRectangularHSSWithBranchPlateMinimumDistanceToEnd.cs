@@ -19,21 +19,21 @@ namespace AISCSpecifications.AISC360._2016.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*(1 - {9}){1}1/2{1}) = {7} * ({10}*(1 - {11}){1}1/2{1}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName((int)NomenclatureAISC360.HSSBranchMinDisttoEndofHSSMember), TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360.DisplayName((int)NomenclatureAISC360.HSSBranchInPlaneWidth), EquationNomenclatureAISC360.DisplayName((int)NomenclatureAISC360.EtaMax),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchMinDisttoEndofHSSMember), TimesFactor.ToSmartString(),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchInPlaneWidth), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EtaMax),
                     B_HSS.ToSmartString(wrapInUnit: false), beta_HSS.ToSmartString(), Result.ToSmartString(wrapInUnit: false) },
-                    "Table K3.2A", EQuationPriority.EquationByPass);
+                    "Table K3.2A", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*(1 - {8}){1}1/2{1} = {9}*(1 - {10}){1}1/2{1} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName((int)NomenclatureAISC360.HSSBranchMinDisttoEndofHSSMember),
-                    EquationNomenclatureAISC360.DisplayName((int)NomenclatureAISC360.HSSBranchInPlaneWidth),
-                    EquationNomenclatureAISC360.DisplayName((int)NomenclatureAISC360.EtaMax),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchMinDisttoEndofHSSMember),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchInPlaneWidth),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EtaMax),
                     B_HSS.ToSmartString(wrapInUnit: false), beta_HSS.ToSmartString(),
                     Result.ToSmartString(wrapInUnit: false) },
-                    "Table K3.2A", EQuationPriority.EquationByPass);
+                    "Table K3.2A", EQuationPriority.Low);
             }
         }
 

@@ -1,6 +1,5 @@
 #region Using directives
 
-using AISCSpecifications.AISC360._2016.EquationNomenclatureAISC360Truss;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -27,12 +26,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 // e and H are printed as lengths with their units, while the ratio is printed
                 // without a unit.
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.e_DH.DisplayName(), TimesFactor.ToSmartString(), EquationNomenclatureAISC360Truss.e_LocationPoint.DisplayName(), EquationNomenclatureAISC360Truss.H.DisplayName(), e.ToSmartString(DataType.Length, "{2}[", "]{2}"), H.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() });
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.e_DH), TimesFactor.ToSmartString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.e_LocationPoint), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.H), e.ToSmartString(DataType.Length, "{2}[", "]{2}"), H.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() });
                 }
             else
                 {
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.e_DH.DisplayName(), EquationNomenclatureAISC360Truss.e_LocationPoint.DisplayName(), EquationNomenclatureAISC360Truss.H.DisplayName(), e.ToSmartString(DataType.Length, "{2}[", "]{2}"), H.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() });
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.e_DH), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.e_LocationPoint), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.H), e.ToSmartString(DataType.Length, "{2}[", "]{2}"), H.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() });
                 }
             }
 

@@ -1,6 +1,5 @@
 #region Using directives
 
-using AISCSpecifications.AISC360._2016.EquationNomenclatureAISC360Truss;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -27,12 +26,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 // Only the scaled branch prints the factor and the product. The plain branch
                 // prints the bare constant 0.25.
                 AddEquationToLog("{6} = {7} * (0.25) = {7} * (0.25) = {5}{8}{5}",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.e_DH_Max.DisplayName(), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Table K3.2A");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.e_DH_Max), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Table K3.2A");
                 }
             else
                 {
                 AddEquationToLog("{6} = 0.25",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.e_DH_Max.DisplayName() }, "Table K3.2A");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.e_DH_Max) }, "Table K3.2A");
                 }
             }
 

@@ -1,6 +1,5 @@
 #region Using directives
 
-using AISCSpecifications.AISC360._2016.EquationNomenclatureAISC360Truss;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -26,12 +25,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 // The constant -0.55 is written into the log text, so it must change together with
                 // the value in both Calc overloads.
                 AddEquationToLog("{6} = {7} * (-0.55) = {7} * (-0.55) = {5}{8}{5}",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.e_DH_Min.DisplayName(), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Table K3.2A");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.e_DH_Min), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Table K3.2A");
                 }
             else
                 {
                 AddEquationToLog("{6} = -0.55",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.e_DH_Min.DisplayName() }, "Table K3.2A");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.e_DH_Min) }, "Table K3.2A");
                 }
             }
 

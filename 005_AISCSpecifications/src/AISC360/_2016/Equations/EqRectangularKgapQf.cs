@@ -1,6 +1,5 @@
 #region Using directives
 
-using AISCSpecifications.AISC360._2016.EquationNomenclatureAISC360Truss;
 using MathExtensions;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
@@ -31,7 +30,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
         static private void WriteConditionToLog(bool ChordInTension, bool Result)
             {
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
-                  new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.ChordInTension.DisplayName(), ChordInTension.ToString(), Convert.ToString(Result) });
+                  new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.ChordInTension), ChordInTension.ToString(), Convert.ToString(Result) });
             }
 
 
@@ -40,12 +39,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 {
                 AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.Q_f.DisplayName(), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Table K3.2");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Q_f), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Table K3.2");
                 }
             else
                 {
                 AddEquationToLog("{6} = 1",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.Q_f.DisplayName() }, "Table K3.2");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Q_f) }, "Table K3.2");
                 }
 
             }
@@ -56,12 +55,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 {
                 AddEquationToLog("{6} = {7} * (Min(1.3 - 0.4*{8}/{9}, 1.0)) = {7} * (Min(1.3 - 0.4*{10}/{11}, 1.0)) = {5}{12}{5}",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.Q_f.DisplayName(), TimesFactor.ToSmartString(), EquationNomenclatureAISC360Truss.U.DisplayName(), EquationNomenclatureAISC360Truss.BetaSubscriptEff.DisplayName(), U.ToSmartString(), beta_eff.ToSmartString(), Result.ToSmartString() }, "Eq. K3-15");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Q_f), TimesFactor.ToSmartString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.U), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.BetaSubscriptEff), U.ToSmartString(), beta_eff.ToSmartString(), Result.ToSmartString() }, "Eq. K3-15");
                 }
             else
                 {
                 AddEquationToLog("{6} = Min(1.3 - 0.4*{7}/{8}, 1.0) = Min(1.3 - 0.4*{9}/{10}, 1.0) = {5}{11}{5}",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.Q_f.DisplayName(), EquationNomenclatureAISC360Truss.U.DisplayName(), EquationNomenclatureAISC360Truss.BetaSubscriptEff.DisplayName(), U.ToSmartString(), beta_eff.ToSmartString(), Result.ToSmartString() }, "Eq. K3-15");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Q_f), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.U), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.BetaSubscriptEff), U.ToSmartString(), beta_eff.ToSmartString(), Result.ToSmartString() }, "Eq. K3-15");
                 }
             }
 

@@ -4,7 +4,6 @@ using MathExtensions;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.AISC360._2016.EquationNomenclatureAISC360Truss;
 
 #endregion;
 
@@ -27,12 +26,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 // The constant is written into the text in ksi, while the result is formatted as a
                 // stress with its unit.
                 AddEquationToLog("{6} = {7} * (52 {2}[ksi]{2}) = {7} * (52 {2}[ksi]{2}) = {5}{8}{5}",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.Fy.DisplayName(), TimesFactor.ToSmartString(), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, "Table K3.2A");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Fy), TimesFactor.ToSmartString(), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, "Table K3.2A");
                 }
             else
                 {
                 AddEquationToLog("{6} = 52 {2}[ksi]{2}",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.Fy.DisplayName() }, "Table K3.2A");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Fy) }, "Table K3.2A");
                 }
 
             }

@@ -1,6 +1,5 @@
 #region Using directives
 
-using AISCSpecifications.AISC360._2016.EquationNomenclatureAISC360Truss;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -27,12 +26,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 // The constant 0.8 appears in the log text and in both Calc overloads, so all
                 // three must change together.
                 AddEquationToLog("{6} = {7} * (0.8) = {7} * (0.8) = {5}{8}{5}",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DR_Max.DisplayName(), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Table K3.2A");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.DR_Max), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Table K3.2A");
                 }
             else
                 {
                 AddEquationToLog("{6} = 0.8",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DR_Max.DisplayName() }, "Table K3.2A");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.DR_Max) }, "Table K3.2A");
                 }
             }
 

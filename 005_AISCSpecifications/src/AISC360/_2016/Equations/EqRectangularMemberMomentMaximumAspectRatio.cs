@@ -1,6 +1,5 @@
 #region Using directives
 
-using AISCSpecifications.AISC360._2016.EquationNomenclatureAISC360Truss;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -28,12 +27,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 {
                 AddEquationToLog("{6} = {7} * (2) = {7} * (2) = {5}{8}{5}",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.hs_wp_Max.DisplayName(), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Table K4.2A");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.hs_wp_Max), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Table K4.2A");
                 }
             else
                 {
                 AddEquationToLog("{6} = 2",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.hs_wp_Max.DisplayName() }, "Table K4.2A");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.hs_wp_Max) }, "Table K4.2A");
                 }
             }
         #region EqEquation Members

@@ -1,6 +1,5 @@
 #region Using directives
 
-using AISCSpecifications.AISC360._2016.EquationNomenclatureAISC360Truss;
 using General.Core;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
@@ -28,12 +27,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 {
                 AddEquationToLog("{6} = {7} * (52 {2}[ksi]{2}) = {7} * (52 {2}[ksi]{2}) = {5}{8}{5}",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.Fy.DisplayName(), TimesFactor.ToSmartString(), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, "Table K4.2A");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Fy), TimesFactor.ToSmartString(), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, "Table K4.2A");
                 }
             else
                 {
                 AddEquationToLog("{6} = 52 {2}[ksi]{2}",
-                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.Fy.DisplayName() }, "Table K4.2A");
+                                new [] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Fy) }, "Table K4.2A");
                 }
 
             }

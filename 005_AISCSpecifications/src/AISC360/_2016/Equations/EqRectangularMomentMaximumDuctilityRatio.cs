@@ -35,7 +35,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToSmartString()
                     },
                     TableName: "Table K4.2A",
-                    EQuationPriority: EQuationPriority.Important
+                    EQuationPriority: EQuationPriority.High
                 );
             }
             else
@@ -54,7 +54,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.dm_max) //6
                     },
                     TableName: "Table K4.2A",
-                    EQuationPriority: EQuationPriority.Important
+                    EQuationPriority: EQuationPriority.High
                 );
             }
         }

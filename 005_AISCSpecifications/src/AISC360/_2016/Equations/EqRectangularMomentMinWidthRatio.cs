@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToSmartString()
                     },
                     TableName: "Table K4.2A",
-                    EQuationPriority: EQuationPriority.Important
+                    EQuationPriority: EQuationPriority.High
                 );
             }
             else
@@ -52,7 +52,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.bb_min) //6
                     },
                     TableName: "Table K4.2A",
-                    EQuationPriority: EQuationPriority.Important
+                    EQuationPriority: EQuationPriority.High
                 );
             }
         }

@@ -15,12 +15,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 string equation = "{6} = {7} * (0.63*{8}) = {7} * (0.63*{9}) = {5}{10}{5}";
-                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.AISCEquationNomenclatureTruss.a), TimesFactor.ToSmartString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.AISCEquationNomenclatureTruss.B_bmax), B_bmax.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "Table K3.2A", EQuationPriority.High);
+                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.a), TimesFactor.ToSmartString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_bmax), B_bmax.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "Table K3.2A", EQuationPriority.High);
             }
             else
             {
                 string equation = "{6} = 0.63*{7} = 0.63*{8} = {5}{9}{5}";
-                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.AISCEquationNomenclatureTruss.a), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.AISCEquationNomenclatureTruss.B_bmax), B_bmax.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "Table K3.2A", EQuationPriority.High);
+                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.a), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_bmax), B_bmax.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "Table K3.2A", EQuationPriority.High);
             }
         }
 

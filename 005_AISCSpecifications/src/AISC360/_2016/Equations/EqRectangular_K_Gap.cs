@@ -1,8 +1,7 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DocumentModel;
 using General.Core;
 using MathExtensions;
-using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.AISC360._2016.Equations.EquationNomenclatureAISC360Truss;
+using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.EquationNomenclatureAISC360Truss;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -46,7 +45,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 					H_b1.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 					H_b2.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}")
-				}, string.Empty, EQuationPriority.MostImportant);
+				}, string.Empty, EQuationPriority.High);
 				return;
 			}
 			AddEquationToLog("{6} = ({7} + {8}/2)/((SinDeg({9})*SinDeg({10}))/(SinDeg({9} + {10}))) - {11}/(2*SinDeg({9})) - {12}/(2*SinDeg({10})) = ({13} + {14}/2)/((SinDeg({15})*SinDeg({16}))/(SinDeg({15} + {16}))) - {17}/(2*SinDeg({15})) - {18}/(2*SinDeg({16})) = {5}{19}{5}", new string[]
@@ -71,7 +70,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 				H_b1.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 				H_b2.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}")
-			}, string.Empty, EQuationPriority.MostImportant);
+			}, string.Empty, EQuationPriority.High);
 		}
 
 		/// <summary>

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DocumentModel;
 using General.Core;
-using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.AISC360._2016.Equations.EquationNomenclatureAISC360Truss;
+using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.EquationNomenclatureAISC360Truss;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -36,7 +35,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     g.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 					B.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.__GENERIC)
-				}, "Table K3.2A", EQuationPriority.MostImportant);
+				}, "Table K3.2A", EQuationPriority.High);
 				return;
 			}
 			AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[]
@@ -53,7 +52,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 g.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 				B.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.__GENERIC)
-			}, "Table K3.2A", EQuationPriority.MostImportant);
+			}, "Table K3.2A", EQuationPriority.High);
 		}
 
 		/// <summary>

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DocumentModel;
 using General.Core;
-using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.AISC360._2016.Equations.EquationNomenclatureAISC360Truss;
+using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.EquationNomenclatureAISC360Truss;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -32,7 +31,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Synonim_EquationNomenclatureAISC360Truss.DisplayName(24),
 					beta_eff.ToSmartString(DataType.__GENERIC),
 					Result.ToSmartString(DataType.__GENERIC)
-				}, "Table K3.2A", EQuationPriority.MostImportant);
+				}, "Table K3.2A", EQuationPriority.High);
 				return;
 			}
 			AddEquationToLog("{6} = 0.5*(1 - {7}) = 0.5*(1 - {8}) = {5}{9}{5}", new string[]
@@ -47,7 +46,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 Synonim_EquationNomenclatureAISC360Truss.DisplayName(24),
 				beta_eff.ToSmartString(DataType.__GENERIC),
 				Result.ToSmartString(DataType.__GENERIC)
-			}, "Table K3.2A", EQuationPriority.MostImportant);
+			}, "Table K3.2A", EQuationPriority.High);
 		}
 
 		/// <summary>

@@ -1,8 +1,7 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DocumentModel;
 using General.Core;
 using MathExtensions;
-using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.AISC360._2016.Equations.EquationNomenclatureAISC360Truss;
+using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.EquationNomenclatureAISC360Truss;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -45,7 +44,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 					e.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 					H.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}")
-				}, string.Empty, EQuationPriority.MostImportant);
+				}, string.Empty, EQuationPriority.High);
 				return;
 			}
 			AddEquationToLog("{6} = ({7}/(2*SinDeg({8})) + {9}/(2*SinDeg({10}))) - ({11} + {12}/2)/((SinDeg({8})*SinDeg({10}))/(SinDeg({8} + {10}))) = ({13}/(2*SinDeg({14})) + {15}/(2*SinDeg({16}))) - ({17} + {18}/2)/((SinDeg({14})*SinDeg({16}))/(SinDeg({14} + {16}))) = {5}{19}{5}", new string[]
@@ -70,7 +69,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 				e.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 				H.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}")
-			}, string.Empty, EQuationPriority.MostImportant);
+			}, string.Empty, EQuationPriority.High);
 		}
 
 		/// <summary>

@@ -46,7 +46,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     },
 
                     TableName: "Eq. K3-16",
-                    EQuationPriority: EQuationPriority.Important
+                    EQuationPriority: EQuationPriority.High
                 );
             }
             else
@@ -78,7 +78,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     },
 
                     TableName: "Eq. K3-16",
-                    EQuationPriority: EQuationPriority.Important
+                    EQuationPriority: EQuationPriority.High
                 );
             }
         }

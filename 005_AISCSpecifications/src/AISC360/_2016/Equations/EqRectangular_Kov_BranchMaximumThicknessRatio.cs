@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToSmartString()
                     },
                     TableName: "Table K3.2A",
-                    EQuationPriority: EQuationPriority.Important
+                    EQuationPriority: EQuationPriority.High
                 );
             }
             else
@@ -51,7 +51,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.t_br_max) //6
                     },
                     TableName: "Table K3.2A",
-                    EQuationPriority: EQuationPriority.Important
+                    EQuationPriority: EQuationPriority.High
                 );
             }
         }

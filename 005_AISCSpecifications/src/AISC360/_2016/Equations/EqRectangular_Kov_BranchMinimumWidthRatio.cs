@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToSmartString()
                     },
                     TableName: "Table K3.2A",
-                    EQuationPriority: EQuationPriority.Important
+                    EQuationPriority: EQuationPriority.High
                 );
             }
             else
@@ -49,7 +49,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.b_br_min) //6
                     },
                     TableName: "Table K3.2A",
-                    EQuationPriority: EQuationPriority.Important
+                    EQuationPriority: EQuationPriority.High
                 );
             }
         }

@@ -15,12 +15,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 string equation = "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}";
-                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.AISCEquationNomenclatureTruss.L_ov),  TimesFactor.ToSmartString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.AISCEquationNomenclatureTruss.B_bi), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.AISCEquationNomenclatureTruss.B_bj), B_bi.ToSmartString(DataType.Length, "{2}[", "]{2}"), B_bj.ToSmartString(DataType.Length, "{2}[", "]{2}"),  Result.ToSmartString() }, "Table K3.2A", EQuationPriority.High);
+                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.L_ov),  TimesFactor.ToSmartString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_bi), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_bj), B_bi.ToSmartString(DataType.Length, "{2}[", "]{2}"), B_bj.ToSmartString(DataType.Length, "{2}[", "]{2}"),  Result.ToSmartString() }, "Table K3.2A", EQuationPriority.High);
             }
             else
             {
                 string equation = "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}";
-                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.AISCEquationNomenclatureTruss.L_ov), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.AISCEquationNomenclatureTruss.B_bi), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.AISCEquationNomenclatureTruss.B_bj), B_bi.ToSmartString(DataType.Length, "{2}[", "]{2}"), B_bj.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, "Table K3.2A", EQuationPriority.High);
+                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.L_ov), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_bi), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B_bj), B_bi.ToSmartString(DataType.Length, "{2}[", "]{2}"), B_bj.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, "Table K3.2A", EQuationPriority.High);
             }
         }
 

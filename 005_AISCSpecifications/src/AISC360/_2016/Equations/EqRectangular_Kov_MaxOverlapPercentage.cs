@@ -15,14 +15,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 string equation = "{6} = {7} * (100) = {7} * (100) = {5}{8}{5}";
-                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.AISCEquationNomenclatureTruss.OvMaxPercent), TimesFactor.ToSmartString(),  Result.ToSmartString() }, "Table K3.2A", EQuationPriority.High);
+                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.OvMaxPercent), TimesFactor.ToSmartString(),  Result.ToSmartString() }, "Table K3.2A", EQuationPriority.High);
             }
             else
             {
                 // Only the constant is written here, because without a factor the result always
                 // equals 100.
                 string equation = "{6} = 100";
-                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.AISCEquationNomenclatureTruss.OvMaxPercent) }, "Table K3.2A", EQuationPriority.High);
+                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.OvMaxPercent) }, "Table K3.2A", EQuationPriority.High);
             }
         }
 

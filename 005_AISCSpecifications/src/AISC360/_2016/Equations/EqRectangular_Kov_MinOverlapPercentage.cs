@@ -15,13 +15,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 string equation = "{6} = {7} * (25) = {7} * (25) = {5}{8}{5}";
-                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.AISCEquationNomenclatureTruss.OvMinPercent), TimesFactor.ToSmartString(),  Result.ToSmartString() }, "Table K3.2A", EQuationPriority.High);
+                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.OvMinPercent), TimesFactor.ToSmartString(),  Result.ToSmartString() }, "Table K3.2A", EQuationPriority.High);
             }
             else
             {
                 // The result is not listed, because without a factor it always equals 25.
                 string equation = "{6} = 25";
-                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.AISCEquationNomenclatureTruss.OvMinPercent) }, "Table K3.2A", EQuationPriority.High);
+                AddEquationToLog(equation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.OvMinPercent) }, "Table K3.2A", EQuationPriority.High);
             }
         }
 

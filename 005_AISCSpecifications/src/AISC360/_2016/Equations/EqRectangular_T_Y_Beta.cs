@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DocumentModel;
 using General.Core;
-using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.AISC360._2016.Equations.EquationNomenclatureAISC360Truss;
+using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.EquationNomenclatureAISC360Truss;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -33,7 +32,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     B_b.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
                     B.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.__GENERIC)
-				}, string.Empty, EQuationPriority.MostImportant);
+				}, string.Empty, EQuationPriority.High);
 				return;
 			}
 			AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[]
@@ -50,7 +49,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 B_b.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
                 B.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.__GENERIC)
-			}, string.Empty, EQuationPriority.MostImportant);
+			}, string.Empty, EQuationPriority.High);
 		}
 
 		/// <summary>

@@ -1,8 +1,7 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DocumentModel;
 using General.Core;
 using System;
-using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.AISC360._2016.Equations.EquationNomenclatureAISC360Truss;
+using Synonim_EquationNomenclatureAISC360Truss = AISCSpecifications.EquationNomenclatureAISC360Truss;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -34,7 +33,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     B.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 					beta.ToSmartString(DataType.__GENERIC),
 					Result.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}")
-				}, "Table K3.2A", EQuationPriority.MostImportant);
+				}, "Table K3.2A", EQuationPriority.High);
 				return;
 			}
 			AddEquationToLog("{6} = {7}*(1 - {8}){1}0.5{1} = {9}*(1 - {10}){1}0.5{1} = {5}{11}{5}", new string[]
@@ -51,7 +50,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 B.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}"),
 				beta.ToSmartString(DataType.__GENERIC),
 				Result.ToSmartString(DataType.__LENGTH_STEEL, "{2}[", "]{2}")
-			}, "Table K3.2A", EQuationPriority.MostImportant);
+			}, "Table K3.2A", EQuationPriority.High);
 		}
 
 		/// <summary>

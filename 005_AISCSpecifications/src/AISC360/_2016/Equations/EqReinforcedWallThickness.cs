@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Properties;
 using General.Core;
 
 namespace AISCSpecifications.AISC360._2016.Equations
@@ -23,14 +22,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t_wr),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_wr),
           TimesFactor.ToSmartString(),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t_pre),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_pre),
           t.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
           t_pre.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
-        }, "", EQuationPriority.Secondary);
+        }, "", EQuationPriority.Low);
       }
       else
       {
@@ -42,13 +41,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t_wr),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t_pre),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_wr),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_pre),
           t.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
           t_pre.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
-        }, "", EQuationPriority.Secondary);
+        }, "", EQuationPriority.Low);
       }
     }
 

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Properties;
 using General.Core;
 
 namespace AISCSpecifications.AISC360._2016.Equations
@@ -28,16 +27,16 @@ namespace AISCSpecifications.AISC360._2016.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t_pre),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_pre),
           TimesFactor.ToSmartString(),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t_pr),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.F_ypr),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.F_y),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_pr),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_ypr),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_y),
           t_pr.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
           F_ypr.ToSmartString(DataType.UnitlessDouble, "{2}[", "]{2}"),
           F_y.ToSmartString(DataType.UnitlessDouble, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
-        }, "", EQuationPriority.Secondary);
+        }, "", EQuationPriority.Low);
       }
       else
       {
@@ -49,15 +48,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t_pre),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t_pr),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.F_ypr),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.F_y),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_pre),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_pr),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_ypr),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_y),
           t_pr.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
           F_ypr.ToSmartString(DataType.UnitlessDouble, "{2}[", "]{2}"),
           F_y.ToSmartString(DataType.UnitlessDouble, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
-        }, "", EQuationPriority.Secondary);
+        }, "", EQuationPriority.Low);
       }
     }
 

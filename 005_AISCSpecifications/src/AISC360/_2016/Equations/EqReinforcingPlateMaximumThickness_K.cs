@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Properties;
 using General.Core;
 
 namespace AISCSpecifications.AISC360._2016.Equations
@@ -23,12 +22,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t_prmax),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_prmax),
           TimesFactor.ToSmartString(),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t_b),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_b),
           t_b.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
-        }, "[15]", EQuationPriority.Secondary);
+        }, "[15]", EQuationPriority.Low);
       }
       else
       {
@@ -40,11 +39,11 @@ namespace AISCSpecifications.AISC360._2016.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t_prmax),
-          EquationNomenclatureAISC360Truss.DisplayName(AISC360Truss2010Variable.t_b),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_prmax),
+          EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_b),
           t_b.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.LengthForce, "{2}[", "]{2}"),
-        }, "[15]", EQuationPriority.Secondary);
+        }, "[15]", EQuationPriority.Low);
       }
     }
 

@@ -1,4 +1,3 @@
-using  ConnectionDesignFramework.Database.SectionTypes;
 using  ConnectionDesignFramework.Design;
 using  MathExtensions;
 using  General.Core;
@@ -25,7 +24,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7} * (1.5*({8}/SinDeg({9}) + {10} + {11}/SinDeg({12}))) = {7} * (1.5*({13}/SinDeg({14}) + {15} + {16}/SinDeg({17}))) = {5}{18}{5}",
                                     new string[] {
                                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    EquationNomenclatureAISC360Truss.DisplayName(EquationsAISC360Truss.ReinforcingPlateMinimumLength_K),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.ReinforcingPlateMinimumLength_K),
                                     TimesFactor.ToSmartString(DataType.NodeForce),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.H_b1),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.theta1),
@@ -38,14 +37,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                     H_b2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     theta_2.ToSmartString(DataType.NodeForce),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    "[15]", EQuationPriority.Normal);
+                                    "[15]", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 1.5*({7}/SinDeg({8}) + {9} + {10}/SinDeg({11})) = 1.5*({12}/SinDeg({13}) + {14} + {15}/SinDeg({16})) = {5}{17}{5}",
                                     new string[] {
                                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    EquationNomenclatureAISC360Truss.DisplayName(EquationsAISC360Truss.ReinforcingPlateMinimumLength_K),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.ReinforcingPlateMinimumLength_K),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.H_b1),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.theta1),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.g),
@@ -57,7 +56,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                     H_b2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     theta_2.ToSmartString(DataType.NodeForce),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    "[15]", EQuationPriority.Normal);
+                                    "[15]", EQuationPriority.Medium);
             }
 
         }

@@ -1,4 +1,3 @@
-using  ConnectionDesignFramework.Database.SectionTypes;
 using  ConnectionDesignFramework.Design;
 using  System;
 using  MathExtensions;
@@ -24,7 +23,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7} * ({8}/SinDeg({9}) + ({10}*({10} - {11})){1}0.5{1}) = {7} * ({12}/SinDeg({13}) + ({14}*({14} - {15})){1}0.5{1}) = {5}{16}{5}",
                                     new string[] {
                                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    EquationNomenclatureAISC360Truss.DisplayName(EquationsAISC360Truss.ReinforcingPlateMinimumLength_K),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.ReinforcingPlateMinimumLength_K),
                                     TimesFactor.ToSmartString(DataType.NodeForce),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.H_b),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.theta),
@@ -35,14 +34,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                     B_pr.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     B_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    "[15]", EQuationPriority.Normal);
+                                    "[15]", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}/SinDeg({8}) + ({9}*({9} - {10})){1}0.5{1} = {11}/SinDeg({12}) + ({13}*({13} - {14})){1}0.5{1} = {5}{15}{5}",
                                     new string[] {
                                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    EquationNomenclatureAISC360Truss.DisplayName(EquationsAISC360Truss.ReinforcingPlateMinimumLength_K),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.ReinforcingPlateMinimumLength_K),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.H_b),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.theta),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.B_pr),
@@ -52,7 +51,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                     B_pr.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     B_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    "[15]", EQuationPriority.Normal);
+                                    "[15]", EQuationPriority.Medium);
             }
 
         }

@@ -1,4 +1,3 @@
-using  ConnectionDesignFramework.Database.SectionTypes;
 using  ConnectionDesignFramework.Design;
 using  MathExtensions;
 using  General.Core;
@@ -23,27 +22,27 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7} * (1.5*{8}/SinDeg({9})) = {7} * (1.5*{10}/SinDeg({11})) = {5}{12}{5}",
                                     new string[] {
                                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    EquationNomenclatureAISC360Truss.DisplayName(EquationsAISC360Truss.ReinforcingPlateMinimumLength_K),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.ReinforcingPlateMinimumLength_K),
                                     TimesFactor.ToSmartString(DataType.NodeForce),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.H_b),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.theta),
                                     H_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     theta.ToSmartString(DataType.NodeForce),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    "[15]", EQuationPriority.Normal);
+                                    "[15]", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 1.5*{7}/SinDeg({8}) = 1.5*{9}/SinDeg({10}) = {5}{11}{5}",
                                       new string[] {
                                       "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                      EquationNomenclatureAISC360Truss.DisplayName(EquationsAISC360Truss.ReinforcingPlateMinimumLength_K),
+                                      EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.ReinforcingPlateMinimumLength_K),
                                       EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.H_b),
                                       EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.theta),
                                       H_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                       theta.ToSmartString(DataType.NodeForce),
                                       Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                      "[15]", EQuationPriority.Normal);
+                                      "[15]", EQuationPriority.Medium);
             }
 
         }

@@ -1,4 +1,3 @@
-using  ConnectionDesignFramework.Database.SectionTypes;
 using  ConnectionDesignFramework.Design;
 using  MathExtensions;
 using  General.Core;
@@ -29,7 +28,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                     D_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     D.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.NodeForce) },
-                                    "", EQuationPriority.Normal);
+                                    "", EQuationPriority.Medium);
             }
             else
             {
@@ -42,7 +41,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                     D_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     D.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.NodeForce) },
-                                    "", EQuationPriority.Normal);
+                                    "", EQuationPriority.Medium);
             }
 
         }

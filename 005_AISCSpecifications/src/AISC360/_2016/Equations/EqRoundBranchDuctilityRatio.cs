@@ -1,4 +1,3 @@
-using  ConnectionDesignFramework.Database.SectionTypes;
 using  ConnectionDesignFramework.Design;
 using  MathExtensions;
 using  General.Core;
@@ -22,25 +21,25 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                                     new string[] {
                                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    EquationNomenclatureAISC360Truss.DisplayName(EquationsAISC360Truss.RoundBranchDuctilityRatio),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.RoundBranchDuctilityRatio),
                                     TimesFactor.ToSmartString(DataType.NodeForce),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.F_yb),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.F_ub),
                                     F_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                     F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                                    Result.ToSmartString(DataType.NodeForce) }, "", EQuationPriority.Normal);
+                                    Result.ToSmartString(DataType.NodeForce) }, "", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                                       new string[] {
                                       "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                      EquationNomenclatureAISC360Truss.DisplayName(EquationsAISC360Truss.RoundBranchDuctilityRatio),
+                                      EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.RoundBranchDuctilityRatio),
                                       EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.F_yb),
                                       EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.F_ub),
                                       F_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                       F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                                      Result.ToSmartString(DataType.NodeForce) }, "", EQuationPriority.Normal);
+                                      Result.ToSmartString(DataType.NodeForce) }, "", EQuationPriority.Medium);
             }
 
         }

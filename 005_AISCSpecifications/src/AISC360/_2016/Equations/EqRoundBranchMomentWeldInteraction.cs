@@ -1,4 +1,3 @@
-using  ConnectionDesignFramework.Database.SectionTypes;
 using  ConnectionDesignFramework.Design;
 using  MathExtensions;
 using  General.Core;
@@ -23,7 +22,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                                     new string[] {
                                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    EquationNomenclatureAISC360Truss.DisplayName(EquationsAISC360Truss.RoundBranchMomentWeldInteraction),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.RoundBranchMomentWeldInteraction),
                                     TimesFactor.ToSmartString(DataType.NodeForce),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.f_weld),
                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.PhiOmegaF_nw),
@@ -36,7 +35,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                                       new string[] {
                                       "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                      EquationNomenclatureAISC360Truss.DisplayName(EquationsAISC360Truss.RoundBranchMomentWeldInteraction),
+                                      EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.RoundBranchMomentWeldInteraction),
                                       EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.f_weld),
                                       EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.PhiOmegaF_nw),
                                       f_weld.ToSmartString(DataType.Stress, "{2}[", "]{2}"),

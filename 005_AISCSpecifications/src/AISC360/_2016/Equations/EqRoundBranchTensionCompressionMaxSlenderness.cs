@@ -1,4 +1,3 @@
-using  ConnectionDesignFramework.Database.SectionTypes;
 using  ConnectionDesignFramework.Design;
 using  MathExtensions;
 using  General.Core;
@@ -22,17 +21,17 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7} * (50) = {7} * (50) = {5}{8}{5}",
                                     new string[] {
                                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    EquationNomenclatureAISC360Truss.DisplayName(EquationsAISC360Truss.RoundBranchCompressionMaxSlenderness),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.RoundBranchCompressionMaxSlenderness),
                                     TimesFactor.ToSmartString(DataType.NodeForce),
-                                    Result.ToSmartString(DataType.NodeForce) }, "Table K3.1A", EQuationPriority.Normal);
+                                    Result.ToSmartString(DataType.NodeForce) }, "Table K3.1A", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 50",
                                       new string[] {
                                       "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                      EquationNomenclatureAISC360Truss.DisplayName(EquationsAISC360Truss.RoundBranchCompressionMaxSlenderness) }
-                                      ,"Table K3.1A", EQuationPriority.Normal);
+                                      EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.RoundBranchCompressionMaxSlenderness) }
+                                      ,"Table K3.1A", EQuationPriority.Medium);
             }
 
         }

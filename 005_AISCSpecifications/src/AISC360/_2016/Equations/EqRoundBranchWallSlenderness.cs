@@ -35,12 +35,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Id.Eq43), TimesFactor.ToSmartString(DataType.Fraction), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Id.Eq30), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Id.Eq161), D_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Fraction) }, "", EQuationPriority.Default);
+                AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Eq43), TimesFactor.ToSmartString(DataType.Fraction), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Eq30), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Eq161), D_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Fraction) }, "", EQuationPriority.Medium);
             }
             else
             {
                 // An empty reference string is passed here, unlike the table-based limit classes.
-                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Id.Eq43), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Id.Eq30), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Id.Eq161), D_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Fraction) }, "", EQuationPriority.Default);
+                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Eq43), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Eq30), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Eq161), D_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Fraction) }, "", EQuationPriority.Medium);
             }
         }
     }

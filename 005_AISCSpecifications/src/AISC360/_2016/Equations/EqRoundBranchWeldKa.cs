@@ -1,4 +1,3 @@
-using  ConnectionDesignFramework.Database.SectionTypes;
 using  ConnectionDesignFramework.Design;
 using  System;
 using  MathExtensions;
@@ -30,7 +29,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                     x.ToSmartString(DataType.NodeForce),
                                     y.ToSmartString(DataType.NodeForce),
                                     Result.ToSmartString(DataType.NodeForce) },
-                                    "AWS D1.1-2015 Sec 9.5.4", EQuationPriority.Normal);
+                                    "AWS D1.1-2015 Sec 9.5.4", EQuationPriority.Medium);
             }
             else
             {
@@ -43,7 +42,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                      x.ToSmartString(DataType.NodeForce),
                                     y.ToSmartString(DataType.NodeForce),
                                      Result.ToSmartString(DataType.NodeForce) },
-                                    "AWS D1.1-2015 Sec 9.5.4", EQuationPriority.Normal);
+                                    "AWS D1.1-2015 Sec 9.5.4", EQuationPriority.Medium);
             }
 
         }

@@ -36,13 +36,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (1/(2*π*SinDeg({8}))) = {7} * (1/(2*π*SinDeg({9}))) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Id.Eq181), TimesFactor.ToSmartString(DataType.Fraction), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Id.Eq174), theta.ToSmartString(DataType.Fraction), Result.ToSmartString(DataType.Fraction) }, "AWS D1.1-2015 Sec 9.5.4", EQuationPriority.Default);
+                AddEquationToLog("{6} = {7} * (1/(2*π*SinDeg({8}))) = {7} * (1/(2*π*SinDeg({9}))) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Eq181), TimesFactor.ToSmartString(DataType.Fraction), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Eq174), theta.ToSmartString(DataType.Fraction), Result.ToSmartString(DataType.Fraction) }, "AWS D1.1-2015 Sec 9.5.4", EQuationPriority.Medium);
             }
             else
             {
                 // The unscaled form has no factor placeholder, so every later index is one lower
                 // than in the scaled form.
-                AddEquationToLog("{6} = 1/(2*π*SinDeg({7})) = 1/(2*π*SinDeg({8})) = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Id.Eq181), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Id.Eq174), theta.ToSmartString(DataType.Fraction), Result.ToSmartString(DataType.Fraction) }, "AWS D1.1-2015 Sec 9.5.4", EQuationPriority.Default);
+                AddEquationToLog("{6} = 1/(2*π*SinDeg({7})) = 1/(2*π*SinDeg({8})) = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Eq181), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Eq174), theta.ToSmartString(DataType.Fraction), Result.ToSmartString(DataType.Fraction) }, "AWS D1.1-2015 Sec 9.5.4", EQuationPriority.Medium);
             }
         }
     }

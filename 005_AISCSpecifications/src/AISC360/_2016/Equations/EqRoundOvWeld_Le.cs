@@ -17,7 +17,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 		private static void WriteConditionToLog(double Ov, bool Result)
 		{
 			AddEquationToLog("({6}>=25) and ({6}<100){3} ® {3}({7}>=25) and ({7}<100){3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Ov),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Ov),
 			                                                                                                    Ov.ToSmartString(),
 			                                                                                                    Convert.ToString(Result)}, "");
 		}
@@ -30,17 +30,17 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (π/4*{8}) = {7} * (π/4*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.l_e),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_e),
 			                                                                                                    TimesFactor.ToSmartString(),
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.l_ei),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_ei),
 			                                                                                                    l_ei.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 			                                                                                                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 16);
             }
             else
             {
                 AddEquationToLog("{6} = π/4*{7} = π/4*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.l_e),
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.l_ei),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_e),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_ei),
 			                                                                                                    l_ei.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 			                                                                                                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 16);
 
@@ -53,17 +53,17 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (π/4*{8}) = {7} * (π/4*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.l_e),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_e),
 			                                                                                                    TimesFactor.ToSmartString(),
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.l_ei100),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_ei100),
 			                                                                                                    l_ei100.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 			                                                                                                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 16);
             }
             else
             {
                 AddEquationToLog("{6} = π/4*{7} = π/4*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.l_e),
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.l_ei100),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_e),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_ei100),
 			                                                                                                    l_ei100.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 			                                                                                                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 16);
 

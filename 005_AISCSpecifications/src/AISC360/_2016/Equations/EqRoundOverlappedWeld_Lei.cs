@@ -1,6 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Units;
 using General.Core;
 using MathExtensions;
 
@@ -22,26 +21,26 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * (2*{8} + {9} + {10} - 4*{11}) = {7} * (2*{12} + {13} + {14} - 4*{15}) = {5}{16}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.Lei).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Lei).ToString(),
 						TimesFactor.ToSmartString(DataType.Integer),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.d_side).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.d_e1).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.d_eov).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.t_bi).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.d_side).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.d_e1).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.d_eov).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_bi).ToString(),
 						d_side.ToSmartString(DataType.Precise, "{2}[", "]{2}"), d_e1.ToSmartString(DataType.Precise, "{2}[", "]{2}"), d_eov.ToSmartString(DataType.Precise, "{2}[", "]{2}"), t_bi.ToSmartString(DataType.Precise, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.Precise, "{2}[", "]{2}") },
-					16, EQuationPriority.Important);
+					16, EQuationPriority.High);
 			else
 				AddEquationToLog("{6} = 2*{7} + {8} + {9} - 4*{10} = 2*{11} + {12} + {13} - 4*{14} = {5}{15}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.Lei).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.d_side).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.d_e1).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.d_eov).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.t_bi).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Lei).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.d_side).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.d_e1).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.d_eov).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_bi).ToString(),
 						d_side.ToSmartString(DataType.Precise, "{2}[", "]{2}"), d_e1.ToSmartString(DataType.Precise, "{2}[", "]{2}"), d_eov.ToSmartString(DataType.Precise, "{2}[", "]{2}"), t_bi.ToSmartString(DataType.Precise, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.Precise, "{2}[", "]{2}") },
-					16, EQuationPriority.Important);
+					16, EQuationPriority.High);
 		}
 		#endregion
 

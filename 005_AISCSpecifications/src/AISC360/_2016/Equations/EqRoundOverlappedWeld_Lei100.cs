@@ -1,6 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Units;
 using General.Core;
 using MathExtensions;
 
@@ -22,24 +21,24 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * (2*{8} + 2*{9} - 4*{10}) = {7} * (2*{11} + 2*{12} - 4*{13}) = {5}{14}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.Lei100).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Lei100).ToString(),
 						TimesFactor.ToSmartString(DataType.Integer),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.d_side).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.d_eov).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.t_bi).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.d_side).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.d_eov).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_bi).ToString(),
 						d_side.ToSmartString(DataType.Precise, "{2}[", "]{2}"), d_eov.ToSmartString(DataType.Precise, "{2}[", "]{2}"), t_bi.ToSmartString(DataType.Precise, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.Precise, "{2}[", "]{2}") },
-					16, EQuationPriority.Important);
+					16, EQuationPriority.High);
 			else
 				AddEquationToLog("{6} = 2*{7} + 2*{8} - 4*{9} = 2*{10} + 2*{11} - 4*{12} = {5}{13}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.Lei100).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.d_side).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.d_eov).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.t_bi).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Lei100).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.d_side).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.d_eov).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_bi).ToString(),
 						d_side.ToSmartString(DataType.Precise, "{2}[", "]{2}"), d_eov.ToSmartString(DataType.Precise, "{2}[", "]{2}"), t_bi.ToSmartString(DataType.Precise, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.Precise, "{2}[", "]{2}") },
-					16, EQuationPriority.Important);
+					16, EQuationPriority.High);
 		}
 		#endregion
 

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Units;
 using General.Core;
 using MathExtensions;
 
@@ -23,16 +22,16 @@ namespace AISCSpecifications.AISC360._2016.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * (({8}{1}2{1} + {9}{1}2{1}){1}0.5{1}) = {7} * (({10}{1}2{1} + {11}{1}2{1}){1}0.5{1}) = {5}{12}{5}",
-					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.Pj100).ToString(), TimesFactor.ToSmartString(DataType.Integer),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.P_j100along).ToString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.P_j100normal).ToString(),
+					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Pj100).ToString(), TimesFactor.ToSmartString(DataType.Integer),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_j100along).ToString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_j100normal).ToString(),
 						P_j100along.ToSmartString(DataType.CombinedSmallest, "{2}[", "]{2}"), P_j100normal.ToSmartString(DataType.CombinedSmallest, "{2}[", "]{2}"), Result.ToSmartString(DataType.CombinedSmallest, "{2}[", "]{2}") },
-					16, EQuationPriority.Important);
+					16, EQuationPriority.High);
 			else
 				AddEquationToLog("{6} = ({7}{1}2{1} + {8}{1}2{1}){1}0.5{1} = ({9}{1}2{1} + {10}{1}2{1}){1}0.5{1} = {5}{11}{5}",
-					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.Pj100).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.P_j100along).ToString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.P_j100normal).ToString(),
+					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Pj100).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_j100along).ToString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_j100normal).ToString(),
 						P_j100along.ToSmartString(DataType.CombinedSmallest, "{2}[", "]{2}"), P_j100normal.ToSmartString(DataType.CombinedSmallest, "{2}[", "]{2}"), Result.ToSmartString(DataType.CombinedSmallest, "{2}[", "]{2}") },
-					16, EQuationPriority.Important);
+					16, EQuationPriority.High);
 		}
 		#endregion
 

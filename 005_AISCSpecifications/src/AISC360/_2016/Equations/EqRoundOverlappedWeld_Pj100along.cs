@@ -1,6 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Units;
 using General.Core;
 using MathExtensions;
 
@@ -22,24 +21,24 @@ namespace AISCSpecifications.AISC360._2016.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * ({8}*CosDeg({9}) - {10}*CosDeg({11})) = {7} * ({12}*CosDeg({13}) - {14}*CosDeg({15})) = {5}{16}{5}",
-					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.P_j100along).ToString(), TimesFactor.ToSmartString(DataType.Integer),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.P_uj).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.theta_j).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.P_ui).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.theta_i).ToString(),
+					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_j100along).ToString(), TimesFactor.ToSmartString(DataType.Integer),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_uj).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta_j).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_ui).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta_i).ToString(),
 						P_uj.ToSmartString(DataType.CombinedSmallest, "{2}[", "]{2}"), theta_j.ToSmartString(DataType.Integer), P_ui.ToSmartString(DataType.CombinedSmallest, "{2}[", "]{2}"), theta_i.ToSmartString(DataType.Integer),
 						Result.ToSmartString(DataType.CombinedSmallest, "{2}[", "]{2}") },
-					16, EQuationPriority.Important);
+					16, EQuationPriority.High);
 			else
 				AddEquationToLog("{6} = {7}*CosDeg({8}) - {9}*CosDeg({10}) = {11}*CosDeg({12}) - {13}*CosDeg({14}) = {5}{15}{5}",
-					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.P_j100along).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.P_uj).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.theta_j).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.P_ui).ToString(),
-						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.theta_i).ToString(),
+					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_j100along).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_uj).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta_j).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_ui).ToString(),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta_i).ToString(),
 						P_uj.ToSmartString(DataType.CombinedSmallest, "{2}[", "]{2}"), theta_j.ToSmartString(DataType.Integer), P_ui.ToSmartString(DataType.CombinedSmallest, "{2}[", "]{2}"), theta_i.ToSmartString(DataType.Integer),
 						Result.ToSmartString(DataType.CombinedSmallest, "{2}[", "]{2}") },
-					16, EQuationPriority.Important);
+					16, EQuationPriority.High);
 		}
 		#endregion
 

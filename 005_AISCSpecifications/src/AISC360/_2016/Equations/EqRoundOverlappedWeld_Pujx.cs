@@ -24,11 +24,11 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 // P_uj's name and value each appear twice, as {8} and {11}, because the formula
                 // uses P_uj again inside the parentheses.
                 AddEquationToLog("{6} = {7} * ({8} + ({9} - {8})*{10}/100) = {7} * ({11} + ({12} - {11})*{13}/100) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.P_ujx),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_ujx),
 			                                                                                                    TimesFactor.ToSmartString(),
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.P_uj),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_uj),
 			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(113),
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Ov),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Ov),
 			                                                                                                    P_uj.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 			                                                                                                    P_j100.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 			                                                                                                    Ov.ToSmartString(),
@@ -37,10 +37,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
             else
             {
                 AddEquationToLog("{6} = {7} + ({8} - {7})*{9}/100 = {10} + ({11} - {10})*{12}/100 = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.P_ujx),
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.P_uj),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_ujx),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_uj),
 			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(113),
-			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Ov),
+			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Ov),
 			                                                                                                    P_uj.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 			                                                                                                    P_j100.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 			                                                                                                    Ov.ToSmartString(),

@@ -1,7 +1,5 @@
 using General.Core;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Logging;
-using ConnectionDesignFramework.SteelDatabase;
 using MathExtensions;
 
 namespace AISCSpecifications.AISC360._2016.Equations

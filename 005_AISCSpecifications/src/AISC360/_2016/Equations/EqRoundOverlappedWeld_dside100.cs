@@ -1,6 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Units;
 using General.Core;
 using MathExtensions;
 
@@ -22,12 +21,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * ({8}/CosDeg(90 - {9} - {10})) = {7} * ({11}/CosDeg(90 - {12} - {13})) = {5}{14}{5}",
-					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.d_side100).ToString(), TimesFactor.ToSmartString(DataType.Integer), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.D_bi).ToString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.theta_i).ToString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.theta_j).ToString(), D_bi.ToSmartString(DataType.Precise, "{2}[", "]{2}"), theta_i.ToSmartString(DataType.Integer), theta_j.ToSmartString(DataType.Integer), Result.ToSmartString(DataType.Precise, "{2}[", "]{2}") },
-					16, EQuationPriority.Important);
+					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.d_side100).ToString(), TimesFactor.ToSmartString(DataType.Integer), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.D_bi).ToString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta_i).ToString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta_j).ToString(), D_bi.ToSmartString(DataType.Precise, "{2}[", "]{2}"), theta_i.ToSmartString(DataType.Integer), theta_j.ToSmartString(DataType.Integer), Result.ToSmartString(DataType.Precise, "{2}[", "]{2}") },
+					16, EQuationPriority.High);
 			else
 				AddEquationToLog("{6} = {7}/CosDeg(90 - {8} - {9}) = {10}/CosDeg(90 - {11} - {12}) = {5}{13}{5}",
-					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.d_side100).ToString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.D_bi).ToString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.theta_i).ToString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Name.theta_j).ToString(), D_bi.ToSmartString(DataType.Precise, "{2}[", "]{2}"), theta_i.ToSmartString(DataType.Integer), theta_j.ToSmartString(DataType.Integer), Result.ToSmartString(DataType.Precise, "{2}[", "]{2}") },
-					16, EQuationPriority.Important);
+					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.d_side100).ToString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.D_bi).ToString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta_i).ToString(), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta_j).ToString(), D_bi.ToSmartString(DataType.Precise, "{2}[", "]{2}"), theta_i.ToSmartString(DataType.Integer), theta_j.ToSmartString(DataType.Integer), Result.ToSmartString(DataType.Precise, "{2}[", "]{2}") },
+					16, EQuationPriority.High);
 		}
 		#endregion
 

@@ -27,12 +27,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
 					"~symbol~",
 					"~*I~",
 					"~*B~",
-					EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.ChordInTension),
+					EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.ChordInTension),
 					ChordInTension.ToString(),
 					System.Convert.ToString(Result)
 				},
 			SourceReferance: "",
-			UsedWhere: EQuationPriority.MultipleCalc);
+			UsedWhere: EQuationPriority.Medium);
 		}
 
 		private static void WriteCalcTrueToLog(double TimesFactor, double Result)
@@ -53,12 +53,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.Qf),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qf),
 						TimesFactor.ToSmartString(DataType.Factor),
 						Result.ToSmartString(DataType.Factor)
 					},
 					SourceReferance: "Table K3.1",
-					UsedWhere: EQuationPriority.MultipleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 			else
 			{
@@ -74,10 +74,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.Qf)
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qf)
 					},
 					SourceReferance: "Table K3.1",
-					UsedWhere: EQuationPriority.MultipleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 		}
 
@@ -97,14 +97,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.Qf),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qf),
 						TimesFactor.ToSmartString(DataType.Factor),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.U),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.U),
 						U.ToSmartString(DataType.Factor),
 						Result.ToSmartString(DataType.Factor)
 					},
 					SourceReferance: "Eq. K2-3",
-					UsedWhere: EQuationPriority.MultipleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 			else
 			{
@@ -120,13 +120,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.Qf),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.U),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qf),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.U),
 						U.ToSmartString(DataType.Factor),
 						Result.ToSmartString(DataType.Factor)
 					},
 					SourceReferance: "Eq. K2-3",
-					UsedWhere: EQuationPriority.MultipleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 		}
 		#endregion

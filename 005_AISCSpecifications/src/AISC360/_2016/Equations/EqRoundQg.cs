@@ -27,18 +27,18 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.Qg),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qg),
 						TimesFactor.ToSmartString(DataType.Factor),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.gamma),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.g),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.t),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.gamma),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.g),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
 						gamma.ToSmartString(DataType.Factor),
 						g.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						t.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						Result.ToSmartString(DataType.Factor)
 					},
 					SourceReferance: "Eq. K3-6",
-					UsedWhere: EQuationPriority.MultipleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 			else
 			{
@@ -54,17 +54,17 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.Qg),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.gamma),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.g),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.t),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qg),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.gamma),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.g),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
 						gamma.ToSmartString(DataType.Factor),
 						g.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						t.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						Result.ToSmartString(DataType.Factor)
 					},
 					SourceReferance: "Eq. K3-6",
-					UsedWhere: EQuationPriority.MultipleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 		}
 		#endregion

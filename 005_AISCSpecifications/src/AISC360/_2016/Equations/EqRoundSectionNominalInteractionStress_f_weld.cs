@@ -35,16 +35,16 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.f_weld),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.f_weld),
 						TimesFactor.ToSmartString(DataType.Factor),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.t_b),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.t_weld),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.f_b),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.K_b),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.r_m),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.r_w),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.f_a),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.K_a),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_b),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_weld),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.f_b),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K_b),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.r_m),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.r_w),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.f_a),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K_a),
 
 						t_b.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						t_weld.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
@@ -57,7 +57,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						Result.ToSmartString(DataType.BendingStress, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 					},
 					SourceReferance: "AWS D1.1: 2004",
-					UsedWhere: EQuationPriority.MultipleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 			else
 			{
@@ -73,15 +73,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.f_weld),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.t_b),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.t_weld),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.f_b),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.K_b),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.r_m),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.r_w),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.f_a),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.K_a),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.f_weld),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_b),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_weld),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.f_b),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K_b),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.r_m),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.r_w),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.f_a),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K_a),
 
 						t_b.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						t_weld.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
@@ -94,7 +94,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						Result.ToSmartString(DataType.BendingStress, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 					},
 					SourceReferance: "AWS D1.1: 2004",
-					UsedWhere: EQuationPriority.MultipleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 		}
 		#endregion

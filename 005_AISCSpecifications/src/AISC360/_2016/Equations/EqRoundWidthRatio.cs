@@ -25,16 +25,16 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.beta),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.beta),
 						TimesFactor.ToSmartString(DataType.Factor),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.D_b),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.D),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.D_b),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.D),
 						D_b.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						D.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						Result.ToSmartString(DataType.Factor)
 					},
 					SourceReferance: "",
-					UsedWhere: EQuationPriority.MultipleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 			else
 			{
@@ -50,15 +50,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.beta),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.D_b),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.D),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.beta),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.D_b),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.D),
 						D_b.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						D.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						Result.ToSmartString(DataType.Factor)
 					},
 					SourceReferance: "",
-					UsedWhere: EQuationPriority.MultipleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 		}
 		#endregion

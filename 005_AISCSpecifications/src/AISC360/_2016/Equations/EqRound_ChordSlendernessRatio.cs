@@ -25,16 +25,16 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.gamma),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.gamma),
 						TimesFactor.ToSmartString(DataType.Factor),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.D),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.t),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.D),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
 						D.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						t.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						Result.ToSmartString(DataType.Factor)
 					},
 					SourceReferance: "",
-					UsedWhere: EQuationPriority.SingleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 			else
 			{
@@ -50,15 +50,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.gamma),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.D),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.t),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.gamma),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.D),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
 						D.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						t.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						Result.ToSmartString(DataType.Factor)
 					},
 					SourceReferance: "",
-					UsedWhere: EQuationPriority.SingleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 		}
 		#endregion

@@ -35,15 +35,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.Qu),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qu),
 						TimesFactor.ToSmartString(DataType.Factor),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.F_y),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.t),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.D_bcomp),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.D),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.Qg),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.Qf),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.theta),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_y),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.D_bcomp),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.D),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qg),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qf),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
 
 						F_y.ToSmartString(DataType.BendingStress, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						t.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						Result.ToSmartString(DataType.Force, stringFormat: "{2}[", stringFormatEnd: "]{2}")
 					},
 					SourceReferance: "Eq. K3-4",
-					UsedWhere: EQuationPriority.SingleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 			else
 			{
@@ -71,14 +71,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.Qu),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.F_y),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.t),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.D_bcomp),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.D),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.Qg),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.Qf),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.theta),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qu),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_y),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.D_bcomp),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.D),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qg),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qf),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
 
 						F_y.ToSmartString(DataType.BendingStress, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						t.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
@@ -90,7 +90,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						Result.ToSmartString(DataType.Force, stringFormat: "{2}[", stringFormatEnd: "]{2}")
 					},
 					SourceReferance: "Eq. K3-4",
-					UsedWhere: EQuationPriority.SingleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 		}
 		#endregion

@@ -33,11 +33,11 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.Qu),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qu),
 						TimesFactor.ToSmartString(DataType.Factor),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.P_nc),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.theta_c),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.theta),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_nc),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta_c),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
 						
 						P_nc.ToSmartString(DataType.Force, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						theta_c.ToSmartString(DataType.Factor),
@@ -45,7 +45,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						Result.ToSmartString(DataType.Force, stringFormat: "{2}[", stringFormatEnd: "]{2}")
 					},
 					SourceReferance: "Eq. K3-5",
-					UsedWhere: EQuationPriority.SingleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 			else
 			{
@@ -61,10 +61,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.Qu),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.P_nc),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.theta_c),
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.theta),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qu),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.P_nc),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta_c),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
 
 						P_nc.ToSmartString(DataType.Force, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
 						theta_c.ToSmartString(DataType.Factor),
@@ -72,7 +72,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						Result.ToSmartString(DataType.Force, stringFormat: "{2}[", stringFormatEnd: "]{2}")
 					},
 					SourceReferance: "Eq. K3-5",
-					UsedWhere: EQuationPriority.SingleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 		}
 		#endregion

@@ -25,12 +25,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.K_gap_min_widthRatio),
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K_gap_min_widthRatio),
 						TimesFactor.ToSmartString(DataType.Factor),
 						Result.ToSmartString(DataType.Factor)
 					},
 					SourceReferance: "Table K3.1A",
-					UsedWhere: EQuationPriority.MultipleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 			else
 			{
@@ -47,10 +47,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~symbol~",
 						"~*I~",
 						"~*B~",
-						EquationNomenclatureAISC360Truss.DisplayName(NomenclatureAISC360Truss.K_gap_min_widthRatio)
+						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K_gap_min_widthRatio)
 					},
 					SourceReferance: "Table K3.1A",
-					UsedWhere: EQuationPriority.MultipleCalc);
+					UsedWhere: EQuationPriority.Medium);
 			}
 		}
 		#endregion

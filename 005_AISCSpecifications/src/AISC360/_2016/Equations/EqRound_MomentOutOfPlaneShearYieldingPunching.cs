@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.AISC360._2016.Facilities.Core;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -67,7 +66,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     theta.ToSmartString(DataType.PlainNumbers), //[15]
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, //[16]
                     "Eq. K4-4",
-                    EQuationPriority.ACondtion);
+                    EQuationPriority.Low);
             else AddEquationToLog(
                     "{6} = 0.6*{7}*{8}*{9}{1}2{1}*((3 + sin({10}))/(4*sin({10}){1}2{1})) = 0.6*{11}*{12}*{13}{1}2{1}*((3 + sin({14}))/(4*sin({14}){1}2{1})) = {5}{15}{5}",
                     new string[] {
@@ -88,7 +87,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     theta.ToSmartString(DataType.PlainNumbers), //[14]
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, //[15]
                     "Eq. K4-4",
-                    EQuationPriority.ACondtion);
+                    EQuationPriority.Low);
         }
     }
 }

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.AISC360._2016.Facilities.Core;
 namespace AISCSpecifications.AISC360._2016.Equations
 {
     /// <summary>
@@ -43,7 +42,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"), //[12]
                     Result.ToString()}, //[13]
                     "Table K3.1",
-                    EQuationPriority.Reference);
+                    EQuationPriority.Low);
         }
     }
 }

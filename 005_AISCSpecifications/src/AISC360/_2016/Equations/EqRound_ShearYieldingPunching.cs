@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.AISC360._2016.Facilities.Core;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -67,7 +66,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     theta.ToSmartString(DataType.PlainNumbers), //[15]
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, //[16]
                     "Eq. K3-1",
-                    EQuationPriority.ACondtion);
+                    EQuationPriority.Low);
             else AddEquationToLog(
                     "{6} = 0.6*{7}*{8}*π*{9}*((1 + SinDeg({10}))/(2*SinDeg({10})*SinDeg({10}))) = 0.6*{11}*{12}*π*{13}*((1 + SinDeg({14}))/(2*SinDeg({14})*SinDeg({14}))) = {5}{15}{5}",
                     new string[] {
@@ -88,7 +87,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     theta.ToSmartString(DataType.PlainNumbers), //[14]
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, //[15]
                     "Eq. K3-1",
-                    EQuationPriority.ACondtion);
+                    EQuationPriority.Low);
         }
     }
 }

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.AISC360._2016.Facilities.Core;
 namespace AISCSpecifications.AISC360._2016.Equations
 {
     /// <summary>
@@ -52,7 +51,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                             TimesFactor.ToSmartString(DataType.PlainNumbers), //[7]:TimesFactor
                             Result.ToSmartString(DataType.PlainNumbers)}, //[8]
                             "Table K3.1A",
-                            EQuationPriority.Reference);
+                            EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = 0.2",
@@ -65,7 +64,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                             "~*B~",
                             EquationNomenclatureAISC360Truss.DisplayName(42)}, //[6]: µ
                     "Table K3.1A",
-                    EQuationPriority.Reference);
+                    EQuationPriority.Low);
         }
     }
 }

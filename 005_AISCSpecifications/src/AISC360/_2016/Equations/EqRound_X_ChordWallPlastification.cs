@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.AISC360._2016.Facilities.Core;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -68,7 +67,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     theta.ToSmartString(DataType.PlainNumbers), //[17]
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, //[18]
                     "Eq. K3-3",
-                    EQuationPriority.ACondtion);
+                    EQuationPriority.Low);
             else AddEquationToLog(
                     "{6} = {7}*{8}{1}2{1}*(5.7/(1 - 0.81*{9}))*{10}/SinDeg({11}) = {12}*{13}{1}2{1}*(5.7/(1 - 0.81*{14}))*{15}/SinDeg({16}) = {5}{17}{5}",
                     new string[] {
@@ -91,7 +90,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     theta.ToSmartString(DataType.PlainNumbers), //[16]
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, //[17]
                     "Eq. K3-3",
-                    EQuationPriority.ACondtion);
+                    EQuationPriority.Low);
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.AISC360._2016.Facilities.Core;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -72,7 +71,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                             theta.ToSmartString(DataType.PlainNumbers), //[19]
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, //[20]
                             "Eq. K3-2",
-                            EQuationPriority.ACondtion);
+                            EQuationPriority.Low);
             else AddEquationToLog(
                             "{6} = {7}*{8}{1}2{1}*(3.1 + 15.6*{9}{1}2{1})*{10}{1}0.2{1}*{11}/SinDeg({12}) = {13}*{14}{1}2{1}*(3.1 + 15.6*{15}{1}2{1})*{16}{1}0.2{1}*{17}/SinDeg({18}) = {5}{19}{5}",
                             new string[] {
@@ -97,7 +96,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                             theta.ToSmartString(DataType.PlainNumbers), //[18]
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, //[19]
                             "Eq. K3-2",
-                            EQuationPriority.ACondtion);
+                            EQuationPriority.Low);
         }
     }
 }

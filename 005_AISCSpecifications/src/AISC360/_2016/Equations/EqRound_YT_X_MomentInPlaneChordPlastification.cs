@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.AISC360._2016.Facilities.Core;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -73,7 +72,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     theta.ToSmartString(DataType.PlainNumbers), //[21]
                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, //[22]
                     "Eq. K4-1",
-                    EQuationPriority.ACondtion);
+                    EQuationPriority.Low);
             else AddEquationToLog(
                     "{6} = 5.39*{7}*{8}{1}2{1}*{9}{1}0.5{1}*{10}*{11}*{12}/SinDeg({13}) = 5.39*{14}*{15}{1}2{1}*{16}{1}0.5{1}*{17}*{18}*{19}/SinDeg({20}) = {5}{21}{5}",
                     new string[] {
@@ -100,7 +99,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     theta.ToSmartString(DataType.PlainNumbers), //[20]
                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, //[21]
                     "Eq. K4-1",
-                    EQuationPriority.ACondtion);
+                    EQuationPriority.Low);
         }
     }
 }

@@ -50,7 +50,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     A_o.ToSmartString(DataType.in2_Area),
                     Result.ToSmartString(DataType.kip_k_Force),
                     "ASI Cl. 9.3.2.1",
-                    EQuationPriority.Important
+                    EQuationPriority.High
                 );
             }
             else
@@ -75,7 +75,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     A_o.ToSmartString(DataType.in2_Area),
                     Result.ToSmartString(DataType.kip_k_Force),
                     "ASI Cl. 9.3.2.1",
-                    EQuationPriority.Important
+                    EQuationPriority.High
                 );
             }
         }

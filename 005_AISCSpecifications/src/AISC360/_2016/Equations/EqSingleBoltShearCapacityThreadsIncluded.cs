@@ -45,7 +45,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     A_c.ToSmartString(DataType.in2_Area),
                     Result.ToSmartString(DataType.kip_k_Force),
                     "ASI Cl. 9.3.2.1",
-                    EQuationPriority.Important
+                    EQuationPriority.High
                 );
             }
             else
@@ -72,7 +72,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     A_c.ToSmartString(DataType.in2_Area),
                     Result.ToSmartString(DataType.kip_k_Force),
                     "ASI Cl. 9.3.2.1",
-                    EQuationPriority.Important
+                    EQuationPriority.High
                 );
             }
         }

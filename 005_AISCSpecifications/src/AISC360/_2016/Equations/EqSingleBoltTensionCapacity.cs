@@ -40,7 +40,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     f_uf.ToSmartString(DataType.ksi_Stress),
                     Result.ToSmartString(DataType.kip_k_Force),
                     "ASI Cl. 9.3.2.2",
-                    EQuationPriority.Important
+                    EQuationPriority.High
                 );
             }
             else
@@ -53,7 +53,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     NomenclatureEPSpliceAISC360.fubolt.DisplayName,
                     phi.ToSmartString(), A_s.ToSmartString(DataType.in2_Area), f_uf.ToSmartString(DataType.ksi_Stress),
                     Result.ToSmartString(DataType.kip_k_Force), "ASI Cl. 9.3.2.2",
-                    EQuationPriority.Important);
+                    EQuationPriority.High);
             }
         }
 

@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     t.ToSmartString(DataType.in_Length),
                     Result.ToSmartString(),
                     "",
-                    EQuationPriority.Normal
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -47,7 +47,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     B_HSS.ToSmartString(DataType.in_Length), t.ToSmartString(DataType.in_Length),
                     Result.ToSmartString(),
                     "",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 

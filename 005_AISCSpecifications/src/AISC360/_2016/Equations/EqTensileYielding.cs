@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     A_g.ToSmartString(DataType.in2_Area),
                     Result.ToSmartString(DataType.kip_k_Force),
                     "Eq. J4-1",
-                    EQuationPriority.Important
+                    EQuationPriority.High
                 );
             }
             else
@@ -60,7 +60,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     A_g.ToSmartString(DataType.in2_Area),
                     Result.ToSmartString(DataType.kip_k_Force),
                     "Eq. J4-1",
-                    EQuationPriority.Important
+                    EQuationPriority.High
                 );
             }
         }

@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     F_yw.ToSmartString(DataType.ksi_Stress),h.ToSmartString(DataType.in_Length),
                     Q_f.ToSmartString(),
                     Result.ToSmartString(DataType.kip_k_Force), 
-                    "Eq. J10-8",EQuationPriority.Important);
+                    "Eq. J10-8",EQuationPriority.High);
             }
             else
             {
@@ -54,7 +54,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     F_yw.ToSmartString(DataType.ksi_Stress),h.ToSmartString(DataType.in_Length),
                     Q_f.ToSmartString(),
                     Result.ToSmartString(DataType.kip_k_Force), 
-                    "Eq. J10-8",EQuationPriority.Important);
+                    "Eq. J10-8",EQuationPriority.High);
             }
     }
 

@@ -1,4 +1,3 @@
-using AISCSpecifications.IComponentData;
 using MathExtensions;
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -26,16 +25,16 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 "{6} = {7} * ({8}*0.80*{9}{1}2{1}*(1 + 3*({10}/{11})*({9}/{12}){1}1.5{1})*({13}*{14}*{12}/{9}){1}1/2{1}*{15}) = " +
                       "{7} * ({16}*0.80*{17}{1}2{1}*(1 + 3*({18}/{19})*({17}/{20}){1}1.5{1})*({21}*{22}*{20}/{17}){1}1/2{1}*{23}) = {5}{24}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.MultiplicativeSafetyFactor),                          // {6}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MultiplicativeSafetyFactor),                          // {6}
                     TimesFactor.ToSmartString(),                                                                                     // {7}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.ResistanceFactor_Weakness),                           // {8}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.t_w),                                                 // {9}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.N_minor),                                             // {10}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.depth),                                               // {11}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.t_f),                                                 // {12}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.E),                                                   // {13}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.F_yw),                                                // {14}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.Q_f),                                                 // {15}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ResistanceFactor_Weakness),                           // {8}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),                                                 // {9}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_minor),                                             // {10}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.depth),                                               // {11}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_f),                                                 // {12}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E),                                                   // {13}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yw),                                                // {14}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_f),                                                 // {15}
                     PhiOmega.ToSmartString(),                                                                                // {16}
                     t_w.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                                             // {17}
                     N.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                                             // {18}
@@ -46,7 +45,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Q_f.ToSmartString(),                                                                                     // {23}
                     Result.ToSmartString(DataType.Force3Decimals, "{2}[", "]{2}") },                                       // {24}
                       "Eq. J10-4",
-                      EQuationPriority.None);
+                      EQuationPriority.Low);
             }
             else
             {
@@ -57,15 +56,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         "{6} = {7}*0.80*{8}{1}2{1}*(1 + 3*({9}/{10})*({8}/{11}){1}1.5{1})*({12}*{13}*{11}/{8}){1}1/2{1}*{14} = " +
                         "{15}*0.80*{16}{1}2{1}*(1 + 3*({17}/{18})*({16}/{19}){1}1.5{1})*({20}*{21}*{19}/{16}){1}1/2{1}*{22} = {5}{23}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.MultiplicativeSafetyFactor),                           // {6}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.ResistanceFactor_Weakness),                            // {7}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.t_w),                                                  // {8}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.N_minor),                                              // {9}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.depth),                                                // {10}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.t_f),                                                  // {11}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.E),                                                    // {12}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.F_yw),                                                 // {13}
-                    EquationNomenclatureAISC360.DisplayName(NameKeys.Q_f),                                                  // {14}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MultiplicativeSafetyFactor),                           // {6}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ResistanceFactor_Weakness),                            // {7}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),                                                  // {8}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_minor),                                              // {9}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.depth),                                                // {10}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_f),                                                  // {11}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E),                                                    // {12}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yw),                                                 // {13}
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_f),                                                  // {14}
                     PhiOmega.ToSmartString(),                                                                                 // {15}
                     t_w.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                                              // {16}
                     N.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                                              // {17}
@@ -76,7 +75,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Q_f.ToSmartString(),                                                                                      // {22}
                     Result.ToSmartString(DataType.Force3Decimals, "{2}[", "]{2}") },                                        // {23}
                       "Eq. J10-4",
-                      EQuationPriority.None);
+                      EQuationPriority.Low);
             }
         }
 
@@ -131,13 +130,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
             AddEquationToLog(
                   "{6}/{7}<=0.2{3} ® {3}{8}/{9}<=0.2{3} ® {3}{5}{10}{5}",
                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                      EquationNomenclatureAISC360.DisplayName(NameKeys.N_minor),                              // {6}
-                      EquationNomenclatureAISC360.DisplayName(NameKeys.depth),                                // {7}
+                      EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_minor),                              // {6}
+                      EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.depth),                                // {7}
                       N.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                           // {8}
                       depth.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                       // {9}
                       Convert.ToString(Result) },                                                            // {10}
                   "",
-                  EQuationPriority.None);
+                  EQuationPriority.Low);
         }
 
         /// <summary>
@@ -151,16 +150,16 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7} * ({8}*0.40*{9}{1}2{1}*(1 + 3*({10}/{11})*({9}/{12}){1}1.5{1})*({13}*{14}*{12}/{9}){1}1/2{1}*{15}) = " +
                     "{7} * ({16}*0.40*{17}{1}2{1}*(1 + 3*({18}/{19})*({17}/{20}){1}1.5{1})*({21}*{22}*{20}/{17}){1}1/2{1}*{23}) = {5}{24}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                EquationNomenclatureAISC360.DisplayName(NameKeys.MultiplicativeSafetyFactor),                      // {6}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MultiplicativeSafetyFactor),                      // {6}
                 TimesFactor.ToSmartString(),                                                                         // {7}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.ResistanceFactor_Weakness),                       // {8}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.t_w),                                             // {9}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.N_minor),                                         // {10}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.depth),                                           // {11}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.t_f),                                             // {12}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.E),                                               // {13}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.F_yw),                                            // {14}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.Q_f),                                             // {15}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ResistanceFactor_Weakness),                       // {8}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),                                             // {9}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_minor),                                         // {10}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.depth),                                           // {11}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_f),                                             // {12}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E),                                               // {13}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yw),                                            // {14}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_f),                                             // {15}
                 PhiOmega.ToSmartString(),                                                                            // {16}
                 t_w.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                                         // {17}
                 N.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                                         // {18}
@@ -171,20 +170,20 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 Q_f.ToSmartString(),                                                                                 // {23}
                 Result.ToSmartString(DataType.Force3Decimals, "{2}[", "]{2}") },                                   // {24}
                     "Eq. J10-5a",
-                    EQuationPriority.None);
+                    EQuationPriority.Low);
             else AddEquationToLog(
                     "{6} = {7}*0.40*{8}{1}2{1}*(1 + 3*({9}/{10})*({8}/{11}){1}1.5{1})*({12}*{13}*{11}/{8}){1}1/2{1}*{14} = " +
                     "{15}*0.40*{16}{1}2{1}*(1 + 3*({17}/{18})*({16}/{19}){1}1.5{1})*({20}*{21}*{19}/{16}){1}1/2{1}*{22} = {5}{23}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                EquationNomenclatureAISC360.DisplayName(NameKeys.MultiplicativeSafetyFactor),                          // {6}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.ResistanceFactor_Weakness),                           // {7}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.t_w),                                                 // {8}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.N_minor),                                             // {9}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.depth),                                               // {10}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.t_f),                                                 // {11}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.E),                                                   // {12}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.F_yw),                                                // {13}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.Q_f),                                                 // {14}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MultiplicativeSafetyFactor),                          // {6}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ResistanceFactor_Weakness),                           // {7}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),                                                 // {8}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_minor),                                             // {9}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.depth),                                               // {10}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_f),                                                 // {11}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E),                                                   // {12}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yw),                                                // {13}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_f),                                                 // {14}
                 PhiOmega.ToSmartString(),                                                                                // {15}
                 t_w.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                                             // {16}
                 N.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                                             // {17}
@@ -195,7 +194,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 Q_f.ToSmartString(),                                                                                     // {22}
                 Result.ToSmartString(DataType.Force3Decimals, "{2}[", "]{2}") },                                       // {23}
                     "Eq. J10-5a",
-                    EQuationPriority.None);
+                    EQuationPriority.Low);
         }
 
         /// <summary>
@@ -209,16 +208,16 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7} * ({8}*0.40*{9}{1}2{1}*(1 + (4*{10}/{11} - 0.2)*({9}/{12}){1}1.5{1})*({13}*{14}*{12}/{9}){1}1/2{1}*{15}) = " +
                     "{7} * ({16}*0.40*{17}{1}2{1}*(1 + (4*{18}/{19} - 0.2)*({17}/{20}){1}1.5{1})*({21}*{22}*{20}/{17}){1}1/2{1}*{23}) = {5}{24}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                EquationNomenclatureAISC360.DisplayName(NameKeys.MultiplicativeSafetyFactor),                      // {6}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MultiplicativeSafetyFactor),                      // {6}
                 TimesFactor.ToSmartString(),                                                                         // {7}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.ResistanceFactor_Weakness),                       // {8}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.t_w),                                             // {9}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.N_minor),                                         // {10}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.depth),                                           // {11}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.t_f),                                             // {12}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.E),                                               // {13}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.F_yw),                                            // {14}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.Q_f),                                             // {15}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ResistanceFactor_Weakness),                       // {8}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),                                             // {9}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_minor),                                         // {10}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.depth),                                           // {11}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_f),                                             // {12}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E),                                               // {13}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yw),                                            // {14}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_f),                                             // {15}
                 PhiOmega.ToSmartString(),                                                                            // {16}
                 t_w.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                                         // {17}
                 N.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                                         // {18}
@@ -229,20 +228,20 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 Q_f.ToSmartString(),                                                                                 // {23}
                 Result.ToSmartString(DataType.Force3Decimals, "{2}[", "]{2}") },                                   // {24}
                     "Eq. J10-5b",
-                    EQuationPriority.None);
+                    EQuationPriority.Low);
             else AddEquationToLog(
                     "{6} = {7}*0.40*{8}{1}2{1}*(1 + (4*{9}/{10} - 0.2)*({8}/{11}){1}1.5{1})*({12}*{13}*{11}/{8}){1}1/2{1}*{14} = " +
                     "{15}*0.40*{16}{1}2{1}*(1 + (4*{17}/{18} - 0.2)*({16}/{19}){1}1.5{1})*({20}*{21}*{19}/{16}){1}1/2{1}*{22} = {5}{23}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                EquationNomenclatureAISC360.DisplayName(NameKeys.MultiplicativeSafetyFactor),                          // {6}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.ResistanceFactor_Weakness),                           // {7}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.t_w),                                                 // {8}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.N_minor),                                             // {9}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.depth),                                               // {10}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.t_f),                                                 // {11}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.E),                                                   // {12}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.F_yw),                                                // {13}
-                EquationNomenclatureAISC360.DisplayName(NameKeys.Q_f),                                                 // {14}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MultiplicativeSafetyFactor),                          // {6}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ResistanceFactor_Weakness),                           // {7}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),                                                 // {8}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_minor),                                             // {9}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.depth),                                               // {10}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_f),                                                 // {11}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E),                                                   // {12}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yw),                                                // {13}
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_f),                                                 // {14}
                 PhiOmega.ToSmartString(),                                                                                // {15}
                 t_w.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                                             // {16}
                 N.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                                             // {17}
@@ -253,7 +252,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 Q_f.ToSmartString(),                                                                                     // {22}
                 Result.ToSmartString(DataType.Force3Decimals, "{2}[", "]{2}") },                                       // {23}
                     "Eq. J10-5b",
-                    EQuationPriority.None);
+                    EQuationPriority.Low);
         }
 
         public static bool Condition(double N, double depth)

@@ -1,4 +1,3 @@
-using AISCSpecifications.IComponentData;
 using ConnectionDesignFramework.Design;
 using General.Core;
 
@@ -18,13 +17,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor)) AddEquationToLog(
                     "{6} = {7} * ({8}*{9}*{10}*(5.0*{11} + {12})) = {7} * ({13}*{14}*{15}*(5.0*{16} + {17})) = {5}{18}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(NameKeys.MultiplicativeSafetyFactor),            // {6}
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MultiplicativeSafetyFactor),            // {6}
                         TimesFactor.ToSmartString(),                                                                 // {7}
-                        EquationNomenclatureAISC360.DisplayName(NameKeys.ResistanceFactor_Weakness),             // {8}
-                        EquationNomenclatureAISC360.DisplayName(NameKeys.F_yw),                                  // {9}
-                        EquationNomenclatureAISC360.DisplayName(NameKeys.t_w),                                   // {10}
-                        EquationNomenclatureAISC360.DisplayName(NameKeys.k_dist),                                // {11}
-                        EquationNomenclatureAISC360.DisplayName(NameKeys.l_b),                                   // {12}
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ResistanceFactor_Weakness),             // {8}
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yw),                                  // {9}
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),                                   // {10}
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k_dist),                                // {11}
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_b),                                   // {12}
                         PhiOmega.ToSmartString(),                                                                  // {13}
                         F_yw.ToSmartString(DataType.Stress2Decimals, "{2}[", "]{2}"),                            // {14}
                         t_w.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                             // {15}
@@ -32,16 +31,16 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         l_b.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                             // {17}
                         Result.ToSmartString(DataType.Force3Decimals, "{2}[", "]{2}") },                         // {18}
                     "Eq. J4-3",
-                    EQuationPriority.None);
+                    EQuationPriority.Low);
             else AddEquationToLog(
                     "{6} = {7}*{8}*{9}*(5.0*{10} + {11}) = {12}*{13}*{14}*(5.0*{15} + {16}) = {5}{17}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(NameKeys.MultiplicativeSafetyFactor),            // {6}
-                        EquationNomenclatureAISC360.DisplayName(NameKeys.ResistanceFactor_Weakness),             // {7}
-                        EquationNomenclatureAISC360.DisplayName(NameKeys.F_yw),                                  // {8}
-                        EquationNomenclatureAISC360.DisplayName(NameKeys.t_w),                                   // {9}
-                        EquationNomenclatureAISC360.DisplayName(NameKeys.k_dist),                                // {10}
-                        EquationNomenclatureAISC360.DisplayName(NameKeys.l_b),                                   // {11}
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MultiplicativeSafetyFactor),            // {6}
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ResistanceFactor_Weakness),             // {7}
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yw),                                  // {8}
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),                                   // {9}
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k_dist),                                // {10}
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_b),                                   // {11}
                         PhiOmega.ToSmartString(),                                                                  // {12}
                         F_yw.ToSmartString(DataType.Stress2Decimals, "{2}[", "]{2}"),                            // {13}
                         t_w.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                             // {14}
@@ -49,7 +48,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         l_b.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                             // {16}
                         Result.ToSmartString(DataType.Force3Decimals, "{2}[", "]{2}") },                         // {17}
                     "Eq. J4-3",
-                    EQuationPriority.None);
+                    EQuationPriority.Low);
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using AISCSpecifications.IComponentData;
 using ConnectionDesignFramework.Design;
 using General.Core;
 

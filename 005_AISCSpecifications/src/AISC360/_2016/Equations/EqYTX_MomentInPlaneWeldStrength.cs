@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AISCSpecifications.IComponentData;
 
 namespace AISCSpecifications.AISC360._2016.Equations
 {
@@ -24,7 +23,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                        S_ip.ToSmartString(DataType.Section3Decimals, "{2}[", "]{2}"),                        // {11}
                        Result.ToSmartString(DataType.Moment2Decimals, "{2}[", "]{2}") },                     // {12}
                        "K5-2",
-                       EQuationPriority.None);
+                       EQuationPriority.Low);
             else AddEquationToLog(
                 "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                        new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -35,7 +34,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                        S_ip.ToSmartString(DataType.Section3Decimals, "{2}[", "]{2}"),                        // {10}
                        Result.ToSmartString(DataType.Moment2Decimals, "{2}[", "]{2}") },                     // {11}
                        "K5-2",
-                       EQuationPriority.None);
+                       EQuationPriority.Low);
         }
 
         /// <summary>

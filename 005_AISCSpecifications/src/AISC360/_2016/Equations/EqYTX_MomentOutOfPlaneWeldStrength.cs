@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     F_nw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     S_op.ToSmartString(DataType.SectionModulusPerUnitLength, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, "K5-3", EQuationPriority.None);
+                }, "K5-3", EQuationPriority.Low);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     F_nw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     S_op.ToSmartString(DataType.SectionModulusPerUnitLength, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, "K5-3", EQuationPriority.None);
+                }, "K5-3", EQuationPriority.Low);
             }
         }
 

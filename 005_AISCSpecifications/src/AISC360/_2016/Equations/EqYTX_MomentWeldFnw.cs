@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360Truss.DisplayName(53),
                     F_EXX.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
-                }, "K5-2", EQuationPriority.None);
+                }, "K5-2", EQuationPriority.Low);
             }
             else
             {
@@ -45,7 +45,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360Truss.DisplayName(53),
                     F_EXX.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
-                }, "K5-2", EQuationPriority.None);
+                }, "K5-2", EQuationPriority.Low);
             }
         }
 

@@ -44,7 +44,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         Result.ToSmartString(DataType.Kip_Per_SquareInch_mul_TenToThe3, "{2}[", "]{2}")
                     },
                     "Sec. J2.4",
-                    EQuationPriority.General
+                    EQuationPriority.Medium
                     );
             }
             else
@@ -62,7 +62,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         Result.ToSmartString(DataType.Kip_Per_SquareInch_mul_TenToThe3, "{2}[", "]{2}")
                     },
                     "Sec. J2.4",
-                    EQuationPriority.General
+                    EQuationPriority.Medium
                     );
             }
 
@@ -138,14 +138,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Mn),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mn),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Mp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mp),
                         M_px.ToSmartString(DataType.kip_mul_inch, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.kip_mul_inch, "{2}[", "]{2}")
                     },
                     "Eq. 9-6",
-                    EQuationPriority.General
+                    EQuationPriority.Medium
                     );
             }
             else
@@ -156,13 +156,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Mn),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Mp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mn),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mp),
                         M_px.ToSmartString(DataType.kip_mul_inch, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.kip_mul_inch, "{2}[", "]{2}")
                     },
                     "Eq. 9-6",
-                    EQuationPriority.General
+                    EQuationPriority.Medium
                     );
             }
         }
@@ -234,12 +234,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Mn),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mn),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Mp),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.My),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.LW),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.LWp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.My),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.LW),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.LWp),
                         M_px.ToSmartString(DataType.kip_mul_inch, "{2}[", "]{2}"),
                         M_y.ToSmartString(DataType.kip_mul_inch, "{2}[", "]{2}"),
                         lambda.ToSmartString(),
@@ -247,7 +247,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         Result.ToSmartString(DataType.kip_mul_inch, "{2}[", "]{2}")
                     },
                     "Eq. 9-7",
-                    EQuationPriority.General
+                    EQuationPriority.Medium
                     );
             }
             else
@@ -257,11 +257,11 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Mn),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Mp),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.My),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.LW),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.LWp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mn),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.My),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.LW),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.LWp),
                         M_px.ToSmartString(DataType.kip_mul_inch, "{2}[", "]{2}"),
                         M_y.ToSmartString(DataType.kip_mul_inch, "{2}[", "]{2}"),
                         lambda.ToSmartString(),
@@ -269,7 +269,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         Result.ToSmartString(DataType.kip_mul_inch, "{2}[", "]{2}")
                     },
                     "Eq. 9-7",
-                    EQuationPriority.General
+                    EQuationPriority.Medium
                     );
             }
         }
@@ -346,16 +346,16 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Mn),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mn),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Fcr),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Snet),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Fcr),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Snet),
                         F_cr.ToSmartString(DataType.Kip_Per_SquareInch_mul_TenToThe3, "{2}[", "]{2}"),
                         S_net.ToSmartString(DataType.CubicInch, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.kip_mul_inch, "{2}[", "]{2}")
                     },
                     "Eq. 9-8",
-                    EQuationPriority.General
+                    EQuationPriority.Medium
                     );
             }
             else
@@ -365,15 +365,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Mn),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Fcr),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Snet),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mn),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Fcr),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Snet),
                         F_cr.ToSmartString(DataType.Kip_Per_SquareInch_mul_TenToThe3, "{2}[", "]{2}"),
                         S_net.ToSmartString(DataType.CubicInch, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.kip_mul_inch, "{2}[", "]{2}")
                     },
                     "Eq. 9-8",
-                    EQuationPriority.General
+                    EQuationPriority.Medium
                     );
             }
         }
@@ -442,15 +442,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.MnLimit1Applies),
-                    EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.LW),
-                    EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.LWp),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MnLimit1Applies),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.LW),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.LWp),
                     lambda.ToSmartString(),
                     lambda_p.ToSmartString(),
                     Result.ToString()
                 },
                 "p. 9-7",
-                EQuationPriority.External
+                EQuationPriority.Low
                 );
         }
 
@@ -493,15 +493,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.MnLimit2Applies),
-                    EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.LW),
-                    EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.LWp),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MnLimit2Applies),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.LW),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.LWp),
                     lambda.ToSmartString(),
                     lambda_p.ToSmartString(),
                     Result.ToString()
                 },
                 "p. 9-7",
-                EQuationPriority.External
+                EQuationPriority.Low
                 );
         }
 
@@ -543,15 +543,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.MnLimit3Applies),
-                    EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.LW),
-                    EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.LWp),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MnLimit3Applies),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.LW),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.LWp),
                     lambda.ToSmartString(),
                     lambda_p.ToSmartString(),
                     Result.ToString()
                 },
                 "p. 9-7",
-                EQuationPriority.External
+                EQuationPriority.Low
                 );
         }
 
@@ -605,16 +605,16 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Mp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mp),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Fy),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Znet),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Fy),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Znet),
                         F_y.ToSmartString(DataType.Kip_Per_SquareInch_mul_TenToThe3, "{2}[", "]{2}"),
                         Z_net.ToSmartString(DataType.CubicInch, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.kip_mul_inch, "{2}[", "]{2}")
                     },
                     "p. 9-7",
-                    EQuationPriority.External
+                    EQuationPriority.Low
                     );
             }
             else
@@ -624,15 +624,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Mp),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Fy),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.Znet),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mp),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Fy),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Znet),
                         F_y.ToSmartString(DataType.Kip_Per_SquareInch_mul_TenToThe3, "{2}[", "]{2}"),
                         Z_net.ToSmartString(DataType.CubicInch, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.kip_mul_inch, "{2}[", "]{2}")
                     },
                     "p. 9-7",
-                    EQuationPriority.External
+                    EQuationPriority.Low
                     );
             }
         }
@@ -704,18 +704,18 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.OuterTributaryLength),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.OuterTributaryLength),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.pPrying),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.spaV),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.pPrying),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.spaV),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b),
                         pPrying.ToSmartString(DataType.Inch, "{2}[", "]{2}"),
                         spa_V.ToSmartString(DataType.Inch, "{2}[", "]{2}"),
                         b.ToSmartString(DataType.Inch, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Inch, "{2}[", "]{2}")
                     },
                     "p. 9-12",
-                    EQuationPriority.Verbose
+                    EQuationPriority.Low
                     );
             }
             else
@@ -725,17 +725,17 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.OuterTributaryLength),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.pPrying),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.spaV),
-                        EquationNomenclatureAISC360.DisplayName(cDefinedEquationValue.b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.OuterTributaryLength),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.pPrying),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.spaV),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b),
                         pPrying.ToSmartString(DataType.Inch, "{2}[", "]{2}"),
                         spa_V.ToSmartString(DataType.Inch, "{2}[", "]{2}"),
                         b.ToSmartString(DataType.Inch, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Inch, "{2}[", "]{2}")
                     },
                     "p. 9-12",
-                    EQuationPriority.Verbose
+                    EQuationPriority.Low
                     );
             }
         }

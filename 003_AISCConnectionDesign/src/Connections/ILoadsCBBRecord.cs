@@ -1,0 +1,50 @@
+using General.Core;
+
+namespace AISCConnectionDesign.Connections
+{
+    /// <summary>
+    /// Row shape for ILoadsCBB: forces are Qdouble, moments QdoubleMoment.
+    /// </summary>
+    public interface ILoadsCBBRecord
+    {
+        string Description { get; set; }
+
+        [QuantitySpecifications(DataType.Qdouble)]
+        Bentley.Structural.Units.Quantity Axial { get; set; }
+
+        [QuantitySpecifications(DataType.Qdouble)]
+        Bentley.Structural.Units.Quantity V2 { get; set; }
+
+        [QuantitySpecifications(DataType.QdoubleMoment)]
+        Bentley.Structural.Units.Quantity M33 { get; set; }
+
+        [QuantitySpecifications(DataType.Qdouble)]
+        Bentley.Structural.Units.Quantity LeftBeamAxial { get; set; }
+
+        [QuantitySpecifications(DataType.Qdouble)]
+        Bentley.Structural.Units.Quantity LeftBeamV2 { get; set; }
+
+        [QuantitySpecifications(DataType.QdoubleMoment)]
+        Bentley.Structural.Units.Quantity LeftBeamM3 { get; set; }
+
+        [QuantitySpecifications(DataType.Qdouble)]
+        Bentley.Structural.Units.Quantity ColAxial { get; set; }
+
+        [QuantitySpecifications(DataType.Qdouble)]
+        Bentley.Structural.Units.Quantity ColV2 { get; set; }
+
+        [QuantitySpecifications(DataType.Qdouble)]
+        Bentley.Structural.Units.Quantity Brace1Axial { get; set; }
+
+        [QuantitySpecifications(DataType.Qdouble)]
+        Bentley.Structural.Units.Quantity Brace2Axial { get; set; }
+
+        [QuantitySpecifications(DataType.Qdouble)]
+        Bentley.Structural.Units.Quantity Brace3Axial { get; set; }
+
+        [QuantitySpecifications(DataType.Qdouble)]
+        Bentley.Structural.Units.Quantity Brace4Axial { get; set; }
+
+        int LoadType { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using General.Core;
+
+namespace AISCConnectionDesign.Connections
+{
+    /// <summary>
+    /// Row shape for ILoadsM3Ax: forces are Qdouble, moments QdoubleMoment.
+    /// </summary>
+    public interface ILoadsM3AxRecord
+    {
+        string Description { get; set; }
+
+        [QuantitySpecifications(DataType.Qdouble)]
+        Bentley.Structural.Units.Quantity Axial { get; set; }
+
+        [QuantitySpecifications(DataType.QdoubleMoment)]
+        Bentley.Structural.Units.Quantity M33 { get; set; }
+
+        int LoadType { get; set; }
+    }
+}

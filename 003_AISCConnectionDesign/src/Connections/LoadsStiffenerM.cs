@@ -1,0 +1,347 @@
+using System;
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Registry;
+using ConnectionDesignFramework.Reports;
+using General.Core;
+using General.DataRepository;
+
+namespace AISCConnectionDesign.Connections
+{
+	/// <summary>
+	/// Table of loads for column stiffeners at a moment connection: right beam axial and M33, left beam axial and M3, column axial and V2.
+	/// </summary>
+	public class LoadsStiffenerM : SpreadSheetData<ILoadsStiffenerMRecord>, ILoadsStiffenerM, IDataTable
+	{
+		public LoadsStiffenerM(string Name) : base(Name)
+		{
+		}
+
+		protected override ILoadsStiffenerMRecord CreateRecord()
+		{
+			return new LoadsStiffenerMRecord();
+		}
+
+		#region [Spreadsheet access methods]
+
+		private string GetDescription(int Row)
+		{
+			return this[Row].Description;
+		}
+
+		private void SetDescription(int Row, string Value)
+		{
+			this[Row].Description = Value;
+		}
+
+		private Quantity GetAxial(int Row)
+		{
+			return this[Row].Axial;
+		}
+
+		private void SetAxial(int Row, Quantity Value)
+		{
+			this[Row].Axial = Value;
+		}
+
+		private Quantity GetM33(int Row)
+		{
+			return this[Row].M33;
+		}
+
+		private void SetM33(int Row, Quantity Value)
+		{
+			this[Row].M33 = Value;
+		}
+
+		private Quantity GetLeftBeamAxial(int Row)
+		{
+			return this[Row].LeftBeamAxial;
+		}
+
+		private void SetLeftBeamAxial(int Row, Quantity Value)
+		{
+			this[Row].LeftBeamAxial = Value;
+		}
+
+		private Quantity GetLeftBeamM3(int Row)
+		{
+			return this[Row].LeftBeamM3;
+		}
+
+		private void SetLeftBeamM3(int Row, Quantity Value)
+		{
+			this[Row].LeftBeamM3 = Value;
+		}
+
+		private Quantity GetColAxial(int Row)
+		{
+			return this[Row].ColAxial;
+		}
+
+		private void SetColAxial(int Row, Quantity Value)
+		{
+			this[Row].ColAxial = Value;
+		}
+
+		private Quantity GetColV2(int Row)
+		{
+			return this[Row].ColV2;
+		}
+
+		private void SetColV2(int Row, Quantity Value)
+		{
+			this[Row].ColV2 = Value;
+		}
+
+		private int GetLoadType(int Row)
+		{
+			return this[Row].LoadType;
+		}
+
+		private void SetLoadType(int Row, int Value)
+		{
+			this[Row].LoadType = Value;
+		}
+
+		#endregion [Spreadsheet access methods]
+
+		public void SaveToRepository(string Name, IData Data)
+		{
+			SpreadSheetTableDataTransporter<ILoadsStiffenerMRecord> Transporter = new SpreadSheetTableDataTransporter<ILoadsStiffenerMRecord>(this);
+
+			Transporter.WriteToTable(Name, Data);
+		}
+
+		public void ReadFromRepository(IData Data, string Name)
+		{
+			SpreadSheetTableDataTransporter<ILoadsStiffenerMRecord> Transporter = new SpreadSheetTableDataTransporter<ILoadsStiffenerMRecord>(this);
+
+			Transporter.ReadFromTable(Name, Data);
+		}
+
+		public static void CreateDescriptor(TableDescriptor Descriptor)
+		{
+			Descriptor.AddColumn("Description", DataValueType.String);
+			Descriptor.AddColumn("Axial", DataValueType.Quantity);
+			Descriptor.AddColumn("M33", DataValueType.Quantity);
+			Descriptor.AddColumn("LeftBeamAxial", DataValueType.Quantity);
+			Descriptor.AddColumn("LeftBeamM3", DataValueType.Quantity);
+			Descriptor.AddColumn("ColAxial", DataValueType.Quantity);
+			Descriptor.AddColumn("ColV2", DataValueType.Quantity);
+			Descriptor.AddColumn("LoadType", DataValueType.Int);
+		}
+
+		public void CopyDataTo(LoadsStiffenerM target)
+		{
+			// An empty source leaves the target as it was.
+			if (Count == 0)
+			{
+				return;
+			}
+			target.Clear();
+			foreach (ILoadsStiffenerMRecord record in this)
+			{
+				int row = target.Append();
+				target[row].Description = record.Description;
+				target[row].Axial = record.Axial;
+				target[row].M33 = record.M33;
+				target[row].LeftBeamAxial = record.LeftBeamAxial;
+				target[row].LeftBeamM3 = record.LeftBeamM3;
+				target[row].ColAxial = record.ColAxial;
+				target[row].ColV2 = record.ColV2;
+				target[row].LoadType = record.LoadType;
+			}
+		}
+
+		#region ILoadsStiffenerM Members
+
+		[Descriptor]
+		public IStringColumn Description
+		{
+			get
+			{
+				if (mDescription == null)
+				{
+					mDescription = new CStringColumn(new DGetCellValue<string>(GetDescription), new DSetCellValue<string>(SetDescription));
+				}
+				return mDescription;
+			}
+		}
+
+		[Descriptor]
+		public IQuantityColumn Axial
+		{
+			get
+			{
+				if (mAxial == null)
+				{
+					mAxial = new CQuantityColumn(new DGetCellValue<Quantity>(GetAxial), new DSetCellValue<Quantity>(SetAxial));
+				}
+				return mAxial;
+			}
+		}
+
+		[Descriptor]
+		public IQuantityColumn M33
+		{
+			get
+			{
+				if (mM33 == null)
+				{
+					mM33 = new CQuantityColumn(new DGetCellValue<Quantity>(GetM33), new DSetCellValue<Quantity>(SetM33));
+				}
+				return mM33;
+			}
+		}
+
+		[Descriptor]
+		public IQuantityColumn LeftBeamAxial
+		{
+			get
+			{
+				if (mLeftBeamAxial == null)
+				{
+					mLeftBeamAxial = new CQuantityColumn(new DGetCellValue<Quantity>(GetLeftBeamAxial), new DSetCellValue<Quantity>(SetLeftBeamAxial));
+				}
+				return mLeftBeamAxial;
+			}
+		}
+
+		[Descriptor]
+		public IQuantityColumn LeftBeamM3
+		{
+			get
+			{
+				if (mLeftBeamM3 == null)
+				{
+					mLeftBeamM3 = new CQuantityColumn(new DGetCellValue<Quantity>(GetLeftBeamM3), new DSetCellValue<Quantity>(SetLeftBeamM3));
+				}
+				return mLeftBeamM3;
+			}
+		}
+
+		[Descriptor]
+		public IQuantityColumn ColAxial
+		{
+			get
+			{
+				if (mColAxial == null)
+				{
+					mColAxial = new CQuantityColumn(new DGetCellValue<Quantity>(GetColAxial), new DSetCellValue<Quantity>(SetColAxial));
+				}
+				return mColAxial;
+			}
+		}
+
+		[Descriptor]
+		public IQuantityColumn ColV2
+		{
+			get
+			{
+				if (mColV2 == null)
+				{
+					mColV2 = new CQuantityColumn(new DGetCellValue<Quantity>(GetColV2), new DSetCellValue<Quantity>(SetColV2));
+				}
+				return mColV2;
+			}
+		}
+
+		[Descriptor]
+		public IIntColumn LoadType
+		{
+			get
+			{
+				if (mLoadType == null)
+				{
+					mLoadType = new CIntColumn(new DGetCellValue<int>(GetLoadType), new DSetCellValue<int>(SetLoadType));
+				}
+				return mLoadType;
+			}
+		}
+
+		#endregion
+
+		#region IDataTable Members
+
+		int IDataTable.ColumnCount
+		{
+			// Must match the indexer cases; the load type is not reported.
+			get { return 7; }
+		}
+
+		int IDataTable.RowCount
+		{
+			get { return Count; }
+		}
+
+		ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
+		{
+			get
+			{
+				switch (Index)
+				{
+					case 0:
+						return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, Description);
+					case 1:
+						return new DataColumm<IQuantityColumn>("Axial", "", EColumnDataType.Quantity, Axial);
+					case 2:
+						return new DataColumm<IQuantityColumn>("M33", "", EColumnDataType.Quantity, M33);
+					case 3:
+						return new DataColumm<IQuantityColumn>("LeftBeamAxial", "", EColumnDataType.Quantity, LeftBeamAxial);
+					case 4:
+						return new DataColumm<IQuantityColumn>("LeftBeamM3", "", EColumnDataType.Quantity, LeftBeamM3);
+					case 5:
+						return new DataColumm<IQuantityColumn>("ColAxial", "", EColumnDataType.Quantity, ColAxial);
+					case 6:
+						return new DataColumm<IQuantityColumn>("ColV2", "", EColumnDataType.Quantity, ColV2);
+					default:
+						return null;
+				}
+			}
+		}
+
+		#endregion
+
+		private IStringColumn mDescription;
+		private IQuantityColumn mAxial;
+		private IQuantityColumn mM33;
+		private IQuantityColumn mLeftBeamAxial;
+		private IQuantityColumn mLeftBeamM3;
+		private IQuantityColumn mColAxial;
+		private IQuantityColumn mColV2;
+		private IIntColumn mLoadType;
+	}
+
+	[Serializable]
+	public class LoadsStiffenerMRecord : ILoadsStiffenerMRecord
+	{
+		public string Description { get; set; }
+
+		public Quantity Axial { get; set; }
+
+		public Quantity M33 { get; set; }
+
+		public Quantity LeftBeamAxial { get; set; }
+
+		public Quantity LeftBeamM3 { get; set; }
+
+		public Quantity ColAxial { get; set; }
+
+		public Quantity ColV2 { get; set; }
+
+		public int LoadType { get; set; }
+
+		/// <summary>
+		/// Quantities start at zero with their data types set, so a new row holds no null load.
+		/// </summary>
+		public LoadsStiffenerMRecord()
+		{
+			Axial = (0.0).FromDataType(DataType.Qdouble);
+			M33 = (0.0).FromDataType(DataType.QdoubleMoment);
+			LeftBeamAxial = (0.0).FromDataType(DataType.Qdouble);
+			LeftBeamM3 = (0.0).FromDataType(DataType.QdoubleMoment);
+			ColAxial = (0.0).FromDataType(DataType.Qdouble);
+			ColV2 = (0.0).FromDataType(DataType.Qdouble);
+		}
+	}
+}

@@ -1,0 +1,192 @@
+using System;
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Registry;
+using ConnectionDesignFramework.Reports;
+using General.Core;
+using General.DataRepository;
+
+namespace AISCConnectionDesign.Connections
+{
+	/// <summary>
+	/// Table of beam end shear loads, one V2 value per load.
+	/// </summary>
+	public class LoadsV2 : SpreadSheetData<ILoadsV2Record>, ILoadsV2, IDataTable
+	{
+		public LoadsV2(string Name) : base(Name)
+		{
+		}
+
+		protected override ILoadsV2Record CreateRecord()
+		{
+			return new LoadsV2Record();
+		}
+
+		#region [Spreadsheet access methods]
+
+		private string GetDescription(int Row)
+		{
+			return this[Row].Description;
+		}
+
+		private void SetDescription(int Row, string Value)
+		{
+			this[Row].Description = Value;
+		}
+
+		private Quantity GetV2(int Row)
+		{
+			return this[Row].V2;
+		}
+
+		private void SetV2(int Row, Quantity Value)
+		{
+			this[Row].V2 = Value;
+		}
+
+		private int GetLoadType(int Row)
+		{
+			return this[Row].LoadType;
+		}
+
+		private void SetLoadType(int Row, int Value)
+		{
+			this[Row].LoadType = Value;
+		}
+
+		#endregion [Spreadsheet access methods]
+
+		public void SaveToRepository(string Name, IData Data)
+		{
+			SpreadSheetTableDataTransporter<ILoadsV2Record> Transporter = new SpreadSheetTableDataTransporter<ILoadsV2Record>(this);
+
+			Transporter.WriteToTable(Name, Data);
+		}
+
+		public void ReadFromRepository(IData Data, string Name)
+		{
+			SpreadSheetTableDataTransporter<ILoadsV2Record> Transporter = new SpreadSheetTableDataTransporter<ILoadsV2Record>(this);
+
+			Transporter.ReadFromTable(Name, Data);
+		}
+
+		public static void CreateDescriptor(TableDescriptor Descriptor)
+		{
+			Descriptor.AddColumn("Description", DataValueType.String);
+			Descriptor.AddColumn("V2", DataValueType.Quantity);
+			Descriptor.AddColumn("LoadType", DataValueType.Int);
+		}
+
+		public void CopyDataTo(LoadsV2 target)
+		{
+			// An empty source leaves the target as it was.
+			if (Count == 0)
+			{
+				return;
+			}
+			target.Clear();
+			foreach (ILoadsV2Record record in this)
+			{
+				int row = target.Append();
+				target[row].Description = record.Description;
+				target[row].V2 = record.V2;
+				target[row].LoadType = record.LoadType;
+			}
+		}
+
+		#region ILoadsV2 Members
+
+		[Descriptor]
+		public IStringColumn Description
+		{
+			get
+			{
+				if (mDescription == null)
+				{
+					mDescription = new CStringColumn(new DGetCellValue<string>(GetDescription), new DSetCellValue<string>(SetDescription));
+				}
+				return mDescription;
+			}
+		}
+
+		[Descriptor]
+		public IQuantityColumn V2
+		{
+			get
+			{
+				if (mV2 == null)
+				{
+					mV2 = new CQuantityColumn(new DGetCellValue<Quantity>(GetV2), new DSetCellValue<Quantity>(SetV2));
+				}
+				return mV2;
+			}
+		}
+
+		[Descriptor]
+		public IIntColumn LoadType
+		{
+			get
+			{
+				if (mLoadType == null)
+				{
+					mLoadType = new CIntColumn(new DGetCellValue<int>(GetLoadType), new DSetCellValue<int>(SetLoadType));
+				}
+				return mLoadType;
+			}
+		}
+
+		#endregion
+
+		#region IDataTable Members
+
+		int IDataTable.ColumnCount
+		{
+			// Must match the indexer cases; the load type is not reported.
+			get { return 2; }
+		}
+
+		int IDataTable.RowCount
+		{
+			get { return Count; }
+		}
+
+		ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
+		{
+			get
+			{
+				switch (Index)
+				{
+					case 0:
+						return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, Description);
+					case 1:
+						return new DataColumm<IQuantityColumn>("V2", "", EColumnDataType.Quantity, V2);
+					default:
+						return null;
+				}
+			}
+		}
+
+		#endregion
+
+		private IStringColumn mDescription;
+		private IQuantityColumn mV2;
+		private IIntColumn mLoadType;
+	}
+
+	[Serializable]
+	public class LoadsV2Record : ILoadsV2Record
+	{
+		public string Description { get; set; }
+
+		public Quantity V2 { get; set; }
+
+		public int LoadType { get; set; }
+
+		/// <summary>
+		/// Quantities start at zero with their data types set, so a new row holds no null load.
+		/// </summary>
+		public LoadsV2Record()
+		{
+			V2 = (0.0).FromDataType(DataType.Qdouble);
+		}
+	}
+}

@@ -1,0 +1,57 @@
+using System.Linq;
+using AISCSpecifications.AISC360._2005.Equations;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework.Design;
+using Xunit;
+
+namespace AISCSpecifications.Tests
+{
+    /// <summary>
+    /// With logging on, an equation writes its symbols through the AISC 360 nomenclature, which
+    /// marks them used and picks the design method's form of phi/Omega symbols.
+    /// </summary>
+    public class NomenclatureLogTests
+    {
+        public NomenclatureLogTests()
+        {
+            // The log writes values in the global units, so the test claims a kip-inch system.
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Kip,
+                Length = LengthUnit.Inch,
+                Mass = MassUnit.Pound,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Fahrenheit,
+                TemperatureChange = TemperatureChangeUnit.Fahrenheit,
+                Time = TimeUnit.Second,
+            }, "AISCSpecifications.Tests");
+        }
+
+        [Fact]
+        public void LoggedEquationUsesTheDesignMethodSymbols()
+        {
+            EquationNomenclatureAISC360.ClearUsed();
+            ReferencesStorage.Enabled = true;
+            EquationNomenclatureAISC360.OnGetMultipleValueIndex = () => 1;
+            try
+            {
+                ReferencesStorage.Clear();
+                EqBoltAvailableShearStrength.Calc(0.5, 54.0, 0.5);
+
+                string equation = ReferencesStorage.GetCurrent().DesignLog.Equations.Last().Equation;
+                // ASD (index 1) shows Omega; F_nv (228) and A_b (5) are now used.
+                Assert.Contains("1/Omega", equation);
+                Assert.True(EquationNomenclatureAISC360.IsUsed(228));
+                Assert.True(EquationNomenclatureAISC360.IsUsed(5));
+                Assert.Equal("F_nv", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_nv));
+            }
+            finally
+            {
+                ReferencesStorage.Enabled = false;
+                EquationNomenclatureAISC360.OnGetMultipleValueIndex = null;
+                EquationNomenclatureAISC360.ClearUsed();
+            }
+        }
+    }
+}
