@@ -17,9 +17,9 @@ namespace ASConnectionDesign.AS4100_1998
                 // The six fixed tokens fill indexes 0 to 5, so value placeholders start at {6};
                 // inserting an array entry shifts every later index.
                 if (MustApplyTimesFactor(TimesFactor))
-                    EqEquation.AddEquationToLog("{6} = {7} * (1.75*{8}) = {7} * (1.75*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(nom.d_2), TimesFactor.ToSmartString(DataType.Factor), Nomenclature.DisplayName(nom.d_b), d_b.ToSmartString(), Result.ToSmartString() }, "Cl. 9.6.2", EQuationPriority.MainEquation);
+                    EqEquation.AddEquationToLog("{6} = {7} * (1.75*{8}) = {7} * (1.75*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(nom.d_2), TimesFactor.ToSmartString(DataType.Factor), Nomenclature.DisplayName(nom.d_b), d_b.ToSmartString(), Result.ToSmartString() }, "Cl. 9.6.2", EQuationPriority.High);
                 else
-                    EqEquation.AddEquationToLog("{6} = 1.75*{7} = 1.75*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(nom.d_2), Nomenclature.DisplayName(nom.d_b), d_b.ToSmartString(), Result.ToSmartString() }, "Cl. 9.6.2", EQuationPriority.MainEquation);
+                    EqEquation.AddEquationToLog("{6} = 1.75*{7} = 1.75*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(nom.d_2), Nomenclature.DisplayName(nom.d_b), d_b.ToSmartString(), Result.ToSmartString() }, "Cl. 9.6.2", EQuationPriority.High);
             }
             #endregion
 

@@ -13,7 +13,6 @@ using ASConnectionDesign.Loads;
 using ASConnectionDesign.Connections;
 using ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate;
 using ASConnectionDesign.AS4100_1998.Design.Stiffeners;
-using ASConnectionDesign.AS4100_1998.Design.BoltsGroup;
 using HSSMitredKnee = ASConnectionDesign.AS4100_1998.Design.HSSMitredKnee;
 using CapPlate = ASConnectionDesign.AS4100_1998.Design.CapPlate;
 

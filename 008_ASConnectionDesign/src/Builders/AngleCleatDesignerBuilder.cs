@@ -2,7 +2,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Optimization.InfoModels;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
@@ -11,7 +10,6 @@ using ASConnectionDesign.AS4100_1998.Design;
 using ASConnectionDesign.AS4100_1998.Design.AngleCleat;
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.Loads;
-using ConnectionDesignFramework.Design.ConnectionDesignParameters;
 
 namespace ASConnectionDesign.Builders
 {

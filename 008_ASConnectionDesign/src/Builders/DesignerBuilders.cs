@@ -4,15 +4,11 @@ using ConnectionDesignFramework.Joint;
 using ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedSplice;
 using ColumnSplice = ASConnectionDesign.AS4100_1998.Design.FlangePlateColumnSplice;
 using BeamSplice = ASConnectionDesign.AS4100_1998.Design.FlangePlateBeamSplice;
-using ASConnectionDesign.AS4100_1998.Design.WeldedBeamToColumn;
 using ASConnectionDesign.AS4100_1998.Design.Stiffeners;
 using ASConnectionDesign.AS4100_1998.DesignCode;
-using ConnectionDesignFramework.DesignLoads;
 using ASConnectionDesign.Loads;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.SpliceConnectionElements;
 using SteelFrameConnectionElements;
-using ASConnectionDesign.ConnectionElements;
 using ASConnectionDesign.AS4100_1998.Design;
 
 namespace ASConnectionDesign.Builders

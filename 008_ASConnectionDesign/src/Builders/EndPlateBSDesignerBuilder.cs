@@ -1,6 +1,5 @@
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Optimization.InfoModels;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Design;
@@ -8,9 +7,7 @@ using ConnectionDesignFramework.Database;
 using ASConnectionDesign.AS4100_1998.Design.EndPlateBS;
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.Loads;
-using ConnectionDesignFramework.Design.ConnectionDesignParameters;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Optimization.ConnectionDesignerModels;
 
 namespace ASConnectionDesign.Builders
 {

@@ -6,9 +6,7 @@ using ConnectionDesignFramework.Design;
 using ASConnectionDesign.AS4100_1998.Design.EndPlateCS;
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.Loads;
-using ConnectionDesignFramework.Design.ConnectionDesignParameters;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Optimization.ConnectionDesignerModels;
 
 namespace ASConnectionDesign.Builders
 {

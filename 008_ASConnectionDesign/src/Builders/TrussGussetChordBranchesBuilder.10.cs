@@ -1,15 +1,7 @@
 using System;
-using ASConnectionDesign.AS4100_1998.Design.AngleWithClawOrSplicePlates;
 using ASConnectionDesign.AS4100_1998.Design.BasePlate;
-using ASConnectionDesign.AS4100_1998.Design.Bolt;
-using ASConnectionDesign.AS4100_1998.Design.BoltedSleeve;
-using ASConnectionDesign.AS4100_1998.Design.CHSBranch;
-using ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedBranch;
 using ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate;
-using ASConnectionDesign.AS4100_1998.Design.OnlyAngles;
-using ASConnectionDesign.AS4100_1998.Design.PairSplicePlates;
 using ASConnectionDesign.AS4100_1998.Design.TrussGussetChordBranches;
-using ASConnectionDesign.AS4100_1998.Design.UnbalancedForcesAccounting;
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.Loads;
 using ConnectionDesignFramework.Design;

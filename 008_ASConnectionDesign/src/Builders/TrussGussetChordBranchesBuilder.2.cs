@@ -1,20 +1,11 @@
 using ASConnectionDesign.AS4100_1998.Design.Braces;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Messaging.DesignReports;
-using ConnectionDesignFramework.Messaging.Requests;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;
-using SteelFrameConnectionElements.Connections;
-using SteelFrameConnectionElements.Connectors;
-using SteelFrameConnectionElements.Bars;
 using System;
-using ConnectionDesignFramework.Database.BasicTypes;
 using Database = ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Utils;
-using Utilities;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignAssistantFramework.Builders;
 using Message = ConnectionDesignFramework.Messaging;
 
 namespace ASConnectionDesign.Builders

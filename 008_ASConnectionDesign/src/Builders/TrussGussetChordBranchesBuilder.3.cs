@@ -1,22 +1,9 @@
 using ASConnectionDesign.AS4100_1998.Design.Braces;
-using ASConnectionDesign.AS4100_1998.Design.Braces.Verifis;
-using ASConnectionDesign.AS4100_1998.Design.Common;
-using CalculationNotes.Base;
-using CalculationNotes.Document;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.BBoltDatabase;
-using ConnectionDesignFramework.Design.AS4100_1998.BoltsGroupDesign;
-using ConnectionDesignFramework.Design.Welds;
-using ConnectionDesignFramework.DomainModel.BoltsGroupDesign;
-using ConnectionDesignFramework.DomainModel.Parts;
-using ConnectionDesignFramework.DrawingDxf;
-using ConnectionDesignFramework.Model.Welds;
 using MathExtensions;
-using SharedMaterials.Specifications;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;
-using SteelFrameConnectionElements.Diagrams;
 using System;
 
 namespace ASConnectionDesign.Builders

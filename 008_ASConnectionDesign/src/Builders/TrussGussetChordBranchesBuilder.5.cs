@@ -5,11 +5,8 @@ using ASConnectionDesign.AS4100_1998.Design.Braces;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 using MathExtensions;
-using ConnectionDesignFramework.Geometry.SpecialOrientationSections;
 using ConnectionDesignFramework;
 using General;
-using ConnectionDesignFramework.Database.SectionCategories;
-using ConnectionDesignFramework.Database.Components;
 using SteelFrameConnectionElements.Calculators;
 using ASConnectionDesign.AS4100_1998.Design.DirectlyBolted;
 

@@ -1,15 +1,10 @@
-using ASConnectionDesign.Database;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.GeneralUse;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.PhysicalMembers;
 using System;
 using System.Linq;
 using SteelFrameConnectionElements;
 using Bentley.GeometryNET;
-using ConnectionDesignFramework.Graphics2D;
-using ConnectionDesignFramework.Database.Materials;
 
 namespace ASConnectionDesign.Builders
 {

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework;
 using ASConnectionDesign.AS4100_1998.Design.Braces;
-using ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedBrace;
 using ASConnectionDesign.AS4100_1998.Design.ClawAngles;
 using ASConnectionDesign.AS4100_1998.Design.SplicePlates;
 using ASConnectionDesign.AS4100_1998.Design.DirectlyBolted;

@@ -1,6 +1,5 @@
 using ASConnectionDesign.AS4100_1998.Design.ClawAngles;
 using ASConnectionDesign.AS4100_1998.Design.DirectlyBolted;
-using ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedBrace;
 using ASConnectionDesign.AS4100_1998.Design.SplicePlates;
 using ASConnectionDesign.AS4100_1998.Design.TrussGussetChordBranches;
 using ConnectionDesignFramework.Joint;

@@ -1,31 +1,19 @@
 using ASConnectionDesign.AS4100_1998.DesignCode;
-using ASConnectionDesign.DesignReport;
 using ASConnectionDesign.Loads;
-using ConnectionDesignFramework.AS4100_1998.Welds;
-using ConnectionDesignFramework.Bolts;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Elements;
-using ConnectionDesignFramework.ElementsInterface;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Drawing.Geometry;
 using SteelFrameConnectionElements.Optimization;
-using ConnectionDesignFramework.Exceptions;
-using ConnectionDesignFramework.Design.DesignCommon;
 using Validations = ConnectionDesignFramework.Design.Validations;
 using System;
 using System.Linq;
 using Bentley.GeometryNET;
 using Math = System.Math;
 using IDesignLoads = ConnectionDesignFramework.ElementsInterface.IDesignLoads;
-using ConnectionDesignFramework.Design.DesignLibrary;
 using MathExtensions;
 using ConnectionDesignFramework.Reports;
-using ASConnectionDesign.PlatAldaDor;
-using ConnectionDesignFramework.AS4100_1998.Headaded;
-using ASConnectionDesign.Supports;
-using ConnectionDesignFramework.Welds;
 
 namespace ASConnectionDesign.Builders
 {

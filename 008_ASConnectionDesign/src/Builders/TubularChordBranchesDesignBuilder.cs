@@ -1,11 +1,8 @@
 using System;
 using ASConnectionDesign.AS4100_1998.Design;
-using ASConnectionDesign.AS4100_1998.Design.CoatedElectrode;
-using ASConnectionDesign.AS4100_1998.Design.SimpleMaterial;
 using ASConnectionDesign.AS4100_1998.Design.TubularChordBranches;
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.Loads;
-using ASConnectionDesign.Optimization;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;

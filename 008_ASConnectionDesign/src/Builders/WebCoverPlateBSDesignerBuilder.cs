@@ -8,7 +8,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Design;
-using ASConnectionDesign.AS4100_1998.Design.Utility;
 
 
 namespace ASConnectionDesign.Builders

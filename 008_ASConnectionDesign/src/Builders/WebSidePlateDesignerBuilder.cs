@@ -1,5 +1,4 @@
 using System;
-using ConnectionDesignFramework.Connectors;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
@@ -11,10 +10,8 @@ using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.Loads;
 using ASConnectionDesign.AS4100_1998.Design;
 using ASConnectionDesign.AS4100_1998.Design.WebSidePlate;
-using ConnectionDesignFramework.ReportKatanaObjects;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Optimization.OptimizableAttributes;
 namespace ASConnectionDesign.Builders
 {
     /// <summary>

@@ -1,12 +1,9 @@
-using ASConnectionDesign.AS4100_1998.Design.AngleWithClawOrSplicePlates;
-using ASConnectionDesign.AS4100_1998.Design.WeldGroup;
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.Loads;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Definitions.Members;
 
 namespace ASConnectionDesign.Builders
 {

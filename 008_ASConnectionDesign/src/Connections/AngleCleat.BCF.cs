@@ -4,7 +4,6 @@ namespace ASConnectionDesign.Connections
  using Bentley.Structural.Units;
  using General.Core;
  using General.DataRepository;
- using General.DxfDrawing;
  using System;
  using System.Collections.Generic;
  using System.Linq;

@@ -3,16 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using General.Core;
 using General.DataRepository;
-using General.Data.DataRepository;
-using General.Data.Extensions;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Resources;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Units;
-using ConnectionDesignFramework.Checking;
 using Bentley.Structural.Units;
 using MathExtensions;
 

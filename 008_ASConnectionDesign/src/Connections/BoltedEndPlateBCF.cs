@@ -19,8 +19,6 @@ using Bentley.Structural.Units;
 
 using SteelFrameConnectionElements;
 
-using DesignChecks;
-using GenericFramework.GraphicInterface;
 
 using ASConnectionDesign.LanguageStrings;
 using Conversiones = ASConnectionDesign.LanguageStrings.Conversiones;

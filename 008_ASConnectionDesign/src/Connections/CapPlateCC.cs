@@ -7,7 +7,6 @@ using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Table;
 using ConnectionDesignFramework.Joint;
 
 namespace ASConnectionDesign.Connections

@@ -7,7 +7,6 @@ using DoubleExtension = General.Core.DoubleExtension;
 using QuantityExtensions = General.Core.QuantityExtensions;
 using General.Data;
 using General.DataRepository;
-using General.DxfDrawing;
 using General.Core;
 using MathExtensions;
 using SteelFrameConnectionElements;
@@ -16,8 +15,6 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Utilities;
-using ASConnectionDesign.Draw2D;
 using ASConnectionDesign.LanguageStrings;
 
 namespace ASConnectionDesign.Connections

@@ -8,7 +8,6 @@ using System.ComponentModel;
 
 using Bentley.GeometryNET;
 using General.Core;
-using General.DxfDrawing;
 using General.DataRepository;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Registry;

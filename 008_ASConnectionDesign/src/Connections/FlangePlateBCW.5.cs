@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Framework;
 using General.Core;
 using ConnectionDesignFramework.Model;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.BeamColumn;
 
 namespace ASConnectionDesign.Connections;
 

@@ -1,7 +1,6 @@
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
-using SteelFrameConnectionElements.BeamColumn;
 using Bentley.Structural.Units;
 
 namespace ASConnectionDesign.Connections;

@@ -1,6 +1,5 @@
 using ASConnectionDesign.Connections;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.BeamColumn;
 using Bentley.Structural.Units;
 
 namespace ASConnectionDesign.Connections;

@@ -1,7 +1,5 @@
 using SteelConnectionElements;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Controller;
-using ConnectionDesignFramework.Model.Request;
 
 namespace ASConnectionDesign.Connections
 {

@@ -1,26 +1,17 @@
 using System.Collections.Generic;
 using System.Linq;
 using Bentley.Structural.Units;
-using General.Logging;
 
 
-using Bentley.Collections.Generic;
 
 
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.FEM;
-using ConnectionDesignFramework.Errors;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Utility;
-using ConnectionDesignFramework.Utility.DXF;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.ISystemIntegration;
 using SteelFrameConnectionElements;
-using Bentley.Structural.Drawing;
 
-using General.DxfDrawing;
 using General.Core;
 
 

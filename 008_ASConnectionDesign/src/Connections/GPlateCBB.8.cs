@@ -6,7 +6,6 @@ namespace ASConnectionDesign.Connections
     using ConnectionDesignFramework.Model;
     using ConnectionDesignFramework.Registry;
     using SteelFrameConnectionElements;
-    using SteelFrameConnectionElements.ConnectionFitting;
 
     public partial class GPlateCBB : SteelConnection, IGPlateCBB
     {

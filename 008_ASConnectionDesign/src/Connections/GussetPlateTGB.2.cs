@@ -1,10 +1,8 @@
-using ASConnectionDesign.Designs;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using SteelConnectionElements;
-using ConnectionDesignFramework.Utils;
 using ASConnectionDesign;
 
 

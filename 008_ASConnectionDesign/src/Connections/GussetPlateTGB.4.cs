@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
 
 using ElementAS = ASConnectionDesign.ElementAS;
-using ConnectionDesignFramework.Context;
 using CmnLib = SteelFrameConnectionElements.Common;
 
 namespace ASConnectionDesign.Connections

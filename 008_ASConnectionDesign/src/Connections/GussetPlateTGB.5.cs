@@ -1,17 +1,10 @@
 using System;
-using ConnectionDesignFramework.Catalog;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Events;
-using ConnectionDesignFramework.Infrastructure;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Results;
-using Bentley.Str.UnitsApi1;
 using CF = SteelConnectionElements;
 using General.Core;
-using General.DxfDrawing;
-using Bentley.Str.UnitsNET1;
 using Bentley.GeometryNET;
 using ASConnectionDesign.LanguageStrings;
 

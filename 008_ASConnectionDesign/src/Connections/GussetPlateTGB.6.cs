@@ -3,24 +3,14 @@ namespace ASConnectionDesign.Connections
 	using SteelFrameConnectionElements;
 
 	using Bentley.GeometryNET;
-	using Bentley.Structural.Arrays;
-	using Bentley.Structural.Results;
 	using Bentley.Structural.Units;
 
 	using ConnectionDesignFramework.Framework;
 	using ConnectionDesignFramework.Reports;
 	using ConnectionDesignFramework.Registry;
-	using ConnectionDesignFramework.Registry.Support;
-	using ConnectionDesignFramework.Knowledge;
 	using ConnectionDesignFramework.Model;
 	using ConnectionDesignFramework.Joint;
-	using ConnectionDesignFramework.Check;
-	using ConnectionDesignFramework.Check.Design;
-	using ConnectionDesignFramework.Check.Design.GpmCalc;
-	using ConnectionDesignFramework.Check.Support;
-	using ConnectionDesignFramework.Check.Support.Forces;
 
-	using DxfVisualizerAndModifier;
 
 	using General.Data;
 	using General.DataRepository;

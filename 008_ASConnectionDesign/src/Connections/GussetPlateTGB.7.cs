@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
-using GeneralDataRepositoryLibrary;
 
 namespace ASConnectionDesign.Connections
 {

@@ -2,8 +2,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Serialization;
-using ConnectionDesignFramework.TopologyChecker;
 using Bentley.Structural.UnitsApi1;
 using Bentley.Structural.Units;
 using System;

@@ -1,32 +1,18 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Geometry2D;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Model.TrussGussetBranchesJoint;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Results;
-using ConnectionDesignFramework.Shapes;
 using System;
 
 using SteelFrameConnectionElements;
 using SteelConnectionElements;
-using ConnectionDesignFramework.Geometry3D;
-using ConnectionDesignFramework.DrawingService;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Calculation.TrussGussetBranchesJoint;
 using Point = ConnectionDesignFramework.Geometry3D.Point;
 
-using ConnectionDesignFramework.Descriptors;
-using ConnectionDesignFramework.Calculation;
 using static SteelFrameConnectionElements.Enums;
-using ASConnectionDesign.Engineering;
 
-using ASConnectionDesign.Properties;
 using System.Linq;
-using ConnectionDesignFramework.Geometry3D.Compound;
-using ConnectionDesignFramework.Exceptions;
-using ConnectionDesignFramework.Utilities;
 
 namespace ASConnectionDesign.Connections
 {

@@ -1,12 +1,9 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Drawings;
-using ConnectionDesignFramework.Drawings.Messages;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Spreadsheets;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using System;

@@ -1,30 +1,19 @@
 using System;
 using System.Collections.Generic;
-using Bentley.ExternalApplication;
 using Bentley.GeometryNET;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Drawings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Joint.Foundations;
-using ConnectionDesignFramework.Joint.ReportScript;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Model3D;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.ResourceStringsNS;
-using ConnectionDesignFramework.Utils;
-using ConnectionDesignFramework.VerificationEngine;
 using DxfDrawing;
 using General.Core;
 using General.DataRepository;
-using General.Units;
-using Steel;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using SectionShapes = ConnectionDesignFramework.Database.SectionShapes;
 using ASConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Joint.BoltGroups;
 using System.Linq;
 
 

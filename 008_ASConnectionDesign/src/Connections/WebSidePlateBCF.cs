@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Units;
 using General.Core;
 using General.DataRepository;
 using MathExtensions;

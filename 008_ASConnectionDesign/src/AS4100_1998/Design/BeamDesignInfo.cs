@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using SteelFrameConnectionElements;
-using Units.DatabaseUnits;
 
 namespace ASConnectionDesign.AS4100_1998.Design
 {

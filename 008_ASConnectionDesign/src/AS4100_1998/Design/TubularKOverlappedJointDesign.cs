@@ -1,16 +1,12 @@
-using ConnectionDesignFramework.CADIntegration;
 using MathExtensions;
 using System;
-using ASConnectionDesign.DataTools;
 using ConnectionDesignFramework.Design;
 using ASConnectionDesign.AS4100_1998.Design.TubularChordBranches;
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using SteelTrussConnectionElements.Design;
-using ASConnectionDesign.Collections;
 using ConnectionDesignFramework.Reports;
-using SharedCollections;
 using ASConnectionDesign.Loads;
 using ASConnectionDesign.LanguageStrings;
 

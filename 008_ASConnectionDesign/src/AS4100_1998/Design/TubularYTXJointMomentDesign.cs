@@ -1,5 +1,4 @@
 using System;
-using Bentley.Str.UnitsApi1;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;

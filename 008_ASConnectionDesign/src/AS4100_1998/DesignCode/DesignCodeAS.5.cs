@@ -1,9 +1,7 @@
 using ASConnectionDesign.AS4100_1998.Equations;
-using ConnectionDesignFramework.Calculation;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Geometry;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using System;

@@ -1,15 +1,7 @@
 using ASConnectionDesign.AS4100_1998.Equations;
-using ASConnectionDesign.AS4100_1998.ConnectionCreator;
-using ConnectionDesignFramework.BaseClasses;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.DesignCode;
-using ConnectionDesignFramework.Structures;
-using ConnectionDesignFramework.Structures.Results;
-using ConnectionDesignFramework.Structures.Used;
 using Bentley.GeometryNET;
 using Bentley.Structural.Units;
-using General.Database;
-using General.DxfDrawing;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using System;

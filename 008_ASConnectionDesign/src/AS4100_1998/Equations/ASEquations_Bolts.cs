@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using SteelDesign;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {

@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.UI;
 using General.Core;
-using General.Data.LogData;
 using System;
 
 namespace ASConnectionDesign.AS4100_1998.Equations

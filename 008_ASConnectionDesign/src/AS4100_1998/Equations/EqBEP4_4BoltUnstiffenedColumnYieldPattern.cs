@@ -1,9 +1,7 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DataAccess;
-using ConnectionDesignFramework.Loads;
-using Nomenclature = General.DataAccess.Nomenclature;
+using Nomenclature = ASConnectionDesign.AS4100_1998.Nomenclature;
 using Settings = ConnectionDesignFramework.Configuration.Settings;
 
 

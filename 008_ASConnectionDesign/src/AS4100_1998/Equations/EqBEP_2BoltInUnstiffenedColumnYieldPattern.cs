@@ -19,7 +19,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             // array order must stay matched to the braces.
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                              new string[] { "~*s~", "~*S~", "~Unit1~",  "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(101), BEPTopLimitDistance.ToString(), Convert.ToString(Result) }, "",
-                             EQuationPriority.VeryImportant);
+                             EQuationPriority.High);
         }
         
         /// <summary>
@@ -36,14 +36,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             	// fractional factor is logged rounded even though the result uses its full value.
             	AddEquationToLog("{6} = {7} * (0.5*{8}*({9}/{10}) + (2.0/{11})*({9}*({10} + 0.75*{12}) + 0.5*({12}{1}2{1})) + 0.5*{11}) = {7} * (0.5*{13}*({14}/{15}) + (2.0/{16})*({14}*({15} + 0.75*{17}) + 0.5*({17}{1}2{1})) + 0.5*{16}) = {5}{18}{5}",
             	                 new string[] { "~*s~", "~*S~", "~Unit1~",  "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(664), TimesFactor.ToSmartString(DataType.Int), Nomenclature.DisplayName(74), Nomenclature.DisplayName(117), Nomenclature.DisplayName(32), Nomenclature.DisplayName(539), Nomenclature.DisplayName(553), b_fc.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_11.ToSmartString(DataType.Distance, "{2}[", "]{2}"), a_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_g.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_pi.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG. 12 p. 41",
-            	                 EQuationPriority.VeryImportant);
+            	                 EQuationPriority.High);
                 return;
             }
             else
             {
             	AddEquationToLog("{6} = 0.5*{7}*({8}/{9}) + (2.0/{10})*({8}*({9} + 0.75*{11}) + 0.5*({11}{1}2{1})) + 0.5*{10} = 0.5*{12}*({13}/{14}) + (2.0/{15})*({13}*({14} + 0.75*{16}) + 0.5*({16}{1}2{1})) + 0.5*{15} = {5}{17}{5}",
             	                 new string[] { "~*s~", "~*S~", "~Unit1~",  "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(664), Nomenclature.DisplayName(74), Nomenclature.DisplayName(117), Nomenclature.DisplayName(32), Nomenclature.DisplayName(539), Nomenclature.DisplayName(553), b_fc.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_11.ToSmartString(DataType.Distance, "{2}[", "]{2}"), a_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_g.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_pi.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG. 12 p. 41",
-            	                 EQuationPriority.VeryImportant);
+            	                 EQuationPriority.High);
             }
         }
         
@@ -53,14 +53,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             {
             	AddEquationToLog("{6} = {7} * (0.5*{8}*({9}/{10}) + (2.0/{11})*({9}*({10} + 0.75*{12}) + 0.5*({12}{1}2{1})) + 0.5*{11}) = {7} * (0.5*{13}*({14}/{15}) + (2.0/{16})*({14}*({15} + 0.75*{17}) + 0.5*({17}{1}2{1})) + 0.5*{16}) = {5}{18}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~",  "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(664), TimesFactor.ToSmartString(DataType.Int), Nomenclature.DisplayName(74), Nomenclature.DisplayName(117), Nomenclature.DisplayName(32), Nomenclature.DisplayName(539), Nomenclature.DisplayName(553), b_fc.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_11.ToSmartString(DataType.Distance, "{2}[", "]{2}"), a_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_g.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_pi.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG. 12 p. 41",
-                                 EQuationPriority.VeryImportant);
+                                 EQuationPriority.High);
                 return;
             }
             else
             {
             	AddEquationToLog("{6} = 0.5*{7}*({8}/{9}) + (2.0/{10})*({8}*({9} + 0.75*{11}) + 0.5*({11}{1}2{1})) + 0.5*{10} = 0.5*{12}*({13}/{14}) + (2.0/{15})*({13}*({14} + 0.75*{16}) + 0.5*({16}{1}2{1})) + 0.5*{15} = {5}{17}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~",  "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(664), Nomenclature.DisplayName(74), Nomenclature.DisplayName(117), Nomenclature.DisplayName(32), Nomenclature.DisplayName(539), Nomenclature.DisplayName(553), b_fc.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_11.ToSmartString(DataType.Distance, "{2}[", "]{2}"), a_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_g.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_pi.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG. 12 p. 41",
-                                 EQuationPriority.VeryImportant);
+                                 EQuationPriority.High);
             }
         }
         #endregion

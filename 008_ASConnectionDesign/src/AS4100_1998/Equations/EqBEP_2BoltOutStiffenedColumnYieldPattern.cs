@@ -17,7 +17,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             // likewise carries no page reference.
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                              new string[] { "~*s~", "~*S~", "~Unit1~",  "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(101), BEPTopLimitDistance.ToString(), Convert.ToString(Result) }, "",
-                             EQuationPriority.VeryImportant);
+                             EQuationPriority.High);
         }
         
         /// <summary>
@@ -32,14 +32,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             	// result uses the exact factor.
             	AddEquationToLog("{6} = {7} * (0.5*{8}*(({9}/{10}) + ({9}/{11})) + (2.0/{12})*({9}*({10} + {11}))) = {7} * (0.5*{13}*(({14}/{15}) + ({14}/{16})) + (2.0/{17})*({14}*({15} + {16}))) = {5}{18}{5}",
             	                 new string[] { "~*s~", "~*S~", "~Unit1~",  "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(665), TimesFactor.ToSmartString(DataType.Int), Nomenclature.DisplayName(74), Nomenclature.DisplayName(116), Nomenclature.DisplayName(32), Nomenclature.DisplayName(555), Nomenclature.DisplayName(539), b_fc.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_10.ToSmartString(DataType.Distance, "{2}[", "]{2}"), a_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_po.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_g.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG. 12 p. 63",
-            	                 EQuationPriority.VeryImportant);
+            	                 EQuationPriority.High);
                 return;
             }
             else
             {
             	AddEquationToLog("{6} = 0.5*{7}*(({8}/{9}) + ({8}/{10})) + (2.0/{11})*({8}*({9} + {10})) = 0.5*{12}*(({13}/{14}) + ({13}/{15})) + (2.0/{16})*({13}*({14} + {15})) = {5}{17}{5}",
             	                 new string[] { "~*s~", "~*S~", "~Unit1~",  "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(665), Nomenclature.DisplayName(74), Nomenclature.DisplayName(116), Nomenclature.DisplayName(32), Nomenclature.DisplayName(555), Nomenclature.DisplayName(539), b_fc.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_10.ToSmartString(DataType.Distance, "{2}[", "]{2}"), a_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_po.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_g.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG. 12 p. 63",
-            	                 EQuationPriority.VeryImportant);
+            	                 EQuationPriority.High);
             }
         }
         
@@ -51,14 +51,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             	// the format and the formula in step if either changes.
             	AddEquationToLog("{6} = {7} * (0.5*{8}*(({9}/(2.0*{10})) + ({9}/{11})) + 2.0/{12}*({9}*({10} + {11}))) = {7} * (0.5*{13}*(({14}/(2.0*{15})) + ({14}/{16})) + 2.0/{17}*({14}*({15} + {16}))) = {5}{18}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~",  "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(665), TimesFactor.ToSmartString(DataType.Int), Nomenclature.DisplayName(74), Nomenclature.DisplayName(116), Nomenclature.DisplayName(32), Nomenclature.DisplayName(555), Nomenclature.DisplayName(539), b_fc.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_10.ToSmartString(DataType.Distance, "{2}[", "]{2}"), a_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_po.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_g.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG. 12 p. 63",
-                                 EQuationPriority.VeryImportant);
+                                 EQuationPriority.High);
                 return;
             }
             else
             {
             	AddEquationToLog("{6} = 0.5*{7}*(({8}/(2.0*{9})) + ({8}/{10})) + 2.0/{11}*({8}*({9} + {10})) = 0.5*{12}*(({13}/(2.0*{14})) + ({13}/{15})) + 2.0/{16}*({13}*({14} + {15})) = {5}{17}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~",  "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(665), Nomenclature.DisplayName(74), Nomenclature.DisplayName(116), Nomenclature.DisplayName(32), Nomenclature.DisplayName(555), Nomenclature.DisplayName(539), b_fc.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_10.ToSmartString(DataType.Distance, "{2}[", "]{2}"), a_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_po.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_g.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG. 12 p. 63",
-                                 EQuationPriority.VeryImportant);
+                                 EQuationPriority.High);
             }
         }
         #endregion

@@ -30,7 +30,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
                                  alpha_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                  Result.ToSmartString(DataType.General) },
                                  "DG7 Sec 10.1",
-                                 EQuationPriority.Normal);
+                                 EQuationPriority.Medium);
 
             else
                 AddEquationToLog("{6} = min({7}, {8}, {9}) = min({10}, {11}, {12}) = {5}{13}{5}",
@@ -44,7 +44,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
                                   alpha_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                   Result.ToSmartString(DataType.General) },
                                   "DG7 Sec 10.1",
-                                  EQuationPriority.Normal);
+                                  EQuationPriority.Medium);
         }
 
         #endregion Logging

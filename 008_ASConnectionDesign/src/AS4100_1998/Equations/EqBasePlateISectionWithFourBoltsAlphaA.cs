@@ -30,7 +30,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
                                  x_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                  "DG7 Sec 10.1",
-                                 EQuationPriority.Normal);
+                                 EQuationPriority.Medium);
 
             else
                 AddEquationToLog("{6} = (2*{7}{1}2{1} - 2*{7}*{8} + 4*{9}{1}2{1})/(2*{9}*{10}) = (2*{11}{1}2{1} - 2*{11}*{12} + 4*{13}{1}2{1})/(2*{13}*{14}) = {5}{15}{5}",
@@ -46,7 +46,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
                                   x_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                   Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                   "DG7 Sec 10.1",
-                                  EQuationPriority.Normal);
+                                  EQuationPriority.Medium);
         }
 
         #endregion Logging

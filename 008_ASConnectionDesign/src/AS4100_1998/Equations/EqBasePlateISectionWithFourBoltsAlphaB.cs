@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
                                  x_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                  "DG7 Sec 10.1",
-                                 EQuationPriority.Normal);
+                                 EQuationPriority.Medium);
 
             else
                 AddEquationToLog("{6} = ({7}*({7} - {8})*({9} + {10}) + 2*({10} + {9})*{9}*{10})/(2*{9}*{10}*{11}) = ({12}*({12} - {13})*({14} + {15}) + 2*({15} + {14})*{14}*{15})/(2*{14}*{15}*{16}) = {5}{17}{5}",
@@ -51,7 +51,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
                                   x_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                   Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                   "DG7 Sec 10.1",
-                                  EQuationPriority.Normal);
+                                  EQuationPriority.Medium);
         }
 
         #endregion Logging

@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
                                  x_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                  "DG7 Sec 10.1",
-                                 EQuationPriority.Normal);
+                                 EQuationPriority.Medium);
 
             else
                 AddEquationToLog("{6} = ({7}{1}2{1} - {8}*{7} + 2*{9}{1}2{1} + {10}*{9})/(2*{9}*{11}) = ({12}{1}2{1} - {13}*{12} + 2*{14}{1}2{1} + {15}*{14})/(2*{14}*{16}) = {5}{17}{5}",
@@ -50,7 +50,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
                                   x_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                   Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                   "DG7 Sec 10.1",
-                                  EQuationPriority.Normal);
+                                  EQuationPriority.Medium);
         }
 
         #endregion Logging

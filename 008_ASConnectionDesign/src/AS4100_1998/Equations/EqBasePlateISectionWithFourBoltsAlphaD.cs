@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
                                  s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                  "DG7 Sec 10.1",
-                                 EQuationPriority.Normal);
+                                 EQuationPriority.Medium);
 
             else
                 AddEquationToLog("{6} = ({7}*{8} - {9}*{8} + 2*{10}{1}2{1} + {11}*{10} - {9}*{10})/({10}*{8}) = ({12}*{13} - {14}*{13} + 2*{15}{1}2{1} + {16}*{15} - {14}*{15})/({15}*{13}) = {5}{17}{5}",
@@ -50,7 +50,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
                                   s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                   Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                   "DG7 Sec 10.1",
-                                  EQuationPriority.Normal);
+                                  EQuationPriority.Medium);
         }
 
         #endregion Logging

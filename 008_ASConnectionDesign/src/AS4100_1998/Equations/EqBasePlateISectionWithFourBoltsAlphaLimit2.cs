@@ -17,7 +17,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
                              a_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                              Result.ToString() },
                              "DG7 Sec 10.1",
-                             EQuationPriority.Normal);
+                             EQuationPriority.Medium);
         }
 
         #endregion Logging

@@ -36,7 +36,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             Result.ToSmartString(DataType.Length)
                         },
                     Reference: "",
-                    priority: EQuationPriority.Standard);
+                    Priority: EQuationPriority.Medium);
             }
             else
             {
@@ -57,7 +57,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             Result.ToSmartString(DataType.Length)
                         },
                     Reference: "",
-                    priority: EQuationPriority.Standard);
+                    Priority: EQuationPriority.Medium);
             }
         }
 

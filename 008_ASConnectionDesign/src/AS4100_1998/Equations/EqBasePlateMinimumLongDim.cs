@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             Result.ToSmartString(DataType.Length)
                         },
                     Reference: "",
-                    priority: EQuationPriority.Important);
+                    Priority: EQuationPriority.High);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             Result.ToSmartString(DataType.Length)
                         },
                     Reference: "",
-                    priority: EQuationPriority.Important);
+                    Priority: EQuationPriority.High);
             }
         }
 

@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Area)
                     },
                     Reference: "AISC DG1 Sec 3.1.1",
-                    priority: EQuationPriority.Standard);
+                    Priority: EQuationPriority.Medium);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Area)
                     },
                     Reference: "AISC DG1 Sec 3.1.1",
-                    priority: EQuationPriority.Standard);
+                    Priority: EQuationPriority.Medium);
             }
         }
 

@@ -13,7 +13,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
     {
         private static void WriteConditionToLog(bool IsMajorAxis, bool Result)
         {
-            EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.IsMajorAxis), IsMajorAxis.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Normal);
+            EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.IsMajorAxis), IsMajorAxis.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -23,11 +23,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * (({8} - {9})/2) = {7} * (({10} - {11})/2) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.a_2), TimesFactor.ToSmartString(DataType.Undefined), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.B), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.b_c), b_i.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), b_c.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), Result.ToSmartString(DataType.LengthSection, "{2}[", "]{2}") }, "", EQuationPriority.Normal);
+                EqEquation.AddEquationToLog("{6} = {7} * (({8} - {9})/2) = {7} * (({10} - {11})/2) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.a_2), TimesFactor.ToSmartString(DataType.Undefined), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.B), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.b_c), b_i.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), b_c.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), Result.ToSmartString(DataType.LengthSection, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = ({7} - {8})/2 = ({9} - {10})/2 = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.a_2), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.B), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.b_c), b_i.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), b_c.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), Result.ToSmartString(DataType.LengthSection, "{2}[", "]{2}") }, "", EQuationPriority.Normal);
+                EqEquation.AddEquationToLog("{6} = ({7} - {8})/2 = ({9} - {10})/2 = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.a_2), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.B), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.b_c), b_i.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), b_c.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), Result.ToSmartString(DataType.LengthSection, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             }
         }
 
@@ -35,11 +35,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * (({8} - {9})/2) = {7} * (({10} - {11})/2) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.a_2), TimesFactor.ToSmartString(DataType.Undefined), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.B), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.d_c), b_i.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), d_c.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), Result.ToSmartString(DataType.LengthSection, "{2}[", "]{2}") }, "", EQuationPriority.Normal);
+                EqEquation.AddEquationToLog("{6} = {7} * (({8} - {9})/2) = {7} * (({10} - {11})/2) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.a_2), TimesFactor.ToSmartString(DataType.Undefined), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.B), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.d_c), b_i.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), d_c.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), Result.ToSmartString(DataType.LengthSection, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = ({7} - {8})/2 = ({9} - {10})/2 = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.a_2), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.B), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.d_c), b_i.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), d_c.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), Result.ToSmartString(DataType.LengthSection, "{2}[", "]{2}") }, "", EQuationPriority.Normal);
+                EqEquation.AddEquationToLog("{6} = ({7} - {8})/2 = ({9} - {10})/2 = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.a_2), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.B), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate._NomenclatureBasePlate.d_c), b_i.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), d_c.ToSmartString(DataType.LengthSection, "{2}[", "]{2}"), Result.ToSmartString(DataType.LengthSection, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             }
         }
 

@@ -25,10 +25,10 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog(@"{6} = {7} * (min(2*{8}, 2*{9}/{10})) = {7} * (min(2*{11}, 2*{12}/{13})) = {5}{14}{5}",
                 new string[]
                 { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_e),
-                ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.S_c_min), 
+                DoubleExtension.ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.S_c_min), 
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_i_max), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.n_b_max),
-                ToSmartString(s_c, DataType.Length, "{2}[", "]{2}"), ToSmartString(b_i, DataType.Length, "{2}[", "]{2}"), Convert.ToString(n_b), ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
-                    "DG7 Sec 10.1", EQuationPriority.Main);
+                DoubleExtension.ToSmartString(s_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(b_i, DataType.Length, "{2}[", "]{2}"), Convert.ToString(n_b), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
+                    "DG7 Sec 10.1", EQuationPriority.High);
             }
             else
             {
@@ -37,8 +37,8 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_e),
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.S_c_min),
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_i_max), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.n_b_max),
-                ToSmartString(s_c, DataType.Length, "{2}[", "]{2}"), ToSmartString(b_i, DataType.Length, "{2}[", "]{2}"), Convert.ToString(n_b), ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
-                    "DG7 Sec 10.1", EQuationPriority.Main);
+                DoubleExtension.ToSmartString(s_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(b_i, DataType.Length, "{2}[", "]{2}"), Convert.ToString(n_b), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
+                    "DG7 Sec 10.1", EQuationPriority.High);
             }
         }
         public static double Calc(double TimesFactor, double s_c, double b_i, int n_b)

@@ -21,9 +21,9 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog(@"{6} = {7} * (2.5*{8}) = {7} * (2.5*{9}) = {5}{10}{5}",
                 new string[]
                 { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.S_x),
-                ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.t_o),
-                ToSmartString(t_o, DataType.Length, "{2}[", "]{2}"), ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, 
-                    "DG7 Sec 10.1", EQuationPriority.Main);
+                DoubleExtension.ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.t_o),
+                DoubleExtension.ToSmartString(t_o, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, 
+                    "DG7 Sec 10.1", EQuationPriority.High);
             }
             else
             {
@@ -31,8 +31,8 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     new string[]
                     { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.S_x),
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.t_o),
-                ToSmartString(t_o, DataType.Length, "{2}[", "]{2}"), ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
-                    "DG7 Sec 10.1", EQuationPriority.Main);
+                DoubleExtension.ToSmartString(t_o, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
+                    "DG7 Sec 10.1", EQuationPriority.High);
             }
         }
         public static double Calc(double TimesFactor, double t_o)

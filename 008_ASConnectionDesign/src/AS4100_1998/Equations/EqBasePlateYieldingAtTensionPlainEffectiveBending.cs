@@ -23,10 +23,10 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog(@"{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                 new string[]
                 { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.m_eps),
-                ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.M_strip), 
+                DoubleExtension.ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.M_strip), 
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_e),
-                ToSmartString(M_strip, DataType.Moment, "{2}[", "]{2}"), ToSmartString(b_e, DataType.Length, "{2}[", "]{2}"), ToSmartString(Result, DataType.MomentPerLength, "{2}[", "]{2}")},
-                    "", EQuationPriority.SubCalculation);
+                DoubleExtension.ToSmartString(M_strip, DataType.Moment, "{2}[", "]{2}"), DoubleExtension.ToSmartString(b_e, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.MomentPerLength, "{2}[", "]{2}")},
+                    "", EQuationPriority.Low);
             }
             else
             {
@@ -35,8 +35,8 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.m_eps),
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.M_strip),
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_e),
-                ToSmartString(M_strip, DataType.Moment, "{2}[", "]{2}"), ToSmartString(b_e, DataType.Length, "{2}[", "]{2}"), ToSmartString(Result, DataType.MomentPerLength, "{2}[", "]{2}")}, "", 
-                    EQuationPriority.SubCalculation);
+                DoubleExtension.ToSmartString(M_strip, DataType.Moment, "{2}[", "]{2}"), DoubleExtension.ToSmartString(b_e, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.MomentPerLength, "{2}[", "]{2}")}, "", 
+                    EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor, double M_strip, double b_e)

@@ -27,7 +27,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     TimesFactor.ToSmartString(DataType.Double),
                     NomenclatureBasePlate.DisplayName(60),
                     NomenclatureBasePlate.DisplayName(112),
-                    k_x.ToSmartString(DataType.Double), X.ToSmartString(DataType.Double), Result.ToSmartString(DataType.Double) }, "DG7 Sec. 9.2", EQuationPriority.Highest);
+                    k_x.ToSmartString(DataType.Double), X.ToSmartString(DataType.Double), Result.ToSmartString(DataType.Double) }, "DG7 Sec. 9.2", EQuationPriority.High);
                 return;
             }
 
@@ -38,7 +38,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 NomenclatureBasePlate.DisplayName(60),
                 NomenclatureBasePlate.DisplayName(112),
                 k_x.ToSmartString(DataType.Double), X.ToSmartString(DataType.Double), 
-                Result.ToSmartString(DataType.Double) }, "DG7 Sec. 9.2", EQuationPriority.Highest);
+                Result.ToSmartString(DataType.Double) }, "DG7 Sec. 9.2", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double k_x, double X)

@@ -21,10 +21,10 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog(@"{6} = {7} * (0.5*({8} - 0.80*{9})) = {7} * (0.5*({10} - 0.80*{11})) = {5}{12}{5}",
                 new string[]
                 { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.a_2),
-                ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_i),
-                NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_fc), ToSmartString(b_i, DataType.Length, "{2}[", "]{2}"),
-                ToSmartString(b_fc, DataType.Length, "{2}[", "]{2}"), ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
-                    "DG7 Table 6", EQuationPriority.Main);
+                DoubleExtension.ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_i),
+                NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_fc), DoubleExtension.ToSmartString(b_i, DataType.Length, "{2}[", "]{2}"),
+                DoubleExtension.ToSmartString(b_fc, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
+                    "DG7 Table 6", EQuationPriority.High);
             }
             else
             {
@@ -32,9 +32,9 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     new string[]
                     { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.a_2),
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_i),
-                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_fc), ToSmartString(b_i, DataType.Length, "{2}[", "]{2}"),
-                ToSmartString(b_fc, DataType.Length, "{2}[", "]{2}"), ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, 
-                    "DG7 Table 6", EQuationPriority.Main);
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_fc), DoubleExtension.ToSmartString(b_i, DataType.Length, "{2}[", "]{2}"),
+                DoubleExtension.ToSmartString(b_fc, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, 
+                    "DG7 Table 6", EQuationPriority.High);
             }
         }
         public static double Calc(double TimesFactor, double b_i, double b_fc)

@@ -21,18 +21,18 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog(@"{6} = {7} * (0.29*{8}) = {7} * (0.29*{9}) = {5}{10}{5}",
                 new string[]
                 { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.a_4),
-                ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.d_0),
-                ToSmartString(d_0, DataType.Length, "{2}[", "]{2}"), ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
-                    "DG7 Table 6", EQuationPriority.Main);
+                DoubleExtension.ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.d_0),
+                DoubleExtension.ToSmartString(d_0, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
+                    "DG7 Table 6", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog(@"{6} = 0.29*{7} = 0.29*{8} = {5}{9}{5}",
                     new string[]
                     { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.a_4),
-                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.d_0), ToSmartString(d_0, DataType.Length, "{2}[", "]{2}"),
-                ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
-                    "DG7 Table 6", EQuationPriority.Main);
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.d_0), DoubleExtension.ToSmartString(d_0, DataType.Length, "{2}[", "]{2}"),
+                DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
+                    "DG7 Table 6", EQuationPriority.High);
             }
         }
         public static double Calc(double TimesFactor, double d_0)

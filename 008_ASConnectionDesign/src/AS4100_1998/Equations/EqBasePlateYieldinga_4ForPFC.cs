@@ -24,10 +24,10 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog(@"{6} = {7} * (0.33*(2.0*{8}*{9}){1}1/2{1}) = {7} * (0.33*(2.0*{10}*{11}){1}1/2{1}) = {5}{12}{5}",
                 new string[]
                 { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.a_4),
-                ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.d_c),
-                NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_fc), ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"),
-                ToSmartString(b_fc, DataType.Length, "{2}[", "]{2}"), ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
-                    "DG7 Table 6", EQuationPriority.Main);
+                DoubleExtension.ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.d_c),
+                NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_fc), DoubleExtension.ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"),
+                DoubleExtension.ToSmartString(b_fc, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
+                    "DG7 Table 6", EQuationPriority.High);
             }
             else
             {
@@ -35,9 +35,9 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     new string[]
                     { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.a_4),
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.d_c),
-                NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_fc), ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"),
-                ToSmartString(b_fc, DataType.Length, "{2}[", "]{2}"), ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, 
-                    "DG7 Table 6", EQuationPriority.Main);
+                NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_fc), DoubleExtension.ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"),
+                DoubleExtension.ToSmartString(b_fc, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, 
+                    "DG7 Table 6", EQuationPriority.High);
             }
         }
         public static double Calc(double TimesFactor, double d_c, double b_fc)

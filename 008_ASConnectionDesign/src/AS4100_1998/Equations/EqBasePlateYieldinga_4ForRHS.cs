@@ -23,10 +23,10 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog(@"{6} = {7} * (0.295*({8}*{9}){1}1/2{1}) = {7} * (0.295*({10}*{11}){1}1/2{1}) = {5}{12}{5}",
                 new string[]
                 { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.a_4),
-                ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.d_c),
-                NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_c), ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"),
-                ToSmartString(b_c, DataType.Length, "{2}[", "]{2}"), ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
-                    "DG7 Table 6", EQuationPriority.Main);
+                DoubleExtension.ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.d_c),
+                NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_c), DoubleExtension.ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"),
+                DoubleExtension.ToSmartString(b_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")},
+                    "DG7 Table 6", EQuationPriority.High);
             }
             else
             {
@@ -34,9 +34,9 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     new string[]
                     { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.a_4),
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.d_c),
-                NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_c), ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"),
-                ToSmartString(b_c, DataType.Length, "{2}[", "]{2}"), ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, 
-                    "DG7 Table 6", EQuationPriority.Main);
+                NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.GID.b_c), DoubleExtension.ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"),
+                DoubleExtension.ToSmartString(b_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, 
+                    "DG7 Table 6", EQuationPriority.High);
             }
         }
         public static double Calc(double TimesFactor, double d_c, double b_c)

@@ -19,13 +19,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.306*{8}) = {7} * (0.306*{9}) = {5}{10}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(6), TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(23),
-                        b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "DG7 Table 6", EQuationPriority.Normal);
+                        b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "DG7 Table 6", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 0.306*{7} = 0.306*{8} = {5}{9}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(6), NomenclatureBasePlate.DisplayName(23), b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "DG7 Table 6", EQuationPriority.Normal);
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "DG7 Table 6", EQuationPriority.Medium);
             }
         }
 

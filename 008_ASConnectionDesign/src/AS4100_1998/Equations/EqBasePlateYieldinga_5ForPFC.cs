@@ -19,7 +19,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                 new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~","~*I~", "~*B~",
                                         NomenclatureBasePlate.DisplayName(7), TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(28), NomenclatureBasePlate.DisplayName(40),
                                         b_fc.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "DG7 Table 6", EQuationPriority.Normal);
+                                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "DG7 Table 6", EQuationPriority.Medium);
             }
             else
             {
@@ -27,7 +27,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                 new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~","~*I~", "~*B~",
                                         NomenclatureBasePlate.DisplayName(7), NomenclatureBasePlate.DisplayName(28), NomenclatureBasePlate.DisplayName(40),
                                         b_fc.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "DG7 Table 6", EQuationPriority.Normal);
+                                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "DG7 Table 6", EQuationPriority.Medium);
             }
         }
         

@@ -20,7 +20,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                 new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~","~*I~", "~*B~",
                                         NomenclatureBasePlate.DisplayName(7), TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(23), NomenclatureBasePlate.DisplayName(40),
                                         b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},"DG7 Table 6", EQuationPriority.Normal);
+                                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},"DG7 Table 6", EQuationPriority.Medium);
             }
             else
             {
@@ -28,7 +28,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                 new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~","~*I~", "~*B~",
                                         NomenclatureBasePlate.DisplayName(7), NomenclatureBasePlate.DisplayName(23), NomenclatureBasePlate.DisplayName(40),
                                         b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},"DG7 Table 6", EQuationPriority.Normal);
+                                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},"DG7 Table 6", EQuationPriority.Medium);
             }
         }
         

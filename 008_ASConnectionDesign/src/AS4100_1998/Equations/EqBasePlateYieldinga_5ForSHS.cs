@@ -18,13 +18,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             {
                 AddEquationToLog("{6} = {7} * (2.0*{8}) = {7} * (2.0*{9}) = {5}{10}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(7), TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(23),
-                        b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "DG7 Table 6", EQuationPriority.Normal);
+                        b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "DG7 Table 6", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 2.0*{7} = 2.0*{8} = {5}{9}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(7), NomenclatureBasePlate.DisplayName(23), b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "DG7 Table 6", EQuationPriority.Normal);
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "DG7 Table 6", EQuationPriority.Medium);
             }
         }
 

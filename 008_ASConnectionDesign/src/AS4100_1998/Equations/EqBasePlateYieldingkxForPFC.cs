@@ -25,7 +25,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                               NomenclatureBasePlate.DisplayName(60),
                                               TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(45), NomenclatureBasePlate.DisplayName(33), NomenclatureBasePlate.DisplayName(40), NomenclatureBasePlate.DisplayName(28),
                                               d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), b_fc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                              Result.ToSmartString()},"DG7 Table 7", EQuationPriority.Normal);
+                                              Result.ToSmartString()},"DG7 Table 7", EQuationPriority.Medium);
             }
             else
             {
@@ -34,7 +34,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                               NomenclatureBasePlate.DisplayName(60),
                                               NomenclatureBasePlate.DisplayName(45), NomenclatureBasePlate.DisplayName(33), NomenclatureBasePlate.DisplayName(40), NomenclatureBasePlate.DisplayName(28),
                                               d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), b_fc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                              Result.ToSmartString()},"DG7 Table 7", EQuationPriority.Normal);
+                                              Result.ToSmartString()},"DG7 Table 7", EQuationPriority.Medium);
             }
         }
         

@@ -22,7 +22,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     NomenclatureHSSMitredKnee.DisplayName(46), TimesFactor.ToSmartString(DataType.Double),
                     NomenclatureHSSMitredKnee.DisplayName(58),
                     b_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG25 Sec. 3.2", EQuationPriority.Highest);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG25 Sec. 3.2", EQuationPriority.High);
                 return;
             }
 
@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     NomenclatureHSSMitredKnee.DisplayName(58), 
                     b_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 
-                    "DG25 Sec. 3.2", EQuationPriority.Highest);
+                    "DG25 Sec. 3.2", EQuationPriority.High);
         }
 
 

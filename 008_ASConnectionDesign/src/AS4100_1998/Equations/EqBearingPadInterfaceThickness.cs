@@ -12,7 +12,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
     public class EqBearingPadInterfaceThickness : EqEquation
     {
         /// <summary>
-        /// Logged at EQuationPriority.Two, as are the other interface equations.
+        /// Logged at EQuationPriority.Medium, as are the other interface equations.
         /// </summary>
         private static void WriteToLog(double TimesFactor, double t_ibp, double t_jbp, double Result)
         {
@@ -29,7 +29,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     t_ibp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_jbp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "DG6 Part D Sec. D6", EQuationPriority.Two);
+                }, "DG6 Part D Sec. D6", EQuationPriority.Medium);
             }
             else
             {
@@ -43,7 +43,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     t_ibp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_jbp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "DG6 Part D Sec. D6", EQuationPriority.Two);
+                }, "DG6 Part D Sec. D6", EQuationPriority.Medium);
             }
         }
 

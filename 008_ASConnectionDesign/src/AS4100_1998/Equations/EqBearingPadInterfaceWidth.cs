@@ -11,7 +11,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
     public class EqBearingPadInterfaceWidth : EqEquation
     {
         /// <summary>
-        /// The result is logged under the b_ebp symbol at EQuationPriority.Two.
+        /// The result is logged under the b_ebp symbol at EQuationPriority.Medium.
         /// </summary>
         private static void WriteToLog(double TimesFactor, double b_ibp, double b_jbp, double Result)
         {
@@ -28,7 +28,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     b_ibp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b_jbp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "DG6 Part D Sec. D6", EQuationPriority.Two);
+                }, "DG6 Part D Sec. D6", EQuationPriority.Medium);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     b_ibp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b_jbp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "DG6 Part D Sec. D6", EQuationPriority.Two);
+                }, "DG6 Part D Sec. D6", EQuationPriority.Medium);
             }
         }
 

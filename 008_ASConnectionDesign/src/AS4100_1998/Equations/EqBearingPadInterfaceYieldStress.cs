@@ -28,7 +28,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     f_yibp.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
                     f_yjbp.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Pressure, "{2}[", "]{2}")
-                }, "DG6 Part D Sec. D6", EQuationPriority.Two);
+                }, "DG6 Part D Sec. D6", EQuationPriority.Medium);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     f_yibp.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
                     f_yjbp.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Pressure, "{2}[", "]{2}")
-                }, "DG6 Part D Sec. D6", EQuationPriority.Two);
+                }, "DG6 Part D Sec. D6", EQuationPriority.Medium);
             }
         }
 

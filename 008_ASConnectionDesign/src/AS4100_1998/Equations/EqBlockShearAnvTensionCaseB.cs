@@ -38,7 +38,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Mid);
+                    EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = ({7} + ({8} - 1)*{9} - ({8} - 0.5)*{10})*{11}" +
@@ -61,7 +61,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Mid);
+                    EQuationPriority.Medium);
         }
         /// <summary>
         /// Net area through the bolt line, scaled by TimesFactor. Example: a_e1 30, n_p 3, s_p 70,

@@ -39,7 +39,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Mid);
+                    EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = {7}*({8} + ({9} - 1)*{10} - ({9} - 0.5)*{11})*{12}" +
@@ -64,7 +64,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Mid);
+                    EQuationPriority.Medium);
         }
         /// <summary>
         /// Case B's net area multiplied by n_con, then by TimesFactor. Example: n_con 2, a_e1 30,

@@ -30,7 +30,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "Eq. J3-1",
-                    EQuationPriority.Mid);
+                    EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
@@ -47,7 +47,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "Eq. J3-1",
-                    EQuationPriority.Mid);
+                    EQuationPriority.Medium);
         }
         /// <summary>
         /// Computes phi * F_nt * A_b, scaled by TimesFactor. Example: phi 0.75, F_nt 620, A_b 245

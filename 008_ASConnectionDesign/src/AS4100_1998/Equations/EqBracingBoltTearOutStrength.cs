@@ -1,9 +1,3 @@
-using ConnectionDesignFramework.AISCBasicTypes;
-using ConnectionDesignFramework.BaseAdmin;
-using ConnectionDesignFramework.BaseMaterial;
-using ConnectionDesignFramework.Connections;
-using ConnectionDesignFramework.Connections.AS4100_1998;
-using ConnectionDesignFramework.Design.Log;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using static ConnectionDesignFramework.Design.EqEquation;
@@ -23,12 +17,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // The factored form repeats {7} for TimesFactor in both halves of the equation, so
                 // its array holds one more entry than the plain form.
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, Nomenclature.DisplayName(Nomenclature.NomEN.BracingTearOutStrength),TimesFactor.ToSmartString(DataType._1_Number), Nomenclature.DisplayName(Nomenclature.NomEN.No_of_Bolts_TUBULAR), Nomenclature.DisplayName(Nomenclature.NomEN.RowFactor), Nomenclature.DisplayName(Nomenclature.NomEN.Strength_in_tearout_per_bolt_per_mm_thickness_V_bt), n_b.ToSmartString(DataType._1_Number), k_r.ToSmartString(DataType._1_Number), phi_V_bt.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}"), Result.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}") }, "DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.HighPriority);
+                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, Nomenclature.DisplayName(Nomenclature.NomEN.BracingTearOutStrength),TimesFactor.ToSmartString(DataType._1_Number), Nomenclature.DisplayName(Nomenclature.NomEN.No_of_Bolts_TUBULAR), Nomenclature.DisplayName(Nomenclature.NomEN.RowFactor), Nomenclature.DisplayName(Nomenclature.NomEN.Strength_in_tearout_per_bolt_per_mm_thickness_V_bt), n_b.ToSmartString(DataType._1_Number), k_r.ToSmartString(DataType._1_Number), phi_V_bt.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}"), Result.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}") }, "DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, Nomenclature.DisplayName(Nomenclature.NomEN.BracingTearOutStrength), Nomenclature.DisplayName(Nomenclature.NomEN.No_of_Bolts_TUBULAR), Nomenclature.DisplayName(Nomenclature.NomEN.RowFactor), Nomenclature.DisplayName(Nomenclature.NomEN.Strength_in_tearout_per_bolt_per_mm_thickness_V_bt), n_b.ToSmartString(DataType._1_Number), k_r.ToSmartString(DataType._1_Number), phi_V_bt.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}"), Result.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}") }, "DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.HighPriority);
+                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, Nomenclature.DisplayName(Nomenclature.NomEN.BracingTearOutStrength), Nomenclature.DisplayName(Nomenclature.NomEN.No_of_Bolts_TUBULAR), Nomenclature.DisplayName(Nomenclature.NomEN.RowFactor), Nomenclature.DisplayName(Nomenclature.NomEN.Strength_in_tearout_per_bolt_per_mm_thickness_V_bt), n_b.ToSmartString(DataType._1_Number), k_r.ToSmartString(DataType._1_Number), phi_V_bt.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}"), Result.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}") }, "DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.High);
             }
         }
 

@@ -1,9 +1,3 @@
-using ConnectionDesignFramework.AISCBasicTypes;
-using ConnectionDesignFramework.BaseAdmin;
-using ConnectionDesignFramework.BaseMaterial;
-using ConnectionDesignFramework.Connections;
-using ConnectionDesignFramework.Connections.AS4100_1998;
-using ConnectionDesignFramework.Design.Log;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using static ConnectionDesignFramework.Design.EqEquation;
@@ -23,12 +17,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // The formula text carries no literal 2 here. This is the only difference from the
                 // format strings in EqMemberFlattenedNetAreaTension.
                 AddEquationToLog("{6} = {7} * ({8} - {9}*{10}*{11}) = {7} * ({12} - {13}*{14}*{15}) = {5}{16}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, Nomenclature.DisplayName(Nomenclature.NomEN.NetAreaInTension), TimesFactor.ToSmartString(DataType._1_Number),Nomenclature.DisplayName(Nomenclature.NomEN.GrossArea_TUBULAR), Nomenclature.DisplayName(Nomenclature.NomEN.No_of_lines_of_bolts_on_a_cross_section), Nomenclature.DisplayName(Nomenclature.NomEN.No_EN_Nom_470_2), Nomenclature.DisplayName(Nomenclature.NomEN.Nominal_bolt_hole_in_tension_d_h), A_g.ToSmartString(DataType._4_Area, "{2}[", "]{2}"), n_g.ToSmartString(DataType._1_Number), d_h.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), Result.ToSmartString(DataType._4_Area, "{2}[", "]{2}") }, "DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.HighestPriority);
+                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, Nomenclature.DisplayName(Nomenclature.NomEN.NetAreaInTension), TimesFactor.ToSmartString(DataType._1_Number),Nomenclature.DisplayName(Nomenclature.NomEN.GrossArea_TUBULAR), Nomenclature.DisplayName(Nomenclature.NomEN.No_of_lines_of_bolts_on_a_cross_section), Nomenclature.DisplayName(Nomenclature.NomEN.No_EN_Nom_470_2), Nomenclature.DisplayName(Nomenclature.NomEN.Nominal_bolt_hole_in_tension_d_h), A_g.ToSmartString(DataType._4_Area, "{2}[", "]{2}"), n_g.ToSmartString(DataType._1_Number), d_h.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), Result.ToSmartString(DataType._4_Area, "{2}[", "]{2}") }, "DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = {7} - {8}*{9}*{10} = {11} - {12}*{13}*{14} = {5}{15}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, Nomenclature.DisplayName(Nomenclature.NomEN.NetAreaInTension), Nomenclature.DisplayName(Nomenclature.NomEN.GrossArea_TUBULAR), Nomenclature.DisplayName(Nomenclature.NomEN.No_of_lines_of_bolts_on_a_cross_section), Nomenclature.DisplayName(Nomenclature.NomEN.No_EN_Nom_470_2), Nomenclature.DisplayName(Nomenclature.NomEN.Nominal_bolt_hole_in_tension_d_h), A_g.ToSmartString(DataType._4_Area, "{2}[", "]{2}"), n_g.ToSmartString(DataType._1_Number), d_h.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), Result.ToSmartString(DataType._4_Area, "{2}[", "]{2}") }, "DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.HighestPriority);
+                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, Nomenclature.DisplayName(Nomenclature.NomEN.NetAreaInTension), Nomenclature.DisplayName(Nomenclature.NomEN.GrossArea_TUBULAR), Nomenclature.DisplayName(Nomenclature.NomEN.No_of_lines_of_bolts_on_a_cross_section), Nomenclature.DisplayName(Nomenclature.NomEN.No_EN_Nom_470_2), Nomenclature.DisplayName(Nomenclature.NomEN.Nominal_bolt_hole_in_tension_d_h), A_g.ToSmartString(DataType._4_Area, "{2}[", "]{2}"), n_g.ToSmartString(DataType._1_Number), d_h.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), Result.ToSmartString(DataType._4_Area, "{2}[", "]{2}") }, "DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.High);
             }
         }
 

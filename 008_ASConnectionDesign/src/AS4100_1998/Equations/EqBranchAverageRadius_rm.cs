@@ -1,9 +1,3 @@
-using ConnectionDesignFramework.AISCBasicTypes;
-using ConnectionDesignFramework.BaseAdmin;
-using ConnectionDesignFramework.BaseMaterial;
-using ConnectionDesignFramework.Connections;
-using ConnectionDesignFramework.Connections.AS4100_1998;
-using ConnectionDesignFramework.Design.Log;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using static ConnectionDesignFramework.Design.EqEquation;

@@ -4,7 +4,6 @@ using ConnectionDesignFramework;
 using MathExtensions;
 using Bentley.Structural.Units;
 using General.Core;
-using Bentley.Structural.Utility;
 using ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
@@ -26,7 +25,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                        Nomenclature.DisplayName(260), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) },
-                                        "", EQuationPriority.Normal);
+                                        "", EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -47,7 +46,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                            Z_b.ToSmartString(), phi_V_df.ToSmartString(DataType.ForceVector, "{2}[", "]{2}"), n_p.ToSmartString(),
                                                            phi_V_ev.ToSmartString(DataType.ForceVector, "{2}[", "]{2}"), Z_e.ToSmartString(), phi_V_eh.ToSmartString(DataType.ForceVector, "{2}[", "]{2}"),
                                                            Result.ToSmartString(DataType.ForceVector, "{2}[", "]{2}") },
-                                            "DG5 Sec. 10.3.1", EQuationPriority.Normal);
+                                            "DG5 Sec. 10.3.1", EQuationPriority.Medium);
             else
                 EqEquation.AddEquationToLog("{6} = Min({7}*{8}, {9}*{10}, {9}*{11}*{12}) = Min({13}*{14}, {15}*{16}, {15}*{17}*{18}) = {5}{19}{5}", 
                                             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -57,7 +56,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                            Z_b.ToSmartString(), phi_V_df.ToSmartString(DataType.ForceVector, "{2}[", "]{2}"), n_p.ToSmartString(),
                                                            phi_V_ev.ToSmartString(DataType.ForceVector, "{2}[", "]{2}"), Z_e.ToSmartString(), phi_V_eh.ToSmartString(DataType.ForceVector, "{2}[", "]{2}"),
                                                            Result.ToSmartString(DataType.ForceVector, "{2}[", "]{2}") },
-                                            "DG5 Sec. 10.3.1", EQuationPriority.Normal);
+                                            "DG5 Sec. 10.3.1", EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -77,7 +76,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                            Z_ev.ToSmartString(), phi_V_ev.ToSmartString(DataType.ForceVector, "{2}[", "]{2}"),
                                                            Z_eh.ToSmartString(), phi_V_eh.ToSmartString(DataType.ForceVector, "{2}[", "]{2}"),
                                                            Result.ToSmartString(DataType.ForceVector, "{2}[", "]{2}") },
-                                            "DG5 Sec. 10.3.2", EQuationPriority.Normal);
+                                            "DG5 Sec. 10.3.2", EQuationPriority.Medium);
             else
                 EqEquation.AddEquationToLog("{6} = Min({7}*{8}, 2.0*{9}*{10}*{11}, 2.0*{9}*{12}*{13}) = Min({14}*{15}, 2.0*{16}*{17}*{18}, 2.0*{16}*{19}*{20}) = {5}{21}{5}",
                                             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -88,7 +87,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                            Z_ev.ToSmartString(), phi_V_ev.ToSmartString(DataType.ForceVector, "{2}[", "]{2}"),
                                                            Z_eh.ToSmartString(), phi_V_eh.ToSmartString(DataType.ForceVector, "{2}[", "]{2}"),
                                                            Result.ToSmartString(DataType.ForceVector, "{2}[", "]{2}") },
-                                            "DG5 Sec. 10.3.2", EQuationPriority.Normal);
+                                            "DG5 Sec. 10.3.2", EQuationPriority.Medium);
         }
 
         #endregion Log writters

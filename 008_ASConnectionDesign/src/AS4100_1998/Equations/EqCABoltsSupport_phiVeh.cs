@@ -2,7 +2,6 @@ using ConnectionDesignFramework;
 using MathExtensions;
 using Bentley.Structural.Units;
 using General.Core;
-using Bentley.Structural.Utility;
 using ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations

@@ -13,18 +13,18 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 	{
 		private static void WriteConditionToLog(bool IsSingleLineOfBolts, bool Result)
 		{
-			AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(260), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Normal);
+			AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(260), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Medium);
 		}
 
 		private static void WriteCalcTrueToLog(double TimesFactor, double Result)
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(245), TimesFactor.ToSmartString(DataType.Boolean), Result.ToSmartString(DataType.Integer, "{2}[", "]{2}") }, "DG5 Sec. 10.3.2", EQuationPriority.Normal);
+				AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(245), TimesFactor.ToSmartString(DataType.Boolean), Result.ToSmartString(DataType.Integer, "{2}[", "]{2}") }, "DG5 Sec. 10.3.2", EQuationPriority.Medium);
 			}
 			else
 			{
-				AddEquationToLog("{6} = 1", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(245) }, "DG5 Sec. 10.3.2", EQuationPriority.Normal);
+				AddEquationToLog("{6} = 1", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(245) }, "DG5 Sec. 10.3.2", EQuationPriority.Medium);
 			}
 		}
 
@@ -36,11 +36,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * ({8}*{9}{1}2{1}/6*(({8}{1}2{1} - 1) + 3*({10}/{9}){1}2{1})) = {7} * ({11}*{12}{1}2{1}/6*(({11}{1}2{1} - 1) + 3*({13}/{12}){1}2{1})) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(245), TimesFactor.ToSmartString(DataType.Boolean), Nomenclature.DisplayName(393), Nomenclature.DisplayName(547), Nomenclature.DisplayName(541), n_p.ToSmartString(DataType.Boolean), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_g2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Integer, "{2}[", "]{2}") }, "DG5 Sec. 10.3.2", EQuationPriority.Normal);
+				AddEquationToLog("{6} = {7} * ({8}*{9}{1}2{1}/6*(({8}{1}2{1} - 1) + 3*({10}/{9}){1}2{1})) = {7} * ({11}*{12}{1}2{1}/6*(({11}{1}2{1} - 1) + 3*({13}/{12}){1}2{1})) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(245), TimesFactor.ToSmartString(DataType.Boolean), Nomenclature.DisplayName(393), Nomenclature.DisplayName(547), Nomenclature.DisplayName(541), n_p.ToSmartString(DataType.Boolean), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_g2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Integer, "{2}[", "]{2}") }, "DG5 Sec. 10.3.2", EQuationPriority.Medium);
 			}
 			else
 			{
-				AddEquationToLog( "{6} = {7}*{8}{1}2{1}/6*(({7}{1}2{1} - 1) + 3*({9}/{8}){1}2{1}) = {10}*{11}{1}2{1}/6*(({10}{1}2{1} - 1) + 3*({12}/{11}){1}2{1}) = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(245), Nomenclature.DisplayName(393), Nomenclature.DisplayName(547), Nomenclature.DisplayName(541), n_p.ToSmartString(DataType.Boolean), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_g2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Integer, "{2}[", "]{2}") }, "DG5 Sec. 10.3.2", EQuationPriority.Normal);
+				AddEquationToLog( "{6} = {7}*{8}{1}2{1}/6*(({7}{1}2{1} - 1) + 3*({9}/{8}){1}2{1}) = {10}*{11}{1}2{1}/6*(({10}{1}2{1} - 1) + 3*({12}/{11}){1}2{1}) = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(245), Nomenclature.DisplayName(393), Nomenclature.DisplayName(547), Nomenclature.DisplayName(541), n_p.ToSmartString(DataType.Boolean), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_g2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Integer, "{2}[", "]{2}") }, "DG5 Sec. 10.3.2", EQuationPriority.Medium);
 			}
 		}
 

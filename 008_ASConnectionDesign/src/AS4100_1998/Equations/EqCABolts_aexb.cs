@@ -18,18 +18,18 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			// The first six array entries are markup tokens, referenced as {0} to {5}. Symbol
 			// names and values start at {6}, so inserting an entry shifts every later index in the
 			// template.
-			AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(260), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Normal);
+			AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(260), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Medium);
 		}
 
 		private static void WriteCalcTrueToLog(double TimesFactor, double a_e1, double Result)
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * ({8} - 1 {2}[mm]{2}) = {7} * ({9} - 1 {2}[mm]{2}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), TimesFactor.ToSmartString(DataType.Boolean), Nomenclature.DisplayName(8), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.1", EQuationPriority.Normal);
+				AddEquationToLog("{6} = {7} * ({8} - 1 {2}[mm]{2}) = {7} * ({9} - 1 {2}[mm]{2}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), TimesFactor.ToSmartString(DataType.Boolean), Nomenclature.DisplayName(8), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.1", EQuationPriority.Medium);
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7} - 1 {2}[mm]{2} = {8} - 1 {2}[mm]{2} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), Nomenclature.DisplayName(8), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.1", EQuationPriority.Normal);
+				AddEquationToLog("{6} = {7} - 1 {2}[mm]{2} = {8} - 1 {2}[mm]{2} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), Nomenclature.DisplayName(8), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.1", EQuationPriority.Medium);
 			}
 		}
 
@@ -37,11 +37,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * (min({8} - 1 {2}[mm]{2}, {9})) = {7} * (min({10} - 1 {2}[mm]{2}, {11})) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), TimesFactor.ToSmartString(DataType.Boolean), Nomenclature.DisplayName(8), Nomenclature.DisplayName(10), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.2", EQuationPriority.Normal);
+				AddEquationToLog("{6} = {7} * (min({8} - 1 {2}[mm]{2}, {9})) = {7} * (min({10} - 1 {2}[mm]{2}, {11})) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), TimesFactor.ToSmartString(DataType.Boolean), Nomenclature.DisplayName(8), Nomenclature.DisplayName(10), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.2", EQuationPriority.Medium);
 			}
 			else
 			{
-				AddEquationToLog("{6} = min({7} - 1 {2}[mm]{2}, {8}) = min({9} - 1 {2}[mm]{2}, {10}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), Nomenclature.DisplayName(8), Nomenclature.DisplayName(10), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.2", EQuationPriority.Normal);
+				AddEquationToLog("{6} = min({7} - 1 {2}[mm]{2}, {8}) = min({9} - 1 {2}[mm]{2}, {10}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), Nomenclature.DisplayName(8), Nomenclature.DisplayName(10), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.2", EQuationPriority.Medium);
 			}
 		}
 

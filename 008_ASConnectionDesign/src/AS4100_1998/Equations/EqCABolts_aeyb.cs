@@ -13,18 +13,18 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 	{
 		private static void WriteConditionToLog(bool IsSingleLineOfBolts, bool Result)
 		{
-			AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(260), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Normal);
+			AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(260), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Medium);
 		}
 
 		private static void WriteCalcTrueToLog(double TimesFactor, double a_e3, double a_e4, double Result)
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * (min({8}, {9} - 1 {2}[mm]{2})) = {7} * (min({10}, {11} - 1 {2}[mm]{2})) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(27), TimesFactor.ToSmartString(DataType.Boolean), Nomenclature.DisplayName(12), Nomenclature.DisplayName(14), a_e3.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e4.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.1", EQuationPriority.Normal);
+				AddEquationToLog("{6} = {7} * (min({8}, {9} - 1 {2}[mm]{2})) = {7} * (min({10}, {11} - 1 {2}[mm]{2})) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(27), TimesFactor.ToSmartString(DataType.Boolean), Nomenclature.DisplayName(12), Nomenclature.DisplayName(14), a_e3.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e4.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.1", EQuationPriority.Medium);
 			}
 			else
 			{
-				AddEquationToLog("{6} = min({7}, {8} - 1 {2}[mm]{2}) = min({9}, {10} - 1 {2}[mm]{2}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(27), Nomenclature.DisplayName(12), Nomenclature.DisplayName(14), a_e3.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e4.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.1", EQuationPriority.Normal);
+				AddEquationToLog("{6} = min({7}, {8} - 1 {2}[mm]{2}) = min({9}, {10} - 1 {2}[mm]{2}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(27), Nomenclature.DisplayName(12), Nomenclature.DisplayName(14), a_e3.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e4.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.1", EQuationPriority.Medium);
 			}
 		}
 
@@ -36,11 +36,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * (min({8}, {9} - 1 {2}[mm]{2}, {10} - 1 {2}[mm]{2})) = {7} * (min({11}, {12} - 1 {2}[mm]{2}, {13} - 1 {2}[mm]{2})) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(27), TimesFactor.ToSmartString(DataType.Boolean), Nomenclature.DisplayName(12), Nomenclature.DisplayName(14), Nomenclature.DisplayName(15), a_e3.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e4.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e5.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.2", EQuationPriority.Normal);
+				AddEquationToLog("{6} = {7} * (min({8}, {9} - 1 {2}[mm]{2}, {10} - 1 {2}[mm]{2})) = {7} * (min({11}, {12} - 1 {2}[mm]{2}, {13} - 1 {2}[mm]{2})) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(27), TimesFactor.ToSmartString(DataType.Boolean), Nomenclature.DisplayName(12), Nomenclature.DisplayName(14), Nomenclature.DisplayName(15), a_e3.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e4.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e5.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.2", EQuationPriority.Medium);
 			}
 			else
 			{
-				AddEquationToLog("{6} = min({7}, {8} - 1 {2}[mm]{2}, {9} - 1 {2}[mm]{2}) = min({10}, {11} - 1 {2}[mm]{2}, {12} - 1 {2}[mm]{2}) = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(27), Nomenclature.DisplayName(12), Nomenclature.DisplayName(14), Nomenclature.DisplayName(15), a_e3.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e4.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e5.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.2", EQuationPriority.Normal);
+				AddEquationToLog("{6} = min({7}, {8} - 1 {2}[mm]{2}, {9} - 1 {2}[mm]{2}) = min({10}, {11} - 1 {2}[mm]{2}, {12} - 1 {2}[mm]{2}) = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(27), Nomenclature.DisplayName(12), Nomenclature.DisplayName(14), Nomenclature.DisplayName(15), a_e3.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e4.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e5.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG5 Sec. 10.3.2", EQuationPriority.Medium);
 			}
 		}
 

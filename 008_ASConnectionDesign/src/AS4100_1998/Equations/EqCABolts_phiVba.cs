@@ -14,13 +14,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				// Logged at EQuationPriority.Hight, above the Normal priority used by the
+				// Logged at EQuationPriority.High, above the Normal priority used by the
 				// edge-distance and inertia steps.
-				AddEquationToLog("{6} = {7} * (0.9*{8}*{9}*{10}) = {7} * (0.9*{11}*{12}*{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(455), TimesFactor.ToSmartString(DataType.Boolean), Nomenclature.DisplayName(28), Nomenclature.DisplayName(584), Nomenclature.DisplayName(205), a_eyi.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ui.ToSmartString(DataType.Bolt_Ultimate_TensileStrengthGrade, "{2}[", "]{2}"), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") }, "DG5 Sec. 11.2", EQuationPriority.Hight);
+				AddEquationToLog("{6} = {7} * (0.9*{8}*{9}*{10}) = {7} * (0.9*{11}*{12}*{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(455), TimesFactor.ToSmartString(DataType.Boolean), Nomenclature.DisplayName(28), Nomenclature.DisplayName(584), Nomenclature.DisplayName(205), a_eyi.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ui.ToSmartString(DataType.Bolt_Ultimate_TensileStrengthGrade, "{2}[", "]{2}"), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") }, "DG5 Sec. 11.2", EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog("{6} = 0.9*{7}*{8}*{9} = 0.9*{10}*{11}*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(455), Nomenclature.DisplayName(28), Nomenclature.DisplayName(584), Nomenclature.DisplayName(205), a_eyi.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ui.ToSmartString(DataType.Bolt_Ultimate_TensileStrengthGrade, "{2}[", "]{2}"), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") }, "DG5 Sec. 11.2", EQuationPriority.Hight);
+				AddEquationToLog("{6} = 0.9*{7}*{8}*{9} = 0.9*{10}*{11}*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(455), Nomenclature.DisplayName(28), Nomenclature.DisplayName(584), Nomenclature.DisplayName(205), a_eyi.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ui.ToSmartString(DataType.Bolt_Ultimate_TensileStrengthGrade, "{2}[", "]{2}"), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") }, "DG5 Sec. 11.2", EQuationPriority.High);
 			}
 		}
 

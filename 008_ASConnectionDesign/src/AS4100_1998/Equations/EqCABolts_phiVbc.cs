@@ -2,8 +2,6 @@ using System;
 using General.Core;
 using MathExtensions;
 using ConnectionDesignFramework.Design;
-using ASConnectionDesign.AS4100_1998.Parameters;
-using ASConnectionDesign.AS4100_1998.Loads;
 
 
 namespace ASConnectionDesign.AS4100_1998.Equations

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using ConnectionDesignFramework.SectionProperties;
 
 namespace ASConnectionDesign.AS4100_1998.Equations {
   

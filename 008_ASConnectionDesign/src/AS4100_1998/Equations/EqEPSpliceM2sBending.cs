@@ -53,7 +53,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                          d.ToSmartString(DataType.Meters2/*LENGTH02 d*/, "{2}[", "]{2}"), // 25
                                          t.ToSmartString(DataType.Meters2/*LENGTH02 t*/, "{2}[", "]{2}"), // 26
                                          Result.ToSmartString( DataType.MOMENT07/*MOMENT07 M_s*/, "{2}[", "]{2}") }, // 27  VALUES
-                                 "DG24 Sec. 4.11.5", EQuationPriority.Normal);
+                                 "DG24 Sec. 4.11.5", EQuationPriority.Medium);
             }
             else
             {
@@ -90,7 +90,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
  d.ToSmartString(DataType.Meters2/*LENGTH02 d*/, "{2}[", "]{2}"), // 24
  t.ToSmartString(DataType.Meters2/*LENGTH02 t*/, "{2}[", "]{2}"), // 25
  Result.ToSmartString( DataType.MOMENT07/*MOMENT07 M_s*/, "{2}[", "]{2}") }, // 26  VALUES
-                                 "DG24 Sec. 4.11.5", EQuationPriority.Normal);
+                                 "DG24 Sec. 4.11.5", EQuationPriority.Medium);
             }
         }
 

@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
  M_cint.ToSmartString(DataType.MOMENT07/*MOMENT07 M_cint*/, "{2}[", "]{2}") , // 9
  M_cthin.ToSmartString(DataType.MOMENT07/*MOMENT07 M_cthin*/, "{2}[", "]{2}") , // 10
  Result.ToSmartString( DataType.MOMENT07/*MOMENT07 M_s*/, "{2}[", "]{2}") }, // 11  VALUES
-                                 "DG24 Sec. 4.11.5", EQuationPriority.Normal);
+                                 "DG24 Sec. 4.11.5", EQuationPriority.Medium);
             }
             else
             {
@@ -52,7 +52,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
  M_cint.ToSmartString(DataType.MOMENT07/*MOMENT07 M_cint*/, "{2}[", "]{2}") , // 8
  M_cthin.ToSmartString(DataType.MOMENT07/*MOMENT07 M_cthin*/, "{2}[", "]{2}") , // 9
  Result.ToSmartString( DataType.MOMENT07/*MOMENT07 M_s*/, "{2}[", "]{2}") }, // 10  VALUES
-                                 "DG24 Sec. 4.11.5", EQuationPriority.Normal);
+                                 "DG24 Sec. 4.11.5", EQuationPriority.Medium);
             }
         }
 

@@ -23,7 +23,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
  M_cint1.ToSmartString( DataType.MOMENT07/*MOMENT07 M_cint1*/, "{2}[", "]{2}"), // 5
  M_cint2.ToSmartString(DataType.MOMENT07/*MOMENT07 M_cint2*/, "{2}[", "]{2}") , // 6
  Result.ToSmartString( DataType.MOMENT07/*MOMENT07 M_cint*/, "{2}[", "]{2}") }, // 7  VALUES
-                                 "DG24 Sec. 4.11.5", EQuationPriority.BelowNormal);
+                                 "DG24 Sec. 4.11.5", EQuationPriority.Low);
             }
             else
             {
@@ -36,7 +36,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
  M_cint1.ToSmartString( DataType.MOMENT07/*MOMENT07 M_cint1*/, "{2}[", "]{2}"), // 4
  M_cint2.ToSmartString(DataType.MOMENT07/*MOMENT07 M_cint2*/, "{2}[", "]{2}") , // 5
  Result.ToSmartString( DataType.MOMENT07/*MOMENT07 M_cint*/, "{2}[", "]{2}") }, // 6  VALUES
-                                 "DG24 Sec. 4.11.5", EQuationPriority.BelowNormal);
+                                 "DG24 Sec. 4.11.5", EQuationPriority.Low);
             }
 
         }

@@ -36,7 +36,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( Z, DataType.SectionModulus, "{2}[", "]{2}"), // 10
                     DoubleExtension.ToSmartString( lambda_s, DataType.DefaultLarge), // 11
                     DoubleExtension.ToSmartString( Result, DataType.SectionModulus, "{2}[", "]{2}") // 12
-                    }, "Cl. 5.2.5", Design.EQuationPriority.low_Prio1);
+                    }, "Cl. 5.2.5", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog("{6} = {7}*(115/{8}){1}2{1} = {9}*(115/{10}){1}2{1} = {5}{11}{5}",
                     new string[]
@@ -53,7 +53,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( Z, DataType.SectionModulus, "{2}[", "]{2}"), // 9
                     DoubleExtension.ToSmartString( lambda_s, DataType.DefaultLarge), // 10
                     DoubleExtension.ToSmartString( Result, DataType.SectionModulus, "{2}[", "]{2}") // 11
-                    }, "Cl. 5.2.5", Design.EQuationPriority.low_Prio1);
+                    }, "Cl. 5.2.5", Design.EQuationPriority.Low);
 
         }
 

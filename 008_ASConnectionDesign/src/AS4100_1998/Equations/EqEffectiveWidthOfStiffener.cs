@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( t_s, DataType.Thickness, "{2}[", "]{2}"), // 10
                     DoubleExtension.ToSmartString( f_ys, DataType.Stress, "{2}[", "]{2}"), // 11
                     DoubleExtension.ToSmartString( Result, DataType.Thickness, "{2}[", "]{2}") // 12
-                    }, "DG. 12 p. 65", Design.EQuationPriority.low_Prio2);
+                    }, "DG. 12 p. 65", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog("{6} = (15.0*{7})/({8}/(250 {2}[MPa]{2})){1}1/2{1} = (15.0*{9})/({10}/(250 {2}[MPa]{2})){1}1/2{1} = {5}{11}{5}",
                     new string[]
@@ -50,7 +50,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( t_s, DataType.Thickness, "{2}[", "]{2}"), // 9
                     DoubleExtension.ToSmartString( f_ys, DataType.Stress, "{2}[", "]{2}"), // 10
                     DoubleExtension.ToSmartString( Result, DataType.Thickness, "{2}[", "]{2}") // 11
-                    }, "DG. 12 p. 65", Design.EQuationPriority.low_Prio2);
+                    }, "DG. 12 p. 65", Design.EQuationPriority.Low);
 
         }
 

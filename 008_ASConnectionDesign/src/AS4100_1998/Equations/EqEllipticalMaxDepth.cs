@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( d, DataType.Thickness, "{2}[", "]{2}"), // 10
                     DoubleExtension.ToSmartString( THETA, DataType.DefaultLarge), // 11
                     DoubleExtension.ToSmartString( Result, DataType.Thickness, "{2}[", "]{2}") // 12
-                    }, "DG25 Sec. 3.11.5", Design.EQuationPriority.low_Prio2);
+                    }, "DG25 Sec. 3.11.5", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog("{6} = {7}/cos((180 - {8})/2) = {9}/cos((180 - {10})/2) = {5}{11}{5}",
                     new string[]
@@ -49,7 +49,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( d, DataType.Thickness, "{2}[", "]{2}"), // 9
                     DoubleExtension.ToSmartString( THETA, DataType.DefaultLarge), // 10
                     DoubleExtension.ToSmartString( Result, DataType.Thickness, "{2}[", "]{2}") // 11
-                    }, "DG25 Sec. 3.11.5", Design.EQuationPriority.low_Prio2);
+                    }, "DG25 Sec. 3.11.5", Design.EQuationPriority.Low);
 
         }
 

@@ -29,7 +29,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     NomenclatureHSSMitredKnee.DisplayName( (int)NomenclatureHSSMitredKnee.d ), // 8
                     DoubleExtension.ToSmartString( d, DataType.Thickness, "{2}[", "]{2}"), // 9
                     DoubleExtension.ToSmartString( Result, DataType.Thickness, "{2}[", "]{2}") // 10
-                    }, "DG25 Sec. 3.11.5", Design.EQuationPriority.low_Prio2);
+                    }, "DG25 Sec. 3.11.5", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}",
                     new string[]
@@ -44,7 +44,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     NomenclatureHSSMitredKnee.DisplayName( (int)NomenclatureHSSMitredKnee.d ), // 7
                     DoubleExtension.ToSmartString( d, DataType.Thickness, "{2}[", "]{2}"), // 8
                     DoubleExtension.ToSmartString( Result, DataType.Thickness, "{2}[", "]{2}") // 9
-                    }, "DG25 Sec. 3.11.5", Design.EQuationPriority.low_Prio2);
+                    }, "DG25 Sec. 3.11.5", Design.EQuationPriority.Low);
 
         }
 

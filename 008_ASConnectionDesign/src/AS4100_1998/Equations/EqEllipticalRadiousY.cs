@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( d, DataType.Thickness, "{2}[", "]{2}"), // 10
                     DoubleExtension.ToSmartString( alpha, DataType.DefaultLarge), // 11
                     DoubleExtension.ToSmartString( Result, DataType.Thickness, "{2}[", "]{2}") // 12
-                    }, "DG25 Sec. 3.11.5", Design.EQuationPriority.low_Prio2);
+                    }, "DG25 Sec. 3.11.5", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog("{6} = {7}/(2*cos({8})) = {9}/(2*cos({10})) = {5}{11}{5}",
                     new string[]
@@ -49,7 +49,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( d, DataType.Thickness, "{2}[", "]{2}"), // 9
                     DoubleExtension.ToSmartString( alpha, DataType.DefaultLarge), // 10
                     DoubleExtension.ToSmartString( Result, DataType.Thickness, "{2}[", "]{2}") // 11
-                    }, "DG25 Sec. 3.11.5", Design.EQuationPriority.low_Prio2);
+                    }, "DG25 Sec. 3.11.5", Design.EQuationPriority.Low);
 
         }
 

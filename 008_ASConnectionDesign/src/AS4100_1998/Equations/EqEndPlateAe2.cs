@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( s_p, DataType.Thickness, "{2}[", "]{2}"), // 10
                     DoubleExtension.ToSmartString( d_h, DataType.Thickness, "{2}[", "]{2}"), // 11
                     DoubleExtension.ToSmartString( Result, DataType.Thickness, "{2}[", "]{2}") // 12
-                    }, "DG4 Sec. 10.3", Design.EQuationPriority.low_Prio2);
+                    }, "DG4 Sec. 10.3", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog("{6} = {7} - {8}/2 - 1 {2}[mm]{2} = {9} - {10}/2 - 1 {2}[mm]{2} = {5}{11}{5}",
                     new string[]
@@ -50,7 +50,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( s_p, DataType.Thickness, "{2}[", "]{2}"), // 9
                     DoubleExtension.ToSmartString( d_h, DataType.Thickness, "{2}[", "]{2}"), // 10
                     DoubleExtension.ToSmartString( Result, DataType.Thickness, "{2}[", "]{2}") // 11
-                    }, "DG4 Sec. 10.3", Design.EQuationPriority.low_Prio2);
+                    }, "DG4 Sec. 10.3", Design.EQuationPriority.Low);
 
         }
 

@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( a_e1, DataType.Thickness, "{2}[", "]{2}"), // 10
                     DoubleExtension.ToSmartString( a_e2_ep, DataType.Thickness, "{2}[", "]{2}"), // 11
                     DoubleExtension.ToSmartString( Result, DataType.Thickness, "{2}[", "]{2}") // 12
-                    }, "DG4 Sec. 10.3", Design.EQuationPriority.low_Prio2);
+                    }, "DG4 Sec. 10.3", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog("{6} = Min({7} - 1 {2}[mm]{2}, {8}) = Min({9} - 1 {2}[mm]{2}, {10}) = {5}{11}{5}",
                     new string[]
@@ -50,7 +50,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( a_e1, DataType.Thickness, "{2}[", "]{2}"), // 9
                     DoubleExtension.ToSmartString( a_e2_ep, DataType.Thickness, "{2}[", "]{2}"), // 10
                     DoubleExtension.ToSmartString( Result, DataType.Thickness, "{2}[", "]{2}") // 11
-                    }, "DG4 Sec. 10.3", Design.EQuationPriority.low_Prio2);
+                    }, "DG4 Sec. 10.3", Design.EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double a_e1, double a_e2_ep)

@@ -36,7 +36,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( t_web, DataType.Thickness, "{2}[", "]{2}"), // 14
                     DoubleExtension.ToSmartString( d_i_ep, DataType.Thickness, "{2}[", "]{2}"), // 15
                     DoubleExtension.ToSmartString( Result, DataType.Force, "{2}[", "]{2}") // 16
-                    }, "DG4 Sec. 10.5", Design.EQuationPriority.low_Prio2);
+                    }, "DG4 Sec. 10.5", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog("{6} = {7}*(0.6*{8}*{9}*{10}) = {11}*(0.6*{12}*{13}*{14}) = {5}{15}{5}",
                     new string[]
@@ -57,7 +57,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( t_web, DataType.Thickness, "{2}[", "]{2}"), // 13
                     DoubleExtension.ToSmartString( d_i_ep, DataType.Thickness, "{2}[", "]{2}"), // 14
                     DoubleExtension.ToSmartString( Result, DataType.Force, "{2}[", "]{2}") // 15
-                    }, "DG4 Sec. 10.5", Design.EQuationPriority.low_Prio2);
+                    }, "DG4 Sec. 10.5", Design.EQuationPriority.Low);
 
         }
 

@@ -31,7 +31,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( n_b, DataType.DefaultLarge), // 10
                     DoubleExtension.ToSmartString( phi_V_df_ep, DataType.Force, "{2}[", "]{2}"), // 11
                     DoubleExtension.ToSmartString( Result, DataType.Force, "{2}[", "]{2}") // 12
-                    }, "DG4 Sec. 10.3", Design.EQuationPriority.low_Prio2);
+                    }, "DG4 Sec. 10.3", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[]
@@ -48,7 +48,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( n_b, DataType.DefaultLarge), // 9
                     DoubleExtension.ToSmartString( phi_V_df_ep, DataType.Force, "{2}[", "]{2}"), // 10
                     DoubleExtension.ToSmartString( Result, DataType.Force, "{2}[", "]{2}") // 11
-                    }, "DG4 Sec. 10.3", Design.EQuationPriority.low_Prio2);
+                    }, "DG4 Sec. 10.3", Design.EQuationPriority.Low);
 
         }
 

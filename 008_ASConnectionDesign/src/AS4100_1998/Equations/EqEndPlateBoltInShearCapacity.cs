@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( phi_V_f, DataType.Force, "{2}[", "]{2}"), // 10
                     DoubleExtension.ToSmartString( phi_V_bi, DataType.Force, "{2}[", "]{2}"), // 11
                     DoubleExtension.ToSmartString( Result, DataType.Force, "{2}[", "]{2}") // 12
-                    }, "DG4 Sec. 10.3", Design.EQuationPriority.low_Prio2);
+                    }, "DG4 Sec. 10.3", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog("{6} = Min({7}, {8}) = Min({9}, {10}) = {5}{11}{5}",
                     new string[]
@@ -49,7 +49,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString( phi_V_f, DataType.Force, "{2}[", "]{2}"), // 9
                     DoubleExtension.ToSmartString( phi_V_bi, DataType.Force, "{2}[", "]{2}"), // 10
                     DoubleExtension.ToSmartString( Result, DataType.Force, "{2}[", "]{2}") // 11
-                    }, "DG4 Sec. 10.3", Design.EQuationPriority.low_Prio2);
+                    }, "DG4 Sec. 10.3", Design.EQuationPriority.Low);
 
         }
 

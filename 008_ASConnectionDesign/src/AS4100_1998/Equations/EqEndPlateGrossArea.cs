@@ -21,7 +21,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Nomenclature.DisplayName(Nomenclature._9_a_e1_ep), Nomenclature.DisplayName(Nomenclature._393_n_p), Nomenclature.DisplayName(Nomenclature._547_s_p), Nomenclature.DisplayName(Nomenclature._584_t_i),
                     a_e1_ep.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_p.ToSmartString(DataType.Real), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "DG4 Sec. 10.4", EQuationPriority.Primary);
+                    "DG4 Sec. 10.4", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = ({7} + ({8} - 1)*{9})*{10} = ({11} + ({12} - 1)*{13})*{14} = {5}{15}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -29,7 +29,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Nomenclature.DisplayName(Nomenclature._547_s_p), Nomenclature.DisplayName(Nomenclature._584_t_i),
                     a_e1_ep.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_p.ToSmartString(DataType.Real), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "DG4 Sec. 10.4", EQuationPriority.Primary);
+                    "DG4 Sec. 10.4", EQuationPriority.High);
         }
         #endregion
         #region Static Methods

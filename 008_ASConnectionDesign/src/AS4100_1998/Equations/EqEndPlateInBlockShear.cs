@@ -24,7 +24,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Nomenclature.DisplayName(Nomenclature._412_phi), Nomenclature.DisplayName(Nomenclature._37_A_nt), Nomenclature.DisplayName(Nomenclature._205_f_ui),  Nomenclature.DisplayName(Nomenclature._224_f_yi), Nomenclature.DisplayName(Nomenclature._31_A_eg),
                     phi.ToSmartString(DataType.Real), A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_ui.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_yi.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "DG4 Sec. 10.4", EQuationPriority.Primary);
+                    "DG4 Sec. 10.4", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*({8}*{9} + 0.6*{10}*{11})*2.0 = {12}*({13}*{14} + 0.6*{15}*{16})*2.0 = {5}{17}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Nomenclature.DisplayName(Nomenclature._205_f_ui), Nomenclature.DisplayName(Nomenclature._224_f_yi), Nomenclature.DisplayName(Nomenclature._31_A_eg),
                     phi.ToSmartString(DataType.Real), A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_ui.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_yi.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "DG4 Sec. 10.4", EQuationPriority.Primary);
+                    "DG4 Sec. 10.4", EQuationPriority.High);
         }
         #endregion
         #region Static Methods

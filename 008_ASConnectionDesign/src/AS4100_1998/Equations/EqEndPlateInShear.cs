@@ -20,14 +20,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Nomenclature.DisplayName(Nomenclature._412_phi), Nomenclature.DisplayName(Nomenclature._224_f_yi), Nomenclature.DisplayName(Nomenclature._584_t_i),  Nomenclature.DisplayName(Nomenclature._140_d_i_ep),
                     phi.ToSmartString(DataType.Real), f_yi.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_i_ep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "DG4 Sec. 10.4", EQuationPriority.Primary);
+                    "DG4 Sec. 10.4", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*(0.5*{8}*{9}*2.0*{10}) = {11}*(0.5*{12}*{13}*2.0*{14}) = {5}{15}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(Nomenclature._462_V_c1_ep), Nomenclature.DisplayName(Nomenclature._412_phi), Nomenclature.DisplayName(Nomenclature._224_f_yi), Nomenclature.DisplayName(Nomenclature._584_t_i),  Nomenclature.DisplayName(Nomenclature._140_d_i_ep),
                     phi.ToSmartString(DataType.Real), f_yi.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_i_ep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "DG4 Sec. 10.4", EQuationPriority.Primary);
+                    "DG4 Sec. 10.4", EQuationPriority.High);
         }
         #endregion
         #region Static Methods

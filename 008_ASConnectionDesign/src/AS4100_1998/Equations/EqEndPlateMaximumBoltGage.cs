@@ -18,13 +18,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Nomenclature.DisplayName(Nomenclature._539_s_g), TimesFactor.ToSmartString(DataType.Real),
                     Nomenclature.DisplayName(Nomenclature._584_t_i), 
                     t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "DG4 Sec. 10.1", EQuationPriority.Primary);
+                    "DG4 Sec. 10.1", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = 14.0*{7} = 14.0*{8} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(Nomenclature._539_s_g), Nomenclature.DisplayName(Nomenclature._584_t_i), 
                     t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "DG4 Sec. 10.1", EQuationPriority.Primary);
+                    "DG4 Sec. 10.1", EQuationPriority.High);
         }
         #endregion
         #region Static Methods

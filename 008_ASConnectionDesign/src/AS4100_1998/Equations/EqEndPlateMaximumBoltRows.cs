@@ -18,12 +18,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(Nomenclature._393_n_p), TimesFactor.ToSmartString(DataType.Real),
                     Result.ToSmartString(DataType.Real) },
-                    "DG4 Sec. 10.1", EQuationPriority.Primary);
+                    "DG4 Sec. 10.1", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = 9",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(Nomenclature._393_n_p) },
-                    "DG4 Sec. 10.1", EQuationPriority.Primary);
+                    "DG4 Sec. 10.1", EQuationPriority.High);
         }
         #endregion
         #region Static Methods

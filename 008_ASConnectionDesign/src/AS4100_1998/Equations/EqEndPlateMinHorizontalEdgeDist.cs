@@ -18,13 +18,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Nomenclature.DisplayName(Nomenclature._12_b), TimesFactor.ToSmartString(DataType.Real),
                     Nomenclature.DisplayName(Nomenclature._137_d_f), 
                     d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "DG4 Sec. 10.1", EQuationPriority.Primary);
+                    "DG4 Sec. 10.1", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = 1.5*{7} = 1.5*{8} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(Nomenclature._12_b), Nomenclature.DisplayName(Nomenclature._137_d_f), 
                     d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "DG4 Sec. 10.1", EQuationPriority.Primary);
+                    "DG4 Sec. 10.1", EQuationPriority.High);
         }
         #endregion
         #region Static Methods

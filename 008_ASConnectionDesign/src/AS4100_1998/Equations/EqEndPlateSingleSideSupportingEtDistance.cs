@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using UnitsNet.SI;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 

@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using UnitsNet.SI;
-using UnitsNet.Units;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {

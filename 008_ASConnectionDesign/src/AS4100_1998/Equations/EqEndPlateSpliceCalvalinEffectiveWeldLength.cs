@@ -1,8 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using UnitsNet.SI;
-using UnitsNet.Units;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {

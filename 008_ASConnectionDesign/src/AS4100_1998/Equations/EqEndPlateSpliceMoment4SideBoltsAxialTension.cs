@@ -31,7 +31,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                            Nomenclature.DisplayName(722), Nomenclature.DisplayName(717),
                                            Nomenclature.DisplayName(719), Nomenclature.DisplayName(723),
                                            phi_b.ToSmartString(), N_ty.ToSmartString(DataType.Force, "{2}[", "]{2}"), d_prima.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_1prima.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                                       }, "DG24 Sec. 4.11.3", EQuationPriority.Trivial);
+                                       }, "DG24 Sec. 4.11.3", EQuationPriority.Low);
             else
                 AddEquationToLog(
                                 "{6} = {7}*(({8}*(2*{9} + 4*({10} + {11})))/({9} + {10} + {11}))*{9} = {12}*(({13}*(2*{14} + 4*({15} + {16})))/({14} + {15} + {16}))*{14} = {5}{17}{5}",
@@ -42,7 +42,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                         Nomenclature.DisplayName(722), Nomenclature.DisplayName(717),
                                         Nomenclature.DisplayName(719), Nomenclature.DisplayName(723),
                                         phi_b.ToSmartString(), N_ty.ToSmartString(DataType.Force, "{2}[", "]{2}"), d_prima.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_1prima.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                                    }, "DG24 Sec. 4.11.3", EQuationPriority.Trivial);
+                                    }, "DG24 Sec. 4.11.3", EQuationPriority.Low);
         }
         #endregion Equation Logging Methods
 

@@ -1,21 +1,5 @@
 #region Using directives
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.FactorNomenclature;
-using ConnectionDesignFramework.SectionNomenclature;
-using ConnectionDesignFramework.SteelSectionTypes;
-using ConnectionDesignFramework.SteelSections;
-using ConnectionDesignFramework.SteelSections.Others;
-using ConnectionDesignFramework.SteelSections.OtherConstants;
-using ConnectionDesignFramework.SteelSections.Tabulated_C;
-using ConnectionDesignFramework.SteelSections.Tabulated_I;
-using ConnectionDesignFramework.SteelSections.Tabulated_Tubular;
-using ConnectionDesignFramework.SteelSections.Welded_Plates;
-using ConnectionDesignFramework.SteelSections.Welded_SC;
-using ConnectionDesignFramework.SteelSections.Welded_SH;
-using ConnectionDesignFramework.SteelSections.Welded_Tubular;
-using ConnectionDesignFramework.SteelSections.Welded_TC;
-using ConnectionDesignFramework.SteelSections.Welded_TC2;
-using ConnectionDesignFramework.SteelSections.Welded_TH;
 using General.Core;
 #endregion
 
@@ -50,7 +34,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
  phi_v_w.ToSmartString( DataType.UTS02 /* phi_v_w*/, "{2}[", "]{2}"), // 5
  d_i.ToSmartString( DataType.Meters2/*d_i*/, "{2}[", "]{2}"), // 6
  Result.ToSmartString( DataType.FORCE01 /* R_v_f*/, "{2}[", "]{2}") }, // 7  VALUES
-                                 "Handbook 1 Sec. 4.11", EQuationPriority.Normal);
+                                 "Handbook 1 Sec. 4.11", EQuationPriority.Medium);
             }
             else
             {
@@ -64,7 +48,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
  phi_v_w.ToSmartString( DataType.UTS02 /* phi_v_w*/, "{2}[", "]{2}"), // 4
  d_i.ToSmartString( DataType.Meters2/*d_i*/, "{2}[", "]{2}"), // 5
  Result.ToSmartString( DataType.FORCE01 /* R_v_f*/, "{2}[", "]{2}") }, // 6  VALUES
-                                 "Handbook 1 Sec. 4.11", EQuationPriority.Normal);
+                                 "Handbook 1 Sec. 4.11", EQuationPriority.Medium);
             }
         }
 

@@ -30,7 +30,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                         t_ftop.ToSmartString(DataType.Meters2/*LENGTH02 t_ftop*/, "{2}[", "]{2}") , // 7
                                         t_fbot.ToSmartString( DataType.Meters2/*LENGTH02 t_fbot*/, "{2}[", "]{2}"), // 8
                                         Result.ToSmartString( DataType.Meters2/*LENGTH02 R_v_f*/, "{2}[", "]{2}") }, // 9  VALUES
-                                 "DG4 Sec. 10.6", EQuationPriority.Normal);
+                                 "DG4 Sec. 10.6", EQuationPriority.Medium);
             }
             else
             {
@@ -47,7 +47,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                  t_ftop.ToSmartString(DataType.Meters2/*LENGTH02 t_ftop*/, "{2}[", "]{2}") , // 6
                                  t_fbot.ToSmartString( DataType.Meters2/*LENGTH02 t_fbot*/, "{2}[", "]{2}"), // 7
                                  Result.ToSmartString( DataType.Meters2/*LENGTH02 R_v_f*/, "{2}[", "]{2}") }, // 8  VALUES
-                                 "DG4 Sec. 10.6", EQuationPriority.Normal);
+                                 "DG4 Sec. 10.6", EQuationPriority.Medium);
             }
         }
 

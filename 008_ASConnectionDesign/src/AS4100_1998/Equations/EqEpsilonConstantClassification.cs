@@ -26,7 +26,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                      NomenclatureTubular.DisplayName( 87 /*f_y*/),                                      // 3
                                      f_y.ToSmartString( DataType.STRESS2 /* MPa f_y*/, "{2}[", "]{2}"),                 // 4
                                      Result.ToSmartString( DataType.FACTOR )                                            // 5 VALUES
-                                 }, "[EC3-1] Tab. 5.2", EQuationPriority.BelowNormal);
+                                 }, "[EC3-1] Tab. 5.2", EQuationPriority.Low);
             }
             else
             {
@@ -41,7 +41,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                      NomenclatureTubular.DisplayName( 87 /*f_y*/),                                      // 2
                                      f_y.ToSmartString( DataType.STRESS2 /* MPa f_y*/, "{2}[", "]{2}"),                 // 3
                                      Result.ToSmartString( DataType.FACTOR )                                            // 4 VALUES
-                                 }, "[EC3-1] Tab. 5.2", EQuationPriority.BelowNormal);
+                                 }, "[EC3-1] Tab. 5.2", EQuationPriority.Low);
             }
         }
 

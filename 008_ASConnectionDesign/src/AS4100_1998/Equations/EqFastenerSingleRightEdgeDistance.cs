@@ -30,7 +30,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 				NomenclatureAnchors.DisplayName(11), NomenclatureAnchors.DisplayName(20),
                 c_1Right.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToString() },
-				"", EQuationPriority.Normal);
+				"", EQuationPriority.Medium);
         }
         
         /// <summary>
@@ -47,7 +47,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					NomenclatureAnchors.DisplayName(11), TimesFactor.ToSmartString(DataType.None),
 					NomenclatureAnchors.DisplayName(11), c_1Right.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"DG7 Sec 10.3", EQuationPriority.Normal);
+					"DG7 Sec 10.3", EQuationPriority.Medium);
             }
             else
             {
@@ -57,7 +57,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					NomenclatureAnchors.DisplayName(11), NomenclatureAnchors.DisplayName(11),
 					c_1Right.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"DG7 Sec 10.3", EQuationPriority.Normal);
+					"DG7 Sec 10.3", EQuationPriority.Medium);
             }
         }
         
@@ -71,7 +71,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					NomenclatureAnchors.DisplayName(11), TimesFactor.ToSmartString(DataType.None),
 					NomenclatureAnchors.DisplayName(20), h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"DG7 Sec 10.3", EQuationPriority.Normal);
+					"DG7 Sec 10.3", EQuationPriority.Medium);
             }
             else
             {
@@ -81,7 +81,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					NomenclatureAnchors.DisplayName(11), NomenclatureAnchors.DisplayName(20), h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"DG7 Sec 10.3", EQuationPriority.Normal);
+					"DG7 Sec 10.3", EQuationPriority.Medium);
             }
         }
         #endregion

@@ -25,7 +25,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					NomenclatureTubular.DisplayName(160), TimesFactor.ToSmartString(DataType.None),
 					NomenclatureTubular.DisplayName(157), NomenclatureTubular.DisplayName(86), NomenclatureTubular.DisplayName(183), NomenclatureTubular.DisplayName(109),
 					phi.ToSmartString(DataType.None), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_t.ToSmartString(DataType.Length, "{2}[", "]{2}"), k_r.ToSmartString(DataType.None), Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}") },
-					"DG25 Sec. 4.11.7", EQuationPriority.Normal);
+					"DG25 Sec. 4.11.7", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					NomenclatureTubular.DisplayName(160), NomenclatureTubular.DisplayName(157), NomenclatureTubular.DisplayName(86), NomenclatureTubular.DisplayName(183), NomenclatureTubular.DisplayName(109),
 					phi.ToSmartString(DataType.None), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_t.ToSmartString(DataType.Length, "{2}[", "]{2}"), k_r.ToSmartString(DataType.None), Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}") },
-					"DG25 Sec. 4.11.7", EQuationPriority.Normal);
+					"DG25 Sec. 4.11.7", EQuationPriority.Medium);
 			}
 		}
 		#endregion

@@ -24,7 +24,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					Nomenclature.DisplayName(582), TimesFactor.ToSmartString(DataType.None),
 					Nomenclature.DisplayName(564), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"DG21 Sec. 5.11", EQuationPriority.Normal);
+					"DG21 Sec. 5.11", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					new string[] {
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					Nomenclature.DisplayName(582), Nomenclature.DisplayName(564), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"DG21 Sec. 5.11", EQuationPriority.Normal);
+					"DG21 Sec. 5.11", EQuationPriority.Medium);
 			}
 		}
 		#endregion

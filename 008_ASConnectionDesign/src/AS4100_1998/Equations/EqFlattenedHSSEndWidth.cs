@@ -24,7 +24,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					Nomenclature.DisplayName(75), TimesFactor.ToSmartString(DataType.None),
 					Nomenclature.DisplayName(30), Nomenclature.DisplayName(564), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"DG21 Sec. 5.8", EQuationPriority.Normal);
+					"DG21 Sec. 5.8", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -34,7 +34,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					Nomenclature.DisplayName(75), Nomenclature.DisplayName(30), Nomenclature.DisplayName(564),
 					A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					"DG21 Sec. 5.8", EQuationPriority.Normal);
+					"DG21 Sec. 5.8", EQuationPriority.Medium);
 			}
 		}
 		#endregion

@@ -15,11 +15,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * ({8}*{9}*{10}/{11}) = {7} * ({12}*{13}*{14}/{15}) = {5}{16}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(619), ((double)(TimesFactor)).ToSmartString(DataType.NODATA), Nomenclature.DisplayName(412), Nomenclature.DisplayName(200), Nomenclature.DisplayName(684), Nomenclature.DisplayName(165), phi.ToSmartString(DataType.NODATA), f_u.ToSmartString(DataType.TENSILE, "{2}[", "]{2}"), Z_net.ToSmartString(DataType.MU_USECTION, "{2}[", "]{2}"), e.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, 1, EQuationPriority.Normal);
+                AddEquationToLog("{6} = {7} * ({8}*{9}*{10}/{11}) = {7} * ({12}*{13}*{14}/{15}) = {5}{16}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(619), ((double)(TimesFactor)).ToSmartString(DataType.NODATA), Nomenclature.DisplayName(412), Nomenclature.DisplayName(200), Nomenclature.DisplayName(684), Nomenclature.DisplayName(165), phi.ToSmartString(DataType.NODATA), f_u.ToSmartString(DataType.TENSILE, "{2}[", "]{2}"), Z_net.ToSmartString(DataType.MU_USECTION, "{2}[", "]{2}"), e.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = {7}*{8}*{9}/{10} = {11}*{12}*{13}/{14} = {5}{15}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(619), Nomenclature.DisplayName(412), Nomenclature.DisplayName(200), Nomenclature.DisplayName(684), Nomenclature.DisplayName(165), phi.ToSmartString(DataType.NODATA), f_u.ToSmartString(DataType.TENSILE, "{2}[", "]{2}"), Z_net.ToSmartString(DataType.MU_USECTION, "{2}[", "]{2}"), e.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, 1, EQuationPriority.Normal);
+                AddEquationToLog("{6} = {7}*{8}*{9}/{10} = {11}*{12}*{13}/{14} = {5}{15}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(619), Nomenclature.DisplayName(412), Nomenclature.DisplayName(200), Nomenclature.DisplayName(684), Nomenclature.DisplayName(165), phi.ToSmartString(DataType.NODATA), f_u.ToSmartString(DataType.TENSILE, "{2}[", "]{2}"), Z_net.ToSmartString(DataType.MU_USECTION, "{2}[", "]{2}"), e.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
             }
         }
 

@@ -17,11 +17,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             // both in step with the Calc formula.
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(427), ((double)(TimesFactor)).ToSmartString(DataType.NODATA), Nomenclature.DisplayName(412), Nomenclature.DisplayName(200), Nomenclature.DisplayName(684), phi.ToSmartString(DataType.NODATA), f_u.ToSmartString(DataType.TENSILE, "{2}[", "]{2}"), Z_net.ToSmartString(DataType.MU_USECTION, "{2}[", "]{2}"), Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}") }, 1, EQuationPriority.Normal);
+                AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(427), ((double)(TimesFactor)).ToSmartString(DataType.NODATA), Nomenclature.DisplayName(412), Nomenclature.DisplayName(200), Nomenclature.DisplayName(684), phi.ToSmartString(DataType.NODATA), f_u.ToSmartString(DataType.TENSILE, "{2}[", "]{2}"), Z_net.ToSmartString(DataType.MU_USECTION, "{2}[", "]{2}"), Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(427), Nomenclature.DisplayName(412), Nomenclature.DisplayName(200), Nomenclature.DisplayName(684), phi.ToSmartString(DataType.NODATA), f_u.ToSmartString(DataType.TENSILE, "{2}[", "]{2}"), Z_net.ToSmartString(DataType.MU_USECTION, "{2}[", "]{2}"), Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}") }, 1, EQuationPriority.Normal);
+                AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(427), Nomenclature.DisplayName(412), Nomenclature.DisplayName(200), Nomenclature.DisplayName(684), phi.ToSmartString(DataType.NODATA), f_u.ToSmartString(DataType.TENSILE, "{2}[", "]{2}"), Z_net.ToSmartString(DataType.MU_USECTION, "{2}[", "]{2}"), Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
             }
         }
 

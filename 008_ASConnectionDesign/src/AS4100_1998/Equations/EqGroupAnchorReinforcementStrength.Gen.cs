@@ -16,11 +16,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (0.75*{8}*{9}*{10}) = {7} * (0.75*{11}*{12}*{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureAnchors.DisplayName(52), ((double)(TimesFactor)).ToSmartString(DataType.NODATA), NomenclatureAnchors.DisplayName(55), NomenclatureAnchors.DisplayName(53), NomenclatureAnchors.DisplayName(54), Convert.ToString(n_rebar), A_s.ToSmartString(DataType.AREA, "{2}[", "]{2}"), f_y.ToSmartString(DataType.TENSILE, "{2}[", "]{2}"), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "ACI 318-08 Sec. D.5.2.9, D.6.2.9", EQuationPriority.Normal);
+                AddEquationToLog("{6} = {7} * (0.75*{8}*{9}*{10}) = {7} * (0.75*{11}*{12}*{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureAnchors.DisplayName(52), ((double)(TimesFactor)).ToSmartString(DataType.NODATA), NomenclatureAnchors.DisplayName(55), NomenclatureAnchors.DisplayName(53), NomenclatureAnchors.DisplayName(54), Convert.ToString(n_rebar), A_s.ToSmartString(DataType.AREA, "{2}[", "]{2}"), f_y.ToSmartString(DataType.TENSILE, "{2}[", "]{2}"), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "ACI 318-08 Sec. D.5.2.9, D.6.2.9", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = 0.75*{7}*{8}*{9} = 0.75*{10}*{11}*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureAnchors.DisplayName(52), NomenclatureAnchors.DisplayName(55), NomenclatureAnchors.DisplayName(53), NomenclatureAnchors.DisplayName(54), Convert.ToString(n_rebar), A_s.ToSmartString(DataType.AREA, "{2}[", "]{2}"), f_y.ToSmartString(DataType.TENSILE, "{2}[", "]{2}"), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "ACI 318-08 Sec. D.5.2.9, D.6.2.9", EQuationPriority.Normal);
+                AddEquationToLog("{6} = 0.75*{7}*{8}*{9} = 0.75*{10}*{11}*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureAnchors.DisplayName(52), NomenclatureAnchors.DisplayName(55), NomenclatureAnchors.DisplayName(53), NomenclatureAnchors.DisplayName(54), Convert.ToString(n_rebar), A_s.ToSmartString(DataType.AREA, "{2}[", "]{2}"), f_y.ToSmartString(DataType.TENSILE, "{2}[", "]{2}"), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "ACI 318-08 Sec. D.5.2.9, D.6.2.9", EQuationPriority.Medium);
             }
         }
 

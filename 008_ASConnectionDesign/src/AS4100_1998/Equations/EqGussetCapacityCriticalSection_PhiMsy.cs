@@ -38,7 +38,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                        h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                        Result.ToSmartString(DataType.Bending, "{2}[", "]{2}") },
                        "DG22 Sec. 4.11",
-                       EQuationPriority.Normal
+                       EQuationPriority.Medium
                     );
             }
             else
@@ -59,7 +59,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                        h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                        Result.ToSmartString(DataType.Bending, "{2}[", "]{2}") },
                        "DG22 Sec. 4.11",
-                       EQuationPriority.Normal
+                       EQuationPriority.Medium
                     );
             }
         }

@@ -34,7 +34,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                        t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                        "DG22 Sec. 4.11",
-                       EQuationPriority.Normal
+                       EQuationPriority.Medium
                     );
             }
             else
@@ -54,7 +54,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                        t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                        "DG22 Sec. 4.11",
-                       EQuationPriority.Normal
+                       EQuationPriority.Medium
                     );
             }
             

@@ -36,7 +36,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         eta_1.ToSmartString(), 
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                         "SCI P358 p.133",
-                        EQuationPriority.Normal
+                        EQuationPriority.Medium
                     );
             }
             else
@@ -57,7 +57,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                        eta_1.ToSmartString(), 
                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                        "SCI P358 p.133",
-                       EQuationPriority.Normal
+                       EQuationPriority.Medium
                     );
             }
         }

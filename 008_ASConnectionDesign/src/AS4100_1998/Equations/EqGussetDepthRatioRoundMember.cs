@@ -31,7 +31,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         d_o.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString() },
                         "DG22 Sec. 4.11",
-                        EQuationPriority.Normal
+                        EQuationPriority.Medium
                     );
             }
             else
@@ -46,7 +46,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         d_o.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString() },
                         "DG22 Sec. 4.11",
-                        EQuationPriority.Normal
+                        EQuationPriority.Medium
                     );
             }
         }

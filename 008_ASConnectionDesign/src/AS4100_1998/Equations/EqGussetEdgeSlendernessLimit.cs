@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         f_yi.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
                         Result.ToSmartString() },
                         "DG22 Sec. 4.11",
-                        EQuationPriority.Normal
+                        EQuationPriority.Medium
                     );
             }
             else
@@ -53,7 +53,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         f_yi.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
                         Result.ToSmartString() },
                         "DG22 Sec. 4.11",
-                        EQuationPriority.Normal
+                        EQuationPriority.Medium
                     );
             }   
         }

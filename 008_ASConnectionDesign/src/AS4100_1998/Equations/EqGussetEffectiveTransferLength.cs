@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                         "SCNZ CON1303",
-                        EQuationPriority.Normal
+                        EQuationPriority.Medium
                     );
             }
             else
@@ -52,7 +52,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                         "SCNZ CON1303",
-                        EQuationPriority.Normal
+                        EQuationPriority.Medium
                     );
             }
         }

@@ -1,10 +1,8 @@
 #region Using Directives
 
-using Bentley.Str.Units;
 
 using General.Core;
 
-using ASConnectionDesign.AS4100_1998.Nomenclatures;
 
 using ConnectionDesignFramework.Design;
 #endregion
@@ -36,7 +34,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						DoubleExtension.ToSmartString(f_y, DataType.STRESS, "{2}[", "]{2}"), DoubleExtension.ToSmartString(lambda_hs, DataType.PFACTOR), DoubleExtension.ToSmartString(w_e, DataType.LENGTH3, "{2}[", "]{2}"),
 						DoubleExtension.ToSmartString(f_lambda, DataType.PFACTOR), DoubleExtension.ToSmartString(Result, DataType.MOMENT_T, "{2}[", "]{2}")},
 					"DG21 Sec. 4.11",
-					EQuationPriority.Highest);
+					EQuationPriority.High);
 			}
 			else
 			{
@@ -51,7 +49,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						DoubleExtension.ToSmartString(f_y, DataType.STRESS, "{2}[", "]{2}"), DoubleExtension.ToSmartString(lambda_hs, DataType.PFACTOR), DoubleExtension.ToSmartString(w_e, DataType.LENGTH3, "{2}[", "]{2}"),
 						DoubleExtension.ToSmartString(f_lambda, DataType.PFACTOR), DoubleExtension.ToSmartString(Result, DataType.MOMENT_T, "{2}[", "]{2}")},
 					"DG21 Sec. 4.11",
-					EQuationPriority.Highest);
+					EQuationPriority.High);
 			}
 		}
 		/// <summary>

@@ -1,10 +1,8 @@
 #region Using Directives
 
-using Bentley.Str.Units;
 
 using General.Core;
 
-using ASConnectionDesign.AS4100_1998.Nomenclatures;
 
 using ConnectionDesignFramework.Design;
 #endregion

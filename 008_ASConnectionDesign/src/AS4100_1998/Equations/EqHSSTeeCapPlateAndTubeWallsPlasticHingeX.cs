@@ -1,11 +1,9 @@
 #region Using Directives
 using System;
 
-using Bentley.Str.Units;
 
 using General.Core;
 
-using ASConnectionDesign.AS4100_1998.Nomenclatures;
 
 using ConnectionDesignFramework.Design;
 #endregion

@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 Nomenclature.DisplayName(ENomenclature.t_w2),
                 t_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
             t_w2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Normal);
+            Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Medium);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 Nomenclature.DisplayName(ENomenclature.t_w2),
                 t_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_w2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Medium);
             }
         }
 

@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
             t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     w_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Medium);
             }
             else
             {
@@ -50,7 +50,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 w_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Medium);
             }
         }
 

@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     z_hs.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Medium);
             }
             else
             {
@@ -53,7 +53,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     z_hs.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Medium);
             }
         }
 

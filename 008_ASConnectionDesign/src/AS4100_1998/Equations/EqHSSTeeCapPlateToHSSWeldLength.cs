@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             t_w1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
             t_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
             P_o.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Normal);
+            Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Medium);
             }
             else
             {
@@ -55,7 +55,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 t_w1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 P_o.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Medium);
             }
         }
 

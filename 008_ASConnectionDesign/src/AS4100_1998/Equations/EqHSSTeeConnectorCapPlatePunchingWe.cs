@@ -29,7 +29,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 Nomenclature.DisplayName(ENomenclature.t_w1),
                 t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
             t_w1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Normal);
+            Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Medium);
             }
             else
             {
@@ -45,7 +45,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 Nomenclature.DisplayName(ENomenclature.t_w1),
                 t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_w1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Medium);
             }
         }
 

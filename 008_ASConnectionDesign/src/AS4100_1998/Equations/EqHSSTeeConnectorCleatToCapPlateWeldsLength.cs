@@ -31,7 +31,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     t_w2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     s_d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Medium);
             }
             else
             {
@@ -49,7 +49,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 t_w2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 s_d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG21 Sec. 4.11", EQuationPriority.Medium);
             }
         }
 

@@ -38,7 +38,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")
                     },
                     "DG21 Sec. 4.11",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")
                     },
                     "DG21 Sec. 4.11",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 

@@ -42,7 +42,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")
                     },
                     "DG21 Sec. 4.11",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -65,7 +65,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")
                     },
                     "DG21 Sec. 4.11",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 

@@ -36,7 +36,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "DG21 Sec. 4.11",
-                    EQuationPriority.HighPriority);
+                    EQuationPriority.High);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "DG21 Sec. 4.11",
-                    EQuationPriority.HighPriority);
+                    EQuationPriority.High);
             }
         }
 

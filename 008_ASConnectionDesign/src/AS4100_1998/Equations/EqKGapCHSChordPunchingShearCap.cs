@@ -4,10 +4,7 @@ using ASConnectionDesign.Design;
 using ConnectionDesignFramework;
 using MathExtensions;
 using System;
-using ConnectionDesignFramework.ConectionElementsFramework;
-using Bentley.DataRepository;
 using Bentley.GeometryNET;
-using Bentley.Structure.InternalDatabase;
 
 //DESIGN GUIDE 26
 

@@ -3,10 +3,7 @@ using General.Core;
 using ASConnectionDesign.Design;
 using ConnectionDesignFramework;
 using MathExtensions;
-using ConnectionDesignFramework.ConectionElementsFramework;
-using Bentley.DataRepository;
 using Bentley.GeometryNET;
-using Bentley.Structure.InternalDatabase;
 
 //DESIGN GUIDE 26
 

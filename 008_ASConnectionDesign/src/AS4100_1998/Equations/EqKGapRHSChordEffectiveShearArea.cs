@@ -29,7 +29,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             alpha_v.ToSmartString(DataType.Unitless),
                             b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-                            "DG26 Sec. 3.11.7", EQuationPriority.Normal) ;
+                            "DG26 Sec. 3.11.7", EQuationPriority.Medium) ;
             }
             else
             {
@@ -44,7 +44,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             alpha_v.ToSmartString(DataType.Unitless),
                             b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-                            "DG26 Sec. 3.11.7", EQuationPriority.Normal) ;
+                            "DG26 Sec. 3.11.7", EQuationPriority.Medium) ;
             }
         }
 

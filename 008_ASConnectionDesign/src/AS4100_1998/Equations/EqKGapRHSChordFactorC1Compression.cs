@@ -19,7 +19,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             TimesFactor.ToSmartString(DataType.Unitless),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.beta),
                             beta.ToSmartString(DataType.Unitless),
-                            Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.3", EQuationPriority.Normal);
+                            Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.3", EQuationPriority.Medium);
             }
             else
             {              
@@ -27,7 +27,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                              NomenclatureTubular.DisplayName(NomenclatureTubular.Name.Q_f),
                              NomenclatureTubular.DisplayName(NomenclatureTubular.Name.beta),
                              beta.ToSmartString(DataType.Unitless),
-                             Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.3", EQuationPriority.Normal);
+                             Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.3", EQuationPriority.Medium);
             }
         }
 

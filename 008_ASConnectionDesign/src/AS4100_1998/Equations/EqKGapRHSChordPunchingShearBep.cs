@@ -25,7 +25,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.Normal);
+                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.Medium);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.Normal);
+                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.Medium);
             }
         }
 

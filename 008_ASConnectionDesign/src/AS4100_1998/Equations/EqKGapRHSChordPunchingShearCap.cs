@@ -34,7 +34,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             theta_i.ToSmartString(DataType.Unitless),
                             l_peff.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.VeryHigh);
+                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.High);
             }
             else
             {
@@ -54,7 +54,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             theta_i.ToSmartString(DataType.Unitless),
                             l_peff.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.VeryHigh);
+                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.High);
             }
         }
 

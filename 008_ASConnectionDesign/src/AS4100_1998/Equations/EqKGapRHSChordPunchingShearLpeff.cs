@@ -28,7 +28,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             theta_i.ToSmartString(DataType.Unitless),
                             b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             b_ep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.Normal);
+                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.Medium);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             theta_i.ToSmartString(DataType.Unitless),
                             b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             b_ep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.Normal);
+                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.Medium);
             }
         }
 

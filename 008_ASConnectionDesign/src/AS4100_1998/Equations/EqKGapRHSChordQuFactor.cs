@@ -25,7 +25,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             F_1.ToSmartString(DataType.Unitless),
                             beta.ToSmartString(DataType.Unitless),
                             gamma.ToSmartString(DataType.Unitless),
-                            Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.3", EQuationPriority.Normal);
+                            Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.3", EQuationPriority.Medium);
             }
             else
             {              
@@ -37,7 +37,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                              F_1.ToSmartString(DataType.Unitless),
                              beta.ToSmartString(DataType.Unitless),
                              gamma.ToSmartString(DataType.Unitless),
-                             Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.3", EQuationPriority.Normal);
+                             Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.3", EQuationPriority.Medium);
             }
         }
 

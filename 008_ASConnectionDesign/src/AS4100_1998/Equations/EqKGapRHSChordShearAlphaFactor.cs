@@ -24,7 +24,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.t_0),
                             g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.7", EQuationPriority.Normal);
+                            Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.7", EQuationPriority.Medium);
             }
             else
             {
@@ -34,7 +34,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.t_0),
                             g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.7", EQuationPriority.Normal);
+                            Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.7", EQuationPriority.Medium);
             }
         }
 

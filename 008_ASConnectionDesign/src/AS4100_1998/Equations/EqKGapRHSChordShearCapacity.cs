@@ -23,7 +23,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             phi_m.ToSmartString(DataType.Unitless),
                             f_y0.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                             A_v.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG26 Sec. 3.11.7", EQuationPriority.Normal);
+                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG26 Sec. 3.11.7", EQuationPriority.Medium);
             }
             else
             {
@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             phi_m.ToSmartString(DataType.Unitless),
                             f_y0.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                             A_v.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG26 Sec. 3.11.7", EQuationPriority.Normal);
+                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG26 Sec. 3.11.7", EQuationPriority.Medium);
             }
         }
 

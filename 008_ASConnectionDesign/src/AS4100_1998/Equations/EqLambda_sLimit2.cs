@@ -2,7 +2,7 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using Bentley.Structural.Units;
 using MathExtensions;
-using Nomenclature = ASConnectionDesign.AS4100_1998.Common.Nomenclature;
+using Nomenclature = ASConnectionDesign.AS4100_1998.Nomenclature;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -16,7 +16,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
           {
                AddEquationToLog("{6} = ({7}<=115) and ({7}>82) = ({8}<=115) and ({8}>82) = {5}{9}{5}",
                          new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(338), Nomenclature.DisplayName(336), lambda_s.ToSmartString(DataType.NONE), Result.ToString() },
-                         "Cl. 5.2", EQuationPriority.Normal);
+                         "Cl. 5.2", EQuationPriority.Medium);
           }
           public static bool Calc(double lambda_s)
           {

@@ -41,7 +41,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                         /*15*/t_d.ToSmartString(DataType.DataNN, strStartResult, strEndResult),
                                         /*16*/Result.ToSmartString(DataType.DataMedium4, strStartResult, strEndResult)
 
-                                                            }, "DG. 12 pag. 61",EQuationPriority.Highest);
+                                                            }, "DG. 12 pag. 61",EQuationPriority.High);
             }
             else
             {
@@ -63,7 +63,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                         /*13*/f_yd.ToSmartString(DataType.DataForce, strStartResult, strEndResult),
                                         /*14*/t_d.ToSmartString(DataType.DataNN, strStartResult, strEndResult),
                                         /*15*/Result.ToSmartString(DataType.DataMedium4, strStartResult, strEndResult)
-                                                            }, "DG. 12 pag. 61",EQuationPriority.Highest);
+                                                            }, "DG. 12 pag. 61",EQuationPriority.High);
             }
 
         }

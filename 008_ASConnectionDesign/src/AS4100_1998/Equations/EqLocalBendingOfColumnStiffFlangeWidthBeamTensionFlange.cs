@@ -40,7 +40,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                         /*15*/t_d.ToSmartString(DataType.DataNN, strStartResult, strEndResult),
                                         /*16*/Result.ToSmartString(DataType.DataMedium4, strStartResult, strEndResult)
 
-                                                            }, "DG. 12 p. 61",EQuationPriority.Highest);
+                                                            }, "DG. 12 p. 61",EQuationPriority.High);
             }
             else
             {
@@ -62,7 +62,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                         /*13*/f_yd.ToSmartString(DataType.DataForce, strStartResult, strEndResult),
                                         /*14*/t_d.ToSmartString(DataType.DataNN, strStartResult, strEndResult),
                                         /*15*/Result.ToSmartString(DataType.DataMedium4, strStartResult, strEndResult)
-                                                            }, "DG. 12 p. 61",EQuationPriority.Highest);
+                                                            }, "DG. 12 p. 61",EQuationPriority.High);
             }
 
         }

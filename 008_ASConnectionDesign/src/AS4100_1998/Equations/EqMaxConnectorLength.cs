@@ -2,7 +2,7 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using Bentley.Structural.Units;
 using MathExtensions;
-using Nomenclature = ASConnectionDesign.AS4100_1998.Common.Nomenclature;
+using Nomenclature = ASConnectionDesign.AS4100_1998.Nomenclature;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {

@@ -37,7 +37,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                     "DG12 Sec. 9.1",
-                    EQuationPriority.Primary);
+                    EQuationPriority.High);
             }
             else
             {
@@ -55,7 +55,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                     "DG12 Sec. 9.1",
-                    EQuationPriority.Primary);
+                    EQuationPriority.High);
             }
         }
 

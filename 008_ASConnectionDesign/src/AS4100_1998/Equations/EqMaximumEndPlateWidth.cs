@@ -36,7 +36,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                     "DG12 Sec. 9.1",
-                    EQuationPriority.Primary);
+                    EQuationPriority.High);
             }
             else
             {
@@ -54,7 +54,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                     "DG12 Sec. 9.1",
-                    EQuationPriority.Primary);
+                    EQuationPriority.High);
             }
         }
         #endregion

@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Convert.ToString(Result)
                     },
                 string.Empty,
-                EQuationPriority.Primary);
+                EQuationPriority.High);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double t, double Result)
@@ -55,7 +55,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                     "Sec. 9.7.3.3a",
-                    EQuationPriority.Primary);
+                    EQuationPriority.High);
             }
             else
             {
@@ -73,7 +73,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                     "Sec. 9.7.3.3a",
-                    EQuationPriority.Primary);
+                    EQuationPriority.High);
             }
         }
 
@@ -96,7 +96,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                     "Sec. 9.7.3.3b",
-                    EQuationPriority.Primary);
+                    EQuationPriority.High);
             }
             else
             {
@@ -114,7 +114,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                     "Sec. 9.7.3.3b",
-                    EQuationPriority.Primary);
+                    EQuationPriority.High);
             }
         }
         #endregion

@@ -3,13 +3,10 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 	#region Using Directives
 
 	using ConnectionDesignFramework.Design;
-	using ConnectionDesignFramework.Idealization;
 	using General.Core;
 	using ASConnectionDesign;
-	using General.CmpRepository;
 	using MathExtensions;
 	using System;
-	using ConnectionDesignFramework.General.Idealization;
 
 	#endregion
 

@@ -3,12 +3,9 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 	#region Using Directives
 
 	using ConnectionDesignFramework.Design;
-	using ConnectionDesignFramework.Idealization;
 	using General.Core;
 	using ASConnectionDesign;
-	using General.CmpRepository;
 	using Bentley.Structural.Units;
-	using ConnectionDesignFramework.General.Idealization;
 
 	#endregion
 

@@ -3,11 +3,8 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 	#region Using Directives
 
 	using ConnectionDesignFramework.Design;
-	using ConnectionDesignFramework.Idealization;
-	using ConnectionDesignFramework.General;
 	using General.Core;
 	using ASConnectionDesign;
-	using General.CmpRepository;
 	using Bentley.Structural.Units;
 
 	#endregion

@@ -30,7 +30,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         epsilon.ToSmartString(),
                         lambda.ToSmartString(), 
                         Result.ToSmartString()},
-                        "DG. 12 p. 49", ConnectionDesignFramework.Design.EQuationPriority.Minimalistic);
+                        "DG. 12 p. 49", ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
             else 
             {
@@ -44,7 +44,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         epsilon.ToSmartString(),
                         lambda.ToSmartString(), 
                         Result.ToSmartString()},
-                        "DG. 12 p. 49", ConnectionDesignFramework.Design.EQuationPriority.Minimalistic);
+                        "DG. 12 p. 49", ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
 
         }

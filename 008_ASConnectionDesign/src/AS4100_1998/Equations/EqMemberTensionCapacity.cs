@@ -45,7 +45,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), k_t.ToSmartString(), A_n.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         f_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
                         "DG25 Sec. 3.11.3",
-					EQuationPriority.Normal);
+					EQuationPriority.Medium);
             }
             else
             {
@@ -64,7 +64,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), k_t.ToSmartString(), A_n.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         f_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
                         "DG25 Sec. 3.11.3",
-					EQuationPriority.Normal);
+					EQuationPriority.Medium);
             }
 
         }

@@ -31,7 +31,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         d_0.ToSmartString(DataType.LengthUnits, "{2}[", "]{2}"), t_0.ToSmartString(DataType.LengthUnits, "{2}[", "]{2}"),
                         Result.ToSmartString()},
                         "DG25 App. A",
-                    ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                    ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -45,7 +45,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         d_0.ToSmartString(DataType.LengthUnits, "{2}[", "]{2}"), t_0.ToSmartString(DataType.LengthUnits, "{2}[", "]{2}"),
                         Result.ToSmartString()},
                         "DG25 App. A",
-                    ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                    ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
 
         }

@@ -22,7 +22,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     NomenclatureHSSMitredKnee.DisplayName(49),
                         TimesFactor.ToSmartString(), Result.ToSmartString(DataType.LengthUnits, "{2}[", "]{2}")},
                         "DG25 Table 3.1",
-                    ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                    ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     "~*I~", "~*B~",
                     NomenclatureHSSMitredKnee.DisplayName(49)},
                         "DG25 Table 3.1",
-                    ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                    ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
 
         }

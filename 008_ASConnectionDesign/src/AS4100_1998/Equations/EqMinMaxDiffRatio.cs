@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using Bentley.Structural.Units;
 using General.Core;
-using ASConnectionDesign.AS4100_1998.Symbols;
 using MathExtensions;
 
 namespace ASConnectionDesign.AS4100_1998.Equations

@@ -1,7 +1,7 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using Bentley.Structural.Units;
-using static Nomenclature;
+using static ASConnectionDesign.AS4100_1998.Nomenclature;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -26,12 +26,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                     DisplayName(543), General.Core.DoubleExtension.ToSmartString(TimesFactor),
                                                     General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Length, "{2}[", "]{2}")
                                                 }, "DG12 Sec. 9.1",
-                                                 EQuationPriority.Normal);
+                                                 EQuationPriority.Medium);
             else AddEquationToLog("{6} = 120 {2}[mm]{2}",
                                                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                     DisplayName(543)
                                                 }, "DG12 Sec. 9.1",
-                                                 EQuationPriority.Normal);
+                                                 EQuationPriority.Medium);
         }
 
         #endregion Private Methods

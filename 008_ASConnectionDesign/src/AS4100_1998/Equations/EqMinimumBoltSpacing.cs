@@ -1,7 +1,7 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using Bentley.Structural.Units;
-using static Nomenclature;
+using static ASConnectionDesign.AS4100_1998.Nomenclature;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -29,13 +29,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                     DisplayName(137), General.Core.DoubleExtension.ToSmartString(d_f, General.Core.DataType.Length, "{2}[", "]{2}"),
                                                     General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Length, "{2}[", "]{2}")
                                                 }, "Cl. 9.6.1",
-                                                 EQuationPriority.Normal);
+                                                 EQuationPriority.Medium);
             else AddEquationToLog("{6} = 2.5*{7} = 2.5*{8} = {5}{9}{5}",
                                                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                     DisplayName(546), DisplayName(137),
                                                     General.Core.DoubleExtension.ToSmartString(d_f, General.Core.DataType.Length, "{2}[", "]{2}"), General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Length, "{2}[", "]{2}")
                                                 }, "Cl. 9.6.1",
-                                                 EQuationPriority.Normal);
+                                                 EQuationPriority.Medium);
         }
 
         #endregion Private Methods

@@ -1,6 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using static NomenclatureTubular;
+using static ASConnectionDesign.AS4100_1998.NomenclatureTubular;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {

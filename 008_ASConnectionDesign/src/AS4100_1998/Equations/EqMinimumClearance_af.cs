@@ -1,7 +1,7 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using static Nomenclature;
+using static ASConnectionDesign.AS4100_1998.Nomenclature;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -47,7 +47,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                     General.Core.DoubleExtension.ToSmartString(L_s, General.Core.DataType.Length, "{2}[", "]{2}"), General.Core.DoubleExtension.ToSmartString(w_d, General.Core.DataType.Length, "{2}[", "]{2}"),
                                                     General.Core.DoubleExtension.ToSmartString(w_L, General.Core.DataType.Length, "{2}[", "]{2}"), General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Length, "{2}[", "]{2}")
                                                 }, "DG12 Sec. 9.1",
-                                                 EQuationPriority.Normal);
+                                                 EQuationPriority.Medium);
             else AddEquationToLog("{6} = Max({7} + {8}*{9}, Max(0.5*{10} + {11}*{9}, 0.5*{12} + {13})) = Max({14} + {15}*{16}, Max(0.5*{17} + {18}*{16}, 0.5*{19} + {20})) = {5}{21}{5}",
                                                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                     DisplayName(29), DisplayName(137), DisplayName(293), DisplayName(113),
@@ -57,7 +57,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                     General.Core.DoubleExtension.ToSmartString(L_s, General.Core.DataType.Length, "{2}[", "]{2}"), General.Core.DoubleExtension.ToSmartString(w_d, General.Core.DataType.Length, "{2}[", "]{2}"),
                                                     General.Core.DoubleExtension.ToSmartString(w_L, General.Core.DataType.Length, "{2}[", "]{2}"), General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Length, "{2}[", "]{2}")
                                                 }, "DG12 Sec. 9.1",
-                                                 EQuationPriority.Normal);
+                                                 EQuationPriority.Medium);
         }
 
         #endregion Private Methods

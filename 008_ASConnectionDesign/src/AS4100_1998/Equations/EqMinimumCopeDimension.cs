@@ -2,7 +2,7 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
 using Bentley.Structural.Units;
-using static Nomenclature;
+using static ASConnectionDesign.AS4100_1998.Nomenclature;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -35,14 +35,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                     General.Core.DoubleExtension.ToSmartString(r, General.Core.DataType.Length, "{2}[", "]{2}"), General.Core.DoubleExtension.ToSmartString(t_fbot, General.Core.DataType.Length, "{2}[", "]{2}"),
                                                     General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Length, "{2}[", "]{2}")
                                                 }, "DG4 Sec. 10.1",
-                                                 EQuationPriority.Normal);
+                                                 EQuationPriority.Medium);
             else AddEquationToLog("{6} = min(max({7} + {8}, {9} + {8}), 50 {2}[mm]{2}) = min(max({10} + {11}, {12} + {11}), 50 {2}[mm]{2}) = {5}{13}{5}",
                                                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                     DisplayName(125), DisplayName(583), DisplayName(525), DisplayName(577),
                                                     General.Core.DoubleExtension.ToSmartString(t_ftop, General.Core.DataType.Length, "{2}[", "]{2}"), General.Core.DoubleExtension.ToSmartString(r, General.Core.DataType.Length, "{2}[", "]{2}"),
                                                     General.Core.DoubleExtension.ToSmartString(t_fbot, General.Core.DataType.Length, "{2}[", "]{2}"), General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Length, "{2}[", "]{2}")
                                                 }, "DG4 Sec. 10.1",
-                                                 EQuationPriority.Normal);
+                                                 EQuationPriority.Medium);
         }
 
         #endregion Private Methods

@@ -1,7 +1,6 @@
 using Bentley.Structural.Units;
 using System.Linq;
 using ConnectionDesignFramework.Design;
-using ASConnectionDesign.AS4100_1998.Symbols;
 using General.Core;
 using MathExtensions;
 

@@ -1,4 +1,3 @@
-using ASConnectionDesign.AS4100_1998.Symbols;
 using ConnectionDesignFramework.Design;
 using General.Core;
 
@@ -19,14 +18,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             TimesFactor.ToSmartString(),
                             Nomenclature.DisplayName(607), 
                             t_wmin.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 
-                            "table 9.7.3.2", EQuationPriority.Default);
+                            "table 9.7.3.2", EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(607), Nomenclature.DisplayName(607),
                         t_wmin.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 
-                        "table 9.7.3.2", EQuationPriority.Default);
+                        "table 9.7.3.2", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double t_wmin)

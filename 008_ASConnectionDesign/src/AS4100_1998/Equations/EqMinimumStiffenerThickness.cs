@@ -1,4 +1,3 @@
-using ASConnectionDesign.AS4100_1998.Symbols;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
@@ -33,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          d_s.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                          E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 
                          Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                        "DG12 Sec. 9.8", EQuationPriority.Default);
+                        "DG12 Sec. 9.8", EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = Max({7}*{8}/{9}, 1.79*{10}*({9}/{11}){1}1/2{1}) = Max({12}*{13}/{14}, 1.79*{15}*({14}/{16}){1}1/2{1}) = {5}{17}{5}",
@@ -52,7 +51,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                      d_s.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                      E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 
                      Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 
-                     "DG12 Sec. 9.8", EQuationPriority.Default);
+                     "DG12 Sec. 9.8", EQuationPriority.Medium);
         }
         /// <param name="t_wb">Web thickness of the beam</param>
         /// <param name="f_yw">Yield strength of the web</param>

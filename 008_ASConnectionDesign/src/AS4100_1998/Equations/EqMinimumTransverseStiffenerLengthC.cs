@@ -1,4 +1,3 @@
-using ASConnectionDesign.AS4100_1998.Symbols;
 using ConnectionDesignFramework.Design;
 using Bentley.Structural.Units;
 using General.Core;

@@ -26,7 +26,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						 theta.ToSmartString(), // 9
 						 Result.ToSmartString() // 10
 					},
-					"AWS D1.1", EQuationPriority.Normal); // TEQUATION
+					"AWS D1.1", EQuationPriority.Medium); // TEQUATION
 			}
 			else
 			{
@@ -37,7 +37,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						 theta.ToSmartString(), // 8
 						 Result.ToSmartString() // 9
 					},
-					"AWS D1.1", EQuationPriority.Normal); // TEQUATION
+					"AWS D1.1", EQuationPriority.Medium); // TEQUATION
 
 			}
 		}

@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          a_e6.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 15
                          Result.ToSmartString(DataType.Force, "{2}[", "]{2}") // 16
                     },
-                    "", EQuationPriority.Important); // TEQUATION
+                    "", EQuationPriority.High); // TEQUATION
             }
             else
             {
@@ -49,7 +49,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          a_e6.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 14
                          Result.ToSmartString(DataType.Force, "{2}[", "]{2}") // 15
                     },
-                    "", EQuationPriority.Important); // TEQUATION
+                    "", EQuationPriority.High); // TEQUATION
             }
         }
 

@@ -38,7 +38,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     e.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 17
                     Result.ToSmartString(DataType.ForcePerLenght, "{2}[", "]{2}") // 18
                     },
-                    "DG3 Sec. 10.4", EQuationPriority.VeryImportant); // TEQUATION
+                    "DG3 Sec. 10.4", EQuationPriority.High); // TEQUATION
             }
             else
             {
@@ -57,7 +57,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                           e.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 16
                           Result.ToSmartString(DataType.ForcePerLenght, "{2}[", "]{2}") // 17
                     },
-                    "DG3 Sec. 10.4", EQuationPriority.VeryImportant); // TEQUATION
+                    "DG3 Sec. 10.4", EQuationPriority.High); // TEQUATION
             }
         }
 

@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                           e.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 15
                           Result.ToSmartString(DataType.ForcePerLenght, "{2}[", "]{2}") // 16
                     },
-                    "DG3 Sec. 15", EQuationPriority.VeryImportant); // TEQUATION
+                    "DG3 Sec. 15", EQuationPriority.High); // TEQUATION
             }
             else
             {
@@ -49,7 +49,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                           e.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 14
                           Result.ToSmartString(DataType.ForcePerLenght, "{2}[", "]{2}") // 15
                     },
-                    "DG3 Sec. 15", EQuationPriority.VeryImportant); // TEQUATION
+                    "DG3 Sec. 15", EQuationPriority.High); // TEQUATION
 
             }
         }

@@ -28,7 +28,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          n_c.ToSmartString(), // 15
                          Result.ToSmartString(DataType.Force, "{2}[", "]{2}") // 16
                     },
-                    "", EQuationPriority.Important); // TEQUATION
+                    "", EQuationPriority.High); // TEQUATION
             }
             else
             {
@@ -45,7 +45,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          n_c.ToSmartString(), // 14
                          Result.ToSmartString(DataType.Force, "{2}[", "]{2}") // 15
                     },
-                    "", EQuationPriority.Important); // TEQUATION
+                    "", EQuationPriority.High); // TEQUATION
 
             }
         }

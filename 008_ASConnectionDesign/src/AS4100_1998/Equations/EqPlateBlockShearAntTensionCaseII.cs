@@ -30,7 +30,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          a_e6.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 17
                          Result.ToSmartString(DataType.Force, "{2}[", "]{2}") // 18
                     },
-                    "", EQuationPriority.Important); // TEQUATION
+                    "", EQuationPriority.High); // TEQUATION
             }
             else
             {
@@ -49,7 +49,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          a_e6.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 16
                          Result.ToSmartString(DataType.Force, "{2}[", "]{2}") // 17
                     },
-                    "", EQuationPriority.Important); // TEQUATION
+                    "", EQuationPriority.High); // TEQUATION
             }
         }
 

@@ -1,16 +1,10 @@
 using ConnectionDesignFramework;
 using System.CodeDom.Compiler;
-using ConnectionDesignFramework.Analyses;
-using ConnectionDesignFramework.Control;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Elements;
-using ConnectionDesignFramework.ModelShapes;
 using System.ComponentModel;
 using Bentley.Structural.Units;
 using General.Core;
-using ConnectionDesignFramework.Analyses.Model;
 using MathExtensions;
-using Frame3D.Core;
 
 // -- (1) ADJUSTE NAMESPACE -- //
 namespace ASConnectionDesign.AS4100_1998.Equations

@@ -1,16 +1,10 @@
 using ConnectionDesignFramework;
 using System.CodeDom.Compiler;
-using ConnectionDesignFramework.Analyses;
-using ConnectionDesignFramework.Control;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Elements;
-using ConnectionDesignFramework.ModelShapes;
 using System.ComponentModel;
 using Bentley.Structural.Units;
 using General.Core;
-using ConnectionDesignFramework.Analyses.Model;
 using MathExtensions;
-using Frame3D.Core;
 
 // -- (1) ADJUSTE NAMESPACE -- //
 namespace ASConnectionDesign.AS4100_1998.Equations
@@ -70,7 +64,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                 // -- (11) SET UNIT HELPER AND UNIT NAME TEXT -- //
 
                                 // -- (12) ERLÄUTERUNG WELCHER @PARAMETER(11, 12) IN WELCHER SITUATION DARSTELLEN -- // 
-                                "DG3 Sec. 10.4"}, EQuationPriority.Important);
+                                "DG3 Sec. 10.4"}, EQuationPriority.High);
             }
             else
             {
@@ -108,7 +102,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					// -- (11) SET UNIT HELPER AND UNIT NAME TEXT -- //
 
 					// -- (12) ERLÄUTERUNG WELCHER @PARAMETER(11, 12) IN WELCHER SITUATION DARSTELLEN -- // 
-					"DG3 Sec. 10.4" }, EQuationPriority.Important);
+					"DG3 Sec. 10.4" }, EQuationPriority.High);
             }
         }
         // -- (13)	SET FUNCTION SIGNATURE (COMPLETE FUNCTION DECLARATION!) -- //

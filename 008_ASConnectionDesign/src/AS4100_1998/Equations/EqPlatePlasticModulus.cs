@@ -1,17 +1,11 @@
 using ConnectionDesignFramework;
 using System.CodeDom.Compiler;
-using ConnectionDesignFramework.Analyses;
-using ConnectionDesignFramework.Control;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Elements;
-using ConnectionDesignFramework.ModelShapes;
 using System;
 using System.ComponentModel;
 using Bentley.Structural.Units;
 using General.Core;
-using ConnectionDesignFramework.Analyses.Model;
 using MathExtensions;
-using Frame3D.Core;
 
 // -- (1) ADJUSTE NAMESPACE -- //
 namespace ASConnectionDesign.AS4100_1998.Equations
@@ -61,7 +55,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     // -- (11) SET UNIT HELPER AND UNIT NAME TEXT -- // 
                     
                     // -- (12) ERLÄUTERUNG WELCHER @PARAMETER(11, 12) IN WELCHER SITUATION DARSTELLEN -- // 
-                    "DG13 Sec. 3" }, EQuationPriority.Important);
+                    "DG13 Sec. 3" }, EQuationPriority.High);
             }
             else
             {
@@ -91,7 +85,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					// -- (11) SET UNIT HELPER AND UNIT NAME TEXT -- //
 
 					// -- (12) ERLÄUTERUNG WELCHER @PARAMETER(11, 12) IN WELCHER SITUATION DARSTELLEN -- // 
-					"DG13 Sec. 3" }, EQuationPriority.Important);
+					"DG13 Sec. 3" }, EQuationPriority.High);
             }
         }
         // -- (13)	SET FUNCTION SIGNATURE (COMPLETE FUNCTION DECLARATION!) -- //

@@ -1,16 +1,10 @@
 using ConnectionDesignFramework;
 using System.CodeDom.Compiler;
-using ConnectionDesignFramework.Analyses;
-using ConnectionDesignFramework.Control;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Elements;
-using ConnectionDesignFramework.ModelShapes;
 using System.ComponentModel;
 using Bentley.Structural.Units;
 using General.Core;
-using ConnectionDesignFramework.Analyses.Model;
 using MathExtensions;
-using Frame3D.Core;
 
 // -- (1) ADJUSTE NAMESPACE -- //
 namespace ASConnectionDesign.AS4100_1998.Equations
@@ -66,7 +60,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     // -- (11) SET UNIT HELPER AND UNIT NAME TEXT -- // 
                     
                     // -- (12) ERLÄUTERUNG WELCHER @PARAMETER(11, 12) IN WELCHER SITUATION DARSTELLEN -- // 
-								"Cl. 5.11.3"}, EQuationPriority.Important);
+								"Cl. 5.11.3"}, EQuationPriority.High);
             }
             else
             {
@@ -100,7 +94,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					// -- (11) SET UNIT HELPER AND UNIT NAME TEXT -- //
 
 					// -- (12) ERLÄUTERUNG WELCHER @PARAMETER(11, 12) IN WELCHER SITUATION DARSTELLEN -- // 
-					"Cl. 5.11.3" }, EQuationPriority.Important);
+					"Cl. 5.11.3" }, EQuationPriority.High);
             }
         }
         // -- (13)	SET FUNCTION SIGNATURE (COMPLETE FUNCTION DECLARATION!) -- //

@@ -26,7 +26,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						e_t.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {10} - unit is [mm]
 						e_b.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {11} - unit is [mm]
 						Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") // {12} - unit is [mm]
-				}, "DG6 Sec. B9, Design check 7", EQuationPriority.Key);
+				}, "DG6 Sec. B9, Design check 7", EQuationPriority.High);
 			}
 			else
 			{
@@ -39,7 +39,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						e_t.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {9} - unit is [mm]
 						e_b.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {10} - unit is [mm]
 						Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") // {11} - unit is [mm]
-				}, "DG6 Sec. B9, Design check 7", EQuationPriority.Key);
+				}, "DG6 Sec. B9, Design check 7", EQuationPriority.High);
 			}
 		}
 

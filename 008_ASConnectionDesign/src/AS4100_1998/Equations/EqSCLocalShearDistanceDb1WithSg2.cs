@@ -24,7 +24,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						s_ag2.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {12}
 						e_b.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {13}
 						Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") // {14} - unit is [mm]
-      }, "DG6 Sec. B9, Design check 7", EQuationPriority.Key);
+      }, "DG6 Sec. B9, Design check 7", EQuationPriority.High);
 			}
 			else
 			{
@@ -39,7 +39,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						s_ag2.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {11}
 						e_b.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {12}
 						Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") // {13} - unit is [mm]
-      }, "DG6 Sec. B9, Design check 7", EQuationPriority.Key);
+      }, "DG6 Sec. B9, Design check 7", EQuationPriority.High);
 			}
 		}
 

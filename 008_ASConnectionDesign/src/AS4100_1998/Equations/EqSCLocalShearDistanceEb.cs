@@ -24,7 +24,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						s_ag3.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {10} - unit is [mm]
 						e_t.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {11} - unit is [mm]
 						Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") // {12} - unit is [mm]
-					}, "DG6 Sec. B9, Design check 7", EQuationPriority.Standard);
+					}, "DG6 Sec. B9, Design check 7", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -37,7 +37,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						s_ag3.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {9} - unit is [mm]
 						e_t.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {10} - unit is [mm]
 						Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") // {11} - unit is [mm]
-					}, "DG6 Sec. B9, Design check 7", EQuationPriority.Standard);
+					}, "DG6 Sec. B9, Design check 7", EQuationPriority.Medium);
 			}
 		}
 

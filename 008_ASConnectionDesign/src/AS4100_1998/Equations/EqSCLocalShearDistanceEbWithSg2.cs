@@ -26,7 +26,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						s_ag2.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {12} - unit is [mm]
 						e_t.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {13} - unit is [mm]
 						Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") // {14} - unit is [mm]
-					}, "DG6 Sec. B9, Design check 7", EQuationPriority.Standard);
+					}, "DG6 Sec. B9, Design check 7", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -39,7 +39,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						s_ag2.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {11} - unit is [mm]
 						e_t.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {12} - unit is [mm]
 						Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") // {13} - unit is [mm]
-					}, "DG6 Sec. B9, Design check 7", EQuationPriority.Standard);
+					}, "DG6 Sec. B9, Design check 7", EQuationPriority.Medium);
 			}
 		}
 

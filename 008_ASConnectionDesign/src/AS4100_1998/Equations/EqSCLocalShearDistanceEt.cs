@@ -20,7 +20,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						Nomenclature.DisplayName(Kind.d_f), // {8}
 						d_f.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {9} - unit is [mm]
 						Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") // {10} - unit is [mm]
-					}, "DG6 Sec. B9, Design check 7", EQuationPriority.Standard);
+					}, "DG6 Sec. B9, Design check 7", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -29,7 +29,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						Nomenclature.DisplayName(Kind.d_f), // {7}
 						d_f.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {8} - unit is [mm]
 						Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") // {9} - unit is [mm]
-					}, "DG6 Sec. B9, Design check 7", EQuationPriority.Standard);
+					}, "DG6 Sec. B9, Design check 7", EQuationPriority.Medium);
 			}
 		}
 

@@ -24,7 +24,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						Nomenclature.DisplayName(Kind.b_fbotCol), // {8}
 						b_fbotCol.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {9} - unit is [mm]
 						Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") // {10} - unit is [mm]
-					}, "DG6, Design check 1", EQuationPriority.Lowest);
+					}, "DG6, Design check 1", EQuationPriority.Low);
 			}
 			else
 			{
@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						Nomenclature.DisplayName(Kind.b_fbotCol), // {7}
 						b_fbotCol.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), // {8} - unit is [mm]
 						Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") // {9} - unit is [mm]
-					}, "DG6, Design check 1", EQuationPriority.Lowest);
+					}, "DG6, Design check 1", EQuationPriority.Low);
 			}
 		}
 

@@ -19,13 +19,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 						Nomenclature.DisplayName(Kind.L_h), // {6}
 						TimesFactor.ToSmartString(DataType.INT), // {7}
 						Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") // {8} - unit is [mm]
-					}, "DG6, Part C, Design check 1", EQuationPriority.Lowest);
+					}, "DG6, Part C, Design check 1", EQuationPriority.Low);
 			}
 			else
 			{
 				EqEquation.AddEquationToLog("{6} = 100 {2}[mm]{2}", new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 						Nomenclature.DisplayName(Kind.L_h) // {6}
-					}, "DG6, Part C, Design check 1", EQuationPriority.Lowest);
+					}, "DG6, Part C, Design check 1", EQuationPriority.Low);
 			}
 		}
 

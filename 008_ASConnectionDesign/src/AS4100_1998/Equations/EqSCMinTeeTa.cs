@@ -1,10 +1,6 @@
-using ASConnectionDesign.AS4100_1998.Worksteps.WsSCMinTee;
 using ConnectionDesignFramework.Design;
 using Bentley.Structural.Units;
 using General.Core;
-using General.Data.Database;
-using ConnectionDesignFramework.Logger.Interfaces;
-using ConnectionDesignFramework.Utility;
 
 // Calculation of minimum thickness of stub plate or minimum tee web thickness
 // t_a = 10 mm
@@ -36,13 +32,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // text.
                 AddEquationToLog("{6} = {7} * (10 {2}[mm]{2}) = {7} * (10 {2}[mm]{2}) = {5}{8}{5}", new string[]
                 {    _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,  Nomenclature.DisplayName(SS.SCWsMinTee_t_a),  TimesFactor.ToSmartString(),  Result.ToSmartString(DataType.Length,_BLBL1,_BLBL2)   },
-                "DG6, Part C, Design check 1", EQuationPriority.Normal);
+                "DG6, Part C, Design check 1", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 10 {2}[mm]{2}", new string[]
                 {    _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,  Nomenclature.DisplayName(SS.SCWsMinTee_t_a)   },
-                "DG6, Part C, Design check 1", EQuationPriority.Normal);
+                "DG6, Part C, Design check 1", EQuationPriority.Medium);
             }
         }
         /// <summary>

@@ -1,9 +1,5 @@
-using ASConnectionDesign.AS4100_1998.Worksteps.WsSCMinTee;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Data.Database;
-using ConnectionDesignFramework.Logger.Interfaces;
-using ConnectionDesignFramework.Utility;
 using MathExtensions;
 
 // Calculation of minimum thickness of stub plate or minimum tee web thickness
@@ -46,7 +42,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             t_w.ToSmartString(DataType.Length,_BLBL1,_BLBL2), beamGradeFactor.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
                             t_wb.ToSmartString(DataType.Length,_BLBL1,_BLBL2), Result.ToSmartString(DataType.Length,_BLBL1,_BLBL2)
                         },
-                        "DG6, Part C, Design check 1", EQuationPriority.Normal);
+                        "DG6, Part C, Design check 1", EQuationPriority.Medium);
             }
             else
             {
@@ -59,7 +55,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             t_w.ToSmartString(DataType.Length,_BLBL1,_BLBL2), beamGradeFactor.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
                             t_wb.ToSmartString(DataType.Length,_BLBL1,_BLBL2), Result.ToSmartString(DataType.Length,_BLBL1,_BLBL2)
                         },
-                        "DG6, Part C, Design check 1", EQuationPriority.Normal);
+                        "DG6, Part C, Design check 1", EQuationPriority.Medium);
             }
         }
         /// <summary>

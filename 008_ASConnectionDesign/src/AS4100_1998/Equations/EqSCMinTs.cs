@@ -1,9 +1,5 @@
-using ASConnectionDesign.AS4100_1998.Worksteps.WsSCMinTee;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Data.Database;
-using ConnectionDesignFramework.Logger.Interfaces;
-using ConnectionDesignFramework.Utility;
 using MathExtensions;
 
 // Stub plate: minimum thickness
@@ -43,7 +39,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             w_s.ToSmartString(DataType.Length,_BLBL1,_BLBL2), beamGradeFactor.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
                             t_wb.ToSmartString(DataType.Length,_BLBL1,_BLBL2), Result.ToSmartString(DataType.Length,_BLBL1,_BLBL2)
                         },
-                        "DG6, Part C, Design check 5", EQuationPriority.Normal);
+                        "DG6, Part C, Design check 5", EQuationPriority.Medium);
             }
             else
             {
@@ -58,7 +54,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             w_s.ToSmartString(DataType.Length,_BLBL1,_BLBL2), beamGradeFactor.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
                             t_wb.ToSmartString(DataType.Length,_BLBL1,_BLBL2), Result.ToSmartString(DataType.Length,_BLBL1,_BLBL2)
                         },
-                        "DG6, Part C, Design check 5", EQuationPriority.Normal);
+                        "DG6, Part C, Design check 5", EQuationPriority.Medium);
             }
         }
         /// <summary>

@@ -1,12 +1,8 @@
 using System;
 using System.Linq;
 
-using ASConnectionDesign.AS4100_1998.Worksteps.WsSCOneSideTee;
 using ConnectionDesignFramework.Design;
-using General.Data.Database;
 using General.Core;
-using ConnectionDesignFramework.Logger.Interfaces;
-using ConnectionDesignFramework.Utility;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -53,7 +49,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             f_local.ToSmartString(DataType.Stress,_BLBL1,_BLBL2),
                             Result.ToSmartString(DataType.Force,_BLBL1,_BLBL2)
                         },
-                        "DG6,  Design check 7", EQuationPriority.Normal);
+                        "DG6,  Design check 7", EQuationPriority.Medium);
             }
             else
             {
@@ -75,7 +71,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             f_local.ToSmartString(DataType.Stress,_BLBL1,_BLBL2),
                             Result.ToSmartString(DataType.Force,_BLBL1,_BLBL2)
                         },
-                        "DG6,  Design check 7", EQuationPriority.Normal);
+                        "DG6,  Design check 7", EQuationPriority.Medium);
             }
         }
         /// <summary>

@@ -1,9 +1,5 @@
-using ASConnectionDesign.AS4100_1998.Worksteps.WsSCOneSideTee;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Data.Database;
-using ConnectionDesignFramework.Logger.Interfaces;
-using ConnectionDesignFramework.Utility;
 using Bentley.Structural.Units;
 using MathExtensions;
 

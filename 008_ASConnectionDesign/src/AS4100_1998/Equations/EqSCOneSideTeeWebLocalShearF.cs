@@ -1,11 +1,7 @@
 using System;
 
-using ASConnectionDesign.AS4100_1998.Worksteps.WsSCOneSideTee;
 using ConnectionDesignFramework.Design;
-using General.Data.Database;
 using General.Core;
-using ConnectionDesignFramework.Logger.Interfaces;
-using ConnectionDesignFramework.Utility;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {

@@ -1,12 +1,8 @@
 using System;
 using System.Linq;
 
-using ASConnectionDesign.AS4100_1998.Worksteps.WsSCOneSideTee;
 using ConnectionDesignFramework.Design;
-using General.Data.Database;
 using General.Core;
-using ConnectionDesignFramework.Logger.Interfaces;
-using ConnectionDesignFramework.Utility;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {

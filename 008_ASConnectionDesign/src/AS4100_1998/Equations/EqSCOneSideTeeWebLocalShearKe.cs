@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AS4100_1998.CodeCheck;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -39,7 +38,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.GENERAL_INTEGER)
                     },
                     "DG6,  Design check 7",
-                    EQuationPriority.TERTIARY);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -61,7 +60,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.GENERAL_INTEGER)
                     },
                     "DG6,  Design check 7",
-                    EQuationPriority.TERTIARY);
+                    EQuationPriority.Low);
             }
         }
 

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AS4100_1998.CodeCheck;
 
 
 namespace ASConnectionDesign.AS4100_1998.Equations
@@ -34,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.GENERAL_INTEGER)
                     },
                     "DG6,  Design check 4",
-                    EQuationPriority.SECONDARY);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -52,7 +51,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.GENERAL_INTEGER)
                     },
                     "DG6,  Design check 4",
-                    EQuationPriority.SECONDARY);
+                    EQuationPriority.Medium);
             }
         }
 

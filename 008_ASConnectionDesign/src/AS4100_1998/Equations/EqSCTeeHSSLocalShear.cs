@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AS4100_1998.CodeCheck;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -32,7 +31,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
                     },
                     "DG6,  Design check 7",
-                    EQuationPriority.PRIMARY);
+                    EQuationPriority.High);
             }
             else
             {
@@ -50,7 +49,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
                     },
                     "DG6,  Design check 7",
-                    EQuationPriority.PRIMARY);
+                    EQuationPriority.High);
             }
         }
 

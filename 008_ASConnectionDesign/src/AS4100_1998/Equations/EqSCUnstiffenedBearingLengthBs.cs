@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AS4100_1998.CodeCheck;
 using MathExtensions;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
@@ -47,7 +46,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.GENERAL_INTEGER)
                     },
                     "DG6,  Design check 4",
-                    EQuationPriority.SECONDARY);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -75,7 +74,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.GENERAL_INTEGER)
                     },
                     "DG6,  Design check 4",
-                    EQuationPriority.SECONDARY);
+                    EQuationPriority.Medium);
             }
         }
 

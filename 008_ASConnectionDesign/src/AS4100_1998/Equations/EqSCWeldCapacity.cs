@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AS4100_1998.CodeCheck;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -37,7 +36,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
                     },
                     "DG6,  Design check 6",
-                    EQuationPriority.PRIMARY);
+                    EQuationPriority.High);
             }
             else
             {
@@ -57,7 +56,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
                     },
                     "DG6,  Design check 6",
-                    EQuationPriority.PRIMARY);
+                    EQuationPriority.High);
             }
         }
 

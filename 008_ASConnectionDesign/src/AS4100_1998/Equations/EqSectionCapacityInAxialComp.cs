@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AS4100_1998.CodeCheck;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -38,7 +37,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
                     },
                     "DG25 Sec. 4.11.6",
-                    EQuationPriority.SECONDARY);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -58,7 +57,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
                     },
                     "DG25 Sec. 4.11.6",
-                    EQuationPriority.SECONDARY);
+                    EQuationPriority.Medium);
             }
         }
 

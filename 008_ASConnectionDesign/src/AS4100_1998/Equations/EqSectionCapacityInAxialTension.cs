@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AS4100_1998.CodeCheck;
 using MathExtensions;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
@@ -43,7 +42,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
                     },
                     "DG25 Sec. 4.11.6",
-                    EQuationPriority.SECONDARY);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -67,7 +66,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
                     },
                     "DG25 Sec. 4.11.6",
-                    EQuationPriority.SECONDARY);
+                    EQuationPriority.Medium);
             }
         }
 

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using AS4100_1998.CodeCheck;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -42,7 +41,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.DESIGN_PROPERTIES, "{2}[", "]{2}")
                     },
                     "AISC360 Sec. D3-2",
-                    EQuationPriority.SECONDARY);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -64,7 +63,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.DESIGN_PROPERTIES, "{2}[", "]{2}")
                     },
                     "AISC360 Sec. D3-2",
-                    EQuationPriority.SECONDARY);
+                    EQuationPriority.Medium);
             }
         }
 

@@ -47,7 +47,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         t_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 18
                                                         d_e.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 19
                                                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-                                                    }, "DG7 Sec 9.6", EQuationPriority.MAIN);
+                                                    }, "DG7 Sec 9.6", EQuationPriority.High);
             }
             else
             {
@@ -75,7 +75,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         t_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 17
                                                         d_e.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 18
                                                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-                                                    }, "DG7 Sec 9.6", EQuationPriority.MAIN); 
+                                                    }, "DG7 Sec 9.6", EQuationPriority.High); 
             }
 
         }

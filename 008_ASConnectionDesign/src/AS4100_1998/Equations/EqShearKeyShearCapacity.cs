@@ -41,7 +41,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         t_k.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 14
                                                         f_yk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), // 15
                                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                                    }, "DG7 Sec 9.6", EQuationPriority.MAIN);
+                                                    }, "DG7 Sec 9.6", EQuationPriority.High);
             }
             else
             {
@@ -65,7 +65,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         t_k.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 13
                                                         f_yk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), // 14
                                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                                    }, "DG7 Sec 9.6", EQuationPriority.MAIN); 
+                                                    }, "DG7 Sec 9.6", EQuationPriority.High); 
             }
 
         }

@@ -42,7 +42,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         e_k.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 14
                                                         t_k.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 15
                                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                                    }, "DG7 Sec 9.6", EQuationPriority.MAIN);
+                                                    }, "DG7 Sec 9.6", EQuationPriority.High);
             }
             else
             {
@@ -66,7 +66,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         e_k.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 13
                                                         t_k.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 14
                                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                                    }, "DG7 Sec 9.6", EQuationPriority.MAIN); 
+                                                    }, "DG7 Sec 9.6", EQuationPriority.High); 
             }
         }
 

@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         NomenclatureBasePlate.DisplayName(37), // 8
                                                         b_k.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 9
                                                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                                                    }, "DG7 Sec 9.6", EQuationPriority.MAIN);
+                                                    }, "DG7 Sec 9.6", EQuationPriority.High);
             }
             else
             {
@@ -53,7 +53,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         NomenclatureBasePlate.DisplayName(37), // 7
                                                         b_k.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 8
                                                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                                                    }, "DG7 Sec 9.6", EQuationPriority.MAIN); 
+                                                    }, "DG7 Sec 9.6", EQuationPriority.High); 
             }
 
         }

@@ -39,7 +39,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         f_c.ToSmartString(DataType.Stress, "{2}[", "]{2}"), // 10
                                                         A_c.ToSmartString(DataType.Area, "{2}[", "]{2}"), // 11
                                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                                    }, "ACI 349-16 Cl. 11.7", EQuationPriority.VERYHIGH);
+                                                    }, "ACI 349-16 Cl. 11.7", EQuationPriority.High);
             }
             else
             {
@@ -59,7 +59,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         f_c.ToSmartString(DataType.Stress, "{2}[", "]{2}"), // 9
                                                         A_c.ToSmartString(DataType.Area, "{2}[", "]{2}"), // 10
                                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                                    }, "ACI 349-16 Cl. 11.7", EQuationPriority.VERYHIGH); 
+                                                    }, "ACI 349-16 Cl. 11.7", EQuationPriority.High); 
             }
 
         }

@@ -41,7 +41,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), // 14
                                                         A_e.ToSmartString(DataType.Area, "{2}[", "]{2}"), // 15
                                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                                    }, "DG25 Sec. 3.11.4", EQuationPriority.VERYHIGH);
+                                                    }, "DG25 Sec. 3.11.4", EQuationPriority.High);
             }
             else
             {
@@ -65,7 +65,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), // 13
                                                         A_e.ToSmartString(DataType.Area, "{2}[", "]{2}"), // 14
                                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                                    }, "DG25 Sec. 3.11.4", EQuationPriority.VERYHIGH); 
+                                                    }, "DG25 Sec. 3.11.4", EQuationPriority.High); 
             }
 
         }

@@ -40,7 +40,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         V_u.ToSmartString(DataType.Force, "{2}[", "]{2}"), // 12
                                                         fvmfva.ToSmartString(), // 13
                                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                                    }, "DG25 Sec. 3.11.4", EQuationPriority.VERYHIGH);
+                                                    }, "DG25 Sec. 3.11.4", EQuationPriority.High);
             }
             else
             {
@@ -62,7 +62,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         V_u.ToSmartString(DataType.Force, "{2}[", "]{2}"), // 11
                                                         fvmfva.ToSmartString(), // 12
                                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                                    }, "DG25 Sec. 3.11.4", EQuationPriority.VERYHIGH); 
+                                                    }, "DG25 Sec. 3.11.4", EQuationPriority.High); 
             }
 
         }

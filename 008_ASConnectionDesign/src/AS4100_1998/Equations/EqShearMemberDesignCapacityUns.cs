@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         NomenclatureHSSMitredKnee.DisplayName(20), // 8
                                                         phiV_v.ToSmartString(DataType.Force, "{2}[", "]{2}"), // 9
                                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                                    }, "DG25 Sec. 3.11.4", EQuationPriority.LOW);
+                                                    }, "DG25 Sec. 3.11.4", EQuationPriority.Low);
             }
             else
             {
@@ -53,7 +53,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                         NomenclatureHSSMitredKnee.DisplayName(20), // 7
                                                         phiV_v.ToSmartString(DataType.Force, "{2}[", "]{2}"), // 8
                                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                                    }, "DG25 Sec. 3.11.4", EQuationPriority.LOW); 
+                                                    }, "DG25 Sec. 3.11.4", EQuationPriority.Low); 
             }
 
         }

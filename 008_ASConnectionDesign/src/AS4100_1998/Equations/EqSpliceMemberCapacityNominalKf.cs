@@ -17,14 +17,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(280), TimesFactor.ToSmartString(), Nomenclature.DisplayName(7), Nomenclature.DisplayName(30),
                 A_e.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString() },
-                "DG13,  Design check 6", priority: EQuationPriority.Average);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(280), Nomenclature.DisplayName(7), Nomenclature.DisplayName(30),
                 A_e.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString() },
-                "DG13,  Design check 6", priority: EQuationPriority.Average);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
         }
 

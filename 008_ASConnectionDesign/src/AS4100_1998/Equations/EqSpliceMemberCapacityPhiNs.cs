@@ -20,14 +20,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(432), TimesFactor.ToSmartString(), Nomenclature.DisplayName(280), Nomenclature.DisplayName(34), Nomenclature.DisplayName(213),
                 k_f.ToSmartString(), A_n.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                "DG13,  Design check 6", priority: EQuationPriority.Average);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(432), Nomenclature.DisplayName(280), Nomenclature.DisplayName(34), Nomenclature.DisplayName(213),
                 k_f.ToSmartString(), A_n.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                "DG13,  Design check 6", priority: EQuationPriority.Average);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
         }
 

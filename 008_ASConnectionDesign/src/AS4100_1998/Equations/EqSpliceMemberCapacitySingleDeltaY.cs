@@ -17,14 +17,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * ({8} - {9}/2) = {7} * ({10} - {11}/2) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(161), TimesFactor.ToSmartString(), Nomenclature.DisplayName(661), Nomenclature.DisplayName(114),
                 y_bh.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "DG13,  Design check 6", priority: EQuationPriority.Average);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7} - {8}/2 = {9} - {10}/2 = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(161), Nomenclature.DisplayName(661), Nomenclature.DisplayName(114),
                 y_bh.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "DG13,  Design check 6", priority: EQuationPriority.Average);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
         }
 

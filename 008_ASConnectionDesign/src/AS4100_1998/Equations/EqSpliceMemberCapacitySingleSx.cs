@@ -24,14 +24,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * (({8}*{9}*({10} - {11} + {9}/2.0)) + (({10} - {11}){1}2{1}*{12}/2.0 + {11}{1}2{1}*{12}/2.0) + (({8} - {13}*{14})*{9}*({11} + {9}/2.0))) = {7} * (({15}*{16}*({17} - {18} + {16}/2.0)) + (({17} - {18}){1}2{1}*{19}/2.0 + {18}{1}2{1}*{19}/2.0) + (({15} - {20}*{21})*{16}*({18} + {16}/2.0))) = {5}{22}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(560), TimesFactor.ToSmartString(), Nomenclature.DisplayName(70), Nomenclature.DisplayName(574), Nomenclature.DisplayName(115), Nomenclature.DisplayName(662), Nomenclature.DisplayName(597), Nomenclature.DisplayName(367), Nomenclature.DisplayName(138),
                 b_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), y_bp.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}") },
-                "DG13,  Design check 6", priority: EQuationPriority.Average);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = ({7}*{8}*({9} - {10} + {8}/2.0)) + (({9} - {10}){1}2{1}*{11}/2.0 + {10}{1}2{1}*{11}/2.0) + (({7} - {12}*{13})*{8}*({10} + {8}/2.0)) = ({14}*{15}*({16} - {17} + {15}/2.0)) + (({16} - {17}){1}2{1}*{18}/2.0 + {17}{1}2{1}*{18}/2.0) + (({14} - {19}*{20})*{15}*({17} + {15}/2.0)) = {5}{21}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(560), Nomenclature.DisplayName(70), Nomenclature.DisplayName(574), Nomenclature.DisplayName(115), Nomenclature.DisplayName(662), Nomenclature.DisplayName(597), Nomenclature.DisplayName(367), Nomenclature.DisplayName(138),
                 b_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), y_bp.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}") },
-                "DG13,  Design check 6", priority: EQuationPriority.Average);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
         }
 

@@ -20,14 +20,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * ({8} - 2*{9}*{10}*{11}*(({12} - {11})/2)) = {7} * ({13} - 2*{14}*{15}*{16}*(({17} - {16})/2)) = {5}{18}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(560), TimesFactor.ToSmartString(), Nomenclature.DisplayName(559), Nomenclature.DisplayName(367), Nomenclature.DisplayName(138), Nomenclature.DisplayName(574), Nomenclature.DisplayName(114),
                 S_x.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), n_c.ToSmartString(), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}") },
-                "DG13,  Design check 6", priority: EQuationPriority.Average);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7} - 2*{8}*{9}*{10}*(({11} - {10})/2) = {12} - 2*{13}*{14}*{15}*(({16} - {15})/2) = {5}{17}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(560), Nomenclature.DisplayName(559), Nomenclature.DisplayName(367), Nomenclature.DisplayName(138), Nomenclature.DisplayName(574), Nomenclature.DisplayName(114),
                 S_x.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), n_c.ToSmartString(), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}") },
-                "DG13,  Design check 6", priority: EQuationPriority.Average);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
         }
 

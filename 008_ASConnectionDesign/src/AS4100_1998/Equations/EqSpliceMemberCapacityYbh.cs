@@ -21,14 +21,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * (({8}*({9}/2) - {10}*{11}*{12}*{12}/2)/({8} - {10}*{11}*{12})) = {7} * (({13}*({14}/2) - {15}*{16}*{17}*{17}/2)/({13} - {15}*{16}*{17})) = {5}{18}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(661), TimesFactor.ToSmartString(), Nomenclature.DisplayName(0), Nomenclature.DisplayName(114), Nomenclature.DisplayName(367), Nomenclature.DisplayName(138), Nomenclature.DisplayName(574),
                 A.ToSmartString(DataType.Area, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "DG13,  Design check 6", priority: EQuationPriority.Average);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = ({7}*({8}/2) - {9}*{10}*{11}*{11}/2)/({7} - {9}*{10}*{11}) = ({12}*({13}/2) - {14}*{15}*{16}*{16}/2)/({12} - {14}*{15}*{16}) = {5}{17}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(661), Nomenclature.DisplayName(0), Nomenclature.DisplayName(114), Nomenclature.DisplayName(367), Nomenclature.DisplayName(138), Nomenclature.DisplayName(574),
                 A.ToSmartString(DataType.Area, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "DG13,  Design check 6", priority: EQuationPriority.Average);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
         }
 

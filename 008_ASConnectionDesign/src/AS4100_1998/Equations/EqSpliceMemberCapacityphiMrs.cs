@@ -20,14 +20,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * ({8}*(1 - {9}/{10})) = {7} * ({11}*(1 - {12}/{13})) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(418), TimesFactor.ToSmartString(), Nomenclature.DisplayName(425), Nomenclature.DisplayName(362), Nomenclature.DisplayName(432),
                 phi_M_sx.ToSmartString(DataType.Moment, "{2}[", "]{2}"), N.ToSmartString(DataType.Force, "{2}[", "]{2}"), phi_N_s.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },
-                "DG13,  Design check 6", priority: EQuationPriority.Average);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*(1 - {8}/{9}) = {10}*(1 - {11}/{12}) = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(418), Nomenclature.DisplayName(425), Nomenclature.DisplayName(362), Nomenclature.DisplayName(432),
                 phi_M_sx.ToSmartString(DataType.Moment, "{2}[", "]{2}"), N.ToSmartString(DataType.Force, "{2}[", "]{2}"), phi_N_s.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },
-                "DG13,  Design check 6", priority: EQuationPriority.Average);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
         }
 

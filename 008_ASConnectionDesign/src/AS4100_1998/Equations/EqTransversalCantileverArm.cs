@@ -1,12 +1,5 @@
-using ASConnectionDesign.AS4100_1998.Exposer;
-using ASConnectionDesign.AS4100_1998_Brace.Exposer;
-using ASConnectionDesign.AS4100_1998.Exposer;
-using ASConnectionDesign.AS4100_1998.Enumerations;
-using ConnectionDesign.NamesOfAttributes.Nomenclature;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.WeldedBeamElements.Uniform_Beams.Welded_Shapes;
 using General.Core;
-using SteelFrameConnectionElements.SectionElements;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -28,12 +21,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}"
 					, new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(5), TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(5), a_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }
 					, "DG7 Sec 9.2"
-					, EQuationPriority.RequiredLowPriority);
+					, EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = {7} = {5}{9}{5}"
 				   , new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(5), NomenclatureBasePlate.DisplayName(5), a_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }
 				   , "DG7 Sec 9.2"
-				   , EQuationPriority.RequiredLowPriority);
+				   , EQuationPriority.Low);
 		}
 		#endregion
 		#region Methods

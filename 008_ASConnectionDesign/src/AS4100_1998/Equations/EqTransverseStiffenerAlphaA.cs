@@ -1,12 +1,5 @@
-using ASConnectionDesign.AS4100_1998.Exposer;
-using ASConnectionDesign.AS4100_1998_Brace.Exposer;
-using ASConnectionDesign.AS4100_1998.Exposer;
-using ASConnectionDesign.AS4100_1998.Enumerations;
-using ConnectionDesign.NamesOfAttributes.Nomenclature;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.WeldedBeamElements.Uniform_Beams.Welded_Shapes;
 using General.Core;
-using SteelFrameConnectionElements.SectionElements;
 using System;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
@@ -24,12 +17,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				AddEquationToLog("{6} = {7} * (2100*({8} - 13.5)/({8}{1}2{1} - 15.3*{8} + 2050)) = {7} * (2100*({9} - 13.5)/({9}{1}2{1} - 15.3*{9} + 2050)) = {5}{10}{5}"
 					, new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(51), TimesFactor.ToSmartString(), Nomenclature.DisplayName(335), lambda_n.ToSmartString(), Result.ToSmartString() }
 					, "DG. 12 p. 49"
-					, EQuationPriority.RequiredLowPriority);
+					, EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = 2100*({7} - 13.5)/({7}{1}2{1} - 15.3*{7} + 2050) = 2100*({8} - 13.5)/({8}{1}2{1} - 15.3*{8} + 2050) = {5}{9}{5}"
 				   , new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(51), Nomenclature.DisplayName(335), lambda_n.ToSmartString(), Result.ToSmartString() }
 				   , "DG. 12 p. 49"
-				   , EQuationPriority.RequiredLowPriority);
+				   , EQuationPriority.Low);
 		}
 
 		#endregion

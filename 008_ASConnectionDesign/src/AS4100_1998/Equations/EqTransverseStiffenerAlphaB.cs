@@ -1,12 +1,5 @@
-using ASConnectionDesign.AS4100_1998.Exposer;
-using ASConnectionDesign.AS4100_1998_Brace.Exposer;
-using ASConnectionDesign.AS4100_1998.Exposer;
-using ASConnectionDesign.AS4100_1998.Enumerations;
-using ConnectionDesign.NamesOfAttributes.Nomenclature;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.WeldedBeamElements.Uniform_Beams.Welded_Shapes;
 using General.Core;
-using SteelFrameConnectionElements.SectionElements;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -26,12 +19,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				AddEquationToLog("{6} = {7} * (0.50) = {7} * (0.50) = {5}{8}{5}"
 					, new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(53), TimesFactor.ToSmartString(), Result.ToSmartString() }
 					, "DG. 12 p. 49"
-					, EQuationPriority.RequiredLowPriority);
+					, EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = 0.50"
 				   , new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(53) }
 				   , "DG. 12 p. 49"
-				   , EQuationPriority.RequiredLowPriority);
+				   , EQuationPriority.Low);
 		}
 
 		#endregion

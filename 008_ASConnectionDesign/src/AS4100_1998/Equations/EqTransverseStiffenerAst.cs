@@ -1,12 +1,5 @@
-using ASConnectionDesign.AS4100_1998.Exposer;
-using ASConnectionDesign.AS4100_1998_Brace.Exposer;
-using ASConnectionDesign.AS4100_1998.Exposer;
-using ASConnectionDesign.AS4100_1998.Enumerations;
-using ConnectionDesign.NamesOfAttributes.Nomenclature;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.WeldedBeamElements.Uniform_Beams.Welded_Shapes;
 using General.Core;
-using SteelFrameConnectionElements.SectionElements;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -27,12 +20,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				AddEquationToLog("{6} = {7} * (2.0*{8}*{9} + ({10} + {11})*{12}) = {7} * (2.0*{13}*{14} + ({15} + {16})*{17}) = {5}{18}{5}"
 					, new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(42), TimesFactor.ToSmartString(), Nomenclature.DisplayName(69), Nomenclature.DisplayName(595), Nomenclature.DisplayName(319), Nomenclature.DisplayName(320), Nomenclature.DisplayName(602), b_es.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_s.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_w1.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_w2.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }
 					, "DG. 12 p. 66"
-					, EQuationPriority.RequiredLowPriority);
+					, EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = 2.0*{7}*{8} + ({9} + {10})*{11} = 2.0*{12}*{13} + ({14} + {15})*{16} = {5}{17}{5}"
 					   , new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(42), Nomenclature.DisplayName(69), Nomenclature.DisplayName(595), Nomenclature.DisplayName(319), Nomenclature.DisplayName(320), Nomenclature.DisplayName(602), b_es.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_s.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_w1.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_w2.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }
 					   , "DG. 12 p. 66"
-					   , EQuationPriority.RequiredLowPriority);
+					   , EQuationPriority.Low);
 		}
 		#endregion
 		#region Methods

@@ -1,12 +1,5 @@
-using ASConnectionDesign.AS4100_1998.Exposer;
-using ASConnectionDesign.AS4100_1998_Brace.Exposer;
-using ASConnectionDesign.AS4100_1998.Exposer;
-using ASConnectionDesign.AS4100_1998.Enumerations;
-using ConnectionDesign.NamesOfAttributes.Nomenclature;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.WeldedBeamElements.Uniform_Beams.Welded_Shapes;
 using General.Core;
-using SteelFrameConnectionElements.SectionElements;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -25,12 +18,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				AddEquationToLog("{6} = {7} * (0.90*{8}*{9}*{10}*{11}) = {7} * (0.90*{12}*{13}*{14}*{15}) = {5}{16}{5}"
 					, new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(439), TimesFactor.ToSmartString(), Nomenclature.DisplayName(55), Nomenclature.DisplayName(280), Nomenclature.DisplayName(49), Nomenclature.DisplayName(230), alpha_c.ToSmartString(), k_f.ToSmartString(), A_ws.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yws.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }
 					, "DG. 12 p. 65"
-					, EQuationPriority.RequiredLowPriority);
+					, EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = 0.90*{7}*{8}*{9}*{10} = 0.90*{11}*{12}*{13}*{14} = {5}{15}{5}"
 				   , new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(439), Nomenclature.DisplayName(55), Nomenclature.DisplayName(280), Nomenclature.DisplayName(49), Nomenclature.DisplayName(230), alpha_c.ToSmartString(), k_f.ToSmartString(), A_ws.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yws.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }
 				   , "DG. 12 p. 65"
-				   , EQuationPriority.RequiredLowPriority);
+				   , EQuationPriority.Low);
 		}
 		#endregion
 		#region Methods

@@ -1,12 +1,5 @@
-using ASConnectionDesign.AS4100_1998.Exposer;
-using ASConnectionDesign.AS4100_1998_Brace.Exposer;
-using ASConnectionDesign.AS4100_1998.Exposer;
-using ASConnectionDesign.AS4100_1998.Enumerations;
-using ConnectionDesign.NamesOfAttributes.Nomenclature;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.WeldedBeamElements.Uniform_Beams.Welded_Shapes;
 using General.Core;
-using SteelFrameConnectionElements.SectionElements;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -24,12 +17,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				AddEquationToLog("{6} = {7} * ({8} + 0.90*{9}*{10}) = {7} * ({11} + 0.90*{12}*{13}) = {5}{14}{5}"
 					, new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(441), TimesFactor.ToSmartString(), Nomenclature.DisplayName(451), Nomenclature.DisplayName(40), Nomenclature.DisplayName(227), phi_R_wy.ToSmartString(DataType.Force, "{2}[", "]{2}"), A_s.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }
 					, "DG. 12 p. 65"
-					, EQuationPriority.RequiredLowPriority);
+					, EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = {7} + 0.90*{8}*{9} = {10} + 0.90*{11}*{12} = {5}{13}{5}"
 				   , new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(441), Nomenclature.DisplayName(451), Nomenclature.DisplayName(40), Nomenclature.DisplayName(227), phi_R_wy.ToSmartString(DataType.Force, "{2}[", "]{2}"), A_s.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }
 				   , "DG. 12 p. 65"
-				   , EQuationPriority.RequiredLowPriority);
+				   , EQuationPriority.Low);
 		}
 		#endregion
 		#region Methods

@@ -1,12 +1,5 @@
-using ASConnectionDesign.AS4100_1998.Exposer;
-using ASConnectionDesign.AS4100_1998_Brace.Exposer;
-using ASConnectionDesign.AS4100_1998.Exposer;
-using ASConnectionDesign.AS4100_1998.Enumerations;
-using ConnectionDesign.NamesOfAttributes.Nomenclature;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.WeldedBeamElements.Uniform_Beams.Welded_Shapes;
 using General.Core;
-using SteelFrameConnectionElements.SectionElements;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -25,12 +18,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				AddEquationToLog("{6} = {7} * ({8} - {9}) = {7} * ({10} - {11}) = {5}{12}{5}"
 					, new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(440), TimesFactor.ToSmartString(), Nomenclature.DisplayName(371), Nomenclature.DisplayName(451), N_cs.ToSmartString(DataType.Force, "{2}[", "]{2}"), phi_R_wy.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }
 					, "DG. 12 p. 65"
-					, EQuationPriority.VeryHighPriority);
+					, EQuationPriority.High);
 			else
 				AddEquationToLog("{6} = {7} - {8} = {9} - {10} = {5}{11}{5}"
 				   , new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(440), Nomenclature.DisplayName(371), Nomenclature.DisplayName(451), N_cs.ToSmartString(DataType.Force, "{2}[", "]{2}"), phi_R_wy.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }
 				   , "DG. 12 p. 65"
-				   , EQuationPriority.VeryHighPriority);
+				   , EQuationPriority.High);
 		}
 		#endregion
 		#region Methods

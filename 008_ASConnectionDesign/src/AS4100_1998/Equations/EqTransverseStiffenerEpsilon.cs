@@ -20,11 +20,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ((({8}/90){1}2{1} + 1 + {9})/(2.0*({8}/90){1}2{1})) = {7} * ((({10}/90){1}2{1} + 1 + {11})/(2.0*({10}/90){1}2{1})) = {5}{12}{5}",
                     new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",   Nomenclature.DisplayName(eNomenclature.epsilon), TimesFactor.ToSmartString(), Nomenclature.DisplayName(eNomenclature.lambda), Nomenclature.DisplayName(eNomenclature.eta), lambda.ToSmartString(), eta.ToSmartString(), Result.ToSmartString()}
-                    , "DG. 12 p. 49", EQuationPriority.Critical);
+                    , "DG. 12 p. 49", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = (({7}/90){1}2{1} + 1 + {8})/(2.0*({7}/90){1}2{1}) = (({9}/90){1}2{1} + 1 + {10})/(2.0*({9}/90){1}2{1}) = {5}{11}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(eNomenclature.epsilon), Nomenclature.DisplayName(eNomenclature.lambda), Nomenclature.DisplayName(eNomenclature.eta), lambda.ToSmartString(), eta.ToSmartString(), Result.ToSmartString()}
-                    , "DG. 12 p. 49", EQuationPriority.Critical);
+                    , "DG. 12 p. 49", EQuationPriority.High);
         }        
         public static double Calc(double TimesFactor, double lambda, double eta)
         {

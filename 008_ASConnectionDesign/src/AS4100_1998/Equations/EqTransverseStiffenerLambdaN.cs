@@ -19,11 +19,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (({8}/{9})*({10}){1}1/2{1}*({11}/(250 {2}[MPa]{2})){1}1/2{1}) = {7} * (({12}/{13})*({14}){1}1/2{1}*({15}/(250 {2}[MPa]{2})){1}1/2{1}) = {5}{16}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(eNomenclature.lambda_n), TimesFactor.ToSmartString(), Nomenclature.DisplayName(eNomenclature.l_e), Nomenclature.DisplayName(eNomenclature.r_ws), Nomenclature.DisplayName(eNomenclature.k_f), Nomenclature.DisplayName(eNomenclature.f_y), l_e.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_ws.ToSmartString(DataType.Length, "{2}[", "]{2}"), k_f.ToSmartString(), f_ywc.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString()}
-                    , "DG. 12 p. 49", EQuationPriority.Normal);
+                    , "DG. 12 p. 49", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = ({7}/{8})*({9}){1}1/2{1}*({10}/(250 {2}[MPa]{2})){1}1/2{1} = ({11}/{12})*({13}){1}1/2{1}*({14}/(250 {2}[MPa]{2})){1}1/2{1} = {5}{15}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(eNomenclature.lambda_n), Nomenclature.DisplayName(eNomenclature.l_e), Nomenclature.DisplayName(eNomenclature.r_ws), Nomenclature.DisplayName(eNomenclature.k_f), Nomenclature.DisplayName(eNomenclature.f_y), l_e.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_ws.ToSmartString(DataType.Length, "{2}[", "]{2}"), k_f.ToSmartString(), f_ywc.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString()}
-                    , "DG. 12 p. 49", EQuationPriority.Normal);
+                    , "DG. 12 p. 49", EQuationPriority.Medium);
         }
         public static double Calc(double TimesFactor, double l_e, double r_ws, double k_f, double f_ywc)
         {

@@ -18,11 +18,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (0.70*({8} - 2*{9})) = {7} * (0.70*({10} - 2*{11})) = {5}{12}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(eNomenclature.l_e), TimesFactor.ToSmartString(), Nomenclature.DisplayName(eNomenclature.d_col), Nomenclature.DisplayName(eNomenclature.t_fc), d_col.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_fc.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}
-                    , "DG. 12 p. 65", EQuationPriority.Critical);
+                    , "DG. 12 p. 65", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = 0.70*({7} - 2*{8}) = 0.70*({9} - 2*{10}) = {5}{11}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(eNomenclature.l_e), Nomenclature.DisplayName(eNomenclature.d_col), Nomenclature.DisplayName(eNomenclature.t_fc), d_col.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_fc.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}
-                    , "DG. 12 p. 65", EQuationPriority.Critical);
+                    , "DG. 12 p. 65", EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double d_col, double t_fc)
         {

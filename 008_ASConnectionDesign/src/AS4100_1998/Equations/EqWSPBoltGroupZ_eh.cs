@@ -1,10 +1,7 @@
 using System;
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using Bentley.Structural.Units;
-using Bentley.Structural.SteelConnectionDesign;
-using ASConnectionDesign.AS4100_1998.Properties;
 using ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
@@ -24,7 +21,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			
 				// The first six array entries are markup tokens referenced as {0} to {5}, so
 				// values start at {6}. {5} brackets the result and {2} brackets units.
-				EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(), Convert.ToString(Result)}, "", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(), Convert.ToString(Result)}, "", EQuationPriority.Low);
 			
 			
 		}
@@ -35,11 +32,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			// "factor * (...)" form is written.
 			if (EqEquation.MustApplyTimesFactor(TimesFactor))
 			{
-				EqEquation.AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ep), TimesFactor.ToSmartString(), Result.ToSmartString()}, "DG3 Sec. 10.3.2", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ep), TimesFactor.ToSmartString(), Result.ToSmartString()}, "DG3 Sec. 10.3.2", EQuationPriority.Low);
 			}
 			else
 			{
-				EqEquation.AddEquationToLog("{6} = 1", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ep)}, "DG3 Sec. 10.3.2", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6} = 1", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ep)}, "DG3 Sec. 10.3.2", EQuationPriority.Low);
 			}
 			
 			
@@ -49,11 +46,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			
 			if (EqEquation.MustApplyTimesFactor(TimesFactor))
 			{
-				EqEquation.AddEquationToLog("{6} = {7} * ({8}/({9}*({10} - 1)*{11}*{10})) = {7} * ({12}/({13}*({14} - 1)*{15}*{14})) = {5}{16}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ep), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NM.NM__I_bp), Nomenclature.DisplayName(NM.NM__e), Nomenclature.DisplayName(NM.NM__n_p), Nomenclature.DisplayName(NM.NM__s_p), I_bp.ToSmartString(DataType.Area, "{2}[", "]{2}"), e.ToSmartString(DataType.Distance, "{2}[", "]{2}"), n_p.ToSmartString(), s_p.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString()}, "DG3 Sec. 10.3.2", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6} = {7} * ({8}/({9}*({10} - 1)*{11}*{10})) = {7} * ({12}/({13}*({14} - 1)*{15}*{14})) = {5}{16}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ep), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NM.NM__I_bp), Nomenclature.DisplayName(NM.NM__e), Nomenclature.DisplayName(NM.NM__n_p), Nomenclature.DisplayName(NM.NM__s_p), I_bp.ToSmartString(DataType.Area, "{2}[", "]{2}"), e.ToSmartString(DataType.Distance, "{2}[", "]{2}"), n_p.ToSmartString(), s_p.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString()}, "DG3 Sec. 10.3.2", EQuationPriority.Low);
 			}
 			else
 			{
-				EqEquation.AddEquationToLog("{6} = {7}/({8}*({9} - 1)*{10}*{9}) = {11}/({12}*({13} - 1)*{14}*{13}) = {5}{15}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ep), Nomenclature.DisplayName(NM.NM__I_bp), Nomenclature.DisplayName(NM.NM__e), Nomenclature.DisplayName(NM.NM__n_p), Nomenclature.DisplayName(NM.NM__s_p), I_bp.ToSmartString(DataType.Area, "{2}[", "]{2}"), e.ToSmartString(DataType.Distance, "{2}[", "]{2}"), n_p.ToSmartString(), s_p.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString()}, "DG3 Sec. 10.3.2", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6} = {7}/({8}*({9} - 1)*{10}*{9}) = {11}/({12}*({13} - 1)*{14}*{13}) = {5}{15}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ep), Nomenclature.DisplayName(NM.NM__I_bp), Nomenclature.DisplayName(NM.NM__e), Nomenclature.DisplayName(NM.NM__n_p), Nomenclature.DisplayName(NM.NM__s_p), I_bp.ToSmartString(DataType.Area, "{2}[", "]{2}"), e.ToSmartString(DataType.Distance, "{2}[", "]{2}"), n_p.ToSmartString(), s_p.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString()}, "DG3 Sec. 10.3.2", EQuationPriority.Low);
 			}
 			
 			

@@ -1,10 +1,7 @@
 using System;
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using Bentley.Structural.Units;
-using Bentley.Structural.SteelConnectionDesign;
-using ASConnectionDesign.AS4100_1998.Properties;
 using ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
@@ -23,7 +20,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			
 				// The written line shows the condition's display name and the result. The flag
 				// itself is returned unchanged.
-				EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(), Convert.ToString(Result)}, "", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(), Convert.ToString(Result)}, "", EQuationPriority.Low);
 			
 			
 		}
@@ -32,11 +29,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			
 			if (EqEquation.MustApplyTimesFactor(TimesFactor))
 			{
-				EqEquation.AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ev), TimesFactor.ToSmartString(), Result.ToSmartString()}, "DG3 Sec. 10.3.2", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ev), TimesFactor.ToSmartString(), Result.ToSmartString()}, "DG3 Sec. 10.3.2", EQuationPriority.Low);
 			}
 			else
 			{
-				EqEquation.AddEquationToLog("{6} = 1", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ev)}, "DG3 Sec. 10.3.2", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6} = 1", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ev)}, "DG3 Sec. 10.3.2", EQuationPriority.Low);
 			}
 			
 			
@@ -48,11 +45,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			{
 				// The value arguments follow the parameter order n_p, e, s_g2, I_bp, which must
 				// stay aligned with placeholders {12} to {15}.
-				EqEquation.AddEquationToLog("{6} = {7} * (1/(1 + {8}*{9}*{10}/{11})) = {7} * (1/(1 + {12}*{13}*{14}/{15})) = {5}{16}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ev), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NM.NM__n_p), Nomenclature.DisplayName(NM.NM__e), Nomenclature.DisplayName(NM.NM__s_g2), Nomenclature.DisplayName(NM.NM__I_bp), n_p.ToSmartString(), e.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_g2.ToSmartString(DataType.Distance, "{2}[", "]{2}"), I_bp.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString()}, "DG3 Sec. 10.3.2", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6} = {7} * (1/(1 + {8}*{9}*{10}/{11})) = {7} * (1/(1 + {12}*{13}*{14}/{15})) = {5}{16}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ev), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NM.NM__n_p), Nomenclature.DisplayName(NM.NM__e), Nomenclature.DisplayName(NM.NM__s_g2), Nomenclature.DisplayName(NM.NM__I_bp), n_p.ToSmartString(), e.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_g2.ToSmartString(DataType.Distance, "{2}[", "]{2}"), I_bp.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString()}, "DG3 Sec. 10.3.2", EQuationPriority.Low);
 			}
 			else
 			{
-				EqEquation.AddEquationToLog("{6} = 1/(1 + {7}*{8}*{9}/{10}) = 1/(1 + {11}*{12}*{13}/{14}) = {5}{15}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ev), Nomenclature.DisplayName(NM.NM__n_p), Nomenclature.DisplayName(NM.NM__e), Nomenclature.DisplayName(NM.NM__s_g2), Nomenclature.DisplayName(NM.NM__I_bp), n_p.ToSmartString(), e.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_g2.ToSmartString(DataType.Distance, "{2}[", "]{2}"), I_bp.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString()}, "DG3 Sec. 10.3.2", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6} = 1/(1 + {7}*{8}*{9}/{10}) = 1/(1 + {11}*{12}*{13}/{14}) = {5}{15}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__I_ev), Nomenclature.DisplayName(NM.NM__n_p), Nomenclature.DisplayName(NM.NM__e), Nomenclature.DisplayName(NM.NM__s_g2), Nomenclature.DisplayName(NM.NM__I_bp), n_p.ToSmartString(), e.ToSmartString(DataType.Distance, "{2}[", "]{2}"), s_g2.ToSmartString(DataType.Distance, "{2}[", "]{2}"), I_bp.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString()}, "DG3 Sec. 10.3.2", EQuationPriority.Low);
 			}
 			
 			

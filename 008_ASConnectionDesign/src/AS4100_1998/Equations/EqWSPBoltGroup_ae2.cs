@@ -1,9 +1,6 @@
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using Bentley.Structural.Units;
-using Bentley.Structural.SteelConnectionDesign;
-using ASConnectionDesign.AS4100_1998.Properties;
 using ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations

@@ -1,10 +1,7 @@
 using System;
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using Bentley.Structural.Units;
-using Bentley.Structural.SteelConnectionDesign;
-using ASConnectionDesign.AS4100_1998.Properties;
 using ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
@@ -20,7 +17,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 		private static void WriteConditionToLog(bool IsTopCoped, bool Result)
 		{
 			
-				EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__IsTopCoped), IsTopCoped.ToString(), Convert.ToString(Result)}, "", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__IsTopCoped), IsTopCoped.ToString(), Convert.ToString(Result)}, "", EQuationPriority.Low);
 			
 			
 		}
@@ -29,11 +26,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			
 			if (EqEquation.MustApplyTimesFactor(TimesFactor))
 			{
-				EqEquation.AddEquationToLog("{6} = {7} * ({8} - {9}) = {7} * ({10} - {11}) = {5}{12}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__a_es), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NM.NM__a), Nomenclature.DisplayName(NM.NM__d_ct), a.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_ct.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6} = {7} * ({8} - {9}) = {7} * ({10} - {11}) = {5}{12}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__a_es), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NM.NM__a), Nomenclature.DisplayName(NM.NM__d_ct), a.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_ct.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Low);
 			}
 			else
 			{
-				EqEquation.AddEquationToLog("{6} = {7} - {8} = {9} - {10} = {5}{11}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__a_es), Nomenclature.DisplayName(NM.NM__a), Nomenclature.DisplayName(NM.NM__d_ct), a.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_ct.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6} = {7} - {8} = {9} - {10} = {5}{11}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__a_es), Nomenclature.DisplayName(NM.NM__a), Nomenclature.DisplayName(NM.NM__d_ct), a.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_ct.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Low);
 			}
 			
 			
@@ -45,11 +42,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			{
 				// The written formula shows 1000 with no unit, while the result is formatted as a
 				// distance.
-				EqEquation.AddEquationToLog("{6} = {7} * (1000) = {7} * (1000) = {5}{8}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__a_es), TimesFactor.ToSmartString(), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6} = {7} * (1000) = {7} * (1000) = {5}{8}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__a_es), TimesFactor.ToSmartString(), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Low);
 			}
 			else
 			{
-				EqEquation.AddEquationToLog("{6} = 1000", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__a_es)}, "DG3 Fig. 10", EQuationPriority.Optional);
+				EqEquation.AddEquationToLog("{6} = 1000", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM__a_es)}, "DG3 Fig. 10", EQuationPriority.Low);
 			}
 			
 			

@@ -3,7 +3,6 @@ using Bentley.GeometryNET;
 using Bentley.Structural.Units;
 using General.Core;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Data.ConnectionDesign;
 
 //-----------------------------------------------------------------------
 #pragma warning disable 1591 // Warning CS1591: Missing XML comment for publicly visible type or member

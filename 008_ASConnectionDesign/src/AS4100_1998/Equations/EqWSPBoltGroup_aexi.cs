@@ -4,7 +4,6 @@ using Bentley.GeometryNET;
 using Bentley.Structural.Units;
 using General.Core;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Data.ConnectionDesign;
 using MathExtensions;
 
 //-----------------------------------------------------------------------

@@ -26,7 +26,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       Convert.ToString(Result)
                   },
                   string.Empty,
-                  EQuationPriority.Must);
+                  EQuationPriority.High);
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                       },
                       "Handbook 1 Sec. 6.6",
-                      EQuationPriority.Must);
+                      EQuationPriority.High);
             }
             else
             {
@@ -71,7 +71,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                       },
                       "Handbook 1 Sec. 6.6",
-                      EQuationPriority.Must);
+                      EQuationPriority.High);
             }
         }
 
@@ -97,7 +97,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                       },
                       "Handbook 1 Sec. 6.4",
-                      EQuationPriority.Must);
+                      EQuationPriority.High);
             }
             else
             {
@@ -115,7 +115,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                       },
                       "Handbook 1 Sec. 6.4",
-                      EQuationPriority.Must);
+                      EQuationPriority.High);
             }
         }
 

@@ -24,7 +24,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       Convert.ToString(Result)
                   },
                   string.Empty,
-                  EQuationPriority.Must);
+                  EQuationPriority.High);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                       },
                       "DG3 Sec. 10.1",
-                      EQuationPriority.Must);
+                      EQuationPriority.High);
             }
             else
             {
@@ -60,7 +60,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                       },
                       "DG3 Sec. 10.1",
-                      EQuationPriority.Must);
+                      EQuationPriority.High);
             }
         }
 
@@ -85,7 +85,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                       },
                       "DG3 Sec. 10.2",
-                      EQuationPriority.Must);
+                      EQuationPriority.High);
             }
             else
             {
@@ -101,7 +101,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                       },
                       "DG3 Sec. 10.2",
-                      EQuationPriority.Must);
+                      EQuationPriority.High);
             }
         }
 

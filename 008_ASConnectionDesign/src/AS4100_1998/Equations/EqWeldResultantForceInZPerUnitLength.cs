@@ -1,5 +1,4 @@
 using ASConnectionDesign.AS4100_1998;
-using ConnectionDesignFramework.Aux;
 using General.Core;
 using ConnectionDesignFramework.Design;
 

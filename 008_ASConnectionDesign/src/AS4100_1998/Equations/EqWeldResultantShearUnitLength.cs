@@ -1,6 +1,5 @@
 using ASConnectionDesign.AS4100_1998;
 using System;
-using ConnectionDesignFramework.Aux;
 using General.Core;
 using ConnectionDesignFramework.Design;
 namespace ASConnectionDesign.AS4100_1998.Equations

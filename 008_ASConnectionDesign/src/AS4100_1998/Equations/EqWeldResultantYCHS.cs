@@ -1,5 +1,4 @@
 using ASConnectionDesign.AS4100_1998;
-using ConnectionDesignFramework.Aux;
 using General.Core;
 using ConnectionDesignFramework.Design;
 namespace ASConnectionDesign.AS4100_1998.Equations
@@ -8,7 +7,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
     public class EqWeldResultantYCHS : EqEquation
     {
         /// <summary>
-        /// Writes the equation to the report log. EQuationPriority.Third is passed in both
+        /// Writes the equation to the report log. EQuationPriority.Low is passed in both
         /// branches, so both forms are logged at the same priority.
         /// </summary>
         private static void WriteToLog(
@@ -36,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     L_we.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
                     "DG25 Sec. 3.11.5",
-                    EQuationPriority.Third);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -54,7 +53,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     L_we.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
                     "DG25 Sec. 3.11.5",
-                    EQuationPriority.Third);
+                    EQuationPriority.Low);
             }
         }
         /// <summary>

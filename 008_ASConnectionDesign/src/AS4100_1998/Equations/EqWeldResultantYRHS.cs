@@ -1,5 +1,4 @@
 using ASConnectionDesign.AS4100_1998;
-using ConnectionDesignFramework.Aux;
 using General.Core;
 using ConnectionDesignFramework.Design;
 namespace ASConnectionDesign.AS4100_1998.Equations
@@ -8,7 +7,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
     public class EqWeldResultantYRHS : EqEquation
     {
         /// <summary>
-        /// Writes the equation to the report log at EQuationPriority.Third. The "(2*...)" in both
+        /// Writes the equation to the report log at EQuationPriority.Low. The "(2*...)" in both
         /// templates must stay in step with the 2 * d_w used in Calc.
         /// </summary>
         private static void WriteToLog(
@@ -36,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     d_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
                     "DG25 Sec. 3.11.5",
-                    EQuationPriority.Third);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -54,7 +53,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     d_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
                     "DG25 Sec. 3.11.5",
-                    EQuationPriority.Third);
+                    EQuationPriority.Low);
             }
         }
         public static double Calc(

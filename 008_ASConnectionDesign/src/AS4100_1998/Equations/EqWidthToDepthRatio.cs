@@ -1,8 +1,5 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.ElementsInterfaces;
-using ConnectionDesignFramework.IO;
 using General.Core;
-using StaticHelperConnectionDesignElements.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {

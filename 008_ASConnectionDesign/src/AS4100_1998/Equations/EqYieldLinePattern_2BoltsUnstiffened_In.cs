@@ -1,5 +1,3 @@
-using ASConnectionDesign.AS4100_1998.Connection;
-using ASConnectionDesign.AS4100_1998.Member;
 using ConnectionDesignFramework.Design;
 using General.Core;
 

@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     s_pi.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_10.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_po.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "DG12 Sec. 9.6", EQuationPriority.Normal);
+                    "DG12 Sec. 9.6", EQuationPriority.Medium);
             }
             else
             {
@@ -54,7 +54,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     s_pi.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_10.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_po.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "DG12 Sec. 9.6", EQuationPriority.Normal);
+                    "DG12 Sec. 9.6", EQuationPriority.Medium);
             }
         }
 

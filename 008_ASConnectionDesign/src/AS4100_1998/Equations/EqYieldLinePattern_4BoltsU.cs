@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     a_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_10.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     s_po.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     s_p3.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() },
-                    "DG12 Sec. 9.6", EQuationPriority.Normal);
+                    "DG12 Sec. 9.6", EQuationPriority.Medium);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     a_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_10.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     s_po.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     s_p3.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() },
-                    "DG12 Sec. 9.6", EQuationPriority.Normal);
+                    "DG12 Sec. 9.6", EQuationPriority.Medium);
             }
         }
 

@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     },
 
                     "DG25 Table 3.1",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
 
             else AddEquationToLog(
                     "{6} = 460 {2}[MPa]{2}",
@@ -48,7 +48,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     },
 
                     "DG25 Table 3.1",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor)

@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     },
 
                     "DG25 T.4.1, DG26 T.3.1",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
 
             else AddEquationToLog(
                     "{6} = 0.8*{7} = 0.8*{8} = {5}{9}{5}",
@@ -52,7 +52,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     },
 
                     "DG25 T.4.1, DG26 T.3.1",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double f_u)

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.ModelObjects;
 using General.Core;
 using MathExtensions;
 using System;
@@ -40,7 +39,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         /*11*/ Z_s.ToSmartString(DataType.Unit_L3, "{2}[", "]{2}"),
                         /*12*/ Result.ToSmartString(DataType.Unit_L3, "{2}[", "]{2}")
 
-                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = Min({7}, 1.5*{8}) = Min({9}, 1.5*{10}) = {5}{11}{5}", new string[]
                     {
@@ -56,7 +55,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         /*9*/ S_s.ToSmartString(DataType.Unit_L3, "{2}[", "]{2}"),
                         /*10*/ Z_s.ToSmartString(DataType.Unit_L3, "{2}[", "]{2}"),
                         /*11*/ Result.ToSmartString(DataType.Unit_L3, "{2}[", "]{2}")
-                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Medium);
         }
         /// <summary>
         /// <para> [M-S3]</para>
@@ -128,7 +127,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         /*14*/ t_f.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"),
                         /*15*/ y_c.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"),
                         /*16*/ Result.ToSmartString(DataType.Unit_L3, "{2}[", "]{2}")
-                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = Min({7}/({8} + {9} - {10}), {7}/{10}) = Min({11}/({12} + {13} - {14}), {11}/{14}) = {5}{15}{5}",
                     new string[]
@@ -144,7 +143,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         /*10*/ Nomenclature.DisplayName((int)ENomenclature.y_c), /*11*/ I_x.ToSmartString(DataType.Unit_L4, "{2}[", "]{2}"),
                         /*12*/ d_w.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"), /*13*/ t_f.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"),
                         /*14*/ y_c.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"), /*15*/ Result.ToSmartString(DataType.Unit_L3, "{2}[", "]{2}")
-                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Medium);
         }
         /// <summary>
         /// <para> [M-S4]</para>
@@ -208,7 +207,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         b_f.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"), t_f.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"),
                         r.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"), d_w.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"),
                         t_web.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unit_L, "{2}[", "]{2}")
-                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = (0.5*{7}*{8}{1}2{1} + 0.4292*{9}{1}2{1}*({8} + 0.223*{9}) + {10}*{11}*({8} + 0.5*{10}))/({7}*{8} + 0.4292*{9}{1}2{1} + {10}*{11}) = (0.5*{12}*{13}{1}2{1} + 0.4292*{14}{1}2{1}*({13} + 0.223*{14}) + {15}*{16}*({13} + 0.5*{15}))/({12}*{13} + 0.4292*{14}{1}2{1} + {15}*{16}) = {5}{17}{5}",
@@ -220,7 +219,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Nomenclature.DisplayName((int) ENomenclature.t_web), b_f.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"),
                         t_f.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"), r.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"), d_w.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"),
                         t_web.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unit_L, "{2}[", "]{2}")
-                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Medium);
         }
         /// <summary>
         /// <para> [M-S5]</para>
@@ -278,14 +277,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName((int) ENomenclature.cope),
                         TimesFactor.ToSmartString(DataType.Unknown), Nomenclature.DisplayName((int) ENomenclature.D_b),
                         d.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unit_L, "{2}[", "]{2}")
-                    }, "DG3, DG4, DG5 Sec. 10.9", EQuationPriority.Normal);
+                    }, "DG3, DG4, DG5 Sec. 10.9", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}", new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName((int) ENomenclature.cope),
                     Nomenclature.DisplayName((int) ENomenclature.D_b), d.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Unit_L, "{2}[", "]{2}")
-                }, "DG3, DG4, DG5 Sec. 10.9", EQuationPriority.Normal);
+                }, "DG3, DG4, DG5 Sec. 10.9", EQuationPriority.Medium);
         }
         /// <summary>
         /// <para> [M-S6]</para>
@@ -350,7 +349,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         /*16*/ b_f.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"),
                         /*17*/ r.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"),
                         /*18*/ Result.ToSmartString(DataType.Unit_L, "{2}[", "]{2}")
-                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = Max(0.5*({7}*{8} + 2*{9}*{8} - {10}*{9} - 0.4292*{11}{1}2{1})/{8}, {9} + {11}) = Max(0.5*({12}*{13} + 2*{14}*{13} - {15}*{14} - 0.4292*{16}{1}2{1})/{13}, {14} + {16}) = {5}{17}{5}",
@@ -362,7 +361,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Nomenclature.DisplayName((int) ENomenclature.r), d_w.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"),
                         t_web.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"), t_f.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"), b_f.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"),
                         r.ToSmartString(DataType.Unit_L, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unit_L, "{2}[", "]{2}")
-                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                    }, "Handbook 1 Sec. 6.4", EQuationPriority.Medium);
         }
         /// <summary>
         /// <para> [M-S7]</para>

@@ -1,13 +1,9 @@
 using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Design.EqServices;
 using General.Core;
 using General.Data;
-using ConnectionDesignFramework.Support;
 using Bentley.Structural;
-using ConnectionDesignFramework.Element;
-using Bentley.Structural.Connection.Design.Steel;
 using MathExtensions;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
@@ -164,13 +160,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 var s1 = "{6} = {7} * (min({8}, {9} - 1 {2}[mm]{2})) = {7} * (min({10}, {11} - 1 {2}[mm]{2})) = {5}{12}{5}";
                 var args = new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(28), TimesFactor.ToSmartString(DataType.Double), Nomenclature.DisplayName(12), Nomenclature.DisplayName(16), a_e3.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e6.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") };
 
-                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.PRIORITY_2);
+                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.Medium);
             }
             else
             {
                 var s1 = "{6} = min({7}, {8} - 1 {2}[mm]{2}) = min({9}, {10} - 1 {2}[mm]{2}) = {5}{11}{5}";
                 var args = new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(28), Nomenclature.DisplayName(12), Nomenclature.DisplayName(16), a_e3.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e6.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") };
-                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.PRIORITY_2);
+                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.Medium);
             }
         }
 
@@ -219,13 +215,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 var s1 = "{6} = {7} * (min({8}, 0.9*3.2*{9}*{10}*{11}, 0.9*3.2*{12}*{10}*{13})) = {7} * (min({14}, 0.9*3.2*{15}*{16}*{17}, 0.9*3.2*{18}*{16}*{19})) = {5}{20}{5}";
                 var args = new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(469), TimesFactor.ToSmartString(DataType.Double), Nomenclature.DisplayName(475), Nomenclature.DisplayName(584), Nomenclature.DisplayName(137), Nomenclature.DisplayName(205), Nomenclature.DisplayName(605), Nomenclature.DisplayName(207), phi_V_f.ToSmartString(DataType.StressHighPrecision, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ui.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_web.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.StressHighPrecision, "{2}[", "]{2}") };
 
-                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.PRIORITY_2);
+                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.Medium);
             }
             else
             {
                 var s1 = "{6} = min({7}, 0.9*3.2*{8}*{9}*{10}, 0.9*3.2*{11}*{9}*{12}) = min({13}, 0.9*3.2*{14}*{15}*{16}, 0.9*3.2*{17}*{15}*{18}) = {5}{19}{5}";
                 var args = new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(469), Nomenclature.DisplayName(475), Nomenclature.DisplayName(584), Nomenclature.DisplayName(137), Nomenclature.DisplayName(205), Nomenclature.DisplayName(605), Nomenclature.DisplayName(207), phi_V_f.ToSmartString(DataType.StressHighPrecision, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ui.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_web.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.StressHighPrecision, "{2}[", "]{2}") };
-                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.PRIORITY_2);
+                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.Medium);
             }
         }
 
@@ -273,14 +269,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 var s1 = "{6} = {7} * (min(0.9*{8}*{9}*{10}, 0.9*{11}*{12}*{13})) = {7} * (min(0.9*{14}*{15}*{16}, 0.9*{17}*{18}*{19})) = {5}{20}{5}";
                 var args = new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(472), TimesFactor.ToSmartString(DataType.Double), Nomenclature.DisplayName(24), Nomenclature.DisplayName(605), Nomenclature.DisplayName(207), Nomenclature.DisplayName(25), Nomenclature.DisplayName(584), Nomenclature.DisplayName(205), a_exb.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_web.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), a_exi.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ui.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.StressHighPrecision, "{2}[", "]{2}") };
 
-                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.PRIORITY_2);
+                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.Medium);
             }
             else
             {
                 var s1 = "{6} = min(0.9*{7}*{8}*{9}, 0.9*{10}*{11}*{12}) = min(0.9*{13}*{14}*{15}, 0.9*{16}*{17}*{18}) = {5}{19}{5}";
                 var args = new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(472), Nomenclature.DisplayName(24), Nomenclature.DisplayName(605), Nomenclature.DisplayName(207), Nomenclature.DisplayName(25), Nomenclature.DisplayName(584), Nomenclature.DisplayName(205), a_exb.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_web.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), a_exi.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ui.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.StressHighPrecision, "{2}[", "]{2}") };
 
-                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.PRIORITY_2);
+                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.Medium);
             }
         }
 
@@ -328,13 +324,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 var s1 = "{6} = {7} * (min(0.9*{8}*{9}*{10}, 0.9*{11}*{12}*{13})) = {7} * (min(0.9*{14}*{15}*{16}, 0.9*{17}*{18}*{19})) = {5}{20}{5}";
                 var args = new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(473), TimesFactor.ToSmartString(DataType.Double), Nomenclature.DisplayName(27), Nomenclature.DisplayName(605), Nomenclature.DisplayName(207), Nomenclature.DisplayName(28), Nomenclature.DisplayName(584), Nomenclature.DisplayName(205), a_eyb.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_web.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), a_eyi.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ui.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.StressHighPrecision, "{2}[", "]{2}") };
 
-                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.PRIORITY_2);
+                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.Medium);
             }
             else
             {
                 var s1 = "{6} = min(0.9*{7}*{8}*{9}, 0.9*{10}*{11}*{12}) = min(0.9*{13}*{14}*{15}, 0.9*{16}*{17}*{18}) = {5}{19}{5}";
                 var args = new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(473), Nomenclature.DisplayName(27), Nomenclature.DisplayName(605), Nomenclature.DisplayName(207), Nomenclature.DisplayName(28), Nomenclature.DisplayName(584), Nomenclature.DisplayName(205), a_eyb.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_web.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), a_eyi.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ui.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.StressHighPrecision, "{2}[", "]{2}") };
-                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.PRIORITY_2);
+                AddEquationToLog(s1, args, "DG3 Sec. 10.3", EQuationPriority.Medium);
             }
         }
 
@@ -381,14 +377,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 var s1 = "{6} = {7} * ({8}/(({9} - 1)*{10})) = {7} * ({11}/(({12} - 1)*{13})) = {5}{14}{5}";
                 var args = new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(551), TimesFactor.ToSmartString(DataType.Double), Nomenclature.DisplayName(541), Nomenclature.DisplayName(393), Nomenclature.DisplayName(547), s_g2.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_p.ToSmartString(DataType.Double), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Double) };
 
-                AddEquationToLog(s1, args, "DG3 Sec. 10.3.2", EQuationPriority.PRIORITY_2);
+                AddEquationToLog(s1, args, "DG3 Sec. 10.3.2", EQuationPriority.Medium);
             }
             else
             {
                 var s1 = "{6} = {7}/(({8} - 1)*{9}) = {10}/(({11} - 1)*{12}) = {5}{13}{5}";
                 var args = new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(551), Nomenclature.DisplayName(541), Nomenclature.DisplayName(393), Nomenclature.DisplayName(547), s_g2.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_p.ToSmartString(DataType.Double), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Double) };
 
-                AddEquationToLog(s1, args, "DG3 Sec. 10.3.2", EQuationPriority.PRIORITY_2);
+                AddEquationToLog(s1, args, "DG3 Sec. 10.3.2", EQuationPriority.Medium);
             }
         }
 

@@ -11,7 +11,6 @@ using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using General.Core;
-using ConnectionDesignFramework.Messages;
 using MathExtensions;
 
 

@@ -1,6 +1,4 @@
 using General.Core;
-using SteelConnectionElements.Member;
-using SteelConnectionElements.Section;
 using System;
 using System.Collections.Generic;
 using MathExtensions;

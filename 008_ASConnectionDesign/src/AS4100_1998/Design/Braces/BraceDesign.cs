@@ -7,7 +7,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Reports.ChildReports;
 using General.Core;
 using General.DataRepository;
 using MathExtensions;

@@ -1,15 +1,11 @@
 using System;
 using SteelFrameConnectionElements;
-using SFCAutoDesignDotNet;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Connector;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Report;
 using ConnectionDesignFramework;
 using General.Data;
-using General.Geometry;
-using SteelFrameConnectionElements.Database.Sections;
 using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework.Joint;
 using EquationDesignRatio = ConnectionDesignFramework.Report.EquationDesignRatio;
@@ -17,8 +13,6 @@ using UnresolvablePointException = SteelFrameConnectionElements.UnresolvablePoin
 using EquationForValues = ConnectionDesignFramework.Report.EquationForValues;
 using ASConnectionDesign.Design;
 using ASConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Loads;
-using SteelFrameConnectionElements.Report;
 
 namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 {

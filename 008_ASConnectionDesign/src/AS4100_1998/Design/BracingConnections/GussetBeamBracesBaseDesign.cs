@@ -2,29 +2,16 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Report;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Report;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Loads;
-using ConnectionDesignFramework.Optimization;
 using ConnectionDesignFramework.Joint;
-using SFCAutoDesignDotNet;
-using SteelFrameConnectionElements.Report.Numerical;
-using General.DxfDrawing;
 using Point3D = SteelFrameConnectionElements.Point3D;
-using General.Geometry;
-using General.Mathematics;
 using General.Data;
 
 using ASConnectionDesign.Loads;
-using ConnectionDesignFramework.Design.DistributedConnectorBraces;
 using ASConnectionDesign.LanguageStrings;
-using General.Units;
-using ConnectionDesignFramework.IO.Reporting;
-using General.Exceptions;
 
 namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 {

@@ -1,23 +1,16 @@
 using System;
 using General.Data;
-using SFCAutoDesignDotNet;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions;
-using SteelFrameConnectionElements.Report;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Report;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Loads;
-using ConnectionDesignFramework.Optimization;
 using SteelFrameConnectionElements.Design;
 
 using ASConnectionDesign.Loads;
 using ASConnectionDesign.Design;
 using ASConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Joint;
-using ASConnectionDesign.AS4100_1998.Design.GussetPlate;
-using General.Units;
 
 namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 {

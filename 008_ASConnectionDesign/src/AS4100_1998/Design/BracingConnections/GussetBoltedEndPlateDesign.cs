@@ -5,14 +5,11 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
 using General.Core;
-using General.DxfDrawing;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using ASConnectionDesign.AS4100_1998.Design.ColumnWeb;
 using ASConnectionDesign.AS4100_1998.DesignCode;
-using ASConnectionDesign.AS4100_1998.DesignCode.ConnectionPasts;
 using ASConnectionDesign.LanguageStrings;
 using ASConnectionDesign.Loads;
 

@@ -9,7 +9,6 @@ using SteelFrameConnectionElements.Members;
 using SteelFrameConnectionElements.Optimization;
 using System;
 using ASConnectionDesign.AS4100_1998.Design.DirectlyBolted;
-using ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedBrace;
 using ASConnectionDesign.AS4100_1998.Design.SplicePlates;
 using ASConnectionDesign.LanguageStrings;
 using ASConnectionDesign.Loads;

@@ -3,9 +3,7 @@
 using System;
 
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Connector;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.UserReport.Structures;
 
 using ASConnectionDesign.Loads;
 using DesignCode = ASConnectionDesign.AS4100_1998.DesignCode;
@@ -17,12 +15,10 @@ using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Definitions.Material;
 
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Design.PreDesign;
 using General.Data;
 
 using ASConnectionDesign.AS4100_1998.Design.WebSidePlate;

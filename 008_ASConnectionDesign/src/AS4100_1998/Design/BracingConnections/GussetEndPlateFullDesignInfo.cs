@@ -5,22 +5,9 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Loads;
-using ConnectionDesignFramework.Optimization;
 using SteelFrameConnectionElements.Design;
-using ASConnectionDesign.Annotations;
 using SteelFrameConnectionElements.Connector;
-using ASConnectionDesign.AS4100_1998.Design.BeamCapacity;
-using ASConnectionDesign.AS4100_1998.Design.BoltsBearingAndShear;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Report;
-using General.Mathematics;
-using SteelFrameConnectionElements.Report;
-using General.Units;
-using ASConnectionDesign.AS4100_1998.Design.Plates;
-using ConnectionDesignFramework.Database.Concrete;
-using General.DxfDrawing;
-using ASConnectionDesign.AS4100_1998.Design.BlockTearing;
 
 namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
 {

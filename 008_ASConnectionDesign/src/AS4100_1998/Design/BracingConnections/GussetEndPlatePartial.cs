@@ -1,22 +1,11 @@
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Components;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Report;
 using ConnectionDesignFramework;
-using SteelFrameConnectionElements.Database.ComponentServices;
 using General.Data;
-using SteelFrameConnectionElements.Report;
-using General.Geometry;
-using General.DxfDrawing;
-using General.Units;
-using SteelFrameConnectionElements.Database.Sections;
-using SteelFrameConnectionElements.Drawings;
 using ConnectionDesignFramework.Joint;
-using General.Exceptions;
-using SFCAutoDesignDotNet;
 using SteelFrameConnectionElements.Connector;
 
 

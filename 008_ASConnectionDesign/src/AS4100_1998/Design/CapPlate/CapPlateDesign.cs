@@ -5,8 +5,6 @@ using SteelFrameConnectionElements.Optimization;
 namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
 {
     using System;
-    using Design;
-    using GeneralConnectionElements.Exceptions;
     using ConnectionDesignFramework.Framework;
     using SteelFrameConnectionElements.Design;
     using ConnectionDesignFramework.Design;

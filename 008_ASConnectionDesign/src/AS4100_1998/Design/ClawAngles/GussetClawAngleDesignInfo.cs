@@ -1,10 +1,5 @@
-using ConnectionDesignFramework.ConnectionCalculation;
-using ConnectionDesignFramework.ConnectionCalculation.DesignChecks;
-using ConnectionDesignFramework.ConnectionCalculation.SteelMemberProperties;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Geometry;
-using SteelFrameConnectionElements.SetupChecks;
 using SCE = SteelFrameConnectionElements;
 
 namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles

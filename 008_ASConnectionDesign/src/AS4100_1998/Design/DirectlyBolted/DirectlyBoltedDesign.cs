@@ -10,11 +10,7 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Solver.OpenGLObjects;
-using SteelConnectionElements.Design;
-using SteelConnectionElements.Design.Dimensions;
 using SteelConnectionElements.Optimization;
-using SteelConnectionElements.OpenGLObjects;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;
 using SteelFrameConnectionElements.Design;
@@ -23,7 +19,6 @@ using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.LanguageStrings;
 using ASConnectionDesign.Loads;
 using ASConnectionDesign.AS4100_1998.Design.Braces;
-using ConnectionDesignFramework.Design.ConnectionTemplate;
 
 namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 {

@@ -1,7 +1,6 @@
 using ASConnectionDesign.AS4100_1998.DesignCode;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
-using SteelFrameConnectionElements.Components;
 using SteelFrameConnectionElements.Loads;
 
 namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Components;
 
 namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
 {

@@ -1,4 +1,3 @@
-using ASConnectionDesign.AS4100_1998.Design.EndPlate;
 using ASConnectionDesign.Design;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;

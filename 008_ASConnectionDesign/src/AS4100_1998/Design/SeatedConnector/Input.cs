@@ -1,15 +1,7 @@
 namespace ASConnectionDesign.AS4100_1998.Design.SeatedConnector
 {
     using ConnectionDesignFramework.Database;
-    using GeneralMath;
-    using GeneralMath.Enums;
-    using GeneralMath.Structs;
     using SteelFrameConnectionElements;
-    using SteelFrameConnectionElements.Bolt;
-    using SteelFrameConnectionElements.Hole;
-    using SteelFrameConnectionElements.HSS;
-    using SteelFrameConnectionElements.Node;
-    using SteelFrameConnectionElements.PlateGusset;
 
     /// <summary>
     /// Immutable value holding one bolt hole's geometry: edge distances, slot orientation and hole

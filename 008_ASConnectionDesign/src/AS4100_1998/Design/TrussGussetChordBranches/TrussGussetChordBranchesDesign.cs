@@ -2,7 +2,6 @@ using ASConnectionDesign.AS4100_1998.DesignCode;
 using ASConnectionDesign.AS4100_1998.Design.Braces;
 using ASConnectionDesign.AS4100_1998.Design.ClawAngles;
 using ASConnectionDesign.AS4100_1998.Design.DirectlyBolted;
-using ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedBrace;
 using ASConnectionDesign.AS4100_1998.Design.SplicePlates;
 using ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate;
 using ASConnectionDesign.Design;

@@ -5,11 +5,9 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
-using General.DxfDrawing;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;
 using SteelFrameConnectionElements.Design;
-using SteelModel;
 
 namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
 {

@@ -6,7 +6,6 @@ using General.Core;
 using General.DataRepository;
 using MathExtensions;
 using SteelFrameConnectionElements;
-using SteelModel;
 
 namespace ASConnectionDesign.AS4100_1998.Design.WebCoverPlate
 {

@@ -10,7 +10,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Equipment;
 using SteelFrameConnectionElements.Optimization;
 using MathExtensions;
 
