@@ -179,7 +179,7 @@ namespace ConnectionGraphics._3D
 			m_gc.PushAttrib ();
 			try
 			{
-				SetMaterial (MaterialTypes.PlanBow);
+				SetMaterial (MaterialTypes.BlueSilver);
 
 				m_gc.DrawShape (points.ToDPoint3d ());
 			} finally
@@ -209,7 +209,7 @@ namespace ConnectionGraphics._3D
 			m_gc.PushAttrib ();
 			try
 			{
-				SetMaterial (MaterialTypes.PlanBow);
+				SetMaterial (MaterialTypes.BlueSilver);
 				// The tube takes a radius, so the diameter is halved: a diameter of 200 gives
 				// radius 100.
 				m_gc.DrawTube (diameter / 2.0, thickness, p1.ToDPoint3d (), p2.ToDPoint3d (), DVector2d.Zero, 1.0);
