@@ -1,19 +1,13 @@
 using CSAConnectionDesign.CSAS16_2014;
 using CSAConnectionDesign.CSAS16_2014.Design;
-using CSAConnectionDesign.CSAS16_2014.Design.CouplingBeam;
-using CSAConnectionDesign.CSAS16_2014.Design.HeaderPlate;
 using CSAConnectionDesign.CSAS16_2014.Design.SinglePlate;
 using CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.Loads;
-using CSAConnectionDesign.Solutions;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using SteelFrameConnectionElements.Definitions.Enums;
 using System.Runtime.InteropServices;
 using CSAConnectionDesign.Builders;
-using SteelFrameConnectionElements.Result;
-using CSAConnectionDesign.Result.WeldedBeamToColumn;
 
 namespace CSAConnectionDesign
 {

@@ -9,16 +9,12 @@ namespace CSAConnectionDesign.Builders
     using ConnectionDesignFramework.Design;
     using ConnectionDesignFramework.Framework;
     using ConnectionDesignFramework.Joint;
-    using General.Functions;
     using SteelFrameConnectionElements.Definitions.Connectors;
     using SteelFrameConnectionElements.Definitions.Elements;
     using SteelFrameConnectionElements.Design;
     using SteelFrameConnectionElements.Optimization;
     using static ConnectionDesignFramework.DesignConstants;
     using ConnectionDesignFramework.Database;
-    using Bentley.Structure.UnitsApi1;
-    using SteelFrameConnectionElements.Catalog;
-    using General.Database;
     using SteelFrameConnectionElements;
 
     /// <summary>

@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
-using CSAConnectionDesign.CSAS16_2014.Design.SupportBeam;
 using CSAConnectionDesign.Loads;
 using General.Core;
 using General.DataRepository;

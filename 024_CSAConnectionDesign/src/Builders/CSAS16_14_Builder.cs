@@ -7,32 +7,15 @@ using CSAConnectionDesign.CSAS16_2014;
 using CSAConnectionDesign.CSAS16_2014.Design;
 using CSAConnectionDesign.CSAS16_2014.Design.BearingPad;
 using CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate;
-using CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlateBS;
-using CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlateCS;
-using CSAConnectionDesign.CSAS16_2014.Design.BoltsGroup;
 using CSAConnectionDesign.CSAS16_2014.Design.CapPlate;
-using CSAConnectionDesign.CSAS16_2014.Design.ColumnBase;
 using CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel;
 using CSAConnectionDesign.CSAS16_2014.Design.EndPlate;
 using CSAConnectionDesign.CSAS16_2014.Design.FlangePlate;
-using CSAConnectionDesign.CSAS16_2014.Design.FlangePlateBeamSplice;
-using CSAConnectionDesign.CSAS16_2014.Design.FlangePlateColumnSplice;
-using CSAConnectionDesign.CSAS16_2014.Design.FlangePlateSimple;
-using CSAConnectionDesign.CSAS16_2014.Design.GussetBeamBracesSimple;
 using CSAConnectionDesign.CSAS16_2014.Design.HSSMitredKnee;
-using CSAConnectionDesign.CSAS16_2014.Design.ShearTab;
-using CSAConnectionDesign.CSAS16_2014.Design.SimpleEndPlate;
-using CSAConnectionDesign.CSAS16_2014.Design.Splices.CoverPlateBeamSplice;
-using CSAConnectionDesign.CSAS16_2014.Design.Splices.CoverPlateColumnSplice;
 using CSAConnectionDesign.CSAS16_2014.Design.WeldedBeamToColumn;
-using CSAConnectionDesign.CSAS16_2014.Design.WeldGroup;
 using CSAConnectionDesign.Loads;
-using CSAConnectionDesign.Properties;
 using Bentley.GeometryNET;
-using CSAConnectionDesign.CSAS16_2014.Design.FlangeAngles;
-using ConnectionDesignFramework.Joint.FlangeAnglesSimple;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Joint.EndPlateSimple;
 
 namespace CSAConnectionDesign.Builders
 {

@@ -1,7 +1,6 @@
 using System;
 using CSAConnectionDesign.Design;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
-using CSAConnectionDesign.Resources;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;

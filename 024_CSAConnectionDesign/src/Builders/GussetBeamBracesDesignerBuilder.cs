@@ -1,17 +1,11 @@
-using CSAConnectionDesign.CSAS16_2014.Design.BeamBraces;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
-using CSAConnectionDesign.CSAS16_2014.DesignCode.Checks;
 using CSAConnectionDesign.Connections;
-using CSAConnectionDesign.General;
-using CSAConnectionDesign.Properties;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using General.Vector3D;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using ConnectionDesignFramework.ConnectionDesign;
 using Vector3D = General.Vector3D.Vector3D;
 
 namespace CSAConnectionDesign.Builders

@@ -1,7 +1,6 @@
 using CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.Loads;
-using CSAConnectionDesign.Properties;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;

@@ -7,15 +7,11 @@ using ConnectionDesignFramework.Joint;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 
 using CSAConnectionDesign.CSAS16_2014.Design.TrussGussetChordBranches;
-using CSAConnectionDesign.CSAS16_2014.Design.HSSOrTube;
-using CSAConnectionDesign.CSAS16_2014.Design.Gusset;
 using CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted;
 using CSAConnectionDesign.CSAS16_2014.Design.ClawAngles;
 using CSAConnectionDesign.CSAS16_2014.Design.SplicePlate;
-using CSAConnectionDesign.CSAS16_2014.Design.ReinforsingElements;
 using CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedBrace;
 using CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedPlate;
-using CSAConnectionDesign.CSAS16_2014.Design.WebFillerFaceStiffener;
 
 using System;
 

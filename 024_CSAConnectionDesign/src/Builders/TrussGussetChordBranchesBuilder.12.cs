@@ -4,13 +4,10 @@ using CSAConnectionDesign.CSAS16_2014.Design;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.CSAS16_2014.Design.TrussGussetChordBranches;
 using CSAConnectionDesign.Loads;
-using CSAConnectionDesign.Resource;
-using RcHsssDesign;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using RcStructuresDataCSA;
 
 namespace CSAConnectionDesign.Builders
 {

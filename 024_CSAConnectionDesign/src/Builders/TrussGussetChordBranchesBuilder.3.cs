@@ -1,11 +1,8 @@
 using System;
 using CSAConnectionDesign.CSAS16_2014.Design.Braces;
-using CSAConnectionDesign.CSAS16_2014.Design.Welds;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
-using General.DxfDrawing;
 using MathExtensions;
-using ConnectionDesignFramework.Calculators;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;
 

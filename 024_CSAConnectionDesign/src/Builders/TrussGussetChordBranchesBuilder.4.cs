@@ -1,14 +1,9 @@
-using ConnectionDesignFramework.Builders.BoltPlacementRules;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
-using CSAConnectionDesign.CSAS16_2014.Database;
 using CSAConnectionDesign.CSAS16_2014.Design.Braces;
-using CSAConnectionDesign.CSAS16_2014.Design.Welds;
-using DataRepository.Database;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;
-using SteelFrameConnectionElements.DesignElements;
 using System;
 namespace CSAConnectionDesign.Builders {
     internal partial class TrussGussetChordBranchesBuilder {

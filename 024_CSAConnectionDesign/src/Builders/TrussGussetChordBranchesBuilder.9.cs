@@ -1,4 +1,3 @@
-using CSAConnectionDesign.Base;
 using CSAConnectionDesign.CSAS16_2014.Design;
 using CSAConnectionDesign.CSAS16_2014.Design.Braces;
 using CSAConnectionDesign.CSAS16_2014.Design.ClawAngles;
@@ -7,10 +6,8 @@ using CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted;
 using CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedBrace;
 using CSAConnectionDesign.CSAS16_2014.Design.TrussGussetChordBranches;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Calculators;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Model.Members;
 using SteelFrameConnectionElements;
 using System;
 

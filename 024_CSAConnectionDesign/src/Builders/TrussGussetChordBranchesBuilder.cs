@@ -1,9 +1,7 @@
 using System;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Export;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Symbols.MultipleElements.Plates.Edges;
 using ConnectionDesignFramework.Reports;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.Loads;

@@ -5,7 +5,6 @@ using CSAConnectionDesign.CSAS16_2014.Design;
 using CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.Loads;
-using RcHsssDesign;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Design;

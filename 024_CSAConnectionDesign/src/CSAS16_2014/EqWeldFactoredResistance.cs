@@ -27,12 +27,12 @@ namespace CSAConnectionDesign.CSAS16_2014
                     AddEquationToLog("{6} = {7} * (0.67*{8}*{9}*{10}*(1.00 + 0.5*(sin({11}){1}1.5{1}))*{12}) = {7} * (0.67*{13}*{14}*{15}*(1.00 + 0.5*(sin({16}){1}1.5{1}))*{17}) = {5}{18}{5}",
                                       new string[]
                                       {
-                                          EqEquation.StrItalBeg,
-                                          EqEquation.StrItalEnd,
-                                          EqEquation.StrUnit1,
-                                          EqEquation.StrSymbol,
-                                          EqEquation.StrBoldBeg,
-                                          EqEquation.StrBoldEnd,
+                                          EquationStyles.SUBSCRIPT,
+                                          EquationStyles.SUPERSCRIPT,
+                                          EquationStyles.EQ_UNITS,
+                                          EquationStyles.SYMBOL,
+                                          EquationStyles.ITALIC,
+                                          EquationStyles.BOLD,
 
                                           NomenclatureWelds.DisplayName(5),
                                           TimesFactor.ToSmartString(),
@@ -56,12 +56,12 @@ namespace CSAConnectionDesign.CSAS16_2014
                     AddEquationToLog("{6} = 0.67*{7}*{8}*{9}*(1.00 + 0.5*(sin({10}){1}1.5{1}))*{11} = 0.67*{12}*{13}*{14}*(1.00 + 0.5*(sin({15}){1}1.5{1}))*{16} = {5}{17}{5}",
                                       new string[]
                                       {
-                                          StrItalBeg,
-                                          StrItalEnd,
-                                          StrUnit1,
-                                          StrSymbol,
-                                          StrBoldBeg,
-                                          StrBoldEnd,
+                                          EquationStyles.SUBSCRIPT,
+                                          EquationStyles.SUPERSCRIPT,
+                                          EquationStyles.EQ_UNITS,
+                                          EquationStyles.SYMBOL,
+                                          EquationStyles.ITALIC,
+                                          EquationStyles.BOLD,
 
                                           NomenclatureWelds.DisplayName(5),
                                           NomenclatureWelds.DisplayName(6),

@@ -25,12 +25,12 @@ namespace CSAConnectionDesign.CSAS16_2014
                     AddEquationToLog("{6} = {7} * ({8}*{9}*{10}*{11}) = {7} * ({12}*{13}*{14}*{15}) = {5}{16}{5}",
                                       new string[]
                                       {
-                                          EqEquation.StrItalBeg,
-                                          EqEquation.StrItalEnd,
-                                          EqEquation.StrUnit1,
-                                          EqEquation.StrSymbol,
-                                          EqEquation.StrBoldBeg,
-                                          EqEquation.StrBoldEnd,
+                                          EquationStyles.SUBSCRIPT,
+                                          EquationStyles.SUPERSCRIPT,
+                                          EquationStyles.EQ_UNITS,
+                                          EquationStyles.SYMBOL,
+                                          EquationStyles.ITALIC,
+                                          EquationStyles.BOLD,
 
                                           NomenclatureWelds.DisplayName(5),
                                           TimesFactor.ToSmartString(),
@@ -44,19 +44,19 @@ namespace CSAConnectionDesign.CSAS16_2014
                                           t_w.ToSmartString(StrUnit5),
                                           Result.ToSmartString(StrUnit2)
                                       },
-                                      "Table 3-26 ..Table 3-33");
+                                      "Table 3-26 ..Table 3-33", EQuationPriority.Low);
                 }
                 else
                 {
                     AddEquationToLog("{6} = {7}*{8}*{9}*{10} = {11}*{12}*{13}*{14} = {5}{15}{5}",
                                       new string[]
                                       {
-                                          StrItalBeg,
-                                          StrItalEnd,
-                                          StrUnit1,
-                                          StrSymbol,
-                                          StrBoldBeg,
-                                          StrBoldEnd,
+                                          EquationStyles.SUBSCRIPT,
+                                          EquationStyles.SUPERSCRIPT,
+                                          EquationStyles.EQ_UNITS,
+                                          EquationStyles.SYMBOL,
+                                          EquationStyles.ITALIC,
+                                          EquationStyles.BOLD,
 
                                           NomenclatureWelds.DisplayName(5),
                                           NomenclatureWelds.DisplayName(6),   
@@ -69,7 +69,7 @@ namespace CSAConnectionDesign.CSAS16_2014
                                           t_w.ToSmartString(StrUnit5),
                                           Result.ToSmartString(StrUnit2)
                                       },
-                                      "Table 3-26 ..Table 3-33");
+                                      "Table 3-26 ..Table 3-33", EQuationPriority.Low);
                 }
             }
             /// <summary>

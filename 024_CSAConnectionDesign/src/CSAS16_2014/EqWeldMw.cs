@@ -19,12 +19,12 @@ namespace CSAConnectionDesign.CSAS16_2014
                     AddEquationToLog("{6} = {7} * ((0.85 + {8}/600)/(0.85 + {9}/600)) = {7} * ((0.85 + {10}/600)/(0.85 + {11}/600)) = {5}{12}{5}",
                                       new string[]
                                       {
-                                          EqEquation.StrItalBeg,
-                                          EqEquation.StrItalEnd,
-                                          EqEquation.StrUnit1,
-                                          EqEquation.StrSymbol,
-                                          EqEquation.StrBoldBeg,
-                                          EqEquation.StrBoldEnd,
+                                          EquationStyles.SUBSCRIPT,
+                                          EquationStyles.SUPERSCRIPT,
+                                          EquationStyles.EQ_UNITS,
+                                          EquationStyles.SYMBOL,
+                                          EquationStyles.ITALIC,
+                                          EquationStyles.BOLD,
 
                                           NomenclatureWelds.DisplayName(9),
                                           TimesFactor.ToSmartString(),
@@ -34,19 +34,19 @@ namespace CSAConnectionDesign.CSAS16_2014
                                           theta_2.ToSmartString(),
                                           Result.ToSmartString()
                                       },
-                                      "Cl. 13.13.2.2");
+                                      "Cl. 13.13.2.2", EQuationPriority.Low);
                 }
                 else
                 {
                     AddEquationToLog("{6} = (0.85 + {7}/600)/(0.85 + {8}/600) = (0.85 + {9}/600)/(0.85 + {10}/600) = {5}{11}{5}",
                                       new string[]
                                       {
-                                          StrItalBeg,
-                                          StrItalEnd,
-                                          StrUnit1,
-                                          StrSymbol,
-                                          StrBoldBeg,
-                                          StrBoldEnd,
+                                          EquationStyles.SUBSCRIPT,
+                                          EquationStyles.SUPERSCRIPT,
+                                          EquationStyles.EQ_UNITS,
+                                          EquationStyles.SYMBOL,
+                                          EquationStyles.ITALIC,
+                                          EquationStyles.BOLD,
 
                                           NomenclatureWelds.DisplayName(9),
                                           NomenclatureWelds.DisplayName(11),
@@ -55,7 +55,7 @@ namespace CSAConnectionDesign.CSAS16_2014
                                           theta_2.ToSmartString(),
                                           Result.ToSmartString()
                                       },
-                                      "Cl. 13.13.2.2");
+                                      "Cl. 13.13.2.2", EQuationPriority.Low);
 
                 }
             }

@@ -17,12 +17,12 @@ namespace CSAConnectionDesign.CSAS16_2014
             {
                 AddEquationToLog(
                           "{6}{3} ® {3}{5}{8}{5}",
-                          new string[] { StrItalBeg, StrItalEnd, StrUnit1, StrSymbol,
-                                          StrBoldBeg, StrBoldEnd,
+                          new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL,
+                                          EquationStyles.ITALIC, EquationStyles.BOLD,
                                           NomenclatureStiffeners.DisplayName(24),
                                           IsAngleMember.ToString(),
                                           Convert.ToString(Result)},
-                          "");
+                          "", EQuationPriority.Low);
             }
 
             private static void WriteCalcTrueToLog(double TimesFactor, double Result)
@@ -31,12 +31,12 @@ namespace CSAConnectionDesign.CSAS16_2014
                 {
                     AddEquationToLog(
                               "{6} = {7} * (300 {2}[MPa]{2}) = {7} * (300 {2}[MPa]{2}) = {5}{8}{5}",
-                              new string[] { StrItalBeg, StrItalEnd, StrUnit1, StrSymbol,
-                                          StrBoldBeg, StrBoldEnd,
+                              new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL,
+                                          EquationStyles.ITALIC, EquationStyles.BOLD,
                                           NomenclatureStiffeners.DisplayName(17),
                                           TimesFactor.ToSmartString(),
                                           Result.ToSmartString(StrUnit4)},
-                              "Cl. 27.1.7");
+                              "Cl. 27.1.7", EQuationPriority.Low);
                 }
                 else
                 {
@@ -44,10 +44,10 @@ namespace CSAConnectionDesign.CSAS16_2014
                     // stops at index 6.
                     AddEquationToLog(
                               "{6} = 300 {2}[MPa]{2}",
-                              new string[] { StrItalBeg, StrItalEnd, StrUnit1, StrSymbol,
-                                          StrBoldBeg, StrBoldEnd,
+                              new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL,
+                                          EquationStyles.ITALIC, EquationStyles.BOLD,
                                           NomenclatureStiffeners.DisplayName(17)},
-                              "Cl. 27.1.7");
+                              "Cl. 27.1.7", EQuationPriority.Low);
                 }
             }
 
@@ -57,12 +57,12 @@ namespace CSAConnectionDesign.CSAS16_2014
                 {
                     AddEquationToLog(
                               "{6} = {7} * (350 {2}[MPa]{2}) = {7} * (350 {2}[MPa]{2}) = {5}{8}{5}",
-                              new string[] { StrItalBeg, StrItalEnd, StrUnit1, StrSymbol,
-                                          StrBoldBeg, StrBoldEnd,
+                              new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL,
+                                          EquationStyles.ITALIC, EquationStyles.BOLD,
                                           NomenclatureStiffeners.DisplayName(17),
                                           TimesFactor.ToSmartString(),
                                           Result.ToSmartString(StrUnit4)},
-                              "Cl. 27.1.7");
+                              "Cl. 27.1.7", EQuationPriority.Low);
                 }
                 else
                 {
@@ -70,10 +70,10 @@ namespace CSAConnectionDesign.CSAS16_2014
                     // applies.
                     AddEquationToLog(
                               "{6} = 350 {2}[MPa]{2}",
-                              new string[] { StrItalBeg, StrItalEnd, StrUnit1, StrSymbol,
-                                          StrBoldBeg, StrBoldEnd,
+                              new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL,
+                                          EquationStyles.ITALIC, EquationStyles.BOLD,
                                           NomenclatureStiffeners.DisplayName(17)},
-                              "Cl. 27.1.7");
+                              "Cl. 27.1.7", EQuationPriority.Low);
                 }
             }
 

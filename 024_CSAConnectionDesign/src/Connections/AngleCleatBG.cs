@@ -9,7 +9,6 @@ using MathExtensions;
 using General.Core;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Connection;
 using General.DataRepository;
 using Bentley.Structural.Units;
 using CSAConnectionDesign.LanguageStrings;

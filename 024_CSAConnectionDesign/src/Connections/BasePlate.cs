@@ -3,17 +3,11 @@ using CSAConnectionDesign.Connections;
 using System;
 using System.Collections.Generic;
 using CSAConnectionDesign.LanguageStrings;
-using CSAConnectionDesign.DataBases;
-using CSAConnectionDesign.Utils;
 using ConnectionDesignFramework.Registry;
-using SteelConnectionElements.Connections.Template;
-using SteelConnectionElements.Utils.Convertor;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Style;
 using ConnectionDesignFramework.Joint;
 using MathExtensions;
-using ConnectionDesignFramework.Model_Elements;
 using Bentley.Structural.Units;
 using General.Core;
 

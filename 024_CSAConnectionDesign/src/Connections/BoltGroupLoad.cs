@@ -236,7 +236,7 @@ namespace CSAConnectionDesign.Connections
         /// <summary>
         /// A new report column is built on every access, and any index outside 0 to 5 gives null.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {   
             get
             {

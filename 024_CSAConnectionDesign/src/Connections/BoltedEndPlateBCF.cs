@@ -1,5 +1,5 @@
 using ConnectionDesignFramework;
-using General.Core; 
+using General.Core;
 using General.DataRepository;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
@@ -9,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Model; 
+using ConnectionDesignFramework.Model;
 using MathExtensions;
 using SteelConnectionElements;
 using BuiltUpIFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition;

@@ -1,4 +1,3 @@
-using DxfDrawing.Essentials.Connections;
 using SteelFrameConnectionElements;
 using System;
 

@@ -1,10 +1,5 @@
 using Bentley.Structural.Units;
-using CSAConnectionDesign.CommonDesignTasks;
-using CSAConnectionDesign.Materials;
-using CSAConnectionDesign.Preferences;
-using ConnectionDesignFramework.API;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.UI;
 using General.Core;
 using SteelFrameConnectionElements;
 

@@ -8,7 +8,6 @@ using General.DataRepository;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Model.Element;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;

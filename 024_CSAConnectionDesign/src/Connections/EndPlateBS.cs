@@ -14,7 +14,6 @@ namespace CSAConnectionDesign.Connections
   using System.Linq;
   using Bentley.Structural;
   using Bentley.Structural.Units;
-  using Bentley.Structural.Routine.Core;
   #endregion
 
   [Connection("Bentley.CSA.EndPlateBS", "EP", "EndPlateBS.html", "{66A63557-7D95-43E5-986B-1F2A0C003670}")]

@@ -1,11 +1,8 @@
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Serialization;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Serialization.Spreadsheet;
-using ConnectionDesignFramework.Serialization.Xml;
 using CSAConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Registry;
 

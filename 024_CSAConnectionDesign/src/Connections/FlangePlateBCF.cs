@@ -3,15 +3,12 @@ using ConnectionDesignFramework.Framework;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Serialization;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements;
 using General.DataRepository;
-using General.DxfDrawing;
 using General.Core;
 using CSAConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Serialization.Spreadsheet;
 using SectionShapes=ConnectionDesignFramework.Database.SectionShapes;
 
 using StrUnits = Bentley.Str.Units;

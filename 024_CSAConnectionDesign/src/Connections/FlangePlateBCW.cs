@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Registry;
 using CSAConnectionDesign.LanguageStrings;
 using CSAConnectionDesign.Loads;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Database.Filters;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
 using System;
@@ -15,7 +14,6 @@ using ConnectionDesignFramework.Model;
 using static CSAConnectionDesign.ConnectionError.ConnectionErrorData;
 using static CSAConnectionDesign.PanelBase.CSAJointBase;
 using General.DataRepository;
-using CSAConnectionDesign.UnbracedLengthFlange;
 
 namespace CSAConnectionDesign.Connections
 {

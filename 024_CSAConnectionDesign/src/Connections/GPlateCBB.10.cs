@@ -1,29 +1,17 @@
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Items.Plates;
-using ConnectionDesignFramework.MaterialsFramework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using GPlateCBBTestBase;
 using SteelConnectionElements;
-using SteelDesignBase;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Items.Welds;
 using static ConnectionDesignFramework.Framework.ConnectionDescriptorAttribute;
 using ConnectionDesignFramework.Joint;
 using Bentley.GeometryNET;
-using ConnectionDesignFramework.Items.Bolts;
-using ConnectionDesignFramework.Items.StiffnerPlates;
-using CSADesignBase.Tests;
-using CSADesignBase;
 using static SteelDesignBase.AISC.V14.SteelConstantsV14;
 using static SteelDesignBase.AISC.V14.SteelFasteners;
 using static SteelDesignBase.AISC.V14.SteelMembers;
 using static ConnectionDesignFramework.Items.Bolts.BoltsDesign;
-using ConnectionDesignFramework.Items.Argument;
-using ConnectionDesignFramework.Items.SlottedPlate;
 using static ConnectionDesignFramework.Items.Posulate;
-using SteelFrameConnectionElements.Controls;
 
 namespace CSAConnectionDesign.Connections
 {

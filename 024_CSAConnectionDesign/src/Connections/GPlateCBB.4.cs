@@ -1,11 +1,8 @@
-using ConnectionDesignFramework.CustomCode;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.UI.Joint;
-using LoadLibrary;
 using SteelConnectionElements;
 using System;
 namespace CSAConnectionDesign.Connections

@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.Checks;
 using CSAConnectionDesign;
 
 namespace CSAConnectionDesign.Connections

@@ -1,18 +1,9 @@
-using Bentley.Str.Units;
-using CSAConnectionDesign.Codes.Steel;
-using CSAConnectionDesign.Databases;
-using CSAConnectionDesign.Steel.CalcNotes;
-using CSAConnectionDesign.Steel.DesignModules;
-using CSAConnectionDesign.Steel.Settings;
-using CSAConnectionDesign.Utilities;
-using ConnectionDesignFramework.ConnectionForm;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using SteelConnectionElements;
 using CSAConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Structures;
 
 namespace CSAConnectionDesign.Connections
 {

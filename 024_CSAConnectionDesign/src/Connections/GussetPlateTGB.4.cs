@@ -4,7 +4,6 @@ using SteelConnectionElements;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Utility;
 
 namespace CSAConnectionDesign.Connections
 {

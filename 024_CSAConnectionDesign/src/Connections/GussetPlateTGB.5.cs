@@ -1,10 +1,8 @@
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Objects;
 using ConnectionDesignFramework.Registry;
 using General.Core;
-using General.DxfDrawing;
 using System;
 using SteelFrameConnectionElements;
 using General.DataRepository;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Exceptions;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 

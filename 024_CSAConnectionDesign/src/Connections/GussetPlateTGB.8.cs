@@ -1,11 +1,8 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.AnalyticalModel;
-using ConnectionDesignFramework.DesignItemTypes;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
-using CSAConnectionDesign.Tools;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
 

@@ -1,32 +1,15 @@
-using CSAConnectionDesign.Exceptions;
-using CSAConnectionDesign.Extensions;
-using CSAConnectionDesign.Helper;
-using CSAConnectionDesign.Properties;
-using CSAConnectionDesign.UIStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Results;
-using Drawing;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using System;
 using System.CodeDom;
 using System.Linq;
-using Structure.Sections;
-using Structure.Geometry;
-using Structure.DxfDrawingUtility;
-using ConnectionDesignFramework.Consequences;
-using ConnectionDesignFramework.Utility;
-using ConnectionDesignFramework.Model.Joint;
 using ConnectionDesignFramework.Joint;
-using SteelDesignExpert.Model;
-using SteelDesignExpert.Helper;
 using Bentley.Structural;
 using Bentley.Structural.Units;
-using Structure;
 using Section = Structure.Section;
-using Structure.Handlers;
 using CSAConnectionDesign.Loads;
 
 namespace CSAConnectionDesign.Connections

@@ -1,26 +1,16 @@
 using SteelConnectionElements;
-using SteelConnectionElements.BaseClasses;
 using ConnectionDesignFramework.Joint;
-using SteelConnectionElements.Member;
 
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
 
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Output;
-using GeneralDataRepository.DataProviders;
 
 using CSAConnectionDesign.Design;
-using CSAConnectionDesign.DesignResultLoader;
-using CSAConnectionDesign.Properties;
-using General.Number;
 
 using System.Windows.Forms;
 
-using GenConnectionQuery;
-using GenConnectionQuery.Entity;
-using GenConnectionQuery.QueryParameter;
 
 
 namespace CSAConnectionDesign.Connections

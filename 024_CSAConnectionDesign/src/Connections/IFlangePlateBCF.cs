@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Serialization;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.Serialization.Spreadsheet;
 using ConnectionDesignFramework;
 using Bentley.Structural.Units;
 

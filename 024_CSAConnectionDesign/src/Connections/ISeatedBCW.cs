@@ -1,5 +1,4 @@
 using Bentley.Structural.Units;
-using CSAConnectionDesign.Connections.Interfaces;
 using SteelFrameConnectionElements;
 namespace CSAConnectionDesign.Connections
 {    

@@ -1,5 +1,4 @@
 using SteelFrameConnectionElements;
-using CSAConnectionDesign.Connections.Interfaces;
 using ConnectionDesignFramework.Database;
 using Bentley.Structural.Units;
 

@@ -266,7 +266,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         int IDataTable.ColumnCount => 7;
         int IDataTable.RowCount => this.Count;
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {   
             get
             {

@@ -365,7 +365,7 @@ namespace CSAConnectionDesign.Connections
         /// member group. The stored names M33, LeftBeamM3 and ColM3 are all headed "M3" here, so
         /// report headings and repository names differ.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {

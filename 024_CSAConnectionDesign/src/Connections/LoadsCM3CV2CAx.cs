@@ -146,7 +146,7 @@ namespace CSAConnectionDesign.Connections
         /// Report order and headings: Description first, then Axial, M3 and V2 grouped under
         /// "Column". Any other index gives null.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {

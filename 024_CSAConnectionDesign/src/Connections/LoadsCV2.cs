@@ -1,7 +1,7 @@
 using ConnectionDesignFramework;
+using ConnectionDesignFramework.Registry;
 using General.Core;
 using General.DataRepository;
-using General.DxfDrawing;
 using System;
 using Bentley.Structural.Units;
 
@@ -91,7 +91,7 @@ namespace CSAConnectionDesign.Connections
         /// The column object is built on first use and reused after that; it reads and writes the
         /// live rows through the delegates.
         /// </summary>
-        [Registry.Descriptor]
+        [Descriptor]
         public IStringColumn Description
         {
             get
@@ -102,7 +102,7 @@ namespace CSAConnectionDesign.Connections
             }
         }
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn V2
         {
             get

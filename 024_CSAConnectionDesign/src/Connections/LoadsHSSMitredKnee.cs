@@ -1,9 +1,9 @@
 using ConnectionDesignFramework;
+using ConnectionDesignFramework.Registry;
 using General.Core;
 using General.DataRepository;
 using System;
 
-using General.DxfDrawing;
 using Bentley.Structural.Units;
 
 namespace CSAConnectionDesign.Connections
@@ -112,7 +112,7 @@ namespace CSAConnectionDesign.Connections
         }
 
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IStringColumn Description
         {
             get
@@ -127,7 +127,7 @@ namespace CSAConnectionDesign.Connections
         /// Each column object is created lazily once and kept, reading and writing the current rows
         /// by index.
         /// </summary>
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn P_1
         {
             get
@@ -138,7 +138,7 @@ namespace CSAConnectionDesign.Connections
             }
         }
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn V_1
         {
             get
@@ -149,7 +149,7 @@ namespace CSAConnectionDesign.Connections
             }
         }
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn M_1p
         {
             get
@@ -160,7 +160,7 @@ namespace CSAConnectionDesign.Connections
             }
         }
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn P_2
         {
             get
@@ -171,7 +171,7 @@ namespace CSAConnectionDesign.Connections
             }
         }
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn V_2
         {
             get
@@ -182,7 +182,7 @@ namespace CSAConnectionDesign.Connections
             }
         }
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn M_2p
         {
             get

@@ -176,7 +176,7 @@ namespace CSAConnectionDesign.Connections
         /// Report view of the table. M33 is shown with the heading M3, and any other index gives
         /// null.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {

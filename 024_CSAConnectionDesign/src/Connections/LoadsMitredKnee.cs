@@ -1,8 +1,8 @@
 using ConnectionDesignFramework;
+using ConnectionDesignFramework.Registry;
 using General.Core;
 using General.DataRepository;
 using System;
-using General.DxfDrawing;
 using Bentley.Structural.Units;
 
 namespace CSAConnectionDesign.Connections
@@ -90,7 +90,7 @@ namespace CSAConnectionDesign.Connections
         }
 
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IStringColumn Description
         {
             get
@@ -101,7 +101,7 @@ namespace CSAConnectionDesign.Connections
             }
         }
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn P1
         {
             get
@@ -112,7 +112,7 @@ namespace CSAConnectionDesign.Connections
             }
         }
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn V1
         {
             get
@@ -123,7 +123,7 @@ namespace CSAConnectionDesign.Connections
             }
         }
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn M
         {
             get

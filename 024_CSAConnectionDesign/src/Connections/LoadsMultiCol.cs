@@ -163,7 +163,7 @@ namespace CSAConnectionDesign.Connections
         int IDataTable.ColumnCount => 3;
         int IDataTable.RowCount => this.Count;
 
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {   
             get
             {

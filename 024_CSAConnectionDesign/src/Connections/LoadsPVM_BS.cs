@@ -1,9 +1,9 @@
 using ConnectionDesignFramework;
+using ConnectionDesignFramework.Registry;
 using General.Core;
 using General.DataRepository;
 using System;
 
-using General.DxfDrawing;
 using Bentley.Structural.Units;
 
 namespace CSAConnectionDesign.Connections
@@ -104,7 +104,7 @@ namespace CSAConnectionDesign.Connections
         }
 
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IStringColumn Description
         {
             get
@@ -115,7 +115,7 @@ namespace CSAConnectionDesign.Connections
             }
         }
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn P1
         {
             get
@@ -126,7 +126,7 @@ namespace CSAConnectionDesign.Connections
             }
         }
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn V1
         {
             get
@@ -137,7 +137,7 @@ namespace CSAConnectionDesign.Connections
             }
         }
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn M
         {
             get
@@ -148,7 +148,7 @@ namespace CSAConnectionDesign.Connections
             }
         }
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn P2
         {
             get
@@ -159,7 +159,7 @@ namespace CSAConnectionDesign.Connections
             }
         }
 
-        [Registry.Descriptor]
+        [Descriptor]
         public IQuantityColumn V2
         {
             get

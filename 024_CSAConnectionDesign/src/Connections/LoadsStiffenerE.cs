@@ -291,7 +291,7 @@ namespace CSAConnectionDesign.Connections
         /// unprefixed Axial, V2 and M33. Cases 4 and 5 are the left beam and cases 6 and 7 the
         /// column. Any other index gives null.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {

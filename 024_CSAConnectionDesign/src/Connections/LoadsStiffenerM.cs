@@ -310,7 +310,7 @@ namespace CSAConnectionDesign.Connections
         /// The grid and reports read columns through this indexer. Any index outside 0 to 7 returns
         /// null, so callers must stay within ColumnCount.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {

@@ -326,7 +326,7 @@ namespace CSAConnectionDesign.Connections
         /// The order of the case labels fixes the report column order and must stay in step with
         /// ColumnCount (13). Any index outside 0 to 12 returns null rather than throwing.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {

@@ -102,7 +102,7 @@ namespace CSAConnectionDesign.Connections
         /// <summary>
         /// The indices 0 and 1 must match ColumnCount (2). Any other index returns null.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {

@@ -165,7 +165,7 @@ namespace CSAConnectionDesign.Connections
             get { return Count; }
         }
 
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {

@@ -163,7 +163,7 @@ namespace CSAConnectionDesign.Connections
         /// Report order is beam first (axial, V2), then column (axial, M2). The indices must stay
         /// in step with ColumnCount (5), and any other index returns null.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {
@@ -184,25 +184,4 @@ namespace CSAConnectionDesign.Connections
         #endregion IDataTable
     }
 
-    [System.Serializable]
-    public class LoadsV2AxCAxCM2Record : ILoadsV2AxCAxCM2Record
-    {
-        /// <summary>
-        /// None of the Quantity properties is initialised here, unlike the other record types,
-        /// which start at zero.
-        /// </summary>
-        public LoadsV2AxCAxCM2Record()
-        {
-        }
-
-        public string Description { get; set; }
-
-        public Quantity Axial { get; set; }
-
-        public Quantity V2 { get; set; }
-
-        public Quantity ColAxial { get; set; }
-
-        public Quantity ColM22 { get; set; }
-    }
 }

@@ -250,7 +250,7 @@ namespace CSAConnectionDesign.Connections
         /// A new column wrapper is built on every access. Index 0 is the load name and 1–3 are
         /// column forces. Any index outside 0–4 yields null rather than throwing.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {

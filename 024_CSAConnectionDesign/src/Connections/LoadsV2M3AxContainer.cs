@@ -187,7 +187,7 @@ namespace CSAConnectionDesign.Connections
 
         int IDataTable.RowCount => Count;
 
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {

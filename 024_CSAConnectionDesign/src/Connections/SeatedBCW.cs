@@ -1299,208 +1299,208 @@ casted.TopAngleSupportWeldSize = TopAngleSupportWeldSize.ToDouble();
 		/// The setter is private. Loads is created once in the constructor and filled through
 		/// CopyDataTo and Load.
 		/// </summary>
-		[Registry.Descriptor]
+		[Descriptor]
 		public LoadsV2 Loads { get; private set; }
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public bool OppositeConnection { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public bool ShearedEdges { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public bool ThreadsIncludedInShearPlane { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String BeamSection { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String BeamMaterial { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity HorizontalEccentricity { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity Setback { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public BuiltUpIFlangePosition BeamFlangePosition { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String SupportSection { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String SupportMaterial { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public BuiltUpIFlangePosition SupportFlangePosition { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public bool ColumnEnd { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public SeatConnectorType ConnectorType { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String SeatAngleSection { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String SeatAngleMaterial { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public bool AngleShortSideOnBeam { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity AngleLengthWhenWelded { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public bool HasAngleStiffener { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity StiffenerThickness { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String SeatStiffenerMaterial { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String SeatStiffenerWeldToPlate { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity SeatStiffenerWeldSize { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity TeeSeatPlateWidth { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity TeeSeatPlateLength { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity TeeSeatPlateThickness { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity TeePlateVerticalDepth { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity TeePlateVerticalThickness { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public ConnectionTypes SupportConnectionType { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String SupportBolts { get;set;}
 
 		/// <summary>
 		/// Must be at least 1; see HasError ID 31. Values above 1 enable the vertical spacing.
 		/// </summary>
-		[Registry.Descriptor]
+		[Descriptor]
 		public int SupportBoltsNrow { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public int SupportBoltsNcol { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity SupportBoltsSpaH { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity SupportBoltsSpaV { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity AngleSupportBoltsLeH { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity AngleSupportBoltsLeV { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public HoleTypes AngleSupportBoltsHoleType { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public SlotDirection AngleSupportBoltsVertSlot { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public HoleTypes SupportBoltsHoleType { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public SlotDirection SupportBoltsVertSlot { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String SupportWeld { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity SupportWeldSize { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String BeamBolts { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity BeamBoltsSpaH { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public AngleLocation TopAngleLocation { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String TopAngleSection { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String TopAngleMaterial { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity TopAngleLengthWhenWelded { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public bool TopAngleShortSideOnBeam { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public ConnectionTypes TopAngleBeamConnectionType { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String TopAngleBeamBolts { get;set;}
 
 		/// <summary>
 		/// Must be at least 2; see HasError ID 52.
 		/// </summary>
-		[Registry.Descriptor]
+		[Descriptor]
 		public int TopAngleBeamBoltsNcol { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity TopAngleBeamBoltsSpaH { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity TopAngleBeamBoltsLeH { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity TopAngleBeamBoltsLeV { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String TopAngleBeamWeld { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity TopAngleBeamWeldSize { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public ConnectionTypes TopAngleSupportConnectionType { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String TopAngleSupportBolts { get;set;}
 
 		/// <summary>
 		/// Must be at least 2; see HasError ID 60.
 		/// </summary>
-		[Registry.Descriptor]
+		[Descriptor]
 		public int TopAngleSupportBoltsNcol { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity TopAngleSupportBoltsSpaH { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity TopAngleSupportBoltsLeH { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity TopAngleSupportBoltsLeV { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public String TopAngleSupportWeld { get;set;}
 
-		[Registry.Descriptor]
+		[Descriptor]
 		public Quantity TopAngleSupportWeldSize { get;set;}
 
         #endregion

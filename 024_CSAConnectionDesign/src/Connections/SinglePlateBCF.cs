@@ -1,31 +1,20 @@
 using System;
 
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Config;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Framework.CustomConnectionConfigurationXmlDefinition;
-using ConnectionDesignFramework.Framework.Dependencies;
-using ConnectionDesignFramework.Framework.ListOfVariables;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using CSAConnectionDesign.DesignParameters;
 using General.Core;
 using General.DataRepository;
-using General.Graphical.Color;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelConnectionElements;
-using PropertyEditor;
-using General.Drawing.CAD;
 using System.Collections.Generic;
-using DrawingInterface;
 using Bentley.Structural.Units;
-using CSAConnectionDesign.GraphitiClasses;
 using Bentley.Structural;
 using CSAConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Meshing;
 
 
 namespace CSAConnectionDesign.Connections

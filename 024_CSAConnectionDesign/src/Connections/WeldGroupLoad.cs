@@ -4,12 +4,7 @@ using System;
 using System.Linq;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.DataTable;
-using ConnectionDesignFramework.Loads;
-using ConnectionDesignFramework.Plugin;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.TableData;
-using ConnectionDesignFramework.Unknowns;
 using Bentley.Structural.Units;
 
 
@@ -299,7 +294,7 @@ namespace CSAConnectionDesign.Connections
         /// Builds a new column wrapper on each access, grouped under "Load". An index outside 0 to
         /// 6 returns null rather than throwing.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {

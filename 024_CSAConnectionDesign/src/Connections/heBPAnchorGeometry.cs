@@ -128,7 +128,7 @@ namespace CSAConnectionDesign.Connections
         /// Report view of the table: X is labelled Transverse and Y Longitudinal. Any other index
         /// gives null.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {

@@ -133,7 +133,7 @@ namespace CSAConnectionDesign.Connections
         /// <summary>
         /// Both coordinates sit in one "Coordinate" group, as X and Y. Any other index gives null.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {   
             get
             {

@@ -14,9 +14,9 @@ namespace CSAConnectionDesign.Design
         {
             switch (section.Shape)
             {
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return section.bfBot;
-                case SectionShapes.WF:
+                case SectionShapes.I:
                     return section.bf;
                 default:
                     throw new ArgumentException();
@@ -30,9 +30,9 @@ namespace CSAConnectionDesign.Design
         {
             switch (section.Shape)
             {
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return section.kBot;
-                case SectionShapes.WF:
+                case SectionShapes.I:
                     return section.k;
                 default:
                     throw new ArgumentException();
@@ -46,9 +46,9 @@ namespace CSAConnectionDesign.Design
         {
             switch (section.Shape)
             {
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return section.tfBot;
-                case SectionShapes.WF:
+                case SectionShapes.I:
                     return section.tf;
                 default:
                     throw new ArgumentException();

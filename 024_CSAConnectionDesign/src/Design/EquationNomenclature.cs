@@ -1,5 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
+using CSAConnectionDesign.CSAS16_2014.Equations;
 
 
 namespace CSAConnectionDesign.Design
@@ -17,7 +18,7 @@ namespace CSAConnectionDesign.Design
         /// EquationNomenclatureAISC360.DisplayName(23). A list that equations use but that is not
         /// added here has no adapter in the combined glossary.
         /// </summary>
-        public EquationNomenclature() : base(
+        public EquationNomenclature() : base(new INomenclature[] {
                              new NomenclatureCSA16_AISC(),
                              new NomenclatureCSA16Bolts(),
                              new NomenclatureCSA16Anchors(),
@@ -32,7 +33,7 @@ namespace CSAConnectionDesign.Design
                              new NomenclatureCSA16BEP(),
                              new NomenclatureCSA16BracingLoads(),
                              new NomenclatureCSA16Bracing()
-                )
+                })
         {
 
         }

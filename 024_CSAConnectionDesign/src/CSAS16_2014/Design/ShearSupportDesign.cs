@@ -7,7 +7,6 @@ using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.Loads;
 using CSAConnectionDesign.LanguageStrings;
 using General.Core;
-using CSAConnectionDesign.Definitions;
 using MathExtensions;
 using SteelFrameConnectionElements;
 

@@ -1,12 +1,10 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Analyze;
 using ConnectionDesignFramework.Design;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.Loads;
 using MathExtensions;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Analyze.ConnectionFailure;
 using System;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using CSAConnectionDesign.CSAS16_2014.Checks;
 using CSAConnectionDesign.CSAS16_2014.Equations;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;

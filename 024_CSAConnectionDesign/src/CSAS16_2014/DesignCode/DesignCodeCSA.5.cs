@@ -1,4 +1,3 @@
-using DataRepository;
 using MathExtensions.XYZ;
 using System;
 using CSAConnectionDesign.CSAS16_2014.Equations;

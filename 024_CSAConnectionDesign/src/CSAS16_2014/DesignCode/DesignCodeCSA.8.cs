@@ -4,7 +4,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
-using CSAConnectionDesign.EquationInterface;
 
 using E = CSAConnectionDesign.CSAS16_2014.Equations;
 

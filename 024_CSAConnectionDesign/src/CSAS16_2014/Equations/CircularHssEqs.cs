@@ -44,12 +44,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureBracing.DisplayName(63), // {8}: Pno
                         NomenclatureBracing.DisplayName(20), // {9}: e
                         NomenclatureBracing.DisplayName(53), // {10}: Mn
-                        P_c.ToSmartString(DataType.Force, prefix:"{2}[", postfix:"]{2}"), // {11}: Pnc                        
-                        e.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {12}                        
-                        M_c.ToSmartString(DataType.Moment, prefix: "{2}[", postfix: "]{2}"), // {13}      
-                        Result.ToSmartString(DataType.Force, prefix:"{2}[", postfix:"]{2}") // {14}: Pua
+                        P_c.ToSmartString(DataType.Force, lead:"{2}[", trail:"]{2}"), // {11}: Pnc                        
+                        e.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {12}                        
+                        M_c.ToSmartString(DataType.Moment, lead: "{2}[", trail: "]{2}"), // {13}      
+                        Result.ToSmartString(DataType.Force, lead:"{2}[", trail:"]{2}") // {14}: Pua
 
-                }, "AISC DG24 Eq. 5-4", EQuationPriority.Level_0);
+                }, "AISC DG24 Eq. 5-4", EQuationPriority.High);
             }
             else
             {
@@ -59,12 +59,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureBracing.DisplayName(63), // {7}: Pno
                         NomenclatureBracing.DisplayName(20), // {8}: e
                         NomenclatureBracing.DisplayName(53), // {9}: Mn
-                        P_c.ToSmartString(DataType.Force, prefix:"{2}[", postfix:"]{2}"), // {10}: Pnc
-                        e.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {11}
-                        M_c.ToSmartString(DataType.Moment, prefix: "{2}[", postfix: "]{2}"), // {12}
-                        Result.ToSmartString(DataType.Force, prefix:"{2}[", postfix:"]{2}") // {13}: Pua
+                        P_c.ToSmartString(DataType.Force, lead:"{2}[", trail:"]{2}"), // {10}: Pnc
+                        e.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {11}
+                        M_c.ToSmartString(DataType.Moment, lead: "{2}[", trail: "]{2}"), // {12}
+                        Result.ToSmartString(DataType.Force, lead:"{2}[", trail:"]{2}") // {13}: Pua
 
-                }, "AISC DG24 Eq. 5-4", EQuationPriority.Level_0);
+                }, "AISC DG24 Eq. 5-4", EQuationPriority.High);
             }            
         }
         #endregion
@@ -150,11 +150,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         TimesFactor.ToSmartString(DataType.Integer), // {7}
                         NomenclatureBracing.DisplayName(78), // {8}: t_p
                         NomenclatureBracing.DisplayName(77), // {9}: t_g
-                        t_p.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {10}                        
-                        t_g.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {11}                        
-                        Result.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}") // {12}                        
+                        t_p.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {10}                        
+                        t_g.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {11}                        
+                        Result.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}") // {12}                        
 
-                }, "AISC DG24 Sec. 5.2", EQuationPriority.Level_1);
+                }, "AISC DG24 Sec. 5.2", EQuationPriority.High);
             }
             else
             {
@@ -163,11 +163,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureBracing.DisplayName(20), // {6}: e
                         NomenclatureBracing.DisplayName(78), // {7}: t_p
                         NomenclatureBracing.DisplayName(77), // {8}: t_g
-                        t_p.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {9}                        
-                        t_g.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {10}                        
-                        Result.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}") // {11}   
+                        t_p.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {9}                        
+                        t_g.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {10}                        
+                        Result.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}") // {11}   
 
-                }, "AISC DG24 Sec. 5.2", EQuationPriority.Level_1);
+                }, "AISC DG24 Sec. 5.2", EQuationPriority.High);
             }            
         }
         #endregion
@@ -244,11 +244,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         TimesFactor.ToSmartString(DataType.Integer), // {7}
                         NomenclatureBracing.DisplayName(65), // {8}: Pr
                         NomenclatureBracing.DisplayName(20), // {9}: e
-                        P_r.ToSmartString(DataType.Force, prefix:"{2}[", postfix:"]{2}"), // {10}                        
-                        e.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {11}                        
-                        Result.ToSmartString(DataType.Moment, prefix: "{2}[", postfix: "]{2}") // {12}
+                        P_r.ToSmartString(DataType.Force, lead:"{2}[", trail:"]{2}"), // {10}                        
+                        e.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {11}                        
+                        Result.ToSmartString(DataType.Moment, lead: "{2}[", trail: "]{2}") // {12}
 
-                }, "AISC DG24 Sec. 5.2", EQuationPriority.Level_1);
+                }, "AISC DG24 Sec. 5.2", EQuationPriority.High);
             }
             else
             {
@@ -257,11 +257,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureBracing.DisplayName(55), // {6}: Mr
                         NomenclatureBracing.DisplayName(65), // {7}: Pr
                         NomenclatureBracing.DisplayName(20), // {8}: e
-                        P_r.ToSmartString(DataType.Force, prefix:"{2}[", postfix:"]{2}"), // {9}                        
-                        e.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {10}                        
-                        Result.ToSmartString(DataType.Moment, prefix: "{2}[", postfix: "]{2}") // {11}
+                        P_r.ToSmartString(DataType.Force, lead:"{2}[", trail:"]{2}"), // {9}                        
+                        e.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {10}                        
+                        Result.ToSmartString(DataType.Moment, lead: "{2}[", trail: "]{2}") // {11}
 
-                }, "AISC DG24 Sec. 5.2", EQuationPriority.Level_1);
+                }, "AISC DG24 Sec. 5.2", EQuationPriority.High);
             }
             
         }
@@ -341,12 +341,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureBracing.DisplayName(37),// {8}: Fy
                         NomenclatureBracing.DisplayName(9),// {9}: bp
                         NomenclatureBracing.DisplayName(78),// {10}: tp
-                        F_yp.ToSmartString(DataType.Stress, prefix:"{2}[", postfix:"]{2}"), // {11}: Fyp                        
-                        b_p.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {12}                        
-                        t_p.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {13}                         
-                        Result.ToSmartString(DataType.Moment, prefix: "{2}[", postfix: "]{2}") // {14}  
+                        F_yp.ToSmartString(DataType.Stress, lead:"{2}[", trail:"]{2}"), // {11}: Fyp                        
+                        b_p.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {12}                        
+                        t_p.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {13}                         
+                        Result.ToSmartString(DataType.Moment, lead: "{2}[", trail: "]{2}") // {14}  
 
-                }, "AISC DG24 Sec. 5.2", EQuationPriority.Level_1);
+                }, "AISC DG24 Sec. 5.2", EQuationPriority.High);
             }
             else
             {
@@ -356,12 +356,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureBracing.DisplayName(37),// {7}: Fy
                         NomenclatureBracing.DisplayName(9),// {8}: bp
                         NomenclatureBracing.DisplayName(78),// {9}: tp
-                        F_yp.ToSmartString(DataType.Stress, prefix:"{2}[", postfix:"]{2}"), // {10}: Fyp                        
-                        b_p.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {11}                        
-                        t_p.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {12}                         
-                        Result.ToSmartString(DataType.Moment, prefix: "{2}[", postfix: "]{2}") // {13}  
+                        F_yp.ToSmartString(DataType.Stress, lead:"{2}[", trail:"]{2}"), // {10}: Fyp                        
+                        b_p.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {11}                        
+                        t_p.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {12}                         
+                        Result.ToSmartString(DataType.Moment, lead: "{2}[", trail: "]{2}") // {13}  
 
-                }, "AISC DG24 Sec. 5.2", EQuationPriority.Level_1);
+                }, "AISC DG24 Sec. 5.2", EQuationPriority.High);
             }
             
         }
@@ -445,13 +445,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureBracing.DisplayName(81), // {9}: t_w1
                         NomenclatureBracing.DisplayName(75), // {10}: t_cp
                         NomenclatureBracing.DisplayName(64), // {11}: P_o
-                        t_p.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {12}
-                        t_w1.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {13}
-                        t_cp.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {14}
-                        P_o.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {15}                        
-                        Result.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}") //{16}                        
+                        t_p.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {12}
+                        t_w1.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {13}
+                        t_cp.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {14}
+                        P_o.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {15}                        
+                        Result.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}") //{16}                        
 
-                }, "ASI DG21 Sec. 4.11", EQuationPriority.Level_1);
+                }, "ASI DG21 Sec. 4.11", EQuationPriority.High);
             }
             else
             {
@@ -462,13 +462,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureBracing.DisplayName(81), // {8}: t_w1
                         NomenclatureBracing.DisplayName(75), // {9}: t_cp
                         NomenclatureBracing.DisplayName(64), // {10}: P_o
-                        t_p.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {11}
-                        t_w1.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {12}
-                        t_cp.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {13}
-                        P_o.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {14}                        
-                        Result.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}") // {15}    
+                        t_p.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {11}
+                        t_w1.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {12}
+                        t_cp.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {13}
+                        P_o.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {14}                        
+                        Result.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}") // {15}    
 
-                }, "ASI DG21 Sec. 4.11", EQuationPriority.Level_1);
+                }, "ASI DG21 Sec. 4.11", EQuationPriority.High);
             }
             
         }
@@ -549,7 +549,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureFlangeCoverPlate.DisplayName(2), // {6}: EffectiveInteriorPlates
                         EffectiveInteriorPlates.ToString(), 
                         Convert.ToString(Result) // {8}                        
-            }, "", EQuationPriority.Level_2);
+            }, "", EQuationPriority.Medium);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double A_if, double A_of, double Result)
@@ -562,11 +562,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         TimesFactor.ToSmartString(DataType.Integer),
                         NomenclatureFlangeCoverPlate.DisplayName(4), // {8}: Aif
                         NomenclatureFlangeCoverPlate.DisplayName(3), // {9}: Aof
-                        A_if.ToSmartString(DataType.Area, prefix: "{2}[", postfix: "]{2}"), // {10}
-                        A_of.ToSmartString(DataType.Area, prefix: "{2}[", postfix: "]{2}"), // {11}
+                        A_if.ToSmartString(DataType.Area, lead: "{2}[", trail: "]{2}"), // {10}
+                        A_of.ToSmartString(DataType.Area, lead: "{2}[", trail: "]{2}"), // {11}
                         Result.ToSmartString(DataType.Integer), // {12}
 
-                }, "", EQuationPriority.Level_2);
+                }, "", EQuationPriority.Medium);
             }
             else
             {
@@ -575,11 +575,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureFlangeCoverPlate.DisplayName(0), // {6}: br
                         NomenclatureFlangeCoverPlate.DisplayName(4), // {7}: Aif
                         NomenclatureFlangeCoverPlate.DisplayName(3), // {8}: Aof
-                        A_if.ToSmartString(DataType.Area, prefix: "{2}[", postfix: "]{2}"), // {9}
-                        A_of.ToSmartString(DataType.Area, prefix: "{2}[", postfix: "]{2}"), // {10}
+                        A_if.ToSmartString(DataType.Area, lead: "{2}[", trail: "]{2}"), // {9}
+                        A_of.ToSmartString(DataType.Area, lead: "{2}[", trail: "]{2}"), // {10}
                         Result.ToSmartString(DataType.Integer), // {11}
 
-                }, "", EQuationPriority.Level_2);
+                }, "", EQuationPriority.Medium);
             }            
         }
 
@@ -593,7 +593,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         TimesFactor.ToSmartString(DataType.Integer),
                         Result.ToSmartString(DataType.Integer), // {8}
 
-                }, "", EQuationPriority.Level_2);
+                }, "", EQuationPriority.Medium);
             }
             else
             {
@@ -602,7 +602,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog("{6} = 0",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                         NomenclatureFlangeCoverPlate.DisplayName(0) // {6}: br                        
-                }, "", EQuationPriority.Level_2);
+                }, "", EQuationPriority.Medium);
             }
         }
         #endregion
@@ -713,7 +713,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureFlangeCoverPlate.DisplayName(2), // {6}: EffectiveInteriorPlates
                         EffectiveInteriorPlates.ToString(), 
                         Convert.ToString(Result) // {8}                        
-            }, "", EQuationPriority.Level_2);
+            }, "", EQuationPriority.Medium);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double A_if, double A_of, double Result)
@@ -726,11 +726,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         TimesFactor.ToSmartString(DataType.Integer),
                         NomenclatureFlangeCoverPlate.DisplayName(4), // {8}: Aif
                         NomenclatureFlangeCoverPlate.DisplayName(3), // {9}: Aof
-                        A_if.ToSmartString(DataType.Area, prefix: "{2}[", postfix: "]{2}"), // {10}
-                        A_of.ToSmartString(DataType.Area, prefix: "{2}[", postfix: "]{2}"), // {11}
+                        A_if.ToSmartString(DataType.Area, lead: "{2}[", trail: "]{2}"), // {10}
+                        A_of.ToSmartString(DataType.Area, lead: "{2}[", trail: "]{2}"), // {11}
                         Result.ToSmartString(DataType.Integer), // {12}
 
-                }, "", EQuationPriority.Level_2);
+                }, "", EQuationPriority.Medium);
             }
             else
             {
@@ -739,11 +739,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureFlangeCoverPlate.DisplayName(0), // {6}: br
                         NomenclatureFlangeCoverPlate.DisplayName(4), // {7}: Aif
                         NomenclatureFlangeCoverPlate.DisplayName(3), // {8}: Aof
-                        A_if.ToSmartString(DataType.Area, prefix: "{2}[", postfix: "]{2}"), // {9}
-                        A_of.ToSmartString(DataType.Area, prefix: "{2}[", postfix: "]{2}"), // {10}
+                        A_if.ToSmartString(DataType.Area, lead: "{2}[", trail: "]{2}"), // {9}
+                        A_of.ToSmartString(DataType.Area, lead: "{2}[", trail: "]{2}"), // {10}
                         Result.ToSmartString(DataType.Integer), // {11}
 
-                }, "", EQuationPriority.Level_2);
+                }, "", EQuationPriority.Medium);
             }            
         }
 
@@ -757,14 +757,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         TimesFactor.ToSmartString(DataType.Integer),
                         Result.ToSmartString(DataType.Integer), // {8}
 
-                }, "", EQuationPriority.Level_2);
+                }, "", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 0",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                         NomenclatureFlangeCoverPlate.DisplayName(0) // {6}: br                        
-                }, "", EQuationPriority.Level_2);
+                }, "", EQuationPriority.Medium);
             }
         }
         #endregion
@@ -879,14 +879,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         EquationNomenclatureAISC360.DisplayName(4), // {12}: B
                         EquationNomenclatureAISC360.DisplayName(32), // {13}: Qf
                         PhiOmega.ToSmartString(DataType.Integer), // {14}
-                        F_y.ToSmartString(DataType.Stress, prefix: "{2}[", postfix: "]{2}"), // {15}                        
-                        t.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {16}                        
-                        N.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {17}                        
-                        D.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {18}     
+                        F_y.ToSmartString(DataType.Stress, lead: "{2}[", trail: "]{2}"), // {15}                        
+                        t.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {16}                        
+                        N.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {17}                        
+                        D.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {18}     
                         Q_f.ToSmartString(DataType.Integer), // {19}
-                        Result.ToSmartString(DataType.Force, prefix:"{2}[", postfix:"]{2}") // {20} 
+                        Result.ToSmartString(DataType.Force, lead:"{2}[", trail:"]{2}") // {20} 
 
-                }, "Eq. K2-2a", EQuationPriority.Level_0);
+                }, "Eq. K2-2a", EQuationPriority.High);
             }
             else
             {
@@ -900,14 +900,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         EquationNomenclatureAISC360.DisplayName(4), // {11}: B
                         EquationNomenclatureAISC360.DisplayName(32), // {12}: Qf
                         PhiOmega.ToSmartString(DataType.Integer), // {13}
-                        F_y.ToSmartString(DataType.Stress, prefix: "{2}[", postfix: "]{2}"), // {14}                        
-                        t.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {15}                        
-                        N.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {16}                        
-                        D.ToSmartString(DataType.DistanceSectionMain, prefix: "{2}[", postfix: "]{2}"), // {17}     
+                        F_y.ToSmartString(DataType.Stress, lead: "{2}[", trail: "]{2}"), // {14}                        
+                        t.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {15}                        
+                        N.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {16}                        
+                        D.ToSmartString(DataType.DistanceSectionMain, lead: "{2}[", trail: "]{2}"), // {17}     
                         Q_f.ToSmartString(DataType.Integer), // {18}
-                        Result.ToSmartString(DataType.Force, prefix:"{2}[", postfix:"]{2}") // {19} 
+                        Result.ToSmartString(DataType.Force, lead:"{2}[", trail:"]{2}") // {19} 
 
-                }, "Eq. K2-2a", EQuationPriority.Level_0);
+                }, "Eq. K2-2a", EQuationPriority.High);
             }            
         }
         #endregion

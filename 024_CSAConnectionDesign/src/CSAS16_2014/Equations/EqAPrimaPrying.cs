@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     DoubleExtension.ToSmartString(d,DataType.Thickness, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(bPrying,DataType.Thickness, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Result,DataType.Thickness, "{2}[", "]{2}")
-                                       }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.SubPartEquations);
+                                       }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Low);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     DoubleExtension.ToSmartString(d,DataType.Thickness, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(bPrying,DataType.Thickness, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Result,DataType.Thickness, "{2}[", "]{2}")
-                                       }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.SubPartEquations);
+                                       }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Low);
             }
 
         }

@@ -34,7 +34,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     DoubleExtension.ToSmartString(t_c,DataType.Thickness, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(t,DataType.Thickness, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Result)
-                                       }, "AISC Manual 15th Ed. p. 9-13", EQuationPriority.PartEquations);
+                                       }, "AISC Manual 15th Ed. p. 9-13", EQuationPriority.Low);
             }
             else
             {
@@ -52,7 +52,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     DoubleExtension.ToSmartString(t_c,DataType.Thickness, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(t,DataType.Thickness, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Result)
-                                       }, "AISC Manual 15th Ed. p. 9-13", EQuationPriority.PartEquations);
+                                       }, "AISC Manual 15th Ed. p. 9-13", EQuationPriority.Low);
             }
 
         }

@@ -36,7 +36,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 NomenclatureAnchors.DisplayName(20),
                 h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 d_a.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. D.7.2.2", EQuationPriority.Essential);
+                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. D.7.2.2", EQuationPriority.High);
                 // Returning here keeps the report to one line per call, either the factored form
                 // or the plain one.
                 return;
@@ -56,7 +56,7 @@ AddEquationToLog("{6} = min({7}, 8*{8}) = min({9}, 8*{10}) = {5}{11}{5}", new st
                 NomenclatureAnchors.DisplayName(20),
                 h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 d_a.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. D.7.2.2", EQuationPriority.Essential);
+                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. D.7.2.2", EQuationPriority.High);
 
 
         }

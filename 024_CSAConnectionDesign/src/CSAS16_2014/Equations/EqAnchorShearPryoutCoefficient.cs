@@ -31,7 +31,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 "~*B~",
                 NomenclatureAnchors.DisplayName(30),
                 h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Convert.ToString(Result)}, "", EQuationPriority.Normal);
+                Convert.ToString(Result)}, "", EQuationPriority.Medium);
             return;
         }
 
@@ -53,7 +53,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 "~*B~",
                 NomenclatureAnchors.DisplayName(37),
                 TimesFactor.ToSmartString(),
-                Result.ToSmartString()}, "Cl. D.7.3", EQuationPriority.Normal);
+                Result.ToSmartString()}, "Cl. D.7.3", EQuationPriority.Medium);
                 return;
             }
 
@@ -65,7 +65,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 "~symbol~",
                 "~*I~",
                 "~*B~",
-                NomenclatureAnchors.DisplayName(37)}, "Cl. D.7.3", EQuationPriority.Normal);
+                NomenclatureAnchors.DisplayName(37)}, "Cl. D.7.3", EQuationPriority.Medium);
         }
 
 
@@ -87,7 +87,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 "~*B~",
                 NomenclatureAnchors.DisplayName(37),
                 TimesFactor.ToSmartString(),
-                Result.ToSmartString()}, "Cl. D.7.3", EQuationPriority.Normal);
+                Result.ToSmartString()}, "Cl. D.7.3", EQuationPriority.Medium);
                 return;
             }
 
@@ -99,7 +99,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 "~symbol~",
                 "~*I~",
                 "~*B~",
-                NomenclatureAnchors.DisplayName(37)}, "Cl. D.7.3", EQuationPriority.Normal);
+                NomenclatureAnchors.DisplayName(37)}, "Cl. D.7.3", EQuationPriority.Medium);
         }
 
         /// <param name="h_ef">the effective embedment depth;</param>

@@ -25,7 +25,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureAnchors.DisplayName(31),
                     HasGroutPad.ToString(), Convert.ToString(Result)
-                });
+                }, "", EQuationPriority.Low);
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureAnchors.DisplayName(26), NomenclatureAnchors.DisplayName(66),
                         A_seV.ToSmartString(DataType.dtAREA), phi_s.ToSmartString(),
                         f_uta.ToSmartString(DataType.dtSTRESS), R.ToSmartString(), Result.ToSmartString(DataType.dtFORCE)
-                    }, "Eq. D.31, Cl. D.7.1.3");
+                    }, "Eq. D.31, Cl. D.7.1.3", EQuationPriority.Low);
             }
             else
             {
@@ -62,7 +62,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureAnchors.DisplayName(54), NomenclatureAnchors.DisplayName(26),
                         NomenclatureAnchors.DisplayName(66), A_seV.ToSmartString(DataType.dtAREA), phi_s.ToSmartString(),
                         f_uta.ToSmartString(DataType.dtSTRESS), R.ToSmartString(), Result.ToSmartString(DataType.dtFORCE)
-                    }, "Eq. D.31, Cl. D.7.1.3");
+                    }, "Eq. D.31, Cl. D.7.1.3", EQuationPriority.Low);
             }
         }
 
@@ -85,7 +85,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureAnchors.DisplayName(26), NomenclatureAnchors.DisplayName(66),
                         A_seV.ToSmartString(DataType.dtAREA), phi_s.ToSmartString(),
                         f_uta.ToSmartString(DataType.dtSTRESS), R.ToSmartString(), Result.ToSmartString(DataType.dtFORCE)
-                    }, "Eq. D.31");
+                    }, "Eq. D.31", EQuationPriority.Low);
             }
             else
             {
@@ -98,7 +98,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureAnchors.DisplayName(54), NomenclatureAnchors.DisplayName(26),
                         NomenclatureAnchors.DisplayName(66), A_seV.ToSmartString(DataType.dtAREA), phi_s.ToSmartString(),
                         f_uta.ToSmartString(DataType.dtSTRESS), R.ToSmartString(), Result.ToSmartString(DataType.dtFORCE)
-                    }, "Eq. D.31");
+                    }, "Eq. D.31", EQuationPriority.Low);
             }
         }
 

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Common.Exceptions;
 using General.Core;
 namespace CSAConnectionDesign.CSAS16_2014.Equations {
     /// <summary>
@@ -17,19 +16,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                 // {6} onward are the values appended after them, so inserting or reordering an
                 // entry shifts every later index.
                 AddEquationToLog("{6} = {7} * (0.75*{8}) = {7} * (0.75*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                                                                             NomenclatureAnchors.DisplayName(AnchorNomenclature.Nsbr),
+                                                                                                             NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.Nsbr),
                                                                                                              TimesFactor.ToSmartString(),
-                                                                                                             NomenclatureAnchors.DisplayName(AnchorNomenclature.Nsbr),
+                                                                                                             NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.Nsbr),
                                                                                                              N_sbr.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                                                                                              Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                                                                                                             "Eq. D.18");
+                                                                                                             "Eq. D.18", EQuationPriority.Low);
             } else {
                 AddEquationToLog("{6} = 0.75*{7} = 0.75*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                                                    NomenclatureAnchors.DisplayName(AnchorNomenclature.Nsbr),
-                                                                                    NomenclatureAnchors.DisplayName(AnchorNomenclature.Nsbr),
+                                                                                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.Nsbr),
+                                                                                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.Nsbr),
                                                                                     N_sbr.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                                                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                                                                                    "Eq. D.18");
+                                                                                    "Eq. D.18", EQuationPriority.Low);
             }
         }
         #endregion

@@ -34,7 +34,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         c_a1.ToSmartString(DataType.dtL), A_brg.ToSmartString(DataType.dtAREA),
                         phi_c.ToSmartString(), lambda_a.ToSmartString(), f_c.ToSmartString(DataType.dtSTRESS),
                         R.ToSmartString(), Result.ToSmartString(DataType.dtFORCE)
-                    }, "Eq. D.18", EQuationPriority.ePrioritize);
+                    }, "Eq. D.18", EQuationPriority.High);
             }
             else
             {
@@ -50,7 +50,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         c_a1.ToSmartString(DataType.dtL), A_brg.ToSmartString(DataType.dtAREA),
                         phi_c.ToSmartString(), lambda_a.ToSmartString(), f_c.ToSmartString(DataType.dtSTRESS),
                         R.ToSmartString(), Result.ToSmartString(DataType.dtFORCE)
-                    }, "Eq. D.18", EQuationPriority.ePrioritize);
+                    }, "Eq. D.18", EQuationPriority.High);
             }
         }
 

@@ -33,7 +33,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 NomenclatureAnchors.DisplayName(30),
                 c_a2Bot.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Convert.ToString(Result)}, "", EQuationPriority.Normal);
+                Convert.ToString(Result)}, "", EQuationPriority.Medium);
             return;
         }
 
@@ -53,7 +53,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 TimesFactor.ToSmartString(),
                 NomenclatureAnchors.DisplayName(13),
                 c_a2Bot.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. D.6.2.1", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. D.6.2.1", EQuationPriority.Medium);
                 return;
             }
 
@@ -67,7 +67,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 NomenclatureAnchors.DisplayName(13),
                 NomenclatureAnchors.DisplayName(13),
                 c_a2Bot.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. D.6.2.1", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. D.6.2.1", EQuationPriority.Medium);
         }
 
         private static void WriteCalcFalseToLog(double TimesFactor, double h_ef, double  Result)
@@ -85,7 +85,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 TimesFactor.ToSmartString(),
                 NomenclatureAnchors.DisplayName(30),
                 h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. D.6.2.1", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. D.6.2.1", EQuationPriority.Medium);
                 return;
             }
 
@@ -99,7 +99,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 NomenclatureAnchors.DisplayName(13),
                 NomenclatureAnchors.DisplayName(30),
                 h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. D.6.2.1", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. D.6.2.1", EQuationPriority.Medium);
         }
 
         /// <param name="c_a2Bot">real distance</param>

@@ -24,9 +24,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             // reference.
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.IsCloseToThreeEdges),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.IsCloseToThreeEdges),
                          IsCloseToThreeEdges.ToString(), Convert.ToString(Result) },
-                 "", EQuationPriority.E2
+                 "", EQuationPriority.Medium
                        );
 
         }
@@ -41,19 +41,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (max({8}/1.5, {9}/1.5)) = {7} * (max({10}/1.5, {11}/1.5)) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1),
-                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_amax), NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_a),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1),
+                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_amax), NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_a),
                          c_amax.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_a.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.7.2.4", EQuationPriority.E2
+                 "Cl. D.7.2.4", EQuationPriority.Medium
                        );
             }
             else
             {
                 AddEquationToLog("{6} = max({7}/1.5, {8}/1.5) = max({9}/1.5, {10}/1.5) = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1), NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_amax), NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_a),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1), NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_amax), NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_a),
                          c_amax.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_a.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.7.2.4", EQuationPriority.E2
+                 "Cl. D.7.2.4", EQuationPriority.Medium
                        );
             }
 
@@ -65,20 +65,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1),
-                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1),
+                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1),
                          c_a1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.7.2.4", EQuationPriority.E2
+                 "Cl. D.7.2.4", EQuationPriority.Medium
                        );
             }
             else
             {
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1),
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1),
                          c_a1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.7.2.4", EQuationPriority.E2
+                 "Cl. D.7.2.4", EQuationPriority.Medium
                        );
             }
         }

@@ -20,9 +20,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.IsCloseToThreeEdges),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.IsCloseToThreeEdges),
                          IsCloseToThreeEdges.ToString(), Convert.ToString(Result) },
-                 "", EQuationPriority.E1
+                 "", EQuationPriority.High
                        );
 
         }
@@ -37,20 +37,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}/1.5) = {7} * ({9}/1.5) = {5}{10}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_ef),
-                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_amax),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
+                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_amax),
                          c_amax.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.6.2.3", EQuationPriority.E1
+                 "Cl. D.6.2.3", EQuationPriority.High
                        );
             }
             else
             {
                 AddEquationToLog("{6} = {7}/1.5 = {8}/1.5 = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_ef),
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_amax),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_amax),
                          c_amax.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.6.2.3", EQuationPriority.E1
+                 "Cl. D.6.2.3", EQuationPriority.High
                        );
             }
         }
@@ -61,20 +61,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_ef),
-                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_ef),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
+                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
                          h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.6.2.3", EQuationPriority.E1
+                 "Cl. D.6.2.3", EQuationPriority.High
                        );
             }
             else
             {
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_ef),
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_ef),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
                          h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.6.2.3", EQuationPriority.E1
+                 "Cl. D.6.2.3", EQuationPriority.High
                        );
             }
         }

@@ -21,10 +21,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             // The condition entry has no clause reference. The Calc entries carry Cl. D.6.2.1.
             AddEquationToLog("{6}<1.5*{7}{3} ® {3}{8}<1.5*{9}{3} ® {3}{5}{10}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1Left),
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_ef),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1Left),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
                          c_a1Left.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"), Convert.ToString(Result) },
-                 "", EQuationPriority.E1
+                 "", EQuationPriority.High
                        );
 
         }
@@ -35,20 +35,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1Left),
-                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1Left),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1Left),
+                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1Left),
                          c_a1Left.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.6.2.1", EQuationPriority.E1
+                 "Cl. D.6.2.1", EQuationPriority.High
                        );
             }
             else
             {
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1Left),
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1Left),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1Left),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1Left),
                          c_a1Left.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.6.2.1", EQuationPriority.E1
+                 "Cl. D.6.2.1", EQuationPriority.High
                        );
             }
         }
@@ -62,20 +62,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (1.5*{8}) = {7} * (1.5*{9}) = {5}{10}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1Left),
-                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_ef),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1Left),
+                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
                          h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.6.2.1", EQuationPriority.E1
+                 "Cl. D.6.2.1", EQuationPriority.High
                        );
             }
             else
             {
                 AddEquationToLog("{6} = 1.5*{7} = 1.5*{8} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1Left),
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_ef),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1Left),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
                          h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.6.2.1", EQuationPriority.E1
+                 "Cl. D.6.2.1", EQuationPriority.High
                        );
             }
         }

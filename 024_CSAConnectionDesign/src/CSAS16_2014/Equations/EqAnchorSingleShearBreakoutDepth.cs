@@ -22,10 +22,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             // The condition entry has no clause reference. The Calc entries cite Cl. D.7.2.1.
             AddEquationToLog("{6}<1.5*{7}{3} ® {3}{8}<1.5*{9}{3} ® {3}{5}{10}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_a),
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_a),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1),
                          h_a.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_a1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Convert.ToString(Result) },
-                 "", EQuationPriority.E2
+                 "", EQuationPriority.Medium
                        );
 
         }
@@ -39,20 +39,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_a),
-                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_a),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_a),
+                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_a),
                          h_a.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.7.2.1", EQuationPriority.E2
+                 "Cl. D.7.2.1", EQuationPriority.Medium
                        );
             }
             else
             {
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_a),
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_a),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_a),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_a),
                          h_a.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.7.2.1", EQuationPriority.E2
+                 "Cl. D.7.2.1", EQuationPriority.Medium
                        );
             }
         }
@@ -63,20 +63,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (1.5*{8}) = {7} * (1.5*{9}) = {5}{10}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_a),
-                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_a),
+                         TimesFactor.ToSmartString(DataType.Number), NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1),
                          c_a1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.7.2.1", EQuationPriority.E2
+                 "Cl. D.7.2.1", EQuationPriority.Medium
                        );
             }
             else
             {
                 AddEquationToLog("{6} = 1.5*{7} = 1.5*{8} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.h_a),
-                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.c_a1),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_a),
+                         NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1),
                          c_a1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                 "Cl. D.7.2.1", EQuationPriority.E2
+                 "Cl. D.7.2.1", EQuationPriority.Medium
                        );
             }
         }

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Common.Exceptions;
 using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations {
@@ -17,21 +16,21 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                 // This array holds eleven entries, so the format reaches {10}. The value entries
                 // must stay in the same order as their indices {6} to {10}.
                 AddEquationToLog("{6} = {7} * (0.75*{8}) = {7} * (0.75*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                                                                                NomenclatureAnchors.DisplayName(AnchorNomenclature.Ncbr),
+                                                                                                                NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.Ncbr),
                                                                                                                 TimesFactor.ToSmartString(),
-                                                                                                                NomenclatureAnchors.DisplayName(AnchorNomenclature.Ncbr),
+                                                                                                                NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.Ncbr),
                                                                                                                 N_cbr.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                                                                                                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                                                                                                                "Cl. D.4.3.5.4");
+                                                                                                                "Cl. D.4.3.5.4", EQuationPriority.Low);
             } else {
                 // This array is one entry shorter than the factored branch because no factor is
                 // shown, so the result moves to {9}.
                 AddEquationToLog("{6} = 0.75*{7} = 0.75*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                                                    NomenclatureAnchors.DisplayName(AnchorNomenclature.Ncbr),
-                                                                                    NomenclatureAnchors.DisplayName(AnchorNomenclature.Ncbr),
+                                                                                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.Ncbr),
+                                                                                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.Ncbr),
                                                                                     N_cbr.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                                                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                                                                                    "Cl. D.4.3.5.4");
+                                                                                    "Cl. D.4.3.5.4", EQuationPriority.Low);
             }
         }
         #endregion

@@ -3,8 +3,6 @@ using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Units;
-using Bentley.Str.Sru;
 using CSAConnectionDesign.CSAS16_2014;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -24,27 +22,27 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // an entry shifts every later index, so the format string has to change with it.
                 AddEquationToLog("{6} = {7} * (({8}/{9})*{10}*{11}*{12}*{13}) = {7} * (({14}/{15})*{16}*{17}*{18}*{19}) = {5}{20}{5}",
                     new string[] {
-                    EqEquation.glspace,
-                    EqEquation.glSubSpace,
-                    EqEquation.glUnits,
-                    EqEquation.glSymbol,
-                    EqEquation.glitalic,
-                    EqEquation.glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.N_n),
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.N_n),
                     TimesFactor.ToSmartString(),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.A_Nc),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.A_Nco),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_ed_N),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_c_N),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_cp_N),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.N_br),
-                    A_Nc.ToSmartString(DataType.UnitLengthArea, glLBraces, glRBraces),
-                    A_Nco.ToSmartString(DataType.UnitLengthArea, glLBraces, glRBraces),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.A_Nc),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.A_Nco),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_ed_N),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_c_N),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_cp_N),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.N_br),
+                    A_Nc.ToSmartString(DataType.UnitLengthArea, "{2}[", "]{2}"),
+                    A_Nco.ToSmartString(DataType.UnitLengthArea, "{2}[", "]{2}"),
                     PSI_edN.ToSmartString(),
                     PSI_cN.ToSmartString(),
                     PSI_cpN.ToSmartString(),
-                    N_br.ToSmartString(DataType.UnitForce, glLBraces, glRBraces),
-                    Result.ToSmartString(DataType.UnitForce, glLBraces, glRBraces) },
+                    N_br.ToSmartString(DataType.UnitForce, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.UnitForce, "{2}[", "]{2}") },
                     "Eq. D.3",
                     EQuationPriority.High);
             }
@@ -54,26 +52,26 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // lower than in the branch above.
                 AddEquationToLog("{6} = ({7}/{8})*{9}*{10}*{11}*{12} = ({13}/{14})*{15}*{16}*{17}*{18} = {5}{19}{5}",
                     new string[] {
-                    EqEquation.glspace,
-                    EqEquation.glSubSpace,
-                    EqEquation.glUnits,
-                    EqEquation.glSymbol,
-                    EqEquation.glitalic,
-                    EqEquation.glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.N_n),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.A_Nc),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.A_Nco),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_ed_N),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_c_N),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_cp_N),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.N_br),
-                    A_Nc.ToSmartString(DataType.UnitLengthArea, glLBraces, glRBraces),
-                    A_Nco.ToSmartString(DataType.UnitLengthArea, glLBraces, glRBraces),
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.N_n),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.A_Nc),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.A_Nco),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_ed_N),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_c_N),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_cp_N),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.N_br),
+                    A_Nc.ToSmartString(DataType.UnitLengthArea, "{2}[", "]{2}"),
+                    A_Nco.ToSmartString(DataType.UnitLengthArea, "{2}[", "]{2}"),
                     PSI_edN.ToSmartString(),
                     PSI_cN.ToSmartString(),
                     PSI_cpN.ToSmartString(),
-                    N_br.ToSmartString(DataType.UnitForce, glLBraces, glRBraces),
-                    Result.ToSmartString(DataType.UnitForce, glLBraces, glRBraces) },
+                    N_br.ToSmartString(DataType.UnitForce, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.UnitForce, "{2}[", "]{2}") },
                     "Eq. D.3",
                     EQuationPriority.High);
             }

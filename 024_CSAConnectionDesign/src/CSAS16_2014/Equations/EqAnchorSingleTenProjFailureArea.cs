@@ -4,8 +4,6 @@ using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Units;
-using Bentley.Str.Sru;
 using CSAConnectionDesign.CSAS16_2014;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -24,17 +22,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // exponent in the report text.
                 AddEquationToLog("{6} = {7} * (9*{8}{1}2{1}) = {7} * (9*{9}{1}2{1}) = {5}{10}{5}",
                     new string[] {
-                    EqEquation.glspace,
-                    EqEquation.glSubSpace,
-                    EqEquation.glUnits,
-                    EqEquation.glSymbol,
-                    EqEquation.glitalic,
-                    EqEquation.glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.A_Nco),
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.A_Nco),
                     TimesFactor.ToSmartString(),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.h_ef),
-                    h_ef.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    Result.ToSmartString(DataType.UnitLengthArea, glLBraces, glRBraces) },
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
+                    h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.UnitLengthArea, "{2}[", "]{2}") },
                     "Eq. D.5",
                     EQuationPriority.Medium);
             }
@@ -42,16 +40,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = 9*{7}{1}2{1} = 9*{8}{1}2{1} = {5}{9}{5}",
                     new string[] {
-                    EqEquation.glspace,
-                    EqEquation.glSubSpace,
-                    EqEquation.glUnits,
-                    EqEquation.glSymbol,
-                    EqEquation.glitalic,
-                    EqEquation.glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.A_Nco),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.h_ef),
-                    h_ef.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    Result.ToSmartString(DataType.UnitLengthArea, glLBraces, glRBraces) },
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.A_Nco),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
+                    h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.UnitLengthArea, "{2}[", "]{2}") },
                     "Eq. D.5",
                     EQuationPriority.Medium);
             }

@@ -3,8 +3,6 @@ using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Units;
-using Bentley.Str.Sru;
 using CSAConnectionDesign.CSAS16_2014;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -23,23 +21,23 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // D.7 and not Eq.
                 AddEquationToLog("{6} = {7} * (({8} + {9})*({10} + {11})) = {7} * (({12} + {13})*({14} + {15})) = {5}{16}{5}",
                     new string[] {
-                    EqEquation.glspace,
-                    EqEquation.glSubSpace,
-                    EqEquation.glUnits,
-                    EqEquation.glSymbol,
-                    EqEquation.glitalic,
-                    EqEquation.glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.A_Nc),
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.A_Nc),
                     TimesFactor.ToSmartString(),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a1_Left),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a1_Right),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a2_Top),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a2_Bot),
-                    c_a1Left.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    c_a1Right.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    c_a2Top.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    c_a2Bot.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    Result.ToSmartString(DataType.UnitLengthArea, glLBraces, glRBraces) },
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1_Left),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1_Right),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a2_Top),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a2_Bot),
+                    c_a1Left.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    c_a1Right.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    c_a2Top.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    c_a2Bot.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.UnitLengthArea, "{2}[", "]{2}") },
                     "Fig. D.7",
                     EQuationPriority.Low);
             }
@@ -47,22 +45,22 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = ({7} + {8})*({9} + {10}) = ({11} + {12})*({13} + {14}) = {5}{15}{5}",
                     new string[] {
-                    EqEquation.glspace,
-                    EqEquation.glSubSpace,
-                    EqEquation.glUnits,
-                    EqEquation.glSymbol,
-                    EqEquation.glitalic,
-                    EqEquation.glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.A_Nc),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a1_Left),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a1_Right),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a2_Top),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a2_Bot),
-                    c_a1Left.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    c_a1Right.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    c_a2Top.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    c_a2Bot.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    Result.ToSmartString(DataType.UnitLengthArea, glLBraces, glRBraces) },
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.A_Nc),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1_Left),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a1_Right),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a2_Top),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a2_Bot),
+                    c_a1Left.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    c_a1Right.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    c_a2Top.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    c_a2Bot.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.UnitLengthArea, "{2}[", "]{2}") },
                     "Fig. D.7",
                     EQuationPriority.Low);
             }

@@ -4,8 +4,6 @@ using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Units;
-using Bentley.Str.Sru;
 using CSAConnectionDesign.CSAS16_2014;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -24,16 +22,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             AddEquationToLog("{6}<1.5*{7}{3} ® {3}{8}<1.5*{9}{3} ® {3}{5}{10}{5}",
                 new string[] {
-                EqEquation.glspace,
-                EqEquation.glSubSpace,
-                EqEquation.glUnits,
-                EqEquation.glSymbol,
-                glitalic,
-                glbold,
-                NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a2_Top),
-                NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.h_ef),
-                c_a2Top.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                h_ef.ToSmartString(DataType.Length, glLBraces, glRBraces),
+                EquationStyles.SUBSCRIPT,
+                EquationStyles.SUPERSCRIPT,
+                EquationStyles.EQ_UNITS,
+                EquationStyles.SYMBOL,
+                EquationStyles.ITALIC,
+                EquationStyles.BOLD,
+                NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a2_Top),
+                NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
+                c_a2Top.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 System.Convert.ToString(Result) },
                 "",
                 EQuationPriority.Medium);
@@ -45,17 +43,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                     new string[] {
-                    glspace,
-                    EqEquation.glSubSpace,
-                    EqEquation.glUnits,
-                    glSymbol,
-                    glitalic,
-                    glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a2_Top),
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a2_Top),
                     TimesFactor.ToSmartString(),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a2_Top),
-                    c_a2Top.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    Result.ToSmartString(DataType.Length, glLBraces, glRBraces) },
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a2_Top),
+                    c_a2Top.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "Cl. D.6.2.1",
                     EQuationPriority.Medium);
             }
@@ -63,16 +61,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new string[] {
-                    glspace,
-                    EqEquation.glSubSpace,
-                    EqEquation.glUnits,
-                    glSymbol,
-                    glitalic,
-                    glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a2_Top),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a2_Top),
-                    c_a2Top.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    Result.ToSmartString(DataType.Length, glLBraces, glRBraces) },
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a2_Top),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a2_Top),
+                    c_a2Top.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "Cl. D.6.2.1",
                     EQuationPriority.Medium);
             }
@@ -84,17 +82,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (1.5*{8}) = {7} * (1.5*{9}) = {5}{10}{5}",
                     new string[] {
-                    EqEquation.glspace,
-                    EqEquation.glSubSpace,
-                    EqEquation.glUnits,
-                    glSymbol,
-                    glitalic,
-                    glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a2_Top),
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a2_Top),
                     TimesFactor.ToSmartString(),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.h_ef),
-                    h_ef.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    Result.ToSmartString(DataType.Length, glLBraces, glRBraces) },
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
+                    h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "Cl. D.6.2.1",
                     EQuationPriority.Medium);
             }
@@ -102,16 +100,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = 1.5*{7} = 1.5*{8} = {5}{9}{5}",
                     new string[] {
-                    EqEquation.glspace,
-                    EqEquation.glSubSpace,
-                    EqEquation.glUnits,
-                    glSymbol,
-                    glitalic,
-                    glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a2_Top),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.h_ef),
-                    h_ef.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    Result.ToSmartString(DataType.Length, glLBraces, glRBraces) },
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a2_Top),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
+                    h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "Cl. D.6.2.1",
                     EQuationPriority.Medium);
             }

@@ -4,8 +4,6 @@ using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Units;
-using Bentley.Str.Sru;
 using CSAConnectionDesign.CSAS16_2014;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -22,19 +20,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // This term is logged with an empty clause reference, in both branches.
                 AddEquationToLog("{6} = {7} * ({8}{1}2{1} - {9}) = {7} * ({10}{1}2{1} - {11}) = {5}{12}{5}",
                     new string[] {
-                    glspace,
-                    glSubSpace,
-                    glUnits,
-                    glSymbol,
-                    glitalic,
-                    glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.A_n),
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.A_n),
                     TimesFactor.ToSmartString(),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.d_H),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.F),
-                    F.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    A_g.ToSmartString(DataType.UnitLengthArea, glLBraces, glRBraces),
-                    Result.ToSmartString(DataType.UnitLengthArea, glLBraces, glRBraces) },
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.d_H),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.F),
+                    F.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    A_g.ToSmartString(DataType.UnitLengthArea, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.UnitLengthArea, "{2}[", "]{2}") },
                     "",
                     EQuationPriority.Medium);
             }
@@ -42,18 +40,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7}{1}2{1} - {8} = {9}{1}2{1} - {10} = {5}{11}{5}",
                     new string[] {
-                    glspace,
-                    glSubSpace,
-                    glUnits,
-                    glSymbol,
-                    glitalic,
-                    glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.A_n),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.d_H),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.F),
-                    F.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    A_g.ToSmartString(DataType.UnitLengthArea, glLBraces, glRBraces),
-                    Result.ToSmartString(DataType.UnitLengthArea, glLBraces, glRBraces) },
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.A_n),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.d_H),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.F),
+                    F.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    A_g.ToSmartString(DataType.UnitLengthArea, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.UnitLengthArea, "{2}[", "]{2}") },
                     "",
                     EQuationPriority.Medium);
             }

@@ -4,8 +4,6 @@ using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Units;
-using Bentley.Str.Sru;
 using CSAConnectionDesign.CSAS16_2014;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -23,19 +21,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // the report text.
                 AddEquationToLog("{6} = {7} * (min({8}, 1.9*{9}, 860 {2}[MPa]{2})) = {7} * (min({10}, 1.9*{11}, 860 {2}[MPa]{2})) = {5}{12}{5}",
                     new string[] {
-                    glspace,
-                    glSubSpace,
-                    glUnits,
-                    glSymbol,
-                    glitalic,
-                    glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.f_ut),
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.f_ut),
                     TimesFactor.ToSmartString(),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.f_ut),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.f_y),
-                    f_uta.ToSmartString(DataType.UnitStress, glLBraces, glRBraces),
-                    f_ya.ToSmartString(DataType.UnitStress, glLBraces, glRBraces),
-                    Result.ToSmartString(DataType.UnitStress, glLBraces, glRBraces) },
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.f_ut),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.f_y),
+                    f_uta.ToSmartString(DataType.UnitStress, "{2}[", "]{2}"),
+                    f_ya.ToSmartString(DataType.UnitStress, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.UnitStress, "{2}[", "]{2}") },
                     "Cl. D.6.1.2",
                     EQuationPriority.Medium);
             }
@@ -43,18 +41,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = min({7}, 1.9*{8}, 860 {2}[MPa]{2}) = min({9}, 1.9*{10}, 860 {2}[MPa]{2}) = {5}{11}{5}",
                     new string[] {
-                    glspace,
-                    glSubSpace,
-                    glUnits,
-                    glSymbol,
-                    glitalic,
-                    glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.f_ut),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.f_ut),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.f_y),
-                    f_uta.ToSmartString(DataType.UnitStress, glLBraces, glRBraces),
-                    f_ya.ToSmartString(DataType.UnitStress, glLBraces, glRBraces),
-                    Result.ToSmartString(DataType.UnitStress, glLBraces, glRBraces) },
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.f_ut),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.f_ut),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.f_y),
+                    f_uta.ToSmartString(DataType.UnitStress, "{2}[", "]{2}"),
+                    f_ya.ToSmartString(DataType.UnitStress, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.UnitStress, "{2}[", "]{2}") },
                     "Cl. D.6.1.2",
                     EQuationPriority.Medium);
             }

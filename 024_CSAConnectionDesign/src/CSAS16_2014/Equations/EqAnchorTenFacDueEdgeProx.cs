@@ -3,8 +3,6 @@ using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Units;
-using Bentley.Str.Sru;
 using CSAConnectionDesign.CSAS16_2014;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -21,18 +19,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.7 + 0.3*{8}/(1.5*{9})) = {7} * (0.7 + 0.3*{10}/(1.5*{11})) = {5}{12}{5}",
                     new string[] {
-                    glspace,
-                    glSubSpace,
-                    glUnits,
-                    glSymbol,
-                    glitalic,
-                    glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_ed_N),
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_ed_N),
                     TimesFactor.ToSmartString(),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a_min),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.h_ef),
-                    c_amin.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    h_ef.ToSmartString(DataType.Length, glLBraces, glRBraces),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a_min),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
+                    c_amin.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString() },
                     "Eq. D.11",
                     EQuationPriority.Low);
@@ -41,17 +39,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = 0.7 + 0.3*{7}/(1.5*{8}) = 0.7 + 0.3*{9}/(1.5*{10}) = {5}{11}{5}",
                     new string[] {
-                    glspace,
-                    glSubSpace,
-                    glUnits,
-                    glSymbol,
-                    glitalic,
-                    glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_ed_N),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.c_a_min),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.h_ef),
-                    c_amin.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    h_ef.ToSmartString(DataType.Length, glLBraces, glRBraces),
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_ed_N),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.c_a_min),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
+                    c_amin.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString() },
                     "Eq. D.11",
                     EQuationPriority.Low);

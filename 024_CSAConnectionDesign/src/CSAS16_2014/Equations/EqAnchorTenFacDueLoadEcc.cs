@@ -3,8 +3,6 @@ using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Units;
-using Bentley.Str.Sru;
 using CSAConnectionDesign.CSAS16_2014;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -22,16 +20,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // unit type.
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                     new string[] {
-                    glspace,
-                    glSubSpace,
-                    glUnits,
-                    glSymbol,
-                    glitalic,
-                    glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_ec_N),
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_ec_N),
                     TimesFactor.ToSmartString(),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_ecx_N),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_ecy_N),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_ecx_N),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_ecy_N),
                     PSI_ecNx.ToSmartString(),
                     PSI_ecNy.ToSmartString(),
                     Result.ToSmartString() },
@@ -42,15 +40,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[] {
-                    glspace,
-                    glSubSpace,
-                    glUnits,
-                    glSymbol,
-                    glitalic,
-                    glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_ec_N),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_ecx_N),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_ecy_N),
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_ec_N),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_ecx_N),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_ecy_N),
                     PSI_ecNx.ToSmartString(),
                     PSI_ecNy.ToSmartString(),
                     Result.ToSmartString() },

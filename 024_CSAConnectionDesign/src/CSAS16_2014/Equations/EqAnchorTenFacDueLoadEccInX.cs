@@ -4,8 +4,6 @@ using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Units;
-using Bentley.Str.Sru;
 using CSAConnectionDesign.CSAS16_2014;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -21,18 +19,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (min(1/(1 + 2*{8}/(3*{9})), 1)) = {7} * (min(1/(1 + 2*{10}/(3*{11})), 1)) = {5}{12}{5}",
                     new string[] {
-                    glspace,
-                    glSubSpace,
-                    glUnits,
-                    glSymbol,
-                    glitalic,
-                    glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_ecx_N),
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_ecx_N),
                     TimesFactor.ToSmartString(),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.e_pNx),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.h_ef),
-                    e_pN.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    h_ef.ToSmartString(DataType.Length, glLBraces, glRBraces),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.e_pNx),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
+                    e_pN.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString() },
                     "Eq. D.8",
                     EQuationPriority.Low);
@@ -41,17 +39,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = min(1/(1 + 2*{7}/(3*{8})), 1) = min(1/(1 + 2*{9}/(3*{10})), 1) = {5}{11}{5}",
                     new string[] {
-                    glspace,
-                    glSubSpace,
-                    glUnits,
-                    glSymbol,
-                    glitalic,
-                    glbold,
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.PSI_ecx_N),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.e_pNx),
-                    NomenclatureAnchors.DisplayName(EnumAnchorNomenclature.h_ef),
-                    e_pN.ToSmartString(DataType.Length, glLBraces, glRBraces),
-                    h_ef.ToSmartString(DataType.Length, glLBraces, glRBraces),
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.PSI_ecx_N),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.e_pNx),
+                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.h_ef),
+                    e_pN.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString() },
                     "Eq. D.8",
                     EQuationPriority.Low);

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Common.Exceptions;
 using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations {
@@ -16,21 +15,21 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                 // The display name of N_cpr appears twice, once for the left-hand side and once
                 // inside the 0.75 term. Both entries must stay so that {6} and {8} are filled.
                 AddEquationToLog("{6} = {7} * (0.75*{8}) = {7} * (0.75*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                                                                             NomenclatureAnchors.DisplayName(AnchorNomenclature.Ncpr),
+                                                                                                             NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.Ncpr),
                                                                                                              TimesFactor.ToSmartString(),
-                                                                                                             NomenclatureAnchors.DisplayName(AnchorNomenclature.Ncpr),
+                                                                                                             NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.Ncpr),
                                                                                                              N_cpr.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                                                                                              Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                                                                                                             "Cl. D.4.3.5.4");
+                                                                                                             "Cl. D.4.3.5.4", EQuationPriority.Low);
             } else {
                 // With no factor shown, the input value is {8} and the result is {9}, wrapped by
                 // {5} on each side.
                 AddEquationToLog("{6} = 0.75*{7} = 0.75*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                                                    NomenclatureAnchors.DisplayName(AnchorNomenclature.Ncpr),
-                                                                                    NomenclatureAnchors.DisplayName(AnchorNomenclature.Ncpr),
+                                                                                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.Ncpr),
+                                                                                    NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.Ncpr),
                                                                                     N_cpr.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                                                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                                                                                    "Cl. D.4.3.5.4");
+                                                                                    "Cl. D.4.3.5.4", EQuationPriority.Low);
             }
         }
         /// <summary>

@@ -33,7 +33,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 IsHeadedBolt.ToString(),
                 h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Convert.ToString(Result)
-            }, "", EQuationPriority.Normal);
+            }, "", EQuationPriority.Medium);
         }
         /// <summary>
         /// Eq. D.7 log. The text labels f_c in MPa and h_ef in mm to match the normalisation done
@@ -62,7 +62,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         f_c.ToSmartString(DataType.Mpa, "{2}[", "]{2}"),
                         h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         R.ToSmartString(),
-                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.7", EQuationPriority.Normal);
+                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.7", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 3.9*{7}*{8}*({9}/(1 {2}[MPa]{2})){1}1/2{1}*({10}/(1 {2}[mm]{2})){1}(5/3){1}*{11} {2}[N]{2} = 3.9*{12}*{13}*({14}/(1 {2}[MPa]{2})){1}1/2{1}*({15}/(1 {2}[mm]{2})){1}(5/3){1}*{16} {2}[N]{2} = {5}{17}{5}", new[]
                     {
@@ -83,7 +83,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         f_c.ToSmartString(DataType.Mpa, "{2}[", "]{2}"),
                         h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         R.ToSmartString(),
-                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.7", EQuationPriority.Normal);
+                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.7", EQuationPriority.Medium);
         }
         /// <summary>
         /// Eq. D.6 log. It has the same layout as D.7, with k_c in place of 3.9 and an exponent of
@@ -114,7 +114,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         f_c.ToSmartString(DataType.Mpa, "{2}[", "]{2}"),
                         h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         R.ToSmartString(),
-                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.6", EQuationPriority.Normal);
+                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.6", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*{8}*{9}*({10}/(1 {2}[MPa]{2})){1}1/2{1}*({11}/(1 {2}[mm]{2})){1}(1.5){1}*{12} {2}[N]{2} = {13}*{14}*{15}*({16}/(1 {2}[MPa]{2})){1}1/2{1}*({17}/(1 {2}[mm]{2})){1}(1.5){1}*{18} {2}[N]{2} = {5}{19}{5}", new[]
                     {
@@ -137,7 +137,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         f_c.ToSmartString(DataType.Mpa, "{2}[", "]{2}"),
                         h_ef.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         R.ToSmartString(),
-                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.6", EQuationPriority.Normal);
+                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.6", EQuationPriority.Medium);
         }
         #endregion
 

@@ -30,7 +30,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 NomenclatureAnchors.DisplayName(35),
                 IsHeadedBolt.ToString(),
                 Convert.ToString(Result)
-            }, "", EQuationPriority.Normal);
+            }, "", EQuationPriority.Medium);
         }
         /// <summary>
         /// Eq. D.16 log. A_brg is formatted as an area (Length2), the other factors without units.
@@ -56,7 +56,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         phi_c.ToSmartString(),
                         f_c.ToSmartString(DataType.Mpa, "{2}[", "]{2}"),
                         R.ToSmartString(),
-                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.16", EQuationPriority.Normal);
+                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.16", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 8*{7}*{8}*{9}*{10} = 8*{11}*{12}*{13}*{14} = {5}{15}{5}", new[]
                     {
@@ -75,7 +75,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         phi_c.ToSmartString(),
                         f_c.ToSmartString(DataType.Mpa, "{2}[", "]{2}"),
                         R.ToSmartString(),
-                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.16", EQuationPriority.Normal);
+                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.16", EQuationPriority.Medium);
         }
         /// <summary>
         /// Eq. D.17 log. e_h and d_a are formatted as lengths and f_c as a stress.
@@ -103,7 +103,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         e_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         d_a.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         R.ToSmartString(),
-                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.17", EQuationPriority.Normal);
+                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.17", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 0.9*{7}*{8}*{9}*{10}*{11} = 0.9*{12}*{13}*{14}*{15}*{16} = {5}{17}{5}", new[]
                     {
@@ -124,7 +124,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         e_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         d_a.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         R.ToSmartString(),
-                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.17", EQuationPriority.Normal);
+                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Eq. D.17", EQuationPriority.Medium);
         }
         #endregion
 

@@ -1,13 +1,6 @@
-using ConnectionDesignFramework.DatabaseElements.Nomenclature;
 using General.Core;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DesignBase;
-using General.DxfDrawing;
 using System;
-using CSAConnectionDesign.CSAS16_2014.Sundries;
-using CSAConnectionDesign.CSAS16_2014.BaseConnectionDesign.Database.Sundries;
-using CSAConnectionDesign.CSAS16_2014.BaseConnectionDesign.Database;
-using CSAConnectionDesign.CSAS16_2014.SingleShear.Sundries;
 
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -28,8 +21,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                 new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorcrackedconcrete)),CrackedConcrete.ToString(), System.Convert.ToString(Result) } ,
-                "",EQuationPriority.normal); 
+                (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorcrackedconcrete)),CrackedConcrete.ToString(), System.Convert.ToString(Result) } ,
+                "",EQuationPriority.Medium); 
         }
 
         public static bool Condition(bool CrackedConcrete)
@@ -57,15 +50,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorapplicationcastin)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
-                    "Cl. D.6.2.6",EQuationPriority.normal); 
+                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorapplicationcastin)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
+                    "Cl. D.6.2.6",EQuationPriority.Medium); 
             }
             else
             {
                 AddEquationToLog("{6} = 1",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorapplicationcastin))},
-                    "Cl. D.6.2.6", EQuationPriority.normal);
+                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorapplicationcastin))},
+                    "Cl. D.6.2.6", EQuationPriority.Medium);
             }
         }
 
@@ -102,15 +95,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (1.25) = {7} * (1.25) = {5}{8}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorapplicationcastin)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
-                    "Cl. D.6.2.6",EQuationPriority.normal); 
+                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorapplicationcastin)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
+                    "Cl. D.6.2.6",EQuationPriority.Medium); 
             }
             else
             {
                 AddEquationToLog("{6} = 1.25",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorapplicationcastin))},
-                    "Cl. D.6.2.6", EQuationPriority.normal);
+                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorapplicationcastin))},
+                    "Cl. D.6.2.6", EQuationPriority.Medium);
             }
         }
 

@@ -1,13 +1,6 @@
 using System;
-using ConnectionDesignFramework.DatabaseElements.Nomenclature;
 using General.Core;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DesignBase;
-using General.DxfDrawing;
-using CSAConnectionDesign.CSAS16_2014.Sundries;
-using CSAConnectionDesign.CSAS16_2014.BaseConnectionDesign.Database.Sundries;
-using CSAConnectionDesign.CSAS16_2014.BaseConnectionDesign.Database;
-using CSAConnectionDesign.CSAS16_2014.SingleShear.Sundries;
 using MathExtensions;
 
 
@@ -25,11 +18,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             AddEquationToLog("{6}<1.5*{7}{3} ® {3}{8}<1.5*{9}{3} ® {3}{5}{10}{5}",
                 new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorcamin)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorhef)),
+                (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorcamin)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorhef)),
                 DoubleExtension.ToSmartString(c_amin,DataType.LengthUS,"{2}[","]{2}"),
                 DoubleExtension.ToSmartString(h_ef,DataType.LengthUS,"{2}[","]{2}"),
                 System.Convert.ToString(Result) } ,
-                "",EQuationPriority.normal); 
+                "",EQuationPriority.Medium); 
         }
 
         /// <summary>
@@ -60,19 +53,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.7 + 0.3*{8}/(1.5*{9})) = {7} * (0.7 + 0.3*{10}/(1.5*{11})) = {5}{12}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorproximity)), DoubleExtension.ToSmartString(TimesFactor), (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorcamin)) ,(NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorhef)),
+                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorproximity)), DoubleExtension.ToSmartString(TimesFactor), (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorcamin)) ,(NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorhef)),
                     DoubleExtension.ToSmartString(c_amin,DataType.LengthUS,"{2}[","]{2}"), DoubleExtension.ToSmartString(h_ef,DataType.LengthUS,"{2}[","]{2}"),  DoubleExtension.ToSmartString(Result) } ,
-                    "Eq. D-11",EQuationPriority.normal); 
+                    "Eq. D-11",EQuationPriority.Medium); 
             }
             else
             {
                 AddEquationToLog("{6} = 0.7 + 0.3*{7}/(1.5*{8}) = 0.7 + 0.3*{9}/(1.5*{10}) = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorproximity)), 
-                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorcamin)),
-                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorhef)), 
+                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorproximity)), 
+                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorcamin)),
+                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorhef)), 
                 DoubleExtension.ToSmartString(c_amin,DataType.LengthUS,"{2}[","]{2}"),DoubleExtension.ToSmartString(h_ef,DataType.LengthUS,"{2}[","]{2}"),DoubleExtension.ToSmartString(Result)},
-                    "Eq. D-11", EQuationPriority.normal);
+                    "Eq. D-11", EQuationPriority.Medium);
             }
         }
 
@@ -112,15 +105,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorproximity)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
-                    "Eq. D-10",EQuationPriority.normal); 
+                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorproximity)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
+                    "Eq. D-10",EQuationPriority.Medium); 
             }
             else
             {
                 AddEquationToLog("{6} = 1",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorproximity))},
-                    "Eq. D-10", EQuationPriority.normal);
+                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorproximity))},
+                    "Eq. D-10", EQuationPriority.Medium);
             }
         }
 

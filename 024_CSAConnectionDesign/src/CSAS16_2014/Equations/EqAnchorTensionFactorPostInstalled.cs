@@ -1,13 +1,6 @@
-using CSAConnectionDesign.CSAS16_2014.Sundries;
-using CSAConnectionDesign.CSAS16_2014.BaseConnectionDesign.Database.Sundries;
-using CSAConnectionDesign.CSAS16_2014.BaseConnectionDesign.Database;
-using CSAConnectionDesign.CSAS16_2014.SingleShear.Sundries;
 using General.Core;
-using ConnectionDesignFramework.DataBaseElements;
 using MathExtensions;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DesignBase;
-using ConnectionDesignFramework.DatabaseElements.Nomenclature;
 
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -27,8 +20,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                 new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchoriscastinplaceanchor)),IsCastInPlaceAnchor.ToString(), System.Convert.ToString(Result) } ,
-                "",EQuationPriority.normal); 
+                (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchoriscastinplaceanchor)),IsCastInPlaceAnchor.ToString(), System.Convert.ToString(Result) } ,
+                "",EQuationPriority.Medium); 
         }
 
 
@@ -54,15 +47,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorinstall)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
-                    "Cl. D.6.2.7",EQuationPriority.normal); 
+                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorinstall)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
+                    "Cl. D.6.2.7",EQuationPriority.Medium); 
             }
             else
             {
                 AddEquationToLog("{6} = 1",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorinstall))},
-                    "Cl. D.6.2.7", EQuationPriority.normal);
+                    (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorinstall))},
+                    "Cl. D.6.2.7", EQuationPriority.Medium);
             }
         }
         /// <summary>
@@ -97,15 +90,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                    (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorinstall)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
-                    "Cl. D.6.2.7",EQuationPriority.normal);
+                    (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorinstall)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
+                    "Cl. D.6.2.7",EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 1",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorinstall))},
-                    "Cl. D.6.2.7", EQuationPriority.normal);
+                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorinstall))},
+                    "Cl. D.6.2.7", EQuationPriority.Medium);
             }
         }
         /// <summary>

@@ -1,11 +1,5 @@
 using General.Core;
-using ConnectionDesignFramework.DesignBase;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DatabaseElements.Nomenclature;
-using CSAConnectionDesign.CSAS16_2014.Sundries;
-using CSAConnectionDesign.CSAS16_2014.BaseConnectionDesign.Database.Sundries;
-using CSAConnectionDesign.CSAS16_2014.BaseConnectionDesign.Database;
-using CSAConnectionDesign.CSAS16_2014.SingleShear.Sundries;
 
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -27,8 +21,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                 new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorcrackedconcrete)),CrackedConcrete.ToString(), System.Convert.ToString(Result) } ,
-                "", EQuationPriority.low); 
+                (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorcrackedconcrete)),CrackedConcrete.ToString(), System.Convert.ToString(Result) } ,
+                "", EQuationPriority.Low); 
         }
 
         /// <summary>
@@ -55,15 +49,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorapplicationcastinpullout)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
-                    "Cl. D.6.3.6", EQuationPriority.low); 
+                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorapplicationcastinpullout)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
+                    "Cl. D.6.3.6", EQuationPriority.Low); 
             }
             else
             {
                 AddEquationToLog("{6} = 1",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorapplicationcastinpullout))},
-                    "Cl. D.6.3.6", EQuationPriority.low);
+                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorapplicationcastinpullout))},
+                    "Cl. D.6.3.6", EQuationPriority.Low);
             }
         }
 
@@ -99,15 +93,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (1.4) = {7} * (1.4) = {5}{8}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorapplicationcastinpullout)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
-                    "Cl. D.6.3.6", EQuationPriority.low); 
+                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorapplicationcastinpullout)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
+                    "Cl. D.6.3.6", EQuationPriority.Low); 
             }
             else
             {
                 AddEquationToLog("{6} = 1.4",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchornfactorapplicationcastinpullout))},
-                    "Cl. D.6.3.6", EQuationPriority.low);
+                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchornfactorapplicationcastinpullout))},
+                    "Cl. D.6.3.6", EQuationPriority.Low);
             }
         }
         /// <summary>

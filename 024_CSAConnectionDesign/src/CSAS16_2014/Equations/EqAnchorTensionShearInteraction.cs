@@ -1,14 +1,7 @@
-using ConnectionDesignFramework.DatabaseElements.Nomenclature;
 using General.Core;
 using MathExtensions;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DesignBase;
-using General.DxfDrawing;
 using System;
-using CSAConnectionDesign.CSAS16_2014.Sundries;
-using CSAConnectionDesign.CSAS16_2014.BaseConnectionDesign.Database.Sundries;
-using CSAConnectionDesign.CSAS16_2014.BaseConnectionDesign.Database;
-using CSAConnectionDesign.CSAS16_2014.SingleShear.Sundries;
 
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -28,15 +21,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             AddEquationToLog("({6}>0.2*{7}) and ({8}>0.2*{9}){3} ® {3}({10}>0.2*{11}) and ({12}>0.2*{13}){3} ® {3}{5}{14}{5}",
                 new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNf)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNr)),
+                (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNf)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNr)),
                 
-                (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorVf)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorVr)),
+                (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorVf)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorVr)),
                 
                 DoubleExtension.ToSmartString(N_f,DataType.ForceUS,"{2}[","]{2}"),DoubleExtension.ToSmartString(N_r,DataType.ForceUS,"{2}[","]{2}"),
                 DoubleExtension.ToSmartString(V_f,DataType.ForceUS,"{2}[","]{2}"), DoubleExtension.ToSmartString(V_r,DataType.ForceUS,"{2}[","]{2}"), 
                 
                  System.Convert.ToString(Result) } ,
-                "",EQuationPriority.hight); 
+                "",EQuationPriority.High); 
         }
 
         /// <summary>
@@ -62,31 +55,31 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}/{9} + {10}/{11}) = {7} * ({12}/{13} + {14}/{15}) = {5}{16}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNspfvrfv)), DoubleExtension.ToSmartString(TimesFactor), 
-                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNf)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNr)),
+                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNspfvrfv)), DoubleExtension.ToSmartString(TimesFactor), 
+                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNf)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNr)),
                 
-                        (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorVf)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorVr)),
+                        (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorVf)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorVr)),
                 
                         DoubleExtension.ToSmartString(N_f,DataType.ForceUS,"{2}[","]{2}"),DoubleExtension.ToSmartString(N_r,DataType.ForceUS,"{2}[","]{2}"),
                         DoubleExtension.ToSmartString(V_f,DataType.ForceUS,"{2}[","]{2}"), DoubleExtension.ToSmartString(V_r,DataType.ForceUS,"{2}[","]{2}"),
                 
                         DoubleExtension.ToSmartString(Result) } ,
-                    "Eq. D.46", EQuationPriority.hight); 
+                    "Eq. D.46", EQuationPriority.High); 
             }
             else
             {
                 AddEquationToLog("{6} = {7}/{8} + {9}/{10} = {11}/{12} + {13}/{14} = {5}{15}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNspfvrfv)), 
+                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNspfvrfv)), 
                             
-                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNf)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNr)),
+                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNf)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNr)),
                 
-                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorVf)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorVr)),
+                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorVf)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorVr)),
                 
                             DoubleExtension.ToSmartString(N_f,DataType.ForceUS,"{2}[","]{2}"),DoubleExtension.ToSmartString(N_r,DataType.ForceUS,"{2}[","]{2}"),
                             DoubleExtension.ToSmartString(V_f,DataType.ForceUS,"{2}[","]{2}"),DoubleExtension.ToSmartString(V_r,DataType.ForceUS,"{2}[","]{2}"),
                     DoubleExtension.ToSmartString(Result)},
-                    "Eq. D.46", EQuationPriority.hight);
+                    "Eq. D.46", EQuationPriority.High);
             }
         }
 
@@ -123,15 +116,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (0) = {7} * (0) = {5}{8}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNspfvrfv)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
-                    "Cl. D.8",EQuationPriority.hight); 
+                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNspfvrfv)), DoubleExtension.ToSmartString(TimesFactor), DoubleExtension.ToSmartString(Result) } ,
+                    "Cl. D.8",EQuationPriority.High); 
             }
             else
             {
                 AddEquationToLog("{6} = 0",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNspfvrfv))},
-                    "Cl. D.8", EQuationPriority.hight);
+                            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNspfvrfv))},
+                    "Cl. D.8", EQuationPriority.High);
             }
         }
         /// <summary>

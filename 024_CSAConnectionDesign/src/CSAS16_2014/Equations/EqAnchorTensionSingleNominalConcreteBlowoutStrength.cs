@@ -1,11 +1,5 @@
 using General.Core;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DatabaseElements.Nomenclature;
-using ConnectionDesignFramework.DesignBase;
-using CSAConnectionDesign.CSAS16_2014.Sundries;
-using CSAConnectionDesign.CSAS16_2014.BaseConnectionDesign.Database.Sundries;
-using CSAConnectionDesign.CSAS16_2014.BaseConnectionDesign.Database;
-using CSAConnectionDesign.CSAS16_2014.SingleShear.Sundries;
 using MathExtensions;
 
 
@@ -23,10 +17,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             AddEquationToLog("{6}<3.0*{7}{3} ® {3}{8}<3.0*{9}{3} ® {3}{5}{10}{5}",
                 new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorca2)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorca1)),
+                (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorca2)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorca1)),
                 DoubleExtension.ToSmartString(c_a2,DataType.LengthUS,"{2}[","]{2}"),DoubleExtension.ToSmartString(c_a1,DataType.LengthUS,"{2}[","]{2}"),
                 System.Convert.ToString(Result) } ,
-                "",EQuationPriority.hight); 
+                "",EQuationPriority.High); 
         }
         /// <summary>
         /// The test is strict, less MathEx.ZERO, so a c_a2 within tolerance of 3·c_a1 takes the
@@ -56,23 +50,23 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (((1 + {8}/{9})/4)*{10}) = {7} * (((1 + {11}/{12})/4)*{13}) = {5}{14}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNbr)), DoubleExtension.ToSmartString(TimesFactor), 
-                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorca2)) ,(NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorca1)),
-                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNbr)),
+                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNbr)), DoubleExtension.ToSmartString(TimesFactor), 
+                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorca2)) ,(NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorca1)),
+                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNbr)),
                     DoubleExtension.ToSmartString(c_a2,DataType.LengthUS,"{2}[","]{2}"), DoubleExtension.ToSmartString(c_a1,DataType.LengthUS,"{2}[","]{2}"),
                     DoubleExtension.ToSmartString(N_sbr,DataType.ForceUS,"{2}[","]{2}") , DoubleExtension.ToSmartString(Result,DataType.ForceUS,"{2}[","]{2}")} ,
-                    "Cl. D.6.4.1",EQuationPriority.hight); 
+                    "Cl. D.6.4.1",EQuationPriority.High); 
             }
             else
             {
                 AddEquationToLog("{6} = ((1 + {7}/{8})/4)*{9} = ((1 + {10}/{11})/4)*{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNbr)),
-            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorca2)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorca1)),
-            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNbr)),
+            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNbr)),
+            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorca2)),(NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorca1)),
+            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNbr)),
                 DoubleExtension.ToSmartString(c_a2,DataType.LengthUS,"{2}[","]{2}"), DoubleExtension.ToSmartString(c_a1,DataType.LengthUS,"{2}[","]{2}"),
                 DoubleExtension.ToSmartString(N_sbr,DataType.ForceUS,"{2}[","]{2}") , DoubleExtension.ToSmartString(Result,DataType.ForceUS,"{2}[","]{2}")},
-                    "Cl. D.6.4.1", EQuationPriority.hight);
+                    "Cl. D.6.4.1", EQuationPriority.High);
             }
         }
 
@@ -111,19 +105,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                     new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNbr)), DoubleExtension.ToSmartString(TimesFactor),
-                    (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNbr)) , 
+                     (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNbr)), DoubleExtension.ToSmartString(TimesFactor),
+                    (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNbr)) , 
                     DoubleExtension.ToSmartString(N_sbr,DataType.ForceUS,"{2}[","]{2}") , DoubleExtension.ToSmartString(Result,DataType.ForceUS,"{2}[","]{2}")} ,
-                    "Eq. D.18",EQuationPriority.hight); 
+                    "Eq. D.18",EQuationPriority.High); 
             }
             else
             {
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNbr)),
-            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.anchorNbr)),
+            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNbr)),
+            (NomenclatureAnchors.DisplayName(NomenclatureAnchors.Symbol.anchorNbr)),
                 DoubleExtension.ToSmartString(N_sbr,DataType.ForceUS,"{2}[","]{2}") , DoubleExtension.ToSmartString(Result,DataType.ForceUS,"{2}[","]{2}")},
-                    "Eq. D.18", EQuationPriority.hight);
+                    "Eq. D.18", EQuationPriority.High);
             }
         }
         /// <summary>

@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     DoubleExtension.ToSmartString(F_y,DataType.Pressure, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Z_pl,DataType.SectionModulus, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Result,DataType.Moment, "{2}[", "]{2}")
-                                       }, "AISC p. 10-105", EQuationPriority.PartEquations);
+                                       }, "AISC p. 10-105", EQuationPriority.Low);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     DoubleExtension.ToSmartString(F_y,DataType.Pressure, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Z_pl,DataType.SectionModulus, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Result,DataType.Moment, "{2}[", "]{2}")
-                                       }, "AISC p. 10-105", EQuationPriority.PartEquations);
+                                       }, "AISC p. 10-105", EQuationPriority.Low);
             }
 
         }

@@ -31,7 +31,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     DoubleExtension.ToSmartString(F_y,DataType.Pressure, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(A_g,DataType.Area, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Result,DataType.Force, "{2}[", "]{2}")
-                                       }, "AISC p. 10-105", EQuationPriority.PartEquations);
+                                       }, "AISC p. 10-105", EQuationPriority.Low);
             }
             else
             {
@@ -47,7 +47,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     DoubleExtension.ToSmartString(F_y,DataType.Pressure, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(A_g,DataType.Area, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Result,DataType.Force, "{2}[", "]{2}")
-                                       }, "AISC p. 10-105", EQuationPriority.PartEquations);
+                                       }, "AISC p. 10-105", EQuationPriority.Low);
             }
 
         }

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DxfDrawing.Dxf;
 using System;
 
 
@@ -21,10 +20,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         private static void WriteConditionToLog(bool boltEdgeDistAboveSDist, bool Result)
         {
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
-                     new[] { SNL, SPL, Unit1, symbol, SIL, SBL, NomenclatureColumnPanel.DisplayName(42), boltEdgeDistAboveSDist.ToString(),
+                     new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureColumnPanel.DisplayName(42), boltEdgeDistAboveSDist.ToString(),
                                                Convert.ToString(Result) },
                      "",
-                     EQuationPriority.Level2
+                     EQuationPriority.Medium
                      );
 
         }
@@ -36,23 +35,23 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}/2*({9}*(1/{10} + 1/{10}) + {11}*(1/{10} + 1/{12})) + 2/{13}*({9}*({10} + {10}) + {11}*({10} + {12}))) = {7} * ({14}/2*({15}*(1/{16} + 1/{16}) + {17}*(1/{16} + 1/{18})) + 2/{19}*({15}*({16} + {16}) + {17}*({16} + {18}))) = {5}{20}{5}",
-                         new[] { SNL, SPL, Unit1, symbol, SIL, SBL,NomenclatureColumnPanel.DisplayName(54), TimesFactor.ToSmartString(DataType.NONE),//6  7
+                         new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,NomenclatureColumnPanel.DisplayName(54), TimesFactor.ToSmartString(DataType.NONE),//6  7
                                   NomenclatureColumnPanel.DisplayName(3), NomenclatureColumnPanel.DisplayName(44), NomenclatureColumnPanel.DisplayName(50),NomenclatureColumnPanel.DisplayName(43),NomenclatureColumnPanel.DisplayName(51),NomenclatureColumnPanel.DisplayName(53),//8  9 10 11 12 13
                                   b_c.ToSmartString(DataType.mm), h_1.ToSmartString(DataType.mm), s.ToSmartString(DataType.mm), h_o.ToSmartString(DataType.mm), 
                                    p_so.ToSmartString(DataType.mm), g.ToSmartString(DataType.mm), Result.ToSmartString(DataType.mm) },//14 15 16 17 18 19 20
 
                          "MCSA Table 6.3",
-                         EQuationPriority.Level2
+                         EQuationPriority.Medium
                          );
             else
                 AddEquationToLog(
                     "{6} = {7}/2*({8}*(1/{9} + 1/{9}) + {10}*(1/{9} + 1/{11})) + 2/{12}*({8}*({9} + {9}) + {10}*({9} + {11})) = {13}/2*({14}*(1/{15} + 1/{15}) + {16}*(1/{15} + 1/{17})) + 2/{18}*({14}*({15} + {15}) + {16}*({15} + {17})) = {5}{19}{5}",
-                         new[] {SNL, SPL, Unit1, symbol, SIL, SBL, NomenclatureColumnPanel.DisplayName(54), NomenclatureColumnPanel.DisplayName(3),//6 7 8
+                         new[] {EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureColumnPanel.DisplayName(54), NomenclatureColumnPanel.DisplayName(3),//6 7 8
                                 NomenclatureColumnPanel.DisplayName(44), NomenclatureColumnPanel.DisplayName(50),NomenclatureColumnPanel.DisplayName(43),NomenclatureColumnPanel.DisplayName(51),//9 10 11 12
                                 NomenclatureColumnPanel.DisplayName(53), b_c.ToSmartString(DataType.mm), h_1.ToSmartString(DataType.mm),s.ToSmartString(DataType.mm),//13 14 15 16
                                 h_o.ToSmartString(DataType.mm),p_so.ToSmartString(DataType.mm),g.ToSmartString(DataType.mm),Result.ToSmartString(DataType.mm)}, //17 18 19 20
                          "MCSA Table 6.3",
-                         EQuationPriority.Level2
+                         EQuationPriority.Medium
                          );
             }
 
@@ -64,23 +63,23 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}/2*({9}*(1/{10} + 1/{11}) + {12}*(1/{10} + 1/{13})) + 2/{14}*({9}*({10} + {11}) + {12}*({10} + {13}))) = {7} * ({15}/2*({16}*(1/{17} + 1/{18}) + {19}*(1/{17} + 1/{20})) + 2/{21}*({16}*({17} + {18}) + {19}*({17} + {20}))) = {5}{22}{5}",
-                         new[] { SNL, SPL, Unit1, symbol, SIL, SBL,NomenclatureColumnPanel.DisplayName(54), TimesFactor.ToSmartString(DataType.NONE),//6  7
+                         new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,NomenclatureColumnPanel.DisplayName(54), TimesFactor.ToSmartString(DataType.NONE),//6  7
                                   NomenclatureColumnPanel.DisplayName(3), NomenclatureColumnPanel.DisplayName(44), NomenclatureColumnPanel.DisplayName(50),NomenclatureColumnPanel.DisplayName(52),NomenclatureColumnPanel.DisplayName(43),NomenclatureColumnPanel.DisplayName(51),NomenclatureColumnPanel.DisplayName(53),//8  9 10 11 12 13 14
                                   b_c.ToSmartString(DataType.mm), h_1.ToSmartString(DataType.mm), s.ToSmartString(DataType.mm), p_si.ToSmartString(DataType.mm), h_o.ToSmartString(DataType.mm), p_so.ToSmartString(DataType.mm), g.ToSmartString(DataType.mm), Result.ToSmartString(DataType.mm)
                          },//15 16 17 18 19 20 21 22
 
                          "MCSA Table 6.3",
-                         EQuationPriority.Level2
+                         EQuationPriority.Medium
                          );
             else
                 AddEquationToLog("{6} = {7}/2*({8}*(1/{9} + 1/{10}) + {11}*(1/{9} + 1/{12})) + 2/{13}*({8}*({9} + {10}) + {11}*({9} + {12})) = {14}/2*({15}*(1/{16} + 1/{17}) + {18}*(1/{16} + 1/{19})) + 2/{20}*({15}*({16} + {17}) + {18}*({16} + {19})) = {5}{21}{5}",
-                        new[] {SNL, SPL, Unit1, symbol, SIL, SBL, NomenclatureColumnPanel.DisplayName(54), NomenclatureColumnPanel.DisplayName(3),//6 7 8
+                        new[] {EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureColumnPanel.DisplayName(54), NomenclatureColumnPanel.DisplayName(3),//6 7 8
                                NomenclatureColumnPanel.DisplayName(44), NomenclatureColumnPanel.DisplayName(50),NomenclatureColumnPanel.DisplayName(52),NomenclatureColumnPanel.DisplayName(43),NomenclatureColumnPanel.DisplayName(51),//9 10 11 12 13
                                NomenclatureColumnPanel.DisplayName(53), b_c.ToSmartString(DataType.mm), h_1.ToSmartString(DataType.mm),s.ToSmartString(DataType.mm), p_si.ToSmartString(DataType.mm),//14 15 16 17 18
                                h_o.ToSmartString(DataType.mm),p_so.ToSmartString(DataType.mm),g.ToSmartString(DataType.mm),Result.ToSmartString(DataType.mm)//19 20 21 22
                          },
                          "MCSA Table 6.3",
-                         EQuationPriority.Level2
+                         EQuationPriority.Medium
                          );
 
         }

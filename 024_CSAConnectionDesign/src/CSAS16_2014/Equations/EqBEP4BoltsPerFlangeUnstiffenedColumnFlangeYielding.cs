@@ -17,14 +17,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         AddEquationToLog("{6} = {7} * ({8}/2*({9}*(1/{10}) + {11}*(1/{10})) + 2/{12}*({9}*({10} + 3*{13}/4) + {11}*({10} + {13}/4) + {13}{1}2{1}/2) + {12}/2) = {7} * ({14}/2*({15}*(1/{16}) + {17}*(1/{16})) + 2/{18}*({15}*({16} + 3*{19}/4) + {17}*({16} + {19}/4) + {19}{1}2{1}/2) + {18}/2) = {5}{20}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 				NomenclatureColumnPanel.DisplayName(54), TimesFactor.ToSmartString(DataType.Number), NomenclatureColumnPanel.DisplayName(3), NomenclatureColumnPanel.DisplayName(44), NomenclatureColumnPanel.DisplayName(50), NomenclatureColumnPanel.DisplayName(43), NomenclatureColumnPanel.DisplayName(53), NomenclatureColumnPanel.DisplayName(55), b_c.ToSmartString(DataType.SI100, "{2}[", "]{2}"), h_1.ToSmartString(DataType.SI100, "{2}[", "]{2}"),
 				s.ToSmartString(DataType.SI100, "{2}[", "]{2}"), h_o.ToSmartString(DataType.SI100, "{2}[", "]{2}"), g.ToSmartString(DataType.SI100, "{2}[", "]{2}"), c.ToSmartString(DataType.SI100, "{2}[", "]{2}"), Result.ToSmartString(DataType.SI100, "{2}[", "]{2}")}, "MCSA Table 6.3",
-          EQuationPriority.eqpHigh);
+          EQuationPriority.High);
       }
       else
       {
         AddEquationToLog("{6} = {7}/2*({8}*(1/{9}) + {10}*(1/{9})) + 2/{11}*({8}*({9} + 3*{12}/4) + {10}*({9} + {12}/4) + {12}{1}2{1}/2) + {11}/2 = {13}/2*({14}*(1/{15}) + {16}*(1/{15})) + 2/{17}*({14}*({15} + 3*{18}/4) + {16}*({15} + {18}/4) + {18}{1}2{1}/2) + {17}/2 = {5}{19}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 				NomenclatureColumnPanel.DisplayName(54), NomenclatureColumnPanel.DisplayName(3), NomenclatureColumnPanel.DisplayName(44), NomenclatureColumnPanel.DisplayName(50), NomenclatureColumnPanel.DisplayName(43), NomenclatureColumnPanel.DisplayName(53), NomenclatureColumnPanel.DisplayName(55), b_c.ToSmartString(DataType.SI100, "{2}[", "]{2}"), h_1.ToSmartString(DataType.SI100, "{2}[", "]{2}"),
 				s.ToSmartString(DataType.SI100, "{2}[", "]{2}"), h_o.ToSmartString(DataType.SI100, "{2}[", "]{2}"), g.ToSmartString(DataType.SI100, "{2}[", "]{2}"), c.ToSmartString(DataType.SI100, "{2}[", "]{2}"), Result.ToSmartString(DataType.SI100, "{2}[", "]{2}")}, "MCSA Table 6.3",
-          EQuationPriority.eqpHigh);
+          EQuationPriority.High);
       }
     }
 

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Bentley.Str.UnitsNet;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -22,7 +21,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             EqEquation.AddEquationToLog("{6}{3} ® {3}{5}" +
                 "{8}{5}",
-                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(42), boltEdgeDistAboveSDist.ToString(), Convert.ToString(Result) }, "");
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(42), boltEdgeDistAboveSDist.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Low);
         }
 
         /// <summary>
@@ -56,7 +55,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                      NomenclatureColumnPanel.DisplayName(54), TimesFactor.ToSmartString(), NomenclatureColumnPanel.DisplayName(3), NomenclatureColumnPanel.DisplayName(44),
                     NomenclatureColumnPanel.DisplayName(50), NomenclatureColumnPanel.DisplayName(45), NomenclatureColumnPanel.DisplayName(51), NomenclatureColumnPanel.DisplayName(46), NomenclatureColumnPanel.DisplayName(47), NomenclatureColumnPanel.DisplayName(53), NomenclatureColumnPanel.DisplayName(56),
-                    b_c.ToSmartString(), h_1.ToSmartString(), s.ToSmartString(), h_2.ToSmartString(), p_so.ToSmartString(), h_3.ToSmartString(), h_4.ToSmartString(), g.ToSmartString(), p_b.ToSmartString(), Result.ToSmartString() }, "MCSA Table 6.3");
+                    b_c.ToSmartString(), h_1.ToSmartString(), s.ToSmartString(), h_2.ToSmartString(), p_so.ToSmartString(), h_3.ToSmartString(), h_4.ToSmartString(), g.ToSmartString(), p_b.ToSmartString(), Result.ToSmartString() }, "MCSA Table 6.3", EQuationPriority.Low);
             }
             else
             {
@@ -69,7 +68,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{25}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureColumnPanel.DisplayName(54), NomenclatureColumnPanel.DisplayName(3), NomenclatureColumnPanel.DisplayName(44), NomenclatureColumnPanel.DisplayName(50), NomenclatureColumnPanel.DisplayName(45), NomenclatureColumnPanel.DisplayName(51), NomenclatureColumnPanel.DisplayName(46), NomenclatureColumnPanel.DisplayName(47), NomenclatureColumnPanel.DisplayName(53), NomenclatureColumnPanel.DisplayName(56),
-                    b_c.ToSmartString(), h_1.ToSmartString(), s.ToSmartString(), h_2.ToSmartString(), p_so.ToSmartString(), h_3.ToSmartString(), h_4.ToSmartString(), g.ToSmartString(), p_b.ToSmartString(), Result.ToSmartString() }, "MCSA Table 6.3");
+                    b_c.ToSmartString(), h_1.ToSmartString(), s.ToSmartString(), h_2.ToSmartString(), p_so.ToSmartString(), h_3.ToSmartString(), h_4.ToSmartString(), g.ToSmartString(), p_b.ToSmartString(), Result.ToSmartString() }, "MCSA Table 6.3", EQuationPriority.Low);
             }
         }
 
@@ -104,7 +103,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                      NomenclatureColumnPanel.DisplayName(54), TimesFactor.ToSmartString(), NomenclatureColumnPanel.DisplayName(3), NomenclatureColumnPanel.DisplayName(44), NomenclatureColumnPanel.DisplayName(50), NomenclatureColumnPanel.DisplayName(45),
                     NomenclatureColumnPanel.DisplayName(51), NomenclatureColumnPanel.DisplayName(46), NomenclatureColumnPanel.DisplayName(52), NomenclatureColumnPanel.DisplayName(47), NomenclatureColumnPanel.DisplayName(53), 
                     NomenclatureColumnPanel.DisplayName(56),
-                    b_c.ToSmartString(), h_1.ToSmartString(), s.ToSmartString(), h_2.ToSmartString(), p_so.ToSmartString(), h_3.ToSmartString(), p_si.ToSmartString(), h_4.ToSmartString(), g.ToSmartString(), p_b.ToSmartString(), Result.ToSmartString() }, "MCSA Table 6.3");
+                    b_c.ToSmartString(), h_1.ToSmartString(), s.ToSmartString(), h_2.ToSmartString(), p_so.ToSmartString(), h_3.ToSmartString(), p_si.ToSmartString(), h_4.ToSmartString(), g.ToSmartString(), p_b.ToSmartString(), Result.ToSmartString() }, "MCSA Table 6.3", EQuationPriority.Low);
             }
             else
             {
@@ -121,7 +120,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{27}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureColumnPanel.DisplayName(54), NomenclatureColumnPanel.DisplayName(3), NomenclatureColumnPanel.DisplayName(44), NomenclatureColumnPanel.DisplayName(50), NomenclatureColumnPanel.DisplayName(45), NomenclatureColumnPanel.DisplayName(51), NomenclatureColumnPanel.DisplayName(46), NomenclatureColumnPanel.DisplayName(52), NomenclatureColumnPanel.DisplayName(47), NomenclatureColumnPanel.DisplayName(53), NomenclatureColumnPanel.DisplayName(56),
-                    b_c.ToSmartString(), h_1.ToSmartString(), s.ToSmartString(), h_2.ToSmartString(), p_so.ToSmartString(), h_3.ToSmartString(), p_si.ToSmartString(), h_4.ToSmartString(), g.ToSmartString(), p_b.ToSmartString(), Result.ToSmartString() }, "MCSA Table 6.3");
+                    b_c.ToSmartString(), h_1.ToSmartString(), s.ToSmartString(), h_2.ToSmartString(), p_so.ToSmartString(), h_3.ToSmartString(), p_si.ToSmartString(), h_4.ToSmartString(), g.ToSmartString(), p_b.ToSmartString(), Result.ToSmartString() }, "MCSA Table 6.3", EQuationPriority.Low);
             }
         }
         #endregion

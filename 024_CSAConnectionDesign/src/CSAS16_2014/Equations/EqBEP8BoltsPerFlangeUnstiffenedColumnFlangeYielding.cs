@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Bentley.Str.UnitsNet;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -38,7 +37,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     " {20}*({19}))*{21}/2) = {5}" +
                     "{26}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(54), TimesFactor.ToSmartString(), NomenclatureColumnPanel.DisplayName(3), NomenclatureColumnPanel.DisplayName(44), NomenclatureColumnPanel.DisplayName(50), NomenclatureColumnPanel.DisplayName(47), NomenclatureColumnPanel.DisplayName(53), NomenclatureColumnPanel.DisplayName(56), NomenclatureColumnPanel.DisplayName(55), NomenclatureColumnPanel.DisplayName(45), NomenclatureColumnPanel.DisplayName(46),
-                    b_c.ToSmartString(), h_1.ToSmartString(), s.ToSmartString(), h_4.ToSmartString(), g.ToSmartString(), p_b.ToSmartString(), c.ToSmartString(), h_2.ToSmartString(), h_3.ToSmartString(), Result.ToSmartString() }, "MCSA Table 6.3");
+                    b_c.ToSmartString(), h_1.ToSmartString(), s.ToSmartString(), h_4.ToSmartString(), g.ToSmartString(), p_b.ToSmartString(), c.ToSmartString(), h_2.ToSmartString(), h_3.ToSmartString(), Result.ToSmartString() }, "MCSA Table 6.3", EQuationPriority.Low);
             }
             else
             {
@@ -48,7 +47,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "({18}))*{20}/2 = {5}" +
                     "{25}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(54), NomenclatureColumnPanel.DisplayName(3), NomenclatureColumnPanel.DisplayName(44), NomenclatureColumnPanel.DisplayName(50), NomenclatureColumnPanel.DisplayName(47), NomenclatureColumnPanel.DisplayName(53), NomenclatureColumnPanel.DisplayName(56), NomenclatureColumnPanel.DisplayName(55), NomenclatureColumnPanel.DisplayName(45), NomenclatureColumnPanel.DisplayName(46),
-                    b_c.ToSmartString(), h_1.ToSmartString(), s.ToSmartString(), h_4.ToSmartString(), g.ToSmartString(), p_b.ToSmartString(), c.ToSmartString(), h_2.ToSmartString(), h_3.ToSmartString(), Result.ToSmartString() }, "MCSA Table 6.3");
+                    b_c.ToSmartString(), h_1.ToSmartString(), s.ToSmartString(), h_4.ToSmartString(), g.ToSmartString(), p_b.ToSmartString(), c.ToSmartString(), h_2.ToSmartString(), h_3.ToSmartString(), Result.ToSmartString() }, "MCSA Table 6.3", EQuationPriority.Low);
             }
         }
         #endregion

@@ -16,9 +16,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // citation does not depend on TimesFactor.
                 AddEquationToLog("{6} = {7} * ({8} - {9}/2) = {7} * ({10} - {11}/2) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.b_prime),
-                        TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.b),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.d),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_prime),
+                        TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
                         bPrying.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), d.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), Result.ToSmartString(DataType.Dimension, "{2}[", "]{2}") }, 
                     "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Low);
             }
@@ -26,8 +26,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} - {8}/2 = {9} - {10}/2 = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.b_prime),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.b), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.d),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_prime),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d),
                         bPrying.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), d.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), Result.ToSmartString(DataType.Dimension, "{2}[", "]{2}") },
                     "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Low);
             }

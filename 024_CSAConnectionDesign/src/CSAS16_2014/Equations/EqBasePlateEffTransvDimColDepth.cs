@@ -19,10 +19,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = {7} * (({8} - {9}){1}2{1}/{8}) = {7} * (({10} - {11}){1}2{1}/{10}) = {5}{12}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.L_tpEff),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.L_tpEff),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBasePlate.DisplayName(ParId.d_c),
-                        NomenclatureBasePlate.DisplayName(ParId.Delta_dim),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.d_c),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.Delta_dim),
                         depth_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                         Delta_dim.ToSmartString(DataType.Distance, "{2}[", "]{2}"), 
                         Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")
@@ -34,9 +34,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = ({7} - {8}){1}2{1}/{7} = ({9} - {10}){1}2{1}/{9} = {5}{11}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.L_tpEff),
-                        NomenclatureBasePlate.DisplayName(ParId.d_c),
-                        NomenclatureBasePlate.DisplayName(ParId.Delta_dim),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.L_tpEff),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.d_c),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.Delta_dim),
                         depth_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                         Delta_dim.ToSmartString(DataType.Distance, "{2}[", "]{2}"), 
                         Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")

@@ -17,9 +17,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.B_tpEff),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.B_tpEff),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBasePlate.DisplayName(ParId.b),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.b),
                         b.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")
                     }, "", EQuationPriority.Low);
@@ -30,8 +30,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = {7} = {5}{9}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.B_tpEff),
-                        NomenclatureBasePlate.DisplayName(ParId.b),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.B_tpEff),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.b),
                         b.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")
                     }, "", EQuationPriority.Low);

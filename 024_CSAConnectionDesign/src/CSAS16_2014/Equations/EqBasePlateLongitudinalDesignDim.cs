@@ -20,10 +20,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = {7} * (min({8}, {9})) = {7} * (min({10}, {11})) = {5}{12}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.L_bpDim),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.L_bpDim),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBasePlate.DisplayName(ParId.N_bpEff),
-                        NomenclatureBasePlate.DisplayName(ParId.N_bpDim),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.N_bpEff),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.N_bpDim),
 
                         N_eff.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                         N_bpDim.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
@@ -36,9 +36,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = min({7}, {8}) = min({9}, {10}) = {5}{11}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.L_bpDim),
-                        NomenclatureBasePlate.DisplayName(ParId.N_bpEff),
-                        NomenclatureBasePlate.DisplayName(ParId.N_bpDim),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.L_bpDim),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.N_bpEff),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.N_bpDim),
 
                         N_eff.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                         N_bpDim.ToSmartString(DataType.Distance, "{2}[", "]{2}"),

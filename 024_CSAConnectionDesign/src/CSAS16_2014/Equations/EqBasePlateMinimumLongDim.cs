@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DxfDrawing.Dxf;
 
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -21,18 +20,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             // at {6}.
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8} + 2.0*{9}) = {7} * ({10} + 2.0*{11}) = {5}{12}{5}",
-                         new[] { SNL, SPL, Unit1, symbol, SIL, SBL, NomenclatureBasePlate.DisplayName(102), TimesFactor.ToSmartString(DataType.NONE),//6  7
+                         new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureBasePlate.DisplayName(102), TimesFactor.ToSmartString(DataType.NONE),//6  7
                                                   NomenclatureBasePlate.DisplayName(35), NomenclatureBasePlate.DisplayName(99),//8  9
                                                   depth_c.ToSmartString(DataType.mm), w_size.ToSmartString(DataType.mm), Result.ToSmartString(DataType.mm) },//10 11 12
                          "",
-                         EQuationPriority.Level2
+                         EQuationPriority.Medium
                          );
             else
                 AddEquationToLog("{6} = {7} + 2.0*{8} = {9} + 2.0*{10} = {5}{11}{5}",
-                         new[] { SNL, SPL, Unit1, symbol, SIL, SBL, NomenclatureBasePlate.DisplayName(102), NomenclatureBasePlate.DisplayName(35), NomenclatureBasePlate.DisplayName(99),//6 7 8 
+                         new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureBasePlate.DisplayName(102), NomenclatureBasePlate.DisplayName(35), NomenclatureBasePlate.DisplayName(99),//6 7 8 
                                                   depth_c.ToSmartString(DataType.mm), w_size.ToSmartString(DataType.mm), Result.ToSmartString(DataType.mm) },//9 10 11
                          "",
-                         EQuationPriority.Level2
+                         EQuationPriority.Medium
                          );
             }
         /// <param name="depth_c">depth of column [mm]</param>

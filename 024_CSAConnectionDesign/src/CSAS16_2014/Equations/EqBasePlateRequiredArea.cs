@@ -19,10 +19,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.A_bpReq),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.A_bpReq),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBasePlate.DisplayName(ParId.C_f), 
-                        NomenclatureBasePlate.DisplayName(ParId.f_pmax),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.C_f), 
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_pmax),
 
                         C_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), 
                         f_pmax.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), 
@@ -35,9 +35,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.A_bpReq),
-                        NomenclatureBasePlate.DisplayName(ParId.C_f), 
-                        NomenclatureBasePlate.DisplayName(ParId.f_pmax),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.A_bpReq),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.C_f), 
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_pmax),
                         
                         C_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), 
                         f_pmax.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), 

@@ -18,10 +18,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = {7} * (min({8}, {9})) = {7} * (min({10}, {11})) = {5}{12}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.B_bpDesign),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.B_bpDesign),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBasePlate.DisplayName(ParId.B_bpEff),
-                        NomenclatureBasePlate.DisplayName(ParId.B_bpDim),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.B_bpEff),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.B_bpDim),
 
                         B_bpEff.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                         B_bpDim.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
@@ -36,9 +36,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = min({7}, {8}) = min({9}, {10}) = {5}{11}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.B_bpDesign),
-                        NomenclatureBasePlate.DisplayName(ParId.B_bpEff),
-                        NomenclatureBasePlate.DisplayName(ParId.B_bpDim),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.B_bpDesign),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.B_bpEff),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.B_bpDim),
 
                         B_bpEff.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                         B_bpDim.ToSmartString(DataType.Distance, "{2}[", "]{2}"),

@@ -13,11 +13,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.f_bWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_bWeld),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBasePlate.DisplayName(ParId.M_f),
-                        NomenclatureBasePlate.DisplayName(ParId.C_weld),
-                        NomenclatureBasePlate.DisplayName(ParId.I_weld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.M_f),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.C_weld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.I_weld),
                         
                         M_f.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         cWeld.ToSmartString(DataType.Distance, "{2}[", "]{2}"), 
@@ -31,10 +31,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.f_bWeld),
-                        NomenclatureBasePlate.DisplayName(ParId.M_f),
-                        NomenclatureBasePlate.DisplayName(ParId.C_weld),
-                        NomenclatureBasePlate.DisplayName(ParId.I_weld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_bWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.M_f),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.C_weld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.I_weld),
 
                         M_f.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         cWeld.ToSmartString(DataType.Distance, "{2}[", "]{2}"), 

@@ -23,11 +23,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "(((max({11} + {12}, 0.0)){1}2{1} + {13}{1}2{1}){1}1/2{1}) = {5}{14}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.f_w),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_w),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBasePlate.DisplayName(ParId.f_bWeld),
-                        NomenclatureBasePlate.DisplayName(ParId.f_aWeld),
-                        NomenclatureBasePlate.DisplayName(ParId.f_vWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_bWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_aWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_vWeld),
                         
                         f_bWeld.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         f_aWeld.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 
@@ -42,10 +42,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "((max({10} + {11}, 0.0)){1}2{1} + {12}{1}2{1}){1}1/2{1} = {5}{13}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.f_w),
-                        NomenclatureBasePlate.DisplayName(ParId.f_bWeld),
-                        NomenclatureBasePlate.DisplayName(ParId.f_aWeld),
-                        NomenclatureBasePlate.DisplayName(ParId.f_vWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_w),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_bWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_aWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_vWeld),
 
                         f_bWeld.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         f_aWeld.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 

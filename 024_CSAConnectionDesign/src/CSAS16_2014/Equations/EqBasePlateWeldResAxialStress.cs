@@ -19,10 +19,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = {7} * (max({8} + {9}, 0.0)) = {7} * (max({10} + {11}, 0.0)) = {5}{12}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.f_w),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_w),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBasePlate.DisplayName(ParId.f_bWeld),
-                        NomenclatureBasePlate.DisplayName(ParId.f_aWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_bWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_aWeld),
 
                         f_bWeld.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         f_aWeld.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 
@@ -35,9 +35,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = max({7} + {8}, 0.0) = max({9} + {10}, 0.0) = {5}{11}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.f_w),
-                        NomenclatureBasePlate.DisplayName(ParId.f_bWeld),
-                        NomenclatureBasePlate.DisplayName(ParId.f_aWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_w),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_bWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_aWeld),
 
                         f_bWeld.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         f_aWeld.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 

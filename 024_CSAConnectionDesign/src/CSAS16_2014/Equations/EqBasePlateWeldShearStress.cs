@@ -17,10 +17,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.f_vWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_vWeld),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBasePlate.DisplayName(ParId.V_f),
-                        NomenclatureBasePlate.DisplayName(ParId.L_weldEff),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.V_f),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.L_weldEff),
                         
                         V_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), 
                         L_w.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
@@ -33,9 +33,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     new[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(ParId.f_vWeld),
-                        NomenclatureBasePlate.DisplayName(ParId.V_f),
-                        NomenclatureBasePlate.DisplayName(ParId.L_weldEff),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_vWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.V_f),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.L_weldEff),
 
                         V_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), 
                         L_w.ToSmartString(DataType.Distance, "{2}[", "]{2}"),

@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     DoubleExtension.ToSmartString(costheta),
                                     DoubleExtension.ToSmartString(Result,DataType.Force, "{2}[", "]{2}")
                                        }, 2,
-                                    EQuationPriority.SubPartEquations);
+                                    EQuationPriority.Low);
             }
             else
             {
@@ -47,7 +47,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     DoubleExtension.ToSmartString(costheta),
                                     DoubleExtension.ToSmartString(Result,DataType.Force, "{2}[", "]{2}")
                                        }, 2,
-                                    EQuationPriority.SubPartEquations);
+                                    EQuationPriority.Low);
             }
 
         }

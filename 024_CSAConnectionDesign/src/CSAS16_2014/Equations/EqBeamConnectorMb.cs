@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     DoubleExtension.ToSmartString(e_load,DataType.Thickness, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Result,DataType.Moment, "{2}[", "]{2}")
                                        }, 2,
-                                    EQuationPriority.SubPartEquations);
+                                    EQuationPriority.Low);
             }
             else
             {
@@ -47,7 +47,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     DoubleExtension.ToSmartString(e_load,DataType.Thickness, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Result,DataType.Moment, "{2}[", "]{2}")
                                        }, 2,
-                                    EQuationPriority.SubPartEquations);
+                                    EQuationPriority.Low);
             }
 
         }

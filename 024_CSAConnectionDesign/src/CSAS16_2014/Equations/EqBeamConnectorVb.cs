@@ -18,9 +18,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // N is written under the T_f symbol, and sintheta is printed without a unit.
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}" +
                          "{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         IEquationNomenclatureBracingLoads.V_b.DisplayName(), TimesFactor.ToSmartString(),
-                         IEquationNomenclatureBracingLoads.T_f.DisplayName(),
-                         IEquationNomenclatureBracingLoads.sinTheta.DisplayName(),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.V_b), TimesFactor.ToSmartString(),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.T_f),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.sinTheta),
                          N.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}"),
                          sintheta.ToSmartString(),
                          Result.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}") }, 2, EQuationPriority.Low);
@@ -29,9 +29,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}" +
                          "{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         IEquationNomenclatureBracingLoads.V_b.DisplayName(),
-                         IEquationNomenclatureBracingLoads.T_f.DisplayName(),
-                         IEquationNomenclatureBracingLoads.sinTheta.DisplayName(),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.V_b),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.T_f),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.sinTheta),
                          N.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}"), sintheta.ToSmartString(),
                          Result.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}") }, 2, EQuationPriority.Low);
             }

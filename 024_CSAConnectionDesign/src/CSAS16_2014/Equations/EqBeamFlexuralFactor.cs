@@ -17,8 +17,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             AddEquationToLog("{6}/{7}<=0.8{3} ® {3}{8}/{9}<=0.8{3} ® {3}{5}" +
                  "{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                IEquationNomenclatureAISC360.F_y.DisplayName(),
-                IEquationNomenclatureAISC360.F_u.DisplayName(),
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_u),
                 F_y.ToSmartString(DataType.DT_INT_2_RND_Stress, "{2}[", "]{2}"),
                 F_u.ToSmartString(DataType.DT_INT_2_RND_Stress, "{2}[", "]{2}"),
                 Convert.ToString(Result) }, "", EQuationPriority.Low);
@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                 IEquationNomenclatureAISC360.c_t.DisplayName(),
+                                 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_t),
                                  TimesFactor.ToSmartString(DataType.DT_INT_2_RND_Decimal),
                                  Result.ToSmartString(DataType.DT_INT_2_RND_Decimal) },
                                  "AISC 360 Sec. F13.1", EQuationPriority.Low);
@@ -41,7 +41,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = 1",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                 IEquationNomenclatureAISC360.c_t.DisplayName() },
+                                 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_t) },
                                  "AISC 360 Sec. F13.1", EQuationPriority.Low);
             }
         }
@@ -52,7 +52,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (1.1) = {7} * (1.1) = {5}{8}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                 IEquationNomenclatureAISC360.c_t.DisplayName(),
+                                 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_t),
                                  TimesFactor.ToSmartString(DataType.DT_INT_2_RND_Decimal),
                                  Result.ToSmartString(DataType.DT_INT_2_RND_Decimal) },
                                  "AISC 360 Sec. F13.1", EQuationPriority.Low);
@@ -61,7 +61,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = 1.1",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                 IEquationNomenclatureAISC360.c_t.DisplayName() },
+                                 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_t) },
                                  "AISC 360 Sec. F13.1", EQuationPriority.Low);
             }
         }

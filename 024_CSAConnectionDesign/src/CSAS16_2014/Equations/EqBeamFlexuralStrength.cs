@@ -21,11 +21,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             // start at {6}.
             AddEquationToLog("{6}*{7}<{8}*{9}*{10}{3} ® {3}{11}*{12}<{13}*{14}*{15}{3} ® {3}{5}" +
                  "{16}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                 IEquationNomenclatureAISC360.F_u.DisplayName(), 
-                 IEquationNomenclatureAISC360.A_fn.DisplayName(), 
-                 IEquationNomenclatureAISC360.c_t.DisplayName(),
-                 IEquationNomenclatureAISC360.F_y.DisplayName(), 
-                 IEquationNomenclatureAISC360.A_fg.DisplayName(),
+                 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_u), 
+                 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_fn), 
+                 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_t),
+                 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y), 
+                 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_fg),
                  F_u.ToSmartString(DataType.DT_INT_2_RND_Stress, "{2}[", "]{2}"), 
                  A_fn.ToSmartString(DataType.DT_INT_2_RND_Area, "{2}[", "]{2}"), 
                  Y_t.ToSmartString(),
@@ -42,13 +42,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}*{11}/{12}) = {7} * ({13}*{14}*{15}*{16}/{17}) = {5}" +
                          "{18}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                         IEquationNomenclatureAISC360.M_u.DisplayName(), 
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_u), 
                          TimesFactor.ToSmartString(),
-                         IEquationNomenclatureAISC360.Ømeg.DisplayName(), 
-                         IEquationNomenclatureAISC360.F_u.DisplayName(),
-                         IEquationNomenclatureAISC360.A_fn.DisplayName(), 
-                         IEquationNomenclatureAISC360.S_x.DisplayName(),
-                         IEquationNomenclatureAISC360.A_fg.DisplayName(), PhiOmega.ToSmartString(),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Ømeg), 
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_u),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_fn), 
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.S_x),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_fg), PhiOmega.ToSmartString(),
                          F_u.ToSmartString(DataType.DT_INT_2_RND_Stress, "{2}[", "]{2}"), 
                          A_fn.ToSmartString(DataType.DT_INT_2_RND_Area, "{2}[", "]{2}"), 
                          S_x.ToSmartString(DataType.DT_INT_2_RND_Geometric, "{2}[", "]{2}"),
@@ -59,12 +59,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7}*{8}*{9}*{10}/{11} = {12}*{13}*{14}*{15}/{16} = {5}" +
                          "{17}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                         IEquationNomenclatureAISC360.M_u.DisplayName(),
-                         IEquationNomenclatureAISC360.Ømeg.DisplayName(), 
-                         IEquationNomenclatureAISC360.F_u.DisplayName(),
-                         IEquationNomenclatureAISC360.A_fn.DisplayName(), 
-                         IEquationNomenclatureAISC360.S_x.DisplayName(),
-                         IEquationNomenclatureAISC360.A_fg.DisplayName(), PhiOmega.ToSmartString(),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_u),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Ømeg), 
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_u),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_fn), 
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.S_x),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_fg), PhiOmega.ToSmartString(),
                          F_u.ToSmartString(DataType.DT_INT_2_RND_Stress, "{2}[", "]{2}"), 
                          A_fn.ToSmartString(DataType.DT_INT_2_RND_Area, "{2}[", "]{2}"), 
                          S_x.ToSmartString(DataType.DT_INT_2_RND_Geometric, "{2}[", "]{2}"),
@@ -79,11 +79,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}" +
                          "{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                         IEquationNomenclatureAISC360.M_u.DisplayName(),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_u),
                          TimesFactor.ToSmartString(),
-                         IEquationNomenclatureAISC360.Ømeg.DisplayName(), 
-                         IEquationNomenclatureAISC360.F_y.DisplayName(),
-                         IEquationNomenclatureAISC360.Z_x.DisplayName(), PhiOmega.ToSmartString(),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Ømeg), 
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Z_x), PhiOmega.ToSmartString(),
                          F_y.ToSmartString(DataType.DT_INT_2_RND_Stress, "{2}[", "]{2}"), 
                          Z_x.ToSmartString(DataType.DT_INT_2_RND_Geometric, "{2}[", "]{2}"),
                          Result.ToSmartString(DataType.DT_INT_2_RND_Moment, "{2}[", "]{2}") }, "AISC 360 Sec. F13.1", EQuationPriority.High);
@@ -92,10 +92,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}" +
                          "{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                         IEquationNomenclatureAISC360.M_u.DisplayName(),
-                         IEquationNomenclatureAISC360.Ømeg.DisplayName(), 
-                         IEquationNomenclatureAISC360.F_y.DisplayName(),
-                         IEquationNomenclatureAISC360.Z_x.DisplayName(), PhiOmega.ToSmartString(),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_u),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Ømeg), 
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Z_x), PhiOmega.ToSmartString(),
                          F_y.ToSmartString(DataType.DT_INT_2_RND_Stress, "{2}[", "]{2}"),
                          Z_x.ToSmartString(DataType.DT_INT_2_RND_Geometric, "{2}[", "]{2}"),
                          Result.ToSmartString(DataType.DT_INT_2_RND_Moment, "{2}[", "]{2}") }, "AISC 360 Sec. F13.1", EQuationPriority.High);

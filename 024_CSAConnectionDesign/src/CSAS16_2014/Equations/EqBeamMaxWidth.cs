@@ -18,8 +18,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // is printed without a unit.
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}" +
                          "{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                         IEquationNomenclatureHSSMitredKnee.Bmp.DisplayName(),
-                         TimesFactor.ToSmartString(), IEquationNomenclatureHSSMitredKnee.B2xt.DisplayName(),
+                         EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.Bmp),
+                         TimesFactor.ToSmartString(), EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.B2xt),
                          B_2.ToSmartString(DataType.DT_INT_2_RND_Dimensions, "{2}[", "]{2}"),
                          Result.ToSmartString(DataType.DT_INT_2_RND_Dimensions, "{2}[", "]{2}") }, 6, EQuationPriority.Medium);
             }
@@ -27,8 +27,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} = {5}" +
                          "{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                         IEquationNomenclatureHSSMitredKnee.Bmp.DisplayName(), 
-                         IEquationNomenclatureHSSMitredKnee.B2xt.DisplayName(),
+                         EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.Bmp), 
+                         EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.B2xt),
                          B_2.ToSmartString(DataType.DT_INT_2_RND_Dimensions, "{2}[", "]{2}"),
                          Result.ToSmartString(DataType.DT_INT_2_RND_Dimensions, "{2}[", "]{2}") }, 6, EQuationPriority.Medium);
             }

@@ -19,10 +19,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // Calc.
                 AddEquationToLog("{6} = {7} * ({8} + {9} + {10}) = {7} * ({11} + {12} + {13}) = {5}" +
                          "{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                         IEquationNomenclatureBracingLoads.M_f.DisplayName(),
-                         TimesFactor.ToSmartString(), IEquationNomenclatureBracingLoads.M_beam.DisplayName(), 
-                         IEquationNomenclatureBracingLoads.M_fT.DisplayName(),
-                         IEquationNomenclatureBracingLoads.M_fB.DisplayName(),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.M_f),
+                         TimesFactor.ToSmartString(), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.M_beam), 
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.M_fT),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.M_fB),
                          M_Beam.ToSmartString(DataType.DT_INT_2_RND_Moment, "{2}[", "]{2}"),
                          M_Top.ToSmartString(DataType.DT_INT_2_RND_Moment, "{2}[", "]{2}"), 
                          M_Bot.ToSmartString(DataType.DT_INT_2_RND_Moment, "{2}[", "]{2}"),
@@ -32,10 +32,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} + {8} + {9} = {10} + {11} + {12} = {5}" +
                          "{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                         IEquationNomenclatureBracingLoads.M_f.DisplayName(), 
-                         IEquationNomenclatureBracingLoads.M_beam.DisplayName(),
-                         IEquationNomenclatureBracingLoads.M_fT.DisplayName(),
-                         IEquationNomenclatureBracingLoads.M_fB.DisplayName(),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.M_f), 
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.M_beam),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.M_fT),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.M_fB),
                          M_Beam.ToSmartString(DataType.DT_INT_2_RND_Moment, "{2}[", "]{2}"),
                          M_Top.ToSmartString(DataType.DT_INT_2_RND_Moment, "{2}[", "]{2}"), 
                          M_Bot.ToSmartString(DataType.DT_INT_2_RND_Moment, "{2}[", "]{2}"),

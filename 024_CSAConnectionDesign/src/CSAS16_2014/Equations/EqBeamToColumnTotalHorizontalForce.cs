@@ -18,11 +18,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // Forces use the force data type. The multiplier is printed bare.
                 AddEquationToLog("{6} = {7} * ({8} + {9} + {10}) = {7} * ({11} + {12} + {13}) = {5}" +
                          "{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                         IEquationNomenclatureBracingLoads.H_f.DisplayName(), 
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.H_f), 
                          TimesFactor.ToSmartString(), 
-                         IEquationNomenclatureBracingLoads.H_beam.DisplayName(), 
-                         IEquationNomenclatureBracingLoads.H_fT.DisplayName(),
-                         IEquationNomenclatureBracingLoads.H_fB.DisplayName(),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.H_beam), 
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.H_fT),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.H_fB),
                          H_Beam.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}"),
                          H_Top.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}"), 
                          H_Bot.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}"),
@@ -32,10 +32,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} + {8} + {9} = {10} + {11} + {12} = {5}" +
                          "{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                         IEquationNomenclatureBracingLoads.H_f.DisplayName(), 
-                         IEquationNomenclatureBracingLoads.H_beam.DisplayName(),
-                         IEquationNomenclatureBracingLoads.H_fT.DisplayName(),
-                         IEquationNomenclatureBracingLoads.H_fB.DisplayName(),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.H_f), 
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.H_beam),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.H_fT),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.H_fB),
                          H_Beam.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}"),
                          H_Top.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}"), 
                          H_Bot.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}"),

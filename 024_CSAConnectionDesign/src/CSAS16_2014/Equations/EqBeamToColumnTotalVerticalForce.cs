@@ -19,11 +19,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // must change together.
                 AddEquationToLog("{6} = {7} * ({8} - {9} + {10}) = {7} * ({11} - {12} + {13}) = {5}" +
                          "{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                         IEquationNomenclatureBracingLoads.V_f.DisplayName(), 
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.V_f), 
                          TimesFactor.ToSmartString(), 
-                         IEquationNomenclatureBracingLoads.V_beam.DisplayName(),
-                         IEquationNomenclatureBracingLoads.V_lower.DisplayName(),
-                         IEquationNomenclatureBracingLoads.V_higher.DisplayName(),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.V_beam),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.V_lower),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.V_higher),
                          V_Beam.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}"),
                          V_Top.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}"), 
                          V_Bot.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}"),
@@ -33,10 +33,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} - {8} + {9} = {10} - {11} + {12} = {5}" +
                          "{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                         IEquationNomenclatureBracingLoads.V_f.DisplayName(), 
-                         IEquationNomenclatureBracingLoads.V_beam.DisplayName(),
-                         IEquationNomenclatureBracingLoads.V_lower.DisplayName(),
-                         IEquationNomenclatureBracingLoads.V_higher.DisplayName(),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.V_f), 
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.V_beam),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.V_lower),
+                         NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.V_higher),
                          V_Beam.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}"),
                          V_Top.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}"), 
                          V_Bot.ToSmartString(DataType.DT_INT_2_RND_Force, "{2}[", "]{2}"),

@@ -17,8 +17,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     // Result is a stress, so it is formatted as Stress rather than Force.
                     AddEquationToLog("{6} = {7} * (0.66*{8}) = {7} * (0.66*{9}) = {5}{10}{5}",
                         new string[] {
-                        "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName((int)BeamVariables.F_s), 
-                        TimesFactor.ToSmartString(), NomenclatureBeam.DisplayName((int)BeamVariables.F_y), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                        "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.F_s), 
+                        TimesFactor.ToSmartString(), NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.F_y), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
                         "Cl. 13.4.1.1", ConnectionDesignFramework.Design.EQuationPriority.Low); 
                 }
@@ -28,8 +28,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     // Calc means changing it here too.
                     AddEquationToLog("{6} = 0.66*{7} = 0.66*{8} = {5}{9}{5}",
                         new string[] {
-                        "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName((int)BeamVariables.F_s), 
-                        NomenclatureBeam.DisplayName((int)BeamVariables.F_y), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                        "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.F_s), 
+                        NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.F_y), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
                         "Cl. 13.4.1.1", ConnectionDesignFramework.Design.EQuationPriority.Low);
                 };

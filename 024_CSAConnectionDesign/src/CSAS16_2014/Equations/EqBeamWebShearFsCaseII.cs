@@ -25,8 +25,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     // {2} brackets the unit text, matching how the values are formatted.
                     AddEquationToLog("{6} = {7} * ((670*({8}/(1 {2}[MPa]{2})){1}1/2{1}/({9}/{10}))*(1 {2}[MPa]{2})) = {7} * ((670*({11}/(1 {2}[MPa]{2})){1}1/2{1}/({12}/{13}))*(1 {2}[MPa]{2})) = {5}{14}{5}",
                         new string[] {
-                        "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName((int)BeamVariables.F_s), 
-                        TimesFactor.ToSmartString(), NomenclatureBeam.DisplayName((int)BeamVariables.F_y), NomenclatureBeam.DisplayName((int)BeamVariables.d), NomenclatureBeam.DisplayName((int)BeamVariables.w), 
+                        "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.F_s), 
+                        TimesFactor.ToSmartString(), NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.F_y), NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.d), NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.w), 
                         F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
                         "Cl. 13.4.1.1", ConnectionDesignFramework.Design.EQuationPriority.Low); 
@@ -36,8 +36,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     // Same formula without TimesFactor, with every index one lower.
                     AddEquationToLog("{6} = (670*({7}/(1 {2}[MPa]{2})){1}1/2{1}/({8}/{9}))*(1 {2}[MPa]{2}) = (670*({10}/(1 {2}[MPa]{2})){1}1/2{1}/({11}/{12}))*(1 {2}[MPa]{2}) = {5}{13}{5}",
                         new string[] {
-                        "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName((int)BeamVariables.F_s), 
-                        NomenclatureBeam.DisplayName((int)BeamVariables.F_y), NomenclatureBeam.DisplayName((int)BeamVariables.d), NomenclatureBeam.DisplayName((int)BeamVariables.w), 
+                        "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.F_s), 
+                        NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.F_y), NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.d), NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.w), 
                         F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
                         "Cl. 13.4.1.1", ConnectionDesignFramework.Design.EQuationPriority.Low);

@@ -23,8 +23,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     // the result {12}.
                     AddEquationToLog("{6} = {7} * ((961200/({8}/{9}){1}2{1})*(1 {2}[MPa]{2})) = {7} * ((961200/({10}/{11}){1}2{1})*(1 {2}[MPa]{2})) = {5}{12}{5}",
                         new string[] {
-                        "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName((int)BeamVariables.F_s), 
-                        TimesFactor.ToSmartString(), NomenclatureBeam.DisplayName((int)BeamVariables.d), NomenclatureBeam.DisplayName((int)BeamVariables.w), 
+                        "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.F_s), 
+                        TimesFactor.ToSmartString(), NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.d), NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.w), 
                         d.ToSmartString(DataType.Length, "{2}[", "]{2}"), w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
                         "Cl. 13.4.1.1", ConnectionDesignFramework.Design.EQuationPriority.Low); 
@@ -35,8 +35,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     // separately, not their ratio.
                     AddEquationToLog("{6} = (961200/({7}/{8}){1}2{1})*(1 {2}[MPa]{2}) = (961200/({9}/{10}){1}2{1})*(1 {2}[MPa]{2}) = {5}{11}{5}",
                         new string[] {
-                        "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName((int)BeamVariables.F_s), 
-                        NomenclatureBeam.DisplayName((int)BeamVariables.d), NomenclatureBeam.DisplayName((int)BeamVariables.w), 
+                        "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.F_s), 
+                        NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.d), NomenclatureBeam.DisplayName((int)NomenclatureBeam.Symbol.w), 
                         d.ToSmartString(DataType.Length, "{2}[", "]{2}"), w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
                         "Cl. 13.4.1.1", ConnectionDesignFramework.Design.EQuationPriority.Low);

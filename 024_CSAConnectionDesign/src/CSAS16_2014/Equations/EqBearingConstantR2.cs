@@ -13,9 +13,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             // follow array order. The result here is formatted as a different data type from R1
             // and R3.
             if (MustApplyTimesFactor(TimesFactor))
-            { AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(101), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(100), EquationNomenclatureAISC360.DisplayName(76), F_yw.ToSmartString(DataType.AxialStiffness), t_w.ToSmartString(DataType.Length_Medium), Result.ToSmartString(DataType.Equation_Result_BigAccurate) }, "AISC p9-18"); }
+            { AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(101), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(100), EquationNomenclatureAISC360.DisplayName(76), F_yw.ToSmartString(DataType.AxialStiffness), t_w.ToSmartString(DataType.Length_Medium), Result.ToSmartString(DataType.Equation_Result_BigAccurate) }, "AISC p9-18", EQuationPriority.Low); }
             else
-            { AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(101), EquationNomenclatureAISC360.DisplayName(100), EquationNomenclatureAISC360.DisplayName(76), F_yw.ToSmartString(DataType.AxialStiffness), t_w.ToSmartString(DataType.Length_Medium), Result.ToSmartString(DataType.Equation_Result_BigAccurate) }, "AISC p9-18"); }
+            { AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(101), EquationNomenclatureAISC360.DisplayName(100), EquationNomenclatureAISC360.DisplayName(76), F_yw.ToSmartString(DataType.AxialStiffness), t_w.ToSmartString(DataType.Length_Medium), Result.ToSmartString(DataType.Equation_Result_BigAccurate) }, "AISC p9-18", EQuationPriority.Low); }
         }
 
 

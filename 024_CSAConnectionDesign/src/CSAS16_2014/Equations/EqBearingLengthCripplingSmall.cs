@@ -29,7 +29,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           EquationNomenclatureAISC360.DisplayName(102),
                                           EquationNomenclatureAISC360.DisplayName(104),
                                           R_u.ToSmartString(DataType.Data_Force, "{2}[", "]{2}"), PhiOmegaR_n.ToSmartString(DataType.Data_Force, "{2}[", "]{2}"), R_3.ToSmartString(DataType.Data_Force, "{2}[", "]{2}"), R_4.ToSmartString(DataType.Data_ForcePerLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
-                                                                }, 5, EQuationPriority.Normal);
+                                                                }, 5, EQuationPriority.Medium);
             }
             else
             {
@@ -46,7 +46,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           EquationNomenclatureAISC360.DisplayName(102),
                                           EquationNomenclatureAISC360.DisplayName(104),
                                           R_u.ToSmartString(DataType.Data_Force, "{2}[", "]{2}"), PhiOmegaR_n.ToSmartString(DataType.Data_Force, "{2}[", "]{2}"), R_3.ToSmartString(DataType.Data_Force, "{2}[", "]{2}"), R_4.ToSmartString(DataType.Data_ForcePerLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
-                                                                }, 5, EQuationPriority.Normal);
+                                                                }, 5, EQuationPriority.Medium);
             }
         }
 

@@ -30,7 +30,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           EquationNomenclatureAISC360.DisplayName(101),
                                           EquationNomenclatureAISC360.DisplayName(99),
                                           R_u.ToSmartString(DataType.Data_Force, "{2}[", "]{2}"), PhiOmegaR_n.ToSmartString(DataType.Data_Force, "{2}[", "]{2}"), R_1.ToSmartString(DataType.Data_Force, "{2}[", "]{2}"), R_2.ToSmartString(DataType.Data_ForcePerLength, "{2}[", "]{2}"), k_radious.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
-                                                                }, 5, EQuationPriority.Normal);
+                                                                }, 5, EQuationPriority.Medium);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           EquationNomenclatureAISC360.DisplayName(101),
                                           EquationNomenclatureAISC360.DisplayName(99),
                                           R_u.ToSmartString(DataType.Data_Force, "{2}[", "]{2}"), PhiOmegaR_n.ToSmartString(DataType.Data_Force, "{2}[", "]{2}"), R_1.ToSmartString(DataType.Data_Force, "{2}[", "]{2}"), R_2.ToSmartString(DataType.Data_ForcePerLength, "{2}[", "]{2}"), k_radious.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
-                                                                }, 5, EQuationPriority.Normal);
+                                                                }, 5, EQuationPriority.Medium);
             }
         }
 

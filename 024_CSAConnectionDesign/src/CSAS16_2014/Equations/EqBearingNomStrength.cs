@@ -24,9 +24,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     AddEquationToLog("{6} = {7} * (0.85*{8}*min(({9}){1}1/2{1}, 2)*{10}) = {7} * (0.85*{11}*min(({12}){1}1/2{1}, 2)*{13}) = {5}{14}{5}",
                         new string[] {
                         "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName((int)BasePlateVariables.P_cr),
-                        TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName((int)BasePlateVariables.f_c_prime), 
-                        NomenclatureBasePlate.DisplayName((int)BasePlateVariables.AreaRatio), NomenclatureBasePlate.DisplayName((int)BasePlateVariables.A_1),
+                        NomenclatureBasePlate.DisplayName((int)NomenclatureBasePlate.Symbol.P_cr),
+                        TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName((int)NomenclatureBasePlate.Symbol.f_c_prime), 
+                        NomenclatureBasePlate.DisplayName((int)NomenclatureBasePlate.Symbol.AreaRatio), NomenclatureBasePlate.DisplayName((int)NomenclatureBasePlate.Symbol.A_1),
                         f_c.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         AreaRatio.ToSmartString(), 
                         A_1.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
@@ -39,8 +39,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     AddEquationToLog("{6} = 0.85*{7}*min(({8}){1}1/2{1}, 2)*{9} = 0.85*{10}*min(({11}){1}1/2{1}, 2)*{12} = {5}{13}{5}",
                         new string[] {
                         "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName((int)BasePlateVariables.P_cr), NomenclatureBasePlate.DisplayName((int)BasePlateVariables.f_c_prime), 
-                        NomenclatureBasePlate.DisplayName((int)BasePlateVariables.AreaRatio), NomenclatureBasePlate.DisplayName((int)BasePlateVariables.A_1),
+                        NomenclatureBasePlate.DisplayName((int)NomenclatureBasePlate.Symbol.P_cr), NomenclatureBasePlate.DisplayName((int)NomenclatureBasePlate.Symbol.f_c_prime), 
+                        NomenclatureBasePlate.DisplayName((int)NomenclatureBasePlate.Symbol.AreaRatio), NomenclatureBasePlate.DisplayName((int)NomenclatureBasePlate.Symbol.A_1),
                         f_c.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         AreaRatio.ToSmartString(), 
                         A_1.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },

@@ -25,7 +25,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           NomenclatureBearingPad.DisplayName(4),
                                           NomenclatureBearingPad.DisplayName(1),
                                           b_ibp.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), t_ibp.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Area, "{2}[", "]{2}")
-                                                                }, "DG6 Part D Sec. D6", EQuationPriority.UnitFactor);
+                                                                }, "DG6 Part D Sec. D6", EQuationPriority.Low);
             }
             else
             {
@@ -40,7 +40,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           NomenclatureBearingPad.DisplayName(4),
                                           NomenclatureBearingPad.DisplayName(1),
                                           b_ibp.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), t_ibp.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Area, "{2}[", "]{2}")
-                                                                }, "DG6 Part D Sec. D6", EQuationPriority.UnitFactor);
+                                                                }, "DG6 Part D Sec. D6", EQuationPriority.Low);
             }
         }
 

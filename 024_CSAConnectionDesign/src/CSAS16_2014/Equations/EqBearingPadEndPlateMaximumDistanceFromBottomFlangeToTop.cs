@@ -27,7 +27,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           NomenclatureBearingPad.DisplayName(20),
                                           NomenclatureBearingPad.DisplayName(28),
                                           d_bs.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
-                                                                }, "", EQuationPriority.Normal);
+                                                                }, "", EQuationPriority.Medium);
             }
             else
             {
@@ -40,7 +40,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           NomenclatureBearingPad.DisplayName(20),
                                           NomenclatureBearingPad.DisplayName(28),
                                            d_bs.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
-                                                                }, "", EQuationPriority.Normal);
+                                                                }, "", EQuationPriority.Medium);
             }
         }
 

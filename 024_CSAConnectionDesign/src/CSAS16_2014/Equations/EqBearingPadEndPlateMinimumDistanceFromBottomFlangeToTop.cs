@@ -25,7 +25,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           TimesFactor.ToSmartString(DataType.Data_Dimensionless),
                                           NomenclatureBearingPad.DisplayName(20),
                                           d_bs.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
-                                  }, "", EQuationPriority.Normal);
+                                  }, "", EQuationPriority.Medium);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           NomenclatureBearingPad.DisplayName(22),
                                           NomenclatureBearingPad.DisplayName(20),
                                           d_bs.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
-                                                                }, "", EQuationPriority.Normal);
+                                                                }, "", EQuationPriority.Medium);
             }
         }
 

@@ -23,7 +23,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           NomenclatureBearingPad.DisplayName(18),
                                           TimesFactor.ToSmartString(DataType.Data_Dimensionless),
                                           Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
-                                                                }, "DG6 Part D Sec. D1", EQuationPriority.Normal);
+                                                                }, "DG6 Part D Sec. D1", EQuationPriority.Medium);
             }
             else
             {
@@ -34,7 +34,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                            "~symbol~",
                                           "~*I~", "~*B~",
                                           NomenclatureBearingPad.DisplayName(18)
-                                                                }, "DG6 Part D Sec. D1", EQuationPriority.Normal);
+                                                                }, "DG6 Part D Sec. D1", EQuationPriority.Medium);
             }
         }
 

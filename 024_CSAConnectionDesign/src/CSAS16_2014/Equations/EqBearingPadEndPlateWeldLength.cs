@@ -25,7 +25,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           TimesFactor.ToSmartString(DataType.Data_Dimensionless),
                                           NomenclatureBearingPad.DisplayName(9),
                                           d_ew.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
-                                                                }, "DG6 Part D Sec. D7", EQuationPriority.Normal);
+                                                                }, "DG6 Part D Sec. D7", EQuationPriority.Medium);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           NomenclatureBearingPad.DisplayName(25),
                                           NomenclatureBearingPad.DisplayName(9),
                                           d_ew.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
-                                                                }, "DG6 Part D Sec. D7", EQuationPriority.Normal);
+                                                                }, "DG6 Part D Sec. D7", EQuationPriority.Medium);
             }
         }
 

@@ -27,7 +27,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           NomenclatureBearingPad.DisplayName(4),
                                           NomenclatureBearingPad.DisplayName(19),
                                           d_ew.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), b_ibp.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), t_wb.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
-                                                                }, "DG6 Part D Sec. D7", EQuationPriority.Normal);
+                                                                }, "DG6 Part D Sec. D7", EQuationPriority.Medium);
             }
             else
             {
@@ -41,7 +41,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                           NomenclatureBearingPad.DisplayName(4),
                                           NomenclatureBearingPad.DisplayName(19),
                                           d_ew.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), b_ibp.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"), t_wb.ToSmartString(DataType.Data_Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Data_Length, "{2}[", "]{2}")
-                                                                }, "DG6 Part D Sec. D7", EQuationPriority.Normal);
+                                                                }, "DG6 Part D Sec. D7", EQuationPriority.Medium);
             }
         }
 

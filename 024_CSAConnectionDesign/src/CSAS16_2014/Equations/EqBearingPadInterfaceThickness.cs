@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.Physical.SectionalProperties;
 using Bentley.Structural.Units;
 using General.Core;
 using MathExtensions;
@@ -32,16 +31,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.ThicknessInterfaceGoverning), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.ThicknessInterfaceGoverning), 
                             TimesFactor.ToSmartString(DataType.DimensionlessCoefficientDecimals), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.ThicknessInterface), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.ThicknessBottomPad), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.ThicknessInterface), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.ThicknessBottomPad), 
                             t_ibp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"), 
                             t_jbp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"), 
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}")
 					},
 					"DG6 Part D Sec. D6",
-					EQuationPriority.ClauseAndDependentQuantity);
+					EQuationPriority.Low);
 			}
 			else
 			{
@@ -52,14 +51,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.ThicknessInterfaceGoverning), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.ThicknessInterface), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.ThicknessBottomPad), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.ThicknessInterfaceGoverning), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.ThicknessInterface), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.ThicknessBottomPad), 
                             t_ibp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"), 
                             t_jbp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}") },
 					"DG6 Part D Sec. D6",
-					EQuationPriority.ClauseAndDependentQuantity);
+					EQuationPriority.Low);
 			}
 		}
 		

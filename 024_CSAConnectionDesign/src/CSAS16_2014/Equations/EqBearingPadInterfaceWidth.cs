@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.Physical.SectionalProperties;
 using General.Core;
 using MathExtensions;
 
@@ -27,16 +26,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.WidthInterfaceGoverning), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.WidthInterfaceGoverning), 
                             TimesFactor.ToSmartString(DataType.DimensionlessCoefficientDecimals), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.WidthInterface), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.WidthBottomPad), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.WidthInterface), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.WidthBottomPad), 
                             b_ibp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"), 
                             b_jbp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"), 
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}")
                     },
                     "DG6 Part D Sec. D6",
-                    EQuationPriority.ClauseAndDependentQuantity);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -49,14 +48,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.WidthInterfaceGoverning), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.WidthInterface), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.WidthBottomPad), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.WidthInterfaceGoverning), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.WidthInterface), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.WidthBottomPad), 
                             b_ibp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"), 
                             b_jbp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}") },
                     "DG6 Part D Sec. D6",
-                    EQuationPriority.ClauseAndDependentQuantity);
+                    EQuationPriority.Low);
             }
         }
 

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.Physical.SectionalProperties;
 using General.Core;
 using MathExtensions;
 
@@ -27,16 +26,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.YieldStressInterfaceGoverning), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.YieldStressInterfaceGoverning), 
                             TimesFactor.ToSmartString(DataType.DimensionlessCoefficientDecimals), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.YieldStressInterface), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.YieldStressBottomPad), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.YieldStressInterface), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.YieldStressBottomPad), 
                             f_yibp.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 
                             f_yjbp.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 
                             Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                 },
                     "DG6 Part D Sec. D6",
-                    EQuationPriority.ClauseAndDependentQuantity);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -47,15 +46,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.YieldStressInterfaceGoverning), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.YieldStressInterface), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.YieldStressBottomPad), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.YieldStressInterfaceGoverning), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.YieldStressInterface), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.YieldStressBottomPad), 
                             f_yibp.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 
                             f_yjbp.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                 },
                     "DG6 Part D Sec. D6",
-                    EQuationPriority.ClauseAndDependentQuantity);
+                    EQuationPriority.Low);
             }
         }
         #region Methods

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.Physical.SectionalProperties;
 using Bentley.Structural.Units;
 using General.Core;
 using MathExtensions;
@@ -28,13 +27,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.ThicknessMaximum), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.ThicknessMaximum), 
                             TimesFactor.ToSmartString(DataType.DimensionlessCoefficientDecimals), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.ThicknessInterface), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.ThicknessInterface), 
                             t_ibp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}") },
                     "",
-                    EQuationPriority.DependentQuantity);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -45,12 +44,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.ThicknessMaximum), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.ThicknessInterface), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.ThicknessMaximum), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.ThicknessInterface), 
                             t_ibp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}") },
                     "",
-                    EQuationPriority.DependentQuantity);
+                    EQuationPriority.Low);
             }
         }
         #region Methods

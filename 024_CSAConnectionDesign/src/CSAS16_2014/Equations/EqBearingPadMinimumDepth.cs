@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.Physical.SectionalProperties;
 using Bentley.Structural.Units;
 using General.Core;
 
@@ -25,11 +24,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.DepthMinimum), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.DepthMinimum), 
                             TimesFactor.ToSmartString(DataType.DimensionlessCoefficientDecimals), 
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}") },
                     "DG6 Part D Sec. D1",
-                    EQuationPriority.DependentQuantity);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -42,9 +41,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.DepthMinimum) },
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.DepthMinimum) },
                     "DG6 Part D Sec. D1",
-                    EQuationPriority.DependentQuantity);
+                    EQuationPriority.Low);
             }
         }
 

@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.Physical.SectionalProperties;
 using Bentley.Structural.Units;
 using General.Core;
 using MathExtensions;
@@ -26,14 +25,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.WidthBearingPad), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.WidthBearingPad), 
                             TimesFactor.ToSmartString(DataType.DimensionlessCoefficientDecimals), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.WidthInterface), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.WidthInterface), 
                             b_ibp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"), 
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}")
 					},
 					"DG6 Part D Sec. D1",
-					EQuationPriority.DependentQuantity);
+					EQuationPriority.Low);
 			}
 			else
 			{
@@ -44,13 +43,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.WidthBearingPad), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.WidthInterface), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.WidthBearingPad), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.WidthInterface), 
                             b_ibp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}") 
                     },
 					"DG6 Part D Sec. D1",
-					EQuationPriority.DependentQuantity);
+					EQuationPriority.Low);
 			}
 		}
 		

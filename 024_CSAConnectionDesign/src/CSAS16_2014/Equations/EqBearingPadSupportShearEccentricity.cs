@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.Physical.SectionalProperties;
 using Bentley.Structural.Units;
 using General.Core;
 using MathExtensions;
@@ -29,13 +28,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.EccentricityB), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.EccentricityB), 
                             TimesFactor.ToSmartString(DataType.DimensionlessCoefficientDecimals), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.DepthBottomPad), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.DepthBottomPad), 
                             d_jbp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}") },
 					"DG6 Part D Sec. D9",
-					EQuationPriority.DependentQuantity);
+					EQuationPriority.Low);
 			}
 			else
 			{
@@ -46,12 +45,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.EccentricityB), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.DepthBottomPad),
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.EccentricityB), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.DepthBottomPad),
                             d_jbp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}") },
 					"DG6 Part D Sec. D9",
-					EQuationPriority.DependentQuantity);
+					EQuationPriority.Low);
 			}
 		}
 		#region Methods

@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.Physical.SectionalProperties;
 using Bentley.Structural.Units;
 using General.Core;
 using MathExtensions;
@@ -29,15 +28,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.DepthC), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.DepthC), 
                             TimesFactor.ToSmartString(DataType.DimensionlessCoefficientDecimals), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.DepthBottomPad), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.EccentricityB), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.DepthBottomPad), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.EccentricityB), 
                             d_jbp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"), 
                             e_b.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}") },
                     "DG6 Part D Sec. D9",
-                    EQuationPriority.DependentQuantity);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -48,14 +47,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.DepthC), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.DepthBottomPad), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.EccentricityB), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.DepthC), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.DepthBottomPad), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.EccentricityB), 
                             d_jbp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"),
                             e_b.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}") },
                     "DG6 Part D Sec. D9",
-                    EQuationPriority.DependentQuantity);
+                    EQuationPriority.Low);
             }
         }
 

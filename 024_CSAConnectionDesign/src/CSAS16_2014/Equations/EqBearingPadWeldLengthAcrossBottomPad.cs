@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.Physical.SectionalProperties;
 using Bentley.Structural.Units;
 using General.Core;
 using MathExtensions;
@@ -30,15 +29,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.WeldLength), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.WeldLength), 
                             TimesFactor.ToSmartString(DataType.DimensionlessCoefficientDecimals), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.DepthBottomPad), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.WidthWeld), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.DepthBottomPad), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.WidthWeld), 
                             d_jbp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"),
                             b_w.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}") },
                     "DG6 Part D Sec. D7",
-                    EQuationPriority.DependentQuantity);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -49,14 +48,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~symbol~", 
                             "~*I~", 
                             "~*B~", 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.WeldLength), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.DepthBottomPad), 
-                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.IndexName.WidthWeld), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.WeldLength), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.DepthBottomPad), 
+                            NomenclatureBearingPad.DisplayName((int)NomenclatureBearingPad.Symbol.WidthWeld), 
                             d_jbp.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"),
                             b_w.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.DimensionLength, "{2}[", "]{2}") },
                     "DG6 Part D Sec. D7",
-                    EQuationPriority.DependentQuantity);
+                    EQuationPriority.Low);
             }
         }
 

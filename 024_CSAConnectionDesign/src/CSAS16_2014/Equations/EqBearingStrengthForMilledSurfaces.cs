@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DxfDrawing.Dxf;
 
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -22,19 +21,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             // the unscaled strength.
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}*1.8*{9}*{10}) = {7} * ({11}*1.8*{12}*{13}) = {5}{14}{5}",
-                         new[] { SNL, SPL, Unit1, symbol, SIL, SBL, EquationNomenclatureAISC360.DisplayName(30), TimesFactor.ToSmartString(DataType.NONE),//6  7
+                         new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName(30), TimesFactor.ToSmartString(DataType.NONE),//6  7
                                                   EquationNomenclatureAISC360.DisplayName(29), EquationNomenclatureAISC360.DisplayName(12), EquationNomenclatureAISC360.DisplayName(112),//8  9 10
                                                   PhiOmega.ToSmartString(DataType.NONE), F_y.ToSmartString(DataType.claculationData2_resistance_MPaOrN_perMM2), A_pb.ToSmartString(DataType.areaBigMM), Result.ToSmartString(DataType.force) },//11 12 13
                          "AISC Eq. J7-1",
-                         EQuationPriority.Level0
+                         EQuationPriority.High
                          );
             else
                 AddEquationToLog("{6} = {7}*1.8*{8}*{9} = {10}*1.8*{11}*{12} = {5}{13}{5}",
-                         new[] { SNL, SPL, Unit1, symbol, SIL, SBL, EquationNomenclatureAISC360.DisplayName(30), EquationNomenclatureAISC360.DisplayName(29), EquationNomenclatureAISC360.DisplayName(12),//6 7 8
+                         new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName(30), EquationNomenclatureAISC360.DisplayName(29), EquationNomenclatureAISC360.DisplayName(12),//6 7 8
                                                   EquationNomenclatureAISC360.DisplayName(112), PhiOmega.ToSmartString(DataType.NONE), F_y.ToSmartString(DataType.claculationData2_resistance_MPaOrN_perMM2),//9 10 11
                                                   A_pb.ToSmartString(DataType.areaBigMM), Result.ToSmartString(DataType.force) },//12 13
                          "AISC Eq. J7-1",
-                         EQuationPriority.Level0
+                         EQuationPriority.High
                          );
             }
         /// <param name="PhiOmega">see EquationConstantsAISC360.PhiOmega</param>

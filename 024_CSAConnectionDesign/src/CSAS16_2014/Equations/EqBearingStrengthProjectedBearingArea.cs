@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DxfDrawing.Dxf;
 
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -19,19 +18,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             // The result is formatted as an area (areaBigMM), not a length, unlike l and t.
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
-         new[] { SNL, SPL, Unit1, symbol, SIL, SBL, EquationNomenclatureAISC360.DisplayName(112), TimesFactor.ToSmartString(DataType.NONE),//6  7
+         new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName(112), TimesFactor.ToSmartString(DataType.NONE),//6  7
                                                   EquationNomenclatureAISC360.DisplayName(113), EquationNomenclatureAISC360.DisplayName(41),//8  9
                                                   l.ToSmartString(DataType.mm), t.ToSmartString(DataType.mm), Result.ToSmartString(DataType.areaBigMM) },//10 11 12
          "AISC Eq. J7-1",
-         EQuationPriority.Level1
+         EQuationPriority.High
          );
 
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-                         new[] { SNL, SPL, Unit1, symbol, SIL, SBL, EquationNomenclatureAISC360.DisplayName(112), EquationNomenclatureAISC360.DisplayName(113), EquationNomenclatureAISC360.DisplayName(41),//6 7 8 
+                         new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName(112), EquationNomenclatureAISC360.DisplayName(113), EquationNomenclatureAISC360.DisplayName(41),//6 7 8 
                                                   l.ToSmartString(DataType.mm), t.ToSmartString(DataType.mm), Result.ToSmartString(DataType.areaBigMM)},//9 10 11
                          "AISC Eq. J7-1",
-                         EQuationPriority.Level1
+                         EQuationPriority.High
                          );
 
         }

@@ -16,16 +16,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         AddEquationToLog(
             "{6} = {7} * (2*({8} - 0.5*{9})*{10}) = {7} * (2*({11} - 0.5*{12})*{13}) = {5}{14}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.T_block_c)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.T_block_c)
                 , TimesFactor.ToSmartString()
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.E_v)
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.d_h)
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.t)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.E_v)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.d_h)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.t)
                 , E_v.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , d_h.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , t.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , Result.ToSmartString( DataType.Area, "{2}[","]{2}") },
-            string.Empty, EQuationPriority.Default );
+            string.Empty, EQuationPriority.Medium );
 
       }
       else
@@ -33,15 +33,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         AddEquationToLog(
             "{6} = 2*({7} - 0.5*{8})*{9} = 2*({10} - 0.5*{11})*{12} = {5}{13}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.T_block_c)
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.E_v)
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.d_h)
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.t)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.T_block_c)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.E_v)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.d_h)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.t)
                 , E_v.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , d_h.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , t.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , Result.ToSmartString( DataType.Area, "{2}[","]{2}") },
-            string.Empty, EQuationPriority.Default );
+            string.Empty, EQuationPriority.Medium );
       }
     }
 

@@ -16,39 +16,39 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         AddEquationToLog(
             "{6} = {7} * (({8} + ({9} - 1)*{10} - ({9} - 0.5)*{11})*{12}) = {7} * (({13} + ({14} - 1)*{15} - ({14} - 0.5)*{16})*{17}) = {5}{18}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.T_block_a )
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.T_block_a)
                 , TimesFactor.ToSmartString()
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.E_h)
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.n)
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.s)
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.d_h)
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.t)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.E_h)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.n)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.s)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.d_h)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.t)
                 , E_h.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , n_r.ToSmartString()
                 , s.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , d_h.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , t.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , Result.ToSmartString( DataType.Area, "{2}[","]{2}") },
-            string.Empty, EQuationPriority.Default );
+            string.Empty, EQuationPriority.Medium );
       }
       else
       {
         AddEquationToLog(
             "{6} = ({7} + ({8} - 1)*{9} - ({8} - 0.5)*{10})*{11} = ({12} + ({13} - 1)*{14} - ({13} - 0.5)*{15})*{16} = {5}{17}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.T_block_a )
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.E_h)
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.n)
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.s)
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.d_h)
-                , NomenclatureBracing.DisplayName( NomenclatureBracing.t)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.T_block_a)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.E_h)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.n)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.s)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.d_h)
+                , NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.t)
                 , E_h.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , n_r.ToSmartString()
                 , s.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , d_h.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , t.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , Result.ToSmartString( DataType.Area, "{2}[","]{2}") },
-            string.Empty, EQuationPriority.Default );
+            string.Empty, EQuationPriority.Medium );
       }
     }
 

@@ -42,14 +42,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.V_r),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.V_r),
                                      TimesFactor.ToSmartString(DataType.Unitless),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.phi_u),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.u_t),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.A_nt),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.F_u),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.A_gv),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.F_y),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.phi_u),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.u_t),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.A_nt),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.F_u),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.A_gv),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.F_y),
                                      phi_u.ToSmartString(DataType.Unitless),
                                      U_t.ToSmartString(DataType.Unitless),
                                      A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"),
@@ -57,7 +57,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                                      F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                 }, "Cl. 13.11", EQuationPriority.CapacityFormula);
+                                 }, "Cl. 13.11", EQuationPriority.High);
             }
             else
             {
@@ -73,13 +73,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.V_r),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.phi_u),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.u_t),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.A_nt),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.F_u),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.A_gv),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.F_y),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.V_r),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.phi_u),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.u_t),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.A_nt),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.F_u),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.A_gv),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.F_y),
                                      phi_u.ToSmartString(DataType.Unitless),
                                      U_t.ToSmartString(DataType.Unitless),
                                      A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"),
@@ -87,7 +87,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                                      F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                 }, "Cl. 13.11", EQuationPriority.CapacityFormula);
+                                 }, "Cl. 13.11", EQuationPriority.High);
             }
         }
 

@@ -15,27 +15,27 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         AddEquationToLog(
             "{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                , EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.P_tb )
+                , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P_tb)
                 , TimesFactor.ToSmartString()
-                , EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Q )
-                , EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.B_bolts )
+                , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q)
+                , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_bolts)
                 , B_bolts.ToSmartString( DataType.Force, "{2}[", "]{2}" )
                 , Q.ToSmartString()
                 , Result.ToSmartString( DataType.Force, "{2}[", "]{2}" ) },
-            "AISC Manual 15th Ed. p. 9-10", EQuationPriority.ExtraLow );
+            "AISC Manual 15th Ed. p. 9-10", EQuationPriority.Low );
       }
       else
       {
         AddEquationToLog(
             "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                , EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.P_tb )
-                , EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.Q )
-                , EquationNomenclatureAISC360.DisplayName( EquationNomenclatureAISC360.B_bolts )
+                , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P_tb)
+                , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q)
+                , EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_bolts)
                 , B_bolts.ToSmartString( DataType.Force, "{2}[", "]{2}" )
                 , Q.ToSmartString()
                 , Result.ToSmartString( DataType.Force, "{2}[", "]{2}" ) },
-            "AISC Manual 15th Ed. p. 9-10", EQuationPriority.ExtraLow );
+            "AISC Manual 15th Ed. p. 9-10", EQuationPriority.Low );
       }
     }
 

@@ -17,12 +17,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         AddEquationToLog(
             "{6} = {7} * (Min(1.2*{8}*{9}*{10}, 2.4*{11}*{9}*{10})) = {7} * (Min(1.2*{12}*{13}*{14}, 2.4*{15}*{13}*{14})) = {5}{16}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.R_vt)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_vt)
                 , TimesFactor.ToSmartString()
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.L_c)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.t )
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.F_u)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.d )
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.L_c)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.t)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.F_u)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d)
                 , L_c.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , t.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , F_u.ToSmartString( DataType.Stress, "{2}[","]{2}")
@@ -35,11 +35,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         AddEquationToLog(
             "{6} = Min(1.2*{7}*{8}*{9}, 2.4*{10}*{8}*{9}) = Min(1.2*{11}*{12}*{13}, 2.4*{14}*{12}*{13}) = {5}{15}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.R_vt)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.L_c)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.t )
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.F_u)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.d )
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_vt)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.L_c)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.t)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.F_u)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d)
                 , L_c.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , t.ToSmartString( DataType.Length, "{2}[","]{2}")
                 , F_u.ToSmartString( DataType.Stress, "{2}[","]{2}")

@@ -16,15 +16,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         AddEquationToLog(
             "{6} = {7} * ({8}*(({9} - 1)*{10} + {11}) + {8}*(({12} - 1)*{13} + {14})) = {7} * ({15}*(({16} - 1)*{17} + {18}) + {15}*(({19} - 1)*{20} + {21})) = {5}{22}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.P_bm)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.P_bm)
                 , TimesFactor.ToSmartString()
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.phi )
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.n)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.R_uni)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.R_ui)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.n_o)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.R_uno)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.R_uo)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.phi)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.n)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_uni)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_ui)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.n_o)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_uno)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_uo)
                 , phi_n.ToSmartString()
                 , n_i.ToSmartString()
                 , r_ni.ToSmartString( DataType.Force, "{2}[","]{2}")
@@ -33,21 +33,21 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 , r_no.ToSmartString( DataType.Force, "{2}[","]{2}")
                 , r_o.ToSmartString( DataType.Force, "{2}[","]{2}")
                 , Result.ToSmartString( DataType.Force, "{2}[","]{2}") },
-            "MCSA Eq. 6.13", EQuationPriority.ExtraLow );
+            "MCSA Eq. 6.13", EQuationPriority.Low );
       }
       else
       {
         AddEquationToLog(
             "{6} = {7}*(({8} - 1)*{9} + {10}) + {7}*(({11} - 1)*{12} + {13}) = {14}*(({15} - 1)*{16} + {17}) + {14}*(({18} - 1)*{19} + {20}) = {5}{21}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.P_bm)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.phi )
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.n)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.R_uni)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.R_ui)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.n_o)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.R_uno)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.R_uo)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.P_bm)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.phi)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.n)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_uni)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_ui)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.n_o)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_uno)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_uo)
                 , phi_n.ToSmartString()
                 , n_i.ToSmartString()
                 , r_ni.ToSmartString( DataType.Force, "{2}[","]{2}")
@@ -56,7 +56,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 , r_no.ToSmartString( DataType.Force, "{2}[","]{2}")
                 , r_o.ToSmartString( DataType.Force, "{2}[","]{2}")
                 , Result.ToSmartString( DataType.Force, "{2}[","]{2}") },
-            "MCSA Eq. 6.13", EQuationPriority.ExtraLow );
+            "MCSA Eq. 6.13", EQuationPriority.Low );
       }
     }
 

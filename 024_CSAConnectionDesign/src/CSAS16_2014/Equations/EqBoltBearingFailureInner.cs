@@ -16,35 +16,35 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         AddEquationToLog(
             "{6} = {7} * ({8}*(({9} - 1)*{10} + {11})) = {7} * ({12}*(({13} - 1)*{14} + {15})) = {5}{16}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.P_bm)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.P_bm)
                 , TimesFactor.ToSmartString()
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.phi )
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.n)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.R_uni)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.R_ui)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.phi)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.n)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_uni)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_ui)
                 , phi_n.ToSmartString()
                 , n_i.ToSmartString()
                 , r_ni.ToSmartString( DataType.Force, "{2}[","]{2}")
                 , r_i.ToSmartString( DataType.Force, "{2}[","]{2}")
                 , Result.ToSmartString( DataType.Force, "{2}[","]{2}") },
-            "MCSA Eq. 6.13", EQuationPriority.ExtraLow );
+            "MCSA Eq. 6.13", EQuationPriority.Low );
       }
       else
       {
         AddEquationToLog(
             "{6} = {7}*(({8} - 1)*{9} + {10}) = {11}*(({12} - 1)*{13} + {14}) = {5}{15}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.P_bm)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.phi )
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.n)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.R_uni)
-                , NomenclatureBEP.DisplayName( NomenclatureBEP.R_ui)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.P_bm)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.phi)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.n)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_uni)
+                , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_ui)
                 , phi_n.ToSmartString()
                 , n_i.ToSmartString()
                 , r_ni.ToSmartString( DataType.Force, "{2}[","]{2}")
                 , r_i.ToSmartString( DataType.Force, "{2}[","]{2}")
                 , Result.ToSmartString( DataType.Force, "{2}[","]{2}") },
-            "MCSA Eq. 6.13", EQuationPriority.ExtraLow );
+            "MCSA Eq. 6.13", EQuationPriority.Low );
       }
     }
 

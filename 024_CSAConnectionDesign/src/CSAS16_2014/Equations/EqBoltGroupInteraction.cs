@@ -16,9 +16,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (({8}/{9}){1}2{1} + ({10}/{11}){1}2{1}) = {7} * (({12}/{13}){1}2{1} + ({14}/{15}){1}2{1}) = {5}{16}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.Interaction),
-                        TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.Vf), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.Vc),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.Mf), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.Mc),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Interaction),
+                        TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Vf), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Vc),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mf), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mc),
                         Vr.ToSmartString(DataType.Force, "{2}[", "]{2}"), Vc.ToSmartString(DataType.Force, "{2}[", "]{2}"), Mr.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Mc.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         Result.ToSmartString() }, "AISC Eq. 10-5", EQuationPriority.High);
             }
@@ -28,9 +28,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // it.
                 AddEquationToLog("{6} = ({7}/{8}){1}2{1} + ({9}/{10}){1}2{1} = ({11}/{12}){1}2{1} + ({13}/{14}){1}2{1} = {5}{15}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.Interaction),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.Vf), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.Vc),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.Mf), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.Mc),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Interaction),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Vf), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Vc),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mf), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Mc),
                         Vr.ToSmartString(DataType.Force, "{2}[", "]{2}"), Vc.ToSmartString(DataType.Force, "{2}[", "]{2}"), Mr.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Mc.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString() }, "AISC Eq. 10-5", EQuationPriority.High);
             }
         }

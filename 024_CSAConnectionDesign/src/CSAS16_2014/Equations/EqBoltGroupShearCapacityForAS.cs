@@ -14,9 +14,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.In.V_r),
-                        TimesFactor.ToSmartString(), NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.In.V_f),
-                        NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.In.n), NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.In.k_r),
+                        NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.V_r),
+                        TimesFactor.ToSmartString(), NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.V_f),
+                        NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.n), NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.k_r),
                         phi_V_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), n.ToSmartString(), k_r.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "ASI Cl. 9.3.2.1", EQuationPriority.High);
             }
             else
@@ -25,8 +25,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // already been scaled by TimesFactor.
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.In.V_r),
-                        NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.In.V_f), NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.In.n), NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.In.k_r),
+                        NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.V_r),
+                        NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.V_f), NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.n), NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.k_r),
                         phi_V_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), n.ToSmartString(), k_r.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "ASI Cl. 9.3.2.1", EQuationPriority.High);
             }
         }

@@ -14,9 +14,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.TbRemaining),
-                        TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.Tb),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.NumberOfBolts),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.TbRemaining),
+                        TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Tb),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.NumberOfBolts),
                         T_r.ToSmartString(DataType.Force, "{2}[", "]{2}"), N_bolts.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "", EQuationPriority.High);
             }
             else
@@ -25,8 +25,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // follow them.
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.TbRemaining), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.Tb),
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.In.NumberOfBolts),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.TbRemaining), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Tb),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.NumberOfBolts),
                         T_r.ToSmartString(DataType.Force, "{2}[", "]{2}"), N_bolts.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "", EQuationPriority.High);
             }
         }

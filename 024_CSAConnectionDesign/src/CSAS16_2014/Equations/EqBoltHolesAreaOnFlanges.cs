@@ -15,9 +15,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.In.A_f),
-                        TimesFactor.ToSmartString(), NomenclatureBracing.DisplayName(NomenclatureBracing.In.n_r),
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.In.t_f), NomenclatureBracing.DisplayName(NomenclatureBracing.In.L_h),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.A_f),
+                        TimesFactor.ToSmartString(), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.n_r),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.t_f), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.L_h),
                         n_r.ToSmartString(), t_f.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), L_h.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "Cl. 12.3.1", EQuationPriority.Low);
             }
             else
@@ -25,9 +25,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // The fixed slots come first, so symbols begin at {6} and values at {10}.
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.In.A_f),
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.In.n_r), NomenclatureBracing.DisplayName(NomenclatureBracing.In.t_f),
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.In.L_h),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.A_f),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.n_r), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.t_f),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.L_h),
                         n_r.ToSmartString(), t_f.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), L_h.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "Cl. 12.3.1", EQuationPriority.Low);
             }
         }

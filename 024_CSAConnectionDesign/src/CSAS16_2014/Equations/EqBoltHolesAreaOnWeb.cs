@@ -15,9 +15,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.In.A_w),
-                        TimesFactor.ToSmartString(), NomenclatureBracing.DisplayName(NomenclatureBracing.In.n_r),
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.In.t_w), NomenclatureBracing.DisplayName(NomenclatureBracing.In.L_h),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.A_w),
+                        TimesFactor.ToSmartString(), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.n_r),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.t_w), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.L_h),
                         n_r.ToSmartString(), t_w.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), L_h.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "Cl. 12.3.1", EQuationPriority.Low);
             }
             else
@@ -26,9 +26,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // slots.
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.In.A_w),
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.In.n_r), NomenclatureBracing.DisplayName(NomenclatureBracing.In.t_w),
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.In.L_h),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.A_w),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.n_r), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.t_w),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.L_h),
                         n_r.ToSmartString(), t_w.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), L_h.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "Cl. 12.3.1", EQuationPriority.Low);
             }
         }

@@ -16,9 +16,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (({8}/{9}){1}2{1} + ({10}/{11}){1}2{1}) = {7} * (({12}/{13}){1}2{1} + ({14}/{15}){1}2{1}) = {5}{16}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.In.interaction),
-                        TimesFactor.ToSmartString(), NomenclatureBolts.DisplayName(NomenclatureBolts.In.V_f), NomenclatureBolts.DisplayName(NomenclatureBolts.In.V_r),
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.In.T_f), NomenclatureBolts.DisplayName(NomenclatureBolts.In.T_r),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.interaction),
+                        TimesFactor.ToSmartString(), NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.V_f), NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.V_r),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.T_f), NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.T_r),
                         V_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_r.ToSmartString(DataType.Force, "{2}[", "]{2}"), T_f.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         T_r.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString() }, "Cl. 13.12.1.4", EQuationPriority.High);
             }
@@ -27,9 +27,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // The report omits TimesFactor here, while Result still carries it.
                 AddEquationToLog("{6} = ({7}/{8}){1}2{1} + ({9}/{10}){1}2{1} = ({11}/{12}){1}2{1} + ({13}/{14}){1}2{1} = {5}{15}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.In.interaction),
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.In.V_f), NomenclatureBolts.DisplayName(NomenclatureBolts.In.V_r),
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.In.T_f), NomenclatureBolts.DisplayName(NomenclatureBolts.In.T_r),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.interaction),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.V_f), NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.V_r),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.T_f), NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.T_r),
                         V_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_r.ToSmartString(DataType.Force, "{2}[", "]{2}"), T_f.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         T_r.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString() }, "Cl. 13.12.1.4", EQuationPriority.High);
             }

@@ -25,18 +25,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBEP.DisplayName(ENomenclature.R_tbeNoPry),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_tbeNoPry),
                         TimesFactor.ToSmartString(DataType.FACTOR),
-                        NomenclatureBEP.DisplayName(ENomenclature.P_t),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_1),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_2),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.P_t),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_1),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_2),
                         P_t.ToSmartString(DataType.FORCE_LARGE, "{2}[", "]{2}"),
                         d_1.ToSmartString(DataType.DISTANCE_SMALL, "{2}[", "]{2}"),
                         d_2.ToSmartString(DataType.DISTANCE_SMALL, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
                     },
                     "AISC DG16 Table 3-3",
-                    EQuationPriority.SUB_STEP);
+                    EQuationPriority.Low);
             } else { //Debug only
                 AddEquationToLog("{6} = 2*({7})*({8} + {9}) = 2*({10})*({11} + {12}) = {5}{13}{5}",
                     new string[] {
@@ -46,17 +46,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBEP.DisplayName(ENomenclature.R_tbeNoPry),
-                        NomenclatureBEP.DisplayName(ENomenclature.P_t),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_1),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_2),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_tbeNoPry),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.P_t),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_1),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_2),
                         P_t.ToSmartString(DataType.FORCE_LARGE, "{2}[", "]{2}"),
                         d_1.ToSmartString(DataType.DISTANCE_SMALL, "{2}[", "]{2}"),
                         d_2.ToSmartString(DataType.DISTANCE_SMALL, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
                     },
                     "AISC DG16 Table 3-3",
-                    EQuationPriority.SUB_STEP);
+                    EQuationPriority.Low);
             }
         }
 

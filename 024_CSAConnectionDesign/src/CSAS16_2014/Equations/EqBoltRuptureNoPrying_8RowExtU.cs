@@ -28,13 +28,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBEP.DisplayName(ENomenclature.R_tbeNoPry),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_tbeNoPry),
                         TimesFactor.ToSmartString(DataType.FACTOR),
-                        NomenclatureBEP.DisplayName(ENomenclature.P_t),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_0),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_1),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_2),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_3),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.P_t),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_0),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_1),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_2),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_3),
                         P_t.ToSmartString(DataType.FORCE_LARGE, "{2}[", "]{2}"),
                         d_0.ToSmartString(DataType.DISTANCE_SMALL, "{2}[", "]{2}"),
                         d_1.ToSmartString(DataType.DISTANCE_SMALL, "{2}[", "]{2}"),
@@ -43,7 +43,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
                     },
                     "AISC DG16 Table 4-5",
-                    EQuationPriority.SUB_STEP);
+                    EQuationPriority.Low);
             }
             else
             { //Debug only
@@ -55,12 +55,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBEP.DisplayName(ENomenclature.R_tbeNoPry),
-                        NomenclatureBEP.DisplayName(ENomenclature.P_t),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_0),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_1),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_2),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_3),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_tbeNoPry),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.P_t),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_0),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_1),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_2),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_3),
                         P_t.ToSmartString(DataType.FORCE_LARGE, "{2}[", "]{2}"),
                         d_0.ToSmartString(DataType.DISTANCE_SMALL, "{2}[", "]{2}"),
                         d_1.ToSmartString(DataType.DISTANCE_SMALL, "{2}[", "]{2}"),
@@ -69,7 +69,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
                     },
                     "AISC DG16 Table 4-5",
-                    EQuationPriority.SUB_STEP);
+                    EQuationPriority.Low);
             }
         }
 

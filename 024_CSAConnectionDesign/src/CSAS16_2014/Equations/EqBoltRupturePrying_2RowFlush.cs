@@ -27,12 +27,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBEP.DisplayName(ENomenclature.R_tbePry),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_tbePry),
                         TimesFactor.ToSmartString(DataType.FACTOR),
-                        NomenclatureBEP.DisplayName(ENomenclature.P_t),
-                        NomenclatureBEP.DisplayName(ENomenclature.Q_max),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_1),
-                        NomenclatureBEP.DisplayName(ENomenclature.T_b),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.P_t),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.Q_max),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_1),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.T_b),
                         P_t.ToSmartString(DataType.FORCE_LARGE, "{2}[", "]{2}"),
                         Q_max.ToSmartString(DataType.FORCE_LARGE, "{2}[", "]{2}"),
                         d_1.ToSmartString(DataType.DISTANCE_SMALL, "{2}[", "]{2}"),
@@ -40,7 +40,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                         Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
                     },
                     "AISC DG16 Table 3-2",
-                    EQuationPriority.SUB_STEP);
+                    EQuationPriority.Low);
             } else { //Debug only
                 AddEquationToLog("{6} = Max(2*({7} - {8})*{9}, 2*({10})*{9}) = Max(2*({11} - {12})*{13}, 2*({14})*{13}) = {5}{15}{5}",
                     new string[] {
@@ -50,11 +50,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBEP.DisplayName(ENomenclature.R_tbePry),
-                        NomenclatureBEP.DisplayName(ENomenclature.P_t),
-                        NomenclatureBEP.DisplayName(ENomenclature.Q_max),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_1),
-                        NomenclatureBEP.DisplayName(ENomenclature.T_b),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_tbePry),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.P_t),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.Q_max),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_1),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.T_b),
                         P_t.ToSmartString(DataType.FORCE_LARGE, "{2}[", "]{2}"),
                         Q_max.ToSmartString(DataType.FORCE_LARGE, "{2}[", "]{2}"),
                         d_1.ToSmartString(DataType.DISTANCE_SMALL, "{2}[", "]{2}"),
@@ -62,7 +62,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                         Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
                     },
                     "AISC DG16 Table 3-2",
-                    EQuationPriority.SUB_STEP);
+                    EQuationPriority.Low);
             }
         }
 

@@ -32,14 +32,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBEP.DisplayName(ENomenclature.R_tbePry),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_tbePry),
                         TimesFactor.ToSmartString(DataType.FACTOR),
-                        NomenclatureBEP.DisplayName(ENomenclature.P_t),
-                        NomenclatureBEP.DisplayName(ENomenclature.Q_maxo),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_0),
-                        NomenclatureBEP.DisplayName(ENomenclature.Q_maxi),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_1),
-                        NomenclatureBEP.DisplayName(ENomenclature.T_b),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.P_t),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.Q_maxo),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_0),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.Q_maxi),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_1),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.T_b),
                         P_t.ToSmartString(DataType.FORCE_LARGE, "{2}[", "]{2}"),
                         Q_maxo.ToSmartString(DataType.FORCE_LARGE, "{2}[", "]{2}"),
                         d_0.ToSmartString(DataType.DISTANCE_SMALL, "{2}[", "]{2}"),
@@ -49,7 +49,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                         Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
                     },
                     "AISC DG16 Table 4-3",
-                    EQuationPriority.SUB_STEP);
+                    EQuationPriority.Low);
             } else { //Debug only
                 // Unfactored layout: every index drops by one, giving names 7 to 12, values 13 to
                 // 18 and the result at 19.
@@ -61,13 +61,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBEP.DisplayName(ENomenclature.R_tbePry),
-                        NomenclatureBEP.DisplayName(ENomenclature.P_t),
-                        NomenclatureBEP.DisplayName(ENomenclature.Q_maxo),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_0),
-                        NomenclatureBEP.DisplayName(ENomenclature.Q_maxi),
-                        NomenclatureBEP.DisplayName(ENomenclature.d_1),
-                        NomenclatureBEP.DisplayName(ENomenclature.T_b),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.R_tbePry),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.P_t),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.Q_maxo),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_0),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.Q_maxi),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_1),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.T_b),
                         P_t.ToSmartString(DataType.FORCE_LARGE, "{2}[", "]{2}"),
                         Q_maxo.ToSmartString(DataType.FORCE_LARGE, "{2}[", "]{2}"),
                         d_0.ToSmartString(DataType.DISTANCE_SMALL, "{2}[", "]{2}"),
@@ -77,7 +77,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations {
                         Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
                     },
                     "AISC DG16 Table 4-3",
-                    EQuationPriority.SUB_STEP);
+                    EQuationPriority.Low);
             }
         }
 

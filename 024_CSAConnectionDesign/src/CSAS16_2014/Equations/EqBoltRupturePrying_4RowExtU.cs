@@ -1,5 +1,4 @@
 using General.Core;
-using CSAConnectionDesign.CSAS16_2014.Nomenclature;
 using ME = MathExtensions.MathEx;
 using UT = General.Core.DataType;
 using static ConnectionDesignFramework.Design.EqEquation;

@@ -43,17 +43,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.V_rs),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.V_rs),
                                      TimesFactor.ToSmartString(DataType.Unitless),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.f_r),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.c_1),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.k_s),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.m),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.n_b),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.A_b),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.F_ub),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.f_r),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.c_1),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.k_s),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.m),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.n_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.A_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.F_ub),
                                      f_r.ToSmartString(DataType.Unitless), c_1.ToSmartString(DataType.Unitless), k_s.ToSmartString(DataType.Unitless), m.ToSmartString(DataType.Unitless), n_b.ToSmartString(DataType.Unitless), A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"), F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless)
-                                 }, "Cl. 13.12.2.2", EQuationPriority.CapacityFormula);
+                                 }, "Cl. 13.12.2.2", EQuationPriority.High);
             }
             else
             {
@@ -68,16 +68,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.V_rs),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.f_r),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.c_1),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.k_s),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.m),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.n_b),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.A_b),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.F_ub),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.V_rs),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.f_r),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.c_1),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.k_s),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.m),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.n_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.A_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.F_ub),
                                      f_r.ToSmartString(DataType.Unitless), c_1.ToSmartString(DataType.Unitless), k_s.ToSmartString(DataType.Unitless), m.ToSmartString(DataType.Unitless), n_b.ToSmartString(DataType.Unitless), A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"), F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless)
-                                 }, "Cl. 13.12.2.2", EQuationPriority.CapacityFormula);
+                                 }, "Cl. 13.12.2.2", EQuationPriority.High);
             }
         }
 

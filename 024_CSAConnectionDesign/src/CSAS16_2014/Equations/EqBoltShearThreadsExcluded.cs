@@ -38,20 +38,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                    NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.V_rb),
+                                    NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.V_rb),
                                      TimesFactor.ToSmartString(DataType.Unitless),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.phi_b),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.n_b),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.m),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.A_b),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.F_ub),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.phi_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.n_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.m),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.A_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.F_ub),
                                      phi_b.ToSmartString(DataType.Unitless),
                                      n_b.ToSmartString(DataType.Unitless),
                                      m.ToSmartString(DataType.Unitless),
                                      A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                                      F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                 }, "Cl. 13.12.1.2", EQuationPriority.CapacityFormula);
+                                 }, "Cl. 13.12.1.2", EQuationPriority.High);
             }
             else
             {
@@ -67,19 +67,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.V_rb),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.phi_b),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.n_b),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.m),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.A_b),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.F_ub),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.V_rb),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.phi_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.n_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.m),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.A_b),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.F_ub),
                                      phi_b.ToSmartString(DataType.Unitless),
                                      n_b.ToSmartString(DataType.Unitless),
                                      m.ToSmartString(DataType.Unitless),
                                      A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                                      F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                 }, "Cl. 13.12.1.2", EQuationPriority.CapacityFormula);
+                                 }, "Cl. 13.12.1.2", EQuationPriority.High);
             }
         }
 

@@ -37,14 +37,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.V_rl),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.V_rl),
                                      TimesFactor.ToSmartString(DataType.Unitless),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.V_rb),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.eta),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.V_rb),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.eta),
                                      V_r.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                      LongJointsReductionFactor.ToSmartString(DataType.Unitless),
                                      Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                 }, "Cl. 13.12.1.2", EQuationPriority.ConstituentFormula);
+                                 }, "Cl. 13.12.1.2", EQuationPriority.Low);
             }
             else
             {
@@ -59,13 +59,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.V_rl),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.V_rb),
-                                     NomenclatureBolts.DisplayName(NomenclatureBolts.EnumValues.eta),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.V_rl),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.V_rb),
+                                     NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.eta),
                                      V_r.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                      LongJointsReductionFactor.ToSmartString(DataType.Unitless),
                                      Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                                 }, "Cl. 13.12.1.2", EQuationPriority.ConstituentFormula);
+                                 }, "Cl. 13.12.1.2", EQuationPriority.Low);
             }
         }
 

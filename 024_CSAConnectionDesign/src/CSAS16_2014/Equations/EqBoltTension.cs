@@ -16,9 +16,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // together, or the report will disagree with the returned value.
                 AddEquationToLog("{6} = {7} * (0.75*{8}*{9}*{10}) = {7} * (0.75*{11}*{12}*{13}) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.In.T_r),
-                        TimesFactor.ToSmartString(), NomenclatureBolts.DisplayName(NomenclatureBolts.In.phi_b),
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.In.A_b), NomenclatureBolts.DisplayName(NomenclatureBolts.In.F_ub),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.T_r),
+                        TimesFactor.ToSmartString(), NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.phi_b),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.A_b), NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.F_ub),
                         phi_b.ToSmartString(), A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"), F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 13.12.1.3", EQuationPriority.High);
             }
@@ -26,9 +26,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = 0.75*{7}*{8}*{9} = 0.75*{10}*{11}*{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.In.T_r),
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.In.phi_b),
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.In.A_b), NomenclatureBolts.DisplayName(NomenclatureBolts.In.F_ub),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.T_r),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.phi_b),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.A_b), NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.F_ub),
                         phi_b.ToSmartString(), A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"), F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 13.12.1.3", EQuationPriority.High);
             }

@@ -27,14 +27,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.ApplicableStrengthBolts), // 6
-                        ToSmartString(
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.ApplicableStrengthBolts), // 6
+                        DoubleExtension.ToSmartString(
                             TimesFactor), // 7 (Without DataType, the values have the number of decimals set by the user)
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.ArBolts), // 8
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.F_t), // 9
-                        ToSmartString(A_b, DataType.AreaSquareInch, "{2}[", "]{2}"), // 10
-                        ToSmartString(F_t, DataType.ForcePerUnitArea, "{2}[", "]{2}"), // 11
-                        ToSmartString(Result, DataType.Force, "{2}[", "]{2}") // 12
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.ArBolts), // 8
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.F_t), // 9
+                        DoubleExtension.ToSmartString(A_b, DataType.AreaSquareInch, "{2}[", "]{2}"), // 10
+                        DoubleExtension.ToSmartString(F_t, DataType.ForcePerUnitArea, "{2}[", "]{2}"), // 11
+                        DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") // 12
                     },
                     "AISC DG16 Sec. 2.5.1", EQuationPriority.High);
             else
@@ -48,12 +48,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.ApplicableStrengthBolts), // 6
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.ArBolts), // 7
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.F_t), // 8
-                        ToSmartString(A_b, DataType.AreaSquareInch, "{2}[", "]{2}"), // 9
-                        ToSmartString(F_t, DataType.ForcePerUnitArea, "{2}[", "]{2}"), // 10
-                        ToSmartString(Result, DataType.Force, "{2}[", "]{2}") // 11
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.ApplicableStrengthBolts), // 6
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.ArBolts), // 7
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.F_t), // 8
+                        DoubleExtension.ToSmartString(A_b, DataType.AreaSquareInch, "{2}[", "]{2}"), // 9
+                        DoubleExtension.ToSmartString(F_t, DataType.ForcePerUnitArea, "{2}[", "]{2}"), // 10
+                        DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") // 11
                     },
                     "AISC DG16 Sec. 2.5.1", EQuationPriority.High);
         }

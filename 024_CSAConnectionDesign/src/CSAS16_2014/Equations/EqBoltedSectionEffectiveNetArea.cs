@@ -18,8 +18,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.In.Ae),
-                        TimesFactor.ToSmartString(), NomenclatureBeam.DisplayName(NomenclatureBeam.In.U), NomenclatureBeam.DisplayName(NomenclatureBeam.In.An),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.Ae),
+                        TimesFactor.ToSmartString(), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.U), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.An),
                         U.ToSmartString(), A_n.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
                     "AISC Sec. D3-3", EQuationPriority.Low);
             }
@@ -27,8 +27,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.In.Ae),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.In.U), NomenclatureBeam.DisplayName(NomenclatureBeam.In.An),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.Ae),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.U), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.An),
                         U.ToSmartString(), A_n.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
                     "AISC Sec. D3-3", EQuationPriority.Low);
             }

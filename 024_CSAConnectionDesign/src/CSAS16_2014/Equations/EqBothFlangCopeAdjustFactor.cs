@@ -13,11 +13,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 EqEquation.AddEquationToLog("{6} = {7} * (3.5 - 7.5*({8}/{9})) = {7} * (3.5 - 7.5*({10}/{11})) = {5}{12}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.f_d.DisplayName(), DoubleExtension.ToSmartString(TimesFactor), NomenclatureBeam.d_c.DisplayName(), NomenclatureBeam.D.DisplayName(), DoubleExtension.ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result) }, "AISC p. 9-8", EQuationPriority.Last);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.f_d), DoubleExtension.ToSmartString(TimesFactor), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d_c), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.D), DoubleExtension.ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result) }, "AISC p. 9-8", EQuationPriority.Low);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = 3.5 - 7.5*({7}/{8}) = 3.5 - 7.5*({9}/{10}) = {5}{11}{5}",
-                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.f_d.DisplayName(), NomenclatureBeam.d_c.DisplayName(), NomenclatureBeam.D.DisplayName(), DoubleExtension.ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result) }, "AISC p. 9-8", EQuationPriority.Last);
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.f_d), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d_c), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.D), DoubleExtension.ToSmartString(d_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result) }, "AISC p. 9-8", EQuationPriority.Low);
         }
         /// <summary>
         /// Example: d_c 50 and d 400 give 3.5 − 7.5·0.125 = 2.5625. Nothing clamps the result, so

@@ -17,8 +17,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // reference text.
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.In.NL),
-                        TimesFactor.ToSmartString(), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.In.N), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.In.costheta),
+                        NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.NL),
+                        TimesFactor.ToSmartString(), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.N), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.costheta),
                         N.ToSmartString(DataType.Force, "{2}[", "]{2}"), costheta.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     2, EQuationPriority.Low);
             }
@@ -26,8 +26,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.In.NL),
-                        NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.In.N), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.In.costheta),
+                        NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.NL),
+                        NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.N), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.costheta),
                         N.ToSmartString(DataType.Force, "{2}[", "]{2}"), costheta.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     2, EQuationPriority.Low);
             }

@@ -36,14 +36,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.Moment_Capacity_Cantilever),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.Moment_Capacity_Cantilever),
                                      TimesFactor.ToSmartString(DataType.Unitless),
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.N_bp),
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.depth_c),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.N_bp),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.depth_c),
                                      N_bp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      depth_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                                 }, "AISC DG1 Sec 3.1.3", EQuationPriority.AuxiliaryFormula);
+                                 }, "AISC DG1 Sec 3.1.3", EQuationPriority.Low);
             }
             else
             {
@@ -58,13 +58,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.Moment_Capacity_Cantilever),
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.N_bp),
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.depth_c),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.Moment_Capacity_Cantilever),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.N_bp),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.depth_c),
                                      N_bp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      depth_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                                 }, "AISC DG1 Sec 3.1.3", EQuationPriority.AuxiliaryFormula);
+                                 }, "AISC DG1 Sec 3.1.3", EQuationPriority.Low);
             }
         }
 

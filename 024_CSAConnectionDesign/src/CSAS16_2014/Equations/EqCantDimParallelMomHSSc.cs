@@ -14,11 +14,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 EqEquation.AddEquationToLog("{6} = {7} * (({8} - 0.8*{9})/2) = {7} * (({10} - 0.8*{11})/2) = {5}{12}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.M_xf.DisplayName(), DoubleExtension.ToSmartString(TimesFactor), NomenclatureBasePlate.N_bp.DisplayName(), NomenclatureBasePlate.D.DisplayName(), DoubleExtension.ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(D, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") }, "AISC DG1 Sec 3.1.3", EQuationPriority.Last);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.M_xf), DoubleExtension.ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.N_bp), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.D), DoubleExtension.ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(D, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") }, "AISC DG1 Sec 3.1.3", EQuationPriority.Low);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = ({7} - 0.8*{8})/2 = ({9} - 0.8*{10})/2 = {5}{11}{5}",
-                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.M_xf.DisplayName(), NomenclatureBasePlate.N_bp.DisplayName(), NomenclatureBasePlate.D.DisplayName(), DoubleExtension.ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(D, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") }, "AISC DG1 Sec 3.1.3", EQuationPriority.Last);
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.M_xf), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.N_bp), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.D), DoubleExtension.ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(D, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") }, "AISC DG1 Sec 3.1.3", EQuationPriority.Low);
         }
         /// <summary>
         /// Example: N_bp 400 and D 200 give (400 − 160)/2 = 120. A D above N_bp/0.8 gives a

@@ -14,11 +14,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 EqEquation.AddEquationToLog("{6} = {7} * (({8} - 0.95*{9})/2) = {7} * (({10} - 0.95*{11})/2) = {5}{12}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.M_xf.DisplayName(), DoubleExtension.ToSmartString(TimesFactor), NomenclatureBasePlate.N_bp.DisplayName(), NomenclatureBasePlate.depth_c.DisplayName(), DoubleExtension.ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") }, "p. 4-153", EQuationPriority.Last);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.M_xf), DoubleExtension.ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.N_bp), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.depth_c), DoubleExtension.ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") }, "p. 4-153", EQuationPriority.Low);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = ({7} - 0.95*{8})/2 = ({9} - 0.95*{10})/2 = {5}{11}{5}",
-                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.M_xf.DisplayName(), NomenclatureBasePlate.N_bp.DisplayName(), NomenclatureBasePlate.depth_c.DisplayName(), DoubleExtension.ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") }, "p. 4-153", EQuationPriority.Last);
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.M_xf), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.N_bp), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.depth_c), DoubleExtension.ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") }, "p. 4-153", EQuationPriority.Low);
         }
         /// <summary>
         /// Example: N_bp 500 and depth_c 310 give (500 − 294.5)/2 = 102.75. A depth_c above

@@ -38,14 +38,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.Moment_Capacity_Cantilever),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.Moment_Capacity_Cantilever),
                                      TimesFactor.ToSmartString(DataType.Unitless),
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.N_bp),
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.b),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.N_bp),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.b),
                                      N_bp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                                 } , "p. 4-153", EQuationPriority.AuxiliaryFormula);
+                                 } , "p. 4-153", EQuationPriority.Low);
             }
             else
             {
@@ -58,13 +58,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.Moment_Capacity_Cantilever),
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.N_bp),
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.b),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.Moment_Capacity_Cantilever),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.N_bp),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.b),
                                      N_bp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                                 } , "p. 4-153", EQuationPriority.AuxiliaryFormula);
+                                 } , "p. 4-153", EQuationPriority.Low);
             }
         }
 

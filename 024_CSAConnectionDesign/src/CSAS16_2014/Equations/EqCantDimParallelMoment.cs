@@ -14,11 +14,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 EqEquation.AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.M_xf.DisplayName(), DoubleExtension.ToSmartString(TimesFactor), NomenclatureBasePlate.M_xf.DisplayName(), DoubleExtension.ToSmartString(m_cantilever, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") }, "p. 4-153", EQuationPriority.Last);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.M_xf), DoubleExtension.ToSmartString(TimesFactor), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.M_xf), DoubleExtension.ToSmartString(m_cantilever, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") }, "p. 4-153", EQuationPriority.Low);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = {7} = {5}{9}{5}",
-                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.M_xf.DisplayName(), NomenclatureBasePlate.M_xf.DisplayName(), DoubleExtension.ToSmartString(m_cantilever, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") }, "p. 4-153", EQuationPriority.Last);
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.M_xf), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.M_xf), DoubleExtension.ToSmartString(m_cantilever, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") }, "p. 4-153", EQuationPriority.Low);
         }
         /// <summary>
         /// Example: m_cantilever 120 with a factor of 1.5 gives 180. Zero or negative inputs pass

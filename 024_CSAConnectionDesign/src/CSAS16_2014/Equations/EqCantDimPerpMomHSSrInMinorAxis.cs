@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.ErrorHandling;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -19,15 +18,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog(@"{6} = {7} * (({8} - 0.95*{9})/2) = {7} * (({10} - 0.95*{11})/2) = {5}{12}{5}",
-                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eC_perMom),
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eC_perMom),
                                TimesFactor.ToSmartString(DataType.Integer),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eB_bp),NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eDepth_c),
-                               B_bp.ToSmartString(), depth_c.ToSmartString(), Result.ToSmartString() }, "AISC DG1 Sec 3.1.3", EQuationPriority.Write);
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eB_bp),NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eDepth_c),
+                               B_bp.ToSmartString(), depth_c.ToSmartString(), Result.ToSmartString() }, "AISC DG1 Sec 3.1.3", EQuationPriority.Medium);
             else
                 AddEquationToLog(@"{6} = ({7} - 0.95*{8})/2 = ({9} - 0.95*{10})/2 = {5}{11}{5}",
-                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eC_perMom),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eB_bp),NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eDepth_c),
-                               B_bp.ToSmartString(), depth_c.ToSmartString(), Result.ToSmartString() }, "AISC DG1 Sec 3.1.3", EQuationPriority.Write);
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eC_perMom),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eB_bp),NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eDepth_c),
+                               B_bp.ToSmartString(), depth_c.ToSmartString(), Result.ToSmartString() }, "AISC DG1 Sec 3.1.3", EQuationPriority.Medium);
         }
         #endregion
 

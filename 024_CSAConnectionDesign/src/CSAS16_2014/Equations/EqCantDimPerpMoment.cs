@@ -35,12 +35,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.Moment_Capacity_Perpindicular_Cantilever),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.Moment_Capacity_Perpindicular_Cantilever),
                                      TimesFactor.ToSmartString(DataType.Unitless),
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.Moment_Capacity_Perpindicular_Cantilever),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.Moment_Capacity_Perpindicular_Cantilever),
                                      n_cantilever.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                                 }, "p. 4-153", EQuationPriority.AuxiliaryFormula);
+                                 }, "p. 4-153", EQuationPriority.Low);
             }
             else
             {
@@ -53,11 +53,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.Moment_Capacity_Perpindicular_Cantilever),
-                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EnumValues.Moment_Capacity_Perpindicular_Cantilever),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.Moment_Capacity_Perpindicular_Cantilever),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.Moment_Capacity_Perpindicular_Cantilever),
                                      n_cantilever.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                                 }, "p. 4-153", EQuationPriority.AuxiliaryFormula);
+                                 }, "p. 4-153", EQuationPriority.Low);
             }
         }
 

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.ErrorHandling;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -21,19 +20,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog(@"{6} = {7} * ({8}*({9}*{10}){1}1/2{1}/4) = {7} * ({11}*({12}*{13}){1}1/2{1}/4) = {5}{14}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eN_cantileverSidePlate),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eN_cantileverSidePlate),
                                TimesFactor.ToSmartString(DataType.Integer),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eLambda_cantilever),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eDepth_c),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eb_fp), lambda_cantilever.ToSmartString(DataType.Integer),
-                               depth_c.ToSmartString(), b.ToSmartString(), Result.ToSmartString()}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Explanation);
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eLambda_cantilever),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eDepth_c),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eb_fp), lambda_cantilever.ToSmartString(DataType.Integer),
+                               depth_c.ToSmartString(), b.ToSmartString(), Result.ToSmartString()}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Low);
             else
                 AddEquationToLog(@"{6} = {7}*({8}*{9}){1}1/2{1}/4 = {10}*({11}*{12}){1}1/2{1}/4 = {5}{13}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eN_cantileverSidePlate),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eLambda_cantilever),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eDepth_c),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eb_fp), lambda_cantilever.ToSmartString(DataType.Integer),
-                               depth_c.ToSmartString(), b.ToSmartString(), Result.ToSmartString()}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Explanation);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eN_cantileverSidePlate),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eLambda_cantilever),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eDepth_c),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eb_fp), lambda_cantilever.ToSmartString(DataType.Integer),
+                               depth_c.ToSmartString(), b.ToSmartString(), Result.ToSmartString()}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Low);
         }
         #endregion
 

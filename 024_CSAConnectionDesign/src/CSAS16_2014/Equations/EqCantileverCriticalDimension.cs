@@ -1,7 +1,6 @@
 using System.Linq;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.ErrorHandling;
 using MathExtensions;
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -23,23 +22,23 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(@"{6} = {7} * (max({8}, {9}, {10})) = {7} * (max({11}, {12}, {13})) = {5}{14}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eLcant),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eLcant),
                                TimesFactor.ToSmartString(DataType.Integer),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.em_cantileverColFlange),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eC_perMom),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eN_cantileverSidePlate),m_cantilever.ToSmartString(),
-                               n_cantilever.ToSmartString(), n_cantileverDistance.ToSmartString(), Result.ToSmartString()}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Explanation);
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.em_cantileverColFlange),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eC_perMom),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eN_cantileverSidePlate),m_cantilever.ToSmartString(),
+                               n_cantilever.ToSmartString(), n_cantileverDistance.ToSmartString(), Result.ToSmartString()}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Low);
 
             }
 
             else
             {
                 AddEquationToLog(@"{6} = max({7}, {8}, {9}) = max({10}, {11}, {12}) = {5}{13}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eLcant),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.em_cantileverColFlange),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eC_perMom),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eN_cantileverSidePlate),m_cantilever.ToSmartString(),
-                               n_cantilever.ToSmartString(), n_cantileverDistance.ToSmartString(), Result.ToSmartString()}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Explanation);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eLcant),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.em_cantileverColFlange),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eC_perMom),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eN_cantileverSidePlate),m_cantilever.ToSmartString(),
+                               n_cantilever.ToSmartString(), n_cantileverDistance.ToSmartString(), Result.ToSmartString()}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Low);
             }
         }
         #endregion

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.ErrorHandling;
 using MathExtensions;
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -17,16 +16,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog(@"{6} = {7} * (min(2*({8}){1}1/2{1}/(1 + (1 - {8}){1}1/2{1}), 1.0)) = {7} * (min(2*({9}){1}1/2{1}/(1 + (1 - {9}){1}1/2{1}), 1.0)) = {5}{10}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eLambda_cantilever),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eLambda_cantilever),
                                TimesFactor.ToSmartString(DataType.Integer),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.egamma_cantX),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.egamma_cantX),
                                X.ToSmartString(DataType.Integer),
-                               Result.ToSmartString(DataType.Integer)}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Write);
+                               Result.ToSmartString(DataType.Integer)}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Medium);
             else
                 AddEquationToLog(@"{6} = min(2*({7}){1}1/2{1}/(1 + (1 - {7}){1}1/2{1}), 1.0) = min(2*({8}){1}1/2{1}/(1 + (1 - {8}){1}1/2{1}), 1.0) = {5}{9}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eLambda_cantilever),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.egamma_cantX),X.ToSmartString(DataType.Integer),
-                               Result.ToSmartString(DataType.Integer)}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Write);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eLambda_cantilever),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.egamma_cantX),X.ToSmartString(DataType.Integer),
+                               Result.ToSmartString(DataType.Integer)}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Medium);
         }
         #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.ErrorHandling;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -22,23 +21,23 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog(@"{6} = {7} * ((4*{8}*{9}/({8} + {9}){1}2{1})*{10}/({11}*{12})) = {7} * ((4*{13}*{14}/({13} + {14}){1}2{1})*{15}/({16}*{17})) = {5}{18}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.egamma_cantX),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.egamma_cantX),
                                TimesFactor.ToSmartString(DataType.Integer),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eDepth_c),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eb_fp),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eC_f),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.ephiC_pc),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eF_yc_colFlange),
-               depth_c.ToSmartString(), b.ToSmartString(), C_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), phi.ToSmartString(DataType.Integer), C_r.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Integer)}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Explanation);
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eDepth_c),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eb_fp),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eC_f),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.ephiC_pc),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eF_yc_colFlange),
+               depth_c.ToSmartString(), b.ToSmartString(), C_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), phi.ToSmartString(DataType.Integer), C_r.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Integer)}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Low);
             else
                 AddEquationToLog(@"{6} = (4*{7}*{8}/({7} + {8}){1}2{1})*{9}/({10}*{11}) = (4*{12}*{13}/({12} + {13}){1}2{1})*{14}/({15}*{16}) = {5}{17}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.egamma_cantX),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eDepth_c),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eb_fp),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eC_f),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.ephiC_pc),
-                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.TNomenclature.eF_yc_colFlange),
-               depth_c.ToSmartString(), b.ToSmartString(), C_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), phi.ToSmartString(DataType.Integer), C_r.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Integer)}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Explanation);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.egamma_cantX),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eDepth_c),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eb_fp),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eC_f),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.ephiC_pc),
+                               NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.eF_yc_colFlange),
+               depth_c.ToSmartString(), b.ToSmartString(), C_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), phi.ToSmartString(DataType.Integer), C_r.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Integer)}, @"AISC DG1 Sec 3.1.2", EQuationPriority.Low);
         }
         #endregion
 

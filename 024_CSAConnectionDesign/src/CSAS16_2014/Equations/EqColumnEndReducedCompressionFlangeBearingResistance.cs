@@ -1,4 +1,3 @@
-using Bentley.Structural.Shapes.Components;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
@@ -26,20 +25,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
          // token means renumbering the placeholders in both templates.
          if (MustApplyTimesFactor(TimesFactor))
             AddEquationToLog(
-               equationstr: "{6} = {7} * (0.75*{8}*({9} + 4*{10})*{11}) = {7} * (0.75*{12}*({13} + 4*{14})*{15}) = {5}{16}{5}",
-               tokens: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
+               EquationFormat: "{6} = {7} * (0.75*{8}*({9} + 4*{10})*{11}) = {7} * (0.75*{12}*({13} + 4*{14})*{15}) = {5}{16}{5}",
+               Values: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                   NomenclatureStiffeners.DisplayName(5), (TimesFactor).ToSmartString(),
                   NomenclatureStiffeners.DisplayName(48), 
                   NomenclatureStiffeners.DisplayName(35), 
                   NomenclatureStiffeners.DisplayName(36), NomenclatureStiffeners.DisplayName(18), (w_c).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   (t_b).ToSmartString(DataType.Length, "{2}[", "]{2}"), (t_c).ToSmartString(DataType.Length, "{2}[", "]{2}"), (F_yc).ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                   (Result).ToSmartString(DataType.Force, "{2}[", "]{2}")},
-               reference: "MCSA Cl. 2.4.6.1.2 (a)",
-               priority: EQuationPriority.CheckEffective);
+               Reference: "MCSA Cl. 2.4.6.1.2 (a)",
+               Priority: EQuationPriority.Medium);
          else
             AddEquationToLog(
-               equationstr: "{6} = 0.75*{7}*({8} + 4*{9})*{10} = 0.75*{11}*({12} + 4*{13})*{14} = {5}{15}{5}",
-               tokens: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+               EquationFormat: "{6} = 0.75*{7}*({8} + 4*{9})*{10} = 0.75*{11}*({12} + 4*{13})*{14} = {5}{15}{5}",
+               Values: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   NomenclatureStiffeners.DisplayName(5), 
                   NomenclatureStiffeners.DisplayName(48),
                   NomenclatureStiffeners.DisplayName(35),
@@ -47,8 +46,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                   (w_c).ToSmartString(DataType.Length, "{2}[", "]{2}"),(t_b).ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                   (t_c).ToSmartString(DataType.Length, "{2}[", "]{2}"), (F_yc ).ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                   (Result).ToSmartString(DataType.Force, "{2}[", "]{2}")},
-               reference: "MCSA Cl. 2.4.6.1.2 (a)",
-               priority: EQuationPriority.CheckEffective);
+               Reference: "MCSA Cl. 2.4.6.1.2 (a)",
+               Priority: EQuationPriority.Medium);
       }
 
       /// <summary>

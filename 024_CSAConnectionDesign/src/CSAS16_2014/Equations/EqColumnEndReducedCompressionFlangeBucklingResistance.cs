@@ -1,4 +1,3 @@
-using Bentley.Structural.Shapes.Components;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -26,8 +25,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
          // editing both templates.
          if (EqEquation.MustApplyTimesFactor(TimesFactor))
             AddEquationToLog(
-               equationstr: "{6} = {7} * (640000 {2}[MPa]{2}*0.75*{8}*({9} + 4*{10})/({11}/{8}){1}2{1}) = {7} * (640000 {2}[MPa]{2}*0.75*{12}*({13} + 4*{14})/({15}/{12}){1}2{1}) = {5}{16}{5}",
-               tokens: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+               EquationFormat: "{6} = {7} * (640000 {2}[MPa]{2}*0.75*{8}*({9} + 4*{10})/({11}/{8}){1}2{1}) = {7} * (640000 {2}[MPa]{2}*0.75*{12}*({13} + 4*{14})/({15}/{12}){1}2{1}) = {5}{16}{5}",
+               Values: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   NomenclatureStiffeners.DisplayName(5), (TimesFactor).ToSmartString(),
                   NomenclatureStiffeners.DisplayName(48), 
                   NomenclatureStiffeners.DisplayName(35), 
@@ -35,12 +34,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                   NomenclatureStiffeners.DisplayName(22), (w_c).ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                   (t_b).ToSmartString(DataType.Length, "{2}[", "]{2}"), (t_c).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   (h_c).ToSmartString(DataType.Length, "{2}[", "]{2}"), (Result).ToSmartString(DataType.Force, "{2}[", "]{2}")},
-               reference: "MCSA Cl. 2.4.6.1.2 (a)",
-               priority: EQuationPriority.CheckEffective);
+               Reference: "MCSA Cl. 2.4.6.1.2 (a)",
+               Priority: EQuationPriority.Medium);
          else
             AddEquationToLog(
-               equationstr: "{6} = 640000 {2}[MPa]{2}*0.75*{7}*({8} + 4*{9})/({10}/{7}){1}2{1} = 640000 {2}[MPa]{2}*0.75*{11}*({12} + 4*{13})/({14}/{11}){1}2{1} = {5}{15}{5}",
-               tokens: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+               EquationFormat: "{6} = 640000 {2}[MPa]{2}*0.75*{7}*({8} + 4*{9})/({10}/{7}){1}2{1} = 640000 {2}[MPa]{2}*0.75*{11}*({12} + 4*{13})/({14}/{11}){1}2{1} = {5}{15}{5}",
+               Values: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   NomenclatureStiffeners.DisplayName(5), 
                   NomenclatureStiffeners.DisplayName(48), 
                   NomenclatureStiffeners.DisplayName(35),
@@ -49,8 +48,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                   (w_c).ToSmartString(DataType.Length, "{2}[", "]{2}"),(t_b).ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                   (t_c).ToSmartString(DataType.Length, "{2}[", "]{2}"), (h_c).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   (Result).ToSmartString(DataType.Force, "{2}[", "]{2}")},
-               reference: "MCSA Cl. 2.4.6.1.2 (a)",
-               priority: EQuationPriority.CheckEffective);
+               Reference: "MCSA Cl. 2.4.6.1.2 (a)",
+               Priority: EQuationPriority.Medium);
       }
 
       /// <summary>

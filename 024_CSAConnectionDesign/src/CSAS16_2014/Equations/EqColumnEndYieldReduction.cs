@@ -1,4 +1,3 @@
-using Bentley.Structural.Shapes.Components;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
@@ -22,13 +21,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
          // so the report reads True or False. This entry uses a different priority from the
          // resistance equations.
          AddEquationToLog(
-            equationstr: "{6} = {7}<={8} = {9}<={10} = {5}{11}{5}",
-            tokens: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
+            EquationFormat: "{6} = {7}<={8} = {9}<={10} = {5}{11}{5}",
+            Values: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                NomenclatureStiffeners.DisplayName(49), NomenclatureStiffeners.DisplayName(9), 
                NomenclatureStiffeners.DisplayName(12), Column_end.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToString() },
-            reference: "MCSA Cl. 2.4.6.1.2 (a)",
-            priority: EQuationPriority.Check_factored_flexural_strength_at_brace_location);
+            Reference: "MCSA Cl. 2.4.6.1.2 (a)",
+            Priority: EQuationPriority.Low);
       }
 
       /// <summary>

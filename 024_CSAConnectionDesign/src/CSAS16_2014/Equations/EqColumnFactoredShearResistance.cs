@@ -1,4 +1,3 @@
-using Bentley.Structural.Shapes.Components;
 using ConnectionDesignFramework.Design;
 using System;
 using General.Core;
@@ -25,27 +24,27 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
          // equations.
          if (MustApplyTimesFactor(TimesFactor))
             AddEquationToLog(
-               equationstr: "{6} = {7} * (0.8*{8}*{9}*{10}) = {7} * (0.8*{11}*{12}*{13}) = {5}{14}{5}",
-               tokens: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+               EquationFormat: "{6} = {7} * (0.8*{8}*{9}*{10}) = {7} * (0.8*{11}*{12}*{13}) = {5}{14}{5}",
+               Values: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   NomenclatureStiffeners.DisplayName(46), 
                   (TimesFactor).ToSmartString(), NomenclatureStiffeners.DisplayName(29), 
                   NomenclatureStiffeners.DisplayName(0), NomenclatureStiffeners.DisplayName(15), 
                   (phi).ToSmartString(), (A_w).ToSmartString(DataType.Area, "{2}[", "]{2}"), (F_s).ToSmartString(DataType.Stress, "{2}[", "]{2}"), 
                   (Result).ToSmartString(DataType.Force, "{2}[", "]{2}")},
-               reference: "Cl. 13.4.2",
-               priority: EQuationPriority.CheckEffective);
+               Reference: "Cl. 13.4.2",
+               Priority: EQuationPriority.Medium);
          else
             AddEquationToLog(
-               equationstr: "{6} = 0.8*{7}*{8}*{9} = 0.8*{10}*{11}*{12} = {5}{13}{5}",
-               tokens: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+               EquationFormat: "{6} = 0.8*{7}*{8}*{9} = 0.8*{10}*{11}*{12} = {5}{13}{5}",
+               Values: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   NomenclatureStiffeners.DisplayName(46), 
                   NomenclatureStiffeners.DisplayName(29), 
                   NomenclatureStiffeners.DisplayName(0), 
                   NomenclatureStiffeners.DisplayName(15), 
                   (phi).ToSmartString(), (A_w).ToSmartString(DataType.Area, "{2}[", "]{2}"), 
                   (F_s).ToSmartString(DataType.Stress, "{2}[", "]{2}"), (Result).ToSmartString(DataType.Force, "{2}[", "]{2}")},
-               reference: "Cl. 13.4.2",
-               priority: EQuationPriority.CheckEffective);
+               Reference: "Cl. 13.4.2",
+               Priority: EQuationPriority.Medium);
       }
 
       /// <summary>

@@ -1,4 +1,3 @@
-using Bentley.Structural.Shapes.Components;
 using ConnectionDesignFramework.Design;
 using System;
 using General.Core;
@@ -24,8 +23,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
          // token is typed as a length, not a force.
          if (MustApplyTimesFactor(TimesFactor))
             AddEquationToLog(
-                equationstr: "{6} = {7} * (0.4*(1.8*{8}*{9}*({10})/({11})){1}1/2{1}) = {7} * (0.4*(1.8*{12}*{13}*({14})/({15})){1}1/2{1}) = {5}{16}{5}",
-                tokens: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                EquationFormat: "{6} = {7} * (0.4*(1.8*{8}*{9}*({10})/({11})){1}1/2{1}) = {7} * (0.4*(1.8*{12}*{13}*({14})/({15})){1}1/2{1}) = {5}{16}{5}",
+                Values: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   NomenclatureStiffeners.DisplayName(36), (TimesFactor).ToSmartString(),
                   NomenclatureStiffeners.DisplayName(1), 
                   NomenclatureStiffeners.DisplayName(35), 
@@ -35,12 +34,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                   (t_b).ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                   (R_ybF_yb).ToSmartString(DataType.Stress, "{2}[", "]{2}"), (R_ycF_yc).ToSmartString(DataType.Stress, "{2}[", "]{2}"), 
                   (Result).ToSmartString(DataType.Length, "{2}[", "]{2}")},
-                reference: "Cl. 2.4.6.1.1",
-                priority: EQuationPriority.CheckEffective);
+                Reference: "Cl. 2.4.6.1.1",
+                Priority: EQuationPriority.Medium);
          else
             AddEquationToLog(
-                equationstr: "{6} = 0.4*(1.8*{7}*{8}*({9})/({10})){1}1/2{1} = 0.4*(1.8*{11}*{12}*({13})/({14})){1}1/2{1} = {5}{15}{5}",
-                tokens: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                EquationFormat: "{6} = 0.4*(1.8*{7}*{8}*({9})/({10})){1}1/2{1} = 0.4*(1.8*{11}*{12}*({13})/({14})){1}1/2{1} = {5}{15}{5}",
+                Values: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   NomenclatureStiffeners.DisplayName(36), 
                   NomenclatureStiffeners.DisplayName(1), 
                   NomenclatureStiffeners.DisplayName(35), 
@@ -49,8 +48,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                   (t_b).ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                   (R_ybF_yb).ToSmartString(DataType.Stress, "{2}[", "]{2}"), (R_ycF_yc).ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                   (Result).ToSmartString(DataType.Length, "{2}[", "]{2}")},
-                reference: "Cl. 2.4.6.1.1",
-                priority: EQuationPriority.CheckEffective);
+                Reference: "Cl. 2.4.6.1.1",
+                Priority: EQuationPriority.Medium);
       }
 
       /// <summary>

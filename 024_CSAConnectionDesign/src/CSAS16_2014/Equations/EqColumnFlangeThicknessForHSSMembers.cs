@@ -1,4 +1,3 @@
-using Bentley.Structural.Shapes.Components;
 using ConnectionDesignFramework.Design;
 using System;
 using General.Core;
@@ -26,9 +25,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
          // thickness equation.
          if (MustApplyTimesFactor(TimesFactor))
             AddEquationToLog(
-                equationstr: "{6} = {7} * (0.4*((1 - ({8})/({9}{1}2{1}))*({9} - {8}/4)*1.8*{8}*{10}*({11})/({12})){1}1/2{1}) = " +
+                EquationFormat: "{6} = {7} * (0.4*((1 - ({8})/({9}{1}2{1}))*({9} - {8}/4)*1.8*{8}*{10}*({11})/({12})){1}1/2{1}) = " +
                   "{7} * (0.4*((1 - ({13})/({14}{1}2{1}))*({14} - {13}/4)*1.8*{13}*{15}*({16})/({17})){1}1/2{1}) = {5}{18}{5}",
-                tokens: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                Values: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   NomenclatureStiffeners.DisplayName(36), (TimesFactor).ToSmartString(),
                   NomenclatureStiffeners.DisplayName(1), 
                   NomenclatureStiffeners.DisplayName(2),
@@ -39,13 +38,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                   (t_b).ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                   (R_ybF_yb).ToSmartString(DataType.Stress, "{2}[", "]{2}"), (R_ycF_yc).ToSmartString(DataType.Stress, "{2}[", "]{2}"), 
                   (Result).ToSmartString(DataType.Length, "{2}[", "]{2}")},
-                reference: "Cl. 2.4.6.1.1",
-                priority: EQuationPriority.CheckEffective);
+                Reference: "Cl. 2.4.6.1.1",
+                Priority: EQuationPriority.Medium);
          else
             AddEquationToLog(
-                equationstr: "{6} = 0.4*((1 - ({7})/({8}{1}2{1}))*({8} - {7}/4)*1.8*{7}*{9}*({10})/({11})){1}1/2{1} = " +
+                EquationFormat: "{6} = 0.4*((1 - ({7})/({8}{1}2{1}))*({8} - {7}/4)*1.8*{7}*{9}*({10})/({11})){1}1/2{1} = " +
                   "0.4*((1 - ({12})/({13}{1}2{1}))*({13} - {12}/4)*1.8*{12}*{14}*({15})/({16})){1}1/2{1} = {5}{17}{5}",
-                tokens: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                Values: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   NomenclatureStiffeners.DisplayName(36), 
                   NomenclatureStiffeners.DisplayName(1), 
                   NomenclatureStiffeners.DisplayName(2),
@@ -57,8 +56,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                   (t_b).ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                   (R_ybF_yb).ToSmartString(DataType.Stress, "{2}[", "]{2}"), (R_ycF_yc).ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                   (Result).ToSmartString(DataType.Length, "{2}[", "]{2}")},
-                reference: "Cl. 2.4.6.1.1",
-                priority: EQuationPriority.CheckEffective);
+                Reference: "Cl. 2.4.6.1.1",
+                Priority: EQuationPriority.Medium);
       }
 
       /// <summary>

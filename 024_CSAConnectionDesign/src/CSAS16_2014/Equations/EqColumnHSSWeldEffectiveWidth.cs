@@ -1,4 +1,3 @@
-using Bentley.Structural.Shapes.Components;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using System;
@@ -22,24 +21,24 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
          // system.
          if (MustApplyTimesFactor(TimesFactor))
             AddEquationToLog(
-               equationstr: "{6} = {7} * (min(2*{8}, 5 {2}[in]{2})) = {7} * (min(2*{9}, 5 {2}[in]{2})) = {5}{10}{5}",
-               tokens: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+               EquationFormat: "{6} = {7} * (min(2*{8}, 5 {2}[in]{2})) = {7} * (min(2*{9}, 5 {2}[in]{2})) = {5}{10}{5}",
+               Values: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   NomenclatureBasePlate.DisplayName(17), (TimesFactor).ToSmartString(),
                   NomenclatureBasePlate.DisplayName(51),
                   (L_anchor).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   (Result).ToSmartString(DataType.Length, "{2}[", "]{2}")},
-               reference: "AISC HSS Manual p. 7-10",
-               priority: EQuationPriority.Check_hss_column_flange_welds);
+               Reference: "AISC HSS Manual p. 7-10",
+               Priority: EQuationPriority.Low);
          else
             AddEquationToLog(
-               equationstr: "{6} = min(2*{7}, 5 {2}[in]{2}) = min(2*{8}, 5 {2}[in]{2}) = {5}{9}{5}",
-               tokens: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+               EquationFormat: "{6} = min(2*{7}, 5 {2}[in]{2}) = min(2*{8}, 5 {2}[in]{2}) = {5}{9}{5}",
+               Values: new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   NomenclatureBasePlate.DisplayName(17), 
                   NomenclatureBasePlate.DisplayName(51),
                   (L_anchor).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   (Result).ToSmartString(DataType.Length, "{2}[", "]{2}")},
-               reference: "AISC HSS Manual p. 7-10",
-               priority: EQuationPriority.Check_hss_column_flange_welds);
+               Reference: "AISC HSS Manual p. 7-10",
+               Priority: EQuationPriority.Low);
       }
 
       /// <summary>

@@ -24,21 +24,21 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~",
                         "~symbol~", "~*I~", "~*B~",
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.PHI_Rv_flange),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.PHI_Rv_flange),
                         TimesFactor.ToSmartString(DataType.DblNumber0),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.phi),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.d_c),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.w),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.F_yc),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.b_c),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.t_c),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.d_b),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.phi),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.d_c),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.w),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.F_yc),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.b_c),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.t_c),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.d_b),
                         phi.ToSmartString(DataType.DblNumber0), d_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                         w.ToSmartString(DataType.DblLength, "{2}[", "]{2}"), F_yc.ToSmartString(DataType.DblStress, "{2}[", "]{2}"),
                         b_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"), t_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                         d_b.ToSmartString(DataType.DblLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.DblForce, "{2}[", "]{2}")
                     },
-                    "Cl. 27.2.4.2");
+                    "Cl. 27.2.4.2", EQuationPriority.Low);
             }
             else
             {
@@ -49,20 +49,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~",
                         "~symbol~", "~*I~", "~*B~",
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.PHI_Rv_flange),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.phi),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.d_c),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.w),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.F_yc),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.b_c),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.t_c),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.d_b),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.PHI_Rv_flange),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.phi),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.d_c),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.w),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.F_yc),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.b_c),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.t_c),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.d_b),
                         phi.ToSmartString(DataType.DblNumber0), d_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                         w.ToSmartString(DataType.DblLength, "{2}[", "]{2}"), F_yc.ToSmartString(DataType.DblStress, "{2}[", "]{2}"),
                         b_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"), t_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                         d_b.ToSmartString(DataType.DblLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.DblForce, "{2}[", "]{2}")
                     },
-                    "Cl. 27.2.4.2");
+                    "Cl. 27.2.4.2", EQuationPriority.Low);
             }
         }
 
@@ -136,17 +136,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~",
                         "~symbol~", "~*I~", "~*B~",
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.PHI_Rv_flange),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.PHI_Rv_flange),
                         TimesFactor.ToSmartString(DataType.DblNumber0),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.phi),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.d_c),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.w),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.F_yc),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.phi),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.d_c),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.w),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.F_yc),
                         phi.ToSmartString(DataType.DblNumber0), d_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                         w.ToSmartString(DataType.DblLength, "{2}[", "]{2}"), F_yc.ToSmartString(DataType.DblStress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.DblForce, "{2}[", "]{2}")
                     },
-                    "Cl. 27.2.4.2");
+                    "Cl. 27.2.4.2", EQuationPriority.Low);
 
             }
             else
@@ -157,16 +157,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~",
                         "~symbol~", "~*I~", "~*B~",
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.PHI_Rv_flange),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.phi),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.d_c),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.w),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.F_yc),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.PHI_Rv_flange),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.phi),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.d_c),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.w),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.F_yc),
                         phi.ToSmartString(DataType.DblNumber0), d_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                         w.ToSmartString(DataType.DblLength, "{2}[", "]{2}"), F_yc.ToSmartString(DataType.DblStress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.DblForce, "{2}[", "]{2}")
                     },
-                    "Cl. 27.2.4.2");
+                    "Cl. 27.2.4.2", EQuationPriority.Low);
             }
         }
 
@@ -228,17 +228,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~",
                         "~symbol~", "~*I~", "~*B~",
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.PHI_Rv_flange),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.PHI_Rv_flange),
                         TimesFactor.ToSmartString(DataType.DblNumber0),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.phi),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.d_c),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.w),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.F_yc),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.phi),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.d_c),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.w),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.F_yc),
                         phi.ToSmartString(DataType.DblNumber0), d_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                         w.ToSmartString(DataType.DblLength, "{2}[", "]{2}"), F_yc.ToSmartString(DataType.DblStress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.DblForce, "{2}[", "]{2}")
                     },
-                    "Cl. 27.2.4.2");
+                    "Cl. 27.2.4.2", EQuationPriority.Low);
 
             }
             else
@@ -249,16 +249,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~",
                         "~symbol~", "~*I~", "~*B~",
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.PHI_Rv_flange),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.phi),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.d_c),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.w),
-                        NomenclatureColumnPanel.DisplayName(columnPanel.nomenclature.PARAM.F_yc),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.PHI_Rv_flange),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.phi),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.d_c),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.w),
+                        NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.F_yc),
                         phi.ToSmartString(DataType.DblNumber0), d_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                         w.ToSmartString(DataType.DblLength, "{2}[", "]{2}"), F_yc.ToSmartString(DataType.DblStress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.DblForce, "{2}[", "]{2}")
                     },
-                    "Cl. 27.2.4.2");
+                    "Cl. 27.2.4.2", EQuationPriority.Low);
             }
         }
         /// <summary>

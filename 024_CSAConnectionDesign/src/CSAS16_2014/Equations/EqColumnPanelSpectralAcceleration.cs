@@ -1,4 +1,5 @@
 using ConnectionDesignFramework.Design;
+using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {

@@ -1,5 +1,5 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Orthogonal;
+using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -18,7 +18,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         w.ToSmartString(General.Core.DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(General.Core.DataType.Unitless)},
                     "Cl. 13.4.1.1",
-                    EQuationPriority.Esscential);
+                    EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -29,7 +29,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         w.ToSmartString(General.Core.DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(General.Core.DataType.Unitless)},
                     "Cl. 13.4.1.1",
-                    EQuationPriority.Esscential);
+                    EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double h, double w)
         {

@@ -22,10 +22,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                              new[]
                              {
                                  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                 NomenclatureStiffeners.DisplayName(
-                                     stiffeners.nomenclature.PARAM.ConnectorWeldedToColumn),
+                                 NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.ConnectorWeldedToColumn),
                                  Convert.ToString(ConnectorWeldedToColumn), Convert.ToString(Result)
-                             });
+                             }, "", EQuationPriority.Low);
         }
         /// <summary>
         /// Evaluates the condition upon which each of the CalcTrue and CalcFalse methods are to be used.
@@ -57,16 +56,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                  new[]
                                  {
                                      "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                     NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.T_c),
+                                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.T_c),
                                      TimesFactor.ToSmartString(DataType.DblNumber0),
-                                     NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.phi),
-                                     NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.t_c),
-                                     NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.F_yc),
+                                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.phi),
+                                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.t_c),
+                                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.F_yc),
                                      phi.ToSmartString(DataType.DblNumber0), t_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                                      F_yc.ToSmartString(DataType.DblStress, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.DblForce, "{2}[", "]{2}")
                                  },
-                                 "Cl. 21.3 (b)(i)");
+                                 "Cl. 21.3 (b)(i)", EQuationPriority.Low);
             }
             else
             {
@@ -76,15 +75,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                  new[]
                                  {
                                      "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                     NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.T_c),
-                                     NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.phi),
-                                     NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.t_c),
-                                     NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.F_yc),
+                                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.T_c),
+                                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.phi),
+                                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.t_c),
+                                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.F_yc),
                                      phi.ToSmartString(DataType.DblNumber0), t_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                                      F_yc.ToSmartString(DataType.DblStress, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.DblForce, "{2}[", "]{2}")
                                  },
-                                 "Cl. 21.3 (b)(i)");
+                                 "Cl. 21.3 (b)(i)", EQuationPriority.Low);
             }
         }
         /// <summary>
@@ -142,15 +141,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~",
                         "~symbol~", "~*I~", "~*B~",
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.T_c),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.T_c),
                         TimesFactor.ToSmartString(DataType.DblNumber0),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.phi),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.t_c),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.F_yc),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.b_c),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.g),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.e),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.c_b),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.phi),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.t_c),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.F_yc),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.b_c),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.g),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.e),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.c_b),
                         phi.ToSmartString(DataType.DblNumber0), t_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                         F_yc.ToSmartString(DataType.DblStress, "{2}[", "]{2}"),
                         b_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"), g.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
@@ -158,7 +157,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         c_b.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.DblForce, "{2}[", "]{2}")
                     },
-                    "Cl. 21.3 (b)(ii)");
+                    "Cl. 21.3 (b)(ii)", EQuationPriority.Low);
             }
             else
             {
@@ -168,14 +167,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~",
                         "~symbol~", "~*I~", "~*B~",
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.T_c),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.phi),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.t_c),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.F_yc),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.b_c),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.g),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.e),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.c_b),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.T_c),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.phi),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.t_c),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.F_yc),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.b_c),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.g),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.e),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.c_b),
                         phi.ToSmartString(DataType.DblNumber0), t_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                         F_yc.ToSmartString(DataType.DblStress, "{2}[", "]{2}"),
                         b_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"), g.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
@@ -183,7 +182,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         c_b.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.DblForce, "{2}[", "]{2}")
                     },
-                    "Cl. 21.3 (b)(ii)");
+                    "Cl. 21.3 (b)(ii)", EQuationPriority.Low);
             }
         }
         /// <summary>

@@ -25,10 +25,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~",
                         "~symbol~", "~*I~", "~*B~",
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.b_c),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.b_c),
                         TimesFactor.ToSmartString(DataType.DblNumber0),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.g),
-                        NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.w_c),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.g),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.w_c),
                         g.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                         w_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.DblLength, "{2}[", "]{2}")
@@ -42,9 +42,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                  {
                                      "~*s~", "~*S~", "~Unit1~",
                                      "~symbol~", "~*I~", "~*B~",
-                                     NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.b_c),
-                                     NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.g),
-                                     NomenclatureStiffeners.DisplayName(stiffeners.nomenclature.PARAM.w_c),
+                                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.b_c),
+                                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.g),
+                                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.w_c),
                                      g.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                                      w_c.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.DblLength, "{2}[", "]{2}")

@@ -1,7 +1,7 @@
 using System;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Orthogonal;
 using Bentley.Structural.Units;
+using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {

@@ -23,14 +23,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                  {
                                      "~*s~", "~*S~", "~Unit1~",
                                      "~symbol~", "~*I~", "~*B~",
-                                     NomenclatureBasePlate.DisplayName(
-                                         basePlate.nomenclature.PARAM.x_bl_bearing_effective),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.x_bl_bearing_effective),
                                      TimesFactor.ToSmartString(DataType.DblNumber0),
-                                     NomenclatureBasePlate.DisplayName(basePlate.nomenclature.PARAM.L_anchor),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.L_anchor),
                                      L_anchor.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.DblLength, "{2}[", "]{2}")
                                  },
-                                 "AISC DG1 p. 35", EQuationPriority.Normal);
+                                 "AISC DG1 p. 35", EQuationPriority.Medium);
             }
             else
             {
@@ -39,13 +38,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                  {
                                      "~*s~", "~*S~", "~Unit1~",
                                      "~symbol~", "~*I~", "~*B~",
-                                     NomenclatureBasePlate.DisplayName(
-                                         basePlate.nomenclature.PARAM.x_bl_bearing_effective),
-                                     NomenclatureBasePlate.DisplayName(basePlate.nomenclature.PARAM.L_anchor),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.x_bl_bearing_effective),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.L_anchor),
                                      L_anchor.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.DblLength, "{2}[", "]{2}")
                                  },
-                                 "AISC DG1 p. 35", EQuationPriority.Normal);
+                                 "AISC DG1 p. 35", EQuationPriority.Medium);
             }
         }
 

@@ -23,18 +23,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                  {
                                      "~*s~", "~*S~", "~Unit1~",
                                      "~symbol~", "~*I~", "~*B~",
-                                     NomenclatureBasePlate.DisplayName(
-                                         basePlate.nomenclature.PARAM.f_c_weld_tension_anchors),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_c_weld_tension_anchors),
                                      TimesFactor.ToSmartString(DataType.DblNumber0),
-                                     NomenclatureBasePlate.DisplayName(
-                                         basePlate.nomenclature.PARAM.T_anchor_total_per_row),
-                                     NomenclatureBasePlate.DisplayName(
-                                         basePlate.nomenclature.PARAM.x_bl_bearing_effective),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.T_anchor_total_per_row),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.x_bl_bearing_effective),
                                      T_anchor.ToSmartString(DataType.DblForce, "{2}[", "]{2}"),
                                      b_eff.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.DblForcePerLength, "{2}[", "]{2}")
                                  },
-                                 "", EQuationPriority.Normal);
+                                 "", EQuationPriority.Medium);
             }
             else
             {
@@ -43,17 +40,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                  {
                                      "~*s~", "~*S~", "~Unit1~",
                                      "~symbol~", "~*I~", "~*B~",
-                                     NomenclatureBasePlate.DisplayName(
-                                         basePlate.nomenclature.PARAM.f_c_weld_tension_anchors),
-                                     NomenclatureBasePlate.DisplayName(
-                                         basePlate.nomenclature.PARAM.T_anchor_total_per_row),
-                                     NomenclatureBasePlate.DisplayName(
-                                         basePlate.nomenclature.PARAM.x_bl_bearing_effective),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_c_weld_tension_anchors),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.T_anchor_total_per_row),
+                                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.x_bl_bearing_effective),
                                      T_anchor.ToSmartString(DataType.DblForce, "{2}[", "]{2}"),
                                      b_eff.ToSmartString(DataType.DblLength, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.DblForcePerLength, "{2}[", "]{2}")
                                  },
-                                 "", EQuationPriority.Normal);
+                                 "", EQuationPriority.Medium);
             }
         }
 

@@ -1,5 +1,5 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Orthogonal;
+using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {

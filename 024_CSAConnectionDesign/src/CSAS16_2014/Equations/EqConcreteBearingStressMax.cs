@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Orthogonal;
 using ConnectionDesignFramework;
+using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {

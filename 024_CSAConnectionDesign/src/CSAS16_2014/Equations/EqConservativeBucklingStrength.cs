@@ -2,13 +2,6 @@ using General.Core;
 
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
-using StrDepUtility.LogsAndDrawings;
-using ConnectionDesignFramework.CodeCheck;
-using ConnectionDesignFramework.CodeCheckNomenclature;
-using ConnectionDesignFramework.FE;
-using ConnectionDesignFramework.ProgramSettings;
-using General.Units;
-using ConnectionDesignFramework.Base;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -30,13 +23,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				string _TimesFactor = TimesFactor.ToSmartString(DataType.DoubleGeneral);
 				// The first six array entries are markup tokens referenced as {0} to {5}, so
 				// symbols and values start at {6}. Inserting an entry shifts every later index.
-				AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName(EBmProp.F_cre),
-					_TimesFactor, NomenclatureBeam.DisplayName(EBmProp.Qs), NomenclatureBeam.DisplayName(EBmProp.F_y),_F_y, _Q, _Res }, "AISC p. 9-8");
+				AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.F_cre),
+					_TimesFactor, NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.Qs), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.F_y),_F_y, _Q, _Res }, "AISC p. 9-8", EQuationPriority.Low);
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName(EBmProp.F_cre),
-					NomenclatureBeam.DisplayName(EBmProp.Qs), NomenclatureBeam.DisplayName(EBmProp.F_y), _F_y, _Q, _Res }, "AISC p. 9-8");
+				AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.F_cre),
+					NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.Qs), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.F_y), _F_y, _Q, _Res }, "AISC p. 9-8", EQuationPriority.Low);
 			}
 		}
 

@@ -26,14 +26,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.Lp), // 6
-                        ToSmartString(
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.Lp), // 6
+                        DoubleExtension.ToSmartString(
                             TimesFactor), // 7 (Without DataType, the values have the number of decimals set by the user)
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.Lc), // 8
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.x), // 9
-                        ToSmartString(L_c, DataType.LengthInch, "{2}[", "]{2}"), // 10
-                        ToSmartString(x, DataType.LengthInch, "{2}[", "]{2}"), // 11
-                        ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 12
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.Lc), // 8
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.x), // 9
+                        DoubleExtension.ToSmartString(L_c, DataType.LengthInch, "{2}[", "]{2}"), // 10
+                        DoubleExtension.ToSmartString(x, DataType.LengthInch, "{2}[", "]{2}"), // 11
+                        DoubleExtension.ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 12
                     },
                     "MCSA 2.4.4", EQuationPriority.High);
             else
@@ -47,12 +47,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.Lp), // 6
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.Lc), // 7
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.x), // 8
-                        ToSmartString(L_c, DataType.LengthInch, "{2}[", "]{2}"), // 9
-                        ToSmartString(x, DataType.LengthInch, "{2}[", "]{2}"), // 10
-                        ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 11
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.Lp), // 6
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.Lc), // 7
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.x), // 8
+                        DoubleExtension.ToSmartString(L_c, DataType.LengthInch, "{2}[", "]{2}"), // 9
+                        DoubleExtension.ToSmartString(x, DataType.LengthInch, "{2}[", "]{2}"), // 10
+                        DoubleExtension.ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 11
                     },
                     "MCSA 2.4.4", EQuationPriority.High);
         }

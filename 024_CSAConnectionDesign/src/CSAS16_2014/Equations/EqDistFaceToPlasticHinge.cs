@@ -29,13 +29,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.x), // 6
-                        ToSmartString(TimesFactor), // 7 (Without DataType, the values  hav ethe number of decimals set by the user)
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.d), // 8
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.b), // 9
-                        ToSmartString(d_b, DataType.LengthInch, "{2}[", "]{2}"), // 10
-                        ToSmartString(b, DataType.LengthInch, "{2}[", "]{2}"), // 11
-                        ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 12
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.x), // 6
+                        DoubleExtension.ToSmartString(TimesFactor), // 7 (Without DataType, the values  hav ethe number of decimals set by the user)
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d), // 8
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.b), // 9
+                        DoubleExtension.ToSmartString(d_b, DataType.LengthInch, "{2}[", "]{2}"), // 10
+                        DoubleExtension.ToSmartString(b, DataType.LengthInch, "{2}[", "]{2}"), // 11
+                        DoubleExtension.ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 12
                     },
                     "MCSA Eq. 6.2", EQuationPriority.High);
             else
@@ -48,12 +48,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.x), // 6
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.d), // 7
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.b), // 8
-                        ToSmartString(d_b, DataType.LengthInch, "{2}[", "]{2}"), // 9
-                        ToSmartString(b, DataType.LengthInch, "{2}[", "]{2}"), // 10
-                        ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 11
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.x), // 6
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d), // 7
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.b), // 8
+                        DoubleExtension.ToSmartString(d_b, DataType.LengthInch, "{2}[", "]{2}"), // 9
+                        DoubleExtension.ToSmartString(b, DataType.LengthInch, "{2}[", "]{2}"), // 10
+                        DoubleExtension.ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 11
                     },
                     "MCSA Eq. 6.2", EQuationPriority.High);
         }

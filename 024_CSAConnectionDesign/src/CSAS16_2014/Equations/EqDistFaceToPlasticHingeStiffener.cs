@@ -26,14 +26,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.x), // 6
-                        ToSmartString(
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.x), // 6
+                        DoubleExtension.ToSmartString(
                             TimesFactor), // 7 (Without DataType, the values have the number of decimals set by the user)
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.L_s), // 8
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.t_p), // 9
-                        ToSmartString(L_s, DataType.LengthInch, "{2}[", "]{2}"), // 10
-                        ToSmartString(t_p, DataType.LengthInch, "{2}[", "]{2}"), // 11
-                        ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 12
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.L_s), // 8
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.t_p), // 9
+                        DoubleExtension.ToSmartString(L_s, DataType.LengthInch, "{2}[", "]{2}"), // 10
+                        DoubleExtension.ToSmartString(t_p, DataType.LengthInch, "{2}[", "]{2}"), // 11
+                        DoubleExtension.ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 12
                     },
                     "MCSA Eq. 6.2", EQuationPriority.High);
             else
@@ -47,12 +47,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.x), // 6
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.L_s), // 7
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.t_p), // 8
-                        ToSmartString(L_s, DataType.LengthInch, "{2}[", "]{2}"), // 9
-                        ToSmartString(t_p, DataType.LengthInch, "{2}[", "]{2}"), // 10
-                        ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 11
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.x), // 6
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.L_s), // 7
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.t_p), // 8
+                        DoubleExtension.ToSmartString(L_s, DataType.LengthInch, "{2}[", "]{2}"), // 9
+                        DoubleExtension.ToSmartString(t_p, DataType.LengthInch, "{2}[", "]{2}"), // 10
+                        DoubleExtension.ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 11
                     },
                     "MCSA Eq. 6.2", EQuationPriority.High);
         }

@@ -26,14 +26,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.s), // 6
-                        ToSmartString(
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.s), // 6
+                        DoubleExtension.ToSmartString(
                             TimesFactor), // 7 (Without DataType, the values have the number of decimals set by the user)
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.b_p), // 8
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.g), // 9
-                        ToSmartString(b_p, DataType.LengthInch, "{2}[", "]{2}"), // 10
-                        ToSmartString(g, DataType.LengthInch, "{2}[", "]{2}"), // 11
-                        ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 12
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.b_p), // 8
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.g), // 9
+                        DoubleExtension.ToSmartString(b_p, DataType.LengthInch, "{2}[", "]{2}"), // 10
+                        DoubleExtension.ToSmartString(g, DataType.LengthInch, "{2}[", "]{2}"), // 11
+                        DoubleExtension.ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 12
                     },
                     "MCSA Table 6.2", EQuationPriority.High);
             else
@@ -47,12 +47,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.s), // 6
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.b_p), // 7
-                        NomenclatureBEP.DisplayName(NomenclatureBEP.Variables.g), // 8
-                        ToSmartString(b_p, DataType.LengthInch, "{2}[", "]{2}"), // 9
-                        ToSmartString(g, DataType.LengthInch, "{2}[", "]{2}"), // 10
-                        ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 11
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.s), // 6
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.b_p), // 7
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.g), // 8
+                        DoubleExtension.ToSmartString(b_p, DataType.LengthInch, "{2}[", "]{2}"), // 9
+                        DoubleExtension.ToSmartString(g, DataType.LengthInch, "{2}[", "]{2}"), // 10
+                        DoubleExtension.ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 11
                     },
                     "MCSA Table 6.2", EQuationPriority.High);
         }

@@ -3,13 +3,6 @@ using General.Core;
 
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
-using StrDepUtility.LogsAndDrawings;
-using ConnectionDesignFramework.CodeCheck;
-using ConnectionDesignFramework.CodeCheckNomenclature;
-using ConnectionDesignFramework.FE;
-using ConnectionDesignFramework.ProgramSettings;
-using General.Units;
-using ConnectionDesignFramework.Base;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -33,9 +26,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				// aligned with the value order after the six leading markup tokens.
 				AddEquationToLog("{6} = {7} * (({8}*{9}){1}1/2{1}) = {7} * (({10}*{11}){1}1/2{1}) = {5}{12}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					NomenclatureStiffeners.DisplayName(EStfProp.Crack), _TimesFactor,
-					NomenclatureStiffeners.DisplayName(EStfProp.t), NomenclatureStiffeners.DisplayName(EStfProp.g),
-					_b_c, _g,_Res }, "Cl. 21.3", EQuationPriority.HighImportance);
+					NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.Crack), _TimesFactor,
+					NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.t), NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.g),
+					_b_c, _g,_Res }, "Cl. 21.3", EQuationPriority.High);
 			}
 			else
 			{
@@ -45,9 +38,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 
 				AddEquationToLog("{6} = ({7}*{8}){1}1/2{1} = ({9}*{10}){1}1/2{1} = {5}{11}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					NomenclatureStiffeners.DisplayName(EStfProp.Crack), NomenclatureStiffeners.DisplayName(EStfProp.t),
-					NomenclatureStiffeners.DisplayName(EStfProp.g),
-					_b_c, _g, _Res }, "Cl. 21.3", EQuationPriority.HighImportance);
+					NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.Crack), NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.t),
+					NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.g),
+					_b_c, _g, _Res }, "Cl. 21.3", EQuationPriority.High);
 			}
 		}
 

@@ -3,13 +3,6 @@ using General.Core;
 
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
-using StrDepUtility.LogsAndDrawings;
-using ConnectionDesignFramework.CodeCheck;
-using ConnectionDesignFramework.CodeCheckNomenclature;
-using ConnectionDesignFramework.FE;
-using ConnectionDesignFramework.ProgramSettings;
-using General.Units;
-using ConnectionDesignFramework.Base;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -35,11 +28,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				// needs the same change in both strings here.
 				AddEquationToLog("{6} = {7} * ({8}*(1 + 12.96*{9}{1}2{1}/{10}{1}2{1}){1}1/2{1}/({11}*2*0.67*{12}*(2){1}1/2{1}/2*{10})) = {7} * ({13}*(1 + 12.96*{14}{1}2{1}/{15}{1}2{1}){1}1/2{1}/({16}*2*0.67*{17}*(2){1}1/2{1}/2*{15})) = {5}{18}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					NomenclatureWelds.DisplayName(EWldProp.w), _TimesFactor,
-					NomenclatureWelds.DisplayName(EWldProp.P), NomenclatureWelds.DisplayName(EWldProp.e_Angle), NomenclatureWelds.DisplayName(EWldProp.L_angle),
-					NomenclatureWelds.DisplayName(EWldProp.phi), NomenclatureWelds.DisplayName(EWldProp.X), 
+					NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.w), _TimesFactor,
+					NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.P), NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.e_Angle), NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.L_angle),
+					NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.phi), NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.X), 
 					_P, _e_Angle, _L_angle, _phi_w,_X_u, _Result },
-					"AISC Manual 15th Ed. p. 10-11", EQuationPriority.Mandatory);
+					"AISC Manual 15th Ed. p. 10-11", EQuationPriority.High);
 			}
 			else
 			{
@@ -52,11 +45,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 
 				AddEquationToLog("{6} = {7}*(1 + 12.96*{8}{1}2{1}/{9}{1}2{1}){1}1/2{1}/({10}*2*0.67*{11}*(2){1}1/2{1}/2*{9}) = {12}*(1 + 12.96*{13}{1}2{1}/{14}{1}2{1}){1}1/2{1}/({15}*2*0.67*{16}*(2){1}1/2{1}/2*{14}) = {5}{17}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					NomenclatureWelds.DisplayName(EWldProp.w), NomenclatureWelds.DisplayName(EWldProp.P),
-					NomenclatureWelds.DisplayName(EWldProp.e_Angle), NomenclatureWelds.DisplayName(EWldProp.L_angle),
-					NomenclatureWelds.DisplayName(EWldProp.phi), NomenclatureWelds.DisplayName(EWldProp.X),
+					NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.w), NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.P),
+					NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.e_Angle), NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.L_angle),
+					NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.phi), NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.X),
 					_P, _e_Angle, _L_angle, _phi_w, _X_u, _Result },
-					"AISC Manual 15th Ed. p. 10-11", EQuationPriority.Mandatory);
+					"AISC Manual 15th Ed. p. 10-11", EQuationPriority.High);
 			}
 		}
 

@@ -3,13 +3,6 @@ using General.Core;
 
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
-using StrDepUtility.LogsAndDrawings;
-using ConnectionDesignFramework.CodeCheck;
-using ConnectionDesignFramework.CodeCheckNomenclature;
-using ConnectionDesignFramework.FE;
-using ConnectionDesignFramework.ProgramSettings;
-using General.Units;
-using ConnectionDesignFramework.Base;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -38,11 +31,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				// markup tokens.
 				AddEquationToLog("{6} = {7} * ({8}*2*0.67*{9}*(2){1}1/2{1}/2*{10}*{11}/(1 + 12.96*{12}{1}2{1}/{11}{1}2{1}){1}1/2{1}) = {7} * ({13}*2*0.67*{14}*(2){1}1/2{1}/2*{15}*{16}/(1 + 12.96*{17}{1}2{1}/{16}{1}2{1}){1}1/2{1}) = {5}{18}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					NomenclatureWelds.DisplayName(EWldProp.R_n), _TimesFactor,
-					NomenclatureWelds.DisplayName(EWldProp.phi), NomenclatureWelds.DisplayName(EWldProp.X),
-					NomenclatureWelds.DisplayName(EWldProp.D), NomenclatureWelds.DisplayName(EWldProp.L_angle), NomenclatureWelds.DisplayName(EWldProp.e_Angle),
+					NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.R_n), _TimesFactor,
+					NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.phi), NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.X),
+					NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.D), NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.L_angle), NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.e_Angle),
 					_phi_w, _X_u, _D, _L_angle, _e_Angle, _Result },
-					"AISC Manual 15th Ed. p. 10-11");
+					"AISC Manual 15th Ed. p. 10-11", EQuationPriority.Low);
 			}
 			else
 			{
@@ -55,11 +48,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 
 				AddEquationToLog("{6} = {7}*2*0.67*{8}*(2){1}1/2{1}/2*{9}*{10}/(1 + 12.96*{11}{1}2{1}/{10}{1}2{1}){1}1/2{1} = {12}*2*0.67*{13}*(2){1}1/2{1}/2*{14}*{15}/(1 + 12.96*{16}{1}2{1}/{15}{1}2{1}){1}1/2{1} = {5}{17}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					NomenclatureWelds.DisplayName(EWldProp.R_n), 
-					NomenclatureWelds.DisplayName(EWldProp.phi), NomenclatureWelds.DisplayName(EWldProp.X),
-					NomenclatureWelds.DisplayName(EWldProp.D), NomenclatureWelds.DisplayName(EWldProp.L_angle), NomenclatureWelds.DisplayName(EWldProp.e_Angle),
+					NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.R_n), 
+					NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.phi), NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.X),
+					NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.D), NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.L_angle), NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.e_Angle),
 					_phi_w, _X_u, _D, _L_angle, _e_Angle, _Result },
-					"AISC Manual 15th Ed. p. 10-11");
+					"AISC Manual 15th Ed. p. 10-11", EQuationPriority.Low);
 			}
 		}
 

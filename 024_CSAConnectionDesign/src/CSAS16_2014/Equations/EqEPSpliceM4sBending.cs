@@ -6,7 +6,6 @@ using Bentley.GeometryNET;
 
 using MathExtensions;
 using CSAConnectionDesign.CSAS16_2014;
-using CSAConnectionDesign.CSAS16_2014.EquationSupport;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -26,11 +25,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 		{
 			if ( EqEquation.MustApplyTimesFactor( TimesFactor ) )
 			{
-				EqEquation.AddEquationToLog( "{6} = {7} * ({8}*min({9}, {10}, {11})) = {7} * ({12}*min({13}, {14}, {15})) = {5}{16}{5}" , new string[]{ "~*s~" , "~*S~" , "~Unit1~" , "~symbol~" , "~*I~" , "~*B~" , NomenclatureEPSpliceCSA.DisplayName( 36 ) , DoubleExtension.ToSmartString( TimesFactor , DataType.UC_DOUBLE ) , NomenclatureEPSpliceCSA.DisplayName( 71 ) , NomenclatureEPSpliceCSA.DisplayName( 37 ) , NomenclatureEPSpliceCSA.DisplayName( 50 ) , NomenclatureEPSpliceCSA.DisplayName( 56 ) , DoubleExtension.ToSmartString( phi , DataType.UC_DOUBLE ) , DoubleExtension.ToSmartString( M_cthick , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( M_cint , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( M_cthin , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( Result , DataType.UC_FORCE , "{2}[" , "]{2}" ) } , "ASI DG24 Sec. 4.11.5" , EQuationPriority.EQMainEquation );
+				EqEquation.AddEquationToLog( "{6} = {7} * ({8}*min({9}, {10}, {11})) = {7} * ({12}*min({13}, {14}, {15})) = {5}{16}{5}" , new string[]{ "~*s~" , "~*S~" , "~Unit1~" , "~symbol~" , "~*I~" , "~*B~" , NomenclatureEPSpliceCSA.DisplayName( 36 ) , DoubleExtension.ToSmartString( TimesFactor , DataType.UC_DOUBLE ) , NomenclatureEPSpliceCSA.DisplayName( 71 ) , NomenclatureEPSpliceCSA.DisplayName( 37 ) , NomenclatureEPSpliceCSA.DisplayName( 50 ) , NomenclatureEPSpliceCSA.DisplayName( 56 ) , DoubleExtension.ToSmartString( phi , DataType.UC_DOUBLE ) , DoubleExtension.ToSmartString( M_cthick , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( M_cint , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( M_cthin , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( Result , DataType.UC_FORCE , "{2}[" , "]{2}" ) } , "ASI DG24 Sec. 4.11.5" , EQuationPriority.High );
 			}
 			else
 			{
-				EqEquation.AddEquationToLog( "{6} = {7}*min({8}, {9}, {10}) = {11}*min({12}, {13}, {14}) = {5}{15}{5}" , new string[]{ "~*s~" , "~*S~" , "~Unit1~" , "~symbol~" , "~*I~" , "~*B~" , NomenclatureEPSpliceCSA.DisplayName( 36 ) , NomenclatureEPSpliceCSA.DisplayName( 71 ) , NomenclatureEPSpliceCSA.DisplayName( 37 ) , NomenclatureEPSpliceCSA.DisplayName( 50 ) , NomenclatureEPSpliceCSA.DisplayName( 56 ) , DoubleExtension.ToSmartString( phi , DataType.UC_DOUBLE ) , DoubleExtension.ToSmartString( M_cthick , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( M_cint , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( M_cthin , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( Result , DataType.UC_FORCE , "{2}[" , "]{2}" ) } , "ASI DG24 Sec. 4.11.5" , EQuationPriority.EQMainEquation );
+				EqEquation.AddEquationToLog( "{6} = {7}*min({8}, {9}, {10}) = {11}*min({12}, {13}, {14}) = {5}{15}{5}" , new string[]{ "~*s~" , "~*S~" , "~Unit1~" , "~symbol~" , "~*I~" , "~*B~" , NomenclatureEPSpliceCSA.DisplayName( 36 ) , NomenclatureEPSpliceCSA.DisplayName( 71 ) , NomenclatureEPSpliceCSA.DisplayName( 37 ) , NomenclatureEPSpliceCSA.DisplayName( 50 ) , NomenclatureEPSpliceCSA.DisplayName( 56 ) , DoubleExtension.ToSmartString( phi , DataType.UC_DOUBLE ) , DoubleExtension.ToSmartString( M_cthick , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( M_cint , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( M_cthin , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( Result , DataType.UC_FORCE , "{2}[" , "]{2}" ) } , "ASI DG24 Sec. 4.11.5" , EQuationPriority.High );
 			}
 
 		}

@@ -6,7 +6,6 @@ using Bentley.GeometryNET;
 
 using MathExtensions;
 using CSAConnectionDesign.CSAS16_2014;
-using CSAConnectionDesign.CSAS16_2014.EquationSupport;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -25,11 +24,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 		{
 			if ( EqEquation.MustApplyTimesFactor( TimesFactor ) )
 			{
-				EqEquation.AddEquationToLog( "{6} = {7} * (({8} - {9})/({8} + {10})) = {7} * (({11} - {12})/({11} + {13})) = {5}{14}{5}" , new string[]{ "~*s~" , "~*S~" , "~Unit1~" , "~symbol~" , "~*I~" , "~*B~" , NomenclatureEPSpliceCSA.DisplayName( 49 ) , DoubleExtension.ToSmartString( TimesFactor , DataType.UC_DOUBLE ) , NomenclatureEPSpliceCSA.DisplayName( 76 ) , NomenclatureEPSpliceCSA.DisplayName( 53 ) , NomenclatureEPSpliceCSA.DisplayName( 7 ) , DoubleExtension.ToSmartString( d , DataType.UC_LENGTH , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( g_ep , DataType.UC_LENGTH , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( e_1 , DataType.UC_LENGTH , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( Result , DataType.UC_DOUBLE ) } , "ASI DG24 Sec. 4.11.5" , EQuationPriority.Last );
+				EqEquation.AddEquationToLog( "{6} = {7} * (({8} - {9})/({8} + {10})) = {7} * (({11} - {12})/({11} + {13})) = {5}{14}{5}" , new string[]{ "~*s~" , "~*S~" , "~Unit1~" , "~symbol~" , "~*I~" , "~*B~" , NomenclatureEPSpliceCSA.DisplayName( 49 ) , DoubleExtension.ToSmartString( TimesFactor , DataType.UC_DOUBLE ) , NomenclatureEPSpliceCSA.DisplayName( 76 ) , NomenclatureEPSpliceCSA.DisplayName( 53 ) , NomenclatureEPSpliceCSA.DisplayName( 7 ) , DoubleExtension.ToSmartString( d , DataType.UC_LENGTH , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( g_ep , DataType.UC_LENGTH , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( e_1 , DataType.UC_LENGTH , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( Result , DataType.UC_DOUBLE ) } , "ASI DG24 Sec. 4.11.5" , EQuationPriority.Low );
 			}
 			else
 			{
-				EqEquation.AddEquationToLog( "{6} = ({7} - {8})/({7} + {9}) = ({10} - {11})/({10} + {12}) = {5}{13}{5}" , new string[]{ "~*s~" , "~*S~" , "~Unit1~" , "~symbol~" , "~*I~" , "~*B~" , NomenclatureEPSpliceCSA.DisplayName( 49 ) , NomenclatureEPSpliceCSA.DisplayName( 76 ) , NomenclatureEPSpliceCSA.DisplayName( 53 ) , NomenclatureEPSpliceCSA.DisplayName( 7 ) , DoubleExtension.ToSmartString( d , DataType.UC_LENGTH , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( g_ep , DataType.UC_LENGTH , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( e_1 , DataType.UC_LENGTH , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( Result , DataType.UC_DOUBLE ) } , "ASI DG24 Sec. 4.11.5" , EQuationPriority.Last );
+				EqEquation.AddEquationToLog( "{6} = ({7} - {8})/({7} + {9}) = ({10} - {11})/({10} + {12}) = {5}{13}{5}" , new string[]{ "~*s~" , "~*S~" , "~Unit1~" , "~symbol~" , "~*I~" , "~*B~" , NomenclatureEPSpliceCSA.DisplayName( 49 ) , NomenclatureEPSpliceCSA.DisplayName( 76 ) , NomenclatureEPSpliceCSA.DisplayName( 53 ) , NomenclatureEPSpliceCSA.DisplayName( 7 ) , DoubleExtension.ToSmartString( d , DataType.UC_LENGTH , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( g_ep , DataType.UC_LENGTH , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( e_1 , DataType.UC_LENGTH , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( Result , DataType.UC_DOUBLE ) } , "ASI DG24 Sec. 4.11.5" , EQuationPriority.Low );
 			}
 
 		}

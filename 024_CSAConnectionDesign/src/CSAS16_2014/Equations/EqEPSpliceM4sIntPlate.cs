@@ -6,7 +6,6 @@ using Bentley.GeometryNET;
 
 using MathExtensions;
 using CSAConnectionDesign.CSAS16_2014;
-using CSAConnectionDesign.CSAS16_2014.EquationSupport;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -27,11 +26,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 		{
 			if ( EqEquation.MustApplyTimesFactor( TimesFactor ) )
 			{
-				EqEquation.AddEquationToLog( "{6} = {7} * (Min({8}, {9})) = {7} * (Min({10}, {11})) = {5}{12}{5}" , new string[]{ "~*s~" , "~*S~" , "~Unit1~" , "~symbol~" , "~*I~" , "~*B~" , NomenclatureEPSpliceCSA.DisplayName( 50 ) , DoubleExtension.ToSmartString( TimesFactor , DataType.UC_DOUBLE ) , NomenclatureEPSpliceCSA.DisplayName( 51 ) , NomenclatureEPSpliceCSA.DisplayName( 52 ) , DoubleExtension.ToSmartString( M_cint1 , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( M_cint2 , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( Result , DataType.UC_FORCE , "{2}[" , "]{2}" ) } , "ASI DG24 Sec. 4.11.5" , EQuationPriority.EQSubEquation );
+				EqEquation.AddEquationToLog( "{6} = {7} * (Min({8}, {9})) = {7} * (Min({10}, {11})) = {5}{12}{5}" , new string[]{ "~*s~" , "~*S~" , "~Unit1~" , "~symbol~" , "~*I~" , "~*B~" , NomenclatureEPSpliceCSA.DisplayName( 50 ) , DoubleExtension.ToSmartString( TimesFactor , DataType.UC_DOUBLE ) , NomenclatureEPSpliceCSA.DisplayName( 51 ) , NomenclatureEPSpliceCSA.DisplayName( 52 ) , DoubleExtension.ToSmartString( M_cint1 , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( M_cint2 , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( Result , DataType.UC_FORCE , "{2}[" , "]{2}" ) } , "ASI DG24 Sec. 4.11.5" , EQuationPriority.Low );
 			}
 			else
 			{
-				EqEquation.AddEquationToLog( "{6} = Min({7}, {8}) = Min({9}, {10}) = {5}{11}{5}" , new string[]{ "~*s~" , "~*S~" , "~Unit1~" , "~symbol~" , "~*I~" , "~*B~" , NomenclatureEPSpliceCSA.DisplayName( 50 ) , NomenclatureEPSpliceCSA.DisplayName( 51 ) , NomenclatureEPSpliceCSA.DisplayName( 52 ) , DoubleExtension.ToSmartString( M_cint1 , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( M_cint2 , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( Result , DataType.UC_FORCE , "{2}[" , "]{2}" ) } , "ASI DG24 Sec. 4.11.5" , EQuationPriority.EQSubEquation );
+				EqEquation.AddEquationToLog( "{6} = Min({7}, {8}) = Min({9}, {10}) = {5}{11}{5}" , new string[]{ "~*s~" , "~*S~" , "~Unit1~" , "~symbol~" , "~*I~" , "~*B~" , NomenclatureEPSpliceCSA.DisplayName( 50 ) , NomenclatureEPSpliceCSA.DisplayName( 51 ) , NomenclatureEPSpliceCSA.DisplayName( 52 ) , DoubleExtension.ToSmartString( M_cint1 , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( M_cint2 , DataType.UC_FORCE , "{2}[" , "]{2}" ) , DoubleExtension.ToSmartString( Result , DataType.UC_FORCE , "{2}[" , "]{2}" ) } , "ASI DG24 Sec. 4.11.5" , EQuationPriority.Low );
 			}
 
 		}

@@ -54,7 +54,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					d.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					t.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
-				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.FORCE_DISPLAY_EQUATION);
+				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.High);
 			}
 			else
 			{
@@ -90,7 +90,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					d.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					t.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
-				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.FORCE_DISPLAY_EQUATION);
+				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.High);
 			}
 		}
 

@@ -33,7 +33,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					e_1prima.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					e_2.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}")
-				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.NORMAL);
+				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -53,7 +53,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					e_1prima.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					e_2.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}")
-				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.NORMAL);
+				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.Medium);
 			}
 		}
 

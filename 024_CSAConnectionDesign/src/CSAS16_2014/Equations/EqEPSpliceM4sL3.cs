@@ -38,7 +38,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					e_1prima.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					k_ep.ToSmartString(DataType.STRING_DEFAULT),
 					Result.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}")
-				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.NORMAL);
+				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -62,7 +62,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					e_1prima.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					k_ep.ToSmartString(DataType.STRING_DEFAULT),
 					Result.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}")
-				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.NORMAL);
+				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.Medium);
 			}
 		}
 

@@ -41,7 +41,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					e_2.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					d_prima.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}")
-				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.NORMAL);
+				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -67,7 +67,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					e_2.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					d_prima.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}")
-				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.NORMAL);
+				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.Medium);
 			}
 		}
 

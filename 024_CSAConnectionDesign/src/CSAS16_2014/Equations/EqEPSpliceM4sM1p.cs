@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					f_pl.ToSmartString(DataType.STRESS_OR_STRENGTH, "{2}[", "]{2}"),
 					l_1.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
-				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.NORMAL);
+				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -52,7 +52,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					f_pl.ToSmartString(DataType.STRESS_OR_STRENGTH, "{2}[", "]{2}"),
 					l_1.ToSmartString(DataType.INLINE_LENGTH, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
-				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.NORMAL);
+				}, "ASI DG24 Sec. 4.11.5", EQuationPriority.Medium);
 			}
 		}
 

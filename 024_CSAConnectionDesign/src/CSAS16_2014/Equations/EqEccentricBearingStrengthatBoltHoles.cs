@@ -31,22 +31,21 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Variables.R_n_eccentric),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_n_eccentric),
                         // 6
-                        ToSmartString(TimesFactor),
+                        DoubleExtension.ToSmartString(TimesFactor),
                         // 7 (Without DataType, the values have the number of decimals set by the user)
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Variables.PhiOmega),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega),
                         // 8
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Variables.C), // 9
-                        EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Variables.r_n_eccentric_bolt), // 10
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Variables.r_n_eccentric_bm),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.C), // 9
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.r_n_eccentric_bolt), // 10
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.r_n_eccentric_bm),
                         // 11
-                        ToSmartString(PhiOmega), // 12
-                        ToSmartString(C), // 13
-                        ToSmartString(r_n1, DataType.Force, "{2}[", "]{2}"), // 14
-                        ToSmartString(r_n2, DataType.Force, "{2}[", "]{2}"), // 15
-                        ToSmartString(Result, DataType.Force, "{2}[", "]{2}") // 16
+                        DoubleExtension.ToSmartString(PhiOmega), // 12
+                        DoubleExtension.ToSmartString(C), // 13
+                        DoubleExtension.ToSmartString(r_n1, DataType.Force, "{2}[", "]{2}"), // 14
+                        DoubleExtension.ToSmartString(r_n2, DataType.Force, "{2}[", "]{2}"), // 15
+                        DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") // 16
                     },
                     "AISC p. 7-18", EQuationPriority.Low);
             else
@@ -60,20 +59,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Variables.R_n_eccentric),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_n_eccentric),
                         // 6
-                        EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Variables.PhiOmega), // 7
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Variables.C), // 8
-                        EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Variables.r_n_eccentric_bolt), // 9
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Variables.r_n_eccentric_bm),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega), // 7
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.C), // 8
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.r_n_eccentric_bolt), // 9
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.r_n_eccentric_bm),
                         // 10
-                        ToSmartString(PhiOmega), // 11
-                        ToSmartString(C), // 12
-                        ToSmartString(r_n1, DataType.Force, "{2}[", "]{2}"), // 13
-                        ToSmartString(r_n2, DataType.Force, "{2}[", "]{2}"), // 14
-                        ToSmartString(Result, DataType.Force, "{2}[", "]{2}") // 15
+                        DoubleExtension.ToSmartString(PhiOmega), // 11
+                        DoubleExtension.ToSmartString(C), // 12
+                        DoubleExtension.ToSmartString(r_n1, DataType.Force, "{2}[", "]{2}"), // 13
+                        DoubleExtension.ToSmartString(r_n2, DataType.Force, "{2}[", "]{2}"), // 14
+                        DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") // 15
                     },
                     "AISC p. 7-18", EQuationPriority.Low);
         }

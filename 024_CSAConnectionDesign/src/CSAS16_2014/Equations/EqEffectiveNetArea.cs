@@ -26,13 +26,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.Variables.Ae), // 6
-                        ToSmartString(TimesFactor), // 7 (Without DataType, the values have the number of decimals set by the user)
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.Variables.A_n), // 8
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.Variables.U), // 9
-                        ToSmartString(A_net, DataType.AreaSquareInch, "{2}[", "]{2}"), // 10
-                        ToSmartString(U), // 11
-                        ToSmartString(Result, DataType.AreaSquareInch, "{2}[", "]{2}") // 12
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.Ae), // 6
+                        DoubleExtension.ToSmartString(TimesFactor), // 7 (Without DataType, the values have the number of decimals set by the user)
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.A_n), // 8
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.U), // 9
+                        DoubleExtension.ToSmartString(A_net, DataType.AreaSquareInch, "{2}[", "]{2}"), // 10
+                        DoubleExtension.ToSmartString(U), // 11
+                        DoubleExtension.ToSmartString(Result, DataType.AreaSquareInch, "{2}[", "]{2}") // 12
                     },
                     "AISC 360 Eq. D3-1", EQuationPriority.Medium);
             else
@@ -46,12 +46,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.Variables.Ae), // 6
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.Variables.A_n), // 7
-                        NomenclatureBracing.DisplayName(NomenclatureBracing.Variables.U), // 8
-                        ToSmartString(A_net, DataType.AreaSquareInch, "{2}[", "]{2}"), // 9
-                        ToSmartString(U), // 10
-                        ToSmartString(Result, DataType.AreaSquareInch, "{2}[", "]{2}") // 11
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.Ae), // 6
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.A_n), // 7
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.U), // 8
+                        DoubleExtension.ToSmartString(A_net, DataType.AreaSquareInch, "{2}[", "]{2}"), // 9
+                        DoubleExtension.ToSmartString(U), // 10
+                        DoubleExtension.ToSmartString(Result, DataType.AreaSquareInch, "{2}[", "]{2}") // 11
                     },
                     "AISC 360 Eq. D3-1", EQuationPriority.Medium);
         }

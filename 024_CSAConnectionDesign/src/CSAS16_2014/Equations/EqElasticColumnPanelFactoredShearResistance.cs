@@ -2,13 +2,6 @@ using General.Core;
 
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
-using StrDepUtility.LogsAndDrawings;
-using ConnectionDesignFramework.CodeCheck;
-using ConnectionDesignFramework.CodeCheckNomenclature;
-using ConnectionDesignFramework.FE;
-using ConnectionDesignFramework.ProgramSettings;
-using General.Units;
-using ConnectionDesignFramework.Base;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -31,10 +24,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 
 				AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					NomenclatureColumnPanel.DisplayName(EClmPProp.Vup), _TimesFactor,
-					NomenclatureColumnPanel.DisplayName(EClmPProp.phi), NomenclatureColumnPanel.DisplayName(EClmPProp.Aw),
-					NomenclatureColumnPanel.DisplayName(EClmPProp.Fs), _phi, _A_w, _F_s, _Result },
-					"Cl. 13.4.1.1");
+					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.Vup), _TimesFactor,
+					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.phi), NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.Aw),
+					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.Fs), _phi, _A_w, _F_s, _Result },
+					"Cl. 13.4.1.1", EQuationPriority.Low);
 			}
 			else
 			{
@@ -45,10 +38,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 
 				AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					NomenclatureColumnPanel.DisplayName(EClmPProp.Vup),
-					NomenclatureColumnPanel.DisplayName(EClmPProp.phi), NomenclatureColumnPanel.DisplayName(EClmPProp.Aw),
-					NomenclatureColumnPanel.DisplayName(EClmPProp.Fs), _phi, _A_w, _F_s, _Result },
-					"Cl. 13.4.1.1");
+					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.Vup),
+					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.phi), NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.Aw),
+					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.Fs), _phi, _A_w, _F_s, _Result },
+					"Cl. 13.4.1.1", EQuationPriority.Low);
 			}
 		}
 

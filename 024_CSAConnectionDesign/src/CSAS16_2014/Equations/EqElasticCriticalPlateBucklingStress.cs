@@ -3,14 +3,7 @@ using General.Core;
 
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
-using StrDepUtility.LogsAndDrawings;
-using ConnectionDesignFramework.CodeCheck;
-using ConnectionDesignFramework.CodeCheckNomenclature;
-using ConnectionDesignFramework.FE;
-using ConnectionDesignFramework.ProgramSettings;
-using General.Units;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Base;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -30,10 +23,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				string _w = w.ToSmartString(DataType.BigLength, "{2}[", "]{2}");
 				string _Result = Result.ToSmartString(DataType.Stress, "{2}[", "]{2}");
 
-				AddEquationToLog("{6} = {7} * (((18000 {2}[MPa]{2})*{8})/({9}/{10}){1}2{1}) = {7} * (((18000 {2}[MPa]{2})*{11})/({12}/{13}){1}2{1}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(EClmPProp.F_cre), _TimesFactor,
-					NomenclatureColumnPanel.DisplayName(EClmPProp.k_v), 
-					NomenclatureColumnPanel.DisplayName(EClmPProp.h), NomenclatureColumnPanel.DisplayName(EClmPProp.w),
-					_k_v, _h, _w, _Result }, "Cl. 13.4.1.1", EQuationPriority.HighImportance);
+				AddEquationToLog("{6} = {7} * (((18000 {2}[MPa]{2})*{8})/({9}/{10}){1}2{1}) = {7} * (((18000 {2}[MPa]{2})*{11})/({12}/{13}){1}2{1}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.F_cre), _TimesFactor,
+					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.k_v), 
+					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.h), NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.w),
+					_k_v, _h, _w, _Result }, "Cl. 13.4.1.1", EQuationPriority.High);
 			}
 			else
 			{
@@ -42,10 +35,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				string _w = w.ToSmartString(DataType.BigLength, "{2}[", "]{2}");
 				string _Result = Result.ToSmartString(DataType.Stress, "{2}[", "]{2}");
 
-				AddEquationToLog("{6} = ((18000 {2}[MPa]{2})*{7})/({8}/{9}){1}2{1} = ((18000 {2}[MPa]{2})*{10})/({11}/{12}){1}2{1} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(EClmPProp.F_cre),
-					NomenclatureColumnPanel.DisplayName(EClmPProp.k_v),
-					NomenclatureColumnPanel.DisplayName(EClmPProp.h), NomenclatureColumnPanel.DisplayName(EClmPProp.w),
-					_k_v, _h, _w, _Result }, "Cl. 13.4.1.1", EQuationPriority.HighImportance);
+				AddEquationToLog("{6} = ((18000 {2}[MPa]{2})*{7})/({8}/{9}){1}2{1} = ((18000 {2}[MPa]{2})*{10})/({11}/{12}){1}2{1} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.F_cre),
+					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.k_v),
+					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.h), NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.w),
+					_k_v, _h, _w, _Result }, "Cl. 13.4.1.1", EQuationPriority.High);
 			}
 		}
 

@@ -3,13 +3,6 @@ using General.Core;
 
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
-using StrDepUtility.LogsAndDrawings;
-using ConnectionDesignFramework.CodeCheck;
-using ConnectionDesignFramework.CodeCheckNomenclature;
-using ConnectionDesignFramework.FE;
-using ConnectionDesignFramework.ProgramSettings;
-using General.Units;
-using ConnectionDesignFramework.Base;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -30,8 +23,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 
 				AddEquationToLog("{6} = {7} * (5.34 + (4)/({8}){1}2{1}) = {7} * (5.34 + (4)/({9}){1}2{1}) = {5}{10}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					NomenclatureColumnPanel.DisplayName(EClmPProp.k_v), _TimesFactor,
-					NomenclatureColumnPanel.DisplayName(EClmPProp.a), _aspect_ratio, _Result }, "Cl. 13.4.1.1", EQuationPriority.HighImportance);
+					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.k_v), _TimesFactor,
+					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.a), _aspect_ratio, _Result }, "Cl. 13.4.1.1", EQuationPriority.High);
 			}
 			else
 			{
@@ -40,8 +33,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 
 				AddEquationToLog("{6} = 5.34 + (4)/({7}){1}2{1} = 5.34 + (4)/({8}){1}2{1} = {5}{9}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					NomenclatureColumnPanel.DisplayName(EClmPProp.k_v),
-					NomenclatureColumnPanel.DisplayName(EClmPProp.a), _aspect_ratio, _Result }, "Cl. 13.4.1.1", EQuationPriority.HighImportance);
+					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.k_v),
+					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.a), _aspect_ratio, _Result }, "Cl. 13.4.1.1", EQuationPriority.High);
 			}
 		}
 

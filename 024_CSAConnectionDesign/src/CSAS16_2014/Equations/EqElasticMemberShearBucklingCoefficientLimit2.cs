@@ -2,14 +2,7 @@ using General.Core;
 
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
-using StrDepUtility.LogsAndDrawings;
-using ConnectionDesignFramework.CodeCheck;
-using ConnectionDesignFramework.CodeCheckNomenclature;
-using ConnectionDesignFramework.FE;
-using ConnectionDesignFramework.ProgramSettings;
-using General.Units;
 using MathExtensions;
-using ConnectionDesignFramework.Base;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -25,9 +18,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 			string _h = h.ToSmartString(DataType.BigLength, "{2}[", "]{2}");
 			string _Result = Result.ToString();
 
-			AddEquationToLog("{6} = {7}/{8}>=1 = {9}/{10}>=1 = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(EClmPProp.Limit2),
-				NomenclatureColumnPanel.DisplayName(EClmPProp.a), NomenclatureColumnPanel.DisplayName(EClmPProp.h),
-				_a, _h, _Result }, "Cl. 13.4.1.1", EQuationPriority.HighImportance);
+			AddEquationToLog("{6} = {7}/{8}>=1 = {9}/{10}>=1 = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.Limit2),
+				NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.a), NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.h),
+				_a, _h, _Result }, "Cl. 13.4.1.1", EQuationPriority.High);
 		}
 
 		static public bool Calc(double a, double h)

@@ -22,16 +22,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                               "~symbol~",
                               "~*I~",
                               "~*B~",
-                              NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_slender_unstiffened_rho_a_lim2),
-                              NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_h_over_tw),
-                              NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_Ky),
-                              NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_Fy),
+                              NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_slender_unstiffened_rho_a_lim2),
+                              NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_h_over_tw),
+                              NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_Ky),
+                              NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_Fy),
                               WidthThick_ratio.ToSmartString(),
                               k_v.ToSmartString(),
                               F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                               Result.ToString()},
                 "Cl. 13.4.1.1",
-                EQuationPriority.ThirdPriority);
+                EQuationPriority.Low);
         }
 
         public static bool Calc(double WidthThick_ratio, double k_v, double F_y)

@@ -22,17 +22,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                   "~symbol~",
                                   "~*I~",
                                   "~*B~",
-                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_tau_v),
+                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_tau_v),
                                   TimesFactor.ToSmartString(),
-                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_F_cri),
-                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_k_a),
-                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_Fy),
+                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_F_cri),
+                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_k_a),
+                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_Fy),
                                   F_cri.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                   k_a.ToSmartString(),
                                   F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                   Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")},
                     "Cl. 13.4.1.1",
-                    EQuationPriority.ThirdPriority);
+                    EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = {7} + {8}*(0.50*{9} - 0.866*{7}) = {10} + {11}*(0.50*{12} - 0.866*{10}) = {5}{13}{5}",
@@ -42,16 +42,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                   "~symbol~",
                                   "~*I~",
                                   "~*B~",
-                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_tau_v),
-                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_F_cri),
-                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_k_a),
-                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_Fy),
+                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_tau_v),
+                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_F_cri),
+                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_k_a),
+                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_Fy),
                                   F_cri.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                   k_a.ToSmartString(),
                                   F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                   Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")},
                     "Cl. 13.4.1.1",
-                    EQuationPriority.ThirdPriority);
+                    EQuationPriority.Low);
         }
 
         /// <summary>

@@ -21,13 +21,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                   "~symbol~",
                                   "~*I~",
                                   "~*B~",
-                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_tau_v),
+                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_tau_v),
                                   TimesFactor.ToSmartString(),
-                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_Fy),
+                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_Fy),
                                   F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                   Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")},
                     "Cl. 13.4.1.1",
-                    EQuationPriority.ThirdPriority);
+                    EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = 0.66*{7} = 0.66*{8} = {5}{9}{5}",
@@ -37,12 +37,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                   "~symbol~",
                                   "~*I~",
                                   "~*B~",
-                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_tau_v),
-                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_Fy),
+                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_tau_v),
+                                  NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_Fy),
                                   F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                   Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")},
                     "Cl. 13.4.1.1",
-                    EQuationPriority.ThirdPriority);
+                    EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double F_y)

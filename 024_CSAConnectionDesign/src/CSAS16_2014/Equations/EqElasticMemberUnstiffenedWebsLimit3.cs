@@ -22,14 +22,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                               "~symbol~",
                               "~*I~",
                               "~*B~",
-                              NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_rho_v_lim_crip),
-                              NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_h_over_tw),
-                              NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanelType.BeamWeb_Fy),
+                              NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_rho_v_lim_crip),
+                              NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_h_over_tw),
+                              NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.BeamWeb_Fy),
                               WidthThick_ratio.ToSmartString(),
                               F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                               Result.ToString()},
                 "Cl. 13.4.1.1",
-                EQuationPriority.ThirdPriority);
+                EQuationPriority.Low);
         }
 
         public static bool Calc(double WidthThick_ratio, double F_y)

@@ -33,10 +33,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ((961200 {2}[MPa]{2})/(({8}/{9}){1}(1/2){1})) = {7} * ((961200 {2}[MPa]{2})/(({10}/{11}){1}(1/2){1})) = {5}{12}{5}",
-                    new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(11), TimesFactor.ToSmartString(DataType.Factor), NomenclatureColumnPanel.DisplayName(14), NomenclatureColumnPanel.DisplayName(37), h.ToSmartString(DataType.Length, "{2}[", "]{2}"), w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, "Cl. 13.4.1.1", EQuationPriority.Important);
+                    new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(11), TimesFactor.ToSmartString(DataType.Factor), NomenclatureColumnPanel.DisplayName(14), NomenclatureColumnPanel.DisplayName(37), h.ToSmartString(DataType.Length, "{2}[", "]{2}"), w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, "Cl. 13.4.1.1", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = (961200 {2}[MPa]{2})/(({7}/{8}){1}(1/2){1}) = (961200 {2}[MPa]{2})/(({9}/{10}){1}(1/2){1}) = {5}{11}{5}",
-                    new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(11), NomenclatureColumnPanel.DisplayName(14), NomenclatureColumnPanel.DisplayName(37), h.ToSmartString(DataType.Length, "{2}[", "]{2}"), w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, "Cl. 13.4.1.1", EQuationPriority.Important);
+                    new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(11), NomenclatureColumnPanel.DisplayName(14), NomenclatureColumnPanel.DisplayName(37), h.ToSmartString(DataType.Length, "{2}[", "]{2}"), w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, "Cl. 13.4.1.1", EQuationPriority.High);
         }
 
         /// <summary> 

@@ -29,13 +29,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Variables.Radious_x), // 6
-                        ToSmartString(TimesFactor), // 7 (Without DataType, the values have the number of decimals set by the user)
-                        EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Variables.D_outer), // 8
-                        ToSmartString(D, DataType.LengthInch, "{2}[", "]{2}"), // 9
-                        ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 10
+                        EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.Radious_x), // 6
+                        DoubleExtension.ToSmartString(TimesFactor), // 7 (Without DataType, the values have the number of decimals set by the user)
+                        EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.D_outer), // 8
+                        DoubleExtension.ToSmartString(D, DataType.LengthInch, "{2}[", "]{2}"), // 9
+                        DoubleExtension.ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 10
                     },
                     "ASI DG25 Sec. 3.11.5", EQuationPriority.High);
             else
@@ -49,12 +47,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Variables.Radious_x), // 6
-                        EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Variables.D_outer), // 7
-                        ToSmartString(D, DataType.LengthInch, "{2}[", "]{2}"), // 8
-                        ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 9
+                        EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.Radious_x), // 6
+                        EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.D_outer), // 7
+                        DoubleExtension.ToSmartString(D, DataType.LengthInch, "{2}[", "]{2}"), // 8
+                        DoubleExtension.ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 9
                     },
                     "ASI DG25 Sec. 3.11.5", EQuationPriority.High);
         }

@@ -30,16 +30,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Variables.Radious_y), // 6
-                        ToSmartString(TimesFactor), // 7 (Without DataType, the values have the number of decimals set by the user)
-                        EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Variables.D_outer), // 8
-                        EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Variables.alpha_c2), // 9
-                        ToSmartString(D, DataType.LengthInch, "{2}[", "]{2}"), // 10
-                        ToSmartString(alpha), // 11
-                        ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 12
+                        EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.Radious_y), // 6
+                        DoubleExtension.ToSmartString(TimesFactor), // 7 (Without DataType, the values have the number of decimals set by the user)
+                        EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.D_outer), // 8
+                        EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.alpha_c2), // 9
+                        DoubleExtension.ToSmartString(D, DataType.LengthInch, "{2}[", "]{2}"), // 10
+                        DoubleExtension.ToSmartString(alpha), // 11
+                        DoubleExtension.ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 12
                     },
                     "ASI DG25 Sec. 3.11.5", EQuationPriority.High);
             else
@@ -53,15 +50,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Variables.Radious_y), // 6 
-                        EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Variables.D_outer), // 7
-                        EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Variables.alpha_c2), // 8
-                        ToSmartString(D, DataType.LengthInch, "{2}[", "]{2}"), // 9
-                        ToSmartString(alpha), // 10
-                        ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 11
+                        EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.Radious_y), // 6 
+                        EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.D_outer), // 7
+                        EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.alpha_c2), // 8
+                        DoubleExtension.ToSmartString(D, DataType.LengthInch, "{2}[", "]{2}"), // 9
+                        DoubleExtension.ToSmartString(alpha), // 10
+                        DoubleExtension.ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 11
                     },
                     "ASI DG25 Sec. 3.11.5", EQuationPriority.High);
         }

@@ -25,15 +25,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Variables.rho_c1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.rho_c1),
                         // 6
-                        ToSmartString(
+                        DoubleExtension.ToSmartString(
                             TimesFactor), // 7 (Without DataType, the values have the number of decimals set by the user)
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Variables.a), // 8
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Variables.d), // 9
-                        ToSmartString(a, DataType.LengthInch, "{2}[", "]{2}"), // 10
-                        ToSmartString(d, DataType.LengthInch, "{2}[", "]{2}"), // 11
-                        ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 12
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a), // 8
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d), // 9
+                        DoubleExtension.ToSmartString(a, DataType.LengthInch, "{2}[", "]{2}"), // 10
+                        DoubleExtension.ToSmartString(d, DataType.LengthInch, "{2}[", "]{2}"), // 11
+                        DoubleExtension.ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 12
                     },
                     "", EQuationPriority.High);
             else
@@ -47,13 +47,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~symbol~", // 3, variable does not appear
                         "~*I~", // 4, variable does not appear
                         "~*B~", // 5
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Variables.rho_c1),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.rho_c1),
                         // 6
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Variables.a), // 7
-                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Variables.d), // 8
-                        ToSmartString(a, DataType.LengthInch, "{2}[", "]{2}"), // 9
-                        ToSmartString(d, DataType.LengthInch, "{2}[", "]{2}"), // 10
-                        ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 11
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a), // 7
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d), // 8
+                        DoubleExtension.ToSmartString(a, DataType.LengthInch, "{2}[", "]{2}"), // 9
+                        DoubleExtension.ToSmartString(d, DataType.LengthInch, "{2}[", "]{2}"), // 10
+                        DoubleExtension.ToSmartString(Result, DataType.LengthInch, "{2}[", "]{2}") // 11
                     },
                     "", EQuationPriority.High);
         }

@@ -14,11 +14,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * ({8} - ({9}/2)) = {7} * ({10} - ({11}/2)) = {5}{12}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.Cb), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.b_1), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.d_0), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.Top);
+				AddEquationToLog("{6} = {7} * ({8} - ({9}/2)) = {7} * ({10} - ({11}/2)) = {5}{12}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Cb), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_1), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_0), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7} - ({8}/2) = {9} - ({10}/2) = {5}{11}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.Cb), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.b_1), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.d_0), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.Top);
+				AddEquationToLog("{6} = {7} - ({8}/2) = {9} - ({10}/2) = {5}{11}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Cb), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_1), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_0), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.High);
 			}
 		}
 		public static double Calc(double TimesFactor, double b, double d_0)

@@ -26,21 +26,21 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 new string[11]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSWeldLength.Symbols.WeldLength), 
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.WeldLength), 
                     DoubleExtension.ToSmartString(TimesFactor, DataType.None),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSWeldLength.Symbols.D),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.D),
                     DoubleExtension.ToSmartString(D, DataType.Length, "{2}[", "]{2}"),  DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                }, "", EQuationPriority.Three);
+                }, "", EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = π*{7} = π*{8} = {5}{9}{5}",
                     new string[10]
                     {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                       Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSWeldLength.Symbols.WeldLength),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSWeldLength.Symbols.D),
+                       Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.WeldLength),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.D),
                     DoubleExtension.ToSmartString(D, DataType.Length, "{2}[", "]{2}"),  DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                  }, "", EQuationPriority.Three);
+                  }, "", EQuationPriority.Low);
         }
 
       #endregion

@@ -15,11 +15,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * (ln({8}/{9})) = {7} * (ln({10}/{11})) = {5}{12}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.CSAk1), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.r), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.CSAr_CHSPlate), r_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.None)}, "AISC DG. 24 p.52", EQuationPriority.Top);
+				AddEquationToLog("{6} = {7} * (ln({8}/{9})) = {7} * (ln({10}/{11})) = {5}{12}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CSAk1), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.r), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CSAr_CHSPlate), r_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.None)}, "AISC DG. 24 p.52", EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog("{6} = ln({7}/{8}) = ln({9}/{10}) = {5}{11}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.CSAk1), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.r), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.CSAr_CHSPlate), r_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.None)}, "AISC DG. 24 p.52", EQuationPriority.Top);
+				AddEquationToLog("{6} = ln({7}/{8}) = ln({9}/{10}) = {5}{11}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CSAk1), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.r), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CSAr_CHSPlate), r_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.None)}, "AISC DG. 24 p.52", EQuationPriority.High);
 			}
 		}
 		public static double Calc(double TimesFactor, double r_2, double r_3)

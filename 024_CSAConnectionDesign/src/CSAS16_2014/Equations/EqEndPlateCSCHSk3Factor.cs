@@ -14,11 +14,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * ({8} + 2.0) = {7} * ({9} + 2.0) = {5}{10}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.CSAk3), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.CSAk1), k_1plate.ToSmartString(DataType.None), Result.ToSmartString(DataType.None)}, "AISC DG. 24 p.52", EQuationPriority.Top);
+				AddEquationToLog("{6} = {7} * ({8} + 2.0) = {7} * ({9} + 2.0) = {5}{10}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CSAk3), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CSAk1), k_1plate.ToSmartString(DataType.None), Result.ToSmartString(DataType.None)}, "AISC DG. 24 p.52", EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7} + 2.0 = {8} + 2.0 = {5}{9}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.CSAk3), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.CSAk1), k_1plate.ToSmartString(DataType.None), Result.ToSmartString(DataType.None)}, "AISC DG. 24 p.52", EQuationPriority.Top);
+				AddEquationToLog("{6} = {7} + 2.0 = {8} + 2.0 = {5}{9}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CSAk3), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CSAk1), k_1plate.ToSmartString(DataType.None), Result.ToSmartString(DataType.None)}, "AISC DG. 24 p.52", EQuationPriority.High);
 			}
 		}
 		public static double Calc(double TimesFactor, double k_1plate)

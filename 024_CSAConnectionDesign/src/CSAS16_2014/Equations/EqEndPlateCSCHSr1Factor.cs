@@ -14,11 +14,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * ({8}/2.0 + 2.0*{9}) = {7} * ({10}/2.0 + 2.0*{11}) = {5}{12}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.CSAr1), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.CSAD), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.b_1), D.ToSmartString(DataType.Length, "{2}[", "]{2}"), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "AISC DG. 24 p.52", EQuationPriority.Top);
+				AddEquationToLog("{6} = {7} * ({8}/2.0 + 2.0*{9}) = {7} * ({10}/2.0 + 2.0*{11}) = {5}{12}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CSAr1), TimesFactor.ToSmartString(DataType.None), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CSAD), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_1), D.ToSmartString(DataType.Length, "{2}[", "]{2}"), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "AISC DG. 24 p.52", EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7}/2.0 + 2.0*{8} = {9}/2.0 + 2.0*{10} = {5}{11}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.CSAr1), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.CSAD), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Enum.b_1), D.ToSmartString(DataType.Length, "{2}[", "]{2}"), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "AISC DG. 24 p.52", EQuationPriority.Top);
+				AddEquationToLog("{6} = {7}/2.0 + 2.0*{8} = {9}/2.0 + 2.0*{10} = {5}{11}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CSAr1), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.CSAD), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_1), D.ToSmartString(DataType.Length, "{2}[", "]{2}"), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "AISC DG. 24 p.52", EQuationPriority.High);
 			}
 		}
 		public static double Calc(double TimesFactor, double D, double b)

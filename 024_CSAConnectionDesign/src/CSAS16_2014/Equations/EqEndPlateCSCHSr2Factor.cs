@@ -27,19 +27,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 "{6} = {7} * ({8}/2.0 + {9}) = {7} * ({10}/2.0 + {11}) = {5}{12}{5}",
                 new string[13]
                 {
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSr2Factor.Symbols.r2),
-                    DoubleExtension.ToSmartString(TimesFactor, DataType.None), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSr2Factor.Symbols.D),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSr2Factor.Symbols.b), DoubleExtension.ToSmartString(D, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(b, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                }, "AISC DG. 24 p.52", EQuationPriority.Three);
+                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.r2),
+                    DoubleExtension.ToSmartString(TimesFactor, DataType.None), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.D),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b), DoubleExtension.ToSmartString(D, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(b, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
+                }, "AISC DG. 24 p.52", EQuationPriority.Low);
             else
               AddEquationToLog(
                   "{6} = {7}/2.0 + {8} = {9}/2.0 + {10} = {5}{11}{5}",
                   new string[12]
                   {
-                      "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSr2Factor.Symbols.r2),
-                      Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSr2Factor.Symbols.D),
-                      Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSr2Factor.Symbols.b), DoubleExtension.ToSmartString(D, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(b, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                  }, "AISC DG. 24 p.52", EQuationPriority.Three);
+                      "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.r2),
+                      Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.D),
+                      Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b), DoubleExtension.ToSmartString(D, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(b, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
+                  }, "AISC DG. 24 p.52", EQuationPriority.Low);
         }
       #endregion
 

@@ -24,20 +24,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 new string[13]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSr3Factor.Symbols.r3),
-                    DoubleExtension.ToSmartString(TimesFactor, DataType.None), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSr3Factor.Symbols.D),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSr3Factor.Symbols.t), DoubleExtension.ToSmartString(D, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                  }, "AISC DG. 24 p.52", EQuationPriority.Three);
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.r3),
+                    DoubleExtension.ToSmartString(TimesFactor, DataType.None), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.D),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t), DoubleExtension.ToSmartString(D, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
+                  }, "AISC DG. 24 p.52", EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = ({7} - {8})/2.0 = ({9} - {10})/2.0 = {5}{11}{5}",
                     new string[12]
                     {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                       Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSr3Factor.Symbols.r3),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSr3Factor.Symbols.D),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSCHSr3Factor.Symbols.t), DoubleExtension.ToSmartString(D, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                  }, "AISC DG. 24 p.52", EQuationPriority.Three);
+                       Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.r3),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.D),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t), DoubleExtension.ToSmartString(D, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
+                  }, "AISC DG. 24 p.52", EQuationPriority.Low);
         }
 
       #endregion

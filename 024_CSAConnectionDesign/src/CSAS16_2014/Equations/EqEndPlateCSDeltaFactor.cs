@@ -24,20 +24,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 new string[13]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSDeltaFactor.Symbols.Delta), DoubleExtension.ToSmartString(TimesFactor, DataType.None),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSDeltaFactor.Symbols.d_0), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSDeltaFactor.Symbols.p),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Delta), DoubleExtension.ToSmartString(TimesFactor, DataType.None),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_0), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p),
                     DoubleExtension.ToSmartString(d_0, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(p, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.None)
-                   }, "AISC DG. 24 p.53", EQuationPriority.Three);
+                   }, "AISC DG. 24 p.53", EQuationPriority.Low);
             else
               AddEquationToLog(
                   "{6} = 1.0 - {7}/{8} = 1.0 - {9}/{10} = {5}{11}{5}",
                   new string[12]
                   {
                       "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                      Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSDeltaFactor.Symbols.Delta), 
-                      Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSDeltaFactor.Symbols.d_0), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSDeltaFactor.Symbols.p),
+                      Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Delta), 
+                      Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_0), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p),
                       DoubleExtension.ToSmartString(d_0, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(p, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.None)
-                  }, "AISC DG. 24 p.53", EQuationPriority.Three);
+                  }, "AISC DG. 24 p.53", EQuationPriority.Low);
         }
 
       #endregion

@@ -14,7 +14,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 
         /// <summary>
         /// Display names come from EqEndPlateCSSixBoltsAlpha.Symbols, so renaming symbols there
-        /// changes this report. This entry is logged at EQuationPriority.One with an empty
+        /// changes this report. This entry is logged at EQuationPriority.High with an empty
         /// reference.
         /// </summary>
         private static void WriteToLog(
@@ -33,28 +33,28 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 new string[21]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSSixBoltsAlpha.Symbols.Alpha),
-                    DoubleExtension.ToSmartString(TimesFactor, DataType.None), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSSixBoltsAlpha.Symbols.P),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSSixBoltsAlpha.Symbols.Pry), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSSixBoltsAlpha.Symbols.t),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSSixBoltsAlpha.Symbols.N_bolts), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSSixBoltsAlpha.Symbols.T_avail),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSSixBoltsAlpha.Symbols.DeltaPrying),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Alpha),
+                    DoubleExtension.ToSmartString(TimesFactor, DataType.None), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Pry), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_bolts), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T_avail),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DeltaPrying),
                     DoubleExtension.ToSmartString(P_r, DataType.Force, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t_pmin, DataType.Length, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(t, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(N_bolts, DataType.None), DoubleExtension.ToSmartString(T_avail, DataType.Force, "{2}[", "]{2}"), DoubleExtension.ToSmartString(DeltaPrying, DataType.None), DoubleExtension.ToSmartString(Result, DataType.None)
-                 }, "", EQuationPriority.One);
+                 }, "", EQuationPriority.High);
             else
                 AddEquationToLog(
                     "{6} = Max((({7}*({8}/{9}){1}2{1})/({10}*{11}) - 1)*(1/{12}), 0.0) = Max((({13}*({14}/{15}){1}2{1})/({16}*{17}) - 1)*(1/{18}), 0.0) = {5}{19}{5}",
                     new string[20]
                     {
                   "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                     Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSSixBoltsAlpha.Symbols.Alpha), 
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSSixBoltsAlpha.Symbols.P),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSSixBoltsAlpha.Symbols.Pry), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSSixBoltsAlpha.Symbols.t),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSSixBoltsAlpha.Symbols.N_bolts), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSSixBoltsAlpha.Symbols.T_avail),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSSixBoltsAlpha.Symbols.DeltaPrying),
+                     Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Alpha), 
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Pry), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_bolts), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T_avail),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.DeltaPrying),
                     DoubleExtension.ToSmartString(P_r, DataType.Force, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t_pmin, DataType.Length, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(t, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(N_bolts, DataType.None), DoubleExtension.ToSmartString(T_avail, DataType.Force, "{2}[", "]{2}"), DoubleExtension.ToSmartString(DeltaPrying, DataType.None), DoubleExtension.ToSmartString(Result, DataType.None)
-                  }, "", EQuationPriority.One);
+                  }, "", EQuationPriority.High);
         }
 
       #endregion

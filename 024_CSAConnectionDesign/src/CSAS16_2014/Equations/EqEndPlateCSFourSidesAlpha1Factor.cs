@@ -21,8 +21,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 new string[9]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesAlpha1Factor.Symbols.Beta), DoubleExtension.ToSmartString(Beta, DataType.None), Convert.ToString(Result)
-                }, "", EQuationPriority.Three);
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Beta), DoubleExtension.ToSmartString(Beta, DataType.None), Convert.ToString(Result)
+                }, "", EQuationPriority.Low);
         }
 
         /// <summary>
@@ -37,17 +37,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 new string[9]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesAlpha1Factor.Symbols.Alpha), 
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Alpha), 
                     DoubleExtension.ToSmartString(TimesFactor, DataType.None), DoubleExtension.ToSmartString(Result, DataType.None)
-                }, "", EQuationPriority.Three);
+                }, "", EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = 1",
                     new string[7]
                     {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                       Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesAlpha1Factor.Symbols.Alpha)
-                }, "", EQuationPriority.Three);
+                       Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Alpha)
+                }, "", EQuationPriority.Low);
         }
 
         private static void WriteCalcFalseToLog(
@@ -61,21 +61,21 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 new string[13]
                 {
                   "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesAlpha1Factor.Symbols.Alpha),
-                    DoubleExtension.ToSmartString(TimesFactor, DataType.None), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesAlpha1Factor.Symbols.Delta), 
-                   Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesAlpha1Factor.Symbols.Beta),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Alpha),
+                    DoubleExtension.ToSmartString(TimesFactor, DataType.None), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Delta), 
+                   Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Beta),
                     DoubleExtension.ToSmartString(delta, DataType.None), DoubleExtension.ToSmartString(Beta, DataType.None), DoubleExtension.ToSmartString(Result, DataType.None)
-                }, "", EQuationPriority.Three);
+                }, "", EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = Min((1/{7})*({8}/(1 - {8})), 1.0) = Min((1/{9})*({10}/(1 - {10})), 1.0) = {5}{11}{5}",
                     new string[12]
                     {
                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                       Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesAlpha1Factor.Symbols.Alpha), 
-                      Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesAlpha1Factor.Symbols.Delta), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesAlpha1Factor.Symbols.Beta),
+                       Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Alpha), 
+                      Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Delta), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Beta),
                        DoubleExtension.ToSmartString(delta, DataType.None), DoubleExtension.ToSmartString(Beta, DataType.None), DoubleExtension.ToSmartString(Result, DataType.None)
-                    }, "", EQuationPriority.Three);
+                    }, "", EQuationPriority.Low);
         }
       #endregion
 

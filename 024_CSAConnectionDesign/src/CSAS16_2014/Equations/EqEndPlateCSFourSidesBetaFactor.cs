@@ -27,23 +27,23 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 "{6} = {7} * ((({8})/({9}/{10}) - 1)*(1/{11})) = {7} * ((({12})/({13}/{14}) - 1)*(1/{15})) = {5}{16}{5}",
                 new string[17]
                 {
-                   "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesBetaFactor.Symbols.BetaPrying),
-                    DoubleExtension.ToSmartString(TimesFactor, DataType.None), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesBetaFactor.Symbols.T_avail),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesBetaFactor.Symbols.P), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesBetaFactor.Symbols.N_bolts),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesBetaFactor.Symbols.rho), DoubleExtension.ToSmartString(T_avail, DataType.Force, "{2}[", "]{2}"),
+                   "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.BetaPrying),
+                    DoubleExtension.ToSmartString(TimesFactor, DataType.None), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T_avail),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_bolts),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.rho), DoubleExtension.ToSmartString(T_avail, DataType.Force, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(P_r, DataType.Force, "{2}[", "]{2}"), DoubleExtension.ToSmartString(N_bolts, DataType.None), DoubleExtension.ToSmartString(rhoPrying, DataType.None), DoubleExtension.ToSmartString(Result, DataType.None)
-                }, "", EQuationPriority.Three);
+                }, "", EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = (({7})/({8}/{9}) - 1)*(1/{10}) = (({11})/({12}/{13}) - 1)*(1/{14}) = {5}{15}{5}",
                     new string[16]
                     {
-                      "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesBetaFactor.Symbols.BetaPrying), 
-                     Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesBetaFactor.Symbols.T_avail),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesBetaFactor.Symbols.P), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesBetaFactor.Symbols.N_bolts),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesBetaFactor.Symbols.rho), DoubleExtension.ToSmartString(T_avail, DataType.Force, "{2}[", "]{2}"),
+                      "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.BetaPrying), 
+                     Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T_avail),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.P), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_bolts),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.rho), DoubleExtension.ToSmartString(T_avail, DataType.Force, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(P_r, DataType.Force, "{2}[", "]{2}"), DoubleExtension.ToSmartString(N_bolts, DataType.None), DoubleExtension.ToSmartString(rhoPrying, DataType.None), DoubleExtension.ToSmartString(Result, DataType.None)
-                  }, "", EQuationPriority.Three);
+                  }, "", EQuationPriority.Low);
         }
       #endregion
 

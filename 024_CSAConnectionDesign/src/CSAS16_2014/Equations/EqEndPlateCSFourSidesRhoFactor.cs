@@ -21,20 +21,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 new string[13]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRhoFactor.Symbols.rho), DoubleExtension.ToSmartString(TimesFactor, DataType.None),
-                    Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRhoFactor.Symbols.b1), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRhoFactor.Symbols.a1),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.rho), DoubleExtension.ToSmartString(TimesFactor, DataType.None),
+                    Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b1), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a1),
                     DoubleExtension.ToSmartString(b1Prying, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(a1Prying, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.None)
-                 }, "", EQuationPriority.Three);
+                 }, "", EQuationPriority.Low);
             else
               AddEquationToLog(
                   "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                   new string[12]
                   {
                       "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                      Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRhoFactor.Symbols.rho), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRhoFactor.Symbols.b1),
-                      Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRhoFactor.Symbols.a1),
+                      Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.rho), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b1),
+                      Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.a1),
                       DoubleExtension.ToSmartString(b1Prying, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(a1Prying, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.None)
-                  }, "", EQuationPriority.Three);
+                  }, "", EQuationPriority.Low);
         }
 
       #endregion

@@ -15,7 +15,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 
         /// <summary>
         /// The result is printed as a force and F_yp as a stress. This entry is logged at
-        /// EQuationPriority.One, the same as the alpha factor.
+        /// EQuationPriority.High, the same as the alpha factor.
         /// </summary>
         private static void WriteToLog(
             double TimesFactor, double t_p, double p,
@@ -28,23 +28,23 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = {7} * ((0.75*{8}{1}2{1}*{9}*{10}*{11})/(3.33*{12})) = {7} * ((0.75*{13}{1}2{1}*{14}*{15}*{16})/(3.33*{17})) = {5}{18}{5}",
                     new string[19]
                     {
-                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRigidTensionResistance.Symbols.Pn), DoubleExtension.ToSmartString(TimesFactor, DataType.None),
-                        Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRigidTensionResistance.Symbols.t_p),
-                        Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRigidTensionResistance.Symbols.p), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRigidTensionResistance.Symbols.F_yp),
-                        Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRigidTensionResistance.Symbols.N_bolts), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRigidTensionResistance.Symbols.b1),
+                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Pn), DoubleExtension.ToSmartString(TimesFactor, DataType.None),
+                        Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
+                        Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yp),
+                        Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_bolts), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b1),
                       DoubleExtension.ToSmartString(t_p, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(p, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(F_yp, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(N_bolts, DataType.None), DoubleExtension.ToSmartString(b1Prying, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")
-                    }, "AISC DG. 24 p.53", EQuationPriority.One);
+                    }, "AISC DG. 24 p.53", EQuationPriority.High);
             else
                 AddEquationToLog(
                     "{6} = (0.75*{7}{1}2{1}*{8}*{9}*{10})/(3.33*{11}) = (0.75*{12}{1}2{1}*{13}*{14}*{15})/(3.33*{16}) = {5}{17}{5}",
                     new string[18]
                     {
-                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRigidTensionResistance.Symbols.Pn),
-                        Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRigidTensionResistance.Symbols.t_p),
-                        Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRigidTensionResistance.Symbols.p), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRigidTensionResistance.Symbols.F_yp),
-                        Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRigidTensionResistance.Symbols.N_bolts), Equations.EquationNomenclatureAISC360.DisplayName(EqEndPlateCSFourSidesRigidTensionResistance.Symbols.b1),
+                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Pn),
+                        Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),
+                        Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yp),
+                        Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.N_bolts), Equations.EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b1),
                       DoubleExtension.ToSmartString(t_p, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(p, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(F_yp, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(N_bolts, DataType.None), DoubleExtension.ToSmartString(b1Prying, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")
-                    }, "AISC DG. 24 p.53", EQuationPriority.One);
+                    }, "AISC DG. 24 p.53", EQuationPriority.High);
         }
 
       #endregion

@@ -20,7 +20,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     EquationNomenclatureAISC360.DisplayName(122), EquationNomenclatureAISC360.DisplayName(121), EquationNomenclatureAISC360.DisplayName(120),
                     h.ToSmartString(DataType.short_length, "{2}[", "]{2}"), p.ToSmartString(DataType.short_length, "{2}[", "]{2}"),
                     Result.ToString()
-                } );
+                } , "", EQuationPriority.Low);
 		}
 		public static int Calc(double h, double p)
 		{

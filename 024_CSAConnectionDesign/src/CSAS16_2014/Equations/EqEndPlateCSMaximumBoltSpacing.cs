@@ -20,7 +20,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(125), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(124), EquationNomenclatureAISC360.DisplayName(114),
                         r_2.ToSmartString(DataType.short_length, "{2}[", "]{2}"), N_bolts.ToSmartString(), Result.ToSmartString(DataType.short_length, "{2}[", "]{2}")
-                    }, "AISC HSS-1711 p. 90", EQuationPriority.Normal);
+                    }, "AISC HSS-1711 p. 90", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -30,7 +30,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(125), EquationNomenclatureAISC360.DisplayName(124),  EquationNomenclatureAISC360.DisplayName(114),
                         r_2.ToSmartString(DataType.short_length, "{2}[", "]{2}"), N_bolts.ToSmartString(), Result.ToSmartString(DataType.short_length, "{2}[", "]{2}")
-                    },"AISC HSS-1711 p. 90", EQuationPriority.Normal);
+                    },"AISC HSS-1711 p. 90", EQuationPriority.Medium);
 			}
 		}
 		public static double Calc(double TimesFactor, double r_2, double N_bolts)

@@ -18,7 +18,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(118), TimesFactor.ToSmartString(), Result.ToSmartString(DataType.short_length, "{2}[", "]{2}")
-                    }, "HSC p 3-66" );
+                    }, "HSC p 3-66" , EQuationPriority.Low);
 			}
 			else
 			{
@@ -29,7 +29,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(118)
-                    }, "HSC p 3-66" );
+                    }, "HSC p 3-66" , EQuationPriority.Low);
 			}
 		}
 		public static double Calc(double TimesFactor)

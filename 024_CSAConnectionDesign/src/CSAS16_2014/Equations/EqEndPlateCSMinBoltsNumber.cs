@@ -15,7 +15,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				{
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					EquationNomenclatureAISC360.DisplayName(123)
-				} );
+				} , "", EQuationPriority.Low);
 		}
 		public static int Calc()
 		{

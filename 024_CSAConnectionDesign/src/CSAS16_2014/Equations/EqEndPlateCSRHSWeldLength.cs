@@ -20,7 +20,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(144), BoltOnFourSides.ToString(), Convert.ToString(Result)
-                });
+                }, "", EQuationPriority.Low);
 		}
 		private static void WriteCalcTrueToLog(double TimesFactor, double b, double h, double Result)
 		{
@@ -33,7 +33,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         EquationNomenclatureAISC360.DisplayName(143),  TimesFactor.ToSmartString(),
                         EquationNomenclatureAISC360.DisplayName(69), EquationNomenclatureAISC360.DisplayName(121),
                         b.ToSmartString(DataType.short_length, "{2}[", "]{2}"), h.ToSmartString(DataType.short_length, "{2}[", "]{2}"), Result.ToSmartString(DataType.short_length, "{2}[", "]{2}")
-                    } );
+                    } , "", EQuationPriority.Low);
 			}
 			else
 			{
@@ -44,7 +44,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         EquationNomenclatureAISC360.DisplayName(143), 
                         EquationNomenclatureAISC360.DisplayName(69), EquationNomenclatureAISC360.DisplayName(121),
                         b.ToSmartString(DataType.short_length, "{2}[", "]{2}"), h.ToSmartString(DataType.short_length, "{2}[", "]{2}"), Result.ToSmartString(DataType.short_length, "{2}[", "]{2}")
-                    } );
+                    } , "", EQuationPriority.Low);
 			}
 		}
 		private static void WriteCalcFalseToLog(double TimesFactor, double h, double Result)
@@ -57,7 +57,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(143),  TimesFactor.ToSmartString(),
                         EquationNomenclatureAISC360.DisplayName(121), h.ToSmartString(DataType.short_length, "{2}[", "]{2}"), Result.ToSmartString(DataType.short_length, "{2}[", "]{2}")
-                    } );
+                    } , "", EQuationPriority.Low);
 			}
 			else
 			{
@@ -66,7 +66,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(143),  EquationNomenclatureAISC360.DisplayName(121), h.ToSmartString(DataType.short_length, "{2}[", "]{2}"), Result.ToSmartString(DataType.short_length, "{2}[", "]{2}")
-                    } );
+                    } , "", EQuationPriority.Low);
 			}
 		}
 		/// <summary>

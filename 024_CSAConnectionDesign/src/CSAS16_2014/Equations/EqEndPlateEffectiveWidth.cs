@@ -19,7 +19,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureBEP.DisplayName(97), TimesFactor.ToSmartString(), NomenclatureBEP.DisplayName(4), NomenclatureBEP.DisplayName(13),
                         b_p.ToSmartString(DataType.short_length, "{2}[", "]{2}"), d_h.ToSmartString(DataType.short_length, "{2}[", "]{2}"), Result.ToSmartString(DataType.short_length, "{2}[", "]{2}")
-                    }, "AISC DG16 Table 4-1");
+                    }, "AISC DG16 Table 4-1", EQuationPriority.Low);
 			}
 			else
 			{
@@ -29,7 +29,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureBEP.DisplayName(97),  NomenclatureBEP.DisplayName(4), NomenclatureBEP.DisplayName(13),
                         b_p.ToSmartString(DataType.short_length, "{2}[", "]{2}"), d_h.ToSmartString(DataType.short_length, "{2}[", "]{2}"), Result.ToSmartString(DataType.short_length, "{2}[", "]{2}")
-                    }, "AISC DG16 Table 4-1");
+                    }, "AISC DG16 Table 4-1", EQuationPriority.Low);
 			}
 		}
 		public static double Calc(double TimesFactor, double b_p, double d_h)

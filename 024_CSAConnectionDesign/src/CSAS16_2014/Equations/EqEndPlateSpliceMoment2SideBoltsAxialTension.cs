@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Output;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
@@ -55,20 +54,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}*(((4*{9}*({10}*{11} + (π*{12}{1}3{1}*{13})/32)*{14}) + ({15}*({14} + 2*({16} + {11}))*{17}{1}2{1}*{18}))/(4*({11} + {16})*{14}))*({19} - {20})) = {7} * ({21}*(((4*{22}*({23}*{24} + (π*{25}{1}3{1}*{26})/32)*{27}) + ({28}*({27} + 2*({29} + {24}))*{30}{1}2{1}*{31}))/(4*({24} + {29})*{27}))*({32} - {33})) = {5}{34}{5}",
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.M_r)), (TimesFactor).ToSmartString(DataType.Default), //0
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.phi_b)), //1
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.n_t)), //2
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.N_tf)), //3
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.a_p)), //4
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_f)), //5
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.f_yb)), //6
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_prima)), //7
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.w_eq)), //8
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.e_1prima)), //9
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.t_p)), //10
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.f_pl)), //11
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d)), //12
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.t)), //13
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.M_r), (TimesFactor).ToSmartString(DataType.Default), //0
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.phi_b), //1
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.n_t), //2
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.N_tf), //3
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.a_p), //4
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_f), //5
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.f_yb), //6
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_prima), //7
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.w_eq), //8
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.e_1prima), //9
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.t_p), //10
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.f_pl), //11
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d), //12
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.t), //13
                             phi_b.ToSmartString(DataType.Default), //14
                             n_t.ToSmartString(DataType.Default), //15
                             N_tf.ToSmartString(DataType.Force, "{2}[", "]{2}"), //16
@@ -84,24 +83,24 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             t.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //26
                             Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, //27
                         "ASI DG24 Sec. 4.11.3",
-                        EQuationPriority.Default);
+                        EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*(((4*{8}*({9}*{10} + (π*{11}{1}3{1}*{12})/32)*{13}) + ({14}*({13} + 2*({15} + {10}))*{16}{1}2{1}*{17}))/(4*({10} + {15})*{13}))*({18} - {19}) = {20}*(((4*{21}*({22}*{23} + (π*{24}{1}3{1}*{25})/32)*{26}) + ({27}*({26} + 2*({28} + {23}))*{29}{1}2{1}*{30}))/(4*({23} + {28})*{26}))*({31} - {32}) = {5}{33}{5}",
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.M_r)), //0
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.phi_b)), //1
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.n_t)), //2
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.N_tf)), //3
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.a_p)), //4
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_f)), //5
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.f_yb)), //6
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_prima)), //7
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.w_eq)), //8
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.e_1prima)), //9
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.t_p)), //10
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.f_pl)), //11
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d)), //12
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.t)), //13
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.M_r), //0
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.phi_b), //1
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.n_t), //2
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.N_tf), //3
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.a_p), //4
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_f), //5
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.f_yb), //6
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_prima), //7
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.w_eq), //8
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.e_1prima), //9
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.t_p), //10
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.f_pl), //11
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d), //12
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.t), //13
                             phi_b.ToSmartString(DataType.Default), //14
                             n_t.ToSmartString(DataType.Default), //15
                             N_tf.ToSmartString(DataType.Force, "{2}[", "]{2}"), //16
@@ -117,7 +116,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             t.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //26
                             Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, //27
                         "ASI DG24 Sec. 4.11.3",
-                        EQuationPriority.Default);
+                        EQuationPriority.Medium);
         }
     }
 }

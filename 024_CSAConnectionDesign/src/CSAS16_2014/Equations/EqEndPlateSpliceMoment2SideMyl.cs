@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Output;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
@@ -50,20 +49,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ((({8}/{9}) + ((({10}*{8}/{11})*({11}{1}2{1} + 4*{12}{1}2{1}) + ({13}{1}2{1} + 4*{10}{1}2{1}*{12}{1}2{1}){1}1/2{1}*{14} + (4*{15}*{12}*{10}))/((2*{12}*{16} + {17}*{11})*{9})))*({18} - {19})*{20}) = {7} * ((({21}/{22}) + ((({23}*{21}/{24})*({24}{1}2{1} + 4*{25}{1}2{1}) + ({26}{1}2{1} + 4*{23}{1}2{1}*{25}{1}2{1}){1}1/2{1}*{27} + (4*{28}*{25}*{23}))/((2*{25}*{29} + {30}*{24})*{22})))*({31} - {32})*{33}) = {5}{34}{5}",
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.M_yl)), (TimesFactor).ToSmartString(DataType.Default), //0 
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.b_plate)), //1
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_prima)), //2
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.v)), //3
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.b)), //4
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.q)), //5
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.r_af)), //6
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_34)), //7 
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.u)), //8
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.c_dist)), //9
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.e_1prima)), //10
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d)), //11
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.t)), //12
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.m_p)), //13
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.M_yl), (TimesFactor).ToSmartString(DataType.Default), //0 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.b_plate), //1
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_prima), //2
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.v), //3
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.b), //4
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.q), //5
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.r_af), //6
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_34), //7 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.u), //8
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.c_dist), //9
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.e_1prima), //10
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d), //11
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.t), //12
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.m_p), //13
                             b_plate.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //14
                             d_prima.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //15
                             v.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //16 
@@ -83,20 +82,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             else
                 AddEquationToLog("{6} = (({7}/{8}) + ((({9}*{7}/{10})*({10}{1}2{1} + 4*{11}{1}2{1}) + ({12}{1}2{1} + 4*{9}{1}2{1}*{11}{1}2{1}){1}1/2{1}*{13} + (4*{14}*{11}*{9}))/((2*{11}*{15} + {16}*{10})*{8})))*({17} - {18})*{19} = (({20}/{21}) + ((({22}*{20}/{23})*({23}{1}2{1} + 4*{24}{1}2{1}) + ({25}{1}2{1} + 4*{22}{1}2{1}*{24}{1}2{1}){1}1/2{1}*{26} + (4*{27}*{24}*{22}))/((2*{24}*{28} + {29}*{23})*{21})))*({30} - {31})*{32} = {5}{33}{5}",
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.M_yl)), //0
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.b_plate)), //1
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_prima)), //2
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.v)), //3
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.b)), //4
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.q)), //5
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.r_af))   , //6
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_34)), //7
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.u)), //8
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.c_dist)), //9
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.e_1prima)), //10
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d)), //11
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.t)), //12
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.m_p)), //13
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.M_yl), //0
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.b_plate), //1
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_prima), //2
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.v), //3
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.b), //4
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.q), //5
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.r_af)   , //6
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_34), //7
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.u), //8
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.c_dist), //9
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.e_1prima), //10
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d), //11
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.t), //12
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.m_p), //13
                             b_plate.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //14
                             d_prima.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //15
                             v.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //16

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Output;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
@@ -48,16 +47,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (((4*{8})/(({9} - {10})*{11}{1}2{1}*{12}) + ({13}*{14}/{15}))*(({16}*{15})/(2*({16} + {15})))) = {7} * (((4*{17})/(({18} - {19})*{20}{1}2{1}*{21}) + ({22}*{23}/{24}))*(({25}*{24})/(2*({25} + {24})))) = {5}{26}{5}",
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.w_eq)), (TimesFactor).ToSmartString(DataType.Default), //0
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.M_yl)), //1
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d)), //2
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.t)), //3
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.t_p)), //4 
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.f_pl)), //5 
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.n_t)), //6 
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_h)), //7 
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.e_1prima)), //8 
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_prima)), //9 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.w_eq), (TimesFactor).ToSmartString(DataType.Default), //0
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.M_yl), //1
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d), //2
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.t), //3
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.t_p), //4 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.f_pl), //5 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.n_t), //6 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_h), //7 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.e_1prima), //8 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_prima), //9 
                             M_yl.ToSmartString(DataType.Moment, "{2}[", "]{2}"), //10 
                             d.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //11 
                             t.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //12
@@ -73,16 +72,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             else
                 AddEquationToLog("{6} = ((4*{7})/(({8} - {9})*{10}{1}2{1}*{11}) + ({12}*{13}/{14}))*(({15}*{14})/(2*({15} + {14}))) = ((4*{16})/(({17} - {18})*{19}{1}2{1}*{20}) + ({21}*{22}/{23}))*(({24}*{23})/(2*({24} + {23}))) = {5}{25}{5}",
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.w_eq)), //0 
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.M_yl)), //1
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d)), //2
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.t)), //3
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.t_p)), //4 
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.f_pl)), //5 
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.n_t)), //6 
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_h)), //7 
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.e_1prima)), //8 
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_prima)), //9 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.w_eq), //0 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.M_yl), //1
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d), //2
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.t), //3
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.t_p), //4 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.f_pl), //5 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.n_t), //6 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_h), //7 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.e_1prima), //8 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_prima), //9 
                             M_yl.ToSmartString(DataType.Moment, "{2}[", "]{2}"), //10
                             d.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //11 
                             t.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //12

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Output;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
@@ -40,12 +39,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (({8}*(2*{9}*{10} - {11})/({9}*{10}*{11}))*({11}{1}2{1} + 4*{9}{1}2{1}*{10}{1}2{1}){1}1/2{1} - (2*{12})) = {7} * (({13}*(2*{14}*{15} - {16})/({14}*{15}*{16}))*({16}{1}2{1} + 4*{14}{1}2{1}*{15}{1}2{1}){1}1/2{1} - (2*{17})) = {5}{18}{5}",
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_34)), (TimesFactor).ToSmartString(DataType.Default), //0
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.e_2)), //1
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.q)), //2
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.v)), //3
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.r_af)), //4
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_h)), //5 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_34), (TimesFactor).ToSmartString(DataType.Default), //0
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.e_2), //1
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.q), //2
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.v), //3
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.r_af), //4
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_h), //5 
                             e_2.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //6
                             q.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //7
                             v.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //8 
@@ -57,12 +56,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             else
                 AddEquationToLog("{6} = ({7}*(2*{8}*{9} - {10})/({8}*{9}*{10}))*({10}{1}2{1} + 4*{8}{1}2{1}*{9}{1}2{1}){1}1/2{1} - (2*{11}) = ({12}*(2*{13}*{14} - {15})/({13}*{14}*{15}))*({15}{1}2{1} + 4*{13}{1}2{1}*{14}{1}2{1}){1}1/2{1} - (2*{16}) = {5}{17}{5}",
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_34)), //0 
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.e_2)), //1
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.q)), //2
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.v)), //3
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.r_af)), //4
-                            NomenclatureEPSpliceCSA.DisplayName(nameof(NomenclatureEPSpliceCSA.d_h)), //5 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_34), //0 
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.e_2), //1
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.q), //2
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.v), //3
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.r_af), //4
+                            NomenclatureEPSpliceCSA.DisplayName(NomenclatureEPSpliceCSA.Symbol.d_h), //5 
                             e_2.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //6
                             q.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //7
                             v.ToSmartString(DataType.Geometry, "{2}[", "]{2}"), //8

@@ -1,7 +1,6 @@
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
     using ConnectionDesignFramework.Design;
-    using CSAConnectionDesign.CSAS16_2014.Nomenclature;
     using General.Core;
 
     /// <summary>
@@ -35,17 +34,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 string factor = TimesFactor.ToSmartString();
                 AddEquationToLog($"{nSymbol} = {factor} * ({phiSymbol}*(({nTySymbol}*(2*{dSymbol} + 4*({e1Symbol} + {e2Symbol})))/({dSymbol} + {e1Symbol} + {e2Symbol}))*{dSymbol}) " +
                     $"= {factor} * ({phiValue}*(({nTyValue}*(2*{dValue} + 4*({e1Value} + {e2Value})))/({dValue} + {e1Value} + {e2Value}))*{dValue}) " +
-                    $"= ~*B~{resultValue}~*B~",
+                    $"= ~*B~{resultValue}~*B~", new string[0],
                     "ASI DG24 Sec. 4.11.3"
-                    );
+                    , EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog($"{nSymbol} = {phiSymbol}*(({nTySymbol}*(2*{dSymbol} + 4*({e1Symbol} + {e2Symbol})))/({dSymbol} + {e1Symbol} + {e2Symbol}))*{dSymbol} " +
                     $"= {phiValue}*(({nTyValue}*(2*{dValue} + 4*({e1Value} + {e2Value})))/({dValue} + {e1Value} + {e2Value}))*{dValue} " +
-                    $"= ~*B~{resultValue}~*B~",
+                    $"= ~*B~{resultValue}~*B~", new string[0],
                     "ASI DG24 Sec. 4.11.3"
-                    );
+                    , EQuationPriority.Low);
             }
         }
 

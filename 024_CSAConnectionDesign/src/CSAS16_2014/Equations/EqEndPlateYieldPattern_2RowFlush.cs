@@ -1,7 +1,6 @@
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
     using ConnectionDesignFramework.Design;
-    using CSAConnectionDesign.CSAS16_2014.Nomenclature;
     using General.Core;
 
     /// <summary>
@@ -34,7 +33,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 string factor = TimesFactor.ToSmartString();
                 AddEquationToLog($"{ySymbol} = {factor} * ({bpSymbol}/2*({h1Symbol}*(1/{pfSymbol} + 1/{sSymbol})) + 2/{gSymbol}*({h1Symbol}*({pfSymbol} + {sSymbol}))) " +
                     $"= {factor} * ({bpValue}/2*({h1Value}*(1/{pfValue} + 1/{sValue})) + 2/{gValue}*({h1Value}*({pfValue} + {sValue}))) " +
-                    $"= ~*B~{resultValue}~*B~",
+                    $"= ~*B~{resultValue}~*B~", new string[0],
                     "AISC DG16 Table 3-2", EQuationPriority.High
                     );
             }
@@ -42,7 +41,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog($"{ySymbol} = {bpSymbol}/2*({h1Symbol}*(1/{pfSymbol} + 1/{sSymbol})) + 2/{gSymbol}*({h1Symbol}*({pfSymbol} + {sSymbol})) " +
                     $"= {bpValue}/2*({h1Value}*(1/{pfValue} + 1/{sValue})) + 2/{gValue}*({h1Value}*({pfValue} + {sValue})) " +
-                    $"= ~*B~{resultValue}~*B~",
+                    $"= ~*B~{resultValue}~*B~", new string[0],
                     "AISC DG16 Table 3-2", EQuationPriority.High
                     );
             }

@@ -1,7 +1,6 @@
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
     using ConnectionDesignFramework.Design;
-    using CSAConnectionDesign.CSAS16_2014.Nomenclature;
     using General.Core;
 
     /// <summary>
@@ -40,7 +39,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     $"+ 2/{gSymbol}*({h1Symbol}*({pfiSymbol} + {sSymbol}) + {h0Symbol}*({sSymbol} + {pfoSymbol}))) " +
                     $"= {factor} * ({bpValue}/2*({h1Value}*(1/{pfiValue} + 1/{sValue}) + {h0Value}*(1/{sValue} + 1/{pfoValue})) " +
                     $"+ 2/{gValue}*({h1Value}*({pfiValue} + {sValue}) + {h0Value}*({sValue} + {pfoValue}))) " +
-                    $"= ~*B~{resultValue}~*B~",
+                    $"= ~*B~{resultValue}~*B~", new string[0],
                     "AISC DG16 Table 4-3", EQuationPriority.High
                     );
             }
@@ -50,7 +49,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     $"+ 2/{gSymbol}*({h1Symbol}*({pfiSymbol} + {sSymbol}) + {h0Symbol}*({sSymbol} + {pfoSymbol})) " +
                     $"= {bpValue}/2*({h1Value}*(1/{pfiValue} + 1/{sValue}) + {h0Value}*(1/{sValue} + 1/{pfoValue})) " +
                     $"+ 2/{gValue}*({h1Value}*({pfiValue} + {sValue}) + {h0Value}*({sValue} + {pfoValue})) " +
-                    $"= ~*B~{resultValue}~*B~",
+                    $"= ~*B~{resultValue}~*B~", new string[0],
                     "AISC DG16 Table 4-3", EQuationPriority.High
                     );
             }

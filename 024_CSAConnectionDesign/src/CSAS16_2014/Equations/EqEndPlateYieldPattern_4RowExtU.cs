@@ -1,7 +1,6 @@
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
     using ConnectionDesignFramework.Design;
-    using CSAConnectionDesign.CSAS16_2014.Nomenclature;
     using General.Core;
 
     /// <summary>
@@ -40,7 +39,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     $"+ 2/{gSymbol}*({h1Symbol}*({pfiSymbol} + {sSymbol}))) " +
                     $"= {factor} * ({bpValue}/2*({h1Value}*(1/{pfiValue} + 1/{sValue}) + {h0Value}*(1/{pfoValue}) - 1/2) " +
                     $"+ 2/{gValue}*({h1Value}*({pfiValue} + {sValue}))) " +
-                    $"= ~*B~{resultValue}~*B~",
+                    $"= ~*B~{resultValue}~*B~", new string[0],
                     "AISC DG16 Table 4-2", EQuationPriority.High
                     );
             }
@@ -50,7 +49,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     $"+ 2/{gSymbol}*({h1Symbol}*({pfiSymbol} + {sSymbol})) " +
                     $"= {bpValue}/2*({h1Value}*(1/{pfiValue} + 1/{sValue}) + {h0Value}*(1/{pfoValue}) - 1/2) " +
                     $"+ 2/{gValue}*({h1Value}*({pfiValue} + {sValue})) " +
-                    $"= ~*B~{resultValue}~*B~",
+                    $"= ~*B~{resultValue}~*B~", new string[0],
                     "AISC DG16 Table 4-2", EQuationPriority.High
                     );
             }

@@ -2,7 +2,6 @@ using System;
 using General.Core;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
-using HalfEngineeringDataNameSpace;
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
     /// <summary>
@@ -23,11 +22,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog("{6} = {7} * ({8}/2*({9}*(1/{10}) + {11}*(1/{12})) + 2/{13}*({9}*({10} + 0.75*{14}) + {11}*({12} + 0.25*{14})) + {13}/2) = {7} * ({15}/2*({16}*(1/{17}) + {18}*(1/{19})) + 2/{20}*({16}*({17} + 0.75*{21}) + {18}*({19} + 0.25*{21})) + {20}/2) = {5}{22}{5}",
                 new String[]
                 {
-                    "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(E_NclBEP.Y_t), ((Double)TimesFactor).ToSmartString(DataType.UNITLESS),
-                    NomenclatureBEP.DisplayName(E_NclBEP.b_p),
-                    NomenclatureBEP.DisplayName(E_NclBEP.h_1), NomenclatureBEP.DisplayName(E_NclBEP.p_f),
-                    NomenclatureBEP.DisplayName(E_NclBEP.h_2), NomenclatureBEP.DisplayName(E_NclBEP.s),
-                    NomenclatureBEP.DisplayName(E_NclBEP.gage), NomenclatureBEP.DisplayName(E_NclBEP.p_b),
+                    "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.Y_t), ((Double)TimesFactor).ToSmartString(DataType.UNITLESS),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.b_p),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_1), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_f),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_2), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.s),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.gage), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_b),
 
                     ((Double)b_p).ToSmartString(DataType.MM, "{2}[", "]{2}"),
                     ((Double)h_1).ToSmartString(DataType.MM, "{2}[", "]{2}"),
@@ -37,7 +36,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     ((Double)g).ToSmartString(DataType.MM, "{2}[", "]{2}"),
                     ((Double)p_b).ToSmartString(DataType.MM, "{2}[", "]{2}"),
                     ((Double)Result).ToSmartString(DataType.MM, "{2}[", "]{2}")
-                }, "AISC DG16 Table 3-3", EQuationPriority.NORMAL);
+                }, "AISC DG16 Table 3-3", EQuationPriority.Medium);
             }
             else
             {
@@ -46,11 +45,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog("{6} = {7}/2*({8}*(1/{9}) + {10}*(1/{11})) + 2/{12}*({8}*({9} + 0.75*{13}) + {10}*({11} + 0.25*{13})) + {12}/2 = {14}/2*({15}*(1/{16}) + {17}*(1/{18})) + 2/{19}*({15}*({16} + 0.75*{20}) + {17}*({18} + 0.25*{20})) + {19}/2 = {5}{21}{5}",
                 new String[]
                 {
-                    "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(E_NclBEP.Y_t),
-                    NomenclatureBEP.DisplayName(E_NclBEP.b_p),
-                    NomenclatureBEP.DisplayName(E_NclBEP.h_1), NomenclatureBEP.DisplayName(E_NclBEP.p_f),
-                    NomenclatureBEP.DisplayName(E_NclBEP.h_2), NomenclatureBEP.DisplayName(E_NclBEP.s),
-                    NomenclatureBEP.DisplayName(E_NclBEP.gage), NomenclatureBEP.DisplayName(E_NclBEP.p_b),
+                    "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.Y_t),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.b_p),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_1), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_f),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_2), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.s),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.gage), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_b),
 
                     ((Double)b_p).ToSmartString(DataType.MM, "{2}[", "]{2}"),
                     ((Double)h_1).ToSmartString(DataType.MM, "{2}[", "]{2}"),
@@ -60,7 +59,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     ((Double)g).ToSmartString(DataType.MM, "{2}[", "]{2}"),
                     ((Double)p_b).ToSmartString(DataType.MM, "{2}[", "]{2}"),
                     ((Double)Result).ToSmartString(DataType.MM, "{2}[", "]{2}")
-                }, "AISC DG16 Table 3-3", EQuationPriority.NORMAL);
+                }, "AISC DG16 Table 3-3", EQuationPriority.Medium);
             }
         }
         /// <summary>

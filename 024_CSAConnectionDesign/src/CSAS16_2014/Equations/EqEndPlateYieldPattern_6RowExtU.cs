@@ -2,7 +2,6 @@ using System;
 using General.Core;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
-using HalfEngineeringDataNameSpace;
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
     /// <summary>
@@ -21,12 +20,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog("{6} = {7} * ({8}/2*({9}*(1/{10}) + {11}*(1/{12}) + {13}*(1/{14}) - 1/2) + 2/{15}*({9}*({10} + 0.75*{16}) + {11}*({12} + 0.25*{16})) + {15}/2) = {7} * ({17}/2*({18}*(1/{19}) + {20}*(1/{21}) + {22}*(1/{23}) - 1/2) + 2/{24}*({18}*({19} + 0.75*{25}) + {20}*({21} + 0.25*{25})) + {24}/2) = {5}{26}{5}",
                 new String[]
                 {
-                    "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(E_NclBEP.Y_t), ((Double)TimesFactor).ToSmartString(DataType.UNITLESS),
-                    NomenclatureBEP.DisplayName(E_NclBEP.b_p),
-                    NomenclatureBEP.DisplayName(E_NclBEP.h_1), NomenclatureBEP.DisplayName(E_NclBEP.p_fi),
-                    NomenclatureBEP.DisplayName(E_NclBEP.h_2), NomenclatureBEP.DisplayName(E_NclBEP.s), NomenclatureBEP.DisplayName(E_NclBEP.h_0), NomenclatureBEP.DisplayName(E_NclBEP.p_fo),
-                    NomenclatureBEP.DisplayName(E_NclBEP.gage),
-                    NomenclatureBEP.DisplayName(E_NclBEP.p_b),
+                    "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.Y_t), ((Double)TimesFactor).ToSmartString(DataType.UNITLESS),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.b_p),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_1), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_fi),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_2), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.s), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_0), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_fo),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.gage),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_b),
 
                     ((Double)b_p).ToSmartString(DataType.MM, "{2}[", "]{2}"),
                     ((Double)h_1).ToSmartString(DataType.MM, "{2}[", "]{2}"),
@@ -38,7 +37,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     ((Double)g).ToSmartString(DataType.MM, "{2}[", "]{2}"),
                     ((Double)p_b).ToSmartString(DataType.MM, "{2}[", "]{2}"),
                     ((Double)Result).ToSmartString(DataType.MM, "{2}[", "]{2}")
-                },"AISC DG16 Table 4-4",EQuationPriority.NORMAL);
+                },"AISC DG16 Table 4-4",EQuationPriority.Medium);
             }
             else
             {
@@ -46,12 +45,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // lower. The "1/2" here is the 0.5 subtracted in Calc.
                 AddEquationToLog("{6} = {7}/2*({8}*(1/{9}) + {10}*(1/{11}) + {12}*(1/{13}) - 1/2) + 2/{14}*({8}*({9} + 0.75*{15}) + {10}*({11} + 0.25*{15})) + {14}/2 = {16}/2*({17}*(1/{18}) + {19}*(1/{20}) + {21}*(1/{22}) - 1/2) + 2/{23}*({17}*({18} + 0.75*{24}) + {19}*({20} + 0.25*{24})) + {23}/2 = {5}{25}{5}", new String[]
                 {
-                    "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(E_NclBEP.Y_t),
-                    NomenclatureBEP.DisplayName(E_NclBEP.b_p),
-                    NomenclatureBEP.DisplayName(E_NclBEP.h_1), NomenclatureBEP.DisplayName(E_NclBEP.p_fi),
-                    NomenclatureBEP.DisplayName(E_NclBEP.h_2), NomenclatureBEP.DisplayName(E_NclBEP.s), NomenclatureBEP.DisplayName(E_NclBEP.h_0), NomenclatureBEP.DisplayName(E_NclBEP.p_fo),
-                    NomenclatureBEP.DisplayName(E_NclBEP.gage),
-                    NomenclatureBEP.DisplayName(E_NclBEP.p_b),
+                    "~*s~","~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.Y_t),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.b_p),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_1), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_fi),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_2), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.s), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_0), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_fo),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.gage),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_b),
 
                     ((Double)b_p).ToSmartString(DataType.MM, "{2}[", "]{2}"),
                     ((Double)h_1).ToSmartString(DataType.MM, "{2}[", "]{2}"),
@@ -63,7 +62,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     ((Double)g).ToSmartString(DataType.MM, "{2}[", "]{2}"),
                     ((Double)p_b).ToSmartString(DataType.MM, "{2}[", "]{2}"),
                     ((Double)Result).ToSmartString(DataType.MM, "{2}[", "]{2}")
-                }, "AISC DG16 Table 4-4", EQuationPriority.NORMAL);
+                }, "AISC DG16 Table 4-4", EQuationPriority.Medium);
             }
         }
         /// <summary>

@@ -21,23 +21,23 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // Indices.g_. Swapping them would mislabel the report. Nothing ties this text to
                 // the expression in Calc, so the two must be kept matching by hand.
                 AddEquationToLog(@"{6} = {7} * ({8}/2*({9}*(1/{10}) + {11}*(1/{12}) + {13}*(1/{12} + 1/{14})) + 2/{15}*({9}*({10} + 1.5*{16}) + {11}*({12} + 0.5*{16}) + {13}*({12} + {14})) + {15}/2) = {7} * ({17}/2*({18}*(1/{19}) + {20}*(1/{21}) + {22}*(1/{21} + 1/{23})) + 2/{24}*({18}*({19} + 1.5*{25}) + {20}*({21} + 0.5*{25}) + {22}*({21} + {23})) + {24}/2) = {5}{26}{5}"
-                    , "~*s~" //{0}
+                    , new[] { "~*s~" //{0}
                     , "~*S~" //{1}
                     , "~Unit1~" //{2}
                     , "~symbol~" //{3}
                     , "~*I~" //{4}
                     , "~*B~" //{5}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.g) //{6}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.g) //{6}
                     , TimesFactor.ToSmartString(DataType.Factor) //{7}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.b_p) //{8}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.h_1) //{9}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.p_fi) //{10}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.h_3) //{11}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.s) //{12}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.h_0) //{13}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.p_fo) //{14}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.g_) //{15}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.p_b) //{16}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.b_p) //{8}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_1) //{9}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_fi) //{10}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_3) //{11}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.s) //{12}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_0) //{13}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_fo) //{14}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.g_) //{15}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_b) //{16}
                     , b_p.ToSmartString(DataType.Length, "{2}[", "]{2}") //{17}
                     , h_1.ToSmartString(DataType.Length, "{2}[", "]{2}") //{18}
                     , p_fi.ToSmartString(DataType.Length, "{2}[", "]{2}") //{19}
@@ -48,28 +48,28 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     , g.ToSmartString(DataType.Length, "{2}[", "]{2}") //{24}
                     , p_b.ToSmartString(DataType.Length, "{2}[", "]{2}") //{25}
                     , Result.ToSmartString(DataType.Length, "{2}[", "]{2}") //{26}
-                    , "AISC DG16 Table 4-6"
-                    , EQuationPriority.Normal);
+                     }, "AISC DG16 Table 4-6"
+                    , EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog(@"{6} = {7}/2*({8}*(1/{9}) + {10}*(1/{11}) + {12}*(1/{11} + 1/{13})) + 2/{14}*({8}*({9} + 1.5*{15}) + {10}*({11} + 0.5*{15}) + {12}*({11} + {13})) + {14}/2 = {16}/2*({17}*(1/{18}) + {19}*(1/{20}) + {21}*(1/{20} + 1/{22})) + 2/{23}*({17}*({18} + 1.5*{24}) + {19}*({20} + 0.5*{24}) + {21}*({20} + {22})) + {23}/2 = {5}{25}{5}"
-                    , "~*s~" //{0}
+                    , new[] { "~*s~" //{0}
                     , "~*S~" //{1}
                     , "~Unit1~" //{2}
                     , "~symbol~" //{3}
                     , "~*I~" //{4}
                     , "~*B~" //{5}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.g) //{6}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.b_p) //{7}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.h_1) //{8}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.p_fi) //{9}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.h_3) //{10}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.s) //{11}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.h_0) //{12}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.p_fo) //{13}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.g_) //{14}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.p_b) //{15}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.g) //{6}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.b_p) //{7}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_1) //{8}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_fi) //{9}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_3) //{10}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.s) //{11}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_0) //{12}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_fo) //{13}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.g_) //{14}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_b) //{15}
                     , b_p.ToSmartString(DataType.Length, "{2}[", "]{2}") //{16}
                     , h_1.ToSmartString(DataType.Length, "{2}[", "]{2}") //{17}
                     , p_fi.ToSmartString(DataType.Length, "{2}[", "]{2}") //{18}
@@ -80,8 +80,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     , g.ToSmartString(DataType.Length, "{2}[", "]{2}") //{23}
                     , p_b.ToSmartString(DataType.Length, "{2}[", "]{2}") //{24}
                     , Result.ToSmartString(DataType.Length, "{2}[", "]{2}") //{25}
-                    , "AISC DG16 Table 4-6"
-                    , EQuationPriority.Normal);
+                     }, "AISC DG16 Table 4-6"
+                    , EQuationPriority.Medium);
             }
         }
 

@@ -20,24 +20,24 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // The 1/(2*{12}) and {17} + {14} terms set this pattern apart from S1. Keep them
                 // matching the expression in Calc, since this text is not generated from it.
                 AddEquationToLog(@"{6} = {7} * ({8}/2*({9}*(1/{10}) + {11}*(1/{12}) + {13}*(1/{14} + 1/(2*{12}))) + 2/{15}*({9}*({10} + 1.5*{16}) + {11}*({12} + 0.5*{16}) + {13}*({17} + {14})) + {15}/2) = {7} * ({18}/2*({19}*(1/{20}) + {21}*(1/{22}) + {23}*(1/{24} + 1/(2*{22}))) + 2/{25}*({19}*({20} + 1.5*{26}) + {21}*({22} + 0.5*{26}) + {23}*({27} + {24})) + {25}/2) = {5}{28}{5}"
-                    , "~*s~" //{0}
+                    , new[] { "~*s~" //{0}
                     , "~*S~" //{1}
                     , "~Unit1~" //{2}
                     , "~symbol~" //{3}
                     , "~*I~" //{4}
                     , "~*B~" //{5}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.g) //{6}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.g) //{6}
                     , TimesFactor.ToSmartString(DataType.Factor) //{7}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.b_p) //{8}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.h_1) //{9}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.p_fi) //{10}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.h_3) //{11}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.s) //{12}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.h_0) //{13}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.p_fo) //{14}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.g_) //{15}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.p_b) //{16}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.d_e) //{17}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.b_p) //{8}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_1) //{9}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_fi) //{10}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_3) //{11}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.s) //{12}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_0) //{13}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_fo) //{14}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.g_) //{15}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_b) //{16}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_e) //{17}
                     , b_p.ToSmartString(DataType.Length, "{2}[", "]{2}") //{18}
                     , h_1.ToSmartString(DataType.Length, "{2}[", "]{2}") //{19}
                     , p_fi.ToSmartString(DataType.Length, "{2}[", "]{2}") //{20}
@@ -49,29 +49,29 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     , p_b.ToSmartString(DataType.Length, "{2}[", "]{2}") //{26}
                     , d_e.ToSmartString(DataType.Length, "{2}[", "]{2}") //{27}
                     , Result.ToSmartString(DataType.Length, "{2}[", "]{2}") //{28}
-                    , "AISC DG16 Table 4-6"
-                    , EQuationPriority.Normal);
+                     }, "AISC DG16 Table 4-6"
+                    , EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog(@"{6} = {7}/2*({8}*(1/{9}) + {10}*(1/{11}) + {12}*(1/{13} + 1/(2*{11}))) + 2/{14}*({8}*({9} + 1.5*{15}) + {10}*({11} + 0.5*{15}) + {12}*({16} + {13})) + {14}/2 = {17}/2*({18}*(1/{19}) + {20}*(1/{21}) + {22}*(1/{23} + 1/(2*{21}))) + 2/{24}*({18}*({19} + 1.5*{25}) + {20}*({21} + 0.5*{25}) + {22}*({26} + {23})) + {24}/2 = {5}{27}{5}"
-                    , "~*s~" //{0}
+                    , new[] { "~*s~" //{0}
                     , "~*S~" //{1}
                     , "~Unit1~" //{2}
                     , "~symbol~" //{3}
                     , "~*I~" //{4}
                     , "~*B~" //{5}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.g) //{6}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.b_p) //{7}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.h_1) //{8}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.p_fi) //{9}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.h_3) //{10}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.s) //{11}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.h_0) //{12}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.p_fo) //{13}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.g_) //{14}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.p_b) //{15}
-                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Indices.d_e) //{16}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.g) //{6}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.b_p) //{7}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_1) //{8}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_fi) //{9}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_3) //{10}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.s) //{11}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h_0) //{12}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_fo) //{13}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.g_) //{14}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.p_b) //{15}
+                    , NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.d_e) //{16}
                     , b_p.ToSmartString(DataType.Length, "{2}[", "]{2}") //{17}
                     , h_1.ToSmartString(DataType.Length, "{2}[", "]{2}") //{18}
                     , p_fi.ToSmartString(DataType.Length, "{2}[", "]{2}") //{19}
@@ -83,8 +83,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     , p_b.ToSmartString(DataType.Length, "{2}[", "]{2}") //{25}
                     , d_e.ToSmartString(DataType.Length, "{2}[", "]{2}") //{26}
                     , Result.ToSmartString(DataType.Length, "{2}[", "]{2}") //{27}
-                    , "AISC DG16 Table 4-6"
-                    , EQuationPriority.Normal);
+                     }, "AISC DG16 Table 4-6"
+                    , EQuationPriority.Medium);
             }
         }
 

@@ -2,7 +2,6 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
     using System;
     using ConnectionDesignFramework.Design;
-    using CSAConnectionDesign.CSAS16_2014.Nomenclature;
     using General.Core;
 
     /// <summary>
@@ -30,16 +29,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 string factor = TimesFactor.ToSmartString();
                 AddEquationToLog($"{rnSymbol} = {factor} * ({fpySymbol}*{tpSymbol}~*S~2~*S~*{ySymbol}) " +
-                    $"= {factor} * ({fpyValue}*{tpValue}~*S~2~*S~*{yValue}) = ~*B~{resultValue}~*B~",
+                    $"= {factor} * ({fpyValue}*{tpValue}~*S~2~*S~*{yValue}) = ~*B~{resultValue}~*B~", new string[0],
                     "AISC DG16 Eq. 2-10"
-                    );
+                    , EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog($"{rnSymbol} = {fpySymbol}*{tpSymbol}~*S~2~*S~*{ySymbol} " +
-                    $"= {fpyValue}*{tpValue}~*S~2~*S~*{yValue} = ~*B~{resultValue}~*B~",
+                    $"= {fpyValue}*{tpValue}~*S~2~*S~*{yValue} = ~*B~{resultValue}~*B~", new string[0],
                     "AISC DG16 Eq. 2-10"
-                    );
+                    , EQuationPriority.Low);
             }
         }
 

@@ -1,6 +1,5 @@
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 
@@ -37,15 +36,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                NomenclatureWelds.DisplayName(NomenclatureWelds.eT_wf),
+                                NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.eT_wf),
                                 TimesFactor.ToSmartString(DataType.Integer),
-                                NomenclatureWelds.DisplayName(NomenclatureWelds.eT_fb),
-                                NomenclatureWelds.DisplayName(NomenclatureWelds.eT_fc),
+                                NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.eT_fb),
+                                NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.eT_fc),
                                 t_fc.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 t_fb.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                     },
-                    "CISC Manual p. 6-187", EQuationPriority.Priority2);
+                    "CISC Manual p. 6-187", EQuationPriority.Medium);
             }
             else
             {
@@ -58,14 +57,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                NomenclatureWelds.DisplayName(NomenclatureWelds.eT_wf),
-                                NomenclatureWelds.DisplayName(NomenclatureWelds.eT_fb),
-                                NomenclatureWelds.DisplayName(NomenclatureWelds.eT_fc),
+                                NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.eT_wf),
+                                NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.eT_fb),
+                                NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.eT_fc),
                                 t_fc.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 t_fb.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                     },
-                    "CISC Manual p. 6-187", EQuationPriority.Priority2);
+                    "CISC Manual p. 6-187", EQuationPriority.Medium);
             }
         }
 

@@ -1,7 +1,6 @@
 using System;
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 
@@ -39,12 +38,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eT_f),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eT_f),
                                 TimesFactor.ToSmartString(DataType.Integer),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.ephi_tw),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eF_EXX),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.et_w1),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eb_f),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.ephi_tw),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eF_EXX),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.et_w1),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eb_f),
                                 phi.ToSmartString(DataType.Integer),
                                 X_u.ToSmartString(DataType.MegapascalStress, "{2}[", "]{2}"),
                                 t_w1.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
@@ -52,7 +51,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 Result.ToSmartString(DataType.Kilonewtons, "{2}[", "]{2}"),
                     },
                     "",
-                    EQuationPriority.Priority1);
+                    EQuationPriority.High);
             }
             else
             {
@@ -66,11 +65,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eT_f),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.ephi_tw),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eF_EXX),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.et_w1),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eb_f),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eT_f),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.ephi_tw),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eF_EXX),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.et_w1),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eb_f),
                                 phi.ToSmartString(DataType.Integer),
                                 X_u.ToSmartString(DataType.MegapascalStress, "{2}[", "]{2}"),
                                 t_w1.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
@@ -78,7 +77,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 Result.ToSmartString(DataType.Kilonewtons, "{2}[", "]{2}"),
                     },
                     "",
-                    EQuationPriority.Priority1);
+                    EQuationPriority.High);
             }
         }
 

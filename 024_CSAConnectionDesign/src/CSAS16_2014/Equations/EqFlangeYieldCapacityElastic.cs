@@ -1,6 +1,5 @@
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Design;
 
 
@@ -36,18 +35,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eT_f),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eT_f),
                                 TimesFactor.ToSmartString(DataType.Integer),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eb_f),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.et_f),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eF_y),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eb_f),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.et_f),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eF_y),
                                 b_f.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 t_f.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 F_y.ToSmartString(DataType.MegapascalStress, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.Kilonewtons, "{2}[", "]{2}"),
                     },
                     "",
-                    EQuationPriority.Priority1);
+                    EQuationPriority.High);
             }
             else
             {
@@ -60,17 +59,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eT_f),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eb_f),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.et_f),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eF_y),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eT_f),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eb_f),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.et_f),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eF_y),
                                 b_f.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 t_f.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 F_y.ToSmartString(DataType.MegapascalStress, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.Kilonewtons, "{2}[", "]{2}"),
                     },
                     "",
-                    EQuationPriority.Priority1);
+                    EQuationPriority.High);
             }
         }
 

@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.Data;
 using General.DataRepository;
-using General.DxfDrawing;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -34,13 +33,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , "~*I~"
                                       , "~*B~"
                                       , NomenclatureBasePlate.DisplayName(72)
-                                      , ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
+                                      , DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
                                       , NomenclatureBasePlate.DisplayName(10)
                                       , NomenclatureBasePlate.DisplayName(35)
-                                      , ToSmartString(B_bp, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                                 });
+                                      , DoubleExtension.ToSmartString(B_bp, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
+                                 }, "", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = ({7} - {8})/2 = ({9} - {10})/2 = {5}{11}{5}"
                                  , new string[] {
@@ -53,10 +52,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , NomenclatureBasePlate.DisplayName(72)
                                       , NomenclatureBasePlate.DisplayName(10)
                                       , NomenclatureBasePlate.DisplayName(35)
-                                      , ToSmartString(B_bp, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                                 });
+                                      , DoubleExtension.ToSmartString(B_bp, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
+                                 }, "", EQuationPriority.Low);
         }
         /// <summary>
         /// Distance from the edge of base plate to the centerline of the stiffener [mm] - Minor Axis

@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.Data;
 using General.DataRepository;
-using General.DxfDrawing;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -35,13 +34,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , "~*I~"
                                       , "~*B~"
                                       , NomenclatureBasePlate.DisplayName(62)
-                                      , ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
+                                      , DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
                                       , NomenclatureBasePlate.DisplayName(55)
                                       , NomenclatureBasePlate.DisplayName(56)
-                                      , ToSmartString(M_1, DataType.ForceSection, "{2}[", "]{2}")
-                                      , ToSmartString(M_2, DataType.ForceSection, "{2}[", "]{2}")
-                                      , ToSmartString(Result, DataType.ForceSection, "{2}[", "]{2}")
-                                 });
+                                      , DoubleExtension.ToSmartString(M_1, DataType.ForceSection, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(M_2, DataType.ForceSection, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, DataType.ForceSection, "{2}[", "]{2}")
+                                 }, "", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = max({7}, {8}) = max({9}, {10}) = {5}{11}{5}"
                                  , new string[] {
@@ -54,10 +53,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , NomenclatureBasePlate.DisplayName(62)
                                       , NomenclatureBasePlate.DisplayName(55)
                                       , NomenclatureBasePlate.DisplayName(56)
-                                      , ToSmartString(M_1, DataType.ForceSection, "{2}[", "]{2}")
-                                      , ToSmartString(M_2, DataType.ForceSection, "{2}[", "]{2}")
-                                      , ToSmartString(Result, DataType.ForceSection, "{2}[", "]{2}")
-                                 });
+                                      , DoubleExtension.ToSmartString(M_1, DataType.ForceSection, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(M_2, DataType.ForceSection, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, DataType.ForceSection, "{2}[", "]{2}")
+                                 }, "", EQuationPriority.Low);
         }
         /// <summary>
         /// Effective combined moment at base plate stiffener [mm]

@@ -32,10 +32,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (max({8}, {9})) = {7} * (max({10}, {11})) = {5}{12}{5}",
-                    new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(62), TimesFactor.ToSmartString(DataType.Factor), NomenclatureBasePlate.DisplayName(63), NomenclatureBasePlate.DisplayName(64), M_pM.ToSmartString(DataType.LoadPerLength, "{2}[", "]{2}"), M_pN.ToSmartString(DataType.LoadPerLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.LoadPerLength, "{2}[", "]{2}") }, "", EQuationPriority.Standard);
+                    new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(62), TimesFactor.ToSmartString(DataType.Factor), NomenclatureBasePlate.DisplayName(63), NomenclatureBasePlate.DisplayName(64), M_pM.ToSmartString(DataType.LoadPerLength, "{2}[", "]{2}"), M_pN.ToSmartString(DataType.LoadPerLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.LoadPerLength, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = max({7}, {8}) = max({9}, {10}) = {5}{11}{5}",
-                    new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(62), NomenclatureBasePlate.DisplayName(63), NomenclatureBasePlate.DisplayName(64), M_pM.ToSmartString(DataType.LoadPerLength, "{2}[", "]{2}"), M_pN.ToSmartString(DataType.LoadPerLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.LoadPerLength, "{2}[", "]{2}") }, "", EQuationPriority.Standard);
+                    new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(62), NomenclatureBasePlate.DisplayName(63), NomenclatureBasePlate.DisplayName(64), M_pM.ToSmartString(DataType.LoadPerLength, "{2}[", "]{2}"), M_pN.ToSmartString(DataType.LoadPerLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.LoadPerLength, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
         }
 
         /// <summary> 

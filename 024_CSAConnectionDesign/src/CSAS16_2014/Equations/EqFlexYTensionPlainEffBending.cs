@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.Data;
 using General.DataRepository;
-using General.DxfDrawing;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -32,12 +31,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                         , "~*I~"
                                         , "~*B~"
                                         , NomenclatureBasePlate.DisplayName(65)
-                                        , ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
+                                        , DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
                                         , NomenclatureBasePlate.DisplayName(67)
                                         , NomenclatureBasePlate.DisplayName(16)
-                                        , ToSmartString(M_strip, DataType.ForceDistribution, "{2}[", "]{2}")
-                                        , ToSmartString(B_eff, DataType.Length, "{2}[", "]{2}")
-                                        , ToSmartString(Result, DataType.ForceSection, "{2}[", "]{2}")
+                                        , DoubleExtension.ToSmartString(M_strip, DataType.ForceDistribution, "{2}[", "]{2}")
+                                        , DoubleExtension.ToSmartString(B_eff, DataType.Length, "{2}[", "]{2}")
+                                        , DoubleExtension.ToSmartString(Result, DataType.ForceSection, "{2}[", "]{2}")
                                  }
                                  , ""
                                  , EQuationPriority.High
@@ -53,9 +52,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                         , NomenclatureBasePlate.DisplayName(65)
                                         , NomenclatureBasePlate.DisplayName(67)
                                         , NomenclatureBasePlate.DisplayName(16)
-                                        , ToSmartString(M_strip, DataType.ForceDistribution, "{2}[", "]{2}")
-                                        , ToSmartString(B_eff, DataType.Length, "{2}[", "]{2}")
-                                        , ToSmartString(Result, DataType.ForceSection, "{2}[", "]{2}")
+                                        , DoubleExtension.ToSmartString(M_strip, DataType.ForceDistribution, "{2}[", "]{2}")
+                                        , DoubleExtension.ToSmartString(B_eff, DataType.Length, "{2}[", "]{2}")
+                                        , DoubleExtension.ToSmartString(Result, DataType.ForceSection, "{2}[", "]{2}")
                                  }
                                  , ""
                                  , EQuationPriority.High

@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.Data;
 using General.DataRepository;
-using General.DxfDrawing;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -37,15 +36,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , "~*I~"
                                       , "~*B~"
                                       , NomenclatureBasePlate.DisplayName(16)
-                                      , ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
+                                      , DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
                                       , NomenclatureBasePlate.DisplayName(69)
                                       , NomenclatureBasePlate.DisplayName(35)
                                       , NomenclatureBasePlate.DisplayName(101)
-                                      , ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Y, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                                 });
+                                      , DoubleExtension.ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Y, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
+                                 }, "", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = min(({7} - {8})/8, {9}) = min(({10} - {11})/8, {12}) = {5}{13}{5}"
                                  , new string[] {
@@ -59,11 +58,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , NomenclatureBasePlate.DisplayName(69)
                                       , NomenclatureBasePlate.DisplayName(35)
                                       , NomenclatureBasePlate.DisplayName(101)
-                                      , ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Y, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                                 });
+                                      , DoubleExtension.ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(depth_c, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Y, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
+                                 }, "", EQuationPriority.Low);
         }
         /// <summary>
         /// Effective width for yield bearing on base plate [mm] - Major Axis

@@ -2,7 +2,6 @@ using MathExtensions;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using General.DataRepository;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -36,15 +35,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , "~*I~"
                                       , "~*B~"
                                       , NomenclatureBasePlate.DisplayName(16)
-                                      , ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
+                                      , DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
                                       , NomenclatureBasePlate.DisplayName(69)
                                       , NomenclatureBasePlate.DisplayName(9)
                                       , NomenclatureBasePlate.DisplayName(101)
-                                      , ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(b, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Y, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                                 });
+                                      , DoubleExtension.ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(b, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Y, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
+                                 }, "", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = min(({7} - 0.8*{8})/8, {9}) = min(({10} - 0.8*{11})/8, {12}) = {5}{13}{5}"
                                  , new string[] {
@@ -58,11 +57,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , NomenclatureBasePlate.DisplayName(69)
                                       , NomenclatureBasePlate.DisplayName(9)
                                       , NomenclatureBasePlate.DisplayName(101)
-                                      , ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(b, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Y, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                                 });
+                                      , DoubleExtension.ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(b, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Y, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
+                                 }, "", EQuationPriority.Low);
         }
         /// <summary>
         /// Effective width for yield bearing in the base plate [mm] - Minor Axis

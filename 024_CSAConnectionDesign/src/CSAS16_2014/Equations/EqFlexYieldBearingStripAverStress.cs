@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.Data;
 using General.DataRepository;
-using General.DxfDrawing;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -34,13 +33,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , "~*I~"
                                       , "~*B~"
                                       , NomenclatureBasePlate.DisplayName(42)
-                                      , ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
+                                      , DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
                                       , NomenclatureBasePlate.DisplayName(41)
                                       , NomenclatureBasePlate.DisplayName(43)
-                                      , ToSmartString(f_p, DataType.SectionStress, "{2}[", "]{2}")
-                                      , ToSmartString(f_pmax, DataType.SectionStress, "{2}[", "]{2}")
-                                      , ToSmartString(Result, DataType.SectionStress, "{2}[", "]{2}")
-                                 });
+                                      , DoubleExtension.ToSmartString(f_p, DataType.SectionStress, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(f_pmax, DataType.SectionStress, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, DataType.SectionStress, "{2}[", "]{2}")
+                                 }, "", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = ({7} + {8})/2 = ({9} + {10})/2 = {5}{11}{5}"
                                  , new string[] {
@@ -53,10 +52,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , NomenclatureBasePlate.DisplayName(42)
                                       , NomenclatureBasePlate.DisplayName(41)
                                       , NomenclatureBasePlate.DisplayName(43)
-                                      , ToSmartString(f_p, DataType.SectionStress, "{2}[", "]{2}")
-                                      , ToSmartString(f_pmax, DataType.SectionStress, "{2}[", "]{2}")
-                                      , ToSmartString(Result, DataType.SectionStress, "{2}[", "]{2}")
-                                 });
+                                      , DoubleExtension.ToSmartString(f_p, DataType.SectionStress, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(f_pmax, DataType.SectionStress, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, DataType.SectionStress, "{2}[", "]{2}")
+                                 }, "", EQuationPriority.Low);
         }
         /// <summary>
         /// Average strip stress on base plate [N/mm2] - Minor Axis

@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.Data;
 using General.DataRepository;
-using General.DxfDrawing;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -36,17 +35,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , "~*I~"
                                       , "~*B~"
                                       , NomenclatureBasePlate.DisplayName(41)
-                                      , ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
+                                      , DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
                                       , NomenclatureBasePlate.DisplayName(45)
                                       , NomenclatureBasePlate.DisplayName(43)
                                       , NomenclatureBasePlate.DisplayName(16)
                                       , NomenclatureBasePlate.DisplayName(101)
-                                      , ToSmartString(f_pmin, DataType.SectionStress, "{2}[", "]{2}")
-                                      , ToSmartString(f_pmax, DataType.SectionStress, "{2}[", "]{2}")
-                                      , ToSmartString(B_eff, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Y, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Result, DataType.SectionStress, "{2}[", "]{2}")
-                                 });
+                                      , DoubleExtension.ToSmartString(f_pmin, DataType.SectionStress, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(f_pmax, DataType.SectionStress, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(B_eff, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Y, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, DataType.SectionStress, "{2}[", "]{2}")
+                                 }, "", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7} + ({8} - {7})*(1 - {9}/{10}) = {11} + ({12} - {11})*(1 - {13}/{14}) = {5}{15}{5}"
                                  , new string[] {
@@ -61,12 +60,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , NomenclatureBasePlate.DisplayName(43)
                                       , NomenclatureBasePlate.DisplayName(16)
                                       , NomenclatureBasePlate.DisplayName(101)
-                                      , ToSmartString(f_pmin, DataType.SectionStress, "{2}[", "]{2}")
-                                      , ToSmartString(f_pmax, DataType.SectionStress, "{2}[", "]{2}")
-                                      , ToSmartString(B_eff, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Y, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Result, DataType.SectionStress, "{2}[", "]{2}")
-                                 });
+                                      , DoubleExtension.ToSmartString(f_pmin, DataType.SectionStress, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(f_pmax, DataType.SectionStress, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(B_eff, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Y, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, DataType.SectionStress, "{2}[", "]{2}")
+                                 }, "", EQuationPriority.Low);
         }
         /// <summary>
         /// Strip stress on base plate [N/mm2] - Minor Axis

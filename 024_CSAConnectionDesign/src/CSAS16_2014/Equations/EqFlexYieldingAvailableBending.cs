@@ -1,7 +1,6 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using SteelFrameConnectionElements.EntitiesDuplicate;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -28,18 +27,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.phiM_n),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.phiM_n),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Number),
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.phi), 
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.f_y),
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.t_p),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.phi), 
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_y),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.t_p),
                         DoubleExtension.ToSmartString(phi, DataType.Number),
                         DoubleExtension.ToSmartString(f_y, DataType.StructuralStress, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(t_p, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Stress, "{2}[", "]{2}")
                     },
                     "p. 4-153",
-                    EQuationPriority.basePlate_flexureYieldingCheck
+                    EQuationPriority.Low
                 );
             else
                 AddEquationToLog
@@ -48,17 +47,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.phiM_n),
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.phi),
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.f_y),
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.t_p),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.phiM_n),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.phi),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_y),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.t_p),
                         DoubleExtension.ToSmartString(phi, DataType.Number),
                         DoubleExtension.ToSmartString(f_y, DataType.StructuralStress, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(t_p, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Stress, "{2}[", "]{2}")
                     },
                     "p. 4-153",
-                    EQuationPriority.basePlate_flexureYieldingCheck
+                    EQuationPriority.Low
                 );
         }
         #endregion

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using SteelFrameConnectionElements.EntitiesDuplicate;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -28,18 +27,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.f_p), 
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_p), 
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Number), 
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.C_f), 
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.B_bp), 
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.N_bp),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.C_f), 
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.B_bp), 
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.N_bp),
                         DoubleExtension.ToSmartString(C_f, DataType.Force, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(B_bp, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.StructuralStress, "{2}[", "]{2}")
                     },
                     "AISC DG1 Sec 3.1.2",
-                    EQuationPriority.basePlate_axialYieldingCheck
+                    EQuationPriority.Low
                 );
             else
                 AddEquationToLog
@@ -48,17 +47,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.f_p),
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.C_f),
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.B_bp),
-                        NomenclatureBasePlate.DisplayName(EnNomenclatureBasePlate.N_bp),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_p),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.C_f),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.B_bp),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.N_bp),
                         DoubleExtension.ToSmartString(C_f, DataType.Force, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(B_bp, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(N_bp, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.StructuralStress, "{2}[", "]{2}")
                     },
                     "AISC DG1 Sec 3.1.2",
-                    EQuationPriority.basePlate_axialYieldingCheck
+                    EQuationPriority.Low
                 );
         }
         #endregion

@@ -1,7 +1,6 @@
 using System;
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Design;
 
 
@@ -36,19 +35,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                NomenclatureBEP.DisplayName(NomenclatureBEP.eM_r),
+                                NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.eM_r),
                                 TimesFactor.ToSmartString(DataType.Integer),
-                                NomenclatureBEP.DisplayName(NomenclatureBEP.ephi_d),
-                                NomenclatureBEP.DisplayName(NomenclatureBEP.et_c),
-                                NomenclatureBEP.DisplayName(NomenclatureBEP.eF_yc),
-                                NomenclatureBEP.DisplayName(NomenclatureBEP.eY_c),
+                                NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.ephi_d),
+                                NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.et_c),
+                                NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.eF_yc),
+                                NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.eY_c),
                                 phi_d.ToSmartString(DataType.Integer),
                                 F_yc.ToSmartString(DataType.MegapascalStress, "{2}[", "]{2}"),
                                 Y_c.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 t_c.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.KilonewtonsPerMetre, "{2}[", "]{2}"),
                     },
-                    "MCSA Eq. 6.15", EQuationPriority.Priority1);
+                    "MCSA Eq. 6.15", EQuationPriority.High);
             }
             else
             {
@@ -62,18 +61,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                NomenclatureBEP.DisplayName(NomenclatureBEP.eM_r),
-                                NomenclatureBEP.DisplayName(NomenclatureBEP.ephi_d),
-                                NomenclatureBEP.DisplayName(NomenclatureBEP.et_c),
-                                NomenclatureBEP.DisplayName(NomenclatureBEP.eF_yc),
-                                NomenclatureBEP.DisplayName(NomenclatureBEP.eY_c),
+                                NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.eM_r),
+                                NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.ephi_d),
+                                NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.et_c),
+                                NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.eF_yc),
+                                NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.eY_c),
                                 phi_d.ToSmartString(DataType.Integer),
                                 F_yc.ToSmartString(DataType.MegapascalStress, "{2}[", "]{2}"),
                                 Y_c.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 t_c.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.KilonewtonsPerMetre, "{2}[", "]{2}"),
                     },
-                    "MCSA Eq. 6.15", EQuationPriority.Priority1);
+                    "MCSA Eq. 6.15", EQuationPriority.High);
             }
         }
 

@@ -1,6 +1,5 @@
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 
@@ -38,13 +37,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.M_n),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_n),
                                 TimesFactor.ToSmartString(DataType.Integer),
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Omega),
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.F_cr),
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.F_y),
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.S_net),
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.e),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Omega),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_cr),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.S_net),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e),
                                 PhiOmega.ToSmartString(DataType.Integer),
                                 F_y.ToSmartString(DataType.MegapascalStress, "{2}[", "]{2}"),
                                 F_cr.ToSmartString(DataType.MegapascalStress, "{2}[", "]{2}"),
@@ -52,7 +51,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 e.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.Kilonewtons, "{2}[", "]{2}"),
                     },
-                    "AISC p. 9-7", EQuationPriority.Priority0);
+                    "AISC p. 9-7", EQuationPriority.High);
             }
             else
             {
@@ -65,12 +64,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.M_n),
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Omega),
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.F_cr),
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.F_y),
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.S_net),
-                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.e),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_n),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Omega),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_cr),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.S_net),
+                                EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e),
                                 PhiOmega.ToSmartString(DataType.Integer),
                                 F_y.ToSmartString(DataType.MegapascalStress, "{2}[", "]{2}"),
                                 F_cr.ToSmartString(DataType.MegapascalStress, "{2}[", "]{2}"),
@@ -78,7 +77,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 e.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.Kilonewtons, "{2}[", "]{2}"),
                     },
-                    "AISC p. 9-7", EQuationPriority.Priority0);
+                    "AISC p. 9-7", EQuationPriority.High);
             }
         }
 

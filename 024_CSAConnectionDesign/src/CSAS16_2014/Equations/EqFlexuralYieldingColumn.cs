@@ -1,6 +1,5 @@
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Design;
 
 
@@ -32,13 +31,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                NomenclatureBEP.DisplayName(NomenclatureBEP.eM_yc),
+                                NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.eM_yc),
                                 TimesFactor.ToSmartString(DataType.Integer),
-                                NomenclatureBEP.DisplayName(NomenclatureBEP.eM_r),
+                                NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.eM_r),
                                 M_r.ToSmartString(DataType.KilonewtonsPerMetre, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.KilonewtonsPerMetre, "{2}[", "]{2}"),
                     },
-                    "MCSA Eq. 6.14", EQuationPriority.Priority0);
+                    "MCSA Eq. 6.14", EQuationPriority.High);
             }
             else
             {
@@ -52,12 +51,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                NomenclatureBEP.DisplayName(NomenclatureBEP.eM_yc),
-                                NomenclatureBEP.DisplayName(NomenclatureBEP.eM_r),
+                                NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.eM_yc),
+                                NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.eM_r),
                                 M_r.ToSmartString(DataType.KilonewtonsPerMetre, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.KilonewtonsPerMetre, "{2}[", "]{2}"),
                     },
-                    "MCSA Eq. 6.14", EQuationPriority.Priority0);
+                    "MCSA Eq. 6.14", EQuationPriority.High);
             }
         }
 

@@ -1,6 +1,5 @@
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Design;
 
 
@@ -31,15 +30,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eF_w),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eF_w),
                                 TimesFactor.ToSmartString(DataType.Integer),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eV_b),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.el),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eV_b),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.el),
                                 V_b.ToSmartString(DataType.Kilonewtons, "{2}[", "]{2}"),
                                 l.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.PascalStress, "{2}[", "]{2}"),
                     },
-                    3, EQuationPriority.Priority2);
+                    3, EQuationPriority.Medium);
             }
             else
             {
@@ -51,14 +50,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eF_w),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eV_b),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.el),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eF_w),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eV_b),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.el),
                                 V_b.ToSmartString(DataType.Kilonewtons, "{2}[", "]{2}"),
                                 l.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.PascalStress, "{2}[", "]{2}"),
                     },
-                    3, EQuationPriority.Priority2);
+                    3, EQuationPriority.Medium);
             }
         }
 

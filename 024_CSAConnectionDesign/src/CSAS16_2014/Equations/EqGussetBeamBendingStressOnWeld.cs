@@ -1,7 +1,6 @@
 using System;
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Design;
 
 
@@ -33,15 +32,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eF_EXY),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eF_EXY),
                                 TimesFactor.ToSmartString(DataType.Integer),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eM_b),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.el),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eM_b),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.el),
                                 M_b.ToSmartString(DataType.KilonewtonsPerMetre, "{2}[", "]{2}"),
                                 l.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.PascalStress, "{2}[", "]{2}"),
                     },
-                    3, EQuationPriority.Priority2);
+                    3, EQuationPriority.Medium);
             }
             else
             {
@@ -53,14 +52,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 "~symbol~",
                                 "~*I~",
                                 "~*B~",
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eF_EXY),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.eM_b),
-                                NomenclatureBracing.DisplayName(NomenclatureBracing.el),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eF_EXY),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.eM_b),
+                                NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.el),
                                 M_b.ToSmartString(DataType.KilonewtonsPerMetre, "{2}[", "]{2}"),
                                 l.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.PascalStress, "{2}[", "]{2}"),
                     },
-                    3, EQuationPriority.Priority2);
+                    3, EQuationPriority.Medium);
             }
         }
 

@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 $"{H_b.ToSmartString(DataType.Force)}", // 10                                    
                 $"{l.ToSmartString(DataType.Length)}", // 11
                 $"{Result.ToSmartString(DataType.AreaForce)}" // 12                
-                }, 3);
+                }, 3, EQuationPriority.Low);
                 // Returning here keeps the unfactored equation from being logged a second time.
                 return;
             }
@@ -51,7 +51,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 $"{H_b.ToSmartString(DataType.Force)}", // 9
                 $"{l.ToSmartString(DataType.Length)}", // 10
                 $"{Result.ToSmartString(DataType.AreaForce)}" // 11      
-                }, 3);
+                }, 3, EQuationPriority.Low);
 
         }
         public static double Calc(double TimesFactor, double H_b, double l)

@@ -33,7 +33,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                       $"{V_c.ToSmartString(DataType.Force)}", // 10                                    
                       $"{l.ToSmartString(DataType.Length)}", // 11
                       $"{Result.ToSmartString(DataType.AreaForce)}", // 12      
-                    }, 3);
+                    }, 3, EQuationPriority.Low);
                 return;
             }
 
@@ -53,7 +53,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                       $"{V_c.ToSmartString(DataType.Force)}", // 9                                    
                       $"{l.ToSmartString(DataType.Length)}", // 10
                       $"{Result.ToSmartString(DataType.AreaForce)}", // 11      
-                }, 3);
+                }, 3, EQuationPriority.Low);
 
         }
         public static double Calc(double TimesFactor, double V_c, double l)

@@ -18,22 +18,22 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           new[]
           {
             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.TimesFactorGussetColumnBendingStress), TimesFactor.ToSmartString(),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.GussetColumnMomentCenterGravity), NomenclatureBracing.DisplayName(NomenclatureWI.Index.GussetColumnWidth),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.TimesFactorGussetColumnBendingStress), TimesFactor.ToSmartString(),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.GussetColumnMomentCenterGravity), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.GussetColumnWidth),
             M_cg.ToSmartString(DataType.StressSigma, "{2}[", "]{2}"), l.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
-          }, 3, priority : EQuationPriority.Secondary);
+          }, 3, Priority : EQuationPriority.Medium);
       else
         AddEquationToLog(
           "{6} = {7}/({8}{1}2{1}/6) = {9}/({10}{1}2{1}/6) = {5}{11}{5}",
           new[]
           {
             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.TimesFactorGussetColumnBendingStress),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.GussetColumnMomentCenterGravity),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.GussetColumnWidth), M_cg.ToSmartString(DataType.StressSigma, "{2}[", "]{2}"), l.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.TimesFactorGussetColumnBendingStress),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.GussetColumnMomentCenterGravity),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.GussetColumnWidth), M_cg.ToSmartString(DataType.StressSigma, "{2}[", "]{2}"), l.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
-          }, 3, priority : EQuationPriority.Secondary);
+          }, 3, Priority : EQuationPriority.Medium);
     }
 
     #endregion

@@ -17,20 +17,20 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           new[]
           {
             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.TimesFactorGussetColumnShearStress), TimesFactor.ToSmartString(),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.GussetColumnAxial), NomenclatureBracing.DisplayName(NomenclatureWI.Index.GussetColumnWidth),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.TimesFactorGussetColumnShearStress), TimesFactor.ToSmartString(),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.GussetColumnAxial), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.GussetColumnWidth),
             H_c.ToSmartString(DataType.Force, "{2}[", "]{2}"), l.ToSmartString(DataType.Length1, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
-          }, 3, priority : EQuationPriority.Secondary);
+          }, 3, Priority : EQuationPriority.Medium);
       else
         AddEquationToLog(
           "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
           new[]
           {
             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.TimesFactorGussetColumnShearStress),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.GussetColumnAxial), NomenclatureBracing.DisplayName(NomenclatureWI.Index.GussetColumnWidth),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.TimesFactorGussetColumnShearStress),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.GussetColumnAxial), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.GussetColumnWidth),
             H_c.ToSmartString(DataType.Force, "{2}[", "]{2}"), l.ToSmartString(DataType.Length1, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
-          }, 3, priority : EQuationPriority.Secondary);
+          }, 3, Priority : EQuationPriority.Medium);
     }
 
     #endregion

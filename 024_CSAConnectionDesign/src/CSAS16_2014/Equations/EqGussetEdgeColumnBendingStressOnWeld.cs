@@ -17,24 +17,24 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           new[]
           {
             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.TimesFactorGussetEdgeColumnBendingStress), TimesFactor.ToSmartString(),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.GussetColumnMomentCenterGravity), NomenclatureBracing.DisplayName(NomenclatureWI.Index.ThicknessGussetPlate),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.LengthGussetToColumnWeld), M_cg.ToSmartString(DataType.StressSigma, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.TimesFactorGussetEdgeColumnBendingStress), TimesFactor.ToSmartString(),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.GussetColumnMomentCenterGravity), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.ThicknessGussetPlate),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.LengthGussetToColumnWeld), M_cg.ToSmartString(DataType.StressSigma, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
             l.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.StressVeryBig, "{2}[", "]{2}")
-          }, 3, priority : EQuationPriority.Secondary);
+          }, 3, Priority : EQuationPriority.Medium);
       else
         AddEquationToLog(
           "{6} = {7}/({8}*{9}{1}2{1}/6) = {10}/({11}*{12}{1}2{1}/6) = {5}{13}{5}",
           new[]
           {
             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.TimesFactorGussetEdgeColumnBendingStress),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.GussetColumnMomentCenterGravity), NomenclatureBracing.DisplayName(NomenclatureWI.Index.ThicknessGussetPlate),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.LengthGussetToColumnWeld), M_cg.ToSmartString(DataType.StressSigma, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.TimesFactorGussetEdgeColumnBendingStress),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.GussetColumnMomentCenterGravity), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.ThicknessGussetPlate),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.LengthGussetToColumnWeld), M_cg.ToSmartString(DataType.StressSigma, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
             l.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.StressVeryBig, "{2}[", "]{2}")
-          }, 3, priority : EQuationPriority.Secondary);
+          }, 3, Priority : EQuationPriority.Medium);
     }
 
     #endregion

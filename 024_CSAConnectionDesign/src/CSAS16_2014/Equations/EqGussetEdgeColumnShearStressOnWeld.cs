@@ -17,22 +17,22 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           new[]
           {
             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.TimesFactorGussetEdgeColumnShearStress), TimesFactor.ToSmartString(),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.GussetColumnInternalShear), NomenclatureBracing.DisplayName(NomenclatureWI.Index.ThicknessGussetPlate),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.LengthGussetToColumnWeld), V_c.ToSmartString(DataType.Force, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.TimesFactorGussetEdgeColumnShearStress), TimesFactor.ToSmartString(),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.GussetColumnInternalShear), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.ThicknessGussetPlate),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.LengthGussetToColumnWeld), V_c.ToSmartString(DataType.Force, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
             l.ToSmartString(DataType.Length1, "{2}[", "]{2}"), Result.ToSmartString(DataType.StressVeryBig, "{2}[", "]{2}")
-          }, 3, priority : EQuationPriority.Secondary);
+          }, 3, Priority : EQuationPriority.Medium);
       else
         AddEquationToLog(
           "{6} = {7}/({8}*{9}) = {10}/({11}*{12}) = {5}{13}{5}",
           new[]
           {
             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.TimesFactorGussetEdgeColumnShearStress),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.GussetColumnInternalShear), NomenclatureBracing.DisplayName(NomenclatureWI.Index.ThicknessGussetPlate),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.LengthGussetToColumnWeld), V_c.ToSmartString(DataType.Force, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.TimesFactorGussetEdgeColumnShearStress),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.GussetColumnInternalShear), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.ThicknessGussetPlate),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.LengthGussetToColumnWeld), V_c.ToSmartString(DataType.Force, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
             l.ToSmartString(DataType.Length1, "{2}[", "]{2}"), Result.ToSmartString(DataType.StressVeryBig, "{2}[", "]{2}")
-          }, 3, priority : EQuationPriority.Secondary);
+          }, 3, Priority : EQuationPriority.Medium);
     }
 
     #endregion

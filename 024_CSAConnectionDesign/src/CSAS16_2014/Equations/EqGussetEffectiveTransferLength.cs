@@ -16,30 +16,30 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           new[]
           {
             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.TimesFactorGussetLengthEffectiveTransfer),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.TimesFactorGussetLengthEffectiveTransfer),
             TimesFactor.ToSmartString(),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.RowDistanceOfBoltWeldSet),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.NumberOfBoltRows),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.BeamBoltDistance),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.RowDistanceOfBoltWeldSet),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.NumberOfBoltRows),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.BeamBoltDistance),
             s_g.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
             n_r.ToSmartString( DataType.Dimensionless),
             s.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.Length1, "{2}[", "]{2}")
-          }, "", priority : EQuationPriority.Critical);
+          }, "", Priority : EQuationPriority.High);
       else
         AddEquationToLog(
           "{6} = 2*0.9*{7} + ({8} - 1)*{9} = 2*0.9*{10} + ({11} - 1)*{12} = {5}{13}{5}",
           new[]
           {
             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.TimesFactorGussetLengthEffectiveTransfer),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.RowDistanceOfBoltWeldSet),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.NumberOfBoltRows),
-            NomenclatureBracing.DisplayName(NomenclatureWI.Index.BeamBoltDistance),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.TimesFactorGussetLengthEffectiveTransfer),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.RowDistanceOfBoltWeldSet),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.NumberOfBoltRows),
+            NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.BeamBoltDistance),
             s_g.ToSmartString(DataType.Length1, "{2}[", "]{2}"),
             n_r.ToSmartString(DataType.Dimensionless),
             s.ToSmartString(DataType.Length1, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length1, "{2}[", "]{2}")
-          }, "", priority : EQuationPriority.Critical);
+          }, "", Priority : EQuationPriority.High);
 
     }
 

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.DesignLoads;
 using ConnectionDesignFramework.Design;
 using General.Core;
 
@@ -17,22 +16,22 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           new[]
           {
             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-            NomenclatureBracingLoads.DisplayName(NomenclatureWI.Index.TimesFactorGussetForceConnectionSlip),TimesFactor.ToSmartString(),
-            NomenclatureBracingLoads.DisplayName(NomenclatureWI.Index.NormalForce), NomenclatureBracingLoads.DisplayName(NomenclatureWI.Index.HorizontalProjectedArea),
-            NomenclatureBracingLoads.DisplayName(NomenclatureWI.Index.AreaAlpha),
+            NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.TimesFactorGussetForceConnectionSlip),TimesFactor.ToSmartString(),
+            NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.NormalForce), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.HorizontalProjectedArea),
+            NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.AreaAlpha),
             N.ToSmartString(DataType.Force, "{2}[", "]{2}"), alpha_UFM.ToSmartString(DataType.Length1, "{2}[", "]{2}"), r_UFM.ToSmartString(DataType.Length1, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-          }, 2, priority : EQuationPriority.Critical);
+          }, 2, Priority : EQuationPriority.High);
       else
         AddEquationToLog(
           "{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
           new[]
           {
             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-            NomenclatureBracingLoads.DisplayName(NomenclatureWI.Index.TimesFactorGussetForceConnectionSlip),
-            NomenclatureBracingLoads.DisplayName(NomenclatureWI.Index.NormalForce), NomenclatureBracingLoads.DisplayName(NomenclatureWI.Index.HorizontalProjectedArea),
-            NomenclatureBracingLoads.DisplayName(NomenclatureWI.Index.AreaAlpha), N.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+            NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.TimesFactorGussetForceConnectionSlip),
+            NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.NormalForce), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.HorizontalProjectedArea),
+            NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.Symbol.AreaAlpha), N.ToSmartString(DataType.Force, "{2}[", "]{2}"),
             alpha_UFM.ToSmartString(DataType.Length1, "{2}[", "]{2}"), r_UFM.ToSmartString(DataType.Length1, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-          }, 2, priority : EQuationPriority.Critical);
+          }, 2, Priority : EQuationPriority.High);
     }
 
     #endregion

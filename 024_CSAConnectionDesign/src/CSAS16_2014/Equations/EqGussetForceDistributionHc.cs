@@ -1,7 +1,5 @@
-using CSAConnectionDesign.Generic;
 using General.Core;
 using ConnectionDesignFramework.Design;
-using SteelFrameConnectionElements.CSAS16;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -33,7 +31,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         DoubleExtension.ToSmartString(e_cUFM, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(r_UFM, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")
-                    } , 2, EQuationPriority.Normal);
+                    } , 2, EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
                      new string[] {
@@ -51,7 +49,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         DoubleExtension.ToSmartString(e_cUFM, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(r_UFM, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")
-                    } , 2, EQuationPriority.Normal);
+                    } , 2, EQuationPriority.Medium);
         }
 
         /// <param name="TimesFactor">The times factor</param>

@@ -80,7 +80,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         DoubleExtension.ToSmartString(M_r, DataType.FromUnitSystem, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(S, DataType.ModulusOfElasticity, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Double),
-                    }, "Eq. K2-4", EQuationPriority.Mandatory);
+                    }, "Eq. K2-4", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = abs({7})/({8}*{9}) + abs({10})/({11}*{9}) = abs({12})/({13}*{14}) + abs({15})/({16}*{14}) = {5}" + "{17}" + "{5}",
                     new string[]
@@ -103,7 +103,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         DoubleExtension.ToSmartString(M_r, DataType.FromUnitSystem, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(S, DataType.ModulusOfElasticity, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Double),
-                    }, "Eq. K2-4", EQuationPriority.Mandatory);
+                    }, "Eq. K2-4", EQuationPriority.High);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
     EquationNomenclatureAISC360.DisplayName(14),
     IsChordInTension.ToString(),
     Convert.ToString(Result)
-    }, "", EQuationPriority.L1);
+    }, "", EQuationPriority.High);
 
     private static void WriteCalcTrueToLog(double TimesFactor, double Result)
     {
@@ -38,7 +38,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           EquationNomenclatureAISC360.DisplayName(32),
           TimesFactor.ToSmartString(DataType.Double),
           Result.ToSmartString(DataType.Double)
-        }, "Table K2.1", EQuationPriority.L1);
+        }, "Table K2.1", EQuationPriority.High);
       else
         AddEquationToLog("{6} = 1", new[] {
           "~*s~",
@@ -48,7 +48,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           "~*I~",
           "~*B~",
           EquationNomenclatureAISC360.DisplayName(32)
-        }, "Table K2.1", EQuationPriority.L1);
+        }, "Table K2.1", EQuationPriority.High);
     }
 
     private static void WriteCalcFalseToLog(double TimesFactor, double U_HSS, double Result)
@@ -67,7 +67,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           EquationNomenclatureAISC360.DisplayName(44),
           U_HSS.ToSmartString(DataType.Double),
           Result.ToSmartString(DataType.Double)
-        }, "Eq. K2-3", EQuationPriority.L1);
+        }, "Eq. K2-3", EQuationPriority.High);
       else
         AddEquationToLog("{6} = 1 - 0.3*{7}*(1 + {7}) = 1 - 0.3*{8}*(1 + {8}) = {5}{9}{5}", new[]
         {
@@ -81,7 +81,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           EquationNomenclatureAISC360.DisplayName(44),
           U_HSS.ToSmartString(DataType.Double),
           Result.ToSmartString(DataType.Double)
-        }, "Eq. K2-3", EQuationPriority.L1);
+        }, "Eq. K2-3", EQuationPriority.High);
     }
 
     /// <summary>

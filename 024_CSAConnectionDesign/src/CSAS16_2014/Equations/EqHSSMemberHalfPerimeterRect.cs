@@ -76,7 +76,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         DoubleExtension.ToSmartString(r_o, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(b_sw, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                    }, "ASI DG21 Sec. 3.11", EQuationPriority.Secondary);
+                    }, "ASI DG21 Sec. 3.11", EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = ({7} + {8}) + {9}*(π - 4) - {10} = ({11} + {12}) + {13}*(π - 4) - {14} = {5}" + "{15}" +
@@ -91,7 +91,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         DoubleExtension.ToSmartString(r_o, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(b_sw, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                    }, "ASI DG21 Sec. 3.11", EQuationPriority.Secondary);
+                    }, "ASI DG21 Sec. 3.11", EQuationPriority.Medium);
         }
     }
 }

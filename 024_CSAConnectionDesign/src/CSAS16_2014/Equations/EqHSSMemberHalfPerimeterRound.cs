@@ -60,7 +60,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         DoubleExtension.ToSmartString(d_o, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(b_sw, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                    }, "ASI DG21 Sec. 3.11", EQuationPriority.Secondary);
+                    }, "ASI DG21 Sec. 3.11", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = π*{7}/2 - {8} = π*{9}/2 - {10} = {5}" + "{11}" + "{5}", new[]
                 {
@@ -71,7 +71,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     DoubleExtension.ToSmartString(d_o, DataType.Length, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(b_sw, DataType.Length, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
-                }, "ASI DG21 Sec. 3.11", EQuationPriority.Secondary);
+                }, "ASI DG21 Sec. 3.11", EQuationPriority.Medium);
         }
     }
 }

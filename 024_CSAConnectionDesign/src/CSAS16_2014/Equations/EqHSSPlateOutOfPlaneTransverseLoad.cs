@@ -86,7 +86,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         DoubleExtension.ToSmartString(L, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Q_f, DataType.Double),
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")
-                    }, "p. 9-16 (15)", EQuationPriority.Informative);
+                    }, "p. 9-16 (15)", EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = {7}*{8}{1}2{1}*{9}*(({10} + {11})*(4*({12}*{10}*{11}/({10} + {11})){1}0.5{1} + {13})/({10}*{11}))*{14}/2.0 = {15}*{16}{1}2{1}*{17}*(({18} + {19})*(4*({20}*{18}*{19}/({18} + {19})){1}0.5{1} + {21})/({18}*{19}))*{22}/2.0 = {5}" +
@@ -111,7 +111,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         DoubleExtension.ToSmartString(L, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Q_f, DataType.Double),
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}"),
-                    }, "p. 9-16 (15)", EQuationPriority.Informative);
+                    }, "p. 9-16 (15)", EQuationPriority.Low);
         }
     }
 }

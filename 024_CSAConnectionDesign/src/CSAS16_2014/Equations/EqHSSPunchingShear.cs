@@ -37,7 +37,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           l_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           e_bg.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-        }, "p. 10-153");
+        }, "p. 10-153", EQuationPriority.Low);
       else
         AddEquationToLog("{6} = {7}*({8}*{9}*{10}{1}2{1})/(5*{11}) = {12}*({13}*{14}*{15}{1}2{1})/(5*{16}) = {5}{17}{5}", new[]
         {
@@ -59,7 +59,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           l_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           e_bg.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-        }, "p. 10-153");
+        }, "p. 10-153", EQuationPriority.Low);
     }
 
     public static double Calc(double TimesFactor, double PhiOmega, double F_u, double t_design, double l_p, double e_bg)

@@ -43,7 +43,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           Q_f.ToSmartString(DataType.Double),
           sintheta_LoadAngle.ToSmartString(DataType.Double),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-        }, "Eq. J4-5");
+        }, "Eq. J4-5", EQuationPriority.Low);
       else
         AddEquationToLog("{6} = {7}*({8}*{9}{1}2{1}/(1 - {10}/{11}))*(2*{12}/{11} + 4*(1 - {10}/{11}){1}0.5{1}*{13})/{14} = {15}*({16}*{17}{1}2{1}/(1 - {18}/{19}))*(2*{20}/{19} + 4*(1 - {18}/{19}){1}0.5{1}*{21})/{22} = {5}{23}{5}", new[]
         {
@@ -71,7 +71,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           Q_f.ToSmartString(DataType.Double),
           sintheta_LoadAngle.ToSmartString(DataType.Double),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-        }, "Eq. J4-5");
+        }, "Eq. J4-5", EQuationPriority.Low);
     }
 
     public static double Calc(double TimesFactor, double PhiOmega, double F_y, double t, double t_p, double B_HSS, double N, double Q_f, double sintheta_LoadAngle)

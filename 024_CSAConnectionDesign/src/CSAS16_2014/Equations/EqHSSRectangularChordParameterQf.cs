@@ -26,7 +26,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           EquationNomenclatureAISC360.DisplayName(44),
           U_HSS.ToSmartString(DataType.Double),
           Result.ToSmartString(DataType.Double)
-        }, "Eq. K1-17", EQuationPriority.L1);
+        }, "Eq. K1-17", EQuationPriority.High);
       else
         AddEquationToLog("{6} = (1 - {7}{1}2{1}){1}0.5{1} = (1 - {8}{1}2{1}){1}0.5{1} = {5}{9}{5}", new[]
         {
@@ -40,7 +40,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           EquationNomenclatureAISC360.DisplayName(44),
           U_HSS.ToSmartString(DataType.Double),
           Result.ToSmartString(DataType.Double)
-        }, "Eq. K1-17", EQuationPriority.L1);
+        }, "Eq. K1-17", EQuationPriority.High);
     }
 
     public static double Calc(double TimesFactor, double U_HSS)

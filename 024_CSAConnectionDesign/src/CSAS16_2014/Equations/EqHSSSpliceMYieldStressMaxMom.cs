@@ -50,7 +50,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         NomenclatureEPSpliceCSA.DisplayName(70),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Double),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") 
-                    }, "ASI DG24 Sec. 4.11.2", EQuationPriority.Informative);
+                    }, "ASI DG24 Sec. 4.11.2", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = 350 {2}[MPa]{2}",
                     new[]
@@ -62,7 +62,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         "~*I~",
                         "~*B~",
                         NomenclatureEPSpliceCSA.DisplayName(70)
-                    }, "ASI DG24 Sec. 4.11.2", EQuationPriority.Informative);
+                    }, "ASI DG24 Sec. 4.11.2", EQuationPriority.Low);
         }
     }
 }

@@ -70,7 +70,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         DoubleExtension.ToSmartString(e, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(M_c, DataType.FromUnitSystem, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")
-                    }, "AISC DG24 Eq. 5-3", EQuationPriority.Informative);
+                    }, "AISC DG24 Eq. 5-3", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = 1/(1/{7} + 4*{8}/(9*{9})) = 1/(1/{10} + 4*{11}/(9*{12})) = {5}" + "{13}" + "{5}",
                     new[]
@@ -89,7 +89,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         DoubleExtension.ToSmartString(e, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(M_c, DataType.FromUnitSystem, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")
-                    }, "AISC DG24 Eq. 5-3", EQuationPriority.Informative);
+                    }, "AISC DG24 Eq. 5-3", EQuationPriority.Low);
         }
     }
 }

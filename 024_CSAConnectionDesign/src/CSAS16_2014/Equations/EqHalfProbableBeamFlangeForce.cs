@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using General.DataRepository;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -32,13 +31,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , "~*I~"
                                       , "~*B~"
                                       , NomenclatureBEP.DisplayName(44)
-                                      , ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
+                                      , DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
                                       , NomenclatureBEP.DisplayName(43)
-                                      , ToSmartString(P_cf, General.Core.DataType.Force, "{2}[", "]{2}")
-                                      , ToSmartString(Result, General.Core.DataType.Force, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(P_cf, General.Core.DataType.Force, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, General.Core.DataType.Force, "{2}[", "]{2}")
                                  }
                                  , "MCSA Eq. 6.8"
-                                 );
+                                 , EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}"
                                  , new string[] {
@@ -50,11 +49,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , "~*B~"
                                       , NomenclatureBEP.DisplayName(44)
                                       , NomenclatureBEP.DisplayName(43)
-                                      , ToSmartString(P_cf, General.Core.DataType.Force, "{2}[", "]{2}")
-                                      , ToSmartString(Result, General.Core.DataType.Force, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(P_cf, General.Core.DataType.Force, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, General.Core.DataType.Force, "{2}[", "]{2}")
                                  }
                                  , "MCSA Eq. 6.8"
-                                 );
+                                 , EQuationPriority.Low);
         }
         /// <summary>
         /// Half force at beam flange with probable yield resistance [kN]

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 
 using Bentley.Structural.Units;
 
@@ -33,16 +32,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , "~*I~"
                                       , "~*B~"
                                       , NomenclatureColumnPanel.DisplayName(10)
-                                      , ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
+                                      , DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.RealForSizeAndOptLengthAndFactors)
                                       , NomenclatureColumnPanel.DisplayName(12)
                                       , NomenclatureColumnPanel.DisplayName(17)
                                       , NomenclatureColumnPanel.DisplayName(14)
                                       , NomenclatureColumnPanel.DisplayName(37)
-                                      , ToSmartString(F_y, DataType.SectionStress, "{2}[", "]{2}")
-                                      , ToSmartString(k_v, DataType.RealForSizeAndOptLengthAndFactors)
-                                      , ToSmartString(h, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(w, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Result, DataType.SectionStress, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(F_y, DataType.SectionStress, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(k_v, DataType.RealForSizeAndOptLengthAndFactors)
+                                      , DoubleExtension.ToSmartString(h, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(w, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, DataType.SectionStress, "{2}[", "]{2}")
                                  }
                                  , "Cl. 13.4.1.1"
                                  , EQuationPriority.Medium
@@ -61,11 +60,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                       , NomenclatureColumnPanel.DisplayName(17)
                                       , NomenclatureColumnPanel.DisplayName(14)
                                       , NomenclatureColumnPanel.DisplayName(37)
-                                      , ToSmartString(F_y, DataType.SectionStress, "{2}[", "]{2}")
-                                      , ToSmartString(k_v, DataType.RealForSizeAndOptLengthAndFactors)
-                                      , ToSmartString(h, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(w, DataType.Length, "{2}[", "]{2}")
-                                      , ToSmartString(Result, DataType.SectionStress, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(F_y, DataType.SectionStress, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(k_v, DataType.RealForSizeAndOptLengthAndFactors)
+                                      , DoubleExtension.ToSmartString(h, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(w, DataType.Length, "{2}[", "]{2}")
+                                      , DoubleExtension.ToSmartString(Result, DataType.SectionStress, "{2}[", "]{2}")
                                  }
                                  , "Cl. 13.4.1.1"
                                  , EQuationPriority.Medium

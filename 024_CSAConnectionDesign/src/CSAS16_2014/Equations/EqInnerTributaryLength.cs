@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-        }, "AISC Manual 15th Ed. p. 9-11");
+        }, "AISC Manual 15th Ed. p. 9-11", EQuationPriority.Low);
       else
         AddEquationToLog("{6} = min({7}, {8}, 2*{9}) = min({10}, {11}, 2*{12}) = {5}{13}{5}", new[]
         {
@@ -50,7 +50,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-        }, "AISC Manual 15th Ed. p. 9-11");
+        }, "AISC Manual 15th Ed. p. 9-11", EQuationPriority.Low);
     }
 
     public static double Calc(double TimesFactor, double pPrying, double spa_V, double b)

@@ -23,7 +23,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           EquationNomenclatureHSSMitredKnee.DisplayName(45),
           TimesFactor.ToSmartString(DataType.Double),
           Result.ToSmartString(DataType.Double)
-        }, 6, EQuationPriority.L1);
+        }, 6, EQuationPriority.High);
       else
         AddEquationToLog("{6} = 135", new[] {
           "~*s~",
@@ -33,7 +33,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           "~*I~",
           "~*B~",
           EquationNomenclatureHSSMitredKnee.DisplayName(45)
-        }, 6, EQuationPriority.L1);
+        }, 6, EQuationPriority.High);
     }
 
     public static double Calc(double TimesFactor)

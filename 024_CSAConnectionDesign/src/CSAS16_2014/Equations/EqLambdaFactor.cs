@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using SteelFrameConnectionElements.EntitiesDuplicate;
 using System;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -28,13 +27,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "{6} = {7} * ({8}*({9}/(1 {2}[ksi]{2})){1}1/2{1}/(10*{10}*(475 + 280*({8}/{11}){1}2{1}){1}1/2{1})) = {7} * ({12}*({13}/(1 {2}[ksi]{2})){1}1/2{1}/(10*{14}*(475 + 280*({12}/{15}){1}2{1}){1}1/2{1})) = {5}{16}{5}",
                     new string[]
                     {
-                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName(EnNomenclatureBeam.λFactor),
+                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.λFactor),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Number),
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.h_o), NomenclatureBeam.DisplayName(EnNomenclatureBeam.F_y), NomenclatureBeam.DisplayName(EnNomenclatureBeam.t_w), NomenclatureBeam.DisplayName(EnNomenclatureBeam.c),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.h_o), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.F_y), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.t_w), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.c),
                         DoubleExtension.ToSmartString(h_o, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(F_y, DataType.StructuralStress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t_w, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Number)
                     },
                     "AISC p. 9-9",
-                    EQuationPriority.beam_webAngleWeb_webBearing
+                    EQuationPriority.Low
                 );
             else
                 AddEquationToLog
@@ -43,11 +42,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.λFactor), NomenclatureBeam.DisplayName(EnNomenclatureBeam.h_o), NomenclatureBeam.DisplayName(EnNomenclatureBeam.F_y), NomenclatureBeam.DisplayName(EnNomenclatureBeam.t_w), NomenclatureBeam.DisplayName(EnNomenclatureBeam.c),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.λFactor), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.h_o), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.F_y), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.t_w), NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.c),
                         DoubleExtension.ToSmartString(h_o, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(F_y, DataType.StructuralStress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t_w, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(c, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Number)
                     },
                     "AISC p. 9-9",
-                    EQuationPriority.beam_webAngleWeb_webBearing
+                    EQuationPriority.Low
                 );
         }
         #endregion

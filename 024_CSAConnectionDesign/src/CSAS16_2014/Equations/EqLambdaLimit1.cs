@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using SteelFrameConnectionElements.EntitiesDuplicate;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -31,13 +30,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBeam.DisplayName(EnNomenclatureBeam.λLimit1), //6
-                    NomenclatureBeam.DisplayName(EnNomenclatureBeam.λFactor), //7
+                    NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.λLimit1), //6
+                    NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.λFactor), //7
                     DoubleExtension.ToSmartString(lambda, DataType.Number),   //8
                     Result.ToString()                                     //9
                 },
                 "AISC p. 9-9",
-                EQuationPriority.beam_webAngleWeb_webBearing
+                EQuationPriority.Low
             );
         }
         #endregion

@@ -9,7 +9,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
   {
     /// <summary>
     /// Stiffener length is h_s/tan30, where the divisor is whatever the caller passes and is not
-    /// computed here. It is reported at EQuationPriority.L2, unlike the L1 Q_f lines.
+    /// computed here. It is reported at EQuationPriority.Medium, unlike the L1 Q_f lines.
     /// </summary>
     private static void WriteToLog(double TimesFactor, double h_s, double tan30, double Result)
     {
@@ -29,7 +29,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           h_s.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           tan30.ToSmartString(DataType.Double),
           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-        }, "MCSA Eq. 6.1", EQuationPriority.L2);
+        }, "MCSA Eq. 6.1", EQuationPriority.Medium);
       else
         AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[]
         {
@@ -45,7 +45,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           h_s.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           tan30.ToSmartString(DataType.Double),
           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-        }, "MCSA Eq. 6.1", EQuationPriority.L2);
+        }, "MCSA Eq. 6.1", EQuationPriority.Medium);
     }
 
     public static double Calc(double TimesFactor, double h_s, double tan30)

@@ -26,7 +26,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           NomenclaturePlates.DisplayName(4),
           TimesFactor.ToSmartString(DataType.Double),
           Result.ToSmartString(DataType.Pressure, "{2}[", "]{2}")
-        }, "AISC Table K2.1A");
+        }, "AISC Table K2.1A", EQuationPriority.Low);
       else
         AddEquationToLog("{6} = 52 {2}[ksi]{2}", new[] {
           "~*s~",
@@ -36,7 +36,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           "~*I~",
           "~*B~",
           NomenclaturePlates.DisplayName(4)
-        }, "AISC Table K2.1A");
+        }, "AISC Table K2.1A", EQuationPriority.Low);
     }
 
     public static double Calc(double TimesFactor)

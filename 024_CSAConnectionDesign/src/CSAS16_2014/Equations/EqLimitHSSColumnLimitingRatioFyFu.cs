@@ -23,7 +23,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           NomenclaturePlates.DisplayName(7),
           TimesFactor.ToSmartString(DataType.Double),
           Result.ToSmartString(DataType.Double)
-        }, "AISC Sec. K1.2");
+        }, "AISC Sec. K1.2", EQuationPriority.Low);
       else
         AddEquationToLog("{6} = 0.80", new[]
         {
@@ -34,7 +34,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           "~*I~",
           "~*B~",
           NomenclaturePlates.DisplayName(7)
-        }, "AISC Sec. K1.2");
+        }, "AISC Sec. K1.2", EQuationPriority.Low);
     }
 
     public static double Calc(double TimesFactor)

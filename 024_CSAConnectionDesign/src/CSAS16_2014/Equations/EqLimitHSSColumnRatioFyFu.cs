@@ -31,7 +31,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.None)
-                }, "AISC Table K2.1A", EQuationPriority.Must);
+                }, "AISC Table K2.1A", EQuationPriority.High);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[]
@@ -48,7 +48,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.None)
-            }, "AISC Table K2.1A", EQuationPriority.Must);
+            }, "AISC Table K2.1A", EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double F_y, double F_u)
         {

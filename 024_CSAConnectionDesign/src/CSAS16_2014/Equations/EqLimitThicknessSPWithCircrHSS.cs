@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "AISC p. 10-158", EQuationPriority.Must);
+                }, "AISC p. 10-158", EQuationPriority.High);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = ({7}/0.11)*({8}/{9}) = ({10}/0.11)*({11}/{12}) = {5}{13}{5}", new string[]
@@ -51,7 +51,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-            }, "AISC p. 10-158", EQuationPriority.Must);
+            }, "AISC p. 10-158", EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double D, double F_y, double E)
         {

@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "AISC p. 10-158", EQuationPriority.Must);
+                }, "AISC p. 10-158", EQuationPriority.High);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = ({7}/1.40)*({8}/{9}){1}0.5{1} = ({10}/1.40)*({11}/{12}){1}0.5{1} = {5}{13}{5}", new string[]
@@ -51,7 +51,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-            }, "AISC p. 10-158", EQuationPriority.Must);
+            }, "AISC p. 10-158", EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double b_HSS, double F_y, double E)
         {

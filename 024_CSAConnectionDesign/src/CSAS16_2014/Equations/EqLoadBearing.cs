@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     A_c.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Weight, "{2}[", "]{2}")
-                }, "13.10.a", EQuationPriority.Must);
+                }, "13.10.a", EQuationPriority.High);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = {7}*1.50*{8}*{9} = {10}*1.50*{11}*{12} = {5}{13}{5}", new string[]
@@ -51,7 +51,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 A_c.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Weight, "{2}[", "]{2}")
-            }, "13.10.a", EQuationPriority.Must);
+            }, "13.10.a", EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double phi, double F_y, double A_c)
         {

@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using SteelFrameConnectionElements.EntitiesDuplicate;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -34,14 +33,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBolts.DisplayName(EnNomenclatureBolts.L),
-                    NomenclatureBolts.DisplayName(EnNomenclatureBolts.d_bt),
+                    NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.L),
+                    NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.d_bt),
                     DoubleExtension.ToSmartString(L, DataType.Length, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(d_bt, DataType.Length, "{2}[", "]{2}"),
                     Convert.ToString(Result) 
                 },
                 "",
-                EQuationPriority.steelGrip_boltPretensioning
+                EQuationPriority.Low
             );
             
         }
@@ -61,12 +60,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBolts.DisplayName(EnNomenclatureBolts.BetaL),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.BetaL),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Number),
                         DoubleExtension.ToSmartString(Result, DataType.Number)
                     },
                     "Cl. 13.12.1.2",
-                    EQuationPriority.steelGrip_boltPretensioning
+                    EQuationPriority.Low
                 );
             else
                 AddEquationToLog
@@ -75,10 +74,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBolts.DisplayName(EnNomenclatureBolts.BetaL)
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.BetaL)
                     },
                     "Cl. 13.12.1.2",
-                    EQuationPriority.steelGrip_boltPretensioning
+                    EQuationPriority.Low
                 );
         }
 
@@ -98,16 +97,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBolts.DisplayName(EnNomenclatureBolts.BetaL),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.BetaL),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Number),
-                        NomenclatureBolts.DisplayName(EnNomenclatureBolts.L),
-                        NomenclatureBolts.DisplayName(EnNomenclatureBolts.d_bt),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.L),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.d_bt),
                         DoubleExtension.ToSmartString(L, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(d_bt, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Number)
                     },
                     "Cl. 13.12.1.2",
-                    EQuationPriority.steelGrip_boltPretensioning
+                    EQuationPriority.Low
                 );
             else
                 AddEquationToLog
@@ -116,15 +115,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBolts.DisplayName(EnNomenclatureBolts.BetaL),
-                        NomenclatureBolts.DisplayName(EnNomenclatureBolts.L),
-                        NomenclatureBolts.DisplayName(EnNomenclatureBolts.d_bt),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.BetaL),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.L),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.d_bt),
                         DoubleExtension.ToSmartString(L, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(d_bt, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Number)
                     },
                     "Cl. 13.12.1.2",
-                    EQuationPriority.steelGrip_boltPretensioning
+                    EQuationPriority.Low
                 );
         }
         #endregion

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using SteelFrameConnectionElements.EntitiesDuplicate;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -33,12 +32,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d_Max_beam_bt), 
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d_Max_beam_bt), 
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Number), 
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d), 
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.L_beam),
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d_top), 
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.w_beam), 
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d), 
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.L_beam),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d_top), 
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.w_beam), 
                         DoubleExtension.ToSmartString(d, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(L_connector, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(d_top, DataType.Length, "{2}[", "]{2}"),
@@ -46,7 +45,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
                     },
                     "AISC",
-                    EQuationPriority.topAngleCop_maxDepth
+                    EQuationPriority.Low
                 );
             else
                 AddEquationToLog
@@ -55,11 +54,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d_Max_beam_bt), 
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d), 
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.L_beam),
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d_top), 
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.w_beam), 
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d_Max_beam_bt), 
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d), 
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.L_beam),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d_top), 
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.w_beam), 
                         DoubleExtension.ToSmartString(d, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(L_connector, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(d_top, DataType.Length, "{2}[", "]{2}"),
@@ -67,7 +66,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
                     },
                     "AISC",
-                    EQuationPriority.topAngleCop_maxDepth
+                    EQuationPriority.Low
                 );
         }
         #endregion

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using SteelFrameConnectionElements.EntitiesDuplicate;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -28,14 +27,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d_Max_beam_L),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d_Max_beam_L),
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Number),
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d),
                         DoubleExtension.ToSmartString(d, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
                     },
                     "AISC",
-                    EQuationPriority.topAngleCop_maxLength
+                    EQuationPriority.Low
                 );
             else
                 AddEquationToLog
@@ -44,13 +43,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d_Max_beam_L),
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d_Max_beam_L),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d),
                         DoubleExtension.ToSmartString(d, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
                     },
                     "AISC",
-                    EQuationPriority.topAngleCop_maxLength
+                    EQuationPriority.Low
                 );
         }
         #endregion

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using SteelFrameConnectionElements.EntitiesDuplicate;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -31,18 +30,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d_Max_beam_t), 
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d_Max_beam_t), 
                         DoubleExtension.ToSmartString(TimesFactor, DataType.Number), 
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d), 
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d_top), 
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.w_beam),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d), 
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d_top), 
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.w_beam),
                         DoubleExtension.ToSmartString(d, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(d_top, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(w_size, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
                     },
                     "AISC",
-                    EQuationPriority.topAngle_maxDepth
+                    EQuationPriority.Low
                 );
             else
                 AddEquationToLog
@@ -51,17 +50,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d_Max_beam_t), 
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d), 
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.d_top), 
-                        NomenclatureBeam.DisplayName(EnNomenclatureBeam.w_beam),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d_Max_beam_t), 
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d), 
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.d_top), 
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.w_beam),
                         DoubleExtension.ToSmartString(d, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(d_top, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(w_size, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
                     },
                     "AISC",
-                    EQuationPriority.topAngle_maxDepth
+                    EQuationPriority.Low
                 );
         }
         #endregion

@@ -38,7 +38,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     F_py.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Fop.ToSmartString(DataType.Weight, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Weight, "{2}[", "]{2}")
-                }, "AISC DG16 Table 4-1", EQuationPriority.Optional1);
+                }, "AISC DG16 Table 4-1", EQuationPriority.Low);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = {7}*{8}{1}2{1}/(4*{9})*({10}{1}2{1} - 3*({11}/({7}*{8})){1}2{1}){1}1/2{1} = {12}*{13}{1}2{1}/(4*{14})*({15}{1}2{1} - 3*({16}/({12}*{13})){1}2{1}){1}1/2{1} = {5}{17}{5}", new string[]
@@ -61,7 +61,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 F_py.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 Fop.ToSmartString(DataType.Weight, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Weight, "{2}[", "]{2}")
-            }, "AISC DG16 Table 4-1", EQuationPriority.Optional1);
+            }, "AISC DG16 Table 4-1", EQuationPriority.Low);
         }
         public static double Calc(double TimesFactor, double wp, double t_p, double a_o, double F_py, double Fop)
         {

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using SteelFrameConnectionElements.EntitiesDuplicate;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -34,17 +33,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureStiffeners.DisplayName(EnNomenclatureStiffeners.b_c_Max),
-                    NomenclatureStiffeners.DisplayName(EnNomenclatureStiffeners.b_c),
-                    NomenclatureStiffeners.DisplayName(EnNomenclatureStiffeners.g),
-                    NomenclatureStiffeners.DisplayName(EnNomenclatureStiffeners.w_col),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.b_c_Max),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.b_c),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.g),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.w_col),
                     DoubleExtension.ToSmartString(b_c, DataType.Length, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(g, DataType.Length, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(w_c, DataType.Length, "{2}[", "]{2}"),
                     Result.ToString()                                      //13
                 },
                 "Cl. 21.3",
-                EQuationPriority.stiffeners_columnLocalCheck_webAndFlange
+                EQuationPriority.Low
             );
         }
         #endregion

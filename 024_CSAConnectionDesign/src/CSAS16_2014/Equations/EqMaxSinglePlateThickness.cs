@@ -27,7 +27,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     NomenclaturePlates.DisplayName(0),
                     d_bt.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "HSC p 3-76", EQuationPriority.Optional2);
+                }, "HSC p 3-76", EQuationPriority.Low);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = ({7}/2) + 2 {2}[mm]{2} = ({8}/2) + 2 {2}[mm]{2} = {5}{9}{5}", new string[]
@@ -42,7 +42,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 NomenclaturePlates.DisplayName(0),
                 d_bt.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-            }, "HSC p 3-76", EQuationPriority.Optional2);
+            }, "HSC p 3-76", EQuationPriority.Low);
         }
         public static double Calc(double TimesFactor, double d_bt)
         {

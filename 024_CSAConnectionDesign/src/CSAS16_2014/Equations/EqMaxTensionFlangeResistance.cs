@@ -24,7 +24,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             // This only records the outcome, and the result does not depend on whether logging is
             // active.
             AddEquationToLog("{6} = {7}<{8}/{9} = {10}<{11}/{12} = {5}{13}{5}",
-               new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(20), NomenclatureStiffeners.DisplayName(42), NomenclatureStiffeners.DisplayName(27), NomenclatureStiffeners.DisplayName(11), T_r.ToSmartString(DataType.Force, "{2}[", "]{2}"), M_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToString() }, "Cl. 21.3 (b)(i)", EQuationPriority.VeryHigh);
+               new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(20), NomenclatureStiffeners.DisplayName(42), NomenclatureStiffeners.DisplayName(27), NomenclatureStiffeners.DisplayName(11), T_r.ToSmartString(DataType.Force, "{2}[", "]{2}"), M_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToString() }, "Cl. 21.3 (b)(i)", EQuationPriority.High);
         }
         #endregion Logging
 

@@ -25,12 +25,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                  AddEquationToLog("{6} = {7} * ({8}/2.0) = {7} * ({9}/2.0) = {5}{10}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(26), TimesFactor.ToSmartString(DataType.Integer), NomenclatureStiffeners.DisplayName(12), d_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "Cl. 21.3", EQuationPriority.VeryHigh);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(26), TimesFactor.ToSmartString(DataType.Integer), NomenclatureStiffeners.DisplayName(12), d_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "Cl. 21.3", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = {7}/2.0 = {8}/2.0 = {5}{9}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(26), NomenclatureStiffeners.DisplayName(12), d_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "Cl. 21.3", EQuationPriority.VeryHigh);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(26), NomenclatureStiffeners.DisplayName(12), d_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "Cl. 21.3", EQuationPriority.High);
             }
         }
         #endregion Logging

@@ -25,12 +25,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                  AddEquationToLog("{6} = {7} * (min(12*{8}, 150 {2}[mm]{2})) = {7} * (min(12*{9}, 150 {2}[mm]{2})) = {5}{10}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBolts.DisplayName(29), TimesFactor.ToSmartString(DataType.Integer), NomenclatureBolts.DisplayName(41), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "Cl. 22.3.3", EQuationPriority.VeryHigh);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBolts.DisplayName(29), TimesFactor.ToSmartString(DataType.Integer), NomenclatureBolts.DisplayName(41), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "Cl. 22.3.3", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = min(12*{7}, 150 {2}[mm]{2}) = min(12*{8}, 150 {2}[mm]{2}) = {5}{9}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBolts.DisplayName(29), NomenclatureBolts.DisplayName(41), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "Cl. 22.3.3", EQuationPriority.VeryHigh);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBolts.DisplayName(29), NomenclatureBolts.DisplayName(41), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "Cl. 22.3.3", EQuationPriority.High);
             }
         }
         #endregion Logging

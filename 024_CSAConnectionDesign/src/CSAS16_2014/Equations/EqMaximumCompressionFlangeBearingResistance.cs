@@ -24,7 +24,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             // This only records the outcome, and the returned value is the same whether logging is
             // on or off.
             AddEquationToLog("{6} = {7}<{8}/{9} = {10}<{11}/{12} = {5}{13}{5}",
-               new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(7), NomenclatureStiffeners.DisplayName(5), NomenclatureStiffeners.DisplayName(27), NomenclatureStiffeners.DisplayName(11), B_r.ToSmartString(DataType.Force, "{2}[", "]{2}"), M_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToString() }, "Cl. 21.3 (a)", EQuationPriority.VeryHigh);
+               new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(7), NomenclatureStiffeners.DisplayName(5), NomenclatureStiffeners.DisplayName(27), NomenclatureStiffeners.DisplayName(11), B_r.ToSmartString(DataType.Force, "{2}[", "]{2}"), M_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToString() }, "Cl. 21.3 (a)", EQuationPriority.High);
         }
         #endregion Logging
 

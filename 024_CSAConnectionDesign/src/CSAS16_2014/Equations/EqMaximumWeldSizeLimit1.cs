@@ -27,7 +27,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     NomenclatureWelds.DisplayName(1),
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "CISC Manual p. 6-187", EQuationPriority.Optional2);
+                }, "CISC Manual p. 6-187", EQuationPriority.Low);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = {7} = {5}{9}{5}", new string[]
@@ -42,7 +42,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 NomenclatureWelds.DisplayName(1),
                 t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-            }, "CISC Manual p. 6-187", EQuationPriority.Optional2);
+            }, "CISC Manual p. 6-187", EQuationPriority.Low);
         }
         public static double Calc(double TimesFactor, double t)
         {

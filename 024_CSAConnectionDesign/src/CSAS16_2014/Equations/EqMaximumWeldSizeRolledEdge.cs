@@ -24,12 +24,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                  AddEquationToLog("{6} = {7} * (0.75*{8}) = {7} * (0.75*{9}) = {5}{10}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(3), TimesFactor.ToSmartString(DataType.Integer), NomenclatureWelds.DisplayName(1), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "HSC p. 6-186", EQuationPriority.VeryHigh);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(3), TimesFactor.ToSmartString(DataType.Integer), NomenclatureWelds.DisplayName(1), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "HSC p. 6-186", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = 0.75*{7} = 0.75*{8} = {5}{9}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(3), NomenclatureWelds.DisplayName(1), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "HSC p. 6-186", EQuationPriority.VeryHigh);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(3), NomenclatureWelds.DisplayName(1), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "HSC p. 6-186", EQuationPriority.High);
             }
         }
         #endregion Logging

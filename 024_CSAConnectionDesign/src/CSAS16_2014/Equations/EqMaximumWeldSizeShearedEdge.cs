@@ -23,7 +23,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             // The first six items fill the markup slots {0} to {5}, then the name goes to {6}, the
             // formatted t to {7} and the bool to {8}. The order must follow these indices.
             AddEquationToLog("{6}>6 {2}[mm]{2}{3} ® {3}{7}>6 {2}[mm]{2}{3} ® {3}{5}{8}{5}",
-               new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(1), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), System.Convert.ToString(Result) }, "", EQuationPriority.VeryHigh);
+               new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(1), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), System.Convert.ToString(Result) }, "", EQuationPriority.High);
         }
 
         /// <summary>
@@ -38,12 +38,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8} - 2 {2}[mm]{2}) = {7} * ({9} - 2 {2}[mm]{2}) = {5}{10}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(3), TimesFactor.ToSmartString(DataType.Integer), NomenclatureWelds.DisplayName(1), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "HSC p. 6-186", EQuationPriority.VeryHigh);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(3), TimesFactor.ToSmartString(DataType.Integer), NomenclatureWelds.DisplayName(1), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "HSC p. 6-186", EQuationPriority.High);
             }
             else
             {
                AddEquationToLog("{6} = {7} - 2 {2}[mm]{2} = {8} - 2 {2}[mm]{2} = {5}{9}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(3), NomenclatureWelds.DisplayName(1), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "HSC p. 6-186", EQuationPriority.VeryHigh);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(3), NomenclatureWelds.DisplayName(1), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "HSC p. 6-186", EQuationPriority.High);
             }
         }
 
@@ -58,12 +58,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(3), TimesFactor.ToSmartString(DataType.Integer), NomenclatureWelds.DisplayName(1), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "HSC p. 6-186", EQuationPriority.VeryHigh);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(3), TimesFactor.ToSmartString(DataType.Integer), NomenclatureWelds.DisplayName(1), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "HSC p. 6-186", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(3), NomenclatureWelds.DisplayName(1), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "HSC p. 6-186", EQuationPriority.VeryHigh);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(3), NomenclatureWelds.DisplayName(1), t.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "HSC p. 6-186", EQuationPriority.High);
             }
         }
         #endregion Logging

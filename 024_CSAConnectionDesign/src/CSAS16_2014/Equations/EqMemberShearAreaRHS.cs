@@ -19,16 +19,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (2*{8}*{9}) = {7} * (2*{10}*{11}) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.Shear_Area_CHS), TimesFactor.ToSmartString(DataType.MultiplyFactor),
-                    EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.h_i), EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.t_i),
-                    h.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), t.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "Cl. 13.4.1.1", EQuationPriority.Secondary);
+                AddEquationToLog("{6} = {7} * (2*{8}*{9}) = {7} * (2*{10}*{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.Shear_Area_CHS), TimesFactor.ToSmartString(DataType.MultiplyFactor),
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.h_i), EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.t_i),
+                    h.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), t.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "Cl. 13.4.1.1", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = 2*{7}*{8} = 2*{9}*{10} = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.Shear_Area_CHS), EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.h_i), EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.t_i),
-                    h.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), t.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "Cl. 13.4.1.1", EQuationPriority.Secondary);
+                AddEquationToLog("{6} = 2*{7}*{8} = 2*{9}*{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.Shear_Area_CHS), EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.h_i), EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.t_i),
+                    h.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), t.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "Cl. 13.4.1.1", EQuationPriority.Medium);
             }
         }
         public static double Calc(double TimesFactor, double h, double t)

@@ -22,16 +22,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (0.66*{8}*{9}*{10}/2) = {7} * (0.66*{11}*{12}*{13}/2) = {5}{14}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.V_r_i), TimesFactor.ToSmartString(DataType.MultiplyFactor),
-                    EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.tau_p_i), EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.F_y_i), EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.A_shear_fbw),
-                    Phi.ToSmartString(DataType.MultiplyFactor), F_y.ToSmartString(DataType.Force_Pressure, "{2}[", "]{2}"), A.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "Cl. 13.4.1.3", EQuationPriority.Primary);
+                AddEquationToLog("{6} = {7} * (0.66*{8}*{9}*{10}/2) = {7} * (0.66*{11}*{12}*{13}/2) = {5}{14}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.V_r_i), TimesFactor.ToSmartString(DataType.MultiplyFactor),
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.tau_p_i), EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.F_y_i), EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.A_shear_fbw),
+                    Phi.ToSmartString(DataType.MultiplyFactor), F_y.ToSmartString(DataType.Force_Pressure, "{2}[", "]{2}"), A.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 13.4.1.3", EQuationPriority.High);
             }
             else
             {
-                AddEquationToLog("{6} = 0.66*{7}*{8}*{9}/2 = 0.66*{10}*{11}*{12}/2 = {5}{13}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.V_r_i), EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.tau_p_i), EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.F_y_i), EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.A_shear_fbw),
-                    Phi.ToSmartString(DataType.MultiplyFactor), F_y.ToSmartString(DataType.Force_Pressure, "{2}[", "]{2}"), A.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "Cl. 13.4.1.3", EQuationPriority.Primary);
+                AddEquationToLog("{6} = 0.66*{7}*{8}*{9}/2 = 0.66*{10}*{11}*{12}/2 = {5}{13}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.V_r_i), EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.tau_p_i), EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.F_y_i), EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.A_shear_fbw),
+                    Phi.ToSmartString(DataType.MultiplyFactor), F_y.ToSmartString(DataType.Force_Pressure, "{2}[", "]{2}"), A.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 13.4.1.3", EQuationPriority.High);
             }
         }
         

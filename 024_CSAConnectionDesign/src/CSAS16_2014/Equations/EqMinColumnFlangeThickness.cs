@@ -22,7 +22,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "/6) = {7} * ({9}" +
                     "/6) = {5}{10}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(36), TimesFactor.ToSmartString(), NomenclatureStiffeners.DisplayName(1), b_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "Cl. 2.4.6.1.1", EQuationPriority.Highest);
+                "Cl. 2.4.6.1.1", EQuationPriority.High);
             }
             else
             {
@@ -31,7 +31,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "/6 = {8}" +
                     "/6 = {5}{9}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(36), NomenclatureStiffeners.DisplayName(1), b_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "Cl. 2.4.6.1.1", EQuationPriority.Highest);
+                "Cl. 2.4.6.1.1", EQuationPriority.High);
             }
         }
 

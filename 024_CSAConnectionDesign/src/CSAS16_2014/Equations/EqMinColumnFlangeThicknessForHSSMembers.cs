@@ -22,7 +22,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureStiffeners.DisplayName(36),
                                     TimesFactor.ToSmartString(), NomenclatureStiffeners.DisplayName(1),
                                     b_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Section: "Cl. 2.4.6.1.1", Priority: EQuationPriority.Normal);
+                                    Reference: "Cl. 2.4.6.1.1", Priority: EQuationPriority.Medium);
             }
             else
             {
@@ -31,7 +31,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureStiffeners.DisplayName(36),
                                     NomenclatureStiffeners.DisplayName(1),
                                     b_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Section: "Cl. 2.4.6.1.1", Priority: EQuationPriority.Normal);
+                                    Reference: "Cl. 2.4.6.1.1", Priority: EQuationPriority.Medium);
             }
         }
 

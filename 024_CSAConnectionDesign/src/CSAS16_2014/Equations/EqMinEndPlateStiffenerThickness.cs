@@ -14,15 +14,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (Max({8}, {9})) = {7} * (Max({10}, {11})) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBEP.DisplayName(NomenclatureBEP.t_smin), TimesFactor.ToSmartString(DataType.MultiplyFactor), NomenclatureBEP.DisplayName(NomenclatureBEP.t_smin1), NomenclatureBEP.DisplayName(NomenclatureBEP.t_smin2),
-                    t_smin1.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), t_smin2.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), "MCSA Eq. 6.10-6.11", EQuationPriority.Secondary);
+                AddEquationToLog("{6} = {7} * (Max({8}, {9})) = {7} * (Max({10}, {11})) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.t_smin), TimesFactor.ToSmartString(DataType.MultiplyFactor), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.t_smin1), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.t_smin2),
+                    t_smin1.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), t_smin2.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") }, "MCSA Eq. 6.10-6.11", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = Max({7}, {8}) = Max({9}, {10}) = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBEP.DisplayName(NomenclatureBEP.t_smin), NomenclatureBEP.DisplayName(NomenclatureBEP.t_smin1), NomenclatureBEP.DisplayName(NomenclatureBEP.t_smin2),
-                    t_smin1.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), t_smin2.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), "MCSA Eq. 6.10-6.11", EQuationPriority.Secondary);
+                AddEquationToLog("{6} = Max({7}, {8}) = Max({9}, {10}) = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.t_smin), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.t_smin1), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.t_smin2),
+                    t_smin1.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), t_smin2.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") }, "MCSA Eq. 6.10-6.11", EQuationPriority.Medium);
             }
         }
         public static double Calc(double TimesFactor, double t_smin1, double t_smin2)

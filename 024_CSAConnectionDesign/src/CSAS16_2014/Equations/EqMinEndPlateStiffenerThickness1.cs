@@ -14,17 +14,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * ({8}*({9}/{10})) = {7} * ({11}*({12}/{13})) = {5}{14}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBEP.DisplayName(NomenclatureBEP.t_smin1), TimesFactor.ToSmartString(DataType.MultiplyFactor), NomenclatureBEP.DisplayName(NomenclatureBEP.w_prime),
-                    NomenclatureBEP.DisplayName(NomenclatureBEP.F_ybi), NomenclatureBEP.DisplayName(NomenclatureBEP.F_yssi), w_b.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), F_yb.ToSmartString(DataType.Force_Pressure, "{2}[", "]{2}"),
-                    F_ys.ToSmartString(DataType.Force_Pressure, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), "MCSA Eq. 6.10", EQuationPriority.Tertiary);
+                AddEquationToLog("{6} = {7} * ({8}*({9}/{10})) = {7} * ({11}*({12}/{13})) = {5}{14}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.t_smin1), TimesFactor.ToSmartString(DataType.MultiplyFactor), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.w_prime),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.F_ybi), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.F_yssi), w_b.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), F_yb.ToSmartString(DataType.Force_Pressure, "{2}[", "]{2}"),
+                    F_ys.ToSmartString(DataType.Force_Pressure, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") }, "MCSA Eq. 6.10", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog("{6} = {7}*({8}/{9}) = {10}*({11}/{12}) = {5}{13}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBEP.DisplayName(NomenclatureBEP.t_smin1), NomenclatureBEP.DisplayName(NomenclatureBEP.w_prime),
-                    NomenclatureBEP.DisplayName(NomenclatureBEP.F_ybi), NomenclatureBEP.DisplayName(NomenclatureBEP.F_yssi), w_b.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), F_yb.ToSmartString(DataType.Force_Pressure, "{2}[", "]{2}"),
-                    F_ys.ToSmartString(DataType.Force_Pressure, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), "MCSA Eq. 6.10", EQuationPriority.Tertiary);
+                AddEquationToLog("{6} = {7}*({8}/{9}) = {10}*({11}/{12}) = {5}{13}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.t_smin1), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.w_prime),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.F_ybi), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.F_yssi), w_b.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), F_yb.ToSmartString(DataType.Force_Pressure, "{2}[", "]{2}"),
+                    F_ys.ToSmartString(DataType.Force_Pressure, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") }, "MCSA Eq. 6.10", EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor, double w_b, double F_yb, double F_ys)

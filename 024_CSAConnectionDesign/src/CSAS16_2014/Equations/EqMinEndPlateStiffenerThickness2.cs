@@ -14,15 +14,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (({8}){1}1/2{1}*{9}/250) = {7} * (({10}){1}1/2{1}*{11}/250) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                    NomenclatureBEP.DisplayName(NomenclatureBEP.t_smin2), TimesFactor.ToSmartString(DataType.MultiplyFactor), NomenclatureBEP.DisplayName(NomenclatureBEP.f_yss),
-                    NomenclatureBEP.DisplayName(NomenclatureBEP.h), F_ysMPa.ToSmartString(DataType.MultiplyFactor), h_s.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), "MCSA Eq. 6.11", EQuationPriority.Tertiary);
+                AddEquationToLog("{6} = {7} * (({8}){1}1/2{1}*{9}/250) = {7} * (({10}){1}1/2{1}*{11}/250) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.t_smin2), TimesFactor.ToSmartString(DataType.MultiplyFactor), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.f_yss),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h), F_ysMPa.ToSmartString(DataType.MultiplyFactor), h_s.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") }, "MCSA Eq. 6.11", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog("{6} = ({7}){1}1/2{1}*{8}/250 = ({9}){1}1/2{1}*{10}/250 = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBEP.DisplayName(NomenclatureBEP.t_smin2), NomenclatureBEP.DisplayName(NomenclatureBEP.f_yss),
-                    NomenclatureBEP.DisplayName(NomenclatureBEP.h), F_ysMPa.ToSmartString(DataType.MultiplyFactor), h_s.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), "MCSA Eq. 6.11", EQuationPriority.Tertiary);
+                AddEquationToLog("{6} = ({7}){1}1/2{1}*{8}/250 = ({9}){1}1/2{1}*{10}/250 = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.t_smin2), NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.f_yss),
+                    NomenclatureBEP.DisplayName(NomenclatureBEP.Symbol.h), F_ysMPa.ToSmartString(DataType.MultiplyFactor), h_s.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") }, "MCSA Eq. 6.11", EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor, double F_ysMPa, double h_s)

@@ -17,17 +17,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (({8} - {9})/({8} + {9})) = {7} * (({10} - {11})/({10} + {11})) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.min_max_ratio), TimesFactor.ToSmartString(DataType.MultiplyFactor), EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.r_max),
-                    EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.r_min), r_max.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), r_min.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.MultiplyFactor), "ASI DG25 Sec. 3.11.5", EQuationPriority.Tertiary);
+                AddEquationToLog("{6} = {7} * (({8} - {9})/({8} + {9})) = {7} * (({10} - {11})/({10} + {11})) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.min_max_ratio), TimesFactor.ToSmartString(DataType.MultiplyFactor), EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_max),
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_min), r_max.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), r_min.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.MultiplyFactor) }, "ASI DG25 Sec. 3.11.5", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog("{6} = ({7} - {8})/({7} + {8}) = ({9} - {10})/({9} + {10}) = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.min_max_ratio), EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.r_max),
-                    EquationNomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.r_min), r_max.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), r_min.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.MultiplyFactor), "ASI DG25 Sec. 3.11.5", EQuationPriority.Tertiary);
+                AddEquationToLog("{6} = ({7} - {8})/({7} + {8}) = ({9} - {10})/({9} + {10}) = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.min_max_ratio), EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_max),
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_min), r_max.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), r_min.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.MultiplyFactor) }, "ASI DG25 Sec. 3.11.5", EQuationPriority.Low);
             }
         }
 

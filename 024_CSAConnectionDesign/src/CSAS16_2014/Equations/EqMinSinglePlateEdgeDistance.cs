@@ -14,17 +14,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (1.5*{8}) = {7} * (1.5*{9}) = {5}{10}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclaturePlates.DisplayName(NomenclaturePlates.e_min), TimesFactor.ToSmartString(DataType.MultiplyFactor),
-                    NomenclaturePlates.DisplayName(NomenclaturePlates.d_bt), d_bt.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), "HSC p 3-76", EQuationPriority.Primary);
+                AddEquationToLog("{6} = {7} * (1.5*{8}) = {7} * (1.5*{9}) = {5}{10}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclaturePlates.DisplayName(NomenclaturePlates.Symbol.e_min), TimesFactor.ToSmartString(DataType.MultiplyFactor),
+                    NomenclaturePlates.DisplayName(NomenclaturePlates.Symbol.d_bt), d_bt.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") }, "HSC p 3-76", EQuationPriority.High);
             }
             else
             {
                 // Unscaled log line. The 1.5 is unitless, so the result carries d_bt's length
                 // unit.
-                AddEquationToLog("{6} = 1.5*{7} = 1.5*{8} = {5}{9}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclaturePlates.DisplayName(NomenclaturePlates.e_min),
-                    NomenclaturePlates.DisplayName(NomenclaturePlates.d_bt), d_bt.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), "HSC p 3-76", EQuationPriority.Primary);
+                AddEquationToLog("{6} = 1.5*{7} = 1.5*{8} = {5}{9}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclaturePlates.DisplayName(NomenclaturePlates.Symbol.e_min),
+                    NomenclaturePlates.DisplayName(NomenclaturePlates.Symbol.d_bt), d_bt.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") }, "HSC p 3-76", EQuationPriority.High);
             }
         }
 

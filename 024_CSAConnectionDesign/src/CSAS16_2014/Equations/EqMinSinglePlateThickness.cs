@@ -16,15 +16,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (6 {2}[mm]{2}) = {7} * (6 {2}[mm]{2}) = {5}{8}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclaturePlates.DisplayName(NomenclaturePlates.t_p), TimesFactor.ToSmartString(DataType.MultiplyFactor),
-                    Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), "HSC p 3-76", EQuationPriority.Primary);
+                AddEquationToLog("{6} = {7} * (6 {2}[mm]{2}) = {7} * (6 {2}[mm]{2}) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclaturePlates.DisplayName(NomenclaturePlates.Symbol.t_p), TimesFactor.ToSmartString(DataType.MultiplyFactor),
+                    Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") }, "HSC p 3-76", EQuationPriority.High);
             }
             else
             {
                 // The unscaled line shows only the constant, not the computed result.
-                AddEquationToLog("{6} = 6 {2}[mm]{2}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclaturePlates.DisplayName(NomenclaturePlates.t_p), "HSC p 3-76", EQuationPriority.Primary);
+                AddEquationToLog("{6} = 6 {2}[mm]{2}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclaturePlates.DisplayName(NomenclaturePlates.Symbol.t_p) }, "HSC p 3-76", EQuationPriority.High);
             }
         }
 

@@ -21,7 +21,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                 NomenclatureStiffeners.DisplayName(23),
                                 HasOppositeConnection.ToString(), Convert.ToString(Result) },
-                                Section: "", Priority: EQuationPriority.Normal);
+                                Reference: "", Priority: EQuationPriority.Medium);
         }
         #endregion
 
@@ -45,7 +45,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                              NomenclatureStiffeners.DisplayName(38),
                              t_fb_top_right.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_fb_bot_right.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                              t_fb_top_left.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_fb_bot_left.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Priority: EQuationPriority.Normal, Section: "MCSA Cl. 2.4.6.1.2");
+                                    Priority: EQuationPriority.Medium, Reference: "MCSA Cl. 2.4.6.1.2");
             }
             else
             {
@@ -58,7 +58,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                              NomenclatureStiffeners.DisplayName(38),
                              t_fb_top_right.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_fb_bot_right.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                              t_fb_top_left.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_fb_bot_left.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Priority: EQuationPriority.Normal, Section: "MCSA Cl. 2.4.6.1.2");
+                                    Priority: EQuationPriority.Medium, Reference: "MCSA Cl. 2.4.6.1.2");
             }
         }
         #endregion
@@ -78,7 +78,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                              NomenclatureStiffeners.DisplayName(41),
                              NomenclatureStiffeners.DisplayName(39),
                              t_fb_top_right.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_fb_bot_right.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Priority: EQuationPriority.Normal, Section: "MCSA Cl. 2.4.6.1.2");
+                                    Priority: EQuationPriority.Medium, Reference: "MCSA Cl. 2.4.6.1.2");
             }
             else
             {
@@ -88,7 +88,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                              NomenclatureStiffeners.DisplayName(41),
                              NomenclatureStiffeners.DisplayName(39),
                              t_fb_top_right.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_fb_bot_right.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Priority: EQuationPriority.Normal, Section: "MCSA Cl. 2.4.6.1.2");
+                                    Priority: EQuationPriority.Medium, Reference: "MCSA Cl. 2.4.6.1.2");
             }
         }
         #endregion

@@ -20,7 +20,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureStiffeners.DisplayName(6),
                                     TimesFactor.ToSmartString(), NomenclatureStiffeners.DisplayName(4),
                                     b_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Section: "MCSA Cl. 2.4.6.1.2", Priority: EQuationPriority.Normal);
+                                    Reference: "MCSA Cl. 2.4.6.1.2", Priority: EQuationPriority.Medium);
             }
             else
             {
@@ -29,7 +29,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureStiffeners.DisplayName(6),
                                     NomenclatureStiffeners.DisplayName(4),
                                     b_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Section: "MCSA Cl. 2.4.6.1.2", Priority: EQuationPriority.Normal);
+                                    Reference: "MCSA Cl. 2.4.6.1.2", Priority: EQuationPriority.Medium);
             }
         }
 

@@ -20,7 +20,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureBeam.DisplayName(34),
                                     TimesFactor.ToSmartString(), NomenclatureBeam.DisplayName(17),
                                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Priority: EQuationPriority.Normal, Section: "p. 3-58");
+                                    Priority: EQuationPriority.Medium, Reference: "p. 3-58");
             }
             else
             {
@@ -29,7 +29,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureBeam.DisplayName(34),
                                     NomenclatureBeam.DisplayName(17),
                                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Priority: EQuationPriority.Normal, Section: "p. 3-58");
+                                    Priority: EQuationPriority.Medium, Reference: "p. 3-58");
             }
         }
 

@@ -21,7 +21,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureBolts.DisplayName(30),
                                     TimesFactor.ToSmartString(), NomenclatureBolts.DisplayName(15),
                                     d_bt.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Section: "Cl. 22.3.4", Priority: EQuationPriority.Normal);
+                                    Reference: "Cl. 22.3.4", Priority: EQuationPriority.Medium);
             }
             else
             {
@@ -30,7 +30,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureBolts.DisplayName(30),
                                     NomenclatureBolts.DisplayName(15),
                                     d_bt.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Section: "Cl. 22.3.4", Priority: EQuationPriority.Normal);
+                                    Reference: "Cl. 22.3.4", Priority: EQuationPriority.Medium);
             }
         }
 

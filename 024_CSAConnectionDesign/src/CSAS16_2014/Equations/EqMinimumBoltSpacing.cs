@@ -20,7 +20,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureBolts.DisplayName(40),
                                     TimesFactor.ToSmartString(), NomenclatureBolts.DisplayName(15),
                                     d_bt.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Section: "Cl. 22.3.1", Priority: EQuationPriority.Normal);
+                                    Reference: "Cl. 22.3.1", Priority: EQuationPriority.Medium);
             }
             else
             {
@@ -29,7 +29,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureBolts.DisplayName(40),
                                     NomenclatureBolts.DisplayName(15),
                                     d_bt.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Section: "Cl. 22.3.1", Priority: EQuationPriority.Normal);
+                                    Reference: "Cl. 22.3.1", Priority: EQuationPriority.Medium);
             }
         }
 

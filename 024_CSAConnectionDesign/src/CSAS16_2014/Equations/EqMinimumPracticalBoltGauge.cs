@@ -21,17 +21,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (2.0*({8} + {9})) = {7} * (2.0*({10} + {11})) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBolts.DisplayName(NomenclatureBolts.P_t_min), TimesFactor.ToSmartString(DataType.MultiplyFactor), NomenclatureBolts.DisplayName(NomenclatureBolts.k_1dist),
-                    NomenclatureBolts.DisplayName(NomenclatureBolts.d_bt), k_1dist.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), d_bt.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), "", EQuationPriority.Secondary);
+                AddEquationToLog("{6} = {7} * (2.0*({8} + {9})) = {7} * (2.0*({10} + {11})) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.P_t_min), TimesFactor.ToSmartString(DataType.MultiplyFactor), NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.k_1dist),
+                    NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.d_bt), k_1dist.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), d_bt.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = 2.0*({7} + {8}) = 2.0*({9} + {10}) = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBolts.DisplayName(NomenclatureBolts.P_t_min), NomenclatureBolts.DisplayName(NomenclatureBolts.k_1dist),
-                    NomenclatureBolts.DisplayName(NomenclatureBolts.d_bt), k_1dist.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), d_bt.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), "", EQuationPriority.Secondary);
+                AddEquationToLog("{6} = 2.0*({7} + {8}) = 2.0*({9} + {10}) = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.P_t_min), NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.k_1dist),
+                    NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.d_bt), k_1dist.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), d_bt.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             }
         }
 

@@ -23,7 +23,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureWelds.DisplayName(0),
                                     TimesFactor.ToSmartString(), NomenclatureWelds.DisplayName(2),
                                     D.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Priority: EQuationPriority.Normal, Section: "HSC p. 6-186");
+                                    Priority: EQuationPriority.Medium, Reference: "HSC p. 6-186");
             }
             else
             {
@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureWelds.DisplayName(0),
                                     NomenclatureWelds.DisplayName(2),
                                     D.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Priority: EQuationPriority.Normal, Section: "HSC p. 6-186");
+                                    Priority: EQuationPriority.Medium, Reference: "HSC p. 6-186");
             }
         }
 

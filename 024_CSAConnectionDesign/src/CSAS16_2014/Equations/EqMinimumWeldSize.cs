@@ -21,7 +21,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureWelds.DisplayName(4),
                                     TimesFactor.ToSmartString(), NomenclatureWelds.DisplayName(4),
                                     D_min.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Priority: EQuationPriority.Normal, Section: "HSC p. 6-186");
+                                    Priority: EQuationPriority.Medium, Reference: "HSC p. 6-186");
             }
             else
             {
@@ -30,7 +30,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureWelds.DisplayName(4),
                                     NomenclatureWelds.DisplayName(4),
                                     D_min.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                    Priority: EQuationPriority.Normal, Section: "HSC p. 6-186");
+                                    Priority: EQuationPriority.Medium, Reference: "HSC p. 6-186");
             }
         }
 

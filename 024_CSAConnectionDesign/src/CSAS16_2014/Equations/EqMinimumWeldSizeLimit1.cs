@@ -16,15 +16,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (3 {2}[mm]{2}) = {7} * (3 {2}[mm]{2}) = {5}{8}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureWelds.DisplayName(NomenclatureWelds.S), TimesFactor.ToSmartString(DataType.MultiplyFactor),
-                    Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}"), "CISC Manual p. 6-186", EQuationPriority.Tertiary);
+                AddEquationToLog("{6} = {7} * (3 {2}[mm]{2}) = {7} * (3 {2}[mm]{2}) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.S), TimesFactor.ToSmartString(DataType.MultiplyFactor),
+                    Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") }, "CISC Manual p. 6-186", EQuationPriority.Low);
             }
             else
             {
                 // The unscaled log line states only the constant, not Result.
-                AddEquationToLog("{6} = 3 {2}[mm]{2}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureWelds.DisplayName(NomenclatureWelds.S), "CISC Manual p. 6-186", EQuationPriority.Tertiary);
+                AddEquationToLog("{6} = 3 {2}[mm]{2}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.S) }, "CISC Manual p. 6-186", EQuationPriority.Low);
             }
         }
 

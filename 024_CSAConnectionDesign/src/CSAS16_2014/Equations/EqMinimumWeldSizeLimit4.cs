@@ -36,7 +36,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             TimesFactor.ToSmartString(),
                             Result.ToSmartString(DataType.LengthLarge, "{2}[", "]{2}")
                     },
-                "CISC Manual p. 6-186");
+                "CISC Manual p. 6-186", EQuationPriority.Low);
             }
             else
             {
@@ -50,7 +50,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~*B~",
                             NomenclatureWelds.DisplayName(4)
                     },
-                "CISC Manual p. 6-186");
+                "CISC Manual p. 6-186", EQuationPriority.Low);
 
 
             }

@@ -23,8 +23,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureBEP.DisplayName(77), NomenclatureBEP.DisplayName(81),
                                     M_pr.ToSmartString(DataType.Moment, "{2}[", "]{2}"), V_h.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                     x.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
-                                    Priority: EQuationPriority.Normal,
-                                    Section: "MCSA Eq. 6.2");
+                                    Priority: EQuationPriority.Medium,
+                                    Reference: "MCSA Eq. 6.2");
             }
             else
             {
@@ -35,8 +35,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     NomenclatureBEP.DisplayName(77), NomenclatureBEP.DisplayName(81),
                                     M_pr.ToSmartString(DataType.Moment, "{2}[", "]{2}"), V_h.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                     x.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
-                                    Priority: EQuationPriority.Normal,
-                                    Section: "MCSA Eq. 6.2");
+                                    Priority: EQuationPriority.Medium,
+                                    Reference: "MCSA Eq. 6.2");
             }
         }
 

@@ -26,7 +26,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Z_e.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
                                     Priority: EQuationPriority.High,
-                                    Section: "MCSA Eq. 2.1");
+                                    Reference: "MCSA Eq. 2.1");
             }
             else
             {
@@ -40,7 +40,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                     F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Z_e.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
                                     Priority: EQuationPriority.High,
-                                    Section: "MCSA Eq. 2.1");
+                                    Reference: "MCSA Eq. 2.1");
             }
         }
 

@@ -35,7 +35,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-				}, "MCSA Eq. 6.9", EQuationPriority.iiiRegular);
+				}, "MCSA Eq. 6.9", EQuationPriority.Low);
 				return;
 			}
 			AddEquationToLog("{6} = {7}*({8} - 2*{9}) = {10}*({11} - 2*{12}) = {5}{13}{5}", new string[]
@@ -54,7 +54,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-			}, "MCSA Eq. 6.9", EQuationPriority.iiiRegular);
+			}, "MCSA Eq. 6.9", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double t_p, double b_p, double d_h)

@@ -35,7 +35,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-				}, "", EQuationPriority.iiiRegular);
+				}, "", EQuationPriority.Low);
 				return;
 			}
 			AddEquationToLog("{6} = ({7} - {8}*{9})*{10} = ({11} - {12}*{13})*{14} = {5}{15}{5}", new string[]
@@ -56,7 +56,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-			}, "", EQuationPriority.iiiRegular);
+			}, "", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double w, double n_b, double d_h, double t)

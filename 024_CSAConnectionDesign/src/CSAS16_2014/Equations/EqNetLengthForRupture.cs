@@ -40,7 +40,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             w_h.ToSmartString(DataType.LengthLarge, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.LengthLarge, "{2}[", "]{2}")
                     },
-                    "Cl. 12.3.2");
+                    "Cl. 12.3.2", EQuationPriority.Low);
             }
             else
             {
@@ -62,7 +62,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             w_h.ToSmartString(DataType.LengthLarge, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.LengthLarge, "{2}[", "]{2}")
                     },
-                    "Cl. 12.3.2");
+                    "Cl. 12.3.2", EQuationPriority.Low);
 
 
             }

@@ -33,7 +33,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                          NomenclatureFlangeCoverPlate.DisplayName(2),
                          EffectiveInteriorPlates.ToString(),
                          System.Convert.ToString (Result)
-                 });
+                 }, "", EQuationPriority.Low);
         }
 
 
@@ -63,7 +63,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             A_of.ToSmartString(DataType.CrossSectionalArea, "{2}[", "]{2}"),
                             A_if.ToSmartString(DataType.CrossSectionalArea, "{2}[", "]{2}"),
                             Result.ToSmartString()
-                    });
+                    }, "", EQuationPriority.Low);
             }
             else
             {
@@ -81,7 +81,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             A_of.ToSmartString(DataType.CrossSectionalArea, "{2}[", "]{2}"),
                             A_if.ToSmartString(DataType.CrossSectionalArea, "{2}[", "]{2}"),
                             Result.ToSmartString()
-                    });
+                    }, "", EQuationPriority.Low);
 
 
             }
@@ -108,7 +108,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             NomenclatureFlangeCoverPlate.DisplayName(1),
                             TimesFactor.ToSmartString(),
                             Result.ToSmartString()
-                    });
+                    }, "", EQuationPriority.Low);
             }
             else
             {
@@ -121,7 +121,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~*I~",
                             "~*B~",
                             NomenclatureFlangeCoverPlate.DisplayName(1)
-                    });
+                    }, "", EQuationPriority.Low);
 
 
             }

@@ -30,7 +30,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                          NomenclatureFlangeCoverPlate.DisplayName(2),
                          EffectiveInteriorPlates.ToString(),
                          System.Convert.ToString (Result)
-                 });
+                 }, "", EQuationPriority.Low);
         }
 
 
@@ -60,7 +60,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             A_of.ToSmartString(DataType.CrossSectionalArea, "{2}[", "]{2}"),
                             A_if.ToSmartString(DataType.CrossSectionalArea, "{2}[", "]{2}"),
                             Result.ToSmartString()
-                    });
+                    }, "", EQuationPriority.Low);
             }
             else
             {
@@ -78,7 +78,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             A_of.ToSmartString(DataType.CrossSectionalArea, "{2}[", "]{2}"),
                             A_if.ToSmartString(DataType.CrossSectionalArea, "{2}[", "]{2}"),
                             Result.ToSmartString()
-                    });
+                    }, "", EQuationPriority.Low);
 
 
             }
@@ -105,7 +105,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             NomenclatureFlangeCoverPlate.DisplayName(1),
                             TimesFactor.ToSmartString(),
                             Result.ToSmartString()
-                    });
+                    }, "", EQuationPriority.Low);
             }
             else
             {
@@ -118,7 +118,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             "~*I~",
                             "~*B~",
                             NomenclatureFlangeCoverPlate.DisplayName(1)
-                    });
+                    }, "", EQuationPriority.Low);
 
 
             }

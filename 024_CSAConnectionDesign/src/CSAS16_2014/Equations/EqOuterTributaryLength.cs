@@ -42,7 +42,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             Result.ToSmartString(DataType.LengthLarge, "{2}[", "]{2}")
                     },
                     "AISC Manual 15th Ed. p. 9-11",
-                    EQuationPriority.Normal
+                    EQuationPriority.Medium
                     );
             }
             else
@@ -65,7 +65,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             Result.ToSmartString(DataType.LengthLarge, "{2}[", "]{2}")
                     },
                     "AISC Manual 15th Ed. p. 9-11",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
 
 
             }

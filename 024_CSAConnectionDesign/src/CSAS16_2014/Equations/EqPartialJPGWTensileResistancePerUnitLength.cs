@@ -41,7 +41,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}")
                     },
-                    "Cl. 13.13.2.2", EQuationPriority.Normal );
+                    "Cl. 13.13.2.2", EQuationPriority.Medium );
             }
             else
             {
@@ -63,7 +63,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}")
                     },
                     "Cl. 13.13.2.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
 
 
             }

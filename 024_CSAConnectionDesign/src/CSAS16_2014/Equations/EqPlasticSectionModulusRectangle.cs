@@ -30,7 +30,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					tp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					L_connector.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")
-				}, "AISC Eq F9-1", EQuationPriority.iiiRegular);
+				}, "AISC Eq F9-1", EQuationPriority.Low);
 				return;
 			}
 			// The literal 2 between the {1} markers is the exponent shown in the report. Keep it
@@ -49,7 +49,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				tp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				L_connector.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")
-			}, "AISC Eq F9-1", EQuationPriority.iiiRegular);
+			}, "AISC Eq F9-1", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double tp, double L_connector)

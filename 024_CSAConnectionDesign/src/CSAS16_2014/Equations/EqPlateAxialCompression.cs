@@ -38,7 +38,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					Lambda.ToSmartString(DataType.Unitless),
 					n.ToSmartString(DataType.Unitless),
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-				}, "Cl. 13.3.1", EQuationPriority.iRequired);
+				}, "Cl. 13.3.1", EQuationPriority.High);
 				return;
 			}
 			AddEquationToLog("{6} = ({7}*{8}*{9})/(1 + {10}{1}(2*{11}){1}){1}(1/{11}){1} = ({12}*{13}*{14})/(1 + {15}{1}(2*{16}){1}){1}(1/{16}){1} = {5}{17}{5}", new string[]
@@ -61,7 +61,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				Lambda.ToSmartString(DataType.Unitless),
 				n.ToSmartString(DataType.Unitless),
 				Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-			}, "Cl. 13.3.1", EQuationPriority.iRequired);
+			}, "Cl. 13.3.1", EQuationPriority.High);
 		}
 
 		public static double Calc(double TimesFactor, double Phi, double A, double F_y, double Lambda, double n)

@@ -27,7 +27,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Convert.ToString(Result)
-			}, "", EQuationPriority.iiiRegular);
+			}, "", EQuationPriority.Low);
 		}
 
 		private static void WriteCalcTrueToLog(double TimesFactor, double c, double d, double Result)
@@ -49,7 +49,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Unitless)
-				}, "AISC p. 9-7", EQuationPriority.iiiRegular);
+				}, "AISC p. 9-7", EQuationPriority.Low);
 				return;
 			}
 			AddEquationToLog("{6} = 2*{7}/{8} = 2*{9}/{10} = {5}{11}{5}", new string[]
@@ -66,7 +66,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Unitless)
-			}, "AISC p. 9-7", EQuationPriority.iiiRegular);
+			}, "AISC p. 9-7", EQuationPriority.Low);
 		}
 
 		private static void WriteCalcFalseToLog(double TimesFactor, double c, double d, double Result)
@@ -88,7 +88,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Unitless)
-				}, "AISC p. 9-7", EQuationPriority.iiiRegular);
+				}, "AISC p. 9-7", EQuationPriority.Low);
 				return;
 			}
 			AddEquationToLog("{6} = 1 + {7}/{8} = 1 + {9}/{10} = {5}{11}{5}", new string[]
@@ -105,7 +105,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Unitless)
-			}, "AISC p. 9-7", EQuationPriority.iiiRegular);
+			}, "AISC p. 9-7", EQuationPriority.Low);
 		}
 
 		public static bool Condition(double c, double d)

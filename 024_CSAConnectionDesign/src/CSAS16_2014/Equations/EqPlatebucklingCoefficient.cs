@@ -31,7 +31,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				h_o.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Convert.ToString(Result)
-			}, "", EQuationPriority.iiiRegular);
+			}, "", EQuationPriority.Low);
 		}
 
 		private static void WriteCalcTrueToLog(double TimesFactor, double h_o, double c, double Result)
@@ -53,7 +53,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					h_o.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Unitless)
-				}, "AISC p. 9-7", EQuationPriority.iiiRegular);
+				}, "AISC p. 9-7", EQuationPriority.Low);
 				return;
 			}
 			AddEquationToLog("{6} = 2.2*({7}/{8}){1}1.65{1} = 2.2*({9}/{10}){1}1.65{1} = {5}{11}{5}", new string[]
@@ -70,7 +70,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				h_o.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Unitless)
-			}, "AISC p. 9-7", EQuationPriority.iiiRegular);
+			}, "AISC p. 9-7", EQuationPriority.Low);
 		}
 
 		private static void WriteCalcFalseToLog(double TimesFactor, double h_o, double c, double Result)
@@ -92,7 +92,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					h_o.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Unitless)
-				}, "AISC p. 9-7", EQuationPriority.iiiRegular);
+				}, "AISC p. 9-7", EQuationPriority.Low);
 				return;
 			}
 			AddEquationToLog("{6} = 2.2*{7}/{8} = 2.2*{9}/{10} = {5}{11}{5}", new string[]
@@ -109,7 +109,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				h_o.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Unitless)
-			}, "AISC p. 9-7", EQuationPriority.iiiRegular);
+			}, "AISC p. 9-7", EQuationPriority.Low);
 		}
 
 		public static bool Condition(double c, double h_o)

@@ -31,7 +31,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					t_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-				}, "MCSA Eq. 6.7", EQuationPriority.iRequired);
+				}, "MCSA Eq. 6.7", EQuationPriority.High);
 				return;
 			}
 			AddEquationToLog("{6} = {7}/({8} - {9}) = {10}/({11} - {12}) = {5}{13}{5}", new string[]
@@ -50,7 +50,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				t_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-			}, "MCSA Eq. 6.7", EQuationPriority.iRequired);
+			}, "MCSA Eq. 6.7", EQuationPriority.High);
 		}
 
 		public static double Calc(double TimesFactor, double M_cf, double d_b, double t_b)

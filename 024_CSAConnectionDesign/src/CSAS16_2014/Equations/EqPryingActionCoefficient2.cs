@@ -35,7 +35,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 DeltaPrying.ToSmartString(),
                 Alpha1Prying.ToSmartString(),
                 Result.ToSmartString()
-                }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Default);
+                }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = ({7}/{8}){1}2{1}*(1 + {9}*{10}) = ({11}/{12}){1}2{1}*(1 + {13}*{14}) = {5}{15}{5}",
                 new string[] {
@@ -52,7 +52,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 DeltaPrying.ToSmartString(),
                 Alpha1Prying.ToSmartString(),
                 Result.ToSmartString()
-                }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Default);
+                }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double t, double t_c, double DeltaPrying, double Alpha1Prying)

@@ -31,7 +31,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 t_c.ToSmartString(DataType.mm, "{2}[", "]{2}"),
                 DeltaPrying.ToSmartString(),
                 Result.ToSmartString()
-                }, "AISC Manual 15th Ed. p. 9-13", EQuationPriority.Default);
+                }, "AISC Manual 15th Ed. p. 9-13", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = ({7}/{8}){1}2{1}*(1 + {9}) = ({10}/{11}){1}2{1}*(1 + {12}) = {5}{13}{5}",
                 new string[] {
@@ -46,7 +46,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 t_c.ToSmartString(DataType.mm, "{2}[", "]{2}"),
                 DeltaPrying.ToSmartString(),
                 Result.ToSmartString()
-                }, "AISC Manual 15th Ed. p. 9-13", EQuationPriority.Default);
+                }, "AISC Manual 15th Ed. p. 9-13", EQuationPriority.Medium);
         }
         public static double Calc(double TimesFactor, double t, double t_c, double DeltaPrying)
         {

@@ -36,7 +36,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 pPrying.ToSmartString(DataType.mm, "{2}[", "]{2}"),
                 F_y.ToSmartString(DataType.MPa, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.mm, "{2}[", "]{2}")
-                }, "", EQuationPriority.DebugOnly);
+                }, "", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = ((4*{7}*{8})/(0.9*{9}*{10}*{11})){1}1/2{1} = ((4*{12}*{13})/(0.9*{14}*{15}*{16})){1}1/2{1} = {5}{17}{5}",
                 new string[]
@@ -55,7 +55,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 pPrying.ToSmartString(DataType.mm, "{2}[", "]{2}"),
                 F_y.ToSmartString(DataType.MPa, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.mm, "{2}[", "]{2}")
-                }, "", EQuationPriority.DebugOnly);
+                }, "", EQuationPriority.Low);
 
         }
         public static double Calc(double TimesFactor, double P_r, double b1Prying, double n, double pPrying, double F_y)

@@ -38,7 +38,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 DeltaPrying.ToSmartString(),
                 N_bolts.ToSmartString(),
                 Result.ToSmartString(DataType.mm, "{2}[", "]{2}")
-                }, "", EQuationPriority.DebugOnly);
+                }, "", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = ((({7} - ({8}/2) + {9})*({10}/0.9))/((1 + {11})*{12})){1}1/2{1} = ((({13} - ({14}/2) + {15})*({16}/0.9))/((1 + {17})*{18})){1}1/2{1} = {5}{19}{5}",
                 new string[]
@@ -59,7 +59,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 DeltaPrying.ToSmartString(),
                 N_bolts.ToSmartString(),
                 Result.ToSmartString(DataType.mm, "{2}[", "]{2}")
-                }, "", EQuationPriority.DebugOnly);
+                }, "", EQuationPriority.Low);
 
         }
 

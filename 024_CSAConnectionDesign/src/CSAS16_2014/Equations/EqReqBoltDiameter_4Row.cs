@@ -40,7 +40,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 			b_d.ToSmartString(DataType.Distance), // 17
 				Result.ToSmartString(DataType.DoubleSciSignificant) // 18 Result
 				},
-					"MCSA Eq. 6.4");
+					"MCSA Eq. 6.4", EQuationPriority.Low);
 			}
 			else
 			{
@@ -61,7 +61,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 			b_d.ToSmartString(DataType.Distance), // 16
 				Result.ToSmartString(DataType.DoubleSciSignificant) // 17 Result
 				},
-					"MCSA Eq. 6.4");
+					"MCSA Eq. 6.4", EQuationPriority.Low);
 			}
 		}
 

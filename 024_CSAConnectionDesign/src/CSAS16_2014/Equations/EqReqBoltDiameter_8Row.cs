@@ -47,7 +47,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 			b_d.ToSmartString(DataType.Distance), // 21
 				Result.ToSmartString(DataType.DoubleSciSignificant) // 22 Result
 				},
-					"MCSA Eq. 6.5");
+					"MCSA Eq. 6.5", EQuationPriority.Low);
 			}
 			else
 			{
@@ -72,7 +72,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 			b_d.ToSmartString(DataType.Distance), // 20
 				Result.ToSmartString(DataType.DoubleSciSignificant) // 21 Result
 				},
-					"MCSA Eq. 6.5");
+					"MCSA Eq. 6.5", EQuationPriority.Low);
 			}
 		}
 

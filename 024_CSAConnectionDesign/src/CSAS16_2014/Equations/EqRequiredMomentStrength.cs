@@ -18,11 +18,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(24), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(47), EquationNomenclatureAISC360.DisplayName(8), 
-				Vr.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}"), ecc.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleMoment, "{2}[", "]{2}") }, "AISC p. 10-105", EQuationPriority.LOW);
+				Vr.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}"), ecc.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleMoment, "{2}[", "]{2}") }, "AISC p. 10-105", EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(24), EquationNomenclatureAISC360.DisplayName(47), EquationNomenclatureAISC360.DisplayName(8), 
-				Vr.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}"), ecc.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleMoment, "{2}[", "]{2}") },  "AISC p. 10-105", EQuationPriority.LOW);
+				Vr.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}"), ecc.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleMoment, "{2}[", "]{2}") },  "AISC p. 10-105", EQuationPriority.Low);
 		}
 		//-----------------------------------------------------------------
 		static public double Calc(double TimesFactor, double Vr, double ecc)

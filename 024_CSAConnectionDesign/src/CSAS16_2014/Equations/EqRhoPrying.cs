@@ -28,7 +28,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 b1Prying.ToSmartString(DataType.mm, "{2}[", "]{2}"),
                 a1Prying.ToSmartString(DataType.mm, "{2}[", "]{2}"),
                 Result.ToSmartString()
-                }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.DebugOnly);
+                }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                 new string[]
@@ -41,7 +41,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 b1Prying.ToSmartString(DataType.mm, "{2}[", "]{2}"),
                 a1Prying.ToSmartString(DataType.mm, "{2}[", "]{2}"),
                 Result.ToSmartString()
-                }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.DebugOnly);
+                }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double b1Prying, double a1Prying)

@@ -25,7 +25,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				HasWeldsOnBothSides.ToString(),
 				Convert.ToString(Result) // Bool
 		},
-									"");
+									"", EQuationPriority.Low);
 		}
 
 
@@ -52,7 +52,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				t_w.ToSmartString(DataType.Distance), // 13
 				Result.ToSmartString(DataType.Force) // 14 Result
 				},
-					"Cl. 13.13.2.1");
+					"Cl. 13.13.2.1", EQuationPriority.Low);
 			}
 			else
 			{
@@ -67,7 +67,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				t_w.ToSmartString(DataType.Distance), // 12
 				Result.ToSmartString(DataType.Force) // 13 Result
 				},
-					"Cl. 13.13.2.1");
+					"Cl. 13.13.2.1", EQuationPriority.Low);
 			}
 		}
 
@@ -92,7 +92,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				t_w.ToSmartString(DataType.Distance), // 13
 				Result.ToSmartString(DataType.Force) // 14 Result
 				},
-					"Cl. 13.13.2.1");
+					"Cl. 13.13.2.1", EQuationPriority.Low);
 			}
 			else
 			{
@@ -107,7 +107,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				t_w.ToSmartString(DataType.Distance), // 12
 				Result.ToSmartString(DataType.Force) // 13 Result
 				},
-					"Cl. 13.13.2.1");
+					"Cl. 13.13.2.1", EQuationPriority.Low);
 			}
 		}
 

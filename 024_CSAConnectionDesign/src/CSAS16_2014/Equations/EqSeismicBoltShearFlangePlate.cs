@@ -56,7 +56,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				n.ToSmartString(), // 27
 				Result.ToSmartString((DataType)3) // 28 Result
 				},
-					"Seismic CSA eq 7.6");
+					"Seismic CSA eq 7.6", EQuationPriority.Low);
 			}
 			else
 			{
@@ -86,7 +86,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				n.ToSmartString(), // 26
 				Result.ToSmartString((DataType)3) // 27 Result
 				},
-					"Seismic CSA eq 7.6");
+					"Seismic CSA eq 7.6", EQuationPriority.Low);
 			}
 		}
 

@@ -1,7 +1,6 @@
 using System;
-using Bentley.Staad.Connection.SteelDesign ;
-using ConnectionDesignFramework.Design ;
-using General.Core ;
+using ConnectionDesignFramework.Design;
+using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -17,10 +16,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             // start at {6}, and adding a token shifts every later index.
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                              new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                           NomenclatureSeismic.DisplayName((int)SeismicNomenclature.Cpr_FlangePlate),
+                                           NomenclatureSeismic.DisplayName((int)NomenclatureSeismic.Symbol.Cpr_FlangePlate),
                                            IsSeismicFrameTypeDorDM.ToString(),
                                            Convert.ToString(Result)},
-                             "", EQuationPriority.Detail);
+                             "", EQuationPriority.Low);
         }
 
         static void WriteCalcTrueToLog(double TimesFactor, double Result)
@@ -30,17 +29,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (1.1) = {7} * (1.1) = {5}{8}{5}",
                                  new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                               NomenclatureSeismic.DisplayName((int)SeismicNomenclature.Cpr),
+                                               NomenclatureSeismic.DisplayName((int)NomenclatureSeismic.Symbol.Cpr),
                                                TimesFactor.ToSmartString(),
                                                Result.ToSmartString()},
-                                 "Seismic CSA eq (2.1)", EQuationPriority.Detail);
+                                 "Seismic CSA eq (2.1)", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = 1.1",
                                  new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                               NomenclatureSeismic.DisplayName((int)SeismicNomenclature.Cpr)},
-                                 "Seismic CSA eq (2.1)", EQuationPriority.Detail);
+                                               NomenclatureSeismic.DisplayName((int)NomenclatureSeismic.Symbol.Cpr)},
+                                 "Seismic CSA eq (2.1)", EQuationPriority.Low);
             }
         }
 
@@ -50,17 +49,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}",
                                  new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                               NomenclatureSeismic.DisplayName((int)SeismicNomenclature.Cpr),
+                                               NomenclatureSeismic.DisplayName((int)NomenclatureSeismic.Symbol.Cpr),
                                                TimesFactor.ToSmartString(),
                                                Result.ToSmartString()},
-                                 "Seismic CSA eq (2.1)", EQuationPriority.Detail);
+                                 "Seismic CSA eq (2.1)", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = 1",
                                  new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                               NomenclatureSeismic.DisplayName((int)SeismicNomenclature.Cpr)},
-                                 "Seismic CSA eq (2.1)", EQuationPriority.Detail);
+                                               NomenclatureSeismic.DisplayName((int)NomenclatureSeismic.Symbol.Cpr)},
+                                 "Seismic CSA eq (2.1)", EQuationPriority.Low);
             }
 
         }

@@ -1,6 +1,5 @@
-using ConnectionDesignFramework.Design ;
-using General.Core ;
-using Bentley.Staad.Connection.SteelDesign;
+using ConnectionDesignFramework.Design;
+using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -16,26 +15,26 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // Logged with MustAppear priority, while the Cpr equations log at Detail.
                 AddEquationToLog("{6} = {7} * ({8} - 2*{9}) = {7} * ({10} - 2*{11}) = {5}{12}{5}",
                                  new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                               NomenclatureSeismic.DisplayName((int)SeismicNomenclature.Lh),
+                                               NomenclatureSeismic.DisplayName((int)NomenclatureSeismic.Symbol.Lh),
                                                TimesFactor.ToSmartString(),
-                                               NomenclatureSeismic.DisplayName((int)SeismicNomenclature.L_Girder),
-                                               NomenclatureSeismic.DisplayName((int)SeismicNomenclature.x),
+                                               NomenclatureSeismic.DisplayName((int)NomenclatureSeismic.Symbol.L_Girder),
+                                               NomenclatureSeismic.DisplayName((int)NomenclatureSeismic.Symbol.x),
                                                L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                x.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
-                                 "", EQuationPriority.MustAppear);
+                                 "", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = {7} - 2*{8} = {9} - 2*{10} = {5}{11}{5}",
                                  new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                               NomenclatureSeismic.DisplayName((int)SeismicNomenclature.Lh),
-                                               NomenclatureSeismic.DisplayName((int)SeismicNomenclature.L_Girder),
-                                               NomenclatureSeismic.DisplayName((int)SeismicNomenclature.x),
+                                               NomenclatureSeismic.DisplayName((int)NomenclatureSeismic.Symbol.Lh),
+                                               NomenclatureSeismic.DisplayName((int)NomenclatureSeismic.Symbol.L_Girder),
+                                               NomenclatureSeismic.DisplayName((int)NomenclatureSeismic.Symbol.x),
                                                L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                x.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
-                                 "", EQuationPriority.MustAppear);
+                                 "", EQuationPriority.High);
             }
 
         }

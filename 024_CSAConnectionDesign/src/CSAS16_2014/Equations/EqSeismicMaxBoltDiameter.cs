@@ -32,7 +32,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                                  },
-                                 "Seismic CSA eq 7.1", EQuationPriority.Standard);
+                                 "Seismic CSA eq 7.1", EQuationPriority.Medium);
             }
             else
             {
@@ -52,7 +52,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                                  },
-                                 "Seismic CSA eq 7.1", EQuationPriority.Standard);
+                                 "Seismic CSA eq 7.1", EQuationPriority.Medium);
             }
         }
 

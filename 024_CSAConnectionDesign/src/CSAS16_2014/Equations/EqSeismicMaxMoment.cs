@@ -18,14 +18,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // appears twice so the factor shows in both the symbolic and the numeric form. The
                 // 1.25 is typed into the text, so keep it matching Calc.
                 AddEquationToLog("{6} = {7} * ({8}*({9} + {10})*{11}/1.25) = {7} * ({12}*({13} + {14})*{15}/1.25) = {5}{16}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.M_max_beam_column), TimesFactor.ToSmartString(DataType.Scaling), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.r_n), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.d_b), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.t_p), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.n), r_n.ToSmartString(DataType.Force, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), n.ToSmartString(DataType.Scaling), Result.ToSmartString(DataType.Torque, "{2}[", "]{2}") },
-                    "Seismic CSA eq 7.2");
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.M_max_beam_column), TimesFactor.ToSmartString(DataType.Scaling), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.r_n), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.d_b), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.t_p), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.n), r_n.ToSmartString(DataType.Force, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), n.ToSmartString(DataType.Scaling), Result.ToSmartString(DataType.Torque, "{2}[", "]{2}") },
+                    "Seismic CSA eq 7.2", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*({8} + {9})*{10}/1.25 = {11}*({12} + {13})*{14}/1.25 = {5}{15}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.M_max_beam_column), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.r_n), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.d_b), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.t_p), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.n), r_n.ToSmartString(DataType.Force, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), n.ToSmartString(DataType.Scaling), Result.ToSmartString(DataType.Torque, "{2}[", "]{2}") },
-                    "Seismic CSA eq 7.2");
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.M_max_beam_column), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.r_n), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.d_b), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.t_p), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.n), r_n.ToSmartString(DataType.Force, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), n.ToSmartString(DataType.Scaling), Result.ToSmartString(DataType.Torque, "{2}[", "]{2}") },
+                    "Seismic CSA eq 7.2", EQuationPriority.Low);
             }
         }
 

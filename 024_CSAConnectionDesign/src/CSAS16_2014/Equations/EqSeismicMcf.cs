@@ -17,14 +17,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // Names and values are listed in the same order (M_pr, V_h, x). Reordering either
                 // list shifts every later placeholder.
                 AddEquationToLog("{6} = {7} * ({8} + {9}*{10}) = {7} * ({11} + {12}*{13}) = {5}{14}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.M_cf), TimesFactor.ToSmartString(DataType.Scaling), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.M_pr), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.V_h), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.x), M_pr.ToSmartString(DataType.Torque, "{2}[", "]{2}"), V_h.ToSmartString(DataType.Force, "{2}[", "]{2}"), x.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Torque, "{2}[", "]{2}") },
-                    "Seismic CSA eq (7.4)", EQuationPriority.Important);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.M_cf), TimesFactor.ToSmartString(DataType.Scaling), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.M_pr), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.V_h), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.x), M_pr.ToSmartString(DataType.Torque, "{2}[", "]{2}"), V_h.ToSmartString(DataType.Force, "{2}[", "]{2}"), x.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Torque, "{2}[", "]{2}") },
+                    "Seismic CSA eq (7.4)", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = {7} + {8}*{9} = {10} + {11}*{12} = {5}{13}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.M_cf), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.M_pr), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.V_h), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.x), M_pr.ToSmartString(DataType.Torque, "{2}[", "]{2}"), V_h.ToSmartString(DataType.Force, "{2}[", "]{2}"), x.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Torque, "{2}[", "]{2}") },
-                    "Seismic CSA eq (7.4)", EQuationPriority.Important);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.M_cf), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.M_pr), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.V_h), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.x), M_pr.ToSmartString(DataType.Torque, "{2}[", "]{2}"), V_h.ToSmartString(DataType.Force, "{2}[", "]{2}"), x.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Torque, "{2}[", "]{2}") },
+                    "Seismic CSA eq (7.4)", EQuationPriority.High);
             }
         }
 

@@ -19,14 +19,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // Z_e carry unit wrapping. The result uses torque formatting, so F_y*Z_e must
                 // resolve to a moment in the unit system.
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}*{11}) = {7} * ({12}*{13}*{14}*{15}) = {5}{16}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.M_pr), TimesFactor.ToSmartString(DataType.Scaling), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.C_pr), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.R_y), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.F_y),  NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.Z_e), C_pr.ToSmartString(DataType.Scaling), R_y.ToSmartString(DataType.Scaling), F_y.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}"), Z_e.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.Torque, "{2}[", "]{2}") },
-                    "Seismic CSA eq (2.1)", EQuationPriority.Important);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.M_pr), TimesFactor.ToSmartString(DataType.Scaling), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.C_pr), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.R_y), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.F_y),  NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.Z_e), C_pr.ToSmartString(DataType.Scaling), R_y.ToSmartString(DataType.Scaling), F_y.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}"), Z_e.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.Torque, "{2}[", "]{2}") },
+                    "Seismic CSA eq (2.1)", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*{8}*{9}*{10} = {11}*{12}*{13}*{14} = {5}{15}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.M_pr), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.C_pr), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.R_y), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.F_y), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.Z_e), C_pr.ToSmartString(DataType.Scaling), R_y.ToSmartString(DataType.Scaling), F_y.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}"), Z_e.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.Torque, "{2}[", "]{2}") },
-                    "Seismic CSA eq (2.1)", EQuationPriority.Important);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.M_pr), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.C_pr), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.R_y), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.F_y), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.Z_e), C_pr.ToSmartString(DataType.Scaling), R_y.ToSmartString(DataType.Scaling), F_y.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}"), Z_e.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.Torque, "{2}[", "]{2}") },
+                    "Seismic CSA eq (2.1)", EQuationPriority.High);
             }
         }
 

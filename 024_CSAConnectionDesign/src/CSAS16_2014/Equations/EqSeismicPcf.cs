@@ -16,14 +16,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 // The result is formatted as a force and logged under the M_puh symbol.
                 AddEquationToLog("{6} = {7} * ({8}/({9} + {10})) = {7} * ({11}/({12} + {13})) = {5}{14}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.M_puh), TimesFactor.ToSmartString(DataType.Scaling), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.M_cf), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.d_b), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.t_p),M_cf.ToSmartString(DataType.Torque, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "Seismic CSA eq 7.5");
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.M_puh), TimesFactor.ToSmartString(DataType.Scaling), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.M_cf), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.d_b), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.t_p),M_cf.ToSmartString(DataType.Torque, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
+                    "Seismic CSA eq 7.5", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = {7}/({8} + {9}) = {10}/({11} + {12}) = {5}{13}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.M_puh), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.M_cf), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.d_b), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.t_p), M_cf.ToSmartString(DataType.Torque, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "Seismic CSA eq 7.5");
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.M_puh), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.M_cf), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.d_b), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.t_p), M_cf.ToSmartString(DataType.Torque, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
+                    "Seismic CSA eq 7.5", EQuationPriority.Low);
             }
         }
 

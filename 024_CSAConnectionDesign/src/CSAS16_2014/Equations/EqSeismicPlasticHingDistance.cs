@@ -17,14 +17,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // The "/2 - 1" is written into the log text, so keep it matching the expression in
                 // Calc.
                 AddEquationToLog("{6} = {7} * ({8} + {9}*({10}/2 - 1)) = {7} * ({11} + {12}*({13}/2 - 1)) = {5}{14}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.x), TimesFactor.ToSmartString(DataType.Scaling), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.s_1), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.s), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.n), s_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), n.ToSmartString(DataType.Scaling), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "Seismic CSA eq 7.3", EQuationPriority.Important);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.x), TimesFactor.ToSmartString(DataType.Scaling), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.s_1), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.s), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.n), s_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), n.ToSmartString(DataType.Scaling), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
+                    "Seismic CSA eq 7.3", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = {7} + {8}*({9}/2 - 1) = {10} + {11}*({12}/2 - 1) = {5}{13}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.x), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.s_1), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.s), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.n),  s_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), n.ToSmartString(DataType.Scaling), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "Seismic CSA eq 7.3", EQuationPriority.Important);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.x), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.s_1), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.s), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.n),  s_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), n.ToSmartString(DataType.Scaling), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
+                    "Seismic CSA eq 7.3", EQuationPriority.High);
             }
         }
 

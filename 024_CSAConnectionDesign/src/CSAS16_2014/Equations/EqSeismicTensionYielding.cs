@@ -17,14 +17,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // A_g uses area formatting and F_y uses force per area; their product must come
                 // out as a force in the unit system.
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.T_y_brace), TimesFactor.ToSmartString(DataType.Scaling), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.Phi_d), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.A_g), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.F_y),  phi_d.ToSmartString(DataType.Scaling), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), F_y.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "Seismic CSA eq 7.7");
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.T_y_brace), TimesFactor.ToSmartString(DataType.Scaling), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.Phi_d), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.A_g), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.F_y),  phi_d.ToSmartString(DataType.Scaling), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), F_y.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
+                    "Seismic CSA eq 7.7", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.T_y_brace), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.Phi_d), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.A_g), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.F_y), phi_d.ToSmartString(DataType.Scaling), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), F_y.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "Seismic CSA eq 7.7");
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.T_y_brace), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.Phi_d), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.A_g), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.F_y), phi_d.ToSmartString(DataType.Scaling), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), F_y.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
+                    "Seismic CSA eq 7.7", EQuationPriority.Low);
             }
         }
 

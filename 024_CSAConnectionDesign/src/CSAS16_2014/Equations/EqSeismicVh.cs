@@ -16,14 +16,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 // {7} is repeated for the factor, so the numeric values start at {11}, not {10}.
                 AddEquationToLog("{6} = {7} * (2*{8}/{9} + {10}) = {7} * (2*{11}/{12} + {13}) = {5}{14}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.V_h), TimesFactor.ToSmartString(DataType.Scaling), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.M_pr), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.L_h), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.V_g), M_pr.ToSmartString(DataType.Torque, "{2}[", "]{2}"), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), V_g.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                    "Seismic CSA Cl. 2.4.4", EQuationPriority.Important);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.V_h), TimesFactor.ToSmartString(DataType.Scaling), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.M_pr), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.L_h), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.V_g), M_pr.ToSmartString(DataType.Torque, "{2}[", "]{2}"), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), V_g.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
+                    "Seismic CSA Cl. 2.4.4", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = 2*{7}/{8} + {9} = 2*{10}/{11} + {12} = {5}{13}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.V_h), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.M_pr), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.L_h), NomenclatureSeismic.DisplayName(EnumNomenclatureSeismic.V_g), M_pr.ToSmartString(DataType.Torque, "{2}[", "]{2}"), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), V_g.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "Seismic CSA Cl. 2.4.4", EQuationPriority.Important);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.V_h), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.M_pr), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.L_h), NomenclatureSeismic.DisplayName(NomenclatureSeismic.Symbol.V_g), M_pr.ToSmartString(DataType.Torque, "{2}[", "]{2}"), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), V_g.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
+                    "Seismic CSA Cl. 2.4.4", EQuationPriority.High);
             }
         }
 

@@ -23,14 +23,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(EnumNomenclatureBasePlate.PhiV_R),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.PhiV_R),
                         TimesFactor.ToSmartString(DataType.Scaling),
-                        NomenclatureBasePlate.DisplayName(EnumNomenclatureBasePlate.f_c),
-                        NomenclatureBasePlate.DisplayName(EnumNomenclatureBasePlate.A_c),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_c),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.A_c),
                         f_c.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}"),
                         A_c.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    }, "", EQuationPriority.Important);
+                    }, "", EQuationPriority.High);
             }
             else
             {
@@ -39,13 +39,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(EnumNomenclatureBasePlate.PhiV_R),
-                        NomenclatureBasePlate.DisplayName(EnumNomenclatureBasePlate.f_c),
-                        NomenclatureBasePlate.DisplayName(EnumNomenclatureBasePlate.A_c),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.PhiV_R),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.f_c),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.A_c),
                         f_c.ToSmartString(DataType.ForcePerArea, "{2}[", "]{2}"),
                         A_c.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    }, "", EQuationPriority.Important);
+                    }, "", EQuationPriority.High);
             }
         }
 

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
-using General.DxfDrawing;
 using System;
 
 // !!Summary!!
@@ -28,9 +27,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~",
                         "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBracing.cOmega2.DisplayName(),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.cOmega2),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBracing.cD.DisplayName(),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.cD),
                         D.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}")
                     },
@@ -44,8 +43,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~",
                         "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBracing.cOmega2.DisplayName(),
-                        NomenclatureBracing.cD.DisplayName(),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.cOmega2),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.cD),
                         D.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}")
                     },

@@ -24,16 +24,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureVAR_s),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureVAR_s),
                     TimesFactor.ToSmartString(DataType.NormalDoubleEquallity),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureWeldSizeLugs),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureNumberOfLugs),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureHeightOfLug),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureWeldSizeLugs),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureNumberOfLugs),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureHeightOfLug),
                     M_lgu.ToSmartString(DataType.TorqueDoubleEquallity, "{2}[", "]{2}"),
                     s_lug.ToSmartString(DataType.LengthDoubleEquallity, "{2}[", "]{2}"),
                     b_lug.ToSmartString(DataType.LengthDoubleEquallity, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.StressDoubleEquallity, "{2}[", "]{2}")
-                }, "AISC DG1 p. 43", EQuationPriority.Primary);
+                }, "AISC DG1 p. 43", EQuationPriority.High);
             }
             else
             {
@@ -45,15 +45,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureVAR_s),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureWeldSizeLugs),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureNumberOfLugs),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureHeightOfLug),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureVAR_s),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureWeldSizeLugs),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureNumberOfLugs),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureHeightOfLug),
                     M_lgu.ToSmartString(DataType.TorqueDoubleEquallity, "{2}[", "]{2}"),
                     s_lug.ToSmartString(DataType.LengthDoubleEquallity, "{2}[", "]{2}"),
                     b_lug.ToSmartString(DataType.LengthDoubleEquallity, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.StressDoubleEquallity, "{2}[", "]{2}")
-                }, "AISC DG1 p. 43", EQuationPriority.Primary);
+                }, "AISC DG1 p. 43", EQuationPriority.High);
             }
         }
         public static double Calc(double TimesFactor, double M_lgu, double s_lug, double b_lug)

@@ -23,14 +23,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureVAR_s_v),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureVAR_s_v),
                     TimesFactor.ToSmartString(DataType.NormalDoubleEquallity),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureForceUppliedToParallel),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureHeightOfLug),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureForceUppliedToParallel),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureHeightOfLug),
                     V_f.ToSmartString(DataType.ForceDoubleEquallity, "{2}[", "]{2}"),
                     b_lug.ToSmartString(DataType.LengthDoubleEquallity, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.StressDoubleEquallity, "{2}[", "]{2}")
-                }, "AISC DG1 p. 43", EQuationPriority.Primary);
+                }, "AISC DG1 p. 43", EQuationPriority.High);
             }
             else
             {
@@ -42,13 +42,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureVAR_s_v),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureForceUppliedToParallel),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureHeightOfLug),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureVAR_s_v),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureForceUppliedToParallel),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureHeightOfLug),
                     V_f.ToSmartString(DataType.ForceDoubleEquallity, "{2}[", "]{2}"),
                     b_lug.ToSmartString(DataType.LengthDoubleEquallity, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.StressDoubleEquallity, "{2}[", "]{2}")
-                }, "AISC DG1 p. 43", EQuationPriority.Primary);
+                }, "AISC DG1 p. 43", EQuationPriority.High);
             }
         }
         public static double Calc(double TimesFactor, double V_f, double b_lug)

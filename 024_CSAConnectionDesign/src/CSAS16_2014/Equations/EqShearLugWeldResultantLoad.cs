@@ -23,14 +23,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureReslutantShearLugWeld),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureReslutantShearLugWeld),
                     TimesFactor.ToSmartString(DataType.NormalDoubleEquallity),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureVAR_s),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureVAR_s_v),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureVAR_s),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureVAR_s_v),
                     f_cWeld.ToSmartString(DataType.StressDoubleEquallity, "{2}[", "]{2}"),
                     f_vWeld.ToSmartString(DataType.StressDoubleEquallity, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.StressDoubleEquallity, "{2}[", "]{2}")
-                }, "AISC DG1 p. 43", EQuationPriority.Minor);
+                }, "AISC DG1 p. 43", EQuationPriority.Low);
             }
             else
             {
@@ -42,13 +42,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureReslutantShearLugWeld),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureVAR_s),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureVAR_s_v),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureReslutantShearLugWeld),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureVAR_s),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureVAR_s_v),
                     f_cWeld.ToSmartString(DataType.StressDoubleEquallity, "{2}[", "]{2}"),
                     f_vWeld.ToSmartString(DataType.StressDoubleEquallity, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.StressDoubleEquallity, "{2}[", "]{2}")
-                }, "AISC DG1 p. 43", EQuationPriority.Minor);
+                }, "AISC DG1 p. 43", EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor, double f_cWeld, double f_vWeld)

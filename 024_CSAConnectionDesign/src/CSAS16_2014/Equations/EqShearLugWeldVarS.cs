@@ -23,14 +23,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureNumberOfLugs),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureNumberOfLugs),
                     TimesFactor.ToSmartString(DataType.NormalDoubleEquallity),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureThicknessOfLug),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureWeldSizeWeb),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureThicknessOfLug),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureWeldSizeWeb),
                     t_lug.ToSmartString(DataType.LengthDoubleEquallity, "{2}[", "]{2}"),
                     w_size.ToSmartString(DataType.LengthDoubleEquallity, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.LengthDoubleEquallity, "{2}[", "]{2}")
-                }, "AISC DG1 p. 43", EQuationPriority.Primary);
+                }, "AISC DG1 p. 43", EQuationPriority.High);
             }
             else
             {
@@ -42,13 +42,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureNumberOfLugs),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureThicknessOfLug),
-                    NomenclatureBasePlate.DisplayName(GetDestination.NomenclatureWeldSizeWeb),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureNumberOfLugs),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureThicknessOfLug),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Symbol.NomenclatureWeldSizeWeb),
                     t_lug.ToSmartString(DataType.LengthDoubleEquallity, "{2}[", "]{2}"),
                     w_size.ToSmartString(DataType.LengthDoubleEquallity, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.LengthDoubleEquallity, "{2}[", "]{2}")
-                }, "AISC DG1 p. 43", EQuationPriority.Primary);
+                }, "AISC DG1 p. 43", EQuationPriority.High);
             }
         }
         public static double Calc(double TimesFactor, double t_lug, double w_size)

@@ -28,7 +28,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     V_x.ToSmartString(DataType.Force,"{2}[","]{2}"),
                     V_y.ToSmartString(DataType.Force,"{2}[","]{2}"),
                     Result.ToSmartString(DataType.Force,"{2}[","]{2}")}
-                        , "", EQuationPriority.Final);
+                        , "", EQuationPriority.High);
                 return;
             }
 
@@ -39,7 +39,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     V_x.ToSmartString(DataType.Force,"{2}[","]{2}"),
                     V_y.ToSmartString(DataType.Force,"{2}[","]{2}"),
                     Result.ToSmartString(DataType.Force,"{2}[","]{2}")}
-                    , "", EQuationPriority.Final);
+                    , "", EQuationPriority.High);
 
         }
 

@@ -1,10 +1,6 @@
 using System.Linq;
-using CSAConnectionDesign.CSAS16_2014.Country;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Connections;
 using General.Core;
-using ConnectionDesignFramework.Classes;
-using Model = SteelFrameConnectionElements.Model;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {

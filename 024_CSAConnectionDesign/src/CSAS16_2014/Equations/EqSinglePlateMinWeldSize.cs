@@ -1,6 +1,4 @@
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.AISC360_16.Equations;
-using CSAConnectionDesign.AISC360_16.Structures;
 using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -21,14 +19,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = {7} * (0.75*{8}) = {7} * (0.75*{9}) = {5}{10}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    NomenclatureWelds.DisplayName(ENomenclatureWelds.FilletWeldMinLeg), // 6
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.FilletWeldMinLeg), // 6
                     TimesFactor.ToSmartString(DataType.GeneralInformation), // 7
-                    NomenclatureWelds.DisplayName(ENomenclatureWelds.PlateThickness), // 8
+                    NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.PlateThickness), // 8
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 9
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, // 10
                     "HSC p.3-70",
-                    EQuationPriority.Equation
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -36,13 +34,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = 0.75*{7} = 0.75*{8} = {5}{9}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    NomenclatureWelds.DisplayName(ENomenclatureWelds.FilletWeldMinLeg), // 6
-                    NomenclatureWelds.DisplayName(ENomenclatureWelds.PlateThickness), // 7
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.FilletWeldMinLeg), // 6
+                    NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.PlateThickness), // 7
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 8
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, // 9
                     "HSC p.3-70",
-                    EQuationPriority.Equation
+                    EQuationPriority.Medium
                 );
             }
         }

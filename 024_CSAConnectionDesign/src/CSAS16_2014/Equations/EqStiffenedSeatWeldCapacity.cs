@@ -2,7 +2,6 @@ using System;
 using General.Core;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Structs;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
@@ -19,11 +18,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * (2.4*{8}{1}2{1}*{9}/(16*{10}{1}2{1} + {8}{1}2{1}){1}0.5{1}) = {7} * (2.4*{11}{1}2{1}*{12}/(16*{13}{1}2{1} + {11}{1}2{1}){1}0.5{1}) = {5}{14}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(31), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(75), EquationNomenclatureAISC360.DisplayName(30), EquationNomenclatureAISC360.DisplayName(6),
-				L.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), PhiOmegaR_n.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}"), e.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}") }, 4, EQuationPriority.HIGHEST);
+				L.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), PhiOmegaR_n.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}"), e.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}") }, 4, EQuationPriority.High);
 			else
 				AddEquationToLog("{6} = 2.4*{7}{1}2{1}*{8}/(16*{9}{1}2{1} + {7}{1}2{1}){1}0.5{1} = 2.4*{10}{1}2{1}*{11}/(16*{12}{1}2{1} + {10}{1}2{1}){1}0.5{1} = {5}{13}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(31), EquationNomenclatureAISC360.DisplayName(75), EquationNomenclatureAISC360.DisplayName(30), EquationNomenclatureAISC360.DisplayName(6), L.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"),
-				PhiOmegaR_n.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}"), e.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}") }, 4, EQuationPriority.HIGHEST);
+				PhiOmegaR_n.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}"), e.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}") }, 4, EQuationPriority.High);
 		}
 		//-----------------------------------------------------------------
 		static public double Calc(double TimesFactor, double L, double PhiOmegaR_n, double e)

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.AISC360_16.Equations;
 using General.Core;
 using Bentley.Structural.Units;
 
@@ -21,16 +20,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = {7} * ({8} - ({9} + 1/4 {2}[in]{2})) = {7} * ({10} - ({11} + 1/4 {2}[in]{2})) = {5}{12}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.l_b), // 6
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_b), // 6
                     TimesFactor.ToSmartString(DataType.GeneralInformation), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.W), // 8
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.c_setback), // 9
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.W), // 8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_setback), // 9
                     W.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 10
                     c_setback.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 11
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, // 12
                     "AISC p. 10-95",
-                    EQuationPriority.CalculationMethod
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -38,15 +37,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = {7} - ({8} + 1/4 {2}[in]{2}) = {9} - ({10} + 1/4 {2}[in]{2}) = {5}{11}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.l_b), // 6
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.W), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.c_setback), // 8
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.l_b), // 6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.W), // 7
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.c_setback), // 8
                     W.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 9
                     c_setback.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 10
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, // 11
                     "AISC p. 10-95",
-                    EQuationPriority.CalculationMethod
+                    EQuationPriority.Medium
                 );
             }
         }

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.AISC360_16.Equations;
 using General.Core;
 using Bentley.Structural.Units;
 using MathExtensions;
@@ -19,14 +18,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = {7} * (Max({8}/2, 21/8 {2}[in]{2})/2 + 1/4 {2}[in]{2}) = {7} * (Max({9}/2, 21/8 {2}[in]{2})/2 + 1/4 {2}[in]{2}) = {5}{10}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.e), // 6
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e), // 6
                     TimesFactor.ToSmartString(DataType.GeneralInformation), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.W_SS), // 8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.W_SS), // 8
                     W_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 9
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, // 10
                     4,
-                    EQuationPriority.Equation
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -34,13 +33,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = Max({7}/2, 21/8 {2}[in]{2})/2 + 1/4 {2}[in]{2} = Max({8}/2, 21/8 {2}[in]{2})/2 + 1/4 {2}[in]{2} = {5}{9}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.e), // 6
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.W_SS), // 7
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e), // 6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.W_SS), // 7
                     W_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 8
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, // 9
                     4,
-                    EQuationPriority.Equation
+                    EQuationPriority.Medium
                 );
             }
         }

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.AISC360_16.Equations;
 using General.Core;
 using Bentley.Structural.Units;
 using MathExtensions;
@@ -18,16 +17,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = {7} * ({8} + (2/3)*({9} - {8})) = {7} * ({10} + (2/3)*({11} - {10})) = {5}{12}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.F_ye), // 6
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_ye), // 6
                     TimesFactor.ToSmartString(DataType.GeneralInformation), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.F_y), // 8
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.F_u), // 9
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y), // 8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_u), // 9
                     F_y.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), // 10
                     F_u.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), // 11
                     Result.ToSmartString(DataType.Pressure, "{2}[", "]{2}")}, // 12
                     4,
-                    EQuationPriority.Equation
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -35,15 +34,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = {7} + (2/3)*({8} - {7}) = {9} + (2/3)*({10} - {9}) = {5}{11}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.F_ye), // 6
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.F_y), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.F_u), // 8
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_ye), // 6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y), // 7
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_u), // 8
                     F_y.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), // 9
                     F_u.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), // 10
                     Result.ToSmartString(DataType.Pressure, "{2}[", "]{2}")}, // 11
                     4,
-                    EQuationPriority.Equation
+                    EQuationPriority.Medium
                 );
             }
         }

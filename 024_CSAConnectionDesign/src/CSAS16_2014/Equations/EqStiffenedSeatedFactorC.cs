@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.AISC360_16.Equations;
 using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -13,16 +12,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = {7} * (2 + 0.866*({8}/{9})) = {7} * (2 + 0.866*({10}/{11})) = {5}{12}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.C), // 6
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.C), // 6
                     TimesFactor.ToSmartString(DataType.GeneralInformation), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.T), // 8
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.L_SS), // 9
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T), // 8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_SS), // 9
                     T.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 10
                     L_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 11
                     Result.ToSmartString(DataType.GeneralInformation)}, // 12
                     4,
-                    EQuationPriority.CalculationMethod
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -30,15 +29,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = 2 + 0.866*({7}/{8}) = 2 + 0.866*({9}/{10}) = {5}{11}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.C), // 6
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.T), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.L_SS), // 8
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.C), // 6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T), // 7
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_SS), // 8
                     T.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 9
                     L_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 10
                     Result.ToSmartString(DataType.GeneralInformation)}, // 11
                     4,
-                    EQuationPriority.CalculationMethod
+                    EQuationPriority.Medium
                 );
             }
         }

@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.AISC360_16.Equations;
 using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -16,16 +15,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = {7} * ((({8} - {9})*(3*{8} + {9})){1}1/2{1}) = {7} * ((({10} - {11})*(3*{10} + {11})){1}1/2{1}) = {5}{12}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.t_min), // 6
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_min), // 6
                     TimesFactor.ToSmartString(DataType.GeneralInformation), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.T), // 8
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.B_SS), // 9
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T), // 8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_SS), // 9
                     T.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 10
                     B_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 11
                     Result.ToSmartString(DataType.GeneralInformation)}, // 12
                     4,
-                    EQuationPriority.CalculationMethod
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -33,15 +32,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = (({7} - {8})*(3*{7} + {8})){1}1/2{1} = (({9} - {10})*(3*{9} + {10})){1}1/2{1} = {5}{11}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.t_min), // 6
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.T), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.B_SS), // 8
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_min), // 6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T), // 7
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_SS), // 8
                     T.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 9
                     B_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 10
                     Result.ToSmartString(DataType.GeneralInformation)}, // 11
                     4,
-                    EQuationPriority.CalculationMethod
+                    EQuationPriority.Medium
                 );
             }
         }

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.AISC360_16.Equations;
 using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -13,18 +12,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = {7} * (({8}/(2*{9}))*({8} - {10})) = {7} * (({11}/(2*{12}))*({11} - {13})) = {5}{14}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.t_req), // 6
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_req), // 6
                     TimesFactor.ToSmartString(DataType.GeneralInformation), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.T), // 8
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.L_SS), // 9
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.B_SS), // 10
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T), // 8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_SS), // 9
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_SS), // 10
                     T.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 11
                     L_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 12
                     B_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 13
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, // 14
                     4,
-                    EQuationPriority.CalculationMethod
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -32,17 +31,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = ({7}/(2*{8}))*({7} - {9}) = ({10}/(2*{11}))*({10} - {12}) = {5}{13}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.t_req), // 6
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.T), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.L_SS), // 8
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.B_SS), // 9
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_req), // 6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T), // 7
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_SS), // 8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_SS), // 9
                     T.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 10
                     L_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 11
                     B_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 12
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, // 13
                     4,
-                    EQuationPriority.CalculationMethod
+                    EQuationPriority.Medium
                 );
             }
         }

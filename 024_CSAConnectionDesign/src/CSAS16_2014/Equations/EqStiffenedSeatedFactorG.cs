@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.AISC360_16.Equations;
 using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -16,16 +15,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = {7} * (4*{8} + 3.464*{9}) = {7} * (4*{10} + 3.464*{11}) = {5}{12}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.k_net), // 6
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k_net), // 6
                     TimesFactor.ToSmartString(DataType.GeneralInformation), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.L_SS), // 8
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.T), // 9
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_SS), // 8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T), // 9
                     L_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 10
                     T.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 11
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, // 12
                     4,
-                    EQuationPriority.CalculationMethod
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -33,15 +32,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = 4*{7} + 3.464*{8} = 4*{9} + 3.464*{10} = {5}{11}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.k_net), // 6
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.L_SS), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.T), // 8
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k_net), // 6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_SS), // 7
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T), // 8
                     L_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 9
                     T.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 10
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, // 11
                     4,
-                    EQuationPriority.CalculationMethod
+                    EQuationPriority.Medium
                 );
             }
         }

@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.AISC360_16.Equations;
 using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -22,15 +21,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = {7} * ({8}*{9}*({10}{1}2{1}*{11}*{12})/(4*{13})) = {7} * ({14}*{15}*({16}{1}2{1}*{17}*{18})/(4*{19})) = {5}{20}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.R_CHS), // 6
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_CHS), // 6
                     TimesFactor.ToSmartString(DataType.GeneralInformation), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.ϕ_HSS), // 8
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.k_SS), // 9
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.t_HSS), // 10
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.F_y), // 11
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.L_SS), // 12
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.e), // 13
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ϕ_HSS), // 8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k_SS), // 9
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_HSS), // 10
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y), // 11
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_SS), // 12
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e), // 13
                     PhiOmega.ToSmartString(DataType.GeneralInformation), // 14
                     k_SS.ToSmartString(DataType.GeneralInformation), // 15
                     t_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 16
@@ -39,7 +38,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     e.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 19
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, // 20
                     "AISC HSS Manual Eq. 4-21a",
-                    EQuationPriority.Definition
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -47,14 +46,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = {7}*{8}*({9}{1}2{1}*{10}*{11})/(4*{12}) = {13}*{14}*({15}{1}2{1}*{16}*{17})/(4*{18}) = {5}{19}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.R_CHS), // 6
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.ϕ_HSS), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.k_SS), // 8
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.t_HSS), // 9
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.F_y), // 10
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.L_SS), // 11
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.e), // 12
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_CHS), // 6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ϕ_HSS), // 7
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.k_SS), // 8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_HSS), // 9
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y), // 10
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_SS), // 11
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e), // 12
                     PhiOmega.ToSmartString(DataType.GeneralInformation), // 13
                     k_SS.ToSmartString(DataType.GeneralInformation), // 14
                     t_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 15
@@ -63,7 +62,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     e.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 18
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, // 19
                     "AISC HSS Manual Eq. 4-21a",
-                    EQuationPriority.Definition
+                    EQuationPriority.Medium
                 );
             }
         }

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using CSAConnectionDesign.AISC360_16.Equations;
 using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -16,14 +15,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = {7} * (0.8*{8}) = {7} * (0.8*{9}) = {5}{10}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.e), // 6
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e), // 6
                     TimesFactor.ToSmartString(DataType.GeneralInformation), // 7
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.W_SS), // 8
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.W_SS), // 8
                     W_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 9
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, // 10
                     "AISC HSS Manual Eq. 4-21a",
-                    EQuationPriority.Equation
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -31,13 +30,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 AddEquationToLog
                 (
                     "{6} = 0.8*{7} = 0.8*{8} = {5}{9}{5}",
-                    new string[] { StrForSymbol, StrForValue, StrForUnit, StrForSymbolName, StrForSessionValue, StrForBTag,
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.e), // 6
-                    EquationNomenclatureAISC360.DisplayName(ENomAISC360.W_SS), // 7
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.e), // 6
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.W_SS), // 7
                     W_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 8
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, // 9
                     "AISC HSS Manual Eq. 4-21a",
-                    EQuationPriority.Equation
+                    EQuationPriority.Medium
                 );
             }
         }

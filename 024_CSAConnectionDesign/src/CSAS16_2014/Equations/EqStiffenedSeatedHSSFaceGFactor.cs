@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
-using General.DxfDrawing;
 using System;
 using static System.Math;
 using static CSAConnectionDesign.CSAS16_2014.Equations.EquationNomenclatureAISC360;
@@ -28,10 +27,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~",
                         "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        FactorG_ReactionSideBreakThroughTheHSSFace.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.FactorG_ReactionSideBreakThroughTheHSSFace),
                         ((TimesFactor).ToSmartString()),
-                        B.DisplayName(),
-                        EquationNomenclatureAISC360.L_SS.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_SS),
                         B_HSS.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}"),
                         L_SS.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}")
@@ -47,9 +46,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~",
                         "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        FactorG_ReactionSideBreakThroughTheHSSFace.DisplayName(),
-                        B.DisplayName(),
-                        EquationNomenclatureAISC360.L_SS.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.FactorG_ReactionSideBreakThroughTheHSSFace),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_SS),
                         B_HSS.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}"),
                         L_SS.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}")

@@ -22,7 +22,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // TimesFactor appears once as {7} in both the symbolic and substituted halves,
                 // since it is not a named symbol.
                 AddEquationToLog("{6} = {7} * ({8}*({9}*{10} + {11} + {12})) = {7} * ({13}*({14}*{15} + {16} + {17})) = {5}" +
-                                 "{18}{5}",
+                                 "{18}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     //1		2		3			4		5		6
                     EquationNomenclatureAISC360.DisplayName(80),
@@ -37,15 +37,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     H_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     M_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     N_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force),
-                    "AISC HSS Manual Eq. 4-21b", EQuationPriority.TimesFactorMultiplication);
+                    Result.ToSmartString(DataType.Force) },
+                    "AISC HSS Manual Eq. 4-21b", EQuationPriority.Low);
             }
             else
             {
                 // Each symbol name here must line up with the value that follows it in argument
                 // order, because indices 7 to 11 are names and 12 to 16 are values.
                 AddEquationToLog("{6} = {7}*({8}*{9} + {10} + {11}) = {12}*({13}*{14} + {15} + {16}) = {5}" +
-                                 "{17}{5}",
+                                 "{17}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     //1		2		3			4		5		6
                     EquationNomenclatureAISC360.DisplayName(80),
@@ -59,8 +59,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     H_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     M_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     N_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force),
-                    "AISC HSS Manual Eq. 4-21b", EQuationPriority.TimesFactorMultiplication);
+                    Result.ToSmartString(DataType.Force) },
+                    "AISC HSS Manual Eq. 4-21b", EQuationPriority.Low);
             }
         }
 

@@ -20,7 +20,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (({8}*({8} - 0.4*{9}))/(4*{9})) = {7} * (({10}*({10} - 0.4*{11}))/" +
-                                 "(4*{11})) = {5}{12}{5}",
+                                 "(4*{11})) = {5}{12}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     //1		2		3			4		5		6
                     EquationNomenclatureAISC360.DisplayName(94),
@@ -29,13 +29,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     EquationNomenclatureAISC360.DisplayName(81),
                     B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     L_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    "AISC HSS Manual Eq. 4-21f", EQuationPriority.OptionalSubstitutedValues);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
+                    "AISC HSS Manual Eq. 4-21f", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = ({7}*({7} - 0.4*{8}))/(4*{8}) = ({9}*({9} - 0.4*{10}))/(4*{10}) = {5}" +
-                                 "{11}{5}",
+                                 "{11}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     //1		2		3			4		5		6
                     EquationNomenclatureAISC360.DisplayName(94),
@@ -43,8 +43,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     EquationNomenclatureAISC360.DisplayName(81),
                     B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     L_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    "AISC HSS Manual Eq. 4-21f", EQuationPriority.OptionalSubstitutedValues);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
+                    "AISC HSS Manual Eq. 4-21f", EQuationPriority.Low);
             }
         }
 

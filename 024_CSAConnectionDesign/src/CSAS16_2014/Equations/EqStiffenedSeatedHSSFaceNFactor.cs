@@ -20,7 +20,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (2*{8} + 2.65*{9}) = {7} * (2*{10} + 2.65*{11}) = {5}" +
-                                 "{12}{5}",
+                                 "{12}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     //1		2		3			4		5		6
                     EquationNomenclatureAISC360.DisplayName(95),
@@ -29,13 +29,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     EquationNomenclatureAISC360.DisplayName(1),
                     L_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    "AISC HSS Manual Eq. 4-21g", EQuationPriority.OptionalSubstitutedValues);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
+                    "AISC HSS Manual Eq. 4-21g", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = 2*{7} + 2.65*{8} = 2*{9} + 2.65*{10} = {5}" +
-                                 "{11}{5}",
+                                 "{11}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     //1		2		3			4		5		6
                     EquationNomenclatureAISC360.DisplayName(95),
@@ -43,8 +43,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     EquationNomenclatureAISC360.DisplayName(1),
                     L_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    "AISC HSS Manual Eq. 4-21g", EQuationPriority.OptionalSubstitutedValues);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
+                    "AISC HSS Manual Eq. 4-21g", EQuationPriority.Low);
             }
         }
 

@@ -21,7 +21,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}*({9}*{10}*{11})/{12}) = {7} * ({13}*({14}*{15}*{16})/{17}) = {5}" +
-                                 "{18}{5}",
+                                 "{18}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     //1		2		3			4		5		6
                     EquationNomenclatureAISC360.DisplayName(30),
@@ -36,13 +36,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     L_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     m.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                    4, EQuationPriority.Always);
+                    Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
+                    4, EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*({8}*{9}*{10})/{11} = {12}*({13}*{14}*{15})/{16} = {5}" +
-                                 "{17}{5}",
+                                 "{17}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     //1		2		3			4		5		6
                     EquationNomenclatureAISC360.DisplayName(30),
@@ -56,8 +56,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     L_SS.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     m.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                    4, EQuationPriority.Always);
+                    Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
+                    4, EQuationPriority.High);
             }
         }
 

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
-using General.DxfDrawing;
 using System;
 using static System.Math;
 using static CSAConnectionDesign.CSAS16_2014.Equations.EquationNomenclatureAISC360;
@@ -27,10 +26,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~",
                         "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        M_U.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_U),
                         TimesFactor.ToSmartString(),
-                        t.DisplayName(),
-                        F_y.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
                         t_w.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}"),
                         F_1.ToSmartString(DataType.copt_Archi_Imperial_Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.copt_Archi_Imperial_Force, "{2}[", "]{2}")
@@ -45,9 +44,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~",
                         "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        M_U.DisplayName(),
-                        t.DisplayName(),
-                        F_y.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_U),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
                         t_w.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}"),
                         F_1.ToSmartString(DataType.copt_Archi_Imperial_Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.copt_Archi_Imperial_Force, "{2}[", "]{2}")

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
-using General.DxfDrawing;
 using System;
 using static System.Math;
 using static CSAConnectionDesign.CSAS16_2014.Equations.EquationNomenclatureAISC360;
@@ -23,9 +22,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~",
                         "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        X.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.X),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360.W.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.W),
                         W.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}")
                     },
@@ -39,8 +38,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     {
                         "~*s~", "~*S~",
                         "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        X.DisplayName(),
-                        EquationNomenclatureAISC360.W.DisplayName(),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.X),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.W),
                         W.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.copt_Archi_Imperial_Length, "{2}[", "]{2}")
                     },

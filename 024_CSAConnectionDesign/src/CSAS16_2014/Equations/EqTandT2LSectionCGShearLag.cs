@@ -7,7 +7,6 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 	using General.Core;
 	using ConnectionDesignFramework;
 	using ConnectionDesignFramework.Design;
-	using ConnectionDesignFramework.Structs;
 
 	// computes the  distance between the connection surface of the Tee profile towards its center of mass  (CSA S16.14 Table 19.1 Case 6)
 	//
@@ -21,11 +20,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * (({8}{1}2{1} + ({9} - {10})*{10})/(2*({9} + {8} - {10}))) = {7} * (({11}{1}2{1} + ({12} - {13})*{13})/(2*({12} + {11} - {13}))) = {5}{14}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(91), TimesFactor.ToSmartString(), NomenclatureBracing.DisplayName(7), NomenclatureBracing.DisplayName(39), NomenclatureBracing.DisplayName(73),
-				B.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), H.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), t.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}") }, "", EQuationPriority.LOW);
+				B.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), H.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), t.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}") }, "", EQuationPriority.Low);
 			else
 			 AddEquationToLog("{6} = ({7}{1}2{1} + ({8} - {9})*{9})/(2*({8} + {7} - {9})) = ({10}{1}2{1} + ({11} - {12})*{12})/(2*({11} + {10} - {12})) = {5}{13}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(91), NomenclatureBracing.DisplayName(7), NomenclatureBracing.DisplayName(39), NomenclatureBracing.DisplayName(73), B.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"),
-				H.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), t.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}") }, "", EQuationPriority.LOW);
+				H.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), t.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}") }, "", EQuationPriority.Low);
 
 		}
 		//-----------------------------------------------------------------

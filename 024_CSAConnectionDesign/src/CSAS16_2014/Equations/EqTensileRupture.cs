@@ -4,7 +4,6 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 	using General.Core;
 	using ConnectionDesignFramework;
 	using ConnectionDesignFramework.Design;
-	using ConnectionDesignFramework.Structs;
 
 	//
 	// computes the tensile rupture resistance between 2 holes as
@@ -18,9 +17,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 			// the placeholder numbering differ.
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
-					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName(58), TimesFactor.ToSmartString(), NomenclatureBeam.DisplayName(7), NomenclatureBeam.DisplayName(48), NomenclatureBeam.DisplayName(53), phi.ToSmartString(), F_u.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"), A_e.ToSmartString(DataType.DoubleArea, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}") }, "AISC Eq. J4-2", EQuationPriority.HIGHEST);
+					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName(58), TimesFactor.ToSmartString(), NomenclatureBeam.DisplayName(7), NomenclatureBeam.DisplayName(48), NomenclatureBeam.DisplayName(53), phi.ToSmartString(), F_u.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"), A_e.ToSmartString(DataType.DoubleArea, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}") }, "AISC Eq. J4-2", EQuationPriority.High);
 			else
-				AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName(58), NomenclatureBeam.DisplayName(7), NomenclatureBeam.DisplayName(48), NomenclatureBeam.DisplayName(53), phi.ToSmartString(), F_u.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"), A_e.ToSmartString(DataType.DoubleArea, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}") }, "AISC Eq. J4-2", EQuationPriority.HIGHEST);
+				AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBeam.DisplayName(58), NomenclatureBeam.DisplayName(7), NomenclatureBeam.DisplayName(48), NomenclatureBeam.DisplayName(53), phi.ToSmartString(), F_u.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"), A_e.ToSmartString(DataType.DoubleArea, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}") }, "AISC Eq. J4-2", EQuationPriority.High);
 		}
 		//-----------------------------------------------------------------
 		static public double Calc(double TimesFactor, double phi, double F_u, double A_e)

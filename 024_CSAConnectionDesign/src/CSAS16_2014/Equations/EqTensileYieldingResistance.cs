@@ -4,7 +4,6 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 	using General.Core;
 	using ConnectionDesignFramework;
 	using ConnectionDesignFramework.Design;
-	using ConnectionDesignFramework.Structs;
 
 	//
 	// computes the tensile yielding resistance as
@@ -17,11 +16,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(105), TimesFactor.ToSmartString(), NomenclatureBEP.DisplayName(49), NomenclatureBEP.DisplayName(106), NomenclatureBEP.DisplayName(16),
-				phi.ToSmartString(), A_g.ToSmartString(DataType.DoubleArea, "{2}[", "]{2}"), F_y.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}") }, "Cl. 13.2", EQuationPriority.MEDIUM);
+				phi.ToSmartString(), A_g.ToSmartString(DataType.DoubleArea, "{2}[", "]{2}"), F_y.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}") }, "Cl. 13.2", EQuationPriority.Medium);
 			else
 				AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(105), NomenclatureBEP.DisplayName(49), NomenclatureBEP.DisplayName(106), NomenclatureBEP.DisplayName(16), phi.ToSmartString(), A_g.ToSmartString(DataType.DoubleArea, "{2}[", "]{2}"),
-				F_y.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}") },  "Cl. 13.2", EQuationPriority.MEDIUM);
+				F_y.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}") },  "Cl. 13.2", EQuationPriority.Medium);
 		}
 		//-----------------------------------------------------------------
 		static public double Calc(double TimesFactor, double phi, double A_g, double F_y)

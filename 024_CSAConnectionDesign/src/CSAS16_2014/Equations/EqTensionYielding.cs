@@ -19,30 +19,30 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // compared with the plain branch.
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.N.P_DesignTension),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.P_DesignTension),
                         TimesFactor.ToSmartString(DataType.Unitless),
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.N.PhiTensionBolts),
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.N.A_BoltNetAreaByThreadVsShear),
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.N.F_BoltUltimateByThreadVsShear),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.PhiTensionBolts),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.A_BoltNetAreaByThreadVsShear),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.F_BoltUltimateByThreadVsShear),
                         phi.ToSmartString(DataType.Unitless),
                         A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    @"Cl. 13.2", EQuationPriority.Default);
+                    @"Cl. 13.2", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.N.P_DesignTension),
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.N.PhiTensionBolts),
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.N.A_BoltNetAreaByThreadVsShear),
-                        NomenclatureBolts.DisplayName(NomenclatureBolts.N.F_BoltUltimateByThreadVsShear),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.P_DesignTension),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.PhiTensionBolts),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.A_BoltNetAreaByThreadVsShear),
+                        NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.F_BoltUltimateByThreadVsShear),
                         phi.ToSmartString(DataType.Unitless),
                         A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    @"Cl. 13.2", EQuationPriority.Default);
+                    @"Cl. 13.2", EQuationPriority.Medium);
             }
         }
 

@@ -16,11 +16,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(24), TimesFactor.ToSmartString(), NomenclatureBracing.DisplayName(66), NomenclatureBracing.DisplayName(34), phi.ToSmartString(), F_y.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"),
-				   Result.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}") }, "", EQuationPriority.MEDIUM);
+				   Result.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
 			else
 				AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(24), NomenclatureBracing.DisplayName(66), NomenclatureBracing.DisplayName(34),  
-				   phi.ToSmartString(), F_y.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}") }, "", EQuationPriority.MEDIUM);
+				   phi.ToSmartString(), F_y.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"), Result.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
 		}
 		//-----------------------------------------------------------------
 		static public double Calc(double TimesFactor, double phi, double F_y)

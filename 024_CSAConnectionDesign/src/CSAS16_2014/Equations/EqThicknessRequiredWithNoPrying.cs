@@ -7,7 +7,6 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 	using General.Core;
 	using ConnectionDesignFramework;
 	using ConnectionDesignFramework.Design;
-	using ConnectionDesignFramework.Structs;
 
 	//
 	// computes the  thickness required with no prying as
@@ -24,13 +23,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(52), TimesFactor.ToSmartString(),
 				EquationNomenclatureAISC360.DisplayName(56), EquationNomenclatureAISC360.DisplayName(57), EquationNomenclatureAISC360.DisplayName(29), EquationNomenclatureAISC360.DisplayName(58), EquationNomenclatureAISC360.DisplayName(11), 
 				B.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}") , b1Prying.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), PhiOmega.ToSmartString(),
-				pPrying.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), F_u.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"),Result.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}") }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.MEDIUM);
+				pPrying.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), F_u.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"),Result.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}") }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Medium);
 			else
 				AddEquationToLog("{6} = ((3.33*{7}*{8})/({9}*{10}*{11})){1}0.5{1} = ((3.33*{12}*{13})/({14}*{15}*{16})){1}0.5{1} = {5}{17}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(52),
 				EquationNomenclatureAISC360.DisplayName(56), EquationNomenclatureAISC360.DisplayName(57), EquationNomenclatureAISC360.DisplayName(29), EquationNomenclatureAISC360.DisplayName(58), EquationNomenclatureAISC360.DisplayName(11),
 				B.ToSmartString(DataType.DoubleForce, "{2}[", "]{2}") , b1Prying.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), PhiOmega.ToSmartString(),
-				pPrying.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), F_u.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"),Result.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}") }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.MEDIUM);
+				pPrying.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}"), F_u.ToSmartString(DataType.DoubleStress, "{2}[", "]{2}"),Result.ToSmartString(DataType.DoubleLength, "{2}[", "]{2}") }, "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Medium);
 		}
 		//-----------------------------------------------------------------
 		static public double Calc(double TimesFactor, double B, double b1Prying, double PhiOmega, double pPrying, double F_u)

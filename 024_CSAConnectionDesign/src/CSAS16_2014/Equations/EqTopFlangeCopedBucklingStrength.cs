@@ -20,14 +20,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // editing the formula text.
                 AddEquationToLog("{6} = {7} * (π{1}2{1}*{8}/(12*(1 - {9}{1}2{1}))*({10}/{11}){1}2{1}*{12}*{13}) = {7} * (π{1}2{1}*{14}/(12*(1 - {15}{1}2{1}))*({16}/{17}){1}2{1}*{18}*{19}) = {5}{20}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.V_CopedWebCapacity),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.V_CopedWebCapacity),
                         TimesFactor.ToSmartString(DataType.Unitless),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.E),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.Nu),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.t_w),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.h_o),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.f),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.k),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.E),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.Nu),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.t_w),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.h_o),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.f),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.k),
                         E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         nu.ToSmartString(DataType.Unitless),
                         t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -35,19 +35,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         f.ToSmartString(DataType.Unitless),
                         k.ToSmartString(DataType.Unitless),
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                    @"AISC p. 9-7", EQuationPriority.Default);
+                    @"AISC p. 9-7", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = π{1}2{1}*{7}/(12*(1 - {8}{1}2{1}))*({9}/{10}){1}2{1}*{11}*{12} = π{1}2{1}*{13}/(12*(1 - {14}{1}2{1}))*({15}/{16}){1}2{1}*{17}*{18} = {5}{19}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.V_CopedWebCapacity),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.E),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.Nu),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.t_w),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.h_o),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.f),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.k),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.V_CopedWebCapacity),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.E),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.Nu),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.t_w),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.h_o),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.f),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.k),
                         E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         nu.ToSmartString(DataType.Unitless),
                         t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -55,7 +55,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         f.ToSmartString(DataType.Unitless),
                         k.ToSmartString(DataType.Unitless),
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                    @"AISC p. 9-7", EQuationPriority.Default);
+                    @"AISC p. 9-7", EQuationPriority.Medium);
             }
         }
 

@@ -13,13 +13,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         {
             AddEquationToLog("{6} = {7}<={8}/2.0 = {9}<={10}/2.0 = {5}{11}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N.TransverseStiffenerRequired),
-                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N.Column_End),
-                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N.d_c),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.TransverseStiffenerRequired),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.Column_End),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.d_c),
                     Column_end.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToString() },
-                @"Cl. 21.3", EQuationPriority.Justification);
+                @"Cl. 21.3", EQuationPriority.Medium);
         }
 
         public static bool Calc(double Column_end, double d_c)

@@ -19,7 +19,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
     {
       // {1} surrounds each exponent in the formula text.
       if (EqEquation.MustApplyTimesFactor(TimesFactor))
-        EqEquation.AddEquationToLog("{6} = {7} * ({8}{1}3{1}/6 + {9}*{8}{1}2{1}/2 + {9}{1}3{1}/6 + {8}*{9}{1}2{1}/2) = {7} * ({10}{1}3{1}/6 + {11}*{10}{1}2{1}/2 + {11}{1}3{1}/6 + {10}*{11}{1}2{1}/2) = {5}{12}{5}", new string[13]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWeldGroup.DisplayName(16), TimesFactor.ToSmartString(DataType.Unitless), NomenclatureWeldGroup.DisplayName(10), NomenclatureWeldGroup.DisplayName(9), weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), weld_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")}, "ASI Handbook 1 Table 25", EQuationPriority.Priority2);
+        EqEquation.AddEquationToLog("{6} = {7} * ({8}{1}3{1}/6 + {9}*{8}{1}2{1}/2 + {9}{1}3{1}/6 + {8}*{9}{1}2{1}/2) = {7} * ({10}{1}3{1}/6 + {11}*{10}{1}2{1}/2 + {11}{1}3{1}/6 + {10}*{11}{1}2{1}/2) = {5}{12}{5}", new string[13]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWeldGroup.DisplayName(16), TimesFactor.ToSmartString(DataType.Unitless), NomenclatureWeldGroup.DisplayName(10), NomenclatureWeldGroup.DisplayName(9), weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), weld_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")}, "ASI Handbook 1 Table 25", EQuationPriority.Medium);
       else
         EqEquation.AddEquationToLog("{6} = {7}{1}3{1}/6 + {8}*{7}{1}2{1}/2 + {8}{1}3{1}/6 + {7}*{8}{1}2{1}/2 = {9}{1}3{1}/6 + {10}*{9}{1}2{1}/2 + {10}{1}3{1}/6 + {9}*{10}{1}2{1}/2 = {5}{11}{5}", new string[12]
         {
@@ -35,7 +35,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           weld_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")
-        }, "ASI Handbook 1 Table 25", EQuationPriority.Priority2);
+        }, "ASI Handbook 1 Table 25", EQuationPriority.Medium);
     }
 
     public static double Calc(double TimesFactor, double weld_d, double weld_b)

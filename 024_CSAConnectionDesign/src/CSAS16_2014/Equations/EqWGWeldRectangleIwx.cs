@@ -17,7 +17,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
     private static void WriteToLog(double TimesFactor, double weld_d, double weld_b, double Result)
     {
       if (EqEquation.MustApplyTimesFactor(TimesFactor))
-        EqEquation.AddEquationToLog("{6} = {7} * ({8}{1}3{1}/6 + {9}*{8}{1}2{1}/2) = {7} * ({10}{1}3{1}/6 + {11}*{10}{1}2{1}/2) = {5}{12}{5}", new string[13]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWeldGroup.DisplayName(14), TimesFactor.ToSmartString(DataType.Unitless), NomenclatureWeldGroup.DisplayName(10), NomenclatureWeldGroup.DisplayName(9), weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), weld_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")}, "ASI Handbook 1 Table 25", EQuationPriority.Priority2);
+        EqEquation.AddEquationToLog("{6} = {7} * ({8}{1}3{1}/6 + {9}*{8}{1}2{1}/2) = {7} * ({10}{1}3{1}/6 + {11}*{10}{1}2{1}/2) = {5}{12}{5}", new string[13]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWeldGroup.DisplayName(14), TimesFactor.ToSmartString(DataType.Unitless), NomenclatureWeldGroup.DisplayName(10), NomenclatureWeldGroup.DisplayName(9), weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), weld_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")}, "ASI Handbook 1 Table 25", EQuationPriority.Medium);
       else
         EqEquation.AddEquationToLog("{6} = {7}{1}3{1}/6 + {8}*{7}{1}2{1}/2 = {9}{1}3{1}/6 + {10}*{9}{1}2{1}/2 = {5}{11}{5}", new string[12]
         {
@@ -33,7 +33,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           weld_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")
-        }, "ASI Handbook 1 Table 25", EQuationPriority.Priority2);
+        }, "ASI Handbook 1 Table 25", EQuationPriority.Medium);
     }
 
     public static double Calc(double TimesFactor, double weld_d, double weld_b)

@@ -20,14 +20,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 // and must change together with Calc.
                 AddEquationToLog("{6} = {7} * (Min({8}*{9}*({10} + 10*{11})*{12}, 1.45*{8}*{9}*{9}*({12}*{13}){1}1/2{1})) = {7} * (Min({14}*{15}*({16} + 10*{17})*{18}, 1.45*{14}*{15}*{15}*({18}*{19}){1}1/2{1})) = {5}{20}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.WebCrippling),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.WebCrippling),
                         TimesFactor.ToSmartString(DataType.Unitless),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.PhiInternal),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.w),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.N_Yielding),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.t),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.F_y),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.E),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.PhiInternal),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.w),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.N_Yielding),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.t),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.F_y),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.E),
                         phi_bi.ToSmartString(DataType.Unitless),
                         w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         N.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -35,19 +35,19 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    @"Cl. 14.3.2", EQuationPriority.Default);
+                    @"Cl. 14.3.2", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = Min({7}*{8}*({9} + 10*{10})*{11}, 1.45*{7}*{8}*{8}*({11}*{12}){1}1/2{1}) = Min({13}*{14}*({15} + 10*{16})*{17}, 1.45*{13}*{14}*{14}*({17}*{18}){1}1/2{1}) = {5}{19}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.WebCrippling),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.PhiInternal),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.w),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.N_Yielding),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.t),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.F_y),
-                        NomenclatureBeam.DisplayName(NomenclatureBeam.N.E),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.WebCrippling),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.PhiInternal),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.w),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.N_Yielding),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.t),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.F_y),
+                        NomenclatureBeam.DisplayName(NomenclatureBeam.Symbol.E),
                         phi_bi.ToSmartString(DataType.Unitless),
                         w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         N.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -55,7 +55,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    @"Cl. 14.3.2", EQuationPriority.Default);
+                    @"Cl. 14.3.2", EQuationPriority.Medium);
             }
         }
 

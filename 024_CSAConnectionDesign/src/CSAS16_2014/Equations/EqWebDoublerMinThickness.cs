@@ -17,30 +17,30 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}/((439 {2}[MPa]{2})*({9}/{10}){1}(1/2){1})) = {7} * ({11}/((439 {2}[MPa]{2})*({12}/{13}){1}(1/2){1})) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N.WebDoublerMinThk_A),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.WebDoublerMinThk_A),
                         TimesFactor.ToSmartString(DataType.Unitless),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N.h),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N.k_v),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N.F_y),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.h),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.k_v),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.F_y),
                         h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         k_v.ToSmartString(DataType.Unitless),
                         F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    @"Cl. 13.4.1.1 (b)(i)", EQuationPriority.Justification);
+                    @"Cl. 13.4.1.1 (b)(i)", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}/((439 {2}[MPa]{2})*({8}/{9}){1}(1/2){1}) = {10}/((439 {2}[MPa]{2})*({11}/{12}){1}(1/2){1}) = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N.WebDoublerMinThk_A),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N.h),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N.k_v),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N.F_y),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.WebDoublerMinThk_A),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.h),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.k_v),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.F_y),
                         h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         k_v.ToSmartString(DataType.Unitless),
                         F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    @"Cl. 13.4.1.1 (b)(i)", EQuationPriority.Justification);
+                    @"Cl. 13.4.1.1 (b)(i)", EQuationPriority.Medium);
             }
         }
 

@@ -1,9 +1,6 @@
 using System;
-using CSAConnectionDesign.Data.Members;
-using ConnectionDesignFramework.Components.Members;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Dependency;
 using MathExtensions;
 
 namespace CSAConnectionDesign.CSAS16_2014.Equations
@@ -26,7 +23,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureStiffeners.DisplayName(Keys.MemberEnd),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.MemberEnd),
                     MemberEnd.ToString(),
                     System.Convert.ToString(Result)
                 }, "", EQuationPriority.High);
@@ -48,14 +45,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureStiffeners.DisplayName(Keys.MemberWebYieldStrength),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.MemberWebYieldStrength),
                         TimesFactor.ToSmartString(DataType.None),
-                        NomenclatureStiffeners.DisplayName(Keys.PhiBe),
-                        NomenclatureStiffeners.DisplayName(Keys.W_c),
-                        NomenclatureStiffeners.DisplayName(Keys.N),
-                        NomenclatureStiffeners.DisplayName(Keys.t),
-                        NomenclatureStiffeners.DisplayName(Keys.F_y),
-                        NomenclatureStiffeners.DisplayName(Keys.E),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.PhiBe),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.W_c),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.N),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.t),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.F_y),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.E),
                         phi_be.ToSmartString(DataType.None),
                         w_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         N.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -71,13 +68,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureStiffeners.DisplayName(Keys.MemberWebYieldStrength),
-                        NomenclatureStiffeners.DisplayName(Keys.PhiBe),
-                        NomenclatureStiffeners.DisplayName(Keys.W_c),
-                        NomenclatureStiffeners.DisplayName(Keys.N),
-                        NomenclatureStiffeners.DisplayName(Keys.t),
-                        NomenclatureStiffeners.DisplayName(Keys.F_y),
-                        NomenclatureStiffeners.DisplayName(Keys.E),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.MemberWebYieldStrength),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.PhiBe),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.W_c),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.N),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.t),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.F_y),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.E),
                         phi_be.ToSmartString(DataType.None),
                         w_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         N.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -103,14 +100,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureStiffeners.DisplayName(Keys.MemberWebYieldStrength),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.MemberWebYieldStrength),
                         TimesFactor.ToSmartString(DataType.None),
-                        NomenclatureStiffeners.DisplayName(Keys.PhiBi),
-                        NomenclatureStiffeners.DisplayName(Keys.W_c),
-                        NomenclatureStiffeners.DisplayName(Keys.N),
-                        NomenclatureStiffeners.DisplayName(Keys.t),
-                        NomenclatureStiffeners.DisplayName(Keys.F_y),
-                        NomenclatureStiffeners.DisplayName(Keys.E),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.PhiBi),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.W_c),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.N),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.t),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.F_y),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.E),
                         phi_bi.ToSmartString(DataType.None),
                         w_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         N.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -126,13 +123,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureStiffeners.DisplayName(Keys.MemberWebYieldStrength),
-                        NomenclatureStiffeners.DisplayName(Keys.PhiBi),
-                        NomenclatureStiffeners.DisplayName(Keys.W_c),
-                        NomenclatureStiffeners.DisplayName(Keys.N),
-                        NomenclatureStiffeners.DisplayName(Keys.t),
-                        NomenclatureStiffeners.DisplayName(Keys.F_y),
-                        NomenclatureStiffeners.DisplayName(Keys.E),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.MemberWebYieldStrength),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.PhiBi),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.W_c),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.N),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.t),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.F_y),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Symbol.E),
                         phi_bi.ToSmartString(DataType.None),
                         w_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         N.ToSmartString(DataType.Length, "{2}[", "]{2}"),

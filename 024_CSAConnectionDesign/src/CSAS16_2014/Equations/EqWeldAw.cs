@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Components.Members;
 using ConnectionDesignFramework.Design;
 using General.Core;
 
@@ -20,10 +19,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureWelds.DisplayName(Keys.Aw),
+                        NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.Aw),
                         TimesFactor.ToSmartString(DataType.None),
-                        NomenclatureWelds.DisplayName(Keys.t_w),
-                        NomenclatureWelds.DisplayName(Keys.w_l),
+                        NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.t_w),
+                        NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.w_l),
                         t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         w_l.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
@@ -34,9 +33,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureWelds.DisplayName(Keys.Aw),
-                        NomenclatureWelds.DisplayName(Keys.t_w),
-                        NomenclatureWelds.DisplayName(Keys.w_l),
+                        NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.Aw),
+                        NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.t_w),
+                        NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.w_l),
                         t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         w_l.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")

@@ -29,18 +29,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.L_calvalin.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.L_calvalin),
                             TimesFactor.ToSmartString(),
-                            EquationNomenclatureHSSMitredKnee.r_s_max.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.r_s_min.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.R.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_max),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_min),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.R),
                             r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             R.ToSmartString(),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                         "ASI DG25 Sec. 3.11.5",
-                        EQuationPriority.Level4);
+                        EQuationPriority.Low);
             }
             else
             {
@@ -51,17 +51,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.L_calvalin.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.r_s_max.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.r_s_min.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.R.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.L_calvalin),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_max),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_min),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.R),
                             r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             R.ToSmartString(),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                         "ASI DG25 Sec. 3.11.5",
-                        EQuationPriority.Level4);
+                        EQuationPriority.Low);
             }
             
         }

@@ -23,14 +23,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.L_we.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.L_we),
                             TimesFactor.ToSmartString(),
-                            EquationNomenclatureHSSMitredKnee.L_calvalin.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.L_calvalin),
                             L_calvalin.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                         "ASI DG25 Sec. 3.11.5",
-                        EQuationPriority.Level4);
+                        EQuationPriority.Low);
             }
             else
             {
@@ -41,13 +41,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.L_we.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.L_calvalin.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.L_we),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.L_calvalin),
                             L_calvalin.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                         "ASI DG25 Sec. 3.11.5",
-                        EQuationPriority.Level4);
+                        EQuationPriority.Low);
             }
         }
         /// <summary>

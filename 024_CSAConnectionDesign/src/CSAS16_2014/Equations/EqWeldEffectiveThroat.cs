@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Components.Members;
 using ConnectionDesignFramework.Design;
 using System;
 using General.Core;
@@ -20,9 +19,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureWelds.DisplayName(Keys.t_w),
+                        NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.t_w),
                         TimesFactor.ToSmartString(DataType.None),
-                        NomenclatureWelds.DisplayName(Keys.D),
+                        NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.D),
                         D.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     }, "", EQuationPriority.Medium);
@@ -32,8 +31,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureWelds.DisplayName(Keys.t_w),
-                        NomenclatureWelds.DisplayName(Keys.D),
+                        NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.t_w),
+                        NomenclatureWelds.DisplayName(NomenclatureWelds.Symbol.D),
                         D.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     }, "", EQuationPriority.Medium);

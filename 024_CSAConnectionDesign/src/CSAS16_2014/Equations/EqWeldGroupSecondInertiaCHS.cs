@@ -27,12 +27,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.I_w.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.I_w),
                             TimesFactor.ToSmartString(),
-                            EquationNomenclatureHSSMitredKnee.r_s_max.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.r_s_min.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.K_2.DisplayName(), 
-                            EquationNomenclatureHSSMitredKnee.R.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_max),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_min),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.K_2), 
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.R),
                             r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             K_2.ToSmartString(),
@@ -40,7 +40,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                         },
                         "ASI DG25 Sec. 3.11.5",
-                        EQuationPriority.Level4);
+                        EQuationPriority.Low);
             }
             else
             {
@@ -51,12 +51,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.I_w.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.I_w),
 
-                            EquationNomenclatureHSSMitredKnee.r_s_max.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.r_s_min.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.K_2.DisplayName(), 
-                            EquationNomenclatureHSSMitredKnee.R.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_max),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_min),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.K_2), 
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.R),
                             r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             K_2.ToSmartString(),
@@ -64,7 +64,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                         },
                         "ASI DG25 Sec. 3.11.5",
-                        EQuationPriority.Level4);
+                        EQuationPriority.Low);
             }            
         }
 

@@ -23,16 +23,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.K_2.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.K_2),
                             TimesFactor.ToSmartString(),
-                            EquationNomenclatureHSSMitredKnee.r_s_max.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.r_s_min.DisplayName(),                            
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_max),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_min),                            
                             r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString()
                         },
                         "ASI DG25 Sec. 3.11.5",
-                        EQuationPriority.Level4);
+                        EQuationPriority.Low);
             }
             else
             {
@@ -43,15 +43,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.K_2.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.r_s_max.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.r_s_min.DisplayName(),                            
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.K_2),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_max),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_min),                            
                             r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString()
                         },
                         "ASI DG25 Sec. 3.11.5",
-                        EQuationPriority.Level4);
+                        EQuationPriority.Low);
             }            
         }
 

@@ -26,16 +26,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.K_3.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.K_3),
                             TimesFactor.ToSmartString(),
-                            EquationNomenclatureHSSMitredKnee.r_s_min.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.r_s_max.DisplayName(),                            
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_min),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_max),                            
                             r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString()
                         },
                         "ASI DG25 Sec. 3.11.5",
-                        EQuationPriority.Level4);
+                        EQuationPriority.Low);
             }
             else
             {
@@ -46,15 +46,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.K_3.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.r_s_min.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.r_s_max.DisplayName(),                            
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.K_3),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_min),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_max),                            
                             r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString()
                         },
                         "ASI DG25 Sec. 3.11.5",
-                        EQuationPriority.Level4);
+                        EQuationPriority.Low);
             }            
         }
 

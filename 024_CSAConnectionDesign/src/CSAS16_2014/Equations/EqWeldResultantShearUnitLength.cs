@@ -22,16 +22,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.F_r.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.F_r),
                             TimesFactor.ToSmartString(),
-                            EquationNomenclatureHSSMitredKnee.F_y.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.F_z.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.F_y),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.F_z),
                             v_y.ToSmartString(DataType.HorizontalForceUnitLength, "{2}[", "]{2}"),
                             v_z.ToSmartString(DataType.HorizontalForceUnitLength, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.HorizontalForceUnitLength, "{2}[", "]{2}")
                         },
                         "ASI DG25 Sec. 3.11.5",
-                        EQuationPriority.Level1);
+                        EQuationPriority.High);
             }
             else
             {
@@ -42,15 +42,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.F_r.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.F_y.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.F_z.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.F_r),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.F_y),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.F_z),
                             v_y.ToSmartString(DataType.HorizontalForceUnitLength, "{2}[", "]{2}"),
                             v_z.ToSmartString(DataType.HorizontalForceUnitLength, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.HorizontalForceUnitLength, "{2}[", "]{2}")
                         },
                         "ASI DG25 Sec. 3.11.5",
-                        EQuationPriority.Level1);
+                        EQuationPriority.High);
             }            
         }
 

@@ -23,16 +23,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.F_y.DisplayName(),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.F_y),
                             TimesFactor.ToSmartString(),
-                            EquationNomenclatureHSSMitredKnee.V_i.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.L_we.DisplayName(),                            
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.V_i),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.L_we),                            
                             V_i.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             L_we.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.HorizontalForceUnitLength, "{2}[", "]{2}")
                         },
                         "ASI DG25 Sec. 3.11.5",
-                        EQuationPriority.Level4);
+                        EQuationPriority.Low);
             }
             else
             {
@@ -43,15 +43,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.F_y.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.V_i.DisplayName(),
-                            EquationNomenclatureHSSMitredKnee.L_we.DisplayName(),                            
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.F_y),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.V_i),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.L_we),                            
                             V_i.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             L_we.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.HorizontalForceUnitLength, "{2}[", "]{2}")
                         },
                         "ASI DG25 Sec. 3.11.5",
-                        EQuationPriority.Level4);
+                        EQuationPriority.Low);
             }            
         }
 

@@ -27,7 +27,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         V_i.ToSmartString(DataType.WorkPointDataType, "{2}[", "]{2}"),
                         d_w.ToSmartString(DataType.Diameter, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    }, "ASI DG25 Sec. 3.11.5");
+                    }, "ASI DG25 Sec. 3.11.5", EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = {7}/(2*{8}) = {9}/(2*{10}) = {5}{11}{5}",
@@ -45,7 +45,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         V_i.ToSmartString(DataType.WorkPointDataType, "{2}[", "]{2}"),
                         d_w.ToSmartString(DataType.Diameter, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    }, "ASI DG25 Sec. 3.11.5");
+                    }, "ASI DG25 Sec. 3.11.5", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double V_i, double d_w)

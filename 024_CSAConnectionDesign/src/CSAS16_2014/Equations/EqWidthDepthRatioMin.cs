@@ -23,7 +23,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           EquationNomenclatureHSSMitredKnee.DisplayName(11),
           TimesFactor.ToSmartString(DataType.Unitless),
           Result.ToSmartString(DataType.Unitless)
-        }, 6, EQuationPriority.Priority1);
+        }, 6, EQuationPriority.High);
       else
         EqEquation.AddEquationToLog("{6} = 0.5", new string[7]
         {
@@ -34,7 +34,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           "~*I~",
           "~*B~",
           EquationNomenclatureHSSMitredKnee.DisplayName(11)
-        }, 6, EQuationPriority.Priority1);
+        }, 6, EQuationPriority.High);
     }
 
     public static double Calc(double TimesFactor)

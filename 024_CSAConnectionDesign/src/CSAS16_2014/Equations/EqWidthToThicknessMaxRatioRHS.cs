@@ -30,7 +30,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           EquationNomenclatureHSSMitredKnee.DisplayName(24),
           F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Unitless)
-        }, "Table 1", EQuationPriority.Priority1);
+        }, "Table 1", EQuationPriority.High);
       else
         EqEquation.AddEquationToLog("{6} = 670 {2}[MPa]{2}*({7}){1}1/2{1} = 670 {2}[MPa]{2}*({8}){1}1/2{1} = {5}{9}{5}", new string[10]
         {
@@ -44,7 +44,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           EquationNomenclatureHSSMitredKnee.DisplayName(24),
           F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Unitless)
-        }, "Table 1", EQuationPriority.Priority1);
+        }, "Table 1", EQuationPriority.High);
     }
 
     public static double Calc(double TimesFactor, double F_y)

@@ -24,7 +24,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           EquationNomenclatureHSSMitredKnee.DisplayName(21),
           TimesFactor.ToSmartString(DataType.Unitless),
           Result.ToSmartString(DataType.Unitless)
-        }, 6, EQuationPriority.Priority1);
+        }, 6, EQuationPriority.High);
       else
         EqEquation.AddEquationToLog("{6} = 8.0", new string[7]
         {
@@ -35,7 +35,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           "~*I~",
           "~*B~",
           EquationNomenclatureHSSMitredKnee.DisplayName(21)
-        }, 6, EQuationPriority.Priority1);
+        }, 6, EQuationPriority.High);
     }
 
     public static double Calc(double TimesFactor)

@@ -30,7 +30,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           B.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Unitless)
-        }, 6, EQuationPriority.Priority1);
+        }, 6, EQuationPriority.High);
       else
         EqEquation.AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[12]
         {
@@ -46,7 +46,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
           B.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Unitless)
-        }, 6, EQuationPriority.Priority1);
+        }, 6, EQuationPriority.High);
     }
 
     public static double Calc(double TimesFactor, double B, double t)

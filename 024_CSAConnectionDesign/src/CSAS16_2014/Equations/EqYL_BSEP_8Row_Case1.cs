@@ -40,7 +40,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     p_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "MCSA Table 6.2", EQuationPriority.Normal);
+                    "MCSA Table 6.2", EQuationPriority.Medium);
 
             }
             else
@@ -62,7 +62,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 p_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "MCSA Table 6.2", EQuationPriority.Normal);
+                "MCSA Table 6.2", EQuationPriority.Medium);
             }
         }
 

@@ -33,7 +33,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                     p_fo.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "MCSA Table 6.2", EQuationPriority.Normal);
+                    "MCSA Table 6.2", EQuationPriority.Medium);
             }
             else
             {
@@ -51,7 +51,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                 p_fo.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "MCSA Table 6.2", EQuationPriority.Normal);
+                "MCSA Table 6.2", EQuationPriority.Medium);
             }
         }
 

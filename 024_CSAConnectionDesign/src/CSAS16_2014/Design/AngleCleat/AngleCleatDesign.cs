@@ -8,7 +8,6 @@ using SteelConnectionElements.Optimization;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Styles;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;

@@ -3,12 +3,10 @@ using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Materials;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Design;
 
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Properties;
 using SteelFrameConnectionElements.Definitions.Elements;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.AngleCleat

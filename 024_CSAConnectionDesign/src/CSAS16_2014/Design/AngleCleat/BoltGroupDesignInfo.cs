@@ -1,15 +1,11 @@
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Materials;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Design;
 
 using Bentley.GeometryNET;
-using ConnectionDesignFramework.Graphics;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Properties;
 using SteelFrameConnectionElements.Definitions.Elements;
-using ConnectionDesignFramework.Database.Soils;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.Loads;
 

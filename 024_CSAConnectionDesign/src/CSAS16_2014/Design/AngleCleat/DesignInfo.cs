@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Properties;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.AngleCleat
 {

@@ -11,7 +11,6 @@ using ConnectionDesignFramework.Design;
 using MathExtensions;
 using SteelFrameConnectionElements.Design.Drawing;
 using DxfDrawing;
-using SteelFrameConnectionElements.Basic;
 using SteelFrameConnectionElements.BasePlate;
 using ConnectionDesignFramework.Framework;
 using System.IO;

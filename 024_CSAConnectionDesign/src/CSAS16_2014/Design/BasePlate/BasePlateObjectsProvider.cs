@@ -1,16 +1,9 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Interoperability;
 using ConnectionDesignFramework.Joint;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.Loads;
-using CSAConnectionDesign.Units;
 using SteelFrameConnectionElements.Analysis;
-using SteelFrameConnectionElements.Criteria;
-using SteelFrameConnectionElements.Definitions.Anchors;
-using SteelFrameConnectionElements.Definitions.Base;
-using SteelFrameConnectionElements.Definitions.Columns;
 using SteelFrameConnectionElements.Definitions.Connectors;
-using SteelFrameConnectionElements.Definitions.Loads;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 {

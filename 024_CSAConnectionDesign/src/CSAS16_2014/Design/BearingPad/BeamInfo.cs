@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Database.Profiles;
 using SteelFrameConnectionElements.Design;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad

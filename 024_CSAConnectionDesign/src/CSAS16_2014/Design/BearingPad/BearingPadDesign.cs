@@ -1,9 +1,7 @@
 using System;
-using CSAConnectionDesign.CSAS16_2014.Checks;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.Loads;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Database.Profiles;
 using ConnectionDesignFramework.Design;
 using CSAConnectionDesign.LanguageStrings;
 using SteelConnectionElements.Optimization;

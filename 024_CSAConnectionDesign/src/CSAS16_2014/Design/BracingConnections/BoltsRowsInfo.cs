@@ -5,8 +5,6 @@ using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Connector;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements.Design;
-using SteelConnectionElements.LanguageStrings;
-using SteelFrameConnectionElements.Database;
 using General.DataRepository;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections

@@ -1,5 +1,4 @@
 using General.DataRepository;
-using ConnectionDesignFramework.Math;
 using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework.Database;
 using Bentley.Structural.Units;
@@ -8,12 +7,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Design;
 using CSAConnectionDesign.Loads;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Database;
-using General.Database.Materials;
 using SteelFrameConnectionElements;
-using SteelConnectionElements.Connector;
-using ConnectionDesignFramework.Support;
-using ConnectionDesignFramework.CrossSection;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 {

@@ -1,4 +1,3 @@
-using CSAConnectionDesign.Component;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.LanguageStrings;
 using CSAConnectionDesign.Loads;
@@ -7,22 +6,13 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Support;
-using General.Attributes;
-using General.Database.Materials;
 using General.DataRepository;
-using General.TemplateGraph;
-using General.Utils;
 using MathExtensions;
-using SteelConnectionElements.Database;
 using SteelConnectionElements.Optimization;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
-using SteelFrameConnectionElements.Database;
-using SteelFrameConnectionElements.Definitions.Joints;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Support;
 using System;
 using System.Runtime.CompilerServices;
 

@@ -3,13 +3,9 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Support;
 using CSAConnectionDesign.Loads;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Database;
-using General.Database.Materials;
 using SteelFrameConnectionElements;
-using SteelConnectionElements.Connector;
 using SteelFrameConnectionElements.Connector;
 using General.Data;
 

@@ -10,13 +10,8 @@ using CSAConnectionDesign.Loads;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Database;
-using General.Database.Materials;
 using SteelFrameConnectionElements;
-using SteelConnectionElements.Connector;
 using SteelFrameConnectionElements.Connector;
-using SteelFrameConnectionElements.Database.Others;
-using ConnectionDesignFramework.Support;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 {

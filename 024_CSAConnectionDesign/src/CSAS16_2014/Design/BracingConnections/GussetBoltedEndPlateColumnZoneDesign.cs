@@ -1,13 +1,10 @@
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Reports.Tables;
 using CSAConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Optimization.Variables;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements.Optimization;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
-using CSAConnectionDesign.CSAS16_2014.DesignCode.Elements;
 using SteelFrameConnectionElements;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections

@@ -6,8 +6,6 @@ using CSAConnectionDesign.LanguageStrings;
 using General.Data;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Loads;
-using ConnectionDesignFramework.Plates;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;

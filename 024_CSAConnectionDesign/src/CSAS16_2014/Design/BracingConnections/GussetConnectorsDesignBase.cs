@@ -1,13 +1,9 @@
 using System;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Attributes;
 using SteelFrameConnectionElements.LanguageStrings;
 using General.Data;
 using SteelFrameConnectionElements.Loads;
-using General.DxfDrawing;
-using ConnectionDesignFramework.Collections;
 using SteelFrameConnectionElements.Optimization;
-using ConnectionDesignFramework.Geometry;
 using SteelFrameConnectionElements.Connector;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;

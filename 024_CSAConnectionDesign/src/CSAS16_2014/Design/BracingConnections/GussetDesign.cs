@@ -1,20 +1,14 @@
 using System;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Attributes;
 using SteelFrameConnectionElements.Loads;
 using SteelFrameConnectionElements.LanguageStrings;
 using General.Data;
-using General.DxfDrawing;
 using SteelFrameConnectionElements.Optimization;
-using ConnectionDesignFramework.Collections;
-using ConnectionDesignFramework.PluginFramework;
-using ConnectionDesignFramework.Geometry;
 using SteelFrameConnectionElements.Connector;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using CSAConnectionDesign.Loads;
 using ConnectionDesignFramework.Reports;
-using SteelFrameConnectionElements.Design.Source;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 {

@@ -7,7 +7,6 @@ using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Connector;
-using SteelFrameConnectionElements.Connector.Design;
 using CSAConnectionDesign.Loads;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 

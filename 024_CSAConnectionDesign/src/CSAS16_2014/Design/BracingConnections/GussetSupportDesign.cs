@@ -1,9 +1,7 @@
 using System;
 
 using General.Data;
-using Bentley.Geometry.SMC;
 
-using CSAConnectionDesign.Properties;
 using CSAConnectionDesign.Loads;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.LanguageStrings;
@@ -16,10 +14,7 @@ using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Graphics;
 
-using Bentley.Geometry;
-using General.DxfDrawing;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Joint;
 

@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.Design;
-using CSAConnectionDesign.Helpers;
 using CSAConnectionDesign.LanguageStrings;
 using CSAConnectionDesign.Loads;
 using General.Core;

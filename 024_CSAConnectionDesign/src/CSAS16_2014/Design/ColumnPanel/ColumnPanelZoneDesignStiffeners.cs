@@ -1,21 +1,16 @@
 using CSAConnectionDesign.Loads;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.ModelAssembly;
 using ConnectionDesignFramework.Reports;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
-using CSAConnectionDesign.CSAS16_2014.DesignCode.BasicMembers;
 using ConnectionDesignFramework;
 using CSAConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Design.ProcessSequence;
-using ConnectionDesignFramework.BasicElements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.SteelParts;
 using System;
 using MathExtensions;
 using System.Linq;
-using UnitsNet.Units;using General.Core;
+using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
 {

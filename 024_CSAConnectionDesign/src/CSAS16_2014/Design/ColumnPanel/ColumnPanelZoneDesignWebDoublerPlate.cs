@@ -2,22 +2,13 @@ using CSAConnectionDesign.Loads;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using CSAConnectionDesign.CSAS16_2014.Design.BasePlate;
-using ConnectionDesignFramework.InputsControls;
-using ConnectionDesignFramework.InputsControls.InputsCollection;
-using ConnectionDesignFramework.ModelAssembly;
 using ConnectionDesignFramework.Reports;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
-using ConnectionDesignFramework.Superclasses;
-using ConnectionDesignFramework.BasicElements;
-using CSAConnectionDesign.CSAS16_2014.DesignCode.BasicMembers;
-using CSAConnectionDesign.CSAS16_2014.DesignCode.ForceEffectAdaption;
 using CSAConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Design.ProcessSequence;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.SteelParts;
 using MathExtensions;
-using UnitsNet.Units;using General.Core;
+using General.Core;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
 {

@@ -1,25 +1,18 @@
 using CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate;
-using CSAConnectionDesign.CSAS16_2014.DesignCode.BasicMembers;
-using CSAConnectionDesign.CSAS16_2014.DesignCode.ForceEffectAdaption;
 using CSAConnectionDesign.Loads;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.ModelAssembly;
 using ConnectionDesignFramework.Reports;
-using CSAConnectionDesign.CSAS16_2014.DesignCode.WeldedConnections;
 using ConnectionDesignFramework.Drawing;
 using ConnectionDesignFramework;
 using CSAConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Design.ProcessSequence;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.SteelParts;
 using System;
 using MathExtensions;
-using UnitsNet;
 using System.Linq;
-using UnitsNet.Units;using General.Core;
+using General.Core;
 namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
 {
     /// <summary>

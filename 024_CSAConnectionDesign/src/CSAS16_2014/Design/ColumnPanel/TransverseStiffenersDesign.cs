@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using CSAConnectionDesign.DesignCode;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
@@ -12,7 +11,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
 using CSAConnectionDesign.LanguageStrings;
-using DesignCode.EndPlateCSA;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.ColumnPanel
 {

@@ -15,7 +15,6 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedBrace
 {
     using MathExtensions;
     using ConnectionDesignFramework.Database;
-    using General.Data.Report;
     using SteelFrameConnectionElements;
 
     /// <summary>

@@ -16,7 +16,6 @@ using CSAConnectionDesign.Loads;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using LanguageStrings = CSAConnectionDesign.LanguageStrings;
 
-using General.Data.Report;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Optimization;
 

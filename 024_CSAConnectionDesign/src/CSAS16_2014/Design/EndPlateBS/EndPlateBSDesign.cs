@@ -1,5 +1,4 @@
 using CSAConnectionDesign;
-using CSAConnectionDesign.CSAS16_2014.Design.Results;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.Design;
 using CSAConnectionDesign.Loads;
@@ -17,7 +16,6 @@ using General.DataRepository;
 using SteelConnectionElements;
 using SteelConnectionElements.Optimization;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Definitions.Joint;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using Optimization = SteelFrameConnectionElements.Optimization;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using CSAConnectionDesign.Design;
 using Bentley.Structural.Units;
-using CSAConnectionDesign.MessagingSvc;
 using System.Diagnostics.Contracts;
 using SteelFrameConnectionElements.Optimization;
 using CSAConnectionDesign.Loads;

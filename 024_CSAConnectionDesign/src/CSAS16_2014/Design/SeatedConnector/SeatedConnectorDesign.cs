@@ -1,10 +1,7 @@
 using System;
 using ConnectionDesignFramework.Database;
-using Database;
 using ConnectionDesignFramework;
-using CSAConnectionDesign.Database.Sections;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Exceptions;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
@@ -12,18 +9,13 @@ using SteelFrameConnectionElements.Framework;
 using SteelFrameConnectionElements.Optimization;
 using MathExtensions;
 using General.Core;
-using SteelFrameConnectionElements.ConnectionRules;
 using CSAConnectionDesign.Loads;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
-using CSAConnectionDesign.Container.DTU;
 using ConnectionDesignFramework.Reports;
 using CSAConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements.Definitions.Elements;
-using ConnectionDesignFramework.Design.CheckConstrains;
 using CSAConnectionDesign.Design;
-using SteelFrameConnectionElements.Optimization.Sections;
-using SteelTube;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 {

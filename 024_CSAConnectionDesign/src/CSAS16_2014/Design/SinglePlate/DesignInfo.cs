@@ -1,9 +1,6 @@
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Soils;
-using ConnectionDesignFramework.Database.Materials;
 using SteelFrameConnectionElements.Design;
-using SteelFrameConnectionElements.Properties;
 using SteelFrameConnectionElements.Definitions.Elements;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate

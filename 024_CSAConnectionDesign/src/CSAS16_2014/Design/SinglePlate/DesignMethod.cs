@@ -1,21 +1,16 @@
 using System;
 
 using CSAConnectionDesign.Loads;
-using CSAConnectionDesign.Properties;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Graphics;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Design;
 
 using Bentley.GeometryNET;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Properties;
 using SteelFrameConnectionElements.Definitions.Elements;
-using ConnectionDesignFramework.Database.Materials;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
-using SteelFrameConnectionElements.DataTableTranslator;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 {

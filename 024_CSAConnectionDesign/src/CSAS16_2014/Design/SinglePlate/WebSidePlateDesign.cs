@@ -12,12 +12,10 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Reports;
 using GlobalUnitSystem = Bentley.Structural.Units.GlobalUnitSystem;
-using SteelConnectionElements.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Optimization.Solutions;
 using MathExtensions;
 using General.Core;
 

@@ -12,10 +12,8 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using SteelFrameConnectionElements.Querying;
 using CSAConnectionDesign.Design;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Framework.ConnectorLocation;
 using ConnectionDesignFramework.Joint;
 using Bentley.Structural.Units;
 
