@@ -1,5 +1,4 @@
 using Bentley.GeometryNET;
-using General.DxfDrawing;
 using MathExtensions.XYZ;
 using System.Windows;
 

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Datatype;
 using ConnectionDesignFramework.Design;
 using System;
 using System.Collections.Generic;

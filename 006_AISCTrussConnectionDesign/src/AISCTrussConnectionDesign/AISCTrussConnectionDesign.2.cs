@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Logging;
 
 using ConnectionDesignFramework;
 

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Logging;
 
 namespace AISCTrussConnectionDesign
 {

@@ -48,8 +48,8 @@ namespace JalsaLia.BS5950_00.Design
 		private RBoltsISectionInfo m_boltsDesignInfo;
 		private RWeldsHaunchInfo<RWeldInfoAlert> m_weldsHaunchDesignInfo;
 		private RHaunchInfo m_haunchInfo;
-		private TRowPotencialCapacitiesBS m_positivePotencialCapacities;
-		private TRowPotencialCapacitiesBS m_negativePotencialCapacities;
+		private RowPotencialCapacitiesBS m_positivePotencialCapacities;
+		private RowPotencialCapacitiesBS m_negativePotencialCapacities;
 		private TColumnPanelZoneDesignerBS m_columnWebPanelDesigner;
 		private readonly bool m_isSpliceConnection;
 		private readonly bool m_includeWindProvisions;
@@ -478,7 +478,7 @@ namespace JalsaLia.BS5950_00.Design
 		}
 		
 		private void ReportTensionZoneCapacitiesReportTensionZoneCapacities 
-			(TRowPotencialCapacitiesBS PotencialResistanceCapacities) {
+			(RowPotencialCapacitiesBS PotencialResistanceCapacities) {
 			
 			for (int i = 0; i < PotencialResistanceCapacities.TotalTensionBoltRows; i++) {
 				
@@ -1821,7 +1821,7 @@ namespace JalsaLia.BS5950_00.Design
 			}
 		}
 		
-		private void AssignStiffenersDataToRowPotentialCapacities (TRowPotencialCapacitiesBS PotencialCapacities, int Position)
+		private void AssignStiffenersDataToRowPotentialCapacities (RowPotencialCapacitiesBS PotencialCapacities, int Position)
 		{
 			if (AssignStiffenersDataToRowPotentialCapacitiesHasTransverseStiffenerInfluence (Position)) {
 				PotencialCapacities.AssignStiffenerData (m_columnWebPanelDesigner.TransverseStiffenerLocation, m_columnWebPanelDesigner.TransverseStiffenerThickness, m_columnWebPanelDesigner.TransverseStiffenerWeldLeg);
@@ -2398,14 +2398,14 @@ namespace JalsaLia.BS5950_00.Design
 			return WeldsData;
 		}
 		
-		private TRowPotencialCapacitiesBS UpdatePotencialCapacitiesCreatePotencialCapacities (int Position)
+		private RowPotencialCapacitiesBS UpdatePotencialCapacitiesCreatePotencialCapacities (int Position)
 		{
-			TRowPotencialCapacitiesBS PotencialCapacities;
+			RowPotencialCapacitiesBS PotencialCapacities;
 			
 			// The column-end flag is passed only for the positive set. The negative set is always
 			// built as if away from the column end. The minimum compression capacity caps the
 			// total row force for this sense of moment.
-			PotencialCapacities = new TRowPotencialCapacitiesBS (m_designCode, GetSupportBasicInfo (), m_beamInfo, m_plateInfo, m_boltsDesignInfo.Bolt,
+			PotencialCapacities = new RowPotencialCapacitiesBS (m_designCode, GetSupportBasicInfo (), m_beamInfo, m_plateInfo, m_boltsDesignInfo.Bolt,
 				UpdatePotencialCapacitiesGetBoltsPattern (Position), UpdatePotencialCapacitiesGetWeldData (Position),
 				Position == POSITIVE ? m_designParameters.IsColumnEnd : false, GetMinimumCompressionCapacity (Position), m_loads.Axial (), m_isSpliceConnection);
 			

@@ -1,4 +1,3 @@
-using GeneralDataRepository.Database;
 using Bentley.Structural.Units;
 
 namespace JalsaLia.BS5950_00.Design

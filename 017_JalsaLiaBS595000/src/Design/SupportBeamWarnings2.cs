@@ -7,9 +7,7 @@ using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Elements;
 using JalsaLia.BS5950_00.DesignCode;
 using JalsaLia.BS5950_00.Loads;
-using Bentley.Structural.Dep.General;
 using General.Core;
-using Bentley.Structural.Dep.Utilities;
 using SteelFrameConnectionElements.Optimization;
 
 namespace JalsaLia.BS5950_00.Design

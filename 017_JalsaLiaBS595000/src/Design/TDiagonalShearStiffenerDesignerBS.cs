@@ -3,7 +3,6 @@ using JalsaLia.BS5950_00.Loads;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.Optimization;
 using JalsaLia.BS5950_00.DesignCode;
-using JalsaLia.BS5950_00.Drawing;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using ConnectionDesignFramework.Joint;
 using Bentley.Structural.Units;
@@ -11,7 +10,6 @@ using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;
 using MathExtensions;
 using JalsaLia.LanguageStrings;
-using General.DxfDrawing.Base;
 
 namespace JalsaLia.BS5950_00.Design
 {

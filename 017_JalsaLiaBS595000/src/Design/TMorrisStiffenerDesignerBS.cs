@@ -2,14 +2,12 @@ using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Optimization;
 using JalsaLia.BS5950_00.DesignCode;
-using JalsaLia.BS5950_00.Drawing;
 using SteelFrameConnectionElements.Definitions.Elements;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Reports;
 using JalsaLia.LanguageStrings;
 using JalsaLia.BS5950_00.Loads;
-using General.DxfDrawing.Base;
 
 namespace JalsaLia.BS5950_00.Design
 {

@@ -2,16 +2,13 @@ using System;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using JalsaLia.BS5950_00.DesignCode;
-using JalsaLia.BS5950_00.Drawing;
 using ConnectionDesignFramework;
 using SteelFrameConnectionElements.Definitions.Elements;
-using Bentley.Structural.Dep.General;
 using JalsaLia.BS5950_00.Loads;
 using SteelFrameConnectionElements;
 using JalsaLia.LanguageStrings;
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Joint;
-using General.DxfDrawing.Base;
 using SteelFrameConnectionElements.Optimization;
 
 namespace JalsaLia.BS5950_00.Design

@@ -4,7 +4,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Plates;
 using System;
 using System.Linq;
-using static Bentley.Structural.Units.GlobalUnitSystem.Length;
 using static General.DataRepository.Repository.BS5950_00.Fillet.TSectionGroup;
 using static General.DataRepository.Repository.BS5950_00.HoleClearances.SectionProfileType;
 
@@ -12,6 +11,7 @@ namespace JalsaLia.BS5950_00.DesignCode
 {
     public partial class TDesignCodeBS
     {
+        private static double mm => Bentley.Structural.Units.GlobalUnitSystem.Length.mm;
         private double GetWeldedMemberShearArea(double l, double tw)
         {
             return EqShearAreaAtWeldPlate.Calc(l, tw);

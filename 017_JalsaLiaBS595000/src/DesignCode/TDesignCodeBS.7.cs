@@ -4,7 +4,6 @@ using SteelFrameConnectionElements.Plates;
 using System;
 using System.Linq;
 using Bentley.Structural.Units;
-using GeneralDataRepository.Database;
 using ConnectionDesignFramework.Database;
 namespace JalsaLia.BS5950_00.DesignCode
 {

@@ -1,15 +1,7 @@
 using System;
-using JalsaLia.BS5950_00.CompactCodeChecking;
-using JalsaLia.BS5950_00.Design.CodeChecking;
-using JalsaLia.BS5950_00.Design.CodeChecking.Calculations;
-using JalsaLia.BS5950_00.Design.CodeChecking.Parameters;
-using JalsaLia.BS5950_00.DesignCode.Calculations;
 using JalsaLia.BS5950_00.Equations;
-using JalsaLia.BS5950_00.Formulaes;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Connections;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Design.CodeChecking;
 using General.DataRepository;
 using Bentley.Structural.Units;
 using MathExtensions;

@@ -1,15 +1,7 @@
 using System;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionElements.Process;
-using Bentley.Str.ProcessesEngineering.Exceptions;
-using JalsaLia.BS5950_00.Code;
 using General.Core;
-using Bentley.Str.Units;
-using Bentley.Str.Units.Model;
-using Bentley.Str.Units.Logic;
-using Bentley.Str.Units.Shared;
-using ConnectionDesignFramework.Result;
 
 namespace JalsaLia.BS5950_00.Equations
 {

@@ -1,4 +1,3 @@
-using JalsaLia.SteelFrameConnectionFramework;
 using ConnectionDesignFramework.Design;
 using System;
 using MathExtensions;

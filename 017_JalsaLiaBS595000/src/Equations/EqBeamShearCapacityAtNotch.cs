@@ -1,4 +1,3 @@
-using JalsaLia.SteelFrameConnectionFramework;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;

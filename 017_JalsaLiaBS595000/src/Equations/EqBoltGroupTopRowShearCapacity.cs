@@ -1,9 +1,5 @@
-using JalsaLia.Common;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Documents;
-using ConnectionDesignFramework.Unit;
 using General.Core;
-using General.DxfDrawing;
 using System;
 using MathExtensions;
 using ConnectionTypes = JalsaLia.ConnectionType.ConnectionTypes;

@@ -1,10 +1,6 @@
 using MathExtensions;
-using JalsaLia.Common;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Documents;
-using ConnectionDesignFramework.Unit;
 using General.Core;
-using General.DxfDrawing;
 using ConnectionTypes = JalsaLia.ConnectionType.ConnectionTypes;
 
 namespace JalsaLia.BS5950_00.Equations

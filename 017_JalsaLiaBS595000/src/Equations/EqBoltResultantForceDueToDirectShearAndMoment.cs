@@ -1,5 +1,4 @@
 using System;
-using ConnectionDesignFramework.BaseObjects;
 using ConnectionDesignFramework.Design;
 using General.Core;
 

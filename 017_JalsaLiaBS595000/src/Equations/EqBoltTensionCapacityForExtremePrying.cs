@@ -1,8 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using Bentley.Str.UnitsApi;
-using Bentley.Str.Units;
 
 namespace JalsaLia.BS5950_00.Equations {
     // Name: EqBoltTensionCapacityForExtremePrying

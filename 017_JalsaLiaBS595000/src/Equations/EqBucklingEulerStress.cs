@@ -1,10 +1,7 @@
 using General.Core;
 using System;
 using ConnectionDesignFramework.Design;
-using JalsaLia.BS5950_00.MainConnections;
 using MathExtensions;
-using Bentley.Str.UnitsApi;
-using Bentley.Str.Units;
 
 namespace JalsaLia.BS5950_00.Equations {
     // Name: EqBucklingEulerStress

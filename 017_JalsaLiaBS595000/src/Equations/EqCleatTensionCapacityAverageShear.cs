@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Bentley.Str.UnitsApi;
-using Bentley.Str.Units;
 
 namespace JalsaLia.BS5950_00.Equations {
     // Name: EqCleatTensionCapacityAverageShear

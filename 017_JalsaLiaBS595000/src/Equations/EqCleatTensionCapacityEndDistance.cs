@@ -1,8 +1,6 @@
 namespace JalsaLia.BS5950_00.Equations
 {
-    using Bentley.Str.Units;
     using ConnectionDesignFramework.Design;
-    using ConnectionDesignFramework.CodeBase;
     using General.Core;
 
     /// <summary>The lesser end distance, from equation 31-11.</summary>

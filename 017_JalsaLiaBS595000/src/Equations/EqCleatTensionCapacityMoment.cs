@@ -1,8 +1,6 @@
 namespace JalsaLia.BS5950_00.Equations
 {
-    using Bentley.Str.Units;
     using ConnectionDesignFramework.Design;
-    using ConnectionDesignFramework.CodeBase;
     using General.Core;
 
     /// <summary>The moment in the cleat caused by tension forces from equation 44.</summary>

@@ -1,9 +1,7 @@
 namespace JalsaLia.BS5950_00.Equations
 {
     using System;
-    using Bentley.Str.Units;
     using ConnectionDesignFramework.Design;
-    using ConnectionDesignFramework.CodeBase;
     using General.Core;
 
     /// <summary>The shear force from equation 44.</summary>

@@ -1,8 +1,6 @@
 namespace JalsaLia.BS5950_00.Equations
 {
-    using Bentley.Str.Units;
     using ConnectionDesignFramework.Design;
-    using ConnectionDesignFramework.CodeBase;
     using General.Core;
 
     /// <summary>The axial tensile capacity of the fin plate from equation 45.</summary>

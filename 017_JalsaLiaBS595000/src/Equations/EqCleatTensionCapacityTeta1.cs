@@ -1,5 +1,4 @@
 using System;
-using ConnectionDesignFramework.CustomExceptions;
 using ConnectionDesignFramework.Design;
 using General.Core;
 

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.CustomExceptions;
 using ConnectionDesignFramework.Design;
 using General.Core;
 

@@ -1,8 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Nomenclature = JalsaLia.BS5950_00.DesignLibraryConnection.BSDesignLibraryConnection;
 using DigitConvertor = General.Core.DoubleExtension;
-using MyMath = JalsaLia.BS5950_00.DesignLibraryConnection.BSCheckProcedures;
 
 namespace JalsaLia.BS5950_00.Equations
 {

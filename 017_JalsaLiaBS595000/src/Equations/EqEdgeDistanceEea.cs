@@ -2,9 +2,7 @@ using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using Nomenclature = JalsaLia.BS5950_00.DesignLibraryConnection.BSDesignLibraryConnection;
 using DigitConvertor = General.Core.DoubleExtension;
-using MyMath = JalsaLia.BS5950_00.DesignLibraryConnection.BSCheckProcedures;
 
 namespace JalsaLia.BS5950_00.Equations
 {

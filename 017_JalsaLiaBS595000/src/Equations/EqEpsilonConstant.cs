@@ -1,3 +1,4 @@
+using ConnectionDesignFramework.Design;
 using System;
 using MathExtensions;
 using General.Core;

@@ -1,14 +1,12 @@
 namespace JalsaLia.BS5950_00.Equations
 {
     using ConnectionDesignFramework.Design;
-    using DX;
     using MathExtensions;
     using System;
     using static General.Core.DoubleExtension;
     using static General.Core.StringExtension;
     using General.DataRepository;
     using General.Core;
-    using Bentley.Structural.Unit;
 
 
     /// <summary>

@@ -1,7 +1,6 @@
 namespace JalsaLia.BS5950_00.Equations
 {
     using ConnectionDesignFramework.Design;
-    using DX;
     using General.Core;
     using MathExtensions;
 

@@ -1,7 +1,6 @@
 using System;
 using JalsaLia;
 using ConnectionDesignFramework.Design;
-using DataRepository;
 using General.Core;
 using Bentley.Structural.Units;
 using MathExtensions;

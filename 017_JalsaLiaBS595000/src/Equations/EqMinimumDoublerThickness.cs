@@ -1,6 +1,4 @@
-using JalsaLia.BS5950_00.Tables;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DesignData;
 using General.Core;
 
 namespace JalsaLia.BS5950_00.Equations

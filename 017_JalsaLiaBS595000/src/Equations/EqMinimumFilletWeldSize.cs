@@ -1,6 +1,5 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DesignData;
 using General.Core;
 
 namespace JalsaLia.BS5950_00.Equations

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DesignData;
 using General.Core;
 
 namespace JalsaLia.BS5950_00.Equations

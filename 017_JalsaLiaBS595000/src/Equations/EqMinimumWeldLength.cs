@@ -1,6 +1,5 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DesignData;
 using General.Core;
 using MathExtensions;
 using System.Linq;

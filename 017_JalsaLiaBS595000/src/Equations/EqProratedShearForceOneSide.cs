@@ -1,6 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DesignEntities;
 using General.Core;
 
 namespace JalsaLia.BS5950_00.Equations

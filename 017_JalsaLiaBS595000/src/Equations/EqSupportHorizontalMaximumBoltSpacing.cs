@@ -1,14 +1,13 @@
 using System;
 
 using Bentley.Structural.Units;
-using Bentley.Structural.Analytical.Units;
 
-using Design = ConnectionDesignFramework.Design;
 using Core = General.Core;
 
 
 namespace JalsaLia.BS5950_00.Equations
 {
+	using Design = ConnectionDesignFramework.Design;
     /// <summary>
     /// BS 5950-00 Section 38 Supported beam web, Maximum bolt spacing, g_max
     /// </summary>

@@ -1,9 +1,6 @@
 using System;
 
 using General.Core;
-using Bentley.Str.Units;
-using ConnectionDataStructure;
-using ConnectionDataObjects;
 
 namespace JalsaLia.BS5950_00.Equations
 {

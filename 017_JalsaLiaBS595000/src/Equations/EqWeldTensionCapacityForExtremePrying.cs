@@ -2,10 +2,7 @@ namespace JalsaLia.BS5950_00.Equations
 {
     using System;
 
-    using ConnectionDataStructure;
-    using ConnectionDataObjects;
     using General.Core;
-    using Bentley.Str.Units;
 
     /// <summary>
     /// BCSA-JSCSC p99

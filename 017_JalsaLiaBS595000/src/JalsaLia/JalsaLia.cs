@@ -2,8 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using ConnectionDesignFramework.Model;
 using SteelFrameConnectionElements.Model;
-using Bentley.Str.Model;
-using GeneralDataRepository.Database;
 using Bentley.Structural.Units;
 
 namespace JalsaLia

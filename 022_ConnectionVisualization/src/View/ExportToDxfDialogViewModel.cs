@@ -2,6 +2,7 @@ using System;
 using System.IO;
 
 using ConnectionDesignFramework;
+using LanguageStrings = ConnectionDesignFramework.LanguageStrings;
 
 using General.Core;
 

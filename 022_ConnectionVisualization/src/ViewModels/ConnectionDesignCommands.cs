@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Framework;
-using ConnectionVisualization.ViewModels.AnalysisControl;
 using System.Windows.Input;
 
 namespace ConnectionVisualization.ViewModels

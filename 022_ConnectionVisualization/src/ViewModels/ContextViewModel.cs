@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Visualization;
 using ConnectionDesignFrameworkVM;
 using ConnectionGraphics;
-using ConnectionVisualization.ViewModels.AnalysisControl;
 using General.Core;
 using mshtml;
 using System.Windows;

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.LanguageStrings;
-using ConnectionGraphicsLib;
 using General.Core;
 using General.DesktopControls.GroupedToolbar;
 using System;

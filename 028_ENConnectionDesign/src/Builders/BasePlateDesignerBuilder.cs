@@ -4,10 +4,8 @@ using ConnectionDesignFramework.Design;
 using ENConnectionDesign.Loads;
 using ENConnectionDesign.EN1993_05.Design.BasePlate;
 using ENConnectionDesign.EN1993_05.DesignCode;
-using ENConnectionDesign.EN1993_05.DataRepositoryExtension;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Joint;
-using ENConnectionDesign.EN1993_05.Materials;
 
 namespace ENConnectionDesign.Builders
 {

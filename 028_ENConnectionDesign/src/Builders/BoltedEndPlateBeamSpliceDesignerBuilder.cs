@@ -1,7 +1,5 @@
 using ENConnectionDesign.Loads;
 using ENConnectionDesign.EN1993_05.Design.BoltedEndPlateSplice;
-using ENConnectionDesign.EN1993_05.Materials;
-using ENConnectionDesign.EN1993_05.DataRepositoryExtension;
 using ConnectionDesignFramework.Framework;
 using ENConnectionDesign.EN1993_05.DesignCode;
 using ConnectionDesignFramework.Design;

@@ -1,16 +1,12 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.LoadsDefinition;
 using ENConnectionDesign.Loads;
-using ENConnectionDesign.EN1993_05.DataRepositoryExtension;
 using ENConnectionDesign.EN1993_05.Design.EndPlateBS;
-using ENConnectionDesign.EN1993_05.Design.Members;
 using ENConnectionDesign.EN1993_05.DesignCode;
 
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Joint;
-using ENConnectionDesign.EN1993_05.Materials;
 using SteelFrameConnectionElements.Definitions.Elements;
 
 namespace ENConnectionDesign.Builders

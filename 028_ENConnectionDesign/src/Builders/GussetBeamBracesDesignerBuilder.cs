@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using ENConnectionDesign.Connections;
 using ENConnectionDesign.EN1993_05.DesignCode;
-using ENConnectionDesign.EN1993_05.Design.GussetBeamBraces;
 using General.Core;
 using MathExtensions;
 using SteelFrameConnectionElements.Optimization;

@@ -1,5 +1,4 @@
 using System;
-using ENConnectionDesign.EN1993_05.Database;
 using ENConnectionDesign.EN1993_05.Design.ClawAngles;
 using ENConnectionDesign.EN1993_05.Design.DirectlyBolted;
 using ENConnectionDesign.EN1993_05.Design.BracingConnections;

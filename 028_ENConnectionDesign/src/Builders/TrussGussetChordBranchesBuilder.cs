@@ -7,7 +7,6 @@ using ENConnectionDesign.EN1993_05.Design.BracingConnections;
 using ENConnectionDesign.EN1993_05.Design.DirectlyBolted;
 using ENConnectionDesign.EN1993_05.Design.DirectlyWeldedBrace;
 using ENConnectionDesign.EN1993_05.Design.TrussGussetChordBranches;
-using ENConnectionDesign.EN1993_05.Design.TubularBracingBase;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;
 

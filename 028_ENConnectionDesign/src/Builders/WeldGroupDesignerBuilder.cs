@@ -1,7 +1,6 @@
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Design;
-using ENConnectionDesign.EN1993_05.Design.WeldGroup;
 using ENConnectionDesign.EN1993_05.DesignCode;
 using ENConnectionDesign.Loads;
 using ConnectionDesignFramework.Framework;

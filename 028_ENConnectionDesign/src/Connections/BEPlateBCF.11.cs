@@ -1,13 +1,8 @@
-using ConnectionDesignFramework.Cloning;
-using ConnectionDesignFramework.Connection;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.JoinNodes;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Misc;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Serialize;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using System.Collections.Generic;

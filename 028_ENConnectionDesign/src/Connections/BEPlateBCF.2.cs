@@ -1,29 +1,10 @@
 using System;
-using ConnectionDesignFramework.DesignParameters;
-using ConnectionDesignFramework.DesignParameters.Components;
-using ConnectionDesignFramework.DesignParameters.Criteria;
-using ConnectionDesignFramework.Calculators;
-using ConnectionDesignFramework.Exceptions;
-using ConnectionDesignFramework.Factories;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Interfaces;
-using ConnectionDesignFramework.Messages;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Materials;
-using ConnectionDesignFramework.Message;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.SteelDesign;
-using Bentley.Structure.Tools;
 using Bentley.GeometryNET;
-using Bentley.Structure.SteelDesignModule;
-using Bentley.Structure.SteelDesignModuleNET;
-using Bentley.Structure.GenPurpose;
 using ConnectionDesignFramework.Registry;
-using ENConnectionDesign.Joint;
 using SteelConnectionElements;
-using ENConnectionDesign.Connections.SummaryGenerators;
-using ConnectionDesignFramework.Export;
-using SteelDesignFramework;
 
 namespace ENConnectionDesign.Connections
 {

@@ -3,23 +3,13 @@ namespace ENConnectionDesign.Connections
     using System;
     using System.Linq;
     using ConnectionDesignFramework.Database;
-    using ConnectionDesignFramework.DesignCode.ENApplicabilityClasses;
-    using ConnectionDesignFramework.DesignCode.ENIntegrationClasses;
-    using ConnectionDesignFramework.DxfDrawingHelpers;
     using ConnectionDesignFramework.Framework;
     using ConnectionDesignFramework.Joint;
     using ConnectionDesignFramework.Model;
     using ConnectionDesignFramework.Registry;
-    using ConnectionDesignFramework.UIElements;
-    using DataRepository;
     using SteelFrameConnectionElements;
-    using ConnectionDesignFramework.DesignCode;
-    using General.DxfDrawing.ModelObjects;
     using Point3D = General.Data.Structs.Point3D;
     using Vector3D = General.Data.Structs.Vector3D;
-    using Bentley.Str.GDvPr.Framework;
-    using Bentley.Str.Basics.Core;
-    using Bentley.Str.GDvPr.Shared;
 
     public partial class BEPlateBCF : SteelConnection, IBEPlateBCF
     {

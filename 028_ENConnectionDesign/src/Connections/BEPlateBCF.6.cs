@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Calculations;
 namespace ENConnectionDesign.Connections
 {
     /// <summary>

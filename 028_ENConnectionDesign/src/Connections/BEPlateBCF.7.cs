@@ -1,35 +1,21 @@
-using ComputationManager.ACS;
-using ConnectionCommon.ObjectModel;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Base;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Helpers;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using General.DataRepository;
-using General.DxfDrawing;
-using SteelConnectionsShared.Helpers;
 using SteelFrameConnectionElements;
 using Beam = ConnectionDesignFramework.Model.ModelObject.ModelBeam;
 using Column = ConnectionDesignFramework.Model.ModelObject.ModelColumn;
 using ColumnSection = ConnectionDesignFramework.Database.Section.ColumnSection;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Helpers.ExtensionMethods;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Helpers.DockingUI;
 using Support = ConnectionDesignFramework.Model.ModelObject.ModelSupport;
 using Connector = ConnectionDesignFramework.Model.ModelObject.ModelConnector;
 using Plate = ConnectionDesignFramework.Base.ModelPlate;
 using System.Linq.Expressions;
-using ConnectionDesignFramework.ACS;
-using ConnectionDesignFramework.Generated;
-using ConnectionDesignFramework.ACS.Jobs;
-using ConnectionDesignFramework.Helpers.Obsolete;
 using EndPlate = SteelConnectionElements.SteelConnection;
 using Point3D = Bentley.GeometryNet.Point3d;
-using SharedServices;
-using ConnectionCommon;
 
 namespace ENConnectionDesign.Connections
 {

@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Templates;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
 

@@ -9,8 +9,6 @@ using General.Data;
 using SteelFrameConnectionElements;
 using System;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Database.ViewModels;
-using ConnectionDesignFramework.Spread;
 using System.Collections.Generic;
 
 namespace ENConnectionDesign.Connections

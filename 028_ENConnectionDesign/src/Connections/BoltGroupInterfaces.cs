@@ -1,9 +1,7 @@
 using General.Core;
 using General.DataRepository;
-using Bentley.Structural.Geometry;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
-using General.DxfDrawing;
 
 namespace ENConnectionDesign.Connections
 {

@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ENConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Class;
 using Bentley.Structural.Units;
 
 namespace ENConnectionDesign.Connections

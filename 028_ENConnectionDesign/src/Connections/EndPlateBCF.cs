@@ -6,7 +6,6 @@ namespace ENConnectionDesign.Connections
     using ConnectionDesignFramework.Model;
     using ConnectionDesignFramework.Registry;
     using ENConnectionDesign.LanguageStrings;
-    using ENConnectionDesign.Tables;
     using General.Core;
     using General.DataRepository;
     using SteelFrameConnectionElements;

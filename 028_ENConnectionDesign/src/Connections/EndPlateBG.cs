@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Spreadsheets;
 using General.DataRepository;
 using MathExtensions;
 using SteelFrameConnectionElements;

@@ -10,7 +10,6 @@ using ConnectionDesignFramework.Database;
 using ENConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.JointSteelDevelopment;
 
 namespace ENConnectionDesign.Connections
 {

@@ -9,7 +9,6 @@ using System.Linq;
 using ENConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
 using DRP = General.DataRepository;
-using Bentley.Structural.Base.Serializers;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
 using General.Core;

@@ -3,15 +3,10 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Components;
-using ConnectionDesignFramework.Parameter;
 using SteelFrameConnectionElements;
 using SteelConnectionElements;
 using Bentley.Structural;
-using ENConnectionDesign.Registry;
-using ConnectionDesignFramework.Spreadsheet;
 using static SteelFrameConnectionElements.Plate;
-using ENConnectionDesign.Components;
 
 namespace ENConnectionDesign.Connections
 {

@@ -1,12 +1,9 @@
 using System;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.BaseClasses.DependentObjects;
-using ConnectionDesignFramework.Exceptions;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.SharedData;
 using SteelConnectionElements;
 
 namespace ENConnectionDesign.Connections

@@ -1,9 +1,6 @@
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using General.Core;
-using General.DxfDrawing.ObjectData;
-using General.Files.Arrangement;
-using General.Files.Source;
 using System;
 
 namespace ENConnectionDesign.Connections

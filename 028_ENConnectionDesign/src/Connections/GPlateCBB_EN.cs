@@ -1,12 +1,8 @@
 using System;
 using General.Core;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Primitives;
-using ConnectionDesignFramework.HandleObject;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Detailing;
 using ConnectionDesignFramework.Joint;
 using Bentley.Structural.Units;
 

@@ -1,23 +1,13 @@
 using System;
 using System.Linq;
-using Bentley.Structure.SteelConnectionDesign;
-using CodeCollaborator;
 using Util = Bentley.Util;
-using ENConnectionDesign.Utilities;
-using ENConnectionDesign.BeamVerification;
-using ENConnectionDesign.UserIncludes;
-using ConstantDataAccessObjects;
-using ENConnectionDesign.ConnectionFramework;
 using ENConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
-using STAAD2CONNECT;
 using ConnectionDesignFramework.Framework;
-using TransferToCAD;
 using Bentley.GeometryNET;
-using ENConnectionDesign.StdDatabaseInterface;
 using SteelConnectionElements;
 
 namespace ENConnectionDesign.Connections

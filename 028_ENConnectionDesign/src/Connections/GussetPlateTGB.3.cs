@@ -1,18 +1,11 @@
 using System;
 using SteelConnectionElements;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.ElementsFactory;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.ConnectionResult;
 using ConnectionDesignFramework.Drawing;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Controls.Components.Combobox;
-using ConnectionDesignFramework.Controls.Components.Numeric;
-using ConnectionDesignFramework.Controls.Components.Checkbox;
-using ConnectionDesignFramework.Framework.Labels;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Controls.Components.Label;
 
 namespace ENConnectionDesign.Connections
 {

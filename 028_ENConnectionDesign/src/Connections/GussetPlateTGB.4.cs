@@ -1,9 +1,7 @@
 using Bentley.GeometryNET;
-using ConnectionDesignFramework.Export;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Serialization;
 using SteelConnectionElements;
 
 namespace ENConnectionDesign.Connections

@@ -2,15 +2,11 @@ using Bentley.GeometryNET;
 using Bentley.Structural.Units;
 using General.Core;
 using DxfDrawing;
-using ConnectionDesignFramework.ApplicationObjects;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Report;
-using ConnectionDesignFramework.Spreadsheet;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Registry;
-using ENConnectionDesign.Design;
 using ConnectionDesignFramework.Database;
 
 namespace ENConnectionDesign.Connections

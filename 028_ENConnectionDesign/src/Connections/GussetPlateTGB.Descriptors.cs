@@ -1,11 +1,8 @@
 using Bentley.GeometryNET;
-using ConnectionDesignFramework.DBGeometry;
 using ENConnectionDesign;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Helper;
-using ConnectionDesignFramework.Member;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using SteelConnectionElements;

@@ -1,8 +1,6 @@
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.GeneralClasses;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Database.MathExtendedClasses;
 using SteelFrameConnectionElements;
 
 namespace ENConnectionDesign.Connections

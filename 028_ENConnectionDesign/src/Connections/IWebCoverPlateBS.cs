@@ -12,11 +12,8 @@ using ENConnectionDesign.EN1993_05.Design.TrussGussetChordBranches;
 using System.Windows.Controls;
 using Bentley.Structural.Units;
 using Bentley.GeometryNET;
-using Bentley.Globalization;
 using System.Windows;
-using General.DxfDrawing;
 using ENConnectionDesign.EN1993_05;
-using ENConnectionDesign.Services;
 using ENConnectionDesign.EN1993_05.Design.BasePlate;
 
 namespace ENConnectionDesign.Connections

@@ -11,12 +11,8 @@ using ENConnectionDesign.LanguageStrings;
 using System.Windows.Controls;
 using Bentley.Structural.Units;
 using Bentley.GeometryNET;
-using Bentley.Globalization;
 using System.Windows;
-using General.DxfDrawing;
 using ENConnectionDesign.EN1993_05;
-using ENConnectionDesign.Services;
-using ConnectionDesignFramework.Database.Sections;
 using ConnectionDesignFramework.Database;
 
 namespace ENConnectionDesign.Connections

@@ -1,9 +1,7 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Design.ENConnectionDesign;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Proof.EN;
 using ConnectionDesignFramework.Registry;
 using General.Core;
 using General.DataRepository;

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Analysis;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;

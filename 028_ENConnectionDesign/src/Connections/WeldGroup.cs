@@ -12,7 +12,6 @@ using System.Collections.Generic;
 namespace ENConnectionDesign.Connections
 {
     using ConnectionDesignFramework.Database;
-    using LanguageStrings;
 
     [Connection("Bentley.EN.WeldGroup", "WGr", "ENWeldGroup.html", "{5356A576-CF20-46EE-B328-F3A6DCBD07F9}")]
     [ENConnection("Combined", "Empty", "Weld Group")]

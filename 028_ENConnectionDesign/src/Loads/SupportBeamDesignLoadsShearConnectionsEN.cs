@@ -1,9 +1,7 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Math;
 using ConnectionDesignFramework.Reports;
 using General.Core;
 using System;
-using ConnectionDesignFramework.LoadMapping;
 using Bentley.Structural.Units;
 using ENConnectionDesign.LanguageStrings;
 

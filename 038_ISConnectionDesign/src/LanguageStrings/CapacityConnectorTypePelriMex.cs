@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.LanguageString;
 using SteelFrameConnectionElements.LanguageStrings;
 
 namespace ISConnectionDesign.LanguageStrings

@@ -1,7 +1,5 @@
-using ConnectionDesignFramework.Loads;
 using NZSConnectionDesign.Connections;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
-using NZSConnectionDesign.NZS3404_1997.Design.CBB;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Design;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using SteelFrameConnectionElements.Loads;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Members;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using NZSConnectionDesign.Loads;

@@ -1,11 +1,8 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Geometry;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.SteelMember;
 using MathExtensions;
 using NZSConnectionDesign.NZS3404_1997.Design;
 using NZSConnectionDesign.NZS3404_1997.Design.Braces;
-using NZSConnectionDesign.NZS3404_1997.Design.BranchChordMemberDesign;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;
 using System;

@@ -1,26 +1,14 @@
 using System;
 using System.Linq;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Algorithm;
-using ConnectionDesignFramework.CodeChecks;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
 using NZSConnectionDesign.Builders;
-using NZSConnectionDesign.Joint;
-using NZSConnectionDesign.NZS3404_1997.Assemblies.BoltedToGussets;
-using NZSConnectionDesign.NZS3404_1997.Assemblies.BoltedToGussets.TeeHollowBrace;
-using NZSConnectionDesign.NZS3404_1997.Assemblies.Gussets;
-using NZSConnectionDesign.NZS3404_1997.Assemblies.WeldedToGussets;
-using NZSConnectionDesign.NZS3404_1997.Assemblies.WeldedToGussets.RolledTubularBrace;
-using NZSConnectionDesign.NZS3404_1997.CodeChecks.HollowBrace;
 using NZSConnectionDesign.NZS3404_1997.Design;
 using NZSConnectionDesign.NZS3404_1997.Design.Braces;
 using NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted;
 using NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedBrace;
-using NZSConnectionDesign.NZS3404_1997.Design.Gussets;
 using NZSConnectionDesign.NZS3404_1997.Design.TrussGussetChordBranches;
-using NZSConnectionDesign.NZS3404_1997.OptimizableGeometries;
-using NZSConnectionDesign.NZS3404_1997.PureGeometries.TrussGussetChordBranches;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;
 

@@ -1,26 +1,15 @@
 using System;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Design.Process;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Joint;
 using SteelTrussConnectionElements;
 using SteelFrameConnectionElements;
 using NZSConnectionDesign.NZS3404_1997.Design;
-using NZSConnectionDesign.NZS3404_1997.Design.BoltedClawAngle;
-using NZSConnectionDesign.NZS3404_1997.Design.BoltedSplicePlate;
-using NZSConnectionDesign.NZS3404_1997.Design.BoltedBranch;
-using NZSConnectionDesign.NZS3404_1997.Design.BoltedBranch.Bracing;
-using NZSConnectionDesign.NZS3404_1997.Design.WeldedBranch.Bracing;
 using NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate;
-using NZSConnectionDesign.NZS3404_1997.Design.BoltedCHS;
-using NZSConnectionDesign.NZS3404_1997.Design.BoltedRHS;
-using NZSConnectionDesign.NZS3404_1997.Design.WeldedBearing;
 using NZSConnectionDesign.NZS3404_1997.Design.TrussGussetChordBranches;
 using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
-using NZSConnectionDesign.NZS3404_1997.Design.BoltsCht35;
-using NZSConnectionDesign.NZS3404_1997.Design.FlangedPlate;
 
 namespace NZSConnectionDesign.Builders
 {

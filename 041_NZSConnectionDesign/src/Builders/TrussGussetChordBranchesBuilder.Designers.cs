@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Utility.Geometry;
 using SteelFrameConnectionElements;
 
 namespace NZSConnectionDesign.Builders

@@ -1,6 +1,5 @@
 using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
-using NZSConnectionDesign.NZS3404_1997.Design.WeldGroup;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;

@@ -1,6 +1,5 @@
 using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
-using ConnectionDesignFramework.Database.Materials;
 using NZSConnectionDesign.NZS3404_1997.Design.Stiffeners;
 using NZSConnectionDesign.NZS3404_1997.Design.WeldedBeamToColumn;
 using NZSConnectionDesign;

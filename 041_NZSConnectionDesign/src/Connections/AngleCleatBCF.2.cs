@@ -5,7 +5,6 @@ using SteelFrameConnectionElements;
 using NZSConnectionDesign.Loads;
 using ConnectionDesignFramework.Model;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Model.JointLoads;
 
 namespace NZSConnectionDesign.Connections
 {

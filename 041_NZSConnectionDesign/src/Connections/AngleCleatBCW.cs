@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Repositories;
 using General.Core;
 using General.DataRepository;
 using MathExtensions;

@@ -9,7 +9,6 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using General.Core;
 using General.DataRepository;
-using General.DxfDrawing;
 using NZSConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
 #endregion

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Database;
 using MathExtensions;
-using ConnectionDesignFramework.Database.Functions;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Joint;

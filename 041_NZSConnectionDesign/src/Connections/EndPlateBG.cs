@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Condition;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.LanguageStrings;

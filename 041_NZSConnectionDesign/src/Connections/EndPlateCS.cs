@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Registry;
 using Bentley.Structural.Units;
 using General.Core;
 using General.DataRepository;
-using General.Units;
 using NZSConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
 using System;

@@ -9,7 +9,6 @@ using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.MemberElement;
 using General.Core;
 
 namespace NZSConnectionDesign.Connections

@@ -1,4 +1,3 @@
-using Bentley.Structural;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;

@@ -1,10 +1,8 @@
 using Bentley.GeometryNET;
-using Bentley.LinearAlgebraNET;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using NZSConnectionDesign.Implementation;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Registry;
 using NZSConnectionDesign;

@@ -1,13 +1,8 @@
 using SteelFrameConnectionElements;
 using SteelConnectionElements;
-using SteelFrameShapesDB;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.model;
-using ConnectionDesignFramework.AnalysisForces;
-using ConnectionDesignFramework.Loaders;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Validation;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Joint;

@@ -2,14 +2,8 @@ using System.Windows.Forms;
 
 using Bentley.GeometryNET;
 
-using General;
-using General.IO;
-using General.Math;
-using General.Geometry;
-using General.DxfDrawing;
 
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Model.CheckList;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
 

@@ -1,6 +1,5 @@
 using System;
 using Bentley.GeometryNET;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;

@@ -2,11 +2,7 @@ using System;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Utility;
-using ConnectionDesignFramework.Framework.Report;
-using ConnectionDesignFramework.Report;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Registry.TypeServer;
 
 using SteelConnectionElements;
 using SteelFrameConnectionElements;

@@ -3,7 +3,6 @@ using System;
 using SteelFrameConnectionElements;
 
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.ConnectionNode;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;

@@ -1,11 +1,7 @@
-using ConnectionDesignFramework.BoltLib;
-using ConnectionDesignFramework.Geom;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Model.Materials;
 using ConnectionDesignFramework.Registry;
 using SteelConnectionElements;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Loading;
 using ConnectionDesignFramework.Framework;
 
 

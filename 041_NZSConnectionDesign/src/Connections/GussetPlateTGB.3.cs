@@ -1,27 +1,11 @@
 using SteelConnectionElements;
 using System;
-using ConnectionDesignFramework.DatabaseAccess;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Blocks;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Math;
-using ConnectionDesignFramework.Geometry;
-using ConnectionDesignFramework.BasicObjects;
-using NZSConnectionDesign.Joint;
-using NZSConnectionDesign.Model;
 using ConnectionDesignFramework.Drawing;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.DrawingBlocks;
-using ConnectionDesignFramework.Rules;
-using Bentley.Tools;
-using Bentley.Units.Conversion;
-using Bentley.Geometry;
-using ConnectionDesignFramework.Database.Strength;
-using ConnectionDesignFramework.MaterialFactory;
-using NZSConnectionDesign.Data;
-using ConnectionDesignFramework.Database.Material;
 using NZSConnectionDesign.LanguageStrings;
 namespace NZSConnectionDesign.Connections
 {

@@ -1,15 +1,7 @@
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.ModelToolsDeclaration;
-using ConnectionDesignFramework.ModelTools;
-using ConnectionDesignFramework.ModelTools.DSTVNumber;
-using ConnectionDesignFramework.ModelToolsImplementationNZS;
-using ConnectionDesignFramework.ModelToolsNZS;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.ModelTools.DataExchange;
-using ConnectionDesignFramework.UserControls;
-using ConnectionDesignFramework.Utilities;
 using SteelConnectionElements;
 
 namespace NZSConnectionDesign.Connections

@@ -1,21 +1,13 @@
 using System;
 using General.Core;
-using SteelProfileElements;
-using Utility;
 using Bentley.GeometryNET;
-using DxfLibrary;
 using LanguageReport = NZSConnectionDesign.LanguageStrings.LanguageReport;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using SteelData;
-using SteelData.NZS;
-using AnalysisInterface;
 using SteelConnectionElements;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
-using GenerateReferenceEvents.Extensions;
-using GenerateReferenceEvents.Geometry;
 namespace NZSConnectionDesign.Connections
 {
     #region Connection Attribute

@@ -1,18 +1,8 @@
 using Bentley.Structural.Units;
-using Bentley.Structural.Utilities;
-using Bentley.Structural.Utilities.Geometry;
 using SteelFrameConnectionElements;
-using ConnectionCheckingFramework;
-using ConnectionDesignFramework.Exceptions;
-using ConnectionDesignFramework.Extensions;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Utils;
-using GenDataDepositoryNS.Exceptions;
-using GenDataDepositoryNS.Extensions;
-using GenDataDepositoryNS.Repositories.MetalsList;
-using StlDesignDepositoryNS.Exceptions;
 
 namespace NZSConnectionDesign.Connections
 {

@@ -10,7 +10,6 @@ using General.DataRepository;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.LanguageReport;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Database;
 

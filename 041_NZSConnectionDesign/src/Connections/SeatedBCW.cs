@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using General.DataRepository;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.DesignRule;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Database;

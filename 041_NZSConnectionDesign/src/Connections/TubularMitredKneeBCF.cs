@@ -1,7 +1,4 @@
-using ConnectionDesignFramework.CommandConstraint;
-using ConnectionDesignFramework.CommandValidation;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Filters;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;

@@ -1,7 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.DesignCheck;
-using ConnectionDesignFramework.DesignCheck.Table;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;

@@ -4,7 +4,6 @@ using System.Linq;
 
 using General.Core;
 using General.DataRepository;
-using General.DxfDrawing;
 
 using Bentley.Structural.Units;
 using MathExtensions;
@@ -16,7 +15,6 @@ using NZSConnectionDesign.LanguageStrings;
 
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Materials;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
 

@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
 using General.Core;
 using NZSConnectionDesign.LanguageStrings;
-using NZSConnectionDesign.NZS3404_1997.Engineering;
 using SteelFrameConnectionElements.Loads;
 
 namespace NZSConnectionDesign.Loads

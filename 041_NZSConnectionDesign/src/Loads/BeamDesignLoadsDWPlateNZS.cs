@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Reports;
 using General.Core;
 using MathExtensions;
 using NZSConnectionDesign.LanguageStrings;
-using NZSConnectionDesign.NZS3404_1997.Engineering;
 using SteelFrameConnectionElements.Loads;
 
 namespace NZSConnectionDesign.Loads

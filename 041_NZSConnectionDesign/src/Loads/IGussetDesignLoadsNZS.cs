@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.ComponentDesign.Loads;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements.Loads;
 

@@ -3,7 +3,7 @@ namespace AISCTrussConnectionDesign.LanguageStrings
     /// <summary>
     /// A collection of strings used with the user interface for AISC truss connection designs
     /// </summary>
-    public static class AISCTrussConnectionStrings
+    public static class AISCTrussStrings
     {
         /// <summary>
         /// Each key's value is produced by nameof, so it always equals the constant's own name.

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using Families = ConnectionDesignFramework.Families;
 
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
@@ -11,7 +10,7 @@ using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;
 using System.Linq.Expressions;
-using static AISCTrussConnectionDesign.LanguageStrings;
+using AISCTrussConnectionDesign.LanguageStrings;
 using AISCTrussConnectionDesign.Connections;
 
 namespace AISCTrussConnectionDesign.Loads

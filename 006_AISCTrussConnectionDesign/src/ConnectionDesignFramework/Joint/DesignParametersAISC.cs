@@ -1,5 +1,3 @@
-using DefaultFamilies = ConnectionDesignFramework.Families.DefaultFamilies;
-using Families = ConnectionDesignFramework.Families;
 
 using static SteelFrameConnectionElements.LanguageStrings.LocationDescriptors;
 using static AISCTrussConnectionDesign.LanguageStrings.CapacityDescriptors;

@@ -14,7 +14,6 @@ using ConnectionDesignFramework.Reports;
 using SteelConnectionElements.Optimization;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Optimization;
-using Bentley.Structural.Framework.Item;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Definitions.Elements;

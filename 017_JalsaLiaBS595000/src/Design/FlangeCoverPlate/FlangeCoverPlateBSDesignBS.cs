@@ -1,11 +1,9 @@
 using ConnectionDesignFramework.Database;
 using MathExtensions;
-using JalsaLia.DetailingStrings;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Database.Bolts;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;

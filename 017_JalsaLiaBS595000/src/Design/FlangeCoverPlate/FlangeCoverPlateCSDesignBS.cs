@@ -1,12 +1,10 @@
 using System;
 using ConnectionDesignFramework.Database;
 using MathExtensions;
-using JalsaLia.DetailingStrings;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Database.Bolts;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;

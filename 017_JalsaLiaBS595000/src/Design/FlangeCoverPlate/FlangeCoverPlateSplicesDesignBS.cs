@@ -1,18 +1,14 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Bolts;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using MathExtensions;
 using JalsaLia;
-using JalsaLia.DetailingStrings;
 using JalsaLia.LanguageStrings;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using JalsaLia.BS5950_00.DesignCode;
-using JalsaLia.BS5950_00.DesignCode.Plates;
-using JalsaLia.BS5950_00.Design.Weld;
 
 namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
 {

@@ -7,7 +7,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using JalsaLia.BS5950_00.Sections;
 
 namespace JalsaLia.BS5950_00.Design.WebCoverPlate
 {

@@ -1,4 +1,3 @@
-using JalsaLia.Database.BSTables;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements.Elements;
 

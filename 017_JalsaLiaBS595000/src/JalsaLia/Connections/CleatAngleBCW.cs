@@ -12,10 +12,6 @@ using General.DataRepository;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
 using static MathExtensions.MathEx;
-using ConnectionDesignFramework.JointReport;
-using LRFDReportHTML;
-using DPTypeInputOutput;
-using JalsaLia.Manufacturing.GuidsDefinition;
 using JalsaLia.LanguageStrings;
 
 namespace JalsaLia.Connections

@@ -1,6 +1,5 @@
 using General.Core;
 using General.DataRepository;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Registry;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using General.Core;
 using General.DataRepository;
-using General.DxfDrawing;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Contents;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Framework;
@@ -11,7 +10,6 @@ using ConnectionDesignFramework.Registry;
 
 using SteelFrameConnectionElements;
 
-using General.DxfDrawing;
 using General.DataRepository;
 using General.Core;
 

@@ -1,5 +1,4 @@
 using Bentley.Structural.Units;
-using GeneralDataRepository.Database;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;

@@ -1,14 +1,9 @@
-using ConnectionDesign.DomainModel.SteelFrameConnection;
-using ENConnectionDesign.DomainModel.EN1993_05.Elements;
 using ENConnectionDesign.EN1993_05.Equations;
 using SteelFrameConnectionElements.Analysis;
 using MathExtensions;
 using System;
 using System.Linq;
-using ConnectionDesign.DomainModel;
 using Bentley.GeometryNET;
-using ConnectionDesign.DomainModel.Geometry;
-using ConnectionDesign.DomainModel.Analysis;
 using Bentley.Structural.Units;
 
 namespace ENConnectionDesign.EN1993_05.DesignCode

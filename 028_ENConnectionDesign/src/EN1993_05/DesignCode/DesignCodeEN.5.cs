@@ -1,8 +1,5 @@
 using ENConnectionDesign.EN1993_05.Equations;
-using ENConnectionDesign.EN1993_05.Results.Checks;
-using ENConnectionDesign.Tools;
 
-using ParametersEN;
 
 using SteelFrameConnectionElements.Analysis;
 

@@ -1,19 +1,12 @@
 using System;
 using System.Collections.Generic;
-using DataRepository.Storages;
 using ENConnectionDesign.EN1993_05.Equations;
 using ENConnectionDesign.EN1993_1_8_2005.Equations;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Analysis;
-using DataRepository;
-using ConnectionDesignFramework.ConnectionExceptions;
-using DataRepository.Database;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.ConnectionExceptions.JointExceptions;
 using Bentley.Structural.Units;
-using DataRepository.Database.PopulationData;
-using CoreEx.Helpers;
 using MathExtensions;
 using SteelFrameConnectionElements.Calculators;
 

@@ -2,23 +2,13 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using MathExtensions;
-using RoundValues;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Analysis;
-using Tolerances;
-using DataRepository;
-using EnumExtensions;
 using ENConnectionDesign.EN1993_05.Equations;
 using SteelFrameConnectionElements.Calculators;
 using Bentley.Structural.Units;
-using MemberElements.Sections.SteelSections;
 using ENConnectionDesign.EN1993_1_8_2005.Equations;
-using ConnectionDesignFramework.AnalysisModule;
 using Bentley.GeometryNET;
-using SteelCalculations.RoundValues;
-using MemberElements.Sections.SteelSections.Shapes;
-using ENConnectionDesign.SCI_P398.Equations;
-using ENConnectionDesign.EN1993_1_1_2005.Equations;
 
 namespace ENConnectionDesign.EN1993_05.DesignCode
 {

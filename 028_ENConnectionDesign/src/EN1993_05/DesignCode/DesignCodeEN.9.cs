@@ -1,10 +1,7 @@
 using System;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
-using ENConnectionDesign.Factory;
 using ENConnectionDesign.EN1993_05.Equations;
-using ENConnectionDesign.EN1993_05.MaterialProperties;
-using ENConnectionDesign.EN1993_05.Parameters;
 using ENConnectionDesign.EN1993_1_8_2005.Equations;
 using MathExtensions;
 using SteelFrameConnectionElements;

@@ -1,4 +1,3 @@
-using Bentley.MathNET;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;

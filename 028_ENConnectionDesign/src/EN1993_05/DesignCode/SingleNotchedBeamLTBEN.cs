@@ -1,7 +1,3 @@
-using ConnectionDesign.DomainModel.SteelFrameConnection;
-using ConnectionDesign.DomainModel.Geometry;
-using ConnectionDesign.DomainModel.Analysis;
-using ENConnectionDesign.DomainModel.EN1993_05.Elements;
 using ENConnectionDesign.EN1993_05.Equations;
 using MathExtensions;
 using System;

@@ -4,7 +4,6 @@ using General.Core;
 using System;
 using static System.Convert;
 using static MathExtensions.MathEx;
-using static ENConnectionDesign.EN1993_05.Nomenclature.NomenclatureBasePlate;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using static ENConnectionDesign.EN1993_05.Nomenclature.NomenclatureBasePlate;
 using static General.Core.DataType;
 using static System.Convert;
 namespace ENConnectionDesign.EN1993_05.Equations

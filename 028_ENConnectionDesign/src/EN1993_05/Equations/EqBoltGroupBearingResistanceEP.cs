@@ -1,5 +1,4 @@
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Equations;
 using ConnectionDesignFramework.Design;
 using System;
 using General.Core;

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Models.Member.ENMembers;
 using MathExtensions;
 using SteelFrameConnectionElements.Members;
 using System;

@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using ENConnectionDesign.EN1993_05.DervedEquations.Loads;
-using ENConnectionDesign.EN1993_05.Equations.Types;
 using max = System.Math;
 
 namespace ENConnectionDesign.EN1993_05.Equations

@@ -1,15 +1,7 @@
 using System;
 
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Reporting;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Parameters;
-using ConnectionDesignFramework.AnalyticalEntities;
-using ConnectionDesignFramework.ResultEntities;
-using ConnectionDesignFramework.StandardEntities;
-using ConnectionDesignFramework.ElementManagement;
-using ConnectionDesignFramework.SpecificUserInterface;
-using ConnectionDesignFramework.UserInterfaceBuilder;
 
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Plates;

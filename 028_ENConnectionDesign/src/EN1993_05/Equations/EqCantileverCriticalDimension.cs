@@ -1,4 +1,3 @@
-using ENConnectionDesign.EN1993_05.Detail;
 using General.Core;
 using ConnectionDesignFramework.Design;
 

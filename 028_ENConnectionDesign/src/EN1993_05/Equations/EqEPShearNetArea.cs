@@ -5,11 +5,6 @@ using General.Core;
 using Gen = General.Core;
 using Etabs = SteelFrameConnectionElements;
 using ENConnectionDesign;
-using ENConnectionDesign.Commentator;
-using static ENConnectionDesign.GlobalConstants;
-using static ENConnectionDesign.GlobalMethods;
-using static ENConnectionDesign.GlobalVariables;
-using E = ConnectionDesignFramework.Equations_Enums;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {

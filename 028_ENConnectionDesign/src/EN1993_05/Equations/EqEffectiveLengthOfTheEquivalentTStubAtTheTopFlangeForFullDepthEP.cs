@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Nomenclature = ENConnectionDesign.Reporting.Nomenclature;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using static ENConnectionDesign.EN1993_05.Equations.NomenclatureEnumeration;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using static ENConnectionDesign.EN1993_05.Equations.NomenclatureEnumeration;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {

@@ -1,8 +1,4 @@
-using ConnectionDesignFramework.Analysis;
-using ConnectionDesignFramework.BaseClasses;
-using ConnectionDesignFramework.CodeCheck;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.WebUIFunctions;
 using General.Core;
 using General.DataRepository;
 

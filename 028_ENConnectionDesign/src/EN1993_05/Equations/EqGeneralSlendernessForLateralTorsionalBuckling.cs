@@ -1,9 +1,5 @@
 using System;
-using ConnectionDesignFramework.Analysis;
-using ConnectionDesignFramework.BaseClasses;
-using ConnectionDesignFramework.CodeCheck;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.WebUIFunctions;
 using General.Core;
 using General.DataRepository;
 

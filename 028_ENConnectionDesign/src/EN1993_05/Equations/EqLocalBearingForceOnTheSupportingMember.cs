@@ -1,9 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Sections;
-using ConnectionDesignFramework.Sections.Profiles;
 using General.Core;
-using General.Data.SectionsDB;
 
 /* ******************************************
 Scientific Publication. Access Type: Restricted

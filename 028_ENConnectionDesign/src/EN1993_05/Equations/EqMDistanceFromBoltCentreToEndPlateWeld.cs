@@ -1,6 +1,5 @@
 using System;
 using General.Core;
-using Bentley.Structural.Exceptions;
 using ConnectionDesignFramework.Design;
 
 namespace ENConnectionDesign.EN1993_05.Equations

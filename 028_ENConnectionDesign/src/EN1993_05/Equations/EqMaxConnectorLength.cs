@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignTS;
 using General.Core;
-using General.Data.SectionsDB;
 using MathExtensions;
 
 /* ******************************************

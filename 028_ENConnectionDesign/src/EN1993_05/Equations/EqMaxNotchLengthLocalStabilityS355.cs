@@ -1,7 +1,6 @@
 using System;
 using General.Core;
 using MathExtensions;
-using Bentley.Structural.Exceptions;
 using ConnectionDesignFramework.Design;
 namespace ENConnectionDesign.EN1993_05.Equations
 {

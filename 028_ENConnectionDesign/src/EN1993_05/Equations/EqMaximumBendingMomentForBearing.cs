@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Sections;
 using General.Core;
 using MathExtensions;
 

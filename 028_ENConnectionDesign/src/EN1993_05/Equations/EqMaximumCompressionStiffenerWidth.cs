@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Sections;
 using General.Core;
-using General.Data.SectionsDB;
 
 /* ******************************************
 Scientific Publication. Access Type: Restricted

@@ -1,5 +1,4 @@
 using General.Core;
-using Bentley.Structural.Exceptions;
 using ConnectionDesignFramework.Design;
 
 namespace ENConnectionDesign.EN1993_05.Equations

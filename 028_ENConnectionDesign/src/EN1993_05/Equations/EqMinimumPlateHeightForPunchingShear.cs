@@ -1,11 +1,7 @@
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Flags;
-using General.ConnectionDesignEN.SteelFrameConnectionElements;
 using General.Core;
 
 using General.DataRepository;
-using ConnectionDesignFramework.BoltGroups;
-using ConnectionDesignFramework.Base;
 using MathExtensions;
 using ConnectionDesignFramework.Design;
 

@@ -1,12 +1,6 @@
 using MathExtensions;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Base;
-using ConnectionDesignFramework.BoltGroups;
-using ConnectionDesignFramework.Flags;
-using ConnectionDesignFramework.Properties;
-using DataExchange;
-using General.ConnectionDesignEN.SteelFrameConnectionElements;
 using General.Core;
 using General.DataRepository;
 

@@ -1,6 +1,5 @@
 namespace ENConnectionDesign.EN1993_05.Equations
 {
-  using ConnectionDesignFramework.Design.Interfaces;
   using General.Core;
   using System;
   using ConnectionDesignFramework.Design;

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.CSLAFramework.BusinessBase;
 using ConnectionDesignFramework.Design;
 using General.Core;
 

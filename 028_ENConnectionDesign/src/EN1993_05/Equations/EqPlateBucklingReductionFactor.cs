@@ -1,5 +1,4 @@
 using System;
-using ConnectionDesignFramework.CSLAFramework.BusinessBase;
 using ConnectionDesignFramework.Design;
 using General.Core;
 

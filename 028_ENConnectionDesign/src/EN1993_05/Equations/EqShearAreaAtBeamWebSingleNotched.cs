@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Global;
 using General.Core;
 
 namespace ENConnectionDesign.EN1993_05.Equations

@@ -1,8 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Global;
 using General.Core;
-using Steel_Frame_Connection_Elements.BasePlateNomenclature;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {

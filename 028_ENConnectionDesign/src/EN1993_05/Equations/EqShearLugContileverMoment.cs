@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Global;
 using General.Core;
-using Steel_Frame_Connection_Elements.BasePlateNomenclature;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Nomenclature;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {

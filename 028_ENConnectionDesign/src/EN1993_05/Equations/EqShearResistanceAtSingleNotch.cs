@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Nomenclature;
 using System;
 
 namespace ENConnectionDesign.EN1993_05.Equations

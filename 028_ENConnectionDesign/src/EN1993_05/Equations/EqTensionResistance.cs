@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Nomenclature = ENConnectionDesign.EN1993_05.EN1993_05_Nomenclature;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {

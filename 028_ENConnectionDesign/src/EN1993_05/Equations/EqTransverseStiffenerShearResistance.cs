@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using Nomenclature = ENConnectionDesign.EN1993_05.EN1993_05_Nomenclature;
 using General.Core;
 using System;
 

@@ -1,16 +1,7 @@
 using System;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Units;
-using ConnectionDesignFramework.Diagnostic;
-using ConnectionDesignFramework.SectionProperty;
-using ConnectionDesignFramework.SectionProperty.HSection;
-using ConnectionDesignFramework.SectionProperty.Hollow;
-using ConnectionDesignFramework.Math;
-using General.Data.Engineering;
-using General.Mathematics.Expressions;
 using General.Core;
-using General.Mathematics.LinearAlgebra;
 
 namespace ENConnectionDesign.EN1993_1_8_2005.Equations
 {

@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.SectionProperty.HSection;
 using General.Core;
 using General.Data;
 

@@ -1,15 +1,9 @@
 using System;
 using General.Core;
 using ConnectionDesignFramework.Drawing;
-using ConnectionElements;
-using ConnectionElements.Drawing;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.TaskList;
-using ConnectionDesignFramework.WPF;
-using ConnectionDesignFramework.WPF.Design;
-using ENConnectionDesign.EN1993_1_8_2005.Equations.Eurocodes;
 
 namespace ENConnectionDesign.EN1993_1_8_2005.Equations
 {

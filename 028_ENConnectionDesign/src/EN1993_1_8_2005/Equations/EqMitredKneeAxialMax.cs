@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.SectionProperty.Hollow;
 using General.Core;
 
 namespace ENConnectionDesign.EN1993_1_8_2005.Equations

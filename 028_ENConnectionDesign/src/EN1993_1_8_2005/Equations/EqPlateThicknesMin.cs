@@ -1,8 +1,6 @@
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.MacFramework.EN1993_2005;
 using General.Core;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.MacFramework;
 using MathExtensions;
 
 #region ASI DG25  equation 

@@ -1,8 +1,6 @@
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.MacFramework.EN1993_2005;
 using General.Core;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.MacFramework;
 #region pt.1-8 Table 6.2 equation 
 namespace ENConnectionDesign.EN1993_1_8_2005.Equations
 {

@@ -1,9 +1,7 @@
 using System;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.MacFramework.EN1993_2005;
 using General.Core;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.MacFramework;
 #region pt.1-8 Table 6.3 equation  
 namespace ENConnectionDesign.EN1993_1_8_2005.Equations
 {

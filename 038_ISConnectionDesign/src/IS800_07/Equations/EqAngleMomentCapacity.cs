@@ -15,12 +15,12 @@ namespace ISConnectionDesign.IS800_07.Equations
                 string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.BendingMoment), DoubleExtension.ToSmartString(TimesFactor, DataType.DOUBLE), Nomenclature.DisplayName(Gu.YieldStrength), Nomenclature.DisplayName(Gu.ModulusOfSection), Nomenclature.DisplayName(Gu.PartialSafetyFactorForMaterial), DoubleExtension.ToSmartString<double>(f_y, DataType.STRESS, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(Z, DataType.SECTION_MODULUS, "{2}[", "]{2}"), DoubleExtension.ToSmartString(gamma_m0, DataType.DOUBLE), DoubleExtension.ToSmartString<double>(Result, DataType.MOMENT, "{2}[", "]{2}") };
                 // The 1.2 is written literally here and in Calc. Changing it in one place only
                 // makes the log disagree with the returned value.
-                EqEquation.AddEquationToLog("{6} = {7} * (1.2*{8}*{9}/{10}) = {7} * (1.2*{11}*{12}/{13}) = {5}{14}{5}", Parameters, "Cl. 8.2.1.2", EQuationPriority.NORMAL);
+                EqEquation.AddEquationToLog("{6} = {7} * (1.2*{8}*{9}/{10}) = {7} * (1.2*{11}*{12}/{13}) = {5}{14}{5}", Parameters, "Cl. 8.2.1.2", EQuationPriority.Medium);
             }
             else
             {
                 string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.BendingMoment), Nomenclature.DisplayName(Gu.YieldStrength), Nomenclature.DisplayName(Gu.ModulusOfSection), Nomenclature.DisplayName(Gu.PartialSafetyFactorForMaterial), DoubleExtension.ToSmartString<double>(f_y, DataType.STRESS, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(Z, DataType.SECTION_MODULUS, "{2}[", "]{2}"), DoubleExtension.ToSmartString(gamma_m0, DataType.DOUBLE), DoubleExtension.ToSmartString<double>(Result, DataType.MOMENT, "{2}[", "]{2}") };
-                EqEquation.AddEquationToLog("{6} = 1.2*{7}*{8}/{9} = 1.2*{10}*{11}/{12} = {5}{13}{5}", Parameters, "Cl. 8.2.1.2", EQuationPriority.NORMAL);
+                EqEquation.AddEquationToLog("{6} = 1.2*{7}*{8}/{9} = 1.2*{10}*{11}/{12} = {5}{13}{5}", Parameters, "Cl. 8.2.1.2", EQuationPriority.Medium);
             }
         }
 

@@ -15,12 +15,12 @@ namespace ISConnectionDesign.IS800_07.Equations
             {
                 string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.TotalForceAtBottomFlange), DoubleExtension.ToSmartString(TimesFactor, DataType.DOUBLE), Nomenclature.DisplayName(Gu.AxialForceAtBottomFlange), Nomenclature.DisplayName(Gu.MomentForceAtBottomFlange), DoubleExtension.ToSmartString<double>(F_fN, DataType.FORCE, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(F_fM, DataType.FORCE, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(Result, DataType.FORCE, "{2}[", "]{2}") };
                 // Logged at HIGH priority, like the other flange force equations.
-                EqEquation.AddEquationToLog("{6} = {7} * ({8} + {9}) = {7} * ({10} + {11}) = {5}{12}{5}", Parameters, "SCI P398 p.53", EQuationPriority.HIGH);
+                EqEquation.AddEquationToLog("{6} = {7} * ({8} + {9}) = {7} * ({10} + {11}) = {5}{12}{5}", Parameters, "SCI P398 p.53", EQuationPriority.High);
             }
             else
             {
                 string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.TotalForceAtBottomFlange), Nomenclature.DisplayName(Gu.AxialForceAtBottomFlange), Nomenclature.DisplayName(Gu.MomentForceAtBottomFlange), DoubleExtension.ToSmartString<double>(F_fN, DataType.FORCE, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(F_fM, DataType.FORCE, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(Result, DataType.FORCE, "{2}[", "]{2}") };
-                EqEquation.AddEquationToLog("{6} = {7} + {8} = {9} + {10} = {5}{11}{5}", Parameters, "SCI P398 p.53", EQuationPriority.HIGH);
+                EqEquation.AddEquationToLog("{6} = {7} + {8} = {9} + {10} = {5}{11}{5}", Parameters, "SCI P398 p.53", EQuationPriority.High);
             }
         }
 

@@ -14,12 +14,12 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
             {
                 string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.AxialForceAtBottomFlange), DoubleExtension.ToSmartString(TimesFactor, DataType.DOUBLE), Nomenclature.DisplayName(Gu.WebArea), Nomenclature.DisplayName(Gu.CrossSectionalArea), Nomenclature.DisplayName(Gu.AxialForce), DoubleExtension.ToSmartString<double>(A_w, DataType.AREA, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(A, DataType.AREA, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(P, DataType.FORCE, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(Result, DataType.FORCE, "{2}[", "]{2}") };
-                EqEquation.AddEquationToLog("{6} = {7} * ((1.0 - {8}/{9})*{10}/2.0) = {7} * ((1.0 - {11}/{12})*{13}/2.0) = {5}{14}{5}", Parameters, "SCI P398 p.53", EQuationPriority.HIGH);
+                EqEquation.AddEquationToLog("{6} = {7} * ((1.0 - {8}/{9})*{10}/2.0) = {7} * ((1.0 - {11}/{12})*{13}/2.0) = {5}{14}{5}", Parameters, "SCI P398 p.53", EQuationPriority.High);
             }
             else
             {
                 string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.AxialForceAtBottomFlange), Nomenclature.DisplayName(Gu.WebArea), Nomenclature.DisplayName(Gu.CrossSectionalArea), Nomenclature.DisplayName(Gu.AxialForce), DoubleExtension.ToSmartString<double>(A_w, DataType.AREA, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(A, DataType.AREA, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(P, DataType.FORCE, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(Result, DataType.FORCE, "{2}[", "]{2}") };
-                EqEquation.AddEquationToLog("{6} = (1.0 - {7}/{8})*{9}/2.0 = (1.0 - {10}/{11})*{12}/2.0 = {5}{13}{5}", Parameters, "SCI P398 p.53", EQuationPriority.HIGH);
+                EqEquation.AddEquationToLog("{6} = (1.0 - {7}/{8})*{9}/2.0 = (1.0 - {10}/{11})*{12}/2.0 = {5}{13}{5}", Parameters, "SCI P398 p.53", EQuationPriority.High);
             }
         }
 

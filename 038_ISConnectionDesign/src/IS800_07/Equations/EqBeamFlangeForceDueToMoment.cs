@@ -14,12 +14,12 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
             {
                 string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.MomentForceAtBottomFlange), DoubleExtension.ToSmartString(TimesFactor, DataType.DOUBLE), Nomenclature.DisplayName(Gu.IMMBeam), Nomenclature.DisplayName(Gu.IMMSectionProfile), Nomenclature.DisplayName(Gu.BendingMoment), Nomenclature.DisplayName(Gu.BeamDepth), Nomenclature.DisplayName(Gu.PrimaryBeamFlangeThickness), DoubleExtension.ToSmartString<double>(I_web, DataType.SECOND_MOMENT_OF_AREA, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(I_xx, DataType.SECOND_MOMENT_OF_AREA, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(M, DataType.MOMENT, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(h_b, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(t_f, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(Result, DataType.FORCE, "{2}[", "]{2}") };
-                EqEquation.AddEquationToLog("{6} = {7} * ((1.0 - {8}/{9})*({10}/({11} - {12}))) = {7} * ((1.0 - {13}/{14})*({15}/({16} - {17}))) = {5}{18}{5}", Parameters, "SCI P398 p.53", EQuationPriority.HIGH);
+                EqEquation.AddEquationToLog("{6} = {7} * ((1.0 - {8}/{9})*({10}/({11} - {12}))) = {7} * ((1.0 - {13}/{14})*({15}/({16} - {17}))) = {5}{18}{5}", Parameters, "SCI P398 p.53", EQuationPriority.High);
             }
             else
             {
                 string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.MomentForceAtBottomFlange), Nomenclature.DisplayName(Gu.IMMBeam), Nomenclature.DisplayName(Gu.IMMSectionProfile), Nomenclature.DisplayName(Gu.BendingMoment), Nomenclature.DisplayName(Gu.BeamDepth), Nomenclature.DisplayName(Gu.PrimaryBeamFlangeThickness), DoubleExtension.ToSmartString<double>(I_web, DataType.SECOND_MOMENT_OF_AREA, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(I_xx, DataType.SECOND_MOMENT_OF_AREA, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(M, DataType.MOMENT, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(h_b, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(t_f, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(Result, DataType.FORCE, "{2}[", "]{2}") };
-                EqEquation.AddEquationToLog("{6} = (1.0 - {7}/{8})*({9}/({10} - {11})) = (1.0 - {12}/{13})*({14}/({15} - {16})) = {5}{17}{5}", Parameters, "SCI P398 p.53", EQuationPriority.HIGH);
+                EqEquation.AddEquationToLog("{6} = (1.0 - {7}/{8})*({9}/({10} - {11})) = (1.0 - {12}/{13})*({14}/({15} - {16})) = {5}{17}{5}", Parameters, "SCI P398 p.53", EQuationPriority.High);
             }
         }
 

@@ -17,7 +17,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         private static void WriteConditionToLog(bool IsFullDepth, bool Result)
         {
             string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.FinPlate), IsFullDepth.ToString(), Convert.ToString(Result) };
-            EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", Parameters, "", EQuationPriority.LOW);
+            EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", Parameters, "", EQuationPriority.Low);
         }
 
         /// <summary>
@@ -29,12 +29,12 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
             {
                 string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.TotalAreaOfWebPlate), DoubleExtension.ToSmartString(TimesFactor, DataType.DOUBLE), Nomenclature.DisplayName(Gu.BeamDepth), Nomenclature.DisplayName(Gu.TopFlangeThickness), Nomenclature.DisplayName(Gu.BottomFlangeThickness), Nomenclature.DisplayName(Gu.WebThickness), DoubleExtension.ToSmartString<double>(h_b, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(t_fTop, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(t_fBottom, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(t_w, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(Result, DataType.AREA, "{2}[", "]{2}") };
-                EqEquation.AddEquationToLog("{6} = {7} * (({8} - {9} - {10})*{11}) = {7} * (({12} - {13} - {14})*{15}) = {5}{16}{5}", Parameters, "", EQuationPriority.LOW);
+                EqEquation.AddEquationToLog("{6} = {7} * (({8} - {9} - {10})*{11}) = {7} * (({12} - {13} - {14})*{15}) = {5}{16}{5}", Parameters, "", EQuationPriority.Low);
             }
             else
             {
                 string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.TotalAreaOfWebPlate), Nomenclature.DisplayName(Gu.BeamDepth), Nomenclature.DisplayName(Gu.TopFlangeThickness), Nomenclature.DisplayName(Gu.BottomFlangeThickness), Nomenclature.DisplayName(Gu.WebThickness), DoubleExtension.ToSmartString<double>(h_b, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(t_fTop, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(t_fBottom, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(t_w, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(Result, DataType.AREA, "{2}[", "]{2}") };
-                EqEquation.AddEquationToLog("{6} = ({7} - {8} - {9})*{10} = ({11} - {12} - {13})*{14} = {5}{15}{5}", Parameters, "", EQuationPriority.LOW);
+                EqEquation.AddEquationToLog("{6} = ({7} - {8} - {9})*{10} = ({11} - {12} - {13})*{14} = {5}{15}{5}", Parameters, "", EQuationPriority.Low);
             }
         }
 
@@ -43,12 +43,12 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
             {
                 string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.TotalAreaOfWebPlate), DoubleExtension.ToSmartString(TimesFactor, DataType.DOUBLE), Nomenclature.DisplayName(Gu.WebHeight), Nomenclature.DisplayName(Gu.WebThickness), DoubleExtension.ToSmartString<double>(h_p, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(t_w, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(Result, DataType.AREA, "{2}[", "]{2}") };
-                EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", Parameters, "", EQuationPriority.LOW);
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", Parameters, "", EQuationPriority.Low);
             }
             else
             {
                 string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.TotalAreaOfWebPlate), Nomenclature.DisplayName(Gu.WebHeight), Nomenclature.DisplayName(Gu.WebThickness), DoubleExtension.ToSmartString<double>(h_p, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(t_w, DataType.DIMENSION, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(Result, DataType.AREA, "{2}[", "]{2}") };
-                EqEquation.AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", Parameters, "", EQuationPriority.LOW);
+                EqEquation.AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", Parameters, "", EQuationPriority.Low);
             }
         }
 

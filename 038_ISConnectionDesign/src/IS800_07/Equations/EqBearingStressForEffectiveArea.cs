@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
-using Bentley.Str.Units.Api;
 
 namespace ISConnectionDesign.IS800_07.Equations
 {

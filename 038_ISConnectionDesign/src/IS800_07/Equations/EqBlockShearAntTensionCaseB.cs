@@ -47,7 +47,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     // 17 t=
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     // 18 Result
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "", EQuationPriority.Default);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "", EQuationPriority.Low);
             }
             else
             {
@@ -75,7 +75,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     // 16 t=
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     // 17 Result
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "", EQuationPriority.Default);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "", EQuationPriority.Low);
             }
         }
 

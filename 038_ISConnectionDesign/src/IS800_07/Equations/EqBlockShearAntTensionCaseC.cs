@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     // 13 t=
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     // 14 Result
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "", EQuationPriority.Default);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "", EQuationPriority.Low);
             }
             else
             {
@@ -54,7 +54,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     // 12 t=
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     // 13 Result
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "", EQuationPriority.Default);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "", EQuationPriority.Low);
             }
         }
 

@@ -5,11 +5,7 @@ namespace ISConnectionDesign.IS800_07.Equations
     using ConnectionDesignFramework.Design;
     using General.Core;
 
-    using ISConnectionDesign.IS800_07.DesignData;
     using ISConnectionDesign.IS800_07.Equations;
-    using ISConnectionDesign.IS800_07.Materials;
-    using ISConnectionDesign.IS800_07.Members;
-    using ISConnectionDesign.IS800_07.XBRLs;
     using MathExtensions;
     #endregion
 

@@ -91,7 +91,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{5}" + //Break - Main equation
                                  "{20}" + //Result
                                  "{5}",  //Break
-                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(317), TimesFactor.ToSmartString(), Commons.Nomenclature.DisplayName(126), Commons.Nomenclature.DisplayName(13), Commons.Nomenclature.DisplayName(135), Commons.Nomenclature.DisplayName(17), Commons.Nomenclature.DisplayName(149), Commons.Nomenclature.DisplayName(147), f_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nb.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_sb.ToSmartString(DataType.Area, "{2}[", "]{2}"), gamma_m1.ToSmartString(), gamma_m.ToSmartString(), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
+                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(317), TimesFactor.ToSmartString(), Nomenclature.DisplayName(126), Nomenclature.DisplayName(13), Nomenclature.DisplayName(135), Nomenclature.DisplayName(17), Nomenclature.DisplayName(149), Nomenclature.DisplayName(147), f_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nb.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_sb.ToSmartString(DataType.Area, "{2}[", "]{2}"), gamma_m1.ToSmartString(), gamma_m.ToSmartString(), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
                                  "Cl. 10.4.5", EQuationPriority.Hide);
             }
             else //No times factor
@@ -144,7 +144,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{5}" + //Break - Main equation
                                  "{19}" + //Result
                                  "{5}",  //Break
-                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(317), Commons.Nomenclature.DisplayName(126), Commons.Nomenclature.DisplayName(13), Commons.Nomenclature.DisplayName(135), Commons.Nomenclature.DisplayName(17), Commons.Nomenclature.DisplayName(149), Commons.Nomenclature.DisplayName(147), f_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nb.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_sb.ToSmartString(DataType.Area, "{2}[", "]{2}"), gamma_m1.ToSmartString(), gamma_m.ToSmartString(), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
+                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(317), Nomenclature.DisplayName(126), Nomenclature.DisplayName(13), Nomenclature.DisplayName(135), Nomenclature.DisplayName(17), Nomenclature.DisplayName(149), Nomenclature.DisplayName(147), f_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nb.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_sb.ToSmartString(DataType.Area, "{2}[", "]{2}"), gamma_m1.ToSmartString(), gamma_m.ToSmartString(), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
                                  "Cl. 10.4.5", EQuationPriority.Hide);
             }
         }

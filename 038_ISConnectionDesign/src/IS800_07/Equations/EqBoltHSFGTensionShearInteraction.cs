@@ -19,12 +19,12 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
             {
                 string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.UtilisationRatio), DoubleExtension.ToSmartString(TimesFactor, DataType.DOUBLE), Nomenclature.DisplayName(Gu.DesignShearCapacityOfBolt), Nomenclature.DisplayName(Gu.DesignTensionCapacityOfBolt), Nomenclature.DisplayName(Gu.DesignShearOnTensionDividedBolt), Nomenclature.DisplayName(Gu.DesignTensionOnTensionDividedBolt), DoubleExtension.ToSmartString<double>(V_sf, DataType.FORCE, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(V_df, DataType.FORCE, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(T_f, DataType.FORCE, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(T_df, DataType.FORCE, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.DOUBLE) };
-                EqEquation.AddEquationToLog(@"{6} = {7} * (({8}/{9}){1}2{1} + ({10}/{11}){1}2{1}) = {7} * (({12}/{13}){1}2{1} + ({14}/{15}){1}2{1}) = {5}{16}{5}", Parameters, "Cl. 10.4.6", EQuationPriority.NORMAL);
+                EqEquation.AddEquationToLog(@"{6} = {7} * (({8}/{9}){1}2{1} + ({10}/{11}){1}2{1}) = {7} * (({12}/{13}){1}2{1} + ({14}/{15}){1}2{1}) = {5}{16}{5}", Parameters, "Cl. 10.4.6", EQuationPriority.Medium);
             }
             else
             {
                 string[] Parameters = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Gu.UtilisationRatio), Nomenclature.DisplayName(Gu.DesignShearCapacityOfBolt), Nomenclature.DisplayName(Gu.DesignTensionCapacityOfBolt), Nomenclature.DisplayName(Gu.DesignShearOnTensionDividedBolt), Nomenclature.DisplayName(Gu.DesignTensionOnTensionDividedBolt), DoubleExtension.ToSmartString<double>(V_sf, DataType.FORCE, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(V_df, DataType.FORCE, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(T_f, DataType.FORCE, "{2}[", "]{2}"), DoubleExtension.ToSmartString<double>(T_df, DataType.FORCE, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.DOUBLE) };
-                EqEquation.AddEquationToLog(@"{6} = ({7}/{8}){1}2{1} + ({9}/{10}){1}2{1} = ({11}/{12}){1}2{1} + ({13}/{14}){1}2{1} = {5}{15}{5}", Parameters, "Cl. 10.4.6", EQuationPriority.NORMAL);
+                EqEquation.AddEquationToLog(@"{6} = ({7}/{8}){1}2{1} + ({9}/{10}){1}2{1} = ({11}/{12}){1}2{1} + ({13}/{14}){1}2{1} = {5}{15}{5}", Parameters, "Cl. 10.4.6", EQuationPriority.Medium);
             }
         }
 

@@ -51,7 +51,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{5}" + //Break - Main equation
                                  "{12}" + //Result
                                  "{5}",  //Break
-                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(300), TimesFactor.ToSmartString(), Commons.Nomenclature.DisplayName(317), Commons.Nomenclature.DisplayName(151), T_nf.ToSmartString(DataType.Load, "{2}[", "]{2}"), gamma_mf.ToSmartString(), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
+                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(300), TimesFactor.ToSmartString(), Nomenclature.DisplayName(317), Nomenclature.DisplayName(151), T_nf.ToSmartString(DataType.Load, "{2}[", "]{2}"), gamma_mf.ToSmartString(), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
                                  "Cl. 10.3.5", EQuationPriority.Hide);
             }
             else //No times factor
@@ -69,7 +69,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{5}" + //Break - Main equation
                                  "{11}" + //Result
                                  "{5}",  //Break
-                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(300), Commons.Nomenclature.DisplayName(317), Commons.Nomenclature.DisplayName(151), T_nf.ToSmartString(DataType.Load, "{2}[", "]{2}"), gamma_mf.ToSmartString(), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
+                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(300), Nomenclature.DisplayName(317), Nomenclature.DisplayName(151), T_nf.ToSmartString(DataType.Load, "{2}[", "]{2}"), gamma_mf.ToSmartString(), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
                                  "Cl. 10.3.5", EQuationPriority.Hide);
             }
         }

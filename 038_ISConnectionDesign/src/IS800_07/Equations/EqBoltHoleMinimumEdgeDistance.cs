@@ -32,7 +32,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                              "{5}" + //Break - Condition
                              "{8}" + //Result
                              "{5}",  //Break
-                             new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(293), ShearedEdges.ToString(), Convert.ToString(Result) });
+                             new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(293), ShearedEdges.ToString(), Convert.ToString(Result) });
         }
 
         //2: "~*s~" - List Separator
@@ -74,7 +74,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{5}" + //Break - Main equation
                                  "{10}" + //Result
                                  "{5}",  //Break
-                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(99), TimesFactor.ToSmartString(), Commons.Nomenclature.DisplayName(76), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
+                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(99), TimesFactor.ToSmartString(), Nomenclature.DisplayName(76), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                  "Cl. 10.2.4.2");
             }
             else //No times factor
@@ -94,7 +94,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{5}" + //Break - Main equation
                                  "{9}" + //Result
                                  "{5}",  //Break
-                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(99), Commons.Nomenclature.DisplayName(76), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
+                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(99), Nomenclature.DisplayName(76), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                  "Cl. 10.2.4.2");
             }
         }
@@ -134,7 +134,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{5}" + //Break - Main equation
                                  "{10}" + //Result
                                  "{5}",  //Break
-                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(99), TimesFactor.ToSmartString(), Commons.Nomenclature.DisplayName(76), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
+                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(99), TimesFactor.ToSmartString(), Nomenclature.DisplayName(76), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                  "Cl. 10.2.4.2");
             }
             else //No times factor
@@ -152,7 +152,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{5}" + //Break - Main equation
                                  "{9}" + //Result
                                  "{5}",  //Break
-                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(99), Commons.Nomenclature.DisplayName(76), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
+                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(99), Nomenclature.DisplayName(76), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                  "Cl. 10.2.4.2");
             }
         }

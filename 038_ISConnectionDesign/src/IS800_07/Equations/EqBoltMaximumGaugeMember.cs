@@ -82,7 +82,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{5}" + //Break - Main equation
                                  "{10}" + //Result
                                  "{5}",  //Break
-                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(267), TimesFactor.ToSmartString(), Commons.Nomenclature.DisplayName(294), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
+                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(267), TimesFactor.ToSmartString(), Nomenclature.DisplayName(294), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                  "Cl. 10.2.3.3");
             }
             else //No times factor
@@ -128,7 +128,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{5}" + //Break
                                  "{9}" + //Result
                                  "{5}",  //Break
-                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(267), Commons.Nomenclature.DisplayName(294), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
+                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(267), Nomenclature.DisplayName(294), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                  "Cl. 10.2.3.3");
             }
         }

@@ -51,7 +51,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{5}" + //Break - Main equation
                                  "{12}" + //Result
                                  "{5}",  //Break
-                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(116), TimesFactor.ToSmartString(), Commons.Nomenclature.DisplayName(13), Commons.Nomenclature.DisplayName(117), A_nb.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_o.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
+                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(116), TimesFactor.ToSmartString(), Nomenclature.DisplayName(13), Nomenclature.DisplayName(117), A_nb.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_o.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
                                  "Cl. 10.4.3");
             }
             else //No times factor
@@ -69,7 +69,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{5}" + //Break - Main equation
                                  "{11}" + //Result
                                  "{5}",  //Break
-                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(116), Commons.Nomenclature.DisplayName(13), Commons.Nomenclature.DisplayName(117), A_nb.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_o.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
+                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(116), Nomenclature.DisplayName(13), Nomenclature.DisplayName(117), A_nb.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_o.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
                                  "Cl. 10.4.3");
             }
         }

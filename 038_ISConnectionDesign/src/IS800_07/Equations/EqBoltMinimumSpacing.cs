@@ -48,7 +48,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{5}" + //Break - Main equation
                                  "{10}" + //Result
                                  "{5}",  //Break
-                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(268), TimesFactor.ToSmartString(), Commons.Nomenclature.DisplayName(72), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") });
+                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(268), TimesFactor.ToSmartString(), Nomenclature.DisplayName(72), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") });
             }
             else //No times factor
             {
@@ -65,7 +65,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{5}" + //Break - Main equation
                                  "{9}" + //Result
                                  "{5}",  //Break
-                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Commons.Nomenclature.DisplayName(268), Commons.Nomenclature.DisplayName(72), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") });
+                                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(268), Nomenclature.DisplayName(72), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") });
             }
         }
 

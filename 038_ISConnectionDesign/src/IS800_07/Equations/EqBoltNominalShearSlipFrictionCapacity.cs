@@ -1,6 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Loggers;
 using General.Core;
 
 namespace ISConnectionDesign.IS800_07.Equations

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Loggers;
 using General.Core;
 
 namespace ISConnectionDesign.IS800_07.Equations

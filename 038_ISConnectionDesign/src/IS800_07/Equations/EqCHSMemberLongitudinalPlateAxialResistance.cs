@@ -4,9 +4,6 @@ using System.Xml.Serialization;
 using System.Drawing.Design;
 using General.Core;
 using General;
-using General.ReportGenerator;
-using General.UnitConversion.UnitSelector;
-using General.UnitConversion;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Drawing;
@@ -46,7 +43,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             DoubleExtension.ToSmartString(t_w, DataType.SignificantDigits6, "{2}[", "]{2}"),
                             DoubleExtension.ToSmartString(eta, DataType.Numeric0_09),
                             DoubleExtension.ToSmartString(gamma_m0, DataType.Numeric0_09),
-                            DoubleExtension.ToSmartString(Result, DataType.ResultantForce, "{2}[", "]{2}")} ,"SCI P358 p.135",EQuationPriority.Normal);
+                            DoubleExtension.ToSmartString(Result, DataType.ResultantForce, "{2}[", "]{2}")} ,"SCI P358 p.135",EQuationPriority.Medium);
 
             }
             else
@@ -71,7 +68,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             DoubleExtension.ToSmartString(t_w, DataType.SignificantDigits6, "{2}[", "]{2}"),
                             DoubleExtension.ToSmartString(eta, DataType.Numeric0_09),
                             DoubleExtension.ToSmartString(gamma_m0, DataType.Numeric0_09),
-                            DoubleExtension.ToSmartString(Result, DataType.ResultantForce, "{2}[", "]{2}")} ,"SCI P358 p.135",EQuationPriority.Normal);
+                            DoubleExtension.ToSmartString(Result, DataType.ResultantForce, "{2}[", "]{2}")} ,"SCI P358 p.135",EQuationPriority.Medium);
             }
         }
         /// <summary>

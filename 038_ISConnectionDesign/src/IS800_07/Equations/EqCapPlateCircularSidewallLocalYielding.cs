@@ -58,7 +58,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                                                 },
                                                                 "AISC 360 Chap. K",
-                                                                EQuationPriority.HighPriority);
+                                                                EQuationPriority.High);
             }
             else
             {
@@ -87,7 +87,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                                                 },
                                                                 "AISC 360 Chap. K",
-                                                                EQuationPriority.HighPriority);
+                                                                EQuationPriority.High);
             }
         }
         #endregion

@@ -43,7 +43,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                 Convert.ToString(Result)
                                                             },
                                                             "",
-                                                            EQuationPriority.HighPriority);
+                                                            EQuationPriority.High);
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                                                 },
                                                                 "AISC 360 Chap. K",
-                                                                EQuationPriority.HighPriority);
+                                                                EQuationPriority.High);
             }
             else
             {
@@ -107,7 +107,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                                                 },
                                                                 "AISC 360 Chap. K",
-                                                                EQuationPriority.HighPriority);
+                                                                EQuationPriority.High);
             }
         }
         /// <summary>
@@ -138,7 +138,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                                                 },
                                                                 "AISC 360 Chap. K",
-                                                                EQuationPriority.HighPriority);
+                                                                EQuationPriority.High);
             }
             else
             {
@@ -161,7 +161,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                                                 },
                                                                 "AISC 360 Chap. K",
-                                                                EQuationPriority.HighPriority);
+                                                                EQuationPriority.High);
             }
         }
         #endregion

@@ -41,7 +41,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                     Result.ToSmartString(DataType.Distance_ST, "{2}[", "]{2}")
                                                                 },
                                                                 "[EC3-8] Tables 6.4, 6.5",
-                                                                EQuationPriority.NormalPriority);
+                                                                EQuationPriority.Medium);
             }
             else
             {
@@ -62,7 +62,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                     Result.ToSmartString(DataType.Distance_ST, "{2}[", "]{2}")
                                                                 },
                                                                 "[EC3-8] Tables 6.4, 6.5",
-                                                                EQuationPriority.NormalPriority);
+                                                                EQuationPriority.Medium);
             }
 
         }

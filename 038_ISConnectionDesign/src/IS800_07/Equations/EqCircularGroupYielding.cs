@@ -43,7 +43,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                     Result.ToSmartString(DataType.Distance_ST, "{2}[", "]{2}")
                                                                 },
                                                                 "[EC3-8] Table 6.6",
-                                                                EQuationPriority.NormalPriority);
+                                                                EQuationPriority.Medium);
             }
             else
             {
@@ -64,7 +64,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                     Result.ToSmartString(DataType.Distance_ST, "{2}[", "]{2}")
                                                                 },
                                                                 "[EC3-8] Table 6.6",
-                                                                EQuationPriority.NormalPriority);
+                                                                EQuationPriority.Medium);
             }
         }
         #endregion

@@ -42,7 +42,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                     Result.ToSmartString(DataType.Distance_ST, "{2}[", "]{2}")
                                                                 },
                                                                 "[EC3-8] Table 6.4, 6.5",
-                                                                EQuationPriority.NormalPriority);
+                                                                EQuationPriority.Medium);
             }
             else
             {
@@ -63,7 +63,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                     Result.ToSmartString(DataType.Distance_ST, "{2}[", "]{2}")
                                                                 },
                                                                 "[EC3-8] Table 6.4, 6.5",
-                                                                EQuationPriority.NormalPriority);
+                                                                EQuationPriority.Medium);
             }
         }
         #endregion

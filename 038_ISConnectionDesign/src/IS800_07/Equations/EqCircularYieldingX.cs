@@ -39,7 +39,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                     Result.ToSmartString(DataType.Distance_ST, "{2}[", "]{2}")
                                                                 },
                                                                 "[EC3-8] Tables 6.4, 6.5, 6.6",
-                                                                EQuationPriority.NormalPriority);
+                                                                EQuationPriority.Medium);
             }
             else
             {
@@ -58,7 +58,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                     Result.ToSmartString(DataType.Distance_ST, "{2}[", "]{2}")
                                                                 },
                                                                 "[EC3-8] Tables 6.4, 6.5, 6.6",
-                                                                EQuationPriority.NormalPriority);
+                                                                EQuationPriority.Medium);
             }
 
         }

@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using CoreRes.My.Resources;
 using General.Core;
 namespace ISConnectionDesign.IS800_07.Equations
 {

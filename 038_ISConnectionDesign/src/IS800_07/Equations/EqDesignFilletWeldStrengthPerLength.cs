@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using CoreRes.My.Resources;
 using General.Core;
 namespace ISConnectionDesign.IS800_07.Equations
 {

@@ -2,9 +2,6 @@ using ConnectionDesignFramework.Design;
 using General.Data;
 using General.DataRepository;
 using MathExtensions;
-using IS800_07_Sections = ConnectionDesignFramework.IS800_07.Section;
-using ConnectionDesignFramework.IS800_07;
-using ConnectionDesignFramework.Design.Plate;
 using General.Core;
 
 namespace ISConnectionDesign.IS800_07.Equations

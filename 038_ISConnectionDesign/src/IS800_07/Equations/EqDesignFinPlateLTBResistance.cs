@@ -2,10 +2,7 @@ using ConnectionDesignFramework.Design;
 using General.Data;
 using General.DataRepository;
 using MathExtensions;
-using IS800_07_Sections = ConnectionDesignFramework.IS800_07.Section;
 using System;
-using ConnectionDesignFramework.IS800_07;
-using ConnectionDesignFramework.Design.Plate;
 using General.Core;
 
 namespace ISConnectionDesign.IS800_07.Equations

@@ -2,7 +2,6 @@ using System;
 namespace ISConnectionDesign.IS800_07.Equations
 {
     using ConnectionDesignFramework.Design;
-    using ConnectionDesignFramework.D_Element;
     using General.Core;
     using General.Data;
     

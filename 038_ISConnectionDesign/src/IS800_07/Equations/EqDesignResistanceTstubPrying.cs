@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     General.Core.DoubleExtension.ToSmartString(F_T2Rd, General.Core.DataType.Force, "{2}[", "]{2}"),
                     General.Core.DoubleExtension.ToSmartString(F_T3Rd, General.Core.DataType.Force, "{2}[", "]{2}"),
                     General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Force, "{2}[", "]{2}")
-                }, "[EC3-8] Table 6.2", ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                }, "[EC3-8] Table 6.2", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -54,7 +54,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     General.Core.DoubleExtension.ToSmartString(F_T2Rd, General.Core.DataType.Force, "{2}[", "]{2}"),
                     General.Core.DoubleExtension.ToSmartString(F_T3Rd, General.Core.DataType.Force, "{2}[", "]{2}"),
                     General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Force, "{2}[", "]{2}")
-                }, "[EC3-8] Table 6.2", ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                }, "[EC3-8] Table 6.2", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
 

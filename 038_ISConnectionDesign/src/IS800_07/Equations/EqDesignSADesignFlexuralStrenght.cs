@@ -1,7 +1,6 @@
 namespace ISConnectionDesign.IS800_07.Equations
 {
     using ConnectionDesignFramework.Design;
-    using ConnectionDesignFramework.D_Element;
     using General.Core;
     using General.Data;
     

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Design.Logging;
 using MathExtensions;
 using General.Core;
 namespace ISConnectionDesign.IS800_07.Equations

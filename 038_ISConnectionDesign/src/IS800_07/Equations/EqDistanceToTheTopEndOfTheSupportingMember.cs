@@ -1,6 +1,5 @@
 using System.Linq;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Design.Logging;
 using MathExtensions;
 using General.Core;
 namespace ISConnectionDesign.IS800_07.Equations

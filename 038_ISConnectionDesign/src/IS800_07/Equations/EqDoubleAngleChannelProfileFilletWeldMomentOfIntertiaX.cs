@@ -28,7 +28,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                         General.Core.DoubleExtension.ToSmartString(L_wy, General.Core.DataType.Length, "{2}[", "]{2}"),
                         General.Core.DoubleExtension.ToSmartString(L_wx, General.Core.DataType.Length, "{2}[", "]{2}"),
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.MomentOfInertia, "{2}[", "]{2}")
-                    }, "", ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                    }, "", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -46,7 +46,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     General.Core.DoubleExtension.ToSmartString(L_wy, General.Core.DataType.Length, "{2}[", "]{2}"),
                     General.Core.DoubleExtension.ToSmartString(L_wx, General.Core.DataType.Length, "{2}[", "]{2}"),
                     General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.MomentOfInertia, "{2}[", "]{2}")
-                }, "", ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                }, "", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
 

@@ -26,7 +26,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     General.Core.DoubleExtension.ToSmartString(I_wxx, General.Core.DataType.MomentOfInertia, "{2}[", "]{2}"),
                     General.Core.DoubleExtension.ToSmartString(I_wyy, General.Core.DataType.MomentOfInertia, "{2}[", "]{2}"),
                     General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.MomentOfInertia, "{2}[", "]{2}")
-                }, "", ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                }, "", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     General.Core.DoubleExtension.ToSmartString(I_wxx, General.Core.DataType.MomentOfInertia, "{2}[", "]{2}"),
                     General.Core.DoubleExtension.ToSmartString(I_wyy, General.Core.DataType.MomentOfInertia, "{2}[", "]{2}"),
                     General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.MomentOfInertia, "{2}[", "]{2}")
-                }, "", ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                }, "", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
 

@@ -31,7 +31,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                         General.Core.DoubleExtension.ToSmartString(L_wx, General.Core.DataType.Length, "{2}[", "]{2}"),
                         General.Core.DoubleExtension.ToSmartString(x_cg, General.Core.DataType.Length, "{2}[", "]{2}"),
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.None)
-                    }, "", ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                    }, "", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -51,7 +51,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     General.Core.DoubleExtension.ToSmartString(L_wx, General.Core.DataType.Length, "{2}[", "]{2}"),
                     General.Core.DoubleExtension.ToSmartString(x_cg, General.Core.DataType.Length, "{2}[", "]{2}"),
                     General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.None)
-                }, "", ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                }, "", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
 

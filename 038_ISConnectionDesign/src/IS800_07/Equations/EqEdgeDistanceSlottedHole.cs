@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Design.Logging;
 using MathExtensions;
 using General.Core;
 namespace ISConnectionDesign.IS800_07.Equations

@@ -1,12 +1,8 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DxfDrawing;
 using SteelFrameConnectionElements;
 using Bentley.Structural;
 using Bentley.Structural.Units;
-using Steel = ConnectionDesignFramework.Constants.IS800_07.Material_Constants.Steel;
-using Welding =ConnectionDesignFramework.Constants.IS800_07.Construction_Constants.Welding;
-using MaterialChecks = ConnectionDesignFramework.Modules.IS800_07.MaterialChecks;
 using MathExtensions;
 
 
@@ -31,7 +27,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new[] 
                     {
                         "~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(318), TimesFactor.ToSmartString(DataType.Unitless), Nomenclature.DisplayName(72), d.ToSmartString(DataType.Length, "{2}[","]{2}"), Result.ToSmartString(DataType.Length, "{2}[","]{2}")
-                    }, 2, EQuationPriority.Normal);
+                    }, 2, EQuationPriority.Medium);
             }
             else
             {
@@ -39,7 +35,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                 new[] 
         			{
         				"~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(318), Nomenclature.DisplayName(72), d.ToSmartString(DataType.Length, "{2}[","]{2}"), Result.ToSmartString(DataType.Length, "{2}[","]{2}")
-        			}, 2, EQuationPriority.Normal);
+        			}, 2, EQuationPriority.Medium);
             }
         }
 

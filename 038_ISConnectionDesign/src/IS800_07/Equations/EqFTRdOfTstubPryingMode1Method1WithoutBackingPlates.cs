@@ -1,12 +1,5 @@
-using CodeSymbol = ISConnectionDesign.IS800_07.Codes.IS800_2007.Symbol;
-using ISConnectionDesign.IS800_07.Inputs.Member;
 using ConnectionDesignFramework.Design;
-using CodeSymbols = ISConnectionDesign.IS800_07.Codes.IS800_2007.Symbols;
-using ISConnectionDesign.IS800_07.Inputs.Member.Profile;
 using General.Core;
-using ISConnectionDesign.IS800_07.Codes.IS800_2007;
-using static ISConnectionDesign.IS800_07.Equations.FilletBackingPlateValueSet;
-using ConnectionDesignFramework.Equations;
 
 namespace ISConnectionDesign.IS800_07.Equations
 {

@@ -1,7 +1,6 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using ISConnectionDesign.AISC;
 using MathExtensions;
 using System;
 namespace ISConnectionDesign.IS800_07.Equations

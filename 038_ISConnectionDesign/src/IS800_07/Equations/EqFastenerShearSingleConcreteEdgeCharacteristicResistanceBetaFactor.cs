@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using ISConnectionDesign.AISC;
 using System;
 namespace ISConnectionDesign.IS800_07.Equations
 {

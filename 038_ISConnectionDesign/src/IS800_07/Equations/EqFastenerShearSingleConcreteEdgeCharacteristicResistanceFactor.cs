@@ -15,7 +15,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         /// </summary>
         private static void WriteConditionToLog(bool CrackedConcrete, bool Result)
         {
-            EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.CrackedConcrete), CrackedConcrete.ToString(), System.Convert.ToString( Result)}, "", CFEquation.EQuationPriority.HIGH);
+            EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.CrackedConcrete), CrackedConcrete.ToString(), System.Convert.ToString( Result)}, "", CFEquation.EQuationPriority.High);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double Result)
@@ -24,11 +24,11 @@ namespace ISConnectionDesign.IS800_07.Equations
             {
                 // The 1.7 printed here is literal text and must be kept equal to the constant in
                 // both CalcTrue overloads.
-                EqEquation.AddEquationToLog("{6} = {7} * (1.7) = {7} * (1.7) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k7c), General.Core.DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.NoUnit), General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.NoUnit)}, "[EC2-4] Cl. 7.2.1.6", CFEquation.EQuationPriority.HIGH);
+                EqEquation.AddEquationToLog("{6} = {7} * (1.7) = {7} * (1.7) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k7c), General.Core.DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.NoUnit), General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.NoUnit)}, "[EC2-4] Cl. 7.2.1.6", CFEquation.EQuationPriority.High);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = 1.7", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k7c)}, "[EC2-4] Cl. 7.2.1.6", CFEquation.EQuationPriority.HIGH);
+                EqEquation.AddEquationToLog("{6} = 1.7", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k7c)}, "[EC2-4] Cl. 7.2.1.6", CFEquation.EQuationPriority.High);
             }
         }
 
@@ -38,11 +38,11 @@ namespace ISConnectionDesign.IS800_07.Equations
             {
                 // The 2.4 printed here must be kept equal to the constant in both CalcFalse
                 // overloads.
-                EqEquation.AddEquationToLog("{6} = {7} * (2.4) = {7} * (2.4) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k7c), General.Core.DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.NoUnit), General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.NoUnit)}, "[EC2-4] Cl. 7.2.1.6", CFEquation.EQuationPriority.HIGH);
+                EqEquation.AddEquationToLog("{6} = {7} * (2.4) = {7} * (2.4) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k7c), General.Core.DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.NoUnit), General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.NoUnit)}, "[EC2-4] Cl. 7.2.1.6", CFEquation.EQuationPriority.High);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = 2.4", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k7c)}, "[EC2-4] Cl. 7.2.1.6", CFEquation.EQuationPriority.HIGH);
+                EqEquation.AddEquationToLog("{6} = 2.4", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k7c)}, "[EC2-4] Cl. 7.2.1.6", CFEquation.EQuationPriority.High);
             }
         }
 

@@ -16,18 +16,18 @@ namespace ISConnectionDesign.IS800_07.Equations
         {
             // The report prints the limit as the literal "500.0 MPa". If the threshold in
             // Condition changes, this text must change with it.
-            EqEquation.AddEquationToLog("{6}>500.0 {2}[MPa]{2}{3} ® {3}{7}>500.0 {2}[MPa]{2}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.fuk), General.Core.DoubleExtension.ToSmartString(f_uk, General.Core.DataType.force_by_lengthsquare, "{2}[", "]{2}"), System.Convert.ToString( Result)}, "", CFEquation.EQuationPriority.HIGH);
+            EqEquation.AddEquationToLog("{6}>500.0 {2}[MPa]{2}{3} ® {3}{7}>500.0 {2}[MPa]{2}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.fuk), General.Core.DoubleExtension.ToSmartString(f_uk, General.Core.DataType.force_by_lengthsquare, "{2}[", "]{2}"), System.Convert.ToString( Result)}, "", CFEquation.EQuationPriority.High);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double Result)
         {
             if(EqEquation.MustApplyTimesFactor( TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * (0.5) = {7} * (0.5) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k5), General.Core.DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.NoUnit), General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.NoUnit)}, "[EC2-4] Sec. 7.2.2.3.1", CFEquation.EQuationPriority.HIGH);
+                EqEquation.AddEquationToLog("{6} = {7} * (0.5) = {7} * (0.5) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k5), General.Core.DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.NoUnit), General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.NoUnit)}, "[EC2-4] Sec. 7.2.2.3.1", CFEquation.EQuationPriority.High);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = 0.5", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k5)}, "[EC2-4] Sec. 7.2.2.3.1", CFEquation.EQuationPriority.HIGH);
+                EqEquation.AddEquationToLog("{6} = 0.5", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k5)}, "[EC2-4] Sec. 7.2.2.3.1", CFEquation.EQuationPriority.High);
             }
         }
 
@@ -35,11 +35,11 @@ namespace ISConnectionDesign.IS800_07.Equations
         {
             if(EqEquation.MustApplyTimesFactor( TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * (0.6) = {7} * (0.6) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k5), General.Core.DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.NoUnit), General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.NoUnit)}, "[EC2-4] Sec. 7.2.2.3.1", CFEquation.EQuationPriority.HIGH);
+                EqEquation.AddEquationToLog("{6} = {7} * (0.6) = {7} * (0.6) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k5), General.Core.DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.NoUnit), General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.NoUnit)}, "[EC2-4] Sec. 7.2.2.3.1", CFEquation.EQuationPriority.High);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = 0.6", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k5)}, "[EC2-4] Sec. 7.2.2.3.1", CFEquation.EQuationPriority.HIGH);
+                EqEquation.AddEquationToLog("{6} = 0.6", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", global::ISConnectionDesign.IS800_07.NomenclatureFasteners.DisplayName(NomenclatureFastenersKeys.k5)}, "[EC2-4] Sec. 7.2.2.3.1", CFEquation.EQuationPriority.High);
             }
         }
 

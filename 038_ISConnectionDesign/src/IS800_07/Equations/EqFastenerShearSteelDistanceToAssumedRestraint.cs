@@ -18,7 +18,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     TimesFactor.ToSmartString(DataType.UNITLESS_QUANTITY),
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.NominalHoleDiameter),
                     d.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "", EQuationPriority.Important);
+                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "", EQuationPriority.High);
             }
             else
             {
@@ -26,7 +26,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.Shear_Steel_DistanceToAssumedRestraint),
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.NominalHoleDiameter),
                     d.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "", EQuationPriority.Important);
+                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "", EQuationPriority.High);
             }
         }
 

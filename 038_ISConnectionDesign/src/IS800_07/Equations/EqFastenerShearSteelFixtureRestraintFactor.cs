@@ -19,7 +19,7 @@ namespace ISConnectionDesign.IS800_07.Equations
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.WeldBetweenFixtureAndFasteners),
                 FastenersWeldedToTheFixture.ToString(),
-                Convert.ToString(Result) }, "", EQuationPriority.Important);
+                Convert.ToString(Result) }, "", EQuationPriority.High);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double Result)
         {
@@ -28,12 +28,12 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = {7} * (2.0) = {7} * (2.0) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.Shear_Steel_FixtureRestrainFactor),
                     TimesFactor.ToSmartString(DataType.UNITLESS_QUANTITY),
-                    Result.ToSmartString(DataType.UNITLESS_QUANTITY) }, "[EC2-4] Sec. 6.2.2.2", EQuationPriority.Important);
+                    Result.ToSmartString(DataType.UNITLESS_QUANTITY) }, "[EC2-4] Sec. 6.2.2.2", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = 2.0", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.Shear_Steel_FixtureRestrainFactor) }, "[EC2-4] Sec. 6.2.2.2", EQuationPriority.Important);
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.Shear_Steel_FixtureRestrainFactor) }, "[EC2-4] Sec. 6.2.2.2", EQuationPriority.High);
             }
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double Result)
@@ -43,12 +43,12 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = {7} * (1.0) = {7} * (1.0) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.Shear_Steel_FixtureRestrainFactor),
                     TimesFactor.ToSmartString(DataType.UNITLESS_QUANTITY),
-                    Result.ToSmartString(DataType.UNITLESS_QUANTITY) }, "[EC2-4] Sec. 6.2.2.2", EQuationPriority.Important);
+                    Result.ToSmartString(DataType.UNITLESS_QUANTITY) }, "[EC2-4] Sec. 6.2.2.2", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = 1.0", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.Shear_Steel_FixtureRestrainFactor) }, "[EC2-4] Sec. 6.2.2.2", EQuationPriority.Important);
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.Shear_Steel_FixtureRestrainFactor) }, "[EC2-4] Sec. 6.2.2.2", EQuationPriority.High);
             }
         }
         /// <summary>

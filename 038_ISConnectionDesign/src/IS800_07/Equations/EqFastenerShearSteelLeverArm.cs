@@ -22,7 +22,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.FixturePlateThickness),
                     a_3.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
                     e_1.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "", EQuationPriority.Important);
+                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "", EQuationPriority.High);
             }
             else
             {
@@ -32,7 +32,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.FixturePlateThickness),
                     a_3.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
                     e_1.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "", EQuationPriority.Important);
+                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "", EQuationPriority.High);
             }
         }
 

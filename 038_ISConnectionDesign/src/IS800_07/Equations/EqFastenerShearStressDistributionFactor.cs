@@ -24,7 +24,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.EdgeDistanceDirection1),
                     c_2.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
                     c_1.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.UNITLESS_QUANTITY) }, "[EC2-4] Eq. 7.44", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.UNITLESS_QUANTITY) }, "[EC2-4] Eq. 7.44", EQuationPriority.Medium);
             }
             else
             {
@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.EdgeDistanceDirection1),
                     c_2.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
                     c_1.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.UNITLESS_QUANTITY) }, "[EC2-4] Eq. 7.44", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.UNITLESS_QUANTITY) }, "[EC2-4] Eq. 7.44", EQuationPriority.Medium);
             }
         }
 

@@ -21,7 +21,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.EdgeDistanceDirection1),
                 c_2Right.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
                 c_1.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
-                Convert.ToString(Result) }, "", EQuationPriority.Important);
+                Convert.ToString(Result) }, "", EQuationPriority.High);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double c_2Right, double Result)
         {
@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     TimesFactor.ToSmartString(DataType.UNITLESS_QUANTITY),
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.Shear_Steel_BlowOut_RightEdgeDistance),
                     c_2Right.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "[EC2-4] Fig. 7.7", EQuationPriority.Important);
+                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "[EC2-4] Fig. 7.7", EQuationPriority.High);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.Shear_Steel_BlowOut_RightEdgeDistance),
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.Shear_Steel_BlowOut_RightEdgeDistance),
                     c_2Right.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "[EC2-4] Fig. 7.7", EQuationPriority.Important);
+                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "[EC2-4] Fig. 7.7", EQuationPriority.High);
             }
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double c_1, double Result)
@@ -54,7 +54,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     TimesFactor.ToSmartString(DataType.UNITLESS_QUANTITY),
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.EdgeDistanceDirection1),
                     c_1.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "[EC2-4] Fig. 7.7", EQuationPriority.Important);
+                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "[EC2-4] Fig. 7.7", EQuationPriority.High);
             }
             else
             {
@@ -62,7 +62,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.Shear_Steel_BlowOut_RightEdgeDistance),
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.ValueName.EdgeDistanceDirection1),
                     c_1.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "[EC2-4] Fig. 7.7", EQuationPriority.Important);
+                    Result.ToSmartString(DataType.THICKNESS, "{2}[", "]{2}") }, "[EC2-4] Fig. 7.7", EQuationPriority.High);
             }
         }
         public static bool Condition(double c_2Right, double c_1)

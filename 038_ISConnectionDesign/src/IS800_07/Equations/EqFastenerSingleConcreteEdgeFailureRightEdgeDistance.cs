@@ -1,10 +1,6 @@
 using System;
 using General.Core;
 using General.DataRepository;
-using General.DxfDrawing;
-using General.DxfDrawing.Entities;
-using General.DxfDrawing.DataStructures.SimpleTypes;
-using Bentley.Str.Units;
 using MathExtensions;
 using SteelFrameConnectionElements.Elements;
 using ConnectionDesignFramework.Design;

@@ -4,8 +4,6 @@ using System.Linq;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
 using MathExtensions;
-using ConnectionDesignFramework.CostOptimization;
-using ConnectionDesignFramework.AdditionalClasses;
 
 namespace ISConnectionDesign.IS800_07.Equations
 {

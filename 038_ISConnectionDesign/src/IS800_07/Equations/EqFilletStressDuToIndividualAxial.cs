@@ -1,12 +1,8 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.DxfDrawing;
 using SteelFrameConnectionElements;
 using Bentley.Structural;
 using Bentley.Structural.Units;
-using Steel = ConnectionDesignFramework.Constants.IS800_07.Material_Constants.Steel;
-using Welding =ConnectionDesignFramework.Constants.IS800_07.Construction_Constants.Welding;
-using MaterialChecks = ConnectionDesignFramework.Modules.IS800_07.MaterialChecks;
 using MathExtensions;
 
 

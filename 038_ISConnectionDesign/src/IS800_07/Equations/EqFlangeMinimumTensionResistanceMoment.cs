@@ -35,7 +35,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
                     },
                     "SCI P358 p.194",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
             else
@@ -58,7 +58,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
                     },
                     "SCI P358 p.194",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
         }

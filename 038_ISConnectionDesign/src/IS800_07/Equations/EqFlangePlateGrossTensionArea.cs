@@ -35,7 +35,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Convert.ToString(Result)
                 },
                 "",
-                EQuationPriority.MEDIUM
+                EQuationPriority.Medium
                 );
         }
         /// <summary>
@@ -65,7 +65,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.AREA, "{2}[", "]{2}")
                     },
                     "SCI P358 p.188",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
             else
@@ -88,7 +88,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.AREA, "{2}[", "]{2}")
                     },
                     "SCI P358 p.188",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
         }
@@ -119,7 +119,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.AREA, "{2}[", "]{2}")
                     },
                     "SCI P358 p.188",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
             else
@@ -142,7 +142,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.AREA, "{2}[", "]{2}")
                     },
                     "SCI P358 p.188",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
         }

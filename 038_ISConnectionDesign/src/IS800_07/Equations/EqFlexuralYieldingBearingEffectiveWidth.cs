@@ -35,7 +35,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Convert.ToString(Result)
                 },
                 "",
-                EQuationPriority.MEDIUM
+                EQuationPriority.Medium
                 );
         }
         /// <summary>
@@ -67,7 +67,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.DISTANCE, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
             else
@@ -92,7 +92,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.DISTANCE, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
         }
@@ -125,7 +125,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.DISTANCE, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
             else
@@ -150,7 +150,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.DISTANCE, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
 

@@ -39,7 +39,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.UNIT_MOMENT, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
             else
@@ -62,7 +62,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.UNIT_MOMENT, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
         }

@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Convert.ToString(Result)
                 },
                 "",
-                EQuationPriority.MEDIUM
+                EQuationPriority.Medium
                 );
         }
         /// <summary>
@@ -66,7 +66,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.UNIT_MOMENT, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
             else
@@ -91,7 +91,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.UNIT_MOMENT, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
         }
@@ -124,7 +124,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.UNIT_MOMENT, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
             else
@@ -149,7 +149,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Result.ToSmartString(DataType.UNIT_MOMENT, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.MEDIUM
+                    EQuationPriority.Medium
                     );
             }
         }

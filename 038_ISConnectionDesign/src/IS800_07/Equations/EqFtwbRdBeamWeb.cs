@@ -33,7 +33,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     f_ywb.ToSmartString(General.Core.DataType.FStress, "{2}[", "]{2}"),
                     gamma_m0.ToSmartString(General.Core.DataType.Undefined),
                     Result.ToSmartString(General.Core.DataType.V15_3Accur, "{2}[", "]{2}") },
-                    "[EC3-8] Eq.6.22", EQuationPriority.Normal);
+                    "[EC3-8] Eq.6.22", EQuationPriority.Medium);
                 
             else
                 AddEquationToLog(
@@ -51,7 +51,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     f_ywb.ToSmartString(General.Core.DataType.FStress, "{2}[", "]{2}"),
                     gamma_m0.ToSmartString(General.Core.DataType.Undefined),
                     Result.ToSmartString(General.Core.DataType.V15_3Accur, "{2}[", "]{2}") },
-                    "[EC3-8] Eq.6.22", EQuationPriority.Normal);
+                    "[EC3-8] Eq.6.22", EQuationPriority.Medium);
 
         }
 

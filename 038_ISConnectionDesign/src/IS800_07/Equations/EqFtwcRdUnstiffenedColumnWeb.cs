@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     f_ywc.ToSmartString(General.Core.DataType.FStress, "{2}[", "]{2}"),
                     gamma_m0.ToSmartString(General.Core.DataType.Undefined),
                     Result.ToSmartString(General.Core.DataType.V15_3Accur, "{2}[", "]{2}") },
-                    "[EC3-8] Eq.6.15", EQuationPriority.Normal);
+                    "[EC3-8] Eq.6.15", EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = {7}*{8}*{9}*{10}/{11} = {12}*{13}*{14}*{15}/{16} = {5}{17}{5}",
@@ -53,7 +53,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     f_ywc.ToSmartString(General.Core.DataType.FStress, "{2}[", "]{2}"),
                     gamma_m0.ToSmartString(General.Core.DataType.Undefined),
                     Result.ToSmartString(General.Core.DataType.V15_3Accur, "{2}[", "]{2}") },
-                    "[EC3-8] Eq.6.15", EQuationPriority.Normal);
+                    "[EC3-8] Eq.6.15", EQuationPriority.Medium);
 
         }
 

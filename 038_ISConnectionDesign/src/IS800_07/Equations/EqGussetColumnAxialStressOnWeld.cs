@@ -21,17 +21,17 @@ namespace ISConnectionDesign.IS800_07.Equations
                 // every later index is one higher than in the plain branch.
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBracing.DisplayName(EqNomenclature.Symbol.fa),
-                    TimesFactor.ToSmartString(), NomenclatureBracing.DisplayName(EqNomenclature.Symbol.V_c),
-                    NomenclatureBracing.DisplayName(EqNomenclature.Symbol.l), V_c.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"),
+                    NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.fa),
+                    TimesFactor.ToSmartString(), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.V_c),
+                    NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.l), V_c.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"),
                     l.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, 5, EQuationPriority.Medium);
             }
             else
             AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBracing.DisplayName(EqNomenclature.Symbol.fa),
-                    NomenclatureBracing.DisplayName(EqNomenclature.Symbol.V_c),
-                    NomenclatureBracing.DisplayName(EqNomenclature.Symbol.l), V_c.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"),
+                    NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.fa),
+                    NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.V_c),
+                    NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.l), V_c.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"),
                     l.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, 5, EQuationPriority.Medium);
         }
 

@@ -21,17 +21,17 @@ namespace ISConnectionDesign.IS800_07.Equations
                 // 6 and shift by one when the factor is shown.
                 AddEquationToLog("{6} = {7} * ({8}/({9}{1}2{1}/6)) = {7} * ({10}/({11}{1}2{1}/6)) = {5}{12}{5}",
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.fb),
-                        TimesFactor.ToSmartString(), NomenclatureBracing.DisplayName(EqNomenclature.Symbol.M_cg),
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.l), M_cg.ToSmartString(DataType.TorqueOrMoment_mtf, "{2}[", "]{2}"),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.fb),
+                        TimesFactor.ToSmartString(), NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.M_cg),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.l), M_cg.ToSmartString(DataType.TorqueOrMoment_mtf, "{2}[", "]{2}"),
                         l.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, 5, EQuationPriority.Medium);
             }
             else 
                 AddEquationToLog("{6} = {7}/({8}{1}2{1}/6) = {9}/({10}{1}2{1}/6) = {5}{11}{5}",
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.fb),
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.M_cg),
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.l), M_cg.ToSmartString(DataType.TorqueOrMoment_mtf, "{2}[", "]{2}"),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.fb),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.M_cg),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.l), M_cg.ToSmartString(DataType.TorqueOrMoment_mtf, "{2}[", "]{2}"),
                         l.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, 5, EQuationPriority.Medium);
         }
 

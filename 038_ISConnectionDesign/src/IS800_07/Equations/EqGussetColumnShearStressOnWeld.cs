@@ -20,17 +20,17 @@ namespace ISConnectionDesign.IS800_07.Equations
                 // carries one extra value, the factor at {7}.
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBracing.DisplayName(EqNomenclature.Symbol.qa),
-                    TimesFactor.ToSmartString(),NomenclatureBracing.DisplayName(EqNomenclature.Symbol.H_c),
-                    NomenclatureBracing.DisplayName(EqNomenclature.Symbol.l), H_c.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"),
+                    NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.qa),
+                    TimesFactor.ToSmartString(),NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.H_c),
+                    NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.l), H_c.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"),
                     l.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, 5, EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.qa),
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.H_c),
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.l), H_c.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.qa),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.H_c),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.l), H_c.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"),
                         l.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, 5, EQuationPriority.Medium);
         }
 

@@ -21,20 +21,20 @@ namespace ISConnectionDesign.IS800_07.Equations
                 // brackets the exponent 2. The values start at index 6.
                 AddEquationToLog("{6} = {7} * ({8}/({9}*{10}{1}2{1}/6)) = {7} * ({11}/({12}*{13}{1}2{1}/6)) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBracing.DisplayName(EqNomenclature.Symbol.fb_p),
-                    TimesFactor.ToSmartString(),NomenclatureBracing.DisplayName(EqNomenclature.Symbol.M_b),
-                    NomenclatureBracing.DisplayName(EqNomenclature.Symbol.t_p),
-                    NomenclatureBracing.DisplayName(EqNomenclature.Symbol.l), M_b.ToSmartString(DataType.TorqueOrMoment_mtf, "{2}[", "]{2}"),
+                    NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.fb_p),
+                    TimesFactor.ToSmartString(),NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.M_b),
+                    NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.t_p),
+                    NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.l), M_b.ToSmartString(DataType.TorqueOrMoment_mtf, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
                     l.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress_MPa, "{2}[", "]{2}") }, 5, EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = {7}/({8}*{9}{1}2{1}/6) = {10}/({11}*{12}{1}2{1}/6) = {5}{13}{5}",
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.fb_p),
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.M_b),
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.t_p),
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.l), M_b.ToSmartString(DataType.TorqueOrMoment_mtf, "{2}[", "]{2}"),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.fb_p),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.M_b),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.t_p),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.l), M_b.ToSmartString(DataType.TorqueOrMoment_mtf, "{2}[", "]{2}"),
                         t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
                         l.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress_MPa, "{2}[", "]{2}") }, 5, EQuationPriority.Medium);
         }

@@ -20,20 +20,20 @@ namespace ISConnectionDesign.IS800_07.Equations
                 // more value than the plain one because the factor sits at {7}.
                 AddEquationToLog("{6} = {7} * ({8}/({9}*{10})) = {7} * ({11}/({12}*{13})) = {5}{14}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBracing.DisplayName(EqNomenclature.Symbol.qa_p),
-                    TimesFactor.ToSmartString(),NomenclatureBracing.DisplayName(EqNomenclature.Symbol.H_b),
-                    NomenclatureBracing.DisplayName(EqNomenclature.Symbol.t_p),
-                    NomenclatureBracing.DisplayName(EqNomenclature.Symbol.l), H_b.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"),
+                    NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.qa_p),
+                    TimesFactor.ToSmartString(),NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.H_b),
+                    NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.t_p),
+                    NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.l), H_b.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
                     l.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress_MPa, "{2}[", "]{2}") }, 5, EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = {7}/({8}*{9}) = {10}/({11}*{12}) = {5}{13}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.qa_p),
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.H_b),
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.t_p),
-                        NomenclatureBracing.DisplayName(EqNomenclature.Symbol.l), H_b.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.qa_p),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.H_b),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.t_p),
+                        NomenclatureBracing.DisplayName(NomenclatureBracing.Symbol.l), H_b.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"),
                         t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
                         l.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress_MPa, "{2}[", "]{2}") }, 5, EQuationPriority.Medium);
         }

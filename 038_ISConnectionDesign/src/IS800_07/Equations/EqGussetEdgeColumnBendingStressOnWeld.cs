@@ -21,11 +21,11 @@ namespace ISConnectionDesign.IS800_07.Equations
 			{
 				// The first six array entries fill {0} to {5}. Symbol names and values start at
 				// {6}, so entries must stay in placeholder order.
-				EqEquation.AddEquationToLog("{6} = {7} * ({8}/({9}*{10}{1}2{1}/6)) = {7} * ({11}/({12}*{13}{1}2{1}/6)) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(0x26), TimesFactor.ToSmartString(DataType.SINGLE), NomenclatureBracing.DisplayName(0x45), NomenclatureBracing.DisplayName(0x5c), NomenclatureBracing.DisplayName(0x37), M_cg.ToSmartString(DataType.INT, "{2}[", "]{2}"), t_p.ToSmartString(DataType.LONG, "{2}[", "]{2}"), l.ToSmartString(DataType.LONG, "{2}[", "]{2}"), Result.ToSmartString(DataType.DOUBLE, "{2}[", "]{2}") }, 5, EQuationPriority.MEDIUM);
+				EqEquation.AddEquationToLog("{6} = {7} * ({8}/({9}*{10}{1}2{1}/6)) = {7} * ({11}/({12}*{13}{1}2{1}/6)) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(0x26), TimesFactor.ToSmartString(DataType.SINGLE), NomenclatureBracing.DisplayName(0x45), NomenclatureBracing.DisplayName(0x5c), NomenclatureBracing.DisplayName(0x37), M_cg.ToSmartString(DataType.INT, "{2}[", "]{2}"), t_p.ToSmartString(DataType.LONG, "{2}[", "]{2}"), l.ToSmartString(DataType.LONG, "{2}[", "]{2}"), Result.ToSmartString(DataType.DOUBLE, "{2}[", "]{2}") }, 5, EQuationPriority.Medium);
 			}
 			else
 			{
-				EqEquation.AddEquationToLog("{6} = {7}/({8}*{9}{1}2{1}/6) = {10}/({11}*{12}{1}2{1}/6) = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(0x26), NomenclatureBracing.DisplayName(0x45), NomenclatureBracing.DisplayName(0x5c), NomenclatureBracing.DisplayName(0x37), M_cg.ToSmartString(DataType.INT, "{2}[", "]{2}"), t_p.ToSmartString(DataType.LONG, "{2}[", "]{2}"), l.ToSmartString(DataType.LONG, "{2}[", "]{2}"), Result.ToSmartString(DataType.DOUBLE, "{2}[", "]{2}") }, 5, EQuationPriority.MEDIUM);
+				EqEquation.AddEquationToLog("{6} = {7}/({8}*{9}{1}2{1}/6) = {10}/({11}*{12}{1}2{1}/6) = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(0x26), NomenclatureBracing.DisplayName(0x45), NomenclatureBracing.DisplayName(0x5c), NomenclatureBracing.DisplayName(0x37), M_cg.ToSmartString(DataType.INT, "{2}[", "]{2}"), t_p.ToSmartString(DataType.LONG, "{2}[", "]{2}"), l.ToSmartString(DataType.LONG, "{2}[", "]{2}"), Result.ToSmartString(DataType.DOUBLE, "{2}[", "]{2}") }, 5, EQuationPriority.Medium);
 			}
 		}
 

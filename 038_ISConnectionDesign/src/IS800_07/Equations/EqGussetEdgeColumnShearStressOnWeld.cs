@@ -19,11 +19,11 @@ namespace ISConnectionDesign.IS800_07.Equations
 			{
 				// V_c is formatted with DataType.YOUNGS, while the bending step formats its moment
 				// as INT. Arguments start at {6}, after the six fixed tokens.
-				EqEquation.AddEquationToLog("{6} = {7} * ({8}/({9}*{10})) = {7} * ({11}/({12}*{13})) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(0x29), TimesFactor.ToSmartString(DataType.SINGLE), NomenclatureBracing.DisplayName(100), NomenclatureBracing.DisplayName(0x5c), NomenclatureBracing.DisplayName(0x37), V_c.ToSmartString(DataType.YOUNGS, "{2}[", "]{2}"), t_p.ToSmartString(DataType.LONG, "{2}[", "]{2}"), l.ToSmartString(DataType.LONG, "{2}[", "]{2}"), Result.ToSmartString(DataType.DOUBLE, "{2}[", "]{2}") }, 5, EQuationPriority.MEDIUM);
+				EqEquation.AddEquationToLog("{6} = {7} * ({8}/({9}*{10})) = {7} * ({11}/({12}*{13})) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(0x29), TimesFactor.ToSmartString(DataType.SINGLE), NomenclatureBracing.DisplayName(100), NomenclatureBracing.DisplayName(0x5c), NomenclatureBracing.DisplayName(0x37), V_c.ToSmartString(DataType.YOUNGS, "{2}[", "]{2}"), t_p.ToSmartString(DataType.LONG, "{2}[", "]{2}"), l.ToSmartString(DataType.LONG, "{2}[", "]{2}"), Result.ToSmartString(DataType.DOUBLE, "{2}[", "]{2}") }, 5, EQuationPriority.Medium);
 			}
 			else
 			{
-				EqEquation.AddEquationToLog("{6} = {7}/({8}*{9}) = {10}/({11}*{12}) = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(0x29), NomenclatureBracing.DisplayName(100), NomenclatureBracing.DisplayName(0x5c), NomenclatureBracing.DisplayName(0x37), V_c.ToSmartString(DataType.YOUNGS, "{2}[", "]{2}"), t_p.ToSmartString(DataType.LONG, "{2}[", "]{2}"), l.ToSmartString(DataType.LONG, "{2}[", "]{2}"), Result.ToSmartString(DataType.DOUBLE, "{2}[", "]{2}") }, 5, EQuationPriority.MEDIUM);
+				EqEquation.AddEquationToLog("{6} = {7}/({8}*{9}) = {10}/({11}*{12}) = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(0x29), NomenclatureBracing.DisplayName(100), NomenclatureBracing.DisplayName(0x5c), NomenclatureBracing.DisplayName(0x37), V_c.ToSmartString(DataType.YOUNGS, "{2}[", "]{2}"), t_p.ToSmartString(DataType.LONG, "{2}[", "]{2}"), l.ToSmartString(DataType.LONG, "{2}[", "]{2}"), Result.ToSmartString(DataType.DOUBLE, "{2}[", "]{2}") }, 5, EQuationPriority.Medium);
 			}
 		}
 

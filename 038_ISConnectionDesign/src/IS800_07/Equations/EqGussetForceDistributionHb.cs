@@ -18,11 +18,11 @@ namespace ISConnectionDesign.IS800_07.Equations
 			if (EqEquation.MustApplyTimesFactor(TimesFactor))
 			{
 				// This step passes 4 and HIGH, where the weld stress steps pass 5 and MEDIUM.
-				EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracingLoads.DisplayName(14), TimesFactor.ToSmartString(DataType.SINGLE), NomenclatureBracingLoads.DisplayName(0x19), NomenclatureBracingLoads.DisplayName(0), NomenclatureBracingLoads.DisplayName(0x1a), N.ToSmartString(DataType.YOUNGS, "{2}[", "]{2}"), alpha_UFM.ToSmartString(DataType.LONG, "{2}[", "]{2}"), r_UFM.ToSmartString(DataType.LONG, "{2}[", "]{2}"), Result.ToSmartString(DataType.YOUNGS, "{2}[", "]{2}") }, 4, EQuationPriority.HIGH);
+				EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracingLoads.DisplayName(14), TimesFactor.ToSmartString(DataType.SINGLE), NomenclatureBracingLoads.DisplayName(0x19), NomenclatureBracingLoads.DisplayName(0), NomenclatureBracingLoads.DisplayName(0x1a), N.ToSmartString(DataType.YOUNGS, "{2}[", "]{2}"), alpha_UFM.ToSmartString(DataType.LONG, "{2}[", "]{2}"), r_UFM.ToSmartString(DataType.LONG, "{2}[", "]{2}"), Result.ToSmartString(DataType.YOUNGS, "{2}[", "]{2}") }, 4, EQuationPriority.High);
 			}
 			else
 			{
-				EqEquation.AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracingLoads.DisplayName(14), NomenclatureBracingLoads.DisplayName(0x19), NomenclatureBracingLoads.DisplayName(0), NomenclatureBracingLoads.DisplayName(0x1a), N.ToSmartString(DataType.YOUNGS, "{2}[", "]{2}"), alpha_UFM.ToSmartString(DataType.LONG, "{2}[", "]{2}"), r_UFM.ToSmartString(DataType.LONG, "{2}[", "]{2}"), Result.ToSmartString(DataType.YOUNGS, "{2}[", "]{2}") }, 4, EQuationPriority.HIGH);
+				EqEquation.AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracingLoads.DisplayName(14), NomenclatureBracingLoads.DisplayName(0x19), NomenclatureBracingLoads.DisplayName(0), NomenclatureBracingLoads.DisplayName(0x1a), N.ToSmartString(DataType.YOUNGS, "{2}[", "]{2}"), alpha_UFM.ToSmartString(DataType.LONG, "{2}[", "]{2}"), r_UFM.ToSmartString(DataType.LONG, "{2}[", "]{2}"), Result.ToSmartString(DataType.YOUNGS, "{2}[", "]{2}") }, 4, EQuationPriority.High);
 			}
 		}
 

@@ -2,7 +2,6 @@ namespace ISConnectionDesign.IS800_07.Equations
 {
     using ConnectionDesignFramework.Design;
     using General.Core;
-    using SteelDesign.Graphics;
 
     /// <summary>
     /// Dispersion length of a gusset plate. It is the plate's own length plus the column and beam

@@ -2,7 +2,6 @@ namespace ISConnectionDesign.IS800_07.Equations
 {
     using ConnectionDesignFramework.Design;
     using General.Core;
-    using SteelDesign.Graphics;
     using System;
 
     /// <summary>

@@ -3,7 +3,6 @@ namespace ISConnectionDesign.IS800_07.Equations
     using ConnectionDesignFramework.Design;
     using MathExtensions;
     using General.Core;
-    using SteelDesign.Graphics;
     using System;
 
     /// <summary>

@@ -2,7 +2,6 @@ namespace ISConnectionDesign.IS800_07.Equations
 {
     using ConnectionDesignFramework.Design;
     using General.Core;
-    using SteelDesign.Graphics;
 
     /// <summary>
     /// Net area of a hollow brace with slots. Each slot removes a strip as wide as the plate

@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.w), NomenclatureMEP.DisplayName(NomenclatureMEP.P.t_wc),
 								w.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "SCI P398 p.29",
-					priority: EQuationPriority.Normal
+					priority: EQuationPriority.Medium
 				);
 			else
 				AddEquationToLog(
@@ -43,7 +43,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.w), NomenclatureMEP.DisplayName(NomenclatureMEP.P.t_wc),
 								w.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "SCI P398 p.29",
-					priority: EQuationPriority.Normal
+					priority: EQuationPriority.Medium
 				);
 
 		}

@@ -27,7 +27,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								timesFactor.ToSmartString(DataType.Number), Nomenclature.DisplayName(Nomenclature.P.b_sg),
 								b_sg.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "SCI P398 p.31",
-					priority: EQuationPriority.Normal
+					priority: EQuationPriority.Medium
 				);
 			else
 				AddEquationToLog(
@@ -36,7 +36,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								Nomenclature.DisplayName(Nomenclature.P.b_sg),
 								b_sg.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "SCI P398 p.31",
-					priority: EQuationPriority.Normal
+					priority: EQuationPriority.Medium
 				);
 
 		}

@@ -28,7 +28,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								Nomenclature.DisplayName(Nomenclature.P.b_c), Nomenclature.DisplayName(Nomenclature.P.t_wc),
 								b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "SCI P398 p.29",
-					priority: EQuationPriority.Normal
+					priority: EQuationPriority.Medium
 				);
 			else
 				AddEquationToLog(
@@ -37,7 +37,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								Nomenclature.DisplayName(Nomenclature.P.b_c), Nomenclature.DisplayName(Nomenclature.P.t_wc),
 								b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "SCI P398 p.29",
-					priority: EQuationPriority.Normal
+					priority: EQuationPriority.Medium
 				);
 		}
 

@@ -31,7 +31,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								P_momentAngle.ToSmartString(DataType.Force, "{2}[", "]{2}"), g_lastBolts.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								t_a.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },
 					decimals: 2,
-					priority: EQuationPriority.Normal
+					priority: EQuationPriority.Medium
 				);
 			else
 				AddEquationToLog(
@@ -41,7 +41,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								P_momentAngle.ToSmartString(DataType.Force, "{2}[", "]{2}"), g_lastBolts.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								t_a.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },
 					decimals: 2,
-					priority: EQuationPriority.Normal
+					priority: EQuationPriority.Medium
 				);
 		}
 

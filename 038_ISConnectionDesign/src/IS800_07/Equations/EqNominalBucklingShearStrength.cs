@@ -30,7 +30,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								Nomenclature.DisplayName(Nomenclature.P.A_v), Nomenclature.DisplayName(Nomenclature.P.tau_b),
 								A_v.ToSmartString(DataType.Area, "{2}[", "]{2}"), tau_b.ToSmartString(DataType.Stress, "{2}[", "]{2}"), result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					referenceName: "Cl. 8.4.2.2(a)",
-					priority: EQuationPriority.Normal
+					priority: EQuationPriority.Medium
 				);
 			else
 				AddEquationToLog(
@@ -39,7 +39,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								Nomenclature.DisplayName(Nomenclature.P.A_v), Nomenclature.DisplayName(Nomenclature.P.tau_b),
 								A_v.ToSmartString(DataType.Area, "{2}[", "]{2}"), tau_b.ToSmartString(DataType.Stress, "{2}[", "]{2}"), result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					referenceName: "Cl. 8.4.2.2(a)",
-					priority: EQuationPriority.Normal
+					priority: EQuationPriority.Medium
 				);
 		}
 

@@ -28,14 +28,14 @@ namespace ISConnectionDesign.IS800_07.Equations
 				AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", 
 					new string[]	{	"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 			Nomenclature.DisplayName(221),		TimesFactor.ToSmartString(DataType.Factor), 			Nomenclature.DisplayName(361),		Nomenclature.DisplayName(109),		W_el.ToSmartString(DataType.VolumeSqauringConvertable, "{2}[", "]{2}"), 			f_bd.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 			Result.ToSmartString(DataType.MomentPMuUnitConvertable, "{2}[", "]{2}"), 		},
 					"Cl. 8.2.2",
-					EQuationPriority.Normal);
+					EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", 
 					new string[]	{	"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 			Nomenclature.DisplayName(221),		Nomenclature.DisplayName(361),		Nomenclature.DisplayName(109),		W_el.ToSmartString(DataType.VolumeSqauringConvertable, "{2}[", "]{2}"), 			f_bd.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 			Result.ToSmartString(DataType.MomentPMuUnitConvertable, "{2}[", "]{2}"), 		},
 					"Cl. 8.2.2",
-					EQuationPriority.Normal);
+					EQuationPriority.Medium);
 			}		
 		}
 

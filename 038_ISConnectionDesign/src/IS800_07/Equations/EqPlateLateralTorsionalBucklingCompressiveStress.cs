@@ -28,14 +28,14 @@ namespace ISConnectionDesign.IS800_07.Equations
 				AddEquationToLog("{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}", 
 					new string[]	{	"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 			Nomenclature.DisplayName(109),		TimesFactor.ToSmartString(DataType.Factor), 			Nomenclature.DisplayName(213),		Nomenclature.DisplayName(134),		Nomenclature.DisplayName(148),		LTBRedFac.ToSmartString(DataType.Factor), 			f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 			gamma_m0.ToSmartString(DataType.Factor), 			Result.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 		},
 					"Cl. 8.2.2",
-					EQuationPriority.Normal);
+					EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}", 
 					new string[]	{	"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 			Nomenclature.DisplayName(109),		Nomenclature.DisplayName(213),		Nomenclature.DisplayName(134),		Nomenclature.DisplayName(148),		LTBRedFac.ToSmartString(DataType.Factor), 			f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 			gamma_m0.ToSmartString(DataType.Factor), 			Result.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 		},
 					"Cl. 8.2.2",
-					EQuationPriority.Normal);
+					EQuationPriority.Medium);
 			}		
 		}
 

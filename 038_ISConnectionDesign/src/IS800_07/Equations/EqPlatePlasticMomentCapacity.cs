@@ -29,14 +29,14 @@ namespace ISConnectionDesign.IS800_07.Equations
 				AddEquationToLog("{6} = {7} * ({8}*{9}*{10}{1}2{1}/({11}*4.0)) = {7} * ({12}*{13}*{14}{1}2{1}/({15}*4.0)) = {5}{16}{5}", 
 					new string[]	{	"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 			Nomenclature.DisplayName(230),		TimesFactor.ToSmartString(DataType.Factor), 			Nomenclature.DisplayName(134),		Nomenclature.DisplayName(360),		Nomenclature.DisplayName(294),		Nomenclature.DisplayName(148),		f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 			w.ToSmartString(DataType.Length, "{2}[", "]{2}"), 			t.ToSmartString(DataType.Length, "{2}[", "]{2}"), 			gamma_m0.ToSmartString(DataType.Factor), 			Result.ToSmartString(DataType.MomentPMuUnitConvertable, "{2}[", "]{2}"), 		},
 					2,
-					EQuationPriority.Normal);
+					EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog("{6} = {7}*{8}*{9}{1}2{1}/({10}*4.0) = {11}*{12}*{13}{1}2{1}/({14}*4.0) = {5}{15}{5}", 
 					new string[]	{	"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 			Nomenclature.DisplayName(230),		Nomenclature.DisplayName(134),		Nomenclature.DisplayName(360),		Nomenclature.DisplayName(294),		Nomenclature.DisplayName(148),		f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), 			w.ToSmartString(DataType.Length, "{2}[", "]{2}"), 			t.ToSmartString(DataType.Length, "{2}[", "]{2}"), 			gamma_m0.ToSmartString(DataType.Factor), 			Result.ToSmartString(DataType.MomentPMuUnitConvertable, "{2}[", "]{2}"), 		},
 					2,
-					EQuationPriority.Normal);
+					EQuationPriority.Medium);
 			}		
 		}
 

@@ -20,7 +20,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Nomenclature.DisplayName(93), Nomenclature.DisplayName(294),
                     (e_2).ToSmartString(DataType.Length, "{2}[", "]{2}"), (t).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (Result).ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
             else
             {
@@ -29,7 +29,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Nomenclature.DisplayName(22), Nomenclature.DisplayName(93), Nomenclature.DisplayName(294),
                     (e_2).ToSmartString(DataType.Length, "{2}[", "]{2}"), (t).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (Result).ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
         }
 

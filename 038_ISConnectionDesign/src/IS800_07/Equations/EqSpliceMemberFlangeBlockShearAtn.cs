@@ -22,7 +22,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Nomenclature.DisplayName(294), Nomenclature.DisplayName(93), Nomenclature.DisplayName(74),
                     (t).ToSmartString(DataType.Length, "{2}[", "]{2}"), (e_2).ToSmartString(DataType.Length, "{2}[", "]{2}"), (d_0).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (Result).ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
             else
             {
@@ -31,7 +31,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Nomenclature.DisplayName(23), Nomenclature.DisplayName(294), Nomenclature.DisplayName(93), Nomenclature.DisplayName(74),
                     (t).ToSmartString(DataType.Length, "{2}[", "]{2}"), (e_2).ToSmartString(DataType.Length, "{2}[", "]{2}"), (d_0).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (Result).ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
         }
 

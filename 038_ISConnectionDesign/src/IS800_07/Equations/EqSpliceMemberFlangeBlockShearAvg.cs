@@ -20,7 +20,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Nomenclature.DisplayName(244), (t).ToSmartString(DataType.Length, "{2}[", "]{2}"), (e_1).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (p_1).ToSmartString(DataType.Length, "{2}[", "]{2}"), (n_1).ToSmartString(),
                     (Result).ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
             else
             {
@@ -30,7 +30,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     (t).ToSmartString(DataType.Length, "{2}[", "]{2}"), (e_1).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (p_1).ToSmartString(DataType.Length, "{2}[", "]{2}"), (n_1).ToSmartString(),
                     (Result).ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
         }
 

@@ -23,7 +23,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     (e_1).ToSmartString(DataType.Length, "{2}[", "]{2}"), (p_1).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (d_0).ToSmartString(DataType.Length, "{2}[", "]{2}"), (n_1).ToSmartString(),
                     (Result).ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
             else
             {
@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     (t).ToSmartString(DataType.Length, "{2}[", "]{2}"), (e_1).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (p_1).ToSmartString(DataType.Length, "{2}[", "]{2}"), (d_0).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (n_1).ToSmartString(), (Result).ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
         }
 

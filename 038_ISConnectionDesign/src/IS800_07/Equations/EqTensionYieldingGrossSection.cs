@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.Data;
 
-using General.DxfDrawing;
 
 namespace ISConnectionDesign.IS800_07.Equations
 {

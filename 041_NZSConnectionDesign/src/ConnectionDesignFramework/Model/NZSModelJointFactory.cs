@@ -1,8 +1,3 @@
-using ConnectionDesignFramework.Model.GeometricTypes;
-using ConnectionDesignFramework.Model.Objects;
-using ConnectionDesignFramework.Model.Objects.Loads;
-using ConnectionDesignFramework.Model.StructuralTypes;
-using ConnectionDesignFramework.Services;
 
 namespace ConnectionDesignFramework.Model
 {

@@ -1,26 +1,14 @@
 using System;
 using System.Linq;
 
-using Database;
 
 using Bentley.GeometryNET;
 
-using Bentley.Structural.Codes;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.LoadCases;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Metalwork;
 
-using NZSConnectionDesign.NZS3404_1997.Metalwork.Bolts.Functions;
-using NZSConnectionDesign.NZS3404_1997.MemberAction.Functions;
-using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_5.Functions;
-using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_7.Functions;
-using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_8.Functions;
-using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_12.Functions;
 using Bentley.Structural.Units;
-using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_1.Functions;
-using NZSConnectionDesign.Code.NZS3404_1997.Tables1998.Table_3_1;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design
 {

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Geometry;
 using MathExtensions;
 using System;
 

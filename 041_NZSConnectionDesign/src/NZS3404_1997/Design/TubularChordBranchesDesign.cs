@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using General.Core;
-using General.DxfDrawing;
 using NZSConnectionDesign.LanguageStrings;
 using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.NZS3404_1997.Design.TubularChordBranches;

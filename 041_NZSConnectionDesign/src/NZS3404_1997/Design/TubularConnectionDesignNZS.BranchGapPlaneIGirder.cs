@@ -1,8 +1,6 @@
-using BentleyDesignMath;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;
-using NZSConnectionDesign.NZS3404_1997.Sections;
 using SteelFrameConnectionElements.Design;
 using PSectionTCA = Bentley.Structural.Info.PSectionTCA;
 using SectionTCA = Bentley.Structural.Info.SectionTCA;

@@ -1,4 +1,3 @@
-using BentleyDesignMath;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;

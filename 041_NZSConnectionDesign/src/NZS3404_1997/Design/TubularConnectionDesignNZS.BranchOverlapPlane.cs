@@ -1,11 +1,9 @@
-using BentleyDesignMath;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Reports;
 using PSectionTCA = Bentley.Structural.Info.PSectionTCA;
 using SectionTCA = Bentley.Structural.Info.SectionTCA;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.Geometry;
 using NZSConnectionDesign.Loads;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design

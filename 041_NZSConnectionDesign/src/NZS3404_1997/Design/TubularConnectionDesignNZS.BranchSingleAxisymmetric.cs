@@ -1,5 +1,4 @@
 using ConnectionDesignFramework;
-using BentleyDesignMath;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Reports;
-using BentleyDesignMath;
 using ConnectionDesignFramework;
 using SteelFrameConnectionElements;
 using NZSConnectionDesign.Loads;

@@ -3,7 +3,6 @@ using ConnectionDesignFramework;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;
 using NZSConnectionDesign.Loads;
-using BentleyDesignMath;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design
 {

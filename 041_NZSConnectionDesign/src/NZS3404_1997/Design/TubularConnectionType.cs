@@ -1,5 +1,4 @@
 using System;
-using BentleyDesignMath;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;

@@ -1,17 +1,12 @@
 using MathExtensions;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Exceptions;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Math;
 using ConnectionDesignFramework.Reports;
-using NZSConnectionDesign.Database.Welds;
-using NZSConnectionDesign.Design.Tubular;
 using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.LanguageStrings;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using NZSConnectionDesign.NZS3404_1997.Design.TubularChordBranches;
-using NZSConnectionDesign.Reports;
 using SteelFrameConnectionElements;
 using SteelTrussConnectionElements.Design;
 using System;

@@ -8,7 +8,6 @@ using SteelTrussConnectionElements.Design;
 using NZSConnectionDesign.Loads;
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Framework.Report.Elements;
 using SteelFrameConnectionElements;
 using MathExtensions;
 

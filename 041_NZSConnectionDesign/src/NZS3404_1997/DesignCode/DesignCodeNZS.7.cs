@@ -1,13 +1,7 @@
 using ConnectionDesignFramework.Database;
 using MathExtensions;
 using MathExtensions.XYZ;
-using NZSConnectionDesign.NZS3404_1997.ConnectionDesignVariables.Import;
-using NZSConnectionDesign.NZS3404_1997.Database;
 using NZSConnectionDesign.NZS3404_1997.Equations;
-using NZSConnectionDesign.NZS3404_1997.Geometry_and_Connections.BasePlateGeometry;
-using NZSConnectionDesign.NZS3404_1997.Geometry_and_Connections.BoltGeometry;
-using NZSConnectionDesign.NZS3404_1997.Geometry_and_Connections.ColumnBasePlateWeldGeometry;
-using NZSConnectionDesign.NZS3404_1997.Materials;
 using SteelFrameConnectionElements;
 using System;
 

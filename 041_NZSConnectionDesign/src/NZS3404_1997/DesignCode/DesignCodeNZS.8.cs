@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
 using MathExtensions;
 using NZSConnectionDesign.NZS3404_1997.Equations;
-using NZSConnectionDesign.NZS3404_1997.EquationsFunctions.ColumnPanelSection;
 using System;
 using SteelFrameConnectionElements;
 

@@ -1,6 +1,5 @@
 using System;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Connection.Equations;
 using ConnectionDesignFramework.Joint;
 using MathExtensions;
 using NZSConnectionDesign.NZS3404_1997.Equations;

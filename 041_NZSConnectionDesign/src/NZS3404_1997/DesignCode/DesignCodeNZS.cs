@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
-using ConnectionDesignFramework.Equations;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Framework.Codes;
-using MessageAnalyses;
 using NZSConnectionDesign.NZS3404_1997.Equations;
 using SteelFrameConnectionElements;
 

@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using ConnectionDesignFramework.Design;
-using NZSConnectionDesign.NZS3404_1997.Messages;
 using General.Core;
 using MathExtensions;
-using NZSConnectionDesign.NZS3404_1997.Messages.EPSpliceConnection;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {
@@ -56,7 +54,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   NomenclatureEPSplice.DisplayName(81), NomenclatureEPSplice.DisplayName(17), NomenclatureEPSplice.DisplayName(82),
                   n_b.ToSmartString(DataType.Unitless), k_p.ToSmartString(DataType.Unitless),
                   phi_N_tf.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-               "ASI DG24 Sec. 3.11.3", EQuationPriority.Normal);
+               "ASI DG24 Sec. 3.11.3", EQuationPriority.Medium);
          }
          else
          {
@@ -68,7 +66,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   NomenclatureEPSplice.DisplayName(81), NomenclatureEPSplice.DisplayName(17), NomenclatureEPSplice.DisplayName(82),
                   n_b.ToSmartString(DataType.Unitless), k_p.ToSmartString(DataType.Unitless),
                   phi_N_tf.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-               "ASI DG24 Sec. 3.11.3", EQuationPriority.Normal);
+               "ASI DG24 Sec. 3.11.3", EQuationPriority.Medium);
          }
       }
    }
@@ -225,7 +223,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   f_yi.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                   s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-               "SCNZ VIII.D.2", EQuationPriority.Normal);
+               "SCNZ VIII.D.2", EQuationPriority.Medium);
          }
          else
          {
@@ -238,7 +236,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   f_yi.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                   s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-               "SCNZ VIII.D.2", EQuationPriority.Normal);
+               "SCNZ VIII.D.2", EQuationPriority.Medium);
          }
       }
    }
@@ -281,7 +279,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   N_gfi.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                   d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wm.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-               "SCNZ VIII.D.2", EQuationPriority.Normal);
+               "SCNZ VIII.D.2", EQuationPriority.Medium);
          }
          else
          {
@@ -292,7 +290,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   N_gfi.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                   d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wm.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-               "SCNZ VIII.D.2", EQuationPriority.Normal);
+               "SCNZ VIII.D.2", EQuationPriority.Medium);
          }
       }
    }
@@ -336,7 +334,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   e_t.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_p.ToSmartString(DataType.Unitless),
                   s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-               "ASI DG4 Sec. 10.10.1", EQuationPriority.Normal);
+               "ASI DG4 Sec. 10.10.1", EQuationPriority.Medium);
          }
          else
          {
@@ -348,7 +346,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   e_t.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_p.ToSmartString(DataType.Unitless),
                   s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-               "ASI DG4 Sec. 10.10.1", EQuationPriority.Normal);
+               "ASI DG4 Sec. 10.10.1", EQuationPriority.Medium);
          }
       }
    }
@@ -390,7 +388,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   NomenclatureMembers.DisplayName(78), NomenclatureMembers.DisplayName(292), NomenclatureMembers.DisplayName(65),
                   e_b1.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-               "ASI DG4 Sec. 10.10.1", EQuationPriority.Normal);
+               "ASI DG4 Sec. 10.10.1", EQuationPriority.Medium);
          }
          else
          {
@@ -400,7 +398,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   NomenclatureMembers.DisplayName(78), NomenclatureMembers.DisplayName(292), NomenclatureMembers.DisplayName(65),
                   e_b1.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-               "ASI DG4 Sec. 10.10.1", EQuationPriority.Normal);
+               "ASI DG4 Sec. 10.10.1", EQuationPriority.Medium);
          }
       }
    }
@@ -442,7 +440,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   NomenclatureMembers.DisplayName(292), NomenclatureMembers.DisplayName(65),
                   s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-               "ASI DG4 Sec. 10.10.1", EQuationPriority.Normal);
+               "ASI DG4 Sec. 10.10.1", EQuationPriority.Medium);
          }
          else
          {
@@ -452,7 +450,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   NomenclatureMembers.DisplayName(292), NomenclatureMembers.DisplayName(65),
                   s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-               "ASI DG4 Sec. 10.10.1", EQuationPriority.Normal);
+               "ASI DG4 Sec. 10.10.1", EQuationPriority.Medium);
          }
       }
    }
@@ -493,7 +491,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   NomenclatureMembers.DisplayName(87), NomenclatureMembers.DisplayName(65),
                   e_t1.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-               "ASI DG4 Sec. 10.10.1", EQuationPriority.Normal);
+               "ASI DG4 Sec. 10.10.1", EQuationPriority.Medium);
          }
          else
          {
@@ -503,7 +501,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   NomenclatureMembers.DisplayName(87), NomenclatureMembers.DisplayName(65),
                   e_t1.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                   Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-               "ASI DG4 Sec. 10.10.1", EQuationPriority.Normal);
+               "ASI DG4 Sec. 10.10.1", EQuationPriority.Medium);
          }
       }
    }

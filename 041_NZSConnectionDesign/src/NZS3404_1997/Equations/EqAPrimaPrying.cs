@@ -1,6 +1,5 @@
 using MathExtensions;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.FunctionTest;
 using General.Core;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

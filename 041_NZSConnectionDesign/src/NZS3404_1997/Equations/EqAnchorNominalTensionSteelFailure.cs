@@ -43,7 +43,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                      Result.ToSmartString(DataType.Force)
                                  },
                                  "Eq. 17-6",
-                                 EQuationPriority.Normal
+                                 EQuationPriority.Medium
                 );
             }
             else
@@ -68,7 +68,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                      Result.ToSmartString(DataType.Force)
                                  },
                                  "Eq. 17-6",
-                                 EQuationPriority.Normal
+                                 EQuationPriority.Medium
                 );
             }
         }

@@ -55,7 +55,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                           Result.ToSmartString(DataType.Force)
                                                       },
                                                       "Eq. 17-17",
-                                                      EQuationPriority.Normal
+                                                      EQuationPriority.Medium
                 );
             }
             else
@@ -84,7 +84,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                           Result.ToSmartString(DataType.Force)
                                                       },
                                                       "Eq. 17-17",
-                                                      EQuationPriority.Normal
+                                                      EQuationPriority.Medium
                 );
             }
         }

@@ -33,7 +33,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                        Convert.ToString(Result)
                                    },
                                  "",
-                                 EQuationPriority.Normal);
+                                 EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                      Result.ToSmartString()
                                  },
                                  "Cl. 17.5.8.2",
-                                 EQuationPriority.Normal
+                                 EQuationPriority.Medium
                 );
             }
             else
@@ -80,7 +80,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                      NomenclatureAnchor.DisplayName(sSubscripts.sW_c)
                                  },
                                  "Cl. 17.5.8.2",
-                                 EQuationPriority.Normal
+                                 EQuationPriority.Medium
                 );
             }
         }
@@ -111,7 +111,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                      Result.ToSmartString()
                                  },
                                  "Cl. 17.5.8.2",
-                                 EQuationPriority.Normal
+                                 EQuationPriority.Medium
                 );
             }
             else
@@ -129,7 +129,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                      NomenclatureAnchor.DisplayName(sSubscripts.sW_c)
                                  },
                                  "Cl. 17.5.8.2",
-                                 EQuationPriority.Normal
+                                 EQuationPriority.Medium
                 );
             }
         }

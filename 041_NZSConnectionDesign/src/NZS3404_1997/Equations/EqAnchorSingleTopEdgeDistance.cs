@@ -1,4 +1,3 @@
-using Bentley.Structural.Connection.Elements;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;

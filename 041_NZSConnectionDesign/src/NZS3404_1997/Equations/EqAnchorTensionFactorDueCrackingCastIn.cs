@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Convert.ToString(Result)
                 },
                 "",
-                EQuationPriority.Normal);
+                EQuationPriority.Medium);
 
             return;
         }
@@ -60,7 +60,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Args)
                     },
                     "Cl. 17.5.7.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -77,7 +77,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureAnchor.DisplayName(NomenclatureAnchor.psi3)
                     },
                     "Cl. 17.5.7.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
 
             return;
@@ -102,7 +102,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Args)
                     },
                     "Cl. 17.5.7.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -119,7 +119,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureAnchor.DisplayName(NomenclatureAnchor.psi3)
                     },
                     "Cl. 17.5.7.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
 
             return;

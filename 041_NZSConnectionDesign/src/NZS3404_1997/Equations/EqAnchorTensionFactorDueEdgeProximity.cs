@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Convert.ToString(Result)
                 },
                 "",
-                EQuationPriority.Normal);
+                EQuationPriority.Medium);
 
             return;
         }
@@ -69,7 +69,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Args)
                     },
                     "Cl. 17.5.7.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -91,7 +91,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Args)
                     },
                     "Cl. 17.5.7.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
 
             return;
@@ -116,7 +116,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Args)
                     },
                     "Cl. 17.5.7.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -133,7 +133,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureAnchor.DisplayName(NomenclatureAnchor.psi5)
                     },
                     "Cl. 17.5.7.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
 
             return;

@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Args)
                     },
                     "ACI 318-08 Sec. D.5.2.4",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -60,7 +60,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Args)
                     },
                     "ACI 318-08 Sec. D.5.2.4",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
 
             return;

@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Args)
                     },
                     "Eq. 17-8",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -61,7 +61,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Args)
                     },
                     "Eq. 17-8",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
 
             return;

@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "ACI 318-08 Eq. D-18",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -64,7 +64,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "ACI 318-08 Eq. D-18",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
 
             return;

@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "Eq. 17-10",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -59,7 +59,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "Eq. 17-10",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
 
             return;

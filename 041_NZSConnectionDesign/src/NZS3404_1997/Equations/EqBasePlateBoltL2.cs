@@ -16,13 +16,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog(
                     "{6} = {7} * ({8}*{9}/({10} - ({11}{1}2{1}/4 - {8}{1}2{1}){1}1/2{1})) = {7} * ({12}*{13}/({14} - ({15}{1}2{1}/4 - {12}{1}2{1}){1}1/2{1})) = {5}{16}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName((int)BasePlateNomenclature.L_2) /*6*/, TimesFactor.ToSmartString() /*7*/, NomenclatureBasePlate.DisplayName((int)BasePlateNomenclature.l_1) /*8*/, NomenclatureBasePlate.DisplayName((int)BasePlateNomenclature.l_3) /*9*/, NomenclatureBasePlate.DisplayName((int)BasePlateNomenclature.x) /*10*/, NomenclatureBasePlate.DisplayName((int)BasePlateNomenclature.d_h) /*11*/, l_1.ToSmartString(DataType.Length, "{2}[", "]{2}") /*12*/, l_3.ToSmartString(DataType.Length, "{2}[", "]{2}") /*13*/, x.ToSmartString(DataType.Length, "{2}[", "]{2}") /*14*/, d_h.ToSmartString(DataType.Length, "{2}[", "]{2}") /*15*/, Result.ToSmartString(DataType.Length, "{2}[", "]{2}") /*16*/ },
-                    "ASI DG7 Sec. 10.1", EQuationPriority.Normal
+                    "ASI DG7 Sec. 10.1", EQuationPriority.Medium
                 );
             }
             else
             {
                 AddEquationToLog("{6} = {7}*{8}/({9} - ({10}{1}2{1}/4 - {7}{1}2{1}){1}1/2{1}) = {11}*{12}/({13} - ({14}{1}2{1}/4 - {11}{1}2{1}){1}1/2{1}) = {5}{15}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName((int)BasePlateNomenclature.L_2) /*6*/, NomenclatureBasePlate.DisplayName((int)BasePlateNomenclature.l_1) /*7*/, NomenclatureBasePlate.DisplayName((int)BasePlateNomenclature.l_3) /*8*/, NomenclatureBasePlate.DisplayName((int)BasePlateNomenclature.x) /*9*/, NomenclatureBasePlate.DisplayName((int)BasePlateNomenclature.d_h) /*10*/, l_1.ToSmartString(DataType.Length, "{2}[", "]{2}") /*11*/, l_3.ToSmartString(DataType.Length, "{2}[", "]{2}") /*12*/, x.ToSmartString(DataType.Length, "{2}[", "]{2}") /*13*/, d_h.ToSmartString(DataType.Length, "{2}[", "]{2}") /*14*/, Result.ToSmartString(DataType.Length, "{2}[", "]{2}") /*15*/ },
-                    "ASI DG7 Sec. 10.1", EQuationPriority.Normal
+                    "ASI DG7 Sec. 10.1", EQuationPriority.Medium
                 );
             }
         }

@@ -3,7 +3,6 @@ using System.Linq;
 using Bentley.Structural.Units;
 using General.Core;
 using MathExtensions;
-using ConnectionDesignFramework.Nomenclature;
 using ConnectionDesignFramework.Design;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
@@ -43,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					b_fc1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.Highest);
+				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
 			}
 			else
 			{
@@ -61,7 +60,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					b_fc1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.Highest);
+				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
 			}
 		}
 
@@ -123,7 +122,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					a_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					y_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.Highest);
+				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
 			}
 			else
 			{
@@ -141,7 +140,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					a_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					y_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.Highest);
+				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
 			}
 		}
 
@@ -205,7 +204,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					x_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.Highest);
+				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
 			}
 			else
 			{
@@ -227,7 +226,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					x_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.Highest);
+				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
 			}
 		}
 
@@ -292,7 +291,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					y_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					x_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Dimensionless)
-				}, desc: "ASI DG7 Sec. 10.1", priority: EQuationPriority.Highest);
+				}, desc: "ASI DG7 Sec. 10.1", priority: EQuationPriority.High);
 			}
 			else
 			{
@@ -314,7 +313,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					y_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					x_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Dimensionless)
-				}, desc: "ASI DG7 Sec. 10.1", priority: EQuationPriority.Highest);
+				}, desc: "ASI DG7 Sec. 10.1", priority: EQuationPriority.High);
 			}
 		}
 
@@ -374,7 +373,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					b_fc1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.Highest);
+				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
 			}
 			else
 			{
@@ -394,7 +393,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					b_fc1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.Highest);
+				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
 			}
 		}
 
@@ -605,7 +604,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					t_wi.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-				}, desc: "SCNZ 14.1 XVII.D.8.", priority: EQuationPriority.Highest);
+				}, desc: "SCNZ 14.1 XVII.D.8.", priority: EQuationPriority.High);
 			}
 			else
 			{
@@ -625,7 +624,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					t_wi.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-				}, desc: "SCNZ 14.1 XVII.D.8.", priority: EQuationPriority.Highest);
+				}, desc: "SCNZ 14.1 XVII.D.8.", priority: EQuationPriority.High);
 			}
 		}
 

@@ -16,11 +16,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 // Entries 0 to 5 are fixed tokens referenced by index. Symbol names begin at {6},
                 // and the substituted values follow them.
-                AddEquationToLog("{6} = {7} * (2*{8} + {9}) = {7} * (2*{10} + {11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(11), TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(13), NomenclatureBasePlate.DisplayName(16), A_rf.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_rw.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ 14.1 XVII.D.8.", EQuationPriority.Normal);
+                AddEquationToLog("{6} = {7} * (2*{8} + {9}) = {7} * (2*{10} + {11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(11), TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(13), NomenclatureBasePlate.DisplayName(16), A_rf.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_rw.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ 14.1 XVII.D.8.", EQuationPriority.Medium);
                 return;
             }
 
-            AddEquationToLog("{6} = 2*{7} + {8} = 2*{9} + {10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(11), NomenclatureBasePlate.DisplayName(13), NomenclatureBasePlate.DisplayName(16), A_rf.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_rw.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ 14.1 XVII.D.8.", EQuationPriority.Normal);
+            AddEquationToLog("{6} = 2*{7} + {8} = 2*{9} + {10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(11), NomenclatureBasePlate.DisplayName(13), NomenclatureBasePlate.DisplayName(16), A_rf.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_rw.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ 14.1 XVII.D.8.", EQuationPriority.Medium);
         }
 
         /// <summary>

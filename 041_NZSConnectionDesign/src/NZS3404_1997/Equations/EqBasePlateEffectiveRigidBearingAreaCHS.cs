@@ -14,11 +14,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (2*{8} + {9}) = {7} * (2*{10} + {11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(11), TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(14), NomenclatureBasePlate.DisplayName(15), A_rin.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_rout.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ 14.1 XVII.D.8.", EQuationPriority.Normal);
+                AddEquationToLog("{6} = {7} * (2*{8} + {9}) = {7} * (2*{10} + {11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(11), TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(14), NomenclatureBasePlate.DisplayName(15), A_rin.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_rout.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ 14.1 XVII.D.8.", EQuationPriority.Medium);
                 return;
             }
 
-            AddEquationToLog("{6} = 2*{7} + {8} = 2*{9} + {10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(11), NomenclatureBasePlate.DisplayName(14), NomenclatureBasePlate.DisplayName(15), A_rin.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_rout.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ 14.1 XVII.D.8.", EQuationPriority.Normal);
+            AddEquationToLog("{6} = 2*{7} + {8} = 2*{9} + {10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(11), NomenclatureBasePlate.DisplayName(14), NomenclatureBasePlate.DisplayName(15), A_rin.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_rout.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ 14.1 XVII.D.8.", EQuationPriority.Medium);
         }
 
         /// <summary>

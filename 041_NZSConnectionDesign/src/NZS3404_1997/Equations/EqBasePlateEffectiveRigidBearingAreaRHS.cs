@@ -15,11 +15,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 // Both 2* terms must stay in the template to match the Calc formula, or the logged
                 // substitution would disagree with the result.
-                AddEquationToLog("{6} = {7} * (2*{8} + 2*{9}) = {7} * (2*{10} + 2*{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(11), TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(13), NomenclatureBasePlate.DisplayName(16), A_rf.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_rw.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ 14.1 XVII.D.8.", EQuationPriority.Normal);
+                AddEquationToLog("{6} = {7} * (2*{8} + 2*{9}) = {7} * (2*{10} + 2*{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(11), TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(13), NomenclatureBasePlate.DisplayName(16), A_rf.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_rw.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ 14.1 XVII.D.8.", EQuationPriority.Medium);
                 return;
             }
 
-            AddEquationToLog("{6} = 2*{7} + 2*{8} = 2*{9} + 2*{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(11), NomenclatureBasePlate.DisplayName(13), NomenclatureBasePlate.DisplayName(16), A_rf.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_rw.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ 14.1 XVII.D.8.", EQuationPriority.Normal);
+            AddEquationToLog("{6} = 2*{7} + 2*{8} = 2*{9} + 2*{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(11), NomenclatureBasePlate.DisplayName(13), NomenclatureBasePlate.DisplayName(16), A_rf.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_rw.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ 14.1 XVII.D.8.", EQuationPriority.Medium);
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         Convert.ToString(Result) //10 
                                         },
                                         "",
-                                        EQuationPriority.Normal
+                                        EQuationPriority.Medium
                                        );
         }
 
@@ -69,7 +69,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                             Result.ToSmartString(DataType.Area) //16 
                                             },
                                             "SCNZ 14.1 XVII.D.8.",
-                                            EQuationPriority.Normal
+                                            EQuationPriority.Medium
                                            );
 
             }
@@ -94,7 +94,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                             Result.ToSmartString(DataType.Area) //15 
                                             },
                                             "SCNZ 14.1 XVII.D.8.",
-                                            EQuationPriority.Normal
+                                            EQuationPriority.Medium
                                            );
             }
         }
@@ -130,7 +130,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                             Result.ToSmartString(DataType.Area) //16 
                                             },
                                             "SCNZ 14.1 XVII.D.8.",
-                                            EQuationPriority.Normal
+                                            EQuationPriority.Medium
                                            );
 
             }
@@ -155,7 +155,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                             Result.ToSmartString(DataType.Area) //15 
                                             },
                                             "SCNZ 14.1 XVII.D.8.",
-                                            EQuationPriority.Normal
+                                            EQuationPriority.Medium
                                            );
             }
         }

@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                             Result.ToSmartString(DataType.Area) //16 
                                             },
                                             "SCNZ 14.1 XVII.D.8.",
-                                            EQuationPriority.Normal
+                                            EQuationPriority.Medium
                                            );
 
             }
@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                             Result.ToSmartString(DataType.Area) //15 
                                             },
                                             "SCNZ 14.1 XVII.D.8.",
-                                            EQuationPriority.Normal
+                                            EQuationPriority.Medium
                                            );
             }
         }

@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                             Result.ToSmartString()
                                             },
                                             "ASI DG7 Sec 10.1",
-                                            EQuationPriority.Normal
+                                            EQuationPriority.Medium
                                           );
 
             }
@@ -50,7 +50,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                             Result.ToSmartString()
                                             },
                                             "ASI DG7 Sec 10.1",
-                                            EQuationPriority.Normal
+                                            EQuationPriority.Medium
                                           );
             }
         }

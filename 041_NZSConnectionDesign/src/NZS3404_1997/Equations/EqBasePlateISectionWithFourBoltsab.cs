@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                             Result.ToSmartString(DataType.Length)
                                             },
                                             "ASI DG7 Sec 10.1",
-                                            EQuationPriority.Normal
+                                            EQuationPriority.Medium
                                            );
 
             }
@@ -49,7 +49,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                             Result.ToSmartString(DataType.Length)
                                             },
                                             "ASI DG7 Sec 10.1",
-                                            EQuationPriority.Normal
+                                            EQuationPriority.Medium
                                             );
             }
         }

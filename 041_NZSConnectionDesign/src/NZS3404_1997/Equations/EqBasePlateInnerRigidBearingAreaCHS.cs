@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                             Result.ToSmartString(DataType.Area) //16 
                                             },
                                             "SCNZ 14.1 XVII.D.8.",
-                                            EQuationPriority.Normal
+                                            EQuationPriority.Medium
                                            );
 
             }
@@ -66,7 +66,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                             Result.ToSmartString(DataType.Area) //15 
                                             },
                                             "SCNZ 14.1 XVII.D.8.",
-                                            EQuationPriority.Normal
+                                            EQuationPriority.Medium
                                            );
             }
         }

@@ -33,7 +33,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					Convert.ToString(Result)
                 },
                 "",
-                EQuationPriority.Normal);
+                EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -87,7 +87,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 
@@ -120,7 +120,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -143,7 +143,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
 
         }

@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					Convert.ToString(Result)
                 },
                 "",
-                EQuationPriority.Normal);
+                EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -82,7 +82,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
 
         }
@@ -113,7 +113,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -134,7 +134,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 

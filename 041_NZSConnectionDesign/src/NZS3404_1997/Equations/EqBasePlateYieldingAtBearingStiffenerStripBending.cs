@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Highest);
+                    EQuationPriority.High);
             }
             else
             {
@@ -58,7 +58,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Highest);
+                    EQuationPriority.High);
             }
         }
 

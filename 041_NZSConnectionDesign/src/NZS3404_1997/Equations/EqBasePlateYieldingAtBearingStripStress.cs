@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -64,7 +64,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}")
                     },
                     "",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 

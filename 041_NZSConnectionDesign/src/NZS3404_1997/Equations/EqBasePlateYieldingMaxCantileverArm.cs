@@ -35,7 +35,7 @@ NomenclatureBasePlate.DisplayName(2), NomenclatureBasePlate.DisplayName(5),
 NomenclatureBasePlate.DisplayName(70), a_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 a_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), lambdaa_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-"ASI DG7 Table 6", EQuationPriority.HIGH);
+"ASI DG7 Table 6", EQuationPriority.High);
             }
             else
                 AddEquationToLog(
@@ -46,7 +46,7 @@ NomenclatureBasePlate.DisplayName(2), NomenclatureBasePlate.DisplayName(5),
 NomenclatureBasePlate.DisplayName(70), a_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 a_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 lambdaa_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG7 Table 6", EQuationPriority.HIGH);
+Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG7 Table 6", EQuationPriority.High);
         }
 
         /// <summary>

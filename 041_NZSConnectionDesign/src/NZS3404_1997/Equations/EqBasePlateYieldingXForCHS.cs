@@ -31,7 +31,7 @@ NomenclatureBasePlate.DisplayName(72), NomenclatureBasePlate.DisplayName(74),
 NomenclatureBasePlate.DisplayName(51), N_c.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 phi.ToSmartString(DataType.Unitless), d_o.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 Result.ToSmartString(DataType.Unitless) }, "ASI DG7 Table 7",
-EQuationPriority.HIGH);
+EQuationPriority.High);
             }
             else
                 AddEquationToLog(
@@ -42,7 +42,7 @@ NomenclatureBasePlate.DisplayName(72), NomenclatureBasePlate.DisplayName(74),
 NomenclatureBasePlate.DisplayName(51), N_c.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 phi.ToSmartString(DataType.Unitless), d_o.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 Result.ToSmartString(DataType.Unitless) }, "ASI DG7 Table 7",
-EQuationPriority.HIGH);
+EQuationPriority.High);
         }
 
         /// <summary>

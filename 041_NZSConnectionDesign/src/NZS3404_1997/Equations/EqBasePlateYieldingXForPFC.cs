@@ -29,7 +29,7 @@ NomenclatureBasePlate.DisplayName(72), NomenclatureBasePlate.DisplayName(95),
 NomenclatureBasePlate.DisplayName(7), N_c.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 sigma_bmax.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
 a_5.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) },
-"ASI DG7 Table 7", EQuationPriority.HIGH);
+"ASI DG7 Table 7", EQuationPriority.High);
             }
             else
                 AddEquationToLog(
@@ -40,7 +40,7 @@ NomenclatureBasePlate.DisplayName(72), NomenclatureBasePlate.DisplayName(95),
 NomenclatureBasePlate.DisplayName(7), N_c.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 sigma_bmax.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
 a_5.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, "ASI DG7 Table 7",
-EQuationPriority.HIGH);
+EQuationPriority.High);
         }
 
         /// <summary>

@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         t_web.ToSmartString(DataType.Distance),
                         Result.ToSmartString(DataType.Result)},
                     "ASI DG3 Sec. 10.6",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         t_web.ToSmartString(DataType.Distance),
                         Result.ToSmartString(DataType.Result)},
                         "ASI DG3 Sec. 10.6",
-                        EQuationPriority.Normal);
+                        EQuationPriority.Medium);
             }
         }
 

@@ -1,6 +1,5 @@
 using MathExtensions;
 using ConnectionDesignFramework.Design;
-using NZSConnectionDesign.AS4100_1998.Features;
 using General.Core;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

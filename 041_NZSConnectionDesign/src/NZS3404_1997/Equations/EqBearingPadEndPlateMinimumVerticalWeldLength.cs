@@ -18,9 +18,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
       private static void WriteToLog(double TimesFactor, double d_b, double Result)
       {
          if (EqEquation.MustApplyTimesFactor(TimesFactor))
-            EqEquation.AddEquationToLog(@"{6} = {7} * (0.30*{8}) = {7} * (0.30*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(414), TimesFactor.ToSmartString(DataType.LongFormat), NomenclatureMembers.DisplayName(57), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG6 Part D Sec. D1", EQuationPriority.Normal);
+            EqEquation.AddEquationToLog(@"{6} = {7} * (0.30*{8}) = {7} * (0.30*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(414), TimesFactor.ToSmartString(DataType.LongFormat), NomenclatureMembers.DisplayName(57), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG6 Part D Sec. D1", EQuationPriority.Medium);
          else
-            EqEquation.AddEquationToLog(@"{6} = 0.30*{7} = 0.30*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(414), NomenclatureMembers.DisplayName(57), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG6 Part D Sec. D1", EQuationPriority.Normal);
+            EqEquation.AddEquationToLog(@"{6} = 0.30*{7} = 0.30*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(414), NomenclatureMembers.DisplayName(57), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG6 Part D Sec. D1", EQuationPriority.Medium);
       }
 
       public static double Calc(double TimesFactor, double d_b)

@@ -18,9 +18,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
       private static void WriteToLog(double TimesFactor, double d_ew, double Result)
       {
          if (EqEquation.MustApplyTimesFactor(TimesFactor))
-            EqEquation.AddEquationToLog(@"{6} = {7} * (2*{8}) = {7} * (2*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(167), TimesFactor.ToSmartString(DataType.LongFormat), NomenclatureMembers.DisplayName(408), d_ew.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG6 Part D Sec. D7", EQuationPriority.Normal);
+            EqEquation.AddEquationToLog(@"{6} = {7} * (2*{8}) = {7} * (2*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(167), TimesFactor.ToSmartString(DataType.LongFormat), NomenclatureMembers.DisplayName(408), d_ew.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG6 Part D Sec. D7", EQuationPriority.Medium);
          else
-            EqEquation.AddEquationToLog(@"{6} = 2*{7} = 2*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(167), NomenclatureMembers.DisplayName(408), d_ew.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG6 Part D Sec. D7", EQuationPriority.Normal);
+            EqEquation.AddEquationToLog(@"{6} = 2*{7} = 2*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(167), NomenclatureMembers.DisplayName(408), d_ew.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG6 Part D Sec. D7", EQuationPriority.Medium);
       }
 
       public static double Calc(double TimesFactor, double d_ew)

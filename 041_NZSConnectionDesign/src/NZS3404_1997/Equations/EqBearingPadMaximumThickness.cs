@@ -14,9 +14,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
       private static void WriteToLog(double TimesFactor, double t_ibp, double Result)
       {
          if (EqEquation.MustApplyTimesFactor(TimesFactor))
-            EqEquation.AddEquationToLog(@"{6} = {7} * (4 {2}[mm]{2} + {8}) = {7} * (4 {2}[mm]{2} + {9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(422), TimesFactor.ToSmartString(DataType.LongFormat), NomenclatureMembers.DisplayName(398), t_ibp.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.Normal);
+            EqEquation.AddEquationToLog(@"{6} = {7} * (4 {2}[mm]{2} + {8}) = {7} * (4 {2}[mm]{2} + {9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(422), TimesFactor.ToSmartString(DataType.LongFormat), NomenclatureMembers.DisplayName(398), t_ibp.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
          else
-            EqEquation.AddEquationToLog(@"{6} = 4 {2}[mm]{2} + {7} = 4 {2}[mm]{2} + {8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(422), NomenclatureMembers.DisplayName(398), t_ibp.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.Normal);
+            EqEquation.AddEquationToLog(@"{6} = 4 {2}[mm]{2} + {7} = 4 {2}[mm]{2} + {8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(422), NomenclatureMembers.DisplayName(398), t_ibp.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
       }
 
       public static double Calc(double TimesFactor, double t_ibp)

@@ -16,9 +16,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
          // The unfactored template prints only the constant with no result value, since the result
          // always equals 150 mm.
          if (EqEquation.MustApplyTimesFactor(TimesFactor))
-            EqEquation.AddEquationToLog(@"{6} = {7} * (150 {2}[mm]{2}) = {7} * (150 {2}[mm]{2}) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(413), TimesFactor.ToSmartString(DataType.LongFormat), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG6 Part D Sec. D1", EQuationPriority.Normal);
+            EqEquation.AddEquationToLog(@"{6} = {7} * (150 {2}[mm]{2}) = {7} * (150 {2}[mm]{2}) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(413), TimesFactor.ToSmartString(DataType.LongFormat), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG6 Part D Sec. D1", EQuationPriority.Medium);
          else
-            EqEquation.AddEquationToLog(@"{6} = 150 {2}[mm]{2}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(413) }, "ASI DG6 Part D Sec. D1", EQuationPriority.Normal);
+            EqEquation.AddEquationToLog(@"{6} = 150 {2}[mm]{2}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(413) }, "ASI DG6 Part D Sec. D1", EQuationPriority.Medium);
       }
 
       public static double Calc(double TimesFactor)

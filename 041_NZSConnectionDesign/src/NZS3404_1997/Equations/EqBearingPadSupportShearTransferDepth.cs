@@ -15,9 +15,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
       private static void WriteToLog(double TimesFactor, double d_jbp, double e_b, double Result)
       {
          if (EqEquation.MustApplyTimesFactor(TimesFactor))
-            EqEquation.AddEquationToLog(@"{6} = {7} * ({8} + {9}) = {7} * ({10} + {11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(58), TimesFactor.ToSmartString(DataType.LongFormat), NomenclatureMembers.DisplayName(409), NomenclatureMembers.DisplayName(77), d_jbp.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG6 Part D Sec. D9", EQuationPriority.Normal);
+            EqEquation.AddEquationToLog(@"{6} = {7} * ({8} + {9}) = {7} * ({10} + {11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(58), TimesFactor.ToSmartString(DataType.LongFormat), NomenclatureMembers.DisplayName(409), NomenclatureMembers.DisplayName(77), d_jbp.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG6 Part D Sec. D9", EQuationPriority.Medium);
          else
-            EqEquation.AddEquationToLog(@"{6} = {7} + {8} = {9} + {10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(58), NomenclatureMembers.DisplayName(409), NomenclatureMembers.DisplayName(77), d_jbp.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG6 Part D Sec. D9", EQuationPriority.Normal);
+            EqEquation.AddEquationToLog(@"{6} = {7} + {8} = {9} + {10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(58), NomenclatureMembers.DisplayName(409), NomenclatureMembers.DisplayName(77), d_jbp.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG6 Part D Sec. D9", EQuationPriority.Medium);
       }
 
       /// <summary>

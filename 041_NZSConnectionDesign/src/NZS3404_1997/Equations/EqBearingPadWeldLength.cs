@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 d_jbp.ToSmartString(DataType.GENERAL, "{2}[", "]{2}"),  // 9
                 Result.ToSmartString(DataType.GENERAL, "{2}[", "]{2}")  // 10
                                 },
-                                "ASI DG6 Part D Sec. D7", EQuationPriority.Normal);
+                                "ASI DG6 Part D Sec. D7", EQuationPriority.Medium);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 d_jbp.ToSmartString(DataType.GENERAL, "{2}[", "]{2}"),  // 8
                 Result.ToSmartString(DataType.GENERAL, "{2}[", "]{2}")  // 9
                                 },
-                                "ASI DG6 Part D Sec. D7", EQuationPriority.Normal);
+                                "ASI DG6 Part D Sec. D7", EQuationPriority.Medium);
             }
         }		// WriteToLog ( factor, length )
 

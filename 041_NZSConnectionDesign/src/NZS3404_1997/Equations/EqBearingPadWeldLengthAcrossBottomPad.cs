@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 b_w.ToSmartString(DataType.GENERAL, "{2}[", "]{2}"),    // 11
                 Result.ToSmartString(DataType.GENERAL, "{2}[", "]{2}")  // 12
                                 },
-                                "ASI DG6 Part D Sec. D7", EQuationPriority.Normal);
+                                "ASI DG6 Part D Sec. D7", EQuationPriority.Medium);
             }
             else
             {
@@ -46,7 +46,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 b_w.ToSmartString(DataType.GENERAL, "{2}[", "]{2}"),    // 10
                 Result.ToSmartString(DataType.GENERAL, "{2}[", "]{2}")  // 11
                                 },
-                                "ASI DG6 Part D Sec. D7", EQuationPriority.Normal);
+                                "ASI DG6 Part D Sec. D7", EQuationPriority.Medium);
             }
         }		// WriteToLog ( factor, length )
 

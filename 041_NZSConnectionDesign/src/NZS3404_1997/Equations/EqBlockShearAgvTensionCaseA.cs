@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     t_p.ToSmartString(DataType.GENERAL, "{2}[", "]{2}"), // 15
                                     Result.ToSmartString(DataType.AREA, "{2}[", "]{2}") // 16
                                 },
-                                "", EQuationPriority.Normal);
+                                "", EQuationPriority.Medium);
             }
             else
             {
@@ -53,7 +53,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     t_p.ToSmartString(DataType.GENERAL, "{2}[", "]{2}"), // 14
                                     Result.ToSmartString(DataType.AREA, "{2}[", "]{2}") // 15
                                 },
-                                "", EQuationPriority.Normal);
+                                "", EQuationPriority.Medium);
             }
         }   // WriteToLog()
 

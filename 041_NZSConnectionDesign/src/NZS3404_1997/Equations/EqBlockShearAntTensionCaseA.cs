@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Nomenclature;
 using General.Core;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                },
                "SCNZ X.D.4",
-               EQuationPriority.Normal);
+               EQuationPriority.Medium);
          }
          else
          {
@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                },
                "SCNZ X.D.4",
-               EQuationPriority.Normal);
+               EQuationPriority.Medium);
 
          }
 

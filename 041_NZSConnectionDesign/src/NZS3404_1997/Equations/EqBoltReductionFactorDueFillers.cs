@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             Convert.ToString(Result)
             },
             string.Empty,
-            EQuationPriority.Normal);
+            EQuationPriority.Medium);
       }
       /// <summary>
       /// Calc True
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                Result.ToSmartString(),
                },
                "Cl 9.3.2.5",
-               EQuationPriority.Normal);
+               EQuationPriority.Medium);
          }
 
          else
@@ -59,7 +59,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                NomenclatureFlangePlateSplices.DisplayName(40),
                },
                "Cl 9.3.2.5",
-               EQuationPriority.Normal);
+               EQuationPriority.Medium);
          }
 
       }
@@ -82,7 +82,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                Result.ToSmartString(),
                },
                "Cl 9.3.2.5",
-               EQuationPriority.Normal);
+               EQuationPriority.Medium);
          }
 
          else
@@ -95,7 +95,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                Result.ToSmartString(),
                },
                "Cl 9.3.2.5",
-               EQuationPriority.Normal);
+               EQuationPriority.Medium);
          }
       }
 

@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                Result.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                },
                "AISC 360 Sec. J3.7",
-               EQuationPriority.Normal);
+               EQuationPriority.Medium);
             
          }
          else
@@ -45,7 +45,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                Result.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                },
                "AISC 360 Sec. J3.7",
-               EQuationPriority.Normal);
+               EQuationPriority.Medium);
          }
 
       }

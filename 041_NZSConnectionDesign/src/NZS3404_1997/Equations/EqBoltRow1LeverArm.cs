@@ -30,7 +30,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                },
                "SCNZ X.D.10",
-               EQuationPriority.Normal);
+               EQuationPriority.Medium);
          }
 
          else
@@ -46,7 +46,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
             },
                "SCNZ X.D.10",
-               EQuationPriority.Normal);
+               EQuationPriority.Medium);
          }
 
       }

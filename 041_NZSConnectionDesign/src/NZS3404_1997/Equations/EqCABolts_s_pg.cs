@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using NZSConnectionDesign.NZS3404_1997.Connections.ConnectionPieces;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

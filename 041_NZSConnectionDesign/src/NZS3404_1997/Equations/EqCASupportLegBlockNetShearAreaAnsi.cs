@@ -1,12 +1,7 @@
-using _Global.Functions;
-using EduModules;
-using EduModules.Classes;
-using EduModules.Framework.Class;
 using General.Core;
 using General.DataRepository;
 
 using ConnectionDesignFramework.Design;
-using NZSConnectionDesign.NZS3404_1997.Cleat;
 
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

@@ -1,15 +1,9 @@
 using System.Linq;
-using _Global;
-using _Global.Functions;
-using EduModules;
-using EduModules.Classes;
-using EduModules.Framework.Class;
 using General.Core;
 using General.DataRepository;
 using MathExtensions;
 
 using ConnectionDesignFramework.Design;
-using NZSConnectionDesign.NZS3404_1997.Cleat;
 
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

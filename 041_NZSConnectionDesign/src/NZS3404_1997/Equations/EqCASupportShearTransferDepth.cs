@@ -1,10 +1,5 @@
-using _Global.Functions;
-using EduModules;
-using EduModules.Classes;
-using EduModules.Framework.Class;
 using General.Core;
 using General.DataRepository;
-using NZSConnectionDesign.NZS3404_1997.Cleat;
 
 using ConnectionDesignFramework.Design;
 

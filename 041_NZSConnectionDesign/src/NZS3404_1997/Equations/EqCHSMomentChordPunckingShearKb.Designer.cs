@@ -1,26 +1,11 @@
 using MathExtensions;
-using ConnectionDesignFramework.Materials;
-using ConnectionDesignFramework.BaseClasses;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.DesignUIComponents;
-using DG;
-using Bentley.Str.ConnectionEntity;
 using General.Core;
 using General.DataRepository;
-using ConnectionDesignFramework.DrawingManager;
-using Bentley.Str.Elements;
 using System.Xml.Serialization;
 using Bentley.GeometryNET;
-using General.DxfDrawing.Entities;
 using AnalyticalBeam = Bentley.Str.AnalyticalModel.AnalyticModels.Beam;
-using Bentley.Str.Exceptions;
-using Bentley.Str.Results;
-using Bentley.Str.Tracing;
-using Bentley.Str.Units;
-using Bentley.Str.EquationsLibrary;
 using System.Data.SqlClient;
-using ConnectionDesignFramework.Resources;
-using Bentley.ConnectionDesign;
  
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

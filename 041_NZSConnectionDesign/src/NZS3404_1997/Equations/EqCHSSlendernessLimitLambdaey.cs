@@ -1,6 +1,4 @@
-using Bentley.Structural.ShapesAndUnits;
 using ConnectionDesignFramework.Design;
-using CS_Library.Style;
 using General.Core;
 using MathExtensions;
 
@@ -23,7 +21,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                        Result.ToSmartString()
                                     },
                                     "Table. 6.2.4",
-                                    EQuationPriority.NORMAL);
+                                    EQuationPriority.Medium);
             }
             else
             {
@@ -34,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                        NomenclatureTubular.DisplayName(NomenclatureTubular.y__124),
                                     },
                                     "Table. 6.2.4",
-                                    EQuationPriority.NORMAL);
+                                    EQuationPriority.Medium);
             }
         }
         #region Trace methods

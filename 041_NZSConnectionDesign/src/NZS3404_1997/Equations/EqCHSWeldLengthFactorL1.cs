@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using CS_Library.Style;
 using General.Core;
 using MathExtensions;
 
@@ -26,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         Result.ToSmartString(DataType.PLAIN,"{2}[","]{2}")
                                     },
                                     "ASI DG25 Sec. 4.11.7",
-                                    EQuationPriority.NORMAL);
+                                    EQuationPriority.Medium);
             }
             else
             {
@@ -38,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         Result.ToSmartString(DataType.PLAIN,"{2}[","]{2}")
                                     },
                                     "ASI DG25 Sec. 4.11.7",
-                                    EQuationPriority.NORMAL);
+                                    EQuationPriority.Medium);
             }
         }
         #region Trace methods

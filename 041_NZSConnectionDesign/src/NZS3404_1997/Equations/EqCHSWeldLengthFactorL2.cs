@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using CS_Library.Style;
 using General.Core;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
@@ -23,7 +22,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         Result.ToSmartString(DataType.PLAIN,"{2}[","]{2}")
                                     },
                                     "ASI DG25 Sec. 4.11.7",
-                                    EQuationPriority.NORMAL);
+                                    EQuationPriority.Medium);
             }
             else
             {
@@ -35,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         Result.ToSmartString(DataType.PLAIN,"{2}[","]{2}")
                                     },
                                     "ASI DG25 Sec. 4.11.7",
-                                    EQuationPriority.NORMAL);
+                                    EQuationPriority.Medium);
             }
         }
         #region Trace methods

@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using CS_Library.Style;
 using General.Core;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
@@ -29,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         Result.ToSmartString()
                                     },
                                     "ASI DG25 Sec. 4.11.7",
-                                    EQuationPriority.NORMAL);
+                                    EQuationPriority.Medium);
             }
             else
             {
@@ -43,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         Result.ToSmartString()
                                     },
                                     "ASI DG25 Sec. 4.11.7",
-                                    EQuationPriority.NORMAL);
+                                    EQuationPriority.Medium);
             }
         }
         #region Trace methods

@@ -1,7 +1,5 @@
-using Bentley.Structural.ShapesAndUnits;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using CS_Library.Style;
 using General.Core;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
@@ -34,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         Result.ToSmartString()
                                     },
                                     "Cl. 6.2.3.1",
-                                    EQuationPriority.NORMAL);
+                                    EQuationPriority.Medium);
             }
             else
             {
@@ -52,7 +50,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         Result.ToSmartString()
                                     },
                                     "Cl. 6.2.3.1",
-                                    EQuationPriority.NORMAL);
+                                    EQuationPriority.Medium);
             }
         }
         #region Trace methods

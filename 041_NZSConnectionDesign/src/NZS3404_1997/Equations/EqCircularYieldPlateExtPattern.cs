@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using CS_Library.Style;
 using General.Core;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
@@ -26,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         Result.ToSmartString(DataType.PLAIN,"{2}[","]{2}")
                                     },
                                     "SCNZ X.D.5",
-                                    EQuationPriority.NORMAL);
+                                    EQuationPriority.Medium);
             }
             else
             {
@@ -38,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         Result.ToSmartString(DataType.PLAIN,"{2}[","]{2}")
                                     },
                                     "SCNZ X.D.5",
-                                    EQuationPriority.NORMAL);
+                                    EQuationPriority.Medium);
             }
         }
         #region Trace methods

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using CS_Library.Style;
 using General.Core;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
@@ -37,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         Result.ToSmartString(DataType.FORCE,"{2}[","]{2}")
                                     },
                                     "",
-                                    EQuationPriority.HIGH);
+                                    EQuationPriority.High);
             }
             else
             {
@@ -57,7 +56,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         Result.ToSmartString(DataType.FORCE,"{2}[","]{2}")
                                     },
                                     "",
-                                    EQuationPriority.HIGH);
+                                    EQuationPriority.High);
             }
         }
         #region Trace methods

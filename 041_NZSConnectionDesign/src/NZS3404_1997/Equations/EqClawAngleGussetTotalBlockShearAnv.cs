@@ -46,7 +46,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					d_h.ToSmartString(DataType.TextInclusive),
 					t_p.ToSmartString(DataType.TextInclusive),
 					Result.ToSmartString(DataType.TextStandard)
-				}, "", EQuationPriority.Normal);
+				}, "", EQuationPriority.Medium);
 			else
 				AddEquationToLog("{6} = {7}*({8} + ({9} - 1)*{10} - ({9} - 0.5)*{11})*{12} = {13}*({14} + ({15} - 1)*{16} - ({15} - 0.5)*{17})*{18} = {5}{19}{5}", new string[] {
 					"~*s~",
@@ -69,7 +69,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					d_h.ToSmartString(DataType.TextInclusive),
 					t_p.ToSmartString(DataType.TextInclusive),
 					Result.ToSmartString(DataType.TextStandard)
-				}, "", EQuationPriority.Normal);
+				}, "", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double n_con, double a_e1, double n_p, double s_p, double d_h, double t_p)

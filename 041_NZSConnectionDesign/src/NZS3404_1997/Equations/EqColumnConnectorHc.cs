@@ -1,6 +1,5 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using DataRepository;
 using General.Core;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Elements;
@@ -18,11 +17,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // Only the scaled form shows the factor, so a factor of 1 prints as the plain product.
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic, NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceHc), TimesFactor.ToSmartString(), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceN), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceCosTheta), N.ToSmartString(DataType.ForceDouble, MQStart, MQStop), costheta.ToSmartString(), Result.ToSmartString(DataType.ForceDouble, MQStart, MQStop) }, 1, EQuationPriority.Normal);
+                AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic, NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceHc), TimesFactor.ToSmartString(), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceN), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceCosTheta), N.ToSmartString(DataType.ForceDouble, MQStart, MQStop), costheta.ToSmartString(), Result.ToSmartString(DataType.ForceDouble, MQStart, MQStop) }, 1, EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic, NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceHc), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceN), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceCosTheta), N.ToSmartString(DataType.ForceDouble, MQStart, MQStop), costheta.ToSmartString(), Result.ToSmartString(DataType.ForceDouble, MQStart, MQStop) }, 1, EQuationPriority.Normal);
+                AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic, NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceHc), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceN), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceCosTheta), N.ToSmartString(DataType.ForceDouble, MQStart, MQStop), costheta.ToSmartString(), Result.ToSmartString(DataType.ForceDouble, MQStart, MQStop) }, 1, EQuationPriority.Medium);
             }
         }
 

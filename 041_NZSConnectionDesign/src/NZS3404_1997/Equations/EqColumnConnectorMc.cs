@@ -1,6 +1,5 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using DataRepository;
 using General.Core;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Elements;
@@ -18,11 +17,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // When the factor is not applied, the report leaves it out and shows only Hc times e.
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic, NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceM), TimesFactor.ToSmartString(), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceHc), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceE), H_cUFM.ToSmartString(DataType.ForceDouble, MQStart, MQStop), e_load.ToSmartString(DataType.LengthLength, MQStart, MQStop), Result.ToSmartString(DataType.MomentDouble, MQStart, MQStop) }, 1, EQuationPriority.Normal);
+                AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic, NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceM), TimesFactor.ToSmartString(), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceHc), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceE), H_cUFM.ToSmartString(DataType.ForceDouble, MQStart, MQStop), e_load.ToSmartString(DataType.LengthLength, MQStart, MQStop), Result.ToSmartString(DataType.MomentDouble, MQStart, MQStop) }, 1, EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic, NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceM), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceHc), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceE), H_cUFM.ToSmartString(DataType.ForceDouble, MQStart, MQStop), e_load.ToSmartString(DataType.LengthLength, MQStart, MQStop), Result.ToSmartString(DataType.MomentDouble, MQStart, MQStop) }, 1, EQuationPriority.Normal);
+                AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic, NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceM), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceHc), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ErectionBraceE), H_cUFM.ToSmartString(DataType.ForceDouble, MQStart, MQStop), e_load.ToSmartString(DataType.LengthLength, MQStart, MQStop), Result.ToSmartString(DataType.MomentDouble, MQStart, MQStop) }, 1, EQuationPriority.Medium);
             }
         }
 

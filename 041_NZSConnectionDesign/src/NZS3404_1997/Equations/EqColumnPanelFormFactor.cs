@@ -1,6 +1,5 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using DataRepository;
 using General.Core;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
@@ -20,14 +19,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic,
                 NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.ColumnFormFactor), TimesFactor.ToSmartString(), NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.ColumnGrossShearArea), NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.ColumnEffectiveShearArea),
                 A_e.ToSmartString(DataType.AreaDouble,MQStart, MQStop), A_g.ToSmartString(DataType.AreaDouble, MQStart, MQStop),
-                Result.ToSmartString()}, "Sec. 6.2.2", EQuationPriority.Normal);
+                Result.ToSmartString()}, "Sec. 6.2.2", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] { MIStartBold, MIStopSmart, DisplayUnits1.Symbol, Symbol, MIStartItalic, MIStopItalic,
                 NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.ColumnFormFactor),  NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.ColumnGrossShearArea), NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.ColumnEffectiveShearArea),
                 A_e.ToSmartString(DataType.AreaDouble,MQStart, MQStop), A_g.ToSmartString(DataType.AreaDouble, MQStart, MQStop),
-                Result.ToSmartString()}, "Sec. 6.2.2", EQuationPriority.Normal);
+                Result.ToSmartString()}, "Sec. 6.2.2", EQuationPriority.Medium);
             }
         }
 

@@ -1,10 +1,6 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Nomenclature;
-using ConnectionDesignFramework.Plugins;
-using ConnectionDesignFramework.Utilities;
 using General.Core;
-using MathLibrary;
 using SteelFrameConnectionElements.Elements;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
@@ -67,7 +63,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         alpha.ToSmartString(),
                         m_4.ToSmartString(DataType.LongDistance), e.ToSmartString(DataType.LongDistance),
                         a_e1.ToSmartString(DataType.LongDistance), Result.ToSmartString(DataType.LongDistance)
-                    }, "SCNZ X.D.5", EQuationPriority.Normal);
+                    }, "SCNZ X.D.5", EQuationPriority.Medium);
             }
             else
             {
@@ -85,7 +81,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.a_e_1), alpha.ToSmartString(),
                         m_4.ToSmartString(DataType.LongDistance), e.ToSmartString(DataType.LongDistance),
                         a_e1.ToSmartString(DataType.LongDistance), Result.ToSmartString(DataType.LongDistance)
-                    }, "SCNZ X.D.5", EQuationPriority.Normal);
+                    }, "SCNZ X.D.5", EQuationPriority.Medium);
             }
         }
 

@@ -1,10 +1,6 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Nomenclature;
-using ConnectionDesignFramework.Plugins;
-using ConnectionDesignFramework.Utilities;
 using General.Core;
-using MathLibrary;
 using SteelFrameConnectionElements.Elements;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
@@ -64,7 +60,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.e), m_3.ToSmartString(DataType.LongDistance),
                         a_e1.ToSmartString(DataType.LongDistance), e.ToSmartString(DataType.LongDistance),
                         Result.ToSmartString(DataType.LongDistance)
-                    }, "SCNZ X.D.5", EQuationPriority.Normal);
+                    }, "SCNZ X.D.5", EQuationPriority.Medium);
             }
             else
             {
@@ -78,7 +74,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                      NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.e),
                                      m_3.ToSmartString(DataType.LongDistance), a_e1.ToSmartString(DataType.LongDistance),
                                      e.ToSmartString(DataType.LongDistance), Result.ToSmartString(DataType.LongDistance)
-                                 }, "SCNZ X.D.5", EQuationPriority.Normal);
+                                 }, "SCNZ X.D.5", EQuationPriority.Medium);
             }
         }
 

@@ -1,7 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Nomenclature;
-using ConnectionDesignFramework.Plugins;
-using ConnectionDesignFramework.Utilities;
 using General.Core;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
@@ -65,7 +62,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners_Symbol.f_ycw), phi.ToSmartString(),
                         alpha_c.ToSmartString(), k_f.ToSmartString(), A_wd.ToSmartString(DataType.LongArea),
                         f_ycw.ToSmartString(DataType.Stress), Result.ToSmartString(DataType.Force)
-                    }, "ASI DG12 p. 57", EQuationPriority.Normal);
+                    }, "ASI DG12 p. 57", EQuationPriority.Medium);
             }
             else
             {
@@ -82,7 +79,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners_Symbol.f_ycw), phi.ToSmartString(),
                         alpha_c.ToSmartString(), k_f.ToSmartString(), A_wd.ToSmartString(DataType.LongArea),
                         f_ycw.ToSmartString(DataType.Stress), Result.ToSmartString(DataType.Force)
-                    }, "ASI DG12 p. 57", EQuationPriority.Normal);
+                    }, "ASI DG12 p. 57", EQuationPriority.Medium);
             }
         }
 

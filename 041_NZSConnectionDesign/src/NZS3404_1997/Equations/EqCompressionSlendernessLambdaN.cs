@@ -1,9 +1,6 @@
 using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Nomenclature;
-using ConnectionDesignFramework.Plugins;
-using ConnectionDesignFramework.Utilities;
 using General.Core;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
@@ -69,7 +66,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureTubular.DisplayName(NomenclatureTubular_Symbol.f_y0), le_r.ToSmartString(),
                         k_f.ToSmartString(), phi_m.ToSmartString(), f_y0.ToSmartString(DataType.Stress),
                         Result.ToSmartString()
-                    }, "ASI DG25 Sec. 4.11.4", EQuationPriority.Normal);
+                    }, "ASI DG25 Sec. 4.11.4", EQuationPriority.Medium);
             }
             else
             {
@@ -85,7 +82,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureTubular.DisplayName(NomenclatureTubular_Symbol.f_y0), le_r.ToSmartString(),
                         k_f.ToSmartString(), phi_m.ToSmartString(), f_y0.ToSmartString(DataType.Stress),
                         Result.ToSmartString()
-                    }, "ASI DG25 Sec. 4.11.4", EQuationPriority.Normal);
+                    }, "ASI DG25 Sec. 4.11.4", EQuationPriority.Medium);
             }
         }
 

@@ -1,9 +1,6 @@
 using General.Core;
 
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Geometry;
-using Bentley.Str.Units;
-using Bentley.Str.UnitsApi1;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

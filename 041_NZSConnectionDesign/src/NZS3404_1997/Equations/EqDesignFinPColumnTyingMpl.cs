@@ -1,4 +1,3 @@
-using ConnectionCalculation.Equations.Members;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;

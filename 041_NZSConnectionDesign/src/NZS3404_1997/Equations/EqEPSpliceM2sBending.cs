@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                 , DoubleExtension.ToSmartString(n_t), DoubleExtension.ToSmartString(d_f, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(f_yb, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d_prima, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t_p, DataType.Distance, "{2}[", "]{2}")
                                 , DoubleExtension.ToSmartString(f_pl, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(w_eq, DataType.Distance, "{2}[", "]{2}")
                                 , DoubleExtension.ToSmartString(e_1prima, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d_h, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}") }
-                               , "ASI DG24 Sec. 4.11.5", EQuationPriority.HIGH);
+                               , "ASI DG24 Sec. 4.11.5", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*((({8}*(π*{9}{1}3{1}*{10}/8)*{11}) + {12}{1}2{1}*{13}*({14}*({11} + 2.0*{15}) + ({14} - {8}*{16})*{11}))/(4*{15}*{11}))*({17} - {18}) = {19}*((({20}*(π*{21}{1}3{1}*{22}/8)*{23}) + {24}{1}2{1}*{25}*({26}*({23} + 2.0*{27}) + ({26} - {20}*{28})*{23}))/(4*{27}*{23}))*({29} - {30}) = {5}{31}{5}"
                                , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
@@ -47,7 +47,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                 , DoubleExtension.ToSmartString(n_t), DoubleExtension.ToSmartString(d_f, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(f_yb, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d_prima, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t_p, DataType.Distance, "{2}[", "]{2}")
                                 , DoubleExtension.ToSmartString(f_pl, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(w_eq, DataType.Distance, "{2}[", "]{2}")
                                 , DoubleExtension.ToSmartString(e_1prima, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d_h, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}") }
-                               , "ASI DG24 Sec. 4.11.5", EQuationPriority.HIGH);
+                               , "ASI DG24 Sec. 4.11.5", EQuationPriority.High);
         }
 
         /// <summary>

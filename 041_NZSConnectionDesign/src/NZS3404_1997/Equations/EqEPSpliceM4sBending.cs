@@ -16,12 +16,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8}*min({9}, {10}, {11})) = {7} * ({12}*min({13}, {14}, {15})) = {5}{16}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                 NomenclatureEPSplice.DisplayName(36), DoubleExtension.ToSmartString(TimesFactor), NomenclatureEPSplice.DisplayName(83), NomenclatureEPSplice.DisplayName(37), NomenclatureEPSplice.DisplayName(50), NomenclatureEPSplice.DisplayName(56), DoubleExtension.ToSmartString(phi), DoubleExtension.ToSmartString(M_cthick, DataType.Moment, "{2}[", "]{2}"), DoubleExtension.ToSmartString(M_cint, DataType.Moment, "{2}[", "]{2}"), DoubleExtension.ToSmartString(M_cthin, DataType.Moment, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}") },
-                                 "ASI DG24 Sec. 4.11.5", EQuationPriority.HIGH);
+                                 "ASI DG24 Sec. 4.11.5", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*min({8}, {9}, {10}) = {11}*min({12}, {13}, {14}) = {5}{15}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                 NomenclatureEPSplice.DisplayName(36), NomenclatureEPSplice.DisplayName(83), NomenclatureEPSplice.DisplayName(37), NomenclatureEPSplice.DisplayName(50), NomenclatureEPSplice.DisplayName(56), DoubleExtension.ToSmartString(phi), DoubleExtension.ToSmartString(M_cthick, DataType.Moment, "{2}[", "]{2}"), DoubleExtension.ToSmartString(M_cint, DataType.Moment, "{2}[", "]{2}"), DoubleExtension.ToSmartString(M_cthin, DataType.Moment, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}") },
-                                 "ASI DG24 Sec. 4.11.5", EQuationPriority.HIGH);
+                                 "ASI DG24 Sec. 4.11.5", EQuationPriority.High);
         }
 
         public static Double Calc(double TimesFactor,

@@ -16,12 +16,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * (({8} - {9})/({8} + {10})) = {7} * (({11} - {12})/({11} + {13})) = {5}{14}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                 NomenclatureEPSplice.DisplayName(49), DoubleExtension.ToSmartString(TimesFactor), NomenclatureEPSplice.DisplayName(87), NomenclatureEPSplice.DisplayName(53), NomenclatureEPSplice.DisplayName(7), DoubleExtension.ToSmartString(d, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(g_ep, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(e_1, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result) },
-                                 "ASI DG24 Sec. 4.11.5", EQuationPriority.LOW);
+                                 "ASI DG24 Sec. 4.11.5", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = ({7} - {8})/({7} + {9}) = ({10} - {11})/({10} + {12}) = {5}{13}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                 NomenclatureEPSplice.DisplayName(49), NomenclatureEPSplice.DisplayName(87), NomenclatureEPSplice.DisplayName(53), NomenclatureEPSplice.DisplayName(7), DoubleExtension.ToSmartString(d, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(g_ep, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(e_1, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result) },
-                                 "ASI DG24 Sec. 4.11.5", EQuationPriority.LOW);
+                                 "ASI DG24 Sec. 4.11.5", EQuationPriority.Low);
         }
 
         public static Double Calc(double TimesFactor,

@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                     },
                     "ASI DG24 Sec. 4.11.5",
-                    EQuationPriority.Normal
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -80,7 +80,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                     },
                     "ASI DG24 Sec. 4.11.5",
-                    EQuationPriority.Normal
+                    EQuationPriority.Medium
                 );
             }
         }

@@ -1,14 +1,9 @@
 using System;
 using ConnectionDesignFramework.Design;
 
-using DataRepository.Common;
 using General.DataRepository;
 
-using ConstantsAndEnumerators.NZS3404_1997;
-using ConnectionDesignFramework.CustomMessage;
 using General.Core;
-using Bentley.Structural.Loads.Analysis.Algorithms.Errors.Results;
-using Bentley.Structural.Loads;
 using Bentley.Structural.Units;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

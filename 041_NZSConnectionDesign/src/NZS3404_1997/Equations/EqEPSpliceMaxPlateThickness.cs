@@ -1,13 +1,8 @@
 using ConnectionDesignFramework.Design;
 
-using DataRepository.Common;
 using General.DataRepository;
 
-using ConstantsAndEnumerators.AS_NZS_3679_1_2OO7;
-using ConnectionDesignFramework.CustomMessage;
 using General.Core;
-using Bentley.Structural.Loads.Analysis.Algorithms.Errors.Results;
-using Bentley.Structural.Loads;
 using Bentley.Structural.Units;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

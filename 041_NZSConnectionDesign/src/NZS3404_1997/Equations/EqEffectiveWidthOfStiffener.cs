@@ -1,5 +1,4 @@
 using System;
-using Bentley.Structural;
 using ConnectionDesignFramework.Design;
 using General.Core;
 

@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 							 DoubleExtension.ToSmartString(f_u, DataType.Stress, "{2}[", "]{2}"),      /*	{18}	[MPa]	*/
 							 DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")     /*	{19}	[kN]	*/
 							 },
-							 "", EQuationPriority.Normal);
+							 "", EQuationPriority.Medium);
 			else
 				AddEquationToLog("{6} = {7} * ({8}*Min({9}*{10}, 0.85*{11}*{12}*{13})) = {7} * ({14}*Min({15}*{16}, 0.85*{17}*{18}*{19})) = {5}{20}{5}",
 							 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -62,7 +62,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 							 DoubleExtension.ToSmartString(f_u, DataType.Stress, "{2}[", "]{2}"),      /*	{19}	[MPa]	*/
 							 DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")     /*	{20}	[kN]	*/
 							 },
-							 "", EQuationPriority.Normal);
+							 "", EQuationPriority.Medium);
 		}
 		
 		public static double Calc(double TimesFactor,

@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 							 DoubleExtension.ToSmartString(t, DataType.Length, "{2}[", "]{2}"),            /*	{32}	[mm]	*/
 							 DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")        /*	{33}	[kNm]	*/
 							 },
-							 "ASI DG24 Sec. 4.11.3", EQuationPriority.Normal);
+							 "ASI DG24 Sec. 4.11.3", EQuationPriority.Medium);
 			else
 				AddEquationToLog("{6} = {7} * ({8}*(((4*{9}*({10}*{11} + (π*{12}{1}3{1}*{13})/32)*{14}) + ({15}*({14} + 2*({16} + {11}))*{17}{1}2{1}*{18}))/(4*({11} + {16})*{14}))*({19} - {20})) = {7} * ({21}*(((4*{22}*({23}*{24} + (π*{25}{1}3{1}*{26})/32)*{27}) + ({28}*({27} + 2*({29} + {24}))*{30}{1}2{1}*{31}))/(4*({24} + {29})*{27}))*({32} - {33})) = {5}{34}{5}",
 							 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -99,7 +99,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 							 DoubleExtension.ToSmartString(t, DataType.Length, "{2}[", "]{2}"),            /*	{33}	[mm]	*/
 							 DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")        /*	{34}	[kNm]	*/
 							 },
-							 "ASI DG24 Sec. 4.11.3", EQuationPriority.Normal);
+							 "ASI DG24 Sec. 4.11.3", EQuationPriority.Medium);
 		}
 		
 		public static double Calc(double TimesFactor,

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using NZSConnectionDesign.NZS3404_1997.Nomenclature;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -23,14 +23,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 	            AddEquationToLog("{6} = {7} * ({8}*0.6*{9}*{10}/2{1}0.5{1}*2*{11}) = {7} * ({12}*0.6*{13}*{14}/2{1}0.5{1}*2*{15}) = {5}{16}{5}",
 	                             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 	                                            NomenclatureMembers.DisplayName(277), DoubleExtension.ToSmartString(TimesFactor), NomenclatureMembers.DisplayName(232), NomenclatureMembers.DisplayName(108), NomenclatureMembers.DisplayName(323), NomenclatureMembers.DisplayName(67), DoubleExtension.ToSmartString(phi), DoubleExtension.ToSmartString(f_uww, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t_ww, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d_i, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") },
-	                             "SCNZ VIII.D.8", EQuationPriority.HIGH);
+	                             "SCNZ VIII.D.8", EQuationPriority.High);
 	        }
 	        else
 	        {
 	            AddEquationToLog("{6} = {7}*0.6*{8}*{9}/2{1}0.5{1}*2*{10} = {11}*0.6*{12}*{13}/2{1}0.5{1}*2*{14} = {5}{15}{5}",
 	                             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 	                                            NomenclatureMembers.DisplayName(277), NomenclatureMembers.DisplayName(232), NomenclatureMembers.DisplayName(108), NomenclatureMembers.DisplayName(323), NomenclatureMembers.DisplayName(67), DoubleExtension.ToSmartString(phi), DoubleExtension.ToSmartString(f_uww, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t_ww, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(d_i, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") },
-	                             "SCNZ VIII.D.8", EQuationPriority.HIGH);
+	                             "SCNZ VIII.D.8", EQuationPriority.High);
 	        }
 	    }
 

@@ -19,14 +19,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 	            AddEquationToLog("{6} = {7} * (({8}{1}2{1} - {9}{1}2{1}){1}0.5{1}) = {7} * (({10}{1}2{1} - {11}{1}2{1}){1}0.5{1}) = {5}{12}{5}",
 	                             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 	                                            NomenclatureMembers.DisplayName(276), DoubleExtension.ToSmartString(TimesFactor), NomenclatureMembers.DisplayName(277), NomenclatureMembers.DisplayName(212), DoubleExtension.ToSmartString(phi_V_ww, DataType.Force, "{2}[", "]{2}"), DoubleExtension.ToSmartString(N_gfi, DataType.Force, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") },
-	                             "SCNZ VIII.D.8", EQuationPriority.HIGH);
+	                             "SCNZ VIII.D.8", EQuationPriority.High);
 	        }
 	        else
 	        {
 	            AddEquationToLog("{6} = ({7}{1}2{1} - {8}{1}2{1}){1}0.5{1} = ({9}{1}2{1} - {10}{1}2{1}){1}0.5{1} = {5}{11}{5}",
 	                             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 	                                            NomenclatureMembers.DisplayName(276), NomenclatureMembers.DisplayName(277), NomenclatureMembers.DisplayName(212), DoubleExtension.ToSmartString(phi_V_ww, DataType.Force, "{2}[", "]{2}"), DoubleExtension.ToSmartString(N_gfi, DataType.Force, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") },
-	                             "SCNZ VIII.D.8", EQuationPriority.HIGH);
+	                             "SCNZ VIII.D.8", EQuationPriority.High);
 	        }
 	    }
 

@@ -29,7 +29,7 @@ public class EqFactoredShearCapacity : EqEquation
                       NomenclatureMembers.DisplayName(Nomenclature.V_v),
                       phi.ToSmartString(DataType.DataTypeDimensionless),
                       V_v.ToSmartString(DataType.DataTypeForce),
-                      Result.ToSmartString(DataType.DataTypeForce), "Cl. 5.11.1", EQuationPriority.Highest);
+                      Result.ToSmartString(DataType.DataTypeForce), "Cl. 5.11.1", EQuationPriority.High);
     }
     else
     {
@@ -41,7 +41,7 @@ public class EqFactoredShearCapacity : EqEquation
         NomenclatureMembers.DisplayName(Nomenclature.V_v),
         phi.ToSmartString(DataType.DataTypeDimensionless),
         V_v.ToSmartString(DataType.DataTypeForce),
-        Result.ToSmartString(DataType.DataTypeForce), "Cl. 5.11.1", EQuationPriority.Highest);
+        Result.ToSmartString(DataType.DataTypeForce), "Cl. 5.11.1", EQuationPriority.High);
     }
   }
 

@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using Bentley.Structural;
 using Bentley.Structural.Units;
 using General.Core;
 

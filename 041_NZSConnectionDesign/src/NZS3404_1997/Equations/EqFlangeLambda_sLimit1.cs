@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using Bentley.Structural;
 using Bentley.Structural.Units;
 using General.Core;
 using MathExtensions;

@@ -1,3 +1,4 @@
+using General.Core;
 using System;
 using ConnectionDesignFramework.Design;
 

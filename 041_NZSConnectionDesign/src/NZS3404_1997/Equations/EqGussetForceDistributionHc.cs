@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     N.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     e_cUFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     r_UFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 1, EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}", new string[] {
@@ -50,7 +50,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     N.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     e_cUFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     r_UFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 1, EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
         }
 
         /// <summary>

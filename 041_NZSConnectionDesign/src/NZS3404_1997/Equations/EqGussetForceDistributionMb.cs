@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     alpha_UFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     alphaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     DELTAV.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, 1, EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = abs({7}*({8} - {9})) + abs({10}*{8}) = abs({11}*({12} - {13})) + abs({14}*{12}) = {5}{15}{5}", new string[] {
@@ -56,7 +56,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     alpha_UFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     alphaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     DELTAV.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, 1, EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     H_cUFM.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     beta_UFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     betaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, 1, EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = abs({7}*({8} - {9})) = abs({10}*({11} - {12})) = {5}{13}{5}", new string[] {
@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     H_cUFM.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     beta_UFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     betaBar.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, 1, EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
         }
 
         /// <summary>

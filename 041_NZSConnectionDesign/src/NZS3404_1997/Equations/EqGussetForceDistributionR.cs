@@ -45,7 +45,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     e_cUFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     beta_UFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     e_bUFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 1, EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = (({7} + {8} + {9}){1}2{1} + ({10} + {11}){1}2{1}){1}1/2{1} = (({12} + {13} + {14}){1}2{1} + ({15} + {16}){1}2{1}){1}1/2{1} = {5}{17}{5}", new string[] {
@@ -61,7 +61,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     e_cUFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     beta_UFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     e_bUFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 1, EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
         }
 
         /// <summary>

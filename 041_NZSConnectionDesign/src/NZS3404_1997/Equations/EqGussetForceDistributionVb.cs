@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     e_bUFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     r_UFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     DELTAV.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 1, EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = {7}*{8}/{9} - {10} = {11}*{12}/{13} - {14} = {5}{15}{5}", new string[] {
@@ -54,7 +54,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     e_bUFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     r_UFM.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     DELTAV.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 1, EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
         }
 
         /// <summary>

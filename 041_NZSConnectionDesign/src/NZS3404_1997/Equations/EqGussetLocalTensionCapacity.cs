@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                  l_ge.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                  t_g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                  Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                                 "SCNZ CON1303", ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                                 "SCNZ CON1303", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                 l_ge.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                 t_g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                                "SCNZ CON1303", ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                                "SCNZ CON1303", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
         public static double Calc(double TimesFactor, double phi, double f_yg, double l_ge, double t_g)

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using General;
 using General.Core;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using General.Core;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.MemberCapacities;
 //----------------------
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

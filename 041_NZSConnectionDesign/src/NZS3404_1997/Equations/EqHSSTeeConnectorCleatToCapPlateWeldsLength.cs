@@ -1,8 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using NZSConnectionDesign.NZS3404_1997.Design.Members.HSSTee;
-using NZSConnectionDesign.NZS3404_1997.Equations.BoltsWelds;
-using NZSConnectionDesign.NZS3404_1997.Equations.BoltsWelds.Resistences;
 using MathExtensions;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
@@ -40,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                          s_d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                          Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                                 },
-                  "ASI DG21 Sec. 4.11", EQuationPriority.Normal);
+                  "ASI DG21 Sec. 4.11", EQuationPriority.Medium);
             }
             else
             {
@@ -66,7 +63,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                          s_d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                          Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                                 },
-                  "ASI DG21 Sec. 4.11", EQuationPriority.Normal);
+                  "ASI DG21 Sec. 4.11", EQuationPriority.Medium);
             }
         }
         /// <param name="t_w2"> The thickness of the connector cleat plates.</param>

@@ -1,8 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using NZSConnectionDesign.NZS3404_1997.Design.Members.HSSTee;
-using NZSConnectionDesign.NZS3404_1997.Equations.BoltsWelds;
-using NZSConnectionDesign.NZS3404_1997.Equations.BoltsWelds.Resistences;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {
@@ -38,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                          t_j.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                          Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                                 },
-                  "ASI DG21 Sec. 4.11", EQuationPriority.Normal);
+                  "ASI DG21 Sec. 4.11", EQuationPriority.Medium);
             }
             else
             {
@@ -63,7 +60,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                          t_j.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                          Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                                 },
-                  "ASI DG21 Sec. 4.11", EQuationPriority.Normal);
+                  "ASI DG21 Sec. 4.11", EQuationPriority.Medium);
             }
         }
         /// <param name="t_p"> The thickness of the Slotted Plate.</param>

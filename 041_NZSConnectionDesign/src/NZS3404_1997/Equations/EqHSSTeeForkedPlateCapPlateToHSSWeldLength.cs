@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using NomenclatureSolver;
 using static General.Core.DoubleExtension;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

@@ -1,7 +1,5 @@
 using System;
-using ConnectionDesignFramework.Steel_TubularInfo;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Equations;
 using General.Core;
 using MathExtensions;
 
@@ -30,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         beta_w.ToSmartString(),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     },
-                    "ASI DG26 Sec. 3.11.6", EQuationPriority.Normal);
+                    "ASI DG26 Sec. 3.11.6", EQuationPriority.Medium);
 
             }
             else
@@ -46,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         beta_w.ToSmartString(),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     },
-                    "ASI DG26 Sec. 3.11.6", EQuationPriority.Normal);
+                    "ASI DG26 Sec. 3.11.6", EQuationPriority.Medium);
 
             }
         }

@@ -1,7 +1,5 @@
 using System;
-using ConnectionDesignFramework.Steel_TubularInfo;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Equations;
 using General.Core;
 using MathExtensions;
 
@@ -37,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         L_2i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(),
                     },
-                    "ASI DG26 Sec. 3.11.6", EQuationPriority.Normal);
+                    "ASI DG26 Sec. 3.11.6", EQuationPriority.Medium);
 
             }
             else
@@ -55,7 +53,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         L_2i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(),
                     },
-                    "ASI DG26 Sec. 3.11.6", EQuationPriority.Normal);
+                    "ASI DG26 Sec. 3.11.6", EQuationPriority.Medium);
 
             }
         }

@@ -1,6 +1,4 @@
-using ConnectionDesignFramework.Steel_TubularInfo;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Equations;
 using General.Core;
 using MathExtensions;
 
@@ -37,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     },
-                    "ASI DG26 Sec. 3.11.6", EQuationPriority.Normal);
+                    "ASI DG26 Sec. 3.11.6", EQuationPriority.Medium);
 
             }
             else
@@ -61,7 +59,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     },
-                    "ASI DG26 Sec. 3.11.6", EQuationPriority.Normal);
+                    "ASI DG26 Sec. 3.11.6", EQuationPriority.Medium);
 
             }
         }

@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
-using General.DxfDrawing;
 using General.Data;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using NomenclatureTubular;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

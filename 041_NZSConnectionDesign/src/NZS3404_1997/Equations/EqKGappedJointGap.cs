@@ -1,6 +1,4 @@
-using ConnectionDesignFramework.Steel_TubularInfo;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Equations;
 using General.Core;
 using MathExtensions;
 
@@ -40,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         d_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     },
-                    "ASI DG26 Sec. 3.8", EQuationPriority.Normal);
+                    "ASI DG26 Sec. 3.8", EQuationPriority.Medium);
 
             }
             else
@@ -66,7 +64,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         d_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     },
-                    "ASI DG26 Sec. 3.8", EQuationPriority.Normal);
+                    "ASI DG26 Sec. 3.8", EQuationPriority.Medium);
 
             }
         }

@@ -1,6 +1,4 @@
-using ConnectionDesignFramework.Steel_TubularInfo;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Equations;
 using General.Core;
 using MathExtensions;
 

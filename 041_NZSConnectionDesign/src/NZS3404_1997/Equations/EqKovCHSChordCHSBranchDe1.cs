@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using NomenclatureTubular;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -2,8 +2,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using NzsAs4100Data;
-using PlatformConnectionDesign.Equations;
 using System;
 using System.Linq;
 
@@ -34,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             f_y1.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
             t_1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             d_1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Double, "{2}[", "]{2}"), "DG27 Sec. 3.11.3", EQuationPriority.Mid);
+            Result.ToSmartString(DataType.Double, "{2}[", "]{2}"), "DG27 Sec. 3.11.3", EQuationPriority.Medium);
 
             }
             else
@@ -52,7 +50,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             f_y1.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
             t_1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             d_1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Double, "{2}[", "]{2}"), "DG27 Sec. 3.11.3", EQuationPriority.Mid);
+            Result.ToSmartString(DataType.Double, "{2}[", "]{2}"), "DG27 Sec. 3.11.3", EQuationPriority.Medium);
             }
         }
 

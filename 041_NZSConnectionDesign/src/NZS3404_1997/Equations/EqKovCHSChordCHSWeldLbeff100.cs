@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using NzsAs4100Data;
-using PlatformConnectionDesign.Equations;
 using System;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
@@ -27,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             d_side.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             d_eov.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             t_1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Double, "{2}[", "]{2}"), "DG27 Sec. 3.11.6", EQuationPriority.Mid);
+            Result.ToSmartString(DataType.Double, "{2}[", "]{2}"), "DG27 Sec. 3.11.6", EQuationPriority.Medium);
 
             }
             else
@@ -40,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             d_side.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             d_eov.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             t_1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Double, "{2}[", "]{2}"), "DG27 Sec. 3.11.6", EQuationPriority.Mid);
+            Result.ToSmartString(DataType.Double, "{2}[", "]{2}"), "DG27 Sec. 3.11.6", EQuationPriority.Medium);
             }
         }
 

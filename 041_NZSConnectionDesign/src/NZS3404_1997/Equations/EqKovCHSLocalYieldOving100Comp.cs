@@ -1,8 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using NzsAs4100Data;
-using PlatformConnectionDesign.Equations;
 using System;
 using System.Linq;
 

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using NomenclatureNZS3404;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {
@@ -35,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Double_0_00_0, "{2}[", "]{2}")
                     },
                     "DG27 Sec. 3.11.6",
-                    EQuationPriority.Highest
+                    EQuationPriority.High
                 );
             else
                 AddEquationToLog(
@@ -56,7 +55,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Double_0_00_0, "{2}[", "]{2}")
                     },
                     "DG27 Sec. 3.11.6",
-                    EQuationPriority.Highest
+                    EQuationPriority.High
                 );
         }
 

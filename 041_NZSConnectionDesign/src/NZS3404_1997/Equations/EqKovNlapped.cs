@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using NomenclatureNZS3404;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 },
                 "DG27 Sec. 3.8",
-                ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -55,7 +55,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                               },
                               "DG27 Sec. 3.8",
-                              ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                              ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
         public static double Calc(double TimesFactor, double e, double D_ov, double C_ov, double A_ov, double B_ov)

@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     },
                     "DG27 Sec. 3.11.5",
-                    ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                    ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -60,7 +60,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                        },
                        "DG27 Sec. 3.11.5",
-                       ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                       ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
         public static double Calc(double TimesFactor, double d_0, double t_0, double f_y0, double f_y2, double t_2, double d_2)

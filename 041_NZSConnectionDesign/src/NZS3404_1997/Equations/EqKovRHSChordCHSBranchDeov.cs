@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     },
                     "DG27 Sec. 3.11.3",
-                    ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                    ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -60,7 +60,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                        },
                        "DG27 Sec. 3.11.3",
-                       ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                       ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
         public static double Calc(double TimesFactor, double d_2, double t_2, double f_y2, double f_y1, double t_1, double d_1)

@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					b_eov.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                            // [16]
 					t_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                              // [17]
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")                                                            // [18]
-				}, "DG27 Sec. 3.11.3", Priority: EQuationPriority.Normal);
+				}, "DG27 Sec. 3.11.3", Priority: EQuationPriority.Medium);
 			}
 			else
             {
@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					b_eov.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                            // [15]
 					t_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                              // [16]
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                           // [17]
-				}, "DG27 Sec. 3.11.3", Priority: EQuationPriority.Normal);
+				}, "DG27 Sec. 3.11.3", Priority: EQuationPriority.Medium);
 			}
 		}
 

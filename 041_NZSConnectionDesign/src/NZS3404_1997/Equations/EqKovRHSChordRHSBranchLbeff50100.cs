@@ -23,7 +23,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					b_eov.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                            // [14]
 					t_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                              // [15]
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")                                                            // [16]
-				}, "DG27 Sec. 3.11.3", Priority: EQuationPriority.Normal);
+				}, "DG27 Sec. 3.11.3", Priority: EQuationPriority.Medium);
 			}
 			else
             {
@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					b_eov.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                            // [13]
 					t_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                              // [14]
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                           // [15]
-				}, "DG27 Sec. 3.11.3", Priority: EQuationPriority.Normal);
+				}, "DG27 Sec. 3.11.3", Priority: EQuationPriority.Medium);
 			}
 		}
 

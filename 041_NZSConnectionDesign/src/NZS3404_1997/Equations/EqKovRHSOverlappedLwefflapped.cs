@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					b_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                              // [16]
 					t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                              // [17]
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")                                                            // [18]
-				}, "DG27 Sec. 3.11.6", Priority: EQuationPriority.Normal);
+				}, "DG27 Sec. 3.11.6", Priority: EQuationPriority.Medium);
 			}
 			else
             {
@@ -43,7 +43,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					b_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                              // [15]
 					t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                              // [16]
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                           // [17]
-				}, "DG27 Sec. 3.11.6", Priority: EQuationPriority.Normal);
+				}, "DG27 Sec. 3.11.6", Priority: EQuationPriority.Medium);
 			}
 		}
 

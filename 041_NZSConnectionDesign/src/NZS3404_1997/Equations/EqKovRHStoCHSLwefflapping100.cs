@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					d_eov.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                            // [12]
 					t_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                              // [13]
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")                                                            // [14]
-				}, "DG27 Sec. 3.11.6", Priority: EQuationPriority.Normal);
+				}, "DG27 Sec. 3.11.6", Priority: EQuationPriority.Medium);
             }
 			else
 			{
@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					d_eov.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                            // [11]
 					t_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                              // [12]
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")                                                            // [13]
-				}, "DG27 Sec. 3.11.6", Priority: EQuationPriority.Normal);
+				}, "DG27 Sec. 3.11.6", Priority: EQuationPriority.Medium);
 			}
 		}
 

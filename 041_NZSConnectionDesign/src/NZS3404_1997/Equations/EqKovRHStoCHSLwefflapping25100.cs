@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					d_eov.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                            // [14]
 					t_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                              // [15]
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")                                                            // [16]
-				}, "DG27 Sec. 3.11.6", Priority: EQuationPriority.Normal);
+				}, "DG27 Sec. 3.11.6", Priority: EQuationPriority.Medium);
 			}
 			else
             {
@@ -43,7 +43,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					d_eov.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                            // [13]
 					t_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                              // [14]
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")                                                            // [15]
-				}, "DG27 Sec. 3.11.6", Priority: EQuationPriority.Normal);
+				}, "DG27 Sec. 3.11.6", Priority: EQuationPriority.Medium);
             }
 		}
 

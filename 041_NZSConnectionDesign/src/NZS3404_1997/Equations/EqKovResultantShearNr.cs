@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     },
                     "DG27 Sec. 3.11.5",
-                    ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                    ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                        },
                        "DG27 Sec. 3.11.5",
-                       ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                       ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
         public static double Calc(double TimesFactor, double N_1, double theta_1, double N_2, double theta_2)

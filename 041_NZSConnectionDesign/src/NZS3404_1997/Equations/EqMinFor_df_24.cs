@@ -2,7 +2,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using General.Data;
-using General.DxfDrawing;
 using System.Numerics;
 using static ConnectionDesignFramework.Design.EqUtils;
 

@@ -47,7 +47,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     m.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     "SCNZ X.D.5",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -72,7 +72,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     m.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     "SCNZ X.D.5",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
         #endregion

@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     N_tf.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     "SCNZ X.D.5",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     N_tf.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     "SCNZ X.D.5",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
         #endregion

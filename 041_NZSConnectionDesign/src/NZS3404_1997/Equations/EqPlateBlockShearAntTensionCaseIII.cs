@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                                                     DataType.Length, "{2}[", "]{2}"),
                                                                                         Result.ToSmartString(
                                                                                             DataType.ForceEccentricLoad, "{2}[", "]{2}")
-                }, "", EQuationPriority.Normal);
+                }, "", EQuationPriority.Medium);
             }
             else
             {
@@ -84,7 +84,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                                                     DataType.Length, "{2}[", "]{2}"),
                                                                                         Result.ToSmartString(
                                                                                             DataType.ForceEccentricLoad, "{2}[", "]{2}")
-                }, "", EQuationPriority.Normal);
+                }, "", EQuationPriority.Medium);
             }
         }
 

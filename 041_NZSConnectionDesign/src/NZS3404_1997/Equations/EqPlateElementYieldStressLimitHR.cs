@@ -1,3 +1,4 @@
+using General.Core;
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {
     using ConnectionDesignFramework.Design;

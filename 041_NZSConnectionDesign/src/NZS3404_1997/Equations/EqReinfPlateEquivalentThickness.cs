@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                     "[3]",
-                                    EQuationPriority.Normal);
+                                    EQuationPriority.Medium);
             }
             else
             {
@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                     "[3]",
-                                    EQuationPriority.Normal);
+                                    EQuationPriority.Medium);
             }
         }
 

@@ -3,7 +3,6 @@ using MathExtensions;
 using General.DataRepository;
 using General.Core;
 using SteelFrameConnectionElements;
-using Bentley.Str.Units;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {
@@ -39,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                     "[3]",
-                                    EQuationPriority.Normal);
+                                    EQuationPriority.Medium);
 
             }
             else
@@ -57,7 +56,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                     "[3]",
-                                    EQuationPriority.Normal);
+                                    EQuationPriority.Medium);
             }
 
         }

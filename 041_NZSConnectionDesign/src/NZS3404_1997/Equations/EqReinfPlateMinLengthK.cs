@@ -47,7 +47,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     theta_2.ToSmartString(),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                     "[3]",
-                                    EQuationPriority.Normal);
+                                    EQuationPriority.Medium);
             }
             else
             {
@@ -74,7 +74,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     theta_2.ToSmartString(),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                     "[3]",
-                                    EQuationPriority.Normal);
+                                    EQuationPriority.Medium);
             }
 
         }

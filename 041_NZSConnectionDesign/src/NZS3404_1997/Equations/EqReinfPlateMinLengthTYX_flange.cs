@@ -45,7 +45,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                     "[3]",
-                                    EQuationPriority.Normal);
+                                    EQuationPriority.Medium);
             }
             else
             {
@@ -70,7 +70,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                     "[3]",
-                                    EQuationPriority.Normal);
+                                    EQuationPriority.Medium);
 
             }
         }

@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     theta_i.ToSmartString(),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                     "[3]",
-                                    EQuationPriority.Normal);
+                                    EQuationPriority.Medium);
             }
             else
             {
@@ -61,7 +61,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     theta_i.ToSmartString(),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                     "[3]",
-                                    EQuationPriority.Normal);
+                                    EQuationPriority.Medium);
             }
 
         }

@@ -2,8 +2,6 @@ using ConnectionDesignFramework.Design;
 using MathExtensions;
 using General.Core;
 using SteelFrameConnectionElements;
-using Bentley.Str.Units;
-using Bentley.Str.Units.Basic;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {   
@@ -44,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     t_pre.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                     "[3]",
-                                    EQuationPriority.Normal);
+                                    EQuationPriority.Medium);
 
             }
             else
@@ -66,7 +64,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     t_pre.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                     "[3]",
-                                    EQuationPriority.Normal);
+                                    EQuationPriority.Medium);
             }
 
         }

@@ -1,3 +1,4 @@
+using General.Core;
 using System;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

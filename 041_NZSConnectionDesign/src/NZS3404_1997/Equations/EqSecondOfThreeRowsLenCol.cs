@@ -1,3 +1,4 @@
+using General.Core;
 using MathExtensions;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

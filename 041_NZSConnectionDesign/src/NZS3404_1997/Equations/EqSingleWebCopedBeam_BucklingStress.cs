@@ -43,7 +43,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                    DoubleExtension.ToSmartString(k, DataType.Int),
                                    DoubleExtension.ToSmartString(f_y, DataType.Stress, "{2}[", "]{2}"),
                                    DoubleExtension.ToSmartString(Result, DataType.Stress, "{2}[", "]{2}")}
-                               , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                               , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Medium);
             }
             else
             {
@@ -67,7 +67,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     DoubleExtension.ToSmartString(k, DataType.Int),
                                     DoubleExtension.ToSmartString(f_y, DataType.Stress, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Result, DataType.Stress, "{2}[", "]{2}")}
-                                , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                                , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Medium);
             }
         }
 

@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                    DoubleExtension.ToSmartString(t_web, DataType.Length, "{2}[", "]{2}"),
                                    DoubleExtension.ToSmartString(d_w, DataType.Length, "{2}[", "]{2}"),
                                    DoubleExtension.ToSmartString(Result, DataType.MomentOfInertia, "{2}[", "]{2}")}
-                               , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                               , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Medium);
             }
             else
             {
@@ -58,7 +58,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     DoubleExtension.ToSmartString(t_web, DataType.Length, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(d_w, DataType.Length, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Result, DataType.MomentOfInertia, "{2}[", "]{2}")}
-                                , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                                , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Medium);
             }
         }
 

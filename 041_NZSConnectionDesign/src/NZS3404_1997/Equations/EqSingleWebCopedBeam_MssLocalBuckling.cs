@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                    DoubleExtension.ToSmartString(f_cr, DataType.Stress, "{2}[", "]{2}"),
                                    DoubleExtension.ToSmartString(Z_s, DataType.SectionModulus, "{2}[", "]{2}"),
                                    DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")}
-                               , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                               , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Medium);
             }
             else
             {
@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     DoubleExtension.ToSmartString(f_cr, DataType.Stress, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Z_s, DataType.SectionModulus, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")}
-                                , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                                , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Medium);
             }
         }
 

@@ -20,18 +20,18 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
       // Placeholders index this array. The first six entries are fixed tokens shared by every log
       // call, so symbols and values start at {6}. Inserting an entry shifts every later
       // placeholder number.
-      EqEquation.AddEquationToLog("{6}/{7}<=1{3} ® {3}{8}/{9}<=1{3} ® {3}{5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(154), NomenclatureMembers.DisplayName(56), L_c.ToSmartString(DataType.Double, "{2}[", "]{2}"), d.ToSmartString(DataType.Double, "{2}[", "]{2}"), System.Convert.ToString(Result) }, "", EQuationPriority.Normal);
+      EqEquation.AddEquationToLog("{6}/{7}<=1{3} ® {3}{8}/{9}<=1{3} ® {3}{5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(154), NomenclatureMembers.DisplayName(56), L_c.ToSmartString(DataType.Double, "{2}[", "]{2}"), d.ToSmartString(DataType.Double, "{2}[", "]{2}"), System.Convert.ToString(Result) }, "", EQuationPriority.Medium);
     }
 
     private static void WriteCalcTrueToLog(double TimesFactor, double L_c, double d, double Result)
     {
       if (EqEquation.MustApplyTimesFactor(TimesFactor))
       {
-        EqEquation.AddEquationToLog("{6} = {7} * (2*{8}/{9}) = {7} * (2*{10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(96), TimesFactor.ToSmartString(DataType.Factor), NomenclatureMembers.DisplayName(154), NomenclatureMembers.DisplayName(56), L_c.ToSmartString(DataType.Double, "{2}[", "]{2}"), d.ToSmartString(DataType.Double, "{2}[", "]{2}"), Result.ToSmartString(DataType.Factor) }, "ASI Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+        EqEquation.AddEquationToLog("{6} = {7} * (2*{8}/{9}) = {7} * (2*{10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(96), TimesFactor.ToSmartString(DataType.Factor), NomenclatureMembers.DisplayName(154), NomenclatureMembers.DisplayName(56), L_c.ToSmartString(DataType.Double, "{2}[", "]{2}"), d.ToSmartString(DataType.Double, "{2}[", "]{2}"), Result.ToSmartString(DataType.Factor) }, "ASI Handbook 1 Sec. 6.4", EQuationPriority.Medium);
       }
       else
       {
-        EqEquation.AddEquationToLog("{6} = 2*{7}/{8} = 2*{9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(96), NomenclatureMembers.DisplayName(154), NomenclatureMembers.DisplayName(56), L_c.ToSmartString(DataType.Double, "{2}[", "]{2}"), d.ToSmartString(DataType.Double, "{2}[", "]{2}"), Result.ToSmartString(DataType.Factor) }, "ASI Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+        EqEquation.AddEquationToLog("{6} = 2*{7}/{8} = 2*{9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(96), NomenclatureMembers.DisplayName(154), NomenclatureMembers.DisplayName(56), L_c.ToSmartString(DataType.Double, "{2}[", "]{2}"), d.ToSmartString(DataType.Double, "{2}[", "]{2}"), Result.ToSmartString(DataType.Factor) }, "ASI Handbook 1 Sec. 6.4", EQuationPriority.Medium);
       }
     }
 
@@ -39,11 +39,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
     {
       if (EqEquation.MustApplyTimesFactor(TimesFactor))
       {
-        EqEquation.AddEquationToLog("{6} = {7} * (1 + {8}/{9}) = {7} * (1 + {10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(96), TimesFactor.ToSmartString(DataType.Factor), NomenclatureMembers.DisplayName(154), NomenclatureMembers.DisplayName(56), L_c.ToSmartString(DataType.Double, "{2}[", "]{2}"), d.ToSmartString(DataType.Double, "{2}[", "]{2}"), Result.ToSmartString(DataType.Factor) }, "ASI Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+        EqEquation.AddEquationToLog("{6} = {7} * (1 + {8}/{9}) = {7} * (1 + {10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(96), TimesFactor.ToSmartString(DataType.Factor), NomenclatureMembers.DisplayName(154), NomenclatureMembers.DisplayName(56), L_c.ToSmartString(DataType.Double, "{2}[", "]{2}"), d.ToSmartString(DataType.Double, "{2}[", "]{2}"), Result.ToSmartString(DataType.Factor) }, "ASI Handbook 1 Sec. 6.4", EQuationPriority.Medium);
       }
       else
       {
-        EqEquation.AddEquationToLog("{6} = 1 + {7}/{8} = 1 + {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(96), NomenclatureMembers.DisplayName(154), NomenclatureMembers.DisplayName(56), L_c.ToSmartString(DataType.Double, "{2}[", "]{2}"), d.ToSmartString(DataType.Double, "{2}[", "]{2}"), Result.ToSmartString(DataType.Factor) }, "ASI Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+        EqEquation.AddEquationToLog("{6} = 1 + {7}/{8} = 1 + {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(96), NomenclatureMembers.DisplayName(154), NomenclatureMembers.DisplayName(56), L_c.ToSmartString(DataType.Double, "{2}[", "]{2}"), d.ToSmartString(DataType.Double, "{2}[", "]{2}"), Result.ToSmartString(DataType.Factor) }, "ASI Handbook 1 Sec. 6.4", EQuationPriority.Medium);
       }
     }
 

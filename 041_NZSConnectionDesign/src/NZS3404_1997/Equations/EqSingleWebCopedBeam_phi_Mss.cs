@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                    DoubleExtension.ToSmartString(f_yf, DataType.Stress, "{2}[", "]{2}"),
                                    DoubleExtension.ToSmartString(Z_e_s, DataType.SectionModulus, "{2}[", "]{2}"),
                                    DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")}
-                               , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                               , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Medium);
             }
             else
             {
@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     DoubleExtension.ToSmartString(f_yf, DataType.Stress, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Z_e_s, DataType.SectionModulus, "{2}[", "]{2}"),
                                     DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")}
-                                , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Normal);
+                                , "ASI Handbook 1 Sec. 6.4", EQuationPriority.Medium);
             }
         }
 

@@ -12,11 +12,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 // Logged at Normal priority, while the capacity equations log as Needed.
                 AddEquationToLog("{6} = {7} * ({8} - {9}) = {7} * ({10} - {11}) = {5}{12}{5}",
-                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(107), TimesFactor.ToSmartString(DataType.UT_RATIO), NomenclatureStiffeners.DisplayName(090), NomenclatureStiffeners.DisplayName(118), N_cs.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}"), phiR_wy.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.Normal);
+                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(107), TimesFactor.ToSmartString(DataType.UT_RATIO), NomenclatureStiffeners.DisplayName(090), NomenclatureStiffeners.DisplayName(118), N_cs.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}"), phiR_wy.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.Medium);
             }
             else{
                 AddEquationToLog("{6} = {7} - {8} = {9} - {10} = {5}{11}{5}",
-                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(107), NomenclatureStiffeners.DisplayName(090), NomenclatureStiffeners.DisplayName(118), N_cs.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}"), phiR_wy.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.Normal);
+                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(107), NomenclatureStiffeners.DisplayName(090), NomenclatureStiffeners.DisplayName(118), N_cs.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}"), phiR_wy.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.Medium);
             }
         }
 

@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         V_xx.ToSmartString(DataType.Force, "{2}[", "]{2}"), N_wcp.ToSmartString(DataType.Integer),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     }, 
-                    "SCNZ 14.1 XIII.F.2", EQuationPriority.Highest);
+                    "SCNZ 14.1 XIII.F.2", EQuationPriority.High);
             }
             else
             {
@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     V_xx.ToSmartString(DataType.Force, "{2}[", "]{2}"), N_wcp.ToSmartString(DataType.Integer),
                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                 }, 
-                                "SCNZ 14.1 XIII.F.2", EQuationPriority.Highest);
+                                "SCNZ 14.1 XIII.F.2", EQuationPriority.High);
             }
         }
 

@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                 NomenclatureMembers.DisplayName(NomenclatureMembers.Lw), b_ww.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                 d_iw.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, 
-                            "SCNZ 14.1 XIII.F.2", EQuationPriority.Highest);
+                            "SCNZ 14.1 XIII.F.2", EQuationPriority.High);
             }
 
             else
@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.Lw), b_ww.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     d_iw.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, 
-                                "SCNZ 14.1 XIII.F.2", EQuationPriority.Highest);
+                                "SCNZ 14.1 XIII.F.2", EQuationPriority.High);
             }
         }
 

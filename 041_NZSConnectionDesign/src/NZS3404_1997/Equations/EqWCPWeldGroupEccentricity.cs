@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         c.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     }, 
-                    "SCNZ 14.1 XIII.F.2", EQuationPriority.Highest);
+                    "SCNZ 14.1 XIII.F.2", EQuationPriority.High);
             }
             else
             {
@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                             c.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         }, 
-                        "SCNZ 14.1 XIII.F.2", EQuationPriority.Highest);
+                        "SCNZ 14.1 XIII.F.2", EQuationPriority.High);
             }
         }
         /// <summary>

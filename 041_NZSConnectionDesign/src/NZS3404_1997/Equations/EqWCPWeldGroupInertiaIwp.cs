@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         I_wx.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"),
                         I_wy.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")
                     }, 
-                    "SCNZ 14.1 XIII.F.2", EQuationPriority.Highest);
+                    "SCNZ 14.1 XIII.F.2", EQuationPriority.High);
             }
 
             else
@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                             I_wx.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"),
                             I_wy.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")
                         }, 
-                        "SCNZ 14.1 XIII.F.2", EQuationPriority.Highest);
+                        "SCNZ 14.1 XIII.F.2", EQuationPriority.High);
             }
         }
 

@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                 NomenclatureMembers.DisplayName(NomenclatureMembers.diw), b_ww.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_iw.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")
                             }, 
-                            "SCNZ 14.1 XIII.F.2", EQuationPriority.Highest);
+                            "SCNZ 14.1 XIII.F.2", EQuationPriority.High);
             }
 
             else
@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                 NomenclatureMembers.DisplayName(NomenclatureMembers.diw), b_ww.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_iw.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")
                             }, 
-                            "SCNZ 14.1 XIII.F.2", EQuationPriority.Highest);
+                            "SCNZ 14.1 XIII.F.2", EQuationPriority.High);
             }
         }
         /// <summary>

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using NZSConnectionDesign.NZS3404_1997.Nomenclature;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 NomenclatureWelds.DisplayName(NomenclatureWelds.ENomenclatureWelds.eG_y),
                                                 TimesFactor.ToSmartString(DataType.None), NomenclatureWelds.DisplayName(NomenclatureWelds.ENomenclatureWelds.eline_69),
                                                 weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                 "ASI Handbook 1 Table 25", EQuationPriority.Normal);
+                                 "ASI Handbook 1 Table 25", EQuationPriority.Medium);
 
             }
             else
@@ -45,7 +45,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
                                                 NomenclatureWelds.DisplayName(NomenclatureWelds.ENomenclatureWelds.eG_y),NomenclatureWelds.DisplayName(NomenclatureWelds.ENomenclatureWelds.eline_69),
                                                 weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                 "ASI Handbook 1 Table 25", EQuationPriority.Normal);
+                                 "ASI Handbook 1 Table 25", EQuationPriority.Medium);
             }
         }
         #endregion

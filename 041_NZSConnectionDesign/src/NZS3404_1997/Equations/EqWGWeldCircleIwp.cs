@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 NomenclatureWelds.DisplayName(NomenclatureWelds.ENomenclatureWelds.eI_wy),
                                                 I_wx.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"), I_wy.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"),
                                                 Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}") },
-                                     "ASI Handbook 1 Table 25", EQuationPriority.Normal);
+                                     "ASI Handbook 1 Table 25", EQuationPriority.Medium);
 
             }
             else
@@ -49,7 +49,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 NomenclatureWelds.DisplayName(NomenclatureWelds.ENomenclatureWelds.eI_wx),NomenclatureWelds.DisplayName(NomenclatureWelds.ENomenclatureWelds.eI_wy),
                                                 I_wx.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"), I_wy.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"),
                                                 Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}") },
-                                 "ASI Handbook 1 Table 25", EQuationPriority.Normal);
+                                 "ASI Handbook 1 Table 25", EQuationPriority.Medium);
             }
         }
         #endregion

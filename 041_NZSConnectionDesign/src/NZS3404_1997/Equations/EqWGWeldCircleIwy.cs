@@ -30,7 +30,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 TimesFactor.ToSmartString(DataType.None), 
                                                 NomenclatureWelds.DisplayName(NomenclatureWelds.ENomenclatureWelds.eline_69),
                                                 weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}") },
-                                 "ASI Handbook 1 Table 25", EQuationPriority.Normal);
+                                 "ASI Handbook 1 Table 25", EQuationPriority.Medium);
 
             }
             else
@@ -47,7 +47,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 NomenclatureWelds.DisplayName(NomenclatureWelds.ENomenclatureWelds.eI_wy),
                                                 NomenclatureWelds.DisplayName(NomenclatureWelds.ENomenclatureWelds.eline_69),
                                                 weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}") },
-                                 "ASI Handbook 1 Table 25", EQuationPriority.Normal);
+                                 "ASI Handbook 1 Table 25", EQuationPriority.Medium);
             }
         }
         #endregion

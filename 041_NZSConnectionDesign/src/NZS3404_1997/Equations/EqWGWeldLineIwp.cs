@@ -1,8 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Utility.HTML;
-using Utility.Static;
 
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

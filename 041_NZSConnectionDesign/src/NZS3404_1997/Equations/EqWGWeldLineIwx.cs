@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using Extensions;
 using static ConnectionDesignFramework.Design.EQuationPriority;
 using General.Core;
 

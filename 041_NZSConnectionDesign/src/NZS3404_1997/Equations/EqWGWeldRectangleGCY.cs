@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using Extensions;
 using static ConnectionDesignFramework.Design.EQuationPriority;
 using General.Core;
 

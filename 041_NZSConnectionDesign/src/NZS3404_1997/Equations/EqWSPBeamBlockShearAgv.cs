@@ -1,9 +1,6 @@
-using Bentley.Structural;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using NZSConnectionDesign.NZS3404_1997.Members;
 using Bentley.Structural.Units;
-using NZSConnectionDesign.NZS3404_1997.DesignCheckers.CheckboxesAndDropboxes;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using NZSConnectionDesign.Nomenclature;
 
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

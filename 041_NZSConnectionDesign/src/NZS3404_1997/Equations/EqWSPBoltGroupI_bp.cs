@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Convert.ToString(Result)
                 },
                 "",
-                EQuationPriority.Normal);
+                EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}")
                     },
                     "ASI DG3 Sec. 10.3.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -59,7 +59,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureMembers.DisplayName(129)
                     },
                     "ASI DG3 Sec. 10.3.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 
@@ -89,7 +89,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}")
                     },
                     "ASI DG3 Sec. 10.3.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -109,7 +109,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}")
                     },
                     "ASI DG3 Sec. 10.3.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 

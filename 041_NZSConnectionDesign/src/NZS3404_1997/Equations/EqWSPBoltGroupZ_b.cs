@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Convert.ToString(Result)
                 },
                 "",
-                EQuationPriority.Normal);
+                EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Unitless)
                     },
                     "ASI DG3 Sec. 10.3.1",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -73,7 +73,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Unitless)
                     },
                     "ASI DG3 Sec. 10.3.1",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 
@@ -107,7 +107,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Unitless)
                     },
                     "ASI DG3 Sec. 10.3.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -131,7 +131,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Unitless)
                     },
                     "ASI DG3 Sec. 10.3.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 

@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Convert.ToString(Result)
                 },
                 "",
-                EQuationPriority.Normal);
+                EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Unitless)
                     },
                     "ASI DG3 Sec. 10.3.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -57,7 +57,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureMembers.DisplayName(375)
                     },
                     "ASI DG3 Sec. 10.3.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 
@@ -88,7 +88,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Unitless)
                     },
                     "ASI DG3 Sec. 10.3.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -109,7 +109,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Unitless)
                     },
                     "ASI DG3 Sec. 10.3.2",
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }
         }
 

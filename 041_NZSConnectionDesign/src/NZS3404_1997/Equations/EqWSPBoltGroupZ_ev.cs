@@ -1,11 +1,7 @@
 using System;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.SteelFrameConnectionElements;
-using ConnectionDesignFramework.SteelFrameConnectionElements.BaseMembers;
 using General.Core;
 using Connections;
-using NZSConnectionDesign.MaterTech;
-using NZSConnectionDesign.MaterTech.GeneralMembers;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

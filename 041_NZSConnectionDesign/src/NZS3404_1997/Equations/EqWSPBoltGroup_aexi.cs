@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using SteelFrameCE.NomenclatureBridge;
 using static General.Core.DoubleExtension;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using SteelFrameCE.NomenclatureBridge;
 using static General.Core.DoubleExtension;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						Result.ToSmartString(DataType.LengthCubed, "{2}[", "]{2}")
 					},
 					"ASI DG25 Sec. 3.11.5",
-					EQuationPriority.LOW);
+					EQuationPriority.Low);
 			}
 			else
 			{
@@ -72,7 +72,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						Result.ToSmartString(DataType.LengthCubed, "{2}[", "]{2}")
 					},
 					"ASI DG25 Sec. 3.11.5",
-					EQuationPriority.LOW);
+					EQuationPriority.Low);
 			}
 
 		}

@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}")
 					},
 					"Cl. 9.7.3.10",
-					EQuationPriority.MEDIUM);
+					EQuationPriority.Medium);
 			}
 			else
 			{
@@ -61,7 +61,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}")
 					},
 					"Cl. 9.7.3.10",
-					EQuationPriority.MEDIUM);
+					EQuationPriority.Medium);
 			}
 
 		}

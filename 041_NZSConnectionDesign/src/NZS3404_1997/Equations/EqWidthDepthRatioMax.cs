@@ -15,13 +15,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 // The constant appears twice because the log shows the formula and its substituted
                 // form in the same layout as the other equations.
-                AddEquationToLog("{6} = {7} * (3.0) = {7} * (3.0) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.Itext51), TimesFactor.ToSmartString(), Result.ToSmartString()}, "ASI DG25 Table 3.1", EQuationPriority.Normal);
+                AddEquationToLog("{6} = {7} * (3.0) = {7} * (3.0) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.Itext51), TimesFactor.ToSmartString(), Result.ToSmartString()}, "ASI DG25 Table 3.1", EQuationPriority.Medium);
             }
             else
             {
                 // The unfactored record prints the literal 3.0, so it must be edited together with
                 // the value in Calc.
-                AddEquationToLog("{6} = 3.0", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.Itext51)}, "ASI DG25 Table 3.1", EQuationPriority.Normal);
+                AddEquationToLog("{6} = 3.0", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.Itext51)}, "ASI DG25 Table 3.1", EQuationPriority.Medium);
             }
         }
 

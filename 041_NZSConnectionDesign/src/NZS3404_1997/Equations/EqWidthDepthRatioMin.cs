@@ -13,13 +13,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (0.3) = {7} * (0.3) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.Itext52), TimesFactor.ToSmartString(), Result.ToSmartString()}, "ASI DG25 Table 3.1", EQuationPriority.Normal);
+                AddEquationToLog("{6} = {7} * (0.3) = {7} * (0.3) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.Itext52), TimesFactor.ToSmartString(), Result.ToSmartString()}, "ASI DG25 Table 3.1", EQuationPriority.Medium);
             }
             else
             {
                 // The literal 0.3 is repeated in the log text and must be changed together with
                 // Calc.
-                AddEquationToLog("{6} = 0.3", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.Itext52)}, "ASI DG25 Table 3.1", EQuationPriority.Normal);
+                AddEquationToLog("{6} = 0.3", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.Itext52)}, "ASI DG25 Table 3.1", EQuationPriority.Medium);
             }
         }
 

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using Bentley.Structural.Units;
-using NZSConnectionDesign.NZS3404_1997.DesignCheckers.MiscChecks;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

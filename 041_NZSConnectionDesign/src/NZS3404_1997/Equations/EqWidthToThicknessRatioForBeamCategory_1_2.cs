@@ -1,10 +1,7 @@
 using System;
-using Bentley.Structural;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using NZSConnectionDesign.NZS3404_1997.Members;
 using Bentley.Structural.Units;
-using NZSConnectionDesign.NZS3404_1997.DesignCheckers.MiscChecks;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

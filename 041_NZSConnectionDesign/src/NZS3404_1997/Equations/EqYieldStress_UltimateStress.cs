@@ -1,18 +1,8 @@
-using Database;
 
 using General.Core;
-using Bentley.Structural.Codes;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.LoadCases;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Metalwork;
 using Bentley.Structural.Units;
-using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_1.Functions;
-using NZSConnectionDesign.NZS3404_1997.Metalwork.Bolts.Functions;
-using NZSConnectionDesign.NZS3404_1997.MemberAction.Functions;
-using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_5.Functions;
-using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_7.Functions;
-using NZSConnectionDesign.NZS3404_1997.Tables1998.Table_3_8.Functions;
 
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations

@@ -2,7 +2,6 @@ using globals = Bentley.Structural.Units.GlobalUnitSystem;
 using NZSConnectionDesign.NZS3404_1997;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.GeneralCalcs;
 using General.Core;
 using System;
 
@@ -36,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                               b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                               t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                               f_y.ToSmartString(DataType.StrengthStress, "{2}[", "]{2}"),
-                                              Result.ToSmartString(DataType.Decimal)},"Cl. 6.3.3", EQuationPriority.Normal);
+                                              Result.ToSmartString(DataType.Decimal)},"Cl. 6.3.3", EQuationPriority.Medium);
             }
             else
             {
@@ -53,7 +52,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                               b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                               t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                               f_y.ToSmartString(DataType.StrengthStress, "{2}[", "]{2}"),
-                                              Result.ToSmartString(DataType.Decimal)},"Cl. 6.3.3", EQuationPriority.Normal);
+                                              Result.ToSmartString(DataType.Decimal)},"Cl. 6.3.3", EQuationPriority.Medium);
             }
 
         }

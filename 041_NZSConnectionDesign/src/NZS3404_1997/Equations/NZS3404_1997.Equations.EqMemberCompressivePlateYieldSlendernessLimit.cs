@@ -2,7 +2,6 @@ using globals = Bentley.Structural.Units.GlobalUnitSystem;
 using NZSConnectionDesign.NZS3404_1997;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.GeneralCalcs;
 using General.Core;
 using System;
 
@@ -28,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                               "~*I~", "~*B~",
                                               NomenclatureMembers.DisplayName(NomenclatureMembers.lambda_ey),
                                               TimesFactor.ToSmartString(DataType.Decimal),
-                                              Result.ToSmartString(DataType.Decimal)},"Cl. 6.3.3", EQuationPriority.Normal);
+                                              Result.ToSmartString(DataType.Decimal)},"Cl. 6.3.3", EQuationPriority.Medium);
             }
             else
             {
@@ -40,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                               "~*S~",
                                               "~Unit1~", "~symbol~",
                                               "~*I~", "~*B~",
-                                              NomenclatureMembers.DisplayName(NomenclatureMembers.lambda_ey)},"Cl. 6.3.3", EQuationPriority.Normal);
+                                              NomenclatureMembers.DisplayName(NomenclatureMembers.lambda_ey)},"Cl. 6.3.3", EQuationPriority.Medium);
             }
 
         }

@@ -2,7 +2,6 @@ using globals = Bentley.Structural.Units.GlobalUnitSystem;
 using NZSConnectionDesign.NZS3404_1997;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.GeneralCalcs;
 using General.Core;
 using System;
 
@@ -39,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                               lambda_n.ToSmartString(DataType.Decimal),
                                               alpha_a.ToSmartString(DataType.Decimal),
                                               alpha_b.ToSmartString(DataType.Decimal),
-                                              Result.ToSmartString(DataType.Decimal)},"Cl. 6.3.3", EQuationPriority.Normal);
+                                              Result.ToSmartString(DataType.Decimal)},"Cl. 6.3.3", EQuationPriority.Medium);
             }
             else
             {
@@ -58,7 +57,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                               lambda_n.ToSmartString(DataType.Decimal),
                                               alpha_a.ToSmartString(DataType.Decimal),
                                               alpha_b.ToSmartString(DataType.Decimal),
-                                              Result.ToSmartString(DataType.Decimal)},"Cl. 6.3.3", EQuationPriority.Normal);
+                                              Result.ToSmartString(DataType.Decimal)},"Cl. 6.3.3", EQuationPriority.Medium);
             }
 
         }

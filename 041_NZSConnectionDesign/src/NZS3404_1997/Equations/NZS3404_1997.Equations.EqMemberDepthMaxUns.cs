@@ -2,7 +2,6 @@ using globals = Bentley.Structural.Units.GlobalUnitSystem;
 using NZSConnectionDesign.NZS3404_1997;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.GeneralCalcs;
 using General.Core;
 using System;
 
@@ -28,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                               "~*I~", "~*B~",
                                               NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.d_max),
                                               TimesFactor.ToSmartString(DataType.Decimal),
-                                              Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},"ASI DG25 Table 3.1", EQuationPriority.Normal);
+                                              Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},"ASI DG25 Table 3.1", EQuationPriority.Medium);
             }
             else
             {
@@ -39,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                               "~*S~",
                                               "~Unit1~", "~symbol~",
                                               "~*I~", "~*B~",
-                                              NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.d_max)},"ASI DG25 Table 3.1", EQuationPriority.Normal);
+                                              NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.d_max)},"ASI DG25 Table 3.1", EQuationPriority.Medium);
             }
 
         }

@@ -2,7 +2,6 @@ using globals = Bentley.Structural.Units.GlobalUnitSystem;
 using NZSConnectionDesign.NZS3404_1997;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.GeneralCalcs;
 using General.Core;
 using System;
 
@@ -33,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                               NomenclatureMembers.DisplayName(NomenclatureMembers.L),
                                               k_e.ToSmartString(DataType.Decimal),
                                               L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                              Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},"Cl. 6.3.3", EQuationPriority.Normal);
+                                              Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},"Cl. 6.3.3", EQuationPriority.Medium);
             }
             else
             {
@@ -50,7 +49,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                               NomenclatureMembers.DisplayName(NomenclatureMembers.L),
                                               k_e.ToSmartString(DataType.Decimal),
                                               L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                              Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},"Cl. 6.3.3", EQuationPriority.Normal);
+                                              Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},"Cl. 6.3.3", EQuationPriority.Medium);
             }
 
         }

@@ -2,7 +2,6 @@ using globals = Bentley.Structural.Units.GlobalUnitSystem;
 using NZSConnectionDesign.NZS3404_1997;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.GeneralCalcs;
 using General.Core;
 using System;
 
@@ -40,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                               n_g.ToSmartString(DataType.Decimal),
                                               d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                               t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                              Result.ToSmartString(DataType.Area, "{2}[", "]{2}")},"ASI DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.Normal);
+                                              Result.ToSmartString(DataType.Area, "{2}[", "]{2}")},"ASI DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.Medium);
             }
             else
             {
@@ -59,7 +58,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                               n_g.ToSmartString(DataType.Decimal),
                                               d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                               t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                              Result.ToSmartString(DataType.Area, "{2}[", "]{2}")},"ASI DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.Normal);
+                                              Result.ToSmartString(DataType.Area, "{2}[", "]{2}")},"ASI DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.Medium);
             }
 
         }

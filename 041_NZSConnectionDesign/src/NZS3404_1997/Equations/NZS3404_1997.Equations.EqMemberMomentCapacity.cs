@@ -2,7 +2,6 @@ using globals = Bentley.Structural.Units.GlobalUnitSystem;
 using NZSConnectionDesign.NZS3404_1997;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.GeneralCalcs;
 using General.Core;
 using System;
 
@@ -40,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                               phi_m.ToSmartString(DataType.Decimal),
                                               f_y.ToSmartString(DataType.StrengthStress, "{2}[", "]{2}"),
                                               Z_e.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"),
-                                              Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},"Eq. 5.2.1", EQuationPriority.Normal);
+                                              Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},"Eq. 5.2.1", EQuationPriority.Medium);
             }
             else
             {
@@ -59,7 +58,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                               phi_m.ToSmartString(DataType.Decimal),
                                               f_y.ToSmartString(DataType.StrengthStress, "{2}[", "]{2}"),
                                               Z_e.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"),
-                                              Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},"Eq. 5.2.1", EQuationPriority.Normal);
+                                              Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},"Eq. 5.2.1", EQuationPriority.Medium);
             }
 
         }

@@ -7,7 +7,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
 using MathExtensions;
 using SteelFrameConnectionElements;
-using AISCTrussConnectionDesign.Reports;
 using SteelFrameConnectionElements.TrussConnectionLoadsClassification;
 using AISCTrussConnectionDesign.Loads;
 using AISCTrussConnectionDesign.LanguageStrings;

@@ -4,13 +4,11 @@ using System.Linq;
 using AISCTrussConnectionDesign.Loads;
 using General.Core;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Exceptions;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
 using MathExtensions;
 using Bentley.Structural.Units;
 using AISCTrussConnectionDesign.AISC360.DesignCode;
-using AISCTrussConnectionDesign.AISC360.Properties;
 using SteelTrussConnectionElements.Design;
 using SteelFrameConnectionElements;
 

@@ -68,8 +68,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                 SectionShapes shape = m_section.Shape;
                 switch (shape)
                 {   
-                    case SectionShapes.ShapeHSS_Rec:
-                    case SectionShapes.ShapeHSS_Round:
+                    case SectionShapes.HSS_RECT:
+                    case SectionShapes.HSS_CALVALIN:
                         return m_section.T;
 
                     default:
@@ -114,7 +114,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         public bool IsRoundSection
         {
-            get { return m_section.Shape == SectionShapes.ShapeHSS_Round; }
+            get { return m_section.Shape == SectionShapes.HSS_CALVALIN; }
         }
     } 
 }

@@ -1,14 +1,9 @@
-using AISCSpecifications.AISC360.Specification.J4AllowableStrengths;
-using AISCSpecifications.AISC360.Specification.J4AllowableStrengths.TrussConnections;
 using AISCTrussConnectionDesign.AISC360.DesignCode;
-using AISCTrussConnectionDesign.Data.DataTables;
 using AISCTrussConnectionDesign.Loads;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Data.RecordFactory;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
-using General.Repository.Data.Records;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelTrussConnectionElements.Design;

@@ -1,13 +1,10 @@
 using System;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Design.BaseJoint;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
 using General.Core;
 using General.Data;
 using General.DataRepository;
-using General.DataTable;
-using General.DataTable.Table;
 using MathExtensions;
 using SteelConnectionElements.Optimization;
 using SteelFrameConnectionElements;

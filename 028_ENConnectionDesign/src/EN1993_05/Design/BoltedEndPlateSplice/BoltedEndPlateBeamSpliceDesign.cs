@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.CombinedJoint;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ENConnectionDesign.EN1993_05.DesignCode;
@@ -7,7 +6,6 @@ using System.Data;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using SupportModelsLoads;
 using ENConnectionDesign.EN1993_05.Design.BoltedEndPlate;
 using ENConnectionDesign.Loads;
 using LanguageReport = ENConnectionDesign.LanguageStrings.LanguageReport;

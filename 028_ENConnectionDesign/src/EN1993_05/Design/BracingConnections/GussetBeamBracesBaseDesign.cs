@@ -1,16 +1,13 @@
-using ConnectionDesignFramework.CombinedJoint;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ENConnectionDesign.EN1993_05.DesignCode;
-using ENConnectionDesign.Framework;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using SupportModelsLoads;
 using General.Data;
 using EquationNomenclature = ENConnectionDesign.LanguageStrings.EquationNomenclature;
 using LanguageReportElements = SteelFrameConnectionElements.LanguageStrings.LanguageReport;

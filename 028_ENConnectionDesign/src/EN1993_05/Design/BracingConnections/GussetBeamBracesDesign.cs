@@ -1,10 +1,8 @@
 using System.Data;
-using ConnectionDesignFramework.CombinedJoint;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ENConnectionDesign.EN1993_05.DesignCode;
-using ENConnectionDesign.Framework;
 using ENConnectionDesign.LanguageStrings;
 using MathExtensions;
 using SteelFrameConnectionElements;
@@ -12,7 +10,6 @@ using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using SupportModelsLoads;
 using General.Data;
 using EquationNomenclature = ENConnectionDesign.LanguageStrings.EquationNomenclature;
 using IDesign = ConnectionDesignFramework.Framework.IDesign;

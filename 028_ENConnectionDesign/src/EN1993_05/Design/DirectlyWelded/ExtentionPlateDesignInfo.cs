@@ -1,4 +1,3 @@
-using ENConnectionDesign.EN1993_05.Design.Bolts;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;
 using ConnectionDesignFramework.Database;

@@ -10,7 +10,6 @@ using General.Core;
 using MathExtensions;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements.Design;
-using ConnectionDesignFramework.CapacityUtilization;
 using SteelFrameConnectionElements.Optimization;
 
 namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedBrace

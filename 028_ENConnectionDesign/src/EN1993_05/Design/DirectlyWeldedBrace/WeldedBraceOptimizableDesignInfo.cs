@@ -1,12 +1,6 @@
 using ENConnectionDesign.EN1993_05.DesignCode;
-using ENConnectionDesign.EN1993_05.Design.Bolts;
 using SteelFrameConnectionElements;
-using ENConnectionDesign.EN1993_05.Design.Material;
-using ENConnectionDesign.EN1993_05.Design.Plate;
-using ENConnectionDesign.EN1993_05.Design.Welds;
-using ENConnectionDesign.EN1993_05.Design.Distances;
 using MathExtensions;
-using ENConnectionDesign.EN1993_05.Design.Shapes;
 using SteelConnectionElements;
 using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework;

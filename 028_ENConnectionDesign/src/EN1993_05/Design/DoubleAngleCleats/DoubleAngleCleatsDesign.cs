@@ -1,5 +1,4 @@
 using System;
-using ENConnectionDesign.Database;
 using ENConnectionDesign.EN1993_05.DesignCode;
 using ENConnectionDesign.Loads;
 using ConnectionDesignFramework;

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Warnings;
 using ENConnectionDesign.EN1993_05.DesignCode;
 using ENConnectionDesign.Loads;
 using MathExtensions;

@@ -1,5 +1,4 @@
 using MathExtensions;
-using ENConnectionDesign.UserInput.CodeCheckAndSizing;
 using ENConnectionDesign.EN1993_05.DesignCode;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;

@@ -1,4 +1,3 @@
-using ENConnectionDesign.UserInput.CodeCheckAndSizing;
 using SteelFrameConnectionElements;
 namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
 {

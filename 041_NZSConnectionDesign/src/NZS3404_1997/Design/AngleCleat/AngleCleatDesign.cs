@@ -1,9 +1,7 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Design.Optimization;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
-using Database.ShearConnections.Internal;
 using General.Core;
 using NZSConnectionDesign.LanguageStrings;
 using NZSConnectionDesign.Loads;
@@ -19,7 +17,6 @@ using System;
 using System.Collections.Generic;
 using ConnectionDesignFramework;
 using MathExtensions;
-using Database;
 using static Bentley.Structural.Units.GlobalUnitSystem;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat

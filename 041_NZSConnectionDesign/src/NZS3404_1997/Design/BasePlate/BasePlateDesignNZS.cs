@@ -1,7 +1,6 @@
 using System;
 using XYZ = MathExtensions.XYZ;
 using System.Linq;
-using NZSConnectionDesign.DesignCode;
 using NZSConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Connectors;

@@ -1,12 +1,7 @@
-using CollectionExtensions;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using MathExtensions.XYZ;
-using NZSConnectionDesign.NZS3404_1997.DB;
-using NZSConnectionDesign.NZS3404_1997.Design.Beam;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
-using NZSConnectionDesign.NZS3404_1997.Members;
-using NZSConnectionDesign.NZS3404_1997.Members.Bolt;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.BasePlate;
 using SteelFrameConnectionElements.Definitions;

@@ -1,16 +1,9 @@
-using Bentley.GeneralUnits;
-using ConnectionDesignFramework.Material;
 using MathExtensions;
 using MathExtensions.XYZ;
-using NZSConnectionDesign.NZS3404_1997.Code.ShearUnity;
-using NZSConnectionDesign.NZS3404_1997.Design.Beam;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
-using NZSConnectionDesign.NZS3404_1997.Members;
-using NZSConnectionDesign.NZS3404_1997.Members.Bolt;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Bentley.Structural.STSave;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.BasePlate;

@@ -1,17 +1,10 @@
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Geometry;
 using System.ComponentModel;
-using BentleyDesignMath;
 using ConnectionDesignFramework.Reports;
 using IComponent = SteelFrameConnectionElements.IComponent;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Formatters.Soap;
 using ConnectionDesignFramework.Design;
-using AISC_14.Loads;
-using Bentley.Structural.OM.Services.Communication;
-using Bentley.Structural.Info;
-using Bentley.Structural.Utils;
-using NZSConnectionDesign.NZS3404_1997.Definitions;
 using NZSConnectionDesign.Loads;
 using SteelFrameConnectionElements.Loads;
 

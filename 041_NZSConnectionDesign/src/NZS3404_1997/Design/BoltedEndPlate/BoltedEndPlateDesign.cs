@@ -6,11 +6,9 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
-using General;
 using General.Core;
 using MathExtensions;
 using NZSConnectionDesign.Design;
-using NZSConnectionDesign.Drawing;
 using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.NZS3404_1997.Design.Stiffeners;
 using NZSConnectionDesign.NZS3404_1997;
@@ -23,8 +21,6 @@ using Bentley.GeometryNET;
 using LanguageReport = NZSConnectionDesign.LanguageStrings.LanguageReport;
 using SteelFrameConnectionElements.Drawing;
 using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.Drawing.FrameConnection;
-using General.DxfDrawing;
 using static NZSConnectionDesign.NZS3404_1997.DesignCode.DesignCodeNZS;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate

@@ -1,13 +1,9 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Properties;
 using ConnectionDesignFramework.Reports;
-using General.Reports;
-using General.Reports.References;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Loads;
-using General.Units;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
 {

@@ -1,14 +1,10 @@
 using ConnectionDesignFramework.Database;
-using General.Reports;
 using NZSConnectionDesign.NZS3404_1997.Design.Braces;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Loads;
-using General.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Loading;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
-using General.Reports.References;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
 {

@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ElementReport = SteelFrameConnectionElements.Report.ElementReport;
-using LRFD.Bolts;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework;
 

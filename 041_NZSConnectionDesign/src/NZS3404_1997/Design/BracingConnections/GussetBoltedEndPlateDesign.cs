@@ -1,10 +1,7 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Optimize;
 using ConnectionDesignFramework.Reports;
-using DesigningSections;
-using DesigningSections.ElementScanning;
 using General.Core;
 using MathExtensions;
 using NZSConnectionDesign.LanguageStrings;

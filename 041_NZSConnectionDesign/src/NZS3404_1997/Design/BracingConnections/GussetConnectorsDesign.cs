@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.Geometry;
 using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using NZSConnectionDesign.NZS3404_1997.Design.BracingConnections;
@@ -12,13 +11,8 @@ using ConnectionDesignFramework.Design;
 using NZSConnectionDesign.NZS3404_1997.Design.AngleCleat;
 using SteelFrameConnectionElements.Members;
 using SteelFrameConnectionElements.Design;
-using ConnectionDesignFramework.Sections;
 using SteelFrameConnectionElements.Definitions;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.GraphicAux;
-using ConnectionDesignFramework.Node;
-using ConnectionDesignFramework.FilletWeld;
-using ConnectionDesignFramework.BoltedConnections;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate;
 using NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate;

@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Exceptions.AddInExceptions;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
 using General.Data;

@@ -1,9 +1,7 @@
 using System;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Exceptions.AddInExceptions;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Loading;
 using ConnectionDesignFramework.Reports;
 using General.Data;
 using NZSConnectionDesign.NZS3404_1997.Design.Braces;

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Exceptions.AddInExceptions;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
 using General.Data;

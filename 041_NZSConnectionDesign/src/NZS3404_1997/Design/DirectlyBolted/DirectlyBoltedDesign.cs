@@ -18,8 +18,6 @@ using SteelFrameConnectionElements.Calculators;
 using ConnectionDesignFramework.Database;
 using NZSConnectionDesign.NZS3404_1997.Design.Braces;
 using NZSConnectionDesign.Loads;
-using ConnectionDesignFramework.CommonDatabase.Profiles;
-using ConnectionDesignFramework.Storage;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Optimization;
 

@@ -8,7 +8,6 @@ using General.Core;
 using NZSConnectionDesign.LanguageStrings;
 using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
-using NZSConnectionDesign.NZS3404_1997.Design.CleatDesign;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Design;

@@ -1,8 +1,4 @@
-using ConnectionDesignFramework.ExternalForcesModel;
-using Bentley.Geometry;
-using NZSConnectionDesign.NZS3404_1997.ConnectionDesignElements;
 using System;
-using NZSConnectionDesign.NZS3404_1997.PhysicalElements;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 using static System.Math;

@@ -1,5 +1,4 @@
 using NZSConnectionDesign.NZS3404_1997.Design.EndPlateCS;
-using NZSConnectionDesign.NZS3404_1997.ConnectionDesignElements;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 

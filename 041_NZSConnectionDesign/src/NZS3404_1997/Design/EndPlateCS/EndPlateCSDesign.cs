@@ -1,4 +1,3 @@
-using NZSConnectionDesign.Definitions;
 using NZSConnectionDesign.Design;
 using NZSConnectionDesign.LanguageStrings;
 using NZSConnectionDesign.Loads;

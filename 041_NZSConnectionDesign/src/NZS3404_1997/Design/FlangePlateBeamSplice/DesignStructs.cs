@@ -1,7 +1,6 @@
 using System;
 
 using ConnectionDesignFramework.Database;
-using NZSConnectionDesign.NZS3404_1997.Database;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Design;
 

@@ -1,4 +1,3 @@
-using NZSConnectionDesign.NZS3404_1997.Database;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 

@@ -2,7 +2,6 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.ReportMarkers.BOM;
 using NZSConnectionDesign.Design;
 using NZSConnectionDesign.LanguageStrings;
 using NZSConnectionDesign.Loads;

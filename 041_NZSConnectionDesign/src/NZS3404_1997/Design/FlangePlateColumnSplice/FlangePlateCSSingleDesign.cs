@@ -6,20 +6,15 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.UIAbstractClases;
 using General.Data;
 using General.DataRepository;
-using General.Utilities;
 using Bentley.Structural.Units;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
-using Structural.Conversions;
 using NZSConnectionDesign.LanguageStrings;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using ConnectionDesignFramework.SectionsData;
-using ConnectionDesignFramework.ConnectionBoxes.FilletWelds;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
 {

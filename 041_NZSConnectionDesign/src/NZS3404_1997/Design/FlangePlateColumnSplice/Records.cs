@@ -1,8 +1,6 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Formatting;
 using ConnectionDesignFramework.Framework;
-using GeneralCore;
 using NZSConnectionDesign.NZS3404_1997.Design;
 using NZSConnectionDesign.NZS3404_1997.Design.FlangePlate;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;

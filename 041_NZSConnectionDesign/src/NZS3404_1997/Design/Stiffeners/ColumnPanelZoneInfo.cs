@@ -6,7 +6,6 @@ using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using System;
-using ConnectionDesignFramework.Geometry;
 
 namespace NZSConnectionDesign.NZS3404_1997.Design.Stiffeners
 {

@@ -1,11 +1,7 @@
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Chord;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.FrameworkToDesignCodeInterfaces;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.ConnectionComponents;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Material;
 using MathExtensions.XYZ;
 using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;

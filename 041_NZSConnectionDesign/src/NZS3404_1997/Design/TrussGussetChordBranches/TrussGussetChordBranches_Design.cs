@@ -1,7 +1,4 @@
-using BentleyDesignMath;
-using Bentley.Structural.Engine.Analysis.StandardLibrary.Plates;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Geometry;
 using ConnectionDesignFramework.Reports;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;

@@ -3,7 +3,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Framework.Checks;
 using ConnectionDesignFramework.Joint;
 using MathExtensions;
 using NZSConnectionDesign.Design;

@@ -9,7 +9,6 @@ using MathExtensions;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
 using NZSConnectionDesign.Design;
 using NZSConnectionDesign.Loads;
-using NZSConnectionDesign.Variables.Connectors;
 using NZSConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements.Calculators;
 using SteelFrameConnectionElements.Optimization;

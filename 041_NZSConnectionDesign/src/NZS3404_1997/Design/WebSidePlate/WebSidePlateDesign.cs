@@ -12,7 +12,6 @@ using NZSConnectionDesign.Design;
 using NZSConnectionDesign.LanguageStrings;
 using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.NZS3404_1997.DesignCode;
-using NZSConnectionDesign.Warnings;
 using SteelConnectionElements.Optimization;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Calculators;

@@ -1,0 +1,18 @@
+namespace ConnectionVisualization.ViewModels
+{
+    /// <summary>
+    /// Analysis plots that AnalysisGraphicCommands calls.
+    /// </summary>
+    interface IModelGraphicAnalysisActions
+    {
+        void LoadCases();
+
+        void MajorAxis();
+
+        void MinorAxis();
+
+        void ConcreteStrees();
+
+        void AnchorTension();
+    }
+}

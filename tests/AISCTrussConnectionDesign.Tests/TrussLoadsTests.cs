@@ -1,0 +1,75 @@
+using AISCTrussConnectionDesign.Connections;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using AISCTrussConnectionDesign.LanguageStrings;
+using AISCTrussConnectionDesign.Loads;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.Model;
+using ConnectionDesignFramework.Reports;
+using SteelFrameConnectionElements.Loads;
+using Xunit;
+
+namespace AISCTrussConnectionDesign.Tests
+{
+    public class TrussLoadsTests
+    {
+        public TrussLoadsTests()
+        {
+            // New load rows start their quantities in the global units, so the tests claim one.
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Newton,
+                Length = LengthUnit.Millimeter,
+                Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Second,
+            }, "AISCTrussConnectionDesign.Tests");
+        }
+
+        [Fact]
+        public void LoadSheetReportShowsLoadTypeLabels()
+        {
+            // The load sheet offers 0 (design) and 2 (service); the report shows their dropdown keys.
+            var sheet = new LoadsChordBranches("Loads");
+            sheet[sheet.Append()].LoadType = 0;
+            sheet[sheet.Append()].LoadType = 2;
+            IDataTable table = sheet;
+            Assert.Equal(2, table.RowCount);
+            var labels = (IStringData)table[27].Data;
+            Assert.Equal(AISCTrussStrings.DROPDOWN_SER_00000001, labels[0]);
+            Assert.Equal(AISCTrussStrings.DROPDOWN_SER_00000009, labels[1]);
+            Assert.Null(table[28]);
+        }
+
+        [Fact]
+        public void MomentJointLoadsFollowTheCursor()
+        {
+            var cursor = new LoadsCursor();
+            cursor.Add(10, "D");
+            cursor.Add(11, "L");
+            var loads = new YTXMomentJointLoadsAISC(cursor);
+            loads.Assign(0, "D", 1.0, 2.0, 3.0, 4.0, 5.0, DesignLoadType.Design);
+            loads.Assign(1, "L", 6.0, 7.0, 8.0, 9.0, 10.0, DesignLoadType.Service);
+            cursor.Current = 1;
+            // Values are those assigned at index 1.
+            Assert.Equal("L", loads.Description);
+            Assert.Equal(6.0, loads.ChordAxial());
+            Assert.Equal(9.0, loads.BranchInPlaneMoment());
+            Assert.Equal(DesignLoadType.Service, loads.LoadType);
+            Assert.Equal(2, loads.DataTable.RowCount);
+        }
+
+        [Fact]
+        public void FactoryDesignsDoNotShareTheDesignCode()
+        {
+            IAISCTrussModelJointFactory factory = new AISCTrussModelJointFactory();
+            var first = factory.CreateModelJointDesignChordBranchesAISC();
+            var second = factory.CreateModelJointDesignChordBranchesAISC();
+            first.DesignCode = AISCDesignCode.AISC_16_LRFD;
+            Assert.Equal(AISCDesignCode.AISC_16_LRFD, first.DesignCode);
+            Assert.Equal(AISCDesignCode.AISC_10_ASD, second.DesignCode);
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework.Design;
+using ISConnectionDesign.IS800_07.Equations;
+using Xunit;
+
+namespace ISConnectionDesign.Tests
+{
+    /// <summary>
+    /// IS 800:2007 equations as the designers call them, with the design log off and on.
+    /// </summary>
+    public class EquationsTests
+    {
+        public EquationsTests()
+        {
+            // The host sets the global units before any design: N and mm for IS 800.
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Newton,
+                Length = LengthUnit.Millimeter,
+                Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Second,
+            }, "ISConnectionDesign.Tests");
+        }
+
+        [Fact]
+        public void BasePlateBearingStress()
+        {
+            // P/(h_p*b_p) = 600000/(400*300) = 5; a times factor of 2 doubles it.
+            Assert.Equal(5.0, EqBearingStress.Calc(600000, 400, 300), 9);
+            Assert.Equal(10.0, EqBearingStress.Calc(2, 600000, 400, 300), 9);
+        }
+
+        [Fact]
+        public void TensionYieldingDesignStress()
+        {
+            // f_y/gamma_M0 = 250/1.10 = 227.2727...
+            Assert.Equal(227.272727, EqTensionYieldingDesignStress.Calc(250, 1.10), 5);
+        }
+
+        [Fact]
+        public void BucklingReductionFactorIsCappedAtOne()
+        {
+            // 1/(1.196 + sqrt(1.196^2 - 1.0^2)) = 1/(1.196 + 0.656049) = 0.539942.
+            Assert.Equal(0.539942, EqBucklingReductionFactor.Calc(1.196, 1.0), 5);
+            // 1/(0.451 + 0.451) = 1.109 > 1, so the factor stays 1.
+            Assert.Equal(1.0, EqBucklingReductionFactor.Calc(0.451, 0.0), 9);
+        }
+
+        [Fact]
+        public void EquationIsWrittenToTheDesignLogOnlyWhenLogging()
+        {
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                ReferencesStorage.Clear();
+                EqBearingStress.Calc(600000, 400, 300);
+                var equations = ReferencesStorage.DesignLog.Equations;
+                Assert.Single(equations);
+                // The bearing pressure symbol stands first and the result last.
+                Assert.StartsWith("EPD_Result_BearingPressure = ", equations[0].Equation);
+                Assert.Contains("5", equations[0].Equation.Substring(equations[0].Equation.LastIndexOf('=')));
+
+                ReferencesStorage.Clear();
+                ReferencesStorage.Enabled = false;
+                EqBearingStress.Calc(600000, 400, 300);
+                ReferencesStorage.Enabled = true;
+                Assert.Empty(ReferencesStorage.DesignLog.Equations ?? new IEquation[0]);
+            }
+            finally
+            {
+                ReferencesStorage.Clear();
+                ReferencesStorage.Enabled = false;
+            }
+        }
+    }
+}
