@@ -81,15 +81,15 @@ namespace SteelConnectionElements
 
             switch (section.Shape)
             {
-                case SectionShapes.Channel:
-                case SectionShapes.Wideflange:
-                case SectionShapes.WT:
+                case SectionShapes.C:
+                case SectionShapes.I:
+                case SectionShapes.T:
                     // Channels, wide flanges and WTs use their flange width bf.
                     return section.bf;
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return GetConnectedAngleLegLength(section, longLegAttached);
 
-                case SectionShapes.DoubleAngle:
+                case SectionShapes.T2L:
                     // A double angle contributes two connected legs. For example, a = 100 gives
                     // 200.
                     return 2 * GetConnectedAngleLegLength(section, longLegAttached);
@@ -134,8 +134,8 @@ namespace SteelConnectionElements
                 return false;
 
             // Both rectangular and round HSS shapes count as HSS.
-            return (m_database.Sections[SectionName].Shape == SectionShapes.HSSRectangular ||
-                m_database.Sections[SectionName].Shape == SectionShapes.HSSRound);
+            return (m_database.Sections[SectionName].Shape == SectionShapes.HSS_RECT ||
+                m_database.Sections[SectionName].Shape == SectionShapes.HSS_CALVALIN);
         }
 
         /// <summary>
@@ -373,7 +373,7 @@ namespace SteelConnectionElements
 
             // Wide-flange sections use their top k value and other shapes use k. The row must
             // clear the larger of k and the cope, plus Lev, less the length tolerance.
-            double k = section.Shape == SectionShapes.Wideflange ? section.kTop : section.k;
+            double k = section.Shape == SectionShapes.I ? section.kTop : section.k;
 
             // Example: k = 30, cope = 40, Lev = 35 gives a threshold of 75 - tolerance. The
             // comparison is strict, so a row right at the threshold fails.
@@ -402,7 +402,7 @@ namespace SteelConnectionElements
             // Branch and chord must match in shape. The one mixed pair accepted is a round HSS
             // branch on a rectangular HSS chord.
             return branchSection.Shape == chordSection.Shape ||
-                chordSection.Shape == SectionShapes.HSSRectangular && branchSection.Shape == SectionShapes.HSSRound;
+                chordSection.Shape == SectionShapes.HSS_RECT && branchSection.Shape == SectionShapes.HSS_CALVALIN;
         }
 
         /// <summary>
@@ -429,14 +429,14 @@ namespace SteelConnectionElements
             // returning false.
             switch (chordSection.Shape)
             {
-                case SectionShapes.HSSRectangular:
+                case SectionShapes.HSS_RECT:
                     {
                         // The rotation flag picks which rectangular dimension faces the branch: a
                         // when rotated, b otherwise. Round sections use diameter d.
                         chordBranchWidth = chordRotated ? chordSection.a : chordSection.b;
                         break;
                     }
-                case SectionShapes.HSSRound:
+                case SectionShapes.HSS_CALVALIN:
                     {
                         chordBranchWidth = chordSection.d;
                         break;
@@ -450,12 +450,12 @@ namespace SteelConnectionElements
             double branchWidth;
             switch (branchSection.Shape)
             {
-                case SectionShapes.HSSRectangular:
+                case SectionShapes.HSS_RECT:
                     {
                         branchWidth = branchRotated ? branchSection.a : branchSection.b;
                         break;
                     }
-                case SectionShapes.HSSRound:
+                case SectionShapes.HSS_CALVALIN:
                     {
                         branchWidth = branchSection.d;
                         break;

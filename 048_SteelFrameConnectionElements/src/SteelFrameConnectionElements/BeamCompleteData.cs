@@ -122,7 +122,7 @@ namespace SteelFrameConnectionElements
             {
                 // Only HE sections give real dimensions; other non-tapered shapes fall through to
                 // an empty dimension set.
-                if (Section.Shape == SectionShapes.HE)
+                if (Section.Shape == SectionShapes.I)
                 {
                     SectionIInfo i = CreateBeamSectionInfo(Section, flangePosition);
                     return new RSectionIDimensions(i.d, i.tw,

@@ -22,7 +22,7 @@ namespace SteelFrameConnectionElements
                 case HollowSectionEndConnectionType.Tee:
                     // A plain Tee counts as built-up only for the welded built-up tee connector;
                     // the fork and cover plate variants always do.
-                    return (sectionType == EndTeeConnectorType.BuiltUpTeeWithWelds) ? true : false;
+                    return (sectionType == EndTeeConnectorType.Builtup) ? true : false;
                 case HollowSectionEndConnectionType.TeeWithForkPlates:
                 case HollowSectionEndConnectionType.TeeWithCoverPlates:
                     return true;
@@ -130,7 +130,7 @@ namespace SteelFrameConnectionElements
                 return false;
 
             // Can not become flatten on square hollow sections
-            if (GetSection(database, sectionName).Shape != SectionShapes.HC)
+            if (GetSection(database, sectionName).Shape != SectionShapes.HSS_CALVALIN)
                 return false;
 
             return HasFlattenedEnd(endType);
@@ -180,16 +180,16 @@ namespace SteelFrameConnectionElements
             // so adding a new shape requires a case.
             switch (GetSection(database, sectionName).Shape)
             {
-                case SectionShapes.HR:
-                case SectionShapes.HC:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return true;
                 case SectionShapes.I:
                 case SectionShapes.L:
-                case SectionShapes.C2U:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.T:
                 case SectionShapes.T2L:
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     return false;
                 default:
                     throw new ArgumentException("Unknow section shape");
@@ -219,16 +219,16 @@ namespace SteelFrameConnectionElements
                 case SectionShapes.I:
                 case SectionShapes.T:
                     return false;
-                case SectionShapes.HR:
+                case SectionShapes.HSS_RECT:
                     // Rectangular hollow sections accept every end type except Flattened, which is
                     // reserved for round sections.
                     return endType != HollowSectionEndConnectionType.Flattened;
-                case SectionShapes.HC:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
-                case SectionShapes.C2U:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.T2L:
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     return true;
                 default:
                     throw new ArgumentException("Unknow section shape");
@@ -259,13 +259,13 @@ namespace SteelFrameConnectionElements
             {
                 case SectionShapes.I:
                     return (ConnectorType == BraceConnectorType.BoltedOnWeb) ? true : false;
-                case SectionShapes.HR:
-                case SectionShapes.HC:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
-                case SectionShapes.C2U:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.T2L:
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     return (connectionType == ConnectionTypes.Bolted) ? true : false;
                 case SectionShapes.T:
                     // A tee counts only when bolted and rotated to 90 or 270 degrees.
@@ -298,13 +298,13 @@ namespace SteelFrameConnectionElements
             {
                 case SectionShapes.I:
                     return (ConnectorType == BraceConnectorType.ClawAnglesAndWebPlates) ? true : false;
-                case SectionShapes.HR:
-                case SectionShapes.HC:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
-                case SectionShapes.C2U:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.T2L:
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     return false;
                 case SectionShapes.T:
                     // Tees at 0 or 180 degrees are the orientations that are not directly
@@ -342,12 +342,12 @@ namespace SteelFrameConnectionElements
             switch (SectionShape.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     return false;
-                case SectionShapes.HR:
-                case SectionShapes.HC:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
-                case SectionShapes.C2U:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.T2L:
                     return true;
@@ -403,14 +403,14 @@ namespace SteelFrameConnectionElements
             {
                 case SectionShapes.I:
                 case SectionShapes.T:
-                case SectionShapes.HR:
-                case SectionShapes.HC:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
-                case SectionShapes.C2U:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.T2L:
                     return false;
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     return true;
                 default:
                     throw new ArgumentException("Unknow section shape");
@@ -443,13 +443,13 @@ namespace SteelFrameConnectionElements
                     // A tee needs claw angles exactly when it is not directly connected, that is,
                     // at 0 or 180 degrees.
                     return !IsDirectlyConnectedTee(SectionShape.Shape, rotationAngle);
-                case SectionShapes.HR:
-                case SectionShapes.HC:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
-                case SectionShapes.C2U:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.T2L:
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     return false;
                 default:
                     throw new ArgumentException("Unknow section shape");
@@ -479,13 +479,13 @@ namespace SteelFrameConnectionElements
                     return true;
                 case SectionShapes.T:
                     return !IsDirectlyConnectedTee(SectionShape.Shape, rotationAngle);
-                case SectionShapes.HR:
-                case SectionShapes.HC:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
-                case SectionShapes.C2U:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.T2L:
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     return false;
                 default:
                     throw new ArgumentException("Unknow section shape");
@@ -518,13 +518,13 @@ namespace SteelFrameConnectionElements
                     return (ConnectorType == BraceConnectorType.ClawAnglesAndWebPlates) ? true : false;
                 case SectionShapes.T:
                     return !IsDirectlyConnectedTee(SectionShape.Shape, rotationAngle);
-                case SectionShapes.HR:
-                case SectionShapes.HC:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
-                case SectionShapes.C2U:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.T2L:
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     return false;
                 default:
                     throw new System.ArgumentException("Unknow section shape");
@@ -556,13 +556,13 @@ namespace SteelFrameConnectionElements
                     return true;
                 case SectionShapes.T:
                     return !IsDirectlyConnectedTee(SectionShape.Shape, rotationAngle);
-                case SectionShapes.HR:
-                case SectionShapes.HC:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
-                case SectionShapes.C2U:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.T2L:
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     return false;
                 default:
                     throw new ArgumentException("Unknow section shape");
@@ -595,11 +595,11 @@ namespace SteelFrameConnectionElements
             {
                 // Hollow sections can be reinforced only with welded connections; tie rods never
                 // can, and all other shapes always can.
-                case SectionShapes.HR:
-                case SectionShapes.HC:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     //When it is welded connection, brace may be reinforced
                     return (connectionType == ConnectionTypes.Welded);
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     return false;
                 default:
                     return true;
@@ -625,14 +625,14 @@ namespace SteelFrameConnectionElements
             {
                 case SectionShapes.I:
                 case SectionShapes.T:
-                case SectionShapes.HR:
-                case SectionShapes.HC:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
-                case SectionShapes.C2U:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.T2L:
                     return true;
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     // Tie rods may use any connection type except welded.
                     return (connectionType != ConnectionTypes.Welded);
                 default:
@@ -662,13 +662,13 @@ namespace SteelFrameConnectionElements
             {
                 case SectionShapes.I:
                     return false;
-                case SectionShapes.HR:
-                case SectionShapes.HC:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
-                case SectionShapes.C2U:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.T2L:
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     return true;
                 case SectionShapes.T:
                     return IsDirectlyConnectedTee(SectionShape.Shape, rotationAngle);
@@ -696,15 +696,15 @@ namespace SteelFrameConnectionElements
             switch (SectionShape.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.HR:
-                case SectionShapes.HC:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.L:
                 case SectionShapes.T2L:
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     return false;
                 case SectionShapes.T:
                     return IsDirectlyConnectedTee(SectionShape.Shape, rotationAngle);
-                case SectionShapes.C2U:
+                case SectionShapes.C:
                 case SectionShapes.I2C:
                     return true;
                 default:

@@ -15,17 +15,17 @@ namespace SteelFrameConnectionElements
         /// <summary>
         /// Flange-side slot; only claw-angle reports are stored here.
         /// </summary>
-        private readonly EnumDictionary<BracePosition, object> FFlangeConnectorReports = new EnumDictionary<BracePosition, object>(MissingValueOption.Null);
+        private readonly EnumDictionary<BracePosition, object> FFlangeConnectorReports = new EnumDictionary<BracePosition, object>(MissingValueOption.ReturnDefaultValue);
         /// <summary>
         /// Web-side slot, shared by splice-plate, directly bolted and fillet-weld reports, so at
         /// most one of them exists per position.
         /// </summary>
-        private readonly EnumDictionary<BracePosition, object> FWebConnectorReports = new EnumDictionary<BracePosition, object>(MissingValueOption.Null);
-        private readonly EnumDictionary<BracePosition, object> FBracesReports = new EnumDictionary<BracePosition, object>(MissingValueOption.Null);
+        private readonly EnumDictionary<BracePosition, object> FWebConnectorReports = new EnumDictionary<BracePosition, object>(MissingValueOption.ReturnDefaultValue);
+        private readonly EnumDictionary<BracePosition, object> FBracesReports = new EnumDictionary<BracePosition, object>(MissingValueOption.ReturnDefaultValue);
         /// <summary>
         /// Never filled in this class, so reading it gives null for every position.
         /// </summary>
-        private readonly EnumDictionary<BracePosition, object> FBoltedBracesSpecialReports = new EnumDictionary<BracePosition, object>(MissingValueOption.Null);
+        private readonly EnumDictionary<BracePosition, object> FBoltedBracesSpecialReports = new EnumDictionary<BracePosition, object>(MissingValueOption.ReturnDefaultValue);
         private TOnExecuteGussetObject FOnExecuteFlangeConnector;
         private TOnExecuteGussetObject FOnExecuteWebConnector;
         private TOnExecuteGussetObject FOnExecuteBrace;

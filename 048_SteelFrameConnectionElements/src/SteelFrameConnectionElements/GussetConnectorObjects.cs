@@ -13,7 +13,7 @@ namespace SteelFrameConnectionElements
     public abstract class GussetConnectorObjects : GussetObjects<ConnectorPosition>
     {
         private readonly EnumDictionary<ConnectorPosition, TConnectorDXF> FConnectors;
-        private readonly EnumDictionary<ConnectorPosition, object> FConnectorReports = new EnumDictionary<ConnectorPosition, object>(MissingValueOption.Null);
+        private readonly EnumDictionary<ConnectorPosition, object> FConnectorReports = new EnumDictionary<ConnectorPosition, object>(MissingValueOption.ReturnDefaultValue);
         private TOnExecuteConnectorObject FOnExecuteConnector;
         private TOnExecuteConnectorObject FOnExecuteLoadEquations;
 
@@ -62,11 +62,11 @@ namespace SteelFrameConnectionElements
         /// </summary>
         private bool BraceIsDirectlyConnectedRoundHSS(ConnectorPosition Index)
         {
-            return GetBrace(GetBracePosition(Index)) is TBraceHSSCalvalin && (GetBrace(GetBracePosition(Index)) as TBraceHSSCalvalin).Section.Shape == ConnectionDesignFramework.Database.SectionShapes.RoundHSS;
+            return GetBrace(GetBracePosition(Index)) is TBraceHSSCalvalin && (GetBrace(GetBracePosition(Index)) as TBraceHSSCalvalin).Section.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN;
         }
         private bool BraceIsDirectlyConnectedRectangularHSS(ConnectorPosition Index)
         {
-            return GetBrace(GetBracePosition(Index)) is TBraceHSSRect && (GetBrace(GetBracePosition(Index)) as TBraceHSSRect).Section.Shape == ConnectionDesignFramework.Database.SectionShapes.RectangularHSS;
+            return GetBrace(GetBracePosition(Index)) is TBraceHSSRect && (GetBrace(GetBracePosition(Index)) as TBraceHSSRect).Section.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT;
         }
 
         /// <summary>

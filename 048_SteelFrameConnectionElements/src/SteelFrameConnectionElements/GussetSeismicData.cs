@@ -15,7 +15,7 @@ namespace SteelFrameConnectionElements
     /// </summary>
     public class TGussetJointSeismicDesignData
     {
-        private readonly EnumDictionary<BracePosition, TMemberSeismicData> FBracesData = new EnumDictionary<BracePosition, TMemberSeismicData>(MissingValueOption.Null);
+        private readonly EnumDictionary<BracePosition, TMemberSeismicData> FBracesData = new EnumDictionary<BracePosition, TMemberSeismicData>(MissingValueOption.ReturnDefaultValue);
 
         private void CreateBraceData(BracePosition Index)
         {

@@ -28,8 +28,8 @@ namespace SteelFrameConnectionElements
             {
                 switch (Section.Shape)
                 {
-                    case SectionShapes.Angle:
-                    case SectionShapes.DoubleAngle:
+                    case SectionShapes.L:
+                    case SectionShapes.T2L:
                         return Section.T;
                     case SectionShapes.HollowSection: 
                         return Section.tf;
@@ -47,7 +47,7 @@ namespace SteelFrameConnectionElements
         {
             get
             {
-                if (Section.Shape != SectionShapes.Angle && Section.Shape != SectionShapes.DoubleAngle)
+                if (Section.Shape != SectionShapes.L && Section.Shape != SectionShapes.T2L)
                     throw new System.NotSupportedException();
                 return LongAngleLegToGusset ? Section.a : Section.b;
             }
@@ -56,7 +56,7 @@ namespace SteelFrameConnectionElements
         {
             get
             {
-                if (Section.Shape != SectionShapes.Angle && Section.Shape != SectionShapes.DoubleAngle)
+                if (Section.Shape != SectionShapes.L && Section.Shape != SectionShapes.T2L)
                     throw new System.NotSupportedException();
                 return LongAngleLegToGusset ? Section.b : Section.a;
             }
@@ -76,11 +76,11 @@ namespace SteelFrameConnectionElements
             {
                 switch (Section.Shape)
                 {
-                    case SectionShapes.Angle:
+                    case SectionShapes.L:
                         return ConnectedAngleLegLength;
-                    case SectionShapes.DoubleAngle:
+                    case SectionShapes.T2L:
                         return 2 * ConnectedAngleLegLength;
-                    case SectionShapes.WideFlangedSection:
+                    case SectionShapes.I:
                     case SectionShapes.HollowSection:
                         return Section.bf;
                     default:
@@ -94,8 +94,8 @@ namespace SteelFrameConnectionElements
             {
                 switch (Section.Shape)
                 {
-                    case SectionShapes.Angle:
-                    case SectionShapes.DoubleAngle:
+                    case SectionShapes.L:
+                    case SectionShapes.T2L:
                         return System.Math.Max(Section.a, Section.b);
                     case SectionShapes.HollowSection:
                         return System.Math.Max(Section.bf, Section.d);

@@ -21,7 +21,7 @@ namespace SteelFrameConnectionElements
             get
             {
                 // Width falls back to Section.Width for any shape other than HE.
-                if (Section.Shape == SectionShapes.HE)
+                if (Section.Shape == SectionShapes.I)
                 {
                     return Section.bf;
                 }
@@ -41,7 +41,7 @@ namespace SteelFrameConnectionElements
         {
             get
             {
-                if (Section.Shape == SectionShapes.HE)
+                if (Section.Shape == SectionShapes.I)
                 {
                     return Section.tfTop;
                 }
@@ -58,7 +58,7 @@ namespace SteelFrameConnectionElements
         {
             get
             {
-                if (Section.Shape == SectionShapes.HE)
+                if (Section.Shape == SectionShapes.I)
                 {
                     return Section.tw;
                 }

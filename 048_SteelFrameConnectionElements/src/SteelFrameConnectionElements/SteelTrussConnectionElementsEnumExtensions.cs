@@ -22,7 +22,7 @@ namespace SteelFrameConnectionElements
             // need a case here before names can be built from them.
             switch (p)
             {
-                case TrussJointType.BB:
+                case TrussJointType.TubularChordBranches:
                     return "CHB";
                 default:
                     throw new ArgumentException();

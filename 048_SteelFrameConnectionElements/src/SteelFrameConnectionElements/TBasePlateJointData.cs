@@ -946,24 +946,24 @@ namespace SteelFrameConnectionElements
       double offset = 0;
       if (SupportPositionType == JointType.BeamToColumnFlange)
       {
-        if (ColumnSection.Shape == SectionShapes.RectangularHollow)
+        if (ColumnSection.Shape == SectionShapes.HSS_RECT)
         {
           offset = ColumnSection.a;
         }
 
-        if (ColumnSection.Shape == SectionShapes.IShape)
+        if (ColumnSection.Shape == SectionShapes.I)
         {
           offset = ColumnSection.d;
         }
       }
       else if (SupportPositionType == JointType.BeamToColumnWeb)
       {
-        if (ColumnSection.Shape == SectionShapes.RectangularHollow)
+        if (ColumnSection.Shape == SectionShapes.HSS_RECT)
         {
           offset = ColumnSection.b;
         }
 
-        if (ColumnSection.Shape == SectionShapes.IShape)
+        if (ColumnSection.Shape == SectionShapes.I)
         {
           offset = ColumnSection.tw;
         }

@@ -52,20 +52,20 @@ namespace SteelFrameConnectionElements
             {
                 switch (Section.Shape)
                 {
-                    case SectionShapes.Angle:
+                    case SectionShapes.L:
                     case SectionShapes.LongLegVerticalOneLeg:
                     case SectionShapes.CruciformSection:
                         return Section.T;
-                    case SectionShapes.DoubleAngle:
+                    case SectionShapes.T2L:
                         return 2 * Section.T;
                     case SectionShapes.HollowSection:
                         return Section.tf;
-                    case SectionShapes.TeeSection:
-                    case SectionShapes.WideFlangedSection:
+                    case SectionShapes.T:
+                    case SectionShapes.I:
                         return Section.tw;
-                    case SectionShapes.DoubleChannel:
+                    case SectionShapes.I2C:
                         return 2 * Section.tw;
-                    case SectionShapes.ChannelSection:
+                    case SectionShapes.C:
                         return Section.d;
                     default:
                         throw new System.ArgumentException();
@@ -82,14 +82,14 @@ namespace SteelFrameConnectionElements
             {
                 switch (Section.Shape)
                 {
-                    case SectionShapes.TeeSection:
-                    case SectionShapes.WideFlangedSection:
-                    case SectionShapes.DoubleChannel:
+                    case SectionShapes.T:
+                    case SectionShapes.I:
+                    case SectionShapes.I2C:
                         return Section.tf;
-                    case SectionShapes.Angle:
+                    case SectionShapes.L:
                     case SectionShapes.LongLegVerticalOneLeg:
                     case SectionShapes.CruciformSection:
-                    case SectionShapes.DoubleAngle:
+                    case SectionShapes.T2L:
                         return Section.T;
                     case SectionShapes.HollowSection:
                         switch (Rotation)
@@ -103,7 +103,7 @@ namespace SteelFrameConnectionElements
                             default:
                                 throw new System.ArgumentException();
                         }
-                    case SectionShapes.ChannelSection:
+                    case SectionShapes.C:
                         return Section.d;
                     default:
                         throw new System.ArgumentException();
@@ -118,7 +118,7 @@ namespace SteelFrameConnectionElements
         {
             get
             {
-                if (Section.Shape != SectionShapes.TeeSection && Section.Shape != SectionShapes.WideFlangedSection && Section.Shape != SectionShapes.DoubleChannel)
+                if (Section.Shape != SectionShapes.T && Section.Shape != SectionShapes.I && Section.Shape != SectionShapes.I2C)
                     throw new System.NotSupportedException();
                 return Section.tf;
             }
@@ -127,7 +127,7 @@ namespace SteelFrameConnectionElements
         {
             get
             {
-                if (Section.Shape != SectionShapes.TeeSection && Section.Shape != SectionShapes.WideFlangedSection && Section.Shape != SectionShapes.DoubleChannel)
+                if (Section.Shape != SectionShapes.T && Section.Shape != SectionShapes.I && Section.Shape != SectionShapes.I2C)
                     throw new System.NotSupportedException();
                 return Section.tw;
             }
@@ -139,7 +139,7 @@ namespace SteelFrameConnectionElements
         {
             get
             {
-                if (Section.Shape != SectionShapes.Angle && Section.Shape != SectionShapes.DoubleAngle)
+                if (Section.Shape != SectionShapes.L && Section.Shape != SectionShapes.T2L)
                     throw new System.NotSupportedException();
                 return LongLegConnectedToGusset ? Section.a : Section.b;
             }
@@ -148,7 +148,7 @@ namespace SteelFrameConnectionElements
         {
             get
             {
-                if (Section.Shape != SectionShapes.Angle && Section.Shape != SectionShapes.DoubleAngle)
+                if (Section.Shape != SectionShapes.L && Section.Shape != SectionShapes.T2L)
                     throw new System.NotSupportedException();
                 return LongLegConnectedToGusset ? Section.b : Section.a;
             }
@@ -166,9 +166,9 @@ namespace SteelFrameConnectionElements
             {
                 switch (Section.Shape)
                 {
-                    case SectionShapes.Angle:
+                    case SectionShapes.L:
                         return NotConnectedAngleLegLength;
-                    case SectionShapes.DoubleAngle:
+                    case SectionShapes.T2L:
                         return 2 * NotConnectedAngleLegLength;
                     case SectionShapes.HollowSection:
                         switch (m_rotation)
@@ -182,16 +182,16 @@ namespace SteelFrameConnectionElements
                             default:
                                 throw new System.ArgumentException();
                         }
-                    case SectionShapes.TeeSection:
-                    case SectionShapes.WideFlangedSection:
+                    case SectionShapes.T:
+                    case SectionShapes.I:
                         return Section.bf;
-                    case SectionShapes.DoubleChannel:
+                    case SectionShapes.I2C:
                         return 2 * Section.bf;
                     case SectionShapes.LongLegVerticalOneLeg:
                         // A long leg vertical single leg has no angle shape check, so its legs are
                         // read straight from a and b.
                         return LongLegConnectedToGusset ? m_section.b : m_section.a;
-                    case SectionShapes.ChannelSection:
+                    case SectionShapes.C:
                     case SectionShapes.CruciformSection:
                         return m_section.d;
                     default:
@@ -209,8 +209,8 @@ namespace SteelFrameConnectionElements
             {
                 switch (Section.Shape)
                 {
-                    case SectionShapes.Angle:
-                    case SectionShapes.DoubleAngle:
+                    case SectionShapes.L:
+                    case SectionShapes.T2L:
                         return ConnectedAngleLegLength;
                     case SectionShapes.HollowSection:
                         switch (m_rotation)
@@ -224,13 +224,13 @@ namespace SteelFrameConnectionElements
                             default:
                                 throw new System.ArgumentException();
                         }
-                    case SectionShapes.TeeSection:
-                    case SectionShapes.WideFlangedSection:
-                    case SectionShapes.DoubleChannel:
+                    case SectionShapes.T:
+                    case SectionShapes.I:
+                    case SectionShapes.I2C:
                         return Section.d;
                     case SectionShapes.LongLegVerticalOneLeg:
                         return LongLegConnectedToGusset ? m_section.a : m_section.b;
-                    case SectionShapes.ChannelSection:
+                    case SectionShapes.C:
                     case SectionShapes.CruciformSection:
                         return m_section.d;
                     default:
@@ -248,8 +248,8 @@ namespace SteelFrameConnectionElements
             {
                 switch (Section.Shape)
                 {
-                    case SectionShapes.Angle:
-                    case SectionShapes.DoubleAngle:
+                    case SectionShapes.L:
+                    case SectionShapes.T2L:
                         return System.Math.Max(Section.a, Section.b);
                     case SectionShapes.HollowSection:
                         return System.Math.Max(Section.bf, Section.d);

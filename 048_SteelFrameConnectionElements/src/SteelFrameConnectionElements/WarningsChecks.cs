@@ -23,7 +23,7 @@ namespace SteelFrameConnectionElements
 		{
 			// Every shape other than W gets an unbounded requirement, so a cope can never satisfy
 			// it and the caller treats that support as not checkable by cope length.
-			if (SupportSection.Shape != SectionShapes.W)
+			if (SupportSection.Shape != SectionShapes.I)
 			{
 				return MathEx.INFINITE;
 			}
@@ -47,7 +47,7 @@ namespace SteelFrameConnectionElements
 		private static double GetBeamSectionBfTop(Section beamSection)
 		{
 			//If the section is a channel the bf[Top|Bot] variables are zero so return bf
-			if (beamSection.Shape != SectionShapes.W)
+			if (beamSection.Shape != SectionShapes.I)
 				return beamSection.bf;
 			else
 				return beamSection.bfTop;
@@ -55,7 +55,7 @@ namespace SteelFrameConnectionElements
 		private static double GetBeamSectionBfBot(Section beamSection)
 		{
 			//If the section is a channel the bf[Top|Bot] variables are zero so return bf
-			if (beamSection.Shape != SectionShapes.W)
+			if (beamSection.Shape != SectionShapes.I)
 				return beamSection.bf;
 			else
 				return beamSection.bfBot;
@@ -66,7 +66,7 @@ namespace SteelFrameConnectionElements
 		private static double GetBeamSectionKTop(Section beamSection)
 		{
 			//If the section is a channel the kTop variable are not defined so return k
-			if (beamSection.Shape != SectionShapes.W)
+			if (beamSection.Shape != SectionShapes.I)
 				return beamSection.k;
 			else
 				return beamSection.kTop;
@@ -74,7 +74,7 @@ namespace SteelFrameConnectionElements
 		private static double GetBeamSectionKBot(Section beamSection)
 		{
 			//If the section is a channel the kTop variable are not defined so return k
-			if (beamSection.Shape != SectionShapes.W)
+			if (beamSection.Shape != SectionShapes.I)
 				return beamSection.k;
 			else
 				return beamSection.kBot;
@@ -318,10 +318,10 @@ namespace SteelFrameConnectionElements
 		{
 			// Checks run only for a W support with both sections known and a joint that is not a
 			// splice. Any other case passes.
-			if ((SupportSection == null || BeamSection == null || SupportPositionType == JointType.BeamSplice || SupportPositionType == JointType.ColumnSplice || SupportSection.Shape != SectionShapes.W))
+			if ((SupportSection == null || BeamSection == null || SupportPositionType == JointType.BeamSplice || SupportPositionType == JointType.ColumnSplice || SupportSection.Shape != SectionShapes.I))
 				return true; //Only do the check if 1. has information about the members positions 2. is not a splice 3. support is not a C shape 4. there is a cope
 			//If the shapes aren't the same be aware the beam must be the smaller so allow extra cope lengths.
-			else if ((BeamSection.Shape != SectionShapes.W) && (BeamSection.Shape != SectionShapes.MC))
+			else if ((BeamSection.Shape != SectionShapes.I) && (BeamSection.Shape != SectionShapes.C))
 				return true;
 
 			// Each demanded value must be met by the supplied cope, within tolerance. A zero

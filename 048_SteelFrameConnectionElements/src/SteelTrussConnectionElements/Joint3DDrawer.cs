@@ -1,5 +1,6 @@
 using System;
 using Bentley.GeometryNET;
+using Id3d = SteelTrussConnectionElements.Drawing.Id3d;
 using SteelFrameConnectionElements.Drawing._3D;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;

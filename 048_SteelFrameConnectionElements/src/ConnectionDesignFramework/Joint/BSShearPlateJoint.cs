@@ -379,42 +379,42 @@ namespace ConnectionDesignFramework.Joint
 
 	private double GetRightBeamSectionKTop()
 	{
-		return (RightBeamSection.Shape == SectionShapes.ShapeI) ? RightBeamSection.kTop : RightBeamSection.k;
+		return (RightBeamSection.Shape == SectionShapes.I) ? RightBeamSection.kTop : RightBeamSection.k;
 	}
 
 	private double GetRightBeamSectionKBot()
 	{
-		return (RightBeamSection.Shape == SectionShapes.ShapeI) ? RightBeamSection.kBot : RightBeamSection.k;
+		return (RightBeamSection.Shape == SectionShapes.I) ? RightBeamSection.kBot : RightBeamSection.k;
 	}
 
 	private double GetLeftBeamSectionKTop()
 	{
-		return (LeftBeamSection.Shape == SectionShapes.ShapeI) ? LeftBeamSection.kTop : LeftBeamSection.k;
+		return (LeftBeamSection.Shape == SectionShapes.I) ? LeftBeamSection.kTop : LeftBeamSection.k;
 	}
 
 	private double GetLeftBeamSectionKBot()
 	{
-		return (LeftBeamSection.Shape == SectionShapes.ShapeI) ? LeftBeamSection.kBot : LeftBeamSection.k;
+		return (LeftBeamSection.Shape == SectionShapes.I) ? LeftBeamSection.kBot : LeftBeamSection.k;
 	}
 
 	private double GetRightBeamSectionBfTop()
 	{
-		return (RightBeamSection.Shape == SectionShapes.ShapeI) ? RightBeamSection.bfTop : RightBeamSection.bf;
+		return (RightBeamSection.Shape == SectionShapes.I) ? RightBeamSection.bfTop : RightBeamSection.bf;
 	}
 
 	private double GetRightBeamSectionBfBot()
 	{
-		return (RightBeamSection.Shape == SectionShapes.ShapeI) ? RightBeamSection.bfBot : RightBeamSection.bf;
+		return (RightBeamSection.Shape == SectionShapes.I) ? RightBeamSection.bfBot : RightBeamSection.bf;
 	}
 
 	private double GetLeftBeamSectionBfTop()
 	{
-		return (LeftBeamSection.Shape == SectionShapes.ShapeI) ? LeftBeamSection.bfTop : LeftBeamSection.bf;
+		return (LeftBeamSection.Shape == SectionShapes.I) ? LeftBeamSection.bfTop : LeftBeamSection.bf;
 	}
 
 	private double GetLeftBeamSectionBfBot()
 	{
-		return (LeftBeamSection.Shape == SectionShapes.ShapeI) ? LeftBeamSection.bfBot : LeftBeamSection.bf;
+		return (LeftBeamSection.Shape == SectionShapes.I) ? LeftBeamSection.bfBot : LeftBeamSection.bf;
 	}
 
 	//It calculates how much the section has to be translated from the specified position
@@ -565,17 +565,17 @@ namespace ConnectionDesignFramework.Joint
 
 		switch (LeftBeamSection.Shape)
 		{
-			case SectionShapes.ShapeI:
+			case SectionShapes.I:
 				data.AssignLeftBeamData(CreateLeftDrawingBeamData()); break;
-			case SectionShapes.ShapeC:
+			case SectionShapes.C:
 				data.AssignLeftBeamChannelData(CreateLeftDrawingChannelBeamData()); break;
 		}
 
 		switch (RightBeamSection.Shape)
 		{
-			case SectionShapes.ShapeI:
+			case SectionShapes.I:
 				data.AssignRightBeamData(CreateRightDrawingBeamData()); break;
-			case SectionShapes.ShapeC:
+			case SectionShapes.C:
 				data.AssignRightBeamChannelData(CreateRightDrawingChannelBeamData()); break;
 		}
 
@@ -673,17 +673,17 @@ namespace ConnectionDesignFramework.Joint
 		// side.
 		switch (LeftBeamSection.Shape)
 		{
-			case SectionShapes.ShapeI:
+			case SectionShapes.I:
 				Draw3DIShapeLeftBeam(d3d); break;
-			case SectionShapes.ShapeC:
+			case SectionShapes.C:
 				Draw3DCShapeLeftBeam(d3d); break;
 		}
 
 		switch (RightBeamSection.Shape)
 		{
-			case SectionShapes.ShapeI:
+			case SectionShapes.I:
 				Draw3DIShapeRightBeam(d3d); break;
-			case SectionShapes.ShapeC:
+			case SectionShapes.C:
 				Draw3DCShapeRightBeam(d3d); break;
 		}
 	}
@@ -880,7 +880,7 @@ namespace ConnectionDesignFramework.Joint
 
 	private double GetLeftBeamSectionWidth()
 	{
-		if (LeftBeamSection.Shape != SectionShapes.ShapeI)
+		if (LeftBeamSection.Shape != SectionShapes.I)
 		{
 			return LeftBeamSection.bf;
 		}
@@ -892,7 +892,7 @@ namespace ConnectionDesignFramework.Joint
 
 	private double GetRightBeamSectionWidth()
 	{
-		if (RightBeamSection.Shape != SectionShapes.ShapeI)
+		if (RightBeamSection.Shape != SectionShapes.I)
 		{
 			return RightBeamSection.bf;
 		}
@@ -1864,9 +1864,9 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (LeftBeamSection.Shape)
             {
-                case SectionShapes.ShapeI:
+                case SectionShapes.I:
                     return WarningsChecks.ConnectorFitInBeam(CreateLeftGeometricLimits(), LeftBeamSection.T, LeftBeamSection.Depth, 0.0, 0.0);
-                case SectionShapes.ShapeC:
+                case SectionShapes.C:
                     return WarningsChecks.ConnectorFitInBeam(CreateLeftGeometricLimits(), LeftBeamSection.d - 2 * LeftBeamSection.k, LeftBeamSection.Depth, 0.0, 0.0);
                 default:
                     throw new InvalidOperationException("Joint supports only I shaped beams");
@@ -1876,11 +1876,11 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (RightBeamSection.Shape)
             {
-                case SectionShapes.ShapeI:
+                case SectionShapes.I:
                     // The right check uses GetLimits, which is built on the right beam's depth and
                     // top distance.
                     return WarningsChecks.ConnectorFitInBeam(CreateGeometricLimits(), RightBeamSection.T, RightBeamSection.Depth, 0.0, 0.0);
-                case SectionShapes.ShapeC:
+                case SectionShapes.C:
                     return WarningsChecks.ConnectorFitInBeam(CreateGeometricLimits(), RightBeamSection.d - 2 * RightBeamSection.k, RightBeamSection.Depth, 0.0, 0.0);
                 default:
                     throw new InvalidOperationException("Joint supports only I shaped beams");

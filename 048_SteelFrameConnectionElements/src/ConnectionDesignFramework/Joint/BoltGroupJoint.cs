@@ -277,13 +277,13 @@ namespace ConnectionDesignFramework.Joint
 
                 var plate1Coordinates = GetPlate1Coordinates();
 
-                dxf.Begin(EElement.PolyFilled);
+                dxf.Begin(EElement.Solid);
                 foreach (DPoint2d point in plate1Coordinates)
                     dxf.Vertex(point.X, point.Y);
                 dxf.End();
 
                 dxf.LineStyle(LineStyles.Dot);
-                dxf.Begin(EElement.Line);
+                dxf.Begin(EElement.Lines);
                 // The dotted line over the left edge of the first plate, where the two plates
                 // overlap, marks it as hidden behind the second plate.
                 dxf.Vertex(plate1Coordinates[0].X, plate1Coordinates[0].Y);
@@ -294,7 +294,7 @@ namespace ConnectionDesignFramework.Joint
                 // Splice plate
                 dxf.Color(dxfConnectionConstants.DXF_COLOR_CONNECTIONS);
 
-                dxf.Begin(EElement.Polygon);
+                dxf.Begin(EElement.LineLoop);
                 foreach (DPoint2d point in GetPlate2Coordinates())
                     dxf.Vertex(point.X, point.Y);
                 dxf.End();
@@ -322,7 +322,7 @@ namespace ConnectionDesignFramework.Joint
                 range.ScaleAboutCenter(1.5);
 
                 // Border
-                dxf.Begin(EElement.Line);
+                dxf.Begin(EElement.Lines);
                 dxf.Vertex(range.Low.X - Delta.X * GlobalUnitSystem.Length.In, range.Low.Y - Delta.Y * GlobalUnitSystem.Length.In);
                 dxf.Vertex(range.High.X + Delta.X * GlobalUnitSystem.Length.In, range.High.Y + Delta.Y * GlobalUnitSystem.Length.In);
                 dxf.End();
@@ -351,7 +351,7 @@ namespace ConnectionDesignFramework.Joint
             dxf.DimSize(0.5 * offset);
             dxf.FontSize(0.5 * GlobalUnitSystem.Length.In);
             dxf.DimStyle(EDimStyles.ARCHITEC);
-            dxf.Begin(EElement.Dimensions);
+            dxf.Begin(EElement.Dim);
 
             try
             {
@@ -474,7 +474,7 @@ namespace ConnectionDesignFramework.Joint
             dxf.DimSize(0.5 * offset);
             dxf.FontSize(0.5 * GlobalUnitSystem.Length.In);
             dxf.DimStyle(EDimStyles.BLUECAD);
-            dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.BASE_LINE);
+            dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.BaseLine);
             dxf.TextDirection(EStackedTextDirection.COUNTERCLOCKWISE_ROTATED);
             dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
 
@@ -494,7 +494,7 @@ namespace ConnectionDesignFramework.Joint
             dxf.DimSize(0.5 * offset);
             dxf.FontSize(0.5 * GlobalUnitSystem.Length.In);
             dxf.DimStyle(EDimStyles.BLUECAD);
-            dxf.TextJustify(p2.X > 0 ? HorizontalTextAlignment.LEFT : HorizontalTextAlignment.RIGHT, p2.Y > 0 ? VerticalTextAlignment.TOP : VerticalTextAlignment.BASE_LINE);
+            dxf.TextJustify(p2.X > 0 ? HorizontalTextAlignment.LEFT : HorizontalTextAlignment.RIGHT, p2.Y > 0 ? VerticalTextAlignment.Top : VerticalTextAlignment.BaseLine);
             dxf.TextDirection(p2.Y > 0 ? EStackedTextDirection.CLOCKWISE_ROTATED : EStackedTextDirection.COUNTERCLOCKWISE_ROTATED);
             dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
 

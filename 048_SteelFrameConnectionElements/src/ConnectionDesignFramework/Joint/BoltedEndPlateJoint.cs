@@ -1064,9 +1064,9 @@ namespace ConnectionDesignFramework.Joint
         private double GetHaunchTf()
         {
             var shape = this.GetHaunchSection().Shape;
-            if (shape != SectionShapes.Shape_ISection)
+            if (shape != SectionShapes.I)
             {
-                if (shape == SectionShapes.Welded_ISection)
+                if (shape == SectionShapes.I)
                     return this.GetHaunchSection().tf;
             }
             else
@@ -1788,7 +1788,7 @@ namespace ConnectionDesignFramework.Joint
         {
             TElementsCollector elementsCollector = new TElementsCollector(this.GetBoltGroupElementReportInfo(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Description(LocationDescriptor.Daily), SteelFrameConnectionElements.LanguageStrings.ElementLocations.SupportSide), this.GetWeldGroupElementReportInfo(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Description(LocationDescriptor.Daily), SteelFrameConnectionElements.LanguageStrings.ElementLocations.BeamSide, this.CreateWeldsSectionILengthsInfo()), this.GetPlateGroupElementReportInfo(SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.Description(LocationDescriptor.Daily), SteelFrameConnectionElements.LanguageStrings.ElementLocations.SupportSide));
             elementsCollector.Collect(ConnectionElementList);
-            if (this.SupportSection.Shape != SectionShapes.Shape_ISection)
+            if (this.SupportSection.Shape != SectionShapes.I)
                 return;
             new StiffenersPartsCollector(
                 this.StiffenersMaterial,
@@ -2504,7 +2504,7 @@ namespace ConnectionDesignFramework.Joint
             // unlisted joint type or shape throws.
             return shape switch
             {
-                SectionShapes.Shape_ISection => this.SupportPositionType switch
+                SectionShapes.I => this.SupportPositionType switch
                 {
                     JointType.BeamToGirder or
                     JointType.BeamToColumnWeb => this.SupportSection.tw,
@@ -2513,7 +2513,7 @@ namespace ConnectionDesignFramework.Joint
                     JointType.ColumnToBase => 0.0,
                     _ => throw new ArgumentException("Invalid joint type"),
                 },
-                SectionShapes.Shape_RectangularHSS => this.SupportPositionType switch
+                SectionShapes.HSS_RECT => this.SupportPositionType switch
                 {
                     JointType.BeamToGirder or
                     JointType.BeamToColumnWeb => this.SupportSection.b,
@@ -2521,7 +2521,7 @@ namespace ConnectionDesignFramework.Joint
                     JointType.ColumnToBase => 0.0,
                     _ => throw new ArgumentException("Invalid joint type"),
                 },
-                SectionShapes.Shape_RoundHSS => this.SupportPositionType != JointType.ColumnToBase ? this.SupportSection.d : 0.0,
+                SectionShapes.HSS_CALVALIN => this.SupportPositionType != JointType.ColumnToBase ? this.SupportSection.d : 0.0,
                 _ => throw new ArgumentException("Invalid support section shape"),
             };
         }
@@ -2663,7 +2663,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 if (this.IsTapered())
                     return new RSectionIDimensions(this.InitialDepth, this.TaperedSection.tw, this.TaperedSection.k1, this.TaperedSection.bfTop, this.TaperedSection.tfTop, this.TaperedSection.kTop, this.TaperedSection.bfBot, this.TaperedSection.tfBot, this.TaperedSection.kBot);
-                if (this.Section.Shape == SectionShapes.Shape_ISection)
+                if (this.Section.Shape == SectionShapes.I)
                 {
                     SectionIInfo beamSectionInfo = this.CreateBeamSectionInfo(this.Section, flangePosition);
                     return new RSectionIDimensions(beamSectionInfo.d, beamSectionInfo.tw, beamSectionInfo.k1, beamSectionInfo.bfTop, beamSectionInfo.tfTop, beamSectionInfo.kTop, beamSectionInfo.bfBot, beamSectionInfo.tfBot, beamSectionInfo.kBot);

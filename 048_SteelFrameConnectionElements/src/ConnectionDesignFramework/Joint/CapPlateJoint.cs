@@ -90,7 +90,7 @@ namespace ConnectionDesignFramework.Joint
             // silently ignored.
             this.FConnector.SupportOrientation = SupportOrientation.Longitudinal;
             this.SetSupportPositionType(JointType.BeamToColumnFlange);
-            if (this.FConnector.SupportPlate.Section.Shape != SectionShapes.ShapeU)
+            if (this.FConnector.SupportPlate.Section.Shape != SectionShapes.C)
             {
                 return;
             }
@@ -118,10 +118,10 @@ namespace ConnectionDesignFramework.Joint
             {
                 switch (this.Support.Section.Shape)
                 {
-                    case SectionShapes.ShapeI:
+                    case SectionShapes.I:
                         Result = this.Support.Section.tw / 2.0;
                         break;
-                    case SectionShapes.ShapeU:
+                    case SectionShapes.C:
                         Result = this.Support.Section.b / 2.0;
                         break;
                 }
@@ -497,7 +497,7 @@ namespace ConnectionDesignFramework.Joint
         {
             get
             {
-                if (this.SupportSection.Shape == SectionShapes.ShapeI)
+                if (this.SupportSection.Shape == SectionShapes.I)
                 {
                     return this.SupportSection.Depth - this.SupportSection.tf;
                 }

@@ -33,7 +33,7 @@ namespace ConnectionDesignFramework.Joint
                     case Database.SectionShapes.I:
                         Move = Support.Section.tw / 2.0;
                         break;
-                    case Database.SectionShapes.U:
+                    case Database.SectionShapes.C:
                         Move = Support.Section.b / 2.0;
                         break;
                 }
@@ -79,7 +79,7 @@ namespace ConnectionDesignFramework.Joint
             // Panels
 
             Dxf.Color(dxfConnectionConstants.DXF_COLOR_DIVISION_LINES);
-            Dxf.Begin(EElement.EPLOTTER_LINE_LOOP);
+            Dxf.Begin(EElement.LineLoop);
             // The outer loop spans twice the extent on each side; the two lines that follow cross
             // at the origin and split it into four panels.
             Dxf.Vertex(-FMaxViewCoordinate * 2.0, -FMaxViewCoordinate * 2.0);
@@ -87,11 +87,11 @@ namespace ConnectionDesignFramework.Joint
             Dxf.Vertex(+FMaxViewCoordinate * 2.0, +FMaxViewCoordinate * 2.0);
             Dxf.Vertex(-FMaxViewCoordinate * 2.0, +FMaxViewCoordinate * 2.0);
             Dxf.End();
-            Dxf.Begin(EElement.EPLOTTER_LINE_STRIP);
+            Dxf.Begin(EElement.LineStrip);
             Dxf.Vertex(-FMaxViewCoordinate * 2.0, 0);
             Dxf.Vertex(+FMaxViewCoordinate * 2.0, 0);
             Dxf.End();
-            Dxf.Begin(EElement.EPLOTTER_LINE_STRIP);
+            Dxf.Begin(EElement.LineStrip);
             Dxf.Vertex(0, +FMaxViewCoordinate * 2.0);
             Dxf.Vertex(0, -FMaxViewCoordinate * 2.0);
             Dxf.End();

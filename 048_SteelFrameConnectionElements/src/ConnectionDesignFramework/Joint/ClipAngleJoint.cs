@@ -210,27 +210,27 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double GetBeamSectionKTop()
         {
-            return this.BeamSection.Shape != SectionShapes.IShape ? this.BeamSection.k : this.BeamSection.kTop;
+            return this.BeamSection.Shape != SectionShapes.I ? this.BeamSection.k : this.BeamSection.kTop;
         }
 
         private double GetBeamSectionKBot()
         {
-            return this.BeamSection.Shape != SectionShapes.IShape ? this.BeamSection.k : this.BeamSection.kBot;
+            return this.BeamSection.Shape != SectionShapes.I ? this.BeamSection.k : this.BeamSection.kBot;
         }
 
         private double GetBeamSectionBfTop()
         {
-            return this.BeamSection.Shape != SectionShapes.IShape ? this.BeamSection.bf : this.BeamSection.bfTop;
+            return this.BeamSection.Shape != SectionShapes.I ? this.BeamSection.bf : this.BeamSection.bfTop;
         }
 
         private double GetBeamSectionBfBot()
         {
-            return this.BeamSection.Shape != SectionShapes.IShape ? this.BeamSection.bf : this.BeamSection.bfBot;
+            return this.BeamSection.Shape != SectionShapes.I ? this.BeamSection.bf : this.BeamSection.bfBot;
         }
         private double GetBeamSectionT()
         {
             // For non-I shapes, the clear web depth is taken as d - 2k.
-            return this.BeamSection.Shape != SectionShapes.IShape ? this.BeamSection.d - 2 * this.BeamSection.k : this.BeamSection.T;
+            return this.BeamSection.Shape != SectionShapes.I ? this.BeamSection.d - 2 * this.BeamSection.k : this.BeamSection.T;
         }
 
         /// <summary>
@@ -278,7 +278,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (this.SupportSection.Shape)
             {
-                case SectionShapes.Angle: return this.SupportSection.T;
+                case SectionShapes.L: return this.SupportSection.T;
                 default:
                     if (this.SupportPositionType == JointType.BeamToColumnFlange)
                     {
@@ -436,11 +436,11 @@ namespace ConnectionDesignFramework.Joint
             if (this.SupportSection == null || this.BeamSection == null)
                 return;
 
-            if (this.SupportSection.Shape != SectionShapes.IShape)
+            if (this.SupportSection.Shape != SectionShapes.I)
                 return;
 
-            if (this.BeamSection.Shape != SectionShapes.IShape &&
-                this.BeamSection.Shape != SectionShapes.Channel)
+            if (this.BeamSection.Shape != SectionShapes.I &&
+                this.BeamSection.Shape != SectionShapes.C)
                 return;
 
             double dc1 = 0;
@@ -481,7 +481,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (this.SupportSection.Shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     switch (this.SupportPositionType)
                     {
                         case JointType.BeamToGirder:
@@ -491,7 +491,7 @@ namespace ConnectionDesignFramework.Joint
                             return this.SupportSection.d;
                         default: throw new ArgumentException("Invalid support position type");
                     }
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     switch (this.SupportPositionType)
                     {
                         case JointType.BeamToGirder:
@@ -523,7 +523,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (this.SupportSection.Shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     switch (this.SupportPositionType)
                     {
                         case JointType.BeamToGirder:
@@ -533,7 +533,7 @@ namespace ConnectionDesignFramework.Joint
                         case JointType.ColumnSplice: return 0;
                         default: throw new ArgumentException("Invalid joint type");
                     }
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     switch (this.SupportPositionType)
                     {
                         case JointType.BeamToGirder:
@@ -542,7 +542,7 @@ namespace ConnectionDesignFramework.Joint
                         case JointType.ColumnToBase: return 0;
                         default: throw new ArgumentException("Invalid joint type");
                     }
-                case SectionShapes.Pipe:
+                case SectionShapes.HSS_CALVALIN:
                     if (this.SupportPositionType == JointType.ColumnToBase)
                         return 0;
                     return this.SupportSection.d;
@@ -584,7 +584,7 @@ namespace ConnectionDesignFramework.Joint
         }
         private RSupportBeamJointGeometry GetSupportBeamJointGeometry()
         {
-            if (this.BeamSection.Shape == SectionShapes.Channel)
+            if (this.BeamSection.Shape == SectionShapes.C)
             {
                 SectionC BeamSectionC = this.BeamSection as SectionC;
 
@@ -671,7 +671,7 @@ namespace ConnectionDesignFramework.Joint
         private double GetSupportFlangeFreeLength()
         {
             double flangeFreeLength = MathEx.INFINITE;
-            if (this.SupportSection.Shape != SectionShapes.IShape)
+            if (this.SupportSection.Shape != SectionShapes.I)
                 return flangeFreeLength;
 
             switch (this.SupportPositionType)
@@ -709,7 +709,7 @@ namespace ConnectionDesignFramework.Joint
         }
         private RDrawingChannelBeamData GetChannelBeamDrawingData()
         {
-            if (this.BeamSection.Shape != SectionShapes.Channel)
+            if (this.BeamSection.Shape != SectionShapes.C)
                 throw new ArgumentException();
 
             return new RDrawingChannelBeamData(this.BeamSection as SectionC,
@@ -789,11 +789,11 @@ namespace ConnectionDesignFramework.Joint
 
         private void Draw3DMembers(Id3d d3d)
         {
-            if (this.BeamSection.Shape == SectionShapes.IShape)
+            if (this.BeamSection.Shape == SectionShapes.I)
             {
                 new TPrismaticSupportBeamJointDraw3D(d3d, this.GetJointMembersDataToDraw()).Draw();
             }
-            else if (this.BeamSection.Shape == SectionShapes.Channel)
+            else if (this.BeamSection.Shape == SectionShapes.C)
             {
                 new PrismaticSupportPrismaticChannelBeamJointDraw3D(d3d, this.GetJointSupportChannelBeamDataToDraw()).Draw(this.FlipBeamHorizontally());
             }
@@ -814,7 +814,7 @@ namespace ConnectionDesignFramework.Joint
         {
             ViewPositionsDXF = new RViewPositionsDXF(0, 0, 0, 0, 0);
 
-            if (this.BeamSection.Shape == SectionShapes.IShape)
+            if (this.BeamSection.Shape == SectionShapes.I)
             {
                 TSupportBeamMembersDataToDraw Data = this.GetJointMembersDataToDraw();
 
@@ -830,7 +830,7 @@ namespace ConnectionDesignFramework.Joint
                 Draw.DrawDxf(0);
                 ViewPositionsDXF = Draw.ViewPositionsDXF;
             }
-            else if (this.BeamSection.Shape == SectionShapes.Channel)
+            else if (this.BeamSection.Shape == SectionShapes.C)
             {
                 SupportChannelBeamMembersDataToDraw Data = GetJointSupportChannelBeamDataToDraw();
 
@@ -1372,14 +1372,14 @@ namespace ConnectionDesignFramework.Joint
 
         public bool CheckConnectorFitInBeam()
         {
-            if (this.m_beam.Section.Shape == SectionShapes.IShape)
+            if (this.m_beam.Section.Shape == SectionShapes.I)
                 return WarningsChecks.ConnectorFitInBeam(
                                 this.CreateGeometricLimits(),
                                 this.GetBeamSectionT(),
                                 this.m_beam.Section.Depth,
                                 this.m_copeData.TopCopeDepth,
                                 this.m_copeData.BottomCopeDepth);
-            else if (this.BeamSection.Shape == SectionShapes.Channel)
+            else if (this.BeamSection.Shape == SectionShapes.C)
                 return WarningsChecks.ConnectorFitInBeam(
                     this.CreateGeometricLimits(),
                     this.BeamSection.d - 2 * this.BeamSection.k,
@@ -2005,7 +2005,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 switch (this.SupportSection.Shape)
                 {
-                    case SectionShapes.IShape:
+                    case SectionShapes.I:
                         if (IsBeamToColumnFlange || IsBeamToGirder)
                         {
                             switch (SupportFlangePosition)
@@ -2023,8 +2023,8 @@ namespace ConnectionDesignFramework.Joint
                         else
                             return SupportSection.tw;
 
-                    case SectionShapes.Angle:
-                    case SectionShapes.Pipe:
+                    case SectionShapes.L:
+                    case SectionShapes.HSS_CALVALIN:
                         return SupportSection.T;
 
                     case SectionShapes.HSS:
@@ -2092,7 +2092,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 switch (this.SupportSection.Shape)
                 {
-                    case SectionShapes.IShape:
+                    case SectionShapes.I:
                     case SectionShapes.HSS:
                         return this.SupportSection.k - this.SupportSectionTf;
 
@@ -2107,12 +2107,12 @@ namespace ConnectionDesignFramework.Joint
             {
                 switch (this.SupportSection.Shape)
                 {
-                    case SectionShapes.IShape:
+                    case SectionShapes.I:
                     case SectionShapes.HSS:
                         return this.SupportSection.d;
 
-                    case SectionShapes.Angle:
-                    case SectionShapes.Pipe:
+                    case SectionShapes.L:
+                    case SectionShapes.HSS_CALVALIN:
                         return this.SupportSection.Depth;
 
                     default: throw new ArgumentException("No more shapes implemented");
@@ -2126,11 +2126,11 @@ namespace ConnectionDesignFramework.Joint
             {
                 switch (this.SupportSection.Shape)
                 {
-                    case SectionShapes.IShape:
+                    case SectionShapes.I:
                     case SectionShapes.HSS:
                         return this.SupportSection.tw;
-                    case SectionShapes.Angle:
-                    case SectionShapes.Pipe:
+                    case SectionShapes.L:
+                    case SectionShapes.HSS_CALVALIN:
                         return this.SupportSection.T;
 
                     default: throw new ArgumentException("No more shapes implemented");

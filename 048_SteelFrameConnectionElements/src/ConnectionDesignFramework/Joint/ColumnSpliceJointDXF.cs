@@ -139,7 +139,7 @@ namespace ConnectionDesignFramework.Joint
             m_dxf.Translate(-Math.Max(m_topColumnSection.Depth, m_bottomColumnSection.Depth) / 2,
                             m_topColumnSection.Depth / 2 + GetDistanceSupportTitle());
 
-            m_dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Baseline);
+            m_dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.BaseLine);
 
             m_dxf.dxfTitleForView(Title);
 
@@ -155,7 +155,7 @@ namespace ConnectionDesignFramework.Joint
             m_dxf.Translate(-Math.Max(m_topColumnSection.Depth, m_bottomColumnSection.Depth) / 2,
                             GetLengthForDrawing() +  GetDistanceSupportTitle());
 
-            m_dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Baseline);
+            m_dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.BaseLine);
 
             m_dxf.dxfTitleForView(Title);
 
@@ -171,7 +171,7 @@ namespace ConnectionDesignFramework.Joint
             m_dxf.Translate(-Math.Max(m_topColumnSection.Width, m_bottomColumnSection.Width) / 2,
                              GetLengthForDrawing() + GetDistanceSupportTitle());
 
-            m_dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Baseline);
+            m_dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.BaseLine);
 
             m_dxf.dxfTitleForView(Title);
 

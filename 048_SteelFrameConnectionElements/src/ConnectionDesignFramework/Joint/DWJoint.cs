@@ -545,7 +545,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         public double ExtentionWidth
         {
-            get { return SupportSection.Shape == SectionShapes.IShapeGeneral ?
+            get { return SupportSection.Shape == SectionShapes.I ?
                          SupportSection.d - SupportSection.tfTop-SupportSection.tfBot : 0; }
         }
 
@@ -558,7 +558,7 @@ namespace ConnectionDesignFramework.Joint
         {
             get
             {
-                if (SupportSection.Shape != SectionShapes.IShapeGeneral) return 0;
+                if (SupportSection.Shape != SectionShapes.I) return 0;
                 if (IsExtentionPlateWeldedToColumnWeb)
                     return (0.5 * Math.Max(SupportSection.bfTop, SupportSection.bfBot) + Setback - SupportSection.tw / 2);
                 else
@@ -574,7 +574,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         public double ExtentionPlateCornerClip
         {
-            get { return IsExtentionPlateWeldedToColumnWeb && (SupportSection.Shape == SectionShapes.IShapeGeneral) ?
+            get { return IsExtentionPlateWeldedToColumnWeb && (SupportSection.Shape == SectionShapes.I) ?
                     Math.Max(SupportSection.tw / 2, SupportSection.k1 - SupportSection.tw / 2) : 0; }
         }
 
@@ -1092,7 +1092,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 if (BeamSection == null)
                     return 0;
-                if (BeamSection.Shape == SectionShapes.IShapeGeneral)
+                if (BeamSection.Shape == SectionShapes.I)
                     return (BeamSection.d - BeamSection.tfTop / 2 - BeamSection.tfBot / 2) /
                             MathEx.CosDeg(SlopeAngle);
                 else
@@ -1109,7 +1109,7 @@ namespace ConnectionDesignFramework.Joint
             get { return m_setback; }
             set
             {
-                if (SupportSection.Shape == SectionShapes.RectangularHSS)
+                if (SupportSection.Shape == SectionShapes.HSS_RECT)
                     m_setback = 0;
                 else
                     m_setback = value;
@@ -1233,7 +1233,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double GetSupportFlangeFreeLength()
         {
-            if (SupportSection.Shape != SectionShapes.IShapeGeneral)
+            if (SupportSection.Shape != SectionShapes.I)
                 return MathEx.INFINITE;
 
             switch (SupportPositionType)
@@ -1252,9 +1252,9 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (SupportSection.Shape)
             {
-                case SectionShapes.IShapeGeneral:
+                case SectionShapes.I:
                     return SupportSection.d;
-                case SectionShapes.RectangularHSS:
+                case SectionShapes.HSS_RECT:
                     return SupportPositionType != JointType.BeamToColumnFlange ? SupportSection.b : SupportSection.a;
                 default:
                     throw new ArgumentException("Invalid support width for the current support section shape");
@@ -1267,7 +1267,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private bool GetIsBeamEndInsideSupport()
         {
-            return (SupportSection.Shape != SectionShapes.IShapeGeneral) ||
+            return (SupportSection.Shape != SectionShapes.I) ||
                 (new ArrayList { JointType.BeamToColumnWeb, JointType.BeamToGirder}).Contains(SupportPositionType) &&
                 IsBeamInsideSupport();
         }
@@ -1478,7 +1478,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (SupportSection.Shape)
             {
-                case SectionShapes.IShapeGeneral:
+                case SectionShapes.I:
                     switch (SupportPositionType)
                     {
                         case JointType.BeamToGirder:
@@ -1489,7 +1489,7 @@ namespace ConnectionDesignFramework.Joint
                         default:
                             throw new ArgumentException("Invalid support position type");
                     }
-                case SectionShapes.RectangularHSS:
+                case SectionShapes.HSS_RECT:
                     switch (SupportPositionType)
                     {
                         case JointType.BeamToGirder:
@@ -1758,7 +1758,7 @@ namespace ConnectionDesignFramework.Joint
 
         DirectlyWeldedExtentionPlateAndStiffenerDrawingInfo CreateDirectlyWeldedExtentionPlateDrawingInfo()
         {
-            return SupportSection.Shape == SectionShapes.RectangularHSS ? new DirectlyWeldedExtentionPlateAndStiffenerDrawingInfo():
+            return SupportSection.Shape == SectionShapes.HSS_RECT ? new DirectlyWeldedExtentionPlateAndStiffenerDrawingInfo():
                         new DirectlyWeldedExtentionPlateAndStiffenerDrawingInfo(ExtentionPlateThickness, ExtentionLength,
                                                                      ExtentionWidth, ExtentionPlateCornerClip,
                                                                      VerticalStiffenerThickness);
@@ -1803,7 +1803,7 @@ namespace ConnectionDesignFramework.Joint
                                                                 CreateDoublerWebWeldInfo(),
                                                                 TransverseStiffenersLocation,
                                                                 WebPanelZoneStiffenersType);
-            if ((SupportSection.Shape == SectionShapes.RectangularHSS)
+            if ((SupportSection.Shape == SectionShapes.HSS_RECT)
                 || (SupportPositionType != JointType.BeamToColumnFlange))
                 return;
             if (WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
@@ -1833,7 +1833,7 @@ namespace ConnectionDesignFramework.Joint
             Draw3DMembers(d3d);
             Draw3DConnectors(d3d);
             if ((SupportPositionType == JointType.BeamToColumnFlange) &&
-                (SupportSection.Shape == SectionShapes.IShapeGeneral))
+                (SupportSection.Shape == SectionShapes.I))
                 Draw3DColumnStiffeners(d3d);
             if (HasOppositeBeam)
                 Draw3DOppositeBeam(d3d);
@@ -1907,7 +1907,7 @@ namespace ConnectionDesignFramework.Joint
             RViewPositionsDXF wViewPositions;
             DrawDxfMembers(Dxf, out wViewPositions);
             DrawDxfConnector(Dxf, wViewPositions);
-            if (SupportSection.Shape != SectionShapes.RectangularHSS)
+            if (SupportSection.Shape != SectionShapes.HSS_RECT)
                 DrawDxfColumnStiffeners(Dxf, wViewPositions);
         }
 
@@ -1928,7 +1928,7 @@ namespace ConnectionDesignFramework.Joint
             double wLength;
             switch (SupportSection.Shape)
             {
-                case SectionShapes.IShapeGeneral:
+                case SectionShapes.I:
                     switch (SupportPositionType)
                     {
                         case JointType.BeamToColumnWeb:
@@ -1947,7 +1947,7 @@ namespace ConnectionDesignFramework.Joint
 
                     }
                     break;
-                case SectionShapes.RectangularHSS:
+                case SectionShapes.HSS_RECT:
                     switch (SupportPositionType)
                     {
                         case JointType.BeamToGirder:
@@ -1964,7 +1964,7 @@ namespace ConnectionDesignFramework.Joint
                             throw new ArgumentException("Invalid joint type");
                     }
                     break;
-                case SectionShapes.RoundHSS:
+                case SectionShapes.HSS_CALVALIN:
                     wLength = SupportPositionType == JointType.ColumnToBase ? 0 : SupportSection.d;
                     break;
                 default:
@@ -1995,7 +1995,7 @@ namespace ConnectionDesignFramework.Joint
         void AddTopExtentionPlatesElement(TConnectionElementList ConnectionElementList)
         {
             if ((SupportPositionType == JointType.BeamToColumnWeb) &&
-            (SupportSection.Shape == SectionShapes.IShapeGeneral))
+            (SupportSection.Shape == SectionShapes.I))
                 ConnectionElementList.AddPlate(Material.Name, Description, CreateDirectlyWeldedExtentionPlateDrawingInfo().Length,
                                                CreateDirectlyWeldedExtentionPlateDrawingInfo().Width,
                                                CreateDirectlyWeldedExtentionPlateDrawingInfo().Thickness,
@@ -2006,7 +2006,7 @@ namespace ConnectionDesignFramework.Joint
         void AddBottomExtentionPlatesElement(TConnectionElementList ConnectionElementList)
         {
             if ((SupportPositionType == JointType.BeamToColumnWeb) &&
-            (SupportSection.Shape == SectionShapes.IShapeGeneral))
+            (SupportSection.Shape == SectionShapes.I))
                 ConnectionElementList.AddPlate(Material.Name, Description, CreateDirectlyWeldedExtentionPlateDrawingInfo().Length,
                                                CreateDirectlyWeldedExtentionPlateDrawingInfo().Width,
                                                CreateDirectlyWeldedExtentionPlateDrawingInfo().Thickness,
@@ -2142,7 +2142,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         public bool CheckConnectorFitInBeam()
         {
-            if (BeamSection.Shape != SectionShapes.IShapeGeneral)
+            if (BeamSection.Shape != SectionShapes.I)
                 throw new InvalidOperationException("Joint supports only I shaped beams");
             RGeometricLimits wGeoLimits = CreateGeometricLimits();
             return WarningsChecks.ConnectorFitInBeam(wGeoLimits, BeamSection.T, BeamSection.Depth,
@@ -2212,7 +2212,7 @@ namespace ConnectionDesignFramework.Joint
         {
             base.AssignConnectionElementList(connectionElementList);
             AssignConnectionElements(connectionElementList);
-            if (SupportSection.Shape != SectionShapes.IShapeGeneral)
+            if (SupportSection.Shape != SectionShapes.I)
                 return;
             StiffenersPartsCollector wStiffenersPart = new StiffenersPartsCollector(StiffenersMaterial, StiffenersWeld, WeldTypeDraw.Fillet, StiffenersWeldSize, StiffenersLength,
                                                          StiffenersWidth, StiffenersTp, TransverseStiffenersLocation,

@@ -559,7 +559,7 @@ namespace ConnectionDesignFramework.Joint
                 m_dxf.PushAttrib();
                 try
                 {
-                    m_dxf.TextJustify(General.Core.Drawing.HorizontalTextAlignment.LeftJustified, General.Core.Drawing.VerticalTextAlignment.baseJust);
+                    m_dxf.TextJustify(General.Core.Drawing.HorizontalTextAlignment.LeftJustified, General.Core.Drawing.VerticalTextAlignment.BaseLine);
                     m_dxf.TextDirection(DxfDrawing.EStackedTextDirection.bStackedVert);
                     m_dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
 

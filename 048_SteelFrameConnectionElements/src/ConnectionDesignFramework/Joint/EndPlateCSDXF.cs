@@ -139,7 +139,7 @@ namespace ConnectionDesignFramework.Joint
 
 				try
 				{
-					this.m_dxf.TextJustify(HorizontalTextAlignment.TextCentre, VerticalTextAlignment.TextBottom);
+					this.m_dxf.TextJustify(HorizontalTextAlignment.TextCentre, VerticalTextAlignment.Bottom);
 					this.m_dxf.TextDirection(EStackedTextDirection.TextRotated);
 					this.m_dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
 					this.m_dxf.cdxfLeaderHyphen(5, PlateInfoStartPoint(), PlateInfoDistanceX(), PlateInfoDistanceY(), this.m_onDxfVariable, new int[] { 0 }, new int[] { 54 }, m_plateDescription);

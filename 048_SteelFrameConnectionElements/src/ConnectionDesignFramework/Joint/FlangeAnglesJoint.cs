@@ -78,16 +78,16 @@ namespace ConnectionDesignFramework.Joint {
 
         private void AddAngleElements(TConnectionElementList list) {
             list.AddSection(SeatAngleSection.Name, SeatAngleMaterial.Name, AngleTotalLength(),
-                            SectionShapes.SingleAngle, DefaultLocationDescriptor(), 
+                            SectionShapes.L, DefaultLocationDescriptor(), 
                             LanguageStrings.ElementLocations.BeamSideBottom);
             if (SymmetricAngleConfiguration) {
                 list.AddSection(SeatAngleSection.Name, SeatAngleMaterial.Name, AngleTotalLength(),
-                                SectionShapes.SingleAngle, DefaultLocationDescriptor(), 
+                                SectionShapes.L, DefaultLocationDescriptor(), 
                                 LanguageStrings.ElementLocations.BeamSideTop);
             }
             else {
                 list.AddSection(TopAngleSection.Name, TopAngleMaterial.Name, AuxiliarAngleTotalLength(),
-                                SectionShapes.SingleAngle, DefaultLocationDescriptor(), 
+                                SectionShapes.L, DefaultLocationDescriptor(), 
                                 LanguageStrings.ElementLocations.BeamSideTop);
             }
         }
@@ -251,7 +251,7 @@ namespace ConnectionDesignFramework.Joint {
             // Only the three built-up support shapes have a drawing extent. Any other shape
             // throws.
             switch (SupportSection.Shape) {
-                case SectionShapes.IBuiltUp:
+                case SectionShapes.I:
                     switch (SupportPositionType) {
                         case JointType.BeamToColumnWeb: return SupportSection.bf;
                         case JointType.BeamToColumnFlange: return SupportSection.d;
@@ -748,7 +748,7 @@ namespace ConnectionDesignFramework.Joint {
         
         #region Columns stiffeners configuration
         private bool HasStiffeners() {
-            bool AuxCond = SupportSection.Shape == SectionShapes.IBuiltUp && SupportPositionType == JointType.BeamToColumnFlange;
+            bool AuxCond = SupportSection.Shape == SectionShapes.I && SupportPositionType == JointType.BeamToColumnFlange;
             bool PanelStiff = WebPanelZoneStiffenersType != WebStiffenerType.NoStiffening;
             bool TransStiff = TransverseStiffenersLocation != TransverseStiffenerLocation.NotAppling;
             return AuxCond && (PanelStiff || TransStiff);

@@ -124,7 +124,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double GetBeamSectionTfTop()
         {
-            if (BeamSection.Shape != COM.SectionShapes.SCWideFlange)
+            if (BeamSection.Shape != COM.SectionShapes.I)
             {
                 return this.BeamSection.tf;
             }
@@ -136,7 +136,7 @@ namespace ConnectionDesignFramework.Joint
         }
         private double GetBeamSectionTfBot()
         {
-            if (BeamSection.Shape != COM.SectionShapes.SCWideFlange)
+            if (BeamSection.Shape != COM.SectionShapes.I)
             {
                 return this.BeamSection.tf;
             }
@@ -148,7 +148,7 @@ namespace ConnectionDesignFramework.Joint
         }
         private double GetBeamSectionBfTop()
         {
-            if (BeamSection.Shape != COM.SectionShapes.SCWideFlange)
+            if (BeamSection.Shape != COM.SectionShapes.I)
             {
                 return this.BeamSection.Width;
             }
@@ -160,7 +160,7 @@ namespace ConnectionDesignFramework.Joint
         }
         private double GetBeamSectionBfBot()
         {
-            if (BeamSection.Shape != COM.SectionShapes.SCWideFlange)
+            if (BeamSection.Shape != COM.SectionShapes.I)
             {
                 return this.BeamSection.Width;
             }
@@ -176,7 +176,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double GetBeamSectionK1()
         {
-            if (BeamSection.Shape != COM.SectionShapes.SCWideFlange)
+            if (BeamSection.Shape != COM.SectionShapes.I)
             {
                 return this.BeamSection.tw;
             }
@@ -471,7 +471,7 @@ namespace ConnectionDesignFramework.Joint
         {
             // Only wide-flange and channel members are drawn. Any other shape leaves the members
             // out and draws the connectors alone.
-            if(BeamSection.Shape == COM.SectionShapes.SCWideFlange)
+            if(BeamSection.Shape == COM.SectionShapes.I)
             {
                 SteelFrameConnectionElements.Drawing._3D.TBeam3DDrawingShapeI leftbeamdrawer =
             new SteelFrameConnectionElements.Drawing._3D.TBeam3DDrawingShapeI(d3d,
@@ -548,7 +548,7 @@ namespace ConnectionDesignFramework.Joint
             SteelFrameConnectionElements.Drawing.BeamSpliceMembers_I_C_DataToDraw Data =
                 new SteelFrameConnectionElements.Drawing.BeamSpliceMembers_I_C_DataToDraw();
 
-                if(BeamSection.Shape == COM.SectionShapes.SCWideFlange)
+                if(BeamSection.Shape == COM.SectionShapes.I)
                 {
                     Data.AssignLeftBeamData(CreateLeftDrawingBeamData());
                 }
@@ -556,7 +556,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     Data.AssignLeftBeamChannelData(this.CreateLeftDrawingChannelBeamData());
                 }
-            if (BeamSection.Shape == COM.SectionShapes.SCWideFlange)
+            if (BeamSection.Shape == COM.SectionShapes.I)
             {
                 Data.AssignRightBeamData(CreateRightDrawingBeamData());
             }

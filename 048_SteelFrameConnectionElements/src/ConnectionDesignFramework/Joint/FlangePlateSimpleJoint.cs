@@ -830,7 +830,7 @@ namespace ConnectionDesignFramework.Joint
          if (SupportPositionType == JointType.BeamToColumnFlange && HasOppositeConnection )
             Draw3DOppositeBeam(d3d);
 
-         if (SupportPositionType == JointType.BeamToColumnFlange && SupportSection.Shape == SectionShapes.I_Standard)
+         if (SupportPositionType == JointType.BeamToColumnFlange && SupportSection.Shape == SectionShapes.I)
             Draw3DColumnStiffeners(d3d);
       }
 
@@ -1242,7 +1242,7 @@ namespace ConnectionDesignFramework.Joint
       {
          if (section == null)
             return 0.0;
-         if (section.Shape == SectionShapes.I_Standard)
+         if (section.Shape == SectionShapes.I)
             return section.d;
 
          throw new ArgumentException("Section shape not implemented");

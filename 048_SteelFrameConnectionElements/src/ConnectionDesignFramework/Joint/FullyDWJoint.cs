@@ -192,7 +192,7 @@ namespace ConnectionDesignFramework.Joint
             base.AssignConnectionElementList(ConnectionElementList);
             // Stiffener parts are listed only for I-shaped supports. Other shapes keep only the
             // base list.
-            if (this.SupportSection.Shape != SectionShapes.ShapeIBeam)
+            if (this.SupportSection.Shape != SectionShapes.I)
                 return;
 
             SteelFrameConnectionElements.Joint.StiffenersPartsCollector collector = new SteelFrameConnectionElements.Joint.StiffenersPartsCollector(
@@ -653,7 +653,7 @@ namespace ConnectionDesignFramework.Joint
         }
         private Drawing._3D.RSectionIDimensions GetPrismaticBeamSectionDimensions()
         {
-            if (this.BeamSection.Shape == SectionShapes.ShapeIBeam)
+            if (this.BeamSection.Shape == SectionShapes.I)
             {
                 Design.SectionIInfo info = new Design.SectionIInfo(this.BeamSection, this.BeamFlangePosition);
                 return new Drawing._3D.RSectionIDimensions(info.d, info.tw, info.k1, info.bfTop, info.tfTop, info.kTop, info.bfBot, info.tfBot, info.kBot);
@@ -665,7 +665,7 @@ namespace ConnectionDesignFramework.Joint
         }
         private Drawing._3D.RSectionIDimensions GetHaunchSectionDimensions()
         {
-            if (this.HaunchSection.Shape == SectionShapes.ShapeIBeam)
+            if (this.HaunchSection.Shape == SectionShapes.I)
             {
                 return new Drawing._3D.RSectionIDimensions(this.HaunchSection.d, this.HaunchSection.tw, this.HaunchSection.bfBot, this.HaunchSection.tfBot);
             }
@@ -1402,7 +1402,7 @@ namespace ConnectionDesignFramework.Joint
                 // A missing beam section gives 0 instead of throwing.
                 if (this.BeamSection == null)
                     return 0;
-                if (this.BeamSection.Shape == SectionShapes.ShapeIBeam)
+                if (this.BeamSection.Shape == SectionShapes.I)
                 {
                     // The centre-to-centre flange distance is measured along the sloped beam.
                     // Example: d 500, flanges 20 each gives 480 at slope 0 and 960 at slope 60.
@@ -1608,7 +1608,7 @@ namespace ConnectionDesignFramework.Joint
             Definitions.Elements.RCope NO_COPE = Definitions.Elements.RCope.NO_COPE;
             // The fit check applies only to I-shaped beams. The beam has no cope, so both cope
             // depths come from NO_COPE.
-            if (this.BeamSection.Shape == SectionShapes.ShapeIBeam)
+            if (this.BeamSection.Shape == SectionShapes.I)
                 return WarningsChecks.ConnectorFitInBeam(CreateGeometricLimits(), BeamSection.T, BeamSection.Depth, NO_COPE.Dc1, NO_COPE.Dc2);
             else
                 throw new InvalidOperationException("Joint supports only I shaped beams");

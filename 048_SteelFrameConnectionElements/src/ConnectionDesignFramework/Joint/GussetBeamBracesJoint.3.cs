@@ -18,8 +18,8 @@ namespace ConnectionDesignFramework.Joint
       /// Both maps return null for a position that has no entry, so code reading them must allow
       /// for a missing beam.
       /// </summary>
-      private readonly EnumDictionary<BeamPosition, TBeam> m_beams = new EnumDictionary<BeamPosition, TBeam>(MissingValueOption.NullIfMissing);
-      private readonly EnumDictionary<BeamPosition, bool> m_hasBeams = new EnumDictionary<BeamPosition, bool>(MissingValueOption.NullIfMissing);
+      private readonly EnumDictionary<BeamPosition, TBeam> m_beams = new EnumDictionary<BeamPosition, TBeam>(MissingValueOption.ReturnDefaultValue);
+      private readonly EnumDictionary<BeamPosition, bool> m_hasBeams = new EnumDictionary<BeamPosition, bool>(MissingValueOption.ReturnDefaultValue);
 
       /// <summary>
       /// The column starts with a drawing length of 10 inches in the global unit system. Seismic

@@ -70,7 +70,7 @@ namespace ConnectionDesignFramework.Joint
             // carry over.
             GetBeam(Index).Coped.Clear();
 
-            if (m_column.Section.Shape == SectionShapes.HSS_RECTANGLE && m_column.PositionType == JointType.BeamToColumnWeb)
+            if (m_column.Section.Shape == SectionShapes.HSS_RECT && m_column.PositionType == JointType.BeamToColumnWeb)
             {
                 GetBeam(Index).Coped.dc1 = Math.Max(GetBeam(Index).Coped.dc1, GetBeam(Index).Section.kTop + GetBeam(Index).Setback);
                 GetBeam(Index).Coped.dc2 = Math.Max(GetBeam(Index).Coped.dc2, GetBeam(Index).Section.kBot + GetBeam(Index).Setback);
@@ -1010,7 +1010,7 @@ namespace ConnectionDesignFramework.Joint
         {
             // For a rectangular HSS loaded on its web, the depth used is the wall thickness tw,
             // not the in-plane depth.
-            if (m_column.PositionType == JointType.BeamToColumnWeb && m_column.Section.Shape == SectionShapes.HSS_RECTANGLE)
+            if (m_column.PositionType == JointType.BeamToColumnWeb && m_column.Section.Shape == SectionShapes.HSS_RECT)
             {
                 return m_column.Section.tw;
             }

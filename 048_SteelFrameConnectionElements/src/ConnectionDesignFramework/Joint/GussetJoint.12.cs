@@ -15,12 +15,12 @@ namespace ConnectionDesignFramework.Joint
         /// Missing brace positions read back as the type's default (null), so callers test GetBrace
         /// for null instead of catching an exception.
         /// </summary>
-        readonly EnumDictionary<BracePosition, TBraceDXF> m_braces = new EnumDictionary<BracePosition, TBraceDXF>(MissingValueOption.ReturnDefault);
+        readonly EnumDictionary<BracePosition, TBraceDXF> m_braces = new EnumDictionary<BracePosition, TBraceDXF>(MissingValueOption.ReturnDefaultValue);
         /// <summary>
         /// Defaults to false for a position never written, but the constructor sets every position
         /// to true.
         /// </summary>
-        readonly EnumDictionary<BracePosition, bool> m_hasBraces = new EnumDictionary<BracePosition, bool>(MissingValueOption.ReturnDefault);
+        readonly EnumDictionary<BracePosition, bool> m_hasBraces = new EnumDictionary<BracePosition, bool>(MissingValueOption.ReturnDefaultValue);
         /// <summary>
         /// Unlike the other maps, this one throws on a missing key, so a connector position must be
         /// stored before it is read.
@@ -29,19 +29,19 @@ namespace ConnectionDesignFramework.Joint
         /// <summary>
         /// Positions never given a rotation read back as the enum's default value.
         /// </summary>
-        readonly EnumDictionary<BracePosition, BraceRotationAngle> m_bracesRotation = new EnumDictionary<BracePosition, BraceRotationAngle>(MissingValueOption.ReturnDefault);
+        readonly EnumDictionary<BracePosition, BraceRotationAngle> m_bracesRotation = new EnumDictionary<BracePosition, BraceRotationAngle>(MissingValueOption.ReturnDefaultValue);
         /// <summary>
         /// Unset positions read as false, which means a single section.
         /// </summary>
-        readonly EnumDictionary<BracePosition, bool> m_bracesDoubleSection = new EnumDictionary<BracePosition, bool>(MissingValueOption.ReturnDefault);
+        readonly EnumDictionary<BracePosition, bool> m_bracesDoubleSection = new EnumDictionary<BracePosition, bool>(MissingValueOption.ReturnDefaultValue);
         /// <summary>
         /// Unset positions read as false.
         /// </summary>
-        readonly EnumDictionary<BracePosition, bool> m_bracesLongSideOverGusset = new EnumDictionary<BracePosition, bool>(MissingValueOption.ReturnDefault);
+        readonly EnumDictionary<BracePosition, bool> m_bracesLongSideOverGusset = new EnumDictionary<BracePosition, bool>(MissingValueOption.ReturnDefaultValue);
         /// <summary>
         /// Unset positions read as false.
         /// </summary>
-        readonly EnumDictionary<BracePosition, bool> m_bracesOSLonBeamSide = new EnumDictionary<BracePosition, bool>(MissingValueOption.ReturnDefault);
+        readonly EnumDictionary<BracePosition, bool> m_bracesOSLonBeamSide = new EnumDictionary<BracePosition, bool>(MissingValueOption.ReturnDefaultValue);
 
 
 

@@ -598,7 +598,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         public EnumDictionary<ConnectorPosition, TConnectorDXF> GetConnectors()
         {
-            EnumDictionary<ConnectorPosition, TConnectorDXF> connectors = new EnumDictionary<ConnectorPosition, TConnectorDXF>(MissingValueOption.Null);
+            EnumDictionary<ConnectorPosition, TConnectorDXF> connectors = new EnumDictionary<ConnectorPosition, TConnectorDXF>(MissingValueOption.ReturnDefaultValue);
             foreach (ConnectorPosition i in Enum.GetValues(typeof(ConnectorPosition)))
             {
                 // Assigned is checked before indexing so that unset positions map to null instead

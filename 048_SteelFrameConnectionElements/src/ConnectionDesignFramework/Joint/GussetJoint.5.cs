@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Bentley.GeometryNET;
 
 
-using CDF = ConnectionDesignFramework.Database;
 using SFCE = SteelFrameConnectionElements;
 using SFCEPlates = SteelFrameConnectionElements.Plates;
 
@@ -16,6 +15,7 @@ using ConnectionDesignFramework.Design;
 
 namespace ConnectionDesignFramework.Joint
 {
+	using CDF = ConnectionDesignFramework.Database;
 	public abstract partial class GussetJoint : JointDxf
 	{
 		/// <summary>

@@ -175,16 +175,16 @@ namespace ConnectionDesignFramework.Joint {
             return new TDirectBraceTDxf(Section, Rotation, DoubleSection);
           return new TBraceTDxf(Section, Rotation);
         case SectionShapes.C:
-        case SectionShapes.MC:
+        case SectionShapes.C:
           return new TBraceCDxf(Section);
         case SectionShapes.L:
         case SectionShapes.DA:
           return new TBraceLDxf(Section, LongSideOverGusset, BraceOSLonBeamSide);
-        case SectionShapes.HSSRECT:
+        case SectionShapes.HSS_RECT:
           return new TBraceHSSRectDxf(Section, LongSideOverGusset);
-        case SectionShapes.HSSCIRC:
+        case SectionShapes.HSS_CALVALIN:
           return new TBraceHSSCalvalinDxf(Section);
-        case SectionShapes.ROUNDBAR:
+        case SectionShapes.ROUND_BAR:
           return new BraceRoundBarDxf(Section);
         default:
           return null;

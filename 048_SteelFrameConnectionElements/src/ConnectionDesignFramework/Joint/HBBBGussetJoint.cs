@@ -168,11 +168,11 @@ namespace ConnectionDesignFramework.Joint
             if (HasFrontBeam)
             {
                 connectionElementList.AddSection(m_beamToGussetCA.AngleSection.Name, m_beamToGussetCA.AngleMaterial.Name, m_beamToGussetCA.Length,
-                    SectionShapes.Angle, LanguageStrings.LocationDescriptors.Description(28), LanguageStrings.ElementLocations.BothMembers);
+                    SectionShapes.L, LanguageStrings.LocationDescriptors.Description(28), LanguageStrings.ElementLocations.BothMembers);
             }
 
             connectionElementList.AddSection(m_girderToGussetCA.AngleSection.Name, m_girderToGussetCA.AngleMaterial.Name, m_girderToGussetCA.Length,
-                 SectionShapes.Angle, LanguageStrings.LocationDescriptors.Description(27), LanguageStrings.ElementLocations.BothMembers);
+                 SectionShapes.L, LanguageStrings.LocationDescriptors.Description(27), LanguageStrings.ElementLocations.BothMembers);
 
             connectorElements.Collect(connectionElementList);
         }
@@ -711,7 +711,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double BraceConnectorTransversalEccentricity()
         {
-            if (m_brace.Section.Shape == SectionShapes.Angle)
+            if (m_brace.Section.Shape == SectionShapes.L)
             {
                 if (m_brace.TopConnected)
                 {
@@ -847,7 +847,7 @@ namespace ConnectionDesignFramework.Joint
         {
             // Only wide-flange girders are drawn. Any other shape throws, and the try/finally
             // still pops the matrix.
-            if (m_girder.Section.Shape == SectionShapes.WideFlange)
+            if (m_girder.Section.Shape == SectionShapes.I)
             {
                 d3d.PushMatrix();
                 try
@@ -867,7 +867,7 @@ namespace ConnectionDesignFramework.Joint
 
         private void DrawBeam3D(Id3d d3d)
         {
-            if (m_beam.Section.Shape == SectionShapes.WideFlange)
+            if (m_beam.Section.Shape == SectionShapes.I)
             {
                 d3d.PushMatrix();
                 try
@@ -1891,9 +1891,9 @@ namespace ConnectionDesignFramework.Joint
             // Titles sit above each view at two-thirds of the girder flange width.
             double yOffset = m_girder.FlangeWidth / 1.5;
             dxf.FontSize(2.0 * GlobalUnitSystem.Length.In);
-            dxf.Begin(DxfDrawing.EElement.CDxfTextString);
+            dxf.Begin(DxfDrawing.EElement.Text);
             dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
-            dxf.TextJustify(HorizontalTextAlignment.AlignLeft, VerticalTextAlignment.AlignMiddle);
+            dxf.TextJustify(HorizontalTextAlignment.AlignLeft, VerticalTextAlignment.Middle);
             dxf.TextDirection(DxfDrawing.EStackedTextDirection.CDxfStackedDirectionToLeft);
             dxf.Text(text);
             dxf.Vertex(position.x, position.y + yOffset);

@@ -215,7 +215,7 @@ namespace ConnectionDesignFramework.Joint
                 connectionElementList.AddSection(m_frontBeamCA.AngleSection.Name,
                                                 m_frontBeamCA.AngleMaterial.Name,
                                                  m_frontBeamCA.Length,
-                                                 SectionShapes.AngleROLL,
+                                                 SectionShapes.L,
                                                  LocationDescriptors.Description(28),
                                                  ElementLocations.BothMembers
             );
@@ -223,7 +223,7 @@ namespace ConnectionDesignFramework.Joint
                 connectionElementList.AddSection(m_rightBeamCA.AngleSection.Name,
                                                 m_rightBeamCA.AngleMaterial.Name,
                                                  m_rightBeamCA.Length,
-                                                 SectionShapes.AngleROLL,
+                                                 SectionShapes.L,
                                                  LocationDescriptors.Description(27),
                                                  ElementLocations.BothMembers
             );
@@ -250,7 +250,7 @@ namespace ConnectionDesignFramework.Joint
 
             if (m_column.Orientation == SupportOrientation.EndOrientation)
                  return m_column.SectionDepth / 2;
-            else if (m_column.Section.Shape == SectionShapes.WideFlange)
+            else if (m_column.Section.Shape == SectionShapes.I)
                 return m_column.Section.tw / 2;
             else
                 return m_column.SectionWidth / 2;
@@ -265,7 +265,7 @@ namespace ConnectionDesignFramework.Joint
         {
             if (m_column.Orientation == SupportOrientation.EndOrientation)
             {
-                if (m_column.Section.Shape == SectionShapes.WideFlange)
+                if (m_column.Section.Shape == SectionShapes.I)
                     return m_column.Section.tw / 2;
                 else
                     return m_column.SectionWidth / 2;
@@ -882,7 +882,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double BraceConnectorTransversalEccentricity()
         {
-            if (m_brace.Section.Shape == SectionShapes.AngleROLL)
+            if (m_brace.Section.Shape == SectionShapes.L)
             {
                 if (m_brace.TopConnected)
                 {
@@ -1009,7 +1009,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private void Draw3DRightBeam(Id3d d3d)
         {
-            if (m_rightBeam.Section.Shape == SectionShapes.WideFlange)
+            if (m_rightBeam.Section.Shape == SectionShapes.I)
             {
                 d3d.PushMatrix();
                 try
@@ -1029,7 +1029,7 @@ namespace ConnectionDesignFramework.Joint
 
         private void Draw3DFrontBeam(Id3d d3d)
         {
-            if (m_frontBeam.Section.Shape == SectionShapes.WideFlange)
+            if (m_frontBeam.Section.Shape == SectionShapes.I)
             {
                 d3d.PushMatrix();
                 try
@@ -1779,9 +1779,9 @@ namespace ConnectionDesignFramework.Joint
                     positionFromTop = ColumnFrontSideDepth() / 2 + 4 * fontSize;
 
             dxf.FontSize(fontSize);
-            dxf.Begin(DxfDrawing.EElement.EText);
+            dxf.Begin(DxfDrawing.EElement.Text);
             dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
-            dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Center);
+            dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Middle);
             dxf.TextDirection(DxfDrawing.EStackedTextDirection.ETwoDirections);
             dxf.Text(text);
             dxf.Vertex(position.x, position.y + positionFromTop);

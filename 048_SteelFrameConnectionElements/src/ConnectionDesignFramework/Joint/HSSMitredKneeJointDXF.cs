@@ -69,7 +69,7 @@ namespace ConnectionDesignFramework.Joint
 
         private void DrawLine(DPoint3d pointA, DPoint3d pointB)
         {
-            m_dxf.Begin(EElement.Line);
+            m_dxf.Begin(EElement.Lines);
             try {
                 m_dxf.Vertex(pointA.X, pointA.Y);
                 m_dxf.Vertex(pointB.X, pointB.Y);
@@ -109,7 +109,7 @@ namespace ConnectionDesignFramework.Joint
             m_dxf.LineWidth(LineWidth.Normal);
             m_dxf.Color(dxfConnectionConstants.DXF_COLOR_BROKEN_LINE);
             {
-                m_dxf.Begin(EElement.Polyline);
+                m_dxf.Begin(EElement.LineStrip);
                 try {
                     foreach (var point in points)
                         m_dxf.Vertex(point.X,point.Y);
@@ -163,7 +163,7 @@ namespace ConnectionDesignFramework.Joint
                 Swap(ref end1, ref end2);
             }
 
-            m_dxf.Begin(EElement.Arc);
+            m_dxf.Begin(EElement.Arcs);
             try {
                 m_dxf.Angles(ini1, end1,EArrowPosition.None);
                 m_dxf.Radius(R);
@@ -186,7 +186,7 @@ namespace ConnectionDesignFramework.Joint
             m_dxf.PushAttrib();
             m_dxf.LineStyle(LineStyles.Continuous);
             m_dxf.LineWidth(LineWidth.Normal);
-            m_dxf.Begin(EElement.Line);
+            m_dxf.Begin(EElement.Lines);
             try {
                 m_dxf.Vertex(stretch * D, stretch * (diameter / 2.0 - thicnkess));
                 m_dxf.Vertex(0.0, stretch * (diameter / 2.0 - thicnkess));
@@ -196,7 +196,7 @@ namespace ConnectionDesignFramework.Joint
                 m_dxf.PopAttrib();
             }
 
-            m_dxf.Begin(EElement.Line);
+            m_dxf.Begin(EElement.Lines);
             try {
                 m_dxf.Vertex(-D, stretch * (-diameter / 2.0 + thicnkess));
                 m_dxf.Vertex(D, stretch * (-diameter / 2.0 + thicnkess));
@@ -214,7 +214,7 @@ private   void DrawLineStrip(
             if (points.Count != 4)
                 return;
 
-            m_dxf.Begin(EElement.Polyline);
+            m_dxf.Begin(EElement.LineStrip);
             try {
                 // The path starts at point 3 and goes 0, 1, 2 as an open polyline, so the edge
                 // from point 2 back to point 3 is not drawn.

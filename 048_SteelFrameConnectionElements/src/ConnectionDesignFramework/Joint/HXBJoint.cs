@@ -1062,7 +1062,7 @@ namespace ConnectionDesignFramework.Joint {
 			dxf.FontSize(2.0 * GlobalUnitSystem.Length.In);
 			dxf.Begin(DxfDrawing.EElement.Text);
 			dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
-			dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Baseline);
+			dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.BaseLine);
 			dxf.TextDirection(DxfDrawing.EStackedTextDirection.Left);
 			dxf.Text(text);
 			dxf.Vertex(position.x + offsetX, position.y + offsetY);

@@ -50,8 +50,8 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private bool AreHSSMembers()
         {
-            return (m_rightBeam.Section.Shape == SectionShapes.HRectangular || m_rightBeam.Section.Shape == SectionShapes.HSquared)
-                && (m_leftBeam.Section.Shape == SectionShapes.HRectangular || m_leftBeam.Section.Shape == SectionShapes.HSquared);
+            return (m_rightBeam.Section.Shape == SectionShapes.HSS_RECT || m_rightBeam.Section.Shape == SectionShapes.HSquared)
+                && (m_leftBeam.Section.Shape == SectionShapes.HSS_RECT || m_leftBeam.Section.Shape == SectionShapes.HSquared);
         }
 
         /// <summary>
@@ -62,10 +62,10 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_leftBeam.Section.Shape)
             {
-                case SectionShapes.WI:
+                case SectionShapes.I:
                 case SectionShapes.WChannel:
                     return m_leftBeam.Section.tw / 2.0;
-                case SectionShapes.HRectangular:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.HSquared:
                     return m_leftBeam.Section.T / 2.0;
                 default:
@@ -146,7 +146,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_leftBeam.Section.Shape)
             {
-                case SectionShapes.WI:
+                case SectionShapes.I:
                     {
                         return GetLeftBeamIInfo().ProjectedDepth;
                     }
@@ -157,7 +157,7 @@ namespace ConnectionDesignFramework.Joint
                         // stay below 90°, or the cosine reaches 0.
                         return (m_leftBeam.Section.d / MathEx.CosDeg(m_leftBeam.SlopeAngle));
                     }
-                case SectionShapes.HRectangular:
+                case SectionShapes.HSS_RECT:
                     {
                         // For rectangular hollow sections, b is used as the depth and a as the
                         // width, matching GetLeftBeamWidth.
@@ -180,7 +180,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_rightBeam.Section.Shape)
             {
-                case SectionShapes.WI:
+                case SectionShapes.I:
                     {
                         return GetRightBeamIInfo().ProjectedDepth;
                     }
@@ -188,7 +188,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return (m_rightBeam.Section.d / MathEx.CosDeg(m_rightBeam.SlopeAngle));
                     }
-                case SectionShapes.HRectangular:
+                case SectionShapes.HSS_RECT:
                     {
                         return (m_rightBeam.Section.b / MathEx.CosDeg(m_rightBeam.SlopeAngle));
                     }
@@ -207,7 +207,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_rightBeam.Section.Shape)
             {
-                case SectionShapes.WI:
+                case SectionShapes.I:
                     {
                         return GetRightBeamIInfo().maxbf;
                     }
@@ -215,7 +215,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return m_rightBeam.Section.bf;
                     }
-                case SectionShapes.HRectangular:
+                case SectionShapes.HSS_RECT:
                     {
                         // For a rectangular hollow section, a is the width across the section.
                         return m_rightBeam.Section.a;
@@ -235,7 +235,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_leftBeam.Section.Shape)
             {
-                case SectionShapes.WI:
+                case SectionShapes.I:
                     {
                         return GetLeftBeamIInfo().maxbf;
                     }
@@ -243,7 +243,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return m_leftBeam.Section.bf;
                     }
-                case SectionShapes.HRectangular:
+                case SectionShapes.HSS_RECT:
                     {
                         return m_leftBeam.Section.a;
                     }
@@ -304,7 +304,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 switch (m_rightBeam.Section.Shape)
                 {
-                    case SectionShapes.WI:
+                    case SectionShapes.I:
                         {
                             return (GetRightBeamIInfo().d / 2);
                         }
@@ -312,7 +312,7 @@ namespace ConnectionDesignFramework.Joint
                         {
                             return (m_rightBeam.Section.d / 2);
                         }
-                    case SectionShapes.HRectangular:
+                    case SectionShapes.HSS_RECT:
                         {
                             return (m_rightBeam.Section.b / 2);
                         }
@@ -332,7 +332,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     switch (m_leftBeam.Section.Shape)
                     {
-                        case SectionShapes.WI:
+                        case SectionShapes.I:
                             {
                                 return (GetLeftBeamIInfo().d / 2);
                             }
@@ -340,7 +340,7 @@ namespace ConnectionDesignFramework.Joint
                             {
                                 return (m_leftBeam.Section.d / 2);
                             }
-                        case SectionShapes.HRectangular:
+                        case SectionShapes.HSS_RECT:
                             {
                                 return (m_leftBeam.Section.b / 2);
                             }
@@ -369,7 +369,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_rightBeam.Section.Shape)
             {
-                case SectionShapes.WI:
+                case SectionShapes.I:
                     {
                         return (-GetBeamTopAlignmentToRightBeam(Location) + GetRightBeamIInfo().d / 2);
                     }
@@ -377,7 +377,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return (-GetBeamTopAlignmentToRightBeam(Location) + m_rightBeam.Section.d / 2);
                     }
-                case SectionShapes.HRectangular:
+                case SectionShapes.HSS_RECT:
                     {
                         return (-GetBeamTopAlignmentToRightBeam(Location) + (m_rightBeam.Section.b / 2));
                     }
@@ -414,11 +414,11 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_rightBeam.Section.Shape)
             {
-                case SectionShapes.WI:
+                case SectionShapes.I:
                     {
                         return GetRightBeamIInfo().d;
                     }
-                case SectionShapes.HRectangular:
+                case SectionShapes.HSS_RECT:
                     {
                         return Math.Max(m_rightBeam.Section.a, m_rightBeam.Section.b);
                     }
@@ -437,11 +437,11 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_leftBeam.Section.Shape)
             {
-                case SectionShapes.WI:
+                case SectionShapes.I:
                     {
                         return GetLeftBeamIInfo().d;
                     }
-                case SectionShapes.HRectangular:
+                case SectionShapes.HSS_RECT:
                     {
                         return Math.Max(m_leftBeam.Section.a, m_leftBeam.Section.b);
                     }
@@ -623,7 +623,7 @@ namespace ConnectionDesignFramework.Joint
         private TBeamSpliceMembersDataToDraw GetJointMembersIDataToDraw()
         {
             TBeamSpliceMembersDataToDraw JointData;
-            if (m_rightBeam.Section.Shape == SectionShapes.WI && m_leftBeam.Section.Shape == SectionShapes.WI)
+            if (m_rightBeam.Section.Shape == SectionShapes.I && m_leftBeam.Section.Shape == SectionShapes.I)
             {
                 var RightBeamData = GetPrismaticBeamIDrawingData(GetBeamSectionInfo(), 2,
                                                                  BuiltUpIFlangePosition.None);
@@ -653,7 +653,7 @@ namespace ConnectionDesignFramework.Joint
                 }
                 return JointData;
             }
-            else if (m_rightBeam.Section.Shape == SectionShapes.WI && m_leftBeam.Section.Shape == SectionShapes.WChannel)
+            else if (m_rightBeam.Section.Shape == SectionShapes.I && m_leftBeam.Section.Shape == SectionShapes.WChannel)
             {
                 var RightBeamData = GetPrismaticBeamIDrawingData(GetBeamSectionInfo(), 2,
                                                                  BuiltUpIFlangePosition.None);
@@ -669,7 +669,7 @@ namespace ConnectionDesignFramework.Joint
                 }
                 return JointData;
             }
-            else if (m_rightBeam.Section.Shape == SectionShapes.WChannel && m_leftBeam.Section.Shape == SectionShapes.WI)
+            else if (m_rightBeam.Section.Shape == SectionShapes.WChannel && m_leftBeam.Section.Shape == SectionShapes.I)
             {
                 var RightBeamData = CreateRightDrawingChannelBeamData();
                 var LeftBeamData = GetPrismaticBeamIDrawingData(GetLeftBeamSectionInfo(), 1,

@@ -83,7 +83,7 @@ namespace ConnectionDesignFramework.Joint
     {
       // Beam-to-beam joints are bounded vertically by the deeper of the two members, centred on
       // the origin.
-      if (m_support.PositionType == JointType.BeamToBeam)
+      if (m_support.PositionType == JointType.BeamToGirder)
       {
         return  Math.Max(m_beam.Section.Depth, m_support.Section.Depth)/2.0;
       }
@@ -107,7 +107,7 @@ namespace ConnectionDesignFramework.Joint
     
     private double GetDrawingMaxY()
     {
-      if (m_support.PositionType == JointType.BeamToBeam)
+      if (m_support.PositionType == JointType.BeamToGirder)
       {
         return Math.Max(m_beam.Section.Depth, m_support.Section.Depth)/2.0;
       }
@@ -122,7 +122,7 @@ namespace ConnectionDesignFramework.Joint
 
     private double GetDrawingMinZ()
     {
-      if (m_support.PositionType == JointType.BeamToBeam)
+      if (m_support.PositionType == JointType.BeamToGirder)
       {
         // For a beam-to-beam joint the girder runs along Z, so its drawn length sets the Z extent
         // on both sides.
@@ -135,7 +135,7 @@ namespace ConnectionDesignFramework.Joint
 
     private double GetDrawingMaxZ()
     {
-      if (m_support.PositionType == JointType.BeamToBeam)
+      if (m_support.PositionType == JointType.BeamToGirder)
       {
         return GetSupportBeamJointGeometry().SupportDrawingLength/2.0;
       }

@@ -235,21 +235,21 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_support.Section.Shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     RBeamIInfo BeamI = CreateSupportIInfo();
                     return BeamI.d;
 
-                case SectionShapes.HSSRectShape:
-                case SectionShapes.HSSRoundShape:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.TubularShape:
                     return m_support.Section.d;
 
-                case SectionShapes.AngleShape:
+                case SectionShapes.L:
                 // Angles report leg a as depth. Shapes not listed fall back to bf.
                 case SectionShapes.AngleShapeReversed:
                     return m_support.Section.a;
 
-                case SectionShapes.DoubleAngleShape:
+                case SectionShapes.T2L:
                 case SectionShapes.DoubleAngleReversed:
                     return m_support.Section.d;
 
@@ -265,20 +265,20 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (Member.Section.Shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     RBeamIInfo BeamI = CreateMemberIInfo(Member);
                     return BeamI.d;
 
-                case SectionShapes.HSSRectShape:
-                case SectionShapes.HSSRoundShape:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.TubularShape:
                     return Member.Section.d;
 
-                case SectionShapes.AngleShape:
+                case SectionShapes.L:
                 case SectionShapes.AngleShapeReversed:
                     return Member.Section.a;
 
-                case SectionShapes.DoubleAngleShape:
+                case SectionShapes.T2L:
                 case SectionShapes.DoubleAngleReversed:
                     return Member.Section.d;
 
@@ -294,20 +294,20 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (Member.Section.Shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     RBeamIInfo BeamI = CreateMemberIInfo(Member);
                     return BeamI.maxbf;
 
-                case SectionShapes.HSSRectShape:
-                case SectionShapes.HSSRoundShape:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.TubularShape:
                     return Member.Section.bf;
 
-                case SectionShapes.AngleShape:
+                case SectionShapes.L:
                 case SectionShapes.AngleShapeReversed:
                     return Member.Section.b;
 
-                case SectionShapes.DoubleAngleShape:
+                case SectionShapes.T2L:
                 case SectionShapes.DoubleAngleReversed:
                     return Member.Section.d;
 
@@ -323,22 +323,22 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (Member.Section.Shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     RBeamIInfo BeamI = CreateMemberIInfo(Member);
                     return BeamI.maxbf;
 
-                case SectionShapes.HSSRectShape:
-                case SectionShapes.HSSRoundShape:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.TubularShape:
                     // For hollow shapes the larger of d and bf is used, so the extent holds
                     // whichever way the section is turned.
                     return Math.Max(Member.Section.d, Member.Section.bf);
 
-                case SectionShapes.AngleShape:
+                case SectionShapes.L:
                 case SectionShapes.AngleShapeReversed:
                     return Math.Max(Member.Section.a, Member.Section.b);
 
-                case SectionShapes.DoubleAngleShape:
+                case SectionShapes.T2L:
                 case SectionShapes.DoubleAngleReversed:
                     return Member.Section.d;
 
@@ -354,20 +354,20 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_support.Section.Shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     RBeamIInfo BeamI = CreateSupportIInfo();
                     return BeamI.maxbf;
 
-                case SectionShapes.HSSRectShape:
-                case SectionShapes.HSSRoundShape:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.TubularShape:
                     return m_support.Section.bf;
 
-                case SectionShapes.AngleShape:
+                case SectionShapes.L:
                 case SectionShapes.AngleShapeReversed:
                     return m_support.Section.b;
 
-                case SectionShapes.DoubleAngleShape:
+                case SectionShapes.T2L:
                 case SectionShapes.DoubleAngleReversed:
                     return m_support.Section.d;
 

@@ -53,17 +53,17 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (Member.Section.Shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     RBeamIInfo BeamI = CreateMemberIInfo(Member);
                     return BeamI.d;
 
                 case SectionShapes.TubularShape:
                     return Member.Section.d;
 
-                case SectionShapes.AngleShape:
+                case SectionShapes.L:
                     return Member.Section.a;
 
-                case SectionShapes.DoubleAngleShape:
+                case SectionShapes.T2L:
                     return Member.Section.d;
 
                 default:
@@ -78,17 +78,17 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (Member.Section.Shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     RBeamIInfo BeamI = CreateMemberIInfo(Member);
                     return BeamI.maxbf;
 
                 case SectionShapes.TubularShape:
                     return Member.Section.bf;
 
-                case SectionShapes.AngleShape:
+                case SectionShapes.L:
                     return Member.Section.b;
 
-                case SectionShapes.DoubleAngleShape:
+                case SectionShapes.T2L:
                     return Member.Section.d;
 
                 default:

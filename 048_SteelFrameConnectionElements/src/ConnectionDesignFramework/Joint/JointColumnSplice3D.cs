@@ -47,12 +47,12 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_bottomColumnSection.Shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                 case SectionShapes.TubularShape:
                     return m_bottomColumnSection.tw / 2;
 
-                case SectionShapes.AngleShape:
-                case SectionShapes.DoubleAngleShape:
+                case SectionShapes.L:
+                case SectionShapes.T2L:
                     return m_bottomColumnSection.T / 2;
 
                 default:
@@ -65,7 +65,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private REccentricity GetMemberectionEccentricity(Section MemberSection)
         {
-            if (MemberSection.Shape == SectionShapes.DoubleAngleShape)
+            if (MemberSection.Shape == SectionShapes.T2L)
             {
                 // A double angle is shifted by half its d along x so the pair sits centred on the
                 // axis.

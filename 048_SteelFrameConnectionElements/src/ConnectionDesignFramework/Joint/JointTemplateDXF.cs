@@ -51,7 +51,7 @@ namespace ConnectionDesignFramework.Joint
         {
             m_dxf.PushAttrib();
             m_dxf.Color(Color);
-            m_dxf.Begin(DxfDrawing.EElement.CIRCLE_XY);
+            m_dxf.Begin(DxfDrawing.EElement.Circles);
             m_dxf.Radius(.200 * GlobalUnitSystem.Length.In);
             m_dxf.Vertex(0, 0);
             m_dxf.End();

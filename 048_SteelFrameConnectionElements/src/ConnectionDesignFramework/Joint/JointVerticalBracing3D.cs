@@ -527,15 +527,15 @@ namespace ConnectionDesignFramework.Joint
             switch (m_column.Section.Shape)
             {
                 case SectionShapes.Rolled:
-                case SectionShapes.PlateGirder:
-                case SectionShapes.Tee:
+                case SectionShapes.I:
+                case SectionShapes.T:
                 case SectionShapes.Cruciform:
                     return m_column.Section.d;
                 case SectionShapes.RolledBox:
                 case SectionShapes.BevelIPlateGirder:
                 case SectionShapes.Round:
                     return m_column.Section.a;
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return m_column.Section.d;
                 default:
                     return m_column.Section.bf;
@@ -549,16 +549,16 @@ namespace ConnectionDesignFramework.Joint
             switch (Member.Section.Shape)
             {
                 case SectionShapes.Rolled:
-                case SectionShapes.PlateGirder:
-                case SectionShapes.Tee:
+                case SectionShapes.I:
+                case SectionShapes.T:
                 case SectionShapes.Cruciform:
                     return Member.Section.d;
                 case SectionShapes.RolledBox:
                 case SectionShapes.BevelIPlateGirder:
                 case SectionShapes.Round:
                     return Member.Section.a;
-                case SectionShapes.Angle:
-                case SectionShapes.Channel:
+                case SectionShapes.L:
+                case SectionShapes.C:
                     return Member.Section.d;
                 default:
                     return Member.Section.bf;
@@ -575,16 +575,16 @@ namespace ConnectionDesignFramework.Joint
                 case SectionShapes.Rolled:
                     SteelFrameConnectionElements.Definitions.Elements.RBeamIInfo Mem_IInfo = CreateMemberIInfo(Member);
                     return Mem_IInfo.maxbf;
-                case SectionShapes.PlateGirder:
-                case SectionShapes.Tee:
+                case SectionShapes.I:
+                case SectionShapes.T:
                 case SectionShapes.Cruciform:
                     return Member.Section.bf;
                 case SectionShapes.RolledBox:
                 case SectionShapes.BevelIPlateGirder:
                 case SectionShapes.Round:
                     return Member.Section.b;
-                case SectionShapes.Angle:
-                case SectionShapes.Channel:
+                case SectionShapes.L:
+                case SectionShapes.C:
                     return Member.Section.d;
                 default:
                     return Member.Section.bf;
@@ -601,16 +601,16 @@ namespace ConnectionDesignFramework.Joint
                 case SectionShapes.Rolled:
                     SteelFrameConnectionElements.Definitions.Elements.RBeamIInfo Mem_IInfo = CreateMemberIInfo(Member);
                     return Mem_IInfo.maxbf;
-                case SectionShapes.PlateGirder:
-                case SectionShapes.Tee:
+                case SectionShapes.I:
+                case SectionShapes.T:
                 case SectionShapes.Cruciform:
                     return Math.Max(Member.Section.d, Member.Section.bf);
                 case SectionShapes.RolledBox:
                 case SectionShapes.BevelIPlateGirder:
                 case SectionShapes.Round:
                     return Math.Max(Member.Section.a, Member.Section.b);
-                case SectionShapes.Angle:
-                case SectionShapes.Channel:
+                case SectionShapes.L:
+                case SectionShapes.C:
                     return Member.Section.d;
                 default:
                     return Member.Section.bf;
@@ -623,15 +623,15 @@ namespace ConnectionDesignFramework.Joint
             switch (m_column.Section.Shape)
             {
                 case SectionShapes.Rolled:
-                case SectionShapes.PlateGirder:
-                case SectionShapes.Tee:
+                case SectionShapes.I:
+                case SectionShapes.T:
                 case SectionShapes.Cruciform:
                     return m_column.Section.bf;
                 case SectionShapes.RolledBox:
                 case SectionShapes.BevelIPlateGirder:
                 case SectionShapes.Round:
                     return m_column.Section.b;
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return m_column.Section.d;
                 default:
                     return m_column.Section.bf;
@@ -649,15 +649,15 @@ namespace ConnectionDesignFramework.Joint
                 case SectionShapes.Rolled:
                     SteelFrameConnectionElements.Definitions.Elements.RBeamIInfo Sup_IInfo = CreateSupportIInfo();
                     return Sup_IInfo.tw;
-                case SectionShapes.PlateGirder:
-                case SectionShapes.Tee:
+                case SectionShapes.I:
+                case SectionShapes.T:
                 case SectionShapes.Cruciform:
                     return m_column.Section.bf;
                 case SectionShapes.RolledBox:
                 case SectionShapes.BevelIPlateGirder:
                 case SectionShapes.Round:
                     return m_column.Section.b;
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return m_column.Section.d;
                 default:
                     return m_column.Section.bf;
@@ -753,15 +753,15 @@ namespace ConnectionDesignFramework.Joint
             switch (m_column.Section.Shape)
             {
                 case SectionShapes.Rolled:
-                case SectionShapes.PlateGirder:
-                case SectionShapes.Tee:
+                case SectionShapes.I:
+                case SectionShapes.T:
                 case SectionShapes.Cruciform:
                     return m_column.Section.d;
                 case SectionShapes.RolledBox:
                 case SectionShapes.BevelIPlateGirder:
                 case SectionShapes.Round:
                     return m_column.Section.a;
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return m_column.Section.d;
                 default:
                     return m_column.Section.bf;

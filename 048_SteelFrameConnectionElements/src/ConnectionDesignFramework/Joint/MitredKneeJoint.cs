@@ -18,6 +18,7 @@ using SteelFrameConnectionElements.Elements;
 using SteelFrameConnectionElements.LanguageStrings;
 using SteelFrameConnectionElements.Plates;
 using Bentley.Structural.Units;
+using Angle = Bentley.GeometryNET.Angle;
 
 namespace ConnectionDesignFramework.Joint
 {
@@ -887,7 +888,7 @@ namespace ConnectionDesignFramework.Joint
 
             private void DrawLine(DPoint3d pointA, DPoint3d pointB)
             {
-                m_dxf.Begin(EElement.LINE);
+                m_dxf.Begin(EElement.Lines);
                 try
                 {
                     m_dxf.Vertex(pointA.X, pointA.Y);
@@ -919,7 +920,7 @@ namespace ConnectionDesignFramework.Joint
                 m_dxf.PushAttrib();
                 m_dxf.LineWidth(LineWidth.Normal);
                 m_dxf.Color(dxfConnectionConstants.DXF_COLOR_BROKEN_LINE);
-                m_dxf.Begin(EElement.LINESTRIP);
+                m_dxf.Begin(EElement.LineStrip);
                 try
                 {
                     foreach (var p in points)
@@ -944,7 +945,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     return;
                 }
-                m_dxf.Begin(EElement.LINESTRIP);
+                m_dxf.Begin(EElement.LineStrip);
                 try
                 {
                     m_dxf.Vertex(points[3].X, points[3].Y);
@@ -1020,9 +1021,9 @@ namespace ConnectionDesignFramework.Joint
                 m_dxf.PushAttrib();
                 try
                 {
-                    m_dxf.FontWeights(FontWeights.MAGRIT_NORMAL);
+                    m_dxf.FontWeights(FontWeights.Normal);
                     m_dxf.FontStyle(FontStyles.MAGRIT_DRAWING);
-                    m_dxf.TextJustify(HorizontalTextAlignment.LEF, VerticalTextAlignment.TOP);
+                    m_dxf.TextJustify(HorizontalTextAlignment.LEF, VerticalTextAlignment.Top);
                     m_dxf.cdxfVariables(center.ToXYZ(), m_onDXFVariable, new[] { 0, 0 }, new[] { member.SectionDXFName, member.MaterialDXFName });
                 }
                 finally
@@ -1252,7 +1253,7 @@ namespace ConnectionDesignFramework.Joint
             public void Draw(IDxf dxf, TOnDxfVariable onDxfVariable)
             {
                 dxf.DimSize(m_size);
-                dxf.Begin(EElement.DIMENSION);
+                dxf.Begin(EElement.Dim);
                 try
                 {
                     if (m_varName != 0)

@@ -340,7 +340,7 @@ namespace ConnectionDesignFramework.Joint
                     
                     if (SupportPositionType == JointType.BeamToColumnWeb)
                       
-                       if (GetSupportPlate().Section.Shape == SectionShapes.ISection)
+                       if (GetSupportPlate().Section.Shape == SectionShapes.I)
                         {
                             // Against an I-column web, half of (flange width minus web thickness)
                             // is taken off, because that part sits inside the column flanges. For

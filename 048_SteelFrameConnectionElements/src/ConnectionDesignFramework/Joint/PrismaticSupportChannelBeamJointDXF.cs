@@ -108,7 +108,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double GetDistanceStartSupportToWebSupport()
         {
-            if (m_data.Support.Section.Shape != ConnectionDesignFramework.Database.SectionShapes.ShapeT)
+            if (m_data.Support.Section.Shape != ConnectionDesignFramework.Database.SectionShapes.T)
             {
                 return m_data.Support.SectionWidth;
             }

@@ -356,7 +356,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 return;
             }
-            if (BeamSection.Shape != SectionShapes.I && BeamSection.Shape != SectionShapes.Channel)
+            if (BeamSection.Shape != SectionShapes.I && BeamSection.Shape != SectionShapes.C)
             {
                 return;
             }
@@ -997,7 +997,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 return SteelFrameConnectionElements.WarningsChecks.ConnectorFitInBeam(CreateGeometricLimits(), m_beam.Section.T, m_beam.Section.Depth, m_copeData.TopCopeDepth, m_copeData.BottomCopeDepth);
             }
-            else if (BeamSection.Shape == SectionShapes.Channel)
+            else if (BeamSection.Shape == SectionShapes.C)
             {
                 // For channels the usable web depth is worked out as d - 2k, in place of T.
                 return SteelFrameConnectionElements.WarningsChecks.ConnectorFitInBeam(CreateGeometricLimits(), BeamSection.d - 2 * BeamSection.k, BeamSection.Depth, m_copeData.TopCopeDepth, m_copeData.BottomCopeDepth);
@@ -1071,7 +1071,7 @@ namespace ConnectionDesignFramework.Joint
         }
         private RSupportBeamJointGeometry GetSupportBeamJointGeometry()
         {
-            if (this.BeamSection.Shape == SectionShapes.Channel)
+            if (this.BeamSection.Shape == SectionShapes.C)
             {
                 return new RSupportBeamJointGeometry((this.BeamSection as SectionC).Depth, (this.BeamSection as SectionC).Width, this.SlopeAngle, GetSupportInfo().ConnectedDepth, false);
             }
@@ -1088,7 +1088,7 @@ namespace ConnectionDesignFramework.Joint
 
         private RDrawingChannelBeamData GetChannelBeamDrawingData()
         {
-            if (this.BeamSection.Shape != SectionShapes.Channel)
+            if (this.BeamSection.Shape != SectionShapes.C)
             {
                 throw new ArgumentException();
             }
@@ -1213,7 +1213,7 @@ namespace ConnectionDesignFramework.Joint
                 TPrismaticSupportBeamJointDraw3D supportBeamJoint1 = new TPrismaticSupportBeamJointDraw3D(d3d, GetJointMembersDataToDraw());
                 supportBeamJoint1.Draw();
             }
-            else if (this.BeamSection.Shape == SectionShapes.Channel)
+            else if (this.BeamSection.Shape == SectionShapes.C)
             {
                 PrismaticSupportPrismaticChannelBeamJointDraw3D supportBeamJoint1 = new PrismaticSupportPrismaticChannelBeamJointDraw3D(d3d, GetJointSupportChannelBeamDataToDraw());
                 supportBeamJoint1.Draw(this.FlipBeamHorizontally());
@@ -1290,7 +1290,7 @@ namespace ConnectionDesignFramework.Joint
                 dxfJoint.DrawDxf(0);
                 ViewPositionsDXF = dxfJoint.ViewPositionsDXF;
             }
-            else if (this.BeamSection.Shape == SectionShapes.Channel)
+            else if (this.BeamSection.Shape == SectionShapes.C)
             {
                 SupportChannelBeamMembersDataToDraw jointToDraw = GetJointSupportChannelBeamDataToDraw();
                 PrismaticSupportChannelBeamJointDXF dxfJoint = new PrismaticSupportChannelBeamJointDXF(Dxf, jointToDraw, this.IsColumnEnd, FlipBeamHorizontally(), this.OnDxfVariable);
@@ -1410,7 +1410,7 @@ namespace ConnectionDesignFramework.Joint
                             throw new ArgumentException("Invalid joint type");
 
                     }
-                case SectionShapes.Pipe:
+                case SectionShapes.HSS_CALVALIN:
                     if (SupportPositionType == JointType.ColumnToBase)
                     {
                         return 0;

@@ -38,7 +38,7 @@ namespace ConnectionDesignFramework.Joint
             // Only a channel beam turned by 180 degrees is drawn mirrored; every other shape and
             // rotation returns false, since an I-section or tee is symmetric about its web and
             // needs no flip.
-            if (Beam.Section.Shape == SectionShapes.ChannelSection
+            if (Beam.Section.Shape == SectionShapes.C
                 && Rotation == SectionRotationAngle.Rotate180Degrees)
             {
                 return true;

@@ -52,7 +52,7 @@ namespace ConnectionDesignFramework.Joint
 			base.SetSupportSection(value);
 			// An IPE support always gets a plate stiffener with a welded top angle. This overrides
 			// whatever the user had chosen, every time the support section is set.
-			if (value.Shape == SectionShapes.IPE)
+			if (value.Shape == SectionShapes.I)
 			{
 				// This goes through the Stiffener setter, so it also forces SupportConnectionType
 				// to Welded.

@@ -30,7 +30,7 @@ namespace ConnectionDesignFramework.Joint
     {
       // Non-I sections take the full width as the distance to the web face. For an I-beam the web
       // sits at mid-width, so half the width is used.
-      if (SupportSection.Shape != SectionShapes.IBeam)
+      if (SupportSection.Shape != SectionShapes.I)
         return Support.SectionWidth;
 
       return Support.SectionWidth / 2;
@@ -91,7 +91,7 @@ namespace ConnectionDesignFramework.Joint
       {
         switch (locShape.GetValueOrDefault())
         {
-          case SectionShapes.IBeam:
+          case SectionShapes.I:
             FBeamDrawing = new SectionIBeamDxfDrawing(Dxf, GetBeamDataToDrawing(), Beam.DogBone, Beam.Coped, OnDxfVariable);
             break;
           case SectionShapes.CBeam:

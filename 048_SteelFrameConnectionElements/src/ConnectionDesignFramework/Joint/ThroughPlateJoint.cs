@@ -81,10 +81,10 @@ namespace ConnectionDesignFramework.Joint
 			// The usable beam height is measured differently by shape. W uses Section.T; a
 			// European channel uses d - 2k. Example: d=200, k=20 gives 160. Any other shape
 			// throws.
-			if (Beam.Section.Shape == SectionShapes.W)
+			if (Beam.Section.Shape == SectionShapes.I)
 				return WarningsChecks.ConnectorFitInBeam(CreateGeometricLimits(), Beam.Section.T, Beam.Section.Depth, m_connector.BeamCopedDc1, m_connector.BeamCopedDc2);
 
-			else if (BeamSection.Shape == SectionShapes.CHANN_EURO) //Flipping added
+			else if (BeamSection.Shape == SectionShapes.C) //Flipping added
 				return WarningsChecks.ConnectorFitInBeam(CreateGeometricLimits(), BeamSection.d - 2 * BeamSection.k, BeamSection.Depth, m_connector.BeamCopedDc1, m_connector.BeamCopedDc2);
 			else
 				throw new InvalidOperationException("Joint supports only I shaped beams");
@@ -266,7 +266,7 @@ namespace ConnectionDesignFramework.Joint
 		{
 			// Only a European channel at 90 degrees is flipped; every other shape or rotation
 			// returns false.
-			if (Beam.Section.Shape != SectionShapes.CHANN_EURO)
+			if (Beam.Section.Shape != SectionShapes.C)
 				return false;
 			   
 			if (Rotation == SectionRotationAngle.Degree90)

@@ -38,7 +38,7 @@ namespace ConnectionDesignFramework.Joint
                     lvmax = GetBoltedLengthOverGusset(UpperBranchSplicePlatesNrow, UpperBranchSplicePlatesSpaV, UpperBranchSplicePlatesLeV);
                     // A round hollow section is taken as concentric with the splice plates, so its
                     // eccentricity is forced to zero whatever value was entered.
-                    eccentricityMax = ((UpperBranchSection.Shape == SectionShapes.RoundHollow) ? 0 : UpperBranchSplicePlatesEccentricity);
+                    eccentricityMax = ((UpperBranchSection.Shape == SectionShapes.HSS_CALVALIN) ? 0 : UpperBranchSplicePlatesEccentricity);
                 }
                 if ((UpperBranchWithAngles))
                 {
@@ -97,7 +97,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     lmax = GetBoltedLengthOverGusset(UpperLeftBranchSplicePlatesNcol, UpperLeftBranchSplicePlatesSpaH, UpperLeftBranchSplicePlatesLeH);
                     lvmax = GetBoltedLengthOverGusset(UpperLeftBranchSplicePlatesNrow, UpperLeftBranchSplicePlatesSpaV, UpperLeftBranchSplicePlatesLeV);
-                    eccentricityMax = ((UpperLeftBranchSection.Shape == SectionShapes.RoundHollow) ? 0 : UpperLeftBranchSplicePlatesEccentricity);
+                    eccentricityMax = ((UpperLeftBranchSection.Shape == SectionShapes.HSS_CALVALIN) ? 0 : UpperLeftBranchSplicePlatesEccentricity);
                 }
                 if ((UpperLeftBranchWithAngles))
                 {
@@ -146,7 +146,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     lmax = GetBoltedLengthOverGusset(LowerLeftBranchSplicePlatesNcol, LowerLeftBranchSplicePlatesSpaH, LowerLeftBranchSplicePlatesLeH);
                     lvmax = GetBoltedLengthOverGusset(LowerLeftBranchSplicePlatesNrow, LowerLeftBranchSplicePlatesSpaV, LowerLeftBranchSplicePlatesLeV);
-                    eccentricityMax = ((LowerLeftBranchSection.Shape == SectionShapes.RoundHollow) ? 0 : LowerLeftBranchSplicePlatesEccentricity);
+                    eccentricityMax = ((LowerLeftBranchSection.Shape == SectionShapes.HSS_CALVALIN) ? 0 : LowerLeftBranchSplicePlatesEccentricity);
                 }
                 if ((LowerLeftBranchWithAngles))
                 {
@@ -193,7 +193,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     lmax = GetBoltedLengthOverGusset(LowerBranchSplicePlatesNcol, LowerBranchSplicePlatesSpaH, LowerBranchSplicePlatesLeH);
                     lvmax = GetBoltedLengthOverGusset(LowerBranchSplicePlatesNrow, LowerBranchSplicePlatesSpaV, LowerBranchSplicePlatesLeV);
-                    eccentricityMax = ((LowerBranchSection.Shape == SectionShapes.RoundHollow) ? 0 : LowerBranchSplicePlatesEccentricity);
+                    eccentricityMax = ((LowerBranchSection.Shape == SectionShapes.HSS_CALVALIN) ? 0 : LowerBranchSplicePlatesEccentricity);
                 }
                 if ((LowerBranchWithAngles))
                 {
@@ -241,7 +241,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     lmax = GetBoltedLengthOverGusset(LowerRightBranchSplicePlatesNcol, LowerRightBranchSplicePlatesSpaH, LowerRightBranchSplicePlatesLeH);
                     lvmax = GetBoltedLengthOverGusset(LowerRightBranchSplicePlatesNrow, LowerRightBranchSplicePlatesSpaV, LowerRightBranchSplicePlatesLeV);
-                    eccentricityMax = ((LowerRightBranchSection.Shape == SectionShapes.RoundHollow) ? 0 : LowerRightBranchSplicePlatesEccentricity);
+                    eccentricityMax = ((LowerRightBranchSection.Shape == SectionShapes.HSS_CALVALIN) ? 0 : LowerRightBranchSplicePlatesEccentricity);
                 }
                 if ((LowerRightBranchWithAngles))
                 {
@@ -281,14 +281,14 @@ namespace ConnectionDesignFramework.Joint
             // passes null, even if an end type is stored.
             SteelFrameConnectionElements.HollowSectionEndConnectionType? theEnd = null;
 
-            if ((UpperRightBranchSection.Shape == SectionShapes.SquareHollow))
+            if ((UpperRightBranchSection.Shape == SectionShapes.HSS_RECT))
             {
                 theEnd = UpperRightBranchDirectlyBoltedEndConnectionType;
             }
 
             // A round bar takes its setback from the tie-rod value. Every other shape uses the
             // ordinary branch setback.
-            return GetBranchTotalSetback(UpperRightBranchSection.Shape, GetUpperRightBranchRotationAngle(), UpperRightBranchDirectlyWelded, GetUpperRightBranchOffsetToWP(), ((UpperRightBranchSection.Shape == SectionShapes.RoundBar) ? UpperRightBranchDirectlyBoltedTieRodSetback : UpperRightBranchSetBack), GetUpperRightConnectedLengthOverGusset(), GetUpperRightBranchConnectorExtraOutsideLength(), theEnd, UpperRightBranchConnectorType);
+            return GetBranchTotalSetback(UpperRightBranchSection.Shape, GetUpperRightBranchRotationAngle(), UpperRightBranchDirectlyWelded, GetUpperRightBranchOffsetToWP(), ((UpperRightBranchSection.Shape == SectionShapes.ROUND_BAR) ? UpperRightBranchDirectlyBoltedTieRodSetback : UpperRightBranchSetBack), GetUpperRightConnectedLengthOverGusset(), GetUpperRightBranchConnectorExtraOutsideLength(), theEnd, UpperRightBranchConnectorType);
         }
 
         /// <summary>
@@ -299,60 +299,60 @@ namespace ConnectionDesignFramework.Joint
         {
             SteelFrameConnectionElements.HollowSectionEndConnectionType? theEnd = null;
 
-            if ((UpperBranchSection.Shape == SectionShapes.SquareHollow))
+            if ((UpperBranchSection.Shape == SectionShapes.HSS_RECT))
             {
                 theEnd = UpperBranchDirectlyBoltedEndConnectionType;
             }
 
-            return GetBranchTotalSetback(UpperBranchSection.Shape, GetUpperBranchRotationAngle(), UpperBranchDirectlyWelded, GetUpperBranchOffsetToWP(), ((UpperBranchSection.Shape == SectionShapes.RoundBar) ? UpperBranchDirectlyBoltedTieRodSetback : UpperBranchSetBack), GetUpperConnectedLengthOverGusset(), GetUpperBranchConnectorExtraOutsideLength(), theEnd, UpperBranchConnectorType);
+            return GetBranchTotalSetback(UpperBranchSection.Shape, GetUpperBranchRotationAngle(), UpperBranchDirectlyWelded, GetUpperBranchOffsetToWP(), ((UpperBranchSection.Shape == SectionShapes.ROUND_BAR) ? UpperBranchDirectlyBoltedTieRodSetback : UpperBranchSetBack), GetUpperConnectedLengthOverGusset(), GetUpperBranchConnectorExtraOutsideLength(), theEnd, UpperBranchConnectorType);
         }
 
         private double GetUpperLeftBranchTotalSetback()
         {
             SteelFrameConnectionElements.HollowSectionEndConnectionType? theEnd = null;
 
-            if ((UpperLeftBranchSection.Shape == SectionShapes.SquareHollow))
+            if ((UpperLeftBranchSection.Shape == SectionShapes.HSS_RECT))
             {
                 theEnd = UpperLeftBranchDirectlyBoltedEndConnectionType;
             }
 
-            return GetBranchTotalSetback(UpperLeftBranchSection.Shape, GetUpperLeftBranchRotationAngle(), UpperLeftBranchDirectlyWelded, GetUpperLeftBranchOffsetToWP(), ((UpperLeftBranchSection.Shape == SectionShapes.RoundBar) ? UpperLeftBranchDirectlyBoltedTieRodSetback : UpperLeftBranchSetBack), GetUpperLeftConnectedLengthOverGusset(), GetUpperLeftBranchConnectorExtraOutsideLength(), theEnd, UpperLeftBranchConnectorType);
+            return GetBranchTotalSetback(UpperLeftBranchSection.Shape, GetUpperLeftBranchRotationAngle(), UpperLeftBranchDirectlyWelded, GetUpperLeftBranchOffsetToWP(), ((UpperLeftBranchSection.Shape == SectionShapes.ROUND_BAR) ? UpperLeftBranchDirectlyBoltedTieRodSetback : UpperLeftBranchSetBack), GetUpperLeftConnectedLengthOverGusset(), GetUpperLeftBranchConnectorExtraOutsideLength(), theEnd, UpperLeftBranchConnectorType);
         }
 
         private double GetLowerLeftBranchTotalSetback()
         {
             SteelFrameConnectionElements.HollowSectionEndConnectionType? theEnd = null;
 
-            if ((LowerLeftBranchSection.Shape == SectionShapes.SquareHollow))
+            if ((LowerLeftBranchSection.Shape == SectionShapes.HSS_RECT))
             {
                 theEnd = LowerLeftBranchDirectlyBoltedEndConnectionType;
             }
 
-            return GetBranchTotalSetback(LowerLeftBranchSection.Shape, GetLowerLeftBranchRotationAngle(), LowerLeftBranchDirectlyWelded, GetLowerLeftBranchOffsetToWP(), ((LowerLeftBranchSection.Shape == SectionShapes.RoundBar) ? LowerLeftBranchDirectlyBoltedTieRodSetback : LowerLeftBranchSetBack), GetLowerLeftConnectedLengthOverGusset(), GetLowerLeftBranchConnectorExtraOutsideLength(), theEnd, LowerLeftBranchConnectorType);
+            return GetBranchTotalSetback(LowerLeftBranchSection.Shape, GetLowerLeftBranchRotationAngle(), LowerLeftBranchDirectlyWelded, GetLowerLeftBranchOffsetToWP(), ((LowerLeftBranchSection.Shape == SectionShapes.ROUND_BAR) ? LowerLeftBranchDirectlyBoltedTieRodSetback : LowerLeftBranchSetBack), GetLowerLeftConnectedLengthOverGusset(), GetLowerLeftBranchConnectorExtraOutsideLength(), theEnd, LowerLeftBranchConnectorType);
         }
 
         private double GetLowerBranchTotalSetback()
         {
             SteelFrameConnectionElements.HollowSectionEndConnectionType? theEnd = null;
 
-            if ((LowerBranchSection.Shape == SectionShapes.SquareHollow))
+            if ((LowerBranchSection.Shape == SectionShapes.HSS_RECT))
             {
                 theEnd = LowerBranchDirectlyBoltedEndConnectionType;
             }
 
-            return GetBranchTotalSetback(LowerBranchSection.Shape, GetLowerBranchRotationAngle(), LowerBranchDirectlyWelded, GetLowerBranchOffsetToWP(), ((LowerBranchSection.Shape == SectionShapes.RoundBar) ? LowerBranchDirectlyBoltedTieRodSetback : LowerBranchSetBack), GetLowerConnectedLengthOverGusset(), GetLowerBranchConnectorExtraOutsideLength(), theEnd, LowerBranchConnectorType);
+            return GetBranchTotalSetback(LowerBranchSection.Shape, GetLowerBranchRotationAngle(), LowerBranchDirectlyWelded, GetLowerBranchOffsetToWP(), ((LowerBranchSection.Shape == SectionShapes.ROUND_BAR) ? LowerBranchDirectlyBoltedTieRodSetback : LowerBranchSetBack), GetLowerConnectedLengthOverGusset(), GetLowerBranchConnectorExtraOutsideLength(), theEnd, LowerBranchConnectorType);
         }
 
         private double GetLowerRightBranchTotalSetback()
         {
             SteelFrameConnectionElements.HollowSectionEndConnectionType? theEnd = null;
 
-            if ((LowerRightBranchSection.Shape == SectionShapes.SquareHollow))
+            if ((LowerRightBranchSection.Shape == SectionShapes.HSS_RECT))
             {
                 theEnd = LowerRightBranchDirectlyBoltedEndConnectionType;
             }
 
-            return GetBranchTotalSetback(LowerRightBranchSection.Shape, GetLowerRightBranchRotationAngle(), LowerRightBranchDirectlyWelded, GetLowerRightBranchOffsetToWP(), ((LowerRightBranchSection.Shape == SectionShapes.RoundBar) ? LowerRightBranchDirectlyBoltedTieRodSetback : LowerRightBranchSetBack), GetLowerRightConnectedLengthOverGusset(), GetLowerRightBranchConnectorExtraOutsideLength(), theEnd, LowerRightBranchConnectorType);
+            return GetBranchTotalSetback(LowerRightBranchSection.Shape, GetLowerRightBranchRotationAngle(), LowerRightBranchDirectlyWelded, GetLowerRightBranchOffsetToWP(), ((LowerRightBranchSection.Shape == SectionShapes.ROUND_BAR) ? LowerRightBranchDirectlyBoltedTieRodSetback : LowerRightBranchSetBack), GetLowerRightConnectedLengthOverGusset(), GetLowerRightBranchConnectorExtraOutsideLength(), theEnd, LowerRightBranchConnectorType);
         }
 
         /// <summary>

@@ -191,7 +191,7 @@ namespace ConnectionDesignFramework.Joint
             if (IsUpperRightBranchDirectlyBoltedToGusset_T_L_T2L_C_I2C() || IsUpperRightBranchDirectlyWeldedToGusset())
             {
                 //Branch static with L or T2L section
-                if (UpperRightBranchSection.Shape == SectionShapes.Angle)
+                if (UpperRightBranchSection.Shape == SectionShapes.L)
                 {
                     // Angle sections delegate to the flag-based sign rule, so the result is ±t/2.
                     return GetUpperRightAngleBranchHorizontalEccentricity();
@@ -246,7 +246,7 @@ namespace ConnectionDesignFramework.Joint
             if (IsUpperBranchDirectlyBoltedToGusset_T_L_T2L_C_I2C() || IsUpperBranchDirectlyWeldedToGusset())
             {
                 //Branch static with L or T2L section
-                if (UpperBranchSection.Shape == SectionShapes.Angle)
+                if (UpperBranchSection.Shape == SectionShapes.L)
                 {
                     return GetUpperAngleBranchHorizontalEccentricity();
                 }
@@ -289,7 +289,7 @@ namespace ConnectionDesignFramework.Joint
             if (IsUpperLeftBranchDirectlyBoltedToGusset_T_L_T2L_C_I2C() || IsUpperLeftBranchDirectlyWeldedToGusset())
             {
                 //Branch static with L or T2L section
-                if (UpperLeftBranchSection.Shape == SectionShapes.Angle)
+                if (UpperLeftBranchSection.Shape == SectionShapes.L)
                 {
                     return GetUpperLeftAngleBranchHorizontalEccentricity();
                 }
@@ -332,7 +332,7 @@ namespace ConnectionDesignFramework.Joint
             if (IsLowerLeftBranchDirectlyBoltedToGusset_T_L_T2L_C_I2C() || IsLowerLeftBranchDirectlyWeldedToGusset())
             {
                 //Branch static with L or T2L section
-                if (LowerLeftBranchSection.Shape == SectionShapes.Angle)
+                if (LowerLeftBranchSection.Shape == SectionShapes.L)
                 {
                     return GetLowerLeftAngleBranchHorizontalEccentricity();
                 }
@@ -378,7 +378,7 @@ namespace ConnectionDesignFramework.Joint
             if (IsLowerBranchDirectlyBoltedToGusset_T_L_T2L_C_I2C() || IsLowerBranchDirectlyWeldedToGusset())
             {
                 //Branch static with L or T2L section
-                if (LowerBranchSection.Shape == SectionShapes.Angle)
+                if (LowerBranchSection.Shape == SectionShapes.L)
                 {
                     return GetLowerAngleBranchHorizontalEccentricity();
                 }
@@ -421,7 +421,7 @@ namespace ConnectionDesignFramework.Joint
             if (IsLowerRightBranchDirectlyBoltedToGusset_T_L_T2L_C_I2C() || IsLowerRightBranchDirectlyWeldedToGusset())
             {
                 //Branch static with L or T2L section
-                if (LowerRightBranchSection.Shape == SectionShapes.Angle)
+                if (LowerRightBranchSection.Shape == SectionShapes.L)
                 {
                     return GetLowerRightAngleBranchHorizontalEccentricity();
                 }
@@ -684,7 +684,7 @@ namespace ConnectionDesignFramework.Joint
             double rotation1 = ChordSectionRotated ? 90 : 0; // if the soporting member is flipped, the geometry rotates
             // A tee chord ignores ChordSectionRotated: its rotation is forced to 0 and it is
             // shifted by half its depth in Y. For d = 200 the Y eccentricity is 100.
-            if (ChordSection.Shape == SectionShapes.Tee)
+            if (ChordSection.Shape == SectionShapes.T)
             {
                 eccY1 = ChordSection.d / 2;
                 rotation1 = 0;

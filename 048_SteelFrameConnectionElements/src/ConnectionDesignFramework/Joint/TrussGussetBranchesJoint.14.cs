@@ -320,11 +320,11 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (chord.Shape)
             {
-                case SectionShapes.CHS:
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                     // Hollow sections leave the switch and are drawn by the HSS code after it.
                     break;
-                case SectionShapes.IBeam:
+                case SectionShapes.I:
                     RDrawingBeamData geoBeam = new RDrawingBeamData(new SectionIInfo(ChordSection, Chord().FlangePosition), new REccentricity(0, 0, 0),
                             GetChordLength(), 0, 0, 0, false, 0,
                             PlateDirection.NotConsidered, Chord().FlangePosition

@@ -123,7 +123,7 @@ namespace ConnectionDesignFramework.Joint
                 dxf.Translate(0, 0);
                 dxf.cdxfSolidCircle(dimensionHeightOriginCircle * GlobalUnitSystem.Length.In);
 
-                dxf.Begin(EElement.ETEXT);
+                dxf.Begin(EElement.Text);
                 dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Middle);
                 dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
                 dxf.Text("o");

@@ -5,7 +5,7 @@ namespace ConnectionDesignFramework.Joint
 	using SteelFrameConnectionElements.Elements;
 	using SteelFrameConnectionElements.Plates;
 	using System;
-	using static SteelFrameConnectionElements.LanguageStrings;
+	using SteelFrameConnectionElements.LanguageStrings;
 
 	public partial class TrussGussetBranchesJoint : SteelFrameJoint
     {

@@ -156,13 +156,13 @@ namespace ConnectionDesignFramework.Joint
             switch (UpperRightBranchSection.Shape)
             {
                 case SectionShapes.Rectangular:
-                case SectionShapes.RectangularTube:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.GeneralSection:
                 case SectionShapes.CatalogueSection:
                     return null;
                 case SectionShapes.Circular:
-                case SectionShapes.CircularTube:
-                case SectionShapes.Channel:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.C:
                     {
                         double gussetLength = GetBoltedLengthOverGusset(UpperRightBranchDirectlyBoltedNrow,
                                                                         UpperRightBranchDirectlyBoltedSpaV,
@@ -175,7 +175,7 @@ namespace ConnectionDesignFramework.Joint
                         double depthExtension = Math.Max(0.5 * (gussetLength - GetDirectlyBoltedLength(UpperRightBranchDirectlyBoltedNrow, UpperRightBranchDirectlyBoltedSpaV)), DesignTolerances.Length);
                         return depthExtension;
                     }
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.ChannelTube:
                     return UpperRightBranchDirectlyBoltedLeV;
             }
@@ -189,13 +189,13 @@ namespace ConnectionDesignFramework.Joint
             switch (UpperBranchSection.Shape)
             {
                 case SectionShapes.Rectangular:
-                case SectionShapes.RectangularTube:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.GeneralSection:
                 case SectionShapes.CatalogueSection:
                     return null;
                 case SectionShapes.Circular:
-                case SectionShapes.CircularTube:
-                case SectionShapes.Channel:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.C:
                     {
                         double gussetLength = GetBoltedLengthOverGusset(UpperBranchDirectlyBoltedNrow,
                                                                         UpperBranchDirectlyBoltedSpaV,
@@ -203,7 +203,7 @@ namespace ConnectionDesignFramework.Joint
                         double depthExtension = Math.Max(0.5 * (gussetLength - GetDirectlyBoltedLength(UpperBranchDirectlyBoltedNrow, UpperBranchDirectlyBoltedSpaV)), DesignTolerances.Length);
                         return depthExtension;
                     }
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.ChannelTube:
                     return UpperBranchDirectlyBoltedLeV;
             }
@@ -216,13 +216,13 @@ namespace ConnectionDesignFramework.Joint
             switch (UpperLeftBranchSection.Shape)
             {
                 case SectionShapes.Rectangular:
-                case SectionShapes.RectangularTube:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.GeneralSection:
                 case SectionShapes.CatalogueSection:
                     return null;
                 case SectionShapes.Circular:
-                case SectionShapes.CircularTube:
-                case SectionShapes.Channel:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.C:
                     {
                         double gussetLength = GetBoltedLengthOverGusset(UpperLeftBranchDirectlyBoltedNrow,
                                                                         UpperLeftBranchDirectlyBoltedSpaV,
@@ -230,7 +230,7 @@ namespace ConnectionDesignFramework.Joint
                         double depthExtension = Math.Max(0.5 * (gussetLength - GetDirectlyBoltedLength(UpperLeftBranchDirectlyBoltedNrow, UpperLeftBranchDirectlyBoltedSpaV)), DesignTolerances.Length);
                         return depthExtension;
                     }
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.ChannelTube:
                     return UpperLeftBranchDirectlyBoltedLeV;
             }
@@ -247,13 +247,13 @@ namespace ConnectionDesignFramework.Joint
             switch (LowerLeftBranchSection.Shape)
             {
                 case SectionShapes.Rectangular:
-                case SectionShapes.RectangularTube:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.GeneralSection:
                 case SectionShapes.CatalogueSection:
                     return null;
                 case SectionShapes.Circular:
-                case SectionShapes.CircularTube:
-                case SectionShapes.Channel:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.C:
                     {
                         double gussetLength = GetBoltedLengthOverGusset(LowerLeftBranchDirectlyBoltedNrow,
                                                                         LowerLeftBranchDirectlyBoltedSpaV,
@@ -261,7 +261,7 @@ namespace ConnectionDesignFramework.Joint
                         double depthExtension = Math.Max(0.5 * (gussetLength - GetDirectlyBoltedLength(LowerLeftBranchDirectlyBoltedNrow, LowerLeftBranchDirectlyBoltedSpaV)), DesignTolerances.Length);
                         return depthExtension;
                     }
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.ChannelTube:
                     return LowerLeftBranchDirectlyBoltedLeV;
             }
@@ -274,13 +274,13 @@ namespace ConnectionDesignFramework.Joint
             switch (LowerBranchSection.Shape)
             {
                 case SectionShapes.Rectangular:
-                case SectionShapes.RectangularTube:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.GeneralSection:
                 case SectionShapes.CatalogueSection:
                     return null;
                 case SectionShapes.Circular:
-                case SectionShapes.CircularTube:
-                case SectionShapes.Channel:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.C:
                     {
                         double gussetLength = GetBoltedLengthOverGusset(LowerBranchDirectlyBoltedNrow,
                                                                         LowerBranchDirectlyBoltedSpaV,
@@ -288,7 +288,7 @@ namespace ConnectionDesignFramework.Joint
                         double depthExtension = Math.Max(0.5 * (gussetLength - GetDirectlyBoltedLength(LowerBranchDirectlyBoltedNrow, LowerBranchDirectlyBoltedSpaV)), DesignTolerances.Length);
                         return depthExtension;
                     }
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.ChannelTube:
                     return LowerBranchDirectlyBoltedLeV;
             }
@@ -301,13 +301,13 @@ namespace ConnectionDesignFramework.Joint
             switch (LowerRightBranchSection.Shape)
             {
                 case SectionShapes.Rectangular:
-                case SectionShapes.RectangularTube:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.GeneralSection:
                 case SectionShapes.CatalogueSection:
                     return null;
                 case SectionShapes.Circular:
-                case SectionShapes.CircularTube:
-                case SectionShapes.Channel:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.C:
                     {
                         double gussetLength = GetBoltedLengthOverGusset(LowerRightBranchDirectlyBoltedNrow,
                                                                         LowerRightBranchDirectlyBoltedSpaV,
@@ -315,7 +315,7 @@ namespace ConnectionDesignFramework.Joint
                         double depthExtension = Math.Max(0.5 * (gussetLength - GetDirectlyBoltedLength(LowerRightBranchDirectlyBoltedNrow, LowerRightBranchDirectlyBoltedSpaV)), DesignTolerances.Length);
                         return depthExtension;
                     }
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.ChannelTube:
                     return LowerRightBranchDirectlyBoltedLeV;
             }
@@ -458,11 +458,11 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (UpperRightBranchSection.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     // && binds tighter than ||, so this reads as (!a && b) || (a && !b), which is
                     // a XOR of the two flags.
                     return !UpperRightBranchOSLonBeamSide && UpperRightBranchLongSideOverGusset || UpperRightBranchOSLonBeamSide && !UpperRightBranchLongSideOverGusset;
-                case SectionShapes.RectangularTube:
+                case SectionShapes.HSS_RECT:
                     return GetUpperRightBranchRotationAngle() == BraceRotationAngle.Angle90;
                 default:
                     return false;
@@ -473,9 +473,9 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (UpperBranchSection.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return !UpperBranchOSLonBeamSide && UpperBranchLongSideOverGusset || UpperBranchOSLonBeamSide && !UpperBranchLongSideOverGusset;
-                case SectionShapes.RectangularTube:
+                case SectionShapes.HSS_RECT:
                     return GetUpperBranchRotationAngle() == BraceRotationAngle.Angle90;
                 default:
                     return false;
@@ -486,9 +486,9 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (UpperLeftBranchSection.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return !UpperLeftBranchOSLonBeamSide && UpperLeftBranchLongSideOverGusset || UpperLeftBranchOSLonBeamSide && !UpperLeftBranchLongSideOverGusset;
-                case SectionShapes.RectangularTube:
+                case SectionShapes.HSS_RECT:
                     return GetUpperLeftBranchRotationAngle() == BraceRotationAngle.Angle90;
                 default:
                     return false;
@@ -499,9 +499,9 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (LowerLeftBranchSection.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return !LowerLeftBranchOSLonBeamSide && LowerLeftBranchLongSideOverGusset || LowerLeftBranchOSLonBeamSide && !LowerLeftBranchLongSideOverGusset;
-                case SectionShapes.RectangularTube:
+                case SectionShapes.HSS_RECT:
                     return GetLowerLeftBranchRotationAngle() == BraceRotationAngle.Angle90;
                 default:
                     return false;
@@ -512,9 +512,9 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (LowerBranchSection.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return !LowerBranchOSLonBeamSide && LowerBranchLongSideOverGusset || LowerBranchOSLonBeamSide && !LowerBranchLongSideOverGusset;
-                case SectionShapes.RectangularTube:
+                case SectionShapes.HSS_RECT:
                     return GetLowerBranchRotationAngle() == BraceRotationAngle.Angle90;
                 default:
                     return false;
@@ -525,9 +525,9 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (LowerRightBranchSection.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return !LowerRightBranchOSLonBeamSide && LowerRightBranchLongSideOverGusset || LowerRightBranchOSLonBeamSide && !LowerRightBranchLongSideOverGusset;
-                case SectionShapes.RectangularTube:
+                case SectionShapes.HSS_RECT:
                     return GetLowerRightBranchRotationAngle() == BraceRotationAngle.Angle90;
                 default:
                     return false;

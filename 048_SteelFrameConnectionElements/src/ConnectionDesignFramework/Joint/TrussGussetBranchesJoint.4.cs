@@ -244,7 +244,7 @@ namespace ConnectionDesignFramework.Joint
 		{
 			// Wide-flange branches always get zero eccentricity, so their splice bolts stay
 			// centred on the axis. Every other shape is shifted by the splice plate eccentricity.
-			double tempEccentricity = UpperRightBranchSection.Shape == SectionShapes.WideFlange ? 0.0 : UpperRightBranchSplicePlatesEccentricity;
+			double tempEccentricity = UpperRightBranchSection.Shape == SectionShapes.I ? 0.0 : UpperRightBranchSplicePlatesEccentricity;
 
 			xyz insertionPoint = new xyz();
 
@@ -270,7 +270,7 @@ namespace ConnectionDesignFramework.Joint
 		/// <returns></returns>
 		private xyz GetUpperBranchSplicePlateGussetBoltsInsertionPoint()
 		{
-			double tempEccentricity = UpperBranchSection.Shape == SectionShapes.WideFlange ? 0.0 : UpperBranchSplicePlatesEccentricity;
+			double tempEccentricity = UpperBranchSection.Shape == SectionShapes.I ? 0.0 : UpperBranchSplicePlatesEccentricity;
 
 			xyz insertionPoint = new xyz();
 
@@ -287,7 +287,7 @@ namespace ConnectionDesignFramework.Joint
 		/// <returns></returns>
 		private xyz GetUpperLeftBranchSplicePlateGussetBoltsInsertionPoint()
 		{
-			double tempEccentricity = UpperLeftBranchSection.Shape == SectionShapes.WideFlange ? 0.0 : UpperLeftBranchSplicePlatesEccentricity;
+			double tempEccentricity = UpperLeftBranchSection.Shape == SectionShapes.I ? 0.0 : UpperLeftBranchSplicePlatesEccentricity;
 
 			xyz insertionPoint = new xyz();
 
@@ -304,7 +304,7 @@ namespace ConnectionDesignFramework.Joint
 		/// <returns></returns>
 		private xyz GetLowerLeftBranchSplicePlateGussetBoltsInsertionPoint()
 		{
-			double tempEccentricity = LowerLeftBranchSection.Shape == SectionShapes.WideFlange ? 0.0 : LowerLeftBranchSplicePlatesEccentricity;
+			double tempEccentricity = LowerLeftBranchSection.Shape == SectionShapes.I ? 0.0 : LowerLeftBranchSplicePlatesEccentricity;
 
 			xyz insertionPoint = new xyz();
 
@@ -321,7 +321,7 @@ namespace ConnectionDesignFramework.Joint
 		/// <returns></returns>
 		private xyz GetLowerBranchSplicePlateGussetBoltsInsertionPoint()
 		{
-			double tempEccentricity = LowerBranchSection.Shape == SectionShapes.WideFlange ? 0.0 : LowerBranchSplicePlatesEccentricity;
+			double tempEccentricity = LowerBranchSection.Shape == SectionShapes.I ? 0.0 : LowerBranchSplicePlatesEccentricity;
 
 			xyz insertionPoint = new xyz();
 
@@ -338,7 +338,7 @@ namespace ConnectionDesignFramework.Joint
 		/// <returns></returns>
 		private xyz GetLowerRightBranchSplicePlateGussetBoltsInsertionPoint()
 		{
-			double tempEccentricity = LowerRightBranchSection.Shape == SectionShapes.WideFlange ? 0.0 : LowerRightBranchSplicePlatesEccentricity;
+			double tempEccentricity = LowerRightBranchSection.Shape == SectionShapes.I ? 0.0 : LowerRightBranchSplicePlatesEccentricity;
 
 			xyz insertionPoint = new xyz();
 
@@ -355,7 +355,7 @@ namespace ConnectionDesignFramework.Joint
 		/// <returns></returns>
 		private xyz GetUpperRightBranchSplicePlateWebBoltsInsertionPoint()
 		{
-			double tempEccentricity = UpperRightBranchSection.Shape == SectionShapes.WideFlange ? 0.0 : UpperRightBranchSplicePlatesEccentricity;
+			double tempEccentricity = UpperRightBranchSection.Shape == SectionShapes.I ? 0.0 : UpperRightBranchSplicePlatesEccentricity;
 
 			xyz insertionPoint = new xyz();
 
@@ -375,7 +375,7 @@ namespace ConnectionDesignFramework.Joint
 		/// <returns></returns>
 		private xyz GetUpperBranchSplicePlateWebBoltsInsertionPoint()
 		{
-			double tempEccentricity = UpperBranchSection.Shape == SectionShapes.WideFlange ? 0.0 : UpperBranchSplicePlatesEccentricity;
+			double tempEccentricity = UpperBranchSection.Shape == SectionShapes.I ? 0.0 : UpperBranchSplicePlatesEccentricity;
 
 			xyz insertionPoint = new xyz();
 
@@ -392,7 +392,7 @@ namespace ConnectionDesignFramework.Joint
 		/// <returns></returns>
 		private xyz GetUpperLeftBranchSplicePlateWebBoltsInsertionPoint()
 		{
-			double tempEccentricity = UpperLeftBranchSection.Shape == SectionShapes.WideFlange ? 0.0 : UpperLeftBranchSplicePlatesEccentricity;
+			double tempEccentricity = UpperLeftBranchSection.Shape == SectionShapes.I ? 0.0 : UpperLeftBranchSplicePlatesEccentricity;
 
 			xyz insertionPoint = new xyz();
 
@@ -409,7 +409,7 @@ namespace ConnectionDesignFramework.Joint
 		/// <returns></returns>
 		private xyz GetLowerLeftBranchSplicePlateWebBoltsInsertionPoint()
 		{
-			double tempEccentricity = LowerLeftBranchSection.Shape == SectionShapes.WideFlange ? 0.0 : LowerLeftBranchSplicePlatesEccentricity;
+			double tempEccentricity = LowerLeftBranchSection.Shape == SectionShapes.I ? 0.0 : LowerLeftBranchSplicePlatesEccentricity;
 
 			xyz insertionPoint = new xyz();
 
@@ -426,7 +426,7 @@ namespace ConnectionDesignFramework.Joint
 		/// <returns></returns>
 		private xyz GetLowerBranchSplicePlateWebBoltsInsertionPoint()
 		{
-			double tempEccentricity = LowerBranchSection.Shape == SectionShapes.WideFlange ? 0.0 : LowerBranchSplicePlatesEccentricity;
+			double tempEccentricity = LowerBranchSection.Shape == SectionShapes.I ? 0.0 : LowerBranchSplicePlatesEccentricity;
 
 			xyz insertionPoint = new xyz();
 
@@ -443,7 +443,7 @@ namespace ConnectionDesignFramework.Joint
 		/// <returns></returns>
 		private xyz GetLowerRightBranchSplicePlateWebBoltsInsertionPoint()
 		{
-			double tempEccentricity = LowerRightBranchSection.Shape == SectionShapes.WideFlange ? 0.0 : LowerRightBranchSplicePlatesEccentricity;
+			double tempEccentricity = LowerRightBranchSection.Shape == SectionShapes.I ? 0.0 : LowerRightBranchSplicePlatesEccentricity;
 
 			xyz insertionPoint = new xyz();
 

@@ -449,7 +449,7 @@ namespace ConnectionDesignFramework.Joint
                     double phi = GetBoltedLengthOverGusset(UpperRightBranchSplicePlatesNrow,
                         UpperRightBranchSplicePlatesSpaV, UpperRightBranchSplicePlatesLeV);
                     // A rectangular HSS brace ignores splice-plate eccentricity.
-                    double eccentricity = UpperRightBranchSection.Shape == SectionShapes.RectHS ? 0 :
+                    double eccentricity = UpperRightBranchSection.Shape == SectionShapes.HSS_RECT ? 0 :
                                                                         UpperRightBranchSplicePlatesEccentricity;
 
 
@@ -501,7 +501,7 @@ namespace ConnectionDesignFramework.Joint
                     // rows with the horizontal spacing.
                     double beta = GetBoltedLengthOverGusset(UpperRightBranchSplicePlatesNcol,
                         UpperRightBranchSplicePlatesSpaH, UpperRightBranchSplicePlatesLeH);
-                    double eccentricity = UpperRightBranchSection.Shape == SectionShapes.RectHS ? 0 :
+                    double eccentricity = UpperRightBranchSection.Shape == SectionShapes.HSS_RECT ? 0 :
                                                                     UpperRightBranchSplicePlatesEccentricity;
 
                     //backset from other connector to claw angles
@@ -574,7 +574,7 @@ namespace ConnectionDesignFramework.Joint
                         UpperBranchSplicePlatesSpaH, UpperBranchSplicePlatesLeH);
                     double phi = GetBoltedLengthOverGusset(UpperBranchSplicePlatesNrow,
                         UpperBranchSplicePlatesSpaV, UpperBranchSplicePlatesLeV);
-                    double eccentricity = UpperBranchSection.Shape == SectionShapes.RectHS ? 0 :
+                    double eccentricity = UpperBranchSection.Shape == SectionShapes.HSS_RECT ? 0 :
                                                                 UpperBranchSplicePlatesEccentricity;
 
 
@@ -622,7 +622,7 @@ namespace ConnectionDesignFramework.Joint
                         UpperBranchSplicePlatesSpaV, UpperBranchSplicePlatesLeV);
                     double beta = GetBoltedLengthOverGusset(UpperBranchSplicePlatesNcol,
                         UpperBranchSplicePlatesSpaH, UpperBranchSplicePlatesLeH);
-                    double eccentricity = UpperBranchSection.Shape == SectionShapes.RectHS ? 0 :
+                    double eccentricity = UpperBranchSection.Shape == SectionShapes.HSS_RECT ? 0 :
                                                                         UpperBranchSplicePlatesEccentricity;
 
                     //backset from other connector to claw angles
@@ -691,7 +691,7 @@ namespace ConnectionDesignFramework.Joint
                         UpperLeftBranchSplicePlatesSpaH, UpperLeftBranchSplicePlatesLeH);
                     double phi = GetBoltedLengthOverGusset(UpperLeftBranchSplicePlatesNrow,
                         UpperLeftBranchSplicePlatesSpaV, UpperLeftBranchSplicePlatesLeV);
-                    double eccentricity = UpperLeftBranchSection.Shape == SectionShapes.RectHS ? 0 :
+                    double eccentricity = UpperLeftBranchSection.Shape == SectionShapes.HSS_RECT ? 0 :
                                                                     UpperLeftBranchSplicePlatesEccentricity;
 
 
@@ -739,7 +739,7 @@ namespace ConnectionDesignFramework.Joint
                         UpperLeftBranchSplicePlatesSpaV, UpperLeftBranchSplicePlatesLeV);
                     double beta = GetBoltedLengthOverGusset(UpperLeftBranchSplicePlatesNcol,
                         UpperLeftBranchSplicePlatesSpaH, UpperLeftBranchSplicePlatesLeH);
-                    double eccentricity = UpperLeftBranchSection.Shape == SectionShapes.RectHS ? 0 :
+                    double eccentricity = UpperLeftBranchSection.Shape == SectionShapes.HSS_RECT ? 0 :
                                                                         UpperLeftBranchSplicePlatesEccentricity;
 
                     //backset from other connector to claw angles
@@ -808,7 +808,7 @@ namespace ConnectionDesignFramework.Joint
                         LowerLeftBranchSplicePlatesSpaH, LowerLeftBranchSplicePlatesLeH);
                     double phi = GetBoltedLengthOverGusset(LowerLeftBranchSplicePlatesNrow,
                         LowerLeftBranchSplicePlatesSpaV, LowerLeftBranchSplicePlatesLeV);
-                    double eccentricity = LowerLeftBranchSection.Shape == SectionShapes.RectHS ? 0 :
+                    double eccentricity = LowerLeftBranchSection.Shape == SectionShapes.HSS_RECT ? 0 :
                                                                     LowerLeftBranchSplicePlatesEccentricity;
 
 
@@ -856,7 +856,7 @@ namespace ConnectionDesignFramework.Joint
                         LowerLeftBranchSplicePlatesSpaV, LowerLeftBranchSplicePlatesLeV);
                     double beta = GetBoltedLengthOverGusset(LowerLeftBranchSplicePlatesNcol,
                         LowerLeftBranchSplicePlatesSpaH, LowerLeftBranchSplicePlatesLeH);
-                    double eccentricity = LowerLeftBranchSection.Shape == SectionShapes.RectHS ? 0 :
+                    double eccentricity = LowerLeftBranchSection.Shape == SectionShapes.HSS_RECT ? 0 :
                                                                         LowerLeftBranchSplicePlatesEccentricity;
 
                     //backset from other connector to claw angles

@@ -98,10 +98,10 @@ namespace ConnectionDesignFramework.Joint
             dxf.FontSize(textHeight);
             // Font size is set before Begin, and the vertex is given after the text, inside the
             // same Begin/End pair.
-            dxf.Begin(EElement.TEXT);
+            dxf.Begin(EElement.Text);
             dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
-            dxf.TextJustify(horizontalTextAlignment, VerticalTextAlignment.Baseline);
-            dxf.TextDirection(EStackedTextDirection.Horizontal);
+            dxf.TextJustify(horizontalTextAlignment, VerticalTextAlignment.BaseLine);
+            dxf.TextDirection(EStackedTextDirection.Unstacked);
             dxf.Text(text);
             dxf.Vertex(position.x + horizontalOffset, position.y + verticalOffset);
             dxf.End();
@@ -252,9 +252,9 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (shape)
             {
-                case SectionShapes.RectangularTube:
+                case SectionShapes.HSS_RECT:
                     return 2.0 * (depth + width);
-                case SectionShapes.RoundTube:
+                case SectionShapes.HSS_CALVALIN:
                     // For a round tube, depth is used as the outside diameter, so the perimeter is
                     // π × depth.
                     return Math.PI * depth;

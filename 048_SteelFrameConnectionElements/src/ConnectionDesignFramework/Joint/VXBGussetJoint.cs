@@ -3,6 +3,7 @@ using System.Collections;
 namespace ConnectionDesignFramework.Joint
 {
     using Connector;
+    using ConnectionDesignFramework.Database;
     using MathExtensions.XYZ;
     using SteelFrameConnectionElements;
     using SteelFrameConnectionElements.Connector;

@@ -833,7 +833,7 @@ namespace ConnectionDesignFramework.Joint
             dxf.DimSize(0.5 * offset);
             dxf.FontSize(0.5 * GlobalUnitSystem.Length.In);
             dxf.DimStyle(EDimStyles.Standard);
-            dxf.Begin(EElement.DimLinear);
+            dxf.Begin(EElement.Dim);
 
             // End and PopAttrib run in finally, so the Begin and PushAttrib above are always
             // closed.

@@ -192,7 +192,7 @@ namespace ConnectionDesignFramework.Model
 
             // object.Equals always uses full comparison, so section name and material must also
             // match.
-            return Equals(other, JointComparisonMethod.CompleteProperties);
+            return Equals(other, JointComparisonMethod.Strict);
         }
 
         public bool Equals(IBeam other, JointComparisonMethod comparisonMethod)
@@ -204,7 +204,7 @@ namespace ConnectionDesignFramework.Model
 
             // With any other method, different section names can still match when their shapes and
             // the remaining checks agree.
-            if (comparisonMethod == JointComparisonMethod.CompleteProperties)
+            if (comparisonMethod == JointComparisonMethod.Strict)
             {
                 if (m_section != other.Section)
                 {
@@ -264,7 +264,7 @@ namespace ConnectionDesignFramework.Model
                 return false;
             }
 
-            if (thisSection.Shape == SectionShapes.BuiltUpI)
+            if (thisSection.Shape == SectionShapes.I)
             {
                 if (thisSection.SymmetricFlanges() != otherSection.SymmetricFlanges())
                 {
@@ -290,11 +290,11 @@ namespace ConnectionDesignFramework.Model
 
                 // Non-built-up shapes have a single flange size, so they always count as
                 // symmetric.
-                var tfTop = section.Shape ==  SectionShapes.BuiltUpI ? section.tfTop : section.tf;
-                var tfBot = section.Shape == SectionShapes.BuiltUpI ? section.tfBot : section.tf;
+                var tfTop = section.Shape ==  SectionShapes.I ? section.tfTop : section.tf;
+                var tfBot = section.Shape == SectionShapes.I ? section.tfBot : section.tf;
 
-                var bfTop = section.Shape == SectionShapes.BuiltUpI ? section.bfTop : section.bf;
-                var bfBot = section.Shape == SectionShapes.BuiltUpI ? section.bfBot : section.bf;
+                var bfTop = section.Shape == SectionShapes.I ? section.bfTop : section.bf;
+                var bfBot = section.Shape == SectionShapes.I ? section.bfBot : section.bf;
 
                 return MathEx.IsEqual(tfTop, tfBot) && MathEx.IsEqual(bfTop, bfBot);
             }

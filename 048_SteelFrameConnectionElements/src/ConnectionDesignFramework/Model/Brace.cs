@@ -69,7 +69,7 @@ namespace ConnectionDesignFramework.Model
 
             // Equality through object always compares by properties, so section and material names
             // must match.
-            return Equals(brc, JointComparisonMethod.ByProperties);
+            return Equals(brc, JointComparisonMethod.Strict);
         }
 
         public bool Equals(IBrace other, JointComparisonMethod comparisonMethod)
@@ -78,7 +78,7 @@ namespace ConnectionDesignFramework.Model
 
             // With any other comparison method the names may differ, and only the looked-up shape,
             // rotation and slope must agree.
-            if (comparisonMethod == JointComparisonMethod.ByProperties)
+            if (comparisonMethod == JointComparisonMethod.Strict)
             {
                 if (m_section != other.Section) return false;
 
@@ -111,9 +111,9 @@ namespace ConnectionDesignFramework.Model
 
                 if (section == null) return true;
 
-                if(section.Shape != SectionShapes.BuiltUpI) return true;
+                if(section.Shape != SectionShapes.I) return true;
 
-                if (section.Shape == SectionShapes.BuiltUpI && MathEx.IsEqual(section.tfTop, section.tfBot) && MathEx.IsEqual(section.bfTop, section.bfBot)) return true;
+                if (section.Shape == SectionShapes.I && MathEx.IsEqual(section.tfTop, section.tfBot) && MathEx.IsEqual(section.bfTop, section.bfBot)) return true;
 
                 return false;
             }
@@ -129,11 +129,11 @@ namespace ConnectionDesignFramework.Model
 
                 switch (section.Shape)
                 {
-                    case SectionShapes.BuiltUpI:
-                    case SectionShapes.UChannel:
+                    case SectionShapes.I:
+                    case SectionShapes.C:
                         return MathEx.IsEqual(m_rotationAngle, 0, MIN_ANGLE_DEG) || MathEx.IsEqual(m_rotationAngle, 180, MIN_ANGLE_DEG);
 
-                    case SectionShapes.WShape:
+                    case SectionShapes.T:
                         return MathEx.IsEqual(m_rotationAngle, 0, MIN_ANGLE_DEG);
 
                     default:

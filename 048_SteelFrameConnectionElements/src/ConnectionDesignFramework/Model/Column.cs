@@ -54,14 +54,14 @@ namespace ConnectionDesignFramework.Model
 
             if (col == null) return false;
 
-            return Equals(col, JointComparisonMethod.ByProperties);
+            return Equals(col, JointComparisonMethod.Strict);
         }
 
         public bool Equals(IColumn other, JointComparisonMethod comparisonMethod)
         {
             if (other == null) return false;
 
-            if (comparisonMethod == JointComparisonMethod.ByProperties)
+            if (comparisonMethod == JointComparisonMethod.Strict)
             {
                 if (m_section != other.Section) return false;
 
@@ -170,7 +170,7 @@ namespace ConnectionDesignFramework.Model
 
                 if (section == null) return false;
 
-                if(section.Shape != SectionShapes.BuiltUpI) return true;               
+                if(section.Shape != SectionShapes.I) return true;               
 
                 return MathEx.IsEqual(section.tfTop, section.tfBot) && MathEx.IsEqual(section.bfTop, section.bfBot);
             }

@@ -60,14 +60,14 @@ namespace ConnectionDesignFramework.Model
 
 			if (gdr == null) return false;
 
-			return Equals(gdr, JointComparisonMethod.ByProperties);
+			return Equals(gdr, JointComparisonMethod.Strict);
 		}
 
 		public bool Equals(IGirder other, JointComparisonMethod comparisonMethod)
 		{
 			if (other == null) return false;
 
-			if (comparisonMethod == JointComparisonMethod.ByProperties)
+			if (comparisonMethod == JointComparisonMethod.Strict)
 			{
 				if (m_section != other.Section) return false;
 

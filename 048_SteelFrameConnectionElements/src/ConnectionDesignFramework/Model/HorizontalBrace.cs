@@ -100,7 +100,7 @@ namespace ConnectionDesignFramework.Model
             HorizontalBrace other = obj as HorizontalBrace;
             if ( other == null ) return false;
 
-            return Equals ( other, JointComparisonMethod.SectionAndMaterial );
+            return Equals ( other, JointComparisonMethod.Strict );
         }
 
         
@@ -115,7 +115,7 @@ namespace ConnectionDesignFramework.Model
 
             // Section and material names are compared only under SectionAndMaterial; every method
             // still requires the same shape and skew angle.
-            if ( comparisonMethod == JointComparisonMethod.SectionAndMaterial )
+            if ( comparisonMethod == JointComparisonMethod.Strict )
             {
                 if ( m_section  != other.Section  ) return false;
 

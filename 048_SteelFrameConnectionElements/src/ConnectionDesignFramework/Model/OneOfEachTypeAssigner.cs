@@ -16,7 +16,7 @@ namespace ConnectionDesignFramework.Model
         private readonly ConnectorTypeDelegate                      mGetConnectorType;
         private readonly int                                        mExpectedConnectorTypes;
         private readonly ConnectionClassTemplate[]                  mTemplates;
-        private readonly EnumDictionary<ConnectorType, IConnectionDesignData> mSlots = new EnumDictionary<ConnectorType, IConnectionDesignData> ( MissingValueOption.ReturnsNull );
+        private readonly EnumDictionary<ConnectorType, IConnectionDesignData> mSlots = new EnumDictionary<ConnectorType, IConnectionDesignData> ( MissingValueOption.ReturnDefaultValue );
 
 
         //*******************************************************************************************************************************

@@ -163,7 +163,7 @@ namespace SteelConnectionElements.Elements
         {
             get
             {
-                // Shapes without a case here, such as RT, yield null, so callers that build names
+                // Shapes without a case here, such as ROUND_BAR, yield null, so callers that build names
                 // from the prefix must handle that.
                 switch (FShape)
                 {
@@ -171,7 +171,7 @@ namespace SteelConnectionElements.Elements
                         return @"I";
                     case SectionShapes.L:
                         return @"L";
-                    case SectionShapes.C2U:
+                    case SectionShapes.C:
                         return @"C";
                     case SectionShapes.T:
                         return @"T";
@@ -179,9 +179,9 @@ namespace SteelConnectionElements.Elements
                         return @"I2C";
                     case SectionShapes.T2L:
                         return @"T2L";
-                    case SectionShapes.HR:
+                    case SectionShapes.HSS_RECT:
                         return @"HR";
-                    case SectionShapes.HC:
+                    case SectionShapes.HSS_CALVALIN:
                         return @"HC";
                     default:
                         return null;

@@ -35,10 +35,10 @@ namespace SteelFrameConnectionElements.BasePlate
         
         private readonly EnumDictionary<WeldGroupPosition, xyz[,]>
             FWelds =
-            new EnumDictionary<WeldGroupPosition, xyz[,]>(MissingValueOption.DefaultValue);
+            new EnumDictionary<WeldGroupPosition, xyz[,]>(MissingValueOption.ReturnDefaultValue);
 
         private readonly EnumDictionary<WeldGroupPosition, List<RAnchorInfo>>
-        FList = new EnumDictionary<WeldGroupPosition, List<RAnchorInfo>>(MissingValueOption.DefaultValue);
+        FList = new EnumDictionary<WeldGroupPosition, List<RAnchorInfo>>(MissingValueOption.ReturnDefaultValue);
 
         /// <summary>
         /// Each weld array holds one segment per row, with column 0 and column 1 as the segment end

@@ -161,7 +161,7 @@ namespace SteelFrameConnectionElements.Connector {
         /// skips the base view as well.
         /// </summary>
         public override void DrawSupportPointView(Id3d d3d, bool IncludeSupportSide, bool IncludeBeamSide) {
-            if (GetBeamSection().Shape != ConnectionDesignFramework.Database.SectionShapes.RoundBar) {
+            if (GetBeamSection().Shape != ConnectionDesignFramework.Database.SectionShapes.ROUND_BAR) {
                 return;
             }
             d3d.PushMatrix();

@@ -152,10 +152,10 @@ namespace SteelFrameConnectionElements.Connector
         {
             switch (GetBeamSection().Shape)
             {
-                case SectionShapes.RECTANGULAR_CLOSED:
+                case SectionShapes.HSS_RECT:
                     return 2 * (BraceDepth() + BraceWidth());
 
-                case SectionShapes.PIPE:
+                case SectionShapes.HSS_CALVALIN:
                     return Math.PI * BraceDepth();
 
                 default:

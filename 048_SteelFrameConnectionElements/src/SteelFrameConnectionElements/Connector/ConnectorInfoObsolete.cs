@@ -217,7 +217,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 case SectionShapes.I:
                     return SupportPlate.Section.tw;
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.Built_upShape:
                     return SupportPlate.Section.T;
                 default:
@@ -284,7 +284,7 @@ namespace SteelFrameConnectionElements.Connector
             switch (m_supportPositionType)
             {
                 case JointType.BeamToGirder:
-                case JointType.ColumnToBasePlate:
+                case JointType.ColumnToBase:
                     // Uses the wider of the two flanges, measured from the web face. Example: bf
                     // 12 and tw 0.5 give 6 - 0.25 = 5.75.
                     flangeLength = Math.Max(m_supportPlate.Section.bfTop / 2, m_supportPlate.Section.bfBot / 2) - m_supportPlate.Section.tw / 2;
@@ -397,7 +397,7 @@ namespace SteelFrameConnectionElements.Connector
 
         private bool GetIsRectangularSectionSupport()
         {
-            return GetSupportSection().Shape == SectionShapes.RHS;
+            return GetSupportSection().Shape == SectionShapes.HSS_RECT;
         }
 
         private bool GetIsISectionSupport()
@@ -801,7 +801,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 case SectionShapes.I:
                     return GetSupportSection().d;
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     return GetSupportSection().a;
                 case SectionShapes.Built_upShape:
                     return GetSupportSection().d;
@@ -823,7 +823,7 @@ namespace SteelFrameConnectionElements.Connector
                     return Math.Max(GetSupportSection().bfTop, GetSupportSection().bfBot);
                 case SectionShapes.Tub:
                     return 2*GetSupportSection().bf;
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     return GetSupportSection().b;
                 case SectionShapes.Built_upShape:
                     return GetSupportSection().d;
@@ -842,7 +842,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 case SectionShapes.I:
                     return m_beamPlate.L + m_supportPlate.Section.d;
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     return m_beamPlate.L + Math.Max(m_supportPlate.Section.a, m_supportPlate.Section.b);
                 case SectionShapes.Built_upShape:
                     return m_beamPlate.L + m_supportPlate.Section.d;

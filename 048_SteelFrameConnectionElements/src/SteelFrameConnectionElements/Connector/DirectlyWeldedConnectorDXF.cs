@@ -98,7 +98,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 supportShapeWidth = m_membersInfo.SectionSupport.bfTop;
             }
-            else if (m_membersInfo.SectionSupport.Shape == SectionShapes.Shape_HSection)
+            else if (m_membersInfo.SectionSupport.Shape == SectionShapes.I)
             {
                 if (m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
                 {

@@ -145,7 +145,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private double GetBeamSectionBfTop()
         {
-            if (m_membersInfo.SectionBeam.Shape != ConnectionDesignFramework.Database.SectionShapes.Channel) 
+            if (m_membersInfo.SectionBeam.Shape != ConnectionDesignFramework.Database.SectionShapes.C) 
                 return m_membersInfo.SectionBeam.bf;
             return m_membersInfo.SectionBeam.bfTop;
         }

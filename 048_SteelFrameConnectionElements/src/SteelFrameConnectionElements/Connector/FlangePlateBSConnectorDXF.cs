@@ -586,7 +586,7 @@ namespace SteelFrameConnectionElements.Connector
 
 			m_dxf.PushAttrib();
 			m_dxf.TextJustify(HorizontalTextAlignment.Right, VerticalTextAlignment.Top);
-			m_dxf.TextDirection(EStackedTextDirection.esDirectionLeftRight);
+			m_dxf.TextDirection(EStackedTextDirection.Unstacked);
 			m_dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
 			m_dxf.cdxfLeaderHyphen(GetCompleteDimensionID(5), pointLeader, textPos.x, textPos.y, OnDxfVariable, new int[1], new[] {501}, plateDescription);
 			m_dxf.PopAttrib();
@@ -692,9 +692,9 @@ namespace SteelFrameConnectionElements.Connector
 		private void DrawTopViewPlateDimensions(BoltedStaggeredPlate outsidePlate)
 		{
 			double dimensionOffset = -(outsidePlate.Length);
-			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.wShape)
+			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.I)
 			{
-				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.wShape)
+				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.I)
 				{
 					if (m_flipBeam)
 					{
@@ -746,9 +746,9 @@ namespace SteelFrameConnectionElements.Connector
 				}
 			}
 
-			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.wShape)
+			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.I)
 			{
-				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.wShape)
+				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.I)
 				{
 					m_dxf.PushMatrix();
 					m_dxfBolted.dxfArrayBolts(m_firstQuadrantTopOutsidePlate.Bolts);
@@ -778,9 +778,9 @@ namespace SteelFrameConnectionElements.Connector
 				}
 			}
 
-			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.wShape)
+			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.I)
 			{
-				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.wShape)
+				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.I)
 				{
 					m_dxf.PushMatrix();
 					m_dxfBolted.dxfArrayBolts(m_firstQuadrantBottomOutsidePlate.Bolts);
@@ -1038,9 +1038,9 @@ namespace SteelFrameConnectionElements.Connector
 		{
 			m_dxf.PushMatrix();
 			double horizontalOffset = 0.0;
-			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.wShape)
+			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.I)
 			{
-				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.wShape)
+				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.I)
 				{
 					if (m_flipBeam)
 					{
@@ -1085,7 +1085,7 @@ namespace SteelFrameConnectionElements.Connector
 
 				m_dxf.FlipHorizontal();
 
-				if (m_memberSpliceGeometry.RightSectionShape != SectionShapes.wShape && m_memberSpliceGeometry.LeftSectionShape != SectionShapes.wShape)
+				if (m_memberSpliceGeometry.RightSectionShape != SectionShapes.I && m_memberSpliceGeometry.LeftSectionShape != SectionShapes.I)
 				{
 					if (uniformBolts.HasValue)
 					{
@@ -1529,9 +1529,9 @@ namespace SteelFrameConnectionElements.Connector
 		{
 			m_dxf.PushMatrix();
 			double dimensionOffset = 0;
-			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.wShape)
+			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.I)
 			{
-				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.wShape)
+				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.I)
 				{
 					if (m_flipBeam)
 					{
@@ -1564,9 +1564,9 @@ namespace SteelFrameConnectionElements.Connector
 			DrawTopViewPlateDimensions(m_firstQuadrantTopOutsidePlate);
 			//End dimensions
 			double dimensionOffset = 0;
-			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.wShape)
+			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.I)
 			{
-				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.wShape)
+				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.I)
 				{
 					if (m_flipBeam)
 					{
@@ -1603,9 +1603,9 @@ namespace SteelFrameConnectionElements.Connector
 		protected override void DrawBottomConnectorView()
 		{
 			double dimensionOffset = 0;
-			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.wShape)
+			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.I)
 			{
-				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.wShape)
+				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.I)
 				{
 					if (m_flipBeam)
 					{

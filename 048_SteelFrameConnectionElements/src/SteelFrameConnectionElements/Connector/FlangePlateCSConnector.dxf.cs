@@ -864,7 +864,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             mDxf.PushAll();
             // Both text lines are attached to one point element at the given position.
-            mDxf.Begin(DxfDrawing.EElement.Point);
+            mDxf.Begin(DxfDrawing.EElement.Points);
             mDxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
             mDxf.TextDirection(DxfDrawing.EStackedTextDirection.Vertical);
             mDxf.Text(title);

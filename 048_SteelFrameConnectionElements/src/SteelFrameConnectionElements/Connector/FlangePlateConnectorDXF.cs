@@ -311,7 +311,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawTopViewConnectorBCF()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 this.DrawTopViewFlangePlateIBCF();
@@ -407,7 +407,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawTopViewConnectorDimensionBCF()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 if (this.m_membersInfo.BeamConnectorType == ConnectionTypes.Bolted)
@@ -441,12 +441,12 @@ namespace SteelFrameConnectionElements.Connector
         {
             switch (this.m_membersInfo.SupportSection.Shape)
             {
-                case SectionShapes.IBeam:
+                case SectionShapes.I:
                     // Clear depth between the flanges. The BCW plate is drawn to fit in this gap.
                     // Example: d 14, tf 0.75 top and bottom gives 12.5.
                     return this.m_membersInfo.SupportSection.d - this.m_membersInfo.SupportSection.tfTop - this.m_membersInfo.SupportSection.tfBot;
 
-                case SectionShapes.RHSTube:
+                case SectionShapes.HSS_RECT:
                     // Inside depth of the tube: the outer depth less two wall thicknesses.
                     return this.m_membersInfo.SupportSection.Depth - this.m_membersInfo.SupportSection.T * 2;
                 default:
@@ -559,7 +559,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawTopViewConnectorBCW()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 this.DrawTopViewFlangePlateIBCW();
@@ -684,7 +684,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawTopViewConnectorDimensionBCW()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 // Base and length dimensions are drawn only for a square beam, because they are
@@ -743,7 +743,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawTopViewConnectorBG()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToGirder)
             {
                 this.DrawTopViewFlangePlateIBG();
@@ -867,7 +867,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawTopViewConnectorDimensionBG()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToGirder)
             {
                 this.DrawDxfTopDimensionBG();
@@ -914,7 +914,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawTopViewConnectorHSS()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.RHSTube)
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
             {
                 this.DrawTopViewFlangePlateHSS(this.m_plateInfo.TopFlangePlateLength, this.m_plateInfo.TopFlangePlateWidth);
                 this.DrawTopOrBottomViewBoltsHSS(this.m_plateInfo.TopFlangePlateLength, this.m_plateInfo.TopFlangePlateWidth, this.m_boltInfo.TopFlangePlateBeamLeV, this.m_boltInfo.TopFlangePlateBeamLeH, true);
@@ -1005,7 +1005,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawTopViewConnectorDimensionHSS()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.RHSTube)
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
             {
                 this.DrawDxfTopDimensionHSS();
             }
@@ -1081,7 +1081,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawLateralViewConnectorBCF()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 this.DrawLateralViewTopBottomFlangePlateBCF(this.m_plateInfo.TopFlangePlateThickness, this.m_plateInfo.TopFlangePlateLength, true);
@@ -1271,7 +1271,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawLateralViewConnectorDimensionBCF()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 this.DrawLateralViewIBCFDimensions();
@@ -1331,7 +1331,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawLateralViewConnectorBCW()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 this.DrawLateralViewTopBottomFlangePlateBCW(this.m_plateInfo.TopFlangePlateThickness, this.GetBaseXTop(), this.m_plateInfo.TopFlangePlateLength, this.m_weldInfo.TopFlangePlateBeamWeldSetback, true);
@@ -1417,7 +1417,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawLateralViewConnectorDimensionBCW()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 this.DrawLateralViewIBCWDimension(
@@ -1503,7 +1503,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawLateralViewConnectorBG()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToGirder)
             {
                 this.DrawLateralViewFlangePlateTopBG();
@@ -1552,7 +1552,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawLateralViewConnectorDimensionBG()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToGirder)
             {
                 this.DrawDxfLateralDimensionBG();
@@ -1617,7 +1617,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawLateralViewConnectorHSS()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.RHSTube)
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
             {
                 this.DrawLateralViewTopBottomFlangePlateHSS(this.GetLateralPlateTopLength(), this.m_plateInfo.TopFlangePlateThickness, true);
                 this.DrawLateralViewTopBottomFlangePlateHSS(this.GetLateralPlateBottomLength(), this.m_plateInfo.BottomFlangePlateThickness, false);
@@ -1720,7 +1720,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawLateralViewConnectorDimensionHSS()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.RHSTube)
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
             {
                 this.DrawDxfLateralDimensionHSS();
             }
@@ -1731,7 +1731,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawBottomViewConnectorHSS()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.RHSTube)
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
             {
                 this.DrawTopViewFlangePlateHSS(this.m_plateInfo.BottomFlangePlateLength, this.m_plateInfo.BottomFlangePlateWidth);
                 this.DrawTopOrBottomViewBoltsHSS(this.m_plateInfo.BottomFlangePlateLength, this.m_plateInfo.BottomFlangePlateWidth, this.m_boltInfo.BottomFlangePlateBeamLeV, this.m_boltInfo.BottomFlangePlateBeamLeH, false);
@@ -1806,7 +1806,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawBottomViewConnectorBCW()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 this.DrawBottomViewFlangePlateIBCW();
@@ -1830,7 +1830,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawBottomViewConnectorBCF()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 this.DrawBottomViewFlangePlateIBCF();
@@ -1900,7 +1900,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawBottomViewConnectorDimensionHSS()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.RHSTube)
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
             {
                 this.DrawDxfBottomDimensionHSS();
             }
@@ -2027,7 +2027,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawBottomViewConnectorDimensionBCW()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 // The same square-beam rule as in the top view.
@@ -2185,7 +2185,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawBottomViewConnectorDimensionBCF()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 // Bolted BCF bottom plates get no plate dimensions here.
@@ -2255,7 +2255,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawFrontViewConnectorBCF()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 this.DrawFrontViewFlangePlateTopBottomBCF(this.m_plateInfo.TopFlangePlateWidth, this.m_plateInfo.TopFlangePlateThickness, true);
@@ -2286,7 +2286,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawFrontViewConnectorBCW()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 this.DrawFrontViewFlangePlateTopBottomBCW(this.m_plateInfo.TopFlangePlateThickness, this.m_plateInfo.TopFlangePlateWidth, true);
@@ -2330,7 +2330,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawFrontViewConnectorBG()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToGirder)
             {
                 this.DrawFrontViewFlangePlateTopBottomBG((this.m_membersInfo.BeamSection.Depth / 2) + (this.m_plateInfo.TopFlangePlateThickness / 2), this.m_plateInfo.TopFlangePlateThickness, this.m_plateInfo.TopFlangePlateWidth, true);
@@ -2409,7 +2409,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawFrontViewConnectorHSS()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.RHSTube)
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
             {
                 this.DrawFrontViewTopBottomFlangePlateHSS(this.m_plateInfo.TopFlangePlateThickness, this.m_plateInfo.TopFlangePlateWidth, true);
                 this.DrawFrontViewTopBottomFlangePlateHSS(this.m_plateInfo.BottomFlangePlateThickness, this.m_plateInfo.BottomFlangePlateWidth, false);
@@ -2788,9 +2788,9 @@ namespace SteelFrameConnectionElements.Connector
         private void DrawTopBottomDetailingTitle(XYZ position, string title, string description)
         {
             m_dxf.PushAll();
-            m_dxf.Begin(EElement.TEXT);
+            m_dxf.Begin(EElement.Text);
             m_dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
-            m_dxf.TextDirection(EStackedTextDirection.LEFT_TO_RIGHT);
+            m_dxf.TextDirection(EStackedTextDirection.Unstacked);
             m_dxf.Text(title);
             m_dxf.Text(description);
 
@@ -2820,8 +2820,8 @@ namespace SteelFrameConnectionElements.Connector
         private void DrawDxfDetailingTitleTopViewTitle()
         {
             this.m_dxf.PushAttrib();
-            this.m_dxf.TextJustify(General.Core.Drawing.HorizontalTextAlignment.CENTERED, General.Core.Drawing.VerticalTextAlignment.CENTERED);
-            this.m_dxf.TextDirection(EStackedTextDirection.LEFT_TO_RIGHT);
+            this.m_dxf.TextJustify(General.Core.Drawing.HorizontalTextAlignment.CENTERED, General.Core.Drawing.VerticalTextAlignment.Middle);
+            this.m_dxf.TextDirection(EStackedTextDirection.Unstacked);
 
             this.DrawTopBottomDetailingTitle(
                 new XYZ(this.m_plateInfo.TopFlangePlateLength / 2, this.GetDetailingTitleTopViewTitleSeparateY()),
@@ -2837,8 +2837,8 @@ namespace SteelFrameConnectionElements.Connector
         {
             this.m_dxf.PushAll();
             this.m_dxf.Rotate(-this.m_membersInfo.SkewAngle);
-            this.m_dxf.TextJustify(General.Core.Drawing.HorizontalTextAlignment.CENTERED, General.Core.Drawing.VerticalTextAlignment.CENTERED);
-            this.m_dxf.TextDirection(EStackedTextDirection.LEFT_TO_RIGHT);
+            this.m_dxf.TextJustify(General.Core.Drawing.HorizontalTextAlignment.CENTERED, General.Core.Drawing.VerticalTextAlignment.Middle);
+            this.m_dxf.TextDirection(EStackedTextDirection.Unstacked);
 
             this.DrawTopBottomDetailingTitle(
                 new XYZ(this.m_plateInfo.BottomFlangePlateLength / 2, this.GetDetailingTitleBottomViewTitleSeparateY()),
@@ -3005,7 +3005,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             this.m_dxf.PushAttrib();
             this.m_dxf.ConnectorDimension();
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 this.DrawDxfDetailingDimensionTopBottomView(
@@ -3016,7 +3016,7 @@ namespace SteelFrameConnectionElements.Connector
                     false);
             }
 
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 this.DrawDxfDetailingTopBottomViewIBCW(
@@ -3028,7 +3028,7 @@ namespace SteelFrameConnectionElements.Connector
                     false);
             }
 
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.RHSTube)
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
             {
                 this.DrawDxfDetailingTopBottomViewHSS(
                     this.m_plateInfo.BottomFlangePlateLength,
@@ -3048,7 +3048,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             this.m_dxf.PushAttrib();
             this.m_dxf.ConnectorDimension();
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 this.DrawDxfDetailingDimensionTopBottomView(
@@ -3059,7 +3059,7 @@ namespace SteelFrameConnectionElements.Connector
                     true);
             }
 
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 this.DrawDxfDetailingTopBottomViewIBCW(
@@ -3071,7 +3071,7 @@ namespace SteelFrameConnectionElements.Connector
                     true);
             }
 
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.RHSTube)
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
             {
                 this.DrawDxfDetailingTopBottomViewHSS(
                     this.m_plateInfo.TopFlangePlateLength,
@@ -3116,7 +3116,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawBottomViewDetailingSupportBeamDimensionsHSS()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.RHSTube)
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
             {
                 this.DrawDxfDetailingBeamSideTopBottomViewHSS(this.m_plateInfo.BottomFlangePlateLength, this.m_plateInfo.BottomFlangePlateWidth, this.m_boltInfo.BottomFlangePlateBeamLeV, this.m_boltInfo.BottomFlangePlateBeamLeH, false);
                 this.DrawDxfDetailingSupportSideTopBottomViewHSS(570);
@@ -3128,7 +3128,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawTopViewDetailingSupportBeamDimensionsHSS()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.RHSTube)
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
             {
                 this.DrawDxfDetailingBeamSideTopBottomViewHSS(this.m_plateInfo.TopFlangePlateLength, this.m_plateInfo.TopFlangePlateWidth, this.m_boltInfo.TopFlangePlateBeamLeV, this.m_boltInfo.TopFlangePlateBeamLeH, true);
                 this.DrawDxfDetailingSupportSideTopBottomViewHSS(560);
@@ -3171,7 +3171,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawBottomViewDetailingSupportBeamDimensionsBCW()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 this.DrawDxfDetailingBeamSideTopBottomViewBCW(this.GetBaseXBottom(), this.m_plateInfo.BottomFlangePlateLength, this.m_plateInfo.BottomFlangePlateWidth, this.m_boltInfo.BottomFlangePlateBeamLeV, this.m_boltInfo.BottomFlangePlateBeamLeH, false);
@@ -3184,7 +3184,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawTopViewDetailingSupportBeamDimensionsBCW()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 this.DrawDxfDetailingBeamSideTopBottomViewBCW(this.GetBaseXTop(), this.m_plateInfo.TopFlangePlateLength, this.m_plateInfo.TopFlangePlateWidth, this.m_boltInfo.TopFlangePlateBeamLeV, this.m_boltInfo.TopFlangePlateBeamLeH, true);
@@ -3366,7 +3366,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawBottomViewDetailingSupportBeamDimensionsBCF()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 this.DrawDxfDetailingBeamSideTopBottomView(this.m_plateInfo.BottomFlangePlateLength, this.m_plateInfo.BottomFlangePlateWidth, this.m_boltInfo.BottomFlangePlateBeamLeV, this.m_boltInfo.BottomFlangePlateBeamLeH, false);
@@ -3379,7 +3379,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         private void DrawTopViewDetailingSupportBeamDimensionsBCF()
         {
-            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.IBeam
+            if (this.m_membersInfo.SupportSection.Shape == SectionShapes.I
                 && this.m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 this.DrawDxfDetailingBeamSideTopBottomView(this.m_plateInfo.TopFlangePlateLength, this.m_plateInfo.TopFlangePlateWidth, this.m_boltInfo.TopFlangePlateBeamLeV, this.m_boltInfo.TopFlangePlateBeamLeH, true);

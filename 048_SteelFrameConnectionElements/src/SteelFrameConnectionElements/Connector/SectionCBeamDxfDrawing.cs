@@ -157,15 +157,15 @@ namespace SteelFrameConnectionElements.Connector
     void cdxfLeaderSectionMaterial(double EndsOutSideShape)
     {
       m_dxf.PushAttrib();
-      m_dxf.TextDirection(EStackedTextDirection.LeftToRight);
+      m_dxf.TextDirection(EStackedTextDirection.Unstacked);
       // With no slope the label is right-justified; on a sloped beam it is left-justified.
       if (Math.Abs(GetSlopeAngle()) < ZERO)
       {
-        m_dxf.TextJustify(HorizontalTextAlignment.Right, VerticalTextAlignment.Baseline);
+        m_dxf.TextJustify(HorizontalTextAlignment.Right, VerticalTextAlignment.BaseLine);
       }
       else
       {
-        m_dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Baseline);
+        m_dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.BaseLine);
       }
       DrawLeaderSectionMaterialVariablesSectionMaterial(GetLeaderSectionMaterialInitialPoint(EndsOutSideShape),
         new []

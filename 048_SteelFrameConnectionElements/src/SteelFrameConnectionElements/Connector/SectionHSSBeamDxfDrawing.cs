@@ -40,7 +40,7 @@ namespace SteelFrameConnectionElements.Connector
 
         private bool IsSectionRound()
         {
-            return m_section.Shape == SectionShapes.SteelHSSRound;
+            return m_section.Shape == SectionShapes.HSS_CALVALIN;
         }
 
         #region DXF bindings
@@ -81,7 +81,7 @@ namespace SteelFrameConnectionElements.Connector
             try
             {
                 m_dxf.TextDirection( EStackedTextDirection.Downwards);
-                m_dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.TopEdge);
+                m_dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Top);
                 // Writes variables 15 and 16 at location 0, stacked downward and centred below the
                 // member's bottom-right corner.
                 DrawLeaderSectionMaterialVariablesSectionMaterial(GetLeaderSectionMaterialInitialPoint(), new int[2] {0, 0}, new[] {15, 16});
@@ -101,7 +101,7 @@ namespace SteelFrameConnectionElements.Connector
             m_dxf.PushAttrib();
             try
             {
-                m_dxf.FontWeights(FontWeights.Semibold);
+                m_dxf.FontWeights(FontWeights.SemiBold);
                 m_dxf.FontStyle(FontStyles.Italic);
                 m_dxf.cdxfVariables(StartPos, m_onDxfVariable, Location, VarsName);
             }

@@ -258,7 +258,7 @@ namespace SteelFrameConnectionElements.Connector
       var Annot = new xyz(-4 * Units.GlobalUnitSystem.Length.In, -5 * Units.GlobalUnitSystem.Length.In);
       m_dxf.PushAttrib();
       m_dxf.TextJustify(HorizontalTextAlignment.Right, VerticalTextAlignment.Bottom);
-      m_dxf.TextDirection(EStackedTextDirection.Down);
+      m_dxf.TextDirection(EStackedTextDirection.Downwards);
       m_dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
 
       m_dxf.cdxfLeaderHyphen(GetCompleteCommandID(5), Start, Annot.x, Annot.y,

@@ -39,9 +39,9 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         int GetCompleteCommandID(int Id) => Id + m_location;
 
-        bool IsISectionSupport() => m_membersInfo.SectionSupport.Shape == ConnectionDesignFramework.Database.SectionShapes.ISection;
+        bool IsISectionSupport() => m_membersInfo.SectionSupport.Shape == ConnectionDesignFramework.Database.SectionShapes.I;
 
-        bool IsISectionBeam() => m_membersInfo.SectionBeam.Shape == ConnectionDesignFramework.Database.SectionShapes.ISection;
+        bool IsISectionBeam() => m_membersInfo.SectionBeam.Shape == ConnectionDesignFramework.Database.SectionShapes.I;
 
         /// <summary>
         /// A beam counts as slanted when either the slope or the skew exceeds the MathEx.ZERO
@@ -143,13 +143,13 @@ namespace SteelFrameConnectionElements.Connector
         /// Non-I sections have a single flange, so tf and bf serve as both the top and the bottom
         /// values in these four getters.
         /// </summary>
-        double GetSectionBeamtfTop() => m_membersInfo.SectionBeam.Shape != ConnectionDesignFramework.Database.SectionShapes.ISection ? m_membersInfo.SectionBeam.tf : m_membersInfo.SectionBeam.tfTop;
+        double GetSectionBeamtfTop() => m_membersInfo.SectionBeam.Shape != ConnectionDesignFramework.Database.SectionShapes.I ? m_membersInfo.SectionBeam.tf : m_membersInfo.SectionBeam.tfTop;
 
-        double GetSectionBeamtfBot() => m_membersInfo.SectionBeam.Shape != ConnectionDesignFramework.Database.SectionShapes.ISection ? m_membersInfo.SectionBeam.tf : m_membersInfo.SectionBeam.tfBot;
+        double GetSectionBeamtfBot() => m_membersInfo.SectionBeam.Shape != ConnectionDesignFramework.Database.SectionShapes.I ? m_membersInfo.SectionBeam.tf : m_membersInfo.SectionBeam.tfBot;
 
-        double GetSectionBeambfTop() => m_membersInfo.SectionBeam.Shape != ConnectionDesignFramework.Database.SectionShapes.ISection ? m_membersInfo.SectionBeam.bf : m_membersInfo.SectionBeam.bfTop;
+        double GetSectionBeambfTop() => m_membersInfo.SectionBeam.Shape != ConnectionDesignFramework.Database.SectionShapes.I ? m_membersInfo.SectionBeam.bf : m_membersInfo.SectionBeam.bfTop;
 
-        double GetSectionBeambfBot() => m_membersInfo.SectionBeam.Shape != ConnectionDesignFramework.Database.SectionShapes.ISection ? m_membersInfo.SectionBeam.bf : m_membersInfo.SectionBeam.bfBot;
+        double GetSectionBeambfBot() => m_membersInfo.SectionBeam.Shape != ConnectionDesignFramework.Database.SectionShapes.I ? m_membersInfo.SectionBeam.bf : m_membersInfo.SectionBeam.bfBot;
 
         void SetWeldedProperties()
         {

@@ -31,7 +31,7 @@ namespace SteelFrameConnectionElements.Connector
             mDxf.PushAll();
             mDxf.Translate(X, Y);
             mDxf.LineStyle(LineStyles.DashDot);
-            mDxf.Begin(DxfDrawing.EElement.Line);
+            mDxf.Begin(DxfDrawing.EElement.Lines);
             mDxf.Vertex(0.0, 0.0);
             mDxf.Vertex(Length, 0.0);
             mDxf.End();

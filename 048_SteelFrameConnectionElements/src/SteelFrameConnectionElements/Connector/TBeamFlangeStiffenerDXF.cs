@@ -35,7 +35,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             // Draws one polyline through the points in their given order; the outline is only
             // closed if the last point repeats the first.
-            m_dxf.Begin(DxfDrawing.EElement.ePolyline);
+            m_dxf.Begin(DxfDrawing.EElement.LineStrip);
             for (int i = 0; i < Points.Length; i++)
             {
                 m_dxf.Vertex(Points[i].x, Points[i].y);

@@ -280,7 +280,7 @@ namespace SteelFrameConnectionElements.Connector
             // connected: the flange for a column flange connection, the web otherwise, or T and
             // Width/Depth for shapes other than I-shapes. Bolt grip below depends on this
             // thickness, so it must be set first.
-            if(SupportPlate.Section.Shape==SectionShapes.IShape)
+            if(SupportPlate.Section.Shape==SectionShapes.I)
                 {
                 if(IsBeamToColumnFlange())
                     {

@@ -130,7 +130,7 @@ namespace SteelFrameConnectionElements.Connector
             // later drawing.
             if (!IncludeDimension)
             {
-                Dxf.Disable(DxfDrawing.EElement.edxfDimension);
+                Dxf.Disable(DxfDrawing.EElement.Dim);
             }            
             dxfBoltsForGeneralSupport(Dxf, LeftBentPlateSupport, ViewType.Front);
             Dxf.PopAttrib();
@@ -214,7 +214,7 @@ namespace SteelFrameConnectionElements.Connector
             Dxf.Translate(0, - this.BeamPlate.tp / 2);
             if (!includeDims)
             {
-                Dxf.Disable(DxfDrawing.EElement.edxfDimension);
+                Dxf.Disable(DxfDrawing.EElement.Dim);
             }
             dxfBoltsForGeneralSupport(Dxf, LeftBentPlateSupport, ViewType.Top);
             Dxf.PopAll();
@@ -401,7 +401,7 @@ namespace SteelFrameConnectionElements.Connector
             }
             Dxf.PushAttrib();
             // Dimensions are off here because the lateral dimensions are drawn separately.
-            Dxf.Disable(DxfDrawing.EElement.edxfDimension);
+            Dxf.Disable(DxfDrawing.EElement.Dim);
             this.dxfBoltsForGeneralSupport(Dxf, LeftBentPlateSupport,
                                         ViewType.Lateral);
             Dxf.PopAttrib();

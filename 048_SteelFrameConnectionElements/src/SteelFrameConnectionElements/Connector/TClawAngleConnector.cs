@@ -345,7 +345,7 @@ namespace SteelFrameConnectionElements.Connector
             // plate keeps its previous dimensions.
             switch (BeamPlate.Section.Shape)
             {
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     {
 
                         BeamPlate.tp = BeamPlate.Section.tf;
@@ -489,10 +489,10 @@ namespace SteelFrameConnectionElements.Connector
                 // value has already been stored before value.Shape throws.
                 switch (value.Shape)
                 {
-                    case SectionShapes.Angle:
+                    case SectionShapes.L:
                         this.DoubleConnector = false;
                         break;
-                    case SectionShapes.DoubleAngle:
+                    case SectionShapes.T2L:
                         this.DoubleConnector = true;
                         break;
                 }

@@ -120,7 +120,7 @@ namespace SteelFrameConnectionElements.Connector
 
         double GetBeamPlateTf()
         {
-            if (BeamPlate.Section.Shape == SectionShapes.W)
+            if (BeamPlate.Section.Shape == SectionShapes.I)
             {
                 return BeamPlate.Section.tf;
             }
@@ -167,7 +167,7 @@ namespace SteelFrameConnectionElements.Connector
         bool IsRightBeamSectionI()
         {
             return (BeamPlate.Section != null)
-                   && (BeamPlate.Section.Shape == SectionShapes.W);
+                   && (BeamPlate.Section.Shape == SectionShapes.I);
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace SteelFrameConnectionElements.Connector
             }
 
             return (LeftBeamPlate.Section != null)
-                   && (LeftBeamPlate.Section.Shape == SectionShapes.W);
+                   && (LeftBeamPlate.Section.Shape == SectionShapes.I);
         }
 
         bool IsBeamSameSectionDepth()
@@ -342,7 +342,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         double GetSupportPlateTf()
         {
-            if (SupportPlate.Section.Shape == SectionShapes.W)
+            if (SupportPlate.Section.Shape == SectionShapes.I)
             {
                 return SupportPlate.Section.tf;
             }
@@ -352,7 +352,7 @@ namespace SteelFrameConnectionElements.Connector
 
         double GetSupportPlateTw()
         {
-            if (SupportPlate.Section.Shape == SectionShapes.W)
+            if (SupportPlate.Section.Shape == SectionShapes.I)
             {
                 return SupportPlate.Section.tw;
             }

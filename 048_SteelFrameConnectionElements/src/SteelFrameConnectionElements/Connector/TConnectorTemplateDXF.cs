@@ -333,7 +333,7 @@ namespace SteelFrameConnectionElements.Connector
 
             m_dxf.Color(dxfConnectionConstants.DXF_COLOR_DIVISION_LINES);
 
-            m_dxf.Begin(EElement.LINE_LOOP);
+            m_dxf.Begin(EElement.LineLoop);
 
             // The frame spans twice each view size because each view is centred one size away from
             // the origin, so the quadrant edges fall at two sizes. With a left width of 10 and a
@@ -348,7 +348,7 @@ namespace SteelFrameConnectionElements.Connector
 
             m_dxf.End();
 
-            m_dxf.Begin(EElement.LINES);
+            m_dxf.Begin(EElement.Lines);
 
             // Horizontal divider uses only the left width on both ends; it meets the outer frame
             // only while the left and right widths are equal.
@@ -358,7 +358,7 @@ namespace SteelFrameConnectionElements.Connector
 
             m_dxf.End();
 
-            m_dxf.Begin(EElement.LINES);
+            m_dxf.Begin(EElement.Lines);
 
             // Vertical divider uses only the top height; it reaches the lower frame edge only
             // while the top and bottom heights are equal.

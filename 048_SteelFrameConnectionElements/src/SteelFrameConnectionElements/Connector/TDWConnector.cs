@@ -273,7 +273,7 @@ namespace SteelFrameConnectionElements.Connector
         protected bool IsValidExtentionPlate()
         {
             // Both extension plates, their drawing and their listing depend on this condition.
-            return IsBeamToColumnWeb() && this.SupportPlate.Section.Shape == SectionShapes.WShape;
+            return IsBeamToColumnWeb() && this.SupportPlate.Section.Shape == SectionShapes.I;
         }
 
         protected override bool GetIsBeamInsideSupport()
@@ -407,7 +407,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 // Extension plate is only for W sections
 
-                if (this.SupportPlate.Section.Shape != SectionShapes.WShape)
+                if (this.SupportPlate.Section.Shape != SectionShapes.I)
                 {
                     // Returns zero for any non-W support, so every value derived from it collapses
                     // too.
@@ -437,7 +437,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 // Extension plate is only for W sections
 
-                if (this.SupportPlate.Section.Shape != SectionShapes.WShape)
+                if (this.SupportPlate.Section.Shape != SectionShapes.I)
                 {
                     return 0.0;
                 }

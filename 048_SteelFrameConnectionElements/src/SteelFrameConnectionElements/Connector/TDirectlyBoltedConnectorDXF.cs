@@ -19,7 +19,7 @@ namespace SteelFrameConnectionElements.Connector
             // over into the views drawn after it.
             UpdateDxf(Dxf);
             Dxf.PushAll();
-            Dxf.TextJustify(HorizontalTextAlignment.HTA_Center, VerticalTextAlignment.VTA_Bottom);
+            Dxf.TextJustify(HorizontalTextAlignment.HTA_Center, VerticalTextAlignment.Bottom);
             Dxf.Translate(0, TitleVerticalOffset());
             Dxf.dxfMainTitleViews(ConnectorTitle());
             Dxf.dxfTitleForView(GetLateralConnectorTitle());
@@ -30,7 +30,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             Dxf.PushAttrib();
             Dxf.Color(RGBAColor.Red);
-            Dxf.Begin(EElement.OPENGL_LINES);
+            Dxf.Begin(EElement.Lines);
             Dxf.Vertex(0.0, 0.0);
             Dxf.Vertex(2.0, 2.0);
             Dxf.End();

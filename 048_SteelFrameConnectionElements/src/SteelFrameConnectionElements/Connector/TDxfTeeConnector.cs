@@ -99,7 +99,7 @@ namespace SteelFrameConnectionElements.Connector
             mDxf.PushAttrib();
 
             mDxf.LineStyle(LineStyle);
-            mDxf.Begin(EElement.line_strip);
+            mDxf.Begin(EElement.LineStrip);
             {
                 // x runs from the flange face (0) toward the stem tip (d), and y is centred on the
                 // web. The outline starts and ends where the fillets meet the flange, leaving gaps
@@ -131,16 +131,16 @@ namespace SteelFrameConnectionElements.Connector
             mDxf.PushAttrib();
 
             mDxf.LineStyle(LineStyle);
-            mDxf.Begin(EElement.arc);
+            mDxf.Begin(EElement.Arcs);
             {
-                mDxf.Angles(180, 270, EArrowPosition.none);
+                mDxf.Angles(180, 270, EArrowPosition.None);
                 mDxf.Radius(k1);
                 // The centre at (k, tw/2+k1) with radius k1 makes the 180–270 arc run from (tf,
                 // tw/2+k1) on the flange to (tf+k1, tw/2) on the web. This is valid because k = tf
                 // + k1 whenever k >= tf.
                 mDxf.Vertex(k, tw / 2 + k1);
 
-                mDxf.Angles(90, 180, EArrowPosition.none);
+                mDxf.Angles(90, 180, EArrowPosition.None);
                 mDxf.Radius(k1);
                 mDxf.Vertex(k, -(tw / 2 + k1));
             }
@@ -157,7 +157,7 @@ namespace SteelFrameConnectionElements.Connector
             mDxf.PushAttrib();
 
             mDxf.LineStyle(LineStyle);
-            mDxf.Begin(EElement.line_strip);
+            mDxf.Begin(EElement.LineStrip);
             {
                 mDxf.Vertex(tf + k1, -tw / 2);
                 mDxf.Vertex(d, -tw / 2);
@@ -182,7 +182,7 @@ namespace SteelFrameConnectionElements.Connector
             if (Setback < k)
             {
                 mDxf.LineStyle(LineStyles.Continuous);
-                mDxf.Begin(EElement.line_list);
+                mDxf.Begin(EElement.Lines);
                 {
                     mDxf.Vertex(tf, tw / 2 + k1);
                     // The fillet is approximated by a 45° line split at x = Setback: y falls by
@@ -196,7 +196,7 @@ namespace SteelFrameConnectionElements.Connector
                 mDxf.End();
 
                 mDxf.LineStyle(LineStyles.Dashed);
-                mDxf.Begin(EElement.line_list);
+                mDxf.Begin(EElement.Lines);
                 {
                     mDxf.Vertex(Setback, tw / 2 + k1 - (Setback - tf));
                     mDxf.Vertex(tf + k1, tw / 2);
@@ -228,7 +228,7 @@ namespace SteelFrameConnectionElements.Connector
             if (Setback > k)
             {
                 mDxf.LineStyle(LineStyles.Continuous);
-                mDxf.Begin(EElement.line_list);
+                mDxf.Begin(EElement.Lines);
                 {
                     mDxf.Vertex(tf + k1, tw / 2);
                     mDxf.Vertex(Setback, tw / 2);
@@ -239,7 +239,7 @@ namespace SteelFrameConnectionElements.Connector
                 mDxf.End();
 
                 mDxf.LineStyle(LineStyles.Dashed);
-                mDxf.Begin(EElement.line_strip);
+                mDxf.Begin(EElement.LineStrip);
                 {
                     // The hidden part of the stem continues from the bolt face to the tip and
                     // back, closing the outline at x = d.

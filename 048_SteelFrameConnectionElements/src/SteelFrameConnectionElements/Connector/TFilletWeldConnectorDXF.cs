@@ -25,10 +25,10 @@ namespace SteelFrameConnectionElements.Connector
             // PushAll and PopAll keep the justification and translation from carrying over to the
             // view drawn afterwards.
             Dxf.PushAll();
-            Dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.MainBaseline);
+            Dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.BaseLine);
             // Tee and round-tube sections raise the title by 1.5 times the length on the gusset
             // and other shapes by 2.5 times, plus 6 in. For a 4 in length that is 12 in or 16 in.
-            if (new ArrayList(new[] { (int)SectionShapes.ssTee, (int)SectionShapes.ssRoDTube })
+            if (new ArrayList(new[] { (int)SectionShapes.T, (int)SectionShapes.ssRoDTube })
                 .Contains((int)this.BeamPlate.Section.Shape))
             {
                 Dxf.Translate(0, this.GetLengthOnGusset() * 1.5 + 6 * GlobalUnitSystem.Length.In);

@@ -117,7 +117,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             Dxf.PushAttrib();
             Dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
-            Dxf.TextDirection(EStackedTextDirection.RightInLine);
+            Dxf.TextDirection(EStackedTextDirection.Unstacked);
             DrawTopDetailingTitle(Dxf, new xyz(TopFPLength / 2, GetDetailingTitleTopViewTitleSeparateY()), GetTopConnectorTitle());
             Dxf.PopAttrib();
         }
@@ -429,7 +429,7 @@ namespace SteelFrameConnectionElements.Connector
             Dxf.PushAll();
             Dxf.Begin(EElement.StackedText);
             Dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
-            Dxf.TextDirection(EStackedTextDirection.RightInLine);
+            Dxf.TextDirection(EStackedTextDirection.Unstacked);
             Dxf.Text(Title);
             Dxf.Text(GetTopDetailingTitleTopPlateBeamDescription());
             // Variable 54 is raised with empty strings while the title is written.
@@ -462,7 +462,7 @@ namespace SteelFrameConnectionElements.Connector
             Dxf.PushAll();
             Dxf.Begin(EElement.StackedText);
             Dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
-            Dxf.TextDirection(EStackedTextDirection.RightInLine);
+            Dxf.TextDirection(EStackedTextDirection.Unstacked);
             Dxf.Text(GetBottomConnectorTitle());
             Dxf.Text(GetBottomDetailingTitleBottomPlateBeamDescription());
             OnDxfVariable?.Invoke(Location, 54, string.Empty, string.Empty);
@@ -761,7 +761,7 @@ namespace SteelFrameConnectionElements.Connector
             // title is rotated with the mirrored skew.
             Dxf.Rotate(SkewAngle);
             Dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
-            Dxf.TextDirection(EStackedTextDirection.RightInLine);
+            Dxf.TextDirection(EStackedTextDirection.Unstacked);
             DrawBottomDetailingTitle(Dxf, new xyz(BottomFPLength / 2, GetDetailingTitleBottomViewSeparateY()));
             Dxf.PopAll();
         }

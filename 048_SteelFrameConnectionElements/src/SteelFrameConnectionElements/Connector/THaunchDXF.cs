@@ -95,7 +95,7 @@ namespace SteelFrameConnectionElements.Connector
             FrontDimension.DrawInY(FHaunchData.TaperInitialDepth, -Bentley.Structural.Units.GlobalUnitSystem.Length.In * 3, FOnDXFVariable, FLocation, 101);
 
             mDxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Top);
-            mDxf.TextDirection(EStackedTextDirection.pmtop2bottom);
+            mDxf.TextDirection(EStackedTextDirection.Downwards);
             mDxf.FontWeights(FontWeights.Bold);
             mDxf.FontStyle(FontStyles.Italic);
 

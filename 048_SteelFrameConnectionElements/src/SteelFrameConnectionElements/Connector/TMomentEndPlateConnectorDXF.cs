@@ -476,7 +476,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 if (polylinePoints == null) continue;
 
-                this.m_dxf.Begin(EElement.ePolyLine);
+                this.m_dxf.Begin(EElement.LineStrip);
                 foreach (var point in polylinePoints)
                     this.m_dxf.Vertex(point.x, point.y);
                 this.m_dxf.End();

@@ -49,7 +49,7 @@ namespace SteelFrameConnectionElements.Connector
 			xyz[] wAdditionalLeaders2 = new xyz[1];
 			switch (this.FColumnSection.Shape)
 			{
-				case SectionShapes.SectionH:
+				case SectionShapes.I:
 					if (this.mExternalFlangeFaceWeldOnly)
 					{
 						wAdditionalLeaders2[0] = new xyz(0d, -0.5 * this.FColumnSection.Depth);
@@ -60,7 +60,7 @@ namespace SteelFrameConnectionElements.Connector
 						wAdditionalLeaders[1] = new xyz(0.25 * this.FColumnSection.Bf, -0.5 * this.FColumnSection.Depth + this.FColumnSection.Tf);
 					}
 					break;
-				case SectionShapes.SectionU:
+				case SectionShapes.C:
 					if (this.mExternalFlangeFaceWeldOnly)
 					{
 						wAdditionalLeaders2[0] = new xyz(0.5 * this.FColumnSection.Bf, -0.5 * this.FColumnSection.Depth);
@@ -71,7 +71,7 @@ namespace SteelFrameConnectionElements.Connector
 						wAdditionalLeaders[1] = new xyz(0.5 * this.FColumnSection.Bf, -0.5 * this.FColumnSection.Depth + this.FColumnSection.Tf);
 					}
 					break;
-				case SectionShapes.SectionL:
+				case SectionShapes.L:
 					if (this.mExternalFlangeFaceWeldOnly)
 					{
 						wAdditionalLeaders2[0] = new xyz(0.5 * FColumnSection.Bf, -0.5 * FColumnSection.Depth);
@@ -96,8 +96,8 @@ namespace SteelFrameConnectionElements.Connector
 			wOrigin[0] = new xyz(0d, FColumnSection.Depth / 2.0);
 			switch (this.FColumnSection.Shape)
 			{
-				case SectionShapes.SectionU:
-				case SectionShapes.SectionH:
+				case SectionShapes.C:
+				case SectionShapes.I:
 					// The leader knee sits at least 1.2 times the flange width out, or half the
 					// plate width if larger; e.g. Bf 200 and plate width 300 gives x = 240.
 					wOrigin[1] = new xyz(Math.Max(1.2 * FColumnSection.Bf, FWidth / 2.0), FColumnSection.Depth / 2.0 + 0.5 * FColumnSection.Bf);
@@ -106,7 +106,7 @@ namespace SteelFrameConnectionElements.Connector
 				case SectionShapes.SectionRightI:
 					wOrigin[1] = new xyz(Math.Max(1.2 * FColumnSection.Depth / 2.0, FWidth / 2.0), FColumnSection.Depth);
 					break;
-				case SectionShapes.SectionL:
+				case SectionShapes.L:
 					wOrigin[0] = new xyz(0d, FColumnSection.Depth / 2.0);
 					wOrigin[1] = new xyz(Math.Max(1.2 * FColumnSection.Bf, FWidth / 2.0), FColumnSection.Depth / 2.0 + 0.5 * FColumnSection.Bf);
 					break;
@@ -200,9 +200,9 @@ namespace SteelFrameConnectionElements.Connector
 			// origin leaders.
 			if (new ArrayList(new SectionShapes[]
 			{
-				SectionShapes.SectionH,
-				SectionShapes.SectionU,
-				SectionShapes.SectionL
+				SectionShapes.I,
+				SectionShapes.C,
+				SectionShapes.L
 			}).Contains(this.FColumnSection.Shape))
 			{
 				wWeldGroupDims.AddAdittionalLeaders(this.AdditionalLeaders(this.mExternalFlangeFaceWeldOnly));

@@ -314,13 +314,13 @@ namespace SteelFrameConnectionElements.Connector
         {
             switch (BeamPlate.Section.Shape)
             {
-                case SectionShapes.WSection:
+                case SectionShapes.I:
                     BeamPlate.tp = BeamPlate.Section.tw;
                     BeamPlate.L = BeamPlate.Section.d;
                     BeamPlate.h = BeamPlate.Section.T;
                     BeamPlate.b = BeamPlate.Section.d;
                     break;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     BeamPlate.tp = BeamPlate.Section.tw;
                     BeamPlate.L = BeamPlate.Section.d;
                     // For a channel, h is the depth less k. For a W section it is T.

@@ -1160,7 +1160,7 @@ namespace SteelFrameConnectionElements.Connector
                 Fsection = value;
                 FStiffenerSupport.Section = value;
                 // Anything that is not an angle is stored as the tee section.
-                if (value.Shape == SectionShapes.Angle)
+                if (value.Shape == SectionShapes.L)
                 {
                     FSectionL = value;
                 }

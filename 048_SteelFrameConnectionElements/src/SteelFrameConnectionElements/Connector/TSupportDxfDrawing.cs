@@ -71,11 +71,11 @@ namespace SteelFrameConnectionElements.Connector
             m_dxf.PushAttrib();
 
             // Text Justify and text Direction
-            m_dxf.TextDirection(EStackedTextDirection.HORIZONTAL_TEXT);
+            m_dxf.TextDirection(EStackedTextDirection.Unstacked);
             switch (m_jointType)
             {
                 case JointType.BeamToColumnWeb:
-                    m_dxf.TextJustify(HorizontalTextAlignment.RIGHT, VerticalTextAlignment.BOTTOM);
+                    m_dxf.TextJustify(HorizontalTextAlignment.RIGHT, VerticalTextAlignment.Bottom);
                     break;
                 case JointType.ColumnSplice:
                 case JointType.ColumnToBase:
@@ -83,11 +83,11 @@ namespace SteelFrameConnectionElements.Connector
                         // Columns run vertically here, so the text is stacked clockwise along the
                         // member.
                         m_dxf.TextDirection(EStackedTextDirection.CW);
-                        m_dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.TOP);
+                        m_dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.Top);
                     }
                     break;
                 default:
-                    m_dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.BOTTOM);
+                    m_dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.Bottom);
                     break;
             }
             // Both variables are looked up at the same member location; the two numbers select
@@ -103,8 +103,8 @@ namespace SteelFrameConnectionElements.Connector
             m_dxf.PushAttrib();
 
             // Text Justify and text Direction
-            m_dxf.TextDirection(EStackedTextDirection.HORIZONTAL_TEXT);
-            m_dxf.TextJustify(HorizontalTextAlignment.RIGHT, VerticalTextAlignment.BOTTOM);
+            m_dxf.TextDirection(EStackedTextDirection.Unstacked);
+            m_dxf.TextJustify(HorizontalTextAlignment.RIGHT, VerticalTextAlignment.Bottom);
             GetLeaderSectionMaterialVariablesSectionMaterial(
                 new xyz(GetLeaderSectionMaterialStarPosX() - GlobalUnitSystem.Length.In, 0),
                 new[] { m_data.Location, m_data.Location }, new[] { 35, 36 });

@@ -114,8 +114,8 @@ namespace SteelFrameConnectionElements.Connector
         void DrawLateralVariablesSectionMaterial()
         {
             m_dxf.PushAttrib();
-            m_dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.BOTTOM);
-            m_dxf.TextDirection(EStackedTextDirection.HORIZONTAL_TEXT);
+            m_dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.Bottom);
+            m_dxf.TextDirection(EStackedTextDirection.Unstacked);
             m_dxf.FontWeights(FontWeights.Bold);
             m_dxf.FontStyle(FontStyles.ENGINEERING_FONT);
             m_dxf.cdxfVariables(new xyz(GetLateralStarPointX(), GetLateralStarPointY()),

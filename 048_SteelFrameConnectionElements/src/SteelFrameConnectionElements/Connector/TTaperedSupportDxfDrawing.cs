@@ -60,8 +60,8 @@ namespace SteelFrameConnectionElements.Connector
         public void DrawLateralLeaderSectionMaterial(xyz StartPos, int[] Location, int[] VarsName)
         {
             m_dxf.PushAttrib();
-            m_dxf.TextDirection(EStackedTextDirection.HORIZONTAL_TEXT);
-            m_dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.BOTTOM);
+            m_dxf.TextDirection(EStackedTextDirection.Unstacked);
+            m_dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.Bottom);
             m_dxf.FontWeights(FontWeights.Bold);
             m_dxf.FontStyle(FontStyles.ENGINEERING_FONT);
             m_dxf.cdxfVariables(StartPos, m_onDxfVariable, Location, VarsName);

@@ -113,7 +113,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             // Stays 0 for other shapes, and for IPE with any other joint type.
             Double h = 0;
-            if (SupportPlate.Section.Shape == SectionShapes.IPE)
+            if (SupportPlate.Section.Shape == SectionShapes.I)
             {
                 switch (SupportPositionType)
                 {
@@ -127,7 +127,7 @@ namespace SteelFrameConnectionElements.Connector
 
             }
 
-            if(SupportPlate.Section.Shape == SectionShapes.RHS) 
+            if(SupportPlate.Section.Shape == SectionShapes.HSS_RECT) 
             {
                 h = SupportPlate.Section.d;
             }
@@ -138,12 +138,12 @@ namespace SteelFrameConnectionElements.Connector
         public Double SupportThickness()
         {
             Double t = 0;
-            if (SupportPlate.Section.Shape == SectionShapes.IPE)
+            if (SupportPlate.Section.Shape == SectionShapes.I)
             {
                 t = SupportPlate.Section.T;
             }
 
-            if(SupportPlate.Section.Shape == SectionShapes.RHS)
+            if(SupportPlate.Section.Shape == SectionShapes.HSS_RECT)
             {
                 t = SupportPlate.Section.T;
             }

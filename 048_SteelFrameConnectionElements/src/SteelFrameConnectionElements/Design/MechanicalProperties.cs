@@ -23,8 +23,8 @@ namespace SteelFrameConnectionElements.Design
         {
             switch (shape)
             {
-                case SectionShapes.Shape_I:
-                case SectionShapes.Shape_WT:
+                case SectionShapes.I:
+                case SectionShapes.T:
                     double Smin;
                     double e1 = Dc1;
                     double e2 = Dc2;

@@ -26,7 +26,7 @@ namespace SteelFrameConnectionElements.Drawing
                 case SectionShapes.WTopChord:
                     return m_section.bfBot;
 
-                case SectionShapes.Wide_Flange:
+                case SectionShapes.I:
                     return m_section.bf;
 
                 default:
@@ -39,7 +39,7 @@ namespace SteelFrameConnectionElements.Drawing
         /// </summary>
         private bool GetDividedFlange()
         {
-            return (m_section.Shape == SectionShapes.Wide_Flange) && (m_section.k1 == m_section.tf);
+            return (m_section.Shape == SectionShapes.I) && (m_section.k1 == m_section.tf);
         }
 
         private double GetTf()
@@ -49,7 +49,7 @@ namespace SteelFrameConnectionElements.Drawing
                 case SectionShapes.WTopChord:
                     return m_section.tfBot;
 
-                case SectionShapes.Wide_Flange:
+                case SectionShapes.I:
                     return m_section.tf;
 
                 default:

@@ -73,7 +73,7 @@ namespace SteelFrameConnectionElements.Framework
             get
             {
                 // Text comes from the language report strings, not from the attribute.
-                return Description(ConnectorType);
+                return ConnectorType.Description();
             }
         }
 
@@ -81,7 +81,7 @@ namespace SteelFrameConnectionElements.Framework
         {
             get
             {
-                return Description(JointType);
+                return JointType.Description();
             }
         }
 

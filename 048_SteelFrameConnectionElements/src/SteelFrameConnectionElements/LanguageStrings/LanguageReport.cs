@@ -169,7 +169,7 @@ namespace SteelFrameConnectionElements.LanguageStrings
         {
             switch (p)
             {
-                case TrussConnectorType.Tubular:
+                case TrussConnectorType.TubularTruss:
                     return SteelFrameStrings.REPORT_DEP_00000001;
                 default:
                     return string.Empty;
@@ -187,7 +187,7 @@ namespace SteelFrameConnectionElements.LanguageStrings
             {
                 // This uses DEP 02. It is a different key from the DEP 0E that LocationDescriptors
                 // uses for its XConnection location, so the two captions can differ.
-                case TrussJointType.XConnection:
+                case TrussJointType.TubularChordBranches:
                     return SteelFrameStrings.REPORT_DEP_00000002;
                 default:
                     return string.Empty;

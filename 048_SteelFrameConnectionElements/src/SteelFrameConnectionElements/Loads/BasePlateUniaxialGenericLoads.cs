@@ -20,10 +20,10 @@ namespace SteelFrameConnectionElements.Loads
         private BasePlateBaseAnalysisGeometryInfo m_basePlateMinorAxis;
 
         private readonly EnumDictionary<BasePlateAxis, TBasePlateAnalysisResults[]> m_analysisResults =
-               new EnumDictionary<BasePlateAxis, TBasePlateAnalysisResults[]>(MissingValueOption.CreateDefault);
+               new EnumDictionary<BasePlateAxis, TBasePlateAnalysisResults[]>(MissingValueOption.ReturnDefaultValue);
 
         private readonly EnumDictionary<BasePlateAxis, RBasePlateEffectiveResults[]> m_effectiveResults =
-               new EnumDictionary<BasePlateAxis, RBasePlateEffectiveResults[]>(MissingValueOption.CreateDefault);
+               new EnumDictionary<BasePlateAxis, RBasePlateEffectiveResults[]>(MissingValueOption.ReturnDefaultValue);
 
         private readonly BasePlateAnalysisInfo m_analysisInfo;
 

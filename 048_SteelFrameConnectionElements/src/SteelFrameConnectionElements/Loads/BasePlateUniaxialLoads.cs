@@ -32,14 +32,14 @@ namespace SteelFrameConnectionElements.Loads
             }
         }
         /// <summary>
-        /// Both caches use MissingValueOption.Throw, so reading an axis before InitializeResults
+        /// Both caches use MissingValueOption.ThrowException, so reading an axis before InitializeResults
         /// has filled it raises instead of returning a default.
         /// </summary>
         readonly EnumDictionary<BasePlateAxis, TBasePlateAnalysisResults[]> m_analysisResults =
-            new EnumDictionary<BasePlateAxis, TBasePlateAnalysisResults[]>(MissingValueOption.Throw);
+            new EnumDictionary<BasePlateAxis, TBasePlateAnalysisResults[]>(MissingValueOption.ThrowException);
 
         readonly EnumDictionary<BasePlateAxis, RBasePlateEffectiveResults[]> m_effectiveResults =
-            new EnumDictionary<BasePlateAxis, RBasePlateEffectiveResults[]>(MissingValueOption.Throw);
+            new EnumDictionary<BasePlateAxis, RBasePlateEffectiveResults[]>(MissingValueOption.ThrowException);
 
         private readonly BasePlateAnalysisInfo m_analysisData;
         /// <summary>

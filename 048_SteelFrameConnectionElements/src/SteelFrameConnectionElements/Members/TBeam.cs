@@ -133,14 +133,14 @@ namespace SteelFrameConnectionElements.Members
 		/// </summary>
 		private double GetBeamSectionBfTop()
 		{
-			if(GetSection().Shape != SectionShapes.W)
+			if(GetSection().Shape != SectionShapes.I)
 				return GetSection().bf;
 			return  GetSection().bfTop;
 		}
 
 		private double GetBeamSectionBfBot()
 		{
-			if(GetSection().Shape != SectionShapes.W)
+			if(GetSection().Shape != SectionShapes.I)
 				return GetSection().bf;
 			return  GetSection().bfBot;
 		}

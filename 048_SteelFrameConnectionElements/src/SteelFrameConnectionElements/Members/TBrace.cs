@@ -1660,11 +1660,11 @@ namespace SteelFrameConnectionElements.Members {
 
                         return RSectionDimentionsInfo.CreateForT(section.Shape, section.d, section.bf, section.tw, section.tf, section.k);
                     case SectionShapes.C:
-                    case SectionShapes.MC:
+                    case SectionShapes.C:
 
                         return RSectionDimentionsInfo.CreateForC(section.Shape, section.d, section.bf, section.tw, section.tf);
                     case SectionShapes.L:
-                    case SectionShapes.WT:
+                    case SectionShapes.T:
 
                         return RSectionDimentionsInfo.CreateForL(section.Shape, section.a, section.b, section.T, section.k);
                     case SectionShapes.Rec:
@@ -1673,7 +1673,7 @@ namespace SteelFrameConnectionElements.Members {
                     case SectionShapes.Cir:
 
                         return RSectionDimentionsInfo.CreateForHSSCir(section.Shape, section.d, section.T);
-                    case SectionShapes.RBar:
+                    case SectionShapes.ROUND_BAR:
 
                         return RSectionDimentionsInfo.CreateForRoundBar(section.Shape, section.d);
                     case SectionShapes.Other:

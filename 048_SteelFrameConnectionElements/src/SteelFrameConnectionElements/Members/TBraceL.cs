@@ -250,7 +250,7 @@ namespace SteelFrameConnectionElements.Members
         }
         protected override bool GetIsDouble()
         {
-            return (SectionShape == SectionShapes.AnglesDouble);
+            return (SectionShape == SectionShapes.T2L);
         }
         /// <summary>
         /// At 0 and 180 leg a lies on the gusset and leg b stands out of plane. At 90 and 270 the

@@ -135,7 +135,7 @@ namespace SteelFrameConnectionElements.Model
       }
       // The object overload always compares with the Results method, so section and material names
       // must match as well as shape and slope.
-      return Equals(item, JointComparisonMethod.Results);
+      return Equals(item, JointComparisonMethod.Strict);
     }
 
     /// <summary>
@@ -152,7 +152,7 @@ namespace SteelFrameConnectionElements.Model
 
       // Under other comparison methods two branches with different section names can still be
       // equal if the database shapes and slope angles match.
-      if (comparisonMethod == JointComparisonMethod.Results)
+      if (comparisonMethod == JointComparisonMethod.Strict)
       {
         if (Section != other.Section)
         {
@@ -210,7 +210,7 @@ namespace SteelFrameConnectionElements.Model
           case SectionShapes.BuiltUpIWeldedLamellar:
             return (Rotation == BraceRotationAngle.Angle0 || Rotation == BraceRotationAngle.Angle180);
 
-          case SectionShapes.Angle:
+          case SectionShapes.L:
             // Angle sections accept only 0 degrees.
             return (Rotation == BraceRotationAngle.Angle0);
         }

@@ -153,7 +153,7 @@ namespace SteelFrameConnectionElements.Model
       }
       // The object overload always uses the Results method, so section and material names must
       // match.
-      return Equals(item, JointComparisonMethod.Results);
+      return Equals(item, JointComparisonMethod.Strict);
     }
 
     /// <summary>
@@ -169,7 +169,7 @@ namespace SteelFrameConnectionElements.Model
       }
 
       // Unlike Branch, the slope angle is never compared, because a chord has none.
-      if (comparisonMethod == JointComparisonMethod.Results)
+      if (comparisonMethod == JointComparisonMethod.Strict)
       {
         if (Section != other.Section)
         {

@@ -87,5 +87,17 @@ namespace SteelFrameConnectionElements.Plates
             }
             return group;
         }
+
+        /// <summary>
+        /// Weld on the outline of a section (its first border, about the section's own origin), as
+        /// for a column welded to its base plate.
+        /// </summary>
+        public static TWeldsGroup CreateWeldsGroup(xyz InsertionPoint, Weld Weld, double Size, FilletArrangeType FilletType, Section Section)
+        {
+            var group = new TWeldsGroup(InsertionPoint, Weld, Size, FilletType);
+            foreach (xyz point in Section.Border[0])
+                group.AddPoint(point);
+            return group;
+        }
     }
 }

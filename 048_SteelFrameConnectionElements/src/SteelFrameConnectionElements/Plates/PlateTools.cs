@@ -17,7 +17,7 @@ namespace SteelFrameConnectionElements.Plates {
 		public static string ToDimFractionStr(this double value) {
 			var quantity = value.FromDataType(DataType.DimLength);
 			 var fraction = quantity.Value.asSPower2Fraction();
-			 return (fraction.Contains("/") ? fraction : quantity.Value.ToSmartStringDXF());
+			 return (fraction.Contains("/") ? fraction : quantity.ToSmartStringDXF());
 		}
 
 		/// <summary>

@@ -274,7 +274,7 @@ namespace SteelFrameConnectionElements.Plates
                 case LengthUnit.Meter:
                     // In metric units the description is built in the order thickness, width,
                     // length. Any unit not handled in the switch yields an empty string.
-                    return string.Format(LanguageReport.PlateDescription, Thickness.ToSmartStringDXF(), Width.ToSmartStringDXF(), Length.ToSmartStringDXF());
+                    return string.Format(LanguageReport.PlateDescription, Thickness.ToSmartStringDXF(General.Core.DataType.Length), Width.ToSmartStringDXF(General.Core.DataType.Length), Length.ToSmartStringDXF(General.Core.DataType.Length));
                 case LengthUnit.Foot:
                 case LengthUnit.Inch:
                     // Imperial units print each dimension as a fraction, in the same thickness,
@@ -295,7 +295,7 @@ namespace SteelFrameConnectionElements.Plates
                 case LengthUnit.Meter:
                     // A circular plate lists diameter first, then thickness. This order is the
                     // reverse of the rectangular description.
-                    return string.Format(LanguageReport.CircularPlateDescription, diameter.ToSmartStringDXF(), thickness.ToSmartStringDXF());
+                    return string.Format(LanguageReport.CircularPlateDescription, diameter.ToSmartStringDXF(General.Core.DataType.Length), thickness.ToSmartStringDXF(General.Core.DataType.Length));
                 case LengthUnit.Foot:
                 case LengthUnit.Inch:
                     return string.Format(LanguageReport.CircularPlateDescription, PlateTools.ToDimFractionStr(diameter), PlateTools.ToDimFractionStr(thickness));
@@ -563,7 +563,7 @@ namespace SteelFrameConnectionElements.Plates
             if (FSpaH.IsZero()) return 10;
             // For I-shapes the section's k distance is also subtracted from the usable width,
             // keeping the bolts clear of the fillet zone.
-            double bottomFilletFactor = FSection.Shape == SectionShapes.Shape_I_ROLLED || FSection.Shape == SectionShapes.Shape_I_WELDED ? FSection.k : 0;
+            double bottomFilletFactor = FSection.Shape == SectionShapes.I || FSection.Shape == SectionShapes.I ? FSection.k : 0;
             // The usable width is divided by the spacing and rounded up, then clamped to the range
             // 1 to 10. Example: b = 200, LeH = 40, k = 30, bolt diameter 20, spacing 60 give
             // ceil(120/60) = 2.
@@ -579,7 +579,7 @@ namespace SteelFrameConnectionElements.Plates
             // Both edge distances are removed, and the result is truncated, plus one row, with a
             // minimum of 2. The small ZERO keeps an exact fit from truncating upward. Example: d =
             // 400, k = 30, LeV = 40, SpaV = 75 give trunc(260/75) + 1 = 4.
-            nRows = Math.Max(2, MathEx.Trunc((((FSection.Shape == SectionShapes.Shape_I_ROLLED || FSection.Shape == SectionShapes.Shape_I_WELDED) ? FSection.d - FSection.k*2 : L) - LeV*2) / SpaV - MathEx.ZERO) + 1);
+            nRows = Math.Max(2, MathEx.Trunc((((FSection.Shape == SectionShapes.I || FSection.Shape == SectionShapes.I) ? FSection.d - FSection.k*2 : L) - LeV*2) / SpaV - MathEx.ZERO) + 1);
             return nRows;
         }
         /// <include file='Documentation.xml' path='//Plates/TGenericPlate/Fields/nCol/*'/>        

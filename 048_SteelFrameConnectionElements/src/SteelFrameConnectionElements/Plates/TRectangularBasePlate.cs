@@ -212,7 +212,7 @@ namespace SteelFrameConnectionElements.Plates
                 // overridden depth is honoured.
                 switch(m_columnSection.Shape)
                 {
-                case SectionShapes.WBuiltUp:
+                case SectionShapes.I:
                         return new RSectionIDimensions(GetColumnDepth(), m_columnSection.tw, m_columnSection.k1,
                                                         m_columnFlangePosition == BuiltUpIFlangePosition.TopFlange ? m_columnSection.bfTop : m_columnSection.bfBot,
                                                         m_columnFlangePosition == BuiltUpIFlangePosition.TopFlange ? m_columnSection.tfTop : m_columnSection.tfBot,
@@ -220,7 +220,7 @@ namespace SteelFrameConnectionElements.Plates
                                                         m_columnFlangePosition == BuiltUpIFlangePosition.TopFlange ? m_columnSection.bfBot : m_columnSection.bfTop,
                                                         m_columnFlangePosition == BuiltUpIFlangePosition.TopFlange ? m_columnSection.tfBot : m_columnSection.tfTop,
                                                         m_columnFlangePosition == BuiltUpIFlangePosition.TopFlange ? m_columnSection.kBot : m_columnSection.kTop);
-                    case SectionShapes.Pipe:
+                    case SectionShapes.HSS_CALVALIN:
                     // For pipes, tw and bf are doubled before being passed on.
                     return new RSectionIDimensions(m_columnSection.d, (2 * m_columnSection.tw), (2 * m_columnSection.bf), m_columnSection.tf);
                     default:
@@ -267,11 +267,11 @@ namespace SteelFrameConnectionElements.Plates
                 // their own d, and every other shape passes only its Depth.
                 switch (m_columnSection.Shape)
                 {
-                    case SectionShapes.WBuiltUp:
+                    case SectionShapes.I:
                         return new RSectionDXFData(m_columnSection.bfTop, m_columnSection.bfBot, m_columnSection.tfTop, m_columnSection.tfBot, m_columnSection.tw, GetColumnDepth());
-                    case SectionShapes.Pipe:
+                    case SectionShapes.HSS_CALVALIN:
                         return new RSectionDXFData(m_columnSection.bf, m_columnSection.d, m_columnSection.tw, m_columnSection.tf, m_columnSection.Shape);
-                    case SectionShapes.SolidRound:
+                    case SectionShapes.ROUND_BAR:
                     return new RSectionDXFData(m_columnSection.bf, m_columnSection.d, m_columnSection.tw, m_columnSection.tf, m_columnSection.Shape);
                 default:
                         return new RSectionDXFData(m_columnSection.Depth, m_columnSection.Shape);

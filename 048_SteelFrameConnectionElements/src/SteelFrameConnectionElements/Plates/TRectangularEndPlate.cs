@@ -72,15 +72,15 @@ namespace SteelFrameConnectionElements.Plates {
 		}
 
 		private Double GetHaunchSection_Bf() {
-			return (m_haunchInfo.Section.Shape == SectionShapes.ChannelIBarSection) ? m_haunchInfo.Section.bfBot : m_haunchInfo.Section.bf;
+			return (m_haunchInfo.Section.Shape == SectionShapes.I) ? m_haunchInfo.Section.bfBot : m_haunchInfo.Section.bf;
 		}
 
 		private Double GetHaunchSection_Tf() {
-			return (m_haunchInfo.Section.Shape == SectionShapes.ChannelIBarSection) ? m_haunchInfo.Section.tfBot : m_haunchInfo.Section.tf;
+			return (m_haunchInfo.Section.Shape == SectionShapes.I) ? m_haunchInfo.Section.tfBot : m_haunchInfo.Section.tf;
 		}
 		
 		private Double GetHaunchSection_K() {
-			return (m_haunchInfo.Section.Shape == SectionShapes.ChannelIBarSection) ? m_haunchInfo.Section.kBot : m_haunchInfo.Section.k;
+			return (m_haunchInfo.Section.Shape == SectionShapes.I) ? m_haunchInfo.Section.kBot : m_haunchInfo.Section.k;
 		}
 
 		/// <summary>
@@ -167,7 +167,7 @@ namespace SteelFrameConnectionElements.Plates {
 
 		public Double GetHaunchSection_GetK1() {
 			// For shapes other than ChannelIBarSection, k1 is tw/2; a 10 web gives 5.
-			return (m_haunchInfo.Section.Shape == SectionShapes.ChannelIBarSection) ? m_haunchInfo.Section.k1 : m_haunchInfo.Section.tw / 2.0;
+			return (m_haunchInfo.Section.Shape == SectionShapes.I) ? m_haunchInfo.Section.k1 : m_haunchInfo.Section.tw / 2.0;
 
 		}
 

@@ -84,7 +84,7 @@ namespace SteelTrussConnectionElements.Drawing
             if (dim < GetLengthTolerance())
                 return;
 
-            m_dxf.Begin(EElement.DM);
+            m_dxf.Begin(EElement.Dim);
             try
             {
                 var q_dim = dim.FromDataType(DataType.Length);
@@ -118,9 +118,9 @@ namespace SteelTrussConnectionElements.Drawing
                 try
                 {
                     if (mirror)
-                        m_dxf.Angles(branch.AngleDeg, 180, EArrowPosition.Both);
+                        m_dxf.Angles(branch.AngleDeg, 180, EArrowPosition.InBoth);
                     else
-                        m_dxf.Angles(0, branch.AngleDeg, EArrowPosition.Both);
+                        m_dxf.Angles(0, branch.AngleDeg, EArrowPosition.InBoth);
 
                     m_dxf.Radius(deltaDimRadius);
                     m_dxf.Vertex(divisionPoint.X, divisionPoint.Y);
@@ -130,7 +130,7 @@ namespace SteelTrussConnectionElements.Drawing
                     m_dxf.End();
                 }
 
-                m_dxf.Begin(EElement.TX);
+                m_dxf.Begin(EElement.Text);
                 try
                 {
                     var midAngle = ((mirror ? 180 + branch.AngleDeg : branch.AngleDeg) / 2) * Math.PI / 180;
@@ -183,17 +183,17 @@ namespace SteelTrussConnectionElements.Drawing
             m_dxf.Begin(EElement.AR);
             try
             {
-                m_dxf.Angles(rotMin, rotMax, EArrowPosition.Default);
+                m_dxf.Angles(rotMin, rotMax, EArrowPosition.None);
                 m_dxf.Radius(rad);
                 // Two arcs facing one way and one facing the other form the S-shaped break mark at
                 // a cut tube end, centred at ±diameter/4.
                 m_dxf.Vertex(-sign * deltaCenter, diameter / 4);
 
-                m_dxf.Angles(rotMin, rotMax, EArrowPosition.Default);
+                m_dxf.Angles(rotMin, rotMax, EArrowPosition.None);
                 m_dxf.Radius(rad);
                 m_dxf.Vertex(-sign * deltaCenter, -diameter / 4);
 
-                m_dxf.Angles(rotMinInvert, rotMaxInvert, EArrowPosition.Default);
+                m_dxf.Angles(rotMinInvert, rotMaxInvert, EArrowPosition.None);
                 m_dxf.Radius(rad);
                 m_dxf.Vertex(sign * deltaCenter, -sign * diameter / 4);
             }
@@ -206,7 +206,7 @@ namespace SteelTrussConnectionElements.Drawing
             m_dxf.LineStyle(LineStyles.Dashed);
             m_dxf.LineWidth(LineWidth.Normal);
 
-            m_dxf.Begin(EElement.PL);
+            m_dxf.Begin(EElement.LineStrip);
             try
             {
                 // The first inner-wall line takes the mirror sign on X as well, so it starts on
@@ -220,7 +220,7 @@ namespace SteelTrussConnectionElements.Drawing
                 m_dxf.PopAttrib();
             }
 
-            m_dxf.Begin(EElement.PL);
+            m_dxf.Begin(EElement.LineStrip);
             try
             {
                 m_dxf.Vertex(-dx, sign * (-diameter / 2 + thicnkess));
@@ -240,7 +240,7 @@ namespace SteelTrussConnectionElements.Drawing
             var width = s * heigth / 6;
             var dimMax = s * heigth / 2;
 
-            m_dxf.Begin(EElement.PL);
+            m_dxf.Begin(EElement.LineStrip);
             try
             {
                 m_dxf.Vertex(0, 0);
@@ -263,7 +263,7 @@ namespace SteelTrussConnectionElements.Drawing
             m_dxf.LineStyle(LineStyles.Dashed);
             m_dxf.LineWidth(LineWidth.Normal);
 
-            m_dxf.Begin(EElement.PL);
+            m_dxf.Begin(EElement.LineStrip);
             try
             {
                 m_dxf.Vertex(0, dimMax - s * thickness);
@@ -297,7 +297,7 @@ namespace SteelTrussConnectionElements.Drawing
             m_dxf.LineStyle(LineStyles.Dashed);
             m_dxf.LineWidth(LineWidth.Normal);
 
-            m_dxf.Begin(EElement.PL);
+            m_dxf.Begin(EElement.LineStrip);
             try
             {
                 m_dxf.Vertex(m_minX, radius - thickness);
@@ -315,7 +315,7 @@ namespace SteelTrussConnectionElements.Drawing
             var delta = GetDeltaChord();
             SetAxesLayer(() =>
             {
-                m_dxf.Begin(EElement.PL);
+                m_dxf.Begin(EElement.LineStrip);
                 try
                 {
                     // The chord axis overruns both ends by the margin so it reads as a centre line
@@ -516,7 +516,7 @@ namespace SteelTrussConnectionElements.Drawing
                 }
             }
 
-            m_dxf.Begin(EElement.PL);
+            m_dxf.Begin(EElement.LineStrip);
             try
             {
                 // extraLength pulls the start back past the limit; zero means the line begins
@@ -567,7 +567,7 @@ namespace SteelTrussConnectionElements.Drawing
             // overlap, and nothing is drawn.
             if ((point - point2.Value).Magnitude < GetLengthTolerance()) return;
 
-            m_dxf.Begin(EElement.PL);
+            m_dxf.Begin(EElement.LineStrip);
             try
             {
                 m_dxf.Vertex(point.X, point.Y);
@@ -641,7 +641,7 @@ namespace SteelTrussConnectionElements.Drawing
 
         private void DrawCircularSection(CircularTubeSection section)
         {
-            m_dxf.Begin(EElement.CR);
+            m_dxf.Begin(EElement.Circles);
             try
             {
                 m_dxf.Radius(section.Radius);
@@ -763,7 +763,7 @@ namespace SteelTrussConnectionElements.Drawing
         {
             SetMemberPropertiesLayer(() =>
             {
-                m_dxf.Begin(EElement.TX);
+                m_dxf.Begin(EElement.Text);
                 try
                 {
                     if (text != string.Empty)
@@ -804,7 +804,7 @@ namespace SteelTrussConnectionElements.Drawing
                     meshList.Add(segment);
                 }
 
-                m_dxf.Begin(EElement.PL);
+                m_dxf.Begin(EElement.LineStrip);
                 try
                 {
                     foreach (var item in meshList)
@@ -1102,7 +1102,7 @@ namespace SteelTrussConnectionElements.Drawing
                 if (flip)
                     m_dxf.FlipVertical();
 
-                m_dxf.Begin(EElement.PL);
+                m_dxf.Begin(EElement.LineStrip);
                 try
                 {
                     // Integer division drops an unpaired last value, so an odd count leaves the
@@ -1126,7 +1126,7 @@ namespace SteelTrussConnectionElements.Drawing
                 m_dxf.PushAttrib();
                 m_dxf.LineStyle(LineStyles.Dashed);
                 m_dxf.LineWidth(LineWidth.Normal);
-                m_dxf.Begin(EElement.PL);
+                m_dxf.Begin(EElement.LineStrip);
                 try
                 {
                     for (var i = 0; i < joinsSegments.Count / 2 - 1; i++)
@@ -1199,7 +1199,7 @@ namespace SteelTrussConnectionElements.Drawing
                 if (arrowOnly)
                     return;
 
-                m_dxf.Begin(EElement.CR);
+                m_dxf.Begin(EElement.Circles);
                 try
                 {
                     m_dxf.Radius(ExtraFactor * deltaPoint);
@@ -1210,7 +1210,7 @@ namespace SteelTrussConnectionElements.Drawing
                     m_dxf.End();
                 }
 
-                m_dxf.Begin(EElement.PL);
+                m_dxf.Begin(EElement.LineStrip);
                 try
                 {
                     m_dxf.Vertex(minX, desY);
@@ -1241,7 +1241,7 @@ namespace SteelTrussConnectionElements.Drawing
                 }
 
                 m_dxf.TextAlignment(HorizontalTextAlignment.Right, VerticalTextAlignment.Middle);
-                m_dxf.Begin(EElement.TX);
+                m_dxf.Begin(EElement.Text);
                 try
                 {
                     // Sizes print either as unit lengths or as fractions, set once in the

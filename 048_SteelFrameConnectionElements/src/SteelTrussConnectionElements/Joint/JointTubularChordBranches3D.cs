@@ -8,6 +8,7 @@ namespace SteelTrussConnectionElements.Joint
     using ConnectionDesignFramework.Model;
     using SteelTrussConnectionElements.Drawing;    
     using SteelFrameConnectionElements.Drawing._3D;
+    using Id3d = SteelTrussConnectionElements.Drawing.Id3d;
 
     /// <summary>
     /// Builds the 3D view of a tubular chord with up to three branches on each side. There are top
@@ -279,7 +280,7 @@ namespace SteelTrussConnectionElements.Joint
                         joint = new RectangularChordJoint(m_chordData.Section.a, m_chordData.Section.b, m_chordData.Section.T, overlapped, m_chordData.Description) { CoverPlateThickness = coverPlatethickness };
                     }
                     break;
-                case SectionShapes.RoundTube:                    
+                case SectionShapes.HSS_CALVALIN:                    
                     joint = new CircularChordJoint(m_chordData.Section.d, m_chordData.Section.T, overlapped, m_chordData.Description);
                     break;
                 default:

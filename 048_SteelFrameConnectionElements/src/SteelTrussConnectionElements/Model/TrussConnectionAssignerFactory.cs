@@ -60,7 +60,7 @@ namespace SteelTrussConnectionElements.Model
             {
                 if (AreTemplatesOfTypes(new[]
                 {
-                    TrussConnectorType.Tubular
+                    TrussConnectorType.TubularTruss
                 }))
                     return true;
 
@@ -155,7 +155,7 @@ namespace SteelTrussConnectionElements.Model
         {
             return CreateAssignerByConnectorTypes(new[]
             {
-                TrussConnectorType.Tubular
+                TrussConnectorType.TubularTruss
             });
         }
 

@@ -3,6 +3,8 @@ using SteelFrameConnectionElements.Drawing._3D;
 using ConnectionDesignFramework.Model;
 
 using SteelTrussConnectionElements.Drawing;
+using Id3d = SteelTrussConnectionElements.Drawing.Id3d;
+using d3d = SteelTrussConnectionElements.Drawing.d3d;
 using SteelTrussConnectionElements.Joint;
 
 namespace SteelTrussConnectionElements.Model

@@ -160,8 +160,8 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
                         boltgeom = new TAnchorBoltGeometry(Anchor.Diameter, AnchorSeparation,
                             LockNutProvided, HeadType);
                         break;
-                    case AnchorTypes.J:
-                    case AnchorTypes.L:
+                    case AnchorTypes.HookedJ:
+                    case AnchorTypes.HookedL:
                         boltgeom = new TAnchorHookedBoltGeometry(Anchor.Diameter, AnchorSeparation,
                             LockNutProvided);
                         break;
@@ -199,8 +199,8 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
                 {
                     case AnchorTypes.Headed:
                         return BoltConstants.GetHeadThickness(this.m_anchor.Value.Diameter);
-                    case AnchorTypes.J:
-                    case AnchorTypes.L:
+                    case AnchorTypes.HookedJ:
+                    case AnchorTypes.HookedL:
                         return this.m_anchor.Value.Diameter;
                 }
                 return this.m_anchor.Value.Diameter;

@@ -673,9 +673,9 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
                         {
                           return GetSectionI2CWelds();
                         }
-                    case SectionShapes.HSSRectangular:
+                    case SectionShapes.HSS_RECT:
                         return GetSectionHSSRectWelds();
-                    case SectionShapes.HSSCircular:
+                    case SectionShapes.HSS_CALVALIN:
                         return GetSectionHSSCalvalinWelds();
                     case SectionShapes.C:
                         return GetSectionCWelds();

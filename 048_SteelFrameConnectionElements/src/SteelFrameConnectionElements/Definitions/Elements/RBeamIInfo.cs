@@ -361,7 +361,7 @@ public struct RBeamIInfo
       m_hasConnectionPlate = false;
 
       m_supportType = MemberSectionType.Prismatic;
-      m_shape = SectionShapes.IShape;
+      m_shape = SectionShapes.I;
       m_section = null;
       m_slopeAngleInterior = 0;
       m_initialDepth = 0;
@@ -505,7 +505,7 @@ public struct RBeamIInfo
         return m_section.Border;
       }
 
-      if (m_section.Shape != SectionShapes.IShape) {
+      if (m_section.Shape != SectionShapes.I) {
         throw new ArgumentException("Section shape not implemented");
       } else {
         return this.GetBorderI();
@@ -514,7 +514,7 @@ public struct RBeamIInfo
 
     private bool IsHSS()
     {
-      ArrayList hssSections = new ArrayList(new object[] { SectionShapes.SquareHss, SectionShapes.RectangularHss });
+      ArrayList hssSections = new ArrayList(new object[] { SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN });
       return hssSections.Contains(m_shape);
     }
 
@@ -530,8 +530,8 @@ public struct RBeamIInfo
     private double GetConnectedThickness()
     {
       switch (m_shape) {
-        case SectionShapes.SquareHss:
-        case SectionShapes.RectangularHss:
+        case SectionShapes.HSS_RECT:
+        case SectionShapes.HSS_CALVALIN:
           return m_section.T;
 
         default:
@@ -554,7 +554,7 @@ public struct RBeamIInfo
       }
 
       switch (m_shape) {
-        case SectionShapes.IShape:
+        case SectionShapes.I:
           switch (m_position) {
             case JointType.BeamToColumnWeb:
               return GetSectionDepth();
@@ -568,7 +568,7 @@ public struct RBeamIInfo
               return 0;
           }
 
-        case SectionShapes.SquareHss:
+        case SectionShapes.HSS_RECT:
           switch (m_position) {
             case JointType.BeamToColumnWeb:
               return m_section.a;
@@ -578,10 +578,10 @@ public struct RBeamIInfo
               return 0;
           }
 
-        case SectionShapes.ChannelShape:
+        case SectionShapes.C:
           return m_section.bf;
 
-        case SectionShapes.RectangularHss:
+        case SectionShapes.HSS_CALVALIN:
           return m_section.d;
 
         default:
@@ -600,9 +600,9 @@ public struct RBeamIInfo
     private double GetConnectedDepth()
     {
       switch (m_shape) {
-        case SectionShapes.IShape:
+        case SectionShapes.I:
           switch (m_position) {
-            case JointType.BeamToGirderWeb:
+            case JointType.BeamToGirder:
             case JointType.BeamToColumnWeb:
               return GetSectionIConnectedWidth();
             case JointType.BeamToColumnFlange:
@@ -611,9 +611,9 @@ public struct RBeamIInfo
               return 0;
           }
 
-        case SectionShapes.SquareHss:
+        case SectionShapes.HSS_RECT:
           switch (m_position) {
-            case JointType.BeamToGirderWeb:
+            case JointType.BeamToGirder:
             case JointType.BeamToColumnWeb:
               return m_section.b;
             case JointType.BeamToColumnFlange:
@@ -622,7 +622,7 @@ public struct RBeamIInfo
               return 0;
           }
 
-        case SectionShapes.RectangularHss:
+        case SectionShapes.HSS_CALVALIN:
           return m_section.d;
 
         default:
@@ -667,8 +667,8 @@ public struct RBeamIInfo
     private double GetSectionT()
     {
       switch (m_shape) {
-        case SectionShapes.ChannelShape:
-        case SectionShapes.WideFlange:
+        case SectionShapes.C:
+        case SectionShapes.I2C:
           return m_section.d - 2 * m_section.k;
       }
 
@@ -681,8 +681,8 @@ public struct RBeamIInfo
     /// </summary>
     private double GetSectionIConnectedWidth()
     {
-      if (!IsTapered() && this.SectionShape == SectionShapes.WideFlange) {
-        return m_section.bf * (this.SectionShape == SectionShapes.IShape ? 1 : 2);
+      if (!IsTapered() && this.SectionShape == SectionShapes.I2C) {
+        return m_section.bf * (this.SectionShape == SectionShapes.I ? 1 : 2);
       }
 
       if (m_flangePosition == BuiltUpIFlangePosition.TopFlange) {
@@ -723,7 +723,7 @@ public struct RBeamIInfo
         return this.ConnectionPlateThickness;
       }
 
-      if (IsTapered() || m_section.Shape == SectionShapes.IShape) {
+      if (IsTapered() || m_section.Shape == SectionShapes.I) {
         if (m_flangePosition == BuiltUpIFlangePosition.TopFlange) {
           return m_section.kTop;
         } else {

@@ -66,7 +66,7 @@ namespace SteelFrameConnectionElements.Drawing.BoltedPlate
 
             m_dxf.LineStyle(LineStyles.DashDot);
 
-            m_dxf.Begin(EElement.DXFE_LINES);
+            m_dxf.Begin(EElement.Lines);
 
             // The centre line overshoots the bolt by 2 diameters on the left and 1 on the right.
             m_dxf.Vertex(-(BoltLength / 2 + Diameter * 2), 0);
@@ -87,7 +87,7 @@ namespace SteelFrameConnectionElements.Drawing.BoltedPlate
 
             m_dxf.LineStyle(LineStyles.DashDot);
 
-            m_dxf.Begin(EElement.DXFE_LINES);
+            m_dxf.Begin(EElement.Lines);
 
             m_dxf.Vertex(-Diameter, 0);
 
@@ -104,7 +104,7 @@ namespace SteelFrameConnectionElements.Drawing.BoltedPlate
 
         private void DrawSolidCircle(double Diameter)
         {
-            m_dxf.Begin(EElement.DXFE_CIRCLE);
+            m_dxf.Begin(EElement.Circles);
 
             m_dxf.Radius(Diameter / 2);
 
@@ -175,7 +175,7 @@ namespace SteelFrameConnectionElements.Drawing.BoltedPlate
             // one.
             m_dxf.Rotate(90);
 
-            m_dxf.Begin(EElement.DXFE_POLYLINE_CLOSED);
+            m_dxf.Begin(EElement.LineLoop);
 
             for (int i = 0; i <= points.GetUpperBound(0); i++)
             {

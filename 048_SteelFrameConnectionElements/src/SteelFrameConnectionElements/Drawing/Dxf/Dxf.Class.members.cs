@@ -287,12 +287,12 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             this.Translate(FlattenedLength, 0d);
 
             // Each polygon has two vertices, so it is a single taper edge.
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(0, -FlattenedWidth / 2d);
             this.Vertex(FlatteningLength, -Diameter / 2);
             this.End();
 
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(0, FlattenedWidth / 2d);
             this.Vertex(FlatteningLength, Diameter / 2);
             this.End();
@@ -304,12 +304,12 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             // Inner wall edges of the taper are dashed.
             this.LineStyle(LineStyles.Dashed);
 
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(0, -FlattenedWidth / 2d + Thickness);
             this.Vertex(FlatteningLength, -Diameter / 2 + Thickness);
             this.End();
 
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(0, FlattenedWidth / 2d - Thickness);
             this.Vertex(FlatteningLength, Diameter / 2 - Thickness);
             this.End();

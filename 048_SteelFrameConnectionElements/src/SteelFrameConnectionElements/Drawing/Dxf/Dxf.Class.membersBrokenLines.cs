@@ -13,7 +13,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             this.PushMatrix();
 
             this.Translate(Xini, Yini);
-            this.Begin(EElement.enumPolyLine);
+            this.Begin(EElement.LineStrip);
             // The attribute push sits inside the element, so the break colour is set between Begin
             // and End.
             this.PushAttrib();

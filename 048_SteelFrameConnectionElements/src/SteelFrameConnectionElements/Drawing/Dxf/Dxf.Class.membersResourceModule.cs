@@ -16,13 +16,13 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             switch (WebCoordinates.Length)
             {
                 case 3:
-                    this.Begin(EElement.enumPolygon);
+                    this.Begin(EElement.LineLoop);
                     this.Vertex(WebCoordinates[0].x, WebCoordinates[0].y);
                     this.Vertex(WebCoordinates[1].x, WebCoordinates[1].y);
                     this.Vertex(WebCoordinates[2].x, WebCoordinates[2].y);
                     this.End();
 
-                    this.Begin(EElement.enumPolygon);
+                    this.Begin(EElement.LineLoop);
                     this.Vertex(0, WebCoordinates[0].y);
                     this.Vertex(WebCoordinates[2].x, WebCoordinates[2].y);
                     // Vertical flange thickness is Tf/cos of the slope so the thickness across the
@@ -35,14 +35,14 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
                     break;
                 case 4:
-                    this.Begin(EElement.enumPolygon);
+                    this.Begin(EElement.LineLoop);
                     this.Vertex(WebCoordinates[0].x, WebCoordinates[0].y);
                     this.Vertex(WebCoordinates[1].x, WebCoordinates[1].y);
                     this.Vertex(WebCoordinates[2].x, WebCoordinates[2].y);
                     this.Vertex(WebCoordinates[3].x, WebCoordinates[3].y);
                     this.End();
 
-                    this.Begin(EElement.enumPolygon);
+                    this.Begin(EElement.LineLoop);
                     this.Vertex(0, WebCoordinates[0].y);
                     this.Vertex(WebCoordinates[3].x, WebCoordinates[3].y);
                     this.Vertex(WebCoordinates[3].x, WebCoordinates[3].y + TopTf / Math.Cos(MathEx.DegToRad(TopSlopeAngle)));
@@ -60,7 +60,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         /// </summary>
         private void dxfTaperedISectionLateral_DrawBottomFlange(xyz[] WebCoordinates, double BotTf, double BotSlopeAngle)
         {
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(0, WebCoordinates[1].y);
             this.Vertex(0, WebCoordinates[1].y - BotTf / Math.Cos(MathEx.DegToRad(BotSlopeAngle)));
             this.Vertex(WebCoordinates[2].x, WebCoordinates[2].y - BotTf / Math.Cos(MathEx.DegToRad(BotSlopeAngle)));

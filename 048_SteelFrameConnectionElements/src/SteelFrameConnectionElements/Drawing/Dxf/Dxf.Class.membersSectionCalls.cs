@@ -13,7 +13,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         /// </summary>
         public void dxfSectionT(double Depth, double Bf, double Tf, double Tw, bool DividedFlange)
         {
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(Tw / 2, 0);
             this.Vertex(Tw / 2, Depth - Tf);
             this.Vertex(Bf / 2, Depth - Tf);
@@ -26,7 +26,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
             if (DividedFlange)
             {
-                this.Begin(EElement.enumLines);
+                this.Begin(EElement.Lines);
                 this.Vertex(Tw / 2, Depth - Tf);
                 this.Vertex(-Tw / 2, Depth - Tf);
                 this.End();
@@ -54,12 +54,12 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
                 this.PushAttrib();
                 if (LittleFlangeDashed) this.LineStyle(LineStyles.Dashed);
 
-                this.Begin(EElement.enumPolyLine);
+                this.Begin(EElement.LineStrip);
                 this.Vertex(0, dxfTaperedISectionFrontal_GetMinxWidth(BfTop, BfBot) / 2);
                 this.Vertex(Length, dxfTaperedISectionFrontal_GetMinxWidth(BfTop, BfBot) / 2);
                 this.End();
 
-                this.Begin(EElement.enumPolyLine);
+                this.Begin(EElement.LineStrip);
                 this.Vertex(0, -dxfTaperedISectionFrontal_GetMinxWidth(BfTop, BfBot) / 2);
                 this.Vertex(Length, -dxfTaperedISectionFrontal_GetMinxWidth(BfTop, BfBot) / 2);
                 this.End();
@@ -103,7 +103,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
         private void dxfSectionBuiltUpI_DrawFlange(double Depth, double Tf, double Bf)
         {
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(-Bf / 2, Depth / 2 - Tf);
             this.Vertex(-Bf / 2, Depth / 2);
             this.Vertex(Bf / 2, Depth / 2);
@@ -113,12 +113,12 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
         private void dxfSectionBuiltUpI_DrawWeb(double Depth, double TfTop, double TfBot, double Tw)
         {
-            this.Begin(EElement.enumPolyLine);
+            this.Begin(EElement.LineStrip);
             this.Vertex(-Tw / 2, Depth / 2 - TfTop);
             this.Vertex(-Tw / 2, -Depth / 2 + TfBot);
             this.End();
 
-            this.Begin(EElement.enumPolyLine);
+            this.Begin(EElement.LineStrip);
             this.Vertex(Tw / 2, Depth / 2 - TfTop);
             this.Vertex(Tw / 2, -Depth / 2 + TfBot);
             this.End();
@@ -138,7 +138,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
         private void dxfSectionI_DrawHeadTop(double Depth, double BfTop, double TfTop, double Tw, double k1)
         {
-            this.Begin(EElement.enumPolyLine);
+            this.Begin(EElement.LineStrip);
             this.Vertex(-Tw / 2 - k1, Depth / 2 - TfTop);
             this.Vertex(-BfTop / 2, Depth / 2 - TfTop);
             this.Vertex(-BfTop / 2, Depth / 2);
@@ -193,23 +193,23 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             if (k1 < MathEx.ZERO) return;
 
             // Each arc has its angles and radius set before its centre vertex.
-            this.Begin(EElement.enumArcs);
+            this.Begin(EElement.Arcs);
 
-            this.Angles(270, 360, EArrowPosition.enumNone);
+            this.Angles(270, 360, EArrowPosition.None);
             mDrawingDxf.Radius(k1);
             this.Vertex(-Tw / 2 - k1, -Depth / 2 + KBot);
 
-            this.Angles(180, 270, EArrowPosition.enumNone);
+            this.Angles(180, 270, EArrowPosition.None);
             mDrawingDxf.Radius(k1);
             this.Vertex(Tw / 2 + k1, -Depth / 2 + KBot);
 
             if (WithHeadTop)
             {
-                this.Angles(0, 90, EArrowPosition.enumNone);
+                this.Angles(0, 90, EArrowPosition.None);
                 mDrawingDxf.Radius(k1);
                 this.Vertex(-Tw / 2 - k1, Depth / 2 - KTop);
 
-                this.Angles(90, 180, EArrowPosition.enumNone);
+                this.Angles(90, 180, EArrowPosition.None);
                 mDrawingDxf.Radius(k1);
                 this.Vertex(Tw / 2 + k1, Depth / 2 - KTop);
             }
@@ -231,7 +231,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
         private void dxfSectionC_CHalfShapeTop(double Depth, double Bf, double Tf, double Tw, double k)
         {
-            this.Begin(EElement.enumPolyLine);
+            this.Begin(EElement.LineStrip);
             this.Vertex(0, 0);
             this.Vertex(0, Depth / 2);
             this.Vertex(-Bf, Depth / 2);
@@ -239,7 +239,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             this.Vertex(-Tw - k, Depth / 2 - Tf);
             this.End();
 
-            this.Begin(EElement.enumLines);
+            this.Begin(EElement.Lines);
             this.Vertex(-Tw, Depth / 2 - Tf - k);
             this.Vertex(-Tw, 0);
             this.End();
@@ -247,8 +247,8 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
         private void dxfSectionC_CornerFillet(double Depth, double Tf, double Tw, double k)
         {
-            this.Begin(EElement.enumArcs);
-            this.Angles(0, 90, EArrowPosition.enumNone);
+            this.Begin(EElement.Arcs);
+            this.Angles(0, 90, EArrowPosition.None);
             mDrawingDxf.Radius(k);
             this.Vertex(-k - Tw, Depth / 2 - k - Tf);
             this.End();
@@ -280,7 +280,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             k1 = k * (1 - a);
             dx = (k - Thickness) * a;
 
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(dxfSectionHSS_MiddleB(Width) - k, dxfSectionHSS_MiddleH(Height));
             this.Vertex(dxfSectionHSS_MiddleB(Width) - k1, dxfSectionHSS_MiddleH(Height) - k1);
             this.Vertex(dxfSectionHSS_MiddleB(Width), dxfSectionHSS_MiddleH(Height) - k);
@@ -334,7 +334,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public void dxfHssRound(double Diameter, double Thickness)
         {
             // Two circles of the same element: outer and inner wall.
-            this.Begin(EElement.enumCircles);
+            this.Begin(EElement.Circles);
             mDrawingDxf.Radius(Diameter / 2);
             this.Vertex(0, 0);
 
@@ -348,24 +348,24 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         /// </summary>
         public void dxfCurvedPlate(double Diameter, double Thickness, double Angle)
         {
-            this.Begin(EElement.enumArcs);
-            this.Angles(-Angle / 2, Angle / 2, EArrowPosition.enumNone);
+            this.Begin(EElement.Arcs);
+            this.Angles(-Angle / 2, Angle / 2, EArrowPosition.None);
             mDrawingDxf.Radius(Diameter / 2);
             this.Vertex(0, 0);
             this.End();
 
-            this.Begin(EElement.enumArcs);
-            this.Angles(-Angle / 2, Angle / 2, EArrowPosition.enumNone);
+            this.Begin(EElement.Arcs);
+            this.Angles(-Angle / 2, Angle / 2, EArrowPosition.None);
             mDrawingDxf.Radius(Diameter / 2 + Thickness);
             this.Vertex(0, 0);
             this.End();
 
-            this.Begin(EElement.enumLines);
+            this.Begin(EElement.Lines);
             this.Vertex(Diameter / 2 * Math.Cos(MathEx.DegToRad(Angle / 2)), Diameter / 2 * Math.Sin(MathEx.DegToRad(Angle / 2)));
             this.Vertex((Diameter / 2 + Thickness) * Math.Cos(MathEx.DegToRad(Angle / 2)), (Diameter / 2 + Thickness) * Math.Sin(MathEx.DegToRad(Angle / 2)));
             this.End();
 
-            this.Begin(EElement.enumLines);
+            this.Begin(EElement.Lines);
             this.Vertex(Diameter / 2 * Math.Cos(MathEx.DegToRad(Angle / 2)), -(Diameter / 2) * Math.Sin(MathEx.DegToRad(Angle / 2)));
             this.Vertex((Diameter / 2 + Thickness) * Math.Cos(MathEx.DegToRad(Angle / 2)), -(Diameter / 2 + Thickness) * Math.Sin(MathEx.DegToRad(Angle / 2)));
             this.End();
@@ -373,7 +373,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
         public void DrawingToolsCircle(double Diameter)
         {
-            this.Begin(EElement.enumCircles);
+            this.Begin(EElement.Circles);
             mDrawingDxf.Radius(Diameter / 2);
             this.Vertex(0, 0);
             this.End();

@@ -417,7 +417,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
             if (!RightSide) FlipHorizontal();
 
-            Begin(EElement.enumPolyLine);
+            Begin(EElement.LineStrip);
             Vertex(-GetWeldSymbolSize() / 2, -GetWeldSymbolSize());
             Vertex(-GetWeldSymbolSize() / 2, 0);
             Vertex(GetWeldSymbolSize() / 2, -GetWeldSymbolSize());
@@ -434,7 +434,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             // Flag mirrored for the right side, the opposite of the weld symbol.
             if (RightSide) FlipHorizontal();
 
-            Begin(EElement.enumFilledPolygon);
+            Begin(EElement.Solid);
             Vertex(0, GetWeldSymbolSize()/ 2);
             Vertex(0, GetWeldSymbolSize());
             Vertex(-GetWeldSymbolSize()/ 2, GetWeldSymbolSize()* 0.75);
@@ -450,7 +450,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
             if (!RightSide) FlipHorizontal();
             
-            Begin(EElement.enumPolyLine);
+            Begin(EElement.LineStrip);
             Vertex(-GetWeldSymbolSize() / 2, -GetWeldSymbolSize());
             Vertex(-GetWeldSymbolSize() / 2, 0);
             Vertex(GetWeldSymbolSize() / 2, -GetWeldSymbolSize());
@@ -515,7 +515,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
                 this.Translate(StartPoint.x, StartPoint.y);
 
                 // The label is placed before the flip so the text is not mirrored.
-                Begin(EElement.enumVariable);
+                Begin(EElement.Text);
                 TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
                 if (OnDxfVariable != null) OnDxfVariable(Location, VarName, String.Empty, null);
                 End();

@@ -15,15 +15,15 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         {
             this.PushAttrib();
             this.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
-            mDrawingDxf.FontName(EFontFamily.enumBigTypeCalibri);
+            mDrawingDxf.FontName(EFontFamily.Calibri);
             this.FontSize(dxfConnectionConstants.dxfGetFontSizeTitle());
-            this.FontDecoration(EFontDecoration.enumNormal);
-            this.FontWeights(global::General.Core.Drawing.FontWeights.Thick);
+            this.FontDecoration(EFontDecoration.None);
+            this.FontWeights(global::General.Core.Drawing.FontWeights.Bold);
             this.GroupLayer(LanguageDXF.DxfLayerLabels);
             this.Layer(LanguageDXF.DxfLayerTitles);
 
             this.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Bottom);
-            this.Begin(EElement.enumVariable);
+            this.Begin(EElement.Text);
             this.Text(Title);
             this.Vertex(0, 0);
             this.End();
@@ -37,13 +37,13 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         {
             this.PushAttrib();
             this.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
-            mDrawingDxf.FontName(EFontFamily.enumBigTypeCalibri);
+            mDrawingDxf.FontName(EFontFamily.Calibri);
             this.FontSize(dxfConnectionConstants.dxfGetFontSizeTitle());
-            this.FontWeights(global::General.Core.Drawing.FontWeights.Thick);
+            this.FontWeights(global::General.Core.Drawing.FontWeights.Bold);
             this.GroupLayer(LanguageDXF.DxfLayerLabels);
             this.Layer(LanguageDXF.DxfLayerTitles);
 
-            this.Begin(EElement.enumVariable);
+            this.Begin(EElement.Text);
             this.Text(Title);
             this.Vertex(0, 0);
             this.End();
@@ -58,7 +58,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             this.PushMatrix();
             this.Translate(X, Y);
 
-            this.Begin(EElement.enumLines);
+            this.Begin(EElement.Lines);
             this.Vertex(0, 0);
             this.Vertex(Length, 0);
             this.End();
@@ -107,7 +107,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
             this.Translate(-Width / 2, Height / 2);
 
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(0, 0);
             this.Vertex(0, -Height);
             this.Vertex(Width, -Height);
@@ -141,7 +141,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             // large.
             double offset = BeamTw / 2 * ((1 / CosA) - 1);
 
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(Tp, (Tp + R) * (SinA + 1) * TanA + (Tp + R) * CosA + offset);
             this.Vertex((Tp + R) + (SinA * R), (Tp + R) * (SinA + 1) * TanA + Tp * CosA + offset);
             this.Vertex((WBeam * CosA) - (Tp * SinA), WBeam * SinA + Tp * CosA + offset);
@@ -159,7 +159,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
             this.Translate(0, Heigth / 2d);
 
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(0, 0);
             this.Vertex(Width, 0);
             this.Vertex(Width, -ShortHeigth);
@@ -177,7 +177,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             double TanA = SinA / CosA;
             double offset = BeamTw / 2 * ((1 / CosA) - 1);
 
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex((Tp + R) * (1 - SinA), offset + (Tp + R) * (1 - SinA) * TanA - BeamTw / CosA);
             this.Vertex(WBeam * CosA, -BeamTw - offset + WBeam * SinA);
             this.Vertex(WBeam * CosA + (Tp * SinA), -BeamTw - offset + WBeam * SinA - (Tp * CosA));
@@ -202,7 +202,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             TanA = SinA / CosA;
             CosB = Math.Cos((SlopeAngle * Math.PI / 180));
 
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(0, Y1 / 2);
             this.Vertex(X1, Y1 / 2);
             this.Vertex(X1 + (X2 * CosA * CosB) - (Y2 * SinA / 2), X1 * TanA + X2 * SinA + (Y2 * CosA / 2));
@@ -220,7 +220,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         /// </summary>
         public void dxfFlangePlateHSS(double X1, double X2, double X3, double Y1, double Y2, double Y3)
         {
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(0, Y1 / 2);
             this.Vertex(-X1, Y1 / 2);
             this.Vertex(-X1, Y1 / 2 + Y2);
@@ -243,7 +243,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
             this.Translate(0, -LongSide / 2);
 
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(0, 0);
             this.Vertex(L, dxfTrapecio_GetDistLongToShortSide(LongSide, ShortSide));
             this.Vertex(L, LongSide - dxfTrapecio_GetDistLongToShortSide(LongSide, ShortSide));
@@ -342,18 +342,18 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         /// </summary>
         public void dxfHorizontalCircularBrokenLine(double Diameter)
         {
-            this.Begin(EElement.enumEllipticArcs);
+            this.Begin(EElement.Arcs);
 
             mDrawingDxf.Radius(Diameter * 0.25, Diameter * 0.08);
-            this.Angles(0, 180, EArrowPosition.enumDefault);
+            this.Angles(0, 180, EArrowPosition.None);
             this.Vertex(-(Diameter * 0.25), 0);
 
             mDrawingDxf.Radius(Diameter * 0.25, Diameter * 0.08);
-            this.Angles(180, 360, EArrowPosition.enumDefault);
+            this.Angles(180, 360, EArrowPosition.None);
             this.Vertex((Diameter * 0.25), 0);
 
             mDrawingDxf.Radius(Diameter * 0.25, Diameter * 0.08 * 0.6);
-            this.Angles(0, 180, EArrowPosition.enumDefault);
+            this.Angles(0, 180, EArrowPosition.None);
             this.Vertex((Diameter * 0.25), 0);
 
             this.End();
@@ -364,22 +364,22 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         /// </summary>
         public void dxfVerticalCircularBrokenLine(double Diameter)
         {
-            this.Begin(EElement.enumEllipticArcs);
+            this.Begin(EElement.Arcs);
 
             mDrawingDxf.Radius((Diameter * 0.08), (Diameter * 0.25));
-            this.Angles(0, 90, EArrowPosition.enumDefault);
+            this.Angles(0, 90, EArrowPosition.None);
             this.Vertex(0, (Diameter * 0.25));
 
             mDrawingDxf.Radius(Diameter * 0.08, (Diameter * 0.25));
-            this.Angles(270, 360, EArrowPosition.enumDefault);
+            this.Angles(270, 360, EArrowPosition.None);
             this.Vertex(0, (Diameter * 0.25));
 
             mDrawingDxf.Radius(Diameter * 0.08 * 0.6, (Diameter * 0.25));
-            this.Angles(0, 270, EArrowPosition.enumDefault);
+            this.Angles(0, 270, EArrowPosition.None);
             this.Vertex(0, -(Diameter * 0.25));
 
             mDrawingDxf.Radius(Diameter * 0.08 * 0.6, (Diameter * 0.25));
-            this.Angles(270, 360, EArrowPosition.enumDefault);
+            this.Angles(270, 360, EArrowPosition.None);
             this.Vertex(0, -(Diameter * 0.25));
 
             this.End();

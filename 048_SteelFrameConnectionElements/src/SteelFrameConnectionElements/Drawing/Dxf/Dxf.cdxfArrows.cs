@@ -62,7 +62,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 		/// </summary>
 		public void cdxfLeader(xyz[] Points)
 		{
-			this.Begin(EElement.enumLeader);
+			this.Begin(EElement.Arrow);
 			// GetUpperBound(0) is Length - 1; an empty array gives -1 and the loop draws no
 			// vertex.
 			for (int item = Points.GetUpperBound(0); item >= 0; item--)
@@ -95,7 +95,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 			this.PushAll();
 			this.Translate(X, Y);
 			if (IsDashed) this.LineStyle(LineStyles.Dashed);
-			this.Begin(EElement.enumLines);
+			this.Begin(EElement.Lines);
 			this.Vertex(0d, 0d);
 			this.Vertex(Length, 0d);
 			this.End();
@@ -123,15 +123,15 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 			// inches in drawing units.
 			xyz MarkerCenter = MathXYZ.LinearInterpolation(P2, P1, -PLACE_MARKER_DIAMETER * GlobalUnitSystem.Length.In / 2d);
 
-			this.Begin(EElement.enumCircles);
+			this.Begin(EElement.Circles);
 			mDrawingDxf.Radius(PLACE_MARKER_DIAMETER * GlobalUnitSystem.Length.In / 2d);
 			this.Vertex(MarkerCenter.x, MarkerCenter.y);
 			this.End();
 
 			// The caption is a variable element at the circle centre, centred both ways.
-			this.Begin(EElement.enumVariable);
+			this.Begin(EElement.Text);
 			this.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
-			this.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Center);
+			this.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Middle);
 			this.Text(Caption);
 			this.Vertex(MarkerCenter.x, MarkerCenter.y);
 			this.End();
@@ -146,7 +146,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 		{
 			this.PushAttrib();
 			this.Color(dxfConnectionConstants.DXF_COLOR_WELD);
-			this.Begin(EElement.enumFilledPolygon);
+			this.Begin(EElement.Solid);
 			this.Vertex(-Length / 2d, -Size / 2d);
 			this.Vertex(Length / 2d, -Size / 2d);
 			this.Vertex(Length / 2d, Size / 2d);
@@ -169,7 +169,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 			this.Layer(LanguageDXF.DxfLayerPlaceMarkers);
 			this.Color(dxfConnectionConstants.DXF_COLOR_DIMS);
 
-			this.Begin(EElement.enumLines);
+			this.Begin(EElement.Lines);
 			this.Vertex(0d, 0d);
 			this.Vertex(Length, 0d);
 			this.End();
@@ -185,7 +185,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 			// a HatchHeight of zero makes the step zero.
 			for (int item = 0; item < Math.Truncate(Math.Abs(Length) / HatchStep); item++)
 			{
-				this.Begin(EElement.enumLines);
+				this.Begin(EElement.Lines);
 				this.Vertex(0d, 0d);
 				this.Vertex(HatchStep, -HatchHeight);
 				this.End();

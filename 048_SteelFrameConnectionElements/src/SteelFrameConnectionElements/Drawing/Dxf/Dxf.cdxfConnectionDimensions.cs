@@ -127,7 +127,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             Color(dxfConnectionConstants.DXF_COLOR_DIMS);
             LineWidth(global::General.Core.Drawing.LineWidth.Normal);
             DimSize((Invert ? 1d : -1d) * .2d * rDimSize);
-            DimStyle(EDimStyles.enumNormalDimension);
+            DimStyle(EDimStyles.TextNormal);
 
             for (i = 0; i < VertexPoints.Length; i++)
             {
@@ -139,7 +139,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
                 // nearby locations can overlap when a polygon has many edges.
                 CommandId(Location + 300 + i);
 
-                Begin(EElement.enumDimension);
+                Begin(EElement.Dim);
                 this.Vertex(VertexPoints[i].x, VertexPoints[i].y);
                 this.Vertex(VertexPoints[i2].x, VertexPoints[i2].y);
                 End();

@@ -15,7 +15,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         {
             this.PushMatrix();
             this.Translate(-XSide / 2, YSide / 2);
-            this.Begin(EElement.enumLines);
+            this.Begin(EElement.Lines);
             // Pairs of vertices in a lines element: left side, then right side.
             this.Vertex(0, 0);
             this.Vertex(0, -YSide);
@@ -34,7 +34,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             // A distance of zero, within the tolerance, draws no middle line.
             if (Math.Abs(DistanceInX) > MathEx.ZERO)
             {
-                this.Begin(EElement.enumLines);
+                this.Begin(EElement.Lines);
                 this.Vertex(cdxfGeneralPlateCut_GetDistanceInX(XSide, DistanceInX), 0);
                 this.Vertex(cdxfGeneralPlateCut_GetDistanceInX(XSide, DistanceInX), -YSide);
                 this.End();
@@ -66,7 +66,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             }
             else
             {
-                this.Begin(EElement.enumLines);
+                this.Begin(EElement.Lines);
                 this.Vertex(0, -YSide);
                 this.Vertex(XSide, -YSide);
                 this.End();
@@ -84,7 +84,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             }
             else
             {
-                this.Begin(EElement.enumLines);
+                this.Begin(EElement.Lines);
                 this.Vertex(0, 0);
                 this.Vertex(XSide, 0);
                 this.End();

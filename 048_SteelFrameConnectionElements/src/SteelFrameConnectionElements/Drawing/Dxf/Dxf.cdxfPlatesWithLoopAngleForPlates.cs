@@ -20,7 +20,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
             cdxfLoopAngle_GetDeltaXYCtt(Angle, out DeltaX, out DeltaY);
             this.PushAttrib();
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
 
             cdxfLoopAngle_dxfVertex1(Angle);
             cdxfLoopAngle_dxfVertex2(OnDxfVariable, Location, VarName, Angle, Text, DeltaX);

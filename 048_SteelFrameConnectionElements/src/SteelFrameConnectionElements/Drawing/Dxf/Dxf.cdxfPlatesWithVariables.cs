@@ -13,8 +13,8 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         /// </summary>
         public void cdxfVariables(xyz StartPoint, TOnDxfVariable OnDxfVariable, int[] Location, int[] VarsName)
         {
-            this.Begin(EElement.enumVariable);
-            this.TextDirection(EStackedTextDirection.enumHorizontalStack);
+            this.Begin(EElement.Text);
+            this.TextDirection(EStackedTextDirection.Unstacked);
 
             cdxfLaunchVariables(OnDxfVariable, Location, VarsName);
             this.Vertex(StartPoint.x, StartPoint.y);
@@ -34,7 +34,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         {
             mDrawingDxf.PushAttrib();
             mDrawingDxf.Color(Color);
-            mDrawingDxf.Begin(EElement.enumPoint);
+            mDrawingDxf.Begin(EElement.Points);
             mDrawingDxf.Vertex(0, 0);
             mDrawingDxf.End();
             mDrawingDxf.PopAttrib();

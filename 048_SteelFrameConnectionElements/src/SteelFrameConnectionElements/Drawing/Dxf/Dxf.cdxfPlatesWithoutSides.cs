@@ -19,7 +19,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         /// </summary>
         public void cdxfGeneralPlateWithoutLeftSide(double XSide, double YSide)
         {
-            this.Begin(EElement.enumPolyLine);
+            this.Begin(EElement.LineStrip);
             this.Vertex(-cdxfGeneralPlateWithoutLeftSide_XMiddle(XSide), cdxfGeneralPlateWithoutLeftSide_YMiddle(YSide));
             this.Vertex(cdxfGeneralPlateWithoutLeftSide_XMiddle(XSide), cdxfGeneralPlateWithoutLeftSide_YMiddle(YSide));
             this.Vertex(cdxfGeneralPlateWithoutLeftSide_XMiddle(XSide), -cdxfGeneralPlateWithoutLeftSide_YMiddle(YSide));

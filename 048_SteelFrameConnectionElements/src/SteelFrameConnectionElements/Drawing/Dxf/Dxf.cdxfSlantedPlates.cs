@@ -13,7 +13,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         /// </summary>
         public void cdxfPlate(xyz[] Points)
         {
-            this.Begin(EElement.enumPolyLine);
+            this.Begin(EElement.LineStrip);
             for (int item = 0; item < Points.Length; item++)
             {
                 this.Vertex(Points[item].x, Points[item].y);
@@ -141,7 +141,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
         private void cdxfSlantedBox_DrawBox(double YSide, double CosA, xyz P1, xyz P2)
         {
-            this.Begin(EElement.enumPolygon);
+            this.Begin(EElement.LineLoop);
             this.Vertex(0d, cdxfSlantedBox_GetYSideMiddleSlanted(YSide, CosA));
             this.Vertex(P1.x, P1.y);
             this.Vertex(P2.x, P2.y);
@@ -158,7 +158,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             this.PushAttrib();
             if (IsDashedInLeft) this.LineStyle(LineStyles.Dashed);
 
-            this.Begin(EElement.enumPolyLine);
+            this.Begin(EElement.LineStrip);
             this.Vertex(PosSetbackTop.x, PosSetbackTop.y);
             this.Vertex(0d, cdxfSlantedBox_GetYSideMiddleSlanted(YSide, CosA));
             this.Vertex(0d, -cdxfSlantedBox_GetYSideMiddleSlanted(YSide, CosA));
@@ -170,7 +170,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
             this.LineStyle(LineStyles.Dashed);
             if (IsDashedInLeft) this.LineStyle(LineStyles.Continuous);
 
-            this.Begin(EElement.enumPolyLine);
+            this.Begin(EElement.LineStrip);
             this.Vertex(PosSetbackTop.x, PosSetbackTop.y);
             this.Vertex(PosRightTop.x, PosRightTop.y);
             this.Vertex(PosRightBottom.x, PosRightBottom.y);

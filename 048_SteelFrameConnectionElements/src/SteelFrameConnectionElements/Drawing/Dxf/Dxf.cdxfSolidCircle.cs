@@ -12,7 +12,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         {
             this.PushAttrib();
             this.Color(Color);
-            this.Begin(EElement.enumSolid);
+            this.Begin(EElement.Solid);
             mDrawingDxf.Radius(Radius);
             this.Vertex(0, 0);
             this.End();

@@ -30,7 +30,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 			mDxf.DimStyle(FStyle);
 			mDxf.CommandId(FId);
 
-			mDxf.Begin(EElement.AlignedDimension);
+			mDxf.Begin(EElement.Dim);
 			// Variables must be launched between Begin and the first vertex so the dimension is
 			// tied to the editable variable; VarName -1 with a null callback means not editable.
 			mDxf.cdxfLaunchVariables(OnDxfVariable, Location, VarName, FText, FPreText, FPosText);
@@ -56,8 +56,11 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 			FPreText = string.Empty;
 			// Empty texts leave the default measured value as the only dimension text.
 			FPosText = string.Empty;
-			// TopLeft is the default style unless the other constructor or Style overrides it.
-			FStyle = EDimStyles.TopLeft;
+			// TextNormal is the default style unless the other constructor or Style overrides it.
+			FStyle = EDimStyles.TextNormal;
+		}
+		public RDimensionValues(IDxf Dxf, Int32 Id) : this(Dxf, Id, 0, 0)
+		{
 		}
 		public RDimensionValues(IDxf Dxf, Int32 Id, Double StartX, Double StartY, EDimStyles Style) : this(Dxf, Id, StartX, StartY)
 		{
@@ -127,7 +130,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 			FPreText = PreText;
 			// Example: "3x" with 75 shows as 3x…=75 for three equal spaces; the count is a prefix
 			// and the single value a suffix.
-			FPosText = string.Format("={0}", ResultValue.ToSmartStringDXF());
+			FPosText = string.Format("={0}", ResultValue.ToSmartStringDXF(DataType.Length));
 		}
 
 		public void AssignTextForSectionDimension(Int32 PreTextValue, Double ResultValue)

@@ -151,7 +151,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             TDxfDrawSlantedBeam dxfSlantedBeam
             )
         {
-            m_dxf.Begin(EElement.Line);
+            m_dxf.Begin(EElement.Lines);
             xyz vPoint = dxfSlantedBeam.GetTopLeftPoint();
             // A cope shallower than the flange leaves the flange line running to the beam end; a
             // deeper cope removes the flange there, so the line starts at the cope length.
@@ -168,7 +168,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             TDxfDrawSlantedBeam dxfSlantedBeam
             )
         {
-            m_dxf.Begin(EElement.Line);
+            m_dxf.Begin(EElement.Lines);
             xyz vPoint = dxfSlantedBeam.GetBottomLeftPoint();
             if (m_coped.dc2 < m_section.tf)
                 m_dxf.Vertex(vPoint.x, vPoint.y + m_section.tf);
@@ -219,7 +219,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
 
             // Top half, then the same points under a vertical flip for the bottom half, all inside
             // one polyline so the outline closes over both flanges.
-            m_dxf.Begin(EElement.Polyline);
+            m_dxf.Begin(EElement.LineStrip);
             DrawBeveledPointsForLateralViewGenerateTopPoints(false, bevelPoints);
             m_dxf.PushMatrix();
             m_dxf.FlipVertical();
@@ -379,7 +379,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
 
             // One polyline traces top edge, cope notch and bottom edge in that order; swapping
             // calls would cross the outline.
-            m_dxf.Begin(EElement.Polyline);
+            m_dxf.Begin(EElement.LineStrip);
             DrawLateralViewGenerateTopPoints(dxfSlantedBeam);
             GenerateCopedPointsForLateralView();
             DrawLateralViewGenerateBottomPoints(dxfSlantedBeam);

@@ -216,7 +216,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             Dxf.Color(dxfConnectionConstants.DXF_COLOR_DIMS);
             Dxf.LineStyle(LineStyles.Continuous);
             Dxf.cdxfSolidCircle(circleSize * GlobalUnitSystem.Length.In);
-            Dxf.Begin(EElement.eMtext);
+            Dxf.Begin(EElement.Text);
             Dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Bottom);
             Dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
             Dxf.Text("w.p.");
@@ -234,7 +234,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
                 Dxf.Layer(LanguageDXF.DxfLayerAxes);
                 Dxf.Color(dxfConnectionConstants.DXF_COLOR_REFERENCE_LINES);
                 Dxf.LineStyle(LineStyles.Dashed);
-                Dxf.Begin(EElement.eLines);
+                Dxf.Begin(EElement.Lines);
                 Dxf.Vertex(0.0, 0.0);
                 Dxf.Vertex(braceData.Length, 0.0);
                 Dxf.End();

@@ -61,7 +61,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             // This line is drawn after PopMatrix, so it is in unrotated coordinates; it marks the
             // hidden inner face of the web at flange tip plus web thickness.
             m_dxf.LineStyle(LineStyles.Dashed);
-            m_dxf.Begin(EElement.eLines);
+            m_dxf.Begin(EElement.Lines);
             m_dxf.Vertex(-m_section.bf / 2 + m_section.tw, Length);
             m_dxf.Vertex(-m_section.bf / 2 + m_section.tw, 0);
             m_dxf.End();

@@ -79,7 +79,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             m_dxf.Layer(LanguageDXF.DxfLayerAxes);
             m_dxf.Color(dxfConnectionConstants.DXF_COLOR_REFERENCE_LINES);
             m_dxf.LineStyle(LineStyles.Dashed);
-            m_dxf.Begin(EElement.eLines);
+            m_dxf.Begin(EElement.Lines);
             m_dxf.Vertex(0.0, 0.0);
             m_dxf.Vertex(branchDistanceToWP + 1.25 * length, 0.0);
             m_dxf.End();
@@ -296,8 +296,8 @@ namespace SteelFrameConnectionElements.Drawing.Members
                     case SectionShapes.I:
                     case SectionShapes.C:
                     case SectionShapes.I2C: { DrawBraceI_C_I2C_Shape(branchData); break; }
-                    case SectionShapes.SHSRound: { DrawBranchHSSCalvalin(branchData); break; }
-                    case SectionShapes.HSSRectangular: { DrawBranchHSSRect(branchData); break; }
+                    case SectionShapes.HSS_CALVALIN: { DrawBranchHSSCalvalin(branchData); break; }
+                    case SectionShapes.HSS_RECT: { DrawBranchHSSRect(branchData); break; }
                     case SectionShapes.Round: { DrawBranchRoundBar(branchData); break; }
                     default: throw new ArgumentException();
                 }
@@ -352,7 +352,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             m_dxf.DimStyle(EDimStyles.eDimStyle0_00);
             m_dxf.DimSize(size);
             m_dxf.Color(dxfConnectionConstants.DXF_COLOR_DIMS);
-            m_dxf.Begin(EElement.eDimension);
+            m_dxf.Begin(EElement.Dim);
             try
             {
                 m_dxf.Vertex(m_pointA.x, m_pointA.y);

@@ -114,7 +114,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
                 DrawUtilities.GetCopedPointsForSectionI(m_coped.dc1, m_coped.ct, tfTop, kTop, out points);
             else
                 DrawUtilities.GetBeveledPointsForSectionI(tfTop, out points);
-            m_dxf.Begin(DxfDrawing.EElement.FILLED_LINE_STRIP);
+            m_dxf.Begin(DxfDrawing.EElement.Solid);
             DrawBeveledPointsForLateralViewGenerateTopPoints(false, points);
             // The flip is pushed and popped so it only mirrors the second half and does not leak
             // into later drawing.
@@ -249,7 +249,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
         }
         private void DrawLateralViewTopFlangeLines(TDxfDrawSlantedBeam DxfSlantedBeam)
         {
-            m_dxf.Begin(DxfDrawing.EElement.LINE_STRIP);
+            m_dxf.Begin(DxfDrawing.EElement.LineStrip);
             var point = DxfSlantedBeam.GetTopLeftPoint();
             // When the cope is shallower than the flange, the flange line runs to the beam end.
             // Otherwise it starts where the cope ends.
@@ -267,7 +267,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
         }
         private void DrawLateralViewBottomFlangeLines(TDxfDrawSlantedBeam DxfSlantedBeam)
         {
-            m_dxf.Begin(DxfDrawing.EElement.LINE_STRIP);
+            m_dxf.Begin(DxfDrawing.EElement.LineStrip);
             var point = DxfSlantedBeam.GetBottomLeftPoint();
             if (CopedDC2 < GetTfBot())
             {
@@ -444,7 +444,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             var dxfDrawBeam = new TDxfDrawSlantedBeam(m_dxf, XSide: MemberLength * CosSlope, YSide: bfTop, Angle: m_skewAngle);
             m_dxf.PushMatrix();
             m_dxf.Translate(x: Setback, y: Setback * TanSkew);
-            m_dxf.Begin(DxfDrawing.EElement.FILLED_LINE_STRIP);
+            m_dxf.Begin(DxfDrawing.EElement.Solid);
             DrawDogBoneTopViewGeneratePointTop(dxfDrawBeam, DogBone, RBSRatio);
             DrawDogBoneTopViewGeneratePointBottom(dxfDrawBeam, DogBone, RBSRatio);
             m_dxf.End();
@@ -458,7 +458,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             var dxfDrawBeam = new TDxfDrawSlantedBeam(m_dxf, XSide: MemberLength * CosSlope, YSide: bfBot, Angle: m_skewAngle);
             m_dxf.PushMatrix();
             m_dxf.Translate(x: Setback, y: Setback * TanSkew);
-            m_dxf.Begin(DxfDrawing.EElement.FILLED_LINE_STRIP);
+            m_dxf.Begin(DxfDrawing.EElement.Solid);
             DrawDogBoneTopViewGeneratePointTop(dxfDrawBeam, DogBone, RBSRatio);
             DrawDogBoneTopViewGeneratePointBottom(dxfDrawBeam, DogBone, RBSRatio);
             m_dxf.End();
@@ -474,7 +474,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             // depth is sloped.
             var dxfDrawBeam = new TDxfDrawSlantedBeam(m_dxf, XSide: MemberLength * CosSkew, YSide: d, Angle: m_slopeAngle);
             dxfDrawBeam.DrawRightLine(BrokenX: GetBrokenX(), BrokenY: GetBrokenY());
-            m_dxf.Begin(DxfDrawing.EElement.FILLED_LINE_STRIP);
+            m_dxf.Begin(DxfDrawing.EElement.Solid);
             DrawLateralViewGenerateTopPoints(dxfDrawBeam);
             GenerateCopedPointsForLateralView();
             DrawLateralViewGenerateBottomPoints(dxfDrawBeam);

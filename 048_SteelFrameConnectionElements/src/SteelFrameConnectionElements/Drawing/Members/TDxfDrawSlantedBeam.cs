@@ -145,13 +145,13 @@ namespace SteelFrameConnectionElements.Drawing.Members
         /// </summary>
         public void DrawOutLineWithFlangeLine(double tf)
         {
-            m_dxf.Begin(DxfDrawing.EElement.CLOSED_LINE_STRIP);
+            m_dxf.Begin(DxfDrawing.EElement.LineLoop);
             dxfVertexTopRight();
             dxfVertexTopLeft();
             DrawOutLineWithFlangeLine_GenerateFlangePoints(true, tf);
             m_dxf.End();
 
-            m_dxf.Begin(DxfDrawing.EElement.CLOSED_LINE_STRIP);
+            m_dxf.Begin(DxfDrawing.EElement.LineLoop);
             dxfVertexBottomRight();
             dxfVertexBottomLeft();
             DrawOutLineWithFlangeLine_GenerateFlangePoints(false, tf);
@@ -165,14 +165,14 @@ namespace SteelFrameConnectionElements.Drawing.Members
         }
         public void DrawTopLine()
         {
-            m_dxf.Begin(DxfDrawing.EElement.LINE_STRIP);
+            m_dxf.Begin(DxfDrawing.EElement.LineStrip);
             dxfVertexTopRight();
             dxfVertexTopLeft();
             m_dxf.End();
         }
         public void DrawBottomLine()
         {
-            m_dxf.Begin(DxfDrawing.EElement.LINE_STRIP);
+            m_dxf.Begin(DxfDrawing.EElement.LineStrip);
             dxfVertexBottomRight();
             dxfVertexBottomLeft();
             m_dxf.End();
@@ -181,7 +181,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
         {
             m_dxf.PushAttrib();
             m_dxf.LineStyle(LineStyle);
-            m_dxf.Begin(DxfDrawing.EElement.LINE_STRIP);
+            m_dxf.Begin(DxfDrawing.EElement.LineStrip);
             dxfVertexTopLeft();
             dxfVertexBottomLeft();
             m_dxf.End();
@@ -226,7 +226,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
         }
         public void Draw(double BrokenX, double BrokenY)
         {
-            m_dxf.Begin(DxfDrawing.EElement.FILLED_LINE_STRIP);
+            m_dxf.Begin(DxfDrawing.EElement.Solid);
             dxfVertexTopRight();
             dxfVertexTopLeft();
             dxfVertexBottomLeft();

@@ -50,7 +50,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
             // The dashed centre line is drawn after PopMatrix, so it uses the caller's unrotated
             // frame along Y from 0 to Length.
             m_dxf.LineStyle(LineStyles.Dashed);
-            m_dxf.Begin(EElement.Line);
+            m_dxf.Begin(EElement.Lines);
             m_dxf.Vertex(0.0, Length);
             m_dxf.Vertex(0.0, 0.0);
             m_dxf.End();

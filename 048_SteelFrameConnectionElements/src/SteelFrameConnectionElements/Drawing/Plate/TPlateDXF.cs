@@ -33,7 +33,7 @@ using XYZ = MathExtensions.XYZ;
         public virtual void TopView()
         {
             mDxf.PushMatrix();
-            mDxf.Begin(DxfDrawing.EElement.eLineStrip);
+            mDxf.Begin(DxfDrawing.EElement.LineStrip);
             // The strip is not closed here; the contour must repeat its first point to appear
             // closed.
             for (int i = 0; i < FContour.Length; i++)
@@ -49,7 +49,7 @@ using XYZ = MathExtensions.XYZ;
         public virtual void LateralView()
         {
             mDxf.PushMatrix();
-            mDxf.Begin(DxfDrawing.EElement.eLineStrip);
+            mDxf.Begin(DxfDrawing.EElement.LineStrip);
             // The first half of the points (including the middle for odd counts) is drawn on the
             // bottom face, the rest at the thickness. For 5 points: indices 0-2 at 0, 3-4 at
             // thickness.
@@ -67,7 +67,7 @@ using XYZ = MathExtensions.XYZ;
         public virtual void FrontView()
         {
             mDxf.PushMatrix();
-            mDxf.Begin(DxfDrawing.EElement.eLineStrip);
+            mDxf.Begin(DxfDrawing.EElement.LineStrip);
             // Needs at least three contour points; the front view width is taken from points 1 and
             // 2 only.
             mDxf.Vertex(FContour[1].y, 0);

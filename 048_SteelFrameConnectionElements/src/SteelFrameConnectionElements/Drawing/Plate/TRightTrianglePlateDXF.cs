@@ -32,7 +32,7 @@ namespace SteelFrameConnectionElements.Drawing.Plate
             mDxf.PushMatrix();
             // Three vertices form a closed polygon; the hypotenuse runs from (Base, 0) to (0,
             // Height).
-            mDxf.Begin(EElement.Polygon);
+            mDxf.Begin(EElement.LineLoop);
             mDxf.Vertex(0.0, 0.0);
             mDxf.Vertex(FBase, 0);
             mDxf.Vertex(0, FHeight);

@@ -220,7 +220,7 @@ namespace SteelFrameConnectionElements.Drawing.StiffenedSeatedConnector
         /// </summary>
         protected double GetSupportWebBase()
         {
-            if (FConnectorFriend.SupportPlate.Section.Shape == SectionShapes.TUBE_SQUARE)
+            if (FConnectorFriend.SupportPlate.Section.Shape == SectionShapes.HSS_RECT)
             {
                 return FConnectorFriend.SupportPlate.Section.bf;
             }

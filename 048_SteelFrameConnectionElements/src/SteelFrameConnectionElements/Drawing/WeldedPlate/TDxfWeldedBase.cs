@@ -41,7 +41,7 @@ namespace SteelFrameConnectionElements.Drawing.WeldedPlate
                 {
                     mDxf.Begin(DxfDrawing.EElement.LABEL);
                     {
-                        mDxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Baseline);
+                        mDxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.BaseLine);
                         FOnDxfVariable.Invoke(Location, VarName, string.Empty, null);
                         // The top label sits one entity spacing above the base line, and the
                         // bottom label sits the same distance below.
@@ -73,7 +73,7 @@ namespace SteelFrameConnectionElements.Drawing.WeldedPlate
 
         private void DrawBaseLine(bool RightSide)
         {
-            mDxf.Begin(DxfDrawing.EElement.LINE);
+            mDxf.Begin(DxfDrawing.EElement.Lines);
             {
                 //1. Encontrar si el punto inicial en global genera x
                 xyz GlobalReferencePoint = mDxf.ToGlobal(new xyz(0, 0));
@@ -101,7 +101,7 @@ namespace SteelFrameConnectionElements.Drawing.WeldedPlate
             {
                 if (Math.Abs(GlobalReferencePoint.x - GlobalPointSize.x) < MathEx.ZERO)
                 {
-                    mDxf.Begin(DxfDrawing.EElement.POLYLINE);
+                    mDxf.Begin(DxfDrawing.EElement.LineStrip);
                     {
                         mDxf.Vertex(0, mDxf.GetWeldSize());
                         // The triangle's corner flips with the direction of the global axis so the
@@ -116,7 +116,7 @@ namespace SteelFrameConnectionElements.Drawing.WeldedPlate
                 }
                 else
                 {
-                    mDxf.Begin(DxfDrawing.EElement.POLYLINE);
+                    mDxf.Begin(DxfDrawing.EElement.LineStrip);
                     {
                         mDxf.Vertex(mDxf.GetWeldSize(), 0);
                         if (GlobalReferencePoint.x > GlobalPointSize.x)
@@ -180,14 +180,14 @@ namespace SteelFrameConnectionElements.Drawing.WeldedPlate
             if (Math.Abs(GlobalReferencePoint.x - GlobalPointSize.x) < MathEx.ZERO)
             {                
                 //Lineas de estrella
-                mDxf.Begin(DxfDrawing.EElement.POLYLINE);
+                mDxf.Begin(DxfDrawing.EElement.LineStrip);
                 {
                     mDxf.Vertex(-mDxf.GetWeldSymbolSize(), mDxf.GetWeldSymbolSize() / 2);
                     mDxf.Vertex(0, 0);
                     mDxf.Vertex(mDxf.GetWeldSymbolSize(), mDxf.GetWeldSymbolSize() / 2);
                 }
                 mDxf.End();
-                mDxf.Begin(DxfDrawing.EElement.LINE);
+                mDxf.Begin(DxfDrawing.EElement.Lines);
                 {
                     mDxf.Vertex(-mDxf.GetWeldSymbolSize() * 0.9, mDxf.GetWeldSymbolSize() * 0.7);
                     mDxf.Vertex(mDxf.GetWeldSymbolSize() * 0.9, mDxf.GetWeldSymbolSize() * 0.7);
@@ -196,14 +196,14 @@ namespace SteelFrameConnectionElements.Drawing.WeldedPlate
             }
             else
             {
-                mDxf.Begin(DxfDrawing.EElement.POLYLINE);
+                mDxf.Begin(DxfDrawing.EElement.LineStrip);
                 {
                     mDxf.Vertex(mDxf.GetWeldSymbolSize() / 2, mDxf.GetWeldSymbolSize());
                     mDxf.Vertex(0, 0);
                     mDxf.Vertex(mDxf.GetWeldSymbolSize() / 2, -mDxf.GetWeldSymbolSize());
                 }
                 mDxf.End();
-                mDxf.Begin(DxfDrawing.EElement.LINE);
+                mDxf.Begin(DxfDrawing.EElement.Lines);
                 {
                     mDxf.Vertex(mDxf.GetWeldSymbolSize() * 0.7, mDxf.GetWeldSymbolSize() * 0.9);
                     mDxf.Vertex(mDxf.GetWeldSymbolSize() * 0.7, -mDxf.GetWeldSymbolSize() * 0.9);
@@ -244,7 +244,7 @@ namespace SteelFrameConnectionElements.Drawing.WeldedPlate
                 // Symbol 4 adds an arc of radius one third of the weld length at the line start.
                 if (FSymbol == 4)
                 {
-                    mDxf.Begin(DxfDrawing.EElement.ARC);
+                    mDxf.Begin(DxfDrawing.EElement.Arcs);
                     {
                         mDxf.Radius(mDxf.GetWeldLength() / 3);
                         mDxf.Vertex(0, 0);

@@ -24,7 +24,7 @@ namespace SteelFrameConnectionElements.Drawing._2D
         /// </summary>
         public void Circle(double Diameter)
         {
-            mDxf.Begin(DxfDrawing.EElement.POLYGON);
+            mDxf.Begin(DxfDrawing.EElement.LineLoop);
             mDxf.Radius(Diameter / 2.0);
             mDxf.Vertex(0, 0);
             mDxf.End();
@@ -32,7 +32,7 @@ namespace SteelFrameConnectionElements.Drawing._2D
 
         public void Circumference(double Diameter)
         {
-            mDxf.Begin(DxfDrawing.EElement.CIRCUMFERENCE);
+            mDxf.Begin(DxfDrawing.EElement.Circles);
             mDxf.Radius(Diameter / 2.0);
             mDxf.Vertex(0, 0);
             mDxf.End();
@@ -60,7 +60,7 @@ namespace SteelFrameConnectionElements.Drawing._2D
 
         public void Line(double x1, double y1, double x2, double y2)
         {
-            mDxf.Begin(DxfDrawing.EElement.LINES);
+            mDxf.Begin(DxfDrawing.EElement.Lines);
             mDxf.Vertex(x1, y1);
             mDxf.Vertex(x2, y2);
             mDxf.End();
@@ -68,7 +68,7 @@ namespace SteelFrameConnectionElements.Drawing._2D
 
         public void LineLoop(XYZ[] p)
         {
-            mDxf.Begin(DxfDrawing.EElement.LINE_LOOP);
+            mDxf.Begin(DxfDrawing.EElement.LineLoop);
             foreach (XYZ v in p)
             {
                 mDxf.Vertex(v.x, v.y);
@@ -87,7 +87,7 @@ namespace SteelFrameConnectionElements.Drawing._2D
         /// </summary>
         public void Point(double x, double y, double Size)
         {
-            mDxf.Begin(DxfDrawing.EElement.POLYGON);
+            mDxf.Begin(DxfDrawing.EElement.LineLoop);
             mDxf.Radius(Size / 2.0);
             mDxf.Vertex(x, y);
             mDxf.End();

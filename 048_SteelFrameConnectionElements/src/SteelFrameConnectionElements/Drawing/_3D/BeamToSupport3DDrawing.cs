@@ -139,8 +139,8 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     case SectionShapes.I:
                         beamHorizontalEccentricity = -m_support.Section.tw;
                         break;
-                    case SectionShapes.HSS_R:
-                    case SectionShapes.HSS_C:
+                    case SectionShapes.HSS_RECT:
+                    case SectionShapes.HSS_CALVALIN:
                         beamHorizontalEccentricity = -m_support.Section.Width;
                         break;
                     // Other shapes, and positions other than column flange or web, give no offset.
@@ -422,10 +422,10 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 case SectionShapes.C:
                     DrawMemberC();
                     break;
-                case SectionShapes.HSS_R:
+                case SectionShapes.HSS_RECT:
                     DrawMemberHSSRect();
                     break;
-                case SectionShapes.HSS_C:
+                case SectionShapes.HSS_CALVALIN:
                     DrawMemberHSSCalvalin();
                     break;
                 default:

@@ -301,13 +301,13 @@ namespace SteelFrameConnectionElements.Drawing._3D
             m_d3d.RotateAboutY(90);
             switch (connector.BranchSape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.HssRect:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     m_d3d.SectionHSSRectWelded(new RSectionHssRect(connector.BranchInPlaneDepth,
                         connector.BranchOutOfPlaneWidth,
                         connector.BranchOutOfPlaneWidth * 0.05),
                         connector.WeldsToBrace.Size);
                     break;
-                case ConnectionDesignFramework.Database.SectionShapes.HssCalvalin:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                     m_d3d.SectionHSSCalvalinWelded(connector.BranchInPlaneDepth, connector.WeldsToBrace.Size);
                     break;
                 // An undefined shape draws no brace weld.

@@ -137,7 +137,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
         {
             d3d.PushMatrix();
 
-            if (m_membersInfo.SectionSupport.Shape == SectionShapes.Channel)
+            if (m_membersInfo.SectionSupport.Shape == SectionShapes.C)
                 return;
 
             {
@@ -274,7 +274,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 // The plate is centred on the support face (offset of half its length) except at a
                 // column flange or a channel column web, where it starts at the face.
                 double offset = m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange
-                    || (m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb && m_membersInfo.SectionSupport.Shape == SectionShapes.Channel) 
+                    || (m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb && m_membersInfo.SectionSupport.Shape == SectionShapes.C) 
                     ? 0 : length / 2;
 
                 DrawBeamTopErectionPlate(d3d, thickness, length, offset, 

@@ -34,14 +34,14 @@ namespace SteelFrameConnectionElements.Drawing._3D
             switch (m_brace.Section.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.HSS_C:
-                case SectionShapes.WT:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.T:
                 case SectionShapes.C:
-                case SectionShapes.DBL_C:
+                case SectionShapes.I2C:
                     return m_brace.Section.d;
-                case SectionShapes.HSS_R:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.L:
-                case SectionShapes.DBL_L:
+                case SectionShapes.T2L:
                     return m_brace.Section.a;
             }
             return 0;
@@ -54,15 +54,15 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 case SectionShapes.I:
                     RBeamIInfo beamIInfo = CreateBraceIInfo();
                     return beamIInfo.maxbf;
-                case SectionShapes.WT:
+                case SectionShapes.T:
                 case SectionShapes.C:
-                case SectionShapes.DBL_C:
+                case SectionShapes.I2C:
                     return m_brace.Section.bf;
-                case SectionShapes.HSS_R:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.L:
-                case SectionShapes.DBL_L:
+                case SectionShapes.T2L:
                     return m_brace.Section.b;
-                case SectionShapes.HSS_C:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.Round:
                     return m_brace.Section.d;
             }
@@ -128,15 +128,15 @@ namespace SteelFrameConnectionElements.Drawing._3D
 
                 switch (m_brace.Section.Shape)
                 {
-                    case SectionShapes.HSS_R:
-                    case SectionShapes.HSS_C:
+                    case SectionShapes.HSS_RECT:
+                    case SectionShapes.HSS_CALVALIN:
                         m_d3d.Translate(trY + trYDepth, 0, trX);
                         break;
                     case SectionShapes.L:
-                    case SectionShapes.WT:
+                    case SectionShapes.T:
                     case SectionShapes.C:
-                    case SectionShapes.DBL_C:
-                    case SectionShapes.DBL_L:
+                    case SectionShapes.I2C:
+                    case SectionShapes.T2L:
                         m_d3d.Translate(trY + trYDepth, 0, trX + trXDepth);
                         break;
                 }
@@ -154,7 +154,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     m_d3d.RotateAboutY(-90);
                     m_d3d.RotateAboutY(-m_brace.SkewAngle);
                 }
-                if (m_brace.Section.Shape == SectionShapes.WT)
+                if (m_brace.Section.Shape == SectionShapes.T)
                 {
                     // Turns a tee over so its stem faces the other way before the user rotation is
                     // applied.
@@ -173,16 +173,16 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 case SectionShapes.I:
                     m_d3d.DrawSectionI(section.d, section.bfTop, section.bfBot, section.tw, section.tfTop, section.tfBot, section.kTop, section.kBot, m_DrawingLength);
                     break;
-                case SectionShapes.HSS_R:
+                case SectionShapes.HSS_RECT:
                     m_d3d.DrawSectionHSSR(section.a, section.b, section.T, m_DrawingLength);
                     break;
-                case SectionShapes.HSS_C:
+                case SectionShapes.HSS_CALVALIN:
                     m_d3d.DrawSectionHssC(section.d, section.T, m_DrawingLength);
                     break;
                 case SectionShapes.C:
                     m_d3d.DrawSectionC(section.d, section.bf, section.tw, section.tf, 1.5 * section.tf, m_DrawingLength, SectionType.Member);
                     break;
-                case SectionShapes.DBL_C:
+                case SectionShapes.I2C:
                     m_d3d.DrawSectionC(section.d, section.bf, section.tw, section.tf, 1.5 * section.tf, m_DrawingLength, SectionType.Member);
                     // The second channel is flipped and moved down by d so the two sit back to
                     // back. The transform stays in effect until Draw pops the matrix.
@@ -193,13 +193,13 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 case SectionShapes.L:
                     m_d3d.DrawAngle(section.a, section.b, section.T, section.k, m_DrawingLength, AngleType.Member);
                     break;
-                case SectionShapes.WT:
+                case SectionShapes.T:
                     m_d3d.DrawSectionT(section.d, section.bf, section.tw, section.tf, section.k, m_DrawingLength, SectionType.Member);
                     break;
                 case SectionShapes.Round:
                     m_d3d.DrawSectionRoundBar(section.d, m_DrawingLength);
                     break;
-                case SectionShapes.DBL_L:
+                case SectionShapes.T2L:
                     m_d3d.DrawAngle(section.a, section.b, section.T, section.k, m_DrawingLength, AngleType.Member);
                     // Turning twice mirrors the second angle back to back with the first.
                     m_d3d.RotateAboutX(180);

@@ -102,7 +102,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
 
                 switch (braceData.Section.Shape)
                 {
-                    case ConnectionDesignFramework.Database.SectionShapes.Angle1L:
+                    case ConnectionDesignFramework.Database.SectionShapes.L:
                         DrawBraceAngleShape(braceData);
                         break;
                     case ConnectionDesignFramework.Database.SectionShapes.AISC_WShapesTee2:

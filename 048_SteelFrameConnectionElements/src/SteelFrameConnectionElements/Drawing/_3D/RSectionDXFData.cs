@@ -54,7 +54,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
 				FTw = Tw;
 				FTfBot = TfBot;
 				FTfTop = TfTop;
-				FShape = SectionShapes.beamShapeI;
+				FShape = SectionShapes.I;
 			}
 			
 			/// <summary>

@@ -185,7 +185,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
             // Otherwise the welds wrap around the plate as three-sided groups. The same condition
             // is repeated for the top side further down, so the two must be kept identical.
             if ((m_membersInfo.MomentConnection || !m_singlePlateInfo.IsValidStiffener) && m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb ||
-                !m_singlePlateInfo.StiffenPlateAssigned && m_membersInfo.SupportPositionType == JointType.BeamToBeam)
+                !m_singlePlateInfo.StiffenPlateAssigned && m_membersInfo.SupportPositionType == JointType.BeamToGirder)
             {
                 // welds for no stiffeners
                 // Exterior rectangle weld dimensions to apply
@@ -232,7 +232,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 // A stiffened beam-to-beam joint uses the extended-plate eccentricity; every other
                 // case uses the shear-plate vertical eccentricity. The plate drawing uses the same
                 // values.
-                if (m_singlePlateInfo.StiffenPlateAssigned && m_membersInfo.SupportPositionType == JointType.BeamToBeam)
+                if (m_singlePlateInfo.StiffenPlateAssigned && m_membersInfo.SupportPositionType == JointType.BeamToGirder)
                 {
                     d3d.Translate(0, m_membersInfo.ExtendedPlateSupportSideEccentricity, 0);
                 }
@@ -245,7 +245,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
             }
 
             if ((m_membersInfo.MomentConnection || !m_singlePlateInfo.IsValidStiffener) && m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb ||
-                !m_singlePlateInfo.StiffenPlateAssigned && m_membersInfo.SupportPositionType == JointType.BeamToBeam)
+                !m_singlePlateInfo.StiffenPlateAssigned && m_membersInfo.SupportPositionType == JointType.BeamToGirder)
             {
                 // Top fillet
                 // Exterior rectangle weld dimensions to apply
@@ -271,7 +271,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 d3d.PushMatrix();
 
                 d3d.Translate(plateThicknessToPlateWidthVertProjection, -m_singlePlateInfo.PlateLengthOnSupport / 2, m_membersInfo.SectionBeam.tw / 2);
-                if (m_singlePlateInfo.StiffenPlateAssigned && m_membersInfo.SupportPositionType == JointType.BeamToBeam)
+                if (m_singlePlateInfo.StiffenPlateAssigned && m_membersInfo.SupportPositionType == JointType.BeamToGirder)
                 {
                     d3d.Translate(0, m_membersInfo.ExtendedPlateSupportSideEccentricity, 0);
                 }
@@ -404,7 +404,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
 
             if (m_singlePlateInfo.StiffenPlateAssigned)
             {
-                if (m_membersInfo.SupportPositionType == JointType.BeamToBeam)
+                if (m_membersInfo.SupportPositionType == JointType.BeamToGirder)
                 {
                     d3d.Translate(0, m_membersInfo.ExtendedPlateSupportSideEccentricity, 0);
                 }

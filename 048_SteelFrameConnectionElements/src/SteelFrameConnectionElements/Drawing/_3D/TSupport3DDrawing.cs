@@ -29,7 +29,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
             SectionShapes shape = GetSection().Shape;
             switch (shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     switch (m_jointType)
                     {
                         case JointType.BeamToGirder:
@@ -81,7 +81,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     }
                     break;
 
-                case SectionShapes.CShape:
+                case SectionShapes.C:
                     switch (m_jointType)
                     {
                         case JointType.BeamToGirder:
@@ -163,7 +163,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
             switch (section.Shape)
             {
 
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     SectionIInfo si = new SectionIInfo(section, m_data.FlangePosition);
                     m_d3d.RotateAboutY(90);
                     if ((m_jointType == JointType.ColumnToBase) || (m_jointType == JointType.BeamToColumnWeb))
@@ -187,7 +187,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     break;
 
 
-                case SectionShapes.CShape:
+                case SectionShapes.C:
                     // Centres the channel on its flange width and depth; the root radius passed is
                     // 1.5 times tf.
                     m_d3d.Translate(-section.bf / 2, -section.d / 2, 0);

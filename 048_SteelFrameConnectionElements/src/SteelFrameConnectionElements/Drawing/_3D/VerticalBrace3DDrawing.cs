@@ -39,16 +39,16 @@ namespace SteelFrameConnectionElements.Drawing._3D
         {
             switch (m_brace.Section.Shape)
             {
-                case SectionShapes.Shape_ISection:
-                case SectionShapes.Shape_HSS_Round:
-                case SectionShapes.Shape_ChannelC:
+                case SectionShapes.I:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.C:
                 case SectionShapes.Shape_ChannelT:
-                case SectionShapes.Shape_2ChannelC:
-                case SectionShapes.Shape_RoundedBar:
+                case SectionShapes.I2C:
+                case SectionShapes.ROUND_BAR:
                     return m_brace.Section.d;
-                case SectionShapes.Shape_Angle:
-                case SectionShapes.Shape_Angle2:
-                case SectionShapes.Shape_HSS_Ret:
+                case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.HSS_RECT:
                     return m_brace.Section.a;
                 default:
                     return 0;
@@ -65,21 +65,21 @@ namespace SteelFrameConnectionElements.Drawing._3D
         {
             switch (m_brace.Section.Shape)
             {
-                case SectionShapes.Shape_ISection:
+                case SectionShapes.I:
                 {
                     var braceIInfo = CreateBraceIInfo();
                     return braceIInfo.maxbf;
                 }
-                case SectionShapes.Shape_ChannelC:
+                case SectionShapes.C:
                 case SectionShapes.Shape_ChannelT:
-                case SectionShapes.Shape_2ChannelC:
+                case SectionShapes.I2C:
                     return m_brace.Section.bf;
-                case SectionShapes.Shape_Angle:
-                case SectionShapes.Shape_Angle2:
-                case SectionShapes.Shape_HSS_Ret:
+                case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.HSS_RECT:
                     return m_brace.Section.b;
-                case SectionShapes.Shape_HSS_Round:
-                case SectionShapes.Shape_RoundedBar:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.ROUND_BAR:
                     return m_brace.Section.d;
                 default:
                     return 0;
@@ -238,7 +238,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
             // Eccentricity is applied before any rotation, so it stays in the joint's unrotated
             // axes.
             m_d3d.Translate(m_Eccentricity);
-            if (m_brace.Section.Shape == SectionShapes.Shape_ISection)
+            if (m_brace.Section.Shape == SectionShapes.I)
             {
                 SetBraceIPosition();
             }
@@ -261,17 +261,17 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 switch (m_brace.Section.Shape)
                 {
                     // Symetrical depth
-                    case SectionShapes.Shape_HSS_Ret:
-                    case SectionShapes.Shape_HSS_Round:
-                    case SectionShapes.Shape_RoundedBar:
+                    case SectionShapes.HSS_RECT:
+                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.ROUND_BAR:
                         m_d3d.Translate(0, y, -x);
                         m_d3d.Translate(0, depthOffsetX, -depthOffsetY);
                         break;
-                    case SectionShapes.Shape_Angle:
+                    case SectionShapes.L:
                     case SectionShapes.Shape_ChannelT:
-                    case SectionShapes.Shape_ChannelC:
-                    case SectionShapes.Shape_2ChannelC:
-                    case SectionShapes.Shape_Angle2:
+                    case SectionShapes.C:
+                    case SectionShapes.I2C:
+                    case SectionShapes.T2L:
                         // For asymmetric shapes the half-depth offsets are replaced; the outputs
                         // go in swapped order, so the X result feeds the Z translation and the Y
                         // result feeds the Y translation.
@@ -300,25 +300,25 @@ namespace SteelFrameConnectionElements.Drawing._3D
 
             switch (braceSection.Shape)
             {
-                case SectionShapes.Shape_ISection:
+                case SectionShapes.I:
                     // Draw Brace I Section Shaped
                     m_d3d.DrawSectionI(braceSection.d, braceSection.bfTop, braceSection.bfBot, braceSection.tw, braceSection.tfTop, braceSection.tfBot, braceSection.kTop, braceSection.kBot, m_DrawingLength);
                     break;
 
-                case SectionShapes.Shape_HSS_Ret:
+                case SectionShapes.HSS_RECT:
                     // Draw Brace HSS Rect Section Shaped
                     m_d3d.DrawSectionHSSR(braceSection.a, braceSection.b, braceSection.T, m_DrawingLength);
                     break;
 
-                case SectionShapes.Shape_HSS_Round:
+                case SectionShapes.HSS_CALVALIN:
                     // Draw Brace HSS Round Section Shaped
                     m_d3d.DrawSectionHssC(braceSection.d, braceSection.T, m_DrawingLength);
                     break;
-                case SectionShapes.Shape_ChannelC:
+                case SectionShapes.C:
                     // Draw Brace C Section Shaped
                     m_d3d.DrawSectionC(braceSection.d, braceSection.bf, braceSection.tw, braceSection.tf, 1.5 * braceSection.tf, m_DrawingLength, SectionType.Member);
                     break;
-                case SectionShapes.Shape_2ChannelC:
+                case SectionShapes.I2C:
                     // Draw Brace Double C Section Shaped
                     m_d3d.DrawSectionC(braceSection.d, braceSection.bf, braceSection.tw, braceSection.tf, 1.5 * braceSection.tf, m_DrawingLength, SectionType.Member);
                     // The second channel is flipped 180 degrees and moved back by d, so the two
@@ -327,7 +327,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     m_d3d.Translate(0, -braceSection.d, 0);
                     m_d3d.DrawSectionC(braceSection.d, braceSection.bf, braceSection.tw, braceSection.tf, 1.5 * braceSection.tf, m_DrawingLength, SectionType.Member);
                     break;
-                case SectionShapes.Shape_Angle:
+                case SectionShapes.L:
                     // Draw Brace Angle Section Shaped
                     m_d3d.DrawAngle(braceSection.a, braceSection.b, braceSection.T, braceSection.k, m_DrawingLength, AngleType.Member);
                     break;
@@ -335,10 +335,10 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     // Draw Brace T Section Shaped
                     m_d3d.DrawSectionT(braceSection.d, braceSection.bf, braceSection.tw, braceSection.tf, braceSection.k, m_DrawingLength, SectionType.Member);
                     break;
-                case SectionShapes.Shape_RoundedBar:
+                case SectionShapes.ROUND_BAR:
                     m_d3d.DrawSectionRoundBar(braceSection.d, m_DrawingLength);
                     break;
-                case SectionShapes.Shape_Angle2:
+                case SectionShapes.T2L:
                     // Draw Brace Double Angle Section Shaped
                     m_d3d.DrawAngle(braceSection.a, braceSection.b, braceSection.T, braceSection.k, m_DrawingLength, AngleType.Member);
                     // The second angle is flipped about X and Z to mirror the first one into a

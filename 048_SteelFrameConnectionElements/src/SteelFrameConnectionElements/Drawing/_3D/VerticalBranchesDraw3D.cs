@@ -357,31 +357,31 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 m_d3d.Translate(0, 0, branch.Length / 2.0);
                 switch (branch.Section.Shape)
                 {
-                    case SectionShapes.Shape_Angle:
+                    case SectionShapes.L:
                         DrawBranchAngleShape(branch);
                         break;
                     case SectionShapes.Shape_ChannelT:
                         DrawBranchTeeShape(branch);
                         break;
-                    case SectionShapes.Shape_Angle2:
+                    case SectionShapes.T2L:
                         DrawBranchT2LShape(branch);
                         break;
-                    case SectionShapes.Shape_ISection:
+                    case SectionShapes.I:
                         DrawBranchIShape(branch);
                         break;
-                    case SectionShapes.Shape_2ChannelC:
+                    case SectionShapes.I2C:
                         DrawBranchI2CShape(branch);
                         break;
-                    case SectionShapes.Shape_ChannelC:
+                    case SectionShapes.C:
                         DrawBranchCShape(branch);
                         break;
-                    case SectionShapes.Shape_HSS_Round:
+                    case SectionShapes.HSS_CALVALIN:
                         DrawBranchHSSCalvalin(branch);
                         break;
-                    case SectionShapes.Shape_HSS_Ret:
+                    case SectionShapes.HSS_RECT:
                         DrawBranchHSSRect(branch);
                         break;
-                    case SectionShapes.Shape_RoundedBar:
+                    case SectionShapes.ROUND_BAR:
                         DrawBranchRoundBar(branch);
                         break;
                     default:

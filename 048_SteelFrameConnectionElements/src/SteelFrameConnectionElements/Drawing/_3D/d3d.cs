@@ -7,7 +7,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using SteelFrameConnectionElements.Definitions.Elements;
-using static ConnectionDesignFramework.Database.SectionClasses;
 
 namespace SteelFrameConnectionElements.Drawing._3D
 {
@@ -1030,7 +1029,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
             switch (Plate.SectionShape)
             {
                 case ConnectionDesignFramework.Database.SectionShapes.I:
-                case ConnectionDesignFramework.Database.SectionShapes.IWithExternalPlates:
+                case ConnectionDesignFramework.Database.SectionShapes.I2C:
                     // Here only the outer flange faces are welded, with no web weld and no inner
                     // flange welds.
                     if (Plate.ExternalFlangeFaceWeldOnly)
@@ -1042,11 +1041,11 @@ namespace SteelFrameConnectionElements.Drawing._3D
                         this.SectionIWelded(Plate.SectionIDimensions, weld);
                     }
                     break;
-                case ConnectionDesignFramework.Database.SectionShapes.Rectangle:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     this.SectionHSSRectWelded(Plate.SectionHssRect, weld);
                     break;
 
-                case ConnectionDesignFramework.Database.SectionShapes.Circular:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                     this.SectionHSSCalvalinWelded(Plate.Sectiond, weld);
                     break;
                 case ConnectionDesignFramework.Database.SectionShapes.C:

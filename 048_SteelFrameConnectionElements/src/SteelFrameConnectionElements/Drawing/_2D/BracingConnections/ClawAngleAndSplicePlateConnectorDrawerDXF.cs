@@ -492,7 +492,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
             // only to this leader.
             m_dxf.PushAttrib();
             m_dxf.TextDirection(EStackedTextDirection.TextDirectionLeftTop_ToBottomRight);
-            m_dxf.TextJustify (HorizontalTextAlignment.AlignTextLeft, VerticalTextAlignment.AlignTextBottom);
+            m_dxf.TextJustify (HorizontalTextAlignment.AlignTextLeft, VerticalTextAlignment.Bottom);
             double sign;
             if (clawAngle.HasTopClawAngle)
             {
