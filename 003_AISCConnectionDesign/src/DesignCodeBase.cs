@@ -315,10 +315,10 @@ namespace AISCConnectionDesign
 		{
 			switch (parameter)
 			{
-				case ConnectionDesignFramework.Database.SectionShapes.Angle:
-					return AISCSpecifications.SectionShapes.Angle;
-				case ConnectionDesignFramework.Database.SectionShapes.Channel:
-					return AISCSpecifications.SectionShapes.Channel;
+				case ConnectionDesignFramework.Database.SectionShapes.L:
+					return AISCSpecifications.SectionShapes.L;
+				case ConnectionDesignFramework.Database.SectionShapes.C:
+					return AISCSpecifications.SectionShapes.C;
 				// The application's tube names are lower case. They map to the library's
 				// capitalised names.
 				case ConnectionDesignFramework.Database.SectionShapes.rectangular_tube:
@@ -329,8 +329,8 @@ namespace AISCConnectionDesign
 					return AISCSpecifications.SectionShapes.Square_Tube;
 				case ConnectionDesignFramework.Database.SectionShapes.W_shape:
 					return AISCSpecifications.SectionShapes.W_shape;
-				case ConnectionDesignFramework.Database.SectionShapes.WT:
-					return AISCSpecifications.SectionShapes.WT;
+				case ConnectionDesignFramework.Database.SectionShapes.T:
+					return AISCSpecifications.SectionShapes.T;
 				case ConnectionDesignFramework.Database.SectionShapes.Rectangular:
 					return AISCSpecifications.SectionShapes.Rectangular;
 				case ConnectionDesignFramework.Database.SectionShapes.Circular:

@@ -68,7 +68,7 @@ namespace AISCConnectionDesignVM.Connections
                 // The end tee section list is narrowed to W shapes only.
                 mArticleFactoryULBrace_DC_EndTeeSection = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, delegate (string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.WShape;
+                    return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.I;
                 });
                 mArticleFactoryULBrace_DC_EndPlateMaterial = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, delegate (string Item)
                 {

@@ -217,7 +217,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryDW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
                 // Both plain angles and angled rectangular shapes pass this filter, so the
                 // clip-angle list holds either kind of section.
-                mArticleFactoryCA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.Angle || (mDatabase.Sections[Item].Shape == SectionShapes.AngledRectangular));
+                mArticleFactoryCA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.L || (mDatabase.Sections[Item].Shape == SectionShapes.AngledRectangular));
                 // Clip-angle material uses the same steel-only filter as the single-plate
                 // material, but a separate factory so each list is built independently.
                 mArticleFactoryCA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);

@@ -9,7 +9,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Framework;
 using AISCVM = AISCConnectionDesign.LanguageStrings.AISCStrings;
 using AISC = AISCConnectionDesign.Connections;
 using General.ControlsBuilder;

@@ -9,7 +9,6 @@ using ConnectionDesignFramework.OutputData;
 using ConnectionDesignFramework.RegionViewModel;
 using ConnectionDesignFramework.Results;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Results;
 using General.ControlsBuilder;
 using General.Core;
 using General.DesktopControls.PropertyEditor;

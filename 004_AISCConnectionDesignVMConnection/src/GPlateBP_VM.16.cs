@@ -6,7 +6,6 @@ using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Framework;
 using System;
 using ConnectionDesignFrameworkVM.Database;
 using SteelFrameConnectionElements;

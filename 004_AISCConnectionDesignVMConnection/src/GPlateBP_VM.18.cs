@@ -5,7 +5,6 @@ using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework;
 using AISCConnectionDesign.SchemaClasses;
-using ConnectionDesignFrameworkVM.Forms;
 using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesign.Model;
 using AISCConnectionDesign.Connections;

@@ -337,15 +337,15 @@ namespace AISCConnectionDesignVM.Connections
 					{
 						// Only sections of these shapes are offered for the brace; any shape not
 						// listed never appears in the picker, even when present in the database.
-						return (mDatabase.Sections[Item].Shape == SectionShapes.W) ||
+						return (mDatabase.Sections[Item].Shape == SectionShapes.I) ||
 						(mDatabase.Sections[Item].Shape == SectionShapes.HSS_Round) ||
 						(mDatabase.Sections[Item].Shape == SectionShapes.HSS_Square) ||
 						(mDatabase.Sections[Item].Shape == SectionShapes.HSS_Rectangular) ||
-						(mDatabase.Sections[Item].Shape == SectionShapes.Pipe) ||
+						(mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN) ||
 						(mDatabase.Sections[Item].Shape == SectionShapes.Double_C) ||
 						(mDatabase.Sections[Item].Shape == SectionShapes.Double_2L) ||
 						(mDatabase.Sections[Item].Shape == SectionShapes.Double_Pipe) ||
-						(mDatabase.Sections[Item].Shape == SectionShapes.WT);
+						(mDatabase.Sections[Item].Shape == SectionShapes.T);
 					});
 				mArticleFactoryURBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
 					(Item) =>

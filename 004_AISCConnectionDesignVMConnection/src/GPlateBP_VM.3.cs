@@ -43,7 +43,7 @@ namespace AISCConnectionDesignVM.Connections
             // Brace sections are limited to the listed shapes. Each database lookup is repeated
             // per comparison, so every candidate item name must exist in mDatabase.Sections.
             return
-              mDatabase.Sections[Item].Shape == SectionShapes.Shape_I ||
+              mDatabase.Sections[Item].Shape == SectionShapes.I ||
               mDatabase.Sections[Item].Shape == SectionShapes.Shape_W ||
               mDatabase.Sections[Item].Shape == SectionShapes.Shape_S ||
               mDatabase.Sections[Item].Shape == SectionShapes.Shape_M ||

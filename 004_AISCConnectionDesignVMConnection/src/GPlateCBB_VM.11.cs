@@ -12,13 +12,6 @@ using ConnectionDesignFramework.Utility;
 using ConnectionDesignFramework.Report.TemplateSteps;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Startpage;
-using ConnectionDesignFrameworkVM.Errorlog;
-using ConnectionDesignFrameworkVM.GeneralView;
-using ConnectionDesignFrameworkVM.Weld;
-using ConnectionDesignFrameworkVM.SectionCheck;
-using ConnectionDesignFrameworkVM.ViewModel;
-using ConnectionDesignFrameworkVM.Standard;
 using Bentley.Structural.Units;
 using General.Core;
 using General.DesktopControls;
@@ -215,7 +208,7 @@ namespace AISCConnectionDesignVM.Connections
 				// Only tee shapes qualify for the end tee connector.
 				mArticleFactoryURBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
 				{
-					return mDatabase.Sections[Item].Shape == SectionShapes.Tee;
+					return mDatabase.Sections[Item].Shape == SectionShapes.T;
 				});
 				mArticleFactoryURBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
 				{
@@ -229,7 +222,7 @@ namespace AISCConnectionDesignVM.Connections
 				mArticleFactoryURBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
 				{
 					// Both single and double angles are accepted for the claw angle.
-					return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngle;
+					return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.T2L;
 				});
 				mArticleFactoryURBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
 				{

@@ -403,7 +403,7 @@ namespace AISCConnectionDesignVM.Connections
                 // these nine; adding a shape here is the only change needed to offer it. The
                 // database is indexed once per comparison, so an item name missing from
                 // mDatabase.Sections fails on the first lookup.
-                return mDatabase.Sections[Item].Shape == SectionShapes.W || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.MC || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.HP || mDatabase.Sections[Item].Shape == SectionShapes.WT || mDatabase.Sections[Item].Shape == SectionShapes.M || mDatabase.Sections[Item].Shape == SectionShapes.S || mDatabase.Sections[Item].Shape == SectionShapes.HSSRND;
+                return mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.M || mDatabase.Sections[Item].Shape == SectionShapes.S || mDatabase.Sections[Item].Shape == SectionShapes.HSSRND;
           });
 
       mArticleFactoryLRBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)

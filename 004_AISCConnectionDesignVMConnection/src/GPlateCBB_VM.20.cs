@@ -20,7 +20,6 @@ using ConnectionDesignFramework.Framework.FrameworkComponents;
 using ConnectionDesignFramework.LanguageStrings;
 
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Connections;
 
 using SteelFrameConnectionElements;
 using Bentley.Structural.Analytical;

@@ -92,7 +92,7 @@ namespace AISCConnectionDesignVM.Connections
                                                                     // The claw list accepts two shapes, plain angles and
                                                                     // cold-formed lipped sections. Removing either shape
                                                                     // removes those sections from the dropdown.
-                                                                    return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.ColdFormedLip;
+                                                                    return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.ColdFormedLip;
                                                                 });
 
 

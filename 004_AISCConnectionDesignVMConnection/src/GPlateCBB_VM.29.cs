@@ -426,7 +426,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryLLColCnx_CA_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory
                 <ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, Item =>
                 {
-                    return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.DoubleAngle || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.SingleAngle;
+                    return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.T2L || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.L;
                 });
 
                 // The clip angle material uses the same steel-only rule as the shear plate

@@ -84,7 +84,7 @@ namespace AISCConnectionDesignVM.Connections
                 // label suggests an angle.
                 this.mArticleFactoryLColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (Item =>
                 {
-                    return this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.WT;
+                    return this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.T;
                 }
                 ));
                 // Angle material uses the same steel-only rule as the plate material, in a

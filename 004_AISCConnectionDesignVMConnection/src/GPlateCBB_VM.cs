@@ -177,8 +177,8 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryULBrace_Section =
                     new ArticleCollectionFactory<Section, SectionFilter>(
                         mDatabase.Sections,
-                        Item => (mDatabase.Sections[Item].Shape == SectionShapes.WideFlange || mDatabase.Sections[Item].Shape == SectionShapes.Tee || mDatabase.Sections[Item].Shape == SectionShapes.RectangularHSS || mDatabase.Sections[Item].Shape == SectionShapes.RoundHSS ||
-(mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngle || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.DoubleChannel)));
+                        Item => (mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
+(mDatabase.Sections[Item].Shape == SectionShapes.T2L || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.I2C)));
 
                 // Only steel materials are offered. A material of any other type stays in the
                 // database but never appears in this list.
@@ -618,8 +618,8 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryLLBrace_Section =
                     new ArticleCollectionFactory<Section, SectionFilter>(
                         mDatabase.Sections,
-                        Item => (mDatabase.Sections[Item].Shape == SectionShapes.WideFlange || mDatabase.Sections[Item].Shape == SectionShapes.Tee || mDatabase.Sections[Item].Shape == SectionShapes.RectangularHSS || mDatabase.Sections[Item].Shape == SectionShapes.RoundHSS ||
-(mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngle || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.DoubleChannel)));
+                        Item => (mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
+(mDatabase.Sections[Item].Shape == SectionShapes.T2L || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.I2C)));
 
                 mArticleFactoryLLBrace_Material =
                     new ArticleCollectionFactory<Material, MaterialFilter>(

@@ -48,7 +48,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryLeftBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
                     delegate (string Item)
                     {
-                        return (mDatabase.Sections[Item].Shape == SectionShapes.W);
+                        return (mDatabase.Sections[Item].Shape == SectionShapes.I);
                     });
                 // The material picker lists only entries whose MaterialType is Steel.
                 mArticleFactoryLeftBeam_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,

@@ -49,7 +49,7 @@ namespace AISCConnectionDesignVM.Connections
                     {
                         // The delegate indexes mDatabase.Sections once for each comparison, so an
                         // item that fails every test is looked up nine times.
-                        return (mDatabase.Sections[Item].Shape == SectionShapes.W ||
+                        return (mDatabase.Sections[Item].Shape == SectionShapes.I ||
                                         mDatabase.Sections[Item].Shape == SectionShapes.Round ||
                                         mDatabase.Sections[Item].Shape == SectionShapes.WRound ||
                                         mDatabase.Sections[Item].Shape == SectionShapes.WSquare ||

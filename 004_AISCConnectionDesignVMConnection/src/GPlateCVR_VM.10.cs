@@ -11,7 +11,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Framework;
 using System;
 using System.Collections.Generic;
 
@@ -507,7 +506,7 @@ namespace AISCConnectionDesignVM.Connections
                 // The clip angle picklist takes both L angles and W shapes. Dropping either shape
                 // removes those sections from the choices.
                 mArticleFactoryLRBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    Item => mDatabase.Sections[Item].Shape == SectionShapes.L_ANGLE || mDatabase.Sections[Item].Shape == SectionShapes.W);
+                    Item => mDatabase.Sections[Item].Shape == SectionShapes.L_ANGLE || mDatabase.Sections[Item].Shape == SectionShapes.I);
                 mArticleFactoryLRBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                     Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
                 mArticleFactoryLRBeamCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);

@@ -300,12 +300,12 @@ namespace AISCConnectionDesignVM.Connections
         // shapes: wide flange, tee, rectangular and round HSS, pipe, round bar and the three
         // angle-leg kinds.
         mArticleFactoryLRBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>( mDatabase.Sections,
-          (Item) => ( mDatabase.Sections[ Item ].Shape == SectionShapes.WideFlange ||
-                      mDatabase.Sections[ Item ].Shape == SectionShapes.Tee ||
+          (Item) => ( mDatabase.Sections[ Item ].Shape == SectionShapes.I ||
+                      mDatabase.Sections[ Item ].Shape == SectionShapes.T ||
                       mDatabase.Sections[ Item ].Shape == SectionShapes.ClosedRectangularTubing ||
-                      mDatabase.Sections[ Item ].Shape == SectionShapes.RoundHSS ||
-                      mDatabase.Sections[ Item ].Shape == SectionShapes.Pipe ||
-                      mDatabase.Sections[ Item ].Shape == SectionShapes.RoundBar ||
+                      mDatabase.Sections[ Item ].Shape == SectionShapes.HSS_CALVALIN ||
+                      mDatabase.Sections[ Item ].Shape == SectionShapes.HSS_CALVALIN ||
+                      mDatabase.Sections[ Item ].Shape == SectionShapes.ROUND_BAR ||
                       mDatabase.Sections[ Item ].Shape == SectionShapes.AngleLeg90 ||
                       mDatabase.Sections[ Item ].Shape == SectionShapes.AngleLeg120 ||
                       mDatabase.Sections[ Item ].Shape == SectionShapes.AngleLeg135 ) );

@@ -64,7 +64,7 @@ namespace AISCConnectionDesignVM.Connections
                 // shape.
                 mArticleFactoryURBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>
                     ((TArticleList<Section, SectionFilter>)mDatabase.Sections,
-                    (string Item) => ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Angle
+                    (string Item) => ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.L
                         || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.UnequalAngle);
                 mArticleFactoryURBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>
                     ((TArticleList<Material, MaterialFilter>)mDatabase.Materials,

@@ -258,7 +258,7 @@ namespace AISCConnectionDesignVM.Connections
 
                 // Only tee sections are offered for the end tee.
                 mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(
-                    mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.Tee);
+                    mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.T);
 
                 mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
@@ -273,7 +273,7 @@ namespace AISCConnectionDesignVM.Connections
                 // excluded from this list.
                 mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(
                     mDatabase.Sections,
-                    item => mDatabase.Sections[item].Shape == SectionShapes.Angle ||
+                    item => mDatabase.Sections[item].Shape == SectionShapes.L ||
                             mDatabase.Sections[item].Shape == SectionShapes.ChannelC);
 
                 mArticleFactoryLRBrace_Claw_Material =

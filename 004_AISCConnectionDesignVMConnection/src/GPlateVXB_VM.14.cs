@@ -9,7 +9,6 @@ using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Scene;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Scene;
 
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.Codes;

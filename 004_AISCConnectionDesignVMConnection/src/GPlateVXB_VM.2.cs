@@ -217,8 +217,8 @@ namespace AISCConnectionDesignVM.Connections
                 // shape in the database is filtered out of the list, so a new brace shape has to
                 // be added to this test before users can pick it.
                 mArticleFactoryLRBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    Item => mDatabase.Sections[Item].Shape == SectionShapes.CustomHSS || mDatabase.Sections[Item].Shape == SectionShapes.HSSRound || mDatabase.Sections[Item].Shape == SectionShapes.HSSRectangular
-                            || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.SquareHSS || mDatabase.Sections[Item].Shape == SectionShapes.ChannelQshape
+                    Item => mDatabase.Sections[Item].Shape == SectionShapes.CustomHSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT
+                            || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.SquareHSS || mDatabase.Sections[Item].Shape == SectionShapes.ChannelQshape
                             || mDatabase.Sections[Item].Shape == SectionShapes.AngleLshape || mDatabase.Sections[Item].Shape == SectionShapes.WideFlangeWshape
                             || mDatabase.Sections[Item].Shape == SectionShapes.TeeTshape);
 

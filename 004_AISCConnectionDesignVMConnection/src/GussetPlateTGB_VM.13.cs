@@ -11,7 +11,6 @@ using ConnectionDesignFramework;
 
 
 
-using ConnectionDesignFrameworkVM.DesktopControls.RadGridViewExtension;
 
 
 using Bentley.Structural.Units;
@@ -20,7 +19,6 @@ using SteelFrameConnectionElements;
 
 using General.DesktopControls.PropertyEditor;
 using General.ControlsBuilder;
-using ConnectionDesignFrameworkVM.Util;
 
 namespace AISCConnectionDesignVM.Connections
 {

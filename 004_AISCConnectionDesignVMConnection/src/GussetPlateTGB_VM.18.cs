@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Structure;
 using System;
 using Bentley.Structural.Units;
 using General.Logging;
@@ -9,7 +8,6 @@ using General.ServiceOrientation;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
-using ConnectionDesignFrameworkVM.Drawing;
 using ConnectionDesignFramework.Calculation;
 using ConnectionDesignFrameworkVM.Database;
 using AISCConnectionDesign.Table;
@@ -47,7 +45,7 @@ namespace AISCConnectionDesignVM.Connections
         // filters. Only steel materials are offered.
         mArticleFactoryLBranch_DC_EndTeeConnectorMaterial = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
         // The tee section list only offers sections whose shape is WT.
-        mArticleFactoryLBranch_DC_EndTeeSection = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.WT);
+        mArticleFactoryLBranch_DC_EndTeeSection = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.T);
         mArticleFactoryLBranch_DC_EndPlateMaterial = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
         mArticleFactoryLBranch_DC_CoverPlatesMaterial = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
         // The weld and bolt factories take no filter, so every weld and bolt in the database is

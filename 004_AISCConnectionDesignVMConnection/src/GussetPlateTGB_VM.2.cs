@@ -33,7 +33,7 @@ namespace AISCConnectionDesignVM.Connections
                         // Only section shapes from this list can be offered for the brace, so a
                         // shape missing here never shows up in the picker. Each comparison looks
                         // the section up by name again in the catalogue.
-                        return mDatabase.Sections[Item].Shape == SectionShapes.Hss || mDatabase.Sections[Item].Shape == SectionShapes.HssRect || mDatabase.Sections[Item].Shape == SectionShapes.II || mDatabase.Sections[Item].Shape == SectionShapes.Pipe ||
+                        return mDatabase.Sections[Item].Shape == SectionShapes.Hss || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.II || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
                                mDatabase.Sections[Item].Shape == SectionShapes.Tel || mDatabase.Sections[Item].Shape == SectionShapes.TUB || mDatabase.Sections[Item].Shape == SectionShapes.WTLL || mDatabase.Sections[Item].Shape == SectionShapes.WTR ||
                                mDatabase.Sections[Item].Shape == SectionShapes.TS;
                     }
@@ -360,7 +360,7 @@ namespace AISCConnectionDesignVM.Connections
                     {
                         // Keep this shape list the same as the upper-branch filter so both braces
                         // offer the same choices.
-                        return mDatabase.Sections[Item].Shape == SectionShapes.Hss || mDatabase.Sections[Item].Shape == SectionShapes.HssRect || mDatabase.Sections[Item].Shape == SectionShapes.II || mDatabase.Sections[Item].Shape == SectionShapes.Pipe ||
+                        return mDatabase.Sections[Item].Shape == SectionShapes.Hss || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.II || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
                             mDatabase.Sections[Item].Shape == SectionShapes.Tel || mDatabase.Sections[Item].Shape == SectionShapes.TUB || mDatabase.Sections[Item].Shape == SectionShapes.WTLL || mDatabase.Sections[Item].Shape == SectionShapes.WTR ||
                             mDatabase.Sections[Item].Shape == SectionShapes.TS;
                     }

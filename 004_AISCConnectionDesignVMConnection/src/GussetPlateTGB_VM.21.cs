@@ -271,7 +271,7 @@ namespace AISCConnectionDesignVM.Connections
 				);
 				// Only sections of shape Tee are offered for the end tee.
 				mArticleFactoryLRBranch_DC_EndTeeSection = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Section, SectionFilter>(
-					mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.Tee
+					mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.T
 				);
 				mArticleFactoryLRBranch_DC_EndPlateMaterial = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Material, MaterialFilter>(
 					mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel
@@ -299,7 +299,7 @@ namespace AISCConnectionDesignVM.Connections
 				);
 				// Only sections of shape Angle are offered for the claw.
 				mArticleFactoryLRBranch_Claw_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Section, SectionFilter>(
-					mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.Angle
+					mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.L
 				);
 				mArticleFactoryLRBranch_Claw_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Material, MaterialFilter>(
 					mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel

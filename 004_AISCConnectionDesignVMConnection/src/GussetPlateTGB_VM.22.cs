@@ -5,7 +5,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Framework;
 using General.Controls;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;

@@ -100,15 +100,15 @@ namespace AISCConnectionDesignVM.Connections
                      // The delegate looks up the section by name on every call, so the filter
                      // follows the current database contents. INVALID is in the accepted shapes,
                      // so items reporting that shape stay in the list alongside the brace shapes.
-                     return mDatabase.Sections[Item].Shape == SectionShapes.CHS ||
+                     return mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
                             mDatabase.Sections[Item].Shape == SectionShapes.HSS ||
                             mDatabase.Sections[Item].Shape == SectionShapes.INVALID ||
                             mDatabase.Sections[Item].Shape == SectionShapes.L ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.PIPE ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
                             mDatabase.Sections[Item].Shape == SectionShapes.RECTANGLE ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.RHS ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT ||
                             mDatabase.Sections[Item].Shape == SectionShapes.T ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.WT;
+                            mDatabase.Sections[Item].Shape == SectionShapes.T;
                  }));
 
                 // The material factory lists items from mDatabase.Materials that pass the
@@ -429,15 +429,15 @@ namespace AISCConnectionDesignVM.Connections
                  {
                      // The accepted shapes match the other brace zone, so both braces are offered
                      // the same sections.
-                     return mDatabase.Sections[Item].Shape == SectionShapes.CHS ||
+                     return mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
                             mDatabase.Sections[Item].Shape == SectionShapes.HSS ||
                             mDatabase.Sections[Item].Shape == SectionShapes.INVALID ||
                             mDatabase.Sections[Item].Shape == SectionShapes.L ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.PIPE ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
                             mDatabase.Sections[Item].Shape == SectionShapes.RECTANGLE ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.RHS ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT ||
                             mDatabase.Sections[Item].Shape == SectionShapes.T ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.WT;
+                            mDatabase.Sections[Item].Shape == SectionShapes.T;
                  }));
 
                 mArticleFactoryLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,

@@ -229,7 +229,7 @@ namespace AISCConnectionDesignVM.Connections
 				mDatabase = Database;
 				// Only these section shapes can be offered for the brace section. Adding or
 				// removing a shape here changes which database sections can be chosen.
-				mArticleFactoryLRBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.Channel || mDatabase.Sections[item].Shape == SectionShapes.Angle || mDatabase.Sections[item].Shape == SectionShapes.Bent || mDatabase.Sections[item].Shape == SectionShapes.Standard || mDatabase.Sections[item].Shape == SectionShapes.Bar || mDatabase.Sections[item].Shape == SectionShapes.TSimple || mDatabase.Sections[item].Shape == SectionShapes.Tube || mDatabase.Sections[item].Shape == SectionShapes.Pipe || mDatabase.Sections[item].Shape == SectionShapes.I);
+				mArticleFactoryLRBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.C || mDatabase.Sections[item].Shape == SectionShapes.L || mDatabase.Sections[item].Shape == SectionShapes.Bent || mDatabase.Sections[item].Shape == SectionShapes.Standard || mDatabase.Sections[item].Shape == SectionShapes.Bar || mDatabase.Sections[item].Shape == SectionShapes.TSimple || mDatabase.Sections[item].Shape == SectionShapes.Tube || mDatabase.Sections[item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[item].Shape == SectionShapes.I);
 
 				// Only metal materials are offered for the brace.
 				mArticleFactoryLRBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Metal);

@@ -69,7 +69,7 @@ namespace AISCConnectionDesignVM.Connections
                 mDatabase = Database;
                 //Init Factories
                 mArticleFactoryChord_Section = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections,
-                Item => { return (mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.WShape || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Channel || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Angle); });
+                Item => { return (mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.I || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.C || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.L); });
                 // Only materials whose type is Steel are offered for the chord.
                 mArticleFactoryChord_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials,
                 Item => { return (mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel); });
@@ -250,11 +250,11 @@ namespace AISCConnectionDesignVM.Connections
                 || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.HSS
                 || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Square
                 || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangle
-                || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Channel
-                || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Angle
-                || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.MC
+                || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.C
+                || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.L
+                || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.C
                 || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Round
-                || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.WShape
+                || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.I
                 ); });
                 // The branch material is limited to steel in the same way as the chord.
                 mArticleFactoryURBranch_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials,

@@ -198,7 +198,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryULBranch_DC_EndTeeSection
                         = new ArticleCollectionFactory<Section, SectionFilter>
                             (mDatabase.Sections,
-                            Item => mDatabase.Sections[Item].Shape == SectionShapes.Tee); // Returns true for active articles, false for inactive ones
+                            Item => mDatabase.Sections[Item].Shape == SectionShapes.T); // Returns true for active articles, false for inactive ones
 
                 mArticleFactoryULBranch_DC_EndPlateMaterial
                         = new ArticleCollectionFactory<Material, MaterialFilter>
@@ -241,7 +241,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryULBranch_Claw_Angle
                         = new ArticleCollectionFactory<Section, SectionFilter>
                             (mDatabase.Sections,
-                            Item => mDatabase.Sections[Item].Shape == SectionShapes.Angle); // Returns true for active articles, false for inactive ones
+                            Item => mDatabase.Sections[Item].Shape == SectionShapes.L); // Returns true for active articles, false for inactive ones
 
                 mArticleFactoryULBranch_Claw_Material
                         = new ArticleCollectionFactory<Material, MaterialFilter>

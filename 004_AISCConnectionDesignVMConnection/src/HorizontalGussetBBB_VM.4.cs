@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.MainWindowViewModels;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using System;
@@ -393,7 +392,7 @@ namespace AISCConnectionDesignVM.Connections
 				// Only sections whose Shape is Angle are offered. The lambda reads the database on
 				// each call, so it always uses the current catalog contents.
 				mArticleFactoryFrontBeamToGussetAngleSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) =>
-					mDatabase.Sections[Item].Shape == SectionShapes.Angle
+					mDatabase.Sections[Item].Shape == SectionShapes.L
 				);
 				// Only steel materials are offered for the angle.
 				mArticleFactoryFrontBeamToGussetAngleMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) =>

@@ -7,8 +7,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Messages;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.PropertyEditorCheckers;
-using ConnectionDesignFrameworkVM.TabsDesign;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;

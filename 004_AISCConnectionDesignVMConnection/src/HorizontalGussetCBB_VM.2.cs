@@ -458,7 +458,7 @@ namespace AISCConnectionDesignVM.Connections
         mArticleFactoryRightBeamToGussetDirectlyWeldedWeld = new ArticleCollectionFactory<Weld, WeldFilter>( mDatabase.Welds, null );
 
         // Angle
-        mArticleFactoryRightBeamToGussetAngleSection = new ArticleCollectionFactory<Section, SectionFilter>( mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.Angle );
+        mArticleFactoryRightBeamToGussetAngleSection = new ArticleCollectionFactory<Section, SectionFilter>( mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.L );
         // Only steel materials are offered for the angle; the lambda looks up each item in the
         // database every time the collection is built.
         mArticleFactoryRightBeamToGussetAngleMaterial = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel );

@@ -45,7 +45,7 @@ namespace AISCConnectionDesignVM.Connections {
 				// The predicate looks up every candidate key in mDatabase.Sections again and keeps
 				// only angle shapes. A key that the collection enumerates must therefore also be
 				// valid for the indexer.
-				mArticleFactoryFrontBeamToGussetAngleSection=new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,delegate ( string Item ) { return mDatabase.Sections[Item].Shape==SectionShapes.Angle; } );
+				mArticleFactoryFrontBeamToGussetAngleSection=new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,delegate ( string Item ) { return mDatabase.Sections[Item].Shape==SectionShapes.L; } );
 				// The predicate keeps only steel materials. It works like the angle-section
 				// filter: each candidate name is looked up again in mDatabase.Materials.
 				mArticleFactoryFrontBeamToGussetAngleMaterial=new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,delegate ( string Item ) { return mDatabase.Materials[Item].MaterialType==MaterialTypes.Steel; } );

@@ -9,7 +9,6 @@ using ConnectionDesignFramework.Geometry3d;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.ViewModelBase;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesignVM.Database;

@@ -315,7 +315,7 @@ namespace ASConnectionDesignVM.Connections
         // The end tee is taken from W shapes only, so other section shapes never appear in this
         // list.
         mArticleFactoryURBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>
-            (mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.WShape);
+            (mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.I);
 
         mArticleFactoryURBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>
             (mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
@@ -343,7 +343,7 @@ namespace ASConnectionDesignVM.Connections
         // Claw sections may be either angles (L shape) or channels (C shape). The shape is looked
         // up twice per candidate, once for each test.
         mArticleFactoryURBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>
-            (mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.LShape || mDatabase.Sections[Item].Shape == SectionShapes.CShape);
+            (mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.LShape || mDatabase.Sections[Item].Shape == SectionShapes.C);
 
         mArticleFactoryURBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>
             (mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);

@@ -327,7 +327,7 @@ namespace ASConnectionDesignVM.Connections
                     mDatabase.Welds);
                 mArticleFactoryURBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(
                     mDatabase.Sections, 
-                    (string Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngle; });
+                    (string Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.T2L; });
                 mArticleFactoryURBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials, 
                     (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Section; });

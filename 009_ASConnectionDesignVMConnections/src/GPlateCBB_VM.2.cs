@@ -370,14 +370,14 @@ namespace ASConnectionDesignVM.Connections
                 // filter must be a valid index into that collection.
                 mArticleFactoryLLBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item =>
                    mDatabase.Sections[Item].Shape == SectionShapes.Slotted_Channel ||
-    mDatabase.Sections[Item].Shape == SectionShapes.Channel ||
+    mDatabase.Sections[Item].Shape == SectionShapes.C ||
     mDatabase.Sections[Item].Shape == SectionShapes.Slotted_I_Beam ||
     mDatabase.Sections[Item].Shape == SectionShapes.I_PFC ||
     mDatabase.Sections[Item].Shape == SectionShapes.I_Tapered_Flanges ||
     mDatabase.Sections[Item].Shape == SectionShapes.I_Parallel_Flanges ||
     mDatabase.Sections[Item].Shape == SectionShapes.I_Composite ||
-    mDatabase.Sections[Item].Shape == SectionShapes.CHS ||
-    mDatabase.Sections[Item].Shape == SectionShapes.RHS
+    mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
+    mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT
                 );
 
                 // Only steel grades are offered as brace materials. Any other material type stays

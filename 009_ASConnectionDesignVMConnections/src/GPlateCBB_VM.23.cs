@@ -125,7 +125,7 @@ namespace ASConnectionDesignVM.Connections
 				/*ULBeamCnx_DW_BP_welds_Weld*/
 				mArticleFactoryULBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld,WeldFilter>(mDatabase.Welds);
 				/*mArticleFactoryULBeamCnx_CA_Angle*/
-				mArticleFactoryULBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string @Item) { return mDatabase.Sections[@Item].Shape == SectionShapes.Angle || mDatabase.Sections[@Item].Shape == SectionShapes.Chanel; });
+				mArticleFactoryULBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string @Item) { return mDatabase.Sections[@Item].Shape == SectionShapes.L || mDatabase.Sections[@Item].Shape == SectionShapes.Chanel; });
 				/*ULBeamCnx_CA_Material*/
 				mArticleFactoryULBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string @Item) { return mDatabase.Materials[@Item].MaterialType == MaterialTypes.Steel; });
 				/*ULBeamCnx_CA_SP_bolts_bolt*/

@@ -41,7 +41,7 @@ namespace ASConnectionDesignVM.Connections
                 mArticleFactoryLRBrace_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 // Equal and unequal angles are both accepted; any other section shape is left out
                 // of the list.
-                mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,(string Item)=>{return mDatabase.Sections[Item].Shape == SectionShapes.EqualAngle || mDatabase.Sections[Item].Shape == SectionShapes.UnEqualAngle;});
+                mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,(string Item)=>{return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.UnEqualAngle;});
                 mArticleFactoryLRBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,(string Item)=>{return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;});
                 mArticleFactoryLRBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryLRBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,(string Item)=>{return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;});

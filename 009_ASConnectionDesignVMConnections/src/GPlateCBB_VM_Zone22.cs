@@ -3,7 +3,6 @@ using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using Structural = Bentley.Structural;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFrameworkVM.Framework.Utilities;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework;
 using ConnectionDesignFrameworkVM;

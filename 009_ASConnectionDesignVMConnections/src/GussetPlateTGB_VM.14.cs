@@ -160,7 +160,7 @@ namespace ASConnectionDesignVM.Connections
                 // Only equal-leg angle sections are offered for the claw angle.
                 mArticleFactoryLLBranch_Claw_Angle = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(
                     this.mDatabase.Sections,
-                    (Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.EqualAngle);
+                    (Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.L);
                     
                 mArticleFactoryLLBranch_Claw_Material = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(
                     this.mDatabase.Materials, 

@@ -302,7 +302,7 @@ namespace ASConnectionDesignVM.Connections
 						// A section is listed for the branch only if its shape is one of these
 						// nine; any other shape in the database is left out of the picker, even if
 						// the connection model holds it.
-						return mDatabase.Sections[Item].Shape == SectionShapes.CH || mDatabase.Sections[Item].Shape == SectionShapes.LSECTION || mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.UBEAM || mDatabase.Sections[Item].Shape == SectionShapes.RHSRECTANGULAR || mDatabase.Sections[Item].Shape == SectionShapes.PIPE || mDatabase.Sections[Item].Shape == SectionShapes.FLATBAR || mDatabase.Sections[Item].Shape == SectionShapes.BOX || mDatabase.Sections[Item].Shape == SectionShapes.TSECTION;
+						return mDatabase.Sections[Item].Shape == SectionShapes.CH || mDatabase.Sections[Item].Shape == SectionShapes.LSECTION || mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.UBEAM || mDatabase.Sections[Item].Shape == SectionShapes.RHSRECTANGULAR || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.FLATBAR || mDatabase.Sections[Item].Shape == SectionShapes.BOX || mDatabase.Sections[Item].Shape == SectionShapes.TSECTION;
 					});
 				}
 				{

@@ -30,7 +30,7 @@ namespace ASConnectionDesignVM.Connections
                 // so each check indexes the section by that name.
                 mArticleFactoryLLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.Parallel_sided_channel || mDatabase.Sections[Item].Shape == SectionShapes.Tapered_flange_channel || mDatabase.Sections[Item].Shape == SectionShapes.Zed || mDatabase.Sections[Item].Shape == SectionShapes.C_lipped || mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.T_structural || mDatabase.Sections[Item].Shape == SectionShapes.T_lipped || mDatabase.Sections[Item].Shape == SectionShapes.RHS || mDatabase.Sections[Item].Shape == SectionShapes.CHS;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.Parallel_sided_channel || mDatabase.Sections[Item].Shape == SectionShapes.Tapered_flange_channel || mDatabase.Sections[Item].Shape == SectionShapes.Zed || mDatabase.Sections[Item].Shape == SectionShapes.C_lipped || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.T_structural || mDatabase.Sections[Item].Shape == SectionShapes.T_lipped || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN;
                 });
                 // The material list is limited to steel grades. The same filter is repeated in
                 // Zone7, so a change here should be matched there.
@@ -406,7 +406,7 @@ namespace ASConnectionDesignVM.Connections
                 // lipped C, angle, tees, RHS and CHS. This list should be kept identical to Zone6.
                 mArticleFactoryLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.Parallel_sided_channel || mDatabase.Sections[Item].Shape == SectionShapes.Tapered_flange_channel || mDatabase.Sections[Item].Shape == SectionShapes.Zed || mDatabase.Sections[Item].Shape == SectionShapes.C_lipped || mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.T_structural || mDatabase.Sections[Item].Shape == SectionShapes.T_lipped || mDatabase.Sections[Item].Shape == SectionShapes.RHS || mDatabase.Sections[Item].Shape == SectionShapes.CHS;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.Parallel_sided_channel || mDatabase.Sections[Item].Shape == SectionShapes.Tapered_flange_channel || mDatabase.Sections[Item].Shape == SectionShapes.Zed || mDatabase.Sections[Item].Shape == SectionShapes.C_lipped || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.T_structural || mDatabase.Sections[Item].Shape == SectionShapes.T_lipped || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN;
                 });
                 // The material list is limited to steel grades.
                 mArticleFactoryLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)

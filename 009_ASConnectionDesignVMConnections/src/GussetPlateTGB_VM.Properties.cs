@@ -9,7 +9,6 @@ using ConnectionDesignFramework.Loads;
 using ConnectionDesignFramework.Serialization;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Serialization;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using System;
@@ -92,7 +91,7 @@ public partial class GussetPlateTGB_VM : IConnectionViewModel
       // Only channel, angle, zed, beam, round, rectangular (with or without wall), elliptic HSS
       // and Unknown shapes count as active sections for this branch; any shape left off this list
       // will not be offered for LRBranch_Section.
-      mArticleFactoryLRBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>) mDatabase.Sections, (IsActiveArticleItemDelegate) (Item => mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Zed || mDatabase.Sections[Item].Shape == SectionShapes.Beam || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Round || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Square_Rect_Wall || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Square_Rect_NoWall || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Elliptic || mDatabase.Sections[Item].Shape == SectionShapes.Unknown));
+      mArticleFactoryLRBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>) mDatabase.Sections, (IsActiveArticleItemDelegate) (Item => mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.Zed || mDatabase.Sections[Item].Shape == SectionShapes.Beam || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Round || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Square_Rect_Wall || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Square_Rect_NoWall || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Elliptic || mDatabase.Sections[Item].Shape == SectionShapes.Unknown));
       // Only steel materials count as active for the brace, matching the material filter the plate
       // material uses in Zone9.
       mArticleFactoryLRBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) mDatabase.Materials, (IsActiveArticleItemDelegate) (Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));

@@ -418,7 +418,7 @@ namespace CSAConnectionDesignVM.Connections
 
 				// Claw and splice plate
 				mArticleFactoryURBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter> (mDatabase.Sections, (Item) =>
-					mDatabase.Sections[Item].Shape == SectionShapes.Angle ||
+					mDatabase.Sections[Item].Shape == SectionShapes.L ||
 					mDatabase.Sections[Item].Shape == SectionShapes.NJhorizontalPofile);
 
 				mArticleFactoryURBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter> (mDatabase.Materials, (Item) =>

@@ -41,7 +41,7 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryURColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 // Besides true angles, tee-stem sections are also offered for this item. Both are
                 // looked up by name in the section table.
-                mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => (mDatabase.Sections[Item].Shape == SectionShapes.Angle) || (mDatabase.Sections[Item].Shape == SectionShapes.TeeStem));
+                mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => (mDatabase.Sections[Item].Shape == SectionShapes.L) || (mDatabase.Sections[Item].Shape == SectionShapes.TeeStem));
                 // This uses the same steel-only rule as the shear plate material, but in a
                 // separate factory, so the two lists can be given different criteria.
                 mArticleFactoryURColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));

@@ -4,7 +4,6 @@ using System;
 using CSAConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFrameworkVM.Graphic;
 using ConnectionDesignFramework;
 using CSAConnectionDesign.Connections;
 using General.Core;
@@ -344,7 +343,7 @@ namespace CSAConnectionDesignVM.Connections
                 // Angles plate
 
                 mArticleFactoryURBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                         item => mDatabase.Sections[item].Shape == SectionShapes.Angle || mDatabase.Sections[item].Shape == SectionShapes.AngleLegsUnequal);
+                         item => mDatabase.Sections[item].Shape == SectionShapes.L || mDatabase.Sections[item].Shape == SectionShapes.AngleLegsUnequal);
 
                 // Angle Plate material 
                 mArticleFactoryURBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,

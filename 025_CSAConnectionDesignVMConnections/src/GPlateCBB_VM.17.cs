@@ -2,8 +2,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Section;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Framework;
-using ConnectionDesignFrameworkVM.Section;
 using CSAConnectionDesign;
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;

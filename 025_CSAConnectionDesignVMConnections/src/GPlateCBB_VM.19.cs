@@ -161,7 +161,7 @@ namespace CSAConnectionDesignVM.Connections
                 // The end tee section list keeps only sections whose shape is Angle; no tee shapes
                 // pass this filter.
                 mArticleFactoryULBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>
-                        (mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.Angle);
+                        (mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.L);
                 mArticleFactoryULBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>
                         (mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryULBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>
@@ -178,7 +178,7 @@ namespace CSAConnectionDesignVM.Connections
                 // The claw section list allows both double angles and split tees, unlike the end
                 // tee list, which allows single angles only.
                 mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>
-                        (mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngle || mDatabase.Sections[Item].Shape == SectionShapes.SplitTee);
+                        (mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.T2L || mDatabase.Sections[Item].Shape == SectionShapes.SplitTee);
                 mArticleFactoryULBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>
                         (mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryULBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);

@@ -57,7 +57,7 @@ namespace CSAConnectionDesignVM.Connections
                     // so it relies on every key handed in by the factory being present in that
                     // same collection.
                     return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeL || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeLs ||
-                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeMC || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeMCs ||
+                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.C || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeMCs ||
                     mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeHSS || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeHSSs ||
                     mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeWs ||
                     mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeWT;
@@ -522,7 +522,7 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryULBrace_Section = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, (string Item) =>
                 {
                     return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeL || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeLs ||
-                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeMC || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeMCs ||
+                    mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.C || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeMCs ||
                     mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeHSS || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeHSSs ||
                     mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeW || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeWs ||
                     mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.ShapeWT;

@@ -692,7 +692,7 @@ namespace CSAConnectionDesignVM.Connections
 				#region UL_ColCnx_CA_Angle Article Factory
 				// Both Angle and SShape sections pass this filter, so the angle picker also lists
 				// S-shapes.
-				mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(mDatabase.Sections, delegate(string Item){return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.SShape;});
+				mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(mDatabase.Sections, delegate(string Item){return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.SShape;});
 				#endregion
 				
 				#region UL_ColCnx_CA_Material Article Factory

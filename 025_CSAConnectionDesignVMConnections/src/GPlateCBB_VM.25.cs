@@ -10,9 +10,7 @@ using General.Core;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Analysis;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.CostEstimation;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Images;
 
 namespace CSAConnectionDesignVM.Connections
 {

@@ -7,7 +7,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Dialogs;
 using CSAConnectionDesign;
 using CSAConnectionDesign.LanguageStrings;
 using CSAConnectionDesign.Connections;

@@ -11,11 +11,9 @@ using General.DesktopControls.PropertyEditor;
 using CSAConnectionDesignVM.Properties;
 using CSAConnectionDesign.Connections;
 using ConnectionDesignFrameworkVM.DrawingEngines.Canvas2D.Shapes;
-using ConnectionDesignFrameworkVM.DrawingEngines.TeklaStructures;
 using ConnectionDesignFrameworkVM.DrawingEngines.Canvas2D;
 using SteelFrameConnectionElements;
 using CSAConnectionDesign.Connections.Serializables;
-using ConnectionDesignFrameworkVM.Accessories;
 using CSAConnectionDesignVM.Connections.GPlateCBB;
 
 namespace CSAConnectionDesignVM.Connections

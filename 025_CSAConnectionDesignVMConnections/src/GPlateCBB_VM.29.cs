@@ -8,7 +8,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using General.ControlsBuilder;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Controls;
 using ConnectionDesignFrameworkVM.Database;
 using CSAConnectionDesign.LanguageStrings;
 using WrapDocument = ConnectionDesignFrameworkVM.MainWindowViewModel.WrapDocument;

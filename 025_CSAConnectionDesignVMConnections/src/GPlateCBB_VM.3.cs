@@ -41,14 +41,14 @@ namespace CSAConnectionDesignVM.Connections
                 // database as it is when the list is built, not when this constructor ran.
                 mArticleFactoryLLBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.Pipe ||
+                    return mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
                     mDatabase.Sections[Item].Shape == SectionShapes.Rectangular ||
-                    mDatabase.Sections[Item].Shape == SectionShapes.Channel ||
-                    mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngle ||
-                    mDatabase.Sections[Item].Shape == SectionShapes.IShape ||
-                    mDatabase.Sections[Item].Shape == SectionShapes.Tee ||
+                    mDatabase.Sections[Item].Shape == SectionShapes.C ||
+                    mDatabase.Sections[Item].Shape == SectionShapes.T2L ||
+                    mDatabase.Sections[Item].Shape == SectionShapes.I ||
+                    mDatabase.Sections[Item].Shape == SectionShapes.T ||
                     mDatabase.Sections[Item].Shape == SectionShapes.Round ||
-                    mDatabase.Sections[Item].Shape == SectionShapes.Angle ||
+                    mDatabase.Sections[Item].Shape == SectionShapes.L ||
                     mDatabase.Sections[Item].Shape == SectionShapes.Unspecified;
                 });
                 // Only steel materials are offered for the LLBrace.

@@ -7,7 +7,6 @@ using CSAConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Detailing;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.ConnectionDetails;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 using General.Core;

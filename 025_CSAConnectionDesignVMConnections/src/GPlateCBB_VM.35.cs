@@ -35,7 +35,7 @@ namespace CSAConnectionDesignVM.Connections
 
             // Only sections whose shape is Tee are offered for the end tee.
             mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-               Item => mDatabase.Sections[Item].Shape == SectionShapes.Tee);
+               Item => mDatabase.Sections[Item].Shape == SectionShapes.T);
 
             mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
@@ -57,7 +57,7 @@ namespace CSAConnectionDesignVM.Connections
 
             // Both single and compound angles are accepted for the claw angle.
             mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-               Item => mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.CompoundAngle);
+               Item => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.CompoundAngle);
 
             mArticleFactoryLRBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);

@@ -55,7 +55,7 @@ namespace CSAConnectionDesignVM.Connections
                 // Clip angle sections are limited to single and double angle shapes, and every
                 // other section shape is filtered out. A name missing from Sections fails inside
                 // the delegate.
-                mArticleFactoryRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item) { return (mDatabase.Sections)[Item].Shape == SectionShapes.Angle || (mDatabase.Sections)[Item].Shape == SectionShapes.DoubleAngle; });
+                mArticleFactoryRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item) { return (mDatabase.Sections)[Item].Shape == SectionShapes.L || (mDatabase.Sections)[Item].Shape == SectionShapes.T2L; });
                 // Clip angle, shear plate and end plate materials are all limited to steel.
                 mArticleFactoryRColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item) { return (mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel; });
                 // A null filter passes every catalog bolt or weld, so these lists are unfiltered.

@@ -361,7 +361,7 @@ namespace CSAConnectionDesignVM.Connections
                 // connection object may not handle. The filter looks the item up in the database
                 // once per shape test, so each candidate costs up to three lookups.
                 this.mArticleFactoryColumn_Section =
-                    new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(this.mDatabase.Sections, (string Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.W || this.mDatabase.Sections[Item].Shape == SectionShapes.HSS || this.mDatabase.Sections[Item].Shape == SectionShapes.PIPE));
+                    new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(this.mDatabase.Sections, (string Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I || this.mDatabase.Sections[Item].Shape == SectionShapes.HSS || this.mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN));
                 // Only materials whose type is STEEL are offered; the same filter is repeated in
                 // the beam zones, so a change to allowed materials has to be made in all three
                 // places.
@@ -682,7 +682,7 @@ namespace CSAConnectionDesignVM.Connections
                 // Right beams are limited to W shapes only, unlike the column, which also allows
                 // HSS and PIPE.
                 this.mArticleFactoryRightBeam_Section =
-                    new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(this.mDatabase.Sections, (string Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.W));
+                    new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(this.mDatabase.Sections, (string Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I));
                 this.mArticleFactoryRightBeam_Material =
                     new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => (this.mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL));
             }
@@ -909,7 +909,7 @@ namespace CSAConnectionDesignVM.Connections
                 // Left beams use the same W-only shape filter as the right beam, so the two beam
                 // pickers always list the same sections.
                 this.mArticleFactoryLeftBeam_Section =
-                    new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(this.mDatabase.Sections, (string Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.W));
+                    new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(this.mDatabase.Sections, (string Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I));
                 this.mArticleFactoryLeftBeam_Material =
                     new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => (this.mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL));
             }

@@ -388,7 +388,7 @@ namespace CSAConnectionDesignVM.Connections
         mArticleFactoryLLBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
         // The claw accepts angle sections only, unlike the end tee list above, which takes
         // rectangular shapes.
-        mArticleFactoryLLBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.Angle);
+        mArticleFactoryLLBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.L);
         mArticleFactoryLLBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
         mArticleFactoryLLBranch_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
         // Splice plate material is restricted to steel, the same rule used for every material list

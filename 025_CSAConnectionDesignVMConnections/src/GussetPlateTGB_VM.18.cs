@@ -9,12 +9,6 @@ using ConnectionDesignFramework.ConfigurationProperties;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.VM;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Article;
-using ConnectionDesignFrameworkVM.BuilderData.File;
-using ConnectionDesignFrameworkVM.BuilderData.Operations;
-using ConnectionDesignFrameworkVM.BuilderData.ViewElements;
-using ConnectionDesignFrameworkVM.Connections;
-using ConnectionDesignFrameworkVM.Connections.VMBase.ConcreteVM;
 using CSAConnectionDesignVM.Connections.GussetPlateTGB;
 using System;
 

@@ -287,7 +287,7 @@ namespace CSAConnectionDesignVM.Connections
                 // test indexes mDatabase.Sections again, so the lambda reads the database at the
                 // time the collection is built, not when the factory is created.
                 mArticleFactoryULBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    (Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.WideFlange || mDatabase.Sections[Item].Shape == SectionShapes.AngleEqual || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.WShape || mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Box || mDatabase.Sections[Item].Shape == SectionShapes.HSSRoundHSS || mDatabase.Sections[Item].Shape == SectionShapes.MShape || mDatabase.Sections[Item].Shape == SectionShapes.SShape; });
+                    (Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.AngleEqual || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.Box || mDatabase.Sections[Item].Shape == SectionShapes.HSSRoundHSS || mDatabase.Sections[Item].Shape == SectionShapes.MShape || mDatabase.Sections[Item].Shape == SectionShapes.SShape; });
                 
                 // The material picker lists steel materials only; any other MaterialType is
                 // filtered out.

@@ -9,7 +9,6 @@ using ConnectionDesignFrameworkVM;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM.Database;
 using Bentley.Structural.Units;
-using ConnectionDesignFrameworkVM.Components;
 using static CSAConnectionDesign.Connections.GussetPlateTGB;
 namespace CSAConnectionDesignVM.Connections
 {

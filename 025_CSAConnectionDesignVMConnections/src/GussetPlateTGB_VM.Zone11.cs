@@ -78,7 +78,7 @@ namespace CSAConnectionDesignVM.Connections
 
         // Section on reg 1 select box
         mArticleFactoryURBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>
-          (mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == DC.SectionShapes.W; });
+          (mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == DC.SectionShapes.I; });
         // Claw angles are limited to L shapes while the end tee takes only W shapes; each section
         // box offers one shape family.
         mArticleFactoryURBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>

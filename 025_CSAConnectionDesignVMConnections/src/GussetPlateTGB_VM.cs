@@ -27,9 +27,9 @@ namespace CSAConnectionDesignVM.Connections
                 // section up in the database on every test, so it reads the database as it is when
                 // the collection is built.
                 mArticleFactoryChord_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item =>
-                    mDatabase.Sections[item].Shape == SectionShapes.Wide_Flange ||
+                    mDatabase.Sections[item].Shape == SectionShapes.I ||
                     mDatabase.Sections[item].Shape == SectionShapes.Tubular ||
-                    mDatabase.Sections[item].Shape == SectionShapes.Pipe
+                    mDatabase.Sections[item].Shape == SectionShapes.HSS_CALVALIN
                 );
 
                 // Only steel materials are offered for the chord. The branch factories use the
@@ -216,12 +216,12 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryURBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item =>
                     mDatabase.Sections[item].Shape == SectionShapes.Single_Angle ||
                     mDatabase.Sections[item].Shape == SectionShapes.Double_Angle_Long_Leg_Back_to_Back ||
-                    mDatabase.Sections[item].Shape == SectionShapes.Channel ||
+                    mDatabase.Sections[item].Shape == SectionShapes.C ||
                     mDatabase.Sections[item].Shape == SectionShapes.WT_Cut_From_I_Beams ||
-                    mDatabase.Sections[item].Shape == SectionShapes.Wide_Flange ||
+                    mDatabase.Sections[item].Shape == SectionShapes.I ||
                     mDatabase.Sections[item].Shape == SectionShapes.Tubular ||
                     mDatabase.Sections[item].Shape == SectionShapes.Double_Channel ||
-                    mDatabase.Sections[item].Shape == SectionShapes.Pipe ||
+                    mDatabase.Sections[item].Shape == SectionShapes.HSS_CALVALIN ||
                     mDatabase.Sections[item].Shape == SectionShapes.S_shape);
 
                 mArticleFactoryURBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, item =>
@@ -676,12 +676,12 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryUBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item =>
                     mDatabase.Sections[item].Shape == SectionShapes.Single_Angle ||
                     mDatabase.Sections[item].Shape == SectionShapes.Double_Angle_Long_Leg_Back_to_Back ||
-                    mDatabase.Sections[item].Shape == SectionShapes.Channel ||
+                    mDatabase.Sections[item].Shape == SectionShapes.C ||
                     mDatabase.Sections[item].Shape == SectionShapes.WT_Cut_From_I_Beams ||
-                    mDatabase.Sections[item].Shape == SectionShapes.Wide_Flange ||
+                    mDatabase.Sections[item].Shape == SectionShapes.I ||
                     mDatabase.Sections[item].Shape == SectionShapes.Tubular ||
                     mDatabase.Sections[item].Shape == SectionShapes.Double_Channel ||
-                    mDatabase.Sections[item].Shape == SectionShapes.Pipe ||
+                    mDatabase.Sections[item].Shape == SectionShapes.HSS_CALVALIN ||
                     mDatabase.Sections[item].Shape == SectionShapes.S_shape);
 
                 mArticleFactoryUBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, item =>

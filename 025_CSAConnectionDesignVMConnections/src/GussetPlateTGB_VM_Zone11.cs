@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Framework.Calculations.Messages;
 using ConnectionDesignFramework.Framework.Validations;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Properties;
 using CSAConnectionDesign;
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;

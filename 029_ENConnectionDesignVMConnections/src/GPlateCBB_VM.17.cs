@@ -32,7 +32,7 @@ namespace ENConnectionDesignVM.Connections
                 // Each material picker gets its own factory even though the filters match, so each
                 // list is built separately from the others.
                 mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
-                mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => (mDatabase.Sections[Item].Shape == SectionShapes.RHS));
+                mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => (mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT));
                 mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
                 mArticleFactoryLRBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
                 mArticleFactoryLRBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);

@@ -48,7 +48,7 @@ namespace ENConnectionDesignVM.Connections
                 // every offered name exists in Materials; only steel grades pass.
                 this.mArticleFactoryULBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, delegate(String Item) { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 
-                this.mArticleFactoryULBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, delegate(String Item) { return this.mDatabase.Sections[Item].Shape == SectionShapes.Angle; });
+                this.mArticleFactoryULBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, delegate(String Item) { return this.mDatabase.Sections[Item].Shape == SectionShapes.L; });
 
                 this.mArticleFactoryULBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, delegate(String Item) { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 
@@ -68,7 +68,7 @@ namespace ENConnectionDesignVM.Connections
 
                 // Despite the Angle name, this list offers only Channel and Angle_Rectangle
                 // shapes; plain Angle is left out, unlike the end tee list.
-                this.mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, delegate(String Item) { return this.mDatabase.Sections[Item].Shape == SectionShapes.Channel || this.mDatabase.Sections[Item].Shape == SectionShapes.Angle_Rectangle; });
+                this.mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, delegate(String Item) { return this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.Angle_Rectangle; });
 
                 this.mArticleFactoryULBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, delegate(String Item) { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 

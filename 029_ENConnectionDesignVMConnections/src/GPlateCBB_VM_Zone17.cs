@@ -4,9 +4,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Toolbox;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.PropertyEditor;
-using ConnectionDesignFrameworkVM.Toolbox;
-using ConnectionDesignFrameworkVM.Utility;
 using ENConnectionDesign;
 using ENConnectionDesign.Connections;
 using General.Core;
@@ -66,7 +63,7 @@ namespace ENConnectionDesignVM.Connections
                 // either one would remove those sections from the picker.
                 mArticleFactoryLLBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(
                     mDatabase.Sections,
-                    Item => mDatabase.Sections[Item].Shape == SectionShapes.Angle ||
+                    Item => mDatabase.Sections[Item].Shape == SectionShapes.L ||
                         mDatabase.Sections[Item].Shape == SectionShapes.AngleWithTubeCheck );
 
                 mArticleFactoryLLBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(

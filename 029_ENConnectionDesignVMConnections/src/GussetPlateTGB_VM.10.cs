@@ -65,7 +65,7 @@ namespace ENConnectionDesignVM.Connections
 
                 // Claw angles come only from sections whose shape is Angle.
                 mArticleFactoryUBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(
-                    mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.Angle);
+                    mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.L);
 
                 mArticleFactoryUBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Metal);

@@ -148,7 +148,7 @@ namespace ENConnectionDesignVM.Connections
             mArticleFactoryULBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel );
             // Section lists are limited by shape: Tee for the end tee connector and Angle for the
             // claw angles.
-            mArticleFactoryULBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>( mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.Tee );
+            mArticleFactoryULBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>( mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.T );
             mArticleFactoryULBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel );
             mArticleFactoryULBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel );
             // Weld and bolt factories get a null predicate, so the full database list is offered
@@ -158,7 +158,7 @@ namespace ENConnectionDesignVM.Connections
             mArticleFactoryULBranch_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel );
             mArticleFactoryULBranch_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>( mDatabase.Welds, null );
             mArticleFactoryULBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>( mDatabase.Welds, null );
-            mArticleFactoryULBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>( mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.Angle );
+            mArticleFactoryULBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>( mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.L );
             mArticleFactoryULBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel );
             mArticleFactoryULBranch_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>( mDatabase.Bolts, null );
             mArticleFactoryULBranch_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>( mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel );

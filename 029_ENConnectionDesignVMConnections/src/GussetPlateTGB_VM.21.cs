@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Report;
 using ENConnectionDesign;
 using ENConnectionDesign.Connections;
 using General.Core;

@@ -1,9 +1,6 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Annotations;
-using ConnectionDesignFrameworkVM.ConnectionDesignVisuals;
-using ConnectionDesignFrameworkVM.EditableConnectionDesignVisuals;
 using ENConnectionDesign.Connections;
 using ENConnectionDesign.LanguageStrings;
 using ENConnectionDesignVM.Common;

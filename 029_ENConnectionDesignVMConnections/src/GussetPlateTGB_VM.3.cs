@@ -35,7 +35,7 @@ namespace ENConnectionDesignVM.Connections
                 // brace may use has to be added here and in the matching filter of the second
                 // zone.
                 this.mArticleFactoryUBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>
-                    (this.mDatabase.Sections, (Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I_Symmetric || this.mDatabase.Sections[Item].Shape == SectionShapes.I_NonSymmetric || this.mDatabase.Sections[Item].Shape == SectionShapes.U || this.mDatabase.Sections[Item].Shape == SectionShapes.RolledU || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LU || this.mDatabase.Sections[Item].Shape == SectionShapes.TU || this.mDatabase.Sections[Item].Shape == SectionShapes.T || this.mDatabase.Sections[Item].Shape == SectionShapes.Z));
+                    (this.mDatabase.Sections, (Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I_Symmetric || this.mDatabase.Sections[Item].Shape == SectionShapes.I_NonSymmetric || this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.RolledU || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LU || this.mDatabase.Sections[Item].Shape == SectionShapes.TU || this.mDatabase.Sections[Item].Shape == SectionShapes.T || this.mDatabase.Sections[Item].Shape == SectionShapes.Z));
 
                 // Only materials whose type is steel are offered for the branch.
                 this.mArticleFactoryUBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>
@@ -376,7 +376,7 @@ namespace ENConnectionDesignVM.Connections
                 // Same shape filter as the first branch. Keeping the two lists identical makes
                 // both braces offer the same sections.
                 this.mArticleFactoryULBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>
-                    (this.mDatabase.Sections, (Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I_Symmetric || this.mDatabase.Sections[Item].Shape == SectionShapes.I_NonSymmetric || this.mDatabase.Sections[Item].Shape == SectionShapes.U || this.mDatabase.Sections[Item].Shape == SectionShapes.RolledU || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LU || this.mDatabase.Sections[Item].Shape == SectionShapes.TU || this.mDatabase.Sections[Item].Shape == SectionShapes.T || this.mDatabase.Sections[Item].Shape == SectionShapes.Z));
+                    (this.mDatabase.Sections, (Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I_Symmetric || this.mDatabase.Sections[Item].Shape == SectionShapes.I_NonSymmetric || this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.RolledU || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LU || this.mDatabase.Sections[Item].Shape == SectionShapes.TU || this.mDatabase.Sections[Item].Shape == SectionShapes.T || this.mDatabase.Sections[Item].Shape == SectionShapes.Z));
 
                 // Only steel materials are offered, as for the first branch.
                 this.mArticleFactoryULBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>

@@ -418,8 +418,8 @@ namespace GBConnectionDesignVM.Connections
                 {
                   // Both single and double angle sections qualify for the CA angle list; any other
                   // shape is excluded from the choices.
-                  return mDatabase.Sections[Item].Shape == SectionShapes.Angle
-                      || mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngle;
+                  return mDatabase.Sections[Item].Shape == SectionShapes.L
+                      || mDatabase.Sections[Item].Shape == SectionShapes.T2L;
                 }
             );
         mArticleFactoryURColCnx_CA_Material =

@@ -341,7 +341,7 @@ namespace GBConnectionDesignVM.Connections
                 // the Channel test would remove channels from the choices.
                 mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>)mDatabase.Sections,
                     Item =>
-                    { return (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Angle || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Channel); }
+                    { return (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.L || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.C); }
                 );
                 mArticleFactoryULBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials,
                     Item =>

@@ -324,7 +324,7 @@ namespace GBConnectionDesignVM.Connections
                || mDatabase.Sections[Item].Shape == SectionShapes.RectHSSWelded
                || mDatabase.Sections[Item].Shape == SectionShapes.RoundHSSFillet
                || mDatabase.Sections[Item].Shape == SectionShapes.RoundHSSWelded
-               || mDatabase.Sections[Item].Shape == SectionShapes.WideFlange
+               || mDatabase.Sections[Item].Shape == SectionShapes.I
 
                || mDatabase.Sections[Item].Shape == SectionShapes.SquareHSSFillet
                || mDatabase.Sections[Item].Shape == SectionShapes.SquareHSSWelded);

@@ -46,7 +46,7 @@ namespace GBConnectionDesignVM.Connections
 				
 				// Only WI-shaped sections qualify for the end tee, so a section of any other shape
 				// in the database never appears in this pick list.
-				mArticleFactoryULBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, new IsActiveArticleItemDelegate((Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.WI; }));
+				mArticleFactoryULBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, new IsActiveArticleItemDelegate((Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.I; }));
 				
 				mArticleFactoryULBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate((Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));
 				

@@ -13,7 +13,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Controls;
 using ConnectionDesignFrameworkVM.Database;
 
 using GBConnectionDesign.Code;
@@ -243,7 +242,7 @@ namespace GBConnectionDesignVM.Connections
 				mArticleFactoryULColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 				// Angle and double-angle sections are both accepted, so a double angle can be
 				// chosen for the column connection angle.
-				mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngle; });
+				mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.T2L; });
 				mArticleFactoryULColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 				mArticleFactoryULColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
 				mArticleFactoryULColCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);

@@ -6,7 +6,6 @@ using ConnectionDesignFrameworkVM.Database;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Framework;
 using GBConnectionDesign.Connections;
-using ConnectionDesignFrameworkVM.Serializer;
 using ConnectionDesignFramework.Model;
 using GBConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;

@@ -13,7 +13,6 @@ using ConnectionDesignFramework.Checks;
 
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Database.SectionViewModels;
 
 using GBConnectionDesign.Connections;
 using GBConnectionDesign.LanguageStrings;
@@ -58,7 +57,7 @@ namespace GBConnectionDesignVM.Connections
 				mArticleFactoryRColCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 				// The angle choice accepts both equal angles and TEE sections, so a TEE can be
 				// picked under this angle property.
-				mArticleFactoryRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.EqualAngle || mDatabase.Sections[Item].Shape == SectionShapes.TEE);
+				mArticleFactoryRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.TEE);
 				// The clip material uses its own factory with the same steel-only rule as the
 				// shear plate material. Each property keeps its own factory even where the filters
 				// match.

@@ -270,7 +270,7 @@ namespace GBConnectionDesignVM.Connections
 																														// Both plain angles and angled angles count as clip
 																														// angles. A section of any other shape is left out
 																														// of the list.
-																														return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.AngledAngle;
+																														return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.AngledAngle;
 																													});
 				mArticleFactoryLColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
 																													delegate(string Item)

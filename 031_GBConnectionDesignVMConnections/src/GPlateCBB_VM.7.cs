@@ -1,4 +1,3 @@
-using ConnectionDesignFrameWorkVM.CodeLibrary;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.VMFramework;
 using ConnectionDesignFramework.VMFramework.Library;

@@ -36,7 +36,7 @@ namespace GBConnectionDesignVM.Connections
                     mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // The end tee section list offers W shapes only.
                 mArticleFactoryURBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(
-                    mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.WShape);
+                    mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.I);
                 mArticleFactoryURBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryURBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(
@@ -44,7 +44,7 @@ namespace GBConnectionDesignVM.Connections
                 // The claw list accepts both angle and C shapes, so a channel can be chosen here
                 // despite the name.
                 mArticleFactoryURBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(
-                    mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.AngleShape || mDatabase.Sections[Item].Shape == SectionShapes.CShape);
+                    mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.C);
                 mArticleFactoryURBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryURBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(

@@ -66,8 +66,8 @@ namespace GBConnectionDesignVM.Connections
         // The claw angle list accepts both single and double angles.
         mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(
                                                                                         mDatabase.Sections,
-                                                                                        Item => mDatabase.Sections[Item].Shape == SectionShapes.Angle
-                                                                                        || mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngle);
+                                                                                        Item => mDatabase.Sections[Item].Shape == SectionShapes.L
+                                                                                        || mDatabase.Sections[Item].Shape == SectionShapes.T2L);
 
         mArticleFactoryLRBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                                                                                             mDatabase.Materials,

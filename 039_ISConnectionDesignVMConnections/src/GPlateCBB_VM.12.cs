@@ -20,7 +20,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFrameworkVM.FileFormatVM;
 using ConnectionDesignFramework.CheckProtocol;
 
 namespace ISConnectionDesignVM.Connections
@@ -81,7 +80,7 @@ namespace ISConnectionDesignVM.Connections
                 mArticleFactoryURBrace_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 // Claw angles accept both the LShape and the Angle section shapes, so either
                 // catalogue classification shows up in the list.
-                mArticleFactoryURBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.LShape || mDatabase.Sections[Item].Shape == SectionShapes.Angle);
+                mArticleFactoryURBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.LShape || mDatabase.Sections[Item].Shape == SectionShapes.L);
                 // Material factories for plates, claws and splices all keep only steel materials.
                 mArticleFactoryURBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryURBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);

@@ -362,13 +362,13 @@ namespace ISConnectionDesignVM.Connections
         // when the filter runs.
         mArticleFactoryLLBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(
           mDatabase.Sections,
-          ( Item ) => mDatabase.Sections[Item].Shape == SectionShapes.Channel ||
-                      mDatabase.Sections[Item].Shape == SectionShapes.DoubleChannel ||
-                      mDatabase.Sections[Item].Shape == SectionShapes.Angle ||
-                      mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngle ||
+          ( Item ) => mDatabase.Sections[Item].Shape == SectionShapes.C ||
+                      mDatabase.Sections[Item].Shape == SectionShapes.I2C ||
+                      mDatabase.Sections[Item].Shape == SectionShapes.L ||
+                      mDatabase.Sections[Item].Shape == SectionShapes.T2L ||
                       mDatabase.Sections[Item].Shape == SectionShapes.Tupe ||
                       mDatabase.Sections[Item].Shape == SectionShapes.DoubleTupe ||
-                      mDatabase.Sections[Item].Shape == SectionShapes.RHS );
+                      mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT );
 
         // The material picker offers steel materials only. Every other material type in the
         // database is filtered out.

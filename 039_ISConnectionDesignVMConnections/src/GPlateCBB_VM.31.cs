@@ -4,7 +4,6 @@ using ISConnectionDesign.Connections;
 using ISConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.CommonZones;
 using System;
 namespace ISConnectionDesignVM.Connections
 {

@@ -8,7 +8,6 @@ using ISConnectionDesign.Connections;
 using ISConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Connections;
 
 
 

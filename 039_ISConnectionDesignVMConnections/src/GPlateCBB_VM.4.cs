@@ -40,8 +40,8 @@ namespace ISConnectionDesignVM.Connections
                 // being present in that collection.
                 mArticleFactoryLRBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item =>
                 mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.HSU ||
-                mDatabase.Sections[Item].Shape == SectionShapes.MC||
-                mDatabase.Sections[Item].Shape == SectionShapes.SQUARE || mDatabase.Sections[Item].Shape == SectionShapes.W ||
+                mDatabase.Sections[Item].Shape == SectionShapes.C||
+                mDatabase.Sections[Item].Shape == SectionShapes.SQUARE || mDatabase.Sections[Item].Shape == SectionShapes.I ||
                 mDatabase.Sections[Item].Shape == SectionShapes.C||
                 mDatabase.Sections[Item].Shape == SectionShapes.PIPE2);
                 // Only steel materials are offered for the brace.

@@ -3,7 +3,6 @@ using General.DesktopControls.PropertyEditor;
 
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Commands;
 
 using ISConnectionDesign.LanguageStrings;
 

@@ -334,7 +334,7 @@ namespace ISConnectionDesignVM.Connections
             {
                 mConnection = Connection;
                 mDatabase = Database;
-                mArticleFactoryColumn_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.IBeams || mDatabase.Sections[Item].Shape == SectionShapes.CHS || mDatabase.Sections[Item].Shape == SectionShapes.RHS);
+                mArticleFactoryColumn_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.IBeams || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT);
                 // Only steel grades are offered for the column; the same filter is repeated for
                 // each beam.
                 mArticleFactoryColumn_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);

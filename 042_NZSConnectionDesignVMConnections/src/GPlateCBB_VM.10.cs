@@ -275,7 +275,7 @@ namespace NZSConnectionDesignVM.Connections
                 mArticleFactoryURBrace_DC_EndTeeSection = new ArticleCollectionFactory<ADB.Section, ADB.SectionFilter>(mDatabase.Sections,
                         delegate (string Item)
                         {
-                            return (mDatabase.Sections[Item].Shape == SectionShapes.Tee);
+                            return (mDatabase.Sections[Item].Shape == SectionShapes.T);
                         });
 
                 mArticleFactoryURBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<ADB.Material, ADB.MaterialFilter>(mDatabase.Materials,
@@ -310,7 +310,7 @@ namespace NZSConnectionDesignVM.Connections
                 mArticleFactoryURBrace_Claw_Angle = new ArticleCollectionFactory<ADB.Section, ADB.SectionFilter>(mDatabase.Sections,
                         delegate (string Item)
                         {
-                            return (mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Pfc);
+                            return (mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.Pfc);
                         });
 
                 mArticleFactoryURBrace_Claw_Material = new ArticleCollectionFactory<ADB.Material, ADB.MaterialFilter>(mDatabase.Materials,

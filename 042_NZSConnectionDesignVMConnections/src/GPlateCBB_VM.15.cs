@@ -6,8 +6,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Integration;
 using ConnectionDesignFramework.Messages;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Framework;
-using ConnectionDesignFrameworkVM.Messages;
 using General.DesktopControls.PropertyEditor;
 using NZSConnectionDesign.Connections;
 using NZSConnectionDesign.Framework;
@@ -373,7 +371,7 @@ namespace NZSConnectionDesignVM.Connections
             mArticleFactoryURBeamCnx_CA_Angle =
                           new ArticleCollectionFactory<Section, SectionFilter>(
                           mDatabase.Sections,
-                          delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Channel; } );
+                          delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.C; } );
             
             mArticleFactoryURBeamCnx_CA_Material =
                           new ArticleCollectionFactory<Material, MaterialFilter>(

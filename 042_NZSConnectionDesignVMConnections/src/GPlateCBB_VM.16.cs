@@ -8,9 +8,6 @@ namespace NZSConnectionDesignVM.Connections
     using ConnectionDesignFramework.Framework;
     using ConnectionDesignFrameworkVM;
     using ConnectionDesignFrameworkVM.Database;
-    using ConnectionDesignFrameworkVM.Drawing;
-    using ConnectionDesignFrameworkVM.Framework;
-    using ConnectionDesignFrameworkVM.Reporting;
     using General.Base.Support;
     using General.ControlsBuilder;
     using General.Core;

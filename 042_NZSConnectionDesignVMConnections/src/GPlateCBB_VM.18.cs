@@ -274,7 +274,7 @@ namespace NZSConnectionDesignVM.Connections
                 // Only sections whose shape is Tee are offered for the end tee connector.
                 mArticleFactoryULBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.Tee;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.T;
                 }
                 );
                 mArticleFactoryULBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)
@@ -303,7 +303,7 @@ namespace NZSConnectionDesignVM.Connections
                 // would hide the other kind from the list.
                 mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.UnequalAngle || mDatabase.Sections[Item].Shape == SectionShapes.Angle;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.UnequalAngle || mDatabase.Sections[Item].Shape == SectionShapes.L;
                 }
                 );
                 mArticleFactoryULBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)

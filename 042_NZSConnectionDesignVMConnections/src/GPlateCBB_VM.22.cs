@@ -44,7 +44,7 @@ namespace NZSConnectionDesignVM.Connections
 				mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>)mDatabase.Sections, new IsActiveArticleItemDelegate(
 				delegate (string Item)
 				{
-					return ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.EqualAngle || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.UnequalAngle;
+					return ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.L || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.UnequalAngle;
 				}));
 				// The clip angle material uses the same steel-only rule as the plate material, in
 				// a separate factory so each list is built independently.

@@ -1,4 +1,3 @@
-using ConnectionDesignFrameworkVM.Windows;
 using NZSConnectionDesign.Connections;
 using System;
 using NZSConnectionDesign.LanguageStrings;

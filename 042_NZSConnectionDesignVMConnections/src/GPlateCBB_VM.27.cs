@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Framework;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using NZSConnectionDesign.Connections;

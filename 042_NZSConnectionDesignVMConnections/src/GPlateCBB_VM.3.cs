@@ -416,15 +416,15 @@ namespace NZSConnectionDesignVM.Connections
                 mArticleFactoryLLBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>
                 (
                     mDatabase.Sections,
-                    (Item) => (mDatabase.Sections[Item].Shape == SectionShapes.Angle ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.Channel ||
+                    (Item) => (mDatabase.Sections[Item].Shape == SectionShapes.L ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.C ||
                                mDatabase.Sections[Item].Shape == SectionShapes.HollowRectangle ||
                                mDatabase.Sections[Item].Shape == SectionShapes.HollowRound ||
                                mDatabase.Sections[Item].Shape == SectionShapes.HSS ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.ISection ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.Tee ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngle ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.WideFlange)
+                               mDatabase.Sections[Item].Shape == SectionShapes.I ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.T ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.T2L ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.I)
                 );
            
                 // Only materials whose type is Steel are offered for the brace.

@@ -57,7 +57,7 @@ namespace NZSConnectionDesignVM.Connections
                 // shape is left out.
                 mArticleFactoryLLColCnx_CA_Angle = new ArticleCollectionFactory
                     <Section, SectionFilter>
-                    ( mDatabase.Sections, Item => mDatabase . Sections [ Item ] . Shape == SectionShapes.Angle || mDatabase . Sections [ Item ] . Shape == SectionShapes.AngleLegRoundedToe );
+                    ( mDatabase.Sections, Item => mDatabase . Sections [ Item ] . Shape == SectionShapes.L || mDatabase . Sections [ Item ] . Shape == SectionShapes.AngleLegRoundedToe );
 
 
                 mArticleFactoryLLColCnx_CA_Material = new ArticleCollectionFactory

@@ -10,12 +10,10 @@ using ConnectionDesignFramework.VMToModelLibrary;
 using ConnectionDesignFramework.Persistence;
 using ConnectionDesignFramework.BaseCommands;
 using ConnectionDesignFramework.MemberSelectionAndPreview;
-using ConnectionDesignFrameworkVM.MemberSelector.Interfaces;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.Framework.Forces;
 using SteelFrameConnectionElements;
 using NZSConnectionDesign.Connections;
-using ConnectionDesignFrameworkVM.MemberSelector;
 using NZSConnectionDesign.LanguageStrings;
 
 namespace NZSConnectionDesignVM.Connections

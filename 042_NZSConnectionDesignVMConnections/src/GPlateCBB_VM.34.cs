@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Description;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Systems;
-using ConnectionDesignFrameworkVM.Criteria;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework;
 using ConnectionDesignFrameworkVM;

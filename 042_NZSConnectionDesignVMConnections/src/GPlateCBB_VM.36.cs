@@ -14,8 +14,6 @@ using SteelFrameConnectionElements;
 using NZSConnectionDesign.LanguageStrings;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Services.Dxfgs.GraphicsSupport;
-using ConnectionDesignFrameworkVM.Model;
-using ConnectionDesignFrameworkVM.ViewModel;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.FrameworkVM;
 using ConnectionDesignFramework.Diagnostic;

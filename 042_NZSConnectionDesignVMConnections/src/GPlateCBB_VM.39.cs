@@ -380,7 +380,7 @@ namespace NZSConnectionDesignVM.Connections
         mArticleFactoryLRBeamCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld,WeldFilter>(mDatabase.Welds,null);
         // Only angle and channel sections pass; the section is looked up twice per item, once for
         // each shape test.
-        mArticleFactoryLRBeamCnx_CA_Angle = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,Item => mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Channel);
+        mArticleFactoryLRBeamCnx_CA_Angle = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,Item => mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.C);
         mArticleFactoryLRBeamCnx_CA_Material = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
         mArticleFactoryLRBeamCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt,BoltFilter>(mDatabase.Bolts,null);
         mArticleFactoryLRBeamCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld,WeldFilter>(mDatabase.Welds,null);

@@ -27,11 +27,11 @@ namespace NZSConnectionDesignVM.Connections
                         // key it passes must exist in the sections table.
                         return (mDatabase.Sections[Item].Shape == SectionShapes.EQAngleShape ||
                             mDatabase.Sections[Item].Shape == SectionShapes.UnequalAngleShape ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.ChannelShape ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.C ||
                             mDatabase.Sections[Item].Shape == SectionShapes.RectangularHollowShape ||
                             mDatabase.Sections[Item].Shape == SectionShapes.Rolled_W_Shape ||
                             mDatabase.Sections[Item].Shape == SectionShapes.FabricatedIShape ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.WideFlange ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.I ||
                             mDatabase.Sections[Item].Shape == SectionShapes.CircularHollowShape ||
                             mDatabase.Sections[Item].Shape == SectionShapes.Rolled_WT_Shape);
                     }

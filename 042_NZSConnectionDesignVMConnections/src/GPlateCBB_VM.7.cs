@@ -79,7 +79,7 @@ namespace NZSConnectionDesignVM.Connections
 			   	// The section list is limited to shapes C and MC. Other shapes in
 			   	// mDatabase.Sections never show up in this pick list.
 			   	mArticleFactoryLColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-			   		 item => mDatabase.Sections[item].Shape == SectionShapes.C || mDatabase.Sections[item].Shape == SectionShapes.MC);
+			   		 item => mDatabase.Sections[item].Shape == SectionShapes.C || mDatabase.Sections[item].Shape == SectionShapes.C);
 			   	mArticleFactoryLColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
 			   		 item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
 			   	mArticleFactoryLColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts,

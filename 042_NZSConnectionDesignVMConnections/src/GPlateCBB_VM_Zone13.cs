@@ -4,7 +4,6 @@ using Bentley.Structural.Units;
 
 using ConnectionDesignFramework.DataSelection;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Framework.DataSelection;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Database;
 
@@ -106,7 +105,7 @@ namespace NZSConnectionDesignVM.Connections
 
 				// Either shape passes. Adding a connector shape that should be offered here means
 				// extending this OR.
-				mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.Angle || mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.TeeCutFromWideFlangeBeam);
+				mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.L || mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.TeeCutFromWideFlangeBeam);
 
 				// This uses the same steel-only rule as the plate material above, applied to the
 				// clip material list.

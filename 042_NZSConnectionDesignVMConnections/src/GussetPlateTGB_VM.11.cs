@@ -11,7 +11,6 @@ using ConnectionDesignFrameworkVM;
 using General.ControlsBuilder;
 using NZSConnectionDesign.LanguageStrings;
 using NZSConnectionDesignVM.Connections;
-using ConnectionDesignFrameworkVM.Enumerations;
 
 namespace NZSConnectionDesignVM.Connections
 {

@@ -462,7 +462,7 @@ namespace NZSConnectionDesignVM.Connections {
 					this.mConnection = Connection;
 					this.mDatabase = Database;
 					mArticleFactoryULBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,(string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
-					mArticleFactoryULBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,(string Item) => mDatabase.Sections[Item].Shape == SectionShapes.Tee);
+					mArticleFactoryULBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,(string Item) => mDatabase.Sections[Item].Shape == SectionShapes.T);
 					mArticleFactoryULBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,(string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 					mArticleFactoryULBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,(string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 					// Welds are created with a null filter, the same as the bolt factories.
@@ -471,7 +471,7 @@ namespace NZSConnectionDesignVM.Connections {
 					mArticleFactoryULBranch_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,(string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 					mArticleFactoryULBranch_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 					mArticleFactoryULBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
-					mArticleFactoryULBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,(string Item) => mDatabase.Sections[Item].Shape == SectionShapes.Angle);
+					mArticleFactoryULBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,(string Item) => mDatabase.Sections[Item].Shape == SectionShapes.L);
 					mArticleFactoryULBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,(string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 					mArticleFactoryULBranch_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
 					mArticleFactoryULBranch_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,(string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);

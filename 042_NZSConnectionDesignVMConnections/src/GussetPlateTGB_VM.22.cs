@@ -6,7 +6,6 @@ using ConnectionDesignFramework.DTO;
 using ConnectionDesignFramework.DTO.Elements;
 using ConnectionDesignFramework.Drawings;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Drawings;
 using ConnectionDesignFrameworkVM.Database;
 
 using General.Controls.MessageBoxE;

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFrameworkVM.View;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using NZSConnectionDesign.Connections;
@@ -27,7 +26,7 @@ namespace NZSConnectionDesignVM.Connections
         this.mDatabase = Database;
         // Brace sections are limited to channel, angle, pipe, slotted tube and U shapes; any other
         // shape in the database never appears in the section list.
-        this.mArticleFactoryLLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (IsActiveArticleItemDelegate)((string Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.CF || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LF || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeCircular || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeSquare || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeUnKnown || this.mDatabase.Sections[Item].Shape == SectionShapes.SlottedTube || this.mDatabase.Sections[Item].Shape == SectionShapes.U));
+        this.mArticleFactoryLLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (IsActiveArticleItemDelegate)((string Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.CF || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LF || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeCircular || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeSquare || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeUnKnown || this.mDatabase.Sections[Item].Shape == SectionShapes.SlottedTube || this.mDatabase.Sections[Item].Shape == SectionShapes.C));
         // Only steel materials are offered; materials of any other type are filtered out of the
         // list.
         this.mArticleFactoryLLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (IsActiveArticleItemDelegate)((string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
@@ -406,7 +405,7 @@ namespace NZSConnectionDesignVM.Connections
         this.mConnection = Connection;
         this.mDatabase = Database;
         // Same shape filter as the lower-left branch, so both braces offer the same sections.
-        this.mArticleFactoryLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (IsActiveArticleItemDelegate)((string Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.CF || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LF || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeCircular || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeSquare || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeUnKnown || this.mDatabase.Sections[Item].Shape == SectionShapes.SlottedTube || this.mDatabase.Sections[Item].Shape == SectionShapes.U));
+        this.mArticleFactoryLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (IsActiveArticleItemDelegate)((string Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.CF || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LF || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeCircular || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeSquare || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeUnKnown || this.mDatabase.Sections[Item].Shape == SectionShapes.SlottedTube || this.mDatabase.Sections[Item].Shape == SectionShapes.C));
         this.mArticleFactoryLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (IsActiveArticleItemDelegate)((string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
       }
       public override bool IsAnyDataActive()

@@ -99,12 +99,12 @@ namespace NZSConnectionDesignVM.Connections
 				// brace. The database is indexed again for each comparison, so one item can be
 				// looked up up to nine times.
 				mArticleFactoryLRBranch_Section = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections, (Item)=>{
-				return mDatabase.Sections[Item].Shape == SectionShapes.RT|| 
+				return mDatabase.Sections[Item].Shape == SectionShapes.ROUND_BAR|| 
  mDatabase.Sections[Item].Shape == SectionShapes.SHS|| 
- mDatabase.Sections[Item].Shape == SectionShapes.CHS|| 
+ mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN|| 
  mDatabase.Sections[Item].Shape == SectionShapes.T|| 
  mDatabase.Sections[Item].Shape == SectionShapes.IT|| 
- mDatabase.Sections[Item].Shape == SectionShapes.U|| 
+ mDatabase.Sections[Item].Shape == SectionShapes.C|| 
  mDatabase.Sections[Item].Shape == SectionShapes.RB|| 
  mDatabase.Sections[Item].Shape == SectionShapes.A|| 
  mDatabase.Sections[Item].Shape == SectionShapes.R;});

@@ -391,7 +391,7 @@ namespace NZSConnectionDesignVM.Connections
                 mArticleFactoryURBranch_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, ((Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));
                 mArticleFactoryURBranch_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryURBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
-                mArticleFactoryURBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, ((Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.Angle; }));
+                mArticleFactoryURBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, ((Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.L; }));
                 mArticleFactoryURBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, ((Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));
                 mArticleFactoryURBranch_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryURBranch_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, ((Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));

@@ -32,7 +32,7 @@ namespace NZSConnectionDesignVM.Connections
         		// The chord list offers only hollow sections: rectangular, round or square HSS.
         		// Any other shape in the database is filtered out before the user sees it.
         		mArticleFactoryChord_Section = new ArticleCollectionFactory<Section, SectionFilter>
-				(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.RectangularHss || mDatabase.Sections[Item].Shape == SectionShapes.RoundHss || mDatabase.Sections[Item].Shape == SectionShapes.SquareHss);
+				(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.RoundHss || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT);
 				// Only steel materials are offered for the chord. The filter checks the database
 				// entry's material type, not its name.
 				mArticleFactoryChord_Material = new ArticleCollectionFactory<Material, MaterialFilter>
@@ -245,13 +245,13 @@ namespace NZSConnectionDesignVM.Connections
         		mArticleFactoryURBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>
 				(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.SquareFlat ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.SquareRod ||
-				 mDatabase.Sections[Item].Shape == SectionShapes.CShape ||
+				 mDatabase.Sections[Item].Shape == SectionShapes.C ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.BShape ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.RoundHss ||
-				 mDatabase.Sections[Item].Shape == SectionShapes.SquareHss ||
+				 mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.RoundFlat ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.RoundRod ||
-				 mDatabase.Sections[Item].Shape == SectionShapes.RectangularHss);
+				 mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT);
 				
 				mArticleFactoryURBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>
 				(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
@@ -666,13 +666,13 @@ namespace NZSConnectionDesignVM.Connections
         		mArticleFactoryUBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>
 				(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.SquareFlat ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.SquareRod ||
-				 mDatabase.Sections[Item].Shape == SectionShapes.CShape ||
+				 mDatabase.Sections[Item].Shape == SectionShapes.C ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.BShape ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.RoundHss ||
-				 mDatabase.Sections[Item].Shape == SectionShapes.SquareHss ||
+				 mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.RoundFlat ||
 				 mDatabase.Sections[Item].Shape == SectionShapes.RoundRod ||
-				 mDatabase.Sections[Item].Shape == SectionShapes.RectangularHss);
+				 mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT);
 				
 				mArticleFactoryUBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>
 				(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);

@@ -177,14 +177,14 @@ namespace AISCConnectionDesign.Builders
 
             }
 
-            else if (m_joint.BeamSection.Shape == SectionShapes.W)
+            else if (m_joint.BeamSection.Shape == SectionShapes.I)
             {
                 sectionDimensions = new SectionDimensionsInfo(m_joint.BeamSection.d, m_joint.BeamSection.bf, m_joint.BeamSection.bf,
                                                               m_joint.BeamSection.tf, m_joint.BeamSection.tf,
                                                               m_joint.BeamSection.k, m_joint.BeamSection.k, m_joint.BeamSection.tw,
                                                               m_joint.BeamSection.tw, m_joint.BeamSection.d - 2 * m_joint.BeamSection.k);
 
-                sectionProperties = new SectionPropertiesInfo(SectionShapes.W, m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx,
+                sectionProperties = new SectionPropertiesInfo(SectionShapes.I, m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx,
                                                                        m_joint.BeamSection.Syy, m_joint.BeamSection.Syy, m_joint.BeamSection.Zxx, m_joint.BeamSection.Zyy);
 
             }

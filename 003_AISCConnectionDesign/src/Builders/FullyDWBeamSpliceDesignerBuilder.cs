@@ -194,12 +194,12 @@ namespace AISCConnectionDesign.Builders
 		/// </summary>
 		private double HaunchTf(Section haunchSection)
 		{
-			return (haunchSection.Shape == SectionShapes.ChannelSection) ? haunchSection.tfBot : haunchSection.tf;
+			return (haunchSection.Shape == SectionShapes.C) ? haunchSection.tfBot : haunchSection.tf;
 		}
 
 		private double HaunchBf(Section haunchSection)
 		{
-			return (haunchSection.Shape == SectionShapes.ChannelSection) ? haunchSection.bfBot : haunchSection.bf;
+			return (haunchSection.Shape == SectionShapes.C) ? haunchSection.bfBot : haunchSection.bf;
 		}
 
 		/// <summary>

@@ -125,7 +125,7 @@ namespace AISCConnectionDesign.Builders
 
             }
 
-            else if (m_joint.BeamSection.Shape == SectionShapes.W)
+            else if (m_joint.BeamSection.Shape == SectionShapes.I)
             {
                 // A W section is symmetric, so each top and bottom pair gets the same value and tw
                 // is passed in the k1 slot. T is the clear web depth d - 2k; for example, d = 18
@@ -137,7 +137,7 @@ namespace AISCConnectionDesign.Builders
 
                 // The symmetric section supplies a single Sxx and a single Syy, and each is reused
                 // for both the top and the bottom argument.
-                SectionPropertiesInfo sectionProperties = new SectionPropertiesInfo(SectionShapes.W, m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx,
+                SectionPropertiesInfo sectionProperties = new SectionPropertiesInfo(SectionShapes.I, m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx,
                                                                                               m_joint.BeamSection.Syy, m_joint.BeamSection.Syy, m_joint.BeamSection.Zxx, m_joint.BeamSection.Zyy);
 
                 beamDesignInfo = new BeamDesignInfo(m_joint.BeamMaterial,

@@ -16,7 +16,7 @@ namespace AISCConnectionDesign.Builders
         /// flags is set.
         /// </summary>
         private bool IsUpperRightBranchDirectlyBoltedToGusset() {
-            if( m_joint.UpperRightBranchSection.Shape == SectionShapes.W ) {
+            if( m_joint.UpperRightBranchSection.Shape == SectionShapes.I ) {
                 return m_joint.UpperRightBranchConnectorType == BraceConnectorType.DIRECTLY_BOLTED;
             } else {
                 if( m_joint.UpperRightBranchIsDirectlyBoltedToGusset_T_L_T2L_C_I2C == true || m_joint.UpperRightBranchIsHollowBolted == true || m_joint.UpperRightBranchIsTieRodBolted == true ) {
@@ -27,7 +27,7 @@ namespace AISCConnectionDesign.Builders
         }
 
         private bool IsUpperBranchDirectlyBoltedToGusset() {
-            if( m_joint.UpperBranchSection.Shape == SectionShapes.W ) {
+            if( m_joint.UpperBranchSection.Shape == SectionShapes.I ) {
                 return m_joint.UpperBranchConnectorType == BraceConnectorType.DIRECTLY_BOLTED;
             } else {
                 if( m_joint.UpperBranchIsDirectlyBoltedToGusset_T_L_T2L_C_I2C == true || m_joint.UpperBranchIsHollowBolted == true || m_joint.UpperBranchIsTieRodBolted == true ) {
@@ -38,7 +38,7 @@ namespace AISCConnectionDesign.Builders
         }
 
         private bool IsUpperLeftBranchDirectlyBoltedToGusset() {
-            if( m_joint.UpperLeftBranchSection.Shape == SectionShapes.W ) {
+            if( m_joint.UpperLeftBranchSection.Shape == SectionShapes.I ) {
                 return m_joint.UpperLeftBranchConnectorType == BraceConnectorType.DIRECTLY_BOLTED;
             } else {
                 if( m_joint.UpperLeftBranchIsDirectlyBoltedToGusset_T_L_T2L_C_I2C == true || m_joint.UpperLeftBranchIsHollowBolted == true || m_joint.UpperLeftBranchIsTieRodBolted == true ) {
@@ -49,7 +49,7 @@ namespace AISCConnectionDesign.Builders
         }
 
         private bool IsLowerLeftBranchDirectlyBoltedToGusset() {
-            if( m_joint.LowerLeftBranchSection.Shape == SectionShapes.W ) {
+            if( m_joint.LowerLeftBranchSection.Shape == SectionShapes.I ) {
                 return m_joint.LowerLeftBranchConnectorType == BraceConnectorType.DIRECTLY_BOLTED;
             } else {
                 if( m_joint.LowerLeftBranchIsDirectlyBoltedToGusset_T_L_T2L_C_I2C == true || m_joint.LowerLeftBranchIsHollowBolted == true || m_joint.LowerLeftBranchIsTieRodBolted == true ) {
@@ -60,7 +60,7 @@ namespace AISCConnectionDesign.Builders
         }
 
         private bool IsLowerBranchDirectlyBoltedToGusset() {
-            if( m_joint.LowerBranchSection.Shape == SectionShapes.W ) {
+            if( m_joint.LowerBranchSection.Shape == SectionShapes.I ) {
                 return m_joint.LowerBranchConnectorType == BraceConnectorType.DIRECTLY_BOLTED;
             } else {
                 if( m_joint.LowerBranchIsDirectlyBoltedToGusset_T_L_T2L_C_I2C == true || m_joint.LowerBranchIsHollowBolted == true || m_joint.LowerBranchIsTieRodBolted == true ) {
@@ -71,7 +71,7 @@ namespace AISCConnectionDesign.Builders
         }
 
         private bool IsLowerRightBranchDirectlyBoltedToGusset() {
-            if( m_joint.LowerRightBranchSection.Shape == SectionShapes.W ) {
+            if( m_joint.LowerRightBranchSection.Shape == SectionShapes.I ) {
                 return m_joint.LowerRightBranchConnectorType == BraceConnectorType.DIRECTLY_BOLTED;
             } else {
                 if( m_joint.LowerRightBranchIsDirectlyBoltedToGusset_T_L_T2L_C_I2C == true || m_joint.LowerRightBranchIsHollowBolted == true || m_joint.LowerRightBranchIsTieRodBolted == true ) {
@@ -87,15 +87,15 @@ namespace AISCConnectionDesign.Builders
         /// </summary>
         private double GetUpperRightBranchAttachedPlateDepth() {
             switch( m_joint.UpperRightBranchSection.Shape ) {
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.MC:
+                case SectionShapes.C:
                 case SectionShapes.L:
                 case SectionShapes.M:
                 case SectionShapes.S:
                     return UpperRightBranchVerticalData().InPlaneDepth;
                 case SectionShapes.HSS:
-                case SectionShapes.PIPE:
+                case SectionShapes.HSS_CALVALIN:
                     if( m_joint.UpperRightBranchIsHollowBolted == true ) {
                         return m_joint.UpperRightBranchHollowAttachedConnectionWidth;
                     }
@@ -215,7 +215,7 @@ namespace AISCConnectionDesign.Builders
                 // once. For example, b = 3 and T = 0.5 give (6 − 0.5)·0.5 = 2.75.
                 return ( 2.0 * m_joint.UpperRightBranchSection.b - m_joint.UpperRightBranchSection.T ) * m_joint.UpperRightBranchSection.T;
             }
-            if( m_joint.UpperRightBranchSection.Shape == SectionShapes.W ) {
+            if( m_joint.UpperRightBranchSection.Shape == SectionShapes.I ) {
                 // W braces use the area from GetBraceDirectlyISectionArea, not the tabulated Area.
                 return GetBraceDirectlyISectionArea( m_joint.UpperRightBranchSection );
             }
@@ -225,10 +225,10 @@ namespace AISCConnectionDesign.Builders
         private double? GetUpperRightBranchAttachedPlateAvailableTransaversalBoltingLength() {
             switch( m_joint.UpperRightBranchSection.Shape ) {
                 case SectionShapes.C:
-                case SectionShapes.MC:
+                case SectionShapes.C:
                     return UpperRightBranchVerticalData().InPlaneDepth - UpperRightBranchVerticalData().OutstandingLegThickness;
                 case SectionShapes.HSS:
-                case SectionShapes.PIPE:
+                case SectionShapes.HSS_CALVALIN:
                     if( m_joint.UpperRightBranchIsHollowBolted == true ) {
                         return m_joint.UpperRightBranchHollowAttachedConnectionWidth;
                     }
@@ -236,7 +236,7 @@ namespace AISCConnectionDesign.Builders
                     // transverse bolting length is defined then. The same holds for an unbolted
                     // tie rod below.
                     return null;
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.L:
                 case SectionShapes.M:
                     // W, L and M give up 1.5 times the outstanding leg thickness from the in-plane
@@ -334,15 +334,15 @@ namespace AISCConnectionDesign.Builders
                 return m_joint.UpperRightBranchDirectlyBoltedTieRodPlateThickness;
             }
             switch( m_joint.UpperRightBranchSection.Shape ) {
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.HSS:
-                case SectionShapes.PIPE:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.C:
                 case SectionShapes.S:
                 case SectionShapes.L:
                     return UpperRightBranchVerticalData().ConnectedThickness;
                 case SectionShapes.M:
-                case SectionShapes.MC:
+                case SectionShapes.C:
                     // M and MC report half the connected thickness, while the other rolled shapes
                     // report the full value.
                     return 0.5 * UpperRightBranchVerticalData().ConnectedThickness;
@@ -422,14 +422,14 @@ namespace AISCConnectionDesign.Builders
         /// Only W sections have a bottom flange, so null is returned for every other shape.
         /// </summary>
         private double? GetUpperRightBranchBottomFlangeThickness() {
-            if( m_joint.UpperRightBranchSection.Shape == SectionShapes.W ) {
+            if( m_joint.UpperRightBranchSection.Shape == SectionShapes.I ) {
                 return m_joint.UpperRightBranchSection.tfBot;
             }
             return null;
         }
 
         private double? GetUpperRightBranchBottomK() {
-            if( m_joint.UpperRightBranchSection.Shape == SectionShapes.W ) {
+            if( m_joint.UpperRightBranchSection.Shape == SectionShapes.I ) {
                 return m_joint.UpperRightBranchSection.kBot;
             }
             return null;
@@ -496,15 +496,15 @@ namespace AISCConnectionDesign.Builders
         /// </summary>
         private double GetUpperBranchAttachedPlateDepth() {
             switch( m_joint.UpperBranchSection.Shape ) {
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.MC:
+                case SectionShapes.C:
                 case SectionShapes.L:
                 case SectionShapes.M:
                 case SectionShapes.S:
                     return UpperBranchVerticalData().InPlaneDepth;
                 case SectionShapes.HSS:
-                case SectionShapes.PIPE:
+                case SectionShapes.HSS_CALVALIN:
                     if( m_joint.UpperBranchIsHollowBolted == true ) {
                         return m_joint.UpperBranchHollowAttachedConnectionWidth;
                     }
@@ -614,7 +614,7 @@ namespace AISCConnectionDesign.Builders
                 }
                 return ( 2.0 * m_joint.UpperBranchSection.b - m_joint.UpperBranchSection.T ) * m_joint.UpperBranchSection.T;
             }
-            if( m_joint.UpperBranchSection.Shape == SectionShapes.W ) {
+            if( m_joint.UpperBranchSection.Shape == SectionShapes.I ) {
                 return GetBraceDirectlyISectionArea( m_joint.UpperBranchSection );
             }
             return m_joint.UpperBranchSection.Area;

@@ -24,12 +24,12 @@ namespace AISCConnectionDesign.Builders
 
             switch (m_joint.UpperBranchSection.Shape)
             {
-                case SectionShapes.WShape:
-                case SectionShapes.CShape:
+                case SectionShapes.I:
+                case SectionShapes.C:
                     // Bolting length is the in-plane depth less one outstanding leg thickness.
                     value = UpperBranchVerticalData().InPlaneDepth - UpperBranchVerticalData().OutstandingLegThickness;
                     break;
-                case SectionShapes.RectangularHss:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.RoundHss:
                     // HSS braces have a bolting length only when hollow bolted; otherwise null is
                     // returned and callers must accept it.
@@ -184,15 +184,15 @@ namespace AISCConnectionDesign.Builders
                 {
                     switch ( m_joint.UpperBranchSection.Shape )
                     {
-                        case SectionShapes.WShape:
+                        case SectionShapes.I:
                         case SectionShapes.Rod:
-                        case SectionShapes.RectangularHss:
+                        case SectionShapes.HSS_RECT:
                         case SectionShapes.RoundHss:
                         case SectionShapes.LShape:
                         case SectionShapes.DoubleLShapedAngle:
                             thickness = UpperBranchVerticalData().ConnectedThickness;
                             break;
-                        case SectionShapes.CShape:
+                        case SectionShapes.C:
                         case SectionShapes.T_shape:
                             // Channels and tees contribute half of the connected thickness.
                             thickness = 0.5 * UpperBranchVerticalData().ConnectedThickness;
@@ -472,15 +472,15 @@ namespace AISCConnectionDesign.Builders
             // when not bolted, unlike the bolting length below, which returns null.
             switch ( m_joint.UpperLeftBranchSection.Shape )
             {
-                case SectionShapes.WShape:
+                case SectionShapes.I:
                 case SectionShapes.LShape:
                 case SectionShapes.Rod:
-                case SectionShapes.CShape:
+                case SectionShapes.C:
                 case SectionShapes.DoubleLShapedAngle:
                 case SectionShapes.T_shape:
                     value = UpperLeftBranchVerticalData().InPlaneDepth;
                     break;
-                case SectionShapes.RectangularHss:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.RoundHss:
                     value = m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : UpperLeftBranchVerticalData().InPlaneDepth;
                     break;
@@ -608,7 +608,7 @@ namespace AISCConnectionDesign.Builders
             // return value
             double area;
 
-            if ( m_joint.UpperLeftBranchSection.Shape == SectionShapes.WShape )
+            if ( m_joint.UpperLeftBranchSection.Shape == SectionShapes.I )
             {
                 // Only the 0° and 180° rotations keep the tabulated section area; every other
                 // rotation value takes the formula below.
@@ -653,11 +653,11 @@ namespace AISCConnectionDesign.Builders
             // null for unbolted HSS or flat bars.
             switch ( m_joint.UpperLeftBranchSection.Shape )
             {
-                case SectionShapes.WShape:
-                case SectionShapes.CShape:
+                case SectionShapes.I:
+                case SectionShapes.C:
                     value = UpperLeftBranchVerticalData().InPlaneDepth - UpperLeftBranchVerticalData().OutstandingLegThickness;
                     break;
-                case SectionShapes.RectangularHss:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.RoundHss:
                     value = m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : (double?)null;
                     break;
@@ -790,15 +790,15 @@ namespace AISCConnectionDesign.Builders
                 {
                     switch ( m_joint.UpperLeftBranchSection.Shape )
                     {
-                        case SectionShapes.WShape:
+                        case SectionShapes.I:
                         case SectionShapes.Rod:
-                        case SectionShapes.RectangularHss:
+                        case SectionShapes.HSS_RECT:
                         case SectionShapes.RoundHss:
                         case SectionShapes.LShape:
                         case SectionShapes.DoubleLShapedAngle:
                             thickness = UpperLeftBranchVerticalData().ConnectedThickness;
                             break;
-                        case SectionShapes.CShape:
+                        case SectionShapes.C:
                         case SectionShapes.T_shape:
                             // Channels and tees contribute half of the connected thickness.
                             thickness = 0.5 * UpperLeftBranchVerticalData().ConnectedThickness;

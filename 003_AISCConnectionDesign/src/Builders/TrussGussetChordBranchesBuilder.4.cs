@@ -188,15 +188,15 @@ namespace AISCConnectionDesign.Builders
 		{
 			switch (m_joint.LowerLeftBranchSection.Shape)
 			{
-				case SectionShapes.W:
+				case SectionShapes.I:
 				case SectionShapes.C:
 				case SectionShapes.M:
 				case SectionShapes.S:
-				case SectionShapes.MC:
+				case SectionShapes.C:
 				case SectionShapes.L:
 					return LowerLeftBranchVerticalData().InPlaneDepth;
 				case SectionShapes.HSSBox:
-				case SectionShapes.HSSRound:
+				case SectionShapes.HSS_CALVALIN:
 					if (m_joint.LowerLeftBranchIsHollowBolted)
 						return m_joint.LowerLeftBranchHollowAttachedConnectionWidth;
 					else
@@ -321,7 +321,7 @@ namespace AISCConnectionDesign.Builders
 					// example, b = 4 and T = 0.5 give 7.5 × 0.5 = 3.75.
 					return (2.0 * member.b - member.T) * member.T;
 
-				case SectionShapes.W:
+				case SectionShapes.I:
 
 					// W sections use the area of the part directly connected to the gusset.
 					return GetBraceDirectlyISectionArea(member);
@@ -337,19 +337,19 @@ namespace AISCConnectionDesign.Builders
 			switch (m_joint.LowerLeftBranchSection.Shape)
 			{
 				case SectionShapes.L:
-				case SectionShapes.MC:
+				case SectionShapes.C:
 					// The outstanding leg thickness is deducted from the in-plane depth to give
 					// the bolting width available on the connected leg.
 					return LowerLeftBranchVerticalData().InPlaneDepth - LowerLeftBranchVerticalData().OutstandingLegThickness;
 				case SectionShapes.HSSBox:
-				case SectionShapes.HSSRound:
+				case SectionShapes.HSS_CALVALIN:
 					// Hollow sections have a transverse bolting length only when bolted through an
 					// attached plate. Otherwise the result is null. Tie rods follow the same rule.
 					if (m_joint.LowerLeftBranchIsHollowBolted)
 						return m_joint.LowerLeftBranchHollowAttachedConnectionWidth;
 					else
 						return null;
-				case SectionShapes.W:
+				case SectionShapes.I:
 				case SectionShapes.C:
 				case SectionShapes.M:
 					// For W, C and M sections a clear length of 1.5 times the outstanding leg
@@ -453,15 +453,15 @@ namespace AISCConnectionDesign.Builders
 			{
 				switch (m_joint.LowerLeftBranchSection.Shape)
 				{
-					case SectionShapes.W:
+					case SectionShapes.I:
 					case SectionShapes.HSSBox:
-					case SectionShapes.HSSRound:
+					case SectionShapes.HSS_CALVALIN:
 					case SectionShapes.L:
 					case SectionShapes.S:
 					case SectionShapes.C:
 						return LowerLeftBranchVerticalData().ConnectedThickness;
 					case SectionShapes.M:
-					case SectionShapes.MC:
+					case SectionShapes.C:
 						// For M and MC sections only half of the connected thickness is taken as
 						// the attached plate thickness.
 						return 0.5 * LowerLeftBranchVerticalData().ConnectedThickness;
@@ -540,14 +540,14 @@ namespace AISCConnectionDesign.Builders
 		private double? GetLowerLeftBranchBottomFlangeThickness()
 		{
 			// Bottom flange thickness and k apply only to W sections. All other shapes get null.
-			if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.W)
+			if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.I)
 				return m_joint.LowerLeftBranchSection.tfBot;
 			return null;
 		}
 
 		private double? GetLowerLeftBranchBottomK()
 		{
-			if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.W)
+			if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.I)
 				return m_joint.LowerLeftBranchSection.kBot;
 			return null;
 		}
@@ -556,15 +556,15 @@ namespace AISCConnectionDesign.Builders
 		{
 			switch (m_joint.LowerBranchSection.Shape)
 			{
-				case SectionShapes.W:
+				case SectionShapes.I:
 				case SectionShapes.C:
 				case SectionShapes.M:
 				case SectionShapes.S:
-				case SectionShapes.MC:
+				case SectionShapes.C:
 				case SectionShapes.L:
 					return LowerBranchVerticalData().InPlaneDepth;
 				case SectionShapes.HSSBox:
-				case SectionShapes.HSSRound:
+				case SectionShapes.HSS_CALVALIN:
 					if (m_joint.LowerBranchIsHollowBolted)
 						return m_joint.LowerBranchHollowAttachedConnectionWidth;
 					else
@@ -680,7 +680,7 @@ namespace AISCConnectionDesign.Builders
 					// T)·T. For example, b = 3 and T = 0.375 give 5.625 × 0.375 ≈ 2.11.
 					return (2.0 * member.b - member.T) * member.T;
 
-				case SectionShapes.W:
+				case SectionShapes.I:
 
 					return GetBraceDirectlyISectionArea(member);
 

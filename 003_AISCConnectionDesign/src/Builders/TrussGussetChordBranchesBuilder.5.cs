@@ -16,7 +16,7 @@ namespace AISCConnectionDesign.Builders
         {
             switch (m_joint.LowerBranchSection.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.DoubleChannels:
                     // The bolting length is the in-plane depth minus one outstanding leg
                     // thickness. For example, a depth of 4 with a leg of 0.5 leaves 3.5.
@@ -32,7 +32,7 @@ namespace AISCConnectionDesign.Builders
                     else
                         return null;
 
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                 case SectionShapes.DoubleAngles:
                 case SectionShapes.DoubleAnglesStar:
                     // I-sections and double angles lose one and a half times the outstanding
@@ -41,7 +41,7 @@ namespace AISCConnectionDesign.Builders
                     // gives 5.25 here and 5.5 for an angle.
                     return LowerBranchVerticalData().InPlaneDepth - (1.5 * LowerBranchVerticalData().OutstandingLegThickness);
 
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     // Channels keep their full in-plane depth with no deduction.
                     return LowerBranchVerticalData().InPlaneDepth;
 
@@ -149,12 +149,12 @@ namespace AISCConnectionDesign.Builders
             {
                 switch (m_joint.LowerBranchSection.Shape)
                 {
-                    case SectionShapes.Channel:
+                    case SectionShapes.C:
                     case SectionShapes.RoundHollowSection:
                     case SectionShapes.RectangularHollowSection:
-                    case SectionShapes.ISection:
+                    case SectionShapes.I:
                     case SectionShapes.DoubleAngles:
-                    case SectionShapes.Angle:
+                    case SectionShapes.L:
                         // Every other allowed shape uses the connected thickness as is.
                         return LowerBranchVerticalData().ConnectedThickness;
 
@@ -259,7 +259,7 @@ namespace AISCConnectionDesign.Builders
         private double? GetLowerBranchBottomFlangeThickness()
         {
             // Bottom flange values exist only for I-sections; every other shape returns null.
-            if (m_joint.LowerBranchSection.Shape == SectionShapes.ISection)
+            if (m_joint.LowerBranchSection.Shape == SectionShapes.I)
                 return m_joint.LowerBranchSection.tfBot;
 
             return null;
@@ -267,7 +267,7 @@ namespace AISCConnectionDesign.Builders
 
         private double? GetLowerBranchBottomK()
         {
-            if (m_joint.LowerBranchSection.Shape == SectionShapes.ISection)
+            if (m_joint.LowerBranchSection.Shape == SectionShapes.I)
                 return m_joint.LowerBranchSection.kBot;
 
             return null;
@@ -358,9 +358,9 @@ namespace AISCConnectionDesign.Builders
             // in-plane depth.
             switch (m_joint.LowerRightBranchSection.Shape)
             {
-                case SectionShapes.Angle:
-                case SectionShapes.Channel:
-                case SectionShapes.ISection:                
+                case SectionShapes.L:
+                case SectionShapes.C:
+                case SectionShapes.I:                
                 case SectionShapes.DoubleAngles:
                 case SectionShapes.DoubleAnglesStar:
                 case SectionShapes.DoubleChannels:
@@ -491,7 +491,7 @@ namespace AISCConnectionDesign.Builders
 
         private double GetLowerRightBranchSectionArea()
         {
-            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.Angle)
+            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.L)
             {
                 // An angle at 0 or 180 degrees uses the tabulated area. Other rotations use (2b -
                 // t) * t, so b = 4 and t = 0.5 give 3.75.
@@ -502,7 +502,7 @@ namespace AISCConnectionDesign.Builders
                     return (2 * m_joint.LowerRightBranchSection.b - m_joint.LowerRightBranchSection.T) * m_joint.LowerRightBranchSection.T;
             }
 
-            else if (m_joint.LowerRightBranchSection.Shape == SectionShapes.ISection)
+            else if (m_joint.LowerRightBranchSection.Shape == SectionShapes.I)
                 return GetBraceDirectlyISectionArea(m_joint.LowerRightBranchSection);
 
             return m_joint.LowerRightBranchSection.Area;
@@ -512,7 +512,7 @@ namespace AISCConnectionDesign.Builders
         {
             switch (m_joint.LowerRightBranchSection.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.DoubleChannels:
                     // The same transverse bolting rules as the lower branch apply: depth minus one
                     // thickness for angles and double channels.
@@ -525,14 +525,14 @@ namespace AISCConnectionDesign.Builders
                     else
                         return null;
 
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                 case SectionShapes.DoubleAngles:
                 case SectionShapes.DoubleAnglesStar:
                     // One and a half times the thickness is deducted for I-sections and double
                     // angles.
                     return LowerRightBranchVerticalData().InPlaneDepth - (1.5 * LowerRightBranchVerticalData().OutstandingLegThickness);
 
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return LowerRightBranchVerticalData().InPlaneDepth;
 
                 case SectionShapes.HollowSectionSlot:
@@ -626,12 +626,12 @@ namespace AISCConnectionDesign.Builders
             {
                 switch (m_joint.LowerRightBranchSection.Shape)
                 {
-                    case SectionShapes.Channel:
+                    case SectionShapes.C:
                     case SectionShapes.RoundHollowSection:
                     case SectionShapes.RectangularHollowSection:
-                    case SectionShapes.ISection:
+                    case SectionShapes.I:
                     case SectionShapes.DoubleAngles:
-                    case SectionShapes.Angle:
+                    case SectionShapes.L:
                         return LowerRightBranchVerticalData().ConnectedThickness;
 
                     case SectionShapes.DoubleAnglesStar:
@@ -730,7 +730,7 @@ namespace AISCConnectionDesign.Builders
 
         private double? GetLowerRightBranchBottomFlangeThickness()
         {
-            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.ISection)
+            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.I)
                 return m_joint.LowerRightBranchSection.tfBot;
 
             return null;
@@ -738,7 +738,7 @@ namespace AISCConnectionDesign.Builders
 
         private double? GetLowerRightBranchBottomK()
         {
-            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.ISection)
+            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.I)
                 return m_joint.LowerRightBranchSection.kBot;
 
             return null;

@@ -300,7 +300,7 @@ namespace AISCConnectionDesign.Builders
                                        m_joint.UpperLeftBranchSection.Shape,
                                        m_joint.UpperLeftBranchRotation,
                                        m_joint.UpperLeftBranchSection.Shape == SectionShapes.C ||
-                                       m_joint.UpperLeftBranchSection.Shape == SectionShapes.MC? m_joint.UpperLeftBranchSection.tf : 0,
+                                       m_joint.UpperLeftBranchSection.Shape == SectionShapes.C? m_joint.UpperLeftBranchSection.tf : 0,
                                        UpperLeftBranchVerticalData().ConnectedThickness,
                                        GetSectionK(m_joint.UpperLeftBranchSection)),
                 new GussetGeometryInfo(m_joint.UpperGussetMaterial,

@@ -506,9 +506,9 @@ namespace AISCConnectionDesign.Builders
 		{
 			switch (section.Shape)
 			{
-			case SectionShapes.WShape:
+			case SectionShapes.I:
 			case SectionShapes.WTShape:
-			case SectionShapes.Pipe:
+			case SectionShapes.HSS_CALVALIN:
 				return section.k;
 			default:
 				return 0.0;
@@ -517,7 +517,7 @@ namespace AISCConnectionDesign.Builders
 
 		private bool IsHollowSectionBranch(SectionShapes shape)
 		{
-			return shape == SectionShapes.HSSRect || shape == SectionShapes.HSSRound;
+			return shape == SectionShapes.HSSRect || shape == SectionShapes.HSS_CALVALIN;
 		}
 
 		private bool IsAngleSection(SectionShapes shape)
@@ -539,8 +539,8 @@ namespace AISCConnectionDesign.Builders
 				// thickness. The tolerance is taken off before truncating so that an exact fit
 				// does not round up to one extra row. At least one row is always returned.
 				return Math.Max(1, MathEx.Trunc((width - outstandingLegThickness - lev - boltDiameter) / spacing - DesignTolerances.Length) + 1);
-			case SectionShapes.WShape:
-			case SectionShapes.Pipe:
+			case SectionShapes.I:
+			case SectionShapes.HSS_CALVALIN:
 			case SectionShapes.SplicePlate:
 				// W, Pipe and splice-plate widths are reduced by two thicknesses and two bolt
 				// diameters, one at each side. Example: width 8, thickness 0.5, diameter 0.75,
@@ -548,7 +548,7 @@ namespace AISCConnectionDesign.Builders
 				return Math.Max(1, MathEx.Trunc((width - 2.0 * outstandingLegThickness - 2.0 * boltDiameter) / spacing - DesignTolerances.Length) + 1);
 			case SectionShapes.WTShape:
 				return Math.Max(1, MathEx.Trunc((width - outstandingLegThickness - 2.0 * boltDiameter) / spacing - DesignTolerances.Length) + 1);
-			case SectionShapes.HSSRound:
+			case SectionShapes.HSS_CALVALIN:
 			case SectionShapes.HSSRect:
 			case SectionShapes.DoubleAngleSLLBB:
 				// Hollow sections and SLLBB double angles keep an edge distance lev at each side.
@@ -561,7 +561,7 @@ namespace AISCConnectionDesign.Builders
 
 		private bool IsWeldedMember(Section section)
 		{
-			if (section.Shape != SectionShapes.WShape)
+			if (section.Shape != SectionShapes.I)
 			{
 				return false;
 			}
@@ -713,7 +713,7 @@ namespace AISCConnectionDesign.Builders
 
 		private double GetBraceDirectlyISectionArea(Section braceSection)
 		{
-			if (braceSection.Shape != SectionShapes.WShape)
+			if (braceSection.Shape != SectionShapes.I)
 			{
 				throw new ArgumentException();
 			}

@@ -1542,7 +1542,7 @@ namespace AISCConnectionDesign.Connections
 						return 55;
 					}
 					// The beam must be a W shape.
-					if (MatchesShape(BeamSection, SectionShapes.W) == false)
+					if (MatchesShape(BeamSection, SectionShapes.I) == false)
 					{
 						return 33;
 					}
@@ -1612,7 +1612,7 @@ namespace AISCConnectionDesign.Connections
 						return 55;
 					}
 					// The column may be a W shape or a C shape.
-					if (MatchesShape(SupportSection, SectionShapes.W, SectionShapes.C) == false)
+					if (MatchesShape(SupportSection, SectionShapes.I, SectionShapes.C) == false)
 					{
 						return 33;
 					}
@@ -1751,7 +1751,7 @@ namespace AISCConnectionDesign.Connections
 				case 42:
 					// A C-shape support is accepted only with a welded support side, while a
 					// W-shape support accepts either type. The && binds tighter than the ||.
-					if (!(MatchesShape(SupportSection, SectionShapes.C) && SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_weld || MatchesShape(SupportSection, SectionShapes.W)))
+					if (!(MatchesShape(SupportSection, SectionShapes.C) && SupportPlateBoltsBolted == ConnectionTypes.Bolted_by_weld || MatchesShape(SupportSection, SectionShapes.I)))
 					{
 						return 49;
 					}

@@ -440,7 +440,7 @@ namespace AISCConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(SupportSection)) return 56;
                         if (mDatabase.Sections[SupportSection] == null) return 55;
-                        if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.W)) return 33;
+                        if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.I)) return 33;
                         break;
                     }
                 case 17:
@@ -538,7 +538,7 @@ namespace AISCConnectionDesign.Connections
                     }
                 case 43:
                     {
-                        if (!(MatchesShape(SupportSection, SectionShapes.W) && this.SupportPlateBoltsBolted == ConnectionTypes.Weld))
+                        if (!(MatchesShape(SupportSection, SectionShapes.I) && this.SupportPlateBoltsBolted == ConnectionTypes.Weld))
                             if (!(MatchesShape(SupportSection, SectionShapes.I))) return 49;
                         break;
                     }

@@ -475,7 +475,7 @@ namespace AISCConnectionDesign.Connections
 				// locations, and is active for every other location.
 				case 41: return this.BasePlateLocation != BasePlateLocationOnSupport.Centered && this.BasePlateLocation != BasePlateLocationOnSupport.AtLeft && this.BasePlateLocation != BasePlateLocationOnSupport.AtRight;
 				case 43: return this.BasePlateShape == BasePlateShape.Rectangular;
-				case 47: return this.MatchesShape( this.ColumnSection, SectionShapes.IShape, SectionShapes.Capped );
+				case 47: return this.MatchesShape( this.ColumnSection, SectionShapes.I, SectionShapes.Capped );
 				case 50: return this.OverrideConcreteAreaPlateAreaRatio;
 				case 52: return this.ConsiderShearLug;
 				case 53: return this.ConsiderShearLug;
@@ -1221,17 +1221,17 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		public bool BasePlateShapeIWithoutStiffener_Visible()
 		{
-			return ( MatchesShape( ColumnSection, SectionShapes.IShape ) || MatchesShape( ColumnSection, SectionShapes.Capped ) ) && BasePlateConnectionType == BasePlateType.NoStiffener;
+			return ( MatchesShape( ColumnSection, SectionShapes.I ) || MatchesShape( ColumnSection, SectionShapes.Capped ) ) && BasePlateConnectionType == BasePlateType.NoStiffener;
 		}
 
 		public bool BasePlateShapeIWithPlateStiffener_Visible()
 		{
-			return ( MatchesShape( ColumnSection, SectionShapes.IShape ) || MatchesShape( ColumnSection, SectionShapes.Capped ) ) && BasePlateConnectionType == BasePlateType.PlateStiffener;
+			return ( MatchesShape( ColumnSection, SectionShapes.I ) || MatchesShape( ColumnSection, SectionShapes.Capped ) ) && BasePlateConnectionType == BasePlateType.PlateStiffener;
 		}
 
 		public bool BasePlateShapeIWithChannelStiffener_Visible()
 		{
-			return ( MatchesShape( ColumnSection, SectionShapes.IShape ) || MatchesShape( ColumnSection, SectionShapes.Capped ) ) && BasePlateConnectionType == BasePlateType.ChannelStiffener;
+			return ( MatchesShape( ColumnSection, SectionShapes.I ) || MatchesShape( ColumnSection, SectionShapes.Capped ) ) && BasePlateConnectionType == BasePlateType.ChannelStiffener;
 		}
 
 		public bool BasePlateShapeHSSRectWithoutStiffener_Visible()
@@ -1260,12 +1260,12 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		public bool BasePlateShapeBuiltUpI_Visible()
 		{
-			return MatchesShape( ColumnSection, SectionShapes.IShape );
+			return MatchesShape( ColumnSection, SectionShapes.I );
 		}
 
 		public bool BasePlateCalvalinShapeWithWideFlangeColumn_Visible()
 		{
-			return MatchesShape( ColumnSection, SectionShapes.IShape ) && BasePlateShape == BasePlateShape.Circular;
+			return MatchesShape( ColumnSection, SectionShapes.I ) && BasePlateShape == BasePlateShape.Circular;
 		}
 
 		public bool BasePlateCalvalinShapeWithHSSCalvalinColumn_Visible()

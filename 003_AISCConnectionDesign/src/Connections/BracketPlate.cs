@@ -253,7 +253,7 @@ namespace AISCConnectionDesign.Connections
                 case 6:
                     if (string.IsNullOrWhiteSpace(Section)) return 56;
                     if (mDatabase.Sections[Section] == null) return 55;
-                    if (!MatchesShape(Section, SectionShapes.W)) return 33;
+                    if (!MatchesShape(Section, SectionShapes.I)) return 33;
                     break;
                 case 7:
                     if (string.IsNullOrWhiteSpace(PlateMaterial)) return 56;

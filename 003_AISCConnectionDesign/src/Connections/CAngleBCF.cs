@@ -217,7 +217,7 @@ namespace AISCConnectionDesign.Connections
                     // reported as 55 before the shape or validity test.
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 56;
                     if (mDatabase.Sections[BeamSection] == null) return 55;
-                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.Channel)) return 73;
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.C)) return 73;
                     if (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SkewAngle) < 1.0) ||
                         !((Math.Abs(SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SlopeAngle) < 1.0))
                         return 74;
@@ -490,7 +490,7 @@ namespace AISCConnectionDesign.Connections
                 // ID 12 is never active, so BeamFlangePosition is never compared in EqualData and
                 // never read back in AcquireData.
                 case 12: return false;
-                case 13: return MatchesShape(BeamSection, SectionShapes.Channel);
+                case 13: return MatchesShape(BeamSection, SectionShapes.C);
                 case 20: return MatchesShape(SupportSection, SectionShapes.I);
                 case 21: return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection);
                 // The angle length is a separate input only when both sides are welded. When

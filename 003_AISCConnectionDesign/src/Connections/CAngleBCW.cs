@@ -192,7 +192,7 @@ namespace AISCConnectionDesign.Connections
         {
             switch (ID)
             {
-                case 8: return (string.IsNullOrWhiteSpace(BeamSection) ? 56 : mDatabase.Sections[BeamSection] == null ? 55 : (!MatchesShape(BeamSection, SectionShapes.IShape, SectionShapes.BuiltupIShape) ? 73 : (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.IShape)) || Math.Abs(SkewAngle) < 1) || !((Math.Abs(SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.IShape)) || Math.Abs(SlopeAngle) < 1) ? 74 : default(int?))));
+                case 8: return (string.IsNullOrWhiteSpace(BeamSection) ? 56 : mDatabase.Sections[BeamSection] == null ? 55 : (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.BuiltupIShape) ? 73 : (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SkewAngle) < 1) || !((Math.Abs(SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SlopeAngle) < 1) ? 74 : default(int?))));
                 case 9: return (string.IsNullOrWhiteSpace(BeamPlateMaterial) ? 56 : mDatabase.Materials[BeamPlateMaterial] == null ? 55 : (!ValidMaterial(BeamPlateMaterial) ? 45 : default(int?)));
                 // Skew must stay strictly below 15 degrees in magnitude; the MathEx.ZERO tolerance
                 // keeps a value that equals 15 after rounding from failing. For example, -14.9
@@ -205,12 +205,12 @@ namespace AISCConnectionDesign.Connections
                 // down show.
                 case 13: return (Setback.ToDouble() >= 0.0 ? default(int?) : 26);
                 // Skipped in practice, because IsActive(14) is always false.
-                case 14: return (MatchesShape(BeamSection, SectionShapes.IShape) ? default(int?) : 22);
+                case 14: return (MatchesShape(BeamSection, SectionShapes.I) ? default(int?) : 22);
                 case 16: return (Dc1.ToDouble() >= 0.0 ? default(int?) : 26);
                 case 17: return (Ct.ToDouble() >= 0.0 ? default(int?) : 26);
                 case 18: return (Dc2.ToDouble() >= 0.0 ? default(int?) : 26);
                 case 19: return (Cb.ToDouble() >= 0.0 ? default(int?) : 26);
-                case 20: return (string.IsNullOrWhiteSpace(SupportSection) ? 56 : mDatabase.Sections[SupportSection] == null ? 55 : (!MatchesShape(SupportSection, SectionShapes.IShape, SectionShapes.HssRectangular) ? 32 : default(int?)));
+                case 20: return (string.IsNullOrWhiteSpace(SupportSection) ? 56 : mDatabase.Sections[SupportSection] == null ? 55 : (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HssRectangular) ? 32 : default(int?)));
                 case 21: return (string.IsNullOrWhiteSpace(SupportPlateMaterial) ? 56 : mDatabase.Materials[SupportPlateMaterial] == null ? 55 : (!ValidMaterial(SupportPlateMaterial) ? 45 : default(int?)));
                 case 24: return (string.IsNullOrWhiteSpace(Angle) ? 56 : mDatabase.Sections[Angle] == null ? 55 : (!ValidSection(Angle) ? 46 : default(int?)));
                 case 25: return (string.IsNullOrWhiteSpace(CangleMaterial) ? 56 : mDatabase.Materials[CangleMaterial] == null ? 55 : (!ValidMaterial(CangleMaterial) ? 45 : default(int?)));
@@ -230,7 +230,7 @@ namespace AISCConnectionDesign.Connections
                 // Weld size is a whole number greater than zero. It is shown with a "/16" suffix
                 // in the spreadsheet editor, so the default 3 reads as 3/16.
                 case 44: return (BeamPlateWeldsWeldD > 0 ? default(int?) : 27);
-                case 45: return ((!MatchesShape(SupportSection, SectionShapes.HssRectangular) || SupportPlateBoltsBolted != ConnectionTypes.WELDED) && !MatchesShape(SupportSection, SectionShapes.IShape)) ? 49 : default(int?);
+                case 45: return ((!MatchesShape(SupportSection, SectionShapes.HssRectangular) || SupportPlateBoltsBolted != ConnectionTypes.WELDED) && !MatchesShape(SupportSection, SectionShapes.I)) ? 49 : default(int?);
                 case 46: return (string.IsNullOrWhiteSpace(SupportPlateBoltsBolt) ? 56 : mDatabase.Bolts[SupportPlateBoltsBolt] == null ? 55 : (!ValidBolt(SupportPlateBoltsBolt) ? 37 : default(int?)));
                 case 47: return (SupportPlateBoltsNcol >= 1 ? default(int?) : 28);
                 case 48: return (SupportPlateBoltsNrow >= 2 ? default(int?) : 31);
@@ -336,17 +336,17 @@ namespace AISCConnectionDesign.Connections
                 // The transverse-load plate strength option applies only to an I-shaped column and
                 // only under the 2005 and 2010 code editions listed. Under the default 2016 LRFD
                 // code it is hidden, so EqualData ignores it.
-                case 5: return MatchesShape(SupportSection, SectionShapes.IShape) && (this.DesignCode == AISCDesignCode.AISC_03_ASD ||
+                case 5: return MatchesShape(SupportSection, SectionShapes.I) && (this.DesignCode == AISCDesignCode.AISC_03_ASD ||
                                                                                      this.DesignCode == AISCDesignCode.AISC_05_LRFD ||
                                                                                      this.DesignCode == AISCDesignCode.AISC_10_ASD ||
                                                                                      this.DesignCode == AISCDesignCode.AISC_10_LRFD);
-                case 10: return MatchesShape(BeamSection, SectionShapes.IShape);
-                case 11: return MatchesShape(BeamSection, SectionShapes.IShape);
+                case 10: return MatchesShape(BeamSection, SectionShapes.I);
+                case 11: return MatchesShape(BeamSection, SectionShapes.I);
                 // Beam flange position and support flange position are never offered for editing.
                 // They are still copied, saved, passed to the joint and set from the model.
                 case 14: return false;
                 case 15: return MatchesShape(BeamSection, SectionShapes.BuiltupIShape);
-                case 22: return MatchesShape(SupportSection, SectionShapes.IShape);
+                case 22: return MatchesShape(SupportSection, SectionShapes.I);
                 case 23: return false;
                 // Angle length becomes an input only when both sides are welded. With bolts on
                 // either side it is not compared or read back here, and
@@ -1051,12 +1051,12 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool CnxClipAngleColWebBolt_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.IShape)
+            return MatchesShape(SupportSection, SectionShapes.I)
                 && BeamPlateBoltsBolted == ConnectionTypes.BOLTED;
         }
         public bool CnxClipAngleColWebWeld_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.IShape)
+            return MatchesShape(SupportSection, SectionShapes.I)
                 && BeamPlateBoltsBolted == ConnectionTypes.WELDED;
         }
         public bool CnxClipAngleColFlangeBoltHSS_Visible()

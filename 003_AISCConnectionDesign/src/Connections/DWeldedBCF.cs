@@ -541,7 +541,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     if (mDatabase.Sections[BeamSection] == null)
                         return 55;
-                    if (!MatchesShape(BeamSection, SectionShapes.BuiltUpI))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 33;
                     break;
                 case 9:
@@ -558,7 +558,7 @@ namespace AISCConnectionDesign.Connections
                     // HasOnlyOneOrNoneAngle holds. Any other case returns code 0, which is not
                     // null, and so is reported rather than passed.
                     if (MatchesShape(SupportSection, SectionShapes.BuiltUpBox) && HasOnlyOneOrNoneAngle(SkewAngle, SlopeAngle)
-                        || MatchesShape(SupportSection, SectionShapes.BuiltUpI))
+                        || MatchesShape(SupportSection, SectionShapes.I))
                     {
                         // The skew angle must be under 60, compared through IsAngleLessThan. The
                         // slope below uses the same test with a limit of 45.
@@ -573,7 +573,7 @@ namespace AISCConnectionDesign.Connections
                     // The argument order is the reverse of the one used for the skew check above,
                     // with SlopeAngle first and SkewAngle second.
                     if (MatchesShape(SupportSection, SectionShapes.BuiltUpBox) && HasOnlyOneOrNoneAngle(SlopeAngle, SkewAngle)
-                        || MatchesShape(SupportSection, SectionShapes.BuiltUpI))
+                        || MatchesShape(SupportSection, SectionShapes.I))
                     {
                         if (!(IsAngleLessThan(SlopeAngle, 45)))
                             return 34;
@@ -612,7 +612,7 @@ namespace AISCConnectionDesign.Connections
                         return 26;
                     break;
                 case 20:
-                    if (!MatchesShape(BeamSection, SectionShapes.BuiltUpI))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 22;
                     break;
                 case 21:
@@ -620,7 +620,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     if (mDatabase.Sections[LeftBeamSection] == null)
                         return 55;
-                    if (!MatchesShape(LeftBeamSection, SectionShapes.BuiltUpI))
+                    if (!MatchesShape(LeftBeamSection, SectionShapes.I))
                         return 33;
                     break;
                 case 22:
@@ -677,9 +677,9 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     if (mDatabase.Sections[SupportSection] == null)
                         return 55;
-                    if (!MatchesShape(SupportSection, SectionShapes.BuiltUpI, SectionShapes.BuiltUpBox))
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.BuiltUpBox))
                         return 32;
-                    if (!MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    if (!MatchesShape(SupportSection, SectionShapes.I)
                         && !(MatchesShape(SupportSection, SectionShapes.BuiltUpBox)
                              && (!SeismicProvisions || (SeismicProvisions && SeismicLoadResistingSystem == MomentFrameType.OMF))))
                         return 21;
@@ -789,7 +789,7 @@ namespace AISCConnectionDesign.Connections
             {
                 // GENERAL
                 case 3: // Use Frame Stability Provisions
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 5: // Seismic Provisions
                     return SeismicProvisions;
                 // Structural System
@@ -800,7 +800,7 @@ namespace AISCConnectionDesign.Connections
                 case 11:
                     return !SeismicProvisions;
                 case 12:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 13:
                     // IsRBS can be chosen only under seismic provisions for a frame other than
@@ -828,57 +828,57 @@ namespace AISCConnectionDesign.Connections
 
                 case 25:
                     return HasOppositeConnection
-                           && MatchesShape(SupportSection, SectionShapes.BuiltUpI);
+                           && MatchesShape(SupportSection, SectionShapes.I);
 
                 // LEFT CONNECTION
                 case 21:
                     return HasOppositeConnection
-                           && MatchesShape(SupportSection, SectionShapes.BuiltUpI);
+                           && MatchesShape(SupportSection, SectionShapes.I);
                 case 22:
                     return HasOppositeConnection
-                           && MatchesShape(SupportSection, SectionShapes.BuiltUpI);
+                           && MatchesShape(SupportSection, SectionShapes.I);
                 case 23:
                     return HasOppositeConnection
-                           && MatchesShape(SupportSection, SectionShapes.BuiltUpI);
+                           && MatchesShape(SupportSection, SectionShapes.I);
                 case 24:
                     return HasOppositeConnection
-                           && MatchesShape(SupportSection, SectionShapes.BuiltUpI);
+                           && MatchesShape(SupportSection, SectionShapes.I);
 
                 // Thickness applies to any connector type except Extended, and the weld size only
                 // to Bolted.
                 case 26:
                     return HasOppositeConnection
-                           && MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                           && MatchesShape(SupportSection, SectionShapes.I)
                            && LeftBeamConnectorType != MomentConnectorTypes.Extended;
                 case 27:
                     return HasOppositeConnection
-                           && MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                           && MatchesShape(SupportSection, SectionShapes.I)
                            && LeftBeamConnectorType == MomentConnectorTypes.Bolted;
 
                 case 28:
                     return HasOppositeConnection
-                           && MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                           && MatchesShape(SupportSection, SectionShapes.I)
                            && SeismicProvisions
                            && LeftBeamConnectorType == MomentConnectorTypes.Extended
                            && SeismicLoadResistingSystem != MomentFrameType.OMF;
 
                 case 29:
                     return HasOppositeConnection
-                           && MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                           && MatchesShape(SupportSection, SectionShapes.I)
                            && SeismicProvisions
                            && LeftBeamConnectorType == MomentConnectorTypes.Extended
                            && LeftIsRBS
                            && SeismicLoadResistingSystem != MomentFrameType.OMF;
                 case 30:
                     return HasOppositeConnection
-                           && MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                           && MatchesShape(SupportSection, SectionShapes.I)
                            && SeismicProvisions
                            && LeftBeamConnectorType == MomentConnectorTypes.Extended
                            && LeftIsRBS
                            && SeismicLoadResistingSystem != MomentFrameType.OMF;
                 case 31:
                     return HasOppositeConnection
-                           && MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                           && MatchesShape(SupportSection, SectionShapes.I)
                            && SeismicProvisions
                            && LeftBeamConnectorType == MomentConnectorTypes.Extended
                            && LeftIsRBS
@@ -888,108 +888,108 @@ namespace AISCConnectionDesign.Connections
                 // 31 are not.
                 case 32:
                     return HasOppositeConnection
-                           && MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                           && MatchesShape(SupportSection, SectionShapes.I)
                            && SeismicProvisions
                            && (LeftBeamConnectorType != MomentConnectorTypes.Extended
                                || LeftBeamConnectorType == MomentConnectorTypes.Extended && (!LeftIsRBS || SeismicLoadResistingSystem == MomentFrameType.OMF));
                 case 33:
                     return HasOppositeConnection
-                           && MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                           && MatchesShape(SupportSection, SectionShapes.I)
                            && SeismicProvisions;
 
                 case 34:
                     return HasOppositeConnection
-                           && MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                           && MatchesShape(SupportSection, SectionShapes.I)
                            && SeismicProvisions
                            && SeismicLoadResistingSystem != MomentFrameType.OMF;
 
                 case 37:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 38: // Coped at flange
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI) && !IsBuiltUpSectionSymmetric(SupportSection);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection);
 
                 // TRANSVERSE STIFFENERS
                 case 39: // TransverseStiffeners
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 40:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 41:
                     // IsSloped needs full-depth stiffeners and an opposite connection. Length (42)
                     // applies only when the stiffeners are not full depth.
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && TransverseStiffenersLocation != TransverseStiffenerLocation.None
                            && HasOppositeConnection && IsFullDepth;
                 case 42:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && TransverseStiffenersLocation != TransverseStiffenerLocation.None
                            && !IsFullDepth;
                 case 43:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 44:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 45:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 46:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
 
                 case 47:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 48:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 49:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && TransverseStiffenersLocation != TransverseStiffenerLocation.None
                            && StiffenerWeldType == WeldTypeDraw.Demand;
                 case 50:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && TransverseStiffenersLocation != TransverseStiffenerLocation.None
                            && StiffenerWeldType == WeldTypeDraw.Demand;
 
                 // PANEL ZONE STIFFENERS
                 case 51:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 // Stiffeners/Doubler
                 case 52:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
                 // Doubler Location
                 case 53:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
                 case 54:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 55:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffeners;
                 case 56:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 57:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 58:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffeners;
                 case 59:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffeners;
                 case 60:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffeners
                            && WebStiffenerWeldType == WeldTypeDraw.Demand;
                 case 61:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+                    return MatchesShape(SupportSection, SectionShapes.I)
                            && WebPanelZoneStiffenersType != WebStiffenerType.NoStiffeners
                            && WebStiffenerWeldType == WeldTypeDraw.Demand;
                 default:
@@ -1696,7 +1696,7 @@ namespace AISCConnectionDesign.Connections
 
         public bool cnxDWeldedFlangesFlange_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.BuiltUpI);
+            return MatchesShape(SupportSection, SectionShapes.I);
         }
 
         public bool cnxTransverseStiffeners_Visible()
@@ -1706,12 +1706,12 @@ namespace AISCConnectionDesign.Connections
 
         public bool TransStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.BuiltUpI) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+            return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         }
 
         public bool TransStiffenerLength_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.BuiltUpI)
+            return MatchesShape(SupportSection, SectionShapes.I)
                    && TransverseStiffenersLocation != TransverseStiffenerLocation.None
                    && !(WebPanelZoneStiffenersType == WebStiffenerType.Doubler);
         }
@@ -1730,12 +1730,12 @@ namespace AISCConnectionDesign.Connections
 
         public bool PanelZoneStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.BuiltUpI) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+            return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         }
 
         public bool PanelZoneDiagonalStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.BuiltUpI) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+            return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
         }
 
         public bool PanelZoneStiffenerWidth_Visible()

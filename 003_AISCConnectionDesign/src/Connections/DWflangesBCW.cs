@@ -241,7 +241,7 @@ namespace AISCConnectionDesign.Connections
                             return 55;
 
                         // Validade section shape
-                        if (!MatchesShape(BeamSection, SectionShapes.W))
+                        if (!MatchesShape(BeamSection, SectionShapes.I))
                             return 33;
                     }
                     break;
@@ -294,7 +294,7 @@ namespace AISCConnectionDesign.Connections
                 case 10: // Beam Flange Position
                     {
                         // Validade section shape
-                        if (!MatchesShape(BeamSection, SectionShapes.W))
+                        if (!MatchesShape(BeamSection, SectionShapes.I))
                             return 22;
                     }
                     break;
@@ -309,7 +309,7 @@ namespace AISCConnectionDesign.Connections
                             return 55;
 
                         // Validade section shape
-                        if (!MatchesShape(SupportSection, SectionShapes.W, SectionShapes.HSS))
+                        if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS))
                             return 32;
                     }
                     break;
@@ -522,35 +522,35 @@ namespace AISCConnectionDesign.Connections
             switch (ID)
             {
                 case 3: // Frame Stability
-                    return MatchesShape(SupportSection, SectionShapes.W);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 8: // Eccentricity
-                    return MatchesShape(SupportSection, SectionShapes.W);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 10: // Beam Flange Position
                     return false;
                 case 13: // Is Column End
-                    return MatchesShape(SupportSection, SectionShapes.W);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 14: // Support Flange Position
                     return false;
                 case 15: // Extension Plate Top Thickness
-                    return MatchesShape(SupportSection, SectionShapes.W);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 16: // Extension Plate Top Material
-                    return MatchesShape(SupportSection, SectionShapes.W);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 17: // Extension Plate Top Welds Weld
-                    return MatchesShape(SupportSection, SectionShapes.W);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 18: // Extension Plate Top Welds Weld D
-                    return MatchesShape(SupportSection, SectionShapes.W);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 19: // Weld Extension Plate Top to Column
-                    return MatchesShape(SupportSection, SectionShapes.W);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 20: // Weld Extension Plate Top to Column Weld D
-                    return MatchesShape(SupportSection, SectionShapes.W);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 21: // Extension Plate Bottom Welds Weld
-                    return MatchesShape(SupportSection, SectionShapes.W);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 22: // Extension Plate Bottom Welds Weld D
-                    return MatchesShape(SupportSection, SectionShapes.W);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 23: // Weld Extension Plate Bottom to Column
-                    return MatchesShape(SupportSection, SectionShapes.W);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 24: // Weld Extension Plate Bottom to Column Weld D
-                    return MatchesShape(SupportSection, SectionShapes.W);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 default:
                     return base.IsActive(ID);
             }
@@ -926,11 +926,11 @@ namespace AISCConnectionDesign.Connections
         }
         public bool cnxDWeldedFlangesWeb_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.W);
+            return MatchesShape(SupportSection, SectionShapes.I);
         }
         public bool Description_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.W);
+            return MatchesShape(SupportSection, SectionShapes.I);
         }
 
         #endregion

@@ -193,19 +193,19 @@ namespace AISCConnectionDesign.Connections
                     {
                         return 55;
                     }
-                    if(MatchesShape(BeamSection, SectionShapes.BuiltUpI, SectionShapes.Unknown) == false)
+                    if(MatchesShape(BeamSection, SectionShapes.I, SectionShapes.Unknown) == false)
                     {
                         return 73;
                     }
                     // A skew of 1 degree or more is allowed only on a BuiltUpI beam. Any magnitude
                     // below 1 passes for every shape. Example: a skew of 0.5 passes on any
                     // section, a skew of 5 fails unless the beam is BuiltUpI.
-                    if(!((Math.Abs(SkewAngle) > MathExtensions.MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.BuiltUpI)) || Math.Abs(SkewAngle) < 1))
+                    if(!((Math.Abs(SkewAngle) > MathExtensions.MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SkewAngle) < 1))
                     {
                         return 74;
                     }
                     // Same rule as the skew check, applied to the slope.
-                    if(!((Math.Abs(SlopeAngle) > MathExtensions.MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.BuiltUpI)) || Math.Abs(SlopeAngle) < 1))
+                    if(!((Math.Abs(SlopeAngle) > MathExtensions.MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SlopeAngle) < 1))
                     {
                         return 74;
                     }
@@ -240,7 +240,7 @@ namespace AISCConnectionDesign.Connections
                     }
                     break;
                 case 11:
-                    if(MatchesShape(BeamSection, SectionShapes.BuiltUpI) == false)
+                    if(MatchesShape(BeamSection, SectionShapes.I) == false)
                     {
                         return 22;
                     }
@@ -281,7 +281,7 @@ namespace AISCConnectionDesign.Connections
                     }
                     // The support must be BuiltUpI or Wide. A section of Unknown shape is refused
                     // here, although the beam check accepts it.
-                    if(MatchesShape(SupportSection, SectionShapes.BuiltUpI, SectionShapes.Wide) == false)
+                    if(MatchesShape(SupportSection, SectionShapes.I, SectionShapes.Wide) == false)
                     {
                         return 32;
                     }
@@ -357,7 +357,7 @@ namespace AISCConnectionDesign.Connections
                 case 29:
                     // The && binds tighter than ||. This passes for any BuiltUpI support, or for a
                     // Wide support only when the connection is welded.
-                    if(!(MatchesShape(SupportSection, SectionShapes.Wide) && Bolted == ConnectionTypes.Welded || MatchesShape(SupportSection, SectionShapes.BuiltUpI)))
+                    if(!(MatchesShape(SupportSection, SectionShapes.Wide) && Bolted == ConnectionTypes.Welded || MatchesShape(SupportSection, SectionShapes.I)))
                     {
                         return 49;
                     }
@@ -499,9 +499,9 @@ namespace AISCConnectionDesign.Connections
                 case 3:
                     return Bolted == ConnectionTypes.Bolted;
                 case 8:
-                    return MatchesShape(BeamSection, SectionShapes.BuiltUpI);
+                    return MatchesShape(BeamSection, SectionShapes.I);
                 case 9:
-                    return MatchesShape(BeamSection, SectionShapes.BuiltUpI);
+                    return MatchesShape(BeamSection, SectionShapes.I);
                 case 11:
                     // ID 11 is never active here, so BeamFlangePosition is skipped by EqualData
                     // and AcquireData and never shown for editing.
@@ -509,10 +509,10 @@ namespace AISCConnectionDesign.Connections
                 case 12:
                     return MatchesShape(BeamSection, SectionShapes.Unknown);
                 case 19:
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 20:
                     // Applies only to a BuiltUpI support whose section is not symmetric.
-                    return MatchesShape(SupportSection, SectionShapes.BuiltUpI) && !IsBuiltUpSectionSymmetric(SupportSection);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection);
                 case 21:
                     // End plate length and width apply when the connection is welded, or when the
                     // support is Wide.

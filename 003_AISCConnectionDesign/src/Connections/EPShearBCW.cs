@@ -144,11 +144,11 @@ namespace AISCConnectionDesign.Connections
                 case 8: // BeamSection
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 56;
                     if (mDatabase.Sections[BeamSection] == null) return 55;
-                    if (!MatchesShape(BeamSection, SectionShapes.IShape, SectionShapes.WShape)) return 73;
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.I)) return 73;
                     // Skew or slope of 1 degree or more needs an IShape beam; a WShape beam passes
                     // only when both magnitudes are under 1. Example: SkewAngle 0.5 passes for
                     // either shape, SkewAngle 5 fails for a WShape.
-                    if (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.IShape)) || Math.Abs(SkewAngle) < 1) || !((Math.Abs(SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.IShape)) || Math.Abs(SlopeAngle) < 1))
+                    if (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SkewAngle) < 1) || !((Math.Abs(SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SlopeAngle) < 1))
                     {
                         return 74;
                     }
@@ -169,7 +169,7 @@ namespace AISCConnectionDesign.Connections
                 case 13:
                     // ID 13 is never active (IsActive returns false), so this shape rule only
                     // matters if activation changes.
-                    if (!MatchesShape(BeamSection, SectionShapes.IShape)) return 22;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return 22;
                     break;
                 case 15:
                     if (!(Dc1.ToDouble() >= 0)) return 26;
@@ -186,7 +186,7 @@ namespace AISCConnectionDesign.Connections
                 case 19: // SupportSection
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 56;
                     if (mDatabase.Sections[SupportSection] == null) return 55;
-                    if (!MatchesShape(SupportSection, SectionShapes.IShape, SectionShapes.CShape)) return 32;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.C)) return 32;
                     break;
                 case 20: // SupportPlateMaterial
                     if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 56;
@@ -222,7 +222,7 @@ namespace AISCConnectionDesign.Connections
                 case 31:
                     // Passes for any IShape support, or for a CShape support only when the
                     // connection is welded; a bolted connection to a CShape support returns 49.
-                    if (!(MatchesShape(SupportSection, SectionShapes.CShape) && Bolted == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.IShape)) return 49;
+                    if (!(MatchesShape(SupportSection, SectionShapes.C) && Bolted == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.I)) return 49;
                     break;
                 case 32: // Bolt
                     if (string.IsNullOrWhiteSpace(Bolt)) return 56;
@@ -330,14 +330,14 @@ namespace AISCConnectionDesign.Connections
                 case 3: return Bolted == ConnectionTypes.Bolted;
                 // Casting to int accepts the enum value 0 along with the three listed codes; for
                 // other codes this flag is inactive and EqualData and AcquireData skip it.
-                case 5: return MatchesShape(SupportSection, SectionShapes.IShape) && ((int)DesignCode == 0 || DesignCode == AISCDesignCode.AISC_05_LRFD || DesignCode == AISCDesignCode.AISC_10_ASD || DesignCode == AISCDesignCode.AISC_10_LRFD);
-                case 10: return MatchesShape(BeamSection, SectionShapes.IShape);
-                case 11: return MatchesShape(BeamSection, SectionShapes.IShape);
+                case 5: return MatchesShape(SupportSection, SectionShapes.I) && ((int)DesignCode == 0 || DesignCode == AISCDesignCode.AISC_05_LRFD || DesignCode == AISCDesignCode.AISC_10_ASD || DesignCode == AISCDesignCode.AISC_10_LRFD);
+                case 10: return MatchesShape(BeamSection, SectionShapes.I);
+                case 11: return MatchesShape(BeamSection, SectionShapes.I);
                 // PelriMex 13 and 22 (flange positions) are never active, so EqualData ignores them and
                 // AcquireData never reads them back.
                 case 13: return false;
-                case 14: return MatchesShape(BeamSection, SectionShapes.WShape);
-                case 21: return MatchesShape(SupportSection, SectionShapes.IShape);
+                case 14: return MatchesShape(BeamSection, SectionShapes.I);
+                case 21: return MatchesShape(SupportSection, SectionShapes.I);
                 case 22: return false;
                 case 23: return Bolted == ConnectionTypes.Welded;
                 case 24: return Bolted == ConnectionTypes.Welded;

@@ -208,12 +208,12 @@ namespace AISCConnectionDesign.Connections {
                 // unknown section never reaches the shape tests.
                 if (string.IsNullOrWhiteSpace(BeamSection)) return 56;
                 if (mDatabase.Sections[BeamSection] == null) return 55;
-                if (!MatchesShape(BeamSection, SectionShapes.WShape, SectionShapes.MShape)) return 73;
+                if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.MShape)) return 73;
                 // The check below only runs unless the skew is non-zero and the beam is a W shape.
                 // So any skew of magnitude 1 degree or more on a non-W beam gives error 74. A
                 // skewed W beam skips this check and is limited only by the 60 degree check under
                 // ID 10.
-                if (!(Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.WShape))) {
+                if (!(Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I))) {
                     if (!(Math.Abs(SkewAngle) < 1.0)) return 74;
                 }
 
@@ -229,7 +229,7 @@ namespace AISCConnectionDesign.Connections {
                 if (!(Math.Abs(SkewAngle) < 60.0 + MathEx.ZERO)) return 34;
                 break;
             case 14:
-                if (!MatchesShape(BeamSection, SectionShapes.WShape)) return 22;
+                if (!MatchesShape(BeamSection, SectionShapes.I)) return 22;
                 break;
             case 16:
                 // Zero is allowed for cope sizes and means no cope. Only negative values are
@@ -248,7 +248,7 @@ namespace AISCConnectionDesign.Connections {
             case 20:
                 if (string.IsNullOrWhiteSpace(SupportSection)) return 56;
                 if (mDatabase.Sections[SupportSection] == null) return 55;
-                if (!MatchesShape(SupportSection, SectionShapes.WShape)) return 33;
+                if (!MatchesShape(SupportSection, SectionShapes.I)) return 33;
                 break;
             case 21:
                 if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 56;
@@ -256,7 +256,7 @@ namespace AISCConnectionDesign.Connections {
                 if (!ValidMaterial(SupportPlateMaterial)) return 45;
                 break;
             case 22:
-                if (!MatchesShape(SupportSection, SectionShapes.WShape)) return 22;
+                if (!MatchesShape(SupportSection, SectionShapes.I)) return 22;
                 break;
             case 23:
                 // PelriMex 23 and 25 both test tp. ID 23 is what shows when the connection is welded,
@@ -412,9 +412,9 @@ namespace AISCConnectionDesign.Connections {
                 // The transverse-load plate strength option applies only when the support is a W
                 // shape and the design code is one of the 2005 or 2010 editions. For the default
                 // AISC 16 code it is hidden.
-                return MatchesShape(SupportSection, SectionShapes.WShape) && (DesignCode == AISCDesignCode.AISC_05_ASD || DesignCode == AISCDesignCode.AISC_05_LRFD || DesignCode == AISCDesignCode.AISC_10_ASD || DesignCode == AISCDesignCode.AISC_10_LRFD);
+                return MatchesShape(SupportSection, SectionShapes.I) && (DesignCode == AISCDesignCode.AISC_05_ASD || DesignCode == AISCDesignCode.AISC_05_LRFD || DesignCode == AISCDesignCode.AISC_10_ASD || DesignCode == AISCDesignCode.AISC_10_LRFD);
             case 10:
-                return MatchesShape(BeamSection, SectionShapes.WShape);
+                return MatchesShape(BeamSection, SectionShapes.I);
             case 13:
                 return centered == SteelFrameConnectionElements.GirderBeamAlignment.BottomFlangeAligned;
             case 14:

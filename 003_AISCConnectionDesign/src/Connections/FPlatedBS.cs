@@ -44,7 +44,7 @@ namespace AISCConnectionDesign.Connections
       Section section = this.mDatabase.Sections[beamSection];
       if (section.Shape == SectionShapes.I_wide_flange)
         return 2;
-      if (section.Shape == SectionShapes.Channel)
+      if (section.Shape == SectionShapes.C)
         return 1;
       throw new ArgumentException();
     }
@@ -201,7 +201,7 @@ namespace AISCConnectionDesign.Connections
         case 6:
           if (string.IsNullOrWhiteSpace(this.Section)) return 56;
           if (this.mDatabase.Sections[this.Section] == null) return 55;
-          if (!this.MatchesShape(this.Section, SectionShapes.I_wide_flange, SectionShapes.Channel)) return 73;
+          if (!this.MatchesShape(this.Section, SectionShapes.I_wide_flange, SectionShapes.C)) return 73;
           break;
         case 7:
           if (string.IsNullOrWhiteSpace(this.beamPlateMaterial)) return 56;
@@ -247,7 +247,7 @@ namespace AISCConnectionDesign.Connections
           // section (76). Both errors are reported on the double-plate field rather than on the
           // section or connection-type field.
           if (this.HasDoublePlate && this.FPlatedBeamPlateBoltsBolted != ConnectionTypes.Bolted) return 18;
-          if (this.HasDoublePlate && this.MatchesShape(this.Section, SectionShapes.Channel)) return 76;
+          if (this.HasDoublePlate && this.MatchesShape(this.Section, SectionShapes.C)) return 76;
           break;
         case 20:
           if (string.IsNullOrWhiteSpace(this.FPlatedBeamPlateBoltsBolt)) return 56;
@@ -401,7 +401,7 @@ namespace AISCConnectionDesign.Connections
           return false;
         case 10:
           // Rotation is only offered for channel sections.
-          return this.MatchesShape(this.Section, SectionShapes.Channel);
+          return this.MatchesShape(this.Section, SectionShapes.C);
         case 11:
           return this.FPlatedBeamPlateBoltsBolted == ConnectionTypes.Welded;
         case 12:

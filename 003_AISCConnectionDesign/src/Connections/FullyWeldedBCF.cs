@@ -542,12 +542,12 @@ namespace AISCConnectionDesign.Connections
           if (mDatabase.Sections[BeamSectionTapered] == null) return 55; // SelectionNotFoundError
           // A tapered beam name that exists but is not a W shape gets a different code (25) than
           // the plain beam section does (33).
-          if (MatchesShape(BeamSectionTapered, SectionShapes.WShape) == false) return 25; // NoWShapeSectionError
+          if (MatchesShape(BeamSectionTapered, SectionShapes.I) == false) return 25; // NoWShapeSectionError
           break;
         case 8:
           if (string.IsNullOrWhiteSpace(BeamSection)) return 56; // EmptySelectionError
           if (mDatabase.Sections[BeamSection] == null) return 55; // SelectionNotFoundError
-          if (MatchesShape(BeamSection, SectionShapes.WShape) == false) return 33; // NoWSection
+          if (MatchesShape(BeamSection, SectionShapes.I) == false) return 33; // NoWSection
           break;
         case 9:
           if (string.IsNullOrWhiteSpace(BeamPlateMaterial)) return 56; // EmptySelectionError
@@ -572,15 +572,15 @@ namespace AISCConnectionDesign.Connections
           if (IsAngleLessThan(SlopeAngle, 45) == false) return 0;//InputDataError;
           break;
         case 15:
-          if (MatchesShape(BeamSection, SectionShapes.WShape) == false) return 22; // SectionTableTypeError
+          if (MatchesShape(BeamSection, SectionShapes.I) == false) return 22; // SectionTableTypeError
           break;
         case 16:
           if (string.IsNullOrWhiteSpace(HaunchSection)) return 56; // EmptySelectionError
           if (mDatabase.Sections[HaunchSection] == null) return 55; // SelectionNotFoundError
           // A haunch may be either a W shape or a channel. Code 44 is returned only when the
           // section matches neither shape.
-          if (!MatchesShape(HaunchSection, SectionShapes.WShape)
-              && !MatchesShape(HaunchSection, SectionShapes.Channel)) return 44; // HAUNCH_SECTION_ERROR_1
+          if (!MatchesShape(HaunchSection, SectionShapes.I)
+              && !MatchesShape(HaunchSection, SectionShapes.C)) return 44; // HAUNCH_SECTION_ERROR_1
           break;
         case 17:
           if (HaunchInitialDepth.ToDouble() <= 0) return 27;
@@ -594,12 +594,12 @@ namespace AISCConnectionDesign.Connections
         case 22:
           if (string.IsNullOrWhiteSpace(LeftBeamSection)) return 56; // EmptySelectionError
           if (mDatabase.Sections[LeftBeamSection] == null) return 55; // SelectionNotFoundError
-          if (MatchesShape(LeftBeamSection, SectionShapes.WShape) == false) return 33; // NoWSection
+          if (MatchesShape(LeftBeamSection, SectionShapes.I) == false) return 33; // NoWSection
           break;
         case 23:
           if (string.IsNullOrWhiteSpace(LeftBeamSectionTapered)) return 56; // EmptySelectionError
           if (mDatabase.Sections[LeftBeamSectionTapered] == null) return 55; // SelectionNotFoundError
-          if (MatchesShape(LeftBeamSectionTapered, SectionShapes.WShape) == false) return 25; // NoWShapeSectionError
+          if (MatchesShape(LeftBeamSectionTapered, SectionShapes.I) == false) return 25; // NoWShapeSectionError
           break;
         case 24:
           if (string.IsNullOrWhiteSpace(LeftBeamMaterial)) return 56; // EmptySelectionError
@@ -628,8 +628,8 @@ namespace AISCConnectionDesign.Connections
         case 30:
           if (string.IsNullOrWhiteSpace(LeftHaunchSection)) return 56; // EmptySelectionError
           if (mDatabase.Sections[LeftHaunchSection] == null) return 55; // SelectionNotFoundError
-          if (!MatchesShape(LeftHaunchSection, SectionShapes.WShape)
-              && !MatchesShape(LeftHaunchSection, SectionShapes.Channel)) return 44; // HAUNCH_SECTION_ERROR_1
+          if (!MatchesShape(LeftHaunchSection, SectionShapes.I)
+              && !MatchesShape(LeftHaunchSection, SectionShapes.C)) return 44; // HAUNCH_SECTION_ERROR_1
           break;
         case 31:
           if (LeftHaunchInitialDepth.ToDouble() <= 0) return 27;
@@ -651,7 +651,7 @@ namespace AISCConnectionDesign.Connections
         case 37:
           if (string.IsNullOrWhiteSpace(SupportSection)) return 56; // EmptySelectionError
           if (mDatabase.Sections[SupportSection] == null) return 55; // SelectionNotFoundError
-          if (MatchesShape(SupportSection, SectionShapes.WShape) == false) return 33; // NoWSection
+          if (MatchesShape(SupportSection, SectionShapes.I) == false) return 33; // NoWSection
           break;
         case 38:
           if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 56; // EmptySelectionError
@@ -772,7 +772,7 @@ namespace AISCConnectionDesign.Connections
       // groups of inputs on or off at once.
       switch (ID)
       {
-        case 3: return MatchesShape(SupportSection, SectionShapes.WShape);
+        case 3: return MatchesShape(SupportSection, SectionShapes.I);
         case 5: return HasOppositeConnection;
         // Cases 7 and 8 are exact opposites, so exactly one beam section input is active at a
         // time, depending on whether the beam is tapered.
@@ -793,24 +793,24 @@ namespace AISCConnectionDesign.Connections
         case 20: return (BeamType == MemberSectionType.Haunched);
         // Opposite beam inputs need both an opposite connection and a W-shape support. The later
         // cases add a condition on LeftBeamType, matching the same choice made for the main beam.
-        case 21: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.WShape);
-        case 22: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.WShape) && LeftBeamType != MemberSectionType.Tapered;
-        case 23: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.WShape) && LeftBeamType == MemberSectionType.Tapered;
-        case 24: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.WShape);
-        case 25: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.WShape) && LeftBeamType == MemberSectionType.Tapered;
-        case 26: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.WShape) && LeftBeamType == MemberSectionType.Tapered;
-        case 27: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.WShape) && LeftBeamType == MemberSectionType.Tapered;
-        case 28: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.WShape);
-        case 29: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.WShape);
-        case 30: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.WShape) && LeftBeamType == MemberSectionType.Haunched;
-        case 31: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.WShape) && LeftBeamType == MemberSectionType.Haunched;
+        case 21: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
+        case 22: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType != MemberSectionType.Tapered;
+        case 23: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Tapered;
+        case 24: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
+        case 25: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Tapered;
+        case 26: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Tapered;
+        case 27: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Tapered;
+        case 28: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
+        case 29: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
+        case 30: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Haunched;
+        case 31: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Haunched;
         case 32: return false;
-        case 33: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.WShape) && LeftBeamType == MemberSectionType.Haunched;
+        case 33: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Haunched;
         case 34: return false;
         case 35: return false;
         case 36: return false;
-        case 39: return MatchesShape(SupportSection, SectionShapes.WShape);
-        case 40: return MatchesShape(SupportSection, SectionShapes.WShape) && IsBuiltUpSectionSymmetric(SupportSection) == false;
+        case 39: return MatchesShape(SupportSection, SectionShapes.I);
+        case 40: return MatchesShape(SupportSection, SectionShapes.I) && IsBuiltUpSectionSymmetric(SupportSection) == false;
         case 42: return BeamTopFlangeWeldType == WeldTypeDraw.FilletWeld;
         case 43: return BeamTopFlangeWeldType == WeldTypeDraw.FilletWeld;
         case 45: return BeamBottomFlangeWeldType == WeldTypeDraw.FilletWeld;
@@ -820,36 +820,36 @@ namespace AISCConnectionDesign.Connections
         case 51: return BeamType == MemberSectionType.Haunched && HaunchFlangeWeldType == WeldTypeDraw.FilletWeld;
         case 52: return BeamType == MemberSectionType.Haunched;
         case 53: return BeamType == MemberSectionType.Haunched;
-        case 54: return MatchesShape(SupportSection, SectionShapes.WShape);
-        case 55: return MatchesShape(SupportSection, SectionShapes.WShape) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
+        case 54: return MatchesShape(SupportSection, SectionShapes.I);
+        case 55: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
         // The sloped option is active only for full-depth stiffeners when there is an opposite
         // connection. The length in case 57 is active only when the stiffeners are not full depth.
-        case 56: return MatchesShape(SupportSection, SectionShapes.WShape) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener && HasOppositeConnection && IsFullDepth;
-        case 57: return MatchesShape(SupportSection, SectionShapes.WShape) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener && !IsFullDepth;
-        case 58: return MatchesShape(SupportSection, SectionShapes.WShape) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
-        case 59: return MatchesShape(SupportSection, SectionShapes.WShape) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
-        case 60: return MatchesShape(SupportSection, SectionShapes.WShape) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
-        case 61: return MatchesShape(SupportSection, SectionShapes.WShape) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
-        case 62: return MatchesShape(SupportSection, SectionShapes.WShape) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
-        case 63: return MatchesShape(SupportSection, SectionShapes.WShape) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
+        case 56: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener && HasOppositeConnection && IsFullDepth;
+        case 57: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener && !IsFullDepth;
+        case 58: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
+        case 59: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
+        case 60: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
+        case 61: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
+        case 62: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
+        case 63: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener;
         // The weld name and size follow the weld type: they are active only for a fillet weld, in
         // the same way as the flange welds in cases 42 to 46.
-        case 64: return MatchesShape(SupportSection, SectionShapes.WShape) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener && StiffenerWeldType == WeldTypeDraw.FilletWeld;
-        case 65: return MatchesShape(SupportSection, SectionShapes.WShape) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener && StiffenerWeldType == WeldTypeDraw.FilletWeld;
-        case 66: return MatchesShape(SupportSection, SectionShapes.WShape);
-        case 67: return MatchesShape(SupportSection, SectionShapes.WShape) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
-        case 68: return MatchesShape(SupportSection, SectionShapes.WShape) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+        case 64: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener && StiffenerWeldType == WeldTypeDraw.FilletWeld;
+        case 65: return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener && StiffenerWeldType == WeldTypeDraw.FilletWeld;
+        case 66: return MatchesShape(SupportSection, SectionShapes.I);
+        case 67: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+        case 68: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         // Diagonal stiffeners and doublers switch on different inputs. Thickness, material and
         // weld type (70, 73 and 74) are active for either type, as long as the type is not
         // NoWebStiffener.
-        case 69: return MatchesShape(SupportSection, SectionShapes.WShape) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
-        case 70: return MatchesShape(SupportSection, SectionShapes.WShape) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener;
-        case 71: return MatchesShape(SupportSection, SectionShapes.WShape) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
-        case 72: return MatchesShape(SupportSection, SectionShapes.WShape) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
-        case 73: return MatchesShape(SupportSection, SectionShapes.WShape) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener;
-        case 74: return MatchesShape(SupportSection, SectionShapes.WShape) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener;
-        case 75: return MatchesShape(SupportSection, SectionShapes.WShape) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
-        case 76: return MatchesShape(SupportSection, SectionShapes.WShape) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
+        case 69: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+        case 70: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener;
+        case 71: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+        case 72: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+        case 73: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener;
+        case 74: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener;
+        case 75: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
+        case 76: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.NoWebStiffener && WebStiffenerWeldType == WeldTypeDraw.FilletWeld;
         // PelriMex not listed here, including the group headings 1, 2 and 4, fall back to the base
         // class rule.
         default: return base.IsActive(ID);
@@ -1465,7 +1465,7 @@ namespace AISCConnectionDesign.Connections
     {
       // These visibility methods are called by the user interface. This one shows the welded
       // flanges and web group only for a W-shape support.
-      return MatchesShape(SupportSection, SectionShapes.WShape);
+      return MatchesShape(SupportSection, SectionShapes.I);
     }
 
     // Method description : Whether DSP is visible (this is called from the connection user interface)
@@ -1504,7 +1504,7 @@ namespace AISCConnectionDesign.Connections
     // Method parameter(s): 
     public Boolean TransStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.WShape) &&
+      return MatchesShape(SupportSection, SectionShapes.I) &&
         (TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener);
     }
 
@@ -1514,7 +1514,7 @@ namespace AISCConnectionDesign.Connections
     {
       // The stiffener length is hidden when the panel zone uses a doubler, even if transverse
       // stiffeners are present.
-      return MatchesShape(SupportSection, SectionShapes.WShape) &&
+      return MatchesShape(SupportSection, SectionShapes.I) &&
         (TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffener) &&
         (WebPanelZoneStiffenersType != WebStiffenerType.Doubler);
     }
@@ -1537,7 +1537,7 @@ namespace AISCConnectionDesign.Connections
     // Method parameter(s): 
     public Boolean PanelZoneStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.WShape) &&
+      return MatchesShape(SupportSection, SectionShapes.I) &&
         (WebPanelZoneStiffenersType == WebStiffenerType.Doubler);
     }
 
@@ -1545,7 +1545,7 @@ namespace AISCConnectionDesign.Connections
     // Method parameter(s): 
     public Boolean PanelZoneDiagonalStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.WShape) &&
+      return MatchesShape(SupportSection, SectionShapes.I) &&
         (WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener);
     }
 

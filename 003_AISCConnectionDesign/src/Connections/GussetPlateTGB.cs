@@ -193,7 +193,7 @@ namespace AISCConnectionDesign.Connections
         {
             Section sectionDBData = BracingConnectionsTools.GetSection(mDatabase, sectionName);
             if (sectionDBData == null) return false;
-            if (sectionDBData.Shape != SectionShapes.DoubleAngle)
+            if (sectionDBData.Shape != SectionShapes.T2L)
                 return true;
             else
                 return (System.Math.Abs(sectionDBData.tfTop - sectionDBData.tfBot) < DesignTolerances.SectionDimension &&

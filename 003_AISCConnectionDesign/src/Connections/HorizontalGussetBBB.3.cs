@@ -46,7 +46,7 @@ namespace AISCConnectionDesign.Connections
                 case 20:
                     // Shown for a brace whose section is a pipe or a hollow structural section. ID
                     // 147 is the narrower rule that accepts a pipe only.
-                    return this.MatchesShape(FrontRightBraceSection, SectionShapes.Pipe, SectionShapes.HollowStructuralSection);
+                    return this.MatchesShape(FrontRightBraceSection, SectionShapes.HSS_CALVALIN, SectionShapes.HollowStructuralSection);
                 case 22:
                     return false;
                 case 27:
@@ -345,7 +345,7 @@ namespace AISCConnectionDesign.Connections
                 case 147:
                     // Shown only for a pipe brace. A hollow structural section shows ID 20 but not
                     // this option.
-                    return this.MatchesShape(FrontRightBraceSection, SectionShapes.Pipe);
+                    return this.MatchesShape(FrontRightBraceSection, SectionShapes.HSS_CALVALIN);
                 default:
                     // Every ID without its own case, such as 10, 137 or 140, is decided by the
                     // base class.

@@ -453,22 +453,22 @@ namespace AISCConnectionDesign.Connections
                 // The long-leg choice (PelriMex 10, 17, 24, 31) only matters for single or double angle
                 // sections. For any other shape it is skipped when comparing and acquiring.
                 case 10:
-                    return MatchesShape(FrontRightBraceSection, SectionShapes.Angle, SectionShapes.TwoAngles);
+                    return MatchesShape(FrontRightBraceSection, SectionShapes.L, SectionShapes.TwoAngles);
                 // The invert flags (PelriMex 12, 19, 26, 33) are always reported inactive. As a result,
                 // EqualData never compares them and AcquireData never reads them back from the
                 // joint, although they are still saved, loaded, copied and sent to the joint.
                 case 12:
                     return false;
                 case 17:
-                    return MatchesShape(RearRightBraceSection, SectionShapes.Angle, SectionShapes.TwoAngles);
+                    return MatchesShape(RearRightBraceSection, SectionShapes.L, SectionShapes.TwoAngles);
                 case 19:
                     return false;
                 case 24:
-                    return MatchesShape(RearLeftBraceSection, SectionShapes.Angle, SectionShapes.TwoAngles);
+                    return MatchesShape(RearLeftBraceSection, SectionShapes.L, SectionShapes.TwoAngles);
                 case 26:
                     return false;
                 case 31:
-                    return MatchesShape(FrontLeftBraceSection, SectionShapes.Angle, SectionShapes.TwoAngles);
+                    return MatchesShape(FrontLeftBraceSection, SectionShapes.L, SectionShapes.TwoAngles);
                 case 33:
                     return false;
                 // Each continuous-brace flag is only active while the other one is off. Once one
@@ -494,7 +494,7 @@ namespace AISCConnectionDesign.Connections
                 // and other shapes ignore it, unlike the long-leg flag, which also accepts double
                 // angles.
                 case 50:
-                    return MatchesShape(FrontRightBraceSection, SectionShapes.Angle);
+                    return MatchesShape(FrontRightBraceSection, SectionShapes.L);
                 case 53:
                     return RearRightBraceGussetHoleType == HoleTypes.ShortSlotted || RearRightBraceGussetHoleType == HoleTypes.LongSlotted;
                 case 55:
@@ -504,7 +504,7 @@ namespace AISCConnectionDesign.Connections
                 case 59:
                     return RearRightBraceNcols > 1;
                 case 61:
-                    return MatchesShape(RearRightBraceSection, SectionShapes.Angle);
+                    return MatchesShape(RearRightBraceSection, SectionShapes.L);
                 case 64:
                     return RearLeftBraceGussetHoleType == HoleTypes.ShortSlotted || RearLeftBraceGussetHoleType == HoleTypes.LongSlotted;
                 case 66:
@@ -514,7 +514,7 @@ namespace AISCConnectionDesign.Connections
                 case 70:
                     return RearLeftBraceNcols > 1;
                 case 72:
-                    return MatchesShape(RearLeftBraceSection, SectionShapes.Angle);
+                    return MatchesShape(RearLeftBraceSection, SectionShapes.L);
                 case 75:
                     return FrontLeftBraceGussetHoleType == HoleTypes.ShortSlotted || FrontLeftBraceGussetHoleType == HoleTypes.LongSlotted;
                 case 77:
@@ -524,7 +524,7 @@ namespace AISCConnectionDesign.Connections
                 case 81:
                     return FrontLeftBraceNcols > 1;
                 case 83:
-                    return MatchesShape(FrontLeftBraceSection, SectionShapes.Angle);
+                    return MatchesShape(FrontLeftBraceSection, SectionShapes.L);
                 default:
                     return base.IsActive(ID);
             }

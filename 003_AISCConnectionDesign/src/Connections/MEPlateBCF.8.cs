@@ -186,7 +186,7 @@ namespace AISCConnectionDesign.Connections
 		public bool TransStiffenerDescription_Visible() {
 			//displayed	SupportSection shape is W
 			//and	TransverseStiffenerLocation is not None
-			if (MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.W) && TransverseStiffenersLocation != SteelFrameConnectionElements.TransverseStiffenerLocation.None) {
+			if (MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.I) && TransverseStiffenersLocation != SteelFrameConnectionElements.TransverseStiffenerLocation.None) {
 				return true;
 			} else {
 				return false;
@@ -200,7 +200,7 @@ namespace AISCConnectionDesign.Connections
 			//displayed	SupportSection shape is W
 			//and	TransverseStiffenerLocation is not None
 			//and	WebPanelZoneStiffenersType is not Doubler
-			if (MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.W) && TransverseStiffenersLocation != SteelFrameConnectionElements.TransverseStiffenerLocation.None && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.Doubler) {
+			if (MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.I) && TransverseStiffenersLocation != SteelFrameConnectionElements.TransverseStiffenerLocation.None && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.Doubler) {
 				return true;
 			} else {
 				return false;
@@ -233,7 +233,7 @@ namespace AISCConnectionDesign.Connections
 		public bool PanelZoneStiffenerDescription_Visible() {
 			//displayed	SupportSection shape is W
 			//and	WebPanelZoneStiffenersType is Doubler
-			if (MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.W) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Doubler) {
+			if (MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.I) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Doubler) {
 				return true;
 			} else {
 				return false;
@@ -242,7 +242,7 @@ namespace AISCConnectionDesign.Connections
 		public bool PanelZoneDiagonalStiffenerDescription_Visible() {
 			//displayed	SupportSection shape is W
 			//and	WebPanelZoneStiffenersType is Diagonal
-			if (MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.W) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Diagonal) {
+			if (MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.I) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Diagonal) {
 				return true;
 			} else {
 				return false;

@@ -493,7 +493,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     if (mDatabase.Sections[BeamSectionTapered] == null)
                         return 55;
-                    if (!MatchesShape(BeamSectionTapered, SectionShapes.WShape))
+                    if (!MatchesShape(BeamSectionTapered, SectionShapes.I))
                         return 25;
                     // For a non-apex splice, the two beams must meet at a matching depth. Each
                     // supported type pairing has its own comparison, and a match ends validation
@@ -536,7 +536,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     if (mDatabase.Sections[BeamSection] == null)
                         return 55;
-                    if (!MatchesShape(BeamSection, SectionShapes.WShape))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 33;
                     if (!IsApex && BeamType == MemberSectionType.Haunched && LeftBeamType == MemberSectionType.Haunched)
                     {
@@ -585,7 +585,7 @@ namespace AISCConnectionDesign.Connections
                 // inactive PelriMex. It is tied to BeamSection, not to the flange position stored under
                 // this ID.
                 case 18:
-                    if (!MatchesShape(BeamSection, SectionShapes.WShape))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 22;
                     break;
                 case 19:
@@ -595,7 +595,7 @@ namespace AISCConnectionDesign.Connections
                         return 55;
                     // A haunch may be either a W shape or a tee. Beam sections in cases 12, 13, 24
                     // and 25 must be W shapes.
-                    if (!MatchesShape(HaunchSection, SectionShapes.WShape) && !MatchesShape(HaunchSection, SectionShapes.Tee))
+                    if (!MatchesShape(HaunchSection, SectionShapes.I) && !MatchesShape(HaunchSection, SectionShapes.T))
                         return 44;
                     break;
                 // The haunch depth and length checks compare against exactly 0.0, while the beam
@@ -620,7 +620,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     if (mDatabase.Sections[LeftBeamSectionTapered] == null)
                         return 55;
-                    if (!MatchesShape(LeftBeamSectionTapered, SectionShapes.WShape))
+                    if (!MatchesShape(LeftBeamSectionTapered, SectionShapes.I))
                         return 25;
                     break;
                 // The left-beam section checks stop after the shape test. The cross-beam depth
@@ -630,7 +630,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     if (mDatabase.Sections[LeftBeamSection] == null)
                         return 55;
-                    if (!MatchesShape(LeftBeamSection, SectionShapes.WShape))
+                    if (!MatchesShape(LeftBeamSection, SectionShapes.I))
                         return 33;
                     break;
                 case 26:
@@ -654,7 +654,7 @@ namespace AISCConnectionDesign.Connections
                         return 45;
                     break;
                 case 30:
-                    if (!MatchesShape(LeftBeamSection, SectionShapes.WShape))
+                    if (!MatchesShape(LeftBeamSection, SectionShapes.I))
                         return 22;
                     break;
                 case 31:
@@ -662,7 +662,7 @@ namespace AISCConnectionDesign.Connections
                         return 56;
                     if (mDatabase.Sections[LeftHaunchSection] == null)
                         return 55;
-                    if (!MatchesShape(LeftHaunchSection, SectionShapes.WShape) && !MatchesShape(LeftHaunchSection, SectionShapes.Tee))
+                    if (!MatchesShape(LeftHaunchSection, SectionShapes.I) && !MatchesShape(LeftHaunchSection, SectionShapes.T))
                         return 44;
                     break;
                 case 32:

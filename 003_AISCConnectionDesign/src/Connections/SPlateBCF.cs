@@ -177,12 +177,12 @@ namespace AISCConnectionDesign.Connections
                     // The blank-name check comes first, so this lookup never runs with an empty or
                     // whitespace key.
                     if (mDatabase.Sections[BeamSection] == null) return 55;
-                    if (!MatchesShape(BeamSection, SectionShapes.W, SectionShapes.S)) return 73;
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.S)) return 73;
                     // A skew or slope of 1 degree or more in magnitude is accepted only when the
                     // beam is a W shape. Below 1 degree, any beam shape passes. For example, an S
                     // beam with a 2 degree skew returns 74, while a W beam with the same skew
                     // passes.
-                    if ((!(Math.Abs(SkewAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.W)) && !(Math.Abs(SkewAngle) < 1.0) || (!(Math.Abs(SlopeAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.W)) && !(Math.Abs(SlopeAngle) < 1.0)) return 74;
+                    if ((!(Math.Abs(SkewAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.I)) && !(Math.Abs(SkewAngle) < 1.0) || (!(Math.Abs(SlopeAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.I)) && !(Math.Abs(SlopeAngle) < 1.0)) return 74;
                     #endregion                    
                     break;
                 case 10:
@@ -213,7 +213,7 @@ namespace AISCConnectionDesign.Connections
                     #region BeamFlangePosition
                     // This check applies whenever ID 15 is validated, even though IsActive(15) is
                     // always false.
-                    if (!MatchesShape(BeamSection, SectionShapes.W)) return 22;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return 22;
                     break;
                 #endregion
                 case 17:
@@ -240,7 +240,7 @@ namespace AISCConnectionDesign.Connections
                     #region  SupportSection
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 56;
                     if (mDatabase.Sections[SupportSection] == null) return 55;
-                    if (!MatchesShape(SupportSection, SectionShapes.W, SectionShapes.HSS_Rect, SectionShapes.HSS_Round)) return 42;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_Rect, SectionShapes.HSS_Round)) return 42;
                     break;
                 #endregion
                 case 22:
@@ -413,18 +413,18 @@ namespace AISCConnectionDesign.Connections
                 // MathEx.ZERO.
                 case 7: return Math.Abs(SkewAngle) > MathEx.ZERO;
                 case 8: return Math.Abs(SlopeAngle) < 1.0;
-                case 12: return MatchesShape(BeamSection, SectionShapes.W);
+                case 12: return MatchesShape(BeamSection, SectionShapes.I);
                 // Slope is offered only for a W beam under the Whole method. Together with
                 // HasError case 3, this keeps a sloped beam from being paired with another method.
-                case 13: return MatchesShape(BeamSection, SectionShapes.W) && CalcBoltsEccW == SinglePlateEccentricityCalcMethod.Whole;
+                case 13: return MatchesShape(BeamSection, SectionShapes.I) && CalcBoltsEccW == SinglePlateEccentricityCalcMethod.Whole;
                 // The beam flange position is never active, so it is never compared or read back
                 // from the joint.
                 case 15: return false;
                 case 16: return MatchesShape(BeamSection, SectionShapes.S);
-                case 23: return MatchesShape(SupportSection, SectionShapes.W, SectionShapes.HSS_Rect, SectionShapes.HSS_Round);
+                case 23: return MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_Rect, SectionShapes.HSS_Round);
                 // The support flange position matters only for a W support that is not a symmetric
                 // built-up section.
-                case 24: return MatchesShape(SupportSection, SectionShapes.W) && !IsBuiltUpSectionSymmetric(SupportSection);
+                case 24: return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection);
                 case 28: return PosC == ConnectionPosition.Top;
                 case 31: return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.Eccentric;
                 // Horizontal spacing needs at least two columns. With Ncol = 1 there is no second
@@ -814,7 +814,7 @@ namespace AISCConnectionDesign.Connections
         /// Visibility Method
         /// </summary>
         /// <returns>visible</returns>
-        public bool CnxSinglePlateColFlange_Visible() { return MatchesShape(SupportSection, SectionShapes.W); }
+        public bool CnxSinglePlateColFlange_Visible() { return MatchesShape(SupportSection, SectionShapes.I); }
 
         /// <summary>
         /// Visibility Method

@@ -324,10 +324,10 @@ namespace AISCConnectionDesign.Connections
       case 12:
         if (string.IsNullOrWhiteSpace(BeamSection)) return 56;
         if (mDatabase.Sections[BeamSection] == null) return 55;
-        if (!MatchesShape(BeamSection, SectionShapes.I_SHAPE, SectionShapes.T_SHAPE))
+        if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.T_SHAPE))
           return 73;
-        if ((!((Math.Abs(SkewAngle) > MathEx.ZERO) && MatchesShape(BeamSection, SectionShapes.I_SHAPE)) && !(Math.Abs(SkewAngle) < 1))
-          || (!((Math.Abs(SlopeAngle) > MathEx.ZERO) && MatchesShape(BeamSection, SectionShapes.I_SHAPE)) && !(Math.Abs(SlopeAngle) < 1)))
+        if ((!((Math.Abs(SkewAngle) > MathEx.ZERO) && MatchesShape(BeamSection, SectionShapes.I)) && !(Math.Abs(SkewAngle) < 1))
+          || (!((Math.Abs(SlopeAngle) > MathEx.ZERO) && MatchesShape(BeamSection, SectionShapes.I)) && !(Math.Abs(SlopeAngle) < 1)))
             return 74;
         break;
       case 13:
@@ -348,11 +348,11 @@ namespace AISCConnectionDesign.Connections
         // The same tolerance applies here, so the slope limit is 45 degrees plus MathEx.ZERO.
         if (Math.Abs(SlopeAngle) >= (45.0 + MathEx.ZERO)) return 34;
         if (!(System.Math.Abs(SlopeAngle) > MathEx.ZERO) || (!MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_ROUND)
-          && (!MatchesShape(SupportSection, SectionShapes.I_SHAPE) || SinglePlateType != SinglePlateTypes.STANDARD)))
+          && (!MatchesShape(SupportSection, SectionShapes.I) || SinglePlateType != SinglePlateTypes.STANDARD)))
           if (Math.Abs(SlopeAngle) >= 1.0) return 65;
         break;
       case 19:
-        if (!MatchesShape(BeamSection, SectionShapes.I_SHAPE)) return 22;
+        if (!MatchesShape(BeamSection, SectionShapes.I)) return 22;
         break;
       case 22:
         // The cope depths and lengths may be zero, meaning no cope. Only negative values are
@@ -371,7 +371,7 @@ namespace AISCConnectionDesign.Connections
       case 26:
         if (string.IsNullOrWhiteSpace(SupportSection)) return 56;
         if (mDatabase.Sections[SupportSection] == null) return 55;
-        if (!MatchesShape(SupportSection, SectionShapes.I_SHAPE, SectionShapes.HSS_RECT, SectionShapes.HSS_ROUND)) return 42;
+        if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_ROUND)) return 42;
       break;
       case 27:
         if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 56;
@@ -441,7 +441,7 @@ namespace AISCConnectionDesign.Connections
       switch (ID)
       {
       // This input applies only to I-shape supports under the 2005 and 2010 design code editions.
-      case 6: return MatchesShape(SupportSection, SectionShapes.I_SHAPE) && ((DesignCode == AISCDesignCode.AISC_05_ASD) || (DesignCode == AISCDesignCode.AISC_05_LRFD)
+      case 6: return MatchesShape(SupportSection, SectionShapes.I) && ((DesignCode == AISCDesignCode.AISC_05_ASD) || (DesignCode == AISCDesignCode.AISC_05_LRFD)
           || (DesignCode == AISCDesignCode.AISC_10_ASD) || (DesignCode == AISCDesignCode.AISC_10_LRFD));
       case 9: return Math.Abs(SkewAngle) > MathEx.ZERO;
       // Angles under 1 degree count as no slope, which matches the 1-degree tolerance used in
@@ -449,22 +449,22 @@ namespace AISCConnectionDesign.Connections
       case 10: return Math.Abs(SlopeAngle) < 1.0;
       // This input needs a moment connection, a slope under 1 degree, an I-shape support and an
       // extended plate, all together.
-      case 11: return MomentConnection && (Math.Abs(SlopeAngle) < 1.0) && MatchesShape(SupportSection, SectionShapes.I_SHAPE) && (SinglePlateType == SinglePlateTypes.EXTENDED);
-      case 15: return (SinglePlateType == SinglePlateTypes.EXTENDED) && MatchesShape(SupportSection, SectionShapes.I_SHAPE);
-      case 16: return MatchesShape(BeamSection, SectionShapes.I_SHAPE);
-      case 17: return MatchesShape(BeamSection, SectionShapes.I_SHAPE);
+      case 11: return MomentConnection && (Math.Abs(SlopeAngle) < 1.0) && MatchesShape(SupportSection, SectionShapes.I) && (SinglePlateType == SinglePlateTypes.EXTENDED);
+      case 15: return (SinglePlateType == SinglePlateTypes.EXTENDED) && MatchesShape(SupportSection, SectionShapes.I);
+      case 16: return MatchesShape(BeamSection, SectionShapes.I);
+      case 17: return MatchesShape(BeamSection, SectionShapes.I);
       case 19: return false;
       case 20: return MatchesShape(BeamSection, SectionShapes.T_SHAPE);
-      case 21: return (SinglePlateType == SinglePlateTypes.EXTENDED) && MatchesShape(SupportSection, SectionShapes.I_SHAPE);
-      case 28: return MatchesShape(SupportSection, SectionShapes.I_SHAPE, SectionShapes.HSS_RECT, SectionShapes.HSS_ROUND);
+      case 21: return (SinglePlateType == SinglePlateTypes.EXTENDED) && MatchesShape(SupportSection, SectionShapes.I);
+      case 28: return MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_ROUND);
       case 29: return false;
-      case 30: return (Math.Abs(SlopeAngle) < 1.0) && MatchesShape(SupportSection, SectionShapes.I_SHAPE);
+      case 30: return (Math.Abs(SlopeAngle) < 1.0) && MatchesShape(SupportSection, SectionShapes.I);
       case 34: return PosC == ConnectionPosition.TOP;
       // The column count is editable under the two-case eccentricity method, or for an extended
       // plate on an I-shape support.
-      case 37: return (CalcBoltsEccW == SinglePlateEccentricityCalcMethod.ECC_2CASE) || ((SinglePlateType == SinglePlateTypes.EXTENDED) && MatchesShape(SupportSection, SectionShapes.I_SHAPE));
+      case 37: return (CalcBoltsEccW == SinglePlateEccentricityCalcMethod.ECC_2CASE) || ((SinglePlateType == SinglePlateTypes.EXTENDED) && MatchesShape(SupportSection, SectionShapes.I));
 	  // Horizontal spacing is only meaningful when there is more than one bolt column.
-	  case 38: return ((CalcBoltsEccW == SinglePlateEccentricityCalcMethod.ECC_2CASE) && (Ncol > 1)) || ((SinglePlateType == SinglePlateTypes.EXTENDED) && MatchesShape(SupportSection, SectionShapes.I_SHAPE) && (Ncol > 1));
+	  case 38: return ((CalcBoltsEccW == SinglePlateEccentricityCalcMethod.ECC_2CASE) && (Ncol > 1)) || ((SinglePlateType == SinglePlateTypes.EXTENDED) && MatchesShape(SupportSection, SectionShapes.I) && (Ncol > 1));
       case 43: return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.ECC_2CASE;
       // The slot direction applies only to slotted or oversized holes.
       case 45: return (PlateBoltsHT == HoleTypes.SLOTTED) || (PlateBoltsHT == HoleTypes.OVERSIZED);
@@ -1075,7 +1075,7 @@ namespace AISCConnectionDesign.Connections
     #region Style methods
     public bool CnxSinglePlateColWeb_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.I_SHAPE)
+      return MatchesShape(SupportSection, SectionShapes.I)
         && (SinglePlateType == SinglePlateTypes.STANDARD);
     }
     public bool CnxSinglePlateColFlangeHSSRect_Visible()
@@ -1088,7 +1088,7 @@ namespace AISCConnectionDesign.Connections
     }
     public bool cnxExtendedSinglePlateColWeb_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.I_SHAPE)
+      return MatchesShape(SupportSection, SectionShapes.I)
         && (SinglePlateType == SinglePlateTypes.EXTENDED);
     }
     /// <summary>

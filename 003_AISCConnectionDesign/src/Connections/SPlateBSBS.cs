@@ -239,7 +239,7 @@ namespace AISCConnectionDesign.Connections
                     if (mDatabase.Sections[LMemberSection] == null) return 55;
                     // Only W and M shapes are accepted for the beams. A section that exists in the
                     // database but has another shape gives code 73, not 55.
-                    if (!MatchesShape(LMemberSection, SectionShapes.WShape, SectionShapes.MShape)) return 73;
+                    if (!MatchesShape(LMemberSection, SectionShapes.I, SectionShapes.MShape)) return 73;
                     break;
 
                 case 9:
@@ -251,13 +251,13 @@ namespace AISCConnectionDesign.Connections
                 case 10:
                     // This check is never reached in normal use, because IsActive reports ID 10 as
                     // always inactive.
-                    if (!MatchesShape(LMemberSection, SectionShapes.WShape)) return 22;
+                    if (!MatchesShape(LMemberSection, SectionShapes.I)) return 22;
                     break;
 
                 case 12:
                     if (string.IsNullOrWhiteSpace(RMemberSection)) return 56;
                     if (mDatabase.Sections[RMemberSection] == null) return 55;
-                    if (!MatchesShape(RMemberSection, SectionShapes.WShape, SectionShapes.MShape)) return 73;
+                    if (!MatchesShape(RMemberSection, SectionShapes.I, SectionShapes.MShape)) return 73;
                     break;
 
                 case 13:
@@ -267,7 +267,7 @@ namespace AISCConnectionDesign.Connections
                     break;
 
                 case 14:
-                    if (!MatchesShape(RMemberSection, SectionShapes.WShape)) return 22;
+                    if (!MatchesShape(RMemberSection, SectionShapes.I)) return 22;
                     break;
 
                 case 16:

@@ -423,7 +423,7 @@ namespace AISCConnectionDesign.Connections
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 56;
                     if (mDatabase.Sections[BeamSection] == null) return 55;
                     // Only W shapes are allowed for the beam.
-                    if (!MatchesShape(BeamSection, SectionShapes.W))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 33;
                     break;
                 case 7:
@@ -444,7 +444,7 @@ namespace AISCConnectionDesign.Connections
                     if (mDatabase.Sections[SupportSection] == null) return 55;
                     // The support may be a W or a C shape. IsActive shows or hides the other
                     // settings depending on which one is chosen.
-                    if (!MatchesShape(SupportSection, SectionShapes.W, SectionShapes.C))
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.C))
                         return 32;
                     break;
                 case 11:
@@ -551,7 +551,7 @@ namespace AISCConnectionDesign.Connections
                 // bolting does not apply either.
                 case 41:
                     if (((!MatchesShape(SupportSection, SectionShapes.C)) || (PlateBoltsBolted != ConnectionTypes.Field)))
-                        if (!MatchesShape(SupportSection, SectionShapes.W))
+                        if (!MatchesShape(SupportSection, SectionShapes.I))
                         return 49;
                     break;
                 case 42:
@@ -769,11 +769,11 @@ namespace AISCConnectionDesign.Connections
             // Corrosion exposure only matters when at least one top angle leg is shop connected.
             case 3: return ((PlateBoltsBolted == ConnectionTypes.Shop) || (TopABoltsbeamBolted == ConnectionTypes.Shop));
                       
-            case 8: return (MatchesShape(SupportSection, SectionShapes.W));
+            case 8: return (MatchesShape(SupportSection, SectionShapes.I));
                       
-            case 12: return (MatchesShape(SupportSection, SectionShapes.W));
+            case 12: return (MatchesShape(SupportSection, SectionShapes.I));
                       
-            case 13: return (((Stiffener == StiffenerTypes.SingleStiffenedKnee)) && (MatchesShape(SupportSection, SectionShapes.W)));
+            case 13: return (((Stiffener == StiffenerTypes.SingleStiffenedKnee)) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
             case 15: return ((Stiffener == StiffenerTypes.DoubleStiffened) || (MatchesShape(SupportSection, SectionShapes.C)));
                       
@@ -781,13 +781,13 @@ namespace AISCConnectionDesign.Connections
                       
             case 17: return ((Stiffener == StiffenerTypes.DoubleStiffened) || (MatchesShape(SupportSection, SectionShapes.C)));
                       
-            case 18: return ((Stiffener == StiffenerTypes.Unstiffened) && (MatchesShape(SupportSection, SectionShapes.W)));
+            case 18: return ((Stiffener == StiffenerTypes.Unstiffened) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
-            case 19: return ((Stiffener == StiffenerTypes.Unstiffened) && (MatchesShape(SupportSection, SectionShapes.W)));
+            case 19: return ((Stiffener == StiffenerTypes.Unstiffened) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
-            case 20: return ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (MatchesShape(SupportSection, SectionShapes.W)));
+            case 20: return ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
-            case 21: return (((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Field)) && (MatchesShape(SupportSection, SectionShapes.W)));
+            case 21: return (((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Field)) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
             case 22: return ((Stiffener == StiffenerTypes.DoubleStiffened) || (MatchesShape(SupportSection, SectionShapes.C)));
                       
@@ -802,32 +802,32 @@ namespace AISCConnectionDesign.Connections
                       
             // Settings 25 to 33 cover the bolts from the stiffener to the support. They apply only
             // on a W support that is unstiffened or has a shop-connected knee.
-            case 25: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.W)));
+            case 25: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
-            case 26: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.W)));
+            case 26: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
-            case 27: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.W)));
+            case 27: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
-            case 28: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.W)));
+            case 28: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
-            case 29: return (((Stiffener != StiffenerTypes.DoubleStiffened)) && (MatchesShape(SupportSection, SectionShapes.W)) && (Bolted == ConnectionTypes.Shop));
+            case 29: return (((Stiffener != StiffenerTypes.DoubleStiffened)) && (MatchesShape(SupportSection, SectionShapes.I)) && (Bolted == ConnectionTypes.Shop));
                       
-            case 30: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.W)));
+            case 30: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
             case 31:
                 // The slot direction only matters for the notched long slot hole types.
                 return (((Stiffener == StiffenerTypes.Unstiffened) 
                             || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) 
                             && ((SangleHT == HoleTypes.NotchedLongSlotBacktoback) || (SangleHT == HoleTypes.NotchedLongSlotJustified)) 
-                            && (MatchesShape(SupportSection, SectionShapes.W)));
+                            && (MatchesShape(SupportSection, SectionShapes.I)));
                       
-            case 32: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.W)));
+            case 32: return (((Stiffener == StiffenerTypes.Unstiffened) || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) && (MatchesShape(SupportSection, SectionShapes.I)));
                       
             case 33:
                 return (((Stiffener == StiffenerTypes.Unstiffened) 
                             || ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop))) 
                             && ((BoltsBoltHT == HoleTypes.NotchedLongSlotBacktoback) || (BoltsBoltHT == HoleTypes.NotchedLongSlotJustified)) 
-                            && (MatchesShape(SupportSection, SectionShapes.W)));
+                            && (MatchesShape(SupportSection, SectionShapes.I)));
                       
             // Settings 34 and 35 are the stiffener-to-support weld.
             case 34: return ((Stiffener == StiffenerTypes.DoubleStiffened) || (((Stiffener != StiffenerTypes.SingleStiffenedKnee) || (Bolted != ConnectionTypes.Field)) && (MatchesShape(SupportSection, SectionShapes.C))));
@@ -1622,27 +1622,27 @@ namespace AISCConnectionDesign.Connections
         
         public bool CnxSeatedSt11_Visible()
         {
-             return ((MatchesShape(SupportSection, SectionShapes.W)) && (Stiffener == StiffenerTypes.Unstiffened));
+             return ((MatchesShape(SupportSection, SectionShapes.I)) && (Stiffener == StiffenerTypes.Unstiffened));
         }
         
         public bool CnxSeatedSt21_Visible()
         {
-             return ((MatchesShape(SupportSection, SectionShapes.W)) && ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop)));
+             return ((MatchesShape(SupportSection, SectionShapes.I)) && ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Shop)));
         }
         
         public bool CnxSeatedSt31_Visible()
         {
-             return ((MatchesShape(SupportSection, SectionShapes.W)) && (Stiffener == StiffenerTypes.DoubleStiffened));
+             return ((MatchesShape(SupportSection, SectionShapes.I)) && (Stiffener == StiffenerTypes.DoubleStiffened));
         }
         
         public bool CnxSeatedSt41_Visible()
         {
-             return ((MatchesShape(SupportSection, SectionShapes.W)) && ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Field)));
+             return ((MatchesShape(SupportSection, SectionShapes.I)) && ((Stiffener == StiffenerTypes.SingleStiffenedKnee) && (Bolted == ConnectionTypes.Field)));
         }
         
         public bool Description_Visible()
         {
-             return ((Stiffener == StiffenerTypes.DoubleStiffened) && ((MatchesShape(SupportSection, SectionShapes.C)) || (MatchesShape(SupportSection, SectionShapes.W))));
+             return ((Stiffener == StiffenerTypes.DoubleStiffened) && ((MatchesShape(SupportSection, SectionShapes.C)) || (MatchesShape(SupportSection, SectionShapes.I))));
         }
         
         public bool StiffenerSupportNcol_Visible()

@@ -371,7 +371,7 @@ namespace AISCConnectionDesign.Connections
                 case 9: // "Beam Section";
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 56; // "Empty Required Value",
                     if (mDatabase.Sections[BeamSection] == null) return 55; // "Not Defined Value",
-                    if (!MatchesShape(BeamSection, SectionShapes.W, SectionShapes.C)) return 73; // "Incompatible shape for AISC connection type",
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.C)) return 73; // "Incompatible shape for AISC connection type",
                     break;
                 case 10: // "Beam Material";
                     if (string.IsNullOrWhiteSpace(BeamPlateMaterial)) return 56; // "Empty Required Value",
@@ -407,7 +407,7 @@ namespace AISCConnectionDesign.Connections
                     if (mDatabase.Sections[SupportSection] == null) return 55; // "Not Defined Value",
                     // Support sections must be W or HP shapes. The HP case is what the CnxHSSTee*
                     // visibility methods test for.
-                    if (!MatchesShape(SupportSection, SectionShapes.W, SectionShapes.HP)) return 32; // "Not Admissible Support Profile",
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.I)) return 32; // "Not Admissible Support Profile",
                     break;
                 case 20: // "Support Material";
                     if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 56; // "Empty Required Value",
@@ -523,7 +523,7 @@ namespace AISCConnectionDesign.Connections
                     return MatchesShape(BeamSection, SectionShapes.C);
                 // ColumnEnd applies only to W-shaped supports.
                 case 21:
-                    return MatchesShape(SupportSection, SectionShapes.W);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 // The tee length input is active only when both legs are welded. With any bolted
                 // leg, the length comes from the bolt layout.
                 case 24:
@@ -600,22 +600,22 @@ namespace AISCConnectionDesign.Connections
         {
             // For a W support, the BCW sheets are used. For an HP support, the HSS-named sheets
             // are used. For any other shape, neither set is shown.
-            return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && MatchesShape(SupportSection, SectionShapes.W);
+            return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && MatchesShape(SupportSection, SectionShapes.I);
         }
         // To enable the CnxBCWTeeBeamWeld spreadsheet if connection type is "Welded"
         public bool CnxBCWTeeBeamWeld_Visible()
         {
-            return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded && MatchesShape(SupportSection, SectionShapes.W);
+            return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded && MatchesShape(SupportSection, SectionShapes.I);
         }
         // To enable the CnxHSSTeeBeamBolt spreadsheet if connection type is "Bolted"
         public bool CnxHSSTeeBeamBolt_Visible()
         {
-            return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && MatchesShape(SupportSection, SectionShapes.HP);
+            return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && MatchesShape(SupportSection, SectionShapes.I);
         }
         // To enable the CnxHSSTeeBeamWeld spreadsheet if connection type is "Welded"
         public bool CnxHSSTeeBeamWeld_Visible()
         {
-            return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded && MatchesShape(SupportSection, SectionShapes.HP);
+            return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded && MatchesShape(SupportSection, SectionShapes.I);
         }
         // To enable the CnxCopedSup spreadsheet if Dc1 and Ct entries has values
         public bool CnxCopedSup_Visible()

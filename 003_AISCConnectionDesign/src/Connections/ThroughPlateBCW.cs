@@ -171,7 +171,7 @@ namespace AISCConnectionDesign.Connections {
 						return 55;
 					// The beam section may be a wide flange or a box; the flange position check
 					// under ID 11 applies only to wide flanges.
-					if(!MatchesShape(BeamSection,SectionShapes.WideFlange,SectionShapes.Box))
+					if(!MatchesShape(BeamSection,SectionShapes.I,SectionShapes.Box))
 						return 73;
 					break;
 				case 9:
@@ -187,7 +187,7 @@ namespace AISCConnectionDesign.Connections {
 						return 26;
 					break;
 				case 11:
-					if(!MatchesShape(BeamSection,SectionShapes.WideFlange))
+					if(!MatchesShape(BeamSection,SectionShapes.I))
 						return 22;
 					break;
 				// Cope dimensions may be zero, which means no cope; only negative values are
@@ -314,7 +314,7 @@ namespace AISCConnectionDesign.Connections {
 				case 11:
 					// Flange position applies only to a wide-flange beam that is not a symmetric
 					// built-up section.
-					return MatchesShape(BeamSection,SectionShapes.WideFlange) && !IsBuiltUpSectionSymmetric(BeamSection);
+					return MatchesShape(BeamSection,SectionShapes.I) && !IsBuiltUpSectionSymmetric(BeamSection);
 				case 12:
 					return MatchesShape(BeamSection, SectionShapes.Box);
 				case 22:

@@ -132,7 +132,7 @@ namespace AISCConnectionDesign.Connections
                     if (mDatabase.Sections[BeamSection] == null) return 55;
                     // Only rectangular or round hollow sections are accepted for the beam; any
                     // other shape found in the database returns error 68.
-                    if (!MatchesShape(BeamSection, SectionShapes.HssRect, SectionShapes.HssRound)) return 68;
+                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HssRound)) return 68;
                     break;
 
                 case 5:
@@ -225,7 +225,7 @@ namespace AISCConnectionDesign.Connections
             {
                 // Rotation is offered only for a rectangular beam; for a round beam it is
                 // inactive, so EqualData ignores it and AcquireData leaves it unchanged.
-                case 7: return MatchesShape(BeamSection, SectionShapes.HssRect);
+                case 7: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 // The plate material and the three plate dimensions depend on the stiffening
                 // plate, so turning the plate off hides them and skips their comparison and
                 // acquisition.
@@ -470,8 +470,8 @@ namespace AISCConnectionDesign.Connections
         public bool AISC_CSAHSSMitredStiffenedRect_Visible()
         {
             return IncludeStiffeningPlate &&
-                   MatchesShape(BeamSection, SectionShapes.HssRect) &&
-                   MatchesShape(SupportSection, SectionShapes.HssRect);
+                   MatchesShape(BeamSection, SectionShapes.HSS_RECT) &&
+                   MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
         //--------------------------------------------------------------------------------------------------------------------------
         public bool AISC_CSAHSSMitredUnstiffenedCalvalin_Visible()
@@ -484,8 +484,8 @@ namespace AISCConnectionDesign.Connections
         public bool AISC_CSAHSSMitredUnstiffenedRect_Visible()
         {
             return !IncludeStiffeningPlate &&
-                   MatchesShape(BeamSection, SectionShapes.HssRect) &&
-                   MatchesShape(SupportSection, SectionShapes.HssRect);
+                   MatchesShape(BeamSection, SectionShapes.HSS_RECT) &&
+                   MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
         //-------------------------------------------------------------------------
         public override bool CanAssignModelJoint(ConnectionDesignFramework.Model.IModelJoint ModelJoint, out int[] Errors)

@@ -128,7 +128,7 @@ namespace AISCConnectionDesign.Connections
 					if (mDatabase.Sections[BeamSection] == null)
 						return 55;
 					// The beam must be a W shape, while the support also accepts an HSS (ID 11).
-					if (!MatchesShape(BeamSection, SectionShapes.W))
+					if (!MatchesShape(BeamSection, SectionShapes.I))
 						return 33;
 					break;
 				case 8:
@@ -150,7 +150,7 @@ namespace AISCConnectionDesign.Connections
 						return 56;
 					if (mDatabase.Sections[SupportSection] == null)
 						return 55;
-					if (!MatchesShape(SupportSection, SectionShapes.W, SectionShapes.HSS))
+					if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS))
 						return 32;
 					break;
 				case 12:
@@ -217,7 +217,7 @@ namespace AISCConnectionDesign.Connections
 					// when the seat is welded to it. Any other support shape returns 49.
 					if (!MatchesShape(SupportSection, SectionShapes.HSS) || SeatPlateBoltsBolted != ConnectionTypes.Welded)
 					{
-						if (!MatchesShape(SupportSection, SectionShapes.W))
+						if (!MatchesShape(SupportSection, SectionShapes.I))
 							return 49;
 					}
 					break;
@@ -324,7 +324,7 @@ namespace AISCConnectionDesign.Connections
 					// connection to the support.
 					if (!MatchesShape(SupportSection, SectionShapes.HSS) || TopPlateBoltsBolted != ConnectionTypes.Welded)
 					{
-						if (!MatchesShape(SupportSection, SectionShapes.W))
+						if (!MatchesShape(SupportSection, SectionShapes.I))
 							return 49;
 					}
 					break;
@@ -380,7 +380,7 @@ namespace AISCConnectionDesign.Connections
 				case 3: return SeatBoltsbeamBolted == ConnectionTypes.Bolted || TopBoltsbeamBolted == ConnectionTypes.Bolted;//"Incremental Setback of Supported Beam from L2:"
 				// The distance to the column centerline applies only to W supports. For an HSS it
 				// keeps its last value and is not compared or read back.
-				case 9: return MatchesShape(SupportSection, SectionShapes.W); //"Distance to the column centerline:"
+				case 9: return MatchesShape(SupportSection, SectionShapes.I); //"Distance to the column centerline:"
 				// The seat angle length is editable only when the seat is welded to the support.
 				case 16: return SeatPlateBoltsBolted == ConnectionTypes.Welded;//Seat Angle Length:"
 				case 18: return SeatBoltsbeamBolted == ConnectionTypes.Bolted;//"Bolt:"
@@ -1121,7 +1121,7 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		public bool CnxSeatedUnstB_Visible()
 		{
-			return MatchesShape(SupportSection, SectionShapes.W) && SeatPlateBoltsBolted == ConnectionTypes.Bolted;
+			return MatchesShape(SupportSection, SectionShapes.I) && SeatPlateBoltsBolted == ConnectionTypes.Bolted;
 		}
 
 		/// <summary>
@@ -1137,7 +1137,7 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		public bool CnxSeatedUnstW_Visible()
 		{
-			return MatchesShape(SupportSection, SectionShapes.W) && !(SeatPlateBoltsBolted == ConnectionTypes.Bolted);
+			return MatchesShape(SupportSection, SectionShapes.I) && !(SeatPlateBoltsBolted == ConnectionTypes.Bolted);
 		}
 
 		/// <summary>

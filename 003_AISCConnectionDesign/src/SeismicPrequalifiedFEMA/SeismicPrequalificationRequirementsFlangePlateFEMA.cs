@@ -97,7 +97,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 		{
 			//We assume that no support weld exists
 			double L = 2 * (m_plateInfo.BottomPlateLength - Math.Max(m_beamWeldInfo.BottomWeldSetback, m_beamInfo.SetBack));
-			if (m_supportInfo.Shape == SectionShapes.WSection)
+			if (m_supportInfo.Shape == SectionShapes.I)
 			{
 				L += 2 * m_plateInfo.AdditionalPlateLength;
 			}
@@ -138,7 +138,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 			}
 			if (m_supportTopWeldInfo.FilletType == FilletArrangeType.All)
 			{
-				if (m_supportInfo.Shape != SectionShapes.WSection)
+				if (m_supportInfo.Shape != SectionShapes.I)
 				{
 					L += GetLongitudinalTopWeldLength();
 				}
@@ -510,7 +510,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 		{
 			// This differs from the bottom weld length, which still adds extra length for
 			// W-section supports.
-			return !(m_supportInfo.Shape == SectionShapes.WSection) &&
+			return !(m_supportInfo.Shape == SectionShapes.I) &&
 				(new ArrayList() { MomentFrameType.OMF, MomentFrameType.SMF }).Contains(mDesignParameters.FramingSystem);
 		}
 

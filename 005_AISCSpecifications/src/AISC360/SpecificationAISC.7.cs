@@ -340,7 +340,7 @@ namespace AISCSpecifications.AISC360
             double _tw;
 
             // W shapes use the web thickness tw. Every other shape uses the T value instead.
-            if (beamSectionShape == SectionShapes.W)
+            if (beamSectionShape == SectionShapes.I)
                 _tw = beamTw;
             else
                 _tw = beamT;

@@ -62,8 +62,8 @@ namespace ASConnectionDesign.Builders
             switch (m_joint.UpperBranchSection.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.CHS:
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.C:
                 case SectionShapes.L:
                 case SectionShapes.T:
@@ -281,12 +281,12 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.T2L:
                 case SectionShapes.T:
                     return UpperLeftBranchVerticalData().InPlaneDepth;
-                case SectionShapes.CHS:
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                     // A hollow-bolted CHS or RHS is measured by the attached connection width, not
                     // the tube's in-plane depth.
                     return m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : UpperLeftBranchVerticalData().InPlaneDepth;
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     // An RT section uses the tie-rod attached width only when tie-rod bolted.
                     // Otherwise it uses its in-plane depth.
                     return m_joint.UpperLeftBranchIsTieRodBolted ? m_joint.UpperLeftBranchTieRodAttachedConnectionWidth : UpperLeftBranchVerticalData().InPlaneDepth;
@@ -461,8 +461,8 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.C:
                 case SectionShapes.T2L:
                     return UpperLeftBranchVerticalData().InPlaneDepth - UpperLeftBranchVerticalData().OutstandingLegThickness;
-                case SectionShapes.CHS:
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                     // A CHS or RHS that is not hollow bolted has no transverse bolting length and
                     // returns null. It does not fall back to the section depth.
                     return m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : (double?)null;
@@ -475,7 +475,7 @@ namespace ASConnectionDesign.Builders
                     return UpperLeftBranchVerticalData().InPlaneDepth - 1.5 * UpperLeftBranchVerticalData().OutstandingLegThickness;
                 case SectionShapes.L:
                     return UpperLeftBranchVerticalData().InPlaneDepth;
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     return m_joint.UpperLeftBranchIsTieRodBolted ? m_joint.UpperLeftBranchTieRodAttachedConnectionWidth : (double?)null;
                 default:
                     throw new ArgumentException("Brace section shape not allowed");
@@ -594,8 +594,8 @@ namespace ASConnectionDesign.Builders
             switch (m_joint.UpperLeftBranchSection.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.CHS:
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.C:
                 case SectionShapes.L:
                 case SectionShapes.T:
@@ -797,12 +797,12 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.T2L:
                 case SectionShapes.T:
                     return LowerLeftBranchVerticalData().InPlaneDepth;
-                case SectionShapes.CHS:
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                     // A hollow-bolted CHS or RHS uses the attached connection width. Otherwise it
                     // uses the in-plane depth.
                     return m_joint.LowerLeftBranchIsHollowBolted ? m_joint.LowerLeftBranchHollowAttachedConnectionWidth : LowerLeftBranchVerticalData().InPlaneDepth;
-                case SectionShapes.RT:
+                case SectionShapes.ROUND_BAR:
                     // The tie-rod attached width replaces the in-plane depth only when the RT
                     // branch is tie-rod bolted.
                     return m_joint.LowerLeftBranchIsTieRodBolted ? m_joint.LowerLeftBranchTieRodAttachedConnectionWidth : LowerLeftBranchVerticalData().InPlaneDepth;

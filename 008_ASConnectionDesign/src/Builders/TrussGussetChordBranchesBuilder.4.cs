@@ -83,7 +83,7 @@ namespace ASConnectionDesign.Builders
                 else
                     return (2 * m_joint.LowerLeftBranchSection.b - m_joint.LowerLeftBranchSection.T) * m_joint.LowerLeftBranchSection.T;
             }
-            else if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.Channel)
+            else if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.C)
             {
                 return GetBraceDirectlyISectionArea(m_joint.LowerLeftBranchSection);
             }
@@ -105,14 +105,14 @@ namespace ASConnectionDesign.Builders
                     // have a length when bolted, and null otherwise.
                     return LowerLeftBranchVerticalData().InPlaneDepth - LowerLeftBranchVerticalData().OutstandingLegThickness;
                 case SectionShapes.Circular:
-                case SectionShapes.RectangularHollow:
+                case SectionShapes.HSS_RECT:
                     if (m_joint.LowerLeftBranchIsHollowBolted)
                         return m_joint.LowerLeftBranchHollowAttachedConnectionWidth;
                     else
                         return null;
-                case SectionShapes.Channel:
-                case SectionShapes.Angle:
-                case SectionShapes.Tee:
+                case SectionShapes.C:
+                case SectionShapes.L:
+                case SectionShapes.T:
                     return LowerLeftBranchVerticalData().InPlaneDepth - 1.5 * LowerLeftBranchVerticalData().OutstandingLegThickness;
                 case SectionShapes.DoubleAngles:
                     return LowerLeftBranchVerticalData().InPlaneDepth;
@@ -220,14 +220,14 @@ namespace ASConnectionDesign.Builders
             switch (m_joint.LowerLeftBranchSection.Shape)
             {
                 case SectionShapes.Circular:
-                case SectionShapes.RectangularHollow:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.I_Section:
-                case SectionShapes.Channel:
-                case SectionShapes.Angle:
+                case SectionShapes.C:
+                case SectionShapes.L:
                 case SectionShapes.DoubleAngles:
                     return LowerLeftBranchVerticalData().ConnectedThickness;
                 case SectionShapes.SingleChannel:
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                     // Single channel and tee sections take half the connected thickness, so 12
                     // gives 6.
                     return 0.5 * LowerLeftBranchVerticalData().ConnectedThickness;
@@ -319,7 +319,7 @@ namespace ASConnectionDesign.Builders
         /// </summary>
         private double? GetLowerLeftBranchBottomFlangeThickness()
         {
-            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.Channel)
+            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.C)
                 return m_joint.LowerLeftBranchSection.tfBot;
 
             return null;
@@ -330,7 +330,7 @@ namespace ASConnectionDesign.Builders
         /// </summary>
         private double? GetLowerLeftBranchBottomK()
         {
-            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.Channel)
+            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.C)
                 return m_joint.LowerLeftBranchSection.kBot;
             return null;
         }
@@ -416,14 +416,14 @@ namespace ASConnectionDesign.Builders
             switch (m_joint.LowerBranchSection.Shape)
             {
                 case SectionShapes.I_Section:
-                case SectionShapes.Channel:
-                case SectionShapes.Angle:
+                case SectionShapes.C:
+                case SectionShapes.L:
                 case SectionShapes.DoubleAngles:
                 case SectionShapes.SingleChannel:
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                     return LowerBranchVerticalData().InPlaneDepth;
                 case SectionShapes.Circular:
-                case SectionShapes.RectangularHollow:
+                case SectionShapes.HSS_RECT:
                     if (m_joint.LowerBranchIsHollowBolted)
                         return m_joint.LowerBranchHollowAttachedConnectionWidth;
                     else
@@ -550,7 +550,7 @@ namespace ASConnectionDesign.Builders
                 else
                     return (2 * m_joint.LowerBranchSection.b - m_joint.LowerBranchSection.T) * m_joint.LowerBranchSection.T;
             }
-            else if (m_joint.LowerBranchSection.Shape == SectionShapes.Channel)
+            else if (m_joint.LowerBranchSection.Shape == SectionShapes.C)
             {
                 return GetBraceDirectlyISectionArea(m_joint.LowerBranchSection);
             }
@@ -574,14 +574,14 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.SingleChannel:
                     return LowerBranchVerticalData().InPlaneDepth - LowerBranchVerticalData().OutstandingLegThickness;
                 case SectionShapes.Circular:
-                case SectionShapes.RectangularHollow:
+                case SectionShapes.HSS_RECT:
                     if (m_joint.LowerBranchIsHollowBolted)
                         return m_joint.LowerBranchHollowAttachedConnectionWidth;
                     else
                         return null;
-                case SectionShapes.Channel:
-                case SectionShapes.Angle:
-                case SectionShapes.Tee:
+                case SectionShapes.C:
+                case SectionShapes.L:
+                case SectionShapes.T:
                     return LowerBranchVerticalData().InPlaneDepth - 1.5 * LowerBranchVerticalData().OutstandingLegThickness;
                 case SectionShapes.DoubleAngles:
                     return LowerBranchVerticalData().InPlaneDepth;
@@ -682,14 +682,14 @@ namespace ASConnectionDesign.Builders
             switch (m_joint.LowerBranchSection.Shape)
             {
                 case SectionShapes.Circular:
-                case SectionShapes.RectangularHollow:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.I_Section:
-                case SectionShapes.Channel:
-                case SectionShapes.Angle:
+                case SectionShapes.C:
+                case SectionShapes.L:
                 case SectionShapes.DoubleAngles:
                     return LowerBranchVerticalData().ConnectedThickness;
                 case SectionShapes.SingleChannel:
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                     return 0.5 * LowerBranchVerticalData().ConnectedThickness;
             }
 

@@ -476,7 +476,7 @@ namespace ASConnectionDesign.Builders
                     var flangeArea = m_joint.UpperRightBranchSection.tf * m_joint.UpperRightBranchSection.bf;
 
                     // Channels only have one flange and I can have two flanges
-                    var flanges = m_joint.UpperRightBranchSection.Shape == SectionShapes.Channel ? 1 : 2;
+                    var flanges = m_joint.UpperRightBranchSection.Shape == SectionShapes.C ? 1 : 2;
 
                     //Portion area is the area of the web
                     var webArea = branchArea - flanges * flangeArea;
@@ -506,7 +506,7 @@ namespace ASConnectionDesign.Builders
                     var flangeArea = m_joint.UpperBranchSection.tf * m_joint.UpperBranchSection.bf;
 
                     // Channels only have one flange and I can have two flanges
-                    var flanges = m_joint.UpperBranchSection.Shape == SectionShapes.Channel ? 1 : 2;
+                    var flanges = m_joint.UpperBranchSection.Shape == SectionShapes.C ? 1 : 2;
 
                     //Portion area is the area of the web
                     var webArea = branchArea - flanges * flangeArea;
@@ -534,7 +534,7 @@ namespace ASConnectionDesign.Builders
                     var flangeArea = m_joint.UpperLeftBranchSection.tf * m_joint.UpperLeftBranchSection.bf;
 
                     // Channels only have one flange and I can have two flanges
-                    var flanges = m_joint.UpperLeftBranchSection.Shape == SectionShapes.Channel ? 1 : 2;
+                    var flanges = m_joint.UpperLeftBranchSection.Shape == SectionShapes.C ? 1 : 2;
 
                     //Portion area is the area of the web
                     var webArea = branchArea - flanges * flangeArea;
@@ -562,7 +562,7 @@ namespace ASConnectionDesign.Builders
                     var flangeArea = m_joint.LowerLeftBranchSection.tf * m_joint.LowerLeftBranchSection.bf;
 
                     // Channels only have one flange and I can have two flanges
-                    var flanges = m_joint.LowerLeftBranchSection.Shape == SectionShapes.Channel ? 1 : 2;
+                    var flanges = m_joint.LowerLeftBranchSection.Shape == SectionShapes.C ? 1 : 2;
 
                     //Portion area is the area of the web
                     var webArea = branchArea - flanges * flangeArea;
@@ -590,7 +590,7 @@ namespace ASConnectionDesign.Builders
                     var flangeArea = m_joint.LowerBranchSection.tf * m_joint.LowerBranchSection.bf;
 
                     // Channels only have one flange and I can have two flanges
-                    var flanges = m_joint.LowerBranchSection.Shape == SectionShapes.Channel ? 1 : 2;
+                    var flanges = m_joint.LowerBranchSection.Shape == SectionShapes.C ? 1 : 2;
 
                     //Portion area is the area of the web
                     var webArea = branchArea - flanges * flangeArea;
@@ -618,7 +618,7 @@ namespace ASConnectionDesign.Builders
                     var flangeArea = m_joint.LowerRightBranchSection.tf * m_joint.LowerRightBranchSection.bf;
 
                     // Channels only have one flange and I can have two flanges
-                    var flanges = m_joint.LowerRightBranchSection.Shape == SectionShapes.Channel ? 1 : 2;
+                    var flanges = m_joint.LowerRightBranchSection.Shape == SectionShapes.C ? 1 : 2;
 
                     //Portion area is the area of the web
                     var webArea = branchArea - flanges * flangeArea;
@@ -791,7 +791,7 @@ namespace ASConnectionDesign.Builders
         /// </summary>
         private bool IsHollowSectionBranch(SectionShapes shape)
         {
-            return shape == SectionShapes.Round || shape == SectionShapes.RectangularHollow;
+            return shape == SectionShapes.Round || shape == SectionShapes.HSS_RECT;
         }
 
         /// <summary>
@@ -799,7 +799,7 @@ namespace ASConnectionDesign.Builders
         /// </summary>
         private bool IsAngleSection(SectionShapes shape)
         {
-            return shape == SectionShapes.Angle || shape == SectionShapes.CrossAngle;
+            return shape == SectionShapes.L || shape == SectionShapes.CrossAngle;
         }
 
         /// <summary>
@@ -817,22 +817,22 @@ namespace ASConnectionDesign.Builders
         {
             switch (shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.CrossAngle:
                     // Subtracting DesignTolerances.Length before truncating stops an exact fit
                     // from being rounded up by floating-point error. The result is never less than
                     // one row. For example, a width of 100, a thickness of 10, lev of 30, a
                     // diameter of 20 and a spacing of 20 give trunc(2) + 1 = 3 rows.
                     return Math.Max(1, MathEx.Trunc((width - outstandingLegThickness - lev - boltDiameter) / spacing - DesignTolerances.Length) + 1);
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                 case SectionShapes.WeakAxisChannel:
                 case SectionShapes.MiscChannel:
                     // Room is taken off for both flanges and two bolt diameters at the edges.
                     return Math.Max(1, MathEx.Trunc((width - 2 * outstandingLegThickness - 2 * boltDiameter) / spacing - DesignTolerances.Length) + 1);
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return Math.Max(1, MathEx.Trunc((width - outstandingLegThickness - 2 * boltDiameter) / spacing - DesignTolerances.Length) + 1);
-                case SectionShapes.Tee:
-                case SectionShapes.RectangularHollow:
+                case SectionShapes.T:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.Round:
                     // Here only the edge distance at each side limits the rows.
                     return Math.Max(1, MathEx.Trunc((width - 2 * lev) / spacing - DesignTolerances.Length) + 1);
@@ -848,7 +848,7 @@ namespace ASConnectionDesign.Builders
         /// <param name="section">Member section</param>
         private bool IsWeldedMember(Section section)
         {
-            if (section.Shape != SectionShapes.ISection)
+            if (section.Shape != SectionShapes.I)
                 return false;
             // A root radius of about zero marks a welded I-section, while hot-rolled sections have
             // a fillet.
@@ -916,7 +916,7 @@ namespace ASConnectionDesign.Builders
         {
             // Only I-sections are valid here, because the flange width and web thickness terms are
             // defined for them.
-            if (braceSection.Shape != SectionShapes.ISection)
+            if (braceSection.Shape != SectionShapes.I)
                 throw new ArgumentException();
 
             //Calculates the area that will add to flanges
@@ -1052,7 +1052,7 @@ namespace ASConnectionDesign.Builders
         private bool IsUpperRightBranchDirectlyBoltedToGusset()
         {
             //Check if the section is an I-section
-            if (m_joint.UpperRightBranchSection.Shape == SectionShapes.ISection)
+            if (m_joint.UpperRightBranchSection.Shape == SectionShapes.I)
                 return m_joint.UpperRightBranchConnectorType == BraceConnectorType.ChannelBeamSystem;
             //The other profiles
             return m_joint.UpperRightBranchIsDirectlyBoltedToGusset_T_L_T2L_C_I2C || m_joint.UpperRightBranchIsHollowBolted || m_joint.UpperRightBranchIsTieRodBolted;

@@ -1607,7 +1607,7 @@ namespace ASConnectionDesign.Connections
   public Boolean ASAngleCleatHSS_Visible()
   {
       Boolean _log3;
-      bool _val3 = MatchesShape(this.SupportSection, SectionShapes.Pipe);
+      bool _val3 = MatchesShape(this.SupportSection, SectionShapes.HSS_CALVALIN);
       _log3 = _val3;
       Boolean _log4;
       bool _val4 = this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;

@@ -517,8 +517,8 @@ namespace ASConnectionDesign.Connections
                     // The beam must be a W or HP section. Any other shape found in the database
                     // gives code 41.
                     if (!MatchesShape(BeamSection,
-                                      ConnectionDesignFramework.Database.SectionShapes.W,
-                                      ConnectionDesignFramework.Database.SectionShapes.HP))
+                                      ConnectionDesignFramework.Database.SectionShapes.I,
+                                      ConnectionDesignFramework.Database.SectionShapes.I))
                         return 41;
                     break;
                 }
@@ -556,7 +556,7 @@ namespace ASConnectionDesign.Connections
                 }
                 case 13:
                 {
-                    if (!MatchesShape(BeamSection, ConnectionDesignFramework.Database.SectionShapes.W))
+                    if (!MatchesShape(BeamSection, ConnectionDesignFramework.Database.SectionShapes.I))
                         return 2;
                     break;
                 }
@@ -593,7 +593,7 @@ namespace ASConnectionDesign.Connections
                     // The column must be a W section for a web connection. Codes 0 and 1 have
                     // already ruled out a blank or unknown name.
                     if (!MatchesShape(SupportSection,
-                                      ConnectionDesignFramework.Database.SectionShapes.W))
+                                      ConnectionDesignFramework.Database.SectionShapes.I))
                         return 12;
                     break;
                 }
@@ -906,13 +906,13 @@ namespace ASConnectionDesign.Connections
                 case 14:
                 {
                     // Rotation applies only to HP beam sections.
-                    return MatchesShape(BeamSection, ConnectionDesignFramework.Database.SectionShapes.HP);
+                    return MatchesShape(BeamSection, ConnectionDesignFramework.Database.SectionShapes.I);
                 }
                 case 21:
                 {
                     // The column-end flag applies only when the support is a W section.
                     return MatchesShape(SupportSection,
-                                        ConnectionDesignFramework.Database.SectionShapes.W);
+                                        ConnectionDesignFramework.Database.SectionShapes.I);
                 }
                 case 22:
                 {
@@ -2106,7 +2106,7 @@ namespace ASConnectionDesign.Connections
         public bool ASAngleCleatBCW_Visible()
         {
             return (MatchesShape(SupportSection,
-                                 ConnectionDesignFramework.Database.SectionShapes.W) &&
+                                 ConnectionDesignFramework.Database.SectionShapes.I) &&
                     BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted);
         }
         /// <summary>

@@ -210,7 +210,7 @@ namespace ASConnectionDesign.Connections
             return 0;
           if (this.mDatabase.Sections[BeamSection] == null)
             return 1;
-          if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.Channel))
+          if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.C))
             return 41;
           break;
         case 8:
@@ -521,7 +521,7 @@ namespace ASConnectionDesign.Connections
         case 12: return false;
         case 15: return false;
         // Rotation applies only to channel beams.
-        case 16: return MatchesShape(BeamSection, SectionShapes.Channel);
+        case 16: return MatchesShape(BeamSection, SectionShapes.C);
         case 23: return false;
         // Cleat length is active only when both sides are welded.
         case 28: return BeamPlateBoltsBolted == ConnectionTypes.Welded && SupportPlateBoltsBolted == ConnectionTypes.Welded;

@@ -1685,7 +1685,7 @@ namespace ASConnectionDesign.Connections
         #region Shared procedures
         public bool ASBasePlateShapeIWithoutStiffener_Visible()
         {
-            return this.MatchesShape(this.ColumnSection, SectionShapes.ISection) || this.MatchesShape(this.ColumnSection, SectionShapes.IHybrid);
+            return this.MatchesShape(this.ColumnSection, SectionShapes.I) || this.MatchesShape(this.ColumnSection, SectionShapes.IHybrid);
         }
 
         public bool ASBasePlateShapeHSSRectWithoutStiffener_Visible()

@@ -519,7 +519,7 @@ namespace ASConnectionDesign.Connections
                 case 10:
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (mDatabase.Sections[BeamSection] == null) return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.IShape)) return 12;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return 12;
 
                     break;
                 case 11:
@@ -540,12 +540,12 @@ namespace ASConnectionDesign.Connections
                 case 14:
                     // Input 14 is never active (see IsActive), but this check is still reachable
                     // when it is called directly.
-                    if (!MatchesShape(BeamSection, SectionShapes.IShape)) return 2;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return 2;
                     break;
                 case 15:
                     if (string.IsNullOrWhiteSpace(HaunchSection)) return 0;
                     if (mDatabase.Sections[HaunchSection] == null) return 1;
-                    if (!MatchesShape(HaunchSection, SectionShapes.IShape) && !MatchesShape(HaunchSection, SectionShapes.CShape)) return 21;
+                    if (!MatchesShape(HaunchSection, SectionShapes.I) && !MatchesShape(HaunchSection, SectionShapes.C)) return 21;
 
                     break;
                 case 16:
@@ -562,7 +562,7 @@ namespace ASConnectionDesign.Connections
                 case 20:
                     if (string.IsNullOrWhiteSpace(LeftBeamSection)) return 0;
                     if (mDatabase.Sections[LeftBeamSection] == null) return 1;
-                    if (!MatchesShape(LeftBeamSection, SectionShapes.IShape)) return 12;
+                    if (!MatchesShape(LeftBeamSection, SectionShapes.I)) return 12;
                     break;
                 case 21:
                     if (string.IsNullOrWhiteSpace(LeftBeamMaterial)) return 0;
@@ -582,7 +582,7 @@ namespace ASConnectionDesign.Connections
                 case 25:
                     if (string.IsNullOrWhiteSpace(LeftHaunchSection)) return 0;
                     if (mDatabase.Sections[LeftHaunchSection] == null) return 1;
-                    if (!MatchesShape(LeftHaunchSection, SectionShapes.IShape) && !MatchesShape(LeftHaunchSection, SectionShapes.CShape)) return 21;
+                    if (!MatchesShape(LeftHaunchSection, SectionShapes.I) && !MatchesShape(LeftHaunchSection, SectionShapes.C)) return 21;
 
                     break;
                 case 26:
@@ -597,7 +597,7 @@ namespace ASConnectionDesign.Connections
                 case 29:
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (mDatabase.Sections[SupportSection] == null) return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.IShape)) return 12;
+                    if (!MatchesShape(SupportSection, SectionShapes.I)) return 12;
                     break;
                 case 30:
                     if (string.IsNullOrWhiteSpace(SupportMaterial)) return 0;
@@ -1324,7 +1324,7 @@ namespace ASConnectionDesign.Connections
                 case 33:
                     // The flange position only matters for an I-shaped support that is not a
                     // symmetric built-up section.
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && !IsBuiltUpSectionSymmetric(SupportSection);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection);
                 case 38:
 					return BeamType == MemberSectionType.IHaunched; 
 				
@@ -1431,7 +1431,7 @@ namespace ASConnectionDesign.Connections
                 case 78:
                     return ColumnFlangeDoublerLocation != ColumnFlangeDoublerLocation.None;
                 case 79:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 80:
                     return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 81:
@@ -1468,59 +1468,59 @@ WeldTypeDraw.Groove;
 WeldTypeDraw.Groove;
 				case 93:
 				// Every panel-zone input (93–110) requires an I-shaped support section.
-				return MatchesShape(SupportSection, SectionShapes.IShape); 
+				return MatchesShape(SupportSection, SectionShapes.I); 
 				case 94:
-				return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType ==
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType ==
 WebStiffenerType.Doublers; 
 				case 95:
 				// The width applies to diagonal stiffeners only. Thickness (96) applies to any
 				// panel-zone type other than None.
-				return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType ==
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType ==
 WebStiffenerType.DiagonalStiffener; 
                 case 96:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType !=
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType !=
 WebStiffenerType.None;
 				case 97:
-				return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType ==
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType ==
 WebStiffenerType.DiagonalStiffener; 
 				case 98:
-				return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType ==
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType ==
 WebStiffenerType.DiagonalStiffener; 
 				case 99:
-				return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType ==
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType ==
 WebStiffenerType.Doublers; 
 				case 100:
 				// The extension length is hidden when the doublers are flush.
-				return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType ==
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType ==
 WebStiffenerType.Doublers && !DoublersFlush; 
 				case 101:
-				return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType !=
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType !=
 WebStiffenerType.None; 
 				case 102:
-				return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType !=
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType !=
 WebStiffenerType.None; 
 				case 103:
-				return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType !=
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType !=
 WebStiffenerType.None; 
 				case 104:
-				return MatchesShape(SupportSection, SectionShapes.IShape) &&
+				return MatchesShape(SupportSection, SectionShapes.I) &&
 WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Groove; 
 				case 105:
-				return MatchesShape(SupportSection, SectionShapes.IShape) &&
+				return MatchesShape(SupportSection, SectionShapes.I) &&
 WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Groove; 
 				case 106:
-				return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType == WebStiffenerType.Doublers; 
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doublers; 
 				case 107:
-				return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType == WebStiffenerType.Doublers && WebStiffenerWebWeldType == WeldTypeDraw.Groove; 
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doublers && WebStiffenerWebWeldType == WeldTypeDraw.Groove; 
 				case 108:
-				return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType == WebStiffenerType.Doublers && WebStiffenerWebWeldType == WeldTypeDraw.Groove; 
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doublers && WebStiffenerWebWeldType == WeldTypeDraw.Groove; 
 				case 109:
-				return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener && WebStiffenerWeldType ==
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener && WebStiffenerWeldType ==
 WeldTypeDraw.Groove; 
 				case 110:
 				// A weld length is asked for only when the diagonal stiffener weld does not run
 				// the full length.
-				return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener && WebStiffenerWeldType ==
+				return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener && WebStiffenerWeldType ==
 WeldTypeDraw.Groove && !WebShearStiffenerWeldedFullLength; 
 			
 					
@@ -2591,11 +2591,11 @@ WeldTypeDraw.Groove && !WebShearStiffenerWeldedFullLength;
         }
         public bool TransStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.IShape) && (TransverseStiffenersLocation != TransverseStiffenerLocation.None);
+            return MatchesShape(SupportSection, SectionShapes.I) && (TransverseStiffenersLocation != TransverseStiffenerLocation.None);
         }
         public bool TransStiffenerLength_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.IShape) && (TransverseStiffenersLocation != TransverseStiffenerLocation.None);
+            return MatchesShape(SupportSection, SectionShapes.I) && (TransverseStiffenersLocation != TransverseStiffenerLocation.None);
         }
         public bool ASDiagonalStiffener_Visible()
         {
@@ -2607,11 +2607,11 @@ WeldTypeDraw.Groove && !WebShearStiffenerWeldedFullLength;
         }
         public bool PanelZoneStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType == WebStiffenerType.Doublers;
+            return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doublers;
         }
         public bool PanelZoneBSDiagonalStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+            return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
         }
         /// <summary>
         /// These depend only on the stiffener type and do not check the support shape, unlike the

@@ -179,7 +179,7 @@ namespace ASConnectionDesign.Connections
                     { 
                         return 1;
                     }
-                    else if (!MatchesShape(BeamSection, ConnectionDesignFramework.Database.SectionShapes.ISection)) 
+                    else if (!MatchesShape(BeamSection, ConnectionDesignFramework.Database.SectionShapes.I)) 
                     { 
                         return 12;
                     }
@@ -209,7 +209,7 @@ namespace ASConnectionDesign.Connections
                     { 
                         return 1;
                     }
-                    else if (!MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.ISection, ConnectionDesignFramework.Database.SectionShapes.SquaredHss)) 
+                    else if (!MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.I, ConnectionDesignFramework.Database.SectionShapes.SquaredHss)) 
                     { 
                         return 30;
                     }
@@ -1068,8 +1068,8 @@ namespace ASConnectionDesign.Connections
         [DescriptorAttribute]
         public Quantity Fy { get; set; }
         #endregion
-        public bool CnxCapPlateBupAS_Visible() { return MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.ISection) && BuiltUp; }
-        public bool CnxCapPlateAS_Visible() { return MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.ISection) && !BuiltUp; }
+        public bool CnxCapPlateBupAS_Visible() { return MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.I) && BuiltUp; }
+        public bool CnxCapPlateAS_Visible() { return MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.I) && !BuiltUp; }
         public bool CnxCapPlateHssBupAS_Visible() { return MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.SquaredHss) && BuiltUp; }
         public bool CnxCapPlateHssAS_Visible() { return MatchesShape(ColumnSection, ConnectionDesignFramework.Database.SectionShapes.SquaredHss) && !BuiltUp; }
         /// <summary>

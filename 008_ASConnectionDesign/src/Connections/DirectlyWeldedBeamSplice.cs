@@ -91,7 +91,7 @@ namespace ASConnectionDesign.Connections
                 case DirectlyWeldedBeamSplice.ID_BeamSection:
                     if (String.IsNullOrWhiteSpace(BeamSection)) return CONNECTIONERROR_EMPTY;
                     if (mDatabase.Sections[BeamSection] is null) return CONNECTIONERROR_NOT_IN_DATABASE;
-                    if (!MatchesShape(BeamSection, SectionShapes.BuiltUpI)) return CONNECTIONERROR_SECTIONNOTBUILTUPI;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return CONNECTIONERROR_SECTIONNOTBUILTUPI;
                     break;
 
                 case DirectlyWeldedBeamSplice.ID_BeamMaterial:
@@ -103,7 +103,7 @@ namespace ASConnectionDesign.Connections
                 // The flange position is judged by the current section's shape, not by its own
                 // value. It is flagged whenever the section is not a built-up I.
                 case DirectlyWeldedBeamSplice.ID_BeamFlangePosition:
-                    if (!MatchesShape(BeamSection, SectionShapes.BuiltUpI)) return CONNECTIONERROR_INVALID_TRIGGERER;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return CONNECTIONERROR_INVALID_TRIGGERER;
                     break;
             }
 

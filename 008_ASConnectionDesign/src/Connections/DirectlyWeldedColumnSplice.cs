@@ -90,7 +90,7 @@ namespace ASConnectionDesign.Connections
                 case DirectlyWeldedColumnSplice.ID_ColumnSection:
                     if (String.IsNullOrWhiteSpace(ColumnSection)) return CONNECTIONERROR_EMPTY;
                     if (mDatabase.Sections[ColumnSection] is null) return CONNECTIONERROR_NOT_IN_DATABASE;
-                    if (!MatchesShape(ColumnSection, SectionShapes.BuiltUpI)) return CONNECTIONERROR_SECTIONNOTBUILTUPI;
+                    if (!MatchesShape(ColumnSection, SectionShapes.I)) return CONNECTIONERROR_SECTIONNOTBUILTUPI;
                     break;
 
                 case DirectlyWeldedColumnSplice.ID_ColumnMaterial:
@@ -102,7 +102,7 @@ namespace ASConnectionDesign.Connections
                 // The flange position error follows the section's shape and is raised whenever the
                 // current section is not a built-up I.
                 case DirectlyWeldedColumnSplice.ID_ColumnFlangePosition:
-                    if (!MatchesShape(ColumnSection, SectionShapes.BuiltUpI)) return CONNECTIONERROR_INVALID_TRIGGERER;
+                    if (!MatchesShape(ColumnSection, SectionShapes.I)) return CONNECTIONERROR_INVALID_TRIGGERER;
                     break;
             }
 

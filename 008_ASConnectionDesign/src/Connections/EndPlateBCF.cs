@@ -113,10 +113,10 @@ namespace ASConnectionDesign.Connections {
       // or 24, falls through to the base class.
       switch (ID) {
         case 9:
-          return this.MatchesShape(this.BeamSection, SectionShapes.ISection);
+          return this.MatchesShape(this.BeamSection, SectionShapes.I);
 
         case 10:
-          return this.MatchesShape(this.BeamSection, SectionShapes.ISection);
+          return this.MatchesShape(this.BeamSection, SectionShapes.I);
 
         // BeamFlangePosition is never active. EqualData never compares it and AcquireData never
         // reads it back, although AssingData still passes it to the joint.
@@ -142,7 +142,7 @@ namespace ASConnectionDesign.Connections {
           return (!this.FullDepthEndPlate);
 
         case 21:
-          return (this.MatchesShape(this.SupportSection, SectionShapes.ISection) && (!this.IsBuiltUpSectionSymmetric(this.SupportSection)));
+          return (this.MatchesShape(this.SupportSection, SectionShapes.I) && (!this.IsBuiltUpSectionSymmetric(this.SupportSection)));
 
         case 23:
           // FullDepthEndPlate is never active. Its value is set only through defaults, Load,
@@ -1275,12 +1275,12 @@ namespace ASConnectionDesign.Connections {
             if (this.mDatabase.Sections[this.BeamSection] == null) {
               return (1);
             }
-            if (this.MatchesShape(this.BeamSection, SectionShapes.ISection, SectionShapes.CoreSolidBar) == false) {
+            if (this.MatchesShape(this.BeamSection, SectionShapes.I, SectionShapes.CoreSolidBar) == false) {
               return (41);
             }
 
-            if (((!(Math.Abs(this.SkewAngle) > MathEx.ZERO) || (this.MatchesShape(this.BeamSection, SectionShapes.ISection) == false)) && !(Math.Abs(this.SkewAngle) < 1)) ||
-                ((!(Math.Abs(this.SlopeAngle) > MathEx.ZERO) || (this.MatchesShape(this.BeamSection, SectionShapes.ISection) == false)) && !(Math.Abs(this.SlopeAngle) < 1))) {
+            if (((!(Math.Abs(this.SkewAngle) > MathEx.ZERO) || (this.MatchesShape(this.BeamSection, SectionShapes.I) == false)) && !(Math.Abs(this.SkewAngle) < 1)) ||
+                ((!(Math.Abs(this.SlopeAngle) > MathEx.ZERO) || (this.MatchesShape(this.BeamSection, SectionShapes.I) == false)) && !(Math.Abs(this.SlopeAngle) < 1))) {
               return (42);
             }
             #endregion
@@ -1331,7 +1331,7 @@ namespace ASConnectionDesign.Connections {
         case 12/*INT_BeamFlangePosition*/: {
             //BeamFlangePosition
             #region BeamFlangePosition
-            if (this.MatchesShape(this.BeamSection, SectionShapes.ISection) == false) {
+            if (this.MatchesShape(this.BeamSection, SectionShapes.I) == false) {
               return (2);
             }
             #endregion
@@ -1382,7 +1382,7 @@ namespace ASConnectionDesign.Connections {
             if (this.mDatabase.Sections[this.SupportSection] == null) {
               return (1);
             }
-            if (this.MatchesShape(this.SupportSection, SectionShapes.ISection) == false) {
+            if (this.MatchesShape(this.SupportSection, SectionShapes.I) == false) {
               return (12);
             }
             #endregion

@@ -286,10 +286,10 @@ case  8:
 if (string.IsNullOrWhiteSpace(BeamSection)) { return 0; /*empty*/ }
 if (mDatabase.Sections[BeamSection]==null){ return 1; /*reference missing*/ }
 // Beam sections are limited to W or CUSTOM shapes.
-if (!MatchesShape(BeamSection,SectionShapes.W, SectionShapes.CUSTOM )){ return 41; /*invalid section type */ }
+if (!MatchesShape(BeamSection,SectionShapes.I, SectionShapes.CUSTOM )){ return 41; /*invalid section type */ }
 // Skew and slope each pass when under 1 degree in magnitude; anything larger is accepted only on a
 // W beam, so a CUSTOM beam must stay square and level.
-if (!((Abs(SkewAngle)>ZERO && MatchesShape(BeamSection,SectionShapes.W)) || Abs(SkewAngle)<1) || !((Abs(SlopeAngle)>ZERO && MatchesShape(BeamSection,SectionShapes.W)) || Abs(SlopeAngle)<1)){ return 42; /*invalid beam geometry*/ }
+if (!((Abs(SkewAngle)>ZERO && MatchesShape(BeamSection,SectionShapes.I)) || Abs(SkewAngle)<1) || !((Abs(SlopeAngle)>ZERO && MatchesShape(BeamSection,SectionShapes.I)) || Abs(SlopeAngle)<1)){ return 42; /*invalid beam geometry*/ }
 break;
 case  9:
 if (string.IsNullOrWhiteSpace(BeamPlateMaterial)) { return 0; /*empty*/ }
@@ -311,7 +311,7 @@ break;
 case  14:
 // Flange position only applies to W beams; field 14 is never active, so this error has no visible
 // field to attach to.
-if (!MatchesShape(BeamSection,SectionShapes.W)){ return 2; /*invalid position */ }
+if (!MatchesShape(BeamSection,SectionShapes.I)){ return 2; /*invalid position */ }
 break;
 case  16:
 // Cope values may be zero, meaning no cope on that edge; only negatives fail.
@@ -329,7 +329,7 @@ break;
 case  20:
 if (string.IsNullOrWhiteSpace(SupportSection)) { return 0; /*empty*/ }
 if (mDatabase.Sections[SupportSection]==null){ return 1; /*reference missing*/ }
-if (!MatchesShape(SupportSection,SectionShapes.W)){ return 12; /*invalid section type */ }
+if (!MatchesShape(SupportSection,SectionShapes.I)){ return 12; /*invalid section type */ }
 break;
 case  21:
 if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) { return 0; /*empty*/ }
@@ -469,9 +469,9 @@ return !MatchesShape(SupportSection,SectionShapes.HSS);
 case  6:
 return OppositeConnection && !MatchesShape(SupportSection,SectionShapes.HSS);
 case  11:
-return MatchesShape(BeamSection,SectionShapes.W);
+return MatchesShape(BeamSection,SectionShapes.I);
 case 12:
-return MatchesShape(BeamSection,SectionShapes.W);
+return MatchesShape(BeamSection,SectionShapes.I);
 case  14:
 return false;
 case  15:

@@ -218,10 +218,10 @@ namespace ASConnectionDesign.Connections
                     if (mDatabase.Sections[BeamSection] == null) {
                         return 1;
                     }
-                    if (!MatchesShape(BeamSection, SectionShapes.IBeam, SectionShapes.HSS)) {
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.HSS)) {
                         return 41;
                     }
-                    if (Math.Abs(SkewAngle) <= MathEx.ZERO || !MatchesShape(BeamSection, SectionShapes.IBeam)) {
+                    if (Math.Abs(SkewAngle) <= MathEx.ZERO || !MatchesShape(BeamSection, SectionShapes.I)) {
                         if (Math.Abs(SkewAngle) >= 1.0) {
                             return 42;
                         }
@@ -263,7 +263,7 @@ namespace ASConnectionDesign.Connections
                     // This check applies to the beam section, but IsActive(15) is always false.
                     // The flange position input is therefore hidden while this check is still
                     // defined.
-                    if (!MatchesShape(BeamSection, SectionShapes.IBeam)) {
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) {
                         return 2;
                     }
                     break;
@@ -296,7 +296,7 @@ namespace ASConnectionDesign.Connections
                     if (mDatabase.Sections[SupportSection] == null) {
                         return 1;
                     }
-                    if (!MatchesShape(SupportSection, SectionShapes.IBeam)) {
+                    if (!MatchesShape(SupportSection, SectionShapes.I)) {
                         return 12;
                     }
                     break;
@@ -312,7 +312,7 @@ namespace ASConnectionDesign.Connections
                     }
                     break;
                 case 23:
-                    if (!MatchesShape(SupportSection, SectionShapes.IBeam)) {
+                    if (!MatchesShape(SupportSection, SectionShapes.I)) {
                         return 2;
                     }
                     break;
@@ -495,14 +495,14 @@ namespace ASConnectionDesign.Connections
                 case 5:
                     // The opposite connection options do not apply to a channel girder. The
                     // length, ID 6, also needs the opposite connection switched on.
-                    return !MatchesShape(SupportSection, SectionShapes.Channel);
+                    return !MatchesShape(SupportSection, SectionShapes.C);
                 case 6:
                     if (!OppositeConnection) {
                         return false;
                     }
-                    return !MatchesShape(SupportSection, SectionShapes.Channel);
+                    return !MatchesShape(SupportSection, SectionShapes.C);
                 case 11:
-                    return MatchesShape(BeamSection, SectionShapes.IBeam);
+                    return MatchesShape(BeamSection, SectionShapes.I);
                 case 14:
                     return centered == GirderBeamAlignment.Centered;
                 // PelriMex 15, 23 and 25 are always inactive. The flange positions and the full depth

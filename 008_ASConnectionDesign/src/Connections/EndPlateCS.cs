@@ -188,7 +188,7 @@ namespace ASConnectionDesign.Connections
                         return 1;
                     // Only I-shaped and circular hollow sections are accepted. Any other shape
                     // reports 54.
-                    if (!MatchesShape(ColumnSection, SectionShapes.IShape, SectionShapes.Calvalin))
+                    if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.Calvalin))
                         return 54;
                     break;
 
@@ -362,25 +362,25 @@ namespace ASConnectionDesign.Connections
             switch (ID)
             {
                 case 14:
-                    return MatchesShape(ColumnSection, SectionShapes.IShape);
+                    return MatchesShape(ColumnSection, SectionShapes.I);
 
                 case 16:
-                    return MatchesShape(ColumnSection, SectionShapes.IShape);
+                    return MatchesShape(ColumnSection, SectionShapes.I);
 
                 case 17:
-                    return MatchesShape(ColumnSection, SectionShapes.IShape) && BoltsOnFourSides;
+                    return MatchesShape(ColumnSection, SectionShapes.I) && BoltsOnFourSides;
 
                 case 18:
                     return MatchesShape(ColumnSection, SectionShapes.Calvalin);
 
                 case 19:
-                    return MatchesShape(ColumnSection, SectionShapes.IShape);
+                    return MatchesShape(ColumnSection, SectionShapes.I);
 
                 case 20:
-                    return MatchesShape(ColumnSection, SectionShapes.IShape);
+                    return MatchesShape(ColumnSection, SectionShapes.I);
 
                 case 21:
-                    return MatchesShape(ColumnSection, SectionShapes.IShape);
+                    return MatchesShape(ColumnSection, SectionShapes.I);
 
                 case 25:
                     // The slot orientation only matters for slotted or oversized holes. For
@@ -730,7 +730,7 @@ namespace ASConnectionDesign.Connections
         /// <returns>Is visible?</returns>
         public bool ASNZSEPColumnSplice_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.IShape) && !BoltsOnFourSides;
+            return MatchesShape(ColumnSection, SectionShapes.I) && !BoltsOnFourSides;
         }
 
         /// <summary>
@@ -739,7 +739,7 @@ namespace ASConnectionDesign.Connections
         /// <returns>Is visible?</returns>
         public bool ASNZSEPColumnSpliceFourSides_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.IShape) && BoltsOnFourSides;
+            return MatchesShape(ColumnSection, SectionShapes.I) && BoltsOnFourSides;
         }
 
         /// <summary>

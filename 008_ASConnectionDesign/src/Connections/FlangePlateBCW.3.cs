@@ -101,7 +101,7 @@ public partial class FlangePlateBCW : SteelFrameConnectionElements.SteelConnecti
             case 7:
                 if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
                 if (mDatabase.Sections[BeamSection] == null) return 1;
-                if (!MatchesShape(BeamSection, ConnectionDesignFramework.Database.SectionShapes.BuiltUpI)) return 12;
+                if (!MatchesShape(BeamSection, ConnectionDesignFramework.Database.SectionShapes.I)) return 12;
                 break;
             case 8:
                 if (string.IsNullOrWhiteSpace(BeamPlateMaterial)) return 0;
@@ -114,12 +114,12 @@ public partial class FlangePlateBCW : SteelFrameConnectionElements.SteelConnecti
                 if (!(Setback.ToDouble() >= 0)) return 7;
                 break;
             case 10:
-                if (!MatchesShape(BeamSection, ConnectionDesignFramework.Database.SectionShapes.BuiltUpI)) return 2;
+                if (!MatchesShape(BeamSection, ConnectionDesignFramework.Database.SectionShapes.I)) return 2;
                 break;
             case 11:
                 if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
                 if (mDatabase.Sections[SupportSection] == null) return 1;
-                if (!MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.BuiltUpI)) return 12;
+                if (!MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.I)) return 12;
                 break;
             case 12:
                 if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;

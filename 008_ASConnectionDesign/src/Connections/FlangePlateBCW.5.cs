@@ -13,14 +13,14 @@ public partial class FlangePlateBCW : SteelFrameConnectionElements.SteelConnecti
 
     public bool ASFlangePlateBoltedBCW_Visible()
     {
-        return MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.BuiltUpI) && BeamConnectionType == ConnectionTypes.Bolted;
+        return MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.I) && BeamConnectionType == ConnectionTypes.Bolted;
     }
 
     // Method to set variable ASFlangePlateWeldedBCW to visible or not
 
     public bool ASFlangePlateWeldedBCW_Visible()
     {
-        return MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.BuiltUpI) && BeamConnectionType == ConnectionTypes.Welded;
+        return MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.I) && BeamConnectionType == ConnectionTypes.Welded;
     }
 
     // Method to set variable FlangePlateBeamNcol to visible or not

@@ -449,7 +449,7 @@ namespace ASConnectionDesign.Connections
 						return 0;
 					if (mDatabase.Sections[BeamSection] == null)
 						return 1;
-					if (!MatchesShape(BeamSection, SectionShapes.IBeam))
+					if (!MatchesShape(BeamSection, SectionShapes.I))
 						return 12; //Incorrect built up shape
 					break;
 				case 9:
@@ -481,7 +481,7 @@ namespace ASConnectionDesign.Connections
 				case 14:
 					// This repeats the beam section shape test so that the flange-position field
 					// reports shape error 2 on its own ID. IsActive(14) always returns false.
-					if (!MatchesShape(BeamSection, SectionShapes.IBeam))
+					if (!MatchesShape(BeamSection, SectionShapes.I))
 						return 2; //Beam section not match, must be I
 					break;
 				case 15:
@@ -489,7 +489,7 @@ namespace ASConnectionDesign.Connections
 						return 0;
 					if (mDatabase.Sections[HaunchSection] == null)
 						return 1;
-					if (!MatchesShape(HaunchSection, SectionShapes.IBeam) &&
+					if (!MatchesShape(HaunchSection, SectionShapes.I) &&
 							!MatchesShape(HaunchSection, SectionShapes.DuplicateL))
 						return 21; //Incorrect built up shape
 					break;
@@ -512,7 +512,7 @@ namespace ASConnectionDesign.Connections
 						return 0;
 					if (mDatabase.Sections[ColumnSection] == null)
 						return 1;
-					if (!MatchesShape(ColumnSection, SectionShapes.IBeam))
+					if (!MatchesShape(ColumnSection, SectionShapes.I))
 						return 12; //Incorrect built up shape
 					break;
 				case 21:

@@ -500,7 +500,7 @@ namespace ASConnectionDesign.Connections
                         if (string.IsNullOrWhiteSpace(ChordSection)) return 0;
                         if (mDatabase.Sections[ChordSection] == null) return 1;
                         // The chord must be a round or rectangular hollow section.
-                        if (!MatchesShape(ChordSection, SectionShapes.HSSRound, SectionShapes.HSSRect)) return 61;
+                        if (!MatchesShape(ChordSection, SectionShapes.HSS_CALVALIN, SectionShapes.HSSRect)) return 61;
                         break;
                     }
                 case Variables.ChordMaterial:
@@ -514,7 +514,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(URBranch_Section)) return 0;
                         if (mDatabase.Sections[URBranch_Section] == null) return 1;
-                        if (!MatchesShape(URBranch_Section, SectionShapes.HSSRound, SectionShapes.HSSRect))
+                        if (!MatchesShape(URBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSSRect))
                             return 62;
                         // Every branch section is checked against the chord, so changing
                         // ChordSection can make a branch field report 62 even though it was not
@@ -544,7 +544,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(UBranch_Section)) return 0;
                         if (mDatabase.Sections[UBranch_Section] == null) return 1;
-                        if (!MatchesShape(UBranch_Section, SectionShapes.HSSRound, SectionShapes.HSSRect))
+                        if (!MatchesShape(UBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSSRect))
                             return 62;
                         if (!ChordBranchConfigurationApply(UBranch_Section, ChordSection))
                             return 62;
@@ -567,7 +567,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(ULBranch_Section)) return 0;
                         if (mDatabase.Sections[ULBranch_Section] == null) return 1;
-                        if (!MatchesShape(ULBranch_Section, SectionShapes.HSSRound, SectionShapes.HSSRect))
+                        if (!MatchesShape(ULBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSSRect))
                             return 62;
                         if (!ChordBranchConfigurationApply(ULBranch_Section, ChordSection))
                             return 62;
@@ -594,7 +594,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(LLBranch_Section)) return 0;
                         if (mDatabase.Sections[LLBranch_Section] == null) return 1;
-                        if (!MatchesShape(LLBranch_Section, SectionShapes.HSSRound, SectionShapes.HSSRect))
+                        if (!MatchesShape(LLBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSSRect))
                             return 62;
                         if (!ChordBranchConfigurationApply(LLBranch_Section, ChordSection))
                             return 62;
@@ -621,7 +621,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(LBranch_Section)) return 0;
                         if (mDatabase.Sections[LBranch_Section] == null) return 1;
-                        if (!MatchesShape(LBranch_Section, SectionShapes.HSSRound, SectionShapes.HSSRect))
+                        if (!MatchesShape(LBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSSRect))
                             return 62;
                         if (!ChordBranchConfigurationApply(LBranch_Section, ChordSection))
                             return 62;
@@ -642,7 +642,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(LRBranch_Section)) return 0;
                         if (mDatabase.Sections[LRBranch_Section] == null) return 1;
-                        if (!MatchesShape(LRBranch_Section, SectionShapes.HSSRound, SectionShapes.HSSRect))
+                        if (!MatchesShape(LRBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSSRect))
                             return 62;
                         if (!ChordBranchConfigurationApply(LRBranch_Section, ChordSection))
                             return 62;

@@ -295,7 +295,7 @@ namespace ASConnectionDesign.Connections
                     // the wrong shape. Only the first failing check is reported.
                     if (String.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (mDatabase.Sections[BeamSection] == null) return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.Channel)) return 41;
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.C)) return 41;
                     if ((!((Math.Abs(SkewAngle) > MathEx.ZERO) && MatchesShape(BeamSection, SectionShapes.I)) && (Math.Abs(SkewAngle) >= 1)) ||
                         (!((Math.Abs(slopeAngle) > MathEx.ZERO) && MatchesShape(BeamSection, SectionShapes.I)) && (Math.Abs(slopeAngle) >= 1))) return 42;
                     break;
@@ -338,7 +338,7 @@ namespace ASConnectionDesign.Connections
                 case 20:
                     if (String.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (mDatabase.Sections[SupportSection] == null) return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.Rectangle, SectionShapes.CHS)) return 8;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.Rectangle, SectionShapes.HSS_CALVALIN)) return 8;
                     break;
                 case 21:
                     if (String.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;
@@ -489,7 +489,7 @@ namespace ASConnectionDesign.Connections
                 case 14: 
                     return false;
                 case 15:
-                    return this.MatchesShape(BeamSection, SectionShapes.Channel);
+                    return this.MatchesShape(BeamSection, SectionShapes.C);
                 case 22: 
                     return this.MatchesShape(SupportSection, SectionShapes.I);
                 case 23: 
@@ -1028,7 +1028,7 @@ namespace ASConnectionDesign.Connections
 
         public bool ASWebSidePlateCHS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.CHS);
+            return MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
 
         /// <summary>

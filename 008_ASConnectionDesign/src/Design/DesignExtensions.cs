@@ -12,7 +12,7 @@ namespace ASConnectionDesign.Design
         {
             switch (section.Shape)
             {
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return section.bfBot;
                 // A wide-flange section is read as symmetric here, so its single flange width
                 // stands for the bottom flange.
@@ -28,7 +28,7 @@ namespace ASConnectionDesign.Design
         {
             switch (section.Shape)
             {
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return section.kBot;
                 case SectionShapes.WideFlangeShape:
                     return section.k;
@@ -40,7 +40,7 @@ namespace ASConnectionDesign.Design
         {
             switch (section.Shape)
             {
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return section.tfBot;
                 case SectionShapes.WideFlangeShape:
                     return section.tf;

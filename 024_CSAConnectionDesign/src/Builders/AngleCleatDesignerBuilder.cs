@@ -114,7 +114,7 @@ namespace CSAConnectionDesign.Builders
                 result = new BeamDesignInfo(m_joint.BeamMaterial, dimensions, properties, m_joint.SkewAngle, m_joint.SlopeAngle, m_joint.BeamLeH,
                                                                          m_joint.BeamLeV, 0, 0, 0, m_joint.DistTopGirder, m_joint.Setback, m_joint.HorizontalEccentricity, m_joint.BeamHoleType, m_joint.BeamVertSlot, m_joint.CenteredMembers);
             }
-            else if (m_joint.BeamSection.Shape == SectionShapes.HSSRectangular)
+            else if (m_joint.BeamSection.Shape == SectionShapes.HSS_RECT)
             {
                 // A rectangular HSS is symmetric, so the same flange width, thickness and corner
                 // value go in as top and bottom. Web clear height is d minus both corners; for
@@ -123,7 +123,7 @@ namespace CSAConnectionDesign.Builders
                                                            m_joint.BeamSection.tf, m_joint.BeamSection.k, m_joint.BeamSection.k, m_joint.BeamSection.tw,
                                                            m_joint.BeamSection.tw, m_joint.BeamSection.d - 2 * m_joint.BeamSection.k);
                 // A single Sxx and Syy serve as both top and bottom moduli for the symmetric tube.
-                var properties = new SectionPropertiesInfo(SectionShapes.HSSRectangular, m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx,
+                var properties = new SectionPropertiesInfo(SectionShapes.HSS_RECT, m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx,
                                                            m_joint.BeamSection.Syy, m_joint.BeamSection.Syy, m_joint.BeamSection.Zxx, m_joint.BeamSection.Zyy);
 
                 result = new BeamDesignInfo(m_joint.BeamMaterial, dimensions, properties, m_joint.SkewAngle, m_joint.SlopeAngle, m_joint.BeamLeH,
@@ -217,12 +217,12 @@ namespace CSAConnectionDesign.Builders
                 // the beam as reduced by its copes.
                 result = new CopedBeamDesignInfo(m_joint.BeamMaterial, CreateCopedInfo(), dimensions, properties, m_joint.SlopeAngle, m_joint.Setback);
             }
-            else if (m_joint.BeamSection.Shape == SectionShapes.HSSRectangular)
+            else if (m_joint.BeamSection.Shape == SectionShapes.HSS_RECT)
             {
                 var dimensions = new SectionDimensionsInfo(m_joint.BeamSection.d, m_joint.BeamSection.bf, m_joint.BeamSection.bf, m_joint.BeamSection.tf,
                                                            m_joint.BeamSection.tf, m_joint.BeamSection.k, m_joint.BeamSection.k, m_joint.BeamSection.tw,
                                                            m_joint.BeamSection.tw, m_joint.BeamSection.d - 2 * m_joint.BeamSection.k);
-                var properties = new SectionPropertiesInfo(SectionShapes.HSSRectangular, m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx,
+                var properties = new SectionPropertiesInfo(SectionShapes.HSS_RECT, m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx,
                                                            m_joint.BeamSection.Syy, m_joint.BeamSection.Syy, m_joint.BeamSection.Zxx, m_joint.BeamSection.Zyy);
 
                 result = new CopedBeamDesignInfo(m_joint.BeamMaterial, CreateCopedInfo(), dimensions, properties, m_joint.SlopeAngle, m_joint.Setback);

@@ -190,7 +190,7 @@ namespace CSAConnectionDesign.Builders
             CopedBeamDesignInfo copedBeam = new CopedBeamDesignInfo();
             // Only W shapes and rectangular HSS are converted. Any other shape returns the default
             // CopedBeamDesignInfo built on the line above.
-            if (this.m_joint.BeamSection.Shape == SectionShapes.WShape)
+            if (this.m_joint.BeamSection.Shape == SectionShapes.I)
             {
                 // SectionIInfo orients the section by the beam flange position, so the top and
                 // bottom flange values can differ.
@@ -225,7 +225,7 @@ namespace CSAConnectionDesign.Builders
                     m_joint.Setback
                     );
             }
-            else if (this.m_joint.BeamSection.Shape == SectionShapes.HSSRectangular)
+            else if (this.m_joint.BeamSection.Shape == SectionShapes.HSS_RECT)
             {
                 // A rectangular HSS is symmetric, so the same width, thickness, k and section
                 // moduli are passed for both top and bottom. The web thickness fills both the k1
@@ -247,7 +247,7 @@ namespace CSAConnectionDesign.Builders
                         this.m_joint.BeamSection.d - 2 * this.m_joint.BeamSection.k 
                         ),
                     new SectionPropertiesInfo(
-                        SectionShapes.HSSRectangular,
+                        SectionShapes.HSS_RECT,
                         m_joint.BeamSection.Area,
                         m_joint.BeamSection.Ixx,
                         m_joint.BeamSection.Sxx,
@@ -325,7 +325,7 @@ namespace CSAConnectionDesign.Builders
             BeamDesignInfo beamDesignInfo = new BeamDesignInfo();
             // The same shape rule applies here as in CopedBeamInfo. A beam that is neither a W
             // shape nor a rectangular HSS yields the default BeamDesignInfo.
-            if (this.m_joint.BeamSection.Shape == SectionShapes.WShape)
+            if (this.m_joint.BeamSection.Shape == SectionShapes.I)
             {
                 SteelFrameConnectionElements.Design.SectionIInfo section = new SteelFrameConnectionElements.Design.SectionIInfo(m_joint.BeamSection, this.m_joint.BeamFlangePosition);
                 SectionDimensionsInfo sectionDimensionsInfo = new SectionDimensionsInfo(
@@ -341,7 +341,7 @@ namespace CSAConnectionDesign.Builders
                         section.T
                     );
                 SectionPropertiesInfo sectionPropertiesInfo = new SectionPropertiesInfo(
-                        SectionShapes.WShape,
+                        SectionShapes.I,
                         section.Area,
                         section.Ixx,
                         section.SxxTop,
@@ -371,7 +371,7 @@ namespace CSAConnectionDesign.Builders
                     this.m_joint.CenteredMembers
                     );
             }
-            else if (this.m_joint.BeamSection.Shape == SectionShapes.HSSRectangular)
+            else if (this.m_joint.BeamSection.Shape == SectionShapes.HSS_RECT)
             {
                 // These HSS dimensions mirror the ones built in CopedBeamInfo. Both must stay the
                 // same so that the cope checks and the beam checks see the same section.
@@ -388,7 +388,7 @@ namespace CSAConnectionDesign.Builders
                         this.m_joint.BeamSection.d - 2 * this.m_joint.BeamSection.k
                     );
                 SectionPropertiesInfo sectionPropertiesInfo = new SectionPropertiesInfo(
-                        SectionShapes.HSSRectangular,
+                        SectionShapes.HSS_RECT,
                         m_joint.BeamSection.Area,
                         m_joint.BeamSection.Ixx,
                         m_joint.BeamSection.Sxx,

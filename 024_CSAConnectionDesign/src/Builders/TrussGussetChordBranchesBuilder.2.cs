@@ -22,9 +22,9 @@ namespace CSAConnectionDesign.Builders
    //
    switch (m_joint.UpperRightBranchSection.Shape)
    {
-    case SectionShapes.Angle:
+    case SectionShapes.L:
     case SectionShapes.RectHollow:
-    case SectionShapes.RoundHollow:
+    case SectionShapes.HSS_CALVALIN:
     case SectionShapes.WideFlangeAttachedToItsStem:
     case SectionShapes.WTFlush:
     case SectionShapes.WTTaped:
@@ -267,8 +267,8 @@ namespace CSAConnectionDesign.Builders
      else
       return null;
 
-    case SectionShapes.Angle:
-    case SectionShapes.RoundHollow:
+    case SectionShapes.L:
+    case SectionShapes.HSS_CALVALIN:
     case SectionShapes.WTFlush:
      // One and a half leg thicknesses are taken off the in-plane depth. For example, a depth of
      // 100 and a thickness of 10 leave 100 − 15 = 85.
@@ -404,11 +404,11 @@ namespace CSAConnectionDesign.Builders
    {
     switch (m_joint.UpperRightBranchSection.Shape)
     {
-     case SectionShapes.Angle:
+     case SectionShapes.L:
      case SectionShapes.DoubleAngleLopSidedWithInterlocking:
      case SectionShapes.DoubleAngleShortLegsTogetherWithInterlocking:
      case SectionShapes.RectHollow:
-     case SectionShapes.RoundHollow:
+     case SectionShapes.HSS_CALVALIN:
      case SectionShapes.WideFlangeAttachedToItsStem:
       return UpperRightBranchVerticalData().ConnectedThickness;
 
@@ -527,7 +527,7 @@ namespace CSAConnectionDesign.Builders
   {
    // The bottom flange thickness and k are supplied only for angles. Every other shape returns
    // null.
-   if (m_joint.UpperRightBranchSection.Shape == SectionShapes.Angle)
+   if (m_joint.UpperRightBranchSection.Shape == SectionShapes.L)
     return m_joint.UpperRightBranchSection.tfBot;
    else
     return null;
@@ -535,7 +535,7 @@ namespace CSAConnectionDesign.Builders
 
   Double? GetUpperRightBranchBottomK()
   {
-   if (m_joint.UpperRightBranchSection.Shape == SectionShapes.Angle)
+   if (m_joint.UpperRightBranchSection.Shape == SectionShapes.L)
     return m_joint.UpperRightBranchSection.kBot;
    else
     return null;
@@ -662,9 +662,9 @@ namespace CSAConnectionDesign.Builders
    switch (m_joint.UpperBranchSection.Shape)
    {
     case SectionShapes.WTFlush:
-    case SectionShapes.Angle:
+    case SectionShapes.L:
     case SectionShapes.RectHollow:
-    case SectionShapes.RoundHollow:
+    case SectionShapes.HSS_CALVALIN:
     case SectionShapes.WideFlangeAttachedToItsStem:
     case SectionShapes.WTTaped:
      return UpperBranchVerticalData().InPlaneDepth;
@@ -875,8 +875,8 @@ namespace CSAConnectionDesign.Builders
      else
       return null;
 
-    case SectionShapes.Angle:
-    case SectionShapes.RoundHollow:
+    case SectionShapes.L:
+    case SectionShapes.HSS_CALVALIN:
     case SectionShapes.WTFlush:
      // For example, a depth of 100 and a thickness of 10 give 85.
      return UpperBranchVerticalData().InPlaneDepth - 1.5 * UpperBranchVerticalData().OutstandingLegThickness;

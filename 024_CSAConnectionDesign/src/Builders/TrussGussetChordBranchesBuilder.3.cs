@@ -64,7 +64,7 @@ namespace CSAConnectionDesign.Builders {
             // Plain welded ends use the member's own connected thickness. Shapes outside this list
             // throw.
             switch (m_joint.UpperBranchSection.Shape) {
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.RECTANGULAR_HSS:
                 case SectionShapes.ROUND_HSS:
                 case SectionShapes.T:
@@ -157,14 +157,14 @@ namespace CSAConnectionDesign.Builders {
 
     private double? GetUpperBranchBottomFlangeThickness() {
       // Bottom flange thickness and k are given only for W shapes. Every other shape returns null.
-      if (m_joint.UpperBranchSection.Shape == SectionShapes.W)
+      if (m_joint.UpperBranchSection.Shape == SectionShapes.I)
         return m_joint.UpperBranchSection.tfBot;
       else
         return null;
     }
 
     private double? GetUpperBranchBottomK() {
-      if (m_joint.UpperBranchSection.Shape == SectionShapes.W)
+      if (m_joint.UpperBranchSection.Shape == SectionShapes.I)
         return m_joint.UpperBranchSection.kBot;
       else
         return null;
@@ -244,7 +244,7 @@ namespace CSAConnectionDesign.Builders {
     //Upper Left Branch
     private double GetUpperLeftBranchAttachedPlateDepth() {
       switch (m_joint.UpperLeftBranchSection.Shape) {
-        case SectionShapes.W:
+        case SectionShapes.I:
         case SectionShapes.T:
         case SectionShapes.C:
         case SectionShapes.NMWS:
@@ -261,7 +261,7 @@ namespace CSAConnectionDesign.Builders {
           else
             return UpperLeftBranchVerticalData().InPlaneDepth;
 
-        case SectionShapes.PIPE:
+        case SectionShapes.HSS_CALVALIN:
           // Pipe is allowed here only for the depth and bolting length. Other getters that switch
           // on shape throw for PIPE.
           if (m_joint.UpperLeftBranchIsTieRodBolted)
@@ -404,7 +404,7 @@ namespace CSAConnectionDesign.Builders {
           else
             return null;
 
-        case SectionShapes.W:
+        case SectionShapes.I:
         case SectionShapes.NMWS:
         case SectionShapes.DOUBLE_SLOTTED_C:
           // W, NMWS and double slotted C lose 1.5 times the outstanding leg thickness from the
@@ -414,7 +414,7 @@ namespace CSAConnectionDesign.Builders {
         case SectionShapes.C:
           return UpperLeftBranchVerticalData().InPlaneDepth;
 
-        case SectionShapes.PIPE:
+        case SectionShapes.HSS_CALVALIN:
           if (m_joint.UpperLeftBranchIsTieRodBolted)
             return m_joint.UpperLeftBranchTieRodAttachedConnectionWidth;
           else
@@ -492,7 +492,7 @@ namespace CSAConnectionDesign.Builders {
       } else {
             // Welded ends take the thickness from the section. Other shapes throw.
             switch (m_joint.UpperLeftBranchSection.Shape) {
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.RECTANGULAR_HSS:
                 case SectionShapes.ROUND_HSS:
                 case SectionShapes.T:
@@ -579,14 +579,14 @@ namespace CSAConnectionDesign.Builders {
     }
 
     private double? GetUpperLeftBranchBottomFlangeThickness() {
-      if (m_joint.UpperLeftBranchSection.Shape == SectionShapes.W)
+      if (m_joint.UpperLeftBranchSection.Shape == SectionShapes.I)
         return m_joint.UpperLeftBranchSection.tfBot;
       else
         return null;
     }
 
     private double? GetUpperLeftBranchBottomK() {
-      if (m_joint.UpperLeftBranchSection.Shape == SectionShapes.W)
+      if (m_joint.UpperLeftBranchSection.Shape == SectionShapes.I)
         return m_joint.UpperLeftBranchSection.kBot;
       else
         return null;

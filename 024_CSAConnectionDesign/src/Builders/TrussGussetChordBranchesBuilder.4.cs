@@ -29,7 +29,7 @@ namespace CSAConnectionDesign.Builders {
         {
             switch (m_joint.LowerLeftBranchSection.Shape)
             {
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.TwoC_i:
                 case SectionShapes.TwoC_o:
                 case SectionShapes.L:
@@ -210,7 +210,7 @@ namespace CSAConnectionDesign.Builders {
                         return m_joint.LowerLeftBranchHollowAttachedConnectionWidth;
                     else
                         return null;
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.TwoL_LLBB:
                 case SectionShapes.TwoL_SLBB:
                     // W and back-to-back angles lose 1.5 outstanding-leg thicknesses from the
@@ -319,7 +319,7 @@ namespace CSAConnectionDesign.Builders {
             else
                 switch (m_joint.LowerLeftBranchSection.Shape)
                 {
-                    case SectionShapes.W:
+                    case SectionShapes.I:
                     case SectionShapes.HSS_Round:
                     case SectionShapes.HSS_Rect:
                     case SectionShapes.TwoC_o:
@@ -408,14 +408,14 @@ namespace CSAConnectionDesign.Builders {
         private double? GetLowerLeftBranchBottomFlangeThickness()
         {
             // Bottom flange data exists only for W shapes. All others return null.
-            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.W)
+            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.I)
                 return m_joint.LowerLeftBranchSection.tfBot;
             else
                 return null;
         }
         private double? GetLowerLeftBranchBottomK()
         {
-            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.W)
+            if (m_joint.LowerLeftBranchSection.Shape == SectionShapes.I)
                 return m_joint.LowerLeftBranchSection.kBot;
             else
                 return null;
@@ -526,7 +526,7 @@ namespace CSAConnectionDesign.Builders {
         {
             switch (m_joint.LowerBranchSection.Shape)
             {
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.TwoC_i:
                 case SectionShapes.TwoC_o:
                 case SectionShapes.L:
@@ -704,7 +704,7 @@ namespace CSAConnectionDesign.Builders {
                         return m_joint.LowerBranchHollowAttachedConnectionWidth;
                     else
                         return null;
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.TwoL_LLBB:
                 case SectionShapes.TwoL_SLBB:
                     return

@@ -89,8 +89,8 @@ namespace CSAConnectionDesign.Builders
             {
                 case SectionShapes.HSS:
                 case SectionShapes.C:
-                case SectionShapes.WT:
-                case SectionShapes.ANGLE:
+                case SectionShapes.T:
+                case SectionShapes.L:
                 case SectionShapes.TEE:
                 case SectionShapes.BOX:
                     return LowerBranchVerticalData().ConnectedThickness;
@@ -183,7 +183,7 @@ namespace CSAConnectionDesign.Builders
         private double? GetLowerBranchBottomFlangeThickness()
         {
             // Only WT sections have a bottom flange value here; other shapes return null.
-            if (m_joint.LowerBranchSection.Shape == SectionShapes.WT)
+            if (m_joint.LowerBranchSection.Shape == SectionShapes.T)
                 return m_joint.LowerBranchSection.tfBot;
             return null;
         }
@@ -191,7 +191,7 @@ namespace CSAConnectionDesign.Builders
         private double? GetLowerBranchBottomK()
         {
             // The bottom k distance is reported only for WT sections.
-            if (m_joint.LowerBranchSection.Shape == SectionShapes.WT)
+            if (m_joint.LowerBranchSection.Shape == SectionShapes.T)
                 return m_joint.LowerBranchSection.kBot;
             return null;
         }
@@ -287,8 +287,8 @@ namespace CSAConnectionDesign.Builders
         {
             switch (m_joint.LowerRightBranchSection.Shape)
             {
-                case SectionShapes.WT:
-                case SectionShapes.ANGLE:
+                case SectionShapes.T:
+                case SectionShapes.L:
                 case SectionShapes.BOX:
                 case SectionShapes.SSL:
                 case SectionShapes.DSL:
@@ -436,7 +436,7 @@ namespace CSAConnectionDesign.Builders
             // Angles at 90 or 270 degrees use the tabulated area. Any other rotation uses two legs
             // of width b and thickness T, with the corner square counted once. For b = 100 and T =
             // 10 that gives (200 - 10) * 10 = 1900.
-            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.ANGLE)
+            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.L)
                 return m_joint.LowerRightBranchRotation == BraceRotationAngle.Segment_90 || m_joint.LowerRightBranchRotation == BraceRotationAngle.Segment_270
                     ? m_joint.LowerRightBranchSection.Area
                     : (2 * m_joint.LowerRightBranchSection.b - m_joint.LowerRightBranchSection.T) * m_joint.LowerRightBranchSection.T;
@@ -449,7 +449,7 @@ namespace CSAConnectionDesign.Builders
             {
                 // Angles and single shapes lose one outstanding leg thickness from the depth
                 // available for transverse bolting.
-                case SectionShapes.ANGLE:
+                case SectionShapes.L:
                 case SectionShapes.SSL:
                     return LowerRightBranchVerticalData().InPlaneDepth - LowerRightBranchVerticalData().OutstandingLegThickness;
                 case SectionShapes.HSS:
@@ -458,7 +458,7 @@ namespace CSAConnectionDesign.Builders
                         return m_joint.LowerRightBranchHollowAttachedConnectionWidth;
                     // HSS and C without hollow bolting have no attached plate length, so null.
                     return null;
-                case SectionShapes.WT:
+                case SectionShapes.T:
                 case SectionShapes.BOX:
                 case SectionShapes.DSL:
                     // These shapes deduct one and a half times the outstanding leg thickness,
@@ -561,8 +561,8 @@ namespace CSAConnectionDesign.Builders
             {
                 case SectionShapes.HSS:
                 case SectionShapes.C:
-                case SectionShapes.WT:
-                case SectionShapes.ANGLE:
+                case SectionShapes.T:
+                case SectionShapes.L:
                 case SectionShapes.TEE:
                 case SectionShapes.BOX:
                     return LowerRightBranchVerticalData().ConnectedThickness;
@@ -655,14 +655,14 @@ namespace CSAConnectionDesign.Builders
         /// </summary>
         private double? GetLowerRightBranchBottomFlangeThickness()
         {
-            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.WT)
+            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.T)
                 return m_joint.LowerRightBranchSection.tfBot;
             return null;
         }
 
         private double? GetLowerRightBranchBottomK()
         {
-            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.WT)
+            if (m_joint.LowerRightBranchSection.Shape == SectionShapes.T)
                 return m_joint.LowerRightBranchSection.kBot;
             return null;
         }

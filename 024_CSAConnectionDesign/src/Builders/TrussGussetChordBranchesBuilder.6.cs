@@ -352,7 +352,7 @@ namespace CSAConnectionDesign.Builders
                                                 m_joint.UpperGussetPlateComponentType),
                 new BraceSplicePlateDesignInfo(m_joint.UpperRightBranchMaterial, m_joint.UpperRightBranchSplicePlatesHT, m_joint.UpperRightBranchSplicePlatesVertSlot,
                                                m_joint.UpperRightBranchSection.Shape, m_joint.UpperRightBranchSection.Depth, m_joint.UpperRightBranchSection.tw, m_joint.UpperRightBranchSection.tf, GetUpperRightBranchBottomFlangeThickness(),
-                                               (m_joint.UpperRightBranchSection.Shape == SectionShapes.MC) ? m_joint.UpperRightBranchSection.kTop : m_joint.UpperRightBranchSection.k, GetUpperRightBranchBottomK(),
+                                               (m_joint.UpperRightBranchSection.Shape == SectionShapes.C) ? m_joint.UpperRightBranchSection.kTop : m_joint.UpperRightBranchSection.k, GetUpperRightBranchBottomK(),
                                                m_joint.UpperRightBranchSection.Area, m_joint.UpperRightBranchSplicePlatesLeH, m_joint.UpperRightBranchSetBack,
                                                IsWeldedMember(m_joint.UpperRightBranchSection)),
                 new SplicePlateOptimizableDesignInfo(m_joint.UpperRightBranchSplicePlatesNrow, m_joint.UpperRightBranchSplicePlatesNcol,

@@ -612,7 +612,7 @@ namespace CSAConnectionDesign.Builders
 
         private bool IsAngleSection(SectionShapes shape)
         {
-            return shape == SectionShapes.Angle || shape == SectionShapes.ChannelEdgeToResist;
+            return shape == SectionShapes.L || shape == SectionShapes.ChannelEdgeToResist;
         }
 
         /// <summary>
@@ -626,17 +626,17 @@ namespace CSAConnectionDesign.Builders
         {
             switch (shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.ChannelEdgeToResist:
                     return System.Math.Max(1, MathEx.Trunc((width - outstandingLegThickness - lev - boltDiameter) / spacing - DesignTolerances.Length) + 1);
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                 case SectionShapes.WFEdgeToResist:
                     return System.Math.Max(1, MathEx.Trunc((width - 2 * outstandingLegThickness - 2 * boltDiameter) / spacing - DesignTolerances.Length) + 1);
                 case SectionShapes.ChannelFlangeTip:
                     return System.Math.Max(1, MathEx.Trunc((width - outstandingLegThickness - 2 * boltDiameter) / spacing - DesignTolerances.Length) + 1);
                 case SectionShapes.Rectangle:
                 case SectionShapes.Square:
-                case SectionShapes.WT:
+                case SectionShapes.T:
                     return System.Math.Max(1, MathEx.Trunc((width - 2 * lev) / spacing - DesignTolerances.Length) + 1);
                 default:
                     throw new ArgumentException();
@@ -649,7 +649,7 @@ namespace CSAConnectionDesign.Builders
         /// </summary>
         private bool IsWeldedMember(Section section)
         {
-            if (section.Shape != SectionShapes.WF) return false;
+            if (section.Shape != SectionShapes.I) return false;
             return section.r < DesignTolerances.Length;
         }
 

@@ -151,7 +151,7 @@ namespace CSAConnectionDesign.Builders
             MemberDesignInfo memberInfo = new MemberDesignInfo();
             // I-shapes go through SectionIInfo so that top and bottom flange values follow the
             // flange position.
-            if (m_joint.TopColumnSection.Shape == SectionShapes.W)
+            if (m_joint.TopColumnSection.Shape == SectionShapes.I)
             {
                 SectionIInfo columnI = new SectionIInfo(m_joint.TopColumnSection, m_joint.TopColumnFlangePosition);
                 SectionDimensionsInfo dimensions = new SectionDimensionsInfo(columnI.d,
@@ -164,7 +164,7 @@ namespace CSAConnectionDesign.Builders
                                                                              columnI.k1,
                                                                              columnI.tw,
                                                                              columnI.T);
-                SectionPropertiesInfo properties = new SectionPropertiesInfo(SectionShapes.W,
+                SectionPropertiesInfo properties = new SectionPropertiesInfo(SectionShapes.I,
                                                                              columnI.Area,
                                                                              columnI.Ixx,
                                                                              columnI.SxxTop,
@@ -246,7 +246,7 @@ namespace CSAConnectionDesign.Builders
         MemberDesignInfo CreateMemberBottomDesignInfo()
         {
             MemberDesignInfo memberInfo = new MemberDesignInfo();
-            if (m_joint.BottomColumnSection.Shape == SectionShapes.W)
+            if (m_joint.BottomColumnSection.Shape == SectionShapes.I)
             {
                 SectionIInfo columnI = new SectionIInfo(m_joint.BottomColumnSection, m_joint.BottomColumnFlangePosition);
                 SectionDimensionsInfo dimensions = new SectionDimensionsInfo(columnI.d,
@@ -259,7 +259,7 @@ namespace CSAConnectionDesign.Builders
                                                                              columnI.k1,
                                                                              columnI.tw,
                                                                              columnI.T);
-                SectionPropertiesInfo properties = new SectionPropertiesInfo(SectionShapes.W,
+                SectionPropertiesInfo properties = new SectionPropertiesInfo(SectionShapes.I,
                                                                              columnI.Area,
                                                                              columnI.Ixx,
                                                                              columnI.SxxTop,

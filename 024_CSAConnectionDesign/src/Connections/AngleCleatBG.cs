@@ -322,7 +322,7 @@ namespace CSAConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[BeamSection] == null)
                         return 1;
-                    if (!this.MatchesShape(BeamSection, SectionShapes.GeneralI, SectionShapes.WF))
+                    if (!this.MatchesShape(BeamSection, SectionShapes.GeneralI, SectionShapes.I))
                         return 48;
                     if (!((Math.Abs(SkewAngle) > MathEx.ZERO && this.MatchesShape(BeamSection, SectionShapes.GeneralI)) || Math.Abs(SkewAngle) < 1)
                         || !((Math.Abs(SlopeAngle) > MathEx.ZERO && this.MatchesShape(BeamSection, SectionShapes.GeneralI)) || Math.Abs(SlopeAngle) < 1)) return 49;
@@ -630,7 +630,7 @@ namespace CSAConnectionDesign.Connections
                 case 11: return false;
                 case 12: return this.MatchesShape(BeamSection, SectionShapes.GeneralI);
                 case 15: return false;
-                case 16: return this.MatchesShape(BeamSection, SectionShapes.WF);
+                case 16: return this.MatchesShape(BeamSection, SectionShapes.I);
                 case 23: return false;
                 // The angle length is editable only when both legs are welded. When either leg is
                 // bolted, the length comes from the bolt layout.

@@ -328,7 +328,7 @@ namespace CSAConnectionDesign.Connections
 						return 0;
 					if (mDatabase.Sections[BeamSection] == null)
 						return 1;
-					if (!MatchesShape(BeamSection, SectionShapes.ShapeIBeam))
+					if (!MatchesShape(BeamSection, SectionShapes.I))
 						return 12;
 					break;
 				case 12:
@@ -350,7 +350,7 @@ namespace CSAConnectionDesign.Connections
 						return 0;
 					if (mDatabase.Sections[HaunchSection] == null)
 						return 1;
-					if (!MatchesShape(HaunchSection, SectionShapes.ShapeIBeam)
+					if (!MatchesShape(HaunchSection, SectionShapes.I)
 					    && !MatchesShape(HaunchSection, SectionShapes.ShapeChannel))
 						return 21;
 					break;

@@ -428,7 +428,7 @@ namespace CSAConnectionDesign.Connections {
                 // enum value therefore enables a fixed subset of the two offsets.
                 case 34: return BasePlateLocation != BasePlateLocationOnSupport.Center && BasePlateLocation != BasePlateLocationOnSupport.Edge && BasePlateLocation!=BasePlateLocationOnSupport.Custom;
                 case 35: return BasePlateLocation != BasePlateLocationOnSupport.Center && BasePlateLocation != BasePlateLocationOnSupport.Side && BasePlateLocation!=BasePlateLocationOnSupport.Corner;
-                case 40: return this.MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.BuiltUpI);
+                case 40: return this.MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.I);
                 case 44: return OverrideConcreteAreaPlateAreaRatio;
                 case 46: return ShearKeyType==ShearKeyType.ShearLug;
                 case 47: return ShearKeyType==ShearKeyType.ShearLug;
@@ -1246,15 +1246,15 @@ namespace CSAConnectionDesign.Connections {
         }
 
         public bool BasePlateShapeIWithoutStiffener_Visible() {
-            return ((MatchesShape(ColumnSection, SectionShapes.I) || MatchesShape(ColumnSection, SectionShapes.BuiltUpI)) && BasePlateConnectionType==BasePlateType.I_BasePlate);
+            return ((MatchesShape(ColumnSection, SectionShapes.I) || MatchesShape(ColumnSection, SectionShapes.I)) && BasePlateConnectionType==BasePlateType.I_BasePlate);
         }
 
         public bool BasePlateShapeIWithPlateStiffener_Visible() {
-            return ((MatchesShape(ColumnSection, SectionShapes.I) || MatchesShape(ColumnSection, SectionShapes.BuiltUpI)) && BasePlateConnectionType==BasePlateType.T_StiffenedBasePlate);
+            return ((MatchesShape(ColumnSection, SectionShapes.I) || MatchesShape(ColumnSection, SectionShapes.I)) && BasePlateConnectionType==BasePlateType.T_StiffenedBasePlate);
         }
 
         public bool BasePlateShapeIWithChannelStiffener_Visible() {
-            return ((MatchesShape(ColumnSection, SectionShapes.I) || MatchesShape(ColumnSection, SectionShapes.BuiltUpI)) && BasePlateConnectionType==BasePlateType.C_StiffenedBasePlate);
+            return ((MatchesShape(ColumnSection, SectionShapes.I) || MatchesShape(ColumnSection, SectionShapes.I)) && BasePlateConnectionType==BasePlateType.C_StiffenedBasePlate);
         }
 
         public bool BasePlateShapeHSSRectWithoutStiffener_Visible() {

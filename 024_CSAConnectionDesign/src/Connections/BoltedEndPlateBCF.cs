@@ -442,7 +442,7 @@ namespace CSAConnectionDesign.Connections
                 case 013:
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (mDatabase.Sections[BeamSection] == null) return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.IShape)) return 12;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return 12;
                     break;
 
                 case 014:
@@ -471,7 +471,7 @@ namespace CSAConnectionDesign.Connections
                     // This is the same shape test as ID 13 but returns a different code.
                     // IsActive(17) always returns false, so whether this result is shown depends
                     // on how the framework combines the two.
-                    if (!MatchesShape(BeamSection, SectionShapes.IShape)) return 2;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return 2;
                     break;
 
                 case 018:
@@ -482,7 +482,7 @@ namespace CSAConnectionDesign.Connections
                 case 019:
                     if (string.IsNullOrWhiteSpace(HaunchSection)) return 0;
                     if (mDatabase.Sections[HaunchSection] == null) return 1;
-                    if (!MatchesShape(HaunchSection, SectionShapes.IShape) && !MatchesShape(HaunchSection, SectionShapes.WShape)) return 21;
+                    if (!MatchesShape(HaunchSection, SectionShapes.I) && !MatchesShape(HaunchSection, SectionShapes.I)) return 21;
                     break;
 
                 case 020:
@@ -503,7 +503,7 @@ namespace CSAConnectionDesign.Connections
                 case 025:
                     if (string.IsNullOrWhiteSpace(LeftBeamSection)) return 0;
                     if (mDatabase.Sections[LeftBeamSection] == null) return 1;
-                    if (!MatchesShape(LeftBeamSection, SectionShapes.IShape)) return 12;
+                    if (!MatchesShape(LeftBeamSection, SectionShapes.I)) return 12;
                     break;
 
                 case 026:
@@ -525,7 +525,7 @@ namespace CSAConnectionDesign.Connections
                 case 030:
                     if (string.IsNullOrWhiteSpace(LeftHaunchSection)) return 0;
                     if (mDatabase.Sections[LeftHaunchSection] == null) return 1;
-                    if (!MatchesShape(LeftHaunchSection, SectionShapes.IShape) && !MatchesShape(LeftHaunchSection, SectionShapes.WShape)) return 21;
+                    if (!MatchesShape(LeftHaunchSection, SectionShapes.I) && !MatchesShape(LeftHaunchSection, SectionShapes.I)) return 21;
                     break;
 
                 case 031:
@@ -545,7 +545,7 @@ namespace CSAConnectionDesign.Connections
                 case 034:
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (mDatabase.Sections[SupportSection] == null) return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.IShape)) return 12;
+                    if (!MatchesShape(SupportSection, SectionShapes.I)) return 12;
                     break;
 
                 case 035:
@@ -914,11 +914,11 @@ namespace CSAConnectionDesign.Connections
             {
                 case 2:
                     // Frame stability applies only to an I-shaped column under seismic provisions.
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && SeismicProvisions;
+                    return MatchesShape(SupportSection, SectionShapes.I) && SeismicProvisions;
                 case 3:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 4:
-                    return MatchesShape(SupportSection,SectionShapes.IShape) && SeismicProvisions;
+                    return MatchesShape(SupportSection,SectionShapes.I) && SeismicProvisions;
                 case 5:
                     // Snug-tight bolts are offered only without seismic provisions.
                     return !SeismicProvisions;
@@ -954,7 +954,7 @@ namespace CSAConnectionDesign.Connections
                 case 27:
                     // The opposite beam's skew applies only with an opposite connection, an
                     // I-shaped column and a default opposite-beam type.
-                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IShape) && LeftBeamType == MemberSectionType.Default;
+                    return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamType == MemberSectionType.Default;
                 case 28:
                     return HasOppositeConnection;
                 case 29:
@@ -972,7 +972,7 @@ namespace CSAConnectionDesign.Connections
                 case 38:
                     // The column flange position matters only for an I-shaped column that
                     // IsBuiltUpSectionSymmetric reports as not symmetric.
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && !IsBuiltUpSectionSymmetric(SupportSection);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection);
                 case 42:
                     return BeamType == MemberSectionType.Haunched;
                 case 46:
@@ -1038,59 +1038,59 @@ namespace CSAConnectionDesign.Connections
                 case 80:
                     return ColumnFlangeDoublerLocation != ColumnFlangeDoublerLocation.None;
                 case 81:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 82:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
+                    return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
                 case 83:
                     // The full-depth sloped option applies only with an opposite connection,
                     // because a full-depth stiffener spans between the two connections.
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None && HasOppositeConnection && IsFullDepth;
+                    return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None && HasOppositeConnection && IsFullDepth;
                 case 84:
                     // The stiffener length applies only to partial-depth stiffeners. A full-depth
                     // stiffener's length is not taken from this input.
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None && !IsFullDepth;
+                    return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None && !IsFullDepth;
                 case 85:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
+                    return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
                 case 86:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
+                    return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
                 case 87:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
+                    return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
                 case 88:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
+                    return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
                 case 89:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
+                    return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
                 case 90:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
+                    return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
                 case 91:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Groove;
+                    return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Groove;
                 case 92:
                     // Unlike its neighbours, this rule does not check the column shape.
                     return TransverseStiffenersLocation!=TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Groove;
                 case 93:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 94:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
                 case 95:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
                 case 96:
                     // The extension length applies only when doublers are not flush.
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && !DoublersFlush;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && !DoublersFlush;
                 case 97:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 98:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType!=WebStiffenerType.None;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType!=WebStiffenerType.None;
                 case 99:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 100:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 101:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType!=WebStiffenerType.None;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType!=WebStiffenerType.None;
                 case 102:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType!=WebStiffenerType.None;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType!=WebStiffenerType.None;
                 case 103:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType!=WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Groove;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType!=WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Groove;
                 case 104:
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType!=WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Groove;
+                    return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType!=WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Groove;
             }
             return base.IsActive(ID);
         }
@@ -2197,13 +2197,13 @@ namespace CSAConnectionDesign.Connections
         
         public bool TransStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.IShape) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
+            return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None;
         }
         public bool TransStiffenerLength_Visible()
         {
             // The length is hidden while doublers are chosen, even when transverse stiffeners are
             // present.
-            return MatchesShape(SupportSection, SectionShapes.IShape) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None && WebPanelZoneStiffenersType!=WebStiffenerType.Doubler;
+            return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation!=TransverseStiffenerLocation.None && WebPanelZoneStiffenersType!=WebStiffenerType.Doubler;
         }
 
         public bool cnxDiagonalStiffener_Visible()
@@ -2217,12 +2217,12 @@ namespace CSAConnectionDesign.Connections
         }
         public bool PanelZoneStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType==WebStiffenerType.Doubler;
+            return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType==WebStiffenerType.Doubler;
         }
         
         public bool PanelZoneBSDiagonalStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.IShape) && WebPanelZoneStiffenersType==WebStiffenerType.Diagonal;
+            return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType==WebStiffenerType.Diagonal;
         }
 
         public bool PanelZoneStiffenerWidth_Visible()

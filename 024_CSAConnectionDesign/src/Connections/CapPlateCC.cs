@@ -338,7 +338,7 @@ namespace CSAConnectionDesign.Connections
 					// empty name never reaches the database lookup.
 					if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
 					if (mDatabase.Sections[BeamSection] == null) return 1;
-					if (!MatchesShape(BeamSection, SectionShapes.W)) return 12;
+					if (!MatchesShape(BeamSection, SectionShapes.I)) return 12;
 					break;
 				case 5:
 					if (string.IsNullOrWhiteSpace(BeamPlateMaterial)) return 0;
@@ -349,7 +349,7 @@ namespace CSAConnectionDesign.Connections
 					if (string.IsNullOrWhiteSpace(ColumnSection)) return 0;
 					if (mDatabase.Sections[ColumnSection] == null) return 1;
 					// Columns may be W or HSS, but the beam in case 4 must be W.
-					if (!MatchesShape(ColumnSection, SectionShapes.W, SectionShapes.HSS)) return 30;
+					if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSS)) return 30;
 					break;
 				case 8:
 					if (string.IsNullOrWhiteSpace(ColumnPlateMaterial)) return 0;

@@ -245,12 +245,12 @@ namespace CSAConnectionDesign.Connections
 		/// </summary>
 		public bool CnxCapPlateBupCSA_Visible()
 		{
-			return MatchesShape(ColumnSection, SectionShapes.W) && BuiltUp;
+			return MatchesShape(ColumnSection, SectionShapes.I) && BuiltUp;
 		}
 
 		public bool CnxCapPlateCSA_Visible()
 		{
-			return MatchesShape(ColumnSection, SectionShapes.W) && !BuiltUp;
+			return MatchesShape(ColumnSection, SectionShapes.I) && !BuiltUp;
 		}
 
 		public bool CnxCapPlateHssBupCSA_Visible()

@@ -152,7 +152,7 @@ namespace CSAConnectionDesign.Connections
                         return MemberVariables.NullInputErrorID;
                     else if (mDatabase.Sections[ColumnSection] == null)
                         return MemberVariables.WrongInputErrorID;
-                    else if (!MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.W, SectionShapes.TS }))
+                    else if (!MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.I, SectionShapes.TS }))
                         return MemberVariables.WrongComponentErrorID;
                     break;
                 case (int)MemberVariables.EndPlateCSAVariables.ColumnMaterial:
@@ -510,19 +510,19 @@ namespace CSAConnectionDesign.Connections
                 // bolts with spacing SpaH and edge distance Lev, while a TS section uses only the
                 // total count Nbolts.
                 case (int)MemberVariables.EndPlateCSAVariables.BoltsOnFourSides:
-                    return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.W });
+                    return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.I });
                 case (int)MemberVariables.EndPlateCSAVariables.Ncol:
-                    return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.W });
+                    return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.I });
                 case (int)MemberVariables.EndPlateCSAVariables.Nrow:
                     // Rows apply only when bolts are on four sides, so in that case the bolt
                     // layout is described by both Ncol and Nrow.
-                    return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.W }) && BoltsOnFourSides;
+                    return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.I }) && BoltsOnFourSides;
                 case (int)MemberVariables.EndPlateCSAVariables.Nbolts:
                     return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.TS });
                 case (int)MemberVariables.EndPlateCSAVariables.SpaH:
-                    return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.W });
+                    return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.I });
                 case (int)MemberVariables.EndPlateCSAVariables.Lev:
-                    return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.W });
+                    return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.I });
                 // A slot direction only has meaning for slotted holes; for standard or oversized
                 // holes it stays inactive and is neither compared nor offered for editing.
                 case (int)MemberVariables.EndPlateCSAVariables.BoltVertSlot:
@@ -764,11 +764,11 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool CSAEPColumnSplice_Visible()
         {
-            return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.W }) && !BoltsOnFourSides;
+            return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.I }) && !BoltsOnFourSides;
         }
         public bool CSAEPColumnSpliceFourSides_Visible()
         {
-            return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.W }) && BoltsOnFourSides;
+            return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.I }) && BoltsOnFourSides;
         }
         public bool CSAEPColumnSpliceCalvalin_Visible()
         {

@@ -291,7 +291,7 @@ namespace CSAConnectionDesign.Connections
 				case 5:
 					if(String.IsNullOrWhiteSpace(BeamSection)) return 0;
 					if(mDatabase.Sections[BeamSection]==null) return 1;
-					if(!MatchesShape(BeamSection, SectionShapes.W)) return 12;
+					if(!MatchesShape(BeamSection, SectionShapes.I)) return 12;
 					break;
 				case 6:
 					if(String.IsNullOrWhiteSpace(BeamMaterial)) return 0;
@@ -307,12 +307,12 @@ namespace CSAConnectionDesign.Connections
 				// Beam flange position is reported against the beam shape, not the flange value
 				// itself. IsActive always returns false for ID 9.
 				case 9: 
-					if (!MatchesShape(BeamSection, SectionShapes.W)) return 2;
+					if (!MatchesShape(BeamSection, SectionShapes.I)) return 2;
 					break;
 				case 10:
 					if(String.IsNullOrWhiteSpace(SupportSection)) return 0;
 					if(mDatabase.Sections[SupportSection]==null) return 1;
-					if(!MatchesShape(SupportSection, SectionShapes.W, SectionShapes.I)) return 30;
+					if(!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.I)) return 30;
 					break;
 				case 11:
 					if(String.IsNullOrWhiteSpace(SupportMaterial)) return 0;
@@ -349,7 +349,7 @@ namespace CSAConnectionDesign.Connections
 					if(!(SeatStiffenerWeldSize.ToDouble() > 0)) return 2;
 					break;
 				case 29:
-					if (!(MatchesShape(SupportSection, SectionShapes.I) && ConnectorType == SeatConnectorType.TEE_WELDED) && !(MatchesShape(SupportSection, SectionShapes.I) && ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.WELD) && !MatchesShape(SupportSection, SectionShapes.W)) return 33;
+					if (!(MatchesShape(SupportSection, SectionShapes.I) && ConnectorType == SeatConnectorType.TEE_WELDED) && !(MatchesShape(SupportSection, SectionShapes.I) && ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.WELD) && !MatchesShape(SupportSection, SectionShapes.I)) return 33;
 					break;
 				case 30:
 					if(String.IsNullOrWhiteSpace(SupportBolts)) return 0;
@@ -429,7 +429,7 @@ namespace CSAConnectionDesign.Connections
 					if(!(TopAngleBeamWeldSize.ToDouble()>0)) return 5;
 					break;
 				case 58:
-					if((!MatchesShape(SupportSection, SectionShapes.I) || TopAngleSupportConnectionType != ConnectionTypes.WELD) && !MatchesShape(SupportSection, SectionShapes.W)) return 33;
+					if((!MatchesShape(SupportSection, SectionShapes.I) || TopAngleSupportConnectionType != ConnectionTypes.WELD) && !MatchesShape(SupportSection, SectionShapes.I)) return 33;
 					break;
 				case 59:
 					if(String.IsNullOrWhiteSpace(TopAngleSupportBolts)) return 0;
@@ -575,7 +575,7 @@ namespace CSAConnectionDesign.Connections
         			// bolted to the support.
         			return ConnectorType == SeatConnectorType.ANGLE_WELDED && SupportConnectionType == ConnectionTypes.BOLT;
 				case 7:
-        			return MatchesShape(SupportSection, SectionShapes.W);
+        			return MatchesShape(SupportSection, SectionShapes.I);
 				case 9:
         			// PelriMex 9, 12, 19 and 32 are always inactive. Their values are still saved,
         			// copied and sent to the joint, but they are never compared or acquired back.
@@ -583,7 +583,7 @@ namespace CSAConnectionDesign.Connections
 				case 12:
         			return false;
 				case 13:
-        			return MatchesShape(SupportSection, SectionShapes.W);
+        			return MatchesShape(SupportSection, SectionShapes.I);
 				case 15:
         			return ConnectorType == SeatConnectorType.ANGLE_WELDED;
 				case 17:
@@ -1248,12 +1248,12 @@ casted.TopAngleSupportWeldSize = TopAngleSupportWeldSize.ToDouble();
         /// </summary>
         public bool ASSeatingAngleBolted_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.W) && SupportConnectionType == ConnectionTypes.BOLT && ConnectorType == SeatConnectorType.ANGLE_WELDED;
+            return MatchesShape(SupportSection, SectionShapes.I) && SupportConnectionType == ConnectionTypes.BOLT && ConnectorType == SeatConnectorType.ANGLE_WELDED;
         }
 
         public bool ASSeatingTee_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.W) && ConnectorType == SeatConnectorType.TEE_WELDED;
+            return MatchesShape(SupportSection, SectionShapes.I) && ConnectorType == SeatConnectorType.TEE_WELDED;
         }
                                         
         /// <summary>
@@ -1262,7 +1262,7 @@ casted.TopAngleSupportWeldSize = TopAngleSupportWeldSize.ToDouble();
         /// </summary>
         public bool ASSeatingAngleWelded_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.W) && SupportConnectionType != ConnectionTypes.BOLT && ConnectorType == SeatConnectorType.ANGLE_WELDED;
+            return MatchesShape(SupportSection, SectionShapes.I) && SupportConnectionType != ConnectionTypes.BOLT && ConnectorType == SeatConnectorType.ANGLE_WELDED;
         }
         
         /// <summary>

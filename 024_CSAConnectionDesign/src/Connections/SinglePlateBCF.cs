@@ -469,8 +469,8 @@ namespace CSAConnectionDesign.Connections
                 case 6:
                     if(string.IsNullOrWhiteSpace(this.BeamSection)) { return (int)ConnectionError.YouHaveNotSelectedASection; }
                     if (this.mDatabase.Sections[this.BeamSection] == null) {  return (int)ConnectionError.SectionNotFoundInDatabase; }
-                    if (!this.MatchesShape(this.BeamSection , SectionShapes.IShape , SectionShapes.WShape)) { return (int)ConnectionError.BeamNotIsantSectionOrNotIsantBuiltUpSection; }
-                    if ((!(Math.Abs(this.SkewAngle) < 1) && !this.MatchesShape(this.BeamSection , SectionShapes.IShape)) || (!(Math.Abs(this.slopeAngle) < 1) && !this.MatchesShape(this.BeamSection , SectionShapes.IShape))) { return (int)ConnectionError.SkewAndSlopenLettThan1DegreeNoteAvailableForBuiltUpSections; }
+                    if (!this.MatchesShape(this.BeamSection , SectionShapes.I , SectionShapes.I)) { return (int)ConnectionError.BeamNotIsantSectionOrNotIsantBuiltUpSection; }
+                    if ((!(Math.Abs(this.SkewAngle) < 1) && !this.MatchesShape(this.BeamSection , SectionShapes.I)) || (!(Math.Abs(this.slopeAngle) < 1) && !this.MatchesShape(this.BeamSection , SectionShapes.I))) { return (int)ConnectionError.SkewAndSlopenLettThan1DegreeNoteAvailableForBuiltUpSections; }
 
                     break;
                 case 7:
@@ -492,7 +492,7 @@ namespace CSAConnectionDesign.Connections
                     if(!(this.Setback.ToDouble() >= 0)) { return (int)ConnectionError.VariableShouldBeBiggerOrEqualThanZero; }
                     break;
                 case 12:
-                    if(!this.MatchesShape(this.BeamSection , SectionShapes.IShape , SectionShapes.WShape)) { return (int)ConnectionError.BeamNotIsantSectionOrNotIsantBuiltUpSection; }
+                    if(!this.MatchesShape(this.BeamSection , SectionShapes.I , SectionShapes.I)) { return (int)ConnectionError.BeamNotIsantSectionOrNotIsantBuiltUpSection; }
                     break;
                 case 14:
                     if(!(this.dc1.ToDouble() >= 0)) { return (int)ConnectionError.VariableShouldBeBiggerOrEqualThanZero; }
@@ -509,7 +509,7 @@ namespace CSAConnectionDesign.Connections
                 case 18:
                     if(string.IsNullOrWhiteSpace(this.SupportSection)) { return (int)ConnectionError.YouHaveNotSelectedASection; }
                     if (this.mDatabase.Sections[this.SupportSection] == null) {  return (int)ConnectionError.SectionNotFoundInDatabase; }
-                    if (!this.MatchesShape(this.SupportSection , SectionShapes.IShape , SectionShapes.RHSShape , SectionShapes.CHSShape)) { return (int)ConnectionError.SupportElementMustBeWIRHSOrCHSSection; }
+                    if (!this.MatchesShape(this.SupportSection , SectionShapes.I , SectionShapes.RHSShape , SectionShapes.CHSShape)) { return (int)ConnectionError.SupportElementMustBeWIRHSOrCHSSection; }
                     break;
                 case 19:
                     if(string.IsNullOrWhiteSpace(this.SupportPlateMaterial)) { return (int)ConnectionError.YouHaveNotSelectedAMaterial; }
@@ -586,19 +586,19 @@ namespace CSAConnectionDesign.Connections
                     // considered.
                     return this.ConsiderSlipResistanceAtBeam;
                 case 8:
-                    return this.MatchesShape(this.BeamSection , SectionShapes.IShape);
+                    return this.MatchesShape(this.BeamSection , SectionShapes.I);
                 case 9:
-                    return this.MatchesShape(this.BeamSection , SectionShapes.IShape);
+                    return this.MatchesShape(this.BeamSection , SectionShapes.I);
                 case 12:
                     return false;
                 case 13:
-                    return this.MatchesShape(this.BeamSection , SectionShapes.WShape);
+                    return this.MatchesShape(this.BeamSection , SectionShapes.I);
                 case 20:
-                    return this.MatchesShape(this.SupportSection , SectionShapes.IShape);
+                    return this.MatchesShape(this.SupportSection , SectionShapes.I);
                 case 21:
                     // The support flange position only applies to I-shaped supports that are not
                     // symmetric built-up sections.
-                    return this.MatchesShape(this.SupportSection , SectionShapes.IShape) && !this.IsBuiltUpSectionSymmetric(this.SupportSection);
+                    return this.MatchesShape(this.SupportSection , SectionShapes.I) && !this.IsBuiltUpSectionSymmetric(this.SupportSection);
 
                 case 26:
                     // The distance from the beam top to the first bolt row is only editable when
@@ -904,7 +904,7 @@ namespace CSAConnectionDesign.Connections
         /// These are used to pick the screen drawing. The support-shape visibilities follow the
         /// support section shape.
         /// </summary>
-        public bool CSAWebSidePlateBCF_Visible() { return (this.MatchesShape(this.SupportSection, SectionShapes.IShape)) != false; }
+        public bool CSAWebSidePlateBCF_Visible() { return (this.MatchesShape(this.SupportSection, SectionShapes.I)) != false; }
         public bool CSAWebSidePlateRHS_Visible() { return (this.MatchesShape(this.SupportSection, SectionShapes.RHSShape)) != false; }
         public bool CSAWebSidePlateCHS_Visible() { return(this.MatchesShape(this.SupportSection, SectionShapes.CHSShape)) != false; }
         /// <summary>

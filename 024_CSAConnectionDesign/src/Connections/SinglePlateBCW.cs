@@ -258,7 +258,7 @@ namespace CSAConnectionDesign.Connections
                 case 21: // SupportSection
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (mDatabase.Sections[SupportSection] == null) return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.RHS, SectionShapes.CHS)) return 8;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 8;
                     break;
                 case 22: // SupportPlateMaterial
                     if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;
@@ -406,7 +406,7 @@ namespace CSAConnectionDesign.Connections
             switch (ID)
             {
                 case 4: // OppositeConnection
-                    return !MatchesShape(SupportSection, SectionShapes.RHS);
+                    return !MatchesShape(SupportSection, SectionShapes.HSS_RECT);
                 case 6: // ContactSurfaceClass
                     // The contact surface class is only active when slip resistance is considered.
                     return ConsiderSlipResistanceAtBeam == true;
@@ -1230,8 +1230,8 @@ namespace CSAConnectionDesign.Connections
 
         #region Helper Functions
         public bool CSAWebSidePlateBCW_Visible() => MatchesShape(SupportSection, SectionShapes.I);
-        public bool CSAWebSidePlateRHS_Visible() => MatchesShape(SupportSection, SectionShapes.RHS);
-        public bool CSAWebSidePlateCHS_Visible() => MatchesShape(SupportSection, SectionShapes.CHS);
+        public bool CSAWebSidePlateRHS_Visible() => MatchesShape(SupportSection, SectionShapes.HSS_RECT);
+        public bool CSAWebSidePlateCHS_Visible() => MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
 
         /// <summary>
         /// Top-only cope: both top dimensions are positive and at least one bottom dimension is

@@ -421,7 +421,7 @@ namespace CSAConnectionDesign.Connections
 						return Errors.EMPTY_STRING_ERROR_ID;
 					if (mDatabase.Sections[BeamSection] == null)
 						return Errors.CATALOG_MISS_ERROR;
-					if (!MatchesShape(BeamSection, SectionShapes.IShape, SectionShapes.TeeShape))
+					if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.TeeShape))
 						return Errors.INVALID_SECTION_ERROR;
 					if ((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.TeeShape)) || (Math.Abs(SkewAngle) < 1 && MatchesShape(BeamSection, SectionShapes.TeeShape)) ||
 						(Math.Abs(slopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.TeeShape)) || (Math.Abs(slopeAngle) < 1 && MatchesShape(BeamSection, SectionShapes.TeeShape)))
@@ -465,7 +465,7 @@ namespace CSAConnectionDesign.Connections
 					break;
 
 				case 17: //Beam Flange Alignment
-					if (!MatchesShape(BeamSection, SectionShapes.IShape))
+					if (!MatchesShape(BeamSection, SectionShapes.I))
 						return Errors.NONIS_SECTION_ERROR;
 					break;
 
@@ -498,7 +498,7 @@ namespace CSAConnectionDesign.Connections
 						return Errors.EMPTY_STRING_ERROR_ID;
 					if (mDatabase.Sections[SupportSection] == null)
 						return Errors.CATALOG_MISS_ERROR;
-					if (!MatchesShape(SupportSection, SectionShapes.IShape))
+					if (!MatchesShape(SupportSection, SectionShapes.I))
 						return Errors.NONIS_SECTION_ERROR;
 					break;
 
@@ -682,24 +682,24 @@ namespace CSAConnectionDesign.Connections
 				
 				case 4: //Opposite connection
 					// The opposite-connection option is not offered when the support is a channel.
-					return !MatchesShape(SupportSection, SectionShapes.CShape);
+					return !MatchesShape(SupportSection, SectionShapes.C);
 
 				case 6: //Contact surface class
 					// The surface class matters only when slip resistance at the beam is
 					// considered.
 					return ConsiderSlipResistanceAtBeam;
 				case 9: //Skewed - Rotation angle
-					return MatchesShape(BeamSection, SectionShapes.IShape);
+					return MatchesShape(BeamSection, SectionShapes.I);
 				case 10:
-					return MatchesShape(BeamSection, SectionShapes.IShape);
+					return MatchesShape(BeamSection, SectionShapes.I);
 				
 				//---------------------------------
 				case 13: //Beam end location
-					return MatchesShape(SupportSection, SectionShapes.IShape);
+					return MatchesShape(SupportSection, SectionShapes.I);
 				case 14: //Stiffen plate
 					// A stiffened plate applies only when the beam end lies outside an I-shaped
 					// support.
-					return !IsBeamEndInsideSupport && MatchesShape(SupportSection, SectionShapes.IShape);
+					return !IsBeamEndInsideSupport && MatchesShape(SupportSection, SectionShapes.I);
 				case 16: //Distance top of the supported beam to the bottom flange of girder
 					// The distance to the girder's bottom flange is used only when the members
 					// must be centered.
@@ -1437,7 +1437,7 @@ namespace CSAConnectionDesign.Connections
 		public bool CSAWebSidePlateBG_Visible()
 		{
 			// The web-side sketch is shown only for an I-shaped support.
-			return MatchesShape(SupportSection, SectionShapes.IShape);
+			return MatchesShape(SupportSection, SectionShapes.I);
 		}
 		public bool CnxCopedSup_Visible()
 		{

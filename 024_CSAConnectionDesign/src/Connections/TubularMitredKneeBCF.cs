@@ -116,7 +116,7 @@ namespace CSAConnectionDesign.Connections
                     // section.
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0; // Empty label
                     else if (mDatabase.Sections[BeamSection] == null) return 1; // Invalid article
-                    else if (!MatchesShape(BeamSection, SectionShapes.HSSRect, SectionShapes.HSSRound)) return 60; // Invalid article shape
+                    else if (!MatchesShape(BeamSection, SectionShapes.HSSRect, SectionShapes.HSS_CALVALIN)) return 60; // Invalid article shape
                     break;
 
                 case 4:
@@ -435,8 +435,8 @@ namespace CSAConnectionDesign.Connections
         public bool AISC_CSAHSSMitredStiffenedCalvalin_Visible()
         {
             return IncludeStiffeningPlate &&
-                   MatchesShape(BeamSection, SectionShapes.HSSRound) &&
-                   MatchesShape(SupportSection, SectionShapes.HSSRound);
+                   MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) &&
+                   MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
 
         public bool AISC_CSAHSSMitredStiffenedRect_Visible()
@@ -449,8 +449,8 @@ namespace CSAConnectionDesign.Connections
         public bool AISC_CSAHSSMitredUnstiffenedCalvalin_Visible()
         {
             return !IncludeStiffeningPlate &&
-                   MatchesShape(BeamSection, SectionShapes.HSSRound) &&
-                   MatchesShape(SupportSection, SectionShapes.HSSRound);
+                   MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) &&
+                   MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
 
         public bool AISC_CSAHSSMitredUnstiffenedRect_Visible()

@@ -132,7 +132,7 @@ namespace CSAConnectionDesign.Connections
         case 3:
           if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
           if (mDatabase.Sections[BeamSection] == null) return 1;
-          if (!MatchesShape(SupportSection, SectionShapes.HSSRectangle, SectionShapes.HSSCircular)) return 60;
+          if (!MatchesShape(SupportSection, SectionShapes.HSSRectangle, SectionShapes.HSS_CALVALIN)) return 60;
           break;
         case 4:
           if (string.IsNullOrWhiteSpace(BeamMaterial)) return 0;
@@ -408,9 +408,9 @@ namespace CSAConnectionDesign.Connections
     /// These four pick which diagram is shown: stiffened or unstiffened, and only when beam and
     /// support share the same circular or rectangular shape; any other mix shows none.
     /// </summary>
-    public bool AISC_CSAHSSMitredStiffenedCalvalin_Visible() { return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSSCircular) && MatchesShape(SupportSection, SectionShapes.HSSCircular); }
+    public bool AISC_CSAHSSMitredStiffenedCalvalin_Visible() { return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN); }
     public bool AISC_CSAHSSMitredStiffenedRect_Visible() { return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSSRectangle) && MatchesShape(SupportSection, SectionShapes.HSSRectangle); }
-    public bool AISC_CSAHSSMitredUnstiffenedCalvalin_Visible() { return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSSCircular) && MatchesShape(SupportSection, SectionShapes.HSSCircular); }
+    public bool AISC_CSAHSSMitredUnstiffenedCalvalin_Visible() { return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN); }
     public bool AISC_CSAHSSMitredUnstiffenedRect_Visible() { return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSSRectangle) && MatchesShape(SupportSection, SectionShapes.HSSRectangle); }
 
     /// <summary>

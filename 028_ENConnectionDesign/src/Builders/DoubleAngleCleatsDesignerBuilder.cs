@@ -103,7 +103,7 @@ namespace ENConnectionDesign.Builders
             ENDeisgn.SectionDimensionsInfo sectionDimensions = default;
             ENDeisgn.SectionPropertiesInfo sectionProperties = default;
 
-            if (m_joint.BeamSection.Shape == SectionShapes.ISection)
+            if (m_joint.BeamSection.Shape == SectionShapes.I)
             {
                 var beamSectionInfo = new SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition);
 
@@ -119,7 +119,7 @@ namespace ENConnectionDesign.Builders
                     beamSectionInfo.tw,
                     beamSectionInfo.T);
 
-                sectionProperties = new ENDeisgn.SectionPropertiesInfo(SectionShapes.ISection,
+                sectionProperties = new ENDeisgn.SectionPropertiesInfo(SectionShapes.I,
                                                                   beamSectionInfo.Area,
                                                                   beamSectionInfo.Ixx,
                                                                   beamSectionInfo.Iyy,

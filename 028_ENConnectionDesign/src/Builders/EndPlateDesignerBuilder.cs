@@ -44,14 +44,14 @@ namespace ENConnectionDesign.Builders
 
             // Only W and HF shapes are handled; any other shape passes default-constructed section
             // info.
-            if (m_joint.BeamSection.Shape == SectionShapes.W)
+            if (m_joint.BeamSection.Shape == SectionShapes.I)
             {
                 var profileI = new SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition);
 
                 sectionDimensions = new SectionDimensionsInfo(profileI.d, profileI.bfTop, profileI.bfBot, profileI.tfTop, profileI.tfBot,
                     profileI.kTop, profileI.kBot, profileI.k1, profileI.tw, profileI.T);
 
-                sectionProperties = new SectionPropertiesInfo(SectionShapes.W, profileI.Area, profileI.Ixx, profileI.Iyy, profileI.SxxTop,
+                sectionProperties = new SectionPropertiesInfo(SectionShapes.I, profileI.Area, profileI.Ixx, profileI.Iyy, profileI.SxxTop,
                     profileI.SxxBot, profileI.SyyTop, profileI.SyyBot, profileI.Zxx, profileI.Zyy);
 
             }

@@ -47,7 +47,7 @@ namespace ENConnectionDesign.Builders
 
             // Only W and HF shapes are handled; any other shape leaves the default-constructed
             // dimension and property objects in place.
-            if (m_joint.BeamSection.Shape == SectionShapes.W)
+            if (m_joint.BeamSection.Shape == SectionShapes.I)
             {
                 // SectionIInfo takes the flange position, so top and bottom flange values may
                 // differ for W sections.
@@ -56,7 +56,7 @@ namespace ENConnectionDesign.Builders
                 sectionDimensions = new SectionDimensionsInfo(profileI.d, profileI.bfTop, profileI.bfBot, profileI.tfTop, profileI.tfBot,
                     profileI.kTop, profileI.kBot, profileI.k1, profileI.tw, profileI.T);
 
-                sectionProperties = new SectionPropertiesInfo(SectionShapes.W, profileI.Area, profileI.Ixx, profileI.Iyy, profileI.SxxTop,
+                sectionProperties = new SectionPropertiesInfo(SectionShapes.I, profileI.Area, profileI.Ixx, profileI.Iyy, profileI.SxxTop,
                     profileI.SxxBot, profileI.SyyTop, profileI.SyyBot, profileI.Zxx, profileI.Zyy);
 
             }

@@ -118,7 +118,7 @@ namespace ENConnectionDesign.Builders
         {
             // I-sections use k1 as the clearance off the web; other shapes fall back to the web
             // thickness.
-            var kBeam = m_joint.BeamSection.Shape == SectionShapes.ISection ?
+            var kBeam = m_joint.BeamSection.Shape == SectionShapes.I ?
                         m_joint.BeamSection.k1 :
                         m_joint.BeamSection.tw;
 
@@ -177,7 +177,7 @@ namespace ENConnectionDesign.Builders
             var sectionDimensions = new SectionDimensionsInfo();
             var sectionProperties = new SectionPropertiesInfo();
 
-            if (m_joint.BeamSection.Shape == SectionShapes.ISection)
+            if (m_joint.BeamSection.Shape == SectionShapes.I)
             {
                 var beamSectionInfo = GetBeamSection();
 
@@ -194,7 +194,7 @@ namespace ENConnectionDesign.Builders
                                               beamSectionInfo.T);
 
                 sectionProperties =
-                    new SectionPropertiesInfo(SectionShapes.ISection,
+                    new SectionPropertiesInfo(SectionShapes.I,
                                               beamSectionInfo.Area, beamSectionInfo.Ixx,
                                               beamSectionInfo.Iyy, beamSectionInfo.SxxTop,
                                               beamSectionInfo.SxxBot, beamSectionInfo.SyyTop,
@@ -233,7 +233,7 @@ namespace ENConnectionDesign.Builders
             var sectionDimensions = new SectionDimensionsInfo();
             var sectionProperties = new SectionPropertiesInfo();
 
-            if (m_joint.BeamSection.Shape == SectionShapes.ISection)
+            if (m_joint.BeamSection.Shape == SectionShapes.I)
             {
                 var beamSectionInfo = GetWeakerMemberSectionInfo();
 
@@ -250,7 +250,7 @@ namespace ENConnectionDesign.Builders
                                               beamSectionInfo.T);
 
                 sectionProperties =
-                    new SectionPropertiesInfo(SectionShapes.ISection,
+                    new SectionPropertiesInfo(SectionShapes.I,
                                               beamSectionInfo.Area, beamSectionInfo.Ixx,
                                               beamSectionInfo.Iyy, beamSectionInfo.SxxTop,
                                               beamSectionInfo.SxxBot, beamSectionInfo.SyyTop,

@@ -172,14 +172,14 @@ namespace ENConnectionDesign.Builders
                 sectionDimensions = new SectionDimensionsInfo(sectionInfo.d, sectionInfo.bfTop, sectionInfo.bfBot, sectionInfo.tfTop, sectionInfo.tfBot, sectionInfo.kTop, sectionInfo.kBot, sectionInfo.k1, sectionInfo.tw, sectionInfo.T);
                 sectionProperties = new SectionPropertiesInfo(SectionShapes.I, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.Iyy, sectionInfo.SxxTop, sectionInfo.SxxBot, sectionInfo.SyyTop, sectionInfo.SyyBot, sectionInfo.Zxx, sectionInfo.Zyy);
             }
-            else if (m_joint.TopColumnSection.Shape == SectionShapes.RHS)
+            else if (m_joint.TopColumnSection.Shape == SectionShapes.HSS_RECT)
             {
                 var sectionInfo = m_joint.TopColumnSection;
                 // An RHS has a single flange and web value, so each is repeated for both faces.
                 // The last value, d minus twice k, is the flat depth between corner radii.
                 sectionDimensions = new SectionDimensionsInfo(sectionInfo.d, sectionInfo.bf, sectionInfo.bf, sectionInfo.tf, sectionInfo.tf, sectionInfo.k, sectionInfo.k, sectionInfo.tw, sectionInfo.tw, sectionInfo.d - 2 * sectionInfo.k);
                 // RHS moduli are symmetric, so Sxx and Syy fill both the top and bottom slots.
-                sectionProperties = new SectionPropertiesInfo(SectionShapes.RHS, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.Iyy, sectionInfo.Sxx, sectionInfo.Sxx, sectionInfo.Syy, sectionInfo.Syy, sectionInfo.Zxx, sectionInfo.Zyy);
+                sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS_RECT, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.Iyy, sectionInfo.Sxx, sectionInfo.Sxx, sectionInfo.Syy, sectionInfo.Syy, sectionInfo.Zxx, sectionInfo.Zyy);
             }
 
             return new MemberSpliceDesignInfo(
@@ -201,11 +201,11 @@ namespace ENConnectionDesign.Builders
                 sectionDimensions = new SectionDimensionsInfo(sectionInfo.d, sectionInfo.bfTop, sectionInfo.bfBot, sectionInfo.tfTop, sectionInfo.tfBot, sectionInfo.kTop, sectionInfo.kBot, sectionInfo.k1, sectionInfo.tw, sectionInfo.T);
                 sectionProperties = new SectionPropertiesInfo(SectionShapes.I, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.Iyy, sectionInfo.SxxTop, sectionInfo.SxxBot, sectionInfo.SyyTop, sectionInfo.SyyBot, sectionInfo.Zxx, sectionInfo.Zyy);
             }
-            else if (m_joint.BottomColumnSection.Shape == SectionShapes.RHS)
+            else if (m_joint.BottomColumnSection.Shape == SectionShapes.HSS_RECT)
             {
                 var sectionInfo = m_joint.BottomColumnSection;
                 sectionDimensions = new SectionDimensionsInfo(sectionInfo.d, sectionInfo.bf, sectionInfo.bf, sectionInfo.tf, sectionInfo.tf, sectionInfo.k, sectionInfo.k, sectionInfo.tw, sectionInfo.tw, sectionInfo.d - 2 * sectionInfo.k);
-                sectionProperties = new SectionPropertiesInfo(SectionShapes.RHS, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.Iyy, sectionInfo.Sxx, sectionInfo.Sxx, sectionInfo.Syy, sectionInfo.Syy, sectionInfo.Zxx, sectionInfo.Zyy);
+                sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS_RECT, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.Iyy, sectionInfo.Sxx, sectionInfo.Sxx, sectionInfo.Syy, sectionInfo.Syy, sectionInfo.Zxx, sectionInfo.Zyy);
             }
 
             return new MemberSpliceDesignInfo(
@@ -231,11 +231,11 @@ namespace ENConnectionDesign.Builders
                     sectionDimensions = new SectionDimensionsInfo(sectionInfo.d, sectionInfo.bfTop, sectionInfo.bfBot, sectionInfo.tfTop, sectionInfo.tfBot, sectionInfo.kTop, sectionInfo.kBot, sectionInfo.k1, sectionInfo.tw, sectionInfo.T);
                     sectionProperties = new SectionPropertiesInfo(SectionShapes.I, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.Iyy, sectionInfo.SxxTop, sectionInfo.SxxBot, sectionInfo.SyyTop, sectionInfo.SyyBot, sectionInfo.Zxx, sectionInfo.Zyy);
                 }
-                else if (m_joint.TopColumnSection.Shape == SectionShapes.RHS)
+                else if (m_joint.TopColumnSection.Shape == SectionShapes.HSS_RECT)
                 {
                     var sectionInfo = m_joint.TopColumnSection;
                     sectionDimensions = new SectionDimensionsInfo(sectionInfo.d, sectionInfo.bf, sectionInfo.bf, sectionInfo.tf, sectionInfo.tf, sectionInfo.k, sectionInfo.k, sectionInfo.tw, sectionInfo.tw, sectionInfo.d - 2 * sectionInfo.k);
-                    sectionProperties = new SectionPropertiesInfo(SectionShapes.RHS, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.Iyy, sectionInfo.Sxx, sectionInfo.Sxx, sectionInfo.Syy, sectionInfo.Syy, sectionInfo.Zxx, sectionInfo.Zyy);
+                    sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS_RECT, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.Iyy, sectionInfo.Sxx, sectionInfo.Sxx, sectionInfo.Syy, sectionInfo.Syy, sectionInfo.Zxx, sectionInfo.Zyy);
                 }
                 return new WeakerMemberDesignInfo(
                     m_joint.TopColumnMaterial,
@@ -253,11 +253,11 @@ namespace ENConnectionDesign.Builders
                     sectionDimensions = new SectionDimensionsInfo(sectionInfo.d, sectionInfo.bfTop, sectionInfo.bfBot, sectionInfo.tfTop, sectionInfo.tfBot, sectionInfo.kTop, sectionInfo.kBot, sectionInfo.k1, sectionInfo.tw, sectionInfo.T);
                     sectionProperties = new SectionPropertiesInfo(SectionShapes.I, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.Iyy, sectionInfo.SxxTop, sectionInfo.SxxBot, sectionInfo.SyyTop, sectionInfo.SyyBot, sectionInfo.Zxx, sectionInfo.Zyy);
                 }
-                else if (m_joint.BottomColumnSection.Shape == SectionShapes.RHS)
+                else if (m_joint.BottomColumnSection.Shape == SectionShapes.HSS_RECT)
                 {
                     var sectionInfo = m_joint.BottomColumnSection;
                     sectionDimensions = new SectionDimensionsInfo(sectionInfo.d, sectionInfo.bf, sectionInfo.bf, sectionInfo.tf, sectionInfo.tf, sectionInfo.k, sectionInfo.k, sectionInfo.tw, sectionInfo.tw, sectionInfo.d - 2 * sectionInfo.k);
-                    sectionProperties = new SectionPropertiesInfo(SectionShapes.RHS, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.Iyy, sectionInfo.Sxx, sectionInfo.Sxx, sectionInfo.Syy, sectionInfo.Syy, sectionInfo.Zxx, sectionInfo.Zyy);
+                    sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS_RECT, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.Iyy, sectionInfo.Sxx, sectionInfo.Sxx, sectionInfo.Syy, sectionInfo.Syy, sectionInfo.Zxx, sectionInfo.Zyy);
                 }
                 return new WeakerMemberDesignInfo(
                     m_joint.BottomColumnMaterial,

@@ -48,7 +48,7 @@ namespace ENConnectionDesign.Builders
                     return LowerRightBranchVerticalData().InPlaneDepth;
                 
                 case SectionShapes.SHS:
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     
                     if (m_joint.LowerRightBranchIsHollowBolted)
                     {
@@ -57,7 +57,7 @@ namespace ENConnectionDesign.Builders
                     
                     return LowerRightBranchVerticalData().InPlaneDepth;
                 
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     
                     if (m_joint.LowerRightBranchIsTieRodBolted)
                     {
@@ -238,7 +238,7 @@ namespace ENConnectionDesign.Builders
                     return LowerRightBranchVerticalData().InPlaneDepth - LowerRightBranchVerticalData().OutstandingLegThickness;
                 
                 case SectionShapes.SHS:
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     
                     if (m_joint.LowerRightBranchIsHollowBolted)
                     {
@@ -256,7 +256,7 @@ namespace ENConnectionDesign.Builders
                 case SectionShapes.L:
                     return LowerRightBranchVerticalData().InPlaneDepth;
                 
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     
                     if (m_joint.LowerRightBranchIsTieRodBolted)
                     {
@@ -390,7 +390,7 @@ namespace ENConnectionDesign.Builders
             {
                 case SectionShapes.I:
                 case SectionShapes.SHS:
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.C:
                 case SectionShapes.L:
                 case SectionShapes.T:

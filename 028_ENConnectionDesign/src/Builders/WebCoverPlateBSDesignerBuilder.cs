@@ -99,7 +99,7 @@ namespace ENConnectionDesign.Builders
             EN1993Design.SectionDimensionsInfo sectionDimensions = default;
             EN1993Design.SectionPropertiesInfo sectionProperties = default;
 
-            if (m_joint.LeftBeamSection.Shape == SectionShapes.ISection)
+            if (m_joint.LeftBeamSection.Shape == SectionShapes.I)
             {
                 var beamSectionInfo = new SteelFrameConnectionElements.Design.SectionIInfo(m_joint.LeftBeamSection, m_joint.LeftBeamFlangePosition);
 
@@ -115,7 +115,7 @@ namespace ENConnectionDesign.Builders
                     beamSectionInfo.tw,
                     beamSectionInfo.T);
 
-                sectionProperties = new EN1993Design.SectionPropertiesInfo(SectionShapes.ISection,
+                sectionProperties = new EN1993Design.SectionPropertiesInfo(SectionShapes.I,
                                                                   beamSectionInfo.Area,
                                                                   beamSectionInfo.Ixx,
                                                                   beamSectionInfo.Iyy,
@@ -209,7 +209,7 @@ namespace ENConnectionDesign.Builders
             EN1993Design.SectionDimensionsInfo sectionDimensions = default;
             EN1993Design.SectionPropertiesInfo sectionProperties = default;
 
-            if (m_joint.RightBeamSection.Shape == SectionShapes.ISection)
+            if (m_joint.RightBeamSection.Shape == SectionShapes.I)
             {
                 var beamSectionInfo = new SteelFrameConnectionElements.Design.SectionIInfo(m_joint.RightBeamSection, m_joint.RightBeamFlangePosition);
 
@@ -225,7 +225,7 @@ namespace ENConnectionDesign.Builders
                     beamSectionInfo.tw,
                     beamSectionInfo.T);
 
-                sectionProperties = new EN1993Design.SectionPropertiesInfo(SectionShapes.ISection,
+                sectionProperties = new EN1993Design.SectionPropertiesInfo(SectionShapes.I,
                                                                   beamSectionInfo.Area,
                                                                   beamSectionInfo.Ixx,
                                                                   beamSectionInfo.Iyy,

@@ -139,7 +139,7 @@ namespace ENConnectionDesign.Connections
                     return 1;
                 // The shape is checked only once the section is known to exist, so MatchesShape is
                 // never asked about a missing name.
-                if (!MatchesShape(BeamSection, SectionShapes.ISection))
+                if (!MatchesShape(BeamSection, SectionShapes.I))
                     return 8;
                 break;
             case 42:
@@ -165,7 +165,7 @@ namespace ENConnectionDesign.Connections
             case 46:
                 // This case and case 71 check BeamSection, not a section of their own, and return
                 // 2 rather than the 8 that case 41 gives for the same shape test.
-                if (!MatchesShape(BeamSection, SectionShapes.ISection))
+                if (!MatchesShape(BeamSection, SectionShapes.I))
                     return 2;
                 break;
             case 47:
@@ -173,7 +173,7 @@ namespace ENConnectionDesign.Connections
                     return 0;
                 if (mDatabase.Sections[MiniHaunchSection] == null)
                     return 1;
-                if (!MatchesShape(MiniHaunchSection, SectionShapes.ISection, SectionShapes.Rectangular))
+                if (!MatchesShape(MiniHaunchSection, SectionShapes.I, SectionShapes.Rectangular))
                     return 20;
                 break;
             case 48:
@@ -189,7 +189,7 @@ namespace ENConnectionDesign.Connections
                     return 0;
                 if (mDatabase.Sections[HaunchSection] == null)
                     return 1;
-                if (!MatchesShape(HaunchSection, SectionShapes.ISection) &&
+                if (!MatchesShape(HaunchSection, SectionShapes.I) &&
                     !MatchesShape(HaunchSection, SectionShapes.Rectangular))
                     return 20;
                 break;
@@ -206,7 +206,7 @@ namespace ENConnectionDesign.Connections
                     return 0;
                 if (mDatabase.Sections[LeftBeamSection] == null)
                     return 1;
-                if (!MatchesShape(LeftBeamSection, SectionShapes.ISection))
+                if (!MatchesShape(LeftBeamSection, SectionShapes.I))
                     return 8;
                 break;
             case 56:
@@ -232,7 +232,7 @@ namespace ENConnectionDesign.Connections
                     return 0;
                 if (mDatabase.Sections[LeftMiniHaunchSection] == null)
                     return 1;
-                if (!MatchesShape(LeftMiniHaunchSection, SectionShapes.ISection, SectionShapes.Rectangular))
+                if (!MatchesShape(LeftMiniHaunchSection, SectionShapes.I, SectionShapes.Rectangular))
                     return 20;
                 break;
             case 62:
@@ -248,7 +248,7 @@ namespace ENConnectionDesign.Connections
                     return 0;
                 if (mDatabase.Sections[LeftHaunchSection] == null)
                     return 1;
-                if (!MatchesShape(LeftHaunchSection, SectionShapes.ISection) &&
+                if (!MatchesShape(LeftHaunchSection, SectionShapes.I) &&
                     !MatchesShape(LeftHaunchSection, SectionShapes.Rectangular))
                     return 20;
                 break;
@@ -265,7 +265,7 @@ namespace ENConnectionDesign.Connections
                     return 0;
                 if (mDatabase.Sections[SupportSection] == null)
                     return 1;
-                if (!MatchesShape(SupportSection, SectionShapes.ISection))
+                if (!MatchesShape(SupportSection, SectionShapes.I))
                     return 8;
                 break;
             case 69:
@@ -277,7 +277,7 @@ namespace ENConnectionDesign.Connections
                     return 14;
                 break;
             case 71:
-                if (!MatchesShape(BeamSection, SectionShapes.ISection))
+                if (!MatchesShape(BeamSection, SectionShapes.I))
                     return 2;
                 break;
             case 73:

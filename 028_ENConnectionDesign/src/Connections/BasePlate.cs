@@ -2335,12 +2335,12 @@ namespace ENConnectionDesign.Connections
     public bool BasePlateShapeIWithoutStiffener_Visible()
     {
       return MatchesShape(ColumnSection, SectionShapes.I) ||
-             MatchesShape(ColumnSection, SectionShapes.DoubleAngle);
+             MatchesShape(ColumnSection, SectionShapes.T2L);
     }
 
     public bool BasePlateShapeHSSRectWithoutStiffener_Visible()
     {
-      return MatchesShape(ColumnSection, SectionShapes.RectangularHSS);
+      return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
     }
 
     public bool BasePlateShapeHSSCalvalin_Visible()

@@ -1580,10 +1580,10 @@ namespace ENConnectionDesign.Connections
             if (xModelJoint.Column != null) ColumnMaterial = xModelJoint.Column.Material;
         }
 
-        public bool BasePlateShapeIWithoutStiffener_Visible() => MatchesShape(ColumnSection, SectionShapes.IWideFlange) || MatchesShape(ColumnSection, SectionShapes.Tee);
+        public bool BasePlateShapeIWithoutStiffener_Visible() => MatchesShape(ColumnSection, SectionShapes.IWideFlange) || MatchesShape(ColumnSection, SectionShapes.T);
         public bool BasePlateShapeHSSRectWithoutStiffener_Visible() => MatchesShape(ColumnSection, SectionShapes.Rectangular);
         public bool BasePlateShapeHSSCalvalin_Visible() => MatchesShape(ColumnSection, SectionShapes.Circular);
-        public bool BasePlateShapeCEN_Visible() => MatchesShape(ColumnSection, SectionShapes.Channel);        
+        public bool BasePlateShapeCEN_Visible() => MatchesShape(ColumnSection, SectionShapes.C);        
         /// <summary>
         /// Reports every reason the model joint cannot use this connection, not just the first.
         /// Error 39 is for an unsupported column section and 40 is for a column with braces. The

@@ -563,7 +563,7 @@ namespace ENConnectionDesign.Connections
 						return 0;
 					if (mDatabase.Sections[BeamSection] == null)
 						return 1;
-					if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.U))
+					if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.C))
 						return 45;
 					if (((Math.Abs(SkewAngle) <= MathExtensions.MathEx.ZERO || !MatchesShape(BeamSection, SectionShapes.I)) && Math.Abs(SkewAngle) >= 1) ||
 						((Math.Abs(SlopeAngle) <= MathExtensions.MathEx.ZERO || !MatchesShape(BeamSection, SectionShapes.I)) && Math.Abs(SlopeAngle) >= 1))
@@ -916,7 +916,7 @@ namespace ENConnectionDesign.Connections
 					return (false);
 
 				case 48:
-					return MatchesShape(BeamSection, SectionShapes.U);
+					return MatchesShape(BeamSection, SectionShapes.C);
 
 				case 56:
 					return (MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection));

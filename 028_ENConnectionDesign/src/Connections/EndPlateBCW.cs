@@ -250,7 +250,7 @@ namespace ENConnectionDesign.Connections
 				// order, the lookup and MatchesShape never see a blank name.
 				if(string.IsNullOrWhiteSpace(BeamSection)) {return 0;}
 				if(mDatabase.Sections[BeamSection] == null) {return 1;}
-				if(!this.MatchesShape(BeamSection,SectionShapes.BuiltUp,SectionShapes.IBeam)) { return 45; }
+				if(!this.MatchesShape(BeamSection,SectionShapes.BuiltUp,SectionShapes.I)) { return 45; }
 				// Error 46 reduces to this: the section is not BuiltUp and the skew or slope
 				// magnitude is 1 or more. For example, an IBeam with skew 5 fails, a BuiltUp
 				// section with skew 5 passes, and any section with skew 0.5 passes.
@@ -288,7 +288,7 @@ namespace ENConnectionDesign.Connections
 				break;
 			case 57 : 
 				// A full-depth end plate is rejected for IBeam sections with code 48.
-				if(this.MatchesShape(BeamSection,SectionShapes.IBeam)) {if(FullDepthEndPlate) {return 48;} }
+				if(this.MatchesShape(BeamSection,SectionShapes.I)) {if(FullDepthEndPlate) {return 48;} }
 				
 				break;
 			case 58 : if(!(tp.ToDouble() > 0.0)) {return 6;} break;
@@ -441,7 +441,7 @@ namespace ENConnectionDesign.Connections
                 case 44 : return this.MatchesShape(this.BeamSection,SectionShapes.BuiltUp);
                 case 45 : return this.MatchesShape(this.BeamSection,SectionShapes.BuiltUp);
                 case 47 : return false;
-                case 48 : return this.MatchesShape(this.BeamSection,SectionShapes.IBeam);
+                case 48 : return this.MatchesShape(this.BeamSection,SectionShapes.I);
                 // The four cope fields apply only when the end plate is not full depth.
                 case 49 : return !this.FullDepthEndPlate;
                 case 50 : return !this.FullDepthEndPlate;

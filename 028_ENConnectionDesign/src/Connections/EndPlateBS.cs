@@ -298,8 +298,8 @@ namespace ENConnectionDesign.Connections
                         return 1;
                     // A moment end plate is accepted only on rectangular hollow sections.
                     // Otherwise both rectangular and circular hollow sections are allowed.
-                    if ((!ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.RectangularHSS, SectionShapes.CircularHSS)) 
-                        || (ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.RectangularHSS)))
+                    if ((!ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.CircularHSS)) 
+                        || (ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.HSS_RECT)))
                         return 53;
                     break;
                 case 38:
@@ -480,14 +480,14 @@ namespace ENConnectionDesign.Connections
                 // ID 44 applies only to a non-moment plate on a rectangular section, and ID 45
                 // only to a moment plate on a rectangular section. For any given section, at most
                 // one of the two is active.
-                case 44: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.RectangularHSS);
-                case 45: return ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.RectangularHSS);
-                case 47: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.RectangularHSS) && BoltsOnFourSides;
-                case 48: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.RectangularHSS);
+                case 44: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT);
+                case 45: return ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT);
+                case 47: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
+                case 48: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 case 49: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.CircularHSS);
-                case 50: return MatchesShape(BeamSection, SectionShapes.RectangularHSS);
-                case 51: return MatchesShape(BeamSection, SectionShapes.RectangularHSS);
-                case 52: return MatchesShape(BeamSection, SectionShapes.RectangularHSS);
+                case 50: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
+                case 51: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
+                case 52: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 // ID 56 is shown only for slotted or oversized holes. A round hole ignores it.
                 case 56: return EndPlateBoltHT == HoleTypes.Slotted || EndPlateBoltHT == HoleTypes.OverSized;
                 default: return base.IsActive(ID);
@@ -1083,11 +1083,11 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENEndPlateBeamSplice_Visible()
         {
-            return MatchesShape(BeamSection, SectionShapes.RectangularHSS) && !BoltsOnFourSides;
+            return MatchesShape(BeamSection, SectionShapes.HSS_RECT) && !BoltsOnFourSides;
         }
         public bool ENEndPlateBeamSpliceFourSides_Visible()
         {
-            return MatchesShape(BeamSection, SectionShapes.RectangularHSS) && BoltsOnFourSides;
+            return MatchesShape(BeamSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
         }
         public bool ENEndPlateBeamSpliceCalvalin_Visible()
         {

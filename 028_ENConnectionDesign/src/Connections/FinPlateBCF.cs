@@ -530,11 +530,11 @@ namespace ENConnectionDesign.Connections
                         return 1;
 
                     // Check if it is an I-shape or a built-up shape
-                    if (!MatchesShape(BeamSection, SectionShapes.IShape, SectionShapes.BShape))
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.BShape))
                         return 45;
 
                     // Skewed or sloped beams must be I-shapes
-                    if ((!(Math.Abs(SkewAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.IShape)) && !(Math.Abs(SkewAngle) < 1d) || (!(Math.Abs(slopeAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.IShape)) && !(Math.Abs(slopeAngle) < 1d))
+                    if ((!(Math.Abs(SkewAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.I)) && !(Math.Abs(SkewAngle) < 1d) || (!(Math.Abs(slopeAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.I)) && !(Math.Abs(slopeAngle) < 1d))
                         return 46;
 
                     // Built-up sections are allowed only for practically square beams. If the skew
@@ -592,7 +592,7 @@ namespace ENConnectionDesign.Connections
                 case 47:
                     // IsActive always reports ID 47 as inactive, and this rule ties the flange
                     // position to I-shaped beams.
-                    if (!MatchesShape(BeamSection, SectionShapes.IShape))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 2;
 
                     break;
@@ -637,7 +637,7 @@ namespace ENConnectionDesign.Connections
                         return 1;
 
                     // Check if is valid
-                    if (!MatchesShape(SupportSection, SectionShapes.IShape, SectionShapes.RHSShape, SectionShapes.CHSShape))
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.RHSShape, SectionShapes.CHSShape))
                         return 9;
                     break;
                 case 54:
@@ -928,9 +928,9 @@ namespace ENConnectionDesign.Connections
                 case 43:
                     // Skew and slope are editable only for an I-shaped beam; a built-up beam keeps
                     // its stored angles, which the HasError rule for ID 40 still checks.
-                    return MatchesShape(BeamSection, SectionShapes.IShape); //check if Beam Section is I-shape
+                    return MatchesShape(BeamSection, SectionShapes.I); //check if Beam Section is I-shape
                 case 44:
-                    return MatchesShape(BeamSection, SectionShapes.IShape); //check if Beam Section is I-shape
+                    return MatchesShape(BeamSection, SectionShapes.I); //check if Beam Section is I-shape
                 case 47:
                     // This ID is never active, so it takes no part in EqualData, AcquireData or
                     // the editor.
@@ -939,11 +939,11 @@ namespace ENConnectionDesign.Connections
                     // Rotation applies only to built-up beams.
                     return MatchesShape(BeamSection, SectionShapes.BShape);
                 case 55:
-                    return MatchesShape(SupportSection, SectionShapes.IShape); //check if Column Section is I-shape
+                    return MatchesShape(SupportSection, SectionShapes.I); //check if Column Section is I-shape
 				case 56:
                     // For an I-shaped column, the flange position matters only when the section is
                     // not symmetric.
-                    return MatchesShape(SupportSection, SectionShapes.IShape) && !IsBuiltUpSectionSymmetric(SupportSection); //check if Column Section is I-shape and not symmetric
+                    return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection); //check if Column Section is I-shape and not symmetric
                 case 60:
                     // The distance to the top plate edge is used only when the plate is placed
                     // Above.
@@ -1914,7 +1914,7 @@ namespace ENConnectionDesign.Connections
         /// <returns></returns>
         public bool ENFinPlateBCF_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.IShape);
+            return MatchesShape(SupportSection, SectionShapes.I);
         }
 
         /// <summary>

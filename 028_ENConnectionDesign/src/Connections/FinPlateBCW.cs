@@ -973,7 +973,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[SupportSection] == null)
                         return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.RHS, SectionShapes.CHS))
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
                         return 9;
                     break;
                 case 58:
@@ -1185,11 +1185,11 @@ namespace ENConnectionDesign.Connections
                 case 7:
                     return !HasCLTRestraint;    // #7 McrCalculationMethod
                 case 8:
-                    return !MatchesShape(SupportSection, SectionShapes.RHS);    // #8 OppositeConnection
+                    return !MatchesShape(SupportSection, SectionShapes.HSS_RECT);    // #8 OppositeConnection
                 case 9:
                     // The opposite connection length needs the opposite-connection flag on and a
                     // non-RHS support, since ID 8 itself is disabled for RHS.
-                    return (OppositeConnection && !MatchesShape(SupportSection, SectionShapes.RHS));    // #9 OppositeShearConnectionLength
+                    return (OppositeConnection && !MatchesShape(SupportSection, SectionShapes.HSS_RECT));    // #9 OppositeShearConnectionLength
                 case 31:
                     return FastenersTensionPartialSafetyFactorsType == ModificationFactor.Constant;    // #31 FastenersPartialSafetyFactorsGammaMsTension
                 case 33:
@@ -1929,12 +1929,12 @@ namespace ENConnectionDesign.Connections
 
         public bool ENFinPlateRHS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.RHS);
+            return MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         public bool ENFinPlateCHS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.CHS);
+            return MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
 
         public bool ENSingleNotchedSup_Visible()

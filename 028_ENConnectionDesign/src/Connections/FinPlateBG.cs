@@ -1101,7 +1101,7 @@ namespace ENConnectionDesign.Connections
                 case 46:
                     // The slope applies to I-section beams whose end is inside the support, or to
                     // I-section beams on a U or built-up U support.
-                    return (base.MatchesShape(BeamSection, SectionShapes.I) && (IsBeamEndInsideSupport || base.MatchesShape(SupportSection, SectionShapes.U, SectionShapes.UBuildUp)));
+                    return (base.MatchesShape(BeamSection, SectionShapes.I) && (IsBeamEndInsideSupport || base.MatchesShape(SupportSection, SectionShapes.C, SectionShapes.UBuildUp)));
                 case 48:
                     return base.MatchesShape(SupportSection, SectionShapes.I);
                 case 49:

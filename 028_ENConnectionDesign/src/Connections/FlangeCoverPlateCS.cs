@@ -380,7 +380,7 @@ namespace ENConnectionDesign.Connections
                 case 42: // Select TopColumnSection, top column section
                     if (string.IsNullOrWhiteSpace(TopColumnSection)) return 0;
                     if (this.mDatabase.Sections[TopColumnSection] == null) return 1;
-                    if (!MatchesShape(TopColumnSection, SectionShapes.BuiltUpI)) return 8;
+                    if (!MatchesShape(TopColumnSection, SectionShapes.I)) return 8;
                     break;
                 case 43: // Select TopColumnPlateMaterial, top column plate material
                     if (string.IsNullOrWhiteSpace(TopColumnPlateMaterial)) return 0;
@@ -388,13 +388,13 @@ namespace ENConnectionDesign.Connections
                     if (!ValidMaterial(TopColumnPlateMaterial)) return 14;
                     break;
                 case 44: // Check value; FlangeCoverSpliceEN, TopColumnSection, Validate column
-                    if (!MatchesShape(TopColumnSection, SectionShapes.BuiltUpI))
+                    if (!MatchesShape(TopColumnSection, SectionShapes.I))
                         return 2;
                     break;
                 case 45: // Select BotColumnSection, bottom column section
                     if (string.IsNullOrWhiteSpace(BotColumnSection)) return 0;
                     if (this.mDatabase.Sections[BotColumnSection] == null) return 1;
-                    if (!MatchesShape(BotColumnSection, SectionShapes.BuiltUpI)) return 8;
+                    if (!MatchesShape(BotColumnSection, SectionShapes.I)) return 8;
                     if (!IsDepthGreaterOrEqual(BotColumnSection, TopColumnSection)) return 28;
                     break;
                 case 46: // Select BotColumnPlateMaterial, bottom column plate material
@@ -403,7 +403,7 @@ namespace ENConnectionDesign.Connections
                     if (!ValidMaterial(BotColumnPlateMaterial)) return 14;
                     break;
                 case 47: // Check value; FlangeCoverSpliceEN, BotColumnSection, Validate column
-                    if (!MatchesShape(BotColumnSection, SectionShapes.BuiltUpI))
+                    if (!MatchesShape(BotColumnSection, SectionShapes.I))
                         return 2;
                     break;
                 case 48:
@@ -598,7 +598,7 @@ namespace ENConnectionDesign.Connections
                 case 39:// Reference: Reference Section, label LateralTorsionBucklingModificationFactor
                     return LateralTorsionBucklingModificationFactorType == ModificationFactor.Constant;
                 case 44: // Check value; FlangeCoverSpliceEN, TopColumnSection, Validate built-up section column
-                    return MatchesShape(TopColumnSection, SectionShapes.BuiltUpI) && !IsBuiltUpSectionSymmetric(TopColumnSection);
+                    return MatchesShape(TopColumnSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(TopColumnSection);
                 case 47: // Check value; FlangeCoverSpliceEN, BotColumnSection, Validate built-up section column
                     return false;
                 case 51:// Variable: FlangeCoverSpliceEN, TopFPlateBoltsBolt, active

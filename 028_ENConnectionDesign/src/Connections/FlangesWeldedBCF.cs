@@ -589,7 +589,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[this.BeamSection] == null)
                         return 1;
-                    if (!(this.MatchesShape(this.BeamSection, SectionShapes.ISection)))
+                    if (!(this.MatchesShape(this.BeamSection, SectionShapes.I)))
                         return 8;
                     break;
                 case 37:
@@ -601,13 +601,13 @@ namespace ENConnectionDesign.Connections
                         return 14;
                     break;
                 case 38:
-                    if (!(this.MatchesShape(SupportSection, SectionShapes.ISection, SectionShapes.SquareHss)))
+                    if (!(this.MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT)))
                         return 4;
                     if (!(IsAngleLessThan(this.SlopeAngle, 45)))
                         return 2;
                     break;
                 case 40:
-                    if (!(this.MatchesShape(this.BeamSection, SectionShapes.ISection)))
+                    if (!(this.MatchesShape(this.BeamSection, SectionShapes.I)))
                         return 2;
                     break;
                 case 41:
@@ -615,7 +615,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[this.LeftBeamSection] == null)
                         return 1;
-                    if (!(this.MatchesShape(this.LeftBeamSection, SectionShapes.ISection)))
+                    if (!(this.MatchesShape(this.LeftBeamSection, SectionShapes.I)))
                         return 8;
                     break;
                 case 42:
@@ -642,7 +642,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[this.SupportSection] == null)
                         return 1;
-                    if (!(this.MatchesShape(this.SupportSection, SectionShapes.ISection)))
+                    if (!(this.MatchesShape(this.SupportSection, SectionShapes.I)))
                         return 8;
                     break;
                 case 47:
@@ -654,7 +654,7 @@ namespace ENConnectionDesign.Connections
                         return 14;
                     break;
                 case 49:
-                    if (!(this.MatchesShape(this.SupportSection, SectionShapes.ISection)))
+                    if (!(this.MatchesShape(this.SupportSection, SectionShapes.I)))
                         return 2;
                     break;
                 case 51:
@@ -889,25 +889,25 @@ namespace ENConnectionDesign.Connections
                 // These inputs need an I-section support. For a square HSS support they are
                 // inactive even when an opposite connection is set.
                 case 39:
-                    return (this.MatchesShape(this.SupportSection, SectionShapes.ISection));
+                    return (this.MatchesShape(this.SupportSection, SectionShapes.I));
                 // Inputs 40 and 45 are never active. Their values are still saved, loaded and
                 // passed to the joint, but they are not compared or read back.
                 case 40:
                     return false;
                 case 41:
-                    return ((HasOppositeConnection) && (this.MatchesShape(this.SupportSection, SectionShapes.ISection)));
+                    return ((HasOppositeConnection) && (this.MatchesShape(this.SupportSection, SectionShapes.I)));
                 case 42:
-                    return ((HasOppositeConnection) && (this.MatchesShape(this.SupportSection, SectionShapes.ISection)));
+                    return ((HasOppositeConnection) && (this.MatchesShape(this.SupportSection, SectionShapes.I)));
                 case 43:
-                    return ((HasOppositeConnection) && (this.MatchesShape(this.SupportSection, SectionShapes.ISection)));
+                    return ((HasOppositeConnection) && (this.MatchesShape(this.SupportSection, SectionShapes.I)));
                 case 44:
-                    return ((HasOppositeConnection) && (this.MatchesShape(this.SupportSection, SectionShapes.ISection)));
+                    return ((HasOppositeConnection) && (this.MatchesShape(this.SupportSection, SectionShapes.I)));
                 case 45:
                     return false;
                 case 48:
-                    return (this.MatchesShape(this.SupportSection, SectionShapes.ISection));
+                    return (this.MatchesShape(this.SupportSection, SectionShapes.I));
                 case 49:
-                    return ((this.MatchesShape(this.BeamSection, SectionShapes.ISection)) && (!this.IsBuiltUpSectionSymmetric(this.BeamSection)));
+                    return ((this.MatchesShape(this.BeamSection, SectionShapes.I)) && (!this.IsBuiltUpSectionSymmetric(this.BeamSection)));
                 // A separate flange weld and size apply only when the beam flange weld type is not
                 // FlangeSquaresDifferenceWeb. That is the default type, so these two inputs start
                 // out inactive.
@@ -916,7 +916,7 @@ namespace ENConnectionDesign.Connections
                 case 52:
                     return (!(this.BeamFlangeWeldType == WeldTypeDraw.FlangeSquaresDifferenceWeb));
                 case 53:
-                    return (this.MatchesShape(this.SupportSection, SectionShapes.ISection));
+                    return (this.MatchesShape(this.SupportSection, SectionShapes.I));
                 case 54:
                     return (this.TransverseStiffenersLocation != TransverseStiffenerLocation.None);
                 // A sloped stiffener needs a stiffener location, an opposite connection and full
@@ -952,53 +952,53 @@ namespace ENConnectionDesign.Connections
                     return ((this.TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                       && (this.StiffenerWeldType == WeldTypeDraw.Fillet));
                 case 66:
-                    return (this.MatchesShape(this.SupportSection, SectionShapes.ISection));
+                    return (this.MatchesShape(this.SupportSection, SectionShapes.I));
                 case 67:
-                    return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection)) && (this.WebPanelZoneStiffenersType == WebStiffenerType.Morris));
+                    return ((this.MatchesShape(this.SupportSection, SectionShapes.I)) && (this.WebPanelZoneStiffenersType == WebStiffenerType.Morris));
                 // The doubler location is only relevant for the Doubler web stiffener type. The
                 // Morris location is only relevant for the Morris type.
                 case 68:
-                    return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection)) && (this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler));
+                    return ((this.MatchesShape(this.SupportSection, SectionShapes.I)) && (this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler));
                 // Width and corner clips apply to diagonal and Morris stiffeners, not to doublers.
                 // Thickness, material and weld apply to every type except None.
                 case 69:
-                    return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+                    return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                             && ((this.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener)
                                 || (this.WebPanelZoneStiffenersType == WebStiffenerType.Morris)));
                 case 70:
-                    return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+                    return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                             && (this.WebPanelZoneStiffenersType != WebStiffenerType.None));
                 case 71:
-                    return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+                    return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                             && ((this.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener)
                                 || (this.WebPanelZoneStiffenersType == WebStiffenerType.Morris)));
                 case 72:
-                    return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+                    return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                             && ((this.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener)
                                 || (this.WebPanelZoneStiffenersType == WebStiffenerType.Morris)));
                 case 73:
-                    return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+                    return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                             && (this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler));
                 // The doubler extension length is not used when doublers are flush.
                 case 74:
-                    return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+                    return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                             && ((this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler) && (!this.DoublersFlush)));
                 case 75:
-                    return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+                    return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                             && (this.WebPanelZoneStiffenersType == WebStiffenerType.Morris));
                 case 76:
-                    return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+                    return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                             && (this.WebPanelZoneStiffenersType != WebStiffenerType.None));
                 // The web stiffener weld type is only chosen for doublers. The other web stiffener
                 // types keep whatever type is stored.
                 case 77:
-                    return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+                    return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                             && (this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler));
                 case 78:
-                    return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+                    return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                             && (this.WebPanelZoneStiffenersType != WebStiffenerType.None));
                 case 79:
-                    return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+                    return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                             && (this.WebPanelZoneStiffenersType != WebStiffenerType.None));
                 default:
                     return base.IsActive(ID);
@@ -1909,7 +1909,7 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ENDWeldedFlangesFlangeHss_Visible()
         {
-            return (this.MatchesShape(this.SupportSection, SectionShapes.SquareHss));
+            return (this.MatchesShape(this.SupportSection, SectionShapes.HSS_RECT));
         }
         public bool ENTransverseStiffeners_Visible()
         {
@@ -1917,7 +1917,7 @@ namespace ENConnectionDesign.Connections
         }
         public bool TransStiffenerDescription_Visible()
         {
-            return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+            return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                     && (this.TransverseStiffenersLocation != TransverseStiffenerLocation.None));
         }
         /// <summary>
@@ -1926,7 +1926,7 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool TransStiffenerLength_Visible()
         {
-            return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+            return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                     && (this.TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                     && (this.WebPanelZoneStiffenersType != WebStiffenerType.Morris));
         }
@@ -1948,12 +1948,12 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool PanelZoneStiffenerDescription_Visible()
         {
-            return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+            return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                     && (this.WebPanelZoneStiffenersType == WebStiffenerType.Morris));
         }
         public bool PanelZoneDiagonalStiffenerDescription_Visible()
         {
-            return ((this.MatchesShape(this.SupportSection, SectionShapes.ISection))
+            return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                     && (this.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener));
         }
         /// <summary>

@@ -430,7 +430,7 @@ namespace ENConnectionDesign.Connections
 						return 0;
 					if (mDatabase.Sections[BeamSection] == null)
 						return 1;
-					if (!MatchesShape(BeamSection, Database.SectionShapes.IBuiltUp))
+					if (!MatchesShape(BeamSection, Database.SectionShapes.I))
 						return 8;
 					break;
 				case 37:
@@ -442,13 +442,13 @@ namespace ENConnectionDesign.Connections
 						return 14;
 					break;
 				case 38:
-					if (!MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp, Database.SectionShapes.HSS))
+					if (!MatchesShape(SupportSection, Database.SectionShapes.I, Database.SectionShapes.HSS))
 						return 4;
                     if (!IsAngleLessThan(SlopeAngle, 45.0))
 						return 2; 
 					break;
 				case 40:
-					if (!MatchesShape(BeamSection, Database.SectionShapes.IBuiltUp))
+					if (!MatchesShape(BeamSection, Database.SectionShapes.I))
 						return 2;
 					break;
                 case 41:
@@ -456,7 +456,7 @@ namespace ENConnectionDesign.Connections
 						return 0;
 					if (mDatabase.Sections[LeftBeamSection] == null)
 						return 1;
-					if (!MatchesShape(LeftBeamSection, Database.SectionShapes.IBuiltUp))
+					if (!MatchesShape(LeftBeamSection, Database.SectionShapes.I))
 						return 8;
 					break;
                 case 42:
@@ -482,7 +482,7 @@ namespace ENConnectionDesign.Connections
 						return 0;
 					if (mDatabase.Sections[SupportSection] == null)
 						return 1;
-					if (!MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp))
+					if (!MatchesShape(SupportSection, Database.SectionShapes.I))
 						return 8;
 					break;
                 case 47:
@@ -494,7 +494,7 @@ namespace ENConnectionDesign.Connections
 						return 14;
 					break;
 				case 49:
-					if (!MatchesShape(BeamSection, Database.SectionShapes.IBuiltUp))
+					if (!MatchesShape(BeamSection, Database.SectionShapes.I))
 						return 2;
 					break;
 				case 51:
@@ -737,27 +737,27 @@ namespace ENConnectionDesign.Connections
                 case 35:
                     return HasOppositeConnection;
                 case 39:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp);
+                    return MatchesShape(SupportSection, Database.SectionShapes.I);
                 case 40:
                     // PelriMex 40 and 45 are never active here, so they are never compared, acquired or
                     // offered for editing. Their values still reach the joint through AssingData.
                     return false;
                 case 41:
-                    return HasOppositeConnection && MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp);
+                    return HasOppositeConnection && MatchesShape(SupportSection, Database.SectionShapes.I);
                 case 42:
-                    return HasOppositeConnection && MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp);
+                    return HasOppositeConnection && MatchesShape(SupportSection, Database.SectionShapes.I);
                 case 43:
-                    return HasOppositeConnection && MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp);
+                    return HasOppositeConnection && MatchesShape(SupportSection, Database.SectionShapes.I);
                 case 44:
-                    return HasOppositeConnection && MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp);
+                    return HasOppositeConnection && MatchesShape(SupportSection, Database.SectionShapes.I);
                 case 45:
                     return false;
                 case 48:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp);
+                    return MatchesShape(SupportSection, Database.SectionShapes.I);
                 case 49:
                     // The flange position only applies to a built-up beam section that is not
                     // symmetric.
-                    return MatchesShape(BeamSection, Database.SectionShapes.IBuiltUp) && !IsBuiltUpSectionSymmetric(BeamSection);
+                    return MatchesShape(BeamSection, Database.SectionShapes.I) && !IsBuiltUpSectionSymmetric(BeamSection);
                 case 51:
                     // The flange weld and its size are only chosen when the preparation is not the
                     // type-I-and-double-bevel weld. The same rule applies to the web weld below.
@@ -769,7 +769,7 @@ namespace ENConnectionDesign.Connections
                 case 55:
                     return BeamWebWeldType != WeldTypeDraw.TypeIAndDoubleBevels;
 				case 56:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp);
+                    return MatchesShape(SupportSection, Database.SectionShapes.I);
                 case 57:
                     return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners;
                 case 58:
@@ -800,36 +800,36 @@ namespace ENConnectionDesign.Connections
                 case 68:
                     return TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners && StiffenerWeldType == WeldTypeDraw.TypeISquare;
                 case 69:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp);
+                    return MatchesShape(SupportSection, Database.SectionShapes.I);
                 case 70:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris;
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris;
                 case 71:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Doubler;
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Doubler;
                 case 72:
                     // Width and the corner clips apply to diagonal and Morris stiffeners.
                     // Thickness, material and weld apply to every panel-zone type except none.
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && (WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Diagonal || WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris);
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && (WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Diagonal || WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris);
                 case 73:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.NoDoublerOrStiffeners;
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.NoDoublerOrStiffeners;
                 case 74:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && (WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Diagonal || WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris);
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && (WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Diagonal || WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris);
                 case 75:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && (WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Diagonal || WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris);
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && (WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Diagonal || WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris);
                 case 76:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Doubler;
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Doubler;
                 case 77:
                     // The extension length only applies to doublers that are not flush.
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Doubler && DoublersFlush == false;
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Doubler && DoublersFlush == false;
                 case 78:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris;
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris;
                 case 79:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.NoDoublerOrStiffeners;
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.NoDoublerOrStiffeners;
                 case 80:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Doubler;
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Doubler;
                 case 81:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.NoDoublerOrStiffeners;
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.NoDoublerOrStiffeners;
                 case 82:
-                    return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.NoDoublerOrStiffeners;
+                    return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.NoDoublerOrStiffeners;
                 default:
 					return base.IsActive(ID);
 			}
@@ -1767,14 +1767,14 @@ namespace ENConnectionDesign.Connections
 
         public bool TransStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners;
+            return MatchesShape(SupportSection, Database.SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners;
         }
 
         public bool TransStiffenerLength_Visible()
         {
             // The transverse stiffener length is hidden when Morris panel-zone stiffeners are
             // chosen.
-            return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.Morris;
+            return MatchesShape(SupportSection, Database.SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.NoTransverseStiffeners && WebPanelZoneStiffenersType != SteelFrameConnectionElements.WebStiffenerType.Morris;
         }
 
         public bool ENDiagonalStiffener_Visible()
@@ -1796,12 +1796,12 @@ namespace ENConnectionDesign.Connections
         {
             // The Morris and diagonal descriptions also need a built-up support section. The plain
             // type tests above do not.
-            return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris;
+            return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Morris;
         }
 
         public bool PanelZoneDiagonalStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, Database.SectionShapes.IBuiltUp) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Diagonal;
+            return MatchesShape(SupportSection, Database.SectionShapes.I) && WebPanelZoneStiffenersType == SteelFrameConnectionElements.WebStiffenerType.Diagonal;
         }
 
         public bool PanelZoneStiffenerWidth_Visible()

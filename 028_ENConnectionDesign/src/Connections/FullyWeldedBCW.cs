@@ -317,7 +317,7 @@ namespace ENConnectionDesign.Connections {
                     // report the most basic problem first.
                     if (String.IsNullOrWhiteSpace(BeamSection)) return 000;
                     if (mDatabase.Sections[BeamSection] == null) return 001;
-                    if (!MatchesShape(BeamSection, SectionShapes.IShape)) return 008;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return 008;
                     break;
 
                 case 035:
@@ -327,7 +327,7 @@ namespace ENConnectionDesign.Connections {
                     break;
 
                 case 036:
-                    if (!MatchesShape(SupportSection, SectionShapes.IShape, SectionShapes.HSShape)) return 004;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSShape)) return 004;
 
                     if (!IsAngleLessThan(SlopeAngle, 45.0)) return 002;
                     break;
@@ -339,7 +339,7 @@ namespace ENConnectionDesign.Connections {
 
                 case 039:
                     // ID 39 is always inactive (see IsActive), so this check cannot block editing.
-                    if (!MatchesShape(BeamSection, SectionShapes.IShape)) return 002;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return 002;
                     break;
 
                 case 040:
@@ -347,7 +347,7 @@ namespace ENConnectionDesign.Connections {
                     if (mDatabase.Sections[SupportSection] == null) return 001;
                     // This check accepts only an I-shape for ID 40, while ID 36 also accepts a
                     // hollow section.
-                    if (!MatchesShape(SupportSection, SectionShapes.IShape)) return 008;
+                    if (!MatchesShape(SupportSection, SectionShapes.I)) return 008;
                     break;
 
                 case 041:
@@ -357,7 +357,7 @@ namespace ENConnectionDesign.Connections {
                     break;
 
                 case 043:
-                    if (!MatchesShape(SupportSection, SectionShapes.IShape)) return 002;
+                    if (!MatchesShape(SupportSection, SectionShapes.I)) return 002;
                     break;
 
                 case 044:
@@ -535,7 +535,7 @@ namespace ENConnectionDesign.Connections {
                 case 037:
                     // When the support is not an I-shape, the eccentricity, the column-end flag
                     // and every extension plate and weld setting drop out together.
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 039:
                     // The beam flange position is never active. It is still sent to the engine but
@@ -543,47 +543,47 @@ namespace ENConnectionDesign.Connections {
                     return false;
                     
                 case 042:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 043:
                     // The same applies to the support flange position.
                     return false;
 
                 case 044:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 045:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 046:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 047:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 048:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 049:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 050:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 051:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 052:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 053:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 054:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 case 055:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.I);
 
                 default:
                     return base.IsActive(ID);
@@ -1064,7 +1064,7 @@ namespace ENConnectionDesign.Connections {
         }
 
         public bool Description_Visible() {
-            return MatchesShape(SupportSection, SectionShapes.IShape);
+            return MatchesShape(SupportSection, SectionShapes.I);
         }
 
         /// <summary>

@@ -94,7 +94,7 @@ namespace General.DesktopControls.Dxf
             /// <summary>
             /// Vertical alignment starts centred; horizontal keeps the enum's default value.
             /// </summary>
-            VerticalTextAlignment m_VerticalJustification = VerticalTextAlignment.Center; 
+            VerticalTextAlignment m_VerticalJustification = VerticalTextAlignment.Middle; 
 
             // Scale
             public double LineScale { get; set; }

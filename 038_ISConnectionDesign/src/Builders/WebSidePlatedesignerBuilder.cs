@@ -64,7 +64,7 @@ namespace ISConnectionDesign.Builders
                     sectionInfo.SyyTop, sectionInfo.SyyBot,
                     sectionInfo.Zxx, sectionInfo.Zyy);
             }
-            else if (m_joint.BeamSection.Shape == SectionShapes.U)
+            else if (m_joint.BeamSection.Shape == SectionShapes.C)
             {
                 // A U section has one flange width, thickness and k value, so the same value fills
                 // both the top and bottom slots. The last argument is d - 2k; for example, d = 300
@@ -77,7 +77,7 @@ namespace ISConnectionDesign.Builders
                      m_joint.BeamSection.d - 2 * m_joint.BeamSection.k);
                 // The U section has a single Sxx and a single Syy, so each is passed for both the
                 // top and bottom fibres.
-                beamSectionPropertiesInfo = new SectionPropertiesInfo(SectionShapes.U,
+                beamSectionPropertiesInfo = new SectionPropertiesInfo(SectionShapes.C,
                      m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Iyy,
                      m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx,
                      m_joint.BeamSection.Syy, m_joint.BeamSection.Syy,

@@ -486,9 +486,9 @@ namespace ISConnectionDesign.Connections
         case 24:
           // Stiffener type and channel section are hidden for round HSS columns. The channel
           // section also requires the WithChannels type.
-          return !MatchesShape(ColumnSection, SectionShapes.RoundHSS);
+          return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
         case 25:
-          return !MatchesShape(ColumnSection, SectionShapes.RoundHSS) && BasePlateConnectionType == BasePlateType.WithChannels;
+          return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && BasePlateConnectionType == BasePlateType.WithChannels;
         case 27:
           // Each offset is excluded for a different set of locations. Longitudinal offset is off
           // for top, column-below and OtherConfiguration. Transversal offset is off for top, side
@@ -1410,14 +1410,14 @@ namespace ISConnectionDesign.Connections
     /// </summary>
     /// <returns>True if visible.</returns>
     public Boolean ISBasePlateShapeHSSRectWithoutStiffener_Visible() {
-      return MatchesShape(ColumnSection, SectionShapes.RectangularHSS);
+      return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
     }
     /// <summary>
     /// ISBasePlateShapeHSSCalvalin_Visible.
     /// </summary>
     /// <returns>True if visible.</returns>
     public Boolean ISBasePlateShapeHSSCalvalin_Visible() {
-      return MatchesShape(ColumnSection, SectionShapes.RoundHSS);
+      return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
     }
     /// <summary>
     /// ISBasePlateShapeIWithPlateStiffener_Visible.
@@ -1439,14 +1439,14 @@ namespace ISConnectionDesign.Connections
     /// </summary>
     /// <returns>True if visible.</returns>
     public Boolean ISBasePlateShapeHSSRectWithPlateStiffener_Visible() {
-      return MatchesShape(ColumnSection, SectionShapes.RectangularHSS) && BasePlateConnectionType == BasePlateType.WithStiffeners;
+      return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BasePlateConnectionType == BasePlateType.WithStiffeners;
     }
     /// <summary>
     /// ISBasePlateShapeHSSRectWithChannelStiffener_Visible.
     /// </summary>
     /// <returns>True if visible.</returns>
     public Boolean ISBasePlateShapeHSSRectWithChannelStiffener_Visible() {
-      return MatchesShape(ColumnSection, SectionShapes.RectangularHSS) && BasePlateConnectionType == BasePlateType.WithChannels;
+      return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BasePlateConnectionType == BasePlateType.WithChannels;
     }
     /// <summary>
     /// ISBasePlateShapeC_Visible.

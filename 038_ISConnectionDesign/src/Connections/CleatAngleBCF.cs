@@ -287,7 +287,7 @@ using ConnectionDesignFramework.Registry;
 						return 0; //Variable has not been defined
 					if (mDatabase.Sections[this.BeamSection] == null)
 						return 1; //Invalid Section Database Selection
-					if (!this.MatchesShape(this.BeamSection, SectionShapes.I, SectionShapes.Channel))
+					if (!this.MatchesShape(this.BeamSection, SectionShapes.I, SectionShapes.C))
 						return 41;
 					if (!(Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I) || Math.Abs(SkewAngle) < 1) || !(Math.Abs(SlopeAngle)>MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I) || Math.Abs(SlopeAngle)<1))
 						return 42;
@@ -548,7 +548,7 @@ using ConnectionDesignFramework.Registry;
 				case 17:
 					return false;
 				case 18:
-					return this.MatchesShape(this.BeamSection, SectionShapes.Channel);
+					return this.MatchesShape(this.BeamSection, SectionShapes.C);
 				case 26:
 					return this.MatchesShape(this.SupportSection, SectionShapes.I) && !this.IsBuiltUpSectionSymmetric(this.SupportSection);
 				case 27:

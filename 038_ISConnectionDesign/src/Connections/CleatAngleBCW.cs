@@ -238,7 +238,7 @@ namespace ISConnectionDesign.Connections
                     }
                     // The beam must be UHotRolled or RHS; any other shape in the database gives
                     // code 41 before the angle rule is tested.
-                    if (!this.MatchesShape(BeamSection, SectionShapes.UHotRolled, SectionShapes.RHS))
+                    if (!this.MatchesShape(BeamSection, SectionShapes.UHotRolled, SectionShapes.HSS_RECT))
                     {
                         return 41;
                     }
@@ -342,7 +342,7 @@ namespace ISConnectionDesign.Connections
                     }
                     // The support must be UHotRolled or Channel. This is the same pair the two
                     // support-type visibility methods distinguish.
-                    if (!this.MatchesShape(SupportSection, SectionShapes.UHotRolled, SectionShapes.Channel))
+                    if (!this.MatchesShape(SupportSection, SectionShapes.UHotRolled, SectionShapes.C))
                     {
                         return 7;
                     }
@@ -457,7 +457,7 @@ namespace ISConnectionDesign.Connections
                 case 45://Bolt hole to be in support
                     // Returns 12 unless the support is UHotRolled, or is a Channel with a welded
                     // support connection. A bolted Channel support is therefore rejected.
-                    if ((!this.MatchesShape(SupportSection, SectionShapes.Channel) || SupportPlateBoltsBolted != ConnectionTypes.WeldedConnection) &&
+                    if ((!this.MatchesShape(SupportSection, SectionShapes.C) || SupportPlateBoltsBolted != ConnectionTypes.WeldedConnection) &&
                         (!this.MatchesShape(SupportSection, SectionShapes.UHotRolled)))
                     {
                         return 12;
@@ -621,7 +621,7 @@ namespace ISConnectionDesign.Connections
                 case 18: return false;
                 case 19:
                     // Rotation is offered only for an RHS beam.
-                    return (this.MatchesShape(BeamSection, SectionShapes.RHS));
+                    return (this.MatchesShape(BeamSection, SectionShapes.HSS_RECT));
                 case 27: return false;
                 case 28: return false;
                 // The distance from the top edge applies only when the connection is on the
@@ -1223,7 +1223,7 @@ namespace ISConnectionDesign.Connections
 
         public bool ISCleatAngleRHSBCW_Visible()
         {
-            return MatchesShape(this.SupportSection, SectionShapes.Channel) && BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection;
+            return MatchesShape(this.SupportSection, SectionShapes.C) && BeamPlateBoltsBolted == ConnectionTypes.BoltedConnection;
         }
 
         public bool ENSingleNotchedSup_Visible()

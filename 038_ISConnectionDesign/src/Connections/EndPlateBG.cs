@@ -275,9 +275,9 @@ namespace ISConnectionDesign.Connections
                         return 0;
                     else if (mDatabase.Sections[BeamSection] == null)
                         return 1;
-                    else if (!MatchesShape(BeamSection, SectionShapes.WSection, SectionShapes.PGirder))
+                    else if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.PGirder))
                         return 41;
-                    else if (!(System.Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.WSection)) && !(System.Math.Abs(SkewAngle) < 1))
+                    else if (!(System.Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) && !(System.Math.Abs(SkewAngle) < 1))
                         return 42;
                     break;
                 case 11:
@@ -309,7 +309,7 @@ namespace ISConnectionDesign.Connections
                 case 17:
                     // Codes 2 in cases 17 and 25 flag flange positions on a section that is not a
                     // W section, but IsActive always reports both of these inputs as inactive.
-                    if (!MatchesShape(BeamSection, SectionShapes.WSection))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 2;
                     break;
                 case 19:
@@ -333,7 +333,7 @@ namespace ISConnectionDesign.Connections
                         return 0;
                     else if (mDatabase.Sections[SupportSection] == null)
                         return 1;
-                    else if (!MatchesShape(SupportSection, SectionShapes.WSection))
+                    else if (!MatchesShape(SupportSection, SectionShapes.I))
                         return 8;
                     break;
                 case 24:
@@ -345,7 +345,7 @@ namespace ISConnectionDesign.Connections
                         return 14;
                     break;
                 case 25:
-                    if (!MatchesShape(SupportSection, SectionShapes.WSection))
+                    if (!MatchesShape(SupportSection, SectionShapes.I))
                         return 2;
                     break;
                 // A full-depth end plate cannot be used with a plate-girder beam.
@@ -500,7 +500,7 @@ namespace ISConnectionDesign.Connections
             {
                 case 8: return ConsiderSlipResistanceAtSupport;
                 case 9: return ConsiderSlipResistanceAtSupport;
-                case 13: return MatchesShape(BeamSection, SectionShapes.WSection);
+                case 13: return MatchesShape(BeamSection, SectionShapes.I);
                 // The gap to the girder top applies only when alignment is Center, even though the
                 // default alignment is Top.
                 case 16: return centered == GirderBeamAlignment.Center;

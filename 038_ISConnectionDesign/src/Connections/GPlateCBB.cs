@@ -142,7 +142,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.T:
                 case SectionShapes.SHS: // square hollow
                 case SectionShapes.L: //angle 
-                case SectionShapes.CHS: // circular Hollow
+                case SectionShapes.HSS_CALVALIN: // circular Hollow
                 case SectionShapes.FB: // FB
                 case SectionShapes.RD: // circular Rod
                     return false;
@@ -170,7 +170,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.T:
                 case SectionShapes.SHS: // square hollow
                 case SectionShapes.L: //angle 
-                case SectionShapes.CHS: // circular Hollow
+                case SectionShapes.HSS_CALVALIN: // circular Hollow
                 case SectionShapes.RD: // circular Rod
                     return true;
 
@@ -200,7 +200,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.SHS: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
-                case SectionShapes.CHS: // circular Hollow
+                case SectionShapes.HSS_CALVALIN: // circular Hollow
                 case SectionShapes.RD: // circular Rod
                     return true;
 
@@ -234,7 +234,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.SHS: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
-                case SectionShapes.CHS: // circular Hollow
+                case SectionShapes.HSS_CALVALIN: // circular Hollow
                     return true;
 
                 case SectionShapes.FB: // FB 
@@ -281,7 +281,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.SHS: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
-                case SectionShapes.CHS: // circular Hollow
+                case SectionShapes.HSS_CALVALIN: // circular Hollow
                 case SectionShapes.FB:
                     return false;
 
@@ -316,7 +316,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.C: // channel
                 case SectionShapes.T:
                 case SectionShapes.L: //angle 
-                case SectionShapes.CHS: // circular Hollow
+                case SectionShapes.HSS_CALVALIN: // circular Hollow
                 case SectionShapes.RD: // circular Rod
                     return false;
 
@@ -445,7 +445,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.T:
                 case SectionShapes.SHS: // square hollow
                 case SectionShapes.L: //angle 
-                case SectionShapes.CHS: // circular Hollow
+                case SectionShapes.HSS_CALVALIN: // circular Hollow
                     return true;
 
                 case SectionShapes.RD: // circular Rod
@@ -475,7 +475,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.SHS: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
-                case SectionShapes.CHS: // circular Hollow
+                case SectionShapes.HSS_CALVALIN: // circular Hollow
                 case SectionShapes.RD: // circular Rod
                     return true;
 

@@ -299,7 +299,7 @@ namespace ISConnectionDesign.Connections {
                 case 11:  //"Section";
                     if(String.IsNullOrWhiteSpace(this.BeamSection)) return 0;
                     if(this.mDatabase.Sections[this.BeamSection] == null) return 1;
-                    if(!this.MatchesShape(this.BeamSection, SectionShapes.IShape)) return 8;
+                    if(!this.MatchesShape(this.BeamSection, SectionShapes.I)) return 8;
                     break;
 
                 case 12:  //"Material";
@@ -318,13 +318,13 @@ namespace ISConnectionDesign.Connections {
                 case 15:  //"Position";
                     // Position reports code 2 for a non-I beam section. It has no effect on the
                     // user interface, because IsActive always returns false for ID 15.
-                    if(!this.MatchesShape(this.BeamSection, SectionShapes.IShape)) return 2;
+                    if(!this.MatchesShape(this.BeamSection, SectionShapes.I)) return 2;
                     break;
 
                 case 17:  //"Section";
                     if(String.IsNullOrWhiteSpace(this.LeftBeamSection)) return 0;
                     if(this.mDatabase.Sections[this.LeftBeamSection] == null) return 1;
-                    if(!this.MatchesShape(this.LeftBeamSection, SectionShapes.IShape)) return 8;
+                    if(!this.MatchesShape(this.LeftBeamSection, SectionShapes.I)) return 8;
                     break;
 
                 case 18:  //"Material";
@@ -347,7 +347,7 @@ namespace ISConnectionDesign.Connections {
                 case 23:  //"Section";
                     if(String.IsNullOrWhiteSpace(this.LeftMiniHaunchSection)) return 0;
                     if(this.mDatabase.Sections[this.LeftMiniHaunchSection] == null) return 1;
-                    if(!this.MatchesShape(this.LeftMiniHaunchSection, SectionShapes.IShape, SectionShapes.ChannelShape)) return 32;
+                    if(!this.MatchesShape(this.LeftMiniHaunchSection, SectionShapes.I, SectionShapes.C)) return 32;
                     break;
 
                 case 24:  // "Initial depth";
@@ -362,7 +362,7 @@ namespace ISConnectionDesign.Connections {
                 case 26:  //"Section";
                     if(String.IsNullOrWhiteSpace(this.LeftHaunchSection)) return 0;
                     if(this.mDatabase.Sections[this.LeftHaunchSection] == null) return 1;
-                    if(!this.MatchesShape(this.LeftHaunchSection, SectionShapes.IShape) && !this.MatchesShape(this.LeftHaunchSection, SectionShapes.ChannelShape)) return 32;
+                    if(!this.MatchesShape(this.LeftHaunchSection, SectionShapes.I) && !this.MatchesShape(this.LeftHaunchSection, SectionShapes.C)) return 32;
                     break;
 
                 case 27:  // "Initial depth";
@@ -376,7 +376,7 @@ namespace ISConnectionDesign.Connections {
                 case 30:  //"Section";
                     if(String.IsNullOrWhiteSpace(this.SupportSection)) return 0;
                     if(this.mDatabase.Sections[this.SupportSection] == null) return 1;
-                    if(!this.MatchesShape(this.SupportSection, SectionShapes.IShape)) return 7;
+                    if(!this.MatchesShape(this.SupportSection, SectionShapes.I)) return 7;
                     break;
 
                 case 31:  //"Material";
@@ -644,15 +644,15 @@ namespace ISConnectionDesign.Connections {
 
                 case 16://"Left beam";
                     // Left beam inputs require an opposite connection and an I-shaped support.
-                    return this.HasOppositeConnection && this.MatchesShape(this.SupportSection, SectionShapes.IShape);
+                    return this.HasOppositeConnection && this.MatchesShape(this.SupportSection, SectionShapes.I);
                 case 17://"Section";
-                    return this.HasOppositeConnection && this.MatchesShape(this.SupportSection, SectionShapes.IShape);
+                    return this.HasOppositeConnection && this.MatchesShape(this.SupportSection, SectionShapes.I);
                 case 18://"Material";
-                    return this.HasOppositeConnection && this.MatchesShape(this.SupportSection, SectionShapes.IShape);
+                    return this.HasOppositeConnection && this.MatchesShape(this.SupportSection, SectionShapes.I);
                 case 19://"Skew angle";
-                    return this.HasOppositeConnection && this.MatchesShape(this.SupportSection, SectionShapes.IShape) && this.LeftBeamType == MemberSectionType.WShape;
+                    return this.HasOppositeConnection && this.MatchesShape(this.SupportSection, SectionShapes.I) && this.LeftBeamType == MemberSectionType.WShape;
                 case 20://"Slope angle";
-                    return this.HasOppositeConnection && this.MatchesShape(this.SupportSection, SectionShapes.IShape);
+                    return this.HasOppositeConnection && this.MatchesShape(this.SupportSection, SectionShapes.I);
 
                 case 21://"Include left mini-haunch";
                     // The mini-haunch switch applies only to a W-shape opposite beam, and its
@@ -683,10 +683,10 @@ namespace ISConnectionDesign.Connections {
                 case 32:
                     // Support flange position matters only for an I-shaped support that
                     // IsBuiltUpSectionSymmetric reports as not symmetric.
-                    return this.MatchesShape(this.SupportSection, SectionShapes.IShape) && !this.IsBuiltUpSectionSymmetric(this.SupportSection);
+                    return this.MatchesShape(this.SupportSection, SectionShapes.I) && !this.IsBuiltUpSectionSymmetric(this.SupportSection);
 
                 case 33:
-                    return this.MatchesShape(this.SupportSection, SectionShapes.IShape);
+                    return this.MatchesShape(this.SupportSection, SectionShapes.I);
 
                 case 41:
                     // Vertical spacing applies only with two or more rows.
@@ -707,7 +707,7 @@ namespace ISConnectionDesign.Connections {
                     return this.SupportBoltsHoleType == HoleTypes.Oversized || this.SupportBoltsHoleType == HoleTypes.ShortSlottedHole;
 
                 case 56:
-                    return this.MatchesShape(this.SupportSection, SectionShapes.IShape);
+                    return this.MatchesShape(this.SupportSection, SectionShapes.I);
 
                 case 57://"Full depth";
                     return this.TransverseStiffenersLocation != TransverseStiffenerLocation.None;
@@ -744,24 +744,24 @@ namespace ISConnectionDesign.Connections {
                     return this.TransverseStiffenersLocation != TransverseStiffenerLocation.None && this.StiffenerWeldType == WeldTypeDraw.Groove;
                     
                 case 69://"Web panel zone stiffeners";
-                    return this.MatchesShape(this.SupportSection, SectionShapes.IShape);
+                    return this.MatchesShape(this.SupportSection, SectionShapes.I);
 
                 case 70://"Doubler location";
                     return this.WebPanelZoneStiffenersType != WebStiffenerType.None;
 
                 case 71://"Thickness" Doubler
-                    return this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.MatchesShape(this.SupportSection, SectionShapes.IShape);
+                    return this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.MatchesShape(this.SupportSection, SectionShapes.I);
                 case 72://"Flush";
-                    return this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.MatchesShape(this.SupportSection, SectionShapes.IShape);
+                    return this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.MatchesShape(this.SupportSection, SectionShapes.I);
                 case 73://"Extension length";
                     // Extension length applies only when doublers are not flush.
-                    return this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.MatchesShape(this.SupportSection, SectionShapes.IShape) && !this.DoublersFlush;
+                    return this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.MatchesShape(this.SupportSection, SectionShapes.I) && !this.DoublersFlush;
                 case 74://"Material Doubler";
-                    return this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.MatchesShape(this.SupportSection, SectionShapes.IShape);
+                    return this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.MatchesShape(this.SupportSection, SectionShapes.I);
                 case 75://"Weld Doubler";
-                    return this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.MatchesShape(this.SupportSection, SectionShapes.IShape);
+                    return this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.MatchesShape(this.SupportSection, SectionShapes.I);
                 case 76: //Size;
-                    return this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.MatchesShape(this.SupportSection, SectionShapes.IShape);
+                    return this.WebPanelZoneStiffenersType != WebStiffenerType.None && this.MatchesShape(this.SupportSection, SectionShapes.I);
 
                 default:
                     return base.IsActive(ID);
@@ -1453,11 +1453,11 @@ namespace ISConnectionDesign.Connections {
         }
         public Boolean TransStiffenerDescription_Visible()
         {
-            return this.MatchesShape(this.SupportSection, SectionShapes.IShape) && this.TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+            return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         }
         public Boolean TransStiffenerLength_Visible()
         {
-            return this.MatchesShape(this.SupportSection, SectionShapes.IShape) && this.TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+            return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         }
         public Boolean ENDoubler_Visible()
         {
@@ -1465,7 +1465,7 @@ namespace ISConnectionDesign.Connections {
         }
         public Boolean PanelZoneStiffenerDescription_Visible()
         {
-            return this.MatchesShape(this.SupportSection, SectionShapes.IShape) && this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+            return this.MatchesShape(this.SupportSection, SectionShapes.I) && this.WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         }
         #endregion
         #region Validacion del modelo

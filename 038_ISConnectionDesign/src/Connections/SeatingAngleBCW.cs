@@ -336,7 +336,7 @@ namespace ISConnectionDesign.Connections
 					if (mDatabase.Sections[SupportSection] == null)
 						return 1;
 
-					if (!MatchesShape(SupportSection, SectionShapes.BuiltUpISection, SectionShapes.ISection))
+					if (!MatchesShape(SupportSection, SectionShapes.BuiltUpISection, SectionShapes.I))
 						return 07;
 
 
@@ -419,7 +419,7 @@ namespace ISConnectionDesign.Connections
 
 					break;
 				case 29: 
-					if (!(MatchesShape(SupportSection, SectionShapes.ISection) && SupportConnectionType == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.BuiltUpISection))
+					if (!(MatchesShape(SupportSection, SectionShapes.I) && SupportConnectionType == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.BuiltUpISection))
 						return 12;
 
 					break;
@@ -562,7 +562,7 @@ namespace ISConnectionDesign.Connections
 				case 56: 
 					// Same support rule as case 29, but checked against the top angle's own
 					// support connection type.
-					if (!(MatchesShape(SupportSection, SectionShapes.ISection) && TopAngleSupportConnectionType == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.BuiltUpISection))
+					if (!(MatchesShape(SupportSection, SectionShapes.I) && TopAngleSupportConnectionType == ConnectionTypes.Welded) && !MatchesShape(SupportSection, SectionShapes.BuiltUpISection))
 						return 12;
 
 					break;

@@ -208,7 +208,7 @@ namespace ISConnectionDesign.Connections
                             { return ISErrors.ERROR_SER_00000000; }
                             if (mDatabase.Sections[LMemberSection] == null)
                             { return ISErrors.ERROR_SER_00000001; }
-                            if (!MatchesShape(LMemberSection, SectionShapes.RollI, SectionShapes.BuiltUpI))
+                            if (!MatchesShape(LMemberSection, SectionShapes.RollI, SectionShapes.I))
                             { return ISErrors.ERROR_SER_00000029; }
                         }
                         break;
@@ -236,7 +236,7 @@ namespace ISConnectionDesign.Connections
                             { return ISErrors.ERROR_SER_00000000; }
                             if (mDatabase.Sections[RMemberSection] == null)
                             { return ISErrors.ERROR_SER_00000001; }
-                            if (!MatchesShape(RMemberSection, SectionShapes.RollI, SectionShapes.BuiltUpI))
+                            if (!MatchesShape(RMemberSection, SectionShapes.RollI, SectionShapes.I))
                             { return ISErrors.ERROR_SER_00000029; }
                         }
                         break;
@@ -497,9 +497,9 @@ namespace ISConnectionDesign.Connections
                     // Flange positions (14 and 18) are never active, so they are never compared in
                     // EqualData and never read back from the joint.
                     case 14: return false;
-                    case 15: return (MatchesShape(LMemberSection, SectionShapes.BuiltUpI));
+                    case 15: return (MatchesShape(LMemberSection, SectionShapes.I));
                     case 18: return false;
-                    case 19: return (MatchesShape(RMemberSection, SectionShapes.BuiltUpI));
+                    case 19: return (MatchesShape(RMemberSection, SectionShapes.I));
                     // Distance to the top edge is used only when the position is user-defined.
                     case 25: return(PosC==ConnectionPosition.User);
                     // Horizontal spacing needs at least two columns.

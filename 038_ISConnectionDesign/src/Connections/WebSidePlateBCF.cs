@@ -336,7 +336,7 @@ namespace ISConnectionDesign.Connections
                 case 22:
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (mDatabase.Sections[SupportSection] == null) return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.RHS, SectionShapes.CHS)) return 9;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 9;
                     break;
                 
                 case 23:
@@ -1059,7 +1059,7 @@ namespace ISConnectionDesign.Connections
         /// <returns>Bolean.</returns>
         public bool ISWebSidePlateRHS_Visible()
         {
-            return MatchesShape(SupportSection,SectionShapes.RHS);
+            return MatchesShape(SupportSection,SectionShapes.HSS_RECT);
         }
         /// <summary>
         /// Returns if connection is available. i.e the variable "ISWebSidePlateCHS".
@@ -1067,7 +1067,7 @@ namespace ISConnectionDesign.Connections
         /// <returns>Bolean.</returns>
         public bool ISWebSidePlateCHS_Visible()
         {
-            return MatchesShape(SupportSection,SectionShapes.CHS);
+            return MatchesShape(SupportSection,SectionShapes.HSS_CALVALIN);
         }
         /// <summary>
         /// Returns if connection is available. i.e the variable "ENSingleNotchedSup".

@@ -228,15 +228,15 @@ namespace ISConnectionDesign.Connections
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (mDatabase.Sections[BeamSection] == null) return 1;
                     // Only WI and BOX beam shapes are accepted (code 41).
-                    if (!MatchesShape(BeamSection, SectionShapes.WI, SectionShapes.BOX)) return 41;
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.BOX)) return 41;
                     // Code 42 is raised only for a non-WI beam whose skew is 1 degree or more. A
                     // WI beam may take any skew, and any shape may take less than 1 degree. For
                     // example, a BOX beam at 5 degrees gets 42, and the same beam at 0.5 degrees
                     // passes.
-                    if (!(Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.WI)) &&
+                    if (!(Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) &&
                         !(Math.Abs(SkewAngle) < 1)) return 42;
                     // Same rule as the skew check above, applied to the slope angle.
-                    if (!(Math.Abs(slopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.WI)) &&
+                    if (!(Math.Abs(slopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) &&
                         !(Math.Abs(slopeAngle) < 1)) return 42;
                     break;
                 case 12:
@@ -265,7 +265,7 @@ namespace ISConnectionDesign.Connections
                     if (DistTopGirder.ToDouble() < 0.0) return 5;
                     break;
                 case 21:
-                    if (!MatchesShape(BeamSection, SectionShapes.WI)) return 2;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return 2;
                     break;
                 case 23:
                     if (dc1.ToDouble() < 0.0) return 5;
@@ -284,7 +284,7 @@ namespace ISConnectionDesign.Connections
                     if (mDatabase.Sections[SupportSection] == null) return 1;
                     // The support must be a WI section (code 8), although IsActive also tests for
                     // BI and TOP_WI support shapes.
-                    if (!MatchesShape(SupportSection, SectionShapes.WI)) return 8;
+                    if (!MatchesShape(SupportSection, SectionShapes.I)) return 8;
                     break;
                 case 28:
                     if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;
@@ -444,13 +444,13 @@ namespace ISConnectionDesign.Connections
                 case 10:
                     return OppositeConnection && !MatchesShape(SupportSection, SectionShapes.BI);
                 case 14:
-                    return MatchesShape(BeamSection, SectionShapes.WI);
+                    return MatchesShape(BeamSection, SectionShapes.I);
                 case 15:
                     // Slope is shown only for WI beams, and then only when the beam end is inside
                     // the support or the support is BI or TOP_WI.
-                    return MatchesShape(BeamSection, SectionShapes.WI) && (IsBeamEndInsideSupport || MatchesShape(SupportSection, SectionShapes.BI, SectionShapes.TOP_WI)) ;
+                    return MatchesShape(BeamSection, SectionShapes.I) && (IsBeamEndInsideSupport || MatchesShape(SupportSection, SectionShapes.BI, SectionShapes.TOP_WI)) ;
                 case 17:
-                    return  MatchesShape(SupportSection, SectionShapes.WI);
+                    return  MatchesShape(SupportSection, SectionShapes.I);
                 case 18:
                     // StiffenPlate applies only when the beam end is outside the support.
                     return !IsBeamEndInsideSupport;
@@ -909,7 +909,7 @@ namespace ISConnectionDesign.Connections
 
         public bool ISWebSidePlateBG_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.WI);
+            return MatchesShape(SupportSection, SectionShapes.I);
         }
 
         /// <summary>

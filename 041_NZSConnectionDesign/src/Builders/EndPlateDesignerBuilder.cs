@@ -106,11 +106,11 @@ namespace NZSConnectionDesign.Builders
         private BeamDesignInfo GetBeamDesignInfo()
         {
             var beamInfo = new BeamDesignInfo();
-            if (m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.WSection)
+            if (m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I)
             {
                 var sec = new SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition);
                 var dimensionsInfo = new SectionDimensionsInfo(sec.d, sec.bfTop, sec.bfBot, sec.tfTop, sec.tfBot, sec.kTop, sec.kBot, sec.k1, sec.tw, sec.T);
-                var propertiesInfo = new SectionPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.WSection, sec.Area, sec.Ixx, sec.SxxTop, sec.SxxBot, sec.SyyTop, sec.SyyBot, sec.Zxx, sec.Zyy);
+                var propertiesInfo = new SectionPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.I, sec.Area, sec.Ixx, sec.SxxTop, sec.SxxBot, sec.SyyTop, sec.SyyBot, sec.Zxx, sec.Zyy);
                 // The three zeros are passed as literal values, not read from the joint.
                 beamInfo = new BeamDesignInfo(m_joint.BeamMaterial, dimensionsInfo, propertiesInfo, m_joint.SkewAngle, m_joint.SlopeAngle, 0, 0, 0, m_joint.DistTopGirder, m_joint.CenteredMembers);
             }
@@ -149,14 +149,14 @@ namespace NZSConnectionDesign.Builders
         private CopedBeamDesignInfo CreateCopedBeamInfo()
         {
             var cbd = default(CopedBeamDesignInfo);
-            if (m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.WSection)
+            if (m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I)
             {
                 var sec = new SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition);
                 cbd = new CopedBeamDesignInfo(
                     m_joint.BeamMaterial,
                     GetCopeDesignInfo(),
                     new SectionDimensionsInfo(sec.d, sec.bfTop, sec.bfBot, sec.tfTop, sec.tfBot, sec.kTop, sec.kBot, sec.k1, sec.tw, sec.T),
-                    new SectionPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.WSection, sec.Area, sec.Ixx, sec.SxxTop, sec.SxxBot, sec.SyyTop, sec.SyyBot, sec.Zxx, sec.Zyy),
+                    new SectionPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.I, sec.Area, sec.Ixx, sec.SxxTop, sec.SxxBot, sec.SyyTop, sec.SyyBot, sec.Zxx, sec.Zyy),
                     m_joint.SlopeAngle
                     );
             }

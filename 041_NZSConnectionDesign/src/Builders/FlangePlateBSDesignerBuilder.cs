@@ -107,11 +107,11 @@ namespace NZSConnectionDesign.Builders
             var beamInfo = new BeamInfo();
 
             // Only W and hollow sections are mapped; any other shape gives a default BeamInfo.
-            if (m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.WSection)
+            if (m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.I)
             {
                 var sec = new SteelFrameConnectionElements.Design.SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition);
                 var dimensionsInfo = new NZS3404_1997.Design.SectionDimensionsInfo(sec.d, sec.bfTop, sec.bfBot, sec.tfTop, sec.tfBot, sec.kTop, sec.kBot, sec.k1, sec.tw, sec.T);
-                var propertiesInfo = new NZS3404_1997.Design.SectionPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.WSection, sec.Area, sec.Ixx, sec.SxxTop, sec.SxxBot, sec.SyyTop, sec.SyyBot, sec.Zxx, sec.Zyy);
+                var propertiesInfo = new NZS3404_1997.Design.SectionPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.I, sec.Area, sec.Ixx, sec.SxxTop, sec.SxxBot, sec.SyyTop, sec.SyyBot, sec.Zxx, sec.Zyy);
                 beamInfo = new BeamInfo(m_joint.BeamMaterial, dimensionsInfo, propertiesInfo, isCoped, m_joint.Setback);
             }
             else if (m_joint.BeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HollowSection)

@@ -192,14 +192,14 @@ namespace NZSConnectionDesign.Builders
 			switch (m_joint.UpperLeftBranchSection.Shape)
 			{
 				case SectionShapes.SHS:
-				case SectionShapes.Channel:
-				case SectionShapes.ANGLE:
+				case SectionShapes.C:
+				case SectionShapes.L:
 				case SectionShapes.AngleBackToBack:
 				case SectionShapes.ChannelBackToBack:
 				case SectionShapes.I_Beam:
 					return UpperLeftBranchVerticalData().InPlaneDepth;
-				case SectionShapes.RHS:
-				case SectionShapes.CHS:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 					// A hollow RHS or CHS bolted through an end connection uses the connection
 					// width, not the section depth. A bolted round rod below does the same with
 					// its tie-rod width.
@@ -305,12 +305,12 @@ namespace NZSConnectionDesign.Builders
 		{
 			// Only a channel turned flange or web outwards keeps the full section area here. Every
 			// non-channel shape also falls through to the full area.
-			if (m_joint.UpperLeftBranchSection.Shape == SectionShapes.Channel &&
+			if (m_joint.UpperLeftBranchSection.Shape == SectionShapes.C &&
 				 (m_joint.UpperLeftBranchRotation == BraceRotationAngle.FlangeOutwards ||
 				  m_joint.UpperLeftBranchRotation == BraceRotationAngle.WebOutwards))
 				return m_joint.UpperLeftBranchSection.Area;
 
-			if (m_joint.UpperLeftBranchSection.Shape == SectionShapes.Channel)
+			if (m_joint.UpperLeftBranchSection.Shape == SectionShapes.C)
 				return (2 * m_joint.UpperLeftBranchSection.b - m_joint.UpperLeftBranchSection.T) * m_joint.UpperLeftBranchSection.T;
 
 			return m_joint.UpperLeftBranchSection.Area;
@@ -320,16 +320,16 @@ namespace NZSConnectionDesign.Builders
 		{
 			switch (m_joint.UpperLeftBranchSection.Shape)
 			{
-				case SectionShapes.Channel:
+				case SectionShapes.C:
 				case SectionShapes.ChannelBackToBack:
 					return UpperLeftBranchVerticalData().InPlaneDepth - UpperLeftBranchVerticalData().OutstandingLegThickness;
-				case SectionShapes.RHS:
-				case SectionShapes.CHS:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 					// This is null for a hollow or rod branch that is not bolted through its end
 					// connection, so callers must accept null as a valid result.
 					return m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : (double?)null;
 				case SectionShapes.SHS:
-				case SectionShapes.ANGLE:
+				case SectionShapes.L:
 				case SectionShapes.AngleBackToBack:
 					// Square, angle and back-to-back angle shapes lose one and a half leg
 					// thicknesses from the in-plane depth, where channels lose one. For example, a
@@ -439,11 +439,11 @@ namespace NZSConnectionDesign.Builders
 			switch (m_joint.UpperLeftBranchSection.Shape)
 			{
 				case SectionShapes.SHS:
-				case SectionShapes.RHS:
-				case SectionShapes.CHS:
-				case SectionShapes.Channel:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.C:
 				case SectionShapes.I_Beam:
-				case SectionShapes.ANGLE:
+				case SectionShapes.L:
 					return UpperLeftBranchVerticalData().ConnectedThickness;
 				case SectionShapes.AngleBackToBack:
 				case SectionShapes.ChannelBackToBack:
@@ -620,14 +620,14 @@ namespace NZSConnectionDesign.Builders
 			switch (m_joint.LowerLeftBranchSection.Shape)
 			{
 				case SectionShapes.SHS:
-				case SectionShapes.Channel:
-				case SectionShapes.ANGLE:
+				case SectionShapes.C:
+				case SectionShapes.L:
 				case SectionShapes.AngleBackToBack:
 				case SectionShapes.ChannelBackToBack:
 				case SectionShapes.I_Beam:
 					return LowerLeftBranchVerticalData().InPlaneDepth;
-				case SectionShapes.RHS:
-				case SectionShapes.CHS:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 					return m_joint.LowerLeftBranchIsHollowBolted ? m_joint.LowerLeftBranchHollowAttachedConnectionWidth : LowerLeftBranchVerticalData().InPlaneDepth;
 				case SectionShapes.Round_Rod:
 					return m_joint.LowerLeftBranchIsTieRodBolted ? m_joint.LowerLeftBranchTieRodAttachedConnectionWidth : LowerLeftBranchVerticalData().InPlaneDepth;

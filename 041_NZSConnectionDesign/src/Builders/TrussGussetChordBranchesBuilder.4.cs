@@ -53,14 +53,14 @@ namespace NZSConnectionDesign.Builders
                     return null;
                 case SectionShapes.IUniversalSection:
                 case SectionShapes.IUniversalColumn:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
 
                     // I-sections and channels take 1.5 times the outstanding thickness off the
                     // in-plane depth, while angle pairs take it off once. Example: depth 200 and
                     // thickness 10 give 185 here and 190 for angles.
                     return LowerLeftBranchVerticalData().InPlaneDepth -
                            1.5 * LowerLeftBranchVerticalData().OutstandingLegThickness;
-                case SectionShapes.SingleAngle:
+                case SectionShapes.L:
                     return LowerLeftBranchVerticalData().InPlaneDepth;
 
                
@@ -191,14 +191,14 @@ namespace NZSConnectionDesign.Builders
             {
                 case SectionShapes.IUniversalSection:
                 case SectionShapes.IUniversalColumn:
-                case SectionShapes.SingleAngle:
+                case SectionShapes.L:
                 case SectionShapes.HollowUniversalSection:
                 case SectionShapes.HollowSquareSection:
                 case SectionShapes.AngleUnequalLongLegsBackToBack:
                     return LowerLeftBranchVerticalData().ConnectedThickness;
 
                 case SectionShapes.AngleUnequalShortLegsBackToBack:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                     // Short-leg angle pairs and channels count half the connected thickness (16
                     // gives 8), while long-leg pairs get the full value.
                     return 0.5 * LowerLeftBranchVerticalData().ConnectedThickness;
@@ -418,8 +418,8 @@ namespace NZSConnectionDesign.Builders
                 case SectionShapes.AngleUnequalShortLegsBackToBack:
                 case SectionShapes.IUniversalSection:
                 case SectionShapes.IUniversalColumn:
-                case SectionShapes.SingleAngle:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.L:
+                case SectionShapes.C:
                     return LowerBranchVerticalData().InPlaneDepth;
                 case SectionShapes.HollowUniversalSection:
                 case SectionShapes.HollowSquareSection:
@@ -613,12 +613,12 @@ namespace NZSConnectionDesign.Builders
                     return null;
                 case SectionShapes.IUniversalSection:
                 case SectionShapes.IUniversalColumn:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                     // Same 1.5 times outstanding-thickness deduction as the lower-left branch for
                     // I-sections and channels.
                     return LowerBranchVerticalData().InPlaneDepth -
                            1.5 * LowerBranchVerticalData().OutstandingLegThickness;
-                case SectionShapes.SingleAngle:
+                case SectionShapes.L:
                     return LowerBranchVerticalData().InPlaneDepth;
 
 
@@ -735,14 +735,14 @@ namespace NZSConnectionDesign.Builders
             {
                 case SectionShapes.IUniversalSection:
                 case SectionShapes.IUniversalColumn:
-                case SectionShapes.SingleAngle:
+                case SectionShapes.L:
                 case SectionShapes.HollowUniversalSection:
                 case SectionShapes.HollowSquareSection:
                 case SectionShapes.AngleUnequalLongLegsBackToBack:
                     return LowerBranchVerticalData().ConnectedThickness;
 
                 case SectionShapes.AngleUnequalShortLegsBackToBack:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                     // Half the connected thickness for short-leg pairs and channels.
                     return 0.5 * LowerBranchVerticalData().ConnectedThickness;
 

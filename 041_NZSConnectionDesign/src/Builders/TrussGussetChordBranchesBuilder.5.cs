@@ -39,14 +39,14 @@ namespace NZSConnectionDesign.Builders
         {
             switch (m_joint.LowerRightBranchSection.Shape)
             {
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.PFC:
                 case SectionShapes.BeamI:
                 case SectionShapes.BeamWPSpecialI:
                 case SectionShapes.TimberTrapezoidal:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                     return LowerRightBranchVerticalData().InPlaneDepth;
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.TimberCircular:
                     // Hollow-bolted circular sections take the connector width as the plate depth,
                     // and unbolted ones take the section depth. Any shape not listed throws an
@@ -160,14 +160,14 @@ namespace NZSConnectionDesign.Builders
             switch (m_joint.LowerRightBranchSection.Shape)
             {
                 case SectionShapes.PFC:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                     // The bolting length is the depth less one outstanding leg thickness.
                     return LowerRightBranchVerticalData().InPlaneDepth - LowerRightBranchVerticalData().OutstandingLegThickness;
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.TimberCircular:
                     if (m_joint.LowerRightBranchIsHollowBolted) return m_joint.LowerRightBranchHollowAttachedConnectionWidth; //Added end connector bolted length
                     return null;
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.BeamI:
                 case SectionShapes.BeamWPSpecialI:
                     return LowerRightBranchVerticalData().InPlaneDepth - 1.5 * LowerRightBranchVerticalData().OutstandingLegThickness;
@@ -270,14 +270,14 @@ namespace NZSConnectionDesign.Builders
             switch (s)
             {
                 case SectionShapes.PFC:
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.TimberCircular:
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.BeamI:
                 case SectionShapes.TimberTrapezoidal:
                     return LowerRightBranchVerticalData().ConnectedThickness;
                 case SectionShapes.BeamWPSpecialI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                     return 0.5 * LowerRightBranchVerticalData().ConnectedThickness;
                 default:
                     throw new ArgumentException("Brace section shape not allowed");

@@ -69,7 +69,7 @@ namespace NZSConnectionDesign.Builders
                 new BraceSplicePlateDesignInfo(m_joint.LowerBranchMaterial, m_joint.LowerBranchSplicePlatesHT,
                 m_joint.LowerBranchSplicePlatesVertSlot, m_joint.LowerBranchSection.Shape, m_joint.LowerBranchSection.Depth,
                 m_joint.LowerBranchSection.tw, m_joint.LowerBranchSection.tf, GetLowerBranchBottomFlangeThickness(),
-                m_joint.LowerBranchSection.Shape == ConnectionDesignFramework.Database.SectionShapes.Channel ? m_joint.LowerBranchSection.kTop : m_joint.LowerBranchSection.k, GetLowerBranchBottomK(), m_joint.LowerBranchSection.Area,
+                m_joint.LowerBranchSection.Shape == ConnectionDesignFramework.Database.SectionShapes.C ? m_joint.LowerBranchSection.kTop : m_joint.LowerBranchSection.k, GetLowerBranchBottomK(), m_joint.LowerBranchSection.Area,
                 m_joint.LowerBranchSplicePlatesLeH, m_joint.LowerBranchSetBack, IsWeldedMember(m_joint.LowerBranchSection)),
                 new SplicePlateOptimizableDesignInfo(m_joint.LowerBranchSplicePlatesNrow, m_joint.LowerBranchSplicePlatesNcol, m_joint.LowerBranchSplicePlatesT),
                 m_joint.CheckLowerBranchSplicePlateBoltsInsideGusset);
@@ -235,7 +235,7 @@ namespace NZSConnectionDesign.Builders
                 new BraceSplicePlateDesignInfo(m_joint.LowerRightBranchMaterial, m_joint.LowerRightBranchSplicePlatesHT,
                 m_joint.LowerRightBranchSplicePlatesVertSlot, m_joint.LowerRightBranchSection.Shape, m_joint.LowerRightBranchSection.Depth,
                 m_joint.LowerRightBranchSection.tw, m_joint.LowerRightBranchSection.tf, GetLowerRightBranchBottomFlangeThickness(),
-                m_joint.LowerRightBranchSection.Shape == ConnectionDesignFramework.Database.SectionShapes.Channel ? m_joint.LowerRightBranchSection.kTop : m_joint.LowerRightBranchSection.k, GetLowerRightBranchBottomK(), m_joint.LowerRightBranchSection.Area,
+                m_joint.LowerRightBranchSection.Shape == ConnectionDesignFramework.Database.SectionShapes.C ? m_joint.LowerRightBranchSection.kTop : m_joint.LowerRightBranchSection.k, GetLowerRightBranchBottomK(), m_joint.LowerRightBranchSection.Area,
                 m_joint.LowerRightBranchSplicePlatesLeH, m_joint.LowerRightBranchSetBack, IsWeldedMember(m_joint.LowerRightBranchSection)),
                 new SplicePlateOptimizableDesignInfo(m_joint.LowerRightBranchSplicePlatesNrow, m_joint.LowerRightBranchSplicePlatesNcol, m_joint.LowerRightBranchSplicePlatesT),
                 m_joint.CheckLowerRightBranchSplicePlateBoltsInsideGusset);
@@ -258,15 +258,15 @@ namespace NZSConnectionDesign.Builders
                     m_joint.UpperConnectorBeamDirectlyWeldedBeamWeld.Fexx, m_joint.UpperGussetPlateComponentType),
                 new NZS3404_1997.Design.DirectlyWeldedPlate.MemberDesignInfo(m_joint.ChordMaterial,
                     m_joint.ChordSection.Shape, Chord().ThicknessConnectedToGusset,
-                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.Channel ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
-                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.Channel ? m_joint.ChordSection.d : Chord().InPlaneDepth,
-                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.Channel ?
+                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.C ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
+                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.C ? m_joint.ChordSection.d : Chord().InPlaneDepth,
+                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.C ?
                     m_joint.ChordSection.k : 0, m_joint.ChordSection.Area,
                     m_joint.ChordSectionRotated ? m_joint.ChordSection.Syy : m_joint.ChordSection.Sxx,
                     IsWeldedMember(m_joint.ChordSection), false),
                     m_joint.UpperConnectorBeamDirectlyWeldedBeamWeldSize,
                     GetUpperGussetConfiguration(), m_joint.UpperRightBranchSimpleSlopeAngle,
-                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.Channel && m_joint.ChordSectionRotated);
+                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.C && m_joint.ChordSectionRotated);
 
             // The report callback is attached after the designer is created; attaching it before
             // the create call would leave it on nothing.
@@ -285,15 +285,15 @@ namespace NZSConnectionDesign.Builders
                     m_joint.LowerConnectorBeamDirectlyWeldedBeamWeld.Fexx, m_joint.LowerGussetPlateComponentType),
                 new NZS3404_1997.Design.DirectlyWeldedPlate.MemberDesignInfo(m_joint.ChordMaterial,
                     m_joint.ChordSection.Shape, Chord().ThicknessConnectedToGusset,
-                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.Channel ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
-                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.Channel ? m_joint.ChordSection.d : Chord().InPlaneDepth,
-                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.Channel ?
+                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.C ? m_joint.ChordSection.bf : Chord().OutOfPlaneWidth,
+                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.C ? m_joint.ChordSection.d : Chord().InPlaneDepth,
+                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.C ?
                     m_joint.ChordSection.k : 0, m_joint.ChordSection.Area,
                     m_joint.ChordSectionRotated ? m_joint.ChordSection.Syy : m_joint.ChordSection.Sxx,
                     IsWeldedMember(m_joint.ChordSection), false),
                     m_joint.LowerConnectorBeamDirectlyWeldedBeamWeldSize,
                     GetLowerGussetConfiguration(), m_joint.LowerRightBranchSimpleSlopeAngle,
-                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.Channel && m_joint.ChordSectionRotated);
+                    m_joint.ChordSection.Shape == ConnectionDesignFramework.Database.SectionShapes.C && m_joint.ChordSectionRotated);
 
             // The callback must be set after the create call, as for the upper gusset.
             designer.OnReportLowerGussetChordInterfaceLoadEquations = POnReportLowerGussetChordInterfaceLoadEquations;

@@ -642,7 +642,7 @@ namespace NZSConnectionDesign.Builders
                     // other shapes. What remains is the share prorated to the splice plate.
                     // Example: an area of 6000, tf 10 and bf 150 on a non-channel leave 3000, so a
                     // load of 200 gives 100.
-                    double shapeFactor = m_joint.UpperRightBranchSection.Shape == SectionShapes.Channel ? 1.0 : 2.0; // if it's channels, only one plate
+                    double shapeFactor = m_joint.UpperRightBranchSection.Shape == SectionShapes.C ? 1.0 : 2.0; // if it's channels, only one plate
                     double branchArea2 = branchArea - shapeFactor * plateArea;
                     double branchLoad = m_joint.HasUpperRightBranch ? m_loads.Branch1Axial : 0;
 
@@ -668,7 +668,7 @@ namespace NZSConnectionDesign.Builders
                 if (m_joint.UpperBranchWithAngles)
                 {
                     double plateArea = m_joint.UpperBranchSection.tf * m_joint.UpperBranchSection.bf;
-                    double shapeFactor = m_joint.UpperBranchSection.Shape == SectionShapes.Channel ? 1.0 : 2.0; // if it's channels, only one plate
+                    double shapeFactor = m_joint.UpperBranchSection.Shape == SectionShapes.C ? 1.0 : 2.0; // if it's channels, only one plate
                     double branchArea2 = branchArea - shapeFactor * plateArea;
                     double branchLoad = m_joint.HasUpperBranch ? m_loads.Branch2Axial : 0;
 
@@ -693,7 +693,7 @@ namespace NZSConnectionDesign.Builders
                 if (m_joint.UpperLeftBranchWithAngles)
                 {
                     double plateArea = m_joint.UpperLeftBranchSection.tf * m_joint.UpperLeftBranchSection.bf;
-                    double shapeFactor = m_joint.UpperLeftBranchSection.Shape == SectionShapes.Channel ? 1.0 : 2.0; // if it's channels, only one plate
+                    double shapeFactor = m_joint.UpperLeftBranchSection.Shape == SectionShapes.C ? 1.0 : 2.0; // if it's channels, only one plate
                     double branchArea2 = branchArea - shapeFactor * plateArea;
                     double branchLoad = m_joint.HasUpperLeftBranch ? m_loads.Branch3Axial : 0;
 
@@ -718,7 +718,7 @@ namespace NZSConnectionDesign.Builders
                 if (m_joint.LowerLeftBranchWithAngles)
                 {
                     double plateArea = m_joint.LowerLeftBranchSection.tf * m_joint.LowerLeftBranchSection.bf;
-                    double shapeFactor = m_joint.LowerLeftBranchSection.Shape == SectionShapes.Channel ? 1.0 : 2.0; // if it's channels, only one plate
+                    double shapeFactor = m_joint.LowerLeftBranchSection.Shape == SectionShapes.C ? 1.0 : 2.0; // if it's channels, only one plate
                     double branchArea2 = branchArea - shapeFactor * plateArea;
                     double branchLoad = m_joint.HasLowerLeftBranch ? m_loads.Branch4Axial : 0;
 
@@ -743,7 +743,7 @@ namespace NZSConnectionDesign.Builders
                 if (m_joint.LowerBranchWithAngles)
                 {
                     double plateArea = m_joint.LowerBranchSection.tf * m_joint.LowerBranchSection.bf;
-                    double shapeFactor = m_joint.LowerBranchSection.Shape == SectionShapes.Channel ? 1.0 : 2.0; // if it's channels, only one plate
+                    double shapeFactor = m_joint.LowerBranchSection.Shape == SectionShapes.C ? 1.0 : 2.0; // if it's channels, only one plate
                     double branchArea2 = branchArea - shapeFactor * plateArea;
                     double branchLoad = m_joint.HasLowerBranch ? m_loads.Branch5Axial : 0;
 
@@ -768,7 +768,7 @@ namespace NZSConnectionDesign.Builders
                 if (m_joint.LowerRightBranchWithAngles)
                 {
                     double plateArea = m_joint.LowerRightBranchSection.tf * m_joint.LowerRightBranchSection.bf;
-                    double shapeFactor = m_joint.LowerRightBranchSection.Shape == SectionShapes.Channel ? 1.0 : 2.0; // if it's channels, only one plate
+                    double shapeFactor = m_joint.LowerRightBranchSection.Shape == SectionShapes.C ? 1.0 : 2.0; // if it's channels, only one plate
                     double branchArea2 = branchArea - shapeFactor * plateArea;
                     double branchLoad = m_joint.HasLowerRightBranch ? m_loads.Branch6Axial : 0;
 
@@ -963,7 +963,7 @@ namespace NZSConnectionDesign.Builders
         /// <returns>True if angle members, false otherwise.</returns>
         private bool IsAngleSection(SectionShapes shape)
         {
-            return shape == SectionShapes.Angle || shape == SectionShapes.DoubleAngle;
+            return shape == SectionShapes.L || shape == SectionShapes.T2L;
         }
 
         /// <summary>
@@ -988,8 +988,8 @@ namespace NZSConnectionDesign.Builders
         {
             switch (shape)
             {
-                case SectionShapes.Angle:
-                case SectionShapes.DoubleAngle:
+                case SectionShapes.L:
+                case SectionShapes.T2L:
 
                     var numRows = (width - outstandingLegThickness - lev - boltDiameter) / spacing;
                     // The tolerance is taken off before truncating so a ratio that should be a
@@ -1001,7 +1001,7 @@ namespace NZSConnectionDesign.Builders
                     return Math.Max(1, (numRows - DesignTolerances.Length).Trunc() + 1);
 
                 case SectionShapes.SlottedHollowRect:
-                case SectionShapes.DoubleChannel:
+                case SectionShapes.I2C:
 
                     // Both sides take a leg thickness and a bolt diameter off the width. Example:
                     // width 200, thickness 10, bolt 20, spacing 40 gives (200 - 20 - 40) / 40 =
@@ -1009,7 +1009,7 @@ namespace NZSConnectionDesign.Builders
                     var numRows3 = (width - 2 * outstandingLegThickness - 2 * boltDiameter) / spacing;
                     return Math.Max(1, (numRows3 - DesignTolerances.Length).Trunc() + 1);
 
-                case SectionShapes.Channel:
+                case SectionShapes.C:
 
                     // Only one leg thickness is taken off here, but two bolt diameters still are.
                     var numRows2 = (width - outstandingLegThickness - 2 * boltDiameter) / spacing;

@@ -151,7 +151,7 @@ namespace NZSConnectionDesign.Builders
                     m_joint.LeftBeamHoleType,
                     m_joint.LeftBeamVertSlot, m_joint.Setback);
             }
-            else if (m_joint.LeftBeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.RHS)
+            else if (m_joint.LeftBeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
             {
                 // An RHS is given as a symmetric section: the same flange width, thickness and k
                 // are used for top and bottom, tw fills both the k1 and tw slots, and the clear
@@ -170,7 +170,7 @@ namespace NZSConnectionDesign.Builders
                 // Top and bottom elastic moduli are the same Sxx and Syy values, matching the
                 // symmetric section above.
                 var sectionPropertiesInfo = new NZS3404_1997.Design.SectionPropertiesInfo(
-                    ConnectionDesignFramework.Database.SectionShapes.RHS,
+                    ConnectionDesignFramework.Database.SectionShapes.HSS_RECT,
                     m_joint.LeftBeamSection.Area,
                     m_joint.LeftBeamSection.Ixx,
                     m_joint.LeftBeamSection.Sxx,
@@ -275,7 +275,7 @@ namespace NZSConnectionDesign.Builders
                     m_joint.RightBeamHoleType,
                     m_joint.RightBeamVertSlot, m_joint.Setback);
             }
-            else if (m_joint.RightBeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.RHS)
+            else if (m_joint.RightBeamSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
             {
                 var sectionInfo = new NZS3404_1997.Design.SectionDimensionsInfo(
                     m_joint.RightBeamSection.d,
@@ -289,7 +289,7 @@ namespace NZSConnectionDesign.Builders
                     m_joint.RightBeamSection.tw,
                     m_joint.RightBeamSection.d - 2.0 * m_joint.RightBeamSection.k);
                 var sectionPropertiesInfo = new NZS3404_1997.Design.SectionPropertiesInfo(
-                    ConnectionDesignFramework.Database.SectionShapes.RHS,
+                    ConnectionDesignFramework.Database.SectionShapes.HSS_RECT,
                     m_joint.RightBeamSection.Area,
                     m_joint.RightBeamSection.Ixx,
                     m_joint.RightBeamSection.Sxx,

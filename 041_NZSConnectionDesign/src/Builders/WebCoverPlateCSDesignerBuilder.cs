@@ -113,13 +113,13 @@ namespace NZSConnectionDesign.Builders
     {
       // A section that is neither a W nor an RHS shape keeps this default-constructed info.
       MemberDesignInfo info = new MemberDesignInfo();
-      if (m_joint.TopColumnSection.Shape == SectionShapes.WSection)
+      if (m_joint.TopColumnSection.Shape == SectionShapes.I)
       {
         SectionIInfo sectionInfo = new SectionIInfo(m_joint.TopColumnSection, m_joint.TopColumnFlangePosition);
         SectionDimensionsInfo dimensionsInfo = new SectionDimensionsInfo(
           sectionInfo.d, sectionInfo.bfTop, sectionInfo.bfBot, sectionInfo.tfTop, sectionInfo.tfBot,
           sectionInfo.kTop, sectionInfo.kBot, sectionInfo.k1, sectionInfo.tw, sectionInfo.T);
-        SectionPropertiesInfo propertiesInfo = new SectionPropertiesInfo(SectionShapes.WSection,
+        SectionPropertiesInfo propertiesInfo = new SectionPropertiesInfo(SectionShapes.I,
           sectionInfo.Area, sectionInfo.Ixx, sectionInfo.SxxTop, sectionInfo.SxxBot, sectionInfo.SyyTop, sectionInfo.SyyBot, sectionInfo.Zxx, sectionInfo.Zyy);
         info = new MemberDesignInfo(m_joint.TopColumnMaterial, dimensionsInfo, propertiesInfo,
           m_joint.TopColumnHoleType, m_joint.TopColumnVertSlot, m_joint.Setback);
@@ -171,13 +171,13 @@ namespace NZSConnectionDesign.Builders
     {
       // A section that is neither a W nor an RHS shape keeps this default-constructed info.
       MemberDesignInfo info = new MemberDesignInfo();
-      if (m_joint.BottomColumnSection.Shape == SectionShapes.WSection)
+      if (m_joint.BottomColumnSection.Shape == SectionShapes.I)
       {
         SectionIInfo sectionInfo = new SectionIInfo(m_joint.BottomColumnSection, m_joint.BottomColumnFlangePosition);
         SectionDimensionsInfo dimensionsInfo = new SectionDimensionsInfo(
           sectionInfo.d, sectionInfo.bfTop, sectionInfo.bfBot, sectionInfo.tfTop, sectionInfo.tfBot,
           sectionInfo.kTop, sectionInfo.kBot, sectionInfo.k1, sectionInfo.tw, sectionInfo.T);
-        SectionPropertiesInfo propertiesInfo = new SectionPropertiesInfo(SectionShapes.WSection,
+        SectionPropertiesInfo propertiesInfo = new SectionPropertiesInfo(SectionShapes.I,
           sectionInfo.Area, sectionInfo.Ixx, sectionInfo.SxxTop, sectionInfo.SxxBot, sectionInfo.SyyTop, sectionInfo.SyyBot, sectionInfo.Zxx, sectionInfo.Zyy);
         info = new MemberDesignInfo(m_joint.BottomColumnMaterial, dimensionsInfo, propertiesInfo,
           m_joint.BottomColumnHoleType, m_joint.BottomColumnVertSlot, m_joint.Setback);

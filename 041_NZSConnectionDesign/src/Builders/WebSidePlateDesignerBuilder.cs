@@ -63,13 +63,13 @@ namespace NZSConnectionDesign.Builders
     {
       // A beam that is neither a W nor an RHS shape keeps this default-constructed info.
       BeamDesignInfo info = new BeamDesignInfo();
-      if (m_joint.BeamSection.Shape == SectionShapes.WSection)
+      if (m_joint.BeamSection.Shape == SectionShapes.I)
       {
         SectionIInfo sectionInfo = new SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition);
         SectionDimensionsInfo dimensionsInfo = new SectionDimensionsInfo(
           sectionInfo.d, sectionInfo.bfTop, sectionInfo.bfBot, sectionInfo.tfTop, sectionInfo.tfBot,
           sectionInfo.kTop, sectionInfo.kBot, sectionInfo.k1, sectionInfo.tw, sectionInfo.T);
-        SectionPropertiesInfo propertiesInfo = new SectionPropertiesInfo(SectionShapes.WSection,
+        SectionPropertiesInfo propertiesInfo = new SectionPropertiesInfo(SectionShapes.I,
           sectionInfo.Area, sectionInfo.Ixx, sectionInfo.SxxTop, sectionInfo.SxxBot, sectionInfo.SyyTop, sectionInfo.SyyBot, sectionInfo.Zxx, sectionInfo.Zyy);
         // The three zeros fill the same positions in both the W and RHS branches.
         info = new BeamDesignInfo(m_joint.BeamMaterial, dimensionsInfo, propertiesInfo,
@@ -154,7 +154,7 @@ namespace NZSConnectionDesign.Builders
       // Any other shape returns this default-constructed info, which still reaches
       // CreateCopedBeamDesign.
       CopedBeamDesignInfo info = new CopedBeamDesignInfo();
-      if (m_joint.BeamSection.Shape == SectionShapes.WSection)
+      if (m_joint.BeamSection.Shape == SectionShapes.I)
       {
         SectionIInfo sectionInfo = new SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition);
         info = new CopedBeamDesignInfo(m_joint.BeamMaterial, CreateCopeDesignInfo(), new SectionDimensionsInfo(sectionInfo.d, sectionInfo.bfTop, sectionInfo.bfBot, sectionInfo.tfTop, sectionInfo.tfBot, sectionInfo.kTop, sectionInfo.kBot, sectionInfo.k1, sectionInfo.tw, sectionInfo.T), new SectionPropertiesInfo(sectionInfo.Shape, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.SxxTop, sectionInfo.SxxBot, sectionInfo.SyyTop, sectionInfo.SyyBot, sectionInfo.Zxx, sectionInfo.Zyy), m_joint.SlopeAngle);

@@ -195,7 +195,7 @@ namespace NZSConnectionDesign.Connections {
         // MatchesShape would be asked about a name the database cannot resolve.
         if (String.IsNullOrWhiteSpace(this.BeamSection)) return 0;
         if (this.mDatabase.Sections[this.BeamSection] == null) return 1;
-        if (!this.MatchesShape(this.BeamSection, SectionShapes.WideFlange, SectionShapes.Channel)) return 46;
+        if (!this.MatchesShape(this.BeamSection, SectionShapes.I, SectionShapes.C)) return 46;
         break;
 
       case 12:
@@ -221,7 +221,7 @@ namespace NZSConnectionDesign.Connections {
         break;
 
       case 17:
-        if (!this.MatchesShape(this.BeamSection, SectionShapes.WideFlange)) return 2;
+        if (!this.MatchesShape(this.BeamSection, SectionShapes.I)) return 2;
         break;
 
       case 19:
@@ -243,7 +243,7 @@ namespace NZSConnectionDesign.Connections {
       case 23:
         if (String.IsNullOrWhiteSpace(this.SupportSection)) return 0;
         if (this.mDatabase.Sections[this.SupportSection] == null) return 1;
-        if (!this.MatchesShape(this.SupportSection, SectionShapes.WideFlange)) return 12;
+        if (!this.MatchesShape(this.SupportSection, SectionShapes.I)) return 12;
         break;
 
       case 24:
@@ -315,7 +315,7 @@ namespace NZSConnectionDesign.Connections {
         break;
 
       case 48:
-        if (!this.MatchesShape(this.SupportSection, SectionShapes.WideFlange)) return 2;
+        if (!this.MatchesShape(this.SupportSection, SectionShapes.I)) return 2;
         break;
 
       case 49:
@@ -473,9 +473,9 @@ namespace NZSConnectionDesign.Connections {
       case 13: return false;
       case 14: return false;
       case 17: return false;
-      case 18: return this.MatchesShape(this.BeamSection, SectionShapes.Channel);
-      case 25:	return this.MatchesShape(this.SupportSection, SectionShapes.WideFlange);
-      case 26:	return (this.MatchesShape(this.SupportSection, SectionShapes.WideFlange) && !this.IsBuiltUpSectionSymmetric(this.SupportSection));
+      case 18: return this.MatchesShape(this.BeamSection, SectionShapes.C);
+      case 25:	return this.MatchesShape(this.SupportSection, SectionShapes.I);
+      case 26:	return (this.MatchesShape(this.SupportSection, SectionShapes.I) && !this.IsBuiltUpSectionSymmetric(this.SupportSection));
       // The cleat length is editable only when both legs are welded. When either leg is bolted it
       // is not an input, although the stored value is still passed to the joint.
       case 31:	return (this.BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded && this.SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded);
@@ -1002,7 +1002,7 @@ namespace NZSConnectionDesign.Connections {
 		/// The diagram is shown only for a wide-flange column with the beam leg bolted.
 		/// </summary>
 		public bool NZSAngleCleatBCF_Visible() {
-			return (this.MatchesShape(this.SupportSection, SectionShapes.WideFlange) && this.BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted);
+			return (this.MatchesShape(this.SupportSection, SectionShapes.I) && this.BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted);
 		}
 
 		/// <summary>

@@ -152,7 +152,7 @@ namespace NZSConnectionDesign.Connections
                     {
                         return 1;
                     }
-                    if (!MatchesShape(BeamSection, SectionShapes.IShape))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                     {
                         return 12;
                     }
@@ -180,7 +180,7 @@ namespace NZSConnectionDesign.Connections
                     {
                         return 1;
                     }
-                    if (!MatchesShape(ColumnSection, SectionShapes.IShape, SectionShapes.HSSShape))
+                    if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSSShape))
                     {
                         return 30;
                     }
@@ -860,12 +860,12 @@ namespace NZSConnectionDesign.Connections
 
         public bool CnxCapPlateBupNZS_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.IShape) && BuiltUp;
+            return MatchesShape(ColumnSection, SectionShapes.I) && BuiltUp;
         }
 
         public bool CnxCapPlateNZS_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.IShape) && !BuiltUp;
+            return MatchesShape(ColumnSection, SectionShapes.I) && !BuiltUp;
         }
 
         public bool CnxCapPlateHssBupNZS_Visible()

@@ -185,14 +185,14 @@ namespace NZSConnectionDesign.Connections
                     if (mDatabase.Sections[BeamSection] == null)
                         return 1; // PELRIMEX_CAR_VALUE_OUT_OF_INTERVAL
                     if (!MatchesShape(BeamSection,
-                            SectionShapes.IPE,
-                            SectionShapes.BuiltUpI))
+                            SectionShapes.I,
+                            SectionShapes.I))
                         return 46; //no es un perfil válido
                     // For an IPE beam, a skew whose magnitude is above the zero tolerance but
                     // below 1 is rejected. For example, 0.5 gives 47, while 0 and 1 pass this
                     // check.
                     if (Math.Abs(SkewAngle) > MathEx.ZERO &&
-                        MatchesShape(BeamSection, SectionShapes.IPE) &&
+                        MatchesShape(BeamSection, SectionShapes.I) &&
                         Math.Abs(SkewAngle) < 1)
                     {
                         return 47;
@@ -231,7 +231,7 @@ namespace NZSConnectionDesign.Connections
                 case 16:  // BeamFlangePosition
                     // The flange position is only meaningful for IPE beams. IsActive(16) always
                     // returns false, so this error is never shown in the editor.
-                    if (!MatchesShape(BeamSection, SectionShapes.IPE))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 2;
                     break;
 
@@ -263,7 +263,7 @@ namespace NZSConnectionDesign.Connections
                     if (mDatabase.Sections[SupportSection] == null)
                         return 1; // PELRIMEX_CAR_VALUE_OUT_OF_INTERVAL
                     // Only IPE shapes are accepted as the supporting girder.
-                    if (!MatchesShape(SupportSection, SectionShapes.IPE))
+                    if (!MatchesShape(SupportSection, SectionShapes.I))
                         return 12;
                     break;
 
@@ -278,7 +278,7 @@ namespace NZSConnectionDesign.Connections
 
                 case 24:  // SupportFlangePosition
                     // Same rule as BeamFlangePosition. IsActive(24) is also always false.
-                    if (!MatchesShape(SupportSection, SectionShapes.IPE))
+                    if (!MatchesShape(SupportSection, SectionShapes.I))
                         return 2;
                     break;
 
@@ -451,7 +451,7 @@ namespace NZSConnectionDesign.Connections
 
                 // PlateInclinationAngle
                 case 12:
-                    return MatchesShape(BeamSection, SectionShapes.IPE);
+                    return MatchesShape(BeamSection, SectionShapes.I);
 
                 // DistTopGirder
                 case 15:
@@ -464,7 +464,7 @@ namespace NZSConnectionDesign.Connections
 
                 // Rotation
                 case 17:
-                    return MatchesShape(BeamSection, SectionShapes.BuiltUpI);
+                    return MatchesShape(BeamSection, SectionShapes.I);
 
                 // SupportFlangePosition
                 case 24:

@@ -265,7 +265,7 @@ namespace NZSConnectionDesign.Connections
                     // error code.
                     if (!ConsiderAsMomentEndPlate)
                     {
-                        if (!MatchesShape(BeamSection, SectionShapes.RectHSS, SectionShapes.RoundHSS))
+                        if (!MatchesShape(BeamSection, SectionShapes.RectHSS, SectionShapes.HSS_CALVALIN))
                             return DATAERROR_OnlySupportedInRectHSS;
                     }
                     else if (ConsiderAsMomentEndPlate)
@@ -401,7 +401,7 @@ namespace NZSConnectionDesign.Connections
                 case DATA_Nrow: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.RectHSS);
                 // An explicit bolt count is used only for round sections, which have no row and
                 // column grid.
-                case DATA_Nbolts: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.RoundHSS);
+                case DATA_Nbolts: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
                 case DATA_SpaH: return MatchesShape(BeamSection, SectionShapes.RectHSS);
                 case DATA_SpaV: return MatchesShape(BeamSection, SectionShapes.RectHSS);
                 case DATA_Lev: return MatchesShape(BeamSection, SectionShapes.RectHSS);
@@ -784,7 +784,7 @@ namespace NZSConnectionDesign.Connections
         }
         public bool ASNZSEPBeamSpliceCalvalin_Visible()
         {
-            return MatchesShape(BeamSection, SectionShapes.RoundHSS);
+            return MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
         }
         /// <summary>
         /// Collects every reason the model joint cannot be used rather than stopping at the first.

@@ -126,7 +126,7 @@ namespace NZSConnectionDesign.Connections
                     // Only W and rectangular HSS columns are accepted; IsActive switches between
                     // the two bolt layouts on exactly these shapes, so adding a shape here also
                     // needs a layout there.
-                    if (!MatchesShape(ColumnSection, SectionShapes.W, SectionShapes.HSS_Rect)) { return 58; /*Requires {0} shape.*/ }
+                    if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSS_Rect)) { return 58; /*Requires {0} shape.*/ }
                     break;
                 case 8:
                     if (string.IsNullOrWhiteSpace(ColumnMaterial)) { return 0; }
@@ -255,15 +255,15 @@ namespace NZSConnectionDesign.Connections
         {
             switch (ID)
             {
-                case 14: return MatchesShape(ColumnSection, SectionShapes.W);
-                case 16: return (MatchesShape(ColumnSection, SectionShapes.W));
+                case 14: return MatchesShape(ColumnSection, SectionShapes.I);
+                case 16: return (MatchesShape(ColumnSection, SectionShapes.I));
                 // Nrow is used only when a W column is bolted on all four sides; with two-sided
                 // bolting only columns are counted.
-                case 17: return (MatchesShape(ColumnSection, SectionShapes.W) && BoltsOnFourSides);
+                case 17: return (MatchesShape(ColumnSection, SectionShapes.I) && BoltsOnFourSides);
                 case 18: return (MatchesShape(ColumnSection, SectionShapes.HSS_Rect));
-                case 19: return (MatchesShape(ColumnSection, SectionShapes.W));
-                case 20: return (MatchesShape(ColumnSection, SectionShapes.W));
-                case 21: return (MatchesShape(ColumnSection, SectionShapes.W));
+                case 19: return (MatchesShape(ColumnSection, SectionShapes.I));
+                case 20: return (MatchesShape(ColumnSection, SectionShapes.I));
+                case 21: return (MatchesShape(ColumnSection, SectionShapes.I));
                 // The slot direction matters only for short or long slotted holes.
                 case 25: return (EndPlateBoltHT == HoleTypes.SSL || EndPlateBoltHT == HoleTypes.LSL);
             }
@@ -539,12 +539,12 @@ namespace NZSConnectionDesign.Connections
         /// </summary>
         public bool ASNZSEPColumnSplice_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.W) && !BoltsOnFourSides;
+            return MatchesShape(ColumnSection, SectionShapes.I) && !BoltsOnFourSides;
         }
 
         public bool ASNZSEPColumnSpliceFourSides_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.W) && BoltsOnFourSides;
+            return MatchesShape(ColumnSection, SectionShapes.I) && BoltsOnFourSides;
         }
 
         public bool ASNZSEPColumnSpliceCalvalin_Visible()

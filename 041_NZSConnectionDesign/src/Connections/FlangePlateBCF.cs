@@ -377,7 +377,7 @@ namespace NZSConnectionDesign.Connections
 				if(mDatabase.Sections[BeamSection] == null)
 					return 1;
 				//error 12
-				if(!MatchesShape(BeamSection, SectionShapes.IBeam))
+				if(!MatchesShape(BeamSection, SectionShapes.I))
 					return 12;
 				// A case with no failing check falls out of the switch to the shared null result.
 				break;
@@ -399,7 +399,7 @@ namespace NZSConnectionDesign.Connections
 				break;
 			case 13:
 				//error 2
-				if(!MatchesShape(BeamSection, SectionShapes.IBeam))
+				if(!MatchesShape(BeamSection, SectionShapes.I))
 					return 2;
 				break;
 			case 14:
@@ -410,7 +410,7 @@ namespace NZSConnectionDesign.Connections
 				if(mDatabase.Sections[LeftBeamSection] == null)
 					return 1;
 				//error 12
-				if(!MatchesShape(LeftBeamSection, SectionShapes.IBeam))
+				if(!MatchesShape(LeftBeamSection, SectionShapes.I))
 					return 12;
 				break;
 			case 15:
@@ -443,7 +443,7 @@ namespace NZSConnectionDesign.Connections
 				if(mDatabase.Sections[SupportSection] == null)
 					return 1;
 				//error 12
-				if(!MatchesShape(SupportSection, SectionShapes.IBeam))
+				if(!MatchesShape(SupportSection, SectionShapes.I))
 					return 12;
 				break;
 			case 20:
@@ -887,7 +887,7 @@ namespace NZSConnectionDesign.Connections
         case 21:
           // The support flange position matters only for an I-shaped support whose built-up
           // flanges are not symmetric.
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && IsBuiltUpSectionSymmetric(SupportSection) == false;  //  SupportSection is I shape with unsymmetric flanges
+          return MatchesShape(SupportSection, SectionShapes.I) && IsBuiltUpSectionSymmetric(SupportSection) == false;  //  SupportSection is I shape with unsymmetric flanges
         case 23:
           return ColumnEnd == true;   //  ColumnEnd[-Checked-]
         case 27:
@@ -944,7 +944,7 @@ namespace NZSConnectionDesign.Connections
         case 56:
           return BottomFlangePlateWeldType == WeldTypeDraw.Fillet;   //  BottomFlangePlateWeldType[WeldTypeDraw.Fillet]
         case 57:
-          return MatchesShape(SupportSection, SectionShapes.IBeam);  //  SupportSection is I shape
+          return MatchesShape(SupportSection, SectionShapes.I);  //  SupportSection is I shape
         case 58:
           return TransverseStiffenersLocation != TransverseStiffenerLocation.None;   //  TransverseStiffenersLocation[TransverseStiffenerLocation.None]
         case 59:
@@ -975,46 +975,46 @@ namespace NZSConnectionDesign.Connections
         case 70:
           return TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Fillet;   //  TransverseStiffenersLocation[TransverseStiffenerLocation.None] and  StiffenerWeldType[WeldTypeDraw.Fillet]
         case 71:
-          return MatchesShape(SupportSection, SectionShapes.IBeam);  //  SupportSection is I shape
+          return MatchesShape(SupportSection, SectionShapes.I);  //  SupportSection is I shape
         case 72:
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler]
         case 73:
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener]
         case 74:
           // The web stiffener thickness applies to both doublers and diagonal stiffeners, so it is
           // active for any type other than None.
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.None]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.None]
         case 75:
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener]
         case 76:
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener]
         case 77:
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler]
         case 78:
           // The extension length applies only to doublers that are not flush.
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && DoublersFlush == false;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler] and  DoublersFlush[-UnChecked-]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && DoublersFlush == false;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler] and  DoublersFlush[-UnChecked-]
         case 79:
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.None]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.None]
         case 80:
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.None]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.None]
         case 81:
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.None]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.None]
         case 82:
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Fillet;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.None] and  WebStiffenerWeldType[WeldTypeDraw.Fillet]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Fillet;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.None] and  WebStiffenerWeldType[WeldTypeDraw.Fillet]
         case 83:
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Fillet;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.None] and  WebStiffenerWeldType[WeldTypeDraw.Fillet]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Fillet;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.None] and  WebStiffenerWeldType[WeldTypeDraw.Fillet]
         case 84:
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler]
         case 85:
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.Fillet;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler] and  WebStiffenerWebWeldType[WeldTypeDraw.Fillet]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.Fillet;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler] and  WebStiffenerWebWeldType[WeldTypeDraw.Fillet]
         case 86:
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.Fillet;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler] and  WebStiffenerWebWeldType[WeldTypeDraw.Fillet]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler && WebStiffenerWebWeldType == WeldTypeDraw.Fillet;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.Doubler] and  WebStiffenerWebWeldType[WeldTypeDraw.Fillet]
         case 87:
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener && WebStiffenerWeldType == WeldTypeDraw.Fillet;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener] and  WebStiffenerWeldType[WeldTypeDraw.Fillet]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener && WebStiffenerWeldType == WeldTypeDraw.Fillet;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener] and  WebStiffenerWeldType[WeldTypeDraw.Fillet]
         case 88:
           // The weld length is an input only for a fillet-welded diagonal stiffener that is not
           // welded along its full length.
-          return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener && WebStiffenerWeldType == WeldTypeDraw.Fillet && WebShearStiffenerWeldedFullLength == false;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener] and  WebStiffenerWeldType[WeldTypeDraw.Fillet] and  WebShearStiffenerWeldedFullLength[-UnChecked-]
+          return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener && WebStiffenerWeldType == WeldTypeDraw.Fillet && WebShearStiffenerWeldedFullLength == false;   //  SupportSection is I shape and  WebPanelZoneStiffenersType[WebStiffenerType.DiagonalStiffener] and  WebStiffenerWeldType[WeldTypeDraw.Fillet] and  WebShearStiffenerWeldedFullLength[-UnChecked-]
         default:
           return base.IsActive(ID);
       }
@@ -2075,7 +2075,7 @@ namespace NZSConnectionDesign.Connections
     public Boolean ASFlangePlateBoltedBCF_Visible()
     {
       // Shown only for an I-shaped support with a bolted beam connection.
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && BeamConnectionType == ConnectionTypes.Bolted;
+      return MatchesShape(SupportSection, SectionShapes.I) && BeamConnectionType == ConnectionTypes.Bolted;
     }
 
     /// <summary>
@@ -2084,7 +2084,7 @@ namespace NZSConnectionDesign.Connections
     public Boolean ASFlangePlateWeldedBCF_Visible()
     {
       // Shown only for an I-shaped support with a SMAW beam connection.
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && BeamConnectionType == ConnectionTypes.SMAW;
+      return MatchesShape(SupportSection, SectionShapes.I) && BeamConnectionType == ConnectionTypes.SMAW;
     }
 
     /// <summary>
@@ -2142,7 +2142,7 @@ namespace NZSConnectionDesign.Connections
     /// </summary>
     public Boolean TransStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+      return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
     }
 
     /// <summary>
@@ -2150,7 +2150,7 @@ namespace NZSConnectionDesign.Connections
     /// </summary>
     public Boolean TransStiffenerLength_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+      return MatchesShape(SupportSection, SectionShapes.I) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
     }
 
     /// <summary>
@@ -2174,7 +2174,7 @@ namespace NZSConnectionDesign.Connections
     /// </summary>
     public Boolean PanelZoneStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+      return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
     }
 
     /// <summary>
@@ -2182,7 +2182,7 @@ namespace NZSConnectionDesign.Connections
     /// </summary>
     public Boolean PanelZoneBSDiagonalStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
+      return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener;
     }
 
     /// <summary>

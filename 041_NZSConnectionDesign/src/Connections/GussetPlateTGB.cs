@@ -202,7 +202,7 @@ namespace NZSConnectionDesign.Connections
             {
                 return false;
             }
-            if (section.Shape != SectionShapes.IShape)
+            if (section.Shape != SectionShapes.I)
             {
                 return true;
             }

@@ -203,7 +203,7 @@ namespace NZSConnectionDesign.Connections
 				case 9:
 					if ( String.IsNullOrWhiteSpace( BeamSection ) ) return ERROR_EMTPY;
 					else if ( mDatabase.Sections[BeamSection] == null ) return ERROR_INVALID;
-					else if ( !MatchesShape( BeamSection, SectionShapes.BuiltUpI ) ) return 12;
+					else if ( !MatchesShape( BeamSection, SectionShapes.I ) ) return 12;
 					break;
 				case 10:
 					if ( String.IsNullOrWhiteSpace( BeamMaterial ) ) return ERROR_EMTPY;
@@ -225,12 +225,12 @@ namespace NZSConnectionDesign.Connections
 					if ( Math.Abs( BeamSlopeAngle ) >= 45.0 + MathEx.ZERO ) return ERROR_MUSTBESMALLERTHAN;
 					break;
 				case 15:
-					if ( !MatchesShape( BeamSection, SectionShapes.BuiltUpI ) ) return ERROR_SECTION_SHAPE;
+					if ( !MatchesShape( BeamSection, SectionShapes.I ) ) return ERROR_SECTION_SHAPE;
 					break;
 				case 16:
 					if ( String.IsNullOrWhiteSpace( HaunchSection ) ) return ERROR_EMTPY;
 					else if ( mDatabase.Sections[HaunchSection] == null ) return ERROR_INVALID;
-					else if ( !MatchesShape( HaunchSection, SectionShapes.BuiltUpI ) && !MatchesShape( HaunchSection, SectionShapes.BuiltUpH ) ) return ERROR_SECTION_SHAPE_NON_BUILT_UP;
+					else if ( !MatchesShape( HaunchSection, SectionShapes.I ) && !MatchesShape( HaunchSection, SectionShapes.BuiltUpH ) ) return ERROR_SECTION_SHAPE_NON_BUILT_UP;
 					break;
 				case 17:
 					if ( HaunchInitialDepth.ToDouble() <= 0.0 ) return ERROR_MUSTBEPOSITIVE;
@@ -246,7 +246,7 @@ namespace NZSConnectionDesign.Connections
 				case 21:
 					if ( String.IsNullOrWhiteSpace( ColumnSection ) ) return ERROR_EMTPY;
 					else if ( mDatabase.Sections[ColumnSection] == null ) return ERROR_INVALID;
-					else if ( !MatchesShape( ColumnSection, SectionShapes.BuiltUpI ) ) return 12;
+					else if ( !MatchesShape( ColumnSection, SectionShapes.I ) ) return 12;
 					break;
 				case 22:
 					if ( String.IsNullOrWhiteSpace( ColumnMaterial ) ) return ERROR_EMTPY;

@@ -143,7 +143,7 @@ namespace NZSConnectionDesign.Connections
                         return 1;
                     // The beam-section check tests the support section's shape, not the beam's:
                     // either RHS/SHS or CHS passes.
-                    if (!MatchesShape(SupportSection, SectionShapes.RHSSHS, SectionShapes.CHS))
+                    if (!MatchesShape(SupportSection, SectionShapes.RHSSHS, SectionShapes.HSS_CALVALIN))
                         return 58;
                     break;
                 case 5:
@@ -428,7 +428,7 @@ namespace NZSConnectionDesign.Connections
         /// </summary>
         public bool ASHSSMitredStiffenedCalvalin_Visible()
         {
-            return IncludeStiffeningPlate && MatchesShape(BeamSection,SectionShapes.CHS) && MatchesShape(SupportSection, SectionShapes.CHS);
+            return IncludeStiffeningPlate && MatchesShape(BeamSection,SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
 
         public bool ASHSSMitredStiffenedRect_Visible()
@@ -438,7 +438,7 @@ namespace NZSConnectionDesign.Connections
 
         public bool ASHSSMitredUnstiffenedCalvalin_Visible()
         {
-            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.CHS) && MatchesShape(SupportSection, SectionShapes.CHS);
+            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
 
         public bool ASHSSMitredUnstiffenedRect_Visible()

@@ -220,10 +220,10 @@ namespace NZSConnectionDesign.Connections
 	                    return 0;
 	                else if (mDatabase.Sections[BeamSection] == null)
 						return 1;
-					else if (!MatchesShape(BeamSection, SectionShapes.IShape, SectionShapes.Channel))
+					else if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.C))
 						return 46;
-					else if (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.IShape)) || Math.Abs(SkewAngle) < 1.0) ||
-					         !((Math.Abs(slopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.IShape)) || Math.Abs(slopeAngle) < 1.0))
+					else if (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SkewAngle) < 1.0) ||
+					         !((Math.Abs(slopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(slopeAngle) < 1.0))
 						return 47;
 					break;
                 case 9:
@@ -257,7 +257,7 @@ namespace NZSConnectionDesign.Connections
 						return 7;
 					break;
                 case 15:
-					if (!MatchesShape(BeamSection, SectionShapes.IShape))
+					if (!MatchesShape(BeamSection, SectionShapes.I))
 						return 2;
 					break;
                 case 17:
@@ -285,7 +285,7 @@ namespace NZSConnectionDesign.Connections
 	                    return 0;
 	                else if (mDatabase.Sections[SupportSection] == null)
 						return 1;
-					else if (!MatchesShape(SupportSection, SectionShapes.IShape, SectionShapes.RectangularHollow, SectionShapes.CHS))
+					else if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
 						return 8;
 					break;
                 case 23:
@@ -452,25 +452,25 @@ namespace NZSConnectionDesign.Connections
                 case 6:
 					return ConsiderSlipResistanceAtBeam;
                 case 11:
-					return MatchesShape(BeamSection, SectionShapes.IShape);
+					return MatchesShape(BeamSection, SectionShapes.I);
                 case 12:
-					return MatchesShape(BeamSection, SectionShapes.IShape);
+					return MatchesShape(BeamSection, SectionShapes.I);
                 case 15:
 					// Entry 15 (BeamFlangePosition) is never active. EqualData therefore ignores
 					// it, AcquireData never reads it back from the joint, and its HasError check
 					// never applies to the screen.
 					return false;
                 case 16:
-					return MatchesShape(BeamSection, SectionShapes.Channel);
+					return MatchesShape(BeamSection, SectionShapes.C);
                 case 21:
 					return SeismicProvisions;
                 case 24:
-					return MatchesShape(SupportSection, SectionShapes.IShape);
+					return MatchesShape(SupportSection, SectionShapes.I);
                 case 25:
 					// The support flange position applies only to an I-shape support whose
 					// built-up section is not symmetric; for a symmetric one, either flange gives
 					// the same result.
-					return MatchesShape(SupportSection, SectionShapes.IShape) &&
+					return MatchesShape(SupportSection, SectionShapes.I) &&
 					        !IsBuiltUpSectionSymmetric(SupportSection);
                 case 31:
 					// Entry 31 (distance from beam top to first bolt row) is active only when PosC
@@ -1030,17 +1030,17 @@ SupportFlangePosition = TargetModelJointBeamColumnFlange.Column.FlangePosition;
 
         public bool NZSWebSidePlateBCF_Visible()
         {
-            return(MatchesShape(SupportSection, SectionShapes.IShape));
+            return(MatchesShape(SupportSection, SectionShapes.I));
         }
 			
         public bool NZSWebSidePlateRHS_Visible()
         {
-            return(MatchesShape(SupportSection, SectionShapes.RectangularHollow));
+            return(MatchesShape(SupportSection, SectionShapes.HSS_RECT));
         }
 			
         public bool NZSWebSidePlateCHS_Visible()
         {
-            return(MatchesShape(SupportSection, SectionShapes.CHS));
+            return(MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN));
         }
 			
         /// <summary>

@@ -378,7 +378,7 @@ namespace NZSConnectionDesign.Connections
                     if (this.mDatabase.Sections[this.SupportSection] == null)
                         return 1;
                     // The support must match NotSet, RHS or CHS. Other shapes return 8.
-                    if (!base.MatchesShape(this.SupportSection, SectionShapes.NotSet, SectionShapes.RHS, SectionShapes.CHS))
+                    if (!base.MatchesShape(this.SupportSection, SectionShapes.NotSet, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
                         return 8;
                     break;
 
@@ -582,13 +582,13 @@ namespace NZSConnectionDesign.Connections
             switch (ID)
             {
                 case 4:
-                    return !base.MatchesShape(this.SupportSection, SectionShapes.RHS);
+                    return !base.MatchesShape(this.SupportSection, SectionShapes.HSS_RECT);
 
                 case 5:
                     // The opposite-connection length only applies when an opposite connection is
                     // set and the support is not RHS. Field 4 uses the same support test, so both
                     // are hidden together on RHS supports.
-                    return this.OppositeConnection && !base.MatchesShape(this.SupportSection, SectionShapes.RHS);
+                    return this.OppositeConnection && !base.MatchesShape(this.SupportSection, SectionShapes.HSS_RECT);
 
                 case 7:
                     return this.ConsiderSlipResistanceAtBeam == true;
@@ -1126,12 +1126,12 @@ namespace NZSConnectionDesign.Connections
 
         public bool NZSWebSidePlateRHS_Visible()
         {
-            return base.MatchesShape(this.SupportSection, SectionShapes.RHS);
+            return base.MatchesShape(this.SupportSection, SectionShapes.HSS_RECT);
         }
 
         public bool NZSWebSidePlateCHS_Visible()
         {
-            return base.MatchesShape(this.SupportSection, SectionShapes.CHS);
+            return base.MatchesShape(this.SupportSection, SectionShapes.HSS_CALVALIN);
         }
         /// <summary>
         /// Returns true for a top cope only. The top depth and length must both be positive, and

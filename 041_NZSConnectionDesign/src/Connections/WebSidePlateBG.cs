@@ -203,7 +203,7 @@ namespace NZSConnectionDesign.Connections
       {
         if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
         if (mDatabase.Sections[BeamSection] == null) return 1;
-        if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.RHS)) return 46;
+        if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.HSS_RECT)) return 46;
         if (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SkewAngle) < 1) ||
             !((Math.Abs(slopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(slopeAngle) < 1)) return 47;             
       }
@@ -451,7 +451,7 @@ namespace NZSConnectionDesign.Connections
         // that, they are never compared in EqualData and never read back in AcquireData, although
         // they are still saved and sent to the joint.
         case 20: return false;
-        case 21: return MatchesShape(this.BeamSection, SectionShapes.RHS);
+        case 21: return MatchesShape(this.BeamSection, SectionShapes.HSS_RECT);
         case 28: return false;
         // The top-row distance is active only for an Outside position.
         // DistFromTopBoltToBeamTopEdge_Visible shows its figure in the opposite case.

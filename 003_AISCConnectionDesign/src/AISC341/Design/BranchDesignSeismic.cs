@@ -46,8 +46,8 @@ namespace AISCConnectionDesign.AISC341.Design
         {
             switch (m_branch.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.W:
-                case ConnectionDesignFramework.Database.SectionShapes.WT:
+                case ConnectionDesignFramework.Database.SectionShapes.I:
+                case ConnectionDesignFramework.Database.SectionShapes.T:
                     // For W and WT, the plate spans the out-of-plane width plus a fillet on each
                     // side plus an extra inch. For example, an 8 in flange with a 5/16 in weld
                     // gives 8 + 0.625 + 1 = 9.625 in.
@@ -57,7 +57,7 @@ namespace AISCConnectionDesign.AISC341.Design
                     // two welds come off the in-plane depth. For example, 6 in depth, 0.375 in
                     // wall and a 0.25 in weld give 6 - 1.125 - 0.5 = 4.375 in.
                     return m_branch.InPlaneDepth - 3.0 * m_branch.Thickness - 2.0 * GetReinforcementInfo().WeldSize;
-                case ConnectionDesignFramework.Database.SectionShapes.Pipe:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                     // A pipe gets no width limit here; IsReinforcementCompatible never checks
                     // pipes.
                     return 0.0;
@@ -80,9 +80,9 @@ namespace AISCConnectionDesign.AISC341.Design
         private bool IsReinforcementCompatible()
         {
             var shape = m_branch.Shape;
-            if (shape == ConnectionDesignFramework.Database.SectionShapes.W ||
+            if (shape == ConnectionDesignFramework.Database.SectionShapes.I ||
                 shape == ConnectionDesignFramework.Database.SectionShapes.HSS ||
-                shape == ConnectionDesignFramework.Database.SectionShapes.WT)
+                shape == ConnectionDesignFramework.Database.SectionShapes.T)
             {
                 // Only W, WT and HSS are checked. The tolerance lets a plate equal to the maximum
                 // width pass.
@@ -211,7 +211,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 var specialBracingApplicableSectionTypes = new ArrayList
                 {
                     ConnectionDesignFramework.Database.SectionShapes.HSS,
-                    ConnectionDesignFramework.Database.SectionShapes.Pipe
+                    ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN
                 };
                 if (specialBracingApplicableSectionTypes.Contains(m_branch.Shape))
                 {
@@ -345,12 +345,12 @@ namespace AISCConnectionDesign.AISC341.Design
             // A WT rotated 90 or 270 degrees swaps in-plane depth and out-of-plane width, so the
             // stem and flange are measured in the right plane. The web check repeats the same
             // rule.
-            var depth = m_branch.Shape == ConnectionDesignFramework.Database.SectionShapes.WT &&
+            var depth = m_branch.Shape == ConnectionDesignFramework.Database.SectionShapes.T &&
                 (m_branch.Rotation == SteelFrameConnectionElements.BraceRotationAngle.Angle90 ||
                     m_branch.Rotation == SteelFrameConnectionElements.BraceRotationAngle.Angle270)
                 ? m_branch.InPlaneDepth
                 : m_branch.OutOfPlaneWidth;
-            var width = m_branch.Shape == ConnectionDesignFramework.Database.SectionShapes.WT &&
+            var width = m_branch.Shape == ConnectionDesignFramework.Database.SectionShapes.T &&
                 (m_branch.Rotation == SteelFrameConnectionElements.BraceRotationAngle.Angle90 ||
                     m_branch.Rotation == SteelFrameConnectionElements.BraceRotationAngle.Angle270)
                 ? m_branch.OutOfPlaneWidth
@@ -368,12 +368,12 @@ namespace AISCConnectionDesign.AISC341.Design
                 return null;
             }
 
-            var depth = m_branch.Shape == ConnectionDesignFramework.Database.SectionShapes.WT &&
+            var depth = m_branch.Shape == ConnectionDesignFramework.Database.SectionShapes.T &&
                 (m_branch.Rotation == SteelFrameConnectionElements.BraceRotationAngle.Angle90 ||
                     m_branch.Rotation == SteelFrameConnectionElements.BraceRotationAngle.Angle270)
                 ? m_branch.InPlaneDepth
                 : m_branch.OutOfPlaneWidth;
-            var width = m_branch.Shape == ConnectionDesignFramework.Database.SectionShapes.WT &&
+            var width = m_branch.Shape == ConnectionDesignFramework.Database.SectionShapes.T &&
                 (m_branch.Rotation == SteelFrameConnectionElements.BraceRotationAngle.Angle90 ||
                     m_branch.Rotation == SteelFrameConnectionElements.BraceRotationAngle.Angle270)
                 ? m_branch.OutOfPlaneWidth
@@ -420,8 +420,8 @@ namespace AISCConnectionDesign.AISC341.Design
             double partForWeld = 0.0;
             switch (m_branch.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.W:
-                case ConnectionDesignFramework.Database.SectionShapes.WT:
+                case ConnectionDesignFramework.Database.SectionShapes.I:
+                case ConnectionDesignFramework.Database.SectionShapes.T:
                     partForWeld = m_branch.FlangeThickness.HasValue ? m_branch.FlangeThickness.Value : 0.0;
                     break;
                 case ConnectionDesignFramework.Database.SectionShapes.C:
@@ -429,7 +429,7 @@ namespace AISCConnectionDesign.AISC341.Design
                     partForWeld = m_branch.WebThickness.HasValue ? m_branch.WebThickness.Value : 0.0;
                     break;
                 case ConnectionDesignFramework.Database.SectionShapes.HSS:
-                case ConnectionDesignFramework.Database.SectionShapes.Pipe:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                 case ConnectionDesignFramework.Database.SectionShapes.Single_L:
                 case ConnectionDesignFramework.Database.SectionShapes.Double_L:
                     partForWeld = m_branch.Thickness;
@@ -542,22 +542,22 @@ namespace AISCConnectionDesign.AISC341.Design
 
             switch (m_branch.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.W:
+                case ConnectionDesignFramework.Database.SectionShapes.I:
                 case ConnectionDesignFramework.Database.SectionShapes.C:
                 case ConnectionDesignFramework.Database.SectionShapes.Z:
                     m_designer.ReportCheck(LanguageReport.FlangeLocalBuckling, CheckLocalBucklingUnstiffenedElementsFlange, DataType.NoUnits);
                     m_designer.ReportCheck(LanguageReport.WebLocalBuckling, CheckLocalBucklingStiffenedElementsWeb, DataType.NoUnits);
                     break;
-                case ConnectionDesignFramework.Database.SectionShapes.WT:
+                case ConnectionDesignFramework.Database.SectionShapes.T:
                     m_designer.ReportCheck(LanguageReport.FlangeLocalBuckling, CheckLocalBucklingUnstiffenedElementsFlange, DataType.NoUnits);
                     break;
                 case ConnectionDesignFramework.Database.SectionShapes.HSS:
-                case ConnectionDesignFramework.Database.SectionShapes.Pipe:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                     m_designer.ReportCheck(LanguageReport.LocalBuckling, CheckLocalBucklingStiffenedElementsWall, DataType.NoUnits);
                     break;
                 // Tee gets no local buckling check. Any shape not listed (angles, for example)
                 // uses the leg check.
-                case ConnectionDesignFramework.Database.SectionShapes.Tee: break;
+                case ConnectionDesignFramework.Database.SectionShapes.T: break;
                 default:
                     m_designer.ReportCheck(LanguageReport.LocalBuckling, CheckLocalBucklingUnstiffenedElementsLegs, DataType.NoUnits);
                     break;

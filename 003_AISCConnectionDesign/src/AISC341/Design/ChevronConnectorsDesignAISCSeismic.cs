@@ -284,7 +284,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 // The shape is always IShape here, because this branch runs only for non-listed
                 // positions whose BeamPlate section is read as an I-section.
                 SectionProperties = new SectionPropertiesInfo(
-                    SectionShapes.IShape, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.SxxTop,
+                    SectionShapes.I, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.SxxTop,
                     sectionInfo.SxxBot, sectionInfo.SyyTop, sectionInfo.SyyBot, sectionInfo.Zxx, sectionInfo.Zyy);
             }
 
@@ -531,7 +531,7 @@ namespace AISCConnectionDesign.AISC341.Design
                     sectionInfo.T);
 
                 SectionProperties = new SectionPropertiesInfo(
-                    SectionShapes.IShape, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.SxxTop,
+                    SectionShapes.I, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.SxxTop,
                     sectionInfo.SxxBot, sectionInfo.SyyTop, sectionInfo.SyyBot, sectionInfo.Zxx, sectionInfo.Zyy);
             }
 

@@ -284,7 +284,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 var s = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.Bot);
                 beamDims = new SectionDimensionsInfo(s.d, s.bfTop, s.bfBot, s.tfTop, s.tfBot, s.kTop, s.kBot, s.k1, s.tw, s.T);
                 // Shape is fixed to W whatever the real section shape is.
-                beamProps = new SectionPropertiesInfo(SectionShapes.W, s.Area, s.Ixx, s.SxxTop, s.SxxBot, s.SyyTop, s.SyyBot, s.Zxx, s.Zyy);
+                beamProps = new SectionPropertiesInfo(SectionShapes.I, s.Area, s.Ixx, s.SxxTop, s.SxxBot, s.SyyTop, s.SyyBot, s.Zxx, s.Zyy);
             }
 
             return new BeamDesignInfo(
@@ -511,7 +511,7 @@ namespace AISCConnectionDesign.AISC341.Design
             {
                 var s = new SectionIInfo(connector.BeamPlate.Section, BuiltUpIFlangePosition.Bot);
                 beamDims = new SectionDimensionsInfo(s.d, s.bfTop, s.bfBot, s.tfTop, s.tfBot, s.kTop, s.kBot, s.k1, s.tw, s.T);
-                beamProps = new SectionPropertiesInfo(SectionShapes.W, s.Area, s.Ixx, s.SxxTop, s.SxxBot, s.SyyTop, s.SyyBot, s.Zxx, s.Zyy);
+                beamProps = new SectionPropertiesInfo(SectionShapes.I, s.Area, s.Ixx, s.SxxTop, s.SxxBot, s.SyyTop, s.SyyBot, s.Zxx, s.Zyy);
             }
 
 
@@ -561,7 +561,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 m_designer, m_optimizer, m_designCode,
                 new GussetDWPlateDesignInfo(Connector.PlateMaterial, Connector.BeamPlate.Weld, Connector.Thickness, Connector.BeamPlate.L), Connector.SupportPositionType, Connector.WeldSize, Connector.Location,
                 isShearDesignRequired: true,
-                isStiffnerToSupportConnection: Connector.SupportPlate.Section != null && Connector.SupportPlate.Section.Shape == SectionShapes.W && Connector.SupportPositionType == JointType.Across);
+                isStiffnerToSupportConnection: Connector.SupportPlate.Section != null && Connector.SupportPlate.Section.Shape == SectionShapes.I && Connector.SupportPositionType == JointType.Across);
 
             // Member data is assigned only when both section and material exist. With either one
             // null the designer runs without support member info, and the support checks that

@@ -119,7 +119,7 @@ namespace AISCConnectionDesign.AISC360.Design
         bool HasDoubleClawAngle()
         {
             switch (m_angle.Shape) {
-                case SectionShapes.Angle1L:
+                case SectionShapes.L:
                     return false;
                 case SectionShapes.Angle2Ls:
                     return true;
@@ -137,7 +137,7 @@ namespace AISCConnectionDesign.AISC360.Design
             switch (m_brace.Shape) {
                 case SectionShapes.IWB:
                     return false;
-                case SectionShapes.WT:
+                case SectionShapes.T:
                     return true;
                 default:
                     throw new ArgumentException("Brace section shape not allowed");
@@ -407,7 +407,7 @@ namespace AISCConnectionDesign.AISC360.Design
             switch (m_brace.Shape) {
                 case SectionShapes.IWB:
                     return GetBlockShearRuptureOfGussetIBrace();
-                case SectionShapes.WT:
+                case SectionShapes.T:
                     return GetBlockShearRuptureOfGussetTBrace();
                 default:
                     throw new ArgumentException();

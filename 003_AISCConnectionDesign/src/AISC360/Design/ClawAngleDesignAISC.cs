@@ -95,7 +95,7 @@ namespace AISCConnectionDesign.AISC360.Design
           {
                // Only a W-shape brace counts two angles for buckling. Every other section counts
                // one.
-               if(m_connector.BeamPlate.Section.Shape != SectionShapes.WShape)
+               if(m_connector.BeamPlate.Section.Shape != SectionShapes.I)
                {
                     return 1;
                }
@@ -554,7 +554,7 @@ namespace AISCConnectionDesign.AISC360.Design
                }
                else
                {
-                    if (m_connector.BeamPlate.Section.Shape == SectionShapes.WShape)
+                    if (m_connector.BeamPlate.Section.Shape == SectionShapes.I)
                     {
                          return GetBlockShearRuptureInGussetIBrace();
                     }

@@ -147,10 +147,10 @@ namespace AISCConnectionDesign.AISC360.Design
 					case SectionShapes.DoubleSymmetricShape:
 						return connector.BeamSectionT;
 					// For a single angle the attached leg thickness is read from tf.
-					case SectionShapes.SingleAngle:
+					case SectionShapes.L:
 						return connector.BeamPlate.Section.tf;
-					case SectionShapes.WShape:
-					case SectionShapes.CShape:
+					case SectionShapes.I:
+					case SectionShapes.C:
 					case SectionShapes.DoubleCShape:
 						return connector.BeamSectionTw;
 					default:
@@ -168,8 +168,8 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			switch (connector.BeamPlate.Section.Shape)
 			{
-				case SectionShapes.WShape:
-				case SectionShapes.CShape:
+				case SectionShapes.I:
+				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 					return connector.BeamPlate.Section.tf;
 				case SectionShapes.RectangularTubeShape:
@@ -179,7 +179,7 @@ namespace AISCConnectionDesign.AISC360.Design
 					return connector.BeamSectionT;
 				// The outstanding leg of a single angle is read from the web thickness, the
 				// reverse of the attached leg above.
-				case SectionShapes.SingleAngle:
+				case SectionShapes.L:
 					return connector.BeamSectionTw;
 				case SectionShapes.Solid:
 					return connector.BeamPlate.Section.d;
@@ -198,11 +198,11 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			switch (shape)
 			{
-				case SectionShapes.WShape:
-				case SectionShapes.CShape:
+				case SectionShapes.I:
+				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 					return true;
-				case SectionShapes.SingleAngle:
+				case SectionShapes.L:
 					var binfo = GetBraceRtotation(rotation);
 					return binfo == BraceRotationAngle.HorizontalRightUp || binfo == BraceRotationAngle.HorizontalLeftUp;
 				default:
@@ -219,9 +219,9 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			switch (section.Shape)
 			{
-				case SectionShapes.WShape:
-				case SectionShapes.SingleAngle:
-				case SectionShapes.CShape:
+				case SectionShapes.I:
+				case SectionShapes.L:
+				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 					return section.tf;
 				default:
@@ -234,9 +234,9 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			switch (section.Shape)
 			{
-				case SectionShapes.WShape:
-				case SectionShapes.SingleAngle:
-				case SectionShapes.CShape:
+				case SectionShapes.I:
+				case SectionShapes.L:
+				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 					return section.tw;
 				default:
@@ -252,9 +252,9 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			switch (section.Shape)
 			{
-				case SectionShapes.WShape:
-				case SectionShapes.SingleAngle:
-                case SectionShapes.CShape:
+				case SectionShapes.I:
+				case SectionShapes.L:
+                case SectionShapes.C:
                     return section.k;
 				default:
 					return 0; // k it is not used in this caseand so can be entered as zero.
@@ -352,7 +352,7 @@ namespace AISCConnectionDesign.AISC360.Design
 			{
 				switch (brace.ConnectorToColumn.SupportPlate.Section.Shape)
 				{
-					case SectionShapes.WShape:
+					case SectionShapes.I:
                         // A W column counts its web only in a T joint. Any other position type
                         // gives 0.
                         if (brace.ConnectorToColumn.SupportPositionType == JointType.T)
@@ -464,13 +464,13 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.RectangularTubeShape:
 				case SectionShapes.PipeShape:
 				case SectionShapes.SquarePipeShape:
-				case SectionShapes.SingleAngle:
-				case SectionShapes.CShape:
+				case SectionShapes.L:
+				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 				case SectionShapes.DoubleSymmetricShape:
                 case SectionShapes.Solid:
                     return false;
-				case SectionShapes.WShape:
+				case SectionShapes.I:
 					return connector.SupportPlate.Section.r < DesignTolerances.Length;
 				default:
 					throw new ArgumentException("Brace section shape not allowed");
@@ -508,10 +508,10 @@ namespace AISCConnectionDesign.AISC360.Design
 					// side.
 					return IsLongSideOfBraceOverGusset(braceRotation) ?
 						connector.BeamPlate.Section.a : connector.BeamPlate.Section.b;
-				case SectionShapes.CShape:
+				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 					return connector.BeamSectionD;
-				case SectionShapes.SingleAngle:
+				case SectionShapes.L:
 					return connector.BeamPlate.Section.bf;
 				case SectionShapes.Solid:
                     // A solid brace on a connector that is not a round-bar connector uses its
@@ -521,7 +521,7 @@ namespace AISCConnectionDesign.AISC360.Design
                         return connS.BoltedPlateWidth;
                     else
                         return connector.BeamPlate.Section.d;
-                case SectionShapes.WShape:
+                case SectionShapes.I:
 					return connector.BeamPlate.Section.d;
 				default:
 					throw new ArgumentException("Brace section shape not allowed");
@@ -743,11 +743,11 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.PipeShape:
 				case SectionShapes.Solid:
 					return connector.BeamPlate.Section.d;
-				case SectionShapes.WShape:
-				case SectionShapes.CShape:
+				case SectionShapes.I:
+				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 					return connector.BeamSectionD;
-				case SectionShapes.SingleAngle:
+				case SectionShapes.L:
 					return connector.BeamPlate.Section.bf;
 				default:
 					throw new ArgumentException("Brace section shape not allowed");
@@ -771,14 +771,14 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.PipeShape:
 				case SectionShapes.Solid:
 					return connector.BeamPlate.Section.d;
-				case SectionShapes.WShape:
-				case SectionShapes.CShape:
+				case SectionShapes.I:
+				case SectionShapes.C:
 					return connector.BeamPlate.Section.bf;
 				case SectionShapes.DoubleCShape:
 					// Two channels side by side, with the support plate between them. For example,
 					// bf = 3 and tp = 0.5 give 6.5.
 					return 2 * connector.BeamPlate.Section.bf + connector.SupportPlate.tp;
-				case SectionShapes.SingleAngle:
+				case SectionShapes.L:
 					return connector.BeamSectionD;
 				default:
 					throw new ArgumentException("Brace section shape not allowed");
@@ -810,13 +810,13 @@ namespace AISCConnectionDesign.AISC360.Design
 					}
 				case SectionShapes.RectangularTubeShape:
 				case SectionShapes.PipeShape:
-				case SectionShapes.SingleAngle:
-				case SectionShapes.CShape:
+				case SectionShapes.L:
+				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 				case SectionShapes.DoubleSymmetricShape:
 				case SectionShapes.Solid:
 					return connector.BeamSectionArea;
-				case SectionShapes.WShape:
+				case SectionShapes.I:
                     return GetBraceDirectlyISectionArea(connector.BeamPlate.Section);
 				default:
 					throw new ArgumentException("Brace section shape not allowed");
@@ -826,7 +826,7 @@ namespace AISCConnectionDesign.AISC360.Design
 		private double GetBraceDirectlyISectionArea(
 			Section braceSection)
 		{
-			if (braceSection.Shape != SectionShapes.WShape) throw new ArgumentException();
+			if (braceSection.Shape != SectionShapes.I) throw new ArgumentException();
 			// Subtracts the flange outstands, the flange parts beyond the web, and keeps the web
 			// plus the flange strips over the web. For example, with Area = 14, bf = 8, tw = 0.5
 			// and tf = 0.75, aG = 0.75 * 7.5 = 5.625 and the result is 8.375.
@@ -844,8 +844,8 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			switch (connector.BeamPlate.Section.Shape)
 			{
-				case SectionShapes.WShape:
-				case SectionShapes.CShape:
+				case SectionShapes.I:
+				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 					return connector.BeamPlate.Section.tw;
 				case SectionShapes.RectangularTubeShape:
@@ -855,7 +855,7 @@ namespace AISCConnectionDesign.AISC360.Design
 					return connector.BeamPlate.Section.T;
 				case SectionShapes.Solid:
 					return connector.BeamPlate.Section.d;
-				case SectionShapes.SingleAngle:
+				case SectionShapes.L:
 					return IsLongSideOfBraceOverGusset(braceRotation) ?
 						connector.BeamPlate.Section.tf : connector.BeamPlate.Section.tw;
 				default:
@@ -888,12 +888,12 @@ namespace AISCConnectionDesign.AISC360.Design
 					if (connector is BoltedPlateRoundBarConnector)
 						return (connector as BoltedPlateRoundBarConnector).BoltedPlateWidth;
 					return null;
-				case SectionShapes.CShape:
+				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 					// For a channel the depth is reduced by one and a half flange thicknesses. For
 					// example, d = 10 and tf = 0.5 give 9.25.
 					return connector.BeamSectionD - 1.5 * connector.BeamPlate.Section.tf;
-				case SectionShapes.SingleAngle:
+				case SectionShapes.L:
 					return connector.BeamPlate.Section.bf;
 				default:
 					throw new ArgumentException("Brace section shape not allowed");
@@ -1040,9 +1040,9 @@ namespace AISCConnectionDesign.AISC360.Design
 					Connector.BeamPlate.Section.Shape,
 					Connector.BeamPlate.Section.d,
 					Connector.BeamPlate.Section.tw,
-					Connector.BeamPlate.Section.Shape == SectionShapes.WShape ? Connector.BeamPlate.Section.tfTop : Connector.BeamPlate.Section.tf,
+					Connector.BeamPlate.Section.Shape == SectionShapes.I ? Connector.BeamPlate.Section.tfTop : Connector.BeamPlate.Section.tf,
 					this.GetSplicePlateBraceBottomFlangeThickness(Connector),
-					Connector.BeamPlate.Section.Shape == SectionShapes.WShape ? Connector.BeamPlate.Section.kTop : Connector.BeamPlate.Section.k,
+					Connector.BeamPlate.Section.Shape == SectionShapes.I ? Connector.BeamPlate.Section.kTop : Connector.BeamPlate.Section.k,
 					this.GetSplicePlateBraceBottomK(Connector),
 					Connector.BeamPlate.Section.Area,
 					Connector.BeamPlate.LeH,
@@ -1068,13 +1068,13 @@ namespace AISCConnectionDesign.AISC360.Design
         protected double? GetSplicePlateBraceBottomFlangeThickness(
             TSplicePlateConnector connector)
         {
-            return connector.BeamPlate.Section.Shape == SectionShapes.WShape ? (double?)connector.BeamPlate.Section.tfBot : null;
+            return connector.BeamPlate.Section.Shape == SectionShapes.I ? (double?)connector.BeamPlate.Section.tfBot : null;
         }
 
         protected double? GetSplicePlateBraceBottomK(
             TSplicePlateConnector connector)
         {
-            return connector.BeamPlate.Section.Shape == SectionShapes.WShape ? (double?)connector.BeamPlate.Section.kBot : null;
+            return connector.BeamPlate.Section.Shape == SectionShapes.I ? (double?)connector.BeamPlate.Section.kBot : null;
         }
 
         /// <summary>
@@ -1321,7 +1321,7 @@ namespace AISCConnectionDesign.AISC360.Design
 					0,
 					Connector.WeldSize,
 					Connector.Weld.Fexx,
-					Connector.BeamPlate.Section.Shape == SectionShapes.WShape ? Connector.BeamPlate.Section.r < DesignTolerances.Length : false),
+					Connector.BeamPlate.Section.Shape == SectionShapes.I ? Connector.BeamPlate.Section.r < DesignTolerances.Length : false),
 				new WeldedBraceOptimizableDesignInfo(
 				    Connector.HeelWeldL,
                     Connector.ToeWeldL),
@@ -1345,14 +1345,14 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			switch (brace.SectionShape)
 			{
-				case SectionShapes.WShape:
-				case SectionShapes.CShape:
+				case SectionShapes.I:
+				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 					return brace.Section.d;
 				case SectionShapes.PipeShape:
 				case SectionShapes.Solid:
 					return brace.Section.d;
-				case SectionShapes.SingleAngle:
+				case SectionShapes.L:
 					var angleInfo = GetBraceRtotation(brace.Rotation);
 					switch (angleInfo)
 					{
@@ -1383,15 +1383,15 @@ namespace AISCConnectionDesign.AISC360.Design
 		{
 			switch (brace.SectionShape)
 			{
-				case SectionShapes.WShape:
-				case SectionShapes.CShape:
+				case SectionShapes.I:
+				case SectionShapes.C:
 					return brace.Section.bf;
 				case SectionShapes.DoubleCShape:
 					return 2 * brace.Section.bf;
 				case SectionShapes.PipeShape:
 				case SectionShapes.Solid:
 					return brace.Section.d;
-				case SectionShapes.SingleAngle:
+				case SectionShapes.L:
 					var angleInfo = GetBraceRtotation(brace.Rotation);
 					switch (angleInfo)
 					{

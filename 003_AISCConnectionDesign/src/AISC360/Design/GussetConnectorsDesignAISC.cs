@@ -529,7 +529,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 case ConnectionDesignFramework.Database.SectionShapes.ShapeW:
                     return connector.SupportPlate.Section.tw;
                 case ConnectionDesignFramework.Database.SectionShapes.ShapeChannel:
-                case ConnectionDesignFramework.Database.SectionShapes.ShapeMC:
+                case ConnectionDesignFramework.Database.SectionShapes.C:
                     return connector.SupportPlate.Section.T;
                 default:
                     throw new ArgumentException("Invalid section");
@@ -565,7 +565,7 @@ namespace AISCConnectionDesign.AISC360.Design
                     if (Connector.IsBeamToColumnFlange()) return GetMemberSectionFlangeThickness(Connector);
                     return Connector.SupportPlate.Section.tw;
                 case ConnectionDesignFramework.Database.SectionShapes.ShapeChannel:
-                case ConnectionDesignFramework.Database.SectionShapes.ShapeMC: return Connector.SupportPlate.Section.T;
+                case ConnectionDesignFramework.Database.SectionShapes.C: return Connector.SupportPlate.Section.T;
                 default: throw new ArgumentException("Invalid section shape for DWPlate interface connection");
             }
         }
@@ -580,7 +580,7 @@ namespace AISCConnectionDesign.AISC360.Design
             {
                 case ConnectionDesignFramework.Database.SectionShapes.ShapeW: return GetBeamSectionFlangeWidth(Connector);
                 case ConnectionDesignFramework.Database.SectionShapes.ShapeChannel: return Connector.SupportPlate.Section.b;
-                case ConnectionDesignFramework.Database.SectionShapes.ShapeMC: return Connector.SupportPlate.Section.d;
+                case ConnectionDesignFramework.Database.SectionShapes.C: return Connector.SupportPlate.Section.d;
                 default: throw new ArgumentException("Invalid section shape for DWPlate interface connection");
             }
         }
@@ -594,7 +594,7 @@ namespace AISCConnectionDesign.AISC360.Design
             switch (Connector.SupportPlate.Section.Shape)
             {
                 case ConnectionDesignFramework.Database.SectionShapes.ShapeW:
-                case ConnectionDesignFramework.Database.SectionShapes.ShapeMC: return Connector.SupportPlate.Section.d;
+                case ConnectionDesignFramework.Database.SectionShapes.C: return Connector.SupportPlate.Section.d;
                 case ConnectionDesignFramework.Database.SectionShapes.ShapeChannel: return Connector.SupportPlate.Section.a;
                 default: throw new ArgumentException("Invalid section shape for DWPlate interface connection");
             }

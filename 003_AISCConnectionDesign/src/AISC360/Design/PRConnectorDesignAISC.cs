@@ -533,7 +533,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private void ReportGeometryStiffeners() {
             // Report calculated column panel zone geometry if necessary
-            if (m_connector.SupportPlate.Section.Shape == SectionShapes.IShape &&
+            if (m_connector.SupportPlate.Section.Shape == SectionShapes.I &&
                                 m_connector.SupportPositionType == JointType.Column) {
                 mColumnPanelZoneDesigner.ReportGeometryColumnPanelZone();
             }

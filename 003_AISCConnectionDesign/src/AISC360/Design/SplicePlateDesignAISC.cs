@@ -183,7 +183,7 @@ namespace AISCConnectionDesign.AISC360.Design
         /// </summary>
         private double GetAvailableBraceWebDepth()
         {
-            if (m_connector.BeamPlate.Section.Shape == SectionShapes.W)
+            if (m_connector.BeamPlate.Section.Shape == SectionShapes.I)
                 return m_connector.BeamPlate.Section.d -
                        Math.Max(m_connector.BeamPlate.Section.tfTop, m_connector.BeamPlate.Section.kTop) -
                        Math.Max(m_connector.BeamPlate.Section.tfBot, m_connector.BeamPlate.Section.kBot);
@@ -202,7 +202,7 @@ namespace AISCConnectionDesign.AISC360.Design
             SectionShapes shape = m_connector.BeamPlate.Section.Shape;
             switch (shape)
             {
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.HBRACED:
                     if (m_connector.SplicePlate.Length > GetAvailableBraceWebDepth())
                         return 83;
@@ -228,7 +228,7 @@ namespace AISCConnectionDesign.AISC360.Design
         /// </summary>
         private bool IsBraceBlockShearApplicable()
         {
-            if (m_connector.BeamPlate.Section.Shape != SectionShapes.W) return true;
+            if (m_connector.BeamPlate.Section.Shape != SectionShapes.I) return true;
             else return m_connector.BeamPlate.nrow > 1;
         }
 

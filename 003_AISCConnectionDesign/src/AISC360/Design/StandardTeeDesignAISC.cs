@@ -416,7 +416,7 @@ namespace AISCConnectionDesign.AISC360.Design
         /// </summary>
         private double GetBeamSectionT()
         {
-            if (m_connector.BeamPlate.Section.Shape == SectionShapes.WideFlange)
+            if (m_connector.BeamPlate.Section.Shape == SectionShapes.I)
             {
                 return GetBeamSectionIInfo().T;
             }
@@ -428,7 +428,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private double GetBeamSectionTfTop()
         {
-            if (m_connector.BeamPlate.Section.Shape == SectionShapes.WideFlange)
+            if (m_connector.BeamPlate.Section.Shape == SectionShapes.I)
             {
                 return GetBeamSectionIInfo().tfTop;
             }
@@ -440,7 +440,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private double GetBeamSectionTfBot()
         {
-            if (m_connector.BeamPlate.Section.Shape == SectionShapes.WideFlange)
+            if (m_connector.BeamPlate.Section.Shape == SectionShapes.I)
             {
                 return GetBeamSectionIInfo().tfBot;
             }
@@ -452,7 +452,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private double GetBeamSectionBfTop()
         {
-            if (m_connector.BeamPlate.Section.Shape == SectionShapes.WideFlange)
+            if (m_connector.BeamPlate.Section.Shape == SectionShapes.I)
             {
                 return GetBeamSectionIInfo().bfTop;
             }
@@ -464,7 +464,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
         private double GetBeamSectionBfBot()
         {
-            if (m_connector.BeamPlate.Section.Shape == SectionShapes.WideFlange)
+            if (m_connector.BeamPlate.Section.Shape == SectionShapes.I)
             {
                 return GetBeamSectionIInfo().bfBot;
             }
@@ -1300,7 +1300,7 @@ namespace AISCConnectionDesign.AISC360.Design
             // fails.
             m_designer.AddWarning(this, CheckBeamSetback(), WarningTypes.HandCalculation);
             m_designer.AddWarning(this, CheckConnectorFitOnSupport(), WarningTypes.HandCalculation);
-            if (m_connector.SupportPlate.Section.Shape == SectionShapes.Tee)
+            if (m_connector.SupportPlate.Section.Shape == SectionShapes.T)
             {
                 m_designer.AddWarning(this, CheckWhiteFangRatio(), WarningTypes.HandCalculation);
             }
@@ -1322,7 +1322,7 @@ namespace AISCConnectionDesign.AISC360.Design
             if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 double supportWidth;
-                if (m_connector.SupportPlate.Section.Shape == SectionShapes.WideFlange)
+                if (m_connector.SupportPlate.Section.Shape == SectionShapes.I)
                 {
                     supportWidth = m_connector.SupportSectionD - 2 * m_connector.SupportSectionK;
                 }

@@ -514,7 +514,7 @@ namespace AISCConnectionDesign.AISC360.Design
                 {
                     ReportSupportBoltBearing();
                 }
-                else if (mConnector.SupportPlate.Section.Shape == SectionShapes.Angle)
+                else if (mConnector.SupportPlate.Section.Shape == SectionShapes.L)
                 {
                     ReportSupportSeatAngleWeldCapacity();
                     ReportSupportShearResistance();

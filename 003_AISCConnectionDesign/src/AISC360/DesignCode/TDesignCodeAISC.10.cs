@@ -597,11 +597,11 @@ namespace AISCConnectionDesign.AISC360.DesignCode
             // them.
             int nroOfflanges = 0;
 
-            if (MemberShape == SectionShapes.W)
+            if (MemberShape == SectionShapes.I)
             {
                 nroOfflanges = 2;
             }
-            else if (MemberShape == SectionShapes.WT)
+            else if (MemberShape == SectionShapes.T)
             {
                 nroOfflanges = 1;
             }
@@ -629,7 +629,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 
             // W and HP sections can have different top and bottom flanges, so the position picks
             // tfTop or tfBot. Any position other than Top reads the bottom flange.
-            if ((MemberSection.Shape == SectionShapes.W) || (MemberSection.Shape == SectionShapes.HP))
+            if ((MemberSection.Shape == SectionShapes.I) || (MemberSection.Shape == SectionShapes.I))
             {
                 if (flangePosition == BuiltUpIFlangePosition.Top)
                     FlangeThickness = MemberSection.tfTop;
@@ -646,7 +646,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
                 // the flange thickness here.
                 FlangeThickness = MemberSection.t;
             }
-            else if (MemberSection.Shape == SectionShapes.WT)
+            else if (MemberSection.Shape == SectionShapes.T)
             {
                 // For WT sections the flange thickness returned here is tw. GetWebThickness
                 // returns tf for WT, so the two methods swap those members for this shape.
@@ -661,7 +661,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
             // Any shape not listed below returns a web thickness of 0.
             double WebThickness = 0;
 
-            if ((MemberSection.Shape == SectionShapes.W) || (MemberSection.Shape == SectionShapes.C) || (MemberSection.Shape == SectionShapes.HP))
+            if ((MemberSection.Shape == SectionShapes.I) || (MemberSection.Shape == SectionShapes.C) || (MemberSection.Shape == SectionShapes.I))
             {
                 WebThickness = MemberSection.tw;
             }
@@ -669,7 +669,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
             {
                 WebThickness = MemberSection.t;
             }
-            else if (MemberSection.Shape == SectionShapes.WT)
+            else if (MemberSection.Shape == SectionShapes.T)
             {
                 WebThickness = MemberSection.tf;
             }
@@ -687,7 +687,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
             // HP and L members count as two connected braces. Every other shape counts as one.
             int ConnectedBraces = 1;
 
-            if ((MemberShape == SectionShapes.HP) || (MemberShape == SectionShapes.L))
+            if ((MemberShape == SectionShapes.I) || (MemberShape == SectionShapes.L))
             {
                 ConnectedBraces = 2;
             }
@@ -719,7 +719,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
             return GetNetArea(MemberSection, FlangePlate != null, WebPlate != null,
                               FlangePlate != null ? FlangePlate.PlateType : ConnectionTypes.Rigid,
                               WebPlate != null ? WebPlate.PlateType : ConnectionTypes.Rigid,
-                              FlangePlate != null ? FlangePlate.Section.Shape : SectionShapes.W,
+                              FlangePlate != null ? FlangePlate.Section.Shape : SectionShapes.I,
                               MemberSection.Shape, MemberMaterial,
                               FlangePlate != null && FlangePlate.PlateType == ConnectionTypes.BoltedEndPlate ? FlangePlate.Bolt.Diameter : 0,
                               WebPlate != null && WebPlate.PlateType == ConnectionTypes.BoltedEndPlate ? WebPlate.Bolt.Diameter : 0,
@@ -729,10 +729,10 @@ namespace AISCConnectionDesign.AISC360.DesignCode
                               WebPlate != null ? WebPlate.VertSlot : SlotDirection.Hor,
                               FlangePlate != null ? FlangePlate.ncol : 0, FlangePlate != null ? FlangePlate.nrow : 0,
                               WebPlate != null ? WebPlate.ncol : 0, WebPlate != null ? WebPlate.nrow : 0,
-                              MemberSection.Shape == SectionShapes.W || MemberSection.Shape == SectionShapes.WT || MemberSection.Shape == SectionShapes.C || MemberSection.Shape == SectionShapes.HP ? MemberSection.tf : MemberSection.tfTop,
-                              MemberSection.Shape == SectionShapes.W ? MemberSection.tfTop : MemberSection.tf,
-                              MemberSection.Shape == SectionShapes.W ? MemberSection.tfBot : MemberSection.tf,
-                              MemberSection.Shape == SectionShapes.W || MemberSection.Shape == SectionShapes.WT || MemberSection.Shape == SectionShapes.C || MemberSection.Shape == SectionShapes.HP ? MemberSection.tw : MemberSection.t,
+                              MemberSection.Shape == SectionShapes.I || MemberSection.Shape == SectionShapes.T || MemberSection.Shape == SectionShapes.C || MemberSection.Shape == SectionShapes.I ? MemberSection.tf : MemberSection.tfTop,
+                              MemberSection.Shape == SectionShapes.I ? MemberSection.tfTop : MemberSection.tf,
+                              MemberSection.Shape == SectionShapes.I ? MemberSection.tfBot : MemberSection.tf,
+                              MemberSection.Shape == SectionShapes.I || MemberSection.Shape == SectionShapes.T || MemberSection.Shape == SectionShapes.C || MemberSection.Shape == SectionShapes.I ? MemberSection.tw : MemberSection.t,
                               WebPlate != null ? WebPlate.Width : 0, WebPlate != null ? WebPlate.LeH : 0,
                               FlangePlate != null ? FlangePlate.L : 0, FlangePlate != null ? FlangePlate.LeH : 0,
                               CutLength, FlangeAxial, WebAxial, Area, Depth, WebPlate != null ? WebPlate.FastedLength : 0, FlangePlate != null ? FlangePlate.FastedLength : 0,

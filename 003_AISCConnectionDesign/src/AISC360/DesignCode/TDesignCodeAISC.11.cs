@@ -64,7 +64,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
       {
         return calculatedArea;
       }
-      if ((new ArrayList() { SectionShapes.HSSRect, SectionShapes.HSSRound }.Contains(memberSectionShape)))
+      if ((new ArrayList() { SectionShapes.HSSRect, SectionShapes.HSS_CALVALIN }.Contains(memberSectionShape)))
       {
         // Rectangular and round HSS take the slotted-end net area using the cut length and wall
         // thickness.

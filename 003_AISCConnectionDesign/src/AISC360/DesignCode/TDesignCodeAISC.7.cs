@@ -82,7 +82,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 			var dhole1 = GetAreaReduction(Plate.Bolt, Plate.HoleType, true, Plate.VertSlot);
 			// Only W and WOrHP sections get an outside block here. Contains on the boxed enum
 			// values compares by value, so the shape matches when it equals either entry.
-			if (new ArrayList { SectionShapes.W, SectionShapes.WOrHP }.Contains(Plate.Section.Shape))
+			if (new ArrayList { SectionShapes.I, SectionShapes.WOrHP }.Contains(Plate.Section.Shape))
 			{
 				// The outside net tension area uses vertical edge distance and vertical spacing
 				// over nrow, while the outside shear areas below use horizontal edge distance and
@@ -94,11 +94,11 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 
 			switch (Plate.Section.Shape)
 			{
-				case SectionShapes.W:
+				case SectionShapes.I:
 				case SectionShapes.S:
 				case SectionShapes.WOrHP:
 				case SectionShapes.C:
-				case SectionShapes.MC:
+				case SectionShapes.C:
 				case SectionShapes.M:
 					// An internal block needs at least two bolt rows to have a tension face
 					// between them. With a single row the inside areas keep their zero values.
@@ -114,7 +114,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 				// A WT has no inside/outside pair. Its single block uses the double outside net
 				// tension area, and the internal block shear areas are written into the outside
 				// outputs.
-				case SectionShapes.WT:
+				case SectionShapes.T:
 					AntOut = GetPlateBlockShearDoubleNetTensionAreaOutside(Plate.tp, Plate.LeV, dhole1);
 					// This overwrites nothing computed earlier, because WT is not in the W/WOrHP
 					// list above.
@@ -134,7 +134,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 			                                   out double AgvOut, out double AnvIn, out double AnvOut);
 			switch (Plate.Section.Shape)
 			{
-				case SectionShapes.W:
+				case SectionShapes.I:
 				case SectionShapes.WOrHP:
 					// With fewer than two rows the inside areas are zero, so only the outside
 					// block is checked and the min with an inside rupture is skipped.
@@ -150,13 +150,13 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 				// so the rupture is evaluated on zero areas.
 				case SectionShapes.C:
 				case SectionShapes.S:
-				case SectionShapes.MC:
+				case SectionShapes.C:
 				case SectionShapes.M:
 					return BlockShearRupture(AntIn, AgvIn, AnvIn, 1, Plate.Material.Fu, Plate.Material.Fy,
 					                         ConnectorNumber);
 				// The WT areas sit in the outside outputs because of how
 				// CalculateBraceBlockShearParameters stores them.
-				case SectionShapes.WT:
+				case SectionShapes.T:
 					return BlockShearRupture(AntOut, AgvOut, AnvOut, 1, Plate.Material.Fu, Plate.Material.Fy,
 					                         ConnectorNumber);
 			}

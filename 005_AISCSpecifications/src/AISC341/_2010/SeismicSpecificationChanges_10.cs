@@ -43,8 +43,8 @@ namespace AISCSpecifications.AISC341._2010
         /// </summary>
         private double UnstiffenedCompressionElementHighlyDuctileLimit(SectionShapes sectionShapes, double materialE, double materialFy)
         {
-            if (sectionShapes == SectionShapes.PIPE ||
-                sectionShapes == SectionShapes.Angle ||
+            if (sectionShapes == SectionShapes.HSS_CALVALIN ||
+                sectionShapes == SectionShapes.L ||
                 sectionShapes == SectionShapes.Angle2 ||
                 sectionShapes == SectionShapes.Angle2Reversed ||
                 sectionShapes == SectionShapes.WideFlangeShape ||
@@ -81,8 +81,8 @@ namespace AISCSpecifications.AISC341._2010
 
         private double UnstiffenedCompressionElementModeratelyDuctileLimit(SectionShapes sectionShapes, double materialE, double materialFy)
         {
-            if (sectionShapes == SectionShapes.PIPE ||
-                sectionShapes == SectionShapes.Angle ||
+            if (sectionShapes == SectionShapes.HSS_CALVALIN ||
+                sectionShapes == SectionShapes.L ||
                 sectionShapes == SectionShapes.Angle2 ||
                 sectionShapes == SectionShapes.Angle2Reversed ||
                 sectionShapes == SectionShapes.WideFlangeShape ||

@@ -427,7 +427,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 {
                     if (IsOverlappingBranchInTension())
                     {
-                        double tensionDistributionCorrectionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.CHS);
+                        double tensionDistributionCorrectionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
                         // The gross section area is passed for both area arguments.
                         double nperc = m_designCode.KovSectionCapacityInAxialTension(
                             m_overlappingBranch.SectionArea,
@@ -527,7 +527,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                     double noper;
                     if (IsOverlappingBranchInTension())
                     {
-                        double tensionDistributionCorrectionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.CHS);
+                        double tensionDistributionCorrectionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
                         noper = m_designCode.KovSectionCapacityInAxialTension(
                             m_overlappingBranch.SectionArea,
                             GetOverlappingBranchFy(),
@@ -590,7 +590,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                     {
                         // The CHS shape is passed to the tension distribution factor and to the
                         // compressive form factor in the rectangular branch paths as well.
-                        double tensionDistributionCorrectionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.CHS);
+                        double tensionDistributionCorrectionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
                         noper = m_designCode.KovSectionCapacityInAxialTension(
                             m_overlappingBranch.SectionArea,
                             GetOverlappingBranchFy(),

@@ -541,10 +541,10 @@ namespace ASConnectionDesign.AS4100_1998.Design
             {
                 if (IsBranchInTension())
                 {
-                    // This round-branch path passes SectionShapes.RHS as the shape, and the RHS
+                    // This round-branch path passes SectionShapes.HSS_RECT as the shape, and the RHS
                     // path below passes SectionShapes.HSS. The net area argument equals the gross
                     // area, so no holes are deducted.
-                    tenCorFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.RHS);
+                    tenCorFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_RECT);
                     branchTensionCapacity = m_designCode.SectionCapacityInAxialTension(m_branch.SectionArea, GetBranchFy(), tenCorFactor, m_branch.SectionArea, GetBranchFu());
                     return m_designCode.CHSBranchLocalYieldingTension(branchTensionCapacity);
                 }

@@ -740,11 +740,11 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 case SectionShapes.HSS_Rectangular:
                 case SectionShapes.WideFlangeH_Beam:
                     return 1;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return 0.85;
-                case SectionShapes.Tee :
+                case SectionShapes.T :
                     return 0.9;
-                case SectionShapes.SingleAngle:
+                case SectionShapes.L:
                 case SectionShapes.KeyProfile:
                     return 0.85;
                 default :

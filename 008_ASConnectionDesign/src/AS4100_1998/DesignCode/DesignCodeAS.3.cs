@@ -525,13 +525,13 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             double Wweld = 0;
             switch (ColShape)
             {
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.X:
                 case SectionShapes.Y:
                     Wweld = EqBasePlateWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
                     break;
-                case SectionShapes.RHS:
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     Wweld = EqBasePlateYieldingAtTensionEffectivePlateWidth.Calc(MinDistAnchorToWeld);
                     break;
 
@@ -598,12 +598,12 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         {
             switch (shape)
             {
-                case SectionShapes.W:
-                case SectionShapes.RHS:
+                case SectionShapes.I:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.X:
                 case SectionShapes.Y:
                     return EqBasePlateYieldinga_2.Calc(bi, dc);
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return EqBasePlateYieldinga_2ForCHS.Calc(bi, d0);
                 default:
                     throw new ArgumentException();
@@ -613,12 +613,12 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         {
             switch (shape)
             {
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.Y:
                     return EqBasePlateYieldinga_4ForI.Calc(dc, bc);
                 case SectionShapes.X:
                     return EqBasePlateYieldinga_4ForPFC.Calc(dc, bc);
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     // An RHS whose depth equals its width is treated as square, and only bc is
                     // passed. The comparison uses MathEx.IsEqual rather than ==, so values that
                     // differ only by rounding still take the square branch.
@@ -627,7 +627,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                         return EqBasePlateYieldinga_4ForSHS.Calc(bc);
                     }
                     return EqBasePlateYieldinga_4ForRHS.Calc(dc, bc);
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return EqBasePlateYieldinga_4ForCHS.Calc(dc);
                 default:
                     throw new ArgumentException();
@@ -641,12 +641,12 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         {
             switch (shape)
             {
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.Y:
                     return EqBasePlateYieldingkxForI.Calc(di,bi, dc, bc);
                 case SectionShapes.X:
                     return EqBasePlateYieldingkxForPFC.Calc(di, bi, dc, bc);
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     // Same square test as the a_4 cantilever. The kx factor and the a_4 cantilever
                     // must pick the same SHS or RHS branch for a given section.
                     if (MathExtensions.MathEx.IsEqual(dc, bc))
@@ -654,7 +654,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                         return EqBasePlateYieldingkxForSHS.Calc(di, bi,bc);
                     }
                     return EqBasePlateYieldingkxForRHS.Calc(di, bi, dc,bc);
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return EqBasePlateYieldingkxForCHS.Calc(di, bi, d0);
                 default:
                     throw new ArgumentException();
@@ -688,12 +688,12 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         {
             switch (colShape)
             {
-                case SectionShapes.W:
-                case SectionShapes.RHS:
+                case SectionShapes.I:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.X:
                 case SectionShapes.Y:
                     return EqBasePlateYieldinga_2.Calc(bPLength, colLongDim);
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return EqBasePlateYieldinga_2ForCHS.Calc(bPLength, colLongDim);
                 default:
                     throw new ArgumentException();

@@ -29,7 +29,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 case SectionShapes.PROF_C:
                 case SectionShapes.PFC:
                     return EqBasePlateYieldinga_1.Calc(bPLength, colLongDim);
-                case SectionShapes.RECTANGLE_TUBE:
+                case SectionShapes.HSS_RECT:
                     return EqBasePlateYieldinga_1.Calc(bPLength, colLongDim);
                 case SectionShapes.CALVALIN_TUBE:
                     return EqBasePlateYieldinga_1ForCHS.Calc(bPLength, colLongDim);
@@ -93,7 +93,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                     // reverse of the I-section call.
                     a_5 = EqBasePlateYieldinga_5ForPFC.Calc(bc, dc);
                     return EqBasePlateYieldingXForPFC.Calc(Nc, fbmax, a_5);
-                case SectionShapes.RECTANGLE_TUBE:
+                case SectionShapes.HSS_RECT:
                     // A tube with equal depth and width (within MathEx tolerance) is treated as
                     // square. Rectangular tubes reuse the I-section X equation with their own a_5
                     // value.
@@ -139,7 +139,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 case SectionShapes.CALVALIN_TUBE:
                     kx = EqBasePlateYieldingkxForCHS.Calc(bpLength, bpWidth, coldepth);
                     break;
-                case SectionShapes.RECTANGLE_TUBE:
+                case SectionShapes.HSS_RECT:
                     // This check uses exact floating-point equality, unlike the tolerance check in
                     // GetCantileverX. A tube with nearly equal sides can therefore be treated as
                     // square there but rectangular here.
@@ -705,7 +705,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 case SectionShapes.PROF_C:
                 case SectionShapes.PFC:
                     return EqBasePlateDeltaDimI.Calc(ColDepth, ColWidth);
-                case SectionShapes.RECTANGLE_TUBE:
+                case SectionShapes.HSS_RECT:
                     return EqBasePlateDeltaDimHSSRect.Calc(ColDepth, ColWidth);
                 case SectionShapes.CALVALIN_TUBE:
                     return EqBasePlateDeltaDimHSSCalvalin.Calc();

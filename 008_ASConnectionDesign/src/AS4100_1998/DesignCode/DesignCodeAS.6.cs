@@ -324,13 +324,13 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		{
 			switch ( MemberSection.Shape )
 			{
-				case SectionShapes.HR:
+				case SectionShapes.HSS_RECT:
 				case SectionShapes.PFC:
 				case SectionShapes.PFCQ:
 								return MemberSection.tf;
 				case SectionShapes.L:
-				case SectionShapes.Angle:
-				case SectionShapes.WT:
+				case SectionShapes.L:
+				case SectionShapes.T:
 				case SectionShapes.ChannelC:
 								return MemberSection.t;
 				// For a T the flange and web roles are swapped compared with the other shapes.
@@ -345,13 +345,13 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		{
 			switch ( MemberSection.Shape )
 			{
-				case SectionShapes.HR:
+				case SectionShapes.HSS_RECT:
 				case SectionShapes.PFC:
 				case SectionShapes.PFCQ:
 								return MemberSection.tw;
 				case SectionShapes.L:
-				case SectionShapes.Angle:
-				case SectionShapes.WT:
+				case SectionShapes.L:
+				case SectionShapes.T:
 				case SectionShapes.ChannelC:
 								return MemberSection.t;
 				case SectionShapes.T:

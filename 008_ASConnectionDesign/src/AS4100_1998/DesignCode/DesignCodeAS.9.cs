@@ -1041,7 +1041,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			// throws ArgumentException with no message.
 			switch (shape)
 			{
-					case SectionShapes.HssRect:
+					case SectionShapes.HSS_RECT:
 					{
 						return EqGussetDepthRatioRectangularMember.Calc(depth, width);
 					}

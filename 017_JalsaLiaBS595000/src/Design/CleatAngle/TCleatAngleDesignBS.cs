@@ -867,7 +867,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 		    // web Tw and corner joints use the flange Tf; any other joint type gives 0.0.
 		    switch(m_supportPlate.Shape)
 		    {
-		    case SectionShapes.Angle:
+		    case SectionShapes.L:
 			    return m_supportPlate.T;
 		    default:
 			    switch(m_jointType)
@@ -1162,13 +1162,13 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
         {
 		    // Tying is reported only for angle supports or mid joints, and the paragraph is
 		    // skipped otherwise so that no empty section is written.
-		    if (!(m_supportPlate.Shape == SectionShapes.Angle || m_jointType == JointType.Mid))
+		    if (!(m_supportPlate.Shape == SectionShapes.L || m_jointType == JointType.Mid))
 			    return;
 
             m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.StructuralIntegritySupportSide);
             try
             {
-				if (m_supportPlate.Shape == SectionShapes.Angle)
+				if (m_supportPlate.Shape == SectionShapes.L)
 					ReportStructuralIntegritySupportingColumnWebTyingCapacity();
 				else if (m_jointType == JointType.Mid)
 					ReportStructuralIntegritySupportingColumnWebTyingCapacity();

@@ -91,7 +91,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
           if( jointType == JointType.BeamToStrongBeam )
             return section.b;
           return section.a;
-        case SectionShapes.EqualAngle:
+        case SectionShapes.L:
           return section.d;
         default:
           throw new ArgumentException( "Only for I and HSS support sections" );

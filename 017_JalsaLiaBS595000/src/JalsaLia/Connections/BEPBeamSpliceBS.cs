@@ -217,7 +217,7 @@ namespace JalsaLia.Connections
                     {
                         return 1;
                     }
-                    else if (!this.MatchesShape(this.BeamSection, SectionShapes.IShape))
+                    else if (!this.MatchesShape(this.BeamSection, SectionShapes.I))
                     {
                         return 8;
                     }
@@ -247,7 +247,7 @@ namespace JalsaLia.Connections
                     {
                         return 1;
                     }
-                    else if (!this.MatchesShape(this.MiniHaunchSection, SectionShapes.IShape, SectionShapes.TShape))
+                    else if (!this.MatchesShape(this.MiniHaunchSection, SectionShapes.I, SectionShapes.TShape))
                     {
                         return 9;
                     }
@@ -278,7 +278,7 @@ namespace JalsaLia.Connections
                     {
                         return 1;
                     }
-                    else if (!this.MatchesShape(this.HaunchSection, SectionShapes.IShape, SectionShapes.TShape))
+                    else if (!this.MatchesShape(this.HaunchSection, SectionShapes.I, SectionShapes.TShape))
                     {
                         return 9;
                     }

@@ -538,7 +538,7 @@ namespace JalsaLia.Connections
           {
             return 1;
           }
-          else if (!MatchesShape(MiniHaunchSection, SectionShapes.I, SectionShapes.U))
+          else if (!MatchesShape(MiniHaunchSection, SectionShapes.I, SectionShapes.C))
           {
             return 9;
           }
@@ -564,7 +564,7 @@ namespace JalsaLia.Connections
           {
             return 1;
           }
-          else if (!MatchesShape(HaunchSection, SectionShapes.I) && !MatchesShape(HaunchSection, SectionShapes.U))
+          else if (!MatchesShape(HaunchSection, SectionShapes.I) && !MatchesShape(HaunchSection, SectionShapes.C))
           {
             return 9;
           }
@@ -630,7 +630,7 @@ namespace JalsaLia.Connections
           {
             return 1;
           }
-          else if (!MatchesShape(LeftMiniHaunchSection, SectionShapes.I, SectionShapes.U))
+          else if (!MatchesShape(LeftMiniHaunchSection, SectionShapes.I, SectionShapes.C))
           {
             return 9;
           }
@@ -656,7 +656,7 @@ namespace JalsaLia.Connections
           {
             return 1;
           }
-          else if (!MatchesShape(LeftHaunchSection, SectionShapes.I) && !MatchesShape(LeftHaunchSection, SectionShapes.U))
+          else if (!MatchesShape(LeftHaunchSection, SectionShapes.I) && !MatchesShape(LeftHaunchSection, SectionShapes.C))
           {
             return 9;
           }

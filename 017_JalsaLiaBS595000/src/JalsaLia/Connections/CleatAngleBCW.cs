@@ -237,7 +237,7 @@ namespace JalsaLia.Connections
                         if (String.IsNullOrWhiteSpace(BeamSection)) return 0;
                         if (mDatabase.Sections[BeamSection] == null) return 1;
                         // The beam must be a W shape.
-                        if (!MatchesShape(BeamSection, SectionShapes.W)) return 8; break;
+                        if (!MatchesShape(BeamSection, SectionShapes.I)) return 8; break;
                     }
                 case (int)BSVariables.CleatAngleBCW_BeamPlateMaterial:
                     {
@@ -293,7 +293,7 @@ namespace JalsaLia.Connections
                         if (mDatabase.Sections[SupportSection] == null) return 1;
                         // The support may be W or RHS; see the support bolted check for how RHS is
                         // limited.
-                        if (!MatchesShape(SupportSection, SectionShapes.W, SectionShapes.RHS)) return 7; break;
+                        if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT)) return 7; break;
                     }
                 case (int)BSVariables.CleatAngleBCW_SupportPlateMaterial:
                     {
@@ -357,10 +357,10 @@ namespace JalsaLia.Connections
                     {
                         // An RHS support passes only when it is welded. A W support passes whether
                         // bolted or welded. Any other shape returns code 13.
-                        if (MatchesShape(SupportSection, SectionShapes.RHS) && SupportPlateBoltsBolted == ConnectionTypes.Welded) break;
+                        if (MatchesShape(SupportSection, SectionShapes.HSS_RECT) && SupportPlateBoltsBolted == ConnectionTypes.Welded) break;
                         // A welded RHS has already left through the break above, so this line only
                         // has to reject shapes other than W.
-                        if (!MatchesShape(SupportSection, SectionShapes.W)) return 13; break;
+                        if (!MatchesShape(SupportSection, SectionShapes.I)) return 13; break;
                     }
                 case (int)BSVariables.CleatAngleBCW_SupportPlateBoltsBolt:
                     {
@@ -941,8 +941,8 @@ namespace JalsaLia.Connections
         /// The W and RHS support sheets follow the support shape. A shape that matches neither
         /// shows neither sheet.
         /// </summary>
-        public bool CnxCleatAngleBCW_Visible() => MatchesShape(SupportSection, SectionShapes.W) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
-        public bool CnxCleatAngleRHSBCW_Visible() => MatchesShape(SupportSection, SectionShapes.RHS) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+        public bool CnxCleatAngleBCW_Visible() => MatchesShape(SupportSection, SectionShapes.I) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+        public bool CnxCleatAngleRHSBCW_Visible() => MatchesShape(SupportSection, SectionShapes.HSS_RECT) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         /// <summary>
         /// The top-notch sheet shows when the top cope has both depth and length, and the bottom
         /// cope lacks either. For example, Dc1 = 20 and Ct = 100 with Dc2 = 0 shows this sheet

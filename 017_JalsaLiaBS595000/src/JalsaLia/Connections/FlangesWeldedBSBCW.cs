@@ -119,7 +119,7 @@ namespace JalsaLia.Connections
             return 0;
           if (mDatabase.Sections[this.BeamSection] == null)
             return 1;
-          if (!base.MatchesShape(this.BeamSection, SectionShapes.IShape))
+          if (!base.MatchesShape(this.BeamSection, SectionShapes.I))
             return 8;
           break;
         case 3:
@@ -131,7 +131,7 @@ namespace JalsaLia.Connections
             return 19;
           break;
         case 4:
-          if (!base.MatchesShape(this.SupportSection, SectionShapes.IShape, SectionShapes.HollowSection))
+          if (!base.MatchesShape(this.SupportSection, SectionShapes.I, SectionShapes.HollowSection))
             return 4;
           if (!base.IsAngleLessThan(this.SlopeAngle, 45))
             return 2;
@@ -147,7 +147,7 @@ namespace JalsaLia.Connections
             return 0;
           if (mDatabase.Sections[this.SupportSection] == null)
             return 1;
-          if (!base.MatchesShape(this.SupportSection, SectionShapes.IShape))
+          if (!base.MatchesShape(this.SupportSection, SectionShapes.I))
             return 8;
           break;
         case 8:
@@ -280,29 +280,29 @@ namespace JalsaLia.Connections
     public override bool IsActive(int ID) {
       switch (ID) {
         case 5:
-          return base.MatchesShape(this.SupportSection, SectionShapes.IShape);
+          return base.MatchesShape(this.SupportSection, SectionShapes.I);
         case 9:
-          return base.MatchesShape(this.SupportSection, SectionShapes.IShape);
+          return base.MatchesShape(this.SupportSection, SectionShapes.I);
         case 10:
-          return base.MatchesShape(this.SupportSection, SectionShapes.IShape);
+          return base.MatchesShape(this.SupportSection, SectionShapes.I);
         case 11:
-          return base.MatchesShape(this.SupportSection, SectionShapes.IShape);
+          return base.MatchesShape(this.SupportSection, SectionShapes.I);
         case 12:
-          return base.MatchesShape(this.SupportSection, SectionShapes.IShape);
+          return base.MatchesShape(this.SupportSection, SectionShapes.I);
         case 13:
-          return base.MatchesShape(this.SupportSection, SectionShapes.IShape);
+          return base.MatchesShape(this.SupportSection, SectionShapes.I);
         case 14:
-          return base.MatchesShape(this.SupportSection, SectionShapes.IShape);
+          return base.MatchesShape(this.SupportSection, SectionShapes.I);
         case 15:
-          return base.MatchesShape(this.SupportSection, SectionShapes.IShape);
+          return base.MatchesShape(this.SupportSection, SectionShapes.I);
         case 16:
-          return base.MatchesShape(this.SupportSection, SectionShapes.IShape);
+          return base.MatchesShape(this.SupportSection, SectionShapes.I);
         case 17:
-          return base.MatchesShape(this.SupportSection, SectionShapes.IShape);
+          return base.MatchesShape(this.SupportSection, SectionShapes.I);
         case 18:
-          return base.MatchesShape(this.SupportSection, SectionShapes.IShape);
+          return base.MatchesShape(this.SupportSection, SectionShapes.I);
         case 19:
-          return base.MatchesShape(this.SupportSection, SectionShapes.IShape);
+          return base.MatchesShape(this.SupportSection, SectionShapes.I);
       }
       return base.IsActive(ID);
     }
@@ -607,7 +607,7 @@ namespace JalsaLia.Connections
     /// inputs.
     /// </summary>
     public bool Description_Visible() {
-      return base.MatchesShape(this.SupportSection, SectionShapes.IShape);
+      return base.MatchesShape(this.SupportSection, SectionShapes.I);
     }
 
     /// <summary>

@@ -161,7 +161,7 @@ namespace JalsaLia.Connections
                 case 8:
                     if (String.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (mDatabase.Sections[BeamSection] == null) return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.IBeam)) return 8;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return 8;
                     break;
                 case 9:
                     if (String.IsNullOrWhiteSpace(BeamPlateMaterial)) return 0;
@@ -183,7 +183,7 @@ namespace JalsaLia.Connections
                 case 18:
                     if (String.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (mDatabase.Sections[SupportSection] == null) return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.IBeam, SectionShapes.Channel)) return 7;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.C)) return 7;
                     break;
                 case 19:
                     if (String.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;

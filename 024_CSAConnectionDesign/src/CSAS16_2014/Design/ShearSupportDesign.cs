@@ -175,7 +175,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
                 {
                     // Web crippling applies only to wide-flange supports in the joint types that
                     // have a horizontal edge distance check.
-                    if (m_supportInfo.Shape == SectionShapes.WideFlange)
+                    if (m_supportInfo.Shape == SectionShapes.I)
                         ReportSupportWebCrippling();
                 }
                 if (m_supportInfo.IsHollowSection)

@@ -218,15 +218,15 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                         case SectionShapes.Rectangle:
                         case SectionShapes.RectangularTubes:
                         case SectionShapes.RoundTubes:
-                        case SectionShapes.W:
-                        case SectionShapes.WT:
+                        case SectionShapes.I:
+                        case SectionShapes.T:
                             //Rectangular bar, W, WT, RHS or CHS braces
                             return 0.6;
-                        case SectionShapes.Angle:
+                        case SectionShapes.L:
                         case SectionShapes.AngleWT:
                             return 0.5;
-                        case SectionShapes.Channel:
-                        case SectionShapes.Tee:
+                        case SectionShapes.C:
+                        case SectionShapes.T:
                             return 1.20;
                         // Any shape not listed here, and any unknown configuration below, throws
                         // ArgumentException instead of falling back to a default factor.

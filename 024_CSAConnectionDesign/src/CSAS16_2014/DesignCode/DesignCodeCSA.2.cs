@@ -667,7 +667,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             {
                 return 2;
             }
-            else if (MemberShape == SectionShapes.Channel)
+            else if (MemberShape == SectionShapes.C)
             {
                 return 1;
             }

@@ -174,10 +174,10 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         l = webFastenedLength;
       // For W shapes the depth is halved before the flange-connection centroid is computed, so the
       // centroid is taken on half the section.
-      if (braceSectionShape == SectionShapes.W)
+      if (braceSectionShape == SectionShapes.I)
         d /= 2;
       if (flangeConnectionExists){
-        if (braceSectionShape == SectionShapes.W){
+        if (braceSectionShape == SectionShapes.I){
           xbar = ((braceBfTop-braceTw)*braceTfTop*braceTfTop/2+(braceBfBot-braceTw)*braceTfBot*braceTfBot/2+braceTw*d*d)
                 /(braceBfTop*braceTfTop+d*braceTw-braceTfTop*braceTw+(braceBfBot*braceTfBot+d*braceTw-braceTfBot*braceTw));
         }
@@ -200,7 +200,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
       // Because this block runs after the flange block, it replaces xbar whenever a web connection
       // exists.
       if (webConnectionExists){
-        if (braceSectionShape == SectionShapes.W){
+        if (braceSectionShape == SectionShapes.I){
           xbar = ((braceDepth - braceTfTop - braceTfBot)*braceTw*braceTw/4+braceTfTop*braceBfTop*braceBfTop/4+braceTfBot*braceBfBot*braceBfBot/4)/Area;
         }
         else {
@@ -213,7 +213,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
       }
       // Case VIIa needs at least 3 flange rows. For W shapes the narrower flange width is used.
       if (flangeConnectionExists && flangeNrow >= 3)
-        ux = ShearLagFactorCaseVIIa(braceSectionShape == SectionShapes.W ? MathEx.Min(braceBfTop, braceBfBot) : braceBfTop, braceDepth);
+        ux = ShearLagFactorCaseVIIa(braceSectionShape == SectionShapes.I ? MathEx.Min(braceBfTop, braceBfBot) : braceBfTop, braceDepth);
       // Case VIIb needs at least 4 web rows. It is checked last, so it overrides the flange value
       // when both apply.
       if (webConnectionExists && webNrow >= 4)

@@ -490,7 +490,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             {
                 case SectionShapes.WFlangeSection:
                 case SectionShapes.CSection:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                     return EqCantDimParallelMomInMajorAxis.Calc(BPLength, ColDepth);
                 case SectionShapes.HSSRectangularSection:
                     return EqCantDimParaMomHSSrInMajorAxis.Calc(BPLength, ColDepth);
@@ -509,7 +509,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             {
                 case SectionShapes.WFlangeSection:
                 case SectionShapes.CSection:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                     return EqCantDimParallelMomInMinorAxis.Calc(BPLength, ColBf);
                 case SectionShapes.HSSRectangularSection:
                     return EqCantDimParaMomHSSrInMinorAxis.Calc(BPLength, ColBf);
@@ -528,7 +528,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             {
                 case SectionShapes.WFlangeSection:
                 case SectionShapes.CSection:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                     return EqCantDimPerpMomIInMajorAxis.Calc(BPWidth, ColBf);
                 case SectionShapes.HSSRectangularSection:
                     return EqCantDimPerpMomHSSrInMajorAxis.Calc(BPWidth, ColBf);
@@ -546,7 +546,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             {
                 case SectionShapes.WFlangeSection:
                 case SectionShapes.CSection:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                     return EqCantDimPerpMomIInMinorAxis.Calc(BPWidth, ColDepth);
                 case SectionShapes.HSSRectangularSection:
                     return EqCantDimPerpMomHSSrInMinorAxis.Calc(BPWidth, ColDepth);
@@ -565,7 +565,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             {
                 case SectionShapes.WFlangeSection:
                 case SectionShapes.CSection:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                     return EqBasePlateDeltaDimI.Calc(ColDepth, ColWidth);
                 case SectionShapes.HSSRectangularSection:
                     return EqBasePlateDeltaDimHSSRect.Calc(ColDepth, ColWidth);

@@ -85,9 +85,9 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             switch (ColShape)
             {
-                case SectionShapes.WideFlange:
+                case SectionShapes.I:
                 case SectionShapes.Tube:
-                case SectionShapes.Pipe:
+                case SectionShapes.HSS_CALVALIN:
                     return EqColumnWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
                 case SectionShapes.RectTube:
                 case SectionShapes.SquareTube:

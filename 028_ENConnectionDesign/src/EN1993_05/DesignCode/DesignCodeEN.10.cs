@@ -495,7 +495,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
         {
             // Only W shapes are accepted. Any other shape throws before the recording flag is
             // touched.
-            if (shape != SectionShapes.W)
+            if (shape != SectionShapes.I)
                 throw new ArgumentException("Only W sections are allowed for this method");
 
             // The classification below runs with equation recording switched off. The finally

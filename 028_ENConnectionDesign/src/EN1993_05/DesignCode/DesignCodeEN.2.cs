@@ -224,8 +224,8 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             switch (sectionShape)
             {
                 case ConnectionDesignFramework.Database.SectionShapes.I:
-                case ConnectionDesignFramework.Database.SectionShapes.Channel:
-                case ConnectionDesignFramework.Database.SectionShapes.WT:
+                case ConnectionDesignFramework.Database.SectionShapes.C:
+                case ConnectionDesignFramework.Database.SectionShapes.T:
                     return EqCantileverDimParallelMomentI.CalcFalse(hp, b);
 
                 case ConnectionDesignFramework.Database.SectionShapes.HSSr:
@@ -249,8 +249,8 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             switch (sectionShape)
             {
                 case ConnectionDesignFramework.Database.SectionShapes.I:
-                case ConnectionDesignFramework.Database.SectionShapes.Channel:
-                case ConnectionDesignFramework.Database.SectionShapes.WT:
+                case ConnectionDesignFramework.Database.SectionShapes.C:
+                case ConnectionDesignFramework.Database.SectionShapes.T:
                     return EqCantileverDimParallelMomentI.CalcTrue(hp, hc);
 
                 case ConnectionDesignFramework.Database.SectionShapes.HSSr:
@@ -274,8 +274,8 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             switch (sectionShape)
             {
                 case ConnectionDesignFramework.Database.SectionShapes.I:
-                case ConnectionDesignFramework.Database.SectionShapes.Channel:
-                case ConnectionDesignFramework.Database.SectionShapes.WT:
+                case ConnectionDesignFramework.Database.SectionShapes.C:
+                case ConnectionDesignFramework.Database.SectionShapes.T:
                     return EqCantileverDimPerpMomentI.CalcFalse(bp, hc);
 
                 case ConnectionDesignFramework.Database.SectionShapes.HSSr:
@@ -299,8 +299,8 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             switch (sectionShape)
             {
                 case ConnectionDesignFramework.Database.SectionShapes.I:
-                case ConnectionDesignFramework.Database.SectionShapes.Channel:
-                case ConnectionDesignFramework.Database.SectionShapes.WT:
+                case ConnectionDesignFramework.Database.SectionShapes.C:
+                case ConnectionDesignFramework.Database.SectionShapes.T:
                     return EqCantileverDimPerpMomentI.CalcTrue(bp, b);
 
                 case ConnectionDesignFramework.Database.SectionShapes.HSSr:
@@ -341,8 +341,8 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             switch (ColShape)
             {
                 case ConnectionDesignFramework.Database.SectionShapes.I:
-                case ConnectionDesignFramework.Database.SectionShapes.Channel:
-                case ConnectionDesignFramework.Database.SectionShapes.WT:
+                case ConnectionDesignFramework.Database.SectionShapes.C:
+                case ConnectionDesignFramework.Database.SectionShapes.T:
                     return EqColumnWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
 
                 case ConnectionDesignFramework.Database.SectionShapes.HSSr:
@@ -364,8 +364,8 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             switch (ColShape)
             {
                 case ConnectionDesignFramework.Database.SectionShapes.I:
-                case ConnectionDesignFramework.Database.SectionShapes.Channel:
-                case ConnectionDesignFramework.Database.SectionShapes.WT:
+                case ConnectionDesignFramework.Database.SectionShapes.C:
+                case ConnectionDesignFramework.Database.SectionShapes.T:
                     return EqBasePlateDeltaDimI.Calc(ColDepth, ColWidth);
 
                 case ConnectionDesignFramework.Database.SectionShapes.HSSr:

@@ -925,8 +925,8 @@ namespace ISConnectionDesign.IS800_07.DesignCode
                 case SectionShapes.TWFLToWide:
                 case SectionShapes.TWTToWide:
                     return EqBasePlateDeltaDimI.Calc(ColDepth, ColWidth);
-                case SectionShapes.RHS: return EqBasePlateDeltaDimHSSRect.Calc(ColDepth, ColWidth);
-                case SectionShapes.CHS: return EqBasePlateDeltaDimHSSCalvalin.Calc();
+                case SectionShapes.HSS_RECT: return EqBasePlateDeltaDimHSSRect.Calc(ColDepth, ColWidth);
+                case SectionShapes.HSS_CALVALIN: return EqBasePlateDeltaDimHSSCalvalin.Calc();
                 default: return 0;
             }
         }

@@ -74,7 +74,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 				case SectionShapes.ProcessedI:
 				case SectionShapes.ProcessedH:
 					return EqCantileverDimParallelMomentI.CalcFalse(hp, b);
-				case SectionShapes.HSSRectangular:
+				case SectionShapes.HSS_RECT:
 					return EqCantileverDimParallelMomentHSSr.CalcFalse(hp, b);
 				case SectionShapes.HSSSquare:
 					return EqCantileverDimParallelMomentHSSc.CalcFalse(hp, b);
@@ -91,7 +91,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 				case SectionShapes.ProcessedI:
 				case SectionShapes.ProcessedH:
 					return EqCantileverDimParallelMomentI.CalcTrue(hp, hc);
-				case SectionShapes.HSSRectangular:
+				case SectionShapes.HSS_RECT:
 					return EqCantileverDimParallelMomentHSSr.CalcTrue(hp, hc);
 				case SectionShapes.HSSSquare:
 					return EqCantileverDimParallelMomentHSSc.CalcTrue(hp, hc);
@@ -108,7 +108,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 				case SectionShapes.ProcessedI:
 				case SectionShapes.ProcessedH:
 					return EqCantileverDimPerpMomentI.CalcFalse(bp, hc);
-				case SectionShapes.HSSRectangular:
+				case SectionShapes.HSS_RECT:
 					return EqCantileverDimPerpMomentHSSr.CalcFalse(bp, hc);
 				case SectionShapes.HSSSquare:
 					return EqCantileverDimPerpMomentHSSc.CalcFalse(bp, hc);
@@ -125,7 +125,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 				case SectionShapes.ProcessedI:
 				case SectionShapes.ProcessedH:
 					return EqCantileverDimPerpMomentI.CalcTrue(bp, b);
-				case SectionShapes.HSSRectangular:
+				case SectionShapes.HSS_RECT:
 					return EqCantileverDimPerpMomentHSSr.CalcTrue(bp, b);
 				case SectionShapes.HSSSquare:
 					return EqCantileverDimPerpMomentHSSc.CalcTrue(bp, b);
@@ -299,7 +299,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 				case SectionShapes.ProcessedI:
 				case SectionShapes.ProcessedH:
 					return EqColumnWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
-				case SectionShapes.HSSRectangular:
+				case SectionShapes.HSS_RECT:
 				case SectionShapes.HSSSquare:
 					return EqColumnHSSWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
 				default:

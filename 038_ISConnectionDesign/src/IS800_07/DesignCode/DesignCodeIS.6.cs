@@ -182,7 +182,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 		/// </summary>
 		public double BendingDesignResistance(SectionShapes shape, double bf, double d, double tf, double tw, double k, double k1, double Sxx, double Zxx, double fy)
 		{
-			if (shape != SectionShapes.W)
+			if (shape != SectionShapes.I)
 				throw new ArgumentException("Only W sections are allowed for this method");
 			// Equation recording is turned off while the classification runs so that no steps get
 			// into the report. The finally block always restores the caller's setting, even when

@@ -510,7 +510,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 				{
 					if (IsOverlappingBranchInTension())
 					{
-						double KT = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.CHS);
+						double KT = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
 						double fy = GetOverlappingBranchFy();
 
 						double My_in_tension = m_designCode.KovSectionCapacityInAxialTension(
@@ -601,7 +601,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 					if (IsOverlappingBranchInTension())
 					{
-						double KT = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.CHS);
+						double KT = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
 						double fy = GetOverlappingBranchFy();
 						double My_in_tension = m_designCode.KovSectionCapacityInAxialTension(
 							m_overlappingBranch.SectionArea, fy, KT, 
@@ -662,7 +662,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 					{
 						// The CHS tension distribution factor is used here even though both
 						// sections are RHS.
-						double KT = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.CHS);
+						double KT = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
 						double fy = GetOverlappingBranchFy();
 						double My_in_tension = m_designCode.KovSectionCapacityInAxialTension(
 							m_overlappingBranch.SectionArea, fy, KT, 

@@ -631,7 +631,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
                 if (IsBranchInTension())
                 {                                        
-                    twn = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.CHS);
+                    twn = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
                     branchCapacityInAxial = m_designCode.SectionCapacityInAxialTension(
                         m_branch.SectionArea,
                         GetBranchFy(),
@@ -657,7 +657,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             double rhsBranchLocalYieldingCapTen, rhsBranchCapacityInAxialComp;            
             if (IsBranchInTension())
             {
-                double twnRhs = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.RHS);
+                double twnRhs = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_RECT);
                 rhsBranchLocalYieldingCapTen = m_designCode.SectionCapacityInAxialTension(m_branch.SectionArea, GetBranchFy(), twnRhs, m_branch.SectionArea, GetBranchFu());
                 return m_designCode.RHSBranchLocalYieldingTension(f1p, GetBranchFy(), m_branch.Thickness, lbEff, rhsBranchLocalYieldingCapTen);                
             }

@@ -806,7 +806,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         {
             // This only maps the flag onto a section shape. Any shape other than rectangular is
             // treated as round.
-            SectionShapes shape = IsRectangular ? SectionShapes.HSSRectangular : SectionShapes.HSSRound;
+            SectionShapes shape = IsRectangular ? SectionShapes.HSS_RECT : SectionShapes.HSS_CALVALIN;
             return this.HSSMitredKneeWidthToThicknessRatio(shape, b, t);
         }
         /// <summary>
@@ -818,7 +818,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         /// <returns></returns>
         public double GetSectionEuroCodeClass(bool IsRectangular, double slenderness, double fy)
         {
-            SectionShapes shape = IsRectangular ? SectionShapes.HSSRectangular : SectionShapes.HSSRound;
+            SectionShapes shape = IsRectangular ? SectionShapes.HSS_RECT : SectionShapes.HSS_CALVALIN;
             // The same flag-to-shape mapping is used here as for the width-to-thickness ratio, so
             // both checks classify a section the same way.
             return this.GetSectionEuroCodeClass(shape, slenderness, fy);

@@ -464,9 +464,9 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             // throws ArgumentException.
             switch (shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_R:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     return EqGussetDepthRatioRectangularMember.Calc(depth, width);
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_C:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                     return EqGussetDepthRatioRoundMember.Calc(depth, width);
                 default:
                     throw new ArgumentException();

@@ -24,11 +24,11 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             switch (colShape)
             {
                 case SectionShapes.I_Shape:
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.PFC:
                 case SectionShapes.H_Shape:
                     return EqBasePlateYieldinga_2.Calc(bPLength, colLongDim);
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return EqBasePlateYieldinga_2ForCHS.Calc(bPLength, colLongDim);
                 default:
                     throw new ArgumentException();
@@ -48,11 +48,11 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             switch (colShape)
             {
                 case SectionShapes.I_Shape:
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.PFC:
                 case SectionShapes.H_Shape:
                     return EqBasePlateYieldinga_1.Calc(bPLength, colLongDim);
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return EqBasePlateYieldinga_1ForCHS.Calc(bPLength, colLongDim);
                 default:
                     throw new ArgumentException();
@@ -103,8 +103,8 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case SectionShapes.PFC:
                 case SectionShapes.H_Shape:
                     return EqBasePlateWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
-                case SectionShapes.RHS:
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return EqBasePlateYieldingAtTensionEffectivePlateWidth.Calc(MinDistAnchorToWeld);
                 default:
                     return 0;
@@ -634,7 +634,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case SectionShapes.PFC:
                     a_5 = EqBasePlateYieldinga_5ForPFC.Calc(bc, dc);
                     return EqBasePlateYieldingXForPFC.Calc(Nc, fbmax, a_5);
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     if (MathEx.IsEqual(dc, bc))
                     {
                         a_5 = EqBasePlateYieldinga_5ForSHS.Calc(bc);
@@ -644,7 +644,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                         a_5 = EqBasePlateYieldinga_5ForRHS.Calc(bc, dc);
                     }
                     return EqBasePlateYieldingXForI.Calc(Nc, fbmax, a_5);
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     // The CHS path needs no a_5; X comes directly from Nc, the bearing reduction
                     // factor and the diameter dc.
                     return EqBasePlateYieldingXForCHS.Calc(Nc, PhiConcreteBearing, dc);
@@ -665,7 +665,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case SectionShapes.PFC:
                     kx = EqBasePlateYieldingkxForPFC.Calc(bpLength, bpWidth, coldepth, colwidth);
                     break;
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     // This square check uses exact equality, unlike the tolerance comparison used
                     // in GetCantileverX and GetCantilevera_4, so nearly equal sides take the RHS
                     // branch here.
@@ -678,7 +678,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                         kx = EqBasePlateYieldingkxForRHS.Calc(bpLength, bpWidth, coldepth, colwidth);
                     }
                     break;
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     kx = EqBasePlateYieldingkxForCHS.Calc(bpLength, bpWidth, coldepth);
                     break;
                 default:
@@ -698,7 +698,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                     return EqBasePlateYieldinga_4ForI.Calc(dc, bc);
                 case SectionShapes.PFC:
                     return EqBasePlateYieldinga_4ForPFC.Calc(dc, bc);
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     // Square hollow sections use a single-dimension a_4 equation; other RHS use
                     // both depth and width.
                     if (MathEx.IsEqual(dc, bc))
@@ -709,7 +709,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                     {
                         return EqBasePlateYieldinga_4ForRHS.Calc(dc, bc);
                     }
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return EqBasePlateYieldinga_4ForCHS.Calc(dc);
 
                 default:

@@ -98,14 +98,14 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
         {
             // MC and WT branches are paired shapes, so one individual shape carries half the
             // out-of-plane width. For example, a pair 8.0 wide gives 4.0 per shape.
-            return m_branch.Shape == SectionShapes.MC || m_branch.Shape == SectionShapes.WT ? 0.5 * m_branch.OutOfPlaneWidth : m_branch.OutOfPlaneWidth;
+            return m_branch.Shape == SectionShapes.C || m_branch.Shape == SectionShapes.T ? 0.5 * m_branch.OutOfPlaneWidth : m_branch.OutOfPlaneWidth;
         }
 
         private double GetIndividualShapeThickness()
         {
             // As with the width, a paired MC or WT member has half the reported thickness per
             // individual shape.
-            return m_branch.Shape == SectionShapes.MC || m_branch.Shape == SectionShapes.WT ? 0.5 * m_branch.Thickness : m_branch.Thickness;
+            return m_branch.Shape == SectionShapes.C || m_branch.Shape == SectionShapes.T ? 0.5 * m_branch.Thickness : m_branch.Thickness;
         }
 
         private double GetGussetDispersionWidth()
@@ -124,7 +124,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
 
         private bool IsHollowMember()
         {
-            return m_branch.Shape == SectionShapes.Tube || m_branch.Shape == SectionShapes.Pipe;
+            return m_branch.Shape == SectionShapes.Tube || m_branch.Shape == SectionShapes.HSS_CALVALIN;
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                         spliceFlangeDeduction,
                         m_clawedMemberWebInfo.Nrow);
                     break;
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                     GussetTensionNetLength = m_designCode.BlockShearGussetNetTensionLengthTBrace(
                         m_branch.InPlaneDepth,
                         m_clawedMemberWebInfo.TransversalSpacing,
@@ -301,15 +301,15 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             {
                 case SectionShapes.I:
                 case SectionShapes.Tube:
-                case SectionShapes.Pipe:
-                case SectionShapes.MC:
-                case SectionShapes.WT:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.C:
+                case SectionShapes.T:
                     return 2;
-                case SectionShapes.Angle:
-                case SectionShapes.Tee:
+                case SectionShapes.L:
+                case SectionShapes.T:
                 case SectionShapes.C:
                     return 1;
-                case SectionShapes.RoundBar:
+                case SectionShapes.ROUND_BAR:
                     return 0;
                 default:
                     throw new ArgumentException();
@@ -328,14 +328,14 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             {
                 case SectionShapes.I:
                 case SectionShapes.Tube:
-                case SectionShapes.Angle:
-                case SectionShapes.Tee:
+                case SectionShapes.L:
+                case SectionShapes.T:
                 case SectionShapes.C:
-                case SectionShapes.MC:
-                case SectionShapes.WT:
+                case SectionShapes.C:
+                case SectionShapes.T:
                     // Flat plates: count × width × thickness. For example, 2 × 6.0 × 0.5 = 6.0.
                     return GetNumberOfReinforcementPlates() * m_reinforcementInfo.Width * m_reinforcementInfo.Thickness;
-                case SectionShapes.Pipe:
+                case SectionShapes.HSS_CALVALIN:
                     // For a pipe, the plates follow the wall: count × π/4 × (D·t + t²). For
                     // example, D = 10 and t = 0.5 give 2 × 0.785 × 5.25 ≈ 8.25.
                     return GetNumberOfReinforcementPlates() * Math.PI / 4.0 * (m_branch.InPlaneDepth * m_reinforcementInfo.Thickness + Math.Pow(m_reinforcementInfo.Thickness, 2));
@@ -359,10 +359,10 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             bool circularHoles;
             switch (m_clawedMemberFlangeInfo.ClawAngleShape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     circularHoles = false;
                     break;
-                case SectionShapes.WT:
+                case SectionShapes.T:
                     circularHoles = true;
                     break;
                 default:
@@ -402,17 +402,17 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             {
                 case SectionShapes.I:
                     return GetBranchNetAreaII();
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                     return GetBranchNetAreaTT();
                 case SectionShapes.Tube:
-                case SectionShapes.Pipe:
+                case SectionShapes.HSS_CALVALIN:
                     return GetBranchNetAreaHSSRectCalvalin();
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.C:
-                case SectionShapes.MC:
-                case SectionShapes.WT:
+                case SectionShapes.C:
+                case SectionShapes.T:
                     return GetBranchNetAreaCandMC2C();
-                case SectionShapes.RoundBar:
+                case SectionShapes.ROUND_BAR:
                     return GetBranchNetAreaRoundBar();
                 default:
                     throw new ArgumentException();
@@ -453,7 +453,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 m_clawedMemberWebInfo.Ncol,
                 m_designParameters.ConsiderStaggeredBoltsBraceFlangeAndWeb,
                 m_branch.Shape,
-                m_clawedMemberFlangeAdditionalInfoAssigned ? m_clawedMemberFlangeInfo.ClawAngleShape : SectionShapes.WT
+                m_clawedMemberFlangeAdditionalInfoAssigned ? m_clawedMemberFlangeInfo.ClawAngleShape : SectionShapes.T
                 );
 
             return staggeredNetArea;
@@ -497,7 +497,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                     m_clawedMemberWebInfo.Ncol,
                     m_designParameters.ConsiderStaggeredBoltsBraceFlangeAndWeb,
                     m_branch.Shape,
-                    m_clawedMemberFlangeAdditionalInfoAssigned ? m_clawedMemberFlangeInfo.ClawAngleShape : SectionShapes.WT
+                    m_clawedMemberFlangeAdditionalInfoAssigned ? m_clawedMemberFlangeInfo.ClawAngleShape : SectionShapes.T
                     );
 
                 return staggeredNetArea;
@@ -572,18 +572,18 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             {
                 case SectionShapes.I:
                     return GetBranchShearLagFactorII(netArea);
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                     return GetBranchShearLagFactorTT(netArea);
-                case SectionShapes.WT:
-                case SectionShapes.Angle:
+                case SectionShapes.T:
+                case SectionShapes.L:
                     return GetBranchShearLagFactorClaw(netArea);
                 case SectionShapes.Tube:
-                case SectionShapes.Pipe:
+                case SectionShapes.HSS_CALVALIN:
                     return GetShearLagFactorHSSRectCalvalin(netArea);
                 case SectionShapes.C:
-                case SectionShapes.MC:
+                case SectionShapes.C:
                     return GetShearLagFactorC2CandMC2C(netArea);
-                case SectionShapes.RoundBar:
+                case SectionShapes.ROUND_BAR:
                     return GetBranchShearLagFactorRoundBar();
                 default:
                     throw new ArgumentException();
@@ -691,17 +691,17 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             {
                 case SectionShapes.I:
                     return GetReinforcementNetAreaII();
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                     return GetReinforcementNetAreaTT();
                 case SectionShapes.Tube:
-                case SectionShapes.Pipe:
+                case SectionShapes.HSS_CALVALIN:
                     return GetReinforcementNetAreaHSSRectCalvalin();
-                case SectionShapes.WT:
-                case SectionShapes.Angle:
+                case SectionShapes.T:
+                case SectionShapes.L:
                 case SectionShapes.C:
-                case SectionShapes.MC:
+                case SectionShapes.C:
                     return GetReinforcementNetAreaCandMC2C();
-                case SectionShapes.RoundBar:
+                case SectionShapes.ROUND_BAR:
                     return GetReinforcementNetAreaRoundBar();
                 default:
                     throw new ArgumentException();
@@ -764,16 +764,16 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             {
                 case SectionShapes.I:
                     return GetReinforcementAreaXbarII();
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                     return GetReinforcementAreaXbarTT();
-                case SectionShapes.WT:
-                case SectionShapes.Angle:
+                case SectionShapes.T:
+                case SectionShapes.L:
                 case SectionShapes.C:
-                case SectionShapes.MC:
+                case SectionShapes.C:
                     return GetReinforcementAreaXbarCBraceFlange();
                 case SectionShapes.Tube:
                     return GetReinforcementAreaXbarTUBE();
-                case SectionShapes.Pipe:
+                case SectionShapes.HSS_CALVALIN:
                     return GetReinforcementAreaXbarPIPE();
                 default:
                     throw new ArgumentException();
@@ -824,7 +824,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             switch (m_branch.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                     L = 0.0;
                     if (m_clawedMemberFlangeAdditionalInfoAssigned)
                         L = GetTotalBoltedLength(m_clawedMemberFlangeInfo.Ncol, m_clawedMemberFlangeInfo.LongitudinalSpacing, m_clawedMemberFlangeInfo.LongitudinalEdgeDistance);
@@ -833,7 +833,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                         L = Math.Max(L, GetTotalBoltedLength(m_clawedMemberWebInfo.Ncol, m_clawedMemberWebInfo.LongitudinalSpacing, m_clawedMemberWebInfo.LongitudinalEdgeDistance));
                     return L;
                 case SectionShapes.Tube:
-                case SectionShapes.Pipe:
+                case SectionShapes.HSS_CALVALIN:
                     if (m_branchIsBoltedToGusset)
                     {
                         if (!m_hollowBoltedMemberAdditionalInfoAssigned)
@@ -844,10 +844,10 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                     // A welded hollow branch uses the weld setback plus the longer of the toe and
                     // heel welds.
                     return m_directlyWeldedInfo.WeldSetback + Math.Max(m_directlyWeldedInfo.ToeLength, m_directlyWeldedInfo.HeelLength);
-                case SectionShapes.WT:
-                case SectionShapes.Angle:
+                case SectionShapes.T:
+                case SectionShapes.L:
                 case SectionShapes.C:
-                case SectionShapes.MC:
+                case SectionShapes.C:
                     return GetTotalBoltedLength(m_directlyBoltedInfo.Ncol, m_directlyBoltedInfo.LongitudinalSpacing, m_directlyBoltedInfo.LongitudinalEdgeDistance);
                 default:
                     throw new ArgumentException();
@@ -987,7 +987,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 case SectionShapes.I:
                     factor = 2.0;
                     break;
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                     factor = 1.0;
                     break;
                 default:
@@ -1266,7 +1266,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 ReportGeometryGussetSide();
                 // A round bar takes no reinforcement plates, so its plate geometry section is left
                 // out.
-                if (m_branch.Shape != SectionShapes.RoundBar)
+                if (m_branch.Shape != SectionShapes.ROUND_BAR)
                     ReportGeometryReinforcementPlate();
 
                 m_designer.ReportWarnings(this, WarningTypes.General);

@@ -202,7 +202,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 		{
 			switch (m_supportDesignInfo.Shape)
 			{
-				case SectionShapes.WF:
+				case SectionShapes.I:
 					switch (m_jointType)
 					{
 						case JointType.KTJoint:
@@ -226,7 +226,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 		{
 			switch (m_supportDesignInfo.Shape)
 			{
-				case SectionShapes.WF:
+				case SectionShapes.I:
 					if (m_jointType != JointType.XJoint) return m_supportDesignInfo.D;
 					else return m_supportDesignInfo.bfTop;
 				case SectionShapes.Square:
@@ -387,7 +387,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 		void ReportConnectorBeamSideCapacitiesReportBeamToColumnWebCapacities()
 		{
 			// Extension plates exist only on WF supports, so other shapes report nothing here.
-			if (m_supportDesignInfo.Shape != SectionShapes.WF) return;
+			if (m_supportDesignInfo.Shape != SectionShapes.I) return;
 			// ReportBegin is paired with ReportEnd in finally so a throwing check still closes the
 			// paragraph.
 			m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.ExtensionPlate);
@@ -428,7 +428,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		void ReportGeometryConnectorSupportSide()
 		{
-			if (m_supportDesignInfo.Shape != SectionShapes.WF) return;
+			if (m_supportDesignInfo.Shape != SectionShapes.I) return;
 			if (m_jointType == JointType.XJoint && m_fullyWeldedFlangesWebDesigner != null)
 				m_fullyWeldedFlangesWebDesigner.ReportGeometry();
 			if (m_jointType == JointType.TJoint)
@@ -551,7 +551,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		protected virtual void ReportGeometryStiffeners()
 		{
-			if(m_supportDesignInfo.Shape == SectionShapes.WF && m_jointType == JointType.XJoint)
+			if(m_supportDesignInfo.Shape == SectionShapes.I && m_jointType == JointType.XJoint)
 			{
 				m_columnPanelZoneDesigner.ReportGeometryColumnPanelZone();
 			}
@@ -562,7 +562,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 		{
 			// Panel zone checks apply only to X joints on WF supports, and need
 			// ColumnPanelZoneDesigner assigned beforehand.
-			if(m_supportDesignInfo.Shape == SectionShapes.WF && m_jointType == JointType.XJoint)
+			if(m_supportDesignInfo.Shape == SectionShapes.I && m_jointType == JointType.XJoint)
 			{
 				// Bearing lengths are set from the beam flange thickness before the panel zone
 				// capacities are computed.
@@ -842,7 +842,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 		public void Optimize()
 		{
 			// Optimization applies only to WF supports.
-			if (m_supportDesignInfo.Shape != SectionShapes.WF) return;
+			if (m_supportDesignInfo.Shape != SectionShapes.I) return;
 			if (m_jointType == JointType.XJoint && m_fullyWeldedFlangesWebDesigner != null)
 				m_fullyWeldedFlangesWebDesigner.Optimize();
 			// All three searches are registered first and run together, then the web welds are

@@ -250,7 +250,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         private int GetBoltColumns()
         {
             // A channel beam takes a single bolt column. Every other shape takes two.
-            return (m_beamInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.Channel) ? 1 : 2;
+            return (m_beamInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.C) ? 1 : 2;
         }
 
         private double GetSupportConnectedThickness()
@@ -409,7 +409,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         {
             // On a channel the edge distance is half the flange width. Otherwise it is the flange
             // overhang outside the transverse bolt spacing.
-            var lh = m_beamInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.Channel ?
+            var lh = m_beamInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.C ?
                 m_beamInfo.bfTop / 2 : (m_beamInfo.bfTop - m_boltInfo.TransverseSpacing) / 2;
             return new ConnectionDesignFramework.Design.SmallDimensionCheckConstrains(lh,
                 m_designCode.GetMinLeH(m_boltInfo.Bolt, m_beamInfo.HoleType, m_designParameters.ShearedEdges, m_beamInfo.SlotDirection));
@@ -1110,7 +1110,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
              else
                 distToFailureEdge = m_plateInfo.BeamTopEdgeDistance;
 
-            double ag = m_beamInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.Channel
+            double ag = m_beamInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.C
                           ? (m_beamInfo.bfTop - m_beamInfo.K1) * m_beamInfo.tfTop
                           : m_designCode.TensionGrossAreaBeamFlangeBlockShear(m_beamInfo.bfTop, m_boltInfo.TransverseSpacing,
                             m_beamInfo.tfTop);
@@ -1134,7 +1134,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             else
                 distToFailureEdge = m_plateInfo.BeamTopEdgeDistance;
 
-            double ag = m_beamInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.Channel
+            double ag = m_beamInfo.Shape == ConnectionDesignFramework.Database.SectionShapes.C
                           ? (m_beamInfo.bfBot - m_beamInfo.K1) * m_beamInfo.tfBot
                           : m_designCode.TensionGrossAreaBeamFlangeBlockShear(m_beamInfo.bfBot, m_boltInfo.TransverseSpacing,
                             m_beamInfo.tfBot);

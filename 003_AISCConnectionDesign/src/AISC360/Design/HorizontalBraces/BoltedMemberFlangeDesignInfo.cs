@@ -70,7 +70,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
 					case SectionShapes.DoubleL:
 						return m_section.k;
 
-					case SectionShapes.HSSRECT:
+					case SectionShapes.HSS_RECT:
 						return m_section.k;
 
 					default:
@@ -98,7 +98,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
 					case SectionShapes.W22_I:
 						return m_section.tfTop;
 
-					case SectionShapes.HSSRECT:
+					case SectionShapes.HSS_RECT:
 						return m_section.tf;
 
 					default:
@@ -121,7 +121,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
 						return m_section.T;
 
 					case SectionShapes.W22_I:                        
-					case SectionShapes.HSSRECT:
+					case SectionShapes.HSS_RECT:
 						return m_section.tw;
 
 					default:
@@ -180,7 +180,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
 						return 2 * this.ConnectedAngleLegLength;
 					
 					case SectionShapes.W22_I:
-					case SectionShapes.HSSRECT:
+					case SectionShapes.HSS_RECT:
 						return m_section.bf;
 
 					default:

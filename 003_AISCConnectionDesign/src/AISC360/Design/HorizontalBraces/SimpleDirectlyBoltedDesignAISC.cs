@@ -94,7 +94,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         {
             switch (this.m_braceInfo.Shape)
             {
-                case SectionShapes.Angle: return this.BoltsNcols;
+                case SectionShapes.L: return this.BoltsNcols;
                 case SectionShapes.RolledTee:
                 case SectionShapes.WTee:
                     if (!IsEvenNumberOfBoltsColumns())
@@ -107,7 +107,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
 
         bool IsBlockShearCalculationApplicableForBeam()
         {
-            if (this.m_braceInfo.Shape == SectionShapes.Angle)
+            if (this.m_braceInfo.Shape == SectionShapes.L)
                 return IsAxialTensionLoad();
             
             return IsAxialTensionLoad() && IsEvenNumberOfBoltsColumns();
@@ -131,7 +131,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                     return (this.m_braceInfo.SectionWidth - (this.BoltsNcols - 1) * this.m_boltGroupInfo.TransverseSpacing) / 2;
                 case SectionShapes.WTee:
                     return (2 * this.m_braceInfo.ConnectedAngleLegLength - (this.BoltsNcols - 1) * this.m_boltGroupInfo.TransverseSpacing) / 2;
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return this.m_braceInfo.TransversalEdgeDistance;
             }
             throw new ArgumentException();
@@ -156,7 +156,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                     return this.m_braceInfo.SectionWidth;
                 case SectionShapes.WTee:
                     return 2 * this.m_braceInfo.ConnectedAngleLegLength;
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return this.m_braceInfo.ConnectedAngleLegLength - this.m_braceInfo.SectionTransvK;
             }
             throw new ArgumentException();
@@ -175,7 +175,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         {
             switch (this.m_braceInfo.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return 1;
                 case SectionShapes.RolledI:
                 case SectionShapes.RolledTee:
@@ -368,7 +368,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                     if (IsEvenNumberOfBoltsColumns())
                         return BoltsInvalidPositionInTeeShape();
                     return true;
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return false;
             }
             throw new ArgumentException();
@@ -596,7 +596,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         {
             switch (this.m_braceInfo.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return 1;
                 case SectionShapes.RolledTee:
                 case SectionShapes.WTee:
@@ -619,7 +619,7 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
                     return GetMaximumNumberOfBoltColsInTee();
                 case SectionShapes.WTee:
                     return GetMaximumNumberOfBoltColsInTee();
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return GetMaximumNumberOfBoltColsInAngle();
             }
             throw new ArgumentException();

@@ -342,7 +342,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                             throw new ArgumentException("Wrong joint type for this connection");
                     }
 
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.Round:
                     return m_supportInfo.HSSThickness;
 
@@ -583,7 +583,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                 case SectionShapes.I:
                     return m_jointType != JointType.Beam_Column_FlangeConnection ? m_supportInfo.D : m_supportInfo.bfTop;
 
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
 
                     return m_jointType != JointType.Beam_Column_FlangeConnection ? m_supportInfo.HSSRectA : m_supportInfo.HSSRectB;
 
@@ -842,7 +842,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         protected bool IsHollowSectionSupport()
         {
             // True only for rectangular and round hollow sections.
-            return new ArrayList(new object[] { SectionShapes.RHS, SectionShapes.Round }).Contains(m_supportInfo.Shape);
+            return new ArrayList(new object[] { SectionShapes.HSS_RECT, SectionShapes.Round }).Contains(m_supportInfo.Shape);
         }
 
         protected virtual string GetBeamSideReportTitle()
@@ -1827,7 +1827,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
 
             // Only rectangular HSS with a width defined for this joint type is checked; round HSS
             // returns null.
-            if (m_supportInfo.Shape != SectionShapes.RHS)
+            if (m_supportInfo.Shape != SectionShapes.HSS_RECT)
                 return null;
 
             if (!GetHollowSectionWidth().HasValue)
@@ -2049,7 +2049,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
 
         protected SmallDimensionCheckConstrains CheckEndDistanceForRectangularHSSWithLongitudinalPlate()
         {
-            if (m_supportInfo.Shape != SectionShapes.RHS)
+            if (m_supportInfo.Shape != SectionShapes.HSS_RECT)
                 return null;
 
             var endDistance = m_designCode.RectangularHSSWithBranchPlateMinimumDistanceToEnd(SupportWidth(),
@@ -2133,7 +2133,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
             double? supportLimitThickness = null;
             switch (m_supportInfo.Shape)
             {
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     // The support limit is defined only for HSS shapes. Other shapes give a null
                     // limit, so there is no minimum.
                     supportLimitThickness = m_designCode.SupportHSSRectangularLimitThickness(SupportWidth(),supportThickness,m_supportInfo.Fy,m_supportInfo.E);

@@ -94,9 +94,9 @@ namespace AISCConnectionDesign.AISC360.Design.SplicePlates
         {
             switch (m_brace.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.Angle:
+                case ConnectionDesignFramework.Database.SectionShapes.L:
                     return false;
-                case ConnectionDesignFramework.Database.SectionShapes.WT:
+                case ConnectionDesignFramework.Database.SectionShapes.T:
                     return true;
                 default:
                     throw new ArgumentException("Brace section shape not allowed");
@@ -119,7 +119,7 @@ namespace AISCConnectionDesign.AISC360.Design.SplicePlates
         {
             // Every non-angle brace gets a block shear check; an angle gets one only with more
             // than one transverse row.
-            return m_brace.Shape != ConnectionDesignFramework.Database.SectionShapes.Angle || m_boltsRowsTransversely > 1;
+            return m_brace.Shape != ConnectionDesignFramework.Database.SectionShapes.L || m_boltsRowsTransversely > 1;
         }
 
         private double GetPlateWidth()
@@ -525,8 +525,8 @@ namespace AISCConnectionDesign.AISC360.Design.SplicePlates
         {
             switch (m_brace.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.Angle:
-                case ConnectionDesignFramework.Database.SectionShapes.WT:
+                case ConnectionDesignFramework.Database.SectionShapes.L:
+                case ConnectionDesignFramework.Database.SectionShapes.T:
                     // Issues a warning code when the plate is wider than the clear web depth; null
                     // means no warning.
                     if (GetPlateWidth() > GetAvailableBraceWebDepth())

@@ -20,11 +20,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections {
     /// </summary>
     public abstract class GussetBraceDesignBase : GussetBraceObjects {
 
-        private readonly EnumDictionary<BracePosition, AxialDesignLoadsAS> m_flangeLoads = new EnumDictionary<BracePosition, AxialDesignLoadsAS>(MissingValueOption.ReturnDefault);
+        private readonly EnumDictionary<BracePosition, AxialDesignLoadsAS> m_flangeLoads = new EnumDictionary<BracePosition, AxialDesignLoadsAS>(MissingValueOption.ReturnDefaultValue);
 
-        private readonly EnumDictionary<BracePosition, AxialDesignLoadsAS> m_webLoads = new EnumDictionary<BracePosition, AxialDesignLoadsAS>(MissingValueOption.ReturnDefault);
+        private readonly EnumDictionary<BracePosition, AxialDesignLoadsAS> m_webLoads = new EnumDictionary<BracePosition, AxialDesignLoadsAS>(MissingValueOption.ReturnDefaultValue);
 
-        private readonly EnumDictionary<BracePosition, AxialDesignLoadsAS> m_bracesLoads = new EnumDictionary<BracePosition, AxialDesignLoadsAS>(MissingValueOption.ReturnDefault);
+        private readonly EnumDictionary<BracePosition, AxialDesignLoadsAS> m_bracesLoads = new EnumDictionary<BracePosition, AxialDesignLoadsAS>(MissingValueOption.ReturnDefaultValue);
 
         private readonly IGussetDesignLoadsAS m_loads;
 

@@ -270,7 +270,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                         sectionProperties.tw,
                         sectionProperties.T);
 
-                    beamPropertiesInfo = new BeamPropertiesInfo(SectionShapes.IShape,
+                    beamPropertiesInfo = new BeamPropertiesInfo(SectionShapes.I,
                         sectionProperties.Area,
                         sectionProperties.Ixx,
                         sectionProperties.SxxTop,
@@ -441,7 +441,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                                                         sectionProperties.k1,
                                                         sectionProperties.tw, 
                                                         sectionProperties.T),
-                                                    new BeamPropertiesInfo(SectionShapes.IShape, 
+                                                    new BeamPropertiesInfo(SectionShapes.I, 
                                                         sectionProperties.Area,
                                                         sectionProperties.Ixx,
                                                         sectionProperties.SxxTop,
@@ -667,11 +667,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             // a rectangular HSS, and the diameter for a round HSS. Any other shape throws.
             switch (Connector.SupportPlate.Section.Shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     return Connector.SupportPlate.Section.bf;
-                case SectionShapes.RectangularHSS:
+                case SectionShapes.HSS_RECT:
                     return Connector.SupportPlate.Section.b;
-                case SectionShapes.RoundHSS:
+                case SectionShapes.HSS_CALVALIN:
                     return Connector.SupportPlate.Section.d;
                 default:
                     throw new ArgumentException("Invalid section shape for DWPlate interface connection");
@@ -690,10 +690,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             // d.
             switch (Connector.SupportPlate.Section.Shape)
             {
-                case SectionShapes.IShape:
-                case SectionShapes.RoundHSS:
+                case SectionShapes.I:
+                case SectionShapes.HSS_CALVALIN:
                     return Connector.SupportPlate.Section.d;
-                case SectionShapes.RectangularHSS:
+                case SectionShapes.HSS_RECT:
                     return Connector.SupportPlate.Section.a;
                 default:
                     throw new ArgumentException("Invalid section shape for DWPlate interface connection");
@@ -710,7 +710,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
         {
             switch (Connector.SupportPlate.Section.Shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     // A plate welded to a column flange is checked against the flange thickness
                     // tf. Otherwise it is welded to the web, so tw is used.
                     if (Connector.IsBeamToColumnFlange())
@@ -721,8 +721,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                     {
                         return Connector.SupportPlate.Section.tw;
                     }
-                case SectionShapes.RectangularHSS:
-                case SectionShapes.RoundHSS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return Connector.SupportPlate.Section.T;
                 default:
                     throw new ArgumentException("Invalid section shape for DWPlate interface connection");
@@ -750,7 +750,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                                                         sectionProperties.k1,
                                                         sectionProperties.tw,
                                                         sectionProperties.T),
-                                                    new BeamPropertiesInfo(SectionShapes.IShape,
+                                                    new BeamPropertiesInfo(SectionShapes.I,
                                                         sectionProperties.Area,
                                                         sectionProperties.Ixx,
                                                         sectionProperties.SxxTop,
@@ -846,7 +846,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                         sectionProperties.tw,
                         sectionProperties.T);
 
-                    beamPropertiesInfo = new BeamPropertiesInfo(SectionShapes.IShape,
+                    beamPropertiesInfo = new BeamPropertiesInfo(SectionShapes.I,
                         sectionProperties.Area,
                         sectionProperties.Ixx,
                         sectionProperties.SxxTop,
@@ -924,8 +924,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                 new GussetDWPlateDesignInfo(Connector.PlateMaterial, Connector.Thickness, Connector.BeamPlate.L, Connector.BeamPlate.Weld.Fexx, m_braces[GetBraceIndex(Index)].GussetPlateComponentType),
                 new MemberDesignInfo(Connector.SupportPlate.Material, Connector.SupportPlate.Section.Shape,
                 GetDWPSupportThickness(Connector), GetDWPSupportWidth(Connector), GetDWPSupportDepth(Connector),
-                Connector.SupportPlate.Section.Shape == SectionShapes.IShape ? Connector.SupportPlate.Section.k : 0,
-                Connector.SupportPlate.Section.Area, Connector.SupportPlate.Section.Sxx, Connector.SupportPlate.Section.Shape == SectionShapes.IShape ? Connector.SupportPlate.Section.r > DesignTolerances.Length : false, Connector.BraceConcentricToPlate),
+                Connector.SupportPlate.Section.Shape == SectionShapes.I ? Connector.SupportPlate.Section.k : 0,
+                Connector.SupportPlate.Section.Area, Connector.SupportPlate.Section.Sxx, Connector.SupportPlate.Section.Shape == SectionShapes.I ? Connector.SupportPlate.Section.r > DesignTolerances.Length : false, Connector.BraceConcentricToPlate),
                 Connector.WeldSize, Connector.Location, GetGussetConfiguration(Index), 90 - m_braces[GetBraceIndex(Index)].SlopeAngle, IsConnectedToBeam(Index), Connector.IsBeamToColumnWeb());
 
             // The thickness of the plate attached to the brace end must be set before the design

@@ -408,7 +408,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 				case SectionShapes.Rectangular:
 				case SectionShapes.HSS:
 				case SectionShapes.EA:
-				case SectionShapes.WT:
+				case SectionShapes.T:
 				case SectionShapes.EQA:
 				case SectionShapes.UA:
 				case SectionShapes.Rounded:
@@ -437,7 +437,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 				case SectionShapes.UC:
 				case SectionShapes.Bent:
-				case SectionShapes.WT:
+				case SectionShapes.T:
 				case SectionShapes.EQA:
 					return false;
 
@@ -457,7 +457,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 				case SectionShapes.UC:
 				case SectionShapes.EA:
-				case SectionShapes.WT:
+				case SectionShapes.T:
 				case SectionShapes.EQA:
 				case SectionShapes.UA:
 					return false;
@@ -499,7 +499,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 			{
 				case SectionShapes.UC:
 				case SectionShapes.EA:
-				case SectionShapes.WT:
+				case SectionShapes.T:
 				case SectionShapes.EQA:
 				case SectionShapes.UA:
 					return m_brace.SectionDepth;
@@ -1235,7 +1235,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 					}
 
 				case SectionShapes.UC:
-				case SectionShapes.WT:
+				case SectionShapes.T:
 				case SectionShapes.EQA:
 					{
 						if ((m_boltsRowsTransversely - 1)*m_bolts.TransverseSpacing >
@@ -1534,7 +1534,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 				case SectionShapes.UC:
 				case SectionShapes.EA:
 				case SectionShapes.Bent:
-				case SectionShapes.WT:
+				case SectionShapes.T:
 				case SectionShapes.Rounded:
 					return 1;
 
@@ -1578,7 +1578,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 				case SectionShapes.UC:
 				case SectionShapes.EA:
 				case SectionShapes.Bent:
-				case SectionShapes.WT:
+				case SectionShapes.T:
 				case SectionShapes.EQA:
 				case SectionShapes.UA:
 					return m_brace.SectionArea;
@@ -1627,7 +1627,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 				case SectionShapes.UC:
 				case SectionShapes.EA:
 				case SectionShapes.Bent:
-				case SectionShapes.WT:
+				case SectionShapes.T:
 				case SectionShapes.EQA:
 				case SectionShapes.UA:
 					{
@@ -1679,7 +1679,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 				return false;
 			}
 
-			if (!new ArrayList(new object[] { SectionShapes.WT, SectionShapes.EQA }).Contains(m_brace.Shape))
+			if (!new ArrayList(new object[] { SectionShapes.T, SectionShapes.EQA }).Contains(m_brace.Shape))
 			{
 				return true;
 			}
@@ -1731,7 +1731,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
 				case SectionShapes.EA:
 				case SectionShapes.Bent:
-				case SectionShapes.WT:
+				case SectionShapes.T:
 				case SectionShapes.Rounded:
 					return true;
 
@@ -1757,7 +1757,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 						case SectionShapes.Rectangular:
 						case SectionShapes.HSS:
 						case SectionShapes.Bent:
-						case SectionShapes.WT:
+						case SectionShapes.T:
 						case SectionShapes.EQA:
 						case SectionShapes.Rounded:
 							return 0.6;

@@ -167,7 +167,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
 
         private double GetSupportClearDepth()
         {
-            if (m_member.Shape == SectionShapes.ISection)
+            if (m_member.Shape == SectionShapes.I)
                 return m_member.Depth - 2 * m_member.SectionK;
             else if (m_member.Shape == SectionShapes.rhs)
                 return (m_interfaceConnectedToWeb) ? m_member.Depth - 3 * m_member.Thickness : m_member.Width - 3 * m_member.Thickness;

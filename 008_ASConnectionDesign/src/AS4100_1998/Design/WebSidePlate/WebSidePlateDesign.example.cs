@@ -452,7 +452,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             // A rectangular HSS or box section is a hollow support; every other shape is treated
             // as an open section.
-            return new ArrayList() { SectionShapes.RectangularHSS, SectionShapes.BoxSection }.Contains(m_support.Shape);
+            return new ArrayList() { SectionShapes.HSS_RECT, SectionShapes.BoxSection }.Contains(m_support.Shape);
         }
 
         private double GetWebArea()

@@ -1144,7 +1144,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.AngleCleat
                 {
                     if (!m_angleInfo.IsConnectedToGussetPlate)
                     {
-                        if (m_beamInfo.Shape == SectionShapes.WShape)
+                        if (m_beamInfo.Shape == SectionShapes.I)
                         {
                             m_designer.ReportCheck(LanguageReport.Length, CheckAngleLength, General.Core.DataType.Double);
                         }

@@ -155,7 +155,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.AngleCleat
             {
                 // A shape check on m_section decides the source, so m_section must be non-null for
                 // this and the following members.
-                if (m_section.Shape == SectionShapes.MC)
+                if (m_section.Shape == SectionShapes.C)
                     return m_section.Width;
                 else
                     return m_supportI.bfBot;
@@ -169,7 +169,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.AngleCleat
         {
             get
             {
-                if (m_section.Shape == SectionShapes.MC)
+                if (m_section.Shape == SectionShapes.C)
                     return m_section.Depth;
                 else
                     return m_supportI.D;
@@ -185,7 +185,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.AngleCleat
             get
             {
                 // MC sections are never reported as built-up, whatever their r value.
-                if (m_section.Shape == SectionShapes.MC)
+                if (m_section.Shape == SectionShapes.C)
                     return false;
                 else
                     return m_section.r < DesignTolerances.Length;

@@ -107,7 +107,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             {
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.U:
+                case SectionShapes.C:
                     return Math.Min(Math.Min(m_column.TopFlangeThickness, m_column.BotFlangeThickness), m_column.WebThickness);
                 case SectionShapes.HSS_Rect:
                 case SectionShapes.HSS_Round:
@@ -266,7 +266,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                 switch (m_column.Shape)
                 {
                     case SectionShapes.I:
-                    case SectionShapes.U:
+                    case SectionShapes.C:
                         AddBendingLinesForIColumn(Result);
                         break;
                     case SectionShapes.C:
@@ -442,7 +442,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                     // For example, Depth 200 and t 8 give 2 × (200 - 24) = 352.
                     return 2.0 * (m_column.Depth - 3.0 * m_column.HollowSectionThickness);
                 case SectionShapes.I:
-                case SectionShapes.U:
+                case SectionShapes.C:
                     return 2.0 * m_column.SectionIWebLength;
                 case SectionShapes.C:
                     // The channel web weld is twice the depth less the top and bottom k distances.
@@ -460,7 +460,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                     return Math.PI * m_column.Radius;
                 case SectionShapes.HSS_Rect:
                     return 2.0 * (m_column.Width - 3.0 * m_column.HollowSectionThickness);
-                case SectionShapes.U:
+                case SectionShapes.C:
                     // When only external flange faces are welded, each flange counts once.
                     // Otherwise both faces count, less an allowance at the web.
                     if (m_designCode.ConsiderExternalFlangeFaceWeldOnly == true)
@@ -531,7 +531,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                 case SectionShapes.HSS_Rect:
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.U:
+                case SectionShapes.C:
                     // The extreme fibre is half the depth for the strong-axis location and half
                     // the maximum width otherwise.
                     return m_location == (int)HSSConnectionLocation.StrongBasePlate ? m_column.Depth / 2.0 : m_column.MaxWidth / 2.0;
@@ -561,7 +561,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                 case SectionShapes.HSS_Rect:
                     return m_designCode.GetSectionRectHSSWeldsInertiaStrongAxis(m_column.Width, m_column.Depth
                             , 1.5 * m_column.HollowSectionThickness);
-                case SectionShapes.U:
+                case SectionShapes.C:
                     if (m_designCode.ConsiderExternalFlangeFaceWeldOnly == true)
                         return m_designCode.GetSectionI2CFlangesWeldsInertiaStrongAxis(m_column.Depth
                             , m_column.TopFlangeLength, m_column.TopFlangeThickness,m_column.WebThickness);
@@ -607,7 +607,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                             , m_column.TopFlangeLength, m_column.BotFlangeLength, m_column.TopFlangeThickness
                             , m_column.BotFlangeThickness, m_column.SectionIKTop
                             , m_column.SectionIKBot, 1.5 * m_column.WebThickness);
-                case SectionShapes.U:
+                case SectionShapes.C:
                     return m_designCode.GetSectionI2CWeldsInertiaWeakAxis(m_column.Depth, m_column.TopFlangeLength, m_column.TopFlangeThickness
                             , m_column.WebThickness);
                 case SectionShapes.I:
@@ -649,7 +649,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             {
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.U:
+                case SectionShapes.C:
                     switch (GetDesignAxis())
                     {
                         case BasePlateAxis.Strong:
@@ -687,7 +687,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             {
                 case SectionShapes.I:
                 case SectionShapes.C:
-                case SectionShapes.U:
+                case SectionShapes.C:
                     switch (GetDesignAxis())
                     {
                         case BasePlateAxis.Strong:

@@ -72,7 +72,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
     }
     private bool IsTieRodConnector()
     {
-        return (m_brace.Shape == SectionShapes.RoundBar);
+        return (m_brace.Shape == SectionShapes.ROUND_BAR);
     }
     private double GetGussetDispersionWidth()
     {
@@ -100,13 +100,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
           case CSAGussetConfiguration.NoRestraint:
           switch (m_brace.Shape)
           {
-            case (SectionShapes.WShape):
+            case (SectionShapes.I):
             case (SectionShapes.RectangularHollowSection):
             case (SectionShapes.RoundHollowSection):
             case (SectionShapes.TShape):
-            case (SectionShapes.CShape):
+            case (SectionShapes.C):
             case (SectionShapes.DoubleC):
-            case (SectionShapes.RoundBar):
+            case (SectionShapes.ROUND_BAR):
               k = 0.6;
               break;
             case (SectionShapes.LShape):
@@ -173,7 +173,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
     {
       switch (m_brace.Shape)
       {
-        case SectionShapes.WShape:
+        case SectionShapes.I:
           double areaFlangeClaws = 0;
           double areaWebClaws = 0;
 
@@ -196,7 +196,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
           // assigned side is taken off the gross area.
           return (m_designCode.ClawedMemberNetArea(m_brace.Area, areaFlangeClaws, areaWebClaws));
           
-	case SectionShapes.RoundBar:
+	case SectionShapes.ROUND_BAR:
             return m_brace.Area;
           
           
@@ -248,7 +248,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
           
 
         case SectionShapes.LShape:
-        case SectionShapes.CShape:
+        case SectionShapes.C:
         case SectionShapes.DoubleC:
         case SectionShapes.DoubleL:
           if (m_braceIsBoltedToGusset)
@@ -351,7 +351,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
               return m_designCode.ShearLagFactorWeldedLandT2L(m_designCode.CGforTandT2LSections(m_brace.InPlaneDepth,
                   m_brace.OutOfPlaneDepth, m_brace.Thickness), m_weldedBraceInfo.WeldLengthHeel, m_weldedBraceInfo.WeldLengthToe, m_brace.InPlaneDepth);
           }
-        case SectionShapes.CShape:
+        case SectionShapes.C:
         case SectionShapes.DoubleC:
             
           if (!m_boltedBraceInfoAssigned && !m_weldedBraceInfoAssigned)
@@ -370,10 +370,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
                   m_brace.OutstandingPortionThickness, m_brace.Thickness), m_weldedBraceInfo.WeldLengthHeel,
                   m_weldedBraceInfo.WeldLengthToe, m_brace.InPlaneDepth);
           }
-        case SectionShapes.RoundBar:
+        case SectionShapes.ROUND_BAR:
           return m_designCode.ShearLagFactorCaseI();
 
-        case SectionShapes.WShape:
+        case SectionShapes.I:
         case SectionShapes.TShape:
           // The claw info objects are read even when their assigned flags are false, so both must
           // exist for W and T braces.

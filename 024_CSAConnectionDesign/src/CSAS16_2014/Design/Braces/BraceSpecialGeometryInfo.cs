@@ -35,7 +35,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
         /// </summary>
         private bool IsTeeDirectlyBolted()
         {
-            if (m_section.Shape != SectionShapes.Tee)
+            if (m_section.Shape != SectionShapes.T)
                 throw new ArgumentException("Invalid section shape");
             return Math.Abs(m_rotation - 90) < MathEx.ZERO || Math.Abs(m_rotation - 270) < MathEx.ZERO;
         }
@@ -104,16 +104,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
                 // thickness.
                 switch (m_section.Shape)
                 {
-                    case SectionShapes.SingleAngle:
+                    case SectionShapes.L:
                         return m_section.T;
                     case SectionShapes.DoubleAngleBackToBack:
                     case SectionShapes.DoubleAngleLLBBStar:
                     case SectionShapes.DoubleAngleLLBB:
                         return m_section.T;
-                    case SectionShapes.Tee:
+                    case SectionShapes.T:
                         return IsTeeDirectlyBolted() ? m_section.tf : m_section.tw;
-                    case SectionShapes.WShape:
-                    case SectionShapes.CShape:
+                    case SectionShapes.I:
+                    case SectionShapes.C:
                         return m_section.tw;
                     default:
                         throw new ArgumentException();
@@ -131,16 +131,16 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
             {
                 switch (m_section.Shape)
                 {
-                    case SectionShapes.SingleAngle:
+                    case SectionShapes.L:
                         return m_section.T;
                     case SectionShapes.DoubleAngleBackToBack:
                     case SectionShapes.DoubleAngleLLBBStar:
                     case SectionShapes.DoubleAngleLLBB:
                         return m_section.T;
-                    case SectionShapes.Tee:
+                    case SectionShapes.T:
                         return IsTeeDirectlyBolted() ? m_section.tw : m_section.tf;
-                    case SectionShapes.WShape:
-                    case SectionShapes.CShape:
+                    case SectionShapes.I:
+                    case SectionShapes.C:
                         return m_section.tf;
                     default:
                         throw new ArgumentException();
@@ -164,13 +164,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
                         return IsLongSideOfBraceOverGusset(m_rotation) ? m_section.a : m_section.b;
                     case SectionShapes.DoubleAngleLLBBStar:
                         return m_section.d;
-                    case SectionShapes.SingleAngle:
+                    case SectionShapes.L:
                         return IsLongSideOfBraceOverGusset(m_rotation) ? m_section.a : m_section.b;
-                    case SectionShapes.Angle:
-                    case SectionShapes.WShape:
-                    case SectionShapes.CShape:
+                    case SectionShapes.L:
+                    case SectionShapes.I:
+                    case SectionShapes.C:
                         return m_section.d;
-                    case SectionShapes.Tee:
+                    case SectionShapes.T:
                         // A directly bolted tee shows its flange width in plane. Otherwise its
                         // depth lies in plane, and OutOfPlaneDepth returns the complementary
                         // dimension.
@@ -195,13 +195,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
                         return IsLongSideOfBraceOverGusset(m_rotation) ? m_section.b : m_section.a;
                     case SectionShapes.DoubleAngleLLBBStar:
                         return m_section.d;
-                    case SectionShapes.SingleAngle:
+                    case SectionShapes.L:
                         return IsLongSideOfBraceOverGusset(m_rotation) ? m_section.b : m_section.a;
-                    case SectionShapes.Angle:
-                    case SectionShapes.WShape:
-                    case SectionShapes.CShape:
+                    case SectionShapes.L:
+                    case SectionShapes.I:
+                    case SectionShapes.C:
                         return m_section.bf;
-                    case SectionShapes.Tee:
+                    case SectionShapes.T:
                         return IsTeeDirectlyBolted() ? m_section.d : m_section.bf;
                     default:
                         throw new ArgumentException();
@@ -222,14 +222,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
                     case SectionShapes.DoubleAngleBackToBack:
                     case SectionShapes.DoubleAngleLLBB:
                     case SectionShapes.DoubleAngleLLBBStar:
-                    case SectionShapes.SingleAngle:
+                    case SectionShapes.L:
                         return m_section.T;
                     case SectionShapes.PipeHSS:
                         return m_section.d;
-                    case SectionShapes.Tee:
+                    case SectionShapes.T:
                         return IsLongSideOfBraceOverGusset(m_rotation) ? m_section.tf : m_section.tw;
-                    case SectionShapes.WShape:
-                    case SectionShapes.CShape:
+                    case SectionShapes.I:
+                    case SectionShapes.C:
                         return m_section.tw;
                     default:
                         // Unlike the other depth and thickness properties, this one throws with a

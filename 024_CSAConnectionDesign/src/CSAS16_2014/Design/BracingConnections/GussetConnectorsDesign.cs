@@ -208,11 +208,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                     case SectionShapes.LShape:
                         return TubeEnd.BeamSectionT;
 
-                    case SectionShapes.Channel:
+                    case SectionShapes.C:
                         return TubeEnd.BeamPlate.Section.tf;
 
                     case SectionShapes.RectHollow:
-                    case SectionShapes.SquareHollow:
+                    case SectionShapes.HSS_RECT:
                         return TubeEnd.BeamSectionTw;
 
                     default:

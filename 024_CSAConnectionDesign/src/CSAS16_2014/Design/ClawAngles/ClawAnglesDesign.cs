@@ -110,7 +110,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.ClawAngles
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.W:
+                case SectionShapes.I:
                     return false;
                 case SectionShapes.C:
                     return true;

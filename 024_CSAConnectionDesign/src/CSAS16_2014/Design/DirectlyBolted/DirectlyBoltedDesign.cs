@@ -362,10 +362,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                 case SectionShapes.NonSlenderRectangular:
                 case SectionShapes.WideFlanges:
                 case SectionShapes.Channels:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.Rod:
                     return m_boltsRowsTransversely > 1;
-                case SectionShapes.SingleAngle:
+                case SectionShapes.L:
                     return false;
                 default:
                     throw new ArgumentException();
@@ -379,10 +379,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                 case SectionShapes.Rectangular:
                 case SectionShapes.Round:
                 case SectionShapes.NonSlenderRectangular:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.Rod:
                     return true;
-                case SectionShapes.SingleAngle:
+                case SectionShapes.L:
                 case SectionShapes.WideFlanges:
                 case SectionShapes.Channels:
                     return false;
@@ -405,10 +405,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                     return m_boltsRowsTransversely == 2;
                 case SectionShapes.NonSlenderRectangular:
                     return false;
-                case SectionShapes.SingleAngle:
+                case SectionShapes.L:
                     return m_boltsRowsTransversely%2 == 0;
                 case SectionShapes.WideFlanges:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.Channels:
                     return false;
                 default:
@@ -473,7 +473,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                 case SectionShapes.NonSlenderRectangular: // NonSlenderRectangularTabPlate
                 case SectionShapes.Channels: // ChannelTabPlate
                 case SectionShapes.WideFlanges: // WideFlangeTabPlate
-                case SectionShapes.Angle:// AngleTabPlate
+                case SectionShapes.L:// AngleTabPlate
                     return m_brace.AttachedDepth;
                 case SectionShapes.Rod: //RodTabPlate
                     // Width is two edge distances plus the gaps between transverse lines. For
@@ -496,7 +496,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                     return Math.Max(2.0*m_attachedPlate.TransversalEdgeDistance + (m_boltsRowsTransversely - 1)*m_bolts.TransverseSpacing,
                         m_brace.AttachedDepth + 2.0*m_connectorToBraceWeldSize.Value + 2.0*eccentricity);
                     }
-                case SectionShapes.SingleAngle: // BoltedHollowAngleSectionWithEndTabPlate
+                case SectionShapes.L: // BoltedHollowAngleSectionWithEndTabPlate
                     return m_brace.OutOfPlaneWidth;
                 default:
                     throw new ArgumentException("Brace section shape not allowed");
@@ -638,12 +638,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                     }
                 case SectionShapes.NonSlenderRectangular: // NonSlenderRectangularTabPlate
                 case SectionShapes.WideFlanges: // WideFlangeTabPlate
-                case SectionShapes.SingleAngle: // BoltedHollowAngleSectionWithEndTabPlate
+                case SectionShapes.L: // BoltedHollowAngleSectionWithEndTabPlate
                 case SectionShapes.Rod: //RodTabPlate
                     return true;
                 case SectionShapes.None: // DirectlyConnectedWideFlangeOrRectangularTabPlate
                 case SectionShapes.Channels: // ChannelTabPlate
-                case SectionShapes.Angle: // AngleTabPlate
+                case SectionShapes.L: // AngleTabPlate
                     return false;
                 default:
                     throw new ArgumentException();
@@ -819,7 +819,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
         private xyz GetCenterLastPoint()
             {
             if (m_brace.Shape == SectionShapes.NonSlenderRectangular ||
-                m_brace.Shape == SectionShapes.Angle)
+                m_brace.Shape == SectionShapes.L)
                 {
                 // For non-slender rectangular and angle braces, the bolt centre moves from the
                 // section midpoint toward the centroid. diff is the offset of the bolt group
@@ -970,7 +970,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
         /// </summary>
         private int GetMinimumNumberOfBoltRowsTransversely()
             {
-            if (m_brace.Shape == SectionShapes.SingleAngle)
+            if (m_brace.Shape == SectionShapes.L)
                 {
                 return 2;
                 }
@@ -1058,7 +1058,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
             switch (shapeIndex)
                 {
                 case SectionShapes.NonSlenderRectangular:
-                case SectionShapes.SingleAngle:
+                case SectionShapes.L:
                 case SectionShapes.WideFlanges:
                 case SectionShapes.Rod: // RodTabPlate: a single plate transversely to the brace plane
                     return 1;
@@ -1076,7 +1076,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                     return 1;
                     }
                 case SectionShapes.Channels:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return 2;
                 default:
                     throw new ArgumentException("Brace section shape not allowed");
@@ -1215,7 +1215,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
             var shapeIndex = m_brace.Shape;
             switch (shapeIndex)
                 {
-                case SectionShapes.Angle: // AngleTabPlate
+                case SectionShapes.L: // AngleTabPlate
                 case SectionShapes.NonSlenderRectangular: // NonSlenderRectangularTabPlate
                     {
                     var dimension = m_attachedPlate.TransversalEdgeDistance + (m_boltsRowsTransversely - 1)*m_bolts.TransverseSpacing;
@@ -1237,7 +1237,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                         }
                     return null;
                     }
-                case SectionShapes.SingleAngle: // BoltedHollowAngleSectionWithEndTabPlate
+                case SectionShapes.L: // BoltedHollowAngleSectionWithEndTabPlate
                     {
                     // A single angle must carry an even number of transverse lines. An odd count
                     // always warns, whatever the spacing.

@@ -87,10 +87,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedBrace
         {
             switch(shape)
             {
-                case SectionShapes.W:
+                case SectionShapes.I:
                 case SectionShapes.M:
                 case SectionShapes.S:
-                case SectionShapes.HP:                    
+                case SectionShapes.I:                    
                     return true;
 
                 case SectionShapes.HSS:

@@ -229,7 +229,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateCS
         /// </returns>
         private bool IsRectangularSection()
         {
-            return (m_column.Section.Shape == SectionShapes.HSSRectangular);
+            return (m_column.Section.Shape == SectionShapes.HSS_RECT);
         }
         #endregion
 
@@ -844,7 +844,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateCS
             unityChecks.AddCapacity(ReportPlateAndBoltCapacity);
             // The thickness range check applies only to round columns; rectangular plate thickness
             // is limited only by the capacities.
-            if (m_column.Section.Shape == SectionShapes.HSSCircular)
+            if (m_column.Section.Shape == SectionShapes.HSS_CALVALIN)
                 unityChecks.AddCheck(CheckPlateThickness);
 
             // The arguments after "tp" are 50 mm, then 5 mm and 5 mm, passed as the thickness
@@ -990,14 +990,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateCS
             {
                 // Checks are reported only for the shapes they apply to; this matches the shape
                 // conditions in the optimize steps.
-                if (m_column.Section.Shape == SectionShapes.HSSCircular)
+                if (m_column.Section.Shape == SectionShapes.HSS_CALVALIN)
                     m_designer.ReportCheck(LanguageReport.Thickness, CheckPlateThickness,
                                             DataType.Thickness);
 
                 m_designer.ReportCheck(LanguageReport.HorizontalEdgeDistance, CheckHorizontalEdgeDistance,
                                             DataType.Thickness);
 
-                if (m_column.Section.Shape == SectionShapes.HSSRectangular)
+                if (m_column.Section.Shape == SectionShapes.HSS_RECT)
                     m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckVerticalEdgeDistance,
                                             DataType.Thickness);
                 m_designer.ReportCheck(LanguageReport.MinimumDistanceToHSSWallFace, CheckMinimumDistanceHSSWallFace,

@@ -78,8 +78,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSSCircular ||
-                    m_section.Shape == SectionShapes.HSSRectangular)
+                if (m_section.Shape == SectionShapes.HSS_CALVALIN ||
+                    m_section.Shape == SectionShapes.HSS_RECT)
                     return m_section.Width;
                 else
                     return m_supportI.bfBot;
@@ -90,8 +90,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSSCircular ||
-                    m_section.Shape == SectionShapes.HSSRectangular)
+                if (m_section.Shape == SectionShapes.HSS_CALVALIN ||
+                    m_section.Shape == SectionShapes.HSS_RECT)
                     return m_section.Depth;
                 else
                     return m_supportI.D;
@@ -105,7 +105,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
                 // A circular HSS is never treated as built-up. For other shapes, a fillet radius
                 // below the length tolerance marks the section as built-up, since no rolled fillet
                 // is present.
-                if (m_section.Shape == SectionShapes.HSSCircular)
+                if (m_section.Shape == SectionShapes.HSS_CALVALIN)
                     return false;
 
                 return (m_section.r < ConnectionDesignFramework.Design.DesignTolerances.Length);
@@ -130,9 +130,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             get
             {
-                if (Shape == SectionShapes.HSSCircular || Shape == SectionShapes.HSSRectangular)
+                if (Shape == SectionShapes.HSS_CALVALIN || Shape == SectionShapes.HSS_RECT)
                     return m_section.Depth;
-                else if (Shape == SectionShapes.WShape)
+                else if (Shape == SectionShapes.I)
                     return m_section.Depth - m_section.kTop - m_section.kBot;
                 else
                     throw new System.Exception("Only HSS or I Sections allowed");

@@ -109,13 +109,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.WShape:
+                case SectionShapes.I:
                     return m_sectionI.bfTop;
-                case SectionShapes.HSSCircular:
+                case SectionShapes.HSS_CALVALIN:
                     // For HSS shapes the "flange width" is a section dimension (b for circular, d
                     // for rectangular). Shapes not listed fall back to the depth.
                     return m_section.b;
-                case SectionShapes.HSSRectangular:
+                case SectionShapes.HSS_RECT:
                     return m_section.d;
                 default:
                     return m_section.Depth;
@@ -126,11 +126,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.WShape:
+                case SectionShapes.I:
                     return m_sectionI.bfBot;
-                case SectionShapes.HSSCircular:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.b;
-                case SectionShapes.HSSRectangular:
+                case SectionShapes.HSS_RECT:
                     return m_section.d;
                 default:
                     return m_section.Depth;
@@ -141,11 +141,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.WShape:
+                case SectionShapes.I:
                     return m_sectionI.tfTop;
-                case SectionShapes.HSSCircular:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.T;
-                case SectionShapes.HSSRectangular:
+                case SectionShapes.HSS_RECT:
                     return m_section.T;
                 // Shapes not listed report zero thickness, so later checks that depend on it
                 // contribute nothing.
@@ -158,11 +158,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.WShape:
+                case SectionShapes.I:
                     return m_sectionI.tfBot;
-                case SectionShapes.HSSCircular:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.T;
-                case SectionShapes.HSSRectangular:
+                case SectionShapes.HSS_RECT:
                     return m_section.T;
                 default:
                     return 0.0;
@@ -173,11 +173,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.WShape:
+                case SectionShapes.I:
                     return m_sectionI.tw;
-                case SectionShapes.HSSCircular:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.T;
-                case SectionShapes.HSSRectangular:
+                case SectionShapes.HSS_RECT:
                     return m_section.T;
                 default:
                     return 0.0;
@@ -188,13 +188,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.WShape:
+                case SectionShapes.I:
                     return m_sectionI.kTop;
-                case SectionShapes.HSSCircular:
+                case SectionShapes.HSS_CALVALIN:
                     // HSS shapes have no tabulated k, so 1.5 times the wall thickness is used. For
                     // example, T = 8 gives k = 12.
                     return 1.5 * m_section.T;
-                case SectionShapes.HSSRectangular:
+                case SectionShapes.HSS_RECT:
                     return 1.5 * m_section.T;
                 default:
                     return 0.0;
@@ -205,11 +205,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.WShape:
+                case SectionShapes.I:
                     return m_sectionI.kBot;
-                case SectionShapes.HSSCircular:
+                case SectionShapes.HSS_CALVALIN:
                     return 1.5 * m_section.T;
-                case SectionShapes.HSSRectangular:
+                case SectionShapes.HSS_RECT:
                     return 1.5 * m_section.T;
                 default:
                     return 0.0;
@@ -255,9 +255,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         { 
             get 
             {
-                if (Shape == SectionShapes.HSSCircular || Shape == SectionShapes.HSSRectangular)
+                if (Shape == SectionShapes.HSS_CALVALIN || Shape == SectionShapes.HSS_RECT)
                     return m_section.Depth;
-                else if (Shape == SectionShapes.WShape)
+                else if (Shape == SectionShapes.I)
                     return m_section.Depth - m_section.kTop - m_section.kBot;
                 else
                     throw new ArgumentException("Only HSS or I Sections allowed"); 
@@ -268,7 +268,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             get
             {
-                if (Shape == SectionShapes.HSSCircular || Shape == SectionShapes.HSSRectangular)
+                if (Shape == SectionShapes.HSS_CALVALIN || Shape == SectionShapes.HSS_RECT)
                     return m_section.Width;
 
                 // For a built-up section with a single flange on top, the top flange sets the
@@ -284,7 +284,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             get
             {
-                if (Shape == SectionShapes.HSSCircular || Shape == SectionShapes.HSSRectangular)
+                if (Shape == SectionShapes.HSS_CALVALIN || Shape == SectionShapes.HSS_RECT)
                     return false;
 
                 return m_sectionI.IsBuiltUp;

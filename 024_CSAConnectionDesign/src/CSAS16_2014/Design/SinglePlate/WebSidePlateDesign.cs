@@ -161,7 +161,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             {
                 if (IsHollowSectionSupport())
                 {
-                    if (m_supportInfo.Shape == SectionShapes.HSSCircular)
+                    if (m_supportInfo.Shape == SectionShapes.HSS_CALVALIN)
                     {
                         m_designer.ReportCheck(LanguageReport.MaximumYieldStress, CheckSupportMaterialFy, DataType.StressValue);
                     }
@@ -205,11 +205,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             double? upper = null;
             switch (m_supportInfo.Shape)
             {
-                case SectionShapes.HSSRectangular:
+                case SectionShapes.HSS_RECT:
                     upper = m_designCode.SupportHSSRectangularLimitThickness(m_supportInfo.Width, c, m_supportInfo.Fy,
                         m_supportInfo.E);
                     break;
-                case SectionShapes.HSSCircular:
+                case SectionShapes.HSS_CALVALIN:
                     upper = m_designCode.SupportHSSCircularLimitThickness(m_supportInfo.Width, m_supportInfo.Fy,
                         m_supportInfo.E);
                     break;
@@ -667,7 +667,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             {
                 if (SupportPlateTransverselyLoadedDesigner() != null)
                 {
-                    if (m_supportInfo.Shape == SectionShapes.HSSRectangular)
+                    if (m_supportInfo.Shape == SectionShapes.HSS_RECT)
                         SupportPlateTransverselyLoadedDesigner().ReportSupportWallStrengthDueToOutOfPlaneToTransverseLoad();
                     else
                         SupportPlateTransverselyLoadedDesigner().ReportSupportWebStrengthDueToOutOfPlaneToTransverseLoad();
@@ -739,7 +739,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
         private bool IsHollowSectionSupport()
         {
-            return new ArrayList { SectionShapes.HSSRectangular, SectionShapes.HSSCircular }.Contains(m_supportInfo.Shape);
+            return new ArrayList { SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN }.Contains(m_supportInfo.Shape);
         }
 
         private double? GetHollowSectionWidth()
@@ -819,7 +819,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             var info = m_supportInfo;
             // Hollow sections always use wall thickness, whatever the joint type.
-            if (info.Shape == SectionShapes.HSSRectangular || info.Shape == SectionShapes.HSSCircular)
+            if (info.Shape == SectionShapes.HSS_RECT || info.Shape == SectionShapes.HSS_CALVALIN)
                 return info.T;
 
             switch (m_jointType)
@@ -863,7 +863,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
             supportDesigner.AddWeldInfo(m_welds, eccentricity, WeldSize);
 
-            if (m_supportInfo.Shape == SectionShapes.HSSCircular || m_supportInfo.Shape == SectionShapes.HSSRectangular)
+            if (m_supportInfo.Shape == SectionShapes.HSS_CALVALIN || m_supportInfo.Shape == SectionShapes.HSS_RECT)
                 supportDesigner.AddHssInfo(GetSupportChordAngle(), m_plateThickness,
                     GetBeamCenterOfGravityBoltEccentricity());
             return supportDesigner;
@@ -906,13 +906,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             // skips the report when this returns null.
             if (IsHollowSectionSupport())
             {
-                if (m_supportInfo.Shape == SectionShapes.HSSCircular)
+                if (m_supportInfo.Shape == SectionShapes.HSS_CALVALIN)
                     return null;
             }
             var transverselyLoadedDesigner = new SupportPlateTransverselyLoadedDesign(m_designer, m_designCode, m_loads, GetSupportConnectedThickness(), m_supportInfo.Fy, GetSupportPlateWidth(),
                 GetPlateLength(), PlateThickness, m_beamInfo.HorizontalEccentricity, m_jointType, m_location);
      
-            if (m_supportInfo.Shape == SectionShapes.HSSRectangular)
+            if (m_supportInfo.Shape == SectionShapes.HSS_RECT)
             {
                 transverselyLoadedDesigner.AssignHollowSectionSupportAdditionalInfo(m_supportInfo.Area,
                     m_supportInfo.Sxx, m_supportInfo.Syy);

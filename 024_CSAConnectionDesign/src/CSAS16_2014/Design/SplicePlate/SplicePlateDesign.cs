@@ -112,7 +112,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SplicePlate
         {
             switch (m_brace.Shape) {
                 case SectionShapes.I: 
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                     // Compares the plate's longitudinal length with the clear web depth of the
                     // brace.
                     if (GetTotalLength() > GetAvailableBraceWebDepth()) 
@@ -350,7 +350,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SplicePlate
             {
                 case SectionShapes.I:
                     return false;
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                     return true;
                 default: 
                     throw new ArgumentException("Brace section shape not allowed");

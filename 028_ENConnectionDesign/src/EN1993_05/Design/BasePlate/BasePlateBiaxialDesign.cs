@@ -470,9 +470,9 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             double f;
             switch (m_column.Shape)
             {
-                case SectionShapes.WShape:
-                case SectionShapes.IShape:
-                case SectionShapes.CShape:
+                case SectionShapes.I:
+                case SectionShapes.I:
+                case SectionShapes.C:
                     switch (GetDesignAxis())
                     {
                         case BasePlateAxis.Longitudinal:
@@ -506,9 +506,9 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             double f;
             switch (m_column.Shape)
             {
-                case SectionShapes.WShape:
-                case SectionShapes.IShape:
-                case SectionShapes.CShape:
+                case SectionShapes.I:
+                case SectionShapes.I:
+                case SectionShapes.C:
                     switch (GetDesignAxis())
                     {
                         case BasePlateAxis.Longitudinal:
@@ -641,11 +641,11 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.WShape:
-                case SectionShapes.IShape:
+                case SectionShapes.I:
+                case SectionShapes.I:
                     AddBendingLinesForIColumn(result);
                     break;
-                case SectionShapes.CShape:
+                case SectionShapes.C:
                     AddBendingLinesForCColumn(result);
                     break;
                 case SectionShapes.RectHSSShape:

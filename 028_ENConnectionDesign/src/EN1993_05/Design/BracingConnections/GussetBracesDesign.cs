@@ -139,7 +139,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                 // BeamSectionT, ISMC uses its flange, and I, channel and CustomAngle use the web.
                 switch (connector.BeamPlate.Section.Shape)
                 {
-                    case SectionShapes.Angle:
+                    case SectionShapes.L:
                     case SectionShapes.T:
                     case SectionShapes.CustomIsectionWithChannel:
                     case SectionShapes.L:
@@ -148,7 +148,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                         return connector.BeamPlate.Section.tf;
                     case SectionShapes.I:
                     case SectionShapes.CustomAngle:
-                    case SectionShapes.Channel:
+                    case SectionShapes.C:
                         return connector.BeamSectionTw;
                     default:
                         throw new System.ArgumentException("Brace section shape not allowed");
@@ -296,7 +296,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                         return bc.BoltedPlateWidth;
 
                     return connector.BeamPlate.Section.d;
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     var bcAngle = connector as BoltedRoundPlateConnector;
                     if (bcAngle != null)
                         return bcAngle.BoltedPlateWidth;
@@ -307,7 +307,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                         return connector.BeamPlate.Section.b;
                 case SectionShapes.I:
                 case SectionShapes.CustomAngle:
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return connector.BeamSectionD;
                 case SectionShapes.ISMC:
                     return connector.BeamPlate.Section.bf;
@@ -330,7 +330,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.T:
                     var connectorI = connector as BoltedRoundPlateConnector;
                     if (connectorI != null)
@@ -486,7 +486,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.L:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.CustomIsectionWithChannel:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                         return connector.BeamPlate.Section.a;
@@ -496,7 +496,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                 case SectionShapes.T:
                 case SectionShapes.CustomRound:
                     return connector.BeamPlate.Section.d;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                 case SectionShapes.I:
                 case SectionShapes.CustomAngle:
                     return connector.BeamSectionD;
@@ -513,7 +513,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
             {
                 case SectionShapes.L:
                 case SectionShapes.CustomIsectionWithChannel:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                         return connector.BeamPlate.Section.b;
                     else
@@ -524,7 +524,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                 case SectionShapes.CustomAngle:
                 case SectionShapes.I:
                     return connector.BeamPlate.Section.bf;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     // A channel brace is treated as back-to-back channels around the gusset, so
                     // width = 2·bf + gusset thickness. For example, bf 80 with tp 10 gives 170.
                     return 2 * connector.BeamPlate.Section.bf + connector.SupportPlate.tp;
@@ -547,11 +547,11 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                     else
                         return (2 * connector.BeamPlate.Section.b - connector.BeamSectionT) * connector.BeamSectionT;
                 case SectionShapes.I:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.T:
                 case SectionShapes.ISMC:
                 case SectionShapes.CustomAngle:
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                 case SectionShapes.L:
                 case SectionShapes.CustomRound:
                     return connector.BeamSectionArea;
@@ -576,7 +576,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                     else
                         return (connector.BeamPlate.Section.b - connector.BeamSectionT);
                 case SectionShapes.T:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     var connectorI = connector as BoltedRoundPlateConnector;
                     if (connectorI != null)
                         return (connectorI.BoltedPlateWidth);
@@ -584,7 +584,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                         return null;
                 case SectionShapes.I:
                 case SectionShapes.CustomAngle:
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return (connector.BeamSectionD - 1.5 * connector.BeamPlate.Section.tf);
                 case SectionShapes.ISMC:
                     return (connector.BeamPlate.Section.bf);
@@ -665,10 +665,10 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
                     return connector.SupportPlate.Section.r < DesignTolerances.Length;
                 case SectionShapes.L:
                 case SectionShapes.T:
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                 case SectionShapes.CustomIsectionWithChannel:
                 case SectionShapes.ISMC:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.CustomRound:
                 case SectionShapes.CustomAngle:
                     return false;

@@ -109,7 +109,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections {
 
         private double GetSupportingMemberInPlaneDepth( TDirectlyWeldedPlateConnector connector ) {
             switch ( connector.SupportPlate.Section.Shape ) {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     if ( IsMemberRotated( connector ) )
                         return connector.SupportPlate.Section.bfTop;
                     else
@@ -132,7 +132,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections {
         /// </summary>
         private double GetSupportingMemberOutOfPlaneWidth( TDirectlyWeldedPlateConnector connector ) {
             switch ( connector.SupportPlate.Section.Shape ) {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     if ( IsMemberRotated( connector ) )
                         return connector.SupportPlate.Section.d;
                     else
@@ -182,7 +182,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections {
                 m_designer,
                 optimizer,
                 m_designCode,
-                new GussetDWPlateDesignInfo(Connector.PlateMaterial, Connector.Thickness, Connector.BeamPlate.L), new BeamDesignInfo( Connector.SupportPlate.Material, Connector.SupportingMemberFlangeThickness, GetSupportingMemberOutOfPlaneWidth( Connector ), Connector.SupportPlate.Section.Area, GetSupportingMemberInPlaneDepth( Connector ), 0, GetSupportingMemberInPlaneSectionModulus( Connector ), SectionShapes.IShape,false), Connector.WeldSize,
+                new GussetDWPlateDesignInfo(Connector.PlateMaterial, Connector.Thickness, Connector.BeamPlate.L), new BeamDesignInfo( Connector.SupportPlate.Material, Connector.SupportingMemberFlangeThickness, GetSupportingMemberOutOfPlaneWidth( Connector ), Connector.SupportPlate.Section.Area, GetSupportingMemberInPlaneDepth( Connector ), 0, GetSupportingMemberInPlaneSectionModulus( Connector ), SectionShapes.I,false), Connector.WeldSize,
                 IsConnectedToBeam( Index ), Connector.Location );
 
             // Once optimization finishes, the chosen beam weld size is copied back to the

@@ -20,8 +20,8 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections {
         private readonly GussetInterfaceLoads m_loads;
         private readonly ConnectionDesigner m_designer;
         private readonly SteelFrameConnectionOptimizer m_optimizer;
-        private readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoads = new EnumDictionary<ConnectorPosition, object>( MissingValueOption.Throw );
-        private readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoadsExtended = new EnumDictionary<ConnectorPosition, object>( MissingValueOption.Throw );
+        private readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoads = new EnumDictionary<ConnectorPosition, object>( MissingValueOption.ThrowException );
+        private readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoadsExtended = new EnumDictionary<ConnectorPosition, object>( MissingValueOption.ThrowException );
 
         protected abstract void UpdateData();
 

@@ -198,7 +198,7 @@ namespace ENConnectionDesign.EN1993_05.Design.ClawAngles
             {
                 case SectionShapes.I:
                     return false;
-                case SectionShapes.U:
+                case SectionShapes.C:
                     return true;
                 default:
                     throw new ArgumentException("Brace section shape not allowed");

@@ -1017,7 +1017,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 switch (m_beam.GirderAlignment)
                 {
                     case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_BOTTOM_FLANGE:
-                        if (m_supportingMember.Shape != ConnectionDesignFramework.Database.SectionShapes.IPE)
+                        if (m_supportingMember.Shape != ConnectionDesignFramework.Database.SectionShapes.I)
                         {
                             throw new InvalidOperationException("Support should have an I shaped section");
                         }
@@ -1033,7 +1033,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                     case SteelFrameConnectionElements.GirderBeamAlignment.BEAM_ON_SUPPORTING_MEMBER_MID_DEPTH:
                         if (MathX.IsGreaterThan(m_beam.Depth, m_supportingMember.Depth))
                         {
-                            if (m_supportingMember.Shape != ConnectionDesignFramework.Database.SectionShapes.IPE)
+                            if (m_supportingMember.Shape != ConnectionDesignFramework.Database.SectionShapes.I)
                             {
                                 throw new InvalidOperationException("Support should have an I shaped section");
                             }
@@ -1245,7 +1245,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             return m_designCode.DesignShearForceOnSupportingMember(GetDesignShear(),
                 m_loads.RupLeft(),
                 m_designCode.HasOppositeConnectionOnWeb &&
-                m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.IPE);
+                m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.I);
         }
 
         protected double GetFilletWeldStressDemand()
@@ -1888,7 +1888,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 // other support uses the one-beam set. GetHalfDesignShear applies the same
                 // condition.
                 if (m_designCode.HasOppositeConnectionOnWeb &&
-                    (m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.IPE))
+                    (m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.I))
                 {
                     ReportSupportingMemberShearResistanceWithTwoSupportedBeams();
                     ReportSupportingMemberNetShearResistanceWithTwoSupportedBeams();
@@ -1941,7 +1941,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 EParagraphType.CALCULATION, LanguageReport.StructuralIntegritySupportSide);
             try
             {
-                if (m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.IPE &&
+                if (m_supportingMember.Shape == ConnectionDesignFramework.Database.SectionShapes.I &&
                     m_supportingMember.JointType == SteelFrameConnectionElements.JointType.BOLTED_CONN_WITH_1SIDE_OF_COL_FLANGE)
                 {
                     ReportSupportingColumnWebTyingResistance();

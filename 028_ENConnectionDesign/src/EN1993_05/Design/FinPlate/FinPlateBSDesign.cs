@@ -178,9 +178,9 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.bfTop;
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     return m_section.b;
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.d;
                 default:
                     return m_section.Depth;
@@ -193,9 +193,9 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.bfBot;
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     return m_section.b;
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.d;
                 default:
                     return m_section.Depth;
@@ -212,8 +212,8 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.tfTop;
-                case SectionShapes.RHS:
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.T;
                 default:
                     return 0;
@@ -226,8 +226,8 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.tfBot;
-                case SectionShapes.RHS:
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.T;
                 default:
                     return 0;
@@ -240,8 +240,8 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.tw;
-                case SectionShapes.RHS:
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.T;
                 default:
                     return 0;
@@ -258,8 +258,8 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.kTop;
-                case SectionShapes.RHS:
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -272,8 +272,8 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.kBot;
-                case SectionShapes.RHS:
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -311,7 +311,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             get
             {
-                if (Shape == SectionShapes.RHS || Shape == SectionShapes.CHS)
+                if (Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSS_CALVALIN)
                     return m_section.Depth;
 
                 // Uses kTop and kBot from the section itself, not the flange-position-aware values
@@ -327,7 +327,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             get
             {
-                if(Shape == SectionShapes.RHS || Shape == SectionShapes.CHS)
+                if(Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSS_CALVALIN)
                     return m_section.Width;
 
                 if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.Top)

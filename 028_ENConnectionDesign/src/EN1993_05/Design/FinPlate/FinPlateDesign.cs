@@ -525,7 +525,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         private bool IsSupportIShaped()
         {
             // Any shape other than RHS or CHS is treated as I-shaped here.
-            return !(new ArrayList{SectionShapes.RHS, SectionShapes.CHS}).Contains(m_support.Shape);
+            return !(new ArrayList{SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN}).Contains(m_support.Shape);
         }
         private bool BeamHasTopNotch()
         {
@@ -618,7 +618,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         private bool IsPunchableSupportingMember()
         {
             // Punching checks apply only to I, RHS and CHS shapes.
-            return (new ArrayList { SectionShapes.IShaped, SectionShapes.RHS, SectionShapes.CHS }).Contains(m_support.Shape);
+            return (new ArrayList { SectionShapes.IShaped, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN }).Contains(m_support.Shape);
         }
 
         private bool SupportWebLoadedBothSidesApply()
@@ -1303,7 +1303,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         private double? GetRHSColumnWallTyingCapacity()
         {
             // The wall tying check for hollow supports is skipped for the BeamColumn joint type.
-            if (m_support.Shape == SectionShapes.RHS && m_supportPositionType != JointType.BeamColumn)
+            if (m_support.Shape == SectionShapes.HSS_RECT && m_supportPositionType != JointType.BeamColumn)
             {
                 return m_designCode.DesignFinPlateRHSColumnWallTyingResistance(GetSupportFu(), m_support.Tw, m_support.BfBottom,
                     GetPlateLength(), PlateThickness, WeldSize);
@@ -1316,7 +1316,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private double? GetCHSColumnWallTyingCapacity()
         {
-            if (m_support.Shape == SectionShapes.CHS && m_supportPositionType != JointType.BeamColumn)
+            if (m_support.Shape == SectionShapes.HSS_CALVALIN && m_supportPositionType != JointType.BeamColumn)
             {
                 return m_designCode.DesignFinPlateCHSColumnWallTyingResistance(GetSupportFu(), m_support.Tw, m_support.Depth,
                     GetPlateLength());

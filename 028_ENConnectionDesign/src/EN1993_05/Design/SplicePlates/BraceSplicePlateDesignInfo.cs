@@ -108,7 +108,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         public double Area { get; private set; }
 
         /// <summary>
-        /// Brace shape. SectionShapes.I_H or SectionShapes.U.
+        /// Brace shape. SectionShapes.I_H or SectionShapes.C.
         /// </summary>
         public SectionShapes Shape { get; private set; }
     }

@@ -184,9 +184,9 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
             var shape = m_brace.Shape;
             // Only CHS and UPE braces are accepted. Any other shape throws. Many checks and the
             // warnings call this, so an unsupported shape fails the whole report or optimization.
-            if (shape == SectionShapes.CHS)
+            if (shape == SectionShapes.HSS_CALVALIN)
                 return false;
-            else if (shape == SectionShapes.UPE)
+            else if (shape == SectionShapes.C)
                 return true;
             throw new ArgumentException("Brace section shape not allowed");
         }
@@ -203,7 +203,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         {
             // Brace block tearing is always checked for a UPE brace. For a CHS brace it is checked
             // only when there is more than one longitudinal row.
-            if (m_brace.Shape != SectionShapes.CHS)
+            if (m_brace.Shape != SectionShapes.HSS_CALVALIN)
                 return true;
             if (m_boltsRowsLongitudinally > 1)
                 return true;
@@ -230,7 +230,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         {
             // A UPE brace ignores the plate eccentricity. Only the other shapes use it to shift
             // the bolt group.
-            if (m_brace.Shape == SectionShapes.UPE)
+            if (m_brace.Shape == SectionShapes.C)
                 return 0;
             else
                 return m_plate.Eccentricity;

@@ -531,7 +531,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
             switch (m_column.Shape)
             {
-                case SectionShapes.WF:
+                case SectionShapes.I:
                 case SectionShapes.C:
                 case SectionShapes.MILD_C:
                     switch (GetDesignAxis())
@@ -567,7 +567,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
             switch (m_column.Shape)
             {
-                case SectionShapes.WF:
+                case SectionShapes.I:
                 case SectionShapes.C:
                 case SectionShapes.MILD_C:
                     switch (GetDesignAxis())
@@ -740,7 +740,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
             {
                 switch (m_column.Shape)
                 {
-                    case SectionShapes.WF:
+                    case SectionShapes.I:
                     case SectionShapes.MILD_C:
                         this.AddBendingLinesForIColumn(Result);
                         break;
@@ -1407,7 +1407,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.WF:
+                case SectionShapes.I:
                 case SectionShapes.C:
                     if (HasSymmetricFlanges())
                     {

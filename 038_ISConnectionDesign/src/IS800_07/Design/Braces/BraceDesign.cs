@@ -250,15 +250,15 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
         {
             switch (m_geometry.BraceShape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return 4;
                 case SectionShapes.CChannel:
-                case SectionShapes.DoubleAngle:
+                case SectionShapes.T2L:
                     return 2;
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.FlatBar:
                     return 1;
-                case SectionShapes.DoubleChannel:
+                case SectionShapes.I2C:
                     return 4;
                 default:
                     throw new ArgumentException();
@@ -269,13 +269,13 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
         {
             switch (m_geometry.BraceShape)
             {
-                case SectionShapes.ISection:
-                case SectionShapes.Angle:
+                case SectionShapes.I:
+                case SectionShapes.L:
                 case SectionShapes.FlatBar:
                 case SectionShapes.CChannel:
                     return 1;
-                case SectionShapes.DoubleChannel:
-                case SectionShapes.DoubleAngle:
+                case SectionShapes.I2C:
+                case SectionShapes.T2L:
                     return 2;
                 default:
                     throw new ArgumentException();
@@ -311,16 +311,16 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
                 case ISGussetConfiguration.Gusset1:
                     switch (m_geometry.BraceShape)
                     {
-                        case SectionShapes.ISection:
+                        case SectionShapes.I:
                         case SectionShapes.SHSect:
                         case SectionShapes.CHSect:
                         case SectionShapes.FlatBar:
                         case SectionShapes.CChannel:
-                        case SectionShapes.DoubleChannel:
+                        case SectionShapes.I2C:
                         case SectionShapes.Generic:
                             return 0.60;
-                        case SectionShapes.Angle:
-                        case SectionShapes.DoubleAngle:
+                        case SectionShapes.L:
+                        case SectionShapes.T2L:
                             return 0.50;
                         default:
                             throw new ArgumentException();
@@ -354,15 +354,15 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
 
             switch (m_geometry.BraceShape)
             {
-                case SectionShapes.Angle:
-                case SectionShapes.DoubleAngle:
+                case SectionShapes.L:
+                case SectionShapes.T2L:
                     // Edge distance from the last transverse bolt row to the far edge of the
                     // in-plane leg. Example: depth 100, 2 rows at 40 spacing, edge 30 give 100 -
                     // 40 - 30 = 30; negative results are clamped to zero.
                     return Math.Max(0.0, m_geometry.BraceInPlaneDepth - (m_boltedBrace.BoltsRowsTransversely - 1) * m_boltedBrace.TransverseSpacing - m_boltedBrace.TransversalEdgeDistance);
 
                 case SectionShapes.CChannel:
-                case SectionShapes.DoubleChannel:
+                case SectionShapes.I2C:
                     // For channels the bolt group is centred, so half of the depth left beyond the
                     // bolt group is used. Example: depth 150, 3 rows at 40 give 0.5 * (150 - 80) =
                     // 35.
@@ -377,11 +377,11 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
         {
             switch (m_geometry.BraceShape)
             {
-                case SectionShapes.ISection:
-                case SectionShapes.Angle:
+                case SectionShapes.I:
+                case SectionShapes.L:
                 case SectionShapes.CChannel:
-                case SectionShapes.DoubleChannel:
-                case SectionShapes.DoubleAngle:
+                case SectionShapes.I2C:
+                case SectionShapes.T2L:
                     if (m_braceIsBoltedToGusset)
                         return m_geometry.OutstandingPortionWidth + GetAngleAndChannelBoltEdgeDistance() - m_geometry.OutstandingPortionThickness;
                     
@@ -467,11 +467,11 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
 
             switch (m_geometry.BraceShape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
-                case SectionShapes.Angle:
-                case SectionShapes.DoubleAngle:
-                case SectionShapes.DoubleChannel:
+                case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.I2C:
                 case SectionShapes.FlatBar:
                     double Ang, Ast, beta;
                     if (m_braceIsBoltedToGusset)

@@ -165,7 +165,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
 
             if (connector is BoltedPlateRoundBarConnector)
             {
-                if (connector.BeamPlate.Section.Shape == SectionShapes.RoundBar)
+                if (connector.BeamPlate.Section.Shape == SectionShapes.ROUND_BAR)
                 {
                     return (connector as BoltedPlateRoundBarConnector).PlateThickness;
                 }
@@ -174,19 +174,19 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
 
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.RectangularHollow:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.CircularHollow:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
                         return connector.BeamSectionT;
                     }
-                case SectionShapes.TeeSection:
+                case SectionShapes.T:
                     {
                         return connector.BeamPlate.Section.tf;
                     }
                 case SectionShapes.I_Section:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                 case SectionShapes.ParallelFlangeChannel:
                     {
                         return connector.BeamSectionTw;
@@ -211,7 +211,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             {
                 switch (connector.BeamPlate.Section.Shape)
                 {
-                    case SectionShapes.RectangularHollow:
+                    case SectionShapes.HSS_RECT:
                     case SectionShapes.CircularHollow: return connector.BeamSectionT;
                     default: throw new ArgumentException("Brace section not allowed for this connector");
                 }
@@ -219,7 +219,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
 
             if (connector is BoltedPlateRoundBarConnector)
             {
-                if (connector.BeamPlate.Section.Shape == SectionShapes.RoundBar)
+                if (connector.BeamPlate.Section.Shape == SectionShapes.ROUND_BAR)
                 {
                     return (connector as BoltedPlateRoundBarConnector).PlateThickness;
                 }
@@ -228,19 +228,19 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
 
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.RectangularHollow:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.CircularHollow:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
                         return connector.BeamSectionT;
                     }
-                case SectionShapes.TeeSection:
+                case SectionShapes.T:
                     {
                         return connector.BeamSectionTw;
                     }
                 case SectionShapes.I_Section:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                 case SectionShapes.ParallelFlangeChannel:
                     {
                         return connector.BeamSectionTf;
@@ -333,7 +333,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             // BoltedRoundPlateConnector.
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
                         if (IsLongSideOfBraceOverGusset(braceRotation))
@@ -344,22 +344,22 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     {
                         return (connector as BoltedRoundPlateConnector)?.BoltedPlateWidth ?? connector.BeamPlate.Section.d;
                     }
-                case SectionShapes.RectangularHollow:
+                case SectionShapes.HSS_RECT:
                     {
                         return (connector as BoltedRoundPlateConnector)?.BoltedPlateWidth ?? 
                             (IsLongSideOfBraceOverGusset(braceRotation) ? connector.BeamPlate.Section.a : connector.BeamPlate.Section.b);
                     }
                 case SectionShapes.I_Section:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                 case SectionShapes.ParallelFlangeChannel:
                     {
                         return connector.BeamSectionD;
                     }
-                case SectionShapes.TeeSection:
+                case SectionShapes.T:
                     {
                         return connector.BeamPlate.Section.bf;
                     }
-                case SectionShapes.RoundBar:
+                case SectionShapes.ROUND_BAR:
                     {
                         return (connector as BoltedPlateRoundBarConnector)?.BoltedPlateWidth ??
                             connector.BeamPlate.Section.d;
@@ -393,7 +393,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             // connector. Null means no tab plate buckling length applies.
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.RectangularHollow:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.CircularHollow:
                     {
                         if (connector is BoltedRoundPlateConnector)
@@ -700,8 +700,8 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             // otherwise. GetBraceSectionWidth returns the opposite side for the same rotation.
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.RectangularHollow:
-                case SectionShapes.Angle:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
                         if (IsLongSideOfBraceOverGusset(braceRotation))
@@ -709,17 +709,17 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                         return connector.BeamPlate.Section.b;
                     }
                 case SectionShapes.CircularHollow:
-                case SectionShapes.RoundBar:
+                case SectionShapes.ROUND_BAR:
                     {
                         return connector.BeamPlate.Section.d;
                     }
                 case SectionShapes.I_Section:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                 case SectionShapes.ParallelFlangeChannel:
                     {
                         return connector.BeamSectionD;
                     }
-                case SectionShapes.TeeSection:
+                case SectionShapes.T:
                     {
                         return connector.BeamPlate.Section.bf;
                     }
@@ -737,8 +737,8 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.RectangularHollow:
-                case SectionShapes.Angle:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
                         if (IsLongSideOfBraceOverGusset(braceRotation))
@@ -746,12 +746,12 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                         return connector.BeamPlate.Section.a;
                     }
                 case SectionShapes.CircularHollow:
-                case SectionShapes.RoundBar:
+                case SectionShapes.ROUND_BAR:
                     {
                         return connector.BeamPlate.Section.d;
                     }
                 case SectionShapes.I_Section:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                     {
                         return connector.BeamPlate.Section.bf;
                     }
@@ -761,7 +761,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     {
                         return 2 * connector.BeamPlate.Section.bf + connector.SupportPlate.tp;
                     }
-                case SectionShapes.TeeSection:
+                case SectionShapes.T:
                     {
                         return connector.BeamSectionBf;
                     }
@@ -779,26 +779,26 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                 case SectionShapes.ParallelFlangeChannel:
                     {
                         return connector.BeamPlate.Section.tw;
                     }
-                case SectionShapes.RectangularHollow:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.CircularHollow:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
                         return connector.BeamPlate.Section.T;
                     }
                 // For round bars the full diameter is used as the thickness.
-                case SectionShapes.RoundBar:
+                case SectionShapes.ROUND_BAR:
                     {
                         return connector.BeamPlate.Section.d;
                     }
                 // For a tee brace, flange thickness is used when the long side lies over the
                 // gusset and web thickness otherwise.
-                case SectionShapes.TeeSection:
+                case SectionShapes.T:
                     {
                         if (IsLongSideOfBraceOverGusset(braceRotation))
                             return connector.BeamPlate.Section.tf;
@@ -818,7 +818,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
                         if (IsLongSideOfBraceOverGusset(braceRotation))
@@ -827,7 +827,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     }
                 // For rectangular hollow braces, half of the side across the gusset is used. For
                 // example, "b" = 100 gives 50.
-                case SectionShapes.RectangularHollow:
+                case SectionShapes.HSS_RECT:
                     {
                         if (IsLongSideOfBraceOverGusset(braceRotation))
                             return connector.BeamPlate.Section.b / 2;
@@ -837,11 +837,11 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     {
                         return connector.BeamPlate.Section.d / 2;
                     }
-                case SectionShapes.RoundBar:
+                case SectionShapes.ROUND_BAR:
                     {
                         return connector.BeamPlate.Section.d;
                     }
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                 case SectionShapes.ParallelFlangeChannel:
                     {
                         return connector.BeamSectionBf;
@@ -850,7 +850,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     {
                         return connector.BeamSectionBf / 2;
                     }
-                case SectionShapes.TeeSection:
+                case SectionShapes.T:
                     {
                         return connector.BeamSectionD;
                     }
@@ -870,7 +870,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             {
                 // When the short leg lies on the gusset, an angle is treated as an equal-leg angle
                 // of leg "b": (2b − t)·t. For example, b 50 and t 6 give (100−6)*6 = 564.
-                case SectionShapes.Angle:
+                case SectionShapes.L:
 
                     {
                         if (IsLongSideOfBraceOverGusset(braceRotation))
@@ -879,11 +879,11 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     }
                 case SectionShapes.Rectangular:
                 case SectionShapes.ParallelFlangeChannel:
-                case SectionShapes.RectangularHollow:
-                case SectionShapes.RoundBar:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.ROUND_BAR:
                 case SectionShapes.CircularHollow:
-                case SectionShapes.ChannelSection:
-                case SectionShapes.TeeSection:
+                case SectionShapes.C:
+                case SectionShapes.T:
                 case SectionShapes.I_Section:
                     {
                         return connector.BeamSectionArea;
@@ -994,14 +994,14 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                 case SectionShapes.I_Section: return connector.SupportPlate.Section.r <
                         DesignTolerances.Length;
 
-                case SectionShapes.Angle:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.L:
+                case SectionShapes.C:
                 case SectionShapes.CircularHollow:
-                case SectionShapes.RectangularHollow:
-                case SectionShapes.TeeSection:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.T:
                 case SectionShapes.ParallelFlangeChannel:
                 case SectionShapes.Rectangular:
-                case SectionShapes.RoundBar:
+                case SectionShapes.ROUND_BAR:
                     return false;
 
                 default: throw new ArgumentException("Brace section shape not allowed");
@@ -1048,7 +1048,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
                         if (IsLongSideOfBraceOverGusset(braceRotation))
@@ -1060,7 +1060,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                         return connector.BeamPlate.Section.b - connector.BeamSectionT;
                     }
 
-                case SectionShapes.RectangularHollow:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.CircularHollow:
                     {
                         // Hollow braces without a BoltedRoundPlateConnector give null, meaning no
@@ -1073,18 +1073,18 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                         return null;
                     }
                 case SectionShapes.I_Section:
-                case SectionShapes.ChannelSection:
+                case SectionShapes.C:
                 case SectionShapes.ParallelFlangeChannel:
                     {
                         // Removes 1.5 flange thicknesses from the depth. For example, D 200 and tf
                         // 10 give 185.
                         return connector.BeamSectionD - 1.5 * connector.BeamPlate.Section.tf;
                     }
-                case SectionShapes.TeeSection:
+                case SectionShapes.T:
                     {
                         return connector.BeamPlate.Section.bf;
                     }
-                case SectionShapes.RoundBar:
+                case SectionShapes.ROUND_BAR:
                     {
                         if (connector is BoltedPlateRoundBarConnector)
                         {
@@ -1228,7 +1228,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             // connection. A hollow brace with a connector other than BoltedRoundPlateConnector
             // gets a null connection type and is skipped.
             if (Connector.BeamPlate.Section.Shape == SectionShapes.CircularHollow ||
-                Connector.BeamPlate.Section.Shape == SectionShapes.RectangularHollow)
+                Connector.BeamPlate.Section.Shape == SectionShapes.HSS_RECT)
             {
                 var connectionType = GetBoltedPlateConnectionType(Connector);
                 if (connectionType != null)

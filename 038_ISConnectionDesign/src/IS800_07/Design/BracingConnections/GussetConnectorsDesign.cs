@@ -288,7 +288,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     return Connector.SupportPlate.Section.bf;
                 case SectionShapes.SectionT:
                     return Connector.SupportPlate.Section.b;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return Connector.SupportPlate.Section.d;
                 default:
                     throw new ArgumentException("Invalid section shape for DWPlate interface connection");
@@ -301,7 +301,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             switch (Connector.SupportPlate.Section.Shape)
             {
                 case SectionShapes.SectionI:
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return Connector.SupportPlate.Section.d;
                 case SectionShapes.SectionT:
                     return Connector.SupportPlate.Section.a;
@@ -317,7 +317,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                 case SectionShapes.SectionI:
                     return Connector.IsBeamToColumnFlange() ? Connector.SupportPlate.Section.tf : Connector.SupportPlate.Section.tw;
                 case SectionShapes.SectionT:
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return Connector.SupportPlate.Section.T;
                 default:
                     throw new ArgumentException("Invalid section shape for DWPlate interface connection");

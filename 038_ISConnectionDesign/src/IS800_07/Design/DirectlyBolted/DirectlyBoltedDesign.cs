@@ -284,9 +284,9 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
             {
                 case Database.SectionShapes.RectangularHollowSection:
                 case Database.SectionShapes.RoundHollowSection:
-                case Database.SectionShapes.EqualAngle:
-                case Database.SectionShapes.Channel:
-                case Database.SectionShapes.Tee:
+                case Database.SectionShapes.L:
+                case Database.SectionShapes.C:
+                case Database.SectionShapes.T:
                 case Database.SectionShapes.UniversalBeam:
                 case Database.SectionShapes.TieRod:
                     return m_boltsRowsTransversely > 1;
@@ -301,13 +301,13 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
             {
                 case Database.SectionShapes.RectangularHollowSection:
                 case Database.SectionShapes.RoundHollowSection:
-                case Database.SectionShapes.EqualAngle:
+                case Database.SectionShapes.L:
                 case Database.SectionShapes.UniversalBeam:
                 case Database.SectionShapes.TieRod:
                     return true;
                 case Database.SectionShapes.SolidRectangle:
-                case Database.SectionShapes.Channel:
-                case Database.SectionShapes.Tee:
+                case Database.SectionShapes.C:
+                case Database.SectionShapes.T:
                     return false;
             }
             throw new ArgumentException();
@@ -320,9 +320,9 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                 case Database.SectionShapes.RoundHollowSection:
                 case Database.SectionShapes.TieRod:
                     return m_boltsRowsTransversely == 2;
-                case Database.SectionShapes.EqualAngle:
-                case Database.SectionShapes.Channel:
-                case Database.SectionShapes.Tee:
+                case Database.SectionShapes.L:
+                case Database.SectionShapes.C:
+                case Database.SectionShapes.T:
                 case Database.SectionShapes.UniversalBeam:
                     return false;
                 case Database.SectionShapes.SolidRectangle:
@@ -444,11 +444,11 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case Database.SectionShapes.ISection:
-                case Database.SectionShapes.EqualAngle:
+                case Database.SectionShapes.I:
+                case Database.SectionShapes.L:
                 case Database.SectionShapes.UniversalBeam:
-                case Database.SectionShapes.Channel:
-                case Database.SectionShapes.Tee:
+                case Database.SectionShapes.C:
+                case Database.SectionShapes.T:
                     return m_brace.AttachedDepth;
                 case Database.SectionShapes.TieRod:
                     // Two edge distances plus the gaps between transverse rows. Example: edge 40,
@@ -606,12 +606,12 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                     return true;
                 case Database.SectionShapes.UniversalBeam:
                 case Database.SectionShapes.SolidRectangle:
-                case Database.SectionShapes.Tee:
+                case Database.SectionShapes.T:
                 case Database.SectionShapes.TieRod:
                     return true;
-                case Database.SectionShapes.ISection:
-                case Database.SectionShapes.Channel:
-                case Database.SectionShapes.EqualAngle:
+                case Database.SectionShapes.I:
+                case Database.SectionShapes.C:
+                case Database.SectionShapes.L:
                     return false;
             }
             throw new ArgumentException();
@@ -936,7 +936,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
             switch (m_brace.Shape)
             {
                 case Database.SectionShapes.SolidRectangle:
-                case Database.SectionShapes.Tee:
+                case Database.SectionShapes.T:
                 case Database.SectionShapes.UniversalBeam:
                 case Database.SectionShapes.TieRod:
                     return 1;
@@ -949,8 +949,8 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                     }
                     else
                         return 1;
-                case Database.SectionShapes.EqualAngle:
-                case Database.SectionShapes.Channel:
+                case Database.SectionShapes.L:
+                case Database.SectionShapes.C:
                     return 2;
             }
             throw new ArgumentException("Brace section shape not allowed");
@@ -1037,7 +1037,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                 return false;
             }
             // Tees and channels with a single transverse row skip brace block shear entirely.
-            if (new ArrayList(new object[] { Database.SectionShapes.Tee, Database.SectionShapes.Channel }).Contains(m_brace.Shape) && m_boltsRowsTransversely <= 1)
+            if (new ArrayList(new object[] { Database.SectionShapes.T, Database.SectionShapes.C }).Contains(m_brace.Shape) && m_boltsRowsTransversely <= 1)
             {
                 return false;
             }
@@ -1117,14 +1117,14 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                 case ISGussetConfiguration.I:
                     switch (m_brace.Shape)
                     {
-                        case Database.SectionShapes.ISection:
+                        case Database.SectionShapes.I:
                         case Database.SectionShapes.SolidRectangle:
-                        case Database.SectionShapes.Tee:
-                        case Database.SectionShapes.Channel:
+                        case Database.SectionShapes.T:
+                        case Database.SectionShapes.C:
                         case Database.SectionShapes.TieRod:
                             return 0.6;
                         case Database.SectionShapes.UniversalBeam:
-                        case Database.SectionShapes.EqualAngle:
+                        case Database.SectionShapes.L:
                             return 0.5;
                         case Database.SectionShapes.RectangularHollowSection:
                         case Database.SectionShapes.RoundHollowSection:
@@ -1169,7 +1169,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
             switch (m_brace.Shape)
             {
                 case Database.SectionShapes.UniversalBeam:
-                case Database.SectionShapes.EqualAngle:
+                case Database.SectionShapes.L:
                     // Angles and beams count one edge distance plus the pattern width against
                     // depth minus one bolt diameter.
                     if (m_attachedPlate.TransversalEdgeDistance + (m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing > GetAvailableConnectingTransverseSpaceInAngles())
@@ -1177,8 +1177,8 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                         return 4;
                     }
                     return null;
-                case Database.SectionShapes.Tee:
-                case Database.SectionShapes.Channel:
+                case Database.SectionShapes.T:
+                case Database.SectionShapes.C:
                     if ((m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing > GetAvailableConnectingTransverseSpaceInChannels())
                     {
                         return 4;

@@ -96,12 +96,12 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedBrace
 		{
 			switch (m_brace.Shape)
 			{
-				case SectionShapes.RHS:
-				case SectionShapes.CHS: return false;
-				case SectionShapes.ISection:
-				case SectionShapes.Angle:
-				case SectionShapes.Channel:
-				case SectionShapes.DoubleChannel: return true;
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN: return false;
+				case SectionShapes.I:
+				case SectionShapes.L:
+				case SectionShapes.C:
+				case SectionShapes.I2C: return true;
 				default: return false;
 			}
 		}

@@ -268,7 +268,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedPlate
         {
             switch(m_member.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.W:
+                case ConnectionDesignFramework.Database.SectionShapes.I:
                     return m_member.Depth - 2 * m_member.SectionK;
 
                 case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:

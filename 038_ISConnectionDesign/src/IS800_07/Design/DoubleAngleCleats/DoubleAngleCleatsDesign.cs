@@ -2008,7 +2008,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
 
     bool IsColumnHollowSection()
     {
-      return this.m_support.Shape == SectionShapes.RHS;
+      return this.m_support.Shape == SectionShapes.HSS_RECT;
     }
 
     void ReportGeometryConnector()

@@ -28,7 +28,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
             {
                 case SectionShapes.I: return m_sectionI.bfTop;
                 case SectionShapes.TUBE: return m_section.b;
-                case SectionShapes.CHANNEL: return m_section.d;
+                case SectionShapes.C: return m_section.d;
                 default: return m_section.Depth;
             }
         }
@@ -39,7 +39,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
             {
                 case SectionShapes.I: return m_sectionI.bfBot;
                 case SectionShapes.TUBE: return m_section.b;
-                case SectionShapes.CHANNEL: return m_section.d;
+                case SectionShapes.C: return m_section.d;
                 default: return m_section.Depth;
             }
         }
@@ -53,7 +53,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.kTop;
-                case SectionShapes.CHANNEL:
+                case SectionShapes.C:
                 case SectionShapes.TUBE: return 1.5 * m_section.T;
                 default: return 0;
             }
@@ -64,7 +64,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.kBot;
-                case SectionShapes.CHANNEL:
+                case SectionShapes.C:
                 case SectionShapes.TUBE: return 1.5 * m_section.T;
                 default: return 0;
             }
@@ -76,7 +76,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
             {
                 case SectionShapes.I: return m_sectionI.tfBot;
                 case SectionShapes.TUBE: return m_section.T;
-                case SectionShapes.CHANNEL: return m_section.T;
+                case SectionShapes.C: return m_section.T;
                 default: return 0;
             }
         }
@@ -87,7 +87,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
             {
                 case SectionShapes.I: return m_sectionI.tfBot;
                 case SectionShapes.TUBE: return m_section.T;
-                case SectionShapes.CHANNEL: return m_section.T;
+                case SectionShapes.C: return m_section.T;
                 default: return 0;
             }
         }
@@ -102,7 +102,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
             {
                 case SectionShapes.I: return m_sectionI.tw;
                 case SectionShapes.TUBE:
-                case SectionShapes.CHANNEL: return m_section.T; 
+                case SectionShapes.C: return m_section.T; 
                 default: return 0;
             }
         }
@@ -216,7 +216,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
         {
             get
             {
-                if (Shape == SectionShapes.CHANNEL || Shape == SectionShapes.TUBE) return m_section.Depth;
+                if (Shape == SectionShapes.C || Shape == SectionShapes.TUBE) return m_section.Depth;
                 if (Shape == SectionShapes.I) return m_section.Depth - m_section.kTop - m_section.kBot;
                 throw new ArgumentException("Only HSS or I Sections allowed");
             }
@@ -226,7 +226,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
         {
             get
             {
-                if (Shape == SectionShapes.CHANNEL || Shape == SectionShapes.TUBE) return m_section.Width;
+                if (Shape == SectionShapes.C || Shape == SectionShapes.TUBE) return m_section.Width;
                 if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.TOP) return GetBfTop();
                 return GetBfBottom();
             }

@@ -434,7 +434,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 			switch (m_beam.GirderAlignment)
 			{
 				case GirderBeamAlignment.FlushTop:
-					if (m_support.Shape != SectionShapes.ISection) throw new InvalidOperationException("Support should have an I shaped section");
+					if (m_support.Shape != SectionShapes.I) throw new InvalidOperationException("Support should have an I shaped section");
 					if (m_beam.Depth.IsGreaterThan(m_support.T))
 					{
 						// Bottom cope so the beam clears the girder bottom flange, using 1.5 times
@@ -445,7 +445,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 				case GirderBeamAlignment.Flush:
 					if (m_beam.Depth.IsGreaterThan(m_support.Depth))
 					{
-						if (m_support.Shape != SectionShapes.ISection) throw new InvalidOperationException("Support should have an I shaped section");
+						if (m_support.Shape != SectionShapes.I) throw new InvalidOperationException("Support should have an I shaped section");
 						minimum = (m_beam.Depth - m_support.T) / 2;
 					}
 					break;

@@ -443,7 +443,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
             {
                 if (Shape == SectionShapes.RectHSS || Shape == SectionShapes.SquareHSS)
                     return m_section.Depth;
-                else if (Shape == SectionShapes.ISection)
+                else if (Shape == SectionShapes.I)
                     return m_section.Depth - m_section.kTop - m_section.kBot;
                 else
                     throw new ArgumentException("Only HSS or I Sections allowed");
@@ -483,7 +483,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return m_sectionI.bfTop;
                 case SectionShapes.RectHSS:
                     return m_section.b;
@@ -498,7 +498,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return m_sectionI.bfBot;
                 case SectionShapes.RectHSS:
                     return m_section.b;
@@ -517,7 +517,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return m_sectionI.kTop;
                 case SectionShapes.RectHSS:
                 case SectionShapes.SquareHSS:
@@ -531,7 +531,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return m_sectionI.kBot;
                 case SectionShapes.RectHSS:
                 case SectionShapes.SquareHSS:
@@ -545,7 +545,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return m_sectionI.tfBot;
                 case SectionShapes.RectHSS:
                     return m_section.T;
@@ -560,7 +560,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return m_sectionI.tfBot;
                 case SectionShapes.RectHSS:
                     return m_section.T;
@@ -578,7 +578,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return m_sectionI.tw;
                 case SectionShapes.RectHSS:
                 case SectionShapes.SquareHSS:

@@ -77,7 +77,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
         private double GetBfTop()
         {
-            if (m_section.Shape == SectionShapes.ISection)
+            if (m_section.Shape == SectionShapes.I)
                 return m_sectionI.bfTop;
             else
                 return m_section.Depth;
@@ -85,7 +85,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
         private double GetBfBottom()
         {
-            if (m_section.Shape == SectionShapes.ISection)
+            if (m_section.Shape == SectionShapes.I)
                 return m_sectionI.bfBot;
             else
                 return m_section.Depth;
@@ -93,7 +93,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
         private double GetTfTop()
         {
-            if (m_section.Shape == SectionShapes.ISection)
+            if (m_section.Shape == SectionShapes.I)
                 return m_sectionI.tfTop;
             else
                 return 0;
@@ -101,7 +101,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
         private double GetTfBottom()
         {
-            if (m_section.Shape == SectionShapes.ISection)
+            if (m_section.Shape == SectionShapes.I)
                 return m_sectionI.tfBot;
             else
                 return 0;
@@ -109,7 +109,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
         private double GetTw()
         {
-            if (m_section.Shape == SectionShapes.ISection)
+            if (m_section.Shape == SectionShapes.I)
                 return m_sectionI.tw;
             else
                 return 0;
@@ -117,7 +117,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
         private double GetKTop()
         {
-            if (m_section.Shape == SectionShapes.ISection)
+            if (m_section.Shape == SectionShapes.I)
                 return m_sectionI.kTop;
             else
                 return 0;
@@ -125,7 +125,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
 
         private double GetKBottom()
         {
-            if (m_section.Shape == SectionShapes.ISection)
+            if (m_section.Shape == SectionShapes.I)
                 return m_sectionI.kBot;
             else
                 return 0;
@@ -164,7 +164,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentAngle
         {
             get
             {
-                if (Shape == SectionShapes.ISection)
+                if (Shape == SectionShapes.I)
                     return m_section.Depth - m_section.kTop - m_section.kBot;
                 else
                     throw new ArgumentException("Only I Sections allowed");

@@ -48,9 +48,9 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return m_sectionI.bfTop;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return m_section.b;
                 case SectionShapes.Tubular:
                     return m_section.d;
@@ -63,9 +63,9 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return m_sectionI.bfBot;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return m_section.b;
                 case SectionShapes.Tubular:
                     return m_section.d;
@@ -81,9 +81,9 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return m_sectionI.tfTop;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return m_section.T;
                 case SectionShapes.Tubular:
                     return m_section.T;
@@ -96,9 +96,9 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return m_sectionI.tfBot;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return m_section.T;
                 case SectionShapes.Tubular:
                     return m_section.T;
@@ -111,9 +111,9 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return m_sectionI.tw;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                 case SectionShapes.Tubular:
                     return m_section.T;
                 default:
@@ -129,9 +129,9 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return m_sectionI.kTop;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                 case SectionShapes.Tubular:
                     return 1.5 * m_section.T;
                 default:
@@ -143,9 +143,9 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.ISection:
+                case SectionShapes.I:
                     return m_sectionI.kBot;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                 case SectionShapes.Tubular:
                     return 1.5 * m_section.T;
                 default:
@@ -163,7 +163,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             get
             {
-                if (Shape == SectionShapes.Channel || Shape == SectionShapes.Tubular)
+                if (Shape == SectionShapes.C || Shape == SectionShapes.Tubular)
                     return m_section.Width;
                 else
                     return GetBfTop();
@@ -177,7 +177,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             get
             {
-                if (Shape == SectionShapes.Channel || Shape == SectionShapes.Tubular)
+                if (Shape == SectionShapes.C || Shape == SectionShapes.Tubular)
                     return m_section.T;
                 else
                     return GetTfTop();
@@ -196,9 +196,9 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             get
             {
-                if (Shape == SectionShapes.Channel || Shape == SectionShapes.Tubular)
+                if (Shape == SectionShapes.C || Shape == SectionShapes.Tubular)
                     return m_section.Depth;
-                else if (Shape == SectionShapes.ISection)
+                else if (Shape == SectionShapes.I)
                     return m_section.Depth - m_section.kTop - m_section.kBot;
                 else
                     throw new ArgumentException("Only HSS or I Sections allowed");

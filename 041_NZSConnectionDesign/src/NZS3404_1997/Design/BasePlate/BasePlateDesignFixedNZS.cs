@@ -133,11 +133,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     return Math.Min(Math.Min(m_column.TopFlangeThickness, m_column.BotFlangeThickness), m_column.WebThickness);
-                case SectionShapes.RHS:
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return m_column.HollowSectionThickness;
                 default:
                     throw new System.ArgumentException();
@@ -312,16 +312,16 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                 switch (m_column.Shape)
                 {
                     case SectionShapes.RolledI:
-                    case SectionShapes.BuiltUpI:
+                    case SectionShapes.I:
                         AddBendingLinesForIColumn(BendingLines);
                         break;
                     case SectionShapes.CChannel:
                         AddBendingLinesForCColumn(BendingLines);
                         break;
-                    case SectionShapes.RHS:
+                    case SectionShapes.HSS_RECT:
                         AddBendingLineForHSSRectColumn(BendingLines);
                         break;
-                    case SectionShapes.CHS:
+                    case SectionShapes.HSS_CALVALIN:
                         AddBendingLineForHSSRoundColumn(BendingLines);
                         break;
                 }
@@ -514,7 +514,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             {
                 case SectionShapes.RolledI:
                     return m_column.SectionFilletRadius;
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     // Built-up and channel sections use the distance from the flange face to the k
                     // line as the radius.
@@ -532,7 +532,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     switch (GetDesignAxis())
                     {
@@ -543,9 +543,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                         default:
                             return 0.0;
                     }
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     return ReductionFactorSTS;
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return ReductionFactorES;
                 default:
                     return 0.0;
@@ -574,7 +574,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     switch (GetDesignAxis())
                     {
@@ -585,9 +585,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                         default:
                             return 0.0;
                     }
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     return ReductionFactorSTS;
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return ReductionFactorES;
                 default:
                     return 0.0;
@@ -688,12 +688,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     return GetEffectiveRigidAreaI(bearingStress);
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     return GetEffectiveRigidAreaRHS(bearingStress);
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return GetEffectiveRigidAreaCHS(bearingStress);
                 default:
                     throw new System.ArgumentException();
@@ -751,10 +751,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     return m_designCode.BasePlateEquivalentWebRigidPlateArea(dew, GetColumntf(), m_columnWeld.Size, c, GetColumntw());
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     return m_designCode.BasePlateEquivalentWebRigidPlateAreaRHS(dew, GetColumntf(), m_columnWeld.Size, c);
                 default:
                     throw new System.ArgumentException();
@@ -766,10 +766,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     return m_designCode.BasePlateFlangeRigidPlateArea(GetColumnbf(), bef, GetColumntf(), m_columnWeld.Size, c);
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     return m_designCode.BasePlateFlangeRigidPlateAreaRHS(bef, GetColumntf(), m_columnWeld.Size, c);
                 default:
                     throw new System.ArgumentException();
@@ -781,10 +781,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     return m_designCode.BasePlateEffectiveWebDepth(GetColumnDepth(), GetColumntf(), webLambdaey, lambdaew);
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     return m_designCode.BasePlateEffectiveWebDepthRHS(GetColumnDepth(), GetColumntf(), webLambdaey, lambdaew);
                 default:
                     throw new System.ArgumentException();
@@ -796,10 +796,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     return m_designCode.BasePlateEffectiveFlangeWidth(GetColumnbf(), GetColumntw(), flangeLambdaey, lambdaef);
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     return m_designCode.BasePlateEffectiveFlangeWidthRHS(GetColumnbf(), GetColumntw(), flangeLambdaey, lambdaef);
                 default:
                     throw new System.ArgumentException();
@@ -811,11 +811,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     return (GetColumnbf() - GetColumntw()) / 2;
-                case SectionShapes.RHS:
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return GetColumnbf() - 2 * GetColumntw();
                 default:
                     throw new System.ArgumentException();
@@ -827,11 +827,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     return m_column.ColumnInfo.SectionR < DesignTolerances.Length;
-                case SectionShapes.RHS:
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return false;
                 default:
                     throw new System.ArgumentException();
@@ -848,11 +848,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     return m_column.WebThickness;
-                case SectionShapes.RHS:
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return m_column.HollowSectionThickness;
                 default:
                     throw new System.ArgumentException();
@@ -864,11 +864,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     return m_column.TopFlangeThickness;
-                case SectionShapes.RHS:
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return m_column.HollowSectionThickness;
                 default:
                     throw new System.ArgumentException();
@@ -880,11 +880,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     return m_column.TopFlangeLength;
-                case SectionShapes.RHS:
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return m_column.Width;
                 default:
                     throw new System.ArgumentException();
@@ -1288,10 +1288,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     return m_designCode.WeldLengthInZDirection(Lx, Ly);
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     // For RHS in tension, anchors outside the corners take weld length from all
                     // four corners. Otherwise only the x length takes part.
                     if (MathEx.IsZero(GetAxialTension()))
@@ -1306,7 +1306,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                     {
                         return m_designCode.WeldLengthInZDirection(Lx, 0);
                     }
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return m_designCode.WeldLengthForCHSShape(m_column.Width);
                 default:
                     throw new System.ArgumentException();
@@ -1318,12 +1318,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     return m_designCode.WeldLengthInYDirectionForIShape(m_column.TopFlangeThickness, m_column.Depth, GetSectionRadius());
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     return m_designCode.WeldLengthInYDirectionForRHSShape(m_column.Depth);
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return m_designCode.WeldLengthForCHSShape(m_column.Width);
                 default:
                     throw new System.ArgumentException();
@@ -1335,7 +1335,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_column.Shape)
             {
                 case SectionShapes.RolledI:
-                case SectionShapes.BuiltUpI:
+                case SectionShapes.I:
                 case SectionShapes.CChannel:
                     if (MathEx.IsZero(GetAxialTension()))
                     {
@@ -1345,9 +1345,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                     {
                         return m_designCode.WeldLengthInXDirectionForIShapeTension(m_column.TopFlangeLength, m_column.WebThickness, GetSectionRadius());
                     }
-                case SectionShapes.RHS:
+                case SectionShapes.HSS_RECT:
                     return m_designCode.WeldLengthInXDirectionForRHSShape(m_column.Width);
-                case SectionShapes.CHS:
+                case SectionShapes.HSS_CALVALIN:
                     return m_designCode.WeldLengthForCHSShape(m_column.Width);
                 default:
                     throw new System.ArgumentException();

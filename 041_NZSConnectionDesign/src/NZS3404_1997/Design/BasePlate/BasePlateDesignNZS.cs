@@ -70,7 +70,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 			m_geometricChecks = new BasePlateGeometricChecks(m_designCode, m_basePlate, m_concreteSupport, m_fasteners, m_shearLug, m_column,
 				GetColumnDepthAtDesignAxis(), GetColumnWidthAtDesignAxis(), GetColumnThinnestPart(), m_columnWeld.Size);
 
-			if (m_column.Shape == SectionShapes.RHS || m_column.Shape == SectionShapes.CHS)
+			if (m_column.Shape == SectionShapes.HSS_RECT || m_column.Shape == SectionShapes.HSS_CALVALIN)
 				m_HSSCalculator = new HSSYieldingAtTensionCalculator(m_designCode, m_column, m_basePlate, m_fasteners, m_basePlate.AnchorGeometry == BasePlateAnchorsGeometry.CIRCUMSCRIBED_AROUND_FOURCORNERS);
 		}
 
@@ -107,8 +107,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.I_MONO_SYM:
 				case SectionShapes.TEE:
 					return Math.Min(Math.Min(m_column.TopFlangeThickness, m_column.BotFlangeThickness), m_column.WebThickness);
-				case SectionShapes.RHS:
-				case SectionShapes.CHS:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 					return m_column.HollowSectionThickness;
 				default:
 					throw new System.ArgumentException();
@@ -234,8 +234,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 					double alpha = GetTensionAlpha();
 					return m_designCode.BasePlateYieldingAtTensionCapacity(GetBasePlateFy(), m_basePlate.Thickness, alpha);
 				}
-				case SectionShapes.RHS:
-				case SectionShapes.CHS:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 					// For hollow sections the capacity comes from the HSS calculator built in the
 					// constructor, which also takes into account whether the anchors sit around
 					// the four corners.
@@ -373,7 +373,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.I_MONO_SYM:
 				case SectionShapes.TEE:
 					return m_designCode.WeldLengthInZDirection(Lx, Ly);
-				case SectionShapes.RHS:
+				case SectionShapes.HSS_RECT:
 					if (MathEx.IsZero(GetAxialTension()))
 						return m_designCode.WeldLengthInZDirection(Lx, Ly);
 
@@ -383,7 +383,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 					return m_designCode.WeldLengthInZDirection(Lx, 0);
 
 				// A CHS uses one weld length for all three directions, taken from its width.
-				case SectionShapes.CHS:
+				case SectionShapes.HSS_CALVALIN:
 					return m_designCode.WeldLengthForCHSShape(m_column.Width);
 
 				default:
@@ -400,10 +400,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.TEE:
 					return m_designCode.WeldLengthInYDirectionForIShape(m_column.TopFlangeThickness, m_column.Depth, GetSectionRadius());
 
-				case SectionShapes.RHS:
+				case SectionShapes.HSS_RECT:
 					return m_designCode.WeldLengthInYDirectionForRHSShape(m_column.Depth);
 
-				case SectionShapes.CHS:
+				case SectionShapes.HSS_CALVALIN:
 					return m_designCode.WeldLengthForCHSShape(m_column.Width);
 
 				default:
@@ -424,10 +424,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 						return m_designCode.WeldLengthInXDirectionForIShape(m_column.TopFlangeLength, m_column.WebThickness, GetSectionRadius());
 					return m_designCode.WeldLengthInXDirectionForIShapeTension(m_column.TopFlangeLength, m_column.WebThickness, GetSectionRadius());
 
-				case SectionShapes.RHS:
+				case SectionShapes.HSS_RECT:
 					return m_designCode.WeldLengthInXDirectionForRHSShape(m_column.Width);
 
-				case SectionShapes.CHS:
+				case SectionShapes.HSS_CALVALIN:
 					return m_designCode.WeldLengthForCHSShape(m_column.Width);
 
 				default:
@@ -485,9 +485,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.I_MONO_SYM:
 				case SectionShapes.TEE:
 					return GetEffectiveRigidAreaI(bearingStress);
-				case SectionShapes.RHS:
+				case SectionShapes.HSS_RECT:
 					return GetEffectiveRigidAreaRHS(bearingStress);
-				case SectionShapes.CHS:
+				case SectionShapes.HSS_CALVALIN:
 					return GetEffectiveRigidAreaCHS(bearingStress);
 				default:
 					throw new System.ArgumentException();
@@ -556,7 +556,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.I_MONO_SYM:
 				case SectionShapes.TEE:
 					return m_designCode.BasePlateEquivalentWebRigidPlateArea(dew, GetColumntf(), m_columnWeld.Size, c, GetColumntw());
-				case SectionShapes.RHS:
+				case SectionShapes.HSS_RECT:
 					return m_designCode.BasePlateEquivalentWebRigidPlateAreaRHS(dew, GetColumntf(), m_columnWeld.Size, c);
 				default:
 					throw new System.ArgumentException();
@@ -571,7 +571,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.I_MONO_SYM:
 				case SectionShapes.TEE:
 					return m_designCode.BasePlateFlangeRigidPlateArea(GetColumnbf(), bef, GetColumntf(), m_columnWeld.Size, c);
-				case SectionShapes.RHS:
+				case SectionShapes.HSS_RECT:
 					return m_designCode.BasePlateFlangeRigidPlateAreaRHS(bef, GetColumntf(), m_columnWeld.Size, c);
 				default:
 					throw new System.ArgumentException();
@@ -590,7 +590,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.I_MONO_SYM:
 				case SectionShapes.TEE:
 					return m_designCode.BasePlateEffectiveWebDepth(GetColumnDepth(), GetColumntf(), webLambdaey, lambdaew);
-				case SectionShapes.RHS:
+				case SectionShapes.HSS_RECT:
 					return m_designCode.BasePlateEffectiveWebDepthRHS(GetColumnDepth(), GetColumntf(), webLambdaey, lambdaew);
 				default:
 					throw new System.ArgumentException();
@@ -605,7 +605,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.I_MONO_SYM:
 				case SectionShapes.TEE:
 					return m_designCode.BasePlateEffectiveFlangeWidth(GetColumnbf(), GetColumntw(), flangeLambdaey, lambdaef);
-				case SectionShapes.RHS:
+				case SectionShapes.HSS_RECT:
 					return m_designCode.BasePlateEffectiveFlangeWidthRHS(GetColumnbf(), GetColumntw(), flangeLambdaey, lambdaef);
 				default:
 					throw new System.ArgumentException();
@@ -620,8 +620,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.I_MONO_SYM:
 				case SectionShapes.TEE:
 					return (GetColumnbf() - GetColumntw()) / 2;
-				case SectionShapes.RHS:
-				case SectionShapes.CHS:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 					return GetColumnbf() - 2 * GetColumntw();
 				default:
 					throw new System.ArgumentException();
@@ -636,8 +636,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.I_MONO_SYM:
 				case SectionShapes.TEE:
 					return m_column.ColumnInfo.SectionR < DesignTolerances.Length;
-				case SectionShapes.RHS:
-				case SectionShapes.CHS:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 					return false;
 				default:
 					throw new System.ArgumentException();
@@ -657,8 +657,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.I_MONO_SYM:
 				case SectionShapes.TEE:
 					return m_column.WebThickness;
-				case SectionShapes.RHS:
-				case SectionShapes.CHS:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 					return m_column.HollowSectionThickness;
 				default:
 					throw new System.ArgumentException();
@@ -673,8 +673,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.I_MONO_SYM:
 				case SectionShapes.TEE:
 					return m_column.TopFlangeThickness;
-				case SectionShapes.RHS:
-				case SectionShapes.CHS:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 					return m_column.HollowSectionThickness;
 				default:
 					throw new System.ArgumentException();
@@ -689,8 +689,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.I_MONO_SYM:
 				case SectionShapes.TEE:
 					return m_column.TopFlangeLength;
-				case SectionShapes.RHS:
-				case SectionShapes.CHS:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.HSS_CALVALIN:
 					return m_column.Width;
 				default:
 					throw new System.ArgumentException();
@@ -768,7 +768,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				m_designer.AddWarning(this, CheckAnchorsNumberForIShape(), WarningTypes.Critical); 
 			}
 
-			if (m_column.Shape == SectionShapes.RHS)
+			if (m_column.Shape == SectionShapes.HSS_RECT)
 			{
 				if (m_fasteners.Count != 4)
 					m_designer.AddWarning(this, m_HSSCalculator.CheckAnchorsTwoSidesOnly(), WarningTypes.Critical); 

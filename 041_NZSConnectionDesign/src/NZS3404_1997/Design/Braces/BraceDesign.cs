@@ -109,9 +109,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
                 case SectionShapes.HollowSquare:
                     return m_braceIsBoltedToGusset;
 
-                case SectionShapes.Angle:
-                case SectionShapes.Channel:
-                case SectionShapes.WideFlange:
+                case SectionShapes.L:
+                case SectionShapes.C:
+                case SectionShapes.I:
                 case SectionShapes.PairedPlate:
                     return true;
 
@@ -137,9 +137,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
                 case SectionShapes.TwinAngleStar:
                     return false;
 
-                case SectionShapes.Angle:
-                case SectionShapes.Channel:
-                case SectionShapes.WideFlange:
+                case SectionShapes.L:
+                case SectionShapes.C:
+                case SectionShapes.I:
                     return true;
 
                 default:
@@ -161,11 +161,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
                         case SectionShapes.HollowSquare:
                         case SectionShapes.TwinChannel:
                         case SectionShapes.TwinAngleStar:
-                        case SectionShapes.Channel:
-                        case SectionShapes.WideFlange:
+                        case SectionShapes.C:
+                        case SectionShapes.I:
                             return 0.6;
 
-                        case SectionShapes.Angle:
+                        case SectionShapes.L:
                         case SectionShapes.TwinAngleBackToBack:
                             return 0.5;
 

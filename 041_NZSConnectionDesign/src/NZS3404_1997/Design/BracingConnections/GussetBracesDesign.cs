@@ -218,7 +218,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                 case SectionShapes.ShsTriple:
                 case SectionShapes.LipChannelBrace:
                     return connector.BeamSectionT;
-                case SectionShapes.IBeam:
+                case SectionShapes.I:
                     return connector.BeamPlate.Section.tf;
                 case SectionShapes.Flat:
                 case SectionShapes.Dcs:
@@ -341,7 +341,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                 case SectionShapes.Dcs:
                 case SectionShapes.UaBrace:
                     return connector.BeamSectionD;
-                case SectionShapes.IBeam:
+                case SectionShapes.I:
                     return connector.BeamPlate.Section.bf;
                 case SectionShapes.FlatBar:
                     var barConnector = connector as BoltedPlateRoundBarConnector;
@@ -562,7 +562,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                 case SectionShapes.Dcs:
                 case SectionShapes.UaBrace:
                     return connector.BeamSectionD;
-                case SectionShapes.IBeam:
+                case SectionShapes.I:
                     return connector.BeamPlate.Section.bf;
                 default:
                     throw new ArgumentException("Brace section shape not allowed");
@@ -596,7 +596,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                     // is both legs plus the gusset thickness. For example, bf = 75 and tp = 10
                     // gives 2*75 + 10 = 160.
                     return 2 * connector.BeamPlate.Section.bf + connector.SupportPlate.tp;
-                case SectionShapes.IBeam:
+                case SectionShapes.I:
                     return connector.BeamSectionBf;
                 default:
                     throw new ArgumentException("Brace section shape not allowed");
@@ -620,7 +620,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                 case SectionShapes.Dcs:
                 case SectionShapes.Rhs:
                 case SectionShapes.Shs:
-                case SectionShapes.IBeam:
+                case SectionShapes.I:
                 case SectionShapes.Flat:
                 case SectionShapes.UaBrace:
                 case SectionShapes.LipChannelBrace:
@@ -653,7 +653,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                 case SectionShapes.Rhs:
                 case SectionShapes.Shs:
                 case SectionShapes.ShsTriple:
-                case SectionShapes.IBeam:
+                case SectionShapes.I:
                 case SectionShapes.Flat:
                 case SectionShapes.UaBrace:
                 case SectionShapes.LipChannelBrace:
@@ -717,7 +717,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
                     // is the depth less one and a half flange thicknesses. For example, D = 200
                     // and tf = 10 gives 200 - 15 = 185.
                     return connector.BeamSectionD - 1.5 * connector.BeamPlate.Section.tf;
-                case SectionShapes.IBeam:
+                case SectionShapes.I:
                     return connector.BeamPlate.Section.bf;
                 case SectionShapes.FlatBar:
                     var c = connector as BoltedPlateRoundBarConnector;

@@ -19,12 +19,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections
         /// Both maps return null for a position with no entry, so a position never given a load
         /// object reads back as null.
         /// </summary>
-        private readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoads = new EnumDictionary<ConnectorPosition, object>(MissingValueOption.Null);
+        private readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoads = new EnumDictionary<ConnectorPosition, object>(MissingValueOption.ReturnDefaultValue);
         /// <summary>
         /// Bolted end plate loads are kept apart from the other connector loads, so a position
         /// holds an entry in at most one of the two maps.
         /// </summary>
-        private readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoadsEndPlate = new EnumDictionary<ConnectorPosition, object>(MissingValueOption.Null);
+        private readonly EnumDictionary<ConnectorPosition, object> m_connectorsLoadsEndPlate = new EnumDictionary<ConnectorPosition, object>(MissingValueOption.ReturnDefaultValue);
         private readonly Loads.GussetInterfaceLoads m_loads;
         private readonly ConnectionDesigner m_designer;
         private readonly SteelFrameConnectionOptimizer m_optimizer;

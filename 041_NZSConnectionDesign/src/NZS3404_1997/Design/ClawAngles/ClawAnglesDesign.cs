@@ -121,9 +121,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.ClawAngles
         {
             switch(m_angle.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return false;
-                case SectionShapes.DoubleAngle:
+                case SectionShapes.T2L:
                     return true;
                 default:
                     // Only single or double angles are supported; any other shape stops the
@@ -136,9 +136,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.ClawAngles
         {
             switch(m_brace.Shape)
             {
-                case SectionShapes.WideFlange:
+                case SectionShapes.I:
                     return false;
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                     return true;
                 default:
                     // A wide-flange brace takes claw angles on both flanges, a tee on one side

@@ -407,8 +407,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
             {
                 case SectionShapes.RectHSSBolted:
                 case SectionShapes.Round:
-                case SectionShapes.Tee:
-                case SectionShapes.Angle:
+                case SectionShapes.T:
+                case SectionShapes.L:
                 case SectionShapes.Channel2L:
                 case SectionShapes.Tee2L:
                 case SectionShapes.TieRod:
@@ -426,12 +426,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
             {
                 case SectionShapes.RectHSSBolted:
                 case SectionShapes.Round:
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                 case SectionShapes.Tee2L:
                 case SectionShapes.TieRod:
                     return true;
                 case SectionShapes.SHSBolted:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.Channel2L:
                     return false;
                 default:
@@ -447,8 +447,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                 case SectionShapes.Round:
                 case SectionShapes.TieRod:
                     return m_boltsRowsTransversely == 2;
-                case SectionShapes.Tee:
-                case SectionShapes.Angle:
+                case SectionShapes.T:
+                case SectionShapes.L:
                 case SectionShapes.Channel2L:
                 case SectionShapes.Tee2L:
                     return false;
@@ -500,9 +500,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.Channel:
-                case SectionShapes.Tee:
-                case SectionShapes.Angle:
+                case SectionShapes.C:
+                case SectionShapes.T:
+                case SectionShapes.L:
                 case SectionShapes.Channel2L:
                 case SectionShapes.Tee2L:
                     return m_brace.SectionDepth;
@@ -742,7 +742,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
         /// <returns></returns>
         private xyz GetCenterLastPoint()
         {
-            if (this.m_brace.Shape == SectionShapes.Tee || this.m_brace.Shape == SectionShapes.Tee2L)
+            if (this.m_brace.Shape == SectionShapes.T || this.m_brace.Shape == SectionShapes.Tee2L)
             {
                 // Distance from the section mid-depth to the middle of the bolt group. With depth
                 // 200, edge distance 40, 2 rows at 60 spacing it is 100-40-30 = 30.
@@ -1170,12 +1170,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                 case SectionShapes.Tee2L:
                     if (m_brace.TransversalEdgeDistance + (m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing > GetAvailableConnectingTransverseSpaceInAngles())
                         return 12;
                     return null;
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.Channel2L:
                     if ((m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing > GetAvailableConnectingTransverseSpaceInChannelsAndTees())
                         return 12;
@@ -1429,9 +1429,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
         {
             switch (m_brace.Shape)
             {
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                 case SectionShapes.SHSBolted:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.TieRod:
                     return 1;
                 case SectionShapes.RectHSSBolted:
@@ -1472,9 +1472,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                     }
                 case SectionShapes.TieRod:
                     return GetTabPlateWidth() * GetSimpleTabPlateThickness();
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                 case SectionShapes.SHSBolted:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.Channel2L:
                 case SectionShapes.Tee2L:
                     return m_brace.SectionArea;
@@ -1514,9 +1514,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                     return m_designCode.NetAreaTension(GetTabPlateWidth(), m_boltsRowsTransversely,
                                                        GetBoltBraceTransversalHoleSize(),
                                                        GetSimpleTabPlateThickness(), GetConnectorNumber());
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                 case SectionShapes.SHSBolted:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.Channel2L:
                 case SectionShapes.Tee2L:
                     return m_designCode.NetAreaTensionMember(m_brace.SectionArea, m_boltsRowsTransversely,
@@ -1558,7 +1558,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
             if (!m_loads.Axial().IsGreaterThan(DesignCodeNZS.ToleranceForForces())) return false;
             // Angles and channel pairs need more than one transverse row before block shear
             // applies; other shapes need only a positive axial load.
-            if (!(new ArrayList { SectionShapes.Angle, SectionShapes.Channel2L }.Contains(m_brace.Shape))) return true;
+            if (!(new ArrayList { SectionShapes.L, SectionShapes.Channel2L }.Contains(m_brace.Shape))) return true;
             return m_boltsRowsTransversely > 1;
         }
 
@@ -1592,12 +1592,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                             return false;
                     }
                     return true;
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                 case SectionShapes.SHSBolted:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.TieRod:
                     return true;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                 case SectionShapes.Channel2L:
                 case SectionShapes.Tee2L:
                     return false;
@@ -1623,15 +1623,15 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
 
             switch (m_brace.Shape)
             {
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                 case SectionShapes.RectHSSBolted:
                 case SectionShapes.Round:
                 case SectionShapes.SHSBolted:
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                 case SectionShapes.Channel2L:
                 case SectionShapes.TieRod:
                     return 0.6;
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                 case SectionShapes.Tee2L:
                     return 0.5;
                 default:

@@ -107,13 +107,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedBrace
     {
       switch (shape)
       {
-        case SectionShapes.Channel:
-        case SectionShapes.Tee:
+        case SectionShapes.C:
+        case SectionShapes.T:
           return false;
         case SectionShapes.HollowRect:          
         case SectionShapes.HollowRound:
-        case SectionShapes.IBeam:
-        case SectionShapes.Angle:
+        case SectionShapes.I:
+        case SectionShapes.L:
           return true;
         default:
           return false;

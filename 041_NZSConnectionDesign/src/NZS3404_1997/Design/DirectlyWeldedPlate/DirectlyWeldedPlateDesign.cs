@@ -251,7 +251,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
             // tying check is the caller that can reach this for non-hollow shapes.
             switch (m_member.Shape)
             {
-                case SectionShapes.IBeam:
+                case SectionShapes.I:
                     // Example: depth 300 and k 25 give 300 - 50 = 250.
                     return m_member.Depth - 2 * m_member.SectionK;
 

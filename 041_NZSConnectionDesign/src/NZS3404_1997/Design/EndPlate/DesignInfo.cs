@@ -148,7 +148,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 			{
 				case SectionShapes.I:
 					return m_sectionI.bfTop;
-				case SectionShapes.Channel:
+				case SectionShapes.C:
 					return m_section.b;
 				case SectionShapes.Circular:
 					return m_section.d;
@@ -162,7 +162,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 			{
 				case SectionShapes.I:
 					return m_sectionI.bfBot;
-				case SectionShapes.Channel:
+				case SectionShapes.C:
 					return m_section.b;
 				case SectionShapes.Circular:
 					return m_section.d;
@@ -176,7 +176,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 			{
 				case SectionShapes.I:
 					return m_sectionI.kTop;
-				case SectionShapes.Channel:
+				case SectionShapes.C:
 				case SectionShapes.Circular:
 					// For channel and circular shapes, k is taken as 1.5 times T. RTop then works
 					// out to 0.5T, for example 5 for T = 10.
@@ -191,7 +191,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 			{
 				case SectionShapes.I:
 					return m_sectionI.kBot;
-				case SectionShapes.Channel:
+				case SectionShapes.C:
 				case SectionShapes.Circular:
 					return 1.5 * m_section.T;
 				default:
@@ -205,7 +205,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 			{
 				case SectionShapes.I:
 					return m_sectionI.tfTop;
-				case SectionShapes.Channel:
+				case SectionShapes.C:
 					return m_section.T;
 				case SectionShapes.Circular:
 					return m_section.T;
@@ -219,7 +219,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 			{
 				case SectionShapes.I:
 					return m_sectionI.tfBot;
-				case SectionShapes.Channel:
+				case SectionShapes.C:
 					return m_section.T;
 				case SectionShapes.Circular:
 					return m_section.T;
@@ -233,7 +233,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 			{
 				case SectionShapes.I:
 					return m_sectionI.tw;
-				case SectionShapes.Channel:
+				case SectionShapes.C:
 				case SectionShapes.Circular:
 					return m_section.T;
 				default:
@@ -305,7 +305,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 			{
 				// Throws for any shape other than circular, channel or I. Callers must only read
 				// this for those three shapes.
-				if (this.Shape == SectionShapes.Circular || this.Shape == SectionShapes.Channel)
+				if (this.Shape == SectionShapes.Circular || this.Shape == SectionShapes.C)
 					return m_section.Depth;
 				else if (this.Shape == SectionShapes.I)
 					return m_section.Depth - m_section.kTop - m_section.kBot;
@@ -318,7 +318,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 		{
 			get
 			{
-				if (this.Shape == SectionShapes.Circular || this.Shape == SectionShapes.Channel)
+				if (this.Shape == SectionShapes.Circular || this.Shape == SectionShapes.C)
 					return m_section.Width;
 				else
 				{
@@ -338,7 +338,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlate
 			{
 				// Only I-type sections are asked whether they are built up; channel and circular
 				// sections always report false.
-				if (this.Shape == SectionShapes.Circular || this.Shape == SectionShapes.Channel)
+				if (this.Shape == SectionShapes.Circular || this.Shape == SectionShapes.C)
 					return false;
 				else
 					return m_sectionI.IsBuiltUp;

@@ -215,7 +215,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SplicePlates
             // exception reaches every caller that asks whether the brace has one flange.
             switch (m_brace.Shape)
             {
-                case SectionShapes.Tee:
+                case SectionShapes.T:
                     return true;
 
                 case SectionShapes.UniversalBeam:
