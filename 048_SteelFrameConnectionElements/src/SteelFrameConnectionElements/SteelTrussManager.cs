@@ -9,7 +9,7 @@ using ConnectionDesignFramework.Joint;
 using SteelTrussConnectionElements.Model;
 using SteelTrussConnectionElements.Drawing;
 using ConnectionGraphics._3D;
-using ConnectionGraphics.Dxf;
+using SteelFrameConnectionElements.Drawing.Dxf;
 using DxfDrawing;
 
 namespace SteelFrameConnectionElements

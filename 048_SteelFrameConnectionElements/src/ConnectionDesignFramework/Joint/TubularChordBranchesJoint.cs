@@ -2,7 +2,7 @@ using Bentley.GeometryNET;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Registry;
 using ConnectionGraphics;
-using ConnectionGraphics.Dxf;
+using SteelFrameConnectionElements.Drawing.Dxf;
 using DxfDrawing;
 using General.Core;
 using General.Core.Drawing;

@@ -1,5 +1,5 @@
 using Bentley.GeometryNET;
-using ConnectionGraphics.Dxf;
+using SteelFrameConnectionElements.Drawing.Dxf;
 using DxfDrawing;
 using General.Core;
 using General.Core.Drawing;
@@ -47,7 +47,7 @@ namespace SteelTrussConnectionElements.Drawing
             m_dxf.DimSize(GetDimSize());
             m_dxf.LineWidth(LineWidth.Normal);
             m_dxf.TextColor(RGBAColor.White);
-            m_dxf.TextAlignment(mirror ? HorizontalTextAlignment.Right : HorizontalTextAlignment.Left, VerticalTextAlignment.Middle);
+            m_dxf.TextJustify(mirror ? HorizontalTextAlignment.Right : HorizontalTextAlignment.Left, VerticalTextAlignment.Middle);
             try { SetLayer(LanguageDXF.DxfGroupLayerDimensions, LanguageDXF.DxfLayerMemberDimensions, RGBAColor.White, action); }
             finally { m_dxf.PopAttrib(); }
         }
@@ -55,7 +55,7 @@ namespace SteelTrussConnectionElements.Drawing
         private void SetMemberPropertiesLayer(Action action)
         {
             m_dxf.PushAttrib();
-            m_dxf.TextAlignment(HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
+            m_dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
             m_dxf.TextColor(RGBAColor.White);
             m_dxf.LineWidth(LineWidth.Normal);
             m_dxf.TextDirection(EStackedTextDirection.Vertical);
@@ -1240,7 +1240,7 @@ namespace SteelTrussConnectionElements.Drawing
                     m_dxf.End();
                 }
 
-                m_dxf.TextAlignment(HorizontalTextAlignment.Right, VerticalTextAlignment.Middle);
+                m_dxf.TextJustify(HorizontalTextAlignment.Right, VerticalTextAlignment.Middle);
                 m_dxf.Begin(EElement.Text);
                 try
                 {
