@@ -90,8 +90,9 @@ namespace ConnectionDesignHost
             foreach (string table in Shapes.Keys)
             {
                 List<string[]> records;
-                if (mTables.TryGetValue(table, out records) && records.Any(r => r[1] == Name))
-                    return Record(table, Name);
+                string[] record = mTables.TryGetValue(table, out records) ? records.FirstOrDefault(r => r[1] == Name) : null;
+                if (record != null)
+                    return record;
             }
             throw new KeyNotFoundException(string.Format("{0} is not a section of the catalogue", Name));
         }
