@@ -26,7 +26,7 @@ namespace JalsaLia.BS5950_00.Equations
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.alphaCompressive), 
 						TimesFactor.ToSmartString(DataType.Dimensionless), Result.ToSmartString(DataType.Dimensionless) }, 
 					@"Annex C.2", 
-					EQuationPriority.Default);
+					EQuationPriority.Medium);
 			}
 			else
 			{
@@ -36,7 +36,7 @@ namespace JalsaLia.BS5950_00.Equations
 					@"{6} = 5.5",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.alphaCompressive) },
 					@"Annex C.2",
-					EQuationPriority.Default);
+					EQuationPriority.Medium);
 			}
 			}
 

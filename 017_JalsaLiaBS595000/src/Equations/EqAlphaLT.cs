@@ -25,7 +25,7 @@ namespace JalsaLia.BS5950_00.Equations
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.alphaLT), 
 						TimesFactor.ToSmartString(DataType.Dimensionless), Result.ToSmartString(DataType.Dimensionless) }, 
 					@"Cl. B.2.2", 
-					EQuationPriority.Default);
+					EQuationPriority.Medium);
 			}
 			else
 			{
@@ -34,7 +34,7 @@ namespace JalsaLia.BS5950_00.Equations
 					@"{6} = 7", 
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.alphaLT) },
 					@"Cl. B.2.2",
-					EQuationPriority.Default);
+					EQuationPriority.Medium);
 			}
 			}
 

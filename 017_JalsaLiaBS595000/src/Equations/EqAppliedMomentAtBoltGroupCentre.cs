@@ -29,7 +29,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Nomenclature.DisplayName(Nomenclature.x), F_v.ToSmartString(DataType.Force, "{2}[", "]{2}"), a.ToSmartString(DataType.Length, "{2}[", "]{2}"), x.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
 						Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, 
 					@"BCSA-JSCSC p157", 
-					EQuationPriority.High1);
+					EQuationPriority.Medium);
 			}
 			else
 			{
@@ -41,7 +41,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Nomenclature.DisplayName(Nomenclature.F_v), Nomenclature.DisplayName(Nomenclature.a), Nomenclature.DisplayName(Nomenclature.x),
 						F_v.ToSmartString(DataType.Force, "{2}[", "]{2}"), a.ToSmartString(DataType.Length, "{2}[", "]{2}"), x.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, 
 					@"BCSA-JSCSC p157",
-					EQuationPriority.High1);
+					EQuationPriority.Medium);
 			}
 			}
 

@@ -26,7 +26,7 @@ namespace JalsaLia.BS5950_00.Equations
 						TimesFactor.ToSmartString(DataType.Dimensionless), Nomenclature.DisplayName(Nomenclature.g), g.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
 						Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 
 					@"BCSA-JSCMC p24", 
-					EQuationPriority.Default);
+					EQuationPriority.Medium);
 			}
 			else
 			{
@@ -36,7 +36,7 @@ namespace JalsaLia.BS5950_00.Equations
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.leftL_tright), 
 						Nomenclature.DisplayName(Nomenclature.g), g.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 
 					@"BCSA-JSCMC p24",
-					EQuationPriority.Default);
+					EQuationPriority.Medium);
 			}
 			}
 

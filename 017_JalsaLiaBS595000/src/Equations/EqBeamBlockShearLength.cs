@@ -28,7 +28,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Nomenclature.DisplayName(Nomenclature.p), e_t.ToSmartString(DataType.Length, "{2}[", "]{2}"), System.Convert.ToString(n),
 						p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 
 					@"BCSA-JSCSC p160", 
-					EQuationPriority.Default);
+					EQuationPriority.Medium);
 			}
 			else
 			{
@@ -40,7 +40,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Nomenclature.DisplayName(Nomenclature.e_t), Nomenclature.DisplayName(Nomenclature.n_vs), Nomenclature.DisplayName(Nomenclature.p), 
 						e_t.ToSmartString(DataType.Length, "{2}[", "]{2}"), System.Convert.ToString(n), p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 
 					@"BCSA-JSCSC p160",
-					EQuationPriority.Default);
+					EQuationPriority.Medium);
 			}
 			}
 

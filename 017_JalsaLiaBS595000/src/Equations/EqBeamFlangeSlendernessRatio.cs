@@ -18,14 +18,14 @@ namespace JalsaLia.BS5950_00.Equations
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                    Nomenclature.DisplayName(Nomenclature.EQbl), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.EQbfc_1_b), Nomenclature.DisplayName(Nomenclature.EQbfc_1_T), b.ToSmartString(DataType.Distance_mm), T.ToSmartString(DataType.Distance_mm), Result.ToSmartString()},
-                    "Cl. 3.5 T11", EQuationPriority.HIGH_VIP);
+                    "Cl. 3.5 T11", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                    Nomenclature.DisplayName(Nomenclature.EQbl), Nomenclature.DisplayName(Nomenclature.EQbfc_1_b), Nomenclature.DisplayName(Nomenclature.EQbfc_1_T), b.ToSmartString(DataType.Distance_mm), T.ToSmartString(DataType.Distance_mm), Result.ToSmartString()},
-                    "Cl. 3.5 T11", EQuationPriority.HIGH_VIP);
+                    "Cl. 3.5 T11", EQuationPriority.High);
             }
         }
 

@@ -20,14 +20,14 @@ namespace JalsaLia.BS5950_00.Equations
                 AddEquationToLog("{6} = {7} * (2*{8}) = {7} * (2*{9}) = {5}{10}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                    Nomenclature.DisplayName(Nomenclature.Weld_LengthPerWeld), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.EQbfc_1_Bb), B_b.ToSmartString(DataType.Distance_mm), Result.ToSmartString(DataType.Distance_mm)},
-                    "", EQuationPriority.HIGH_VIP);
+                    "", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = 2*{7} = 2*{8} = {5}{9}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                    Nomenclature.DisplayName(Nomenclature.Weld_LengthPerWeld), Nomenclature.DisplayName(Nomenclature.EQbfc_1_Bb), B_b.ToSmartString(DataType.Distance_mm), Result.ToSmartString(DataType.Distance_mm)},
-                    "", EQuationPriority.HIGH_VIP);
+                    "", EQuationPriority.High);
             }
         }
 

@@ -32,7 +32,7 @@ namespace JalsaLia.BS5950_00.Equations
                     F_v.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     P_vN.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     Convert.ToString(Result)
-                }, "", EQuationPriority.Normal);
+                }, "", EQuationPriority.Medium);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double p_y, double Z_N, double Result)
@@ -57,7 +57,7 @@ namespace JalsaLia.BS5950_00.Equations
           p_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Z_N.ToSmartString(DataType.Inertia, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                    }, "BCSA-JSCSC p90", EQuationPriority.Normal);
+                    }, "BCSA-JSCSC p90", EQuationPriority.Medium);
             }
             else
             {
@@ -76,7 +76,7 @@ namespace JalsaLia.BS5950_00.Equations
           p_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Z_N.ToSmartString(DataType.Inertia, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                    }, "BCSA-JSCSC p90", EQuationPriority.Normal);
+                    }, "BCSA-JSCSC p90", EQuationPriority.Medium);
             }
         }
 
@@ -104,7 +104,7 @@ namespace JalsaLia.BS5950_00.Equations
           F_v.ToSmartString(DataType.Force, "{2}[", "]{2}"),
           P_vN.ToSmartString(DataType.Force, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                    }, "BCSA-JSCSC p90", EQuationPriority.Normal);
+                    }, "BCSA-JSCSC p90", EQuationPriority.Medium);
             }
             else
             {
@@ -127,7 +127,7 @@ namespace JalsaLia.BS5950_00.Equations
           F_v.ToSmartString(DataType.Force, "{2}[", "]{2}"),
           P_vN.ToSmartString(DataType.Force, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                    }, "BCSA-JSCSC p90", EQuationPriority.Normal);
+                    }, "BCSA-JSCSC p90", EQuationPriority.Medium);
             }
         }
 

@@ -40,7 +40,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "BCSA-JSCSC p170",
-                    EQuationPriority.Mid
+                    EQuationPriority.Medium
                     );
             }
             else 
@@ -65,7 +65,7 @@ namespace JalsaLia.BS5950_00.Equations
 
                     },
                     "BCSA-JSCSC p170",
-                    EQuationPriority.Mid
+                    EQuationPriority.Medium
                     );
             }
         }

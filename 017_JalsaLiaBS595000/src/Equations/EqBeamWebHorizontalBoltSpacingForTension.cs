@@ -15,7 +15,7 @@ namespace JalsaLia.BS5950_00.Equations
         #region Logging Methods
 
         /// <summary>
-        /// The condition is logged with EQuationPriority.Mid, like the calculation lines of this
+        /// The condition is logged with EQuationPriority.Medium, like the calculation lines of this
         /// class.
         /// </summary>
         private static void WriteConditionToLog(bool IsSingleLineOfBolts, bool Result)
@@ -31,7 +31,7 @@ namespace JalsaLia.BS5950_00.Equations
                     Convert.ToString(Result)
                 },
                 "",
-                EQuationPriority.Mid
+                EQuationPriority.Medium
                 );
         }
 
@@ -59,7 +59,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "BCSA-JSCSC p170",
-                    EQuationPriority.Mid
+                    EQuationPriority.Medium
                     );
             }
             else 
@@ -79,7 +79,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "BCSA-JSCSC p170",
-                    EQuationPriority.Mid
+                    EQuationPriority.Medium
                     );
             }
         }
@@ -112,7 +112,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "BCSA-JSCSC p170",
-                    EQuationPriority.Mid
+                    EQuationPriority.Medium
                     );
             }
             else 
@@ -136,7 +136,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "BCSA-JSCSC p170",
-                    EQuationPriority.Mid
+                    EQuationPriority.Medium
                     );
             }
         }

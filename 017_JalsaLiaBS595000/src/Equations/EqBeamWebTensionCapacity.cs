@@ -34,7 +34,7 @@ namespace JalsaLia.BS5950_00.Equations {
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                },
                "BCSA-JSCSC p98",
-               EQuationPriority.Highest
+               EQuationPriority.High
                );
          }
          else {
@@ -52,7 +52,7 @@ namespace JalsaLia.BS5950_00.Equations {
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                },
                "BCSA-JSCSC p98",
-               EQuationPriority.Highest
+               EQuationPriority.High
                );
          }
       }

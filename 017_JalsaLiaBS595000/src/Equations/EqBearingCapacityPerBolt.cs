@@ -39,7 +39,7 @@ namespace JalsaLia.BS5950_00.Equations {
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                },
                "BCSA-JSCSC p157",
-               EQuationPriority.Highest
+               EQuationPriority.High
                );
          else
             AddEquationToLog(
@@ -60,7 +60,7 @@ namespace JalsaLia.BS5950_00.Equations {
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                },
                "BCSA-JSCSC p157",
-               EQuationPriority.Highest
+               EQuationPriority.High
                );
       }
 

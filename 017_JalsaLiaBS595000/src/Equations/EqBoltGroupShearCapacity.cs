@@ -42,7 +42,7 @@ namespace JalsaLia.BS5950_00.Equations
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
 						reference: "BCSA-JSCSC p24",
-						priority: EQuationPriority.General
+						priority: EQuationPriority.Medium
 				);
 			}
 			else
@@ -66,7 +66,7 @@ namespace JalsaLia.BS5950_00.Equations
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
 						reference: "BCSA-JSCSC p24",
-						priority: EQuationPriority.General
+						priority: EQuationPriority.Medium
 				);
 			}
 		}

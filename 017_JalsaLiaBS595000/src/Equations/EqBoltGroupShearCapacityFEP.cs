@@ -43,7 +43,7 @@ namespace JalsaLia.BS5950_00.Equations
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
 						reference: "BCSA-JSCSC p93",
-						priority: EQuationPriority.General
+						priority: EQuationPriority.Medium
 				);
 			}
 			else
@@ -69,7 +69,7 @@ namespace JalsaLia.BS5950_00.Equations
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
 						reference: "BCSA-JSCSC p93",
-						priority: EQuationPriority.General
+						priority: EQuationPriority.Medium
 				);
 			}
 		}

@@ -37,7 +37,7 @@ namespace JalsaLia.BS5950_00.Equations
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
 						reference: "BCSA-JSCMC p76",
-						priority: EQuationPriority.General
+						priority: EQuationPriority.Medium
 				);
 			}
 			else
@@ -63,7 +63,7 @@ namespace JalsaLia.BS5950_00.Equations
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
 						reference: "BCSA-JSCMC p76",
-						priority: EQuationPriority.General
+						priority: EQuationPriority.Medium
 				);
 			}
 		}

@@ -36,7 +36,7 @@ namespace JalsaLia.BS5950_00.Equations
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
 						reference: "BCSA-JSCSC p17",
-						priority: EQuationPriority.Substituion
+						priority: EQuationPriority.Medium
 				);
 			}
 			else
@@ -58,7 +58,7 @@ namespace JalsaLia.BS5950_00.Equations
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
 						reference: "BCSA-JSCSC p17",
-						priority: EQuationPriority.Substituion
+						priority: EQuationPriority.Medium
 				);
 			}
 		}

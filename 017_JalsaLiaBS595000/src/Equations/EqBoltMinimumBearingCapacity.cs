@@ -37,7 +37,7 @@ namespace JalsaLia.BS5950_00.Equations
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
 						reference: "Cl 6.3.3.1",
-						priority: EQuationPriority.General
+						priority: EQuationPriority.Medium
 				);
 			}
 			else
@@ -61,7 +61,7 @@ namespace JalsaLia.BS5950_00.Equations
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
 						reference: "Cl 6.3.3.1",
-						priority: EQuationPriority.General
+						priority: EQuationPriority.Medium
 				);
 			}
 		}

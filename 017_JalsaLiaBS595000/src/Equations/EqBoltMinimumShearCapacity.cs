@@ -41,7 +41,7 @@ namespace JalsaLia.BS5950_00.Equations
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
 						reference: "BCSA-JSCSC p223",
-						priority: EQuationPriority.General
+						priority: EQuationPriority.Medium
 				);
 			}
 			else
@@ -65,7 +65,7 @@ namespace JalsaLia.BS5950_00.Equations
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
 						reference: "BCSA-JSCSC p223",
-						priority: EQuationPriority.General
+						priority: EQuationPriority.Medium
 				);
 			}
 		}

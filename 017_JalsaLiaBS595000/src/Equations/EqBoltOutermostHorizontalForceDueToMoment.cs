@@ -42,7 +42,7 @@ namespace JalsaLia.BS5950_00.Equations
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
 						reference: "BCSA-JSCSC p16, , BCSA-JSCMC p77",
-						priority: EQuationPriority.Substituion
+						priority: EQuationPriority.Medium
 				);
 			}
 			else
@@ -68,7 +68,7 @@ namespace JalsaLia.BS5950_00.Equations
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
 						reference: "BCSA-JSCSC p16, , BCSA-JSCMC p77",
-						priority: EQuationPriority.Substituion
+						priority: EQuationPriority.Medium
 				);
 			}
 		}

@@ -33,7 +33,7 @@ namespace JalsaLia.BS5950_00.Equations
 					I_bg.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					// BCSA-JSCSC p16, Eqn 2.3, 2.4; BCSA-JSCMC p77, Eqn P2-5, P2-6
-					"BCSA-JSCSC p16, , BCSA-JSCMC p77", EQuationPriority.GoldenEquation);
+					"BCSA-JSCSC p16, , BCSA-JSCMC p77", EQuationPriority.High);
 			else
 				AddEquationToLog(@"{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}", new string[] {
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -46,7 +46,7 @@ namespace JalsaLia.BS5950_00.Equations
 					I_bg.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					// BCSA-JSCSC p16, Eqn 2.3, 2.4; BCSA-JSCMC p77, Eqn P2-5, P2-6
-					"BCSA-JSCSC p16, , BCSA-JSCMC p77", EQuationPriority.GoldenEquation);
+					"BCSA-JSCSC p16, , BCSA-JSCMC p77", EQuationPriority.High);
 		}
 
 		/// <summary>

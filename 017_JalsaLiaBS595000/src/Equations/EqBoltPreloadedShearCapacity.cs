@@ -31,7 +31,7 @@ namespace JalsaLia.BS5950_00.Equations
 					P_sl.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					P_bg.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					"Cl 6.4.1", EQuationPriority.GoldenEquation);
+					"Cl 6.4.1", EQuationPriority.High);
 			else
 				AddEquationToLog(@"{6} = Min({7}, {8}, {9}) = Min({10}, {11}, {12}) = {5}{13}{5}", new string[] {
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -44,7 +44,7 @@ namespace JalsaLia.BS5950_00.Equations
 					P_sl.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					P_bg.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					"Cl 6.4.1", EQuationPriority.GoldenEquation);
+					"Cl 6.4.1", EQuationPriority.High);
 		}
 
 		/// <summary>

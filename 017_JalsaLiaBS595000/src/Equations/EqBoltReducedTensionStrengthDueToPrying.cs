@@ -28,7 +28,7 @@ namespace JalsaLia.BS5950_00.Equations
 					U_s.ToSmartString(DataType.Stress, "{2}[", "]{2}"),   // tension stress in bolt 
 					PryingRatio.ToSmartString(DataType.Factor),
 					Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-					"BCSA-Appendix D", EQuationPriority.GoldenEquation);
+					"BCSA-Appendix D", EQuationPriority.High);
 			else
 				AddEquationToLog(@"{6} = ({7}*1.25/0.9)/(1.25 + {8}) = ({9}*1.25/0.9)/(1.25 + {10}) = {5}{11}{5}", new string[] {
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -39,7 +39,7 @@ namespace JalsaLia.BS5950_00.Equations
 					U_s.ToSmartString(DataType.Stress, "{2}[", "]{2}"),   // tension stress in bolt 
 					PryingRatio.ToSmartString(DataType.Factor),
 					Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-					"BCSA-Appendix D", EQuationPriority.GoldenEquation);
+					"BCSA-Appendix D", EQuationPriority.High);
 		}
 		/// <summary>
 		/// Tension stress of the bolt, considering prying forces

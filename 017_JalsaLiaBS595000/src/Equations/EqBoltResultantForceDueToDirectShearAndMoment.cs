@@ -21,7 +21,7 @@ namespace JalsaLia.BS5950_00.Equations
 				Nomenclature.DisplayName(155), // single line of bolts
 				IsSingleLineOfBolts.ToString(),
 				Convert.ToString(Result) },
-				"", EQuationPriority.DeepCommentary);
+				"", EQuationPriority.Low);
 		}
 		/// <summary>
 		/// This logs the two-component form. {1} marks the exponents 2 and 1/2 in the report.
@@ -41,7 +41,7 @@ namespace JalsaLia.BS5950_00.Equations
 					F_sm.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					// BCSA-JSCSC p16, Eqn 2.5; BCSA-JSCMC p77, Eqn P2-7
-					"BCSA-JSCSC p16, BCSA-JSCMC p77", EQuationPriority.DeepCommentary);
+					"BCSA-JSCSC p16, BCSA-JSCMC p77", EQuationPriority.Low);
 			else
 				AddEquationToLog(@"{6} = ({7}{1}2{1} + {8}{1}2{1}){1}1/2{1} = ({9}{1}2{1} + {10}{1}2{1}){1}1/2{1} = {5}{11}{5}", new string[] {
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -53,7 +53,7 @@ namespace JalsaLia.BS5950_00.Equations
 					F_sm.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					// BCSA-JSCSC p16, Eqn 2.5; BCSA-JSCMC p77, Eqn P2-7
-					"BCSA-JSCSC p16, BCSA-JSCMC p77", EQuationPriority.DeepCommentary);
+					"BCSA-JSCSC p16, BCSA-JSCMC p77", EQuationPriority.Low);
 		}
 		/// <summary>
 		/// This logs the three-input form, with F_smv added to F_sv inside the square, the same way
@@ -76,7 +76,7 @@ namespace JalsaLia.BS5950_00.Equations
 					F_smh.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					// BCSA-JSCSC p16, Eqn 2.5; BCSA-JSCMC p77, Eqn P2-7
-					"BCSA-JSCSC p16, BCSA-JSCMC p77", EQuationPriority.DeepCommentary);
+					"BCSA-JSCSC p16, BCSA-JSCMC p77", EQuationPriority.Low);
 			else
 				AddEquationToLog(@"{6} = (({7} + {8}){1}2{1} + {9}{1}2{1}){1}1/2{1} = (({10} + {11}){1}2{1} + {12}{1}2{1}){1}1/2{1} = {5}{13}{5}", new string[] {
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -90,7 +90,7 @@ namespace JalsaLia.BS5950_00.Equations
 					F_smh.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					// BCSA-JSCSC p16, Eqn 2.5; BCSA-JSCMC p77, Eqn P2-7
-					"BCSA-JSCSC p16, BCSA-JSCMC p77", EQuationPriority.DeepCommentary);
+					"BCSA-JSCSC p16, BCSA-JSCMC p77", EQuationPriority.Low);
 		}
 
 		/// <summary>

@@ -36,7 +36,7 @@ namespace JalsaLia.BS5950_00.Equations
 					L_j.ToSmartString(DataType.Length, "{2}[", "]{2}"),      // L_j
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					// Cl 6.3.2.2; BCSA p217
-					"Cl 6.3.2.2, BCSA-JSCSC p217", EQuationPriority.GoldenEquation);
+					"Cl 6.3.2.2, BCSA-JSCSC p217", EQuationPriority.High);
 			else
 				AddEquationToLog(@"{6} = {7}*min(9*{8}/(8*{8} + 3*{9}), (5500 {2}[mm]{2} - {10})/(5000 {2}[mm]{2}), 1) = {11}*min(9*{12}/(8*{12} + 3*{13}), (5500 {2}[mm]{2} - {14})/(5000 {2}[mm]{2}), 1) = {5}{15}{5}", new string[] {
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -52,7 +52,7 @@ namespace JalsaLia.BS5950_00.Equations
 					L_j.ToSmartString(DataType.Length, "{2}[", "]{2}"),      // L_j
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					// Cl 6.3.2.2; BCSA p217
-					"Cl 6.3.2.2, BCSA-JSCSC p217", EQuationPriority.GoldenEquation);
+					"Cl 6.3.2.2, BCSA-JSCSC p217", EQuationPriority.High);
 		}
 
 		/// <summary>

@@ -31,7 +31,7 @@ namespace JalsaLia.BS5950_00.Equations
 					p_bb.ToSmartString(DataType.Stress, "{2}[", "]{2}"),    // p_bb
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					// Cl. 6.3.3.2
-					"Cl. 6.3.3.2", EQuationPriority.GoldenEquation);
+					"Cl. 6.3.3.2", EQuationPriority.High);
 			else
 				AddEquationToLog(@"{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}", new string[] {
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -45,7 +45,7 @@ namespace JalsaLia.BS5950_00.Equations
 					p_bb.ToSmartString(DataType.Stress, "{2}[", "]{2}"),    // p_bb
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					// Cl. 6.3.3.2
-					"Cl. 6.3.3.2", EQuationPriority.GoldenEquation);
+					"Cl. 6.3.3.2", EQuationPriority.High);
 		}
 
 		/// <summary>

@@ -33,7 +33,7 @@ namespace JalsaLia.BS5950_00.Equations
 					P_ts.ToSmartString(DataType.Force, "{2}[", "]{2}"),                 // P_ts
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					// Cl. 6.3
-					"Cl. 6.3", EQuationPriority.DeepCommentary);
+					"Cl. 6.3", EQuationPriority.Low);
 			else
 				AddEquationToLog(@"{6} = {7}*{8} + {9}*{10} = {11}*{12} + {13}*{14} = {5}{15}{5}", new string[] {
 					"~*s~", "~*S~",
@@ -51,7 +51,7 @@ namespace JalsaLia.BS5950_00.Equations
 					P_ts.ToSmartString(DataType.Force, "{2}[", "]{2}"),                 // P_ts
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					// Cl. 6.3
-					"Cl. 6.3", EQuationPriority.DeepCommentary);
+					"Cl. 6.3", EQuationPriority.Low);
 		}
 		/// <summary>
 		/// Calc

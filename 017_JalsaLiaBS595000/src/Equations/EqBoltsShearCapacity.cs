@@ -29,7 +29,7 @@ namespace JalsaLia.BS5950_00.Equations
 					A_s.ToSmartString(DataType.Area, "{2}[", "]{2}"),        // A_s
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					// Cl. 6.3.2.1
-					"Cl. 6.3.2.1", EQuationPriority.GoldenEquation);
+					"Cl. 6.3.2.1", EQuationPriority.High);
 			else
 				AddEquationToLog(@"{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[] {
 					"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -41,7 +41,7 @@ namespace JalsaLia.BS5950_00.Equations
 					A_s.ToSmartString(DataType.Area, "{2}[", "]{2}"),        // A_s
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 					// Cl. 6.3.2.1
-					"Cl. 6.3.2.1", EQuationPriority.GoldenEquation);
+					"Cl. 6.3.2.1", EQuationPriority.High);
 		}
 		/// <summary>
 		/// Shear strength of a bolt which attaches parts in a lap connection

@@ -47,7 +47,7 @@ namespace JalsaLia.BS5950_00.Equations
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") /*{12}*/
                 },
                 "BCSA-Appendix B",
-                EQuationPriority.Normal
+                EQuationPriority.Medium
                 );
             }
             else
@@ -70,7 +70,7 @@ namespace JalsaLia.BS5950_00.Equations
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") /*{11}*/
                 },
                 "BCSA-Appendix B",
-                EQuationPriority.Normal
+                EQuationPriority.Medium
                 );
             }
         }

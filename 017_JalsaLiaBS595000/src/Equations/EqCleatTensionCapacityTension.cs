@@ -36,7 +36,7 @@ namespace JalsaLia.BS5950_00.Equations {
                                                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                 },
                 "BCSA-Appendix B",
-                EQuationPriority.Normal);
+                EQuationPriority.Medium);
             } else {
                 AddEquationToLog(
                 "{6} = {7}*sin({8}) = {9}*sin({10}) = {5}{11}{5}",
@@ -50,7 +50,7 @@ namespace JalsaLia.BS5950_00.Equations {
                                                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                 },
                 "BCSA-Appendix B",
-                EQuationPriority.Normal);
+                EQuationPriority.Medium);
             }
         }
 

@@ -28,7 +28,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(79), Nomenclature.DisplayName(135), Nomenclature.DisplayName(172), 
                         DoubleExtension.ToSmartString(DELTA, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(gamma, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(L_1, DataType.Length, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(Result) }, 
-                        "BCSA-Appendix B", EQuationPriority.Normal);
+                        "BCSA-Appendix B", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -38,7 +38,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(377), Nomenclature.DisplayName(79), Nomenclature.DisplayName(135), Nomenclature.DisplayName(172),
                         DoubleExtension.ToSmartString(DELTA, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(gamma, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(L_1, DataType.Length, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(Result) }, 
-                        "BCSA-Appendix B", EQuationPriority.Normal);
+                        "BCSA-Appendix B", EQuationPriority.Medium);
 			}
 		}
 		//---------------------------

@@ -25,7 +25,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(79), Nomenclature.DisplayName(172), 
                         DoubleExtension.ToSmartString(DELTA, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(L_1, DataType.Length, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(Result) }, 
-                        "BCSA-Appendix B", EQuationPriority.Normal);
+                        "BCSA-Appendix B", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -35,7 +35,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(378), Nomenclature.DisplayName(79), Nomenclature.DisplayName(172), 
                         DoubleExtension.ToSmartString(DELTA, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(L_1, DataType.Length, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(Result) }, 
-                        "BCSA-Appendix B", EQuationPriority.Normal);
+                        "BCSA-Appendix B", EQuationPriority.Medium);
 			}
 		}
 		//---------------------------

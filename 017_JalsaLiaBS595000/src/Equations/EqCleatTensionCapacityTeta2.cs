@@ -23,7 +23,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(377), Nomenclature.DisplayName(378),
                         DoubleExtension.ToSmartString(teta), DoubleExtension.ToSmartString(teta_1), 
                         DoubleExtension.ToSmartString(Result) }, 
-                        "BCSA-Appendix B", EQuationPriority.Normal);
+                        "BCSA-Appendix B", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -33,7 +33,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(379), Nomenclature.DisplayName(377), Nomenclature.DisplayName(378),
                         DoubleExtension.ToSmartString(teta), DoubleExtension.ToSmartString(teta_1), 
                         DoubleExtension.ToSmartString(Result) }, 
-                        "BCSA-Appendix B", EQuationPriority.Normal);
+                        "BCSA-Appendix B", EQuationPriority.Medium);
 			}
 		}
 		//---------------------------

@@ -24,7 +24,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(311), Nomenclature.DisplayName(386), 
                         DoubleExtension.ToSmartString(p_u, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(vVonMises, DataType.Stress, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Stress, "{2}[", "]{2}") }, 
-                        "BCSA-Appendix B", EQuationPriority.Normal);
+                        "BCSA-Appendix B", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -34,7 +34,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(311), Nomenclature.DisplayName(386), 
                         DoubleExtension.ToSmartString(p_u, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(vVonMises, DataType.Stress, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(Result, DataType.Stress, "{2}[", "]{2}") }, 
-                        "BCSA-Appendix B", EQuationPriority.Normal);
+                        "BCSA-Appendix B", EQuationPriority.Medium);
 			}
 		}
 		//---------------------------

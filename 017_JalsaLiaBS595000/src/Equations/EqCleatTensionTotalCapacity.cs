@@ -13,7 +13,7 @@ namespace JalsaLia.BS5950_00.Equations
 		//---------------------------
 		private static void WriteToLog(double TimesFactor, double Tension, double Result)
 		{
-			// Logged with EQuationPriority.Start, while the angle and stress equations above use
+			// Logged with EQuationPriority.High, while the angle and stress equations above use
 			// Normal.
 			if (MustApplyTimesFactor(TimesFactor))
 			{
@@ -22,7 +22,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(380), DoubleExtension.ToSmartString(TimesFactor), 
                         Nomenclature.DisplayName(376), DoubleExtension.ToSmartString(Tension, DataType.Force, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") }, 
-                        "BCSA-Appendix B", EQuationPriority.Start);
+                        "BCSA-Appendix B", EQuationPriority.High);
 			}
 			else
 			{
@@ -31,7 +31,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(380), Nomenclature.DisplayName(376), 
                         DoubleExtension.ToSmartString(Tension, DataType.Force, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") }, 
-                        "BCSA-Appendix B", EQuationPriority.Start);
+                        "BCSA-Appendix B", EQuationPriority.High);
 			}
 		}
 		//---------------------------

@@ -20,7 +20,7 @@ namespace JalsaLia.BS5950_00.Equations
 			AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", 
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                 Nomenclature.DisplayName(148), IsColumnSectionCHS.ToString(), System.Convert.ToString(Result)}, 
-                "", EQuationPriority.Start);
+                "", EQuationPriority.High);
 		}
 		//---------------------------
 		//writing to log - calculation True
@@ -36,7 +36,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(62), DoubleExtension.ToSmartString(TimesFactor), 
                         Nomenclature.DisplayName(95), DoubleExtension.ToSmartString(epsilon), 
                         DoubleExtension.ToSmartString(Result) }, 
-                        "BCSA-JSCSC p155", EQuationPriority.Start);
+                        "BCSA-JSCSC p155", EQuationPriority.High);
 			}
 			else
 			{
@@ -44,7 +44,7 @@ namespace JalsaLia.BS5950_00.Equations
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                         Nomenclature.DisplayName(62), Nomenclature.DisplayName(95), 
                         DoubleExtension.ToSmartString(epsilon), DoubleExtension.ToSmartString(Result) }, 
-                        "BCSA-JSCSC p155", EQuationPriority.Start);
+                        "BCSA-JSCSC p155", EQuationPriority.High);
 			}
 		}
 		//---------------------------
@@ -59,7 +59,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(62), DoubleExtension.ToSmartString(TimesFactor), 
                         Nomenclature.DisplayName(95), DoubleExtension.ToSmartString(epsilon), 
                         DoubleExtension.ToSmartString(Result) }, 
-                        "BCSA-JSCSC p155", EQuationPriority.Start);
+                        "BCSA-JSCSC p155", EQuationPriority.High);
 			}
 			else
 			{
@@ -67,7 +67,7 @@ namespace JalsaLia.BS5950_00.Equations
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                         Nomenclature.DisplayName(62), Nomenclature.DisplayName(95), 
                         DoubleExtension.ToSmartString(epsilon), DoubleExtension.ToSmartString(Result) }, 
-                        "BCSA-JSCSC p155", EQuationPriority.Start);
+                        "BCSA-JSCSC p155", EQuationPriority.High);
 			}
 		}
 		//---------------------------

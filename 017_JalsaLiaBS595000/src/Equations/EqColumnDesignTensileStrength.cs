@@ -4,7 +4,7 @@ using General.Core;
 namespace JalsaLia.BS5950_00.Equations
 {     
 	/// <summary>
-	/// Design tensile strength as U_s divided by 1.25, logged with EQuationPriority.End.
+	/// Design tensile strength as U_s divided by 1.25, logged with EQuationPriority.Medium.
 	/// </summary>
 	public class EqColumnDesignTensileStrength : EqEquation
 	{
@@ -20,7 +20,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(311), DoubleExtension.ToSmartString(TimesFactor), 
                         Nomenclature.DisplayName(382), DoubleExtension.ToSmartString(U_s, DataType.Stress, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(Result, DataType.Stress, "{2}[", "]{2}") }, 
-                        "BCSA-JSCSC p171", EQuationPriority.End);
+                        "BCSA-JSCSC p171", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -28,7 +28,7 @@ namespace JalsaLia.BS5950_00.Equations
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                         Nomenclature.DisplayName(311), Nomenclature.DisplayName(382), 
                         DoubleExtension.ToSmartString(U_s, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Stress, "{2}[", "]{2}") }, 
-                        "BCSA-JSCSC p171", EQuationPriority.End);
+                        "BCSA-JSCSC p171", EQuationPriority.Medium);
 			}
 		}
 		//---------------------------

@@ -24,7 +24,7 @@ namespace JalsaLia.BS5950_00.Equations
                         DoubleExtension.ToSmartString(B_eff, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(T_b, DataType.Length, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(p_yb, DataType.Stress, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") }, 
-                        "BCSA-JSCMC p63", EQuationPriority.Start);
+                        "BCSA-JSCMC p63", EQuationPriority.High);
 			}
 			else
 			{
@@ -35,7 +35,7 @@ namespace JalsaLia.BS5950_00.Equations
                         DoubleExtension.ToSmartString(B_eff, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(T_b, DataType.Length, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(p_yb, DataType.Stress, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") }, 
-                        "BCSA-JSCMC p63", EQuationPriority.Start);
+                        "BCSA-JSCMC p63", EQuationPriority.High);
 			}
 		}
 		//---------------------------

@@ -22,7 +22,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(311), Nomenclature.DisplayName(374), 
                         DoubleExtension.ToSmartString(p_u, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t_w, DataType.Length, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") }, 
-                        "BCSA-JSCSC p171", EQuationPriority.Normal);
+                        "BCSA-JSCSC p171", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -31,7 +31,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Nomenclature.DisplayName(244), Nomenclature.DisplayName(311), Nomenclature.DisplayName(374), 
                         DoubleExtension.ToSmartString(p_u, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t_w, DataType.Length, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") }, 
-                        "BCSA-JSCSC p171", EQuationPriority.Normal);
+                        "BCSA-JSCSC p171", EQuationPriority.Medium);
 			}
 		}
 		//---------------------------

@@ -24,7 +24,7 @@ namespace JalsaLia.BS5950_00.Equations
                         DoubleExtension.ToSmartString(p_u, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t_w, DataType.Length, "{2}[", "]{2}"),
                         DoubleExtension.ToSmartString(eta),
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") }, 
-                        "BCSA-JSCSC p173", EQuationPriority.Start);
+                        "BCSA-JSCSC p173", EQuationPriority.High);
 			}
 			else
 			{
@@ -35,7 +35,7 @@ namespace JalsaLia.BS5950_00.Equations
                         DoubleExtension.ToSmartString(p_u, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(t_w, DataType.Length, "{2}[", "]{2}"), 
                         DoubleExtension.ToSmartString(eta),
                         DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}") }, 
-                        "BCSA-JSCSC p173", EQuationPriority.Start);
+                        "BCSA-JSCSC p173", EQuationPriority.High);
 			}
 		}
 		//---------------------------

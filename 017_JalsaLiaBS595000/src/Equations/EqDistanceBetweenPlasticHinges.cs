@@ -34,7 +34,7 @@ namespace JalsaLia.BS5950_00.Equations
                     t_c.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     r_c.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     Result.ToSmartString(DataType.Length,"{2}[","]{2}")},
-                "BCSA-Appendix D", EQuationPriority.Common);
+                "BCSA-Appendix D", EQuationPriority.Medium);
             }
             else
             {
@@ -54,7 +54,7 @@ namespace JalsaLia.BS5950_00.Equations
                     t_c.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     r_c.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     Result.ToSmartString(DataType.Length,"{2}[","]{2}")},
-                "BCSA-Appendix D", EQuationPriority.Common);
+                "BCSA-Appendix D", EQuationPriority.Medium);
             }
         }
 

@@ -27,7 +27,7 @@ namespace JalsaLia.BS5950_00.Equations
                     DistanceBetweenPlasticHinges.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     MaximumPryingDistanceRatio.ToSmartString(),
                     Result.ToSmartString(DataType.Length,"{2}[","]{2}")},
-                "BCSA-Appendix D", EQuationPriority.Common);
+                "BCSA-Appendix D", EQuationPriority.Medium);
             }
             else
             {
@@ -41,7 +41,7 @@ namespace JalsaLia.BS5950_00.Equations
                     DistanceBetweenPlasticHinges.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     MaximumPryingDistanceRatio.ToSmartString(),
                     Result.ToSmartString(DataType.Length,"{2}[","]{2}")},
-                "BCSA-Appendix D", EQuationPriority.Common);
+                "BCSA-Appendix D", EQuationPriority.Medium);
             }
         }
 

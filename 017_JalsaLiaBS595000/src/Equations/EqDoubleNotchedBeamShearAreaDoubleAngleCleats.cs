@@ -35,7 +35,7 @@ namespace JalsaLia.BS5950_00.Equations
                     e_b.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     t_w.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     Result.ToSmartString(DataType.Area,"{2}[","]{2}")},
-                "BCSA-JSCSC p18", EQuationPriority.Common);
+                "BCSA-JSCSC p18", EQuationPriority.Medium);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace JalsaLia.BS5950_00.Equations
                     e_b.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     t_w.ToSmartString(DataType.Length,"{2}[","]{2}"),
                     Result.ToSmartString(DataType.Area,"{2}[","]{2}")},
-                "BCSA-JSCSC p18", EQuationPriority.Common);
+                "BCSA-JSCSC p18", EQuationPriority.Medium);
             }
         }
 

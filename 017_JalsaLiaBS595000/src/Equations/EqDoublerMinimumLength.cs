@@ -29,7 +29,7 @@ namespace JalsaLia.BS5950_00.Equations
                     L_c.ToSmartString(DataType.Length,"{2}[","]{2}"),//12
                     D_c.ToSmartString(DataType.Length,"{2}[","]{2}"),//13
                     Result.ToSmartString(DataType.Length,"{2}[","]{2}")},
-                    "BCSA-JSCSC p37", EQuationPriority.Common);
+                    "BCSA-JSCSC p37", EQuationPriority.Medium);
             }
             else
             {
@@ -45,7 +45,7 @@ namespace JalsaLia.BS5950_00.Equations
                     L_c.ToSmartString(DataType.Length,"{2}[","]{2}"),//11
                     D_c.ToSmartString(DataType.Length,"{2}[","]{2}"),//12
                     Result.ToSmartString(DataType.Length,"{2}[","]{2}")},
-                    "BCSA-JSCSC p37", EQuationPriority.Common);
+                    "BCSA-JSCSC p37", EQuationPriority.Medium);
             }
         }
 

@@ -26,7 +26,7 @@ namespace JalsaLia.BS5950_00.Equations
                     d.ToSmartString(DataType.Length,"{2}[","]{2}"),//10
                     t_s.ToSmartString(DataType.Length,"{2}[","]{2}"),//11
                     Result.ToSmartString(DataType.Length,"{2}[","]{2}")},
-                    "BCSA-JSCSC p37", EQuationPriority.Common);
+                    "BCSA-JSCSC p37", EQuationPriority.Medium);
             }
             else
             {
@@ -40,7 +40,7 @@ namespace JalsaLia.BS5950_00.Equations
                     d.ToSmartString(DataType.Length,"{2}[","]{2}"),//9
                     t_s.ToSmartString(DataType.Length,"{2}[","]{2}"),//10
                     Result.ToSmartString(DataType.Length,"{2}[","]{2}")},
-                    "BCSA-JSCSC p37", EQuationPriority.Common);
+                    "BCSA-JSCSC p37", EQuationPriority.Medium);
             }
         }
 

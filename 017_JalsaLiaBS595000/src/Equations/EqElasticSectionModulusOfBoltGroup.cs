@@ -28,7 +28,7 @@ namespace JalsaLia.BS5950_00.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 };
 
-                AddEquationToLog(format, values, "BCSA-JSCSC p157", EQuationPriority.Normal);
+                AddEquationToLog(format, values, "BCSA-JSCSC p157", EQuationPriority.Medium);
 
             }
             else
@@ -45,7 +45,7 @@ namespace JalsaLia.BS5950_00.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 };
 
-                AddEquationToLog(format, values, "BCSA-JSCSC p157", EQuationPriority.Normal);
+                AddEquationToLog(format, values, "BCSA-JSCSC p157", EQuationPriority.Medium);
 
             }
         }

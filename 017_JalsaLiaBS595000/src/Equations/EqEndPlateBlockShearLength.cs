@@ -31,7 +31,7 @@ namespace JalsaLia.BS5950_00.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 };
 
-                AddEquationToLog(format, values, "BCSA-JSCSC p94", EQuationPriority.Normal);
+                AddEquationToLog(format, values, "BCSA-JSCSC p94", EQuationPriority.Medium);
 
             }
             else
@@ -50,7 +50,7 @@ namespace JalsaLia.BS5950_00.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 };
 
-                AddEquationToLog(format, values, "BCSA-JSCSC p94", EQuationPriority.Normal);
+                AddEquationToLog(format, values, "BCSA-JSCSC p94", EQuationPriority.Medium);
 
             }
         }

@@ -33,7 +33,7 @@ namespace JalsaLia.BS5950_00.Equations
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                 };
 
-                AddEquationToLog(format, values, "BCSA-JSCSC p94", EQuationPriority.Normal);
+                AddEquationToLog(format, values, "BCSA-JSCSC p94", EQuationPriority.Medium);
             }
             else
             {
@@ -53,7 +53,7 @@ namespace JalsaLia.BS5950_00.Equations
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                 };
 
-                AddEquationToLog(format, values, "BCSA-JSCSC p94", EQuationPriority.Normal);
+                AddEquationToLog(format, values, "BCSA-JSCSC p94", EQuationPriority.Medium);
             }
         }
 

@@ -37,7 +37,7 @@ namespace JalsaLia.BS5950_00.Equations
                                                                                                                  Convert.ToString(n),
                                                                                                                  p_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                                  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                                                                             "BCSA-JSCSC p98", EQuationPriority.Eight);
+                                                                                             "BCSA-JSCSC p98", EQuationPriority.Medium);
             }                         
             else
             {
@@ -50,7 +50,7 @@ namespace JalsaLia.BS5950_00.Equations
                                                                                                                      Convert.ToString(n),
                                                                                                                      p_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                                      Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                                                                             "BCSA-JSCSC p98", EQuationPriority.Eight);
+                                                                                             "BCSA-JSCSC p98", EQuationPriority.Medium);
             }                   
         }
         #endregion

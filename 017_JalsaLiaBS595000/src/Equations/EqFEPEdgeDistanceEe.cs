@@ -34,7 +34,7 @@ namespace JalsaLia.BS5950_00.Equations
                                                                                                               c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                                                                                                               D_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                    
                                                                                                               Convert.ToString(Result) },
-                                                                                      "", EQuationPriority.Eight);            
+                                                                                      "", EQuationPriority.Medium);            
         }
         #endregion
 
@@ -55,7 +55,7 @@ namespace JalsaLia.BS5950_00.Equations
                                                                                                 DX.Nomenclature.DisplayName(ENomenclature.e_1),
                                                                                                 e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                                                         
                                                                                                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                                                                    "BCSA-JSCSC p98", EQuationPriority.Eight);
+                                                                                    "BCSA-JSCSC p98", EQuationPriority.Medium);
             }
             else 
             {
@@ -64,7 +64,7 @@ namespace JalsaLia.BS5950_00.Equations
                                                                          DX.Nomenclature.DisplayName(ENomenclature.e_1),
                                                                          e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                          Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                                        "BCSA-JSCSC p98", EQuationPriority.Eight);
+                                                        "BCSA-JSCSC p98", EQuationPriority.Medium);
             }
            
         }
@@ -89,7 +89,7 @@ namespace JalsaLia.BS5950_00.Equations
                                                                                                                   c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                                   D_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                                
                                                                                                                   Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                                                                           "BCSA-JSCSC p98", EQuationPriority.Eight);
+                                                                                           "BCSA-JSCSC p98", EQuationPriority.Medium);
             }                         
             else 
             {
@@ -100,7 +100,7 @@ namespace JalsaLia.BS5950_00.Equations
                                                                                                  c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                  D_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),                               
                                                                                                  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                                        "BCSA-JSCSC p98", EQuationPriority.Eight);
+                                                        "BCSA-JSCSC p98", EQuationPriority.Medium);
             }
                       
         }

@@ -18,11 +18,11 @@ namespace JalsaLia.BS5950_00.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (({8} + {9})/{8}) = {7} * (({10} + {11})/{10}) = {5}{12}{5}",
                                 new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Parameter.Q), TimesFactor.ToSmartString(DataType.SimpleDigit), Nomenclature.DisplayName(Nomenclature.Parameter.m), Nomenclature.DisplayName(Nomenclature.Parameter.s_FEP_x), LeverArm.ToSmartString(DataType.Unit, "{2}[", "]{2}"), l_1.ToSmartString(DataType.Unit, "{2}[", "]{2}"), Result.ToSmartString(DataType.SimpleDigit) },
-                                "BCSA-Appendix D", EQuationPriority.Normal);
+                                "BCSA-Appendix D", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = ({7} + {8})/{7} = ({9} + {10})/{9} = {5}{11}{5}",
                                 new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Parameter.Q), Nomenclature.DisplayName(Nomenclature.Parameter.m), Nomenclature.DisplayName(Nomenclature.Parameter.s_FEP_x), LeverArm.ToSmartString(DataType.Unit, "{2}[", "]{2}"), l_1.ToSmartString(DataType.Unit, "{2}[", "]{2}"), Result.ToSmartString(DataType.SimpleDigit) },
-                                "BCSA-Appendix D", EQuationPriority.Normal);
+                                "BCSA-Appendix D", EQuationPriority.Medium);
         }
 
         /// <param name="TimesFactor">Calculation result * TimesFactor</param>

@@ -29,7 +29,7 @@ namespace JalsaLia.BS5950_00.Equations
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                                      DX.Nomenclature.DisplayName(ENomenclature.IsSingleLineOfBolts), 
                                                                      IsSingleLineOfBolts.ToString(),
-                                                                     Convert.ToString(Result)}, "", EQuationPriority.None);
+                                                                     Convert.ToString(Result)}, "", EQuationPriority.Medium);
         }
         #endregion
 
@@ -61,7 +61,7 @@ namespace JalsaLia.BS5950_00.Equations
                                                                                                                                                                              p_bs.ToSmartString(DataType.BoltBearingCapacity, "{2}[", "]{2}"),
                                                                                                                                                                              e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                                                                                              Result.ToSmartString(DataType.OneDecimal, "{2}[", "]{2}") },
-                                                                                                 "BCSA-JSCSC p94", EQuationPriority.None);
+                                                                                                 "BCSA-JSCSC p94", EQuationPriority.Medium);
             }                         
             else
             {
@@ -78,7 +78,7 @@ namespace JalsaLia.BS5950_00.Equations
                                                                                                                                                                       p_bs.ToSmartString(DataType.BoltBearingCapacity, "{2}[", "]{2}"),
                                                                                                                                                                       e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                                                                                       Result.ToSmartString(DataType.OneDecimal, "{2}[", "]{2}") },
-                                                                                          "BCSA-JSCSC p94", EQuationPriority.None);
+                                                                                          "BCSA-JSCSC p94", EQuationPriority.Medium);
             }                       
         }
 
@@ -113,7 +113,7 @@ namespace JalsaLia.BS5950_00.Equations
                                                                                                                                                                                                       e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 
                                                                                                                                                                                                       Convert.ToString(n),
-                                                                                                                                                                                                      Result.ToSmartString(DataType.OneDecimal, "{2}[", "]{2}") }, "BCSA-JSCSC p94", EQuationPriority.None);
+                                                                                                                                                                                                      Result.ToSmartString(DataType.OneDecimal, "{2}[", "]{2}") }, "BCSA-JSCSC p94", EQuationPriority.Medium);
             }
             else
             {
@@ -134,7 +134,7 @@ namespace JalsaLia.BS5950_00.Equations
                                                                                                                                                                                                                  e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 
                                                                                                                                                                                                                  Convert.ToString(n),
-                                                                                                                                                                                                                 Result.ToSmartString(DataType.OneDecimal, "{2}[", "]{2}") }, "BCSA-JSCSC p94", EQuationPriority.None);
+                                                                                                                                                                                                                 Result.ToSmartString(DataType.OneDecimal, "{2}[", "]{2}") }, "BCSA-JSCSC p94", EQuationPriority.Medium);
             }
 
             

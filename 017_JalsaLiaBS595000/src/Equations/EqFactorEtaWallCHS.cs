@@ -35,7 +35,7 @@ namespace JalsaLia.BS5950_00.Equations
                                                                                                                                    l.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                                                    D.ToSmartString(DataType.Length, "{2}[", "]{2}"),                   
                                                                                                                                    Result.ToSmartString(DataType.General) },
-                                                                                                                       "BCSA-JSCSC p173", EQuationPriority.Eight);
+                                                                                                                       "BCSA-JSCSC p173", EQuationPriority.Medium);
             }         
             else
             {
@@ -46,7 +46,7 @@ namespace JalsaLia.BS5950_00.Equations
                                                                                                           l.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                           D.ToSmartString(DataType.Length, "{2}[", "]{2}"),                  
                                                                                                           Result.ToSmartString(DataType.General) },
-                                                                                              "BCSA-JSCSC p173", EQuationPriority.Eight);
+                                                                                              "BCSA-JSCSC p173", EQuationPriority.Medium);
             }                         
         }
         #endregion

@@ -19,11 +19,11 @@ namespace JalsaLia.BS5950_00.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (min({8} + 2*{9} + 7*{10}, {11})) = {7} * (min({12} + 2*{13} + 7*{14}, {15})) = {5}{16}{5}",
                                 new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Parameter.D_eff), TimesFactor.ToSmartString(DataType.SimpleDigit), Nomenclature.DisplayName(Nomenclature.Parameter.t_c), Nomenclature.DisplayName(Nomenclature.Parameter.r_c), Nomenclature.DisplayName(Nomenclature.Parameter._1_T_c), Nomenclature.DisplayName(Nomenclature.Parameter.D_eff_max), t_c.ToSmartString(DataType.Unit, "{2}[", "]{2}"), r_c.ToSmartString(DataType.Unit, "{2}[", "]{2}"), _1_T_c.ToSmartString(DataType.Unit, "{2}[", "]{2}"), B_effmax.ToSmartString(DataType.Unit, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unit, "{2}[", "]{2}") },
-                                "BCSA-JSCMC p63", EQuationPriority.Normal);
+                                "BCSA-JSCMC p63", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = min({7} + 2*{8} + 7*{9}, {10}) = min({11} + 2*{12} + 7*{13}, {14}) = {5}{15}{5}",
                                 new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Parameter.D_eff), Nomenclature.DisplayName(Nomenclature.Parameter.t_c), Nomenclature.DisplayName(Nomenclature.Parameter.r_c), Nomenclature.DisplayName(Nomenclature.Parameter._1_T_c), Nomenclature.DisplayName(Nomenclature.Parameter.D_eff_max), t_c.ToSmartString(DataType.Unit, "{2}[", "]{2}"), r_c.ToSmartString(DataType.Unit, "{2}[", "]{2}"), _1_T_c.ToSmartString(DataType.Unit, "{2}[", "]{2}"), B_effmax.ToSmartString(DataType.Unit, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unit, "{2}[", "]{2}") },
-                                "BCSA-JSCMC p63", EQuationPriority.Normal);
+                                "BCSA-JSCMC p63", EQuationPriority.Medium);
         }
 
         /// <param name="TimesFactor">Calculation result * TimesFactor</param>

@@ -19,11 +19,11 @@ namespace JalsaLia.BS5950_00.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (0.7*{8}) = {7} * (0.7*{9}) = {5}{10}{5}",
                                 new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Parameter.D_eff_min), TimesFactor.ToSmartString(DataType.SimpleDigit), Nomenclature.DisplayName(Nomenclature.Parameter.B_b), B_b.ToSmartString(DataType.Unit, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unit, "{2}[", "]{2}") },
-                                "BCSA-JSCMC p63", EQuationPriority.Normal);
+                                "BCSA-JSCMC p63", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 0.7*{7} = 0.7*{8} = {5}{9}{5}",
                                 new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Parameter.D_eff_min), Nomenclature.DisplayName(Nomenclature.Parameter.B_b), B_b.ToSmartString(DataType.Unit, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unit, "{2}[", "]{2}") },
-                                "BCSA-JSCMC p63", EQuationPriority.Normal);
+                                "BCSA-JSCMC p63", EQuationPriority.Medium);
         }
 
         /// <param name="TimesFactor">Calculation result * TimesFactor</param>

@@ -26,7 +26,7 @@ public class EqKoFactorLTB: EqEquation
             new[] {
             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
             Nomenclature.DisplayName(Nomenclature.EnumSymbols.lambda_b),lambda_b.ToSmartString(),Convert.ToString(Result)},
-            "", EQuationPriority.Normal);
+            "", EQuationPriority.Medium);
     }
 
     /// <summary>
@@ -49,7 +49,7 @@ public class EqKoFactorLTB: EqEquation
                 xFactorLTB.ToSmartString(),
                 K_max.ToSmartString(),
                 Result.ToSmartString()},
-                "BCSA-JSCSC p23, p92, p165", EQuationPriority.Normal);
+                "BCSA-JSCSC p23, p92, p165", EQuationPriority.Medium);
         }
         else
         {
@@ -64,7 +64,7 @@ public class EqKoFactorLTB: EqEquation
                 xFactorLTB.ToSmartString(),
                 K_max.ToSmartString(),
                 Result.ToSmartString()},
-                "BCSA-JSCSC p23, p92, p165", EQuationPriority.Normal);
+                "BCSA-JSCSC p23, p92, p165", EQuationPriority.Medium);
         }
     }
 
@@ -84,7 +84,7 @@ public class EqKoFactorLTB: EqEquation
                 xFactorLTB.ToSmartString(),
                 K_max.ToSmartString(),
                 Result.ToSmartString()},
-                "BCSA-JSCSC p23, p92, p165", EQuationPriority.Normal);
+                "BCSA-JSCSC p23, p92, p165", EQuationPriority.Medium);
         }
         else
         {
@@ -99,7 +99,7 @@ public class EqKoFactorLTB: EqEquation
                 xFactorLTB.ToSmartString(),
                 K_max.ToSmartString(),
                 Result.ToSmartString()},
-                "BCSA-JSCSC p23, p92, p165", EQuationPriority.Normal);
+                "BCSA-JSCSC p23, p92, p165", EQuationPriority.Medium);
         }
     }
 

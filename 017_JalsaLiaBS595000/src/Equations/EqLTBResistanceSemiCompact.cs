@@ -30,7 +30,7 @@ namespace JalsaLia.BS5950_00.Equations
                 p_b.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), 
                 S_xeff.ToSmartString(DataType.Volume, "{2}[", "]{2}"), 
                 Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
-                }, "Cl. 4.3.6.4", EQuationPriority.crucial);
+                }, "Cl. 4.3.6.4", EQuationPriority.High);
                 return;
             }
             AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] 
@@ -47,7 +47,7 @@ namespace JalsaLia.BS5950_00.Equations
                 p_b.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), 
                 S_xeff.ToSmartString(DataType.Volume, "{2}[", "]{2}"), 
                 Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
-            }, "Cl. 4.3.6.4", EQuationPriority.crucial);
+            }, "Cl. 4.3.6.4", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double p_b, double S_xeff)

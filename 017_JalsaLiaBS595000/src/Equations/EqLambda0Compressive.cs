@@ -30,7 +30,7 @@ public class EqLambda0Compressive: EqEquation
                 Nomenclature.DisplayName(Nomenclature.EnumSymbols.E),
                 Nomenclature.DisplayName(Nomenclature.EnumSymbols.p_yPlus),
                 E.ToSmartString(DataType.Int, "{2}[", "]{2}"), p_y.ToSmartString(DataType.Int, "{2}[", "]{2}"),
-                Result.ToSmartString()},"Annex C.2", EQuationPriority.Normal);
+                Result.ToSmartString()},"Annex C.2", EQuationPriority.Medium);
         }
         else
         {
@@ -41,7 +41,7 @@ public class EqLambda0Compressive: EqEquation
                              Nomenclature.DisplayName(Nomenclature.EnumSymbols.E),
                              Nomenclature.DisplayName(Nomenclature.EnumSymbols.p_yPlus),
                              E.ToSmartString(DataType.Int, "{2}[", "]{2}"), p_y.ToSmartString(DataType.Int, "{2}[", "]{2}"),
-                             Result.ToSmartString()},"Annex C.2", EQuationPriority.Normal);
+                             Result.ToSmartString()},"Annex C.2", EQuationPriority.Medium);
         }
     }
     public static double Calc(double TimesFactor, double E, double p_y)

@@ -33,7 +33,7 @@ public class EqLambdaBLTB: EqEquation
                 Nomenclature.DisplayName(Nomenclature.EnumSymbols.r_y),
                 u.ToSmartString(),v.ToSmartString(),L_b.ToSmartString(DataType.SI_Length, "{2}[", "]{2}"), r_y.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"),
                 Result.ToSmartString()},
-                "BCSA-JSCSC p23, p92, p165", EQuationPriority.Normal);
+                "BCSA-JSCSC p23, p92, p165", EQuationPriority.Medium);
         }
         else
         {
@@ -47,7 +47,7 @@ public class EqLambdaBLTB: EqEquation
                 Nomenclature.DisplayName(Nomenclature.EnumSymbols.r_y),
                 u.ToSmartString(),v.ToSmartString(),L_b.ToSmartString(DataType.SI_Length, "{2}[", "]{2}"), r_y.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"),
                 Result.ToSmartString()},
-                "BCSA-JSCSC p23, p92, p165", EQuationPriority.Normal);
+                "BCSA-JSCSC p23, p92, p165", EQuationPriority.Medium);
         }
     }
     public static double Calc(double TimesFactor, double u,double v, double L_b, double r_y)

@@ -31,7 +31,7 @@ namespace JalsaLia.BS5950_00.Equations
                     Nomenclature.DisplayName(Nomenclature.EnumSymbols.E), Nomenclature.DisplayName(Nomenclature.EnumSymbols.p_yPlus),
                     E.ToSmartString(DataType.Int, "{2}[", "]{2}"), p_y.ToSmartString(DataType.Int, "{2}[", "]{2}"),
                     Result.ToSmartString()}, 
-                    "Cl. B.2.2", EQuationPriority.Normal);
+                    "Cl. B.2.2", EQuationPriority.Medium);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace JalsaLia.BS5950_00.Equations
                     Nomenclature.DisplayName(Nomenclature.EnumSymbols.E), Nomenclature.DisplayName(Nomenclature.EnumSymbols.p_yPlus),
                     E.ToSmartString(DataType.Int, "{2}[", "]{2}"), p_y.ToSmartString(DataType.Int, "{2}[", "]{2}"),
                     Result.ToSmartString()}, 
-                    "Cl. B.2.2", EQuationPriority.Normal);
+                    "Cl. B.2.2", EQuationPriority.Medium);
             }
         }
         public static double Calc(double TimesFactor, double E, double p_y)

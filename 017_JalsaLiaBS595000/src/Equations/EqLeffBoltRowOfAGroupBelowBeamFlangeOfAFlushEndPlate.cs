@@ -37,7 +37,7 @@ public class EqLeffBoltRowOfAGroupBelowBeamFlangeOfAFlushEndPlate: EqEquation
                 L_effPatternIII.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"),
                 Convert.ToString(n), p.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}")},
-                "BCSA-JSCMC Table 2.6", EQuationPriority.Normal);
+                "BCSA-JSCMC Table 2.6", EQuationPriority.Medium);
         }
         else
         {
@@ -52,7 +52,7 @@ public class EqLeffBoltRowOfAGroupBelowBeamFlangeOfAFlushEndPlate: EqEquation
                 L_effPatternII.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"),
                 L_effPatternIII.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"),
                 Convert.ToString(n), p.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}")},"BCSA-JSCMC Table 2.6", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}")},"BCSA-JSCMC Table 2.6", EQuationPriority.Medium);
         }
     }
     public static double Calc(double TimesFactor, double L_effPatternII, double L_effPatternIII, int n, double p)

@@ -36,7 +36,7 @@ public class EqLeffForBoltRowBetweenFreeEndAndStiffeners: EqEquation
                 Nomenclature.DisplayName(Nomenclature.EnumSymbols.LeffPatternI),
                 L_effPatternV.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"), L_effPatternVI.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"), L_effPatternII.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"),
                 L_effPatternIII.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"), L_effPatternI.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}")}, "BCSA-JSCMC Table 2.5", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}")}, "BCSA-JSCMC Table 2.5", EQuationPriority.Medium);
         }
         else
         {
@@ -51,7 +51,7 @@ public class EqLeffForBoltRowBetweenFreeEndAndStiffeners: EqEquation
                 Nomenclature.DisplayName(Nomenclature.EnumSymbols.LeffPatternI),
             L_effPatternV.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"), L_effPatternVI.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"), L_effPatternII.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"),
             L_effPatternIII.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"), L_effPatternI.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}")}, "BCSA-JSCMC Table 2.5", EQuationPriority.Normal);
+            Result.ToSmartString(DataType.SI_Length3, "{2}[", "]{2}")}, "BCSA-JSCMC Table 2.5", EQuationPriority.Medium);
         }
     }
     public static double Calc(double TimesFactor, double L_effPatternV, double L_effPatternVI, double L_effPatternII, double L_effPatternIII, double L_effPatternI)

@@ -36,7 +36,7 @@ namespace JalsaLia.BS5950_00.Equations
                 p.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                 n.ToString(), 
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                }, "BCSA-JSCMC Table 2.6", EQuationPriority.xtra);
+                }, "BCSA-JSCMC Table 2.6", EQuationPriority.Low);
                 return;
             }
                 // Same formula without the factor, so every index after {6} is one lower than in
@@ -59,7 +59,7 @@ namespace JalsaLia.BS5950_00.Equations
                 p.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                 n.ToString(), 
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                }, "BCSA-JSCMC Table 2.6", EQuationPriority.xtra);
+                }, "BCSA-JSCMC Table 2.6", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double L_effPatternII, double L_effPatternIII, double p, int n)

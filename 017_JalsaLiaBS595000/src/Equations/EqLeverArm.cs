@@ -32,7 +32,7 @@ namespace JalsaLia.BS5950_00.Equations
                     l_1.ToSmartString(DataType.Length, "{2}[" ,"]{2}"),
                     DistanceBetweenPlasticHinges.ToSmartString(DataType.Length, "{2}[" ,"]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[" ,"]{2}"),
-                    }, "BCSA-Appendix D", EQuationPriority.crucial);
+                    }, "BCSA-Appendix D", EQuationPriority.High);
                 return;
             }
 
@@ -51,7 +51,7 @@ namespace JalsaLia.BS5950_00.Equations
                 l_1.ToSmartString(DataType.Length, "{2}[" ,"]{2}"),
                 DistanceBetweenPlasticHinges.ToSmartString(DataType.Length, "{2}[" ,"]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[" ,"]{2}"),
-            }, "BCSA-Appendix D", EQuationPriority.crucial);
+            }, "BCSA-Appendix D", EQuationPriority.High);
          }
 
         public static double Calc(double TimesFactor, double l_1, double DistanceBetweenPlasticHinges)

@@ -30,7 +30,7 @@ namespace JalsaLia.BS5950_00.Equations
                 F_1c.ToSmartString(DataType.Force, "{2}[", "]{2}"), 
                 F_2c.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                }, "", EQuationPriority.crucial);
+                }, "", EQuationPriority.High);
                 return;
             }
             AddEquationToLog("{6} = max({7}, {8}) = max({9}, {10}) = {5}{11}{5}", 
@@ -48,7 +48,7 @@ namespace JalsaLia.BS5950_00.Equations
                 F_1c.ToSmartString(DataType.Force, "{2}[", "]{2}"), 
                 F_2c.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-            }, "", EQuationPriority.crucial);
+            }, "", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double F_1c, double F_2c)

@@ -36,7 +36,7 @@ namespace JalsaLia.BS5950_00.Equations
                 k_section.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                 d_c2.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                }, "", EQuationPriority.xtra);
+                }, "", EQuationPriority.Low);
                 return;
             }
 
@@ -59,7 +59,7 @@ namespace JalsaLia.BS5950_00.Equations
                 k_section.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                 d_c2.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-            }, "", EQuationPriority.xtra);
+            }, "", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double D, double d_c1, double k_section, double d_c2)

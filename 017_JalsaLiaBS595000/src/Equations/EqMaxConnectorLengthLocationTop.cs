@@ -35,7 +35,7 @@ namespace JalsaLia.BS5950_00.Equations
                     d_c2.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                     k_section.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    }, "", EQuationPriority.xtra);
+                    }, "", EQuationPriority.Low);
                 return;
             }
             AddEquationToLog("{6} = {7} - {8} - max({9}, {10}) = {11} - {12} - max({13}, {14}) = {5}{15}{5}", 
@@ -57,7 +57,7 @@ namespace JalsaLia.BS5950_00.Equations
                 d_c2.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                 k_section.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-            }, "", EQuationPriority.xtra);
+            }, "", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double D, double e, double d_c2, double k_section)

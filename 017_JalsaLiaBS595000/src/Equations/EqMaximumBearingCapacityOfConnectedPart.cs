@@ -35,7 +35,7 @@ namespace JalsaLia.BS5950_00.Equations
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                     p_bs.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), 
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                    }, "Cl. 6.3.3.3", EQuationPriority.critical);
+                    }, "Cl. 6.3.3.3", EQuationPriority.High);
                 return;
             }
             AddEquationToLog("{6} = 0.5*{7}*{8}*{9}*{10} = 0.5*{11}*{12}*{13}*{14} = {5}{15}{5}",
@@ -57,7 +57,7 @@ namespace JalsaLia.BS5950_00.Equations
                 t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                 p_bs.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), 
                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                }, "Cl. 6.3.3.3", EQuationPriority.critical);
+                }, "Cl. 6.3.3.3", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double k_bs, double e, double t_p, double p_bs)

@@ -28,7 +28,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "BCSA-JSCMC p37",
-                    EQuationPriority.Theroetical
+                    EQuationPriority.Medium
                 );
             else
                 AddEquationToLog
@@ -42,7 +42,7 @@ namespace JalsaLia.BS5950_00.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "BCSA-JSCMC p37",
-                    EQuationPriority.Theroetical
+                    EQuationPriority.Medium
                 );
         }
         #endregion

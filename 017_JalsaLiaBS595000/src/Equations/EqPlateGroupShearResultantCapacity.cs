@@ -13,9 +13,9 @@ namespace JalsaLia.BS5950_00.Equations
 		private static void WriteToLog(double TimesFactor, int n_p, double P_s, double Result)
 		{
 			if (MustApplyTimesFactor(TimesFactor))
-				AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(299), TimesFactor.ToSmartString(DataType.None), Nomenclature.DisplayName(257), Nomenclature.DisplayName(293), n_p.ToString(), P_s.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "BCSA-JSCMC p77", EQuationPriority.VeryLow);
+				AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(299), TimesFactor.ToSmartString(DataType.None), Nomenclature.DisplayName(257), Nomenclature.DisplayName(293), n_p.ToString(), P_s.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "BCSA-JSCMC p77", EQuationPriority.Low);
 			else
-				AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(299), Nomenclature.DisplayName(257), Nomenclature.DisplayName(293), n_p.ToString(), P_s.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "BCSA-JSCMC p77", EQuationPriority.VeryLow);
+				AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(299), Nomenclature.DisplayName(257), Nomenclature.DisplayName(293), n_p.ToString(), P_s.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "BCSA-JSCMC p77", EQuationPriority.Low);
 		}
 		
 		/// <summary>

@@ -35,7 +35,7 @@ namespace JalsaLia.BS5950_00.Equations
                     m_LT.ToSmartString(DataType.Number),
                     p_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                }, "BCSA-JSCSC p159", EQuationPriority.Normal);
+                }, "BCSA-JSCSC p159", EQuationPriority.Medium);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = min({7}*{8}/{9}, {10}*{8}) = min({11}*{12}/{13}, {14}*{12}) = {5}{15}{5}", new string[]
@@ -56,7 +56,7 @@ namespace JalsaLia.BS5950_00.Equations
                     m_LT.ToSmartString(DataType.Number),
                     p_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-            }, "BCSA-JSCSC p159", EQuationPriority.Normal);
+            }, "BCSA-JSCSC p159", EQuationPriority.Medium);
         }
         public static double Calc(double TimesFactor, double p_bplate, double Z_x, double m_LT, double p_y)
         {

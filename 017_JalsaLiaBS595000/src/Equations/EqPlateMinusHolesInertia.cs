@@ -38,7 +38,7 @@ namespace JalsaLia.BS5950_00.Equations
                     D_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     SumSqrDist.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Inertia, "{2}[", "]{2}")
-                }, "", EQuationPriority.VeryLow);
+                }, "", EQuationPriority.Low);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = ({7}*{8}{1}3{1}/12) - ({9}*{7}*{10}{1}3{1}/12) - {10}*{7}*{11} = ({12}*{13}{1}3{1}/12) - ({14}*{12}*{15}{1}3{1}/12) - {15}*{12}*{16} = {5}{17}{5}", new string[]
@@ -61,7 +61,7 @@ namespace JalsaLia.BS5950_00.Equations
                     D_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     SumSqrDist.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Inertia, "{2}[", "]{2}")
-            }, "", EQuationPriority.VeryLow);
+            }, "", EQuationPriority.Low);
         }
         public static double Calc(double TimesFactor, double t_p, double L, int n_b, double D_h, double SumSqrDist)
         {

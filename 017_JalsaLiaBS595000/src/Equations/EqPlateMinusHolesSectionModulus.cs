@@ -28,7 +28,7 @@ namespace JalsaLia.BS5950_00.Equations
                     I_p.ToSmartString(DataType.Inertia, "{2}[", "]{2}"),
                     L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")
-                }, "", EQuationPriority.VeryLow);
+                }, "", EQuationPriority.Low);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = {7}/({8}/2) = {9}/({10}/2) = {5}{11}{5}", new string[]
@@ -45,7 +45,7 @@ namespace JalsaLia.BS5950_00.Equations
                     I_p.ToSmartString(DataType.Inertia, "{2}[", "]{2}"),
                     L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")
-            }, "", EQuationPriority.VeryLow);
+            }, "", EQuationPriority.Low);
         }
         public static double Calc(double TimesFactor, double I_p, double L)
         {

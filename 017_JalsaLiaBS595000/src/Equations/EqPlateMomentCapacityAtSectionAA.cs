@@ -32,7 +32,7 @@ namespace JalsaLia.BS5950_00.Equations
                     L_eA.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                }, "BCSA-JSCSC p97", EQuationPriority.VeryLow);
+                }, "BCSA-JSCSC p97", EQuationPriority.Low);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = {7}*{8}*{9}{1}2{1}/4 = {10}*{11}*{12}{1}2{1}/4 = {5}{13}{5}", new string[]
@@ -51,7 +51,7 @@ namespace JalsaLia.BS5950_00.Equations
                     L_eA.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-            }, "BCSA-JSCSC p97", EQuationPriority.VeryLow);
+            }, "BCSA-JSCSC p97", EQuationPriority.Low);
         }
         public static double Calc(double TimesFactor, double p_u, double L_eA, double t_p)
         {

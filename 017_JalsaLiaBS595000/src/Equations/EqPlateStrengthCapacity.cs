@@ -28,7 +28,7 @@ namespace JalsaLia.BS5950_00.Equations
                     A_e.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     p_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, "BCSA-JSCMC p75", EQuationPriority.Normal);
+                }, "BCSA-JSCMC p75", EQuationPriority.Medium);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[]
@@ -45,7 +45,7 @@ namespace JalsaLia.BS5950_00.Equations
                     A_e.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     p_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-            }, "BCSA-JSCMC p75", EQuationPriority.Normal);
+            }, "BCSA-JSCMC p75", EQuationPriority.Medium);
         }
         public static double Calc(double TimesFactor, double A_e, double p_y)
         {

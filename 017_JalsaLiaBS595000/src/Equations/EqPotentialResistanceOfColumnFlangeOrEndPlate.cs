@@ -18,13 +18,13 @@ namespace JalsaLia.BS5950_00.Equations
 			{
 				AddEquationToLog ("{6} = {7} * (Min({8}, {9}, {10})) = {7} * (Min({11}, {12}, {13})) = {5}{14}{5}",
 				                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Parameter.P_r), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.Parameter.P_r1), Nomenclature.DisplayName(Nomenclature.Parameter.P_r2), Nomenclature.DisplayName(Nomenclature.Parameter.P_r3), P_rMode1.ToSmartString(DataType.kN, "{2}[", "]{2}"), P_rMode2.ToSmartString(DataType.kN, "{2}[", "]{2}"), P_rMode3.ToSmartString(DataType.kN, "{2}[", "]{2}"), Result.ToSmartString(DataType.kN, "{2}[", "]{2}") }, 
-                                  "BCSA-JSCMC p. 18", EQuationPriority.Highest); 
+                                  "BCSA-JSCMC p. 18", EQuationPriority.High); 
             }
 			else
 			{
 				AddEquationToLog ("{6} = Min({7}, {8}, {9}) = Min({10}, {11}, {12}) = {5}{13}{5}",
 				                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Parameter.P_r), Nomenclature.DisplayName(Nomenclature.Parameter.P_r1), Nomenclature.DisplayName(Nomenclature.Parameter.P_r2), Nomenclature.DisplayName(Nomenclature.Parameter.P_r3), P_rMode1.ToSmartString(DataType.kN, "{2}[", "]{2}"), P_rMode2.ToSmartString(DataType.kN, "{2}[", "]{2}"), P_rMode3.ToSmartString(DataType.kN, "{2}[", "]{2}"), Result.ToSmartString(DataType.kN, "{2}[", "]{2}") }, 
-                                  "BCSA-JSCMC p. 18", EQuationPriority.Highest);
+                                  "BCSA-JSCMC p. 18", EQuationPriority.High);
 			}
 		}
 		/// <summary>

@@ -16,13 +16,13 @@ namespace JalsaLia.BS5950_00.Equations
 				// The result is logged without a unit because it is a ratio of lengths.
 				AddEquationToLog ("{6} = {7} * ({8}/({9} - 3*{10})) = {7} * ({11}/({12} - 3*{13})) = {5}{14}{5}",
 				                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Parameter.beta_1), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.Parameter.g), Nomenclature.DisplayName(Nomenclature.Parameter.B), Nomenclature.DisplayName(Nomenclature.Parameter.t_w), g.ToSmartString(DataType.mm, "{2}[", "]{2}"), B.ToSmartString(DataType.mm, "{2}[", "]{2}"), t_w.ToSmartString(DataType.mm, "{2}[", "]{2}"), Result.ToSmartString() }, 
-                                  "BCSA-JSCSC p101", EQuationPriority.Highest); 
+                                  "BCSA-JSCSC p101", EQuationPriority.High); 
             }
 			else
 			{
 				AddEquationToLog ("{6} = {7}/({8} - 3*{9}) = {10}/({11} - 3*{12}) = {5}{13}{5}",
 				                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Parameter.beta_1), Nomenclature.DisplayName(Nomenclature.Parameter.g), Nomenclature.DisplayName(Nomenclature.Parameter.B), Nomenclature.DisplayName(Nomenclature.Parameter.t_w), g.ToSmartString(DataType.mm, "{2}[", "]{2}"), B.ToSmartString(DataType.mm, "{2}[", "]{2}"), t_w.ToSmartString(DataType.mm, "{2}[", "]{2}"), Result.ToSmartString() }, 
-                                  "BCSA-JSCSC p101", EQuationPriority.Highest);
+                                  "BCSA-JSCSC p101", EQuationPriority.High);
 			}
 		}
 		/// <summary>

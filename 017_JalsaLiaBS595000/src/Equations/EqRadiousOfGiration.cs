@@ -15,13 +15,13 @@ namespace JalsaLia.BS5950_00.Equations
 				// together.
 				AddEquationToLog ("{6} = {7} * (({8}/({9} + {10})){1}1/2{1}) = {7} * (({11}/({12} + {13})){1}1/2{1}) = {5}{14}{5}",
 				                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Parameter.R_y), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.Parameter.I), Nomenclature.DisplayName(Nomenclature.Parameter.A_w), Nomenclature.DisplayName(Nomenclature.Parameter.A_sg), I.ToSmartString(DataType.cm4, "{2}[", "]{2}"), A_w.ToSmartString(DataType.cm2, "{2}[", "]{2}"), A_sg.ToSmartString(DataType.cm2, "{2}[", "]{2}"), Result.ToSmartString(DataType.mm, "{2}[", "]{2}") }, 
-                                  "BCSA-JSCMC p71", EQuationPriority.Highest); 
+                                  "BCSA-JSCMC p71", EQuationPriority.High); 
             }
 			else
 			{
 				AddEquationToLog ("{6} = ({7}/({8} + {9})){1}1/2{1} = ({10}/({11} + {12})){1}1/2{1} = {5}{13}{5}",
 				                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Parameter.R_y), Nomenclature.DisplayName(Nomenclature.Parameter.I), Nomenclature.DisplayName(Nomenclature.Parameter.A_w), Nomenclature.DisplayName(Nomenclature.Parameter.A_sg), I.ToSmartString(DataType.cm4, "{2}[", "]{2}"), A_w.ToSmartString(DataType.cm2, "{2}[", "]{2}"), A_sg.ToSmartString(DataType.cm2, "{2}[", "]{2}"), Result.ToSmartString(DataType.mm, "{2}[", "]{2}") }, 
-                                  "BCSA-JSCMC p71", EQuationPriority.Highest);
+                                  "BCSA-JSCMC p71", EQuationPriority.High);
 			}
 		}
 		/// <summary>

@@ -40,13 +40,13 @@ namespace JalsaLia.BS5950_00.Equations
                 // Placeholders {0} to {5} are filled by the six tilde markers, {6} by the result
                 // symbol and {7} by the factor. The array order must match the format indices, or
                 // the report shows the wrong symbols.
-                EqEquation.AddEquationToLog(("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}" + "{14}" + "{5}"), new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(298), TimesFactor.ToSmartString(DataType.None), Nomenclature.DisplayName(0xa7), Nomenclature.DisplayName(0xf9), Nomenclature.DisplayName(0x11e), k_s.ToSmartString(DataType.None), mu.ToSmartString(DataType.None), P_o.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 6.4.2", EQuationPriority.Normal);
+                EqEquation.AddEquationToLog(("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}" + "{14}" + "{5}"), new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(298), TimesFactor.ToSmartString(DataType.None), Nomenclature.DisplayName(0xa7), Nomenclature.DisplayName(0xf9), Nomenclature.DisplayName(0x11e), k_s.ToSmartString(DataType.None), mu.ToSmartString(DataType.None), P_o.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 6.4.2", EQuationPriority.Medium);
             }
             else
             {
                 // Without the factor every index after {6} shifts down by one. Both arrays and
                 // format strings must be kept in step.
-                EqEquation.AddEquationToLog(("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}" + "{13}" + "{5}"), new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(298), Nomenclature.DisplayName(0xa7), Nomenclature.DisplayName(0xf9), Nomenclature.DisplayName(0x11e), k_s.ToSmartString(DataType.None), mu.ToSmartString(DataType.None), P_o.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 6.4.2", EQuationPriority.Normal);
+                EqEquation.AddEquationToLog(("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}" + "{13}" + "{5}"), new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(298), Nomenclature.DisplayName(0xa7), Nomenclature.DisplayName(0xf9), Nomenclature.DisplayName(0x11e), k_s.ToSmartString(DataType.None), mu.ToSmartString(DataType.None), P_o.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 6.4.2", EQuationPriority.Medium);
             }
         }
     }

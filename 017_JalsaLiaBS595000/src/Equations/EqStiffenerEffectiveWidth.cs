@@ -39,7 +39,7 @@ namespace JalsaLia.BS5950_00.Equations
 					Convert.ToString(Result)
 				},
 				"",
-				EQuationPriority.Important);
+				EQuationPriority.High);
 		}
 
 		/// <summary>
@@ -70,7 +70,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Length)
 					},
 					"Cl. 4.5.1.2",
-					EQuationPriority.Important);
+					EQuationPriority.High);
 				// Returning here makes sure only one of the two forms is written for a single
 				// calculation.
 				return;
@@ -93,7 +93,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Length)
 					},
 					"Cl. 4.5.1.2",
-					EQuationPriority.Important);
+					EQuationPriority.High);
 		}
 
 		/// <summary>
@@ -120,7 +120,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Length)
 					},
 					"Cl. 4.5.1.2",
-					EQuationPriority.Important);
+					EQuationPriority.High);
 				return;
 			}
 
@@ -139,7 +139,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Length)
 					},
 					"Cl. 4.5.1.2",
-					EQuationPriority.Important);
+					EQuationPriority.High);
 		}
 		#endregion
 		#region Public Functions

@@ -38,7 +38,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Area)
 					},
 					"BCSA-JSCMC p71",
-					EQuationPriority.VeryImportant);
+					EQuationPriority.High);
 				return;
 			}
 
@@ -59,7 +59,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Area)
 					},
 					"BCSA-JSCMC p71",
-					EQuationPriority.VeryImportant);
+					EQuationPriority.High);
 		}
 		#endregion
 		#region Public Functions

@@ -43,7 +43,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Inertia)
 					},
 					"BCSA-JSCMC p71",
-					EQuationPriority.VeryImportant);
+					EQuationPriority.High);
 				return;
 			}
 
@@ -68,7 +68,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Inertia)
 					},
 					"BCSA-JSCMC p71",
-					EQuationPriority.VeryImportant);
+					EQuationPriority.High);
 		}
 		#endregion
 		#region Public Functions

@@ -38,7 +38,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Length)
 					},
 					"Cl. 4.5.1.2",
-					EQuationPriority.LessImportant);
+					EQuationPriority.Low);
 				return;
 			}
 			
@@ -59,7 +59,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Length)
 					},
 					"Cl. 4.5.1.2",
-					EQuationPriority.LessImportant);
+					EQuationPriority.Low);
 		}
 
 		#endregion

@@ -46,7 +46,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Area)
 					},
 					"BCSA-JSCMC Eq. 2.18",
-					EQuationPriority.Important);
+					EQuationPriority.High);
 				return;
 			}
 			
@@ -75,7 +75,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Area)
 					},
 					"BCSA-JSCMC Eq. 2.18",
-					EQuationPriority.Important);
+					EQuationPriority.High);
 		}
 		#endregion
 		#region Public Functions

@@ -44,7 +44,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Area)
 					},
 					"BCSA-JSCMC (2.17)",
-					EQuationPriority.Important);
+					EQuationPriority.High);
 				return;
 			}
 			
@@ -71,7 +71,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Area)
 					},
 					"BCSA-JSCMC (2.17)",
-					EQuationPriority.Important);
+					EQuationPriority.High);
 		}
 		#endregion
 		#region Public Functions

@@ -36,7 +36,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Length)
 					},
 					"BCSA-JSCMC p63",
-					EQuationPriority.VeryImportant);
+					EQuationPriority.High);
 				return;
 			}
 			
@@ -57,7 +57,7 @@ namespace JalsaLia.BS5950_00.Equations
 						Result.ToSmartString(DataType.Length)
 					},
 					"BCSA-JSCMC p63",
-					EQuationPriority.VeryImportant);
+					EQuationPriority.High);
 		}
 		#endregion
 		#region Public Functions

@@ -28,7 +28,7 @@ namespace JalsaLia.BS5950_00.Equations
 					((double)b_sn).ToSmartString(DataType.Forces, "{2}[", "]{2}"),
 					((double)t_c).ToSmartString(DataType.Forces, "{2}[", "]{2}"),
 					((double)Result).ToSmartString(DataType.Forces, "{2}[", "]{2}")
-				}, "BCSA-JSCMC p63", EQuationPriority.Mid);
+				}, "BCSA-JSCMC p63", EQuationPriority.Medium);
 				return;
 			}
 			AddEquationToLog("{6} = {7} + {8} = {9} + {10} = {5}{11}{5}", new string[]
@@ -45,7 +45,7 @@ namespace JalsaLia.BS5950_00.Equations
 				((double)b_sn).ToSmartString(DataType.Forces, "{2}[", "]{2}"),
 				((double)t_c).ToSmartString(DataType.Forces, "{2}[", "]{2}"),
 				((double)Result).ToSmartString(DataType.Forces, "{2}[", "]{2}")
-			}, "BCSA-JSCMC p63", EQuationPriority.Mid);
+			}, "BCSA-JSCMC p63", EQuationPriority.Medium);
 		}
 		/// <summary>
 		/// Scales the whole sum, e.g. factor 2, b_sn 100, t_c 10 gives 2 * 110 = 220. Inputs are

@@ -32,7 +32,7 @@ namespace JalsaLia.BS5950_00.Equations
 					((double)L).ToSmartString(DataType.Forces, "{2}[", "]{2}"),
 					((double)r_y).ToSmartString(DataType.Forces, "{2}[", "]{2}"),
 					((double)Result).ToSmartString(DataType.NoDecimal)
-				}, "BCSA-JSCMC p71", EQuationPriority.Mid);
+				}, "BCSA-JSCMC p71", EQuationPriority.Medium);
 				return;
 			}
 			AddEquationToLog("{6} = 0.7*{7}/{8} = 0.7*{9}/{10} = {5}{11}{5}", new string[]
@@ -49,7 +49,7 @@ namespace JalsaLia.BS5950_00.Equations
 				((double)L).ToSmartString(DataType.Forces, "{2}[", "]{2}"),
 				((double)r_y).ToSmartString(DataType.Forces, "{2}[", "]{2}"),
 				((double)Result).ToSmartString(DataType.NoDecimal)
-			}, "BCSA-JSCMC p71", EQuationPriority.Mid);
+			}, "BCSA-JSCMC p71", EQuationPriority.Medium);
 		}
 		public static double Calc(double TimesFactor, double L, double r_y)
 		{

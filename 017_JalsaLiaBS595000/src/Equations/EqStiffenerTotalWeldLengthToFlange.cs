@@ -30,7 +30,7 @@ namespace JalsaLia.BS5950_00.Equations
 					((double)cc).ToSmartString(DataType.Forces, "{2}[", "]{2}"),
 					((double)s).ToSmartString(DataType.Forces, "{2}[", "]{2}"),
 					((double)Result).ToSmartString(DataType.Forces, "{2}[", "]{2}")
-				}, "Cl. 6.8.2", EQuationPriority.Mid);
+				}, "Cl. 6.8.2", EQuationPriority.Medium);
 				return;
 			}
 			AddEquationToLog("{6} = 4*({7} - {8} - 2*{9}) = 4*({10} - {11} - 2*{12}) = {5}{13}{5}", new string[]
@@ -49,7 +49,7 @@ namespace JalsaLia.BS5950_00.Equations
 				((double)cc).ToSmartString(DataType.Forces, "{2}[", "]{2}"),
 				((double)s).ToSmartString(DataType.Forces, "{2}[", "]{2}"),
 				((double)Result).ToSmartString(DataType.Forces, "{2}[", "]{2}")
-			}, "Cl. 6.8.2", EQuationPriority.Mid);
+			}, "Cl. 6.8.2", EQuationPriority.Medium);
 		}
 		/// <summary>
 		/// e.g. L_sg 300, cc 20, s 8 gives 4 * (300 - 20 - 16) = 1056, then times the factor. If cc

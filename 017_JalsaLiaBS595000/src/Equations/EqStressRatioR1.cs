@@ -33,7 +33,7 @@ namespace JalsaLia.BS5950_00.Equations
 					((double)t_w).ToSmartString(DataType.Forces, "{2}[", "]{2}"),
 					((double)p_yw).ToSmartString(DataType.Stress, "{2}[", "]{2}"),
 					((double)Result).ToSmartString(DataType.NoDecimal)
-				}, "Cl. 3.5.5", EQuationPriority.Mid);
+				}, "Cl. 3.5.5", EQuationPriority.Medium);
 				return;
 			}
 			AddEquationToLog("{6} = Min(Max(-{7}/({8}*{9}*{10}), -1), 1) = Min(Max(-{11}/({12}*{13}*{14}), -1), 1) = {5}{15}{5}", new string[]
@@ -54,7 +54,7 @@ namespace JalsaLia.BS5950_00.Equations
 				((double)t_w).ToSmartString(DataType.Forces, "{2}[", "]{2}"),
 				((double)p_yw).ToSmartString(DataType.Stress, "{2}[", "]{2}"),
 				((double)Result).ToSmartString(DataType.NoDecimal)
-			}, "Cl. 3.5.5", EQuationPriority.Mid);
+			}, "Cl. 3.5.5", EQuationPriority.Medium);
 		}
 		/// <summary>
 		/// The clamp is applied before TimesFactor, so a factor other than 1 can take the result

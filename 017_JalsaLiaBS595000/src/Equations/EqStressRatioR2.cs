@@ -30,7 +30,7 @@ namespace JalsaLia.BS5950_00.Equations
 					((double)A_g).ToSmartString(DataType.Area, "{2}[", "]{2}"),
 					((double)p_yw).ToSmartString(DataType.Stress, "{2}[", "]{2}"),
 					((double)Result).ToSmartString(DataType.NoDecimal)
-				}, "Cl. 3.5.5", EQuationPriority.Mid);
+				}, "Cl. 3.5.5", EQuationPriority.Medium);
 				return;
 			}
 			AddEquationToLog("{6} = -{7}/({8}*{9}) = -{10}/({11}*{12}) = {5}{13}{5}", new string[]
@@ -49,7 +49,7 @@ namespace JalsaLia.BS5950_00.Equations
 				((double)A_g).ToSmartString(DataType.Area, "{2}[", "]{2}"),
 				((double)p_yw).ToSmartString(DataType.Stress, "{2}[", "]{2}"),
 				((double)Result).ToSmartString(DataType.NoDecimal)
-			}, "Cl. 3.5.5", EQuationPriority.Mid);
+			}, "Cl. 3.5.5", EQuationPriority.Medium);
 		}
 		public static double Calc(double TimesFactor, double F_c, double A_g, double p_yw)
 		{

@@ -28,7 +28,7 @@ namespace JalsaLia.BS5950_00.Equations
 					((double)P_si).ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					((double)P_sl).ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					((double)Result).ToSmartString(DataType.Force, "{2}[", "]{2}")
-				}, "BCSA-JSCMC p. 17", EQuationPriority.Mid);
+				}, "BCSA-JSCMC p. 17", EQuationPriority.Medium);
 				return;
 			}
 			AddEquationToLog("{6} = {7} - {8} = {9} - {10} = {5}{11}{5}", new string[]
@@ -45,7 +45,7 @@ namespace JalsaLia.BS5950_00.Equations
 				((double)P_si).ToSmartString(DataType.Force, "{2}[", "]{2}"),
 				((double)P_sl).ToSmartString(DataType.Force, "{2}[", "]{2}"),
 				((double)Result).ToSmartString(DataType.Force, "{2}[", "]{2}")
-			}, "BCSA-JSCMC p. 17", EQuationPriority.Mid);
+			}, "BCSA-JSCMC p. 17", EQuationPriority.Medium);
 		}
 		public static double Calc(double TimesFactor, double P_si, double P_sl)
 		{

@@ -23,12 +23,12 @@ namespace JalsaLia.BS5950_00.Equations
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * (140 {2}[mm]{2}) = {7} * (140 {2}[mm]{2}) = {5}{8}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.g_max), Core.DoubleExtension.ToSmartString(TimesFactor), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Length_Large)},
-                    "BCSA-JSCSC p15, p87", Design.EQuationPriority.NormalLow);
+                    "BCSA-JSCSC p15, p87", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog(
                     "{6} = 140 {2}[mm]{2}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.g_max)},
-                    "BCSA-JSCSC p15, p87", Design.EQuationPriority.NormalLow);
+                    "BCSA-JSCSC p15, p87", Design.EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor)

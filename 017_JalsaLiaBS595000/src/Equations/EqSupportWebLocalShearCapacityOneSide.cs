@@ -22,10 +22,10 @@ namespace JalsaLia.BS5950_00.Equations
             var texResult = Result.ToSmartString(DataType.ForceInUnits, "{2}[", "]{2}");
             if (MustApplyTimesFactor(TimesFactor) == false)
                 AddEquationToLog("{6} = 0.6*{7}*(0.9*{8}*{9}) = 0.6*{10}*(0.9*{11}*{12}) = {5}{13}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(313), Nomenclature.DisplayName(323), Nomenclature.DisplayName(169), Nomenclature.DisplayName(374), texp_y, texl, text_w, texResult }, "BCSA-JSCSC p167", EQuationPriority.Optional);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(313), Nomenclature.DisplayName(323), Nomenclature.DisplayName(169), Nomenclature.DisplayName(374), texp_y, texl, text_w, texResult }, "BCSA-JSCSC p167", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7} * (0.6*{8}*(0.9*{9}*{10})) = {7} * (0.6*{11}*(0.9*{12}*{13})) = {5}{14}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(313), texFactor, Nomenclature.DisplayName(323), Nomenclature.DisplayName(169), Nomenclature.DisplayName(374), texp_y, texl, text_w, texResult }, "BCSA-JSCSC p167", EQuationPriority.Optional);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(313), texFactor, Nomenclature.DisplayName(323), Nomenclature.DisplayName(169), Nomenclature.DisplayName(374), texp_y, texl, text_w, texResult }, "BCSA-JSCSC p167", EQuationPriority.Low);
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace JalsaLia.BS5950_00.Equations
             Design.EqEquation.AddEquationToLog(
                 "{6}{3} ® {3}{5}{8}{5}",
                 new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(), Convert.ToString(Result)}, "",
-                Design.EQuationPriority.NormalLow);
+                Design.EQuationPriority.Low);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double e_3, double e_t, double Result)
         {
@@ -35,12 +35,12 @@ namespace JalsaLia.BS5950_00.Equations
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * (min({8}, {9})) = {7} * (min({10}, {11})) = {5}{12}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.e_e), Core.DoubleExtension.ToSmartString(TimesFactor), Nomenclature.DisplayName(NomenclatureIndex.e_3), Nomenclature.DisplayName(NomenclatureIndex.e_t), Core.DoubleExtension.ToSmartString(e_3, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(e_t, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Length_Large)},
-                    "BCSA-JSCSC p29", Design.EQuationPriority.NormalLow);
+                    "BCSA-JSCSC p29", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog(
                     "{6} = min({7}, {8}) = min({9}, {10}) = {5}{11}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.e_e), Nomenclature.DisplayName(NomenclatureIndex.e_3), Nomenclature.DisplayName(NomenclatureIndex.e_t), Core.DoubleExtension.ToSmartString(e_3, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(e_t, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Length_Large)},
-                    "BCSA-JSCSC p29", Design.EQuationPriority.NormalLow);
+                    "BCSA-JSCSC p29", Design.EQuationPriority.Low);
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double e_3, double g_b, double D_h, double e_t, double Result)
         {
@@ -48,12 +48,12 @@ namespace JalsaLia.BS5950_00.Equations
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * (min({8} + {9} - {10}, {11})) = {7} * (min({12} + {13} - {14}, {15})) = {5}{16}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.e_e), Core.DoubleExtension.ToSmartString(TimesFactor), Nomenclature.DisplayName(NomenclatureIndex.e_3), Nomenclature.DisplayName(NomenclatureIndex.g_b), Nomenclature.DisplayName(NomenclatureIndex.D_h), Nomenclature.DisplayName(NomenclatureIndex.e_t), Core.DoubleExtension.ToSmartString(e_3, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(g_b, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(D_h, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(e_t, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Length_Large)},
-                    "BCSA-JSCSC p29", Design.EQuationPriority.NormalLow);
+                    "BCSA-JSCSC p29", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog(
                     "{6} = min({7} + {8} - {9}, {10}) = min({11} + {12} - {13}, {14}) = {5}{15}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.e_e), Nomenclature.DisplayName(NomenclatureIndex.e_3), Nomenclature.DisplayName(NomenclatureIndex.g_b), Nomenclature.DisplayName(NomenclatureIndex.D_h), Nomenclature.DisplayName(NomenclatureIndex.e_t), Core.DoubleExtension.ToSmartString(e_3, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(g_b, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(D_h, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(e_t, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Length_Large)},
-                    "BCSA-JSCSC p29", Design.EQuationPriority.NormalLow);
+                    "BCSA-JSCSC p29", Design.EQuationPriority.Low);
         }
 
         /// <summary>

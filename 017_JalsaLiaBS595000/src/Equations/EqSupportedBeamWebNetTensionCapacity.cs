@@ -23,12 +23,12 @@ namespace JalsaLia.BS5950_00.Equations
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.P_vg), Core.DoubleExtension.ToSmartString(TimesFactor), Nomenclature.DisplayName(NomenclatureIndex.L_e), Nomenclature.DisplayName(NomenclatureIndex.p_y), Nomenclature.DisplayName(NomenclatureIndex.t_w), Core.DoubleExtension.ToSmartString(L_e, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(t_w, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(p_y, Core.DataType.Force_Resistance), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Force_Large)},
-                    "BCSA-JSCSC p29", Design.EQuationPriority.Lowest);
+                    "BCSA-JSCSC p29", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.P_vg), Nomenclature.DisplayName(NomenclatureIndex.L_e), Nomenclature.DisplayName(NomenclatureIndex.p_y), Nomenclature.DisplayName(NomenclatureIndex.t_w), Core.DoubleExtension.ToSmartString(L_e, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(t_w, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(p_y, Core.DataType.Force_Resistance), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Force_Large)},
-                    "BCSA-JSCSC p29", Design.EQuationPriority.Lowest);
+                    "BCSA-JSCSC p29", Design.EQuationPriority.Low);
         }
 
         /// <summary>

@@ -23,12 +23,12 @@ namespace JalsaLia.BS5950_00.Equations
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * (2*{8} + ({9} - 1)*{10} - {9}*{11}) = {7} * (2*{12} + ({13} - 1)*{14} - {13}*{15}) = {5}{16}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.L_e), Core.DoubleExtension.ToSmartString(TimesFactor), Nomenclature.DisplayName(NomenclatureIndex.e_e), Nomenclature.DisplayName(NomenclatureIndex.n), Nomenclature.DisplayName(NomenclatureIndex.p_e), Nomenclature.DisplayName(NomenclatureIndex.D_h), Core.DoubleExtension.ToSmartString(e_e, Core.DataType.Length_Large), Convert.ToString(n), Core.DoubleExtension.ToSmartString(p_e, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(D_h, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Length_Large)},
-                    "BCSA-JSCSC p29", Design.EQuationPriority.Lowest);
+                    "BCSA-JSCSC p29", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog(
                     "{6} = 2*{7} + ({8} - 1)*{9} - {8}*{10} = 2*{11} + ({12} - 1)*{13} - {12}*{14} = {5}{15}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.L_e), Nomenclature.DisplayName(NomenclatureIndex.e_e), Nomenclature.DisplayName(NomenclatureIndex.n), Nomenclature.DisplayName(NomenclatureIndex.p_e), Nomenclature.DisplayName(NomenclatureIndex.D_h), Core.DoubleExtension.ToSmartString(e_e, Core.DataType.Length_Large), Convert.ToString(n), Core.DoubleExtension.ToSmartString(p_e, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(D_h, Core.DataType.Length_Large), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Length_Large)},
-                    "BCSA-JSCSC p29", Design.EQuationPriority.Lowest);
+                    "BCSA-JSCSC p29", Design.EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double e_e, int n, double p_e, double D_h)

@@ -21,7 +21,7 @@ namespace JalsaLia.BS5950_00.Equations
             Design.EqEquation.AddEquationToLog(
                 "{6}{3} ® {3}{5}{8}{5}",
                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.HasOppositeConnection), HasOppositeConnection.ToString(), Convert.ToString(Result)}, "",
-                Design.EQuationPriority.ImportantHigh);
+                Design.EQuationPriority.High);
         }
         /// <summary>
         /// The "2*" in each divisor is text that repeats the halving done in CalcTrue, so the two
@@ -33,12 +33,12 @@ namespace JalsaLia.BS5950_00.Equations
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * ({8}/(2*{9}) + {10}/(2*{11})) = {7} * ({12}/(2*{13}) + {14}/(2*{15})) = {5}{16}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.F_v), Core.DoubleExtension.ToSmartString(TimesFactor), Nomenclature.DisplayName(NomenclatureIndex.F_v1), Nomenclature.DisplayName(NomenclatureIndex.n_1), Nomenclature.DisplayName(NomenclatureIndex.F_va), Nomenclature.DisplayName(NomenclatureIndex.n_2), Core.DoubleExtension.ToSmartString(F_v1, Core.DataType.Force_Large), Convert.ToString(n_1), Core.DoubleExtension.ToSmartString(F_v2, Core.DataType.Force_Large), Convert.ToString(n_2), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Force_Large)},
-                    "BCSA-JSCSC p26", Design.EQuationPriority.ImportantHigh);
+                    "BCSA-JSCSC p26", Design.EQuationPriority.High);
             else
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7}/(2*{8}) + {9}/(2*{10}) = {11}/(2*{12}) + {13}/(2*{14}) = {5}{15}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.F_v), Nomenclature.DisplayName(NomenclatureIndex.F_v1), Nomenclature.DisplayName(NomenclatureIndex.n_1), Nomenclature.DisplayName(NomenclatureIndex.F_va), Nomenclature.DisplayName(NomenclatureIndex.n_2), Core.DoubleExtension.ToSmartString(F_v1, Core.DataType.Force_Large), Convert.ToString(n_1), Core.DoubleExtension.ToSmartString(F_v2, Core.DataType.Force_Large), Convert.ToString(n_2), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Force_Large)},
-                    "BCSA-JSCSC p26", Design.EQuationPriority.ImportantHigh);
+                    "BCSA-JSCSC p26", Design.EQuationPriority.High);
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double F_v, int n, double Result)
         {
@@ -46,12 +46,12 @@ namespace JalsaLia.BS5950_00.Equations
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * ({8}/(2*{9})) = {7} * ({10}/(2*{11})) = {5}{12}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.F_v), Core.DoubleExtension.ToSmartString(TimesFactor), Nomenclature.DisplayName(NomenclatureIndex.F_v), Nomenclature.DisplayName(NomenclatureIndex.n), Core.DoubleExtension.ToSmartString(F_v, Core.DataType.Force_Large), Convert.ToString(n), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Force_Large)},
-                    "BCSA-JSCSC p26", Design.EQuationPriority.ImportantHigh);
+                    "BCSA-JSCSC p26", Design.EQuationPriority.High);
             else
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7}/(2*{8}) = {9}/(2*{10}) = {5}{11}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.F_v), Nomenclature.DisplayName(NomenclatureIndex.F_v), Nomenclature.DisplayName(NomenclatureIndex.n), Core.DoubleExtension.ToSmartString(F_v, Core.DataType.Force_Large), Convert.ToString(n), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Force_Large)},
-                    "BCSA-JSCSC p26", Design.EQuationPriority.ImportantHigh);
+                    "BCSA-JSCSC p26", Design.EQuationPriority.High);
         }
 
         /// <summary>

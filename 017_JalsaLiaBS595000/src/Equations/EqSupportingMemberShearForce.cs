@@ -22,7 +22,7 @@ namespace JalsaLia.BS5950_00.Equations
             Design.EqEquation.AddEquationToLog(
                 "{6}{3} ® {3}{5}{8}{5}",
                 new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.HasOppositeConnection), HasOppositeConnection.ToString(), Convert.ToString(Result)}, "",
-                Design.EQuationPriority.ImportantHigh);
+                Design.EQuationPriority.High);
         }
         /// <summary>
         /// Each log form repeats the halving as the text "/2", so these strings must change with
@@ -34,12 +34,12 @@ namespace JalsaLia.BS5950_00.Equations
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * ({8}/2 + {9}/2) = {7} * ({10}/2 + {11}/2) = {5}{12}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.F_v), Core.DoubleExtension.ToSmartString(TimesFactor), Nomenclature.DisplayName(NomenclatureIndex.F_v1A), Nomenclature.DisplayName(NomenclatureIndex.F_va), Core.DoubleExtension.ToSmartString(F_v1A, Core.DataType.Force_Large), Core.DoubleExtension.ToSmartString(F_v2, Core.DataType.Force_Large), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Force_Large)},
-                    "BCSA-JSCSC p27", Design.EQuationPriority.ImportantHigh);
+                    "BCSA-JSCSC p27", Design.EQuationPriority.High);
             else
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7}/2 + {8}/2 = {9}/2 + {10}/2 = {5}{11}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.F_v), Nomenclature.DisplayName(NomenclatureIndex.F_v1A), Nomenclature.DisplayName(NomenclatureIndex.F_va), Core.DoubleExtension.ToSmartString(F_v1A, Core.DataType.Force_Large), Core.DoubleExtension.ToSmartString(F_v2, Core.DataType.Force_Large), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Force_Large)},
-                    "BCSA-JSCSC p27", Design.EQuationPriority.ImportantHigh);
+                    "BCSA-JSCSC p27", Design.EQuationPriority.High);
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double F_v, double Result)
         {
@@ -47,12 +47,12 @@ namespace JalsaLia.BS5950_00.Equations
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.F_v), Core.DoubleExtension.ToSmartString(TimesFactor), Nomenclature.DisplayName(NomenclatureIndex.F_v), Core.DoubleExtension.ToSmartString(F_v, Core.DataType.Force_Large), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Force_Large)},
-                    "BCSA-JSCSC p27", Design.EQuationPriority.ImportantHigh);
+                    "BCSA-JSCSC p27", Design.EQuationPriority.High);
             else
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7}/2 = {8}/2 = {5}{9}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.F_v), Nomenclature.DisplayName(NomenclatureIndex.F_v), Core.DoubleExtension.ToSmartString(F_v, Core.DataType.Force_Large), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Force_Large)},
-                    "BCSA-JSCSC p27", Design.EQuationPriority.ImportantHigh);
+                    "BCSA-JSCSC p27", Design.EQuationPriority.High);
         }
 
         /// <summary>

@@ -22,12 +22,12 @@ namespace JalsaLia.BS5950_00.Equations
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.F_v1A), Core.DoubleExtension.ToSmartString(TimesFactor), Nomenclature.DisplayName(NomenclatureIndex.F_v1), Nomenclature.DisplayName(NomenclatureIndex.n_2), Nomenclature.DisplayName(NomenclatureIndex.n_1), Core.DoubleExtension.ToSmartString(F_v1, Core.DataType.Force_Large), Convert.ToString(n_2), Convert.ToString(n_1), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Force_Large)},
-                    "BCSA-JSCSC p27", Design.EQuationPriority.Lowest);
+                    "BCSA-JSCSC p27", Design.EQuationPriority.Low);
             else
                 Design.EqEquation.AddEquationToLog(
                     "{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
                     new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureIndex.F_v1A), Nomenclature.DisplayName(NomenclatureIndex.F_v1), Nomenclature.DisplayName(NomenclatureIndex.n_2), Nomenclature.DisplayName(NomenclatureIndex.n_1), Core.DoubleExtension.ToSmartString(F_v1, Core.DataType.Force_Large), Convert.ToString(n_2), Convert.ToString(n_1), Core.DoubleExtension.ToSmartString(Result, Core.DataType.Force_Large)},
-                    "BCSA-JSCSC p27", Design.EQuationPriority.Lowest);
+                    "BCSA-JSCSC p27", Design.EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double F_v1, int n_2, int n_1)

@@ -16,7 +16,7 @@ namespace JalsaLia.BS5950_00.Equations
         private static void WriteConditionToLog(bool HasOppositeConnection, bool Result)
         {
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
-                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(140), HasOppositeConnection.ToString(), System.Convert.ToString(Result) }, "", EQuationPriority.Mandatory);
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(140), HasOppositeConnection.ToString(), System.Convert.ToString(Result) }, "", EQuationPriority.High);
         }
 
         /// <summary>
@@ -31,10 +31,10 @@ namespace JalsaLia.BS5950_00.Equations
             var texResult = Result.ToSmartString(DataType.ForceInUnits, "{2}[", "]{2}");
             if (MustApplyTimesFactor(TimesFactor) == false)
                 AddEquationToLog("{6} = {7}/2 + {8}/2 = {9}/2 + {10}/2 = {5}{11}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(125), Nomenclature.DisplayName(127), Nomenclature.DisplayName(128), texF_v_numerator, texF_v_denominator, texResult }, "BCSA-JSCSC p167, p168", EQuationPriority.Mandatory);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(125), Nomenclature.DisplayName(127), Nomenclature.DisplayName(128), texF_v_numerator, texF_v_denominator, texResult }, "BCSA-JSCSC p167, p168", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} * ({8}/2 + {9}/2) = {7} * ({10}/2 + {11}/2) = {5}{12}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(125), texFactor, Nomenclature.DisplayName(127), Nomenclature.DisplayName(128), texF_v_numerator, texF_v_denominator, texResult }, "BCSA-JSCSC p167, p168", EQuationPriority.Mandatory);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(125), texFactor, Nomenclature.DisplayName(127), Nomenclature.DisplayName(128), texF_v_numerator, texF_v_denominator, texResult }, "BCSA-JSCSC p167, p168", EQuationPriority.High);
         }
 
         private static void WriteCalcFalseToLog(double TimesFactor, double F_v, double Result)
@@ -44,10 +44,10 @@ namespace JalsaLia.BS5950_00.Equations
             var texResult = Result.ToSmartString(DataType.ForceInUnits, "{2}[", "]{2}");
             if (MustApplyTimesFactor(TimesFactor) == false)
                 AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(125), Nomenclature.DisplayName(125), texF_v, texResult }, "BCSA-JSCSC p167, p168", EQuationPriority.Mandatory);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(125), Nomenclature.DisplayName(125), texF_v, texResult }, "BCSA-JSCSC p167, p168", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(125), texFactor, Nomenclature.DisplayName(125), texF_v, texResult }, "BCSA-JSCSC p167, p168", EQuationPriority.Mandatory);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(125), texFactor, Nomenclature.DisplayName(125), texF_v, texResult }, "BCSA-JSCSC p167, p168", EQuationPriority.High);
         }
 
         /// <summary>

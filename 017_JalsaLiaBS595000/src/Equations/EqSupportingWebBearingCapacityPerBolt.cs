@@ -19,10 +19,10 @@ namespace JalsaLia.BS5950_00.Equations
             var texResult = Result.ToSmartString(DataType.ForceInUnits, "{2}[", "]{2}");
             if (MustApplyTimesFactor(TimesFactor) == false)
                 AddEquationToLog("{6} = {7}*{8}*{9}*{10} = {11}*{12}*{13}*{14} = {5}{15}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(269), Nomenclature.DisplayName(164), Nomenclature.DisplayName(64), Nomenclature.DisplayName(374), Nomenclature.DisplayName(270), texk_bs, texd, text_w, texp_bs, texResult }, "Cl. 6.3.3.3", EQuationPriority.Optional);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(269), Nomenclature.DisplayName(164), Nomenclature.DisplayName(64), Nomenclature.DisplayName(374), Nomenclature.DisplayName(270), texk_bs, texd, text_w, texp_bs, texResult }, "Cl. 6.3.3.3", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}*{11}) = {7} * ({12}*{13}*{14}*{15}) = {5}{16}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(269), texFactor, Nomenclature.DisplayName(164), Nomenclature.DisplayName(64), Nomenclature.DisplayName(374), Nomenclature.DisplayName(270), texk_bs, texd, text_w, texp_bs, texResult }, "Cl. 6.3.3.3", EQuationPriority.Optional);
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(269), texFactor, Nomenclature.DisplayName(164), Nomenclature.DisplayName(64), Nomenclature.DisplayName(374), Nomenclature.DisplayName(270), texk_bs, texd, text_w, texp_bs, texResult }, "Cl. 6.3.3.3", EQuationPriority.Low);
         }
 
         /// <summary>

@@ -14,11 +14,11 @@ namespace JalsaLia.BS5950_00.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (1/(1 + 0.05*({8}/{9}){1}2{1}){1}0.25{1}) = {7} * (1/(1 + 0.05*({10}/{11}){1}2{1}){1}0.25{1}) = {5}{12}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.v), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureId.lambda), Nomenclature.DisplayName(NomenclatureId.xFactorLTB),
-                                  lambda.ToSmartString(), xFactorLTB.ToSmartString(), Result.ToSmartString() }, "Cl. B.2.3", EQuationPriority.SECONDARY);
+                                  lambda.ToSmartString(), xFactorLTB.ToSmartString(), Result.ToSmartString() }, "Cl. B.2.3", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = 1/(1 + 0.05*({7}/{8}){1}2{1}){1}0.25{1} = 1/(1 + 0.05*({9}/{10}){1}2{1}){1}0.25{1} = {5}{11}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.v), Nomenclature.DisplayName(NomenclatureId.lambda), Nomenclature.DisplayName(NomenclatureId.xFactorLTB),
-                                  lambda.ToSmartString(), xFactorLTB.ToSmartString(), Result.ToSmartString() }, "Cl. B.2.3", EQuationPriority.SECONDARY);
+                                  lambda.ToSmartString(), xFactorLTB.ToSmartString(), Result.ToSmartString() }, "Cl. B.2.3", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double lambda, double xFactorLTB)

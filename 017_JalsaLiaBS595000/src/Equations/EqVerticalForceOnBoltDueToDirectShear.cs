@@ -17,7 +17,7 @@ namespace JalsaLia.BS5950_00.Equations
         private static void WriteConditionToLog(bool IsSingleLineOfBolts, bool Result)
         {
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(),
-                                    Convert.ToString(Result) }, "", EQuationPriority.OPTIONAL);
+                                    Convert.ToString(Result) }, "", EQuationPriority.Low);
         }
 
         /// <summary>
@@ -29,11 +29,11 @@ namespace JalsaLia.BS5950_00.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.F_v_bolt), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureId.F_v), Nomenclature.DisplayName(NomenclatureId.n),
-                                  F_v.ToSmartString(DataType.FORCE, "{2}[", "]{2}"), Convert.ToString(n), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "BCSA-JSCSC p157", EQuationPriority.OPTIONAL);
+                                  F_v.ToSmartString(DataType.FORCE, "{2}[", "]{2}"), Convert.ToString(n), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "BCSA-JSCSC p157", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.F_v_bolt), Nomenclature.DisplayName(NomenclatureId.F_v), Nomenclature.DisplayName(NomenclatureId.n),
-                                  F_v.ToSmartString(DataType.FORCE, "{2}[", "]{2}"), Convert.ToString(n), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "BCSA-JSCSC p157", EQuationPriority.OPTIONAL);
+                                  F_v.ToSmartString(DataType.FORCE, "{2}[", "]{2}"), Convert.ToString(n), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "BCSA-JSCSC p157", EQuationPriority.Low);
         }
 
         private static void WriteCalcFalseToLog(double TimesFactor, double F_v, int n, double Result)
@@ -41,11 +41,11 @@ namespace JalsaLia.BS5950_00.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}/(2*{9})) = {7} * ({10}/(2*{11})) = {5}{12}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.F_v_bolt), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureId.F_v), Nomenclature.DisplayName(NomenclatureId.n),
-                                  F_v.ToSmartString(DataType.FORCE, "{2}[", "]{2}"), Convert.ToString(n), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "BCSA-JSCSC p157", EQuationPriority.OPTIONAL);
+                                  F_v.ToSmartString(DataType.FORCE, "{2}[", "]{2}"), Convert.ToString(n), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "BCSA-JSCSC p157", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7}/(2*{8}) = {9}/(2*{10}) = {5}{11}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.F_v_bolt), Nomenclature.DisplayName(NomenclatureId.F_v), Nomenclature.DisplayName(NomenclatureId.n),
-                                  F_v.ToSmartString(DataType.FORCE, "{2}[", "]{2}"), Convert.ToString(n), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "BCSA-JSCSC p157", EQuationPriority.OPTIONAL);
+                                  F_v.ToSmartString(DataType.FORCE, "{2}[", "]{2}"), Convert.ToString(n), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "BCSA-JSCSC p157", EQuationPriority.Low);
         }
 
         /// <summary>

@@ -15,12 +15,12 @@ namespace JalsaLia.BS5950_00.Equations
                 AddEquationToLog("{6} = {7} * (2*({8} - {9} - {10})) = {7} * (2*({11} - {12} - {13})) = {5}{14}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.l_w_total), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureId.D), Nomenclature.DisplayName(NomenclatureId.d_c1), Nomenclature.DisplayName(NomenclatureId.d_c2),
                                   D.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), d_c1.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), d_c2.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                                  Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") }, "", EQuationPriority.SECONDARY);
+                                  Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") }, "", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = 2*({7} - {8} - {9}) = 2*({10} - {11} - {12}) = {5}{13}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.l_w_total), Nomenclature.DisplayName(NomenclatureId.D), Nomenclature.DisplayName(NomenclatureId.d_c1), Nomenclature.DisplayName(NomenclatureId.d_c2),
                                   D.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), d_c1.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"), d_c2.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                                  Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") }, "", EQuationPriority.SECONDARY);
+                                  Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}") }, "", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double D, double d_c1, double d_c2)

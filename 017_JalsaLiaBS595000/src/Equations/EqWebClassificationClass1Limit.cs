@@ -15,11 +15,11 @@ namespace JalsaLia.BS5950_00.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (Max(80*{8}/(1 + {9}), 40*{8})) = {7} * (Max(80*{10}/(1 + {11}), 40*{10})) = {5}{12}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.webClassification_Class1Limit), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureId.epsilon), Nomenclature.DisplayName(NomenclatureId.r_1),
-                                  epsilon.ToSmartString(), r_1.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.SECONDARY);
+                                  epsilon.ToSmartString(), r_1.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = Max(80*{7}/(1 + {8}), 40*{7}) = Max(80*{9}/(1 + {10}), 40*{9}) = {5}{11}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.webClassification_Class1Limit), Nomenclature.DisplayName(NomenclatureId.epsilon), Nomenclature.DisplayName(NomenclatureId.r_1),
-                                  epsilon.ToSmartString(), r_1.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.SECONDARY);
+                                  epsilon.ToSmartString(), r_1.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double epsilon, double r_1)

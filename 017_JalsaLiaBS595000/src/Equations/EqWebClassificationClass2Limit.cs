@@ -15,7 +15,7 @@ namespace JalsaLia.BS5950_00.Equations
         private static void WriteConditionToLog(bool IsRatioNegative, bool Result)
         {
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.IsRatioNegative), IsRatioNegative.ToString(),
-                                    Convert.ToString(Result) }, "", EQuationPriority.SECONDARY);
+                                    Convert.ToString(Result) }, "", EQuationPriority.Low);
         }
 
         /// <summary>
@@ -27,11 +27,11 @@ namespace JalsaLia.BS5950_00.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (100*{8}/(1 + {9})) = {7} * (100*{10}/(1 + {11})) = {5}{12}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.webClassification_Class2Limit), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureId.epsilon), Nomenclature.DisplayName(NomenclatureId.r_1),
-                                  epsilon.ToSmartString(), r_1.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.SECONDARY);
+                                  epsilon.ToSmartString(), r_1.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = 100*{7}/(1 + {8}) = 100*{9}/(1 + {10}) = {5}{11}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.webClassification_Class2Limit), Nomenclature.DisplayName(NomenclatureId.epsilon), Nomenclature.DisplayName(NomenclatureId.r_1),
-                                  epsilon.ToSmartString(), r_1.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.SECONDARY);
+                                  epsilon.ToSmartString(), r_1.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.Low);
         }
 
         private static void WriteCalcFalseToLog(double TimesFactor, double epsilon, double r_1, double Result)
@@ -39,11 +39,11 @@ namespace JalsaLia.BS5950_00.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (Max(100*{8}/(1 + 1.5*{9}), 40*{8})) = {7} * (Max(100*{10}/(1 + 1.5*{11}), 40*{10})) = {5}{12}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.webClassification_Class2Limit), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureId.epsilon), Nomenclature.DisplayName(NomenclatureId.r_1),
-                                  epsilon.ToSmartString(), r_1.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.SECONDARY);
+                                  epsilon.ToSmartString(), r_1.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = Max(100*{7}/(1 + 1.5*{8}), 40*{7}) = Max(100*{9}/(1 + 1.5*{10}), 40*{9}) = {5}{11}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.webClassification_Class2Limit), Nomenclature.DisplayName(NomenclatureId.epsilon), Nomenclature.DisplayName(NomenclatureId.r_1),
-                                  epsilon.ToSmartString(), r_1.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.SECONDARY);
+                                  epsilon.ToSmartString(), r_1.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.Low);
         }
 
         /// <summary>

@@ -16,11 +16,11 @@ namespace JalsaLia.BS5950_00.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (Max(120*{8}/(1 + 2*{9}), 40*{8})) = {7} * (Max(120*{10}/(1 + 2*{11}), 40*{10})) = {5}{12}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.webClassification_Class3Limit), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureId.epsilon), Nomenclature.DisplayName(NomenclatureId.r_2),
-                                  epsilon.ToSmartString(), r_2.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.SECONDARY);
+                                  epsilon.ToSmartString(), r_2.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = Max(120*{7}/(1 + 2*{8}), 40*{7}) = Max(120*{9}/(1 + 2*{10}), 40*{9}) = {5}{11}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.webClassification_Class3Limit), Nomenclature.DisplayName(NomenclatureId.epsilon), Nomenclature.DisplayName(NomenclatureId.r_2),
-                                  epsilon.ToSmartString(), r_2.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.SECONDARY);
+                                  epsilon.ToSmartString(), r_2.ToSmartString(), Result.ToSmartString() }, "Cl. 3.5 T11", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double epsilon, double r_2)

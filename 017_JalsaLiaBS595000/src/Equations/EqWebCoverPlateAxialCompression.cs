@@ -17,11 +17,11 @@ namespace JalsaLia.BS5950_00.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}*({9} - 2*{10})/{9}) = {7} * ({11}*({12} - 2*{13})/{12}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.F_c_cover_plate_alt4), TimesFactor.ToSmartString(),
                     Nomenclature.DisplayName(NomenclatureId.F_c), Nomenclature.DisplayName(NomenclatureId.A_g), Nomenclature.DisplayName(NomenclatureId.A_f), F_c.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),
-                    A_sec.ToSmartString(DataType.AREA, "{2}[", "]{2}"), A_f.ToSmartString(DataType.AREA, "{2}[", "]{2}"), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "BCSA-JSCSC p224", EQuationPriority.PRIMARY);
+                    A_sec.ToSmartString(DataType.AREA, "{2}[", "]{2}"), A_f.ToSmartString(DataType.AREA, "{2}[", "]{2}"), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "BCSA-JSCSC p224", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*({8} - 2*{9})/{8} = {10}*({11} - 2*{12})/{11} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureId.F_c_cover_plate_alt4),
                     Nomenclature.DisplayName(NomenclatureId.F_c), Nomenclature.DisplayName(NomenclatureId.A_g), Nomenclature.DisplayName(NomenclatureId.A_f), F_c.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),
-                    A_sec.ToSmartString(DataType.AREA, "{2}[", "]{2}"), A_f.ToSmartString(DataType.AREA, "{2}[", "]{2}"), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "BCSA-JSCSC p224", EQuationPriority.PRIMARY);
+                    A_sec.ToSmartString(DataType.AREA, "{2}[", "]{2}"), A_f.ToSmartString(DataType.AREA, "{2}[", "]{2}"), Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") }, "BCSA-JSCSC p224", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double F_c, double A_sec, double A_f)

@@ -33,7 +33,7 @@ namespace JalsaLia.BS5950_00.Equations
                                   L_w.ToSmartString(DataType.DATA_LENGTH, "{2}[", "]{2}"),
                                   Result.ToSmartString(DataType.DATA_FORCE, "{2}[", "]{2}") },
                                   "Cl. 6.8.7.2",
-                                  ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                                  ConnectionDesignFramework.Design.EQuationPriority.Medium);
                 // Return so only one form of the equation is logged per call.
                 return;
             }
@@ -48,7 +48,7 @@ namespace JalsaLia.BS5950_00.Equations
                               L_w.ToSmartString(DataType.DATA_LENGTH, "{2}[", "]{2}"),
                               Result.ToSmartString(DataType.DATA_FORCE, "{2}[", "]{2}") },
                               "Cl. 6.8.7.2",
-                              ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                              ConnectionDesignFramework.Design.EQuationPriority.Medium);
         }
 
         /// <param name="p_w">BS_PW</param>

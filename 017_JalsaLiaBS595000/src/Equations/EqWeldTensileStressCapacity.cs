@@ -23,7 +23,7 @@ namespace JalsaLia.BS5950_00.Equations
                                   p_y.ToSmartString(DataType.DATA_STRESS, "{2}[", "]{2}"),
                                   Result.ToSmartString(DataType.DATA_STRESS, "{2}[", "]{2}") },
                                   "Cl. 6.8.7.1",
-                                  ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                                  ConnectionDesignFramework.Design.EQuationPriority.Medium);
                 return;
             }
             AddEquationToLog("{6} = 1.0*{7} = 1.0*{8} = {5}{9}{5}",
@@ -33,7 +33,7 @@ namespace JalsaLia.BS5950_00.Equations
                               p_y.ToSmartString(DataType.DATA_STRESS, "{2}[", "]{2}"),
                               Result.ToSmartString(DataType.DATA_STRESS, "{2}[", "]{2}") },
                               "Cl. 6.8.7.1",
-                              ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                              ConnectionDesignFramework.Design.EQuationPriority.Medium);
         }
 
         public static Double Calc(Double TimesFactor, Double p_y)

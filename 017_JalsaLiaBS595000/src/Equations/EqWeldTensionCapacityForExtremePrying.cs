@@ -30,7 +30,7 @@ namespace JalsaLia.BS5950_00.Equations
                                   s.ToSmartString(DataType.DATA_LENGTH, "{2}[", "]{2}"),
                                   Result.ToSmartString(DataType.DATA_FORCE, "{2}[", "]{2}") },
                                   "BCSA-JSCSC p99",
-                                  ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                                  ConnectionDesignFramework.Design.EQuationPriority.Medium);
                 // Return so only the factored form is logged.
                 return;
             }
@@ -47,7 +47,7 @@ namespace JalsaLia.BS5950_00.Equations
                               s.ToSmartString(DataType.DATA_LENGTH, "{2}[", "]{2}"),
                               Result.ToSmartString(DataType.DATA_FORCE, "{2}[", "]{2}") },
                               "BCSA-JSCSC p99",
-                              ConnectionDesignFramework.Design.EQuationPriority.Normal);
+                              ConnectionDesignFramework.Design.EQuationPriority.Medium);
         }
 
         public static Double Calc(Double TimesFactor, Double p_w, Double a, Double L_ew, Double s)

@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Convert.ToString(Result),
                 },
                 "",
-                EQuationPriority.Equation);
+                EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.LengthMedium, "{2}[", "]{2}"),
                     },
                     "DG. 12 p. 41",
-                    EQuationPriority.Equation);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -106,7 +106,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.LengthMedium, "{2}[", "]{2}"),
                     },
                     "DG. 12 p. 41",
-                    EQuationPriority.Equation);
+                    EQuationPriority.Medium);
             }
         }
 
@@ -143,7 +143,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.LengthMedium, "{2}[", "]{2}"),
                     },
                     "DG. 12 p. 41",
-                    EQuationPriority.Equation);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -173,7 +173,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.LengthMedium, "{2}[", "]{2}"),
                     },
                     "DG. 12 p. 41",
-                    EQuationPriority.Equation);
+                    EQuationPriority.Medium);
             }
         }
         #endregion

@@ -31,7 +31,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Convert.ToString(Result),
                 },
                 "",
-                EQuationPriority.Equation);
+                EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.LengthMedium, "{2}[", "]{2}"),
                     },
                     "DG. 12 p. 63",
-                    EQuationPriority.Equation);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -116,7 +116,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.LengthMedium, "{2}[", "]{2}"),
                     },
                     "DG. 12 p. 63",
-                    EQuationPriority.Equation);
+                    EQuationPriority.Medium);
             }
         }
 
@@ -161,7 +161,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.LengthMedium, "{2}[", "]{2}"),
                     },
                     "DG. 12 p. 63",
-                    EQuationPriority.Equation);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -197,7 +197,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.LengthMedium, "{2}[", "]{2}"),
                     },
                     "DG. 12 p. 63",
-                    EQuationPriority.Equation);
+                    EQuationPriority.Medium);
             }
         }
         #endregion

@@ -26,7 +26,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
           Nomenclature.GeneralKey_BEPTopLimitDistance.DisplayName(),
           BEPTopLimitDistance.ToString(),
           Convert.ToString(Result)},
-        string.Empty, EQuationPriority.Detailed);
+        string.Empty, EQuationPriority.Low);
     }
     //_______________________________________________________________________________________________
     private static void WriteCalcTrueToLog(
@@ -61,7 +61,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             s_po.ToSmartString(DataType.Length, LogSymbol.StartFormat, LogSymbol.EndFormat),
             Result.ToSmartString(DataType.Length, LogSymbol.StartFormat, LogSymbol.EndFormat)
           },
-          "DG. 12 p. 41", EQuationPriority.Detailed);
+          "DG. 12 p. 41", EQuationPriority.Low);
       else
         AddEquationToLog("{6} = " +
           "0.5*{7}*({8}/{9}) + " +
@@ -87,7 +87,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             s_po.ToSmartString(DataType.Length, LogSymbol.StartFormat, LogSymbol.EndFormat),
             Result.ToSmartString(DataType.Length, LogSymbol.StartFormat, LogSymbol.EndFormat)
           },
-          "DG. 12 p. 41", EQuationPriority.Detailed);
+          "DG. 12 p. 41", EQuationPriority.Low);
     }
     //_______________________________________________________________________________________________
     private static void WriteCalcFalseToLog(
@@ -122,7 +122,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             s_po.ToSmartString(DataType.Length, LogSymbol.StartFormat, LogSymbol.EndFormat),
             Result.ToSmartString(DataType.Length, LogSymbol.StartFormat, LogSymbol.EndFormat)
           },
-          "DG. 12 p. 41", EQuationPriority.Detailed);
+          "DG. 12 p. 41", EQuationPriority.Low);
       else
         AddEquationToLog("{6} = " +
           "0.5*{7}*({8}/(2.0*{9})) + " +
@@ -148,7 +148,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             s_po.ToSmartString(DataType.Length, LogSymbol.StartFormat, LogSymbol.EndFormat),
             Result.ToSmartString(DataType.Length, LogSymbol.StartFormat, LogSymbol.EndFormat)
           },
-          "DG. 12 p. 41", EQuationPriority.Detailed);
+          "DG. 12 p. 41", EQuationPriority.Low);
     }
     //_______________________________________________________________________________________________
     public static bool Condition(bool BEPTopLimitDistance)

@@ -37,7 +37,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         t_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         f_uc.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                    "DG5 Sec. 11.2", EQuationPriority.Equation);
+                    "DG5 Sec. 11.2", EQuationPriority.Medium);
             }
             else
             {
@@ -52,7 +52,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         t_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         f_uc.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                    "DG5 Sec. 11.2", EQuationPriority.Equation);
+                    "DG5 Sec. 11.2", EQuationPriority.Medium);
             }
             #endregion
         }

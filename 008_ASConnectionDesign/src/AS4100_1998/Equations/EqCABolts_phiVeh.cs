@@ -29,7 +29,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Nomenclature.DisplayName(Nomenclature.Tag.hasDoubleConnector),
                     hasDoubleConnector.ToString(),
                     Convert.ToString(Result)},
-                "", EQuationPriority.Equation);
+                "", EQuationPriority.Medium);
             #endregion
         }
 
@@ -64,7 +64,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         f_ui.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                    "DG5 Sec. 10.3", EQuationPriority.Equation);
+                    "DG5 Sec. 10.3", EQuationPriority.Medium);
             }
             else
             {
@@ -85,7 +85,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         f_ui.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                    "DG5 Sec. 10.3", EQuationPriority.Equation);
+                    "DG5 Sec. 10.3", EQuationPriority.Medium);
             }
             #endregion
         }
@@ -119,7 +119,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         f_ui.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                    "DG5 Sec. 11.3", EQuationPriority.Equation);
+                    "DG5 Sec. 11.3", EQuationPriority.Medium);
             }
             else
             {
@@ -140,7 +140,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         f_ui.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                    "DG5 Sec. 11.3", EQuationPriority.Equation);
+                    "DG5 Sec. 11.3", EQuationPriority.Medium);
             }
             #endregion
         }

@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         n_p.ToSmartString(DataType.NumberNormal),
                         s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.NumberNormal)},
-                    "DG5 Sec. 10.3.2", EQuationPriority.Equation);
+                    "DG5 Sec. 10.3.2", EQuationPriority.Medium);
             }
             else
             {
@@ -50,7 +50,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         n_p.ToSmartString(DataType.NumberNormal),
                         s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.NumberNormal)},
-                    "DG5 Sec. 10.3.2", EQuationPriority.Equation);
+                    "DG5 Sec. 10.3.2", EQuationPriority.Medium);
             }
             #endregion
         }

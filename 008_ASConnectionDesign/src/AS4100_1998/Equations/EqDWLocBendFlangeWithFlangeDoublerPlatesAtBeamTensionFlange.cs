@@ -39,7 +39,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           f_yd.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           c_t.ToSmartString(),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-        }, "DG. 11 p. 30", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 p. 30", EQuationPriority.Medium);
       } else {
         AddEquationToLog("{6} = {7}*6.25*({8}{1}2{1}*{9} + {10}{1}2{1}*{11})*{12} = {13}*6.25*({14}{1}2{1}*{15} + {16}{1}2{1}*{17})*{18} = {5}{19}{5}", new string[] {
           "~*s~",
@@ -62,7 +62,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           f_yd.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           c_t.ToSmartString(),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-        }, "DG. 11 p. 30", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 p. 30", EQuationPriority.Medium);
       }
     }
     /// <summary>

@@ -37,7 +37,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           f_ycw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-        }, "DG. 11 p. 23", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 p. 23", EQuationPriority.Medium);
       } else {
         AddEquationToLog("{6} = {7}*({8} + 5.0*{9}*{10})*{11}*{12} = {13}*({14} + 5.0*{15}*{16})*{17}*{18} = {5}{19}{5}", new string[] {
           "~*s~",
@@ -60,7 +60,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           f_ycw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-        }, "DG. 11 p. 23", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 p. 23", EQuationPriority.Medium);
       }
     }
     /// <summary>

@@ -24,7 +24,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
         Nomenclature.DisplayName(258),
         IsFilletWeld.ToString(),
         Convert.ToString(Result)
-      }, "", EQuationPriority.EqBuildInValuesFirst);
+      }, "", EQuationPriority.Medium);
     }
 
     /// <summary>
@@ -47,7 +47,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-        }, "DG. 11 p. 17", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 p. 17", EQuationPriority.Medium);
       } else {
         AddEquationToLog("{6} = {7} + 2.0*{8} = {9} + 2.0*{10} = {5}{11}{5}", new string[] {
           "~*s~",
@@ -62,7 +62,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-        }, "DG. 11 p. 17", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 p. 17", EQuationPriority.Medium);
       }
     }
     
@@ -83,7 +83,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           Nomenclature.DisplayName(575),
           t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-        }, "DG. 11 p. 17", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 p. 17", EQuationPriority.Medium);
       } else {
         AddEquationToLog("{6} = {7} = {5}{9}{5}", new string[] {
           "~*s~",
@@ -96,7 +96,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           Nomenclature.DisplayName(575),
           t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-        }, "DG. 11 p. 17", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 p. 17", EQuationPriority.Medium);
       }
     }
     /// <summary>

@@ -25,7 +25,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
         Nomenclature.DisplayName(112),
         ContinuingColumn.ToString(),
         Convert.ToString(Result)
-      }, "", EQuationPriority.EqBuildInValuesFirst);
+      }, "", EQuationPriority.Medium);
     }
 
     /// <summary>
@@ -43,7 +43,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           Nomenclature.DisplayName(110),
           TimesFactor.ToSmartString(),
           Result.ToSmartString()
-        }, "DG. 11 p. 22", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 p. 22", EQuationPriority.Medium);
       } else {
         AddEquationToLog("{6} = 1", new string[] {
           "~*s~",
@@ -53,7 +53,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           "~*I~",
           "~*B~",
           Nomenclature.DisplayName(110)
-        }, "DG. 11 p. 22", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 p. 22", EQuationPriority.Medium);
       }
     }
 
@@ -69,7 +69,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           Nomenclature.DisplayName(110),
           TimesFactor.ToSmartString(),
           Result.ToSmartString()
-        }, "DG. 11 p. 22", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 p. 22", EQuationPriority.Medium);
       } else {
         AddEquationToLog("{6} = 0.5", new string[] {
           "~*s~",
@@ -79,7 +79,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           "~*I~",
           "~*B~",
           Nomenclature.DisplayName(110)
-        }, "DG. 11 p. 22", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 p. 22", EQuationPriority.Medium);
       }
     }
     /// <summary>

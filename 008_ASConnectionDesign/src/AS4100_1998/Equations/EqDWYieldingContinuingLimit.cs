@@ -25,7 +25,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
         Nomenclature.DisplayName(364),
         ContinuingColumn.ToString(),
         Convert.ToString(Result)
-      }, "", EQuationPriority.EqBuildInValuesFirst);
+      }, "", EQuationPriority.Medium);
     }
 
     /// <summary>
@@ -44,7 +44,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           Nomenclature.DisplayName(286),
           TimesFactor.ToSmartString(),
           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-        }, "DG. 11 pag. 22", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 pag. 22", EQuationPriority.Medium);
       } else {
         AddEquationToLog("{6} = 1", new string[] {
           "~*s~",
@@ -54,7 +54,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           "~*I~",
           "~*B~",
           Nomenclature.DisplayName(286)
-        }, "DG. 11 pag. 22", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 pag. 22", EQuationPriority.Medium);
       }
     }
 
@@ -74,7 +74,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           Nomenclature.DisplayName(286),
           TimesFactor.ToSmartString(),
           Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-        }, "DG. 11 pag. 22", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 pag. 22", EQuationPriority.Medium);
       } else {
         AddEquationToLog("{6} = 0.5", new string[] {
           "~*s~",
@@ -84,7 +84,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           "~*I~",
           "~*B~",
           Nomenclature.DisplayName(286)
-        }, "DG. 11 pag. 22", EQuationPriority.EqBuildInValuesFirst);
+        }, "DG. 11 pag. 22", EQuationPriority.Medium);
       }
     }
     /// <summary>

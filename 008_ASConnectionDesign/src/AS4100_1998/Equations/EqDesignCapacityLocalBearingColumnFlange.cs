@@ -42,7 +42,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         
             Result.ToSmartString(General.Core.DataType.Force, "{2}[", "]{2}")
           },
-        "DG12 Sec. 9.5", ConnectionDesignFramework.Design.EQuationPriority.Always);
+        "DG12 Sec. 9.5", ConnectionDesignFramework.Design.EQuationPriority.High);
       }
       else
       {
@@ -63,7 +63,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         
             Result.ToSmartString(General.Core.DataType.Force, "{2}[", "]{2}")
           },
-        "DG12 Sec. 9.5", ConnectionDesignFramework.Design.EQuationPriority.Always);
+        "DG12 Sec. 9.5", ConnectionDesignFramework.Design.EQuationPriority.High);
       }
     }
 

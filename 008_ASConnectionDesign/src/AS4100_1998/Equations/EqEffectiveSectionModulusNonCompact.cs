@@ -28,7 +28,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           lambda_s.ToSmartString(),
           S_i.ToSmartString(DataType.Length3, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Length3, "{2}[", "]{2}")
-        }, "Cl. 5.2.4", EQuationPriority.EqSymbolsFirst);
+        }, "Cl. 5.2.4", EQuationPriority.Medium);
       } else {
         AddEquationToLog("{6} = {7} + (115 - {8})/(115 - 82)*({9} - {7}) = {10} + (115 - {11})/(115 - 82)*({12} - {10}) = {5}{13}{5}", new string[] {
           "~*s~",
@@ -45,7 +45,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations {
           lambda_s.ToSmartString(),
           S_i.ToSmartString(DataType.Length3, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Length3, "{2}[", "]{2}")
-        }, "Cl. 5.2.4", EQuationPriority.EqSymbolsFirst);
+        }, "Cl. 5.2.4", EQuationPriority.Medium);
       }
     }
 

@@ -22,7 +22,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                       Nomenclature.DisplayName(701),
                                                       DoubleExtension.ToSmartString(d_o,DataType.Length,"{2}[","]{2}"),
                                                       DoubleExtension.ToSmartString(e_1,DataType.Length,"{2}[","]{2}"),
-                                                      DoubleExtension.ToSmartString(Result,DataType.Length,"{2}[","]{2}")}, "DG24 Sec. 3.11.5", EQuationPriority.Equation);
+                                                      DoubleExtension.ToSmartString(Result,DataType.Length,"{2}[","]{2}")}, "DG24 Sec. 3.11.5", EQuationPriority.Medium);
 
          else
             AddEquationToLog("{6} = {7}/2.0 + {8} = {9}/2.0 + {10} = {5}{11}{5}",
@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                       Nomenclature.DisplayName(701),
                                                       DoubleExtension.ToSmartString(d_o,DataType.Length,"{2}[","]{2}"),
                                                       DoubleExtension.ToSmartString(e_1,DataType.Length,"{2}[","]{2}"),
-                                                      DoubleExtension.ToSmartString(Result,DataType.Length,"{2}[","]{2}")}, "DG24 Sec. 3.11.5", EQuationPriority.Equation);
+                                                      DoubleExtension.ToSmartString(Result,DataType.Length,"{2}[","]{2}")}, "DG24 Sec. 3.11.5", EQuationPriority.Medium);
       }
       public static double Calc(double TimesFactor, double d_o, double e_1)
       {

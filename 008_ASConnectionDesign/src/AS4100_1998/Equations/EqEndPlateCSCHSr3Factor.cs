@@ -21,7 +21,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                     Nomenclature.DisplayName(564),
                                                     DoubleExtension.ToSmartString(d_o,DataType.Length,"{2}[","]{2}"),
                                                     DoubleExtension.ToSmartString(t,DataType.Length,"{2}[","]{2}"),
-                                                    DoubleExtension.ToSmartString(Result,DataType.Length,"{2}[","]{2}")}, "DG24 Sec. 3.11.5", EQuationPriority.Equation);
+                                                    DoubleExtension.ToSmartString(Result,DataType.Length,"{2}[","]{2}")}, "DG24 Sec. 3.11.5", EQuationPriority.Medium);
 
         else
           AddEquationToLog("{6} = ({7} - {8})/2.0 = ({9} - {10})/2.0 = {5}{11}{5}",
@@ -31,7 +31,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                     Nomenclature.DisplayName(564),
                                                     DoubleExtension.ToSmartString(d_o,DataType.Length,"{2}[","]{2}"),
                                                     DoubleExtension.ToSmartString(t,DataType.Length,"{2}[","]{2}"),
-                                                    DoubleExtension.ToSmartString(Result,DataType.Length,"{2}[","]{2}")}, "DG24 Sec. 3.11.5", EQuationPriority.Equation);
+                                                    DoubleExtension.ToSmartString(Result,DataType.Length,"{2}[","]{2}")}, "DG24 Sec. 3.11.5", EQuationPriority.Medium);
       }
       public static double Calc(double TimesFactor, double d_o, double t)
       {

@@ -22,7 +22,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                     Nomenclature.DisplayName(702),
                                                     DoubleExtension.ToSmartString(d_b,DataType.Length,"{2}[","]{2}"),
                                                     DoubleExtension.ToSmartString(p,DataType.Length,"{2}[","]{2}"),
-                                                    DoubleExtension.ToSmartString(Result,DataType.Dimensionless)}, "DG24 Sec. 3.11.5", EQuationPriority.Equation);
+                                                    DoubleExtension.ToSmartString(Result,DataType.Dimensionless)}, "DG24 Sec. 3.11.5", EQuationPriority.Medium);
 
         else
           AddEquationToLog("{6} = 1.0 - {7}/{8} = 1.0 - {9}/{10} = {5}{11}{5}",
@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                     Nomenclature.DisplayName(702),
                                                     DoubleExtension.ToSmartString(d_b,DataType.Length,"{2}[","]{2}"),
                                                     DoubleExtension.ToSmartString(p,DataType.Length,"{2}[","]{2}"),
-                                                    DoubleExtension.ToSmartString(Result,DataType.Dimensionless)}, "DG24 Sec. 3.11.5", EQuationPriority.Equation);
+                                                    DoubleExtension.ToSmartString(Result,DataType.Dimensionless)}, "DG24 Sec. 3.11.5", EQuationPriority.Medium);
       }
 
       /// <param name="TimesFactor">Multiplication factor normally is 1*</param>

@@ -26,7 +26,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                       Nomenclature.DisplayName(367),
                                                       DoubleExtension.ToSmartString(b,DataType.Length,"{2}[","]{2}"),
                                                       DoubleExtension.ToSmartString(n_c,DataType.Dimensionless),
-                                                      DoubleExtension.ToSmartString(Result,DataType.Length,"{2}[","]{2}")}, "", EQuationPriority.Equation);
+                                                      DoubleExtension.ToSmartString(Result,DataType.Length,"{2}[","]{2}")}, "", EQuationPriority.Medium);
 
          else
             AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
@@ -36,7 +36,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                       Nomenclature.DisplayName(367),
                                                       DoubleExtension.ToSmartString(b,DataType.Length,"{2}[","]{2}"),
                                                       DoubleExtension.ToSmartString(n_c,DataType.Dimensionless),
-                                                      DoubleExtension.ToSmartString(Result,DataType.Length,"{2}[","]{2}")}, "", EQuationPriority.Equation);
+                                                      DoubleExtension.ToSmartString(Result,DataType.Length,"{2}[","]{2}")}, "", EQuationPriority.Medium);
       }
       /// <param name="TimesFactor">Multiplication factor normally is 1*</param>
       public static double Calc(double TimesFactor, double b, double n_c)

@@ -24,14 +24,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Nomenclature.DisplayName(Nomenclature._170_e_b2), TimesFactor.ToSmartString(DataType.Real), Nomenclature.DisplayName(Nomenclature._169_e_b2_ep), Nomenclature.DisplayName(Nomenclature._539_s_g),
                     Nomenclature.DisplayName(Nomenclature._547_s_p), Nomenclature.DisplayName(Nomenclature._137_d_f), e_b2.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "DG4 Sec. 10.10.2", EQuationPriority.Unspecified);
+                    "DG4 Sec. 10.10.2", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = min({7}, {8}/2, {9}, 5*{10}) = min({11}, {12}/2, {13}, 5*{14}) = {5}{15}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(Nomenclature._170_e_b2), Nomenclature.DisplayName(Nomenclature._169_e_b2_ep), Nomenclature.DisplayName(Nomenclature._539_s_g), Nomenclature.DisplayName(Nomenclature._547_s_p),
                     Nomenclature.DisplayName(Nomenclature._137_d_f), e_b2.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "DG4 Sec. 10.10.2", EQuationPriority.Unspecified);
+                    "DG4 Sec. 10.10.2", EQuationPriority.Medium);
         }
         #endregion
         #region Static Methods

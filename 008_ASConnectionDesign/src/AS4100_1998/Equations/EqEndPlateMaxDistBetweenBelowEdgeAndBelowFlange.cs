@@ -18,13 +18,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Nomenclature.DisplayName(Nomenclature._5_a_b), TimesFactor.ToSmartString(DataType.Real),
                     Nomenclature.DisplayName(Nomenclature._584_t_i), Nomenclature.DisplayName(Nomenclature._609_theta_rot), 
                     t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), thetaRot.ToSmartString(DataType.Real), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "DG4 Sec. 10.8", EQuationPriority.Unspecified);
+                    "DG4 Sec. 10.8", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(Nomenclature._5_a_b), Nomenclature.DisplayName(Nomenclature._584_t_i), Nomenclature.DisplayName(Nomenclature._609_theta_rot), 
                     t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), thetaRot.ToSmartString(DataType.Real), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "DG4 Sec. 10.8", EQuationPriority.Unspecified);
+                    "DG4 Sec. 10.8", EQuationPriority.Medium);
         }
         #endregion
         #region Static Methods

@@ -15,10 +15,10 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (1/(1.0 - 1.0/{8} + 1/({8}*ln({9}/{10})))) = {7} * (1/(1.0 - 1.0/{11} + 1/({11}*ln({12}/{13})))) = {5}{14}{5}",
-                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(711), TimesFactor.ToSmartString(DataType.None), Nomenclature.DisplayName(697), Nomenclature.DisplayName(698), Nomenclature.DisplayName(694), f_3.ToSmartString(DataType.None), r_1.ToSmartString(DataType.None, "{2}[", "]{2}"),r_2.ToSmartString(DataType.None, "{2}[", "]{2}"), Result.ToSmartString(DataType.None) }, "DG24 Sec. 3.11.3", EQuationPriority.HighDebugLevel);
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(711), TimesFactor.ToSmartString(DataType.None), Nomenclature.DisplayName(697), Nomenclature.DisplayName(698), Nomenclature.DisplayName(694), f_3.ToSmartString(DataType.None), r_1.ToSmartString(DataType.None, "{2}[", "]{2}"),r_2.ToSmartString(DataType.None, "{2}[", "]{2}"), Result.ToSmartString(DataType.None) }, "DG24 Sec. 3.11.3", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = 1/(1.0 - 1.0/{7} + 1/({7}*ln({8}/{9}))) = 1/(1.0 - 1.0/{10} + 1/({10}*ln({11}/{12}))) = {5}{13}{5}",
-                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(711), Nomenclature.DisplayName(697),Nomenclature.DisplayName(698), Nomenclature.DisplayName(694), f_3.ToSmartString(DataType.None), r_1.ToSmartString(DataType.None, "{2}[", "]{2}"), r_2.ToSmartString(DataType.None, "{2}[", "]{2}"),Result.ToSmartString(DataType.None) }, "DG24 Sec. 3.11.3", EQuationPriority.HighDebugLevel);
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(711), Nomenclature.DisplayName(697),Nomenclature.DisplayName(698), Nomenclature.DisplayName(694), f_3.ToSmartString(DataType.None), r_1.ToSmartString(DataType.None, "{2}[", "]{2}"), r_2.ToSmartString(DataType.None, "{2}[", "]{2}"),Result.ToSmartString(DataType.None) }, "DG24 Sec. 3.11.3", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double f_3, double r_1, double r_2)

@@ -15,10 +15,10 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (π*{8}) = {7} * (π*{9}) = {5}{10}{5}",
-                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(321), TimesFactor.ToSmartString(DataType.None), Nomenclature.DisplayName(148), d_o.ToSmartString(DataType.DistanceMillimeters, "{2}[", "]{2}"),Result.ToSmartString(DataType.DistanceMillimeters, "{2}[", "]{2}") }, "DG24 Sec. 3.11.4", EQuationPriority.HighDebugLevel);
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(321), TimesFactor.ToSmartString(DataType.None), Nomenclature.DisplayName(148), d_o.ToSmartString(DataType.DistanceMillimeters, "{2}[", "]{2}"),Result.ToSmartString(DataType.DistanceMillimeters, "{2}[", "]{2}") }, "DG24 Sec. 3.11.4", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = π*{7} = π*{8} = {5}{9}{5}",
-                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(321), Nomenclature.DisplayName(148), d_o.ToSmartString(DataType.DistanceMillimeters, "{2}[", "]{2}"), Result.ToSmartString(DataType.DistanceMillimeters, "{2}[", "]{2}") }, "DG24 Sec. 3.11.4", EQuationPriority.HighDebugLevel);
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(321), Nomenclature.DisplayName(148), d_o.ToSmartString(DataType.DistanceMillimeters, "{2}[", "]{2}"), Result.ToSmartString(DataType.DistanceMillimeters, "{2}[", "]{2}") }, "DG24 Sec. 3.11.4", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double d_o)

@@ -28,7 +28,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Unitless)
-				}, "DG13 Sec. 3", EQuationPriority.eAbsoluteValid);
+				}, "DG13 Sec. 3", EQuationPriority.Medium);
 				return;
 			}
 			// The result is formatted as unitless without the bracket wrappers used for the length
@@ -47,7 +47,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Unitless)
-			}, "DG13 Sec. 3", EQuationPriority.eAbsoluteValid);
+			}, "DG13 Sec. 3", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double d_i, double t_i)

@@ -25,7 +25,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				Nomenclature.DisplayName(Nomenclature.ENames.M_ConnectionDesign_M_Constant6_SlendernessRatio),
 				lambda_s.ToSmartString(DataType.Unitless),
 				Result.ToString()
-			}, "Cl. 5.2", EQuationPriority.eAbsoluteValid);
+			}, "Cl. 5.2", EQuationPriority.Medium);
 		}
 
 		public static bool Calc(double lambda_s)

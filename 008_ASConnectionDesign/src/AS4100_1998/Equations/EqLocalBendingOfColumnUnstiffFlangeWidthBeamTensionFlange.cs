@@ -38,7 +38,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					t_fc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Y_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-				}, "DG. 12 p. 41", EQuationPriority.eAbsoluteValid);
+				}, "DG. 12 p. 41", EQuationPriority.Medium);
 				return;
 			}
 			EqEquation.AddEquationToLog("{6} = 0.90*{7}*{8}{1}2{1}*{9} = 0.90*{10}*{11}{1}2{1}*{12} = {5}{13}{5}", new string[]
@@ -57,7 +57,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				t_fc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Y_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-			}, "DG. 12 p. 41", EQuationPriority.eAbsoluteValid);
+			}, "DG. 12 p. 41", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double f_ycf, double t_fc, double Y_c)

@@ -40,7 +40,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					f_ycw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-				}, "DG. 11 pag. 24", EQuationPriority.eConditionalValid);
+				}, "DG. 11 pag. 24", EQuationPriority.Medium);
 				return;
 			}
 			// This template has one slot fewer than the factored one, so every index from {7} on
@@ -65,7 +65,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				f_ycw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-			}, "DG. 11 pag. 24", EQuationPriority.eConditionalValid);
+			}, "DG. 11 pag. 24", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double b_sc, double t_fc, double c_t, double t_wc, double f_ycw)

@@ -26,7 +26,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.ENames.a),
 					a_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, "DG7 Sec 9.2", EQuationPriority.eConditionalValid);
+				}, "DG7 Sec 9.2", EQuationPriority.Medium);
 				return;
 			}
 			// This plain form prints the symbol and the result only. With a factor of 1 the result
@@ -43,7 +43,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.ENames.a),
 				a_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-			}, "DG7 Sec 9.2", EQuationPriority.eConditionalValid);
+			}, "DG7 Sec 9.2", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double a_1)

@@ -21,11 +21,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                if (MustApplyTimesFactor(TimesFactor))
                     AddEquationToLog("{6} = {7} * ({8} - max({9}, {10}) - max({11}, {12})) = {7} * ({13} - max({14}, {15}) - max({16}, {17})) = {5}{18}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(311), TimesFactor.ToSmartString(DataType.NONE), Nomenclature.DisplayName(114), Nomenclature.DisplayName(130), Nomenclature.DisplayName(290), Nomenclature.DisplayName(126), Nomenclature.DisplayName(270), d.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), d_ct.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), k_top.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), d_cb.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), k_bottom.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "", EQuationPriority.Form);
+                              "", EQuationPriority.Medium);
                else
                     AddEquationToLog("{6} = {7} - max({8}, {9}) - max({10}, {11}) = {12} - max({13}, {14}) - max({15}, {16}) = {5}{17}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(311), Nomenclature.DisplayName(114), Nomenclature.DisplayName(130), Nomenclature.DisplayName(290), Nomenclature.DisplayName(126), Nomenclature.DisplayName(270), d.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), d_ct.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), k_top.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), d_cb.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), k_bottom.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "", EQuationPriority.Form);
+                              "", EQuationPriority.Medium);
           }
           public static double Calc(double TimesFactor, double d, double d_ct, double k_top, double d_cb, double k_bottom)
           {

@@ -21,11 +21,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                if (MustApplyTimesFactor(TimesFactor))
                     AddEquationToLog("{6} = {7} * ({8} - {9} - max({10}, {11})) = {7} * ({12} - {13} - max({14}, {15})) = {5}{16}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(311), TimesFactor.ToSmartString(DataType.NONE), Nomenclature.DisplayName(114), Nomenclature.DisplayName(174), Nomenclature.DisplayName(126), Nomenclature.DisplayName(286), d.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), e_distance.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), d_cb.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), k_section.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "", EQuationPriority.Form);
+                              "", EQuationPriority.Medium);
                else
                     AddEquationToLog("{6} = {7} - {8} - max({9}, {10}) = {11} - {12} - max({13}, {14}) = {5}{15}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(311), Nomenclature.DisplayName(114), Nomenclature.DisplayName(174), Nomenclature.DisplayName(126), Nomenclature.DisplayName(286), d.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), e_distance.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), d_cb.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), k_section.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "", EQuationPriority.Form);
+                              "", EQuationPriority.Medium);
           }
           public static double Calc(double TimesFactor, double d, double e_distance, double d_cb, double k_section)
           {

@@ -17,29 +17,29 @@ namespace ASConnectionDesign.AS4100_1998.Equations
           {
                AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                          new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(258), IsFilletWeld.ToString(), Convert.ToString(Result) },
-                         "", EQuationPriority.Form);
+                         "", EQuationPriority.Medium);
           }
           private static void WriteCalcTrueToLog(double TimesFactor, double b_fc, double t_wc, double r_c, double t_w_edge, double Result)
           {
                if (MustApplyTimesFactor(TimesFactor))
                     AddEquationToLog("{6} = {7} * (Min(({8} - ({9} + 2.0*{10}) - 2.0*{11})/2.0, {11}/2.0)) = {7} * (Min(({12} - ({13} + 2.0*{14}) - 2.0*{15})/2.0, {15}/2.0)) = {5}{16}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(90), TimesFactor.ToSmartString(DataType.NONE), Nomenclature.DisplayName(74), Nomenclature.DisplayName(602), Nomenclature.DisplayName(527), Nomenclature.DisplayName(598), b_fc.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), r_c.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), t_w_edge.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "DG. 11 p. 30", EQuationPriority.Form);
+                              "DG. 11 p. 30", EQuationPriority.Medium);
                else
                     AddEquationToLog("{6} = Min(({7} - ({8} + 2.0*{9}) - 2.0*{10})/2.0, {10}/2.0) = Min(({11} - ({12} + 2.0*{13}) - 2.0*{14})/2.0, {14}/2.0) = {5}{15}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(90), Nomenclature.DisplayName(74), Nomenclature.DisplayName(602), Nomenclature.DisplayName(527), Nomenclature.DisplayName(598), b_fc.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), r_c.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), t_w_edge.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "DG. 11 p. 30", EQuationPriority.Form);
+                              "DG. 11 p. 30", EQuationPriority.Medium);
           }
           private static void WriteCalcFalseToLog(double TimesFactor, double b_fc, double t_wc, double r_c, double t_w_edge, double Result)
           {
                if (MustApplyTimesFactor(TimesFactor))
                     AddEquationToLog("{6} = {7} * (({8} - ({9} + 2.0*{10}) - 2.0*{11})/2.0) = {7} * (({12} - ({13} + 2.0*{14}) - 2.0*{15})/2.0) = {5}{16}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(90), TimesFactor.ToSmartString(DataType.NONE), Nomenclature.DisplayName(74), Nomenclature.DisplayName(602), Nomenclature.DisplayName(527), Nomenclature.DisplayName(598), b_fc.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), r_c.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), t_w_edge.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "DG. 12 p. 51", EQuationPriority.Form);
+                              "DG. 12 p. 51", EQuationPriority.Medium);
                else
                     AddEquationToLog("{6} = ({7} - ({8} + 2.0*{9}) - 2.0*{10})/2.0 = ({11} - ({12} + 2.0*{13}) - 2.0*{14})/2.0 = {5}{15}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(90), Nomenclature.DisplayName(74), Nomenclature.DisplayName(602), Nomenclature.DisplayName(527), Nomenclature.DisplayName(598), b_fc.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), r_c.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), t_w_edge.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "DG. 12 p. 51", EQuationPriority.Form);
+                              "DG. 12 p. 51", EQuationPriority.Medium);
           }
           /// <summary>
           /// Returns the flag unchanged. The point of the call is that the branch decision is

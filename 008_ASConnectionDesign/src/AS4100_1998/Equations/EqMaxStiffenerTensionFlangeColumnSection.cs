@@ -38,7 +38,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                         },
                     "DG. 12 p. 61",
-                    EQuationPriority.Recommended);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                         },
                     "DG. 12 p. 61",
-                    EQuationPriority.Recommended);
+                    EQuationPriority.Medium);
             }
         }
 

@@ -17,11 +17,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                if (MustApplyTimesFactor(TimesFactor))
                     AddEquationToLog("{6} = {7} * (min(12*{8}, 150 {2}[mm]{2})) = {7} * (min(12*{9}, 150 {2}[mm]{2})) = {5}{10}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(020), TimesFactor.ToSmartString(DataType.NONE), Nomenclature.DisplayName(564), t.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "Cl. 9.6.4", EQuationPriority.Warning);
+                              "Cl. 9.6.4", EQuationPriority.Medium);
                else
                     AddEquationToLog("{6} = min(12*{7}, 150 {2}[mm]{2}) = min(12*{8}, 150 {2}[mm]{2}) = {5}{9}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(020), Nomenclature.DisplayName(564), t.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "Cl. 9.6.4", EQuationPriority.Warning);
+                              "Cl. 9.6.4", EQuationPriority.Medium);
           }
           public static double Calc(double TimesFactor, double t)
           {

@@ -16,11 +16,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                if (MustApplyTimesFactor(TimesFactor))
                     AddEquationToLog("{6} = {7} * (Min({8}, {9} - 2.5*{10})) = {7} * (Min({11}, {12} - 2.5*{13})) = {5}{14}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(542), TimesFactor.ToSmartString(DataType.NONE), Nomenclature.DisplayName(71), Nomenclature.DisplayName(74), Nomenclature.DisplayName(137), b_fb.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), b_fc.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), d_f.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "DG12 Sec. 9.1", EQuationPriority.Warning);
+                              "DG12 Sec. 9.1", EQuationPriority.Medium);
                else
                     AddEquationToLog("{6} = Min({7}, {8} - 2.5*{9}) = Min({10}, {11} - 2.5*{12}) = {5}{13}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(542), Nomenclature.DisplayName(71), Nomenclature.DisplayName(74), Nomenclature.DisplayName(137), b_fb.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), b_fc.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), d_f.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "DG12 Sec. 9.1", EQuationPriority.Warning);
+                              "DG12 Sec. 9.1", EQuationPriority.Medium);
           }
           public static double Calc(double TimesFactor, double b_fb, double b_fc, double d_f)
           {

@@ -20,29 +20,29 @@ namespace ASConnectionDesign.AS4100_1998.Equations
           {
                AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                          new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(256), IsCorrosionConsidered.ToString(), Convert.ToString(Result) },
-                         "", EQuationPriority.Warning);
+                         "", EQuationPriority.Medium);
           }
           private static void WriteCalcTrueToLog(double TimesFactor, double t_p, double Result)
           {
                if (MustApplyTimesFactor(TimesFactor))
                     AddEquationToLog("{6} = {7} * (min(4*{8} + 100 {2}[mm]{2}, 200 {2}[mm]{2})) = {7} * (min(4*{9} + 100 {2}[mm]{2}, 200 {2}[mm]{2})) = {5}{10}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(545), TimesFactor.ToSmartString(DataType.NONE), Nomenclature.DisplayName(593), t_p.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "Cl. 9.6.3b", EQuationPriority.Warning);
+                              "Cl. 9.6.3b", EQuationPriority.Medium);
                else
                     AddEquationToLog("{6} = min(4*{7} + 100 {2}[mm]{2}, 200 {2}[mm]{2}) = min(4*{8} + 100 {2}[mm]{2}, 200 {2}[mm]{2}) = {5}{9}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(545), Nomenclature.DisplayName(593), t_p.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "Cl. 9.6.3b", EQuationPriority.Warning);
+                              "Cl. 9.6.3b", EQuationPriority.Medium);
           }
           private static void WriteCalcFalseToLog(double TimesFactor, double t, double Result)
           {
                if (MustApplyTimesFactor(TimesFactor))
                     AddEquationToLog("{6} = {7} * (min(32*{8}, 300 {2}[mm]{2})) = {7} * (min(32*{9}, 300 {2}[mm]{2})) = {5}{10}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(545), TimesFactor.ToSmartString(DataType.NONE), Nomenclature.DisplayName(564), t.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "Cl. 9.6.3a", EQuationPriority.Warning);
+                              "Cl. 9.6.3a", EQuationPriority.Medium);
                else
                     AddEquationToLog("{6} = min(32*{7}, 300 {2}[mm]{2}) = min(32*{8}, 300 {2}[mm]{2}) = {5}{9}{5}",
                               new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(545), Nomenclature.DisplayName(564), t.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}"), Result.ToSmartString(DataType.LENGTHmm, "{2}[", "]{2}") },
-                              "Cl. 9.6.3a", EQuationPriority.Warning);
+                              "Cl. 9.6.3a", EQuationPriority.Medium);
           }
           /// <summary>
           /// Returns the flag unchanged, so the chosen branch is recorded in the report.

@@ -38,7 +38,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                     "DG. 12 p. 62",
-                    EQuationPriority.Recommended);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -58,7 +58,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                     "DG. 12 p. 62",
-                    EQuationPriority.Recommended);
+                    EQuationPriority.Medium);
             }
         }
 

@@ -45,7 +45,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
                     "DG25 Sec. 3.11.3",
-                    EQuationPriority.Recommended);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -71,7 +71,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
                     "DG25 Sec. 3.11.3",
-                    EQuationPriority.Recommended);
+                    EQuationPriority.Medium);
             }
         }
 

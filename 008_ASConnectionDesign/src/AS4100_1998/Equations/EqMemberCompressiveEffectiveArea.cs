@@ -38,7 +38,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                         },
                     "Cl. 6.3.3",
-                    EQuationPriority.Recommended);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -58,7 +58,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                         },
                     "Cl. 6.3.3",
-                    EQuationPriority.Recommended);
+                    EQuationPriority.Medium);
             }
         }
 

@@ -40,7 +40,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                     "Cl. 6.3.3",
-                    EQuationPriority.Recommended);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -62,7 +62,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
                     "Cl. 6.3.3",
-                    EQuationPriority.Recommended);
+                    EQuationPriority.Medium);
             }
         }
 

@@ -39,7 +39,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.None)
                         },
                     "Cl. 6.3.3",
-                    EQuationPriority.Recommended);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -59,7 +59,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                         Result.ToSmartString(DataType.None)
                         },
                     "Cl. 6.3.3",
-                    EQuationPriority.Recommended);
+                    EQuationPriority.Medium);
             }
         }
 

@@ -34,14 +34,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                                                     General.Core.DoubleExtension.ToSmartString(b_fb, General.Core.DataType.Length, "{2}[", "]{2}"), General.Core.DoubleExtension.ToSmartString(t_wc, General.Core.DataType.Length, "{2}[", "]{2}"),
                                                     General.Core.DoubleExtension.ToSmartString(r_c, General.Core.DataType.Length, "{2}[", "]{2}"), General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Length, "{2}[", "]{2}")
                                                 }, "DG. 12 p. 51",
-                                                 EQuationPriority.ReCalculation);
+                                                 EQuationPriority.Medium);
             else AddEquationToLog("{6} = ({7} - ({8} + 2.0*{9}))/2.0 = ({10} - ({11} + 2.0*{12}))/2.0 = {5}{13}{5}",
                                                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                     DisplayName(90), DisplayName(71), DisplayName(602), DisplayName(527),
                                                     General.Core.DoubleExtension.ToSmartString(b_fb, General.Core.DataType.Length, "{2}[", "]{2}"), General.Core.DoubleExtension.ToSmartString(t_wc, General.Core.DataType.Length, "{2}[", "]{2}"),
                                                     General.Core.DoubleExtension.ToSmartString(r_c, General.Core.DataType.Length, "{2}[", "]{2}"), General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Length, "{2}[", "]{2}")
                                                 }, "DG. 12 p. 51",
-                                                 EQuationPriority.ReCalculation);
+                                                 EQuationPriority.Medium);
         }
 
         #endregion Private Methods

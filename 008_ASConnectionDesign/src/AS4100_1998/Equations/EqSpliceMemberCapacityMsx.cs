@@ -20,14 +20,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(425), TimesFactor.ToSmartString(), Nomenclature.DisplayName(412), Nomenclature.DisplayName(213), Nomenclature.DisplayName(681),
                 phi.ToSmartString(), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Z_esplice.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },
-                "DG13,  Design check 6", Priority: EQuationPriority.DG13SpliceRatio);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(425), Nomenclature.DisplayName(412), Nomenclature.DisplayName(213), Nomenclature.DisplayName(681),
                 phi.ToSmartString(), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Z_esplice.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },
-                "DG13,  Design check 6", Priority: EQuationPriority.DG13SpliceRatio);
+                "DG13,  Design check 6", Priority: EQuationPriority.Medium);
             }
         }
 

@@ -18,11 +18,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8} + {9}*{10}) = {7} * ({11} + {12}*{13}) = {5}{14}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(eNomenclature.lambda), TimesFactor.ToSmartString(), Nomenclature.DisplayName(eNomenclature.lambda_n), Nomenclature.DisplayName(eNomenclature.alpha_a), Nomenclature.DisplayName(eNomenclature.alpha_b), lambda_n.ToSmartString(), alpha_a.ToSmartString(), alpha_b.ToSmartString(), Result.ToSmartString()}
-                    , "DG. 12 p. 49", EQuationPriority.Warning);
+                    , "DG. 12 p. 49", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7} + {8}*{9} = {10} + {11}*{12} = {5}{13}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(eNomenclature.lambda), Nomenclature.DisplayName(eNomenclature.lambda_n), Nomenclature.DisplayName(eNomenclature.alpha_a), Nomenclature.DisplayName(eNomenclature.alpha_b), lambda_n.ToSmartString(), alpha_a.ToSmartString(), alpha_b.ToSmartString(), Result.ToSmartString()}
-                    , "DG. 12 p. 49", EQuationPriority.Warning);
+                    , "DG. 12 p. 49", EQuationPriority.Medium);
         }
         public static double Calc(double TimesFactor, double lambda_n, double alpha_a, double alpha_b)
         {

@@ -16,11 +16,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
                 EqEquation.AddEquationToLog("{6} = {7} * (({8} + ({9} - 1)*{10})*{11}) = {7} * (({12} + ({13} - 1)*{14})*{15}) = {5}{16}{5}",
                                             new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.BBLOCKSHEARAGV), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(Symbol.STANDDIST_A), Nomenclature.DisplayName(Symbol.BOLTNUMBER_N), Nomenclature.DisplayName(Symbol.BOLTPITCHC_S), Nomenclature.DisplayName(Symbol.BOLTSHEARCAPNOTCTF_TDZ), a_e4.ToSmartString(), n_p.ToSmartString(0), s_p.ToSmartString(), t_web.ToSmartString(), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                                            "DG3 Sec. 10.6", EQuationPriority.SolutionMethod);
+                                            "DG3 Sec. 10.6", EQuationPriority.Medium);
             else
                 EqEquation.AddEquationToLog("{6} = ({7} + ({8} - 1)*{9})*{10} = ({11} + ({12} - 1)*{13})*{14} = {5}{15}{5}",
                                             new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.BBLOCKSHEARAGV), Nomenclature.DisplayName(Symbol.STANDDIST_A), Nomenclature.DisplayName(Symbol.BOLTNUMBER_N), Nomenclature.DisplayName(Symbol.BOLTPITCHC_S), Nomenclature.DisplayName(Symbol.BOLTSHEARCAPNOTCTF_TDZ), a_e4.ToSmartString(), n_p.ToSmartString(0), s_p.ToSmartString(), t_web.ToSmartString(), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                                            "DG3 Sec. 10.6", EQuationPriority.SolutionMethod);
+                                            "DG3 Sec. 10.6", EQuationPriority.Medium);
         }
 
         #endregion

@@ -16,7 +16,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                                                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.ISSINGLELINEOFBOLTS), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) },
-                                                "", EQuationPriority.Initial);
+                                                "", EQuationPriority.Medium);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double a_e1, double d_h, double t_web, double Result)
@@ -26,11 +26,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
                 EqEquation.AddEquationToLog("{6} = {7} * (({8} - 0.5*{9})*{10}) = {7} * (({11} - 0.5*{12})*{13}) = {5}{14}{5}",
                                             new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.BBLOCKSHEARANT), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(Symbol.BOLTENDDIST_E1), Nomenclature.DisplayName(Symbol.BOLTHOLE_DH), Nomenclature.DisplayName(Symbol.BOLTSHEARCAPNOTCTF_TDZ), a_e1.ToSmartString(), d_h.ToSmartString(), t_web.ToSmartString(), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                                            "DG3 Sec. 10.6", EQuationPriority.Initial);
+                                            "DG3 Sec. 10.6", EQuationPriority.Medium);
             else
                 EqEquation.AddEquationToLog("{6} = ({7} - 0.5*{8})*{9} = ({10} - 0.5*{11})*{12} = {5}{13}{5}",
                                             new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.BBLOCKSHEARANT), Nomenclature.DisplayName(Symbol.BOLTENDDIST_E1), Nomenclature.DisplayName(Symbol.BOLTHOLE_DH), Nomenclature.DisplayName(Symbol.BOLTSHEARCAPNOTCTF_TDZ), a_e1.ToSmartString(), d_h.ToSmartString(), t_web.ToSmartString(), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                                            "DG3 Sec. 10.6", EQuationPriority.Initial);
+                                            "DG3 Sec. 10.6", EQuationPriority.Medium);
         }
 
         private static void WriteCalcFalseToLog(double TimesFactor, double s_g2, double a_e1, double d_h, double t_web, double Result)
@@ -38,11 +38,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
                 EqEquation.AddEquationToLog("{6} = {7} * (({8} + {9} - 1.5*{10})*{11}) = {7} * (({12} + {13} - 1.5*{14})*{15}) = {5}{16}{5}",
                                             new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.BBLOCKSHEARANT), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(Symbol.GAUGEDIST_G2), Nomenclature.DisplayName(Symbol.BOLTENDDIST_E1), Nomenclature.DisplayName(Symbol.BOLTHOLE_DH), Nomenclature.DisplayName(Symbol.BOLTSHEARCAPNOTCTF_TDZ), s_g2.ToSmartString(), a_e1.ToSmartString(), d_h.ToSmartString(), t_web.ToSmartString(), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                                            "DG3 Sec. 10.6", EQuationPriority.Initial);
+                                            "DG3 Sec. 10.6", EQuationPriority.Medium);
             else
                 EqEquation.AddEquationToLog("{6} = ({7} + {8} - 1.5*{9})*{10} = ({11} + {12} - 1.5*{13})*{14} = {5}{15}{5}",
                                             new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.BBLOCKSHEARANT), Nomenclature.DisplayName(Symbol.GAUGEDIST_G2), Nomenclature.DisplayName(Symbol.BOLTENDDIST_E1), Nomenclature.DisplayName(Symbol.BOLTHOLE_DH), Nomenclature.DisplayName(Symbol.BOLTSHEARCAPNOTCTF_TDZ), s_g2.ToSmartString(), a_e1.ToSmartString(), d_h.ToSmartString(), t_web.ToSmartString(), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                                            "DG3 Sec. 10.6", EQuationPriority.Initial);
+                                            "DG3 Sec. 10.6", EQuationPriority.Medium);
         }
 
         #endregion

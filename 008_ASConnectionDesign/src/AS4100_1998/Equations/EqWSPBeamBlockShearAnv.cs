@@ -16,11 +16,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
                 EqEquation.AddEquationToLog("{6} = {7} * ({8} - ({9} - 0.5)*{10}*{11}) = {7} * ({12} - ({13} - 0.5)*{14}*{15}) = {5}{16}{5}",
                                             new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.NETGROSSSHEARAREA_ANV), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(Symbol.BBLOCKSHEARAGV), Nomenclature.DisplayName(Symbol.BOLTNUMBER_N), Nomenclature.DisplayName(Symbol.BOLTHOLE_DH), Nomenclature.DisplayName(Symbol.BOLTSHEARCAPNOTCTF_TDZ), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), n_p.ToSmartString(0), d_h.ToSmartString(), t_web.ToSmartString(), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                                            "DG3 Sec. 10.6", EQuationPriority.SolutionMethod);
+                                            "DG3 Sec. 10.6", EQuationPriority.Medium);
             else
                 EqEquation.AddEquationToLog("{6} = {7} - ({8} - 0.5)*{9}*{10} = {11} - ({12} - 0.5)*{13}*{14} = {5}{15}{5}",
                                             new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.NETGROSSSHEARAREA_ANV), Nomenclature.DisplayName(Symbol.BBLOCKSHEARAGV), Nomenclature.DisplayName(Symbol.BOLTNUMBER_N), Nomenclature.DisplayName(Symbol.BOLTHOLE_DH), Nomenclature.DisplayName(Symbol.BOLTSHEARCAPNOTCTF_TDZ), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), n_p.ToSmartString(0), d_h.ToSmartString(), t_web.ToSmartString(), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                                            "DG3 Sec. 10.6", EQuationPriority.SolutionMethod);
+                                            "DG3 Sec. 10.6", EQuationPriority.Medium);
         }
 
         #endregion

@@ -21,11 +21,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
                 EqEquation.AddEquationToLog("{6} = {7} * ({8}*(0.5*{9}*{10} + 0.6*min({10}*{11}, {12}*{13}))) = {7} * ({14}*(0.5*{15}*{16} + 0.6*min({16}*{17}, {18}*{19}))) = {5}{20}{5}",
                                             new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.TDZ_WSP_BBLOCKSHEAR), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(Symbol.CAPFACT_PHI), Nomenclature.DisplayName(Symbol.BBLOCKSHEARANT), Nomenclature.DisplayName(Symbol.ULTSTRWEB_FUW), Nomenclature.DisplayName(Symbol.NETGROSSSHEARAREA_ANV), Nomenclature.DisplayName(Symbol.YIELDSTRWEB_FYW), Nomenclature.DisplayName(Symbol.BBLOCKSHEARAGV), phi.ToSmartString(0), A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nv.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                                            "DG3 Sec. 10.6", EQuationPriority.SolutionMethod);
+                                            "DG3 Sec. 10.6", EQuationPriority.Medium);
             else
                 EqEquation.AddEquationToLog("{6} = {7}*(0.5*{8}*{9} + 0.6*min({9}*{10}, {11}*{12})) = {13}*(0.5*{14}*{15} + 0.6*min({15}*{16}, {17}*{18})) = {5}{19}{5}",
                                             new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.TDZ_WSP_BBLOCKSHEAR), Nomenclature.DisplayName(Symbol.CAPFACT_PHI), Nomenclature.DisplayName(Symbol.BBLOCKSHEARANT), Nomenclature.DisplayName(Symbol.ULTSTRWEB_FUW), Nomenclature.DisplayName(Symbol.NETGROSSSHEARAREA_ANV), Nomenclature.DisplayName(Symbol.YIELDSTRWEB_FYW), Nomenclature.DisplayName(Symbol.BBLOCKSHEARAGV), phi.ToSmartString(0), A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nv.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                                            "DG3 Sec. 10.6", EQuationPriority.SolutionMethod);
+                                            "DG3 Sec. 10.6", EQuationPriority.Medium);
         }
 
         #endregion

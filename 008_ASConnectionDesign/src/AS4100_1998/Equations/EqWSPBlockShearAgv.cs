@@ -20,11 +20,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
                 EqEquation.AddEquationToLog("{6} = {7} * ((({8} - 1)*{9} + {10})*{11}) = {7} * ((({12} - 1)*{13} + {14})*{15}) = {5}{16}{5}",                                             
                                             new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.BBLOCKSHEARAGV), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(Symbol.BOLTNUMBER_N), Nomenclature.DisplayName(Symbol.BOLTPITCHC_S), Nomenclature.DisplayName(Symbol.ENDDIST_AE6), Nomenclature.DisplayName(Symbol.PLATETHICK_TI), n_p.ToSmartString(0), s_p.ToSmartString(), a_e6.ToSmartString(), t_i.ToSmartString(), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                                            "DG3 Sec. 10.4", EQuationPriority.Initial);
+                                            "DG3 Sec. 10.4", EQuationPriority.Medium);
             else
                 EqEquation.AddEquationToLog("{6} = (({7} - 1)*{8} + {9})*{10} = (({11} - 1)*{12} + {13})*{14} = {5}{15}{5}",
                                             new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.BBLOCKSHEARAGV), Nomenclature.DisplayName(Symbol.BOLTNUMBER_N), Nomenclature.DisplayName(Symbol.BOLTPITCHC_S), Nomenclature.DisplayName(Symbol.ENDDIST_AE6), Nomenclature.DisplayName(Symbol.PLATETHICK_TI), n_p.ToSmartString(0), s_p.ToSmartString(), a_e6.ToSmartString(), t_i.ToSmartString(), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                                            "DG3 Sec. 10.4", EQuationPriority.Initial);
+                                            "DG3 Sec. 10.4", EQuationPriority.Medium);
         }
 
         #endregion

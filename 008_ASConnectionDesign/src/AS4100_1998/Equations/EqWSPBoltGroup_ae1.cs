@@ -19,11 +19,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			{
 				// This is logged at Recommended priority, unlike the Optional factor equations,
 				// and the result is formatted as a distance.
-				EqEquation.AddEquationToLog("{6} = {7} * ({8} - {9}) = {7} * ({10} - {11}) = {5}{12}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM_a_e), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NM.NM__s_g1), Nomenclature.DisplayName(NM.NM_Gap), s_g1.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Gap.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Recommended);
+				EqEquation.AddEquationToLog("{6} = {7} * ({8} - {9}) = {7} * ({10} - {11}) = {5}{12}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM_a_e), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NM.NM__s_g1), Nomenclature.DisplayName(NM.NM_Gap), s_g1.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Gap.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Medium);
 			}
 			else
 			{
-				EqEquation.AddEquationToLog("{6} = {7} - {8} = {9} - {10} = {5}{11}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM_a_e), Nomenclature.DisplayName(NM.NM__s_g1), Nomenclature.DisplayName(NM.NM_Gap), s_g1.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Gap.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Recommended);
+				EqEquation.AddEquationToLog("{6} = {7} - {8} = {9} - {10} = {5}{11}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM_a_e), Nomenclature.DisplayName(NM.NM__s_g1), Nomenclature.DisplayName(NM.NM_Gap), s_g1.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Gap.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Medium);
 			}
 			
 			

@@ -19,11 +19,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			{
 				// The log writes the constant as a literal "1 [mm]", while the inputs and the
 				// result go through distance formatting.
-				EqEquation.AddEquationToLog("{6} = {7} * ({8} - 0.5*{9} - 1 {2}[mm]{2}) = {7} * ({10} - 0.5*{11} - 1 {2}[mm]{2}) = {5}{12}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM_b_e), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NM.NM__s_g2), Nomenclature.DisplayName(NM.NM__d_h), s_g2.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Recommended);
+				EqEquation.AddEquationToLog("{6} = {7} * ({8} - 0.5*{9} - 1 {2}[mm]{2}) = {7} * ({10} - 0.5*{11} - 1 {2}[mm]{2}) = {5}{12}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM_b_e), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NM.NM__s_g2), Nomenclature.DisplayName(NM.NM__d_h), s_g2.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Medium);
 			}
 			else
 			{
-				EqEquation.AddEquationToLog("{6} = {7} - 0.5*{8} - 1 {2}[mm]{2} = {9} - 0.5*{10} - 1 {2}[mm]{2} = {5}{11}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM_b_e), Nomenclature.DisplayName(NM.NM__s_g2), Nomenclature.DisplayName(NM.NM__d_h), s_g2.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Recommended);
+				EqEquation.AddEquationToLog("{6} = {7} - 0.5*{8} - 1 {2}[mm]{2} = {9} - 0.5*{10} - 1 {2}[mm]{2} = {5}{11}{5}", new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NM.NM_b_e), Nomenclature.DisplayName(NM.NM__s_g2), Nomenclature.DisplayName(NM.NM__d_h), s_g2.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")}, "DG3 Fig. 10", EQuationPriority.Medium);
 			}
 			
 			

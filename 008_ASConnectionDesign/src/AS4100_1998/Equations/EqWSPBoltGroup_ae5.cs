@@ -21,7 +21,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         /// </summary>
         private static void WriteConditionToLog(bool IsBottomCoped, bool Result)
         {
-            AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[9] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(254), IsBottomCoped.ToString(), Convert.ToString(Result) }, "", EQuationPriority.e0);
+            AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[9] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(254), IsBottomCoped.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Medium);
         }
 
        
@@ -31,11 +31,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             // one. Keep the indices and array sizes in step when editing either template.
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * ({8} - {9} - ({10} - 1)*{11} - {12}) = {7} * ({13} - {14} - ({15} - 1)*{16} - {17}) = {5}{18}{5}", new string[19] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(15), TimesFactor.ToSmartString(), Nomenclature.DisplayName(114), Nomenclature.DisplayName(1), Nomenclature.DisplayName(393), Nomenclature.DisplayName(547), Nomenclature.DisplayName(126), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), a.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_p.ToSmartString(), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_cb.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Fig. 10", EQuationPriority.e0);
+                AddEquationToLog("{6} = {7} * ({8} - {9} - ({10} - 1)*{11} - {12}) = {7} * ({13} - {14} - ({15} - 1)*{16} - {17}) = {5}{18}{5}", new string[19] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(15), TimesFactor.ToSmartString(), Nomenclature.DisplayName(114), Nomenclature.DisplayName(1), Nomenclature.DisplayName(393), Nomenclature.DisplayName(547), Nomenclature.DisplayName(126), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), a.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_p.ToSmartString(), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_cb.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Fig. 10", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = {7} - {8} - ({9} - 1)*{10} - {11} = {12} - {13} - ({14} - 1)*{15} - {16} = {5}{17}{5}", new string[18] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(15), Nomenclature.DisplayName(114), Nomenclature.DisplayName(1), Nomenclature.DisplayName(393), Nomenclature.DisplayName(547), Nomenclature.DisplayName(126), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), a.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_p.ToSmartString(), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_cb.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Fig. 10", EQuationPriority.e0);
+                AddEquationToLog("{6} = {7} - {8} - ({9} - 1)*{10} - {11} = {12} - {13} - ({14} - 1)*{15} - {16} = {5}{17}{5}", new string[18] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(15), Nomenclature.DisplayName(114), Nomenclature.DisplayName(1), Nomenclature.DisplayName(393), Nomenclature.DisplayName(547), Nomenclature.DisplayName(126), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), a.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_p.ToSmartString(), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_cb.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Fig. 10", EQuationPriority.Medium);
             }
 
         }
@@ -44,11 +44,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (1000) = {7} * (1000) = {5}{8}{5}", new string[9] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(15), TimesFactor.ToSmartString(), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Fig. 10", EQuationPriority.e0);
+                AddEquationToLog("{6} = {7} * (1000) = {7} * (1000) = {5}{8}{5}", new string[9] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(15), TimesFactor.ToSmartString(), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Fig. 10", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = 1000", new string[7] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(15) }, "DG3 Fig. 10", EQuationPriority.e0);
+                AddEquationToLog("{6} = 1000", new string[7] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(15) }, "DG3 Fig. 10", EQuationPriority.Medium);
             }
 
         }

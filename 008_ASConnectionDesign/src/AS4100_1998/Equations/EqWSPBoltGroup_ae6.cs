@@ -22,11 +22,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (0.5*({8} - ({9} - 1)*{10})) = {7} * (0.5*({11} - ({12} - 1)*{13})) = {5}{14}{5}", new string[15] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(16), TimesFactor.ToSmartString(), Nomenclature.DisplayName(139), Nomenclature.DisplayName(393), Nomenclature.DisplayName(547), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_p.ToSmartString(), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Fig. 10", EQuationPriority.e2);
+                AddEquationToLog("{6} = {7} * (0.5*({8} - ({9} - 1)*{10})) = {7} * (0.5*({11} - ({12} - 1)*{13})) = {5}{14}{5}", new string[15] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(16), TimesFactor.ToSmartString(), Nomenclature.DisplayName(139), Nomenclature.DisplayName(393), Nomenclature.DisplayName(547), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_p.ToSmartString(), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Fig. 10", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = 0.5*({7} - ({8} - 1)*{9}) = 0.5*({10} - ({11} - 1)*{12}) = {5}{13}{5}", new string[14] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(16), Nomenclature.DisplayName(139), Nomenclature.DisplayName(393), Nomenclature.DisplayName(547), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_p.ToSmartString(), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Fig. 10", EQuationPriority.e2);
+                AddEquationToLog("{6} = 0.5*({7} - ({8} - 1)*{9}) = 0.5*({10} - ({11} - 1)*{12}) = {5}{13}{5}", new string[14] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(16), Nomenclature.DisplayName(139), Nomenclature.DisplayName(393), Nomenclature.DisplayName(547), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_p.ToSmartString(), s_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Fig. 10", EQuationPriority.Medium);
             }
 
         }

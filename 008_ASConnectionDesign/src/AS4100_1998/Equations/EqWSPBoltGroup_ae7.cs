@@ -22,11 +22,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * ({8} - {9} - ({10} - 1)*{11}) = {7} * ({12} - {13} - ({14} - 1)*{15}) = {5}{16}{5}", new string[17] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(17), TimesFactor.ToSmartString(), Nomenclature.DisplayName(77), Nomenclature.DisplayName(540), Nomenclature.DisplayName(367), Nomenclature.DisplayName(541), b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_g1.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), s_g2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Fig. 10", EQuationPriority.e2);
+                AddEquationToLog("{6} = {7} * ({8} - {9} - ({10} - 1)*{11}) = {7} * ({12} - {13} - ({14} - 1)*{15}) = {5}{16}{5}", new string[17] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(17), TimesFactor.ToSmartString(), Nomenclature.DisplayName(77), Nomenclature.DisplayName(540), Nomenclature.DisplayName(367), Nomenclature.DisplayName(541), b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_g1.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), s_g2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Fig. 10", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = {7} - {8} - ({9} - 1)*{10} = {11} - {12} - ({13} - 1)*{14} = {5}{15}{5}", new string[16] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(17), Nomenclature.DisplayName(77), Nomenclature.DisplayName(540), Nomenclature.DisplayName(367), Nomenclature.DisplayName(541), b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_g1.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), s_g2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Fig. 10", EQuationPriority.e2);
+                AddEquationToLog("{6} = {7} - {8} - ({9} - 1)*{10} = {11} - {12} - ({13} - 1)*{14} = {5}{15}{5}", new string[16] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(17), Nomenclature.DisplayName(77), Nomenclature.DisplayName(540), Nomenclature.DisplayName(367), Nomenclature.DisplayName(541), b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), s_g1.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), s_g2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Fig. 10", EQuationPriority.Medium);
             }
 
         }

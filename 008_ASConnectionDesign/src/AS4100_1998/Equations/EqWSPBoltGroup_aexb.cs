@@ -23,7 +23,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         /// </summary>
         private static void WriteConditionToLog(bool IsSingleLineOfBolts, bool Result)
         {
-            AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[9] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(260), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.e0);
+            AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[9] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(260), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Medium);
         }
 
        
@@ -31,11 +31,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * ({8} - 1 {2}[mm]{2}) = {7} * ({9} - 1 {2}[mm]{2}) = {5}{10}{5}", new string[11] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), TimesFactor.ToSmartString(), Nomenclature.DisplayName(8), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Sec. 10.3.1", EQuationPriority.e0);
+                AddEquationToLog("{6} = {7} * ({8} - 1 {2}[mm]{2}) = {7} * ({9} - 1 {2}[mm]{2}) = {5}{10}{5}", new string[11] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), TimesFactor.ToSmartString(), Nomenclature.DisplayName(8), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Sec. 10.3.1", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = {7} - 1 {2}[mm]{2} = {8} - 1 {2}[mm]{2} = {5}{9}{5}", new string[10] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), Nomenclature.DisplayName(8), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Sec. 10.3.1", EQuationPriority.e0);
+                AddEquationToLog("{6} = {7} - 1 {2}[mm]{2} = {8} - 1 {2}[mm]{2} = {5}{9}{5}", new string[10] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), Nomenclature.DisplayName(8), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Sec. 10.3.1", EQuationPriority.Medium);
             }
 
         }
@@ -48,11 +48,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (min({8} - 1 {2}[mm]{2}, {9})) = {7} * (min({10} - 1 {2}[mm]{2}, {11})) = {5}{12}{5}", new string[13] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), TimesFactor.ToSmartString(), Nomenclature.DisplayName(8), Nomenclature.DisplayName(10), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Sec. 10.3.2", EQuationPriority.e0);
+                AddEquationToLog("{6} = {7} * (min({8} - 1 {2}[mm]{2}, {9})) = {7} * (min({10} - 1 {2}[mm]{2}, {11})) = {5}{12}{5}", new string[13] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), TimesFactor.ToSmartString(), Nomenclature.DisplayName(8), Nomenclature.DisplayName(10), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Sec. 10.3.2", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = min({7} - 1 {2}[mm]{2}, {8}) = min({9} - 1 {2}[mm]{2}, {10}) = {5}{11}{5}", new string[12] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), Nomenclature.DisplayName(8), Nomenclature.DisplayName(10), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Sec. 10.3.2", EQuationPriority.e0);
+                AddEquationToLog("{6} = min({7} - 1 {2}[mm]{2}, {8}) = min({9} - 1 {2}[mm]{2}, {10}) = {5}{11}{5}", new string[12] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), Nomenclature.DisplayName(8), Nomenclature.DisplayName(10), a_e1.ToSmartString(DataType.Length, "{2}[", "]{2}"), a_e2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG3 Sec. 10.3.2", EQuationPriority.Medium);
             }
 
         }

@@ -30,7 +30,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "DG3 Sec. 15",
-                    EQuationPriority.Can);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "DG3 Sec. 15",
-                    EQuationPriority.Can);
+                    EQuationPriority.Low);
             }
         }
 

@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       Result.ToSmartString()
                     },
                     "DG3 Sec. 10.8",
-                    EQuationPriority.Can);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       Result.ToSmartString()
                     },
                     "DG3 Sec. 10.8",
-                    EQuationPriority.Can);
+                    EQuationPriority.Low);
             }
         }
 

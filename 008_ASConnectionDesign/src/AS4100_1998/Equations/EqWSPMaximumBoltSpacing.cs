@@ -29,7 +29,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "DG3 Sec. 10, Sec. 15",
-                    EQuationPriority.Can);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -43,7 +43,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "DG3 Sec. 10, Sec. 15",
-                    EQuationPriority.Can);
+                    EQuationPriority.Low);
             }
         }
 

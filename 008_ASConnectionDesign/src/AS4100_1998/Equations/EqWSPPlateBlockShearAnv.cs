@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                     },
                     "DG3 Sec. 10.4",
-                    EQuationPriority.Can);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -55,7 +55,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                     },
                     "DG3 Sec. 10.4",
-                    EQuationPriority.Can);
+                    EQuationPriority.Low);
             }
         }
 

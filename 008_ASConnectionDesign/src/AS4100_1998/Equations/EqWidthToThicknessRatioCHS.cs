@@ -18,11 +18,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
                 EqEquation.AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                                             new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureHSSMitredKnee.DisplayName(SymbolHSSMitredKnee.PSICHS), TimesFactor.ToSmartString(0), NomenclatureHSSMitredKnee.DisplayName(SymbolHSSMitredKnee.D), NomenclatureHSSMitredKnee.DisplayName(SymbolHSSMitredKnee.TMECHCHS), d.ToSmartString(), t.ToSmartString(), Result.ToSmartString(0) },
-                                            "DG25 Table 3.1", EQuationPriority.Final);
+                                            "DG25 Table 3.1", EQuationPriority.High);
             else
                 EqEquation.AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                                             new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureHSSMitredKnee.DisplayName(SymbolHSSMitredKnee.PSICHS), NomenclatureHSSMitredKnee.DisplayName(SymbolHSSMitredKnee.D), NomenclatureHSSMitredKnee.DisplayName(SymbolHSSMitredKnee.TMECHCHS), d.ToSmartString(), t.ToSmartString(), Result.ToSmartString(0) },
-                                            "DG25 Table 3.1", EQuationPriority.Final);
+                                            "DG25 Table 3.1", EQuationPriority.High);
         }
 
         #endregion

@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // Entry 7 is the factor here, so every later placeholder is one higher than in the
                 // unfactored text below. Adding or removing an entry means renumbering the string.
                 AddEquationToLog("{6} = {7} * (0.5*{8}*({9}*(1/{10}) - 0.5)) = {7} * (0.5*{11}*({12}*(1/{13}) - 0.5)) = {5}{14}{5}",
-                    param, "DG12 Sec. 9.6", EQuationPriority.ResultWithEquation_3);
+                    param, "DG12 Sec. 9.6", EQuationPriority.Medium);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
                 };
                 AddEquationToLog("{6} = 0.5*{7}*({8}*(1/{9}) - 0.5) = 0.5*{10}*({11}*(1/{12}) - 0.5) = {5}{13}{5}",
-                    param, "DG12 Sec. 9.6", EQuationPriority.ResultWithEquation_3);
+                    param, "DG12 Sec. 9.6", EQuationPriority.Medium);
             }
         }
         public static double Calc(double TimesFactor, double b_i, double d_10, double s_po)

@@ -32,7 +32,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // Entry 7 is the factor, symbols run 8 to 12, values 13 to 17 and the result is
                 // 18. The unfactored text below drops each index by one.
                 AddEquationToLog("{6} = {7} * (0.5*{8}*({9}*(1/{10} + 1/{11}) - 0.5) + 2/{12}*({9}*({10} + {11}))) = {7} * (0.5*{13}*({14}*(1/{15} + 1/{16}) - 0.5) + 2/{17}*({14}*({15} + {16}))) = {5}{18}{5}",
-                    param, "DG12 Sec. 9.6", EQuationPriority.ResultWithEquation_3);
+                    param, "DG12 Sec. 9.6", EQuationPriority.Medium);
             }
             else
             {
@@ -51,7 +51,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")
                 };
                 AddEquationToLog("{6} = 0.5*{7}*({8}*(1/{9} + 1/{10}) - 0.5) + 2/{11}*({8}*({9} + {10})) = 0.5*{12}*({13}*(1/{14} + 1/{15}) - 0.5) + 2/{16}*({13}*({14} + {15})) = {5}{17}{5}",
-                    param, "DG12 Sec. 9.6", EQuationPriority.ResultWithEquation_3);
+                    param, "DG12 Sec. 9.6", EQuationPriority.Medium);
             }
         }
         public static double Calc(double TimesFactor, double b_i, double d_11, double s_pi, double a_h, double s_g)

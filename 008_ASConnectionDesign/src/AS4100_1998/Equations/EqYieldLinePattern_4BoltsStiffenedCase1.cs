@@ -40,7 +40,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // values in parameter order, and 24 the result. a_h's symbol {11} appears three
                 // times, and a_e's {15} comes before s_po's {13} to follow the order used in Calc.
                 AddEquationToLog("{6} = {7} * (0.5*{8}*({9}*(1/{10} + 1/{11}) + {12}*(1/{13} + 1/(2*{11}))) + 2/{14}*({9}*({10} + {11}) + {12}*({15} + {13}))) = {7} * (0.5*{16}*({17}*(1/{18} + 1/{19}) + {20}*(1/{21} + 1/(2*{19}))) + 2/{22}*({17}*({18} + {19}) + {20}*({23} + {21}))) = {5}{24}{5}",
-                    param, "DG12 Sec. 9.6", EQuationPriority.ResultWithEquation_3);
+                    param, "DG12 Sec. 9.6", EQuationPriority.Medium);
             }
             else
             {
@@ -67,7 +67,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // Without the factor every index drops by one. Both strings must stay in step with
                 // their arrays and with each other.
                 AddEquationToLog("{6} = 0.5*{7}*({8}*(1/{9} + 1/{10}) + {11}*(1/{12} + 1/(2*{10}))) + 2/{13}*({8}*({9} + {10}) + {11}*({14} + {12})) = 0.5*{15}*({16}*(1/{17} + 1/{18}) + {19}*(1/{20} + 1/(2*{18}))) + 2/{21}*({16}*({17} + {18}) + {19}*({22} + {20})) = {5}{23}{5}",
-                    param, "DG12 Sec. 9.6", EQuationPriority.ResultWithEquation_3);
+                    param, "DG12 Sec. 9.6", EQuationPriority.Medium);
             }
         }
         public static double Calc(double TimesFactor, double b_i, double d_11, double s_pi, double a_h, 

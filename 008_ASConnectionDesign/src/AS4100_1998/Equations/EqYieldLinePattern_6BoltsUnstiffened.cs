@@ -57,7 +57,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          s_g.ToSmartString(DataType.Length, "{2}[","]{2}"),
                          s_p3.ToSmartString(DataType.Length, "{2}[","]{2}"),
                          Result.ToSmartString(DataType.Length, "{2}[","]{2}") },
-                         "DG12 Sec. 9.6", EQuationPriority.Formulas);
+                         "DG12 Sec. 9.6", EQuationPriority.Medium);
       else
         AddEquationToLog("{6} "+ 
                          "= 0.5*{7}"+
@@ -89,7 +89,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                        s_g.ToSmartString(DataType.Length, "{2}[","]{2}"),
                        s_p3.ToSmartString(DataType.Length, "{2}[","]{2}"),
                        Result.ToSmartString(DataType.Length, "{2}[","]{2}") },
-                       "DG12 Sec. 9.6", EQuationPriority.Formulas);
+                       "DG12 Sec. 9.6", EQuationPriority.Medium);
     }
 
     #endregion

@@ -68,7 +68,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          s_p1.ToSmartString(DataType.Length, "{2}[","]{2}"),
                          s_p3.ToSmartString(DataType.Length, "{2}[","]{2}"),
                          Result.ToSmartString(DataType.Length, "{2}[","]{2}") },
-                         "DG12 Sec. 9.6", EQuationPriority.Formulas);
+                         "DG12 Sec. 9.6", EQuationPriority.Medium);
       else
         AddEquationToLog("{6} "+ 
                          "= 0.5*{7}*({8}/(2*{9}) + {10}/{11} + {12}/{13} + {14}/{15}) "+ 
@@ -106,7 +106,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                        s_p1.ToSmartString(DataType.Length, "{2}[","]{2}"),
                        s_p3.ToSmartString(DataType.Length, "{2}[","]{2}"),
                        Result.ToSmartString(DataType.Length, "{2}[","]{2}") },
-                       "DG12 Sec. 9.6", EQuationPriority.Formulas);
+                       "DG12 Sec. 9.6", EQuationPriority.Medium);
     }
 
     #endregion

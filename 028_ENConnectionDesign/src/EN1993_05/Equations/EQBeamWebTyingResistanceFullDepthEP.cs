@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					Nomenclature.DisplayName(160), TimesFactor.ToSmartString(DataType.Unitless), // Necessary to ToSmartString(), bug in AddEquation
 					Nomenclature.DisplayName(468), Nomenclature.DisplayName(224), Nomenclature.DisplayName(448), Nomenclature.DisplayName(449), Nomenclature.DisplayName(179), Nomenclature.DisplayName(219),
 					t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_fTop.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_fBottom.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"), gamma_Mu.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					1, EQuationPriority.Default);
+					1, EQuationPriority.Medium);
 			}
 			else
 			{
@@ -46,7 +46,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					Nomenclature.DisplayName(160), Nomenclature.DisplayName(468), Nomenclature.DisplayName(224), Nomenclature.DisplayName(448), Nomenclature.DisplayName(449), Nomenclature.DisplayName(179), Nomenclature.DisplayName(219),
 					t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_fTop.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_fBottom.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"), gamma_Mu.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					1, EQuationPriority.Default);
+					1, EQuationPriority.Medium);
 			}
 		}
 

@@ -18,11 +18,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}/2.0*(4.0*{9} + 1.25*{10})) = {7} * ({11}/2.0*(4.0*{12} + 1.25*{13})) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureBasePlate.DisplayName(48), TimesFactor.ToSmartString(DataType.Unitless),  NomenclatureBasePlate.DisplayName(58), NomenclatureBasePlate.DisplayName(57), NomenclatureBasePlate.DisplayName(22), 
-                        n.ToSmartString(DataType.Unitless) , m_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "SCI P398 Table 5.3", EQuationPriority.Important);
+                        n.ToSmartString(DataType.Unitless) , m_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "SCI P398 Table 5.3", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}/2.0*(4.0*{8} + 1.25*{9}) = {10}/2.0*(4.0*{11} + 1.25*{12}) = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureBasePlate.DisplayName(48),  NomenclatureBasePlate.DisplayName(58), NomenclatureBasePlate.DisplayName(57), NomenclatureBasePlate.DisplayName(22), 
-                        n.ToSmartString(DataType.Unitless) , m_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "SCI P398 Table 5.3", EQuationPriority.Important);
+                        n.ToSmartString(DataType.Unitless) , m_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "SCI P398 Table 5.3", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double n, double m_x, double e_x)

@@ -13,11 +13,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (0.5*{8}) = {7} * (0.5*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureBasePlate.DisplayName(48), TimesFactor.ToSmartString(DataType.Unitless),  NomenclatureBasePlate.DisplayName(13),
-                        b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "SCI P398 Table 5.3", EQuationPriority.Important);
+                        b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "SCI P398 Table 5.3", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureBasePlate.DisplayName(48), NomenclatureBasePlate.DisplayName(13),
-                        b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "SCI P398 Table 5.3", EQuationPriority.Important);
+                        b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "SCI P398 Table 5.3", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double b_p)

@@ -16,12 +16,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 AddEquationToLog("{6} = {7} * (({8}){1}1/2{1} + {9}) = {7} * (({10}){1}1/2{1} + {11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureBasePlate.DisplayName(111), TimesFactor.ToSmartString(DataType.Unitless), NomenclatureBasePlate.DisplayName(5), NomenclatureBasePlate.DisplayName(112),
                         A_preq.ToSmartString(DataType.Area, "{2}[", "]{2}"), Delta_dim.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG1 Sec 3.1.4", EQuationPriority.Important);
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG1 Sec 3.1.4", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = ({7}){1}1/2{1} + {8} = ({9}){1}1/2{1} + {10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureBasePlate.DisplayName(111), NomenclatureBasePlate.DisplayName(5), NomenclatureBasePlate.DisplayName(112),
                         A_preq.ToSmartString(DataType.Area, "{2}[", "]{2}"), Delta_dim.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG1 Sec 3.1.4", EQuationPriority.Important);
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG1 Sec 3.1.4", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double A_preq, double Delta_dim)

@@ -16,12 +16,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 AddEquationToLog("{6} = {7} * (({8}*{9}){1}1/2{1} + {10}) = {7} * (({11}*{12}){1}1/2{1} + {13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureBasePlate.DisplayName(114), TimesFactor.ToSmartString(DataType.Unitless), NomenclatureBasePlate.DisplayName(43), NomenclatureBasePlate.DisplayName(117), NomenclatureBasePlate.DisplayName(112),
                         h_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Delta_dim.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.Important);
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = ({7}*{8}){1}1/2{1} + {9} = ({10}*{11}){1}1/2{1} + {12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureBasePlate.DisplayName(114), NomenclatureBasePlate.DisplayName(43), NomenclatureBasePlate.DisplayName(117), NomenclatureBasePlate.DisplayName(112),
                         h_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Delta_dim.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.Important);
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double h_c, double b_c, double Delta_dim)

@@ -19,12 +19,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureBasePlate.DisplayName(113), TimesFactor.ToSmartString(DataType.Unitless), NomenclatureBasePlate.DisplayName(5), NomenclatureBasePlate.DisplayName(111),
                         A_preq.ToSmartString(DataType.Area, "{2}[", "]{2}"), N_eff.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG1 Sec 3.1.4", EQuationPriority.Important);
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG1 Sec 3.1.4", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureBasePlate.DisplayName(113), NomenclatureBasePlate.DisplayName(5), NomenclatureBasePlate.DisplayName(111),
                         A_preq.ToSmartString(DataType.Area, "{2}[", "]{2}"), N_eff.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG1 Sec 3.1.4", EQuationPriority.Important);
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG1 Sec 3.1.4", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double A_preq, double N_eff)

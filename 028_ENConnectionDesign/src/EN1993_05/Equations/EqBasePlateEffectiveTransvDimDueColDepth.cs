@@ -15,12 +15,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 AddEquationToLog("{6} = {7} * (({8} - {9}){1}2{1}/{8}) = {7} * (({10} - {11}){1}2{1}/{10}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureBasePlate.DisplayName(119), TimesFactor.ToSmartString(DataType.Unitless), NomenclatureBasePlate.DisplayName(43), NomenclatureBasePlate.DisplayName(112),
                         h_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Delta_dim.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.Important);
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = ({7} - {8}){1}2{1}/{7} = ({9} - {10}){1}2{1}/{9} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureBasePlate.DisplayName(119), NomenclatureBasePlate.DisplayName(43), NomenclatureBasePlate.DisplayName(112),
                         h_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Delta_dim.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.Important);
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double h_c, double Delta_dim)

@@ -16,11 +16,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}*{9}{1}2.0{1}/4.0/{10}) = {7} * ({11}*{12}{1}2.0{1}/4.0/{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(100), TimesFactor.ToSmartString(DataType.Unitless),
                         NomenclatureBasePlate.DisplayName(37), NomenclatureBasePlate.DisplayName(75), NomenclatureBasePlate.DisplayName(41),
-                        f_yp.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), gamma_M0.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.MomentPerLength, "{2}[", "]{2}") }, "DG1 Eq. 3.3.13", EQuationPriority.Important);
+                        f_yp.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), gamma_M0.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.MomentPerLength, "{2}[", "]{2}") }, "DG1 Eq. 3.3.13", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8}{1}2.0{1}/4.0/{9} = {10}*{11}{1}2.0{1}/4.0/{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(100),
                         NomenclatureBasePlate.DisplayName(37), NomenclatureBasePlate.DisplayName(75), NomenclatureBasePlate.DisplayName(41),
-                        f_yp.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), gamma_M0.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.MomentPerLength, "{2}[", "]{2}") }, "DG1 Eq. 3.3.13", EQuationPriority.Important);
+                        f_yp.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), gamma_M0.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.MomentPerLength, "{2}[", "]{2}") }, "DG1 Eq. 3.3.13", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double f_yp, double t_p, double gamma_M0)

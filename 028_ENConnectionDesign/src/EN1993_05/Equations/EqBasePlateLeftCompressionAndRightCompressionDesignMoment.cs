@@ -48,7 +48,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 						Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
 					},
 					"pt. 1-8 Table 6.7",
-					EQuationPriority.Normal
+					EQuationPriority.Medium
 					  );
 			}
 			else
@@ -79,7 +79,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 						Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
 					},
 					"pt. 1-8 Table 6.7",
-					EQuationPriority.Normal
+					EQuationPriority.Medium
 					  );
 			}
 		}

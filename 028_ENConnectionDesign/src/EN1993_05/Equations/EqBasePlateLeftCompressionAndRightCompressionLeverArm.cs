@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 						Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					},
 					"pt. 1-8 Table 6.7",
-					EQuationPriority.Normal
+					EQuationPriority.Medium
 					  );
 			}
 			else
@@ -58,7 +58,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 						Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					},
 					"pt. 1-8 Table 6.7",
-					EQuationPriority.Normal
+					EQuationPriority.Medium
 					  );
 			}
 		}

@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 						Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					},
 					"",
-					EQuationPriority.Normal
+					EQuationPriority.Medium
 					  );
 			}
 			else
@@ -57,7 +57,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 						Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					},
 					"",
-					EQuationPriority.Normal
+					EQuationPriority.Medium
 					  );
 			}
 		}

@@ -37,7 +37,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
 					},
 					"pt. 1-8 Cl. 6.2.8.3",
-					EQuationPriority.Normal
+					EQuationPriority.Medium
 					  );
 			}
 			else
@@ -60,7 +60,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
 					},
 					"pt. 1-8 Cl. 6.2.8.3",
-					EQuationPriority.Normal
+					EQuationPriority.Medium
 					  );
 			}
 		}

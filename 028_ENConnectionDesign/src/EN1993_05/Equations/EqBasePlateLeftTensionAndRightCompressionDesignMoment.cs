@@ -38,7 +38,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					F_CrRd.ToSmartString(DataType.Force, "{2}[", "]{2}"),										// {18}
 					z_Tl.ToSmartString(DataType.Length, "{2}[", "]{2}"),										// {19}
 					Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },									// {20}
-					"pt. 1-8 Table 6.7", EQuationPriority.Normal);
+					"pt. 1-8 Table 6.7", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -59,7 +59,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					F_CrRd.ToSmartString(DataType.Force, "{2}[", "]{2}"),										// {17}
 					z_Tl.ToSmartString(DataType.Length, "{2}[", "]{2}"),										// {18}
 					Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },									// {19}
-					"pt. 1-8 Table 6.7", EQuationPriority.Normal);
+					"pt. 1-8 Table 6.7", EQuationPriority.Medium);
 			}
 		}
 

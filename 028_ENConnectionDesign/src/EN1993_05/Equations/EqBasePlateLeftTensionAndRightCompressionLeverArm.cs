@@ -28,7 +28,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					z_Tl.ToSmartString(DataType.Length, "{2}[", "]{2}"),										// {10}
 					z_Cr.ToSmartString(DataType.Length, "{2}[", "]{2}"),										// {11}
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },									// {12}
-					"pt. 1-8 Table 6.7", EQuationPriority.Normal);
+					"pt. 1-8 Table 6.7", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -41,7 +41,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					z_Tl.ToSmartString(DataType.Length, "{2}[", "]{2}"),										// {9}
 					z_Cr.ToSmartString(DataType.Length, "{2}[", "]{2}"),										// {10}
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },									// {11}
-					"pt. 1-8 Table 6.7", EQuationPriority.Normal);
+					"pt. 1-8 Table 6.7", EQuationPriority.Medium);
 			}
 		}
 

@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         F_fN.ToSmartString(DataType.Force),
                         F_fM.ToSmartString(DataType.Force),
                         Result.ToSmartString(DataType.Force)
-                    }, "SCI P398 p.53", priority: EQuationPriority.Normal);
+                    }, "SCI P398 p.53", priority: EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = {7} + {8} = {9} + {10} = {5}{11}{5}",
@@ -52,7 +52,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         F_fN.ToSmartString(DataType.Force),
                         F_fM.ToSmartString(DataType.Force),
                         Result.ToSmartString(DataType.Force)
-                    }, "SCI P398 p.53", priority: EQuationPriority.Normal);
+                    }, "SCI P398 p.53", priority: EQuationPriority.Medium);
         }
         #endregion /WriteToLog
         #region Static

@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         N_Ed.ToSmartString(DataType.Force),
                         costheta.ToSmartString(),
                         Result.ToSmartString(DataType.Force)
-                    }, "SCI P358 Ch.8", priority: EQuationPriority.Make_it_pretty);
+                    }, "SCI P358 Ch.8", priority: EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
@@ -52,7 +52,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         N_Ed.ToSmartString(DataType.Force),
                         costheta.ToSmartString(),
                         Result.ToSmartString(DataType.Force)
-                    }, "SCI P358 Ch.8", priority: EQuationPriority.Make_it_pretty);
+                    }, "SCI P358 Ch.8", priority: EQuationPriority.Low);
         }
         #endregion /WriteToLog
         #region Static

@@ -27,7 +27,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         A_w.ToSmartString(DataType.Area, "{2}[", "]{2}"), A.ToSmartString(DataType.Area, "{2}[", "]{2}"), N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     }
                     , "SCI P398 p.53"
-                    , EQuationPriority.Normal
+                    , EQuationPriority.Medium
                     );
             }
             else
@@ -43,7 +43,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         A_w.ToSmartString(DataType.Area, "{2}[", "]{2}"), A.ToSmartString(DataType.Area, "{2}[", "]{2}"), N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     }
                     , "SCI P398 p.53"
-                    , EQuationPriority.Normal
+                    , EQuationPriority.Medium
                     );
             }
         }

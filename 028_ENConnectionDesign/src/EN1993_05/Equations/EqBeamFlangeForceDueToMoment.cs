@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         I_yweb.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"), I_y.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"), M_Ed.ToSmartString(DataType.Moment, "{2}[", "]{2}"), h_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     }
                     , "SCI P398 p.53"
-                    , EQuationPriority.Normal
+                    , EQuationPriority.Medium
                     );
             }
             else
@@ -47,7 +47,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         I_yweb.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"), I_y.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"), M_Ed.ToSmartString(DataType.Moment, "{2}[", "]{2}"), h_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     }
                     , "SCI P398 p.53"
-                    , EQuationPriority.Normal
+                    , EQuationPriority.Medium
                     );
             }
         }

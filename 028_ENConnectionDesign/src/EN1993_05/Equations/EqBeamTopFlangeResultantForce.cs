@@ -25,7 +25,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         F_fN.ToSmartString(DataType.Force, "{2}[", "]{2}"), F_fM.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     }
                     , "SCI P398 p.53"
-                    , EQuationPriority.Normal
+                    , EQuationPriority.Medium
                     );
             }
             else
@@ -40,7 +40,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         F_fN.ToSmartString(DataType.Force, "{2}[", "]{2}"), F_fM.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     }
                     , "SCI P398 p.53"
-                    , EQuationPriority.Normal
+                    , EQuationPriority.Medium
                     );
             }
         }

@@ -25,14 +25,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
       // Nomenclature.
       if (EqEquation.MustApplyTimesFactor(TimesFactor))
       {
-        // This entry passes an empty string and EQuationPriority.Hidden, unlike most equations in
+        // This entry passes an empty string and EQuationPriority.Low, unlike most equations in
         // this set. Values start at {11} and the result is {14}.
         EqEquation.AddEquationToLog("{6} = {7} * ({8}/({9}*{10})) = {7} * ({11}/({12}*{13})) = {5}{14}{5}",
           new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
           NomenclatureBasePlate.DisplayName(97), TimesFactor.ToSmartString(DataType.Unitless), // Necessary to ToSmartString(), bug in AddEquation 
           NomenclatureBasePlate.DisplayName(59), NomenclatureBasePlate.DisplayName(45), NomenclatureBasePlate.DisplayName(13),
           N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, "",
-          EQuationPriority.Hidden);
+          EQuationPriority.Low);
       }
       else
       {
@@ -40,7 +40,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
           new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
           NomenclatureBasePlate.DisplayName(97), NomenclatureBasePlate.DisplayName(59), NomenclatureBasePlate.DisplayName(45), NomenclatureBasePlate.DisplayName(13),
           N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") }, "",
-          EQuationPriority.Hidden);
+          EQuationPriority.Low);
       }
     }
 

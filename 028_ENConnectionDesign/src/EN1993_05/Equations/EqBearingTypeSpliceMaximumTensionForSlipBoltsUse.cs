@@ -32,14 +32,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
 		  Nomenclature.DisplayName(379), TimesFactor.ToSmartString(DataType.Unitless), // Necessary to ToSmartString(), bug in AddEquation
 		  Nomenclature.DisplayName(458), Nomenclature.DisplayName(58), Nomenclature.DisplayName(203),
           t_fuc.ToSmartString(DataType.Length, "{2}[", "]{2}"), b_uc.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_yuc.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P358 p.179",
-          EQuationPriority.IsRowByRow);
+          EQuationPriority.Medium);
       }
       else
       {
         EqEquation.AddEquationToLog("{6} = 0.1*{7}*{8}*{9} = 0.1*{10}*{11}*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
           Nomenclature.DisplayName(379), Nomenclature.DisplayName(458), Nomenclature.DisplayName(58), Nomenclature.DisplayName(203),
           t_fuc.ToSmartString(DataType.Length, "{2}[", "]{2}"), b_uc.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_yuc.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P358 p.179",
-          EQuationPriority.IsRowByRow);
+          EQuationPriority.Medium);
       }
     }
 

@@ -30,13 +30,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
           new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
           Nomenclature.DisplayName(559), TimesFactor.ToSmartString(DataType.Unitless), // Necessary to ToSmartString(), bug in AddEquation
           Nomenclature.DisplayName(560), Nomenclature.DisplayName(561),
-          B_bolts.ToSmartString(DataType.Force, "{2}[", "]{2}"), Q.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "AISC Manual 15th Ed. p. 9-10", EQuationPriority.Default);
+          B_bolts.ToSmartString(DataType.Force, "{2}[", "]{2}"), Q.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "AISC Manual 15th Ed. p. 9-10", EQuationPriority.Medium);
       }
       else
       {
         EqEquation.AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
         Nomenclature.DisplayName(559), Nomenclature.DisplayName(560), Nomenclature.DisplayName(561),
-          B_bolts.ToSmartString(DataType.Force, "{2}[", "]{2}"), Q.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "AISC Manual 15th Ed. p. 9-10", EQuationPriority.Default);
+          B_bolts.ToSmartString(DataType.Force, "{2}[", "]{2}"), Q.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "AISC Manual 15th Ed. p. 9-10", EQuationPriority.Medium);
       }
     }
 

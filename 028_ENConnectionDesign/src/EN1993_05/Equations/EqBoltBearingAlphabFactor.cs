@@ -33,14 +33,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
           Nomenclature.DisplayName(29), TimesFactor.ToSmartString(DataType.Unitless), // Necessary to ToSmartString(), bug in AddEquation
           Nomenclature.DisplayName(31), Nomenclature.DisplayName(181), Nomenclature.DisplayName(179),
           alpha_d.ToSmartString(DataType.Unitless), f_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, 
-          "pt. 1-8 Table 3.4", EQuationPriority.IsRowByRow);
+          "pt. 1-8 Table 3.4", EQuationPriority.Medium);
       }
       else
       {
         EqEquation.AddEquationToLog("{6} = min({7}, {8}/{9}, 1.0) = min({10}, {11}/{12}, 1.0) = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
         Nomenclature.DisplayName(29), Nomenclature.DisplayName(31), Nomenclature.DisplayName(181), Nomenclature.DisplayName(179),
           alpha_d.ToSmartString(DataType.Unitless), f_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, 
-          "pt. 1-8 Table 3.4", EQuationPriority.IsRowByRow);
+          "pt. 1-8 Table 3.4", EQuationPriority.Medium);
       }
     }
 

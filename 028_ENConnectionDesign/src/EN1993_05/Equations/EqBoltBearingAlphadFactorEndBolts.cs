@@ -29,13 +29,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
           new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
           Nomenclature.DisplayName(31), TimesFactor.ToSmartString(DataType.Unitless), // Necessary to ToSmartString(), bug in AddEquation
           Nomenclature.DisplayName(113), Nomenclature.DisplayName(94),
-          e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, "pt. 1-8 Table 3.4", EQuationPriority.Hidden);
+          e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, "pt. 1-8 Table 3.4", EQuationPriority.Low);
       }
       else
       {
         EqEquation.AddEquationToLog("{6} = {7}/(3.0*{8}) = {9}/(3.0*{10}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
         Nomenclature.DisplayName(31), Nomenclature.DisplayName(113), Nomenclature.DisplayName(94),
-          e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, "pt. 1-8 Table 3.4", EQuationPriority.Hidden);
+          e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, "pt. 1-8 Table 3.4", EQuationPriority.Low);
       }
     }
 

@@ -30,13 +30,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
           new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
           Nomenclature.DisplayName(31), TimesFactor.ToSmartString(DataType.Unitless), // Necessary to ToSmartString(), bug in AddEquation
           Nomenclature.DisplayName(409), Nomenclature.DisplayName(94),
-          p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, 4, EQuationPriority.Hidden);
+          p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, 4, EQuationPriority.Low);
       }
       else
       {
         EqEquation.AddEquationToLog("{6} = {7}/(3.0*{8}) - 1.0/4.0 = {9}/(3.0*{10}) - 1.0/4.0 = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
           Nomenclature.DisplayName(31), Nomenclature.DisplayName(409), Nomenclature.DisplayName(94),
-          p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, 4, EQuationPriority.Hidden);
+          p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, 4, EQuationPriority.Low);
       }
     }
 

@@ -72,7 +72,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             AddEquationToLog(
                 "{6}{3} ® {3}{5}{8}{5}",
                 new string[9] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(264),
-                    IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.NORMAL);
+                    IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Medium);
         }
 
         // EN 1993-1-8, Table 3.4
@@ -89,7 +89,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "{6} = {7} * (min(2.8*{8}/{9} - 1.7, 2.5)) = {7} * (min(2.8*{10}/{11} - 1.7, 2.5)) = {5}{12}{5}",
                     new string[13] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(270), TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT),
                         Nomenclature.DisplayName(119), Nomenclature.DisplayName(EqVariables.D_0), e_2.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"),
-                        d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT) }, "pt. 1-8 Table 3.4", EQuationPriority.NORMAL);
+                        d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT) }, "pt. 1-8 Table 3.4", EQuationPriority.Medium);
 
                 return;
             }
@@ -98,7 +98,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 "{6} = min(2.8*{7}/{8} - 1.7, 2.5) = min(2.8*{9}/{10} - 1.7, 2.5) = {5}{11}{5}",
                 new string[12] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(270), Nomenclature.DisplayName(119),
                     Nomenclature.DisplayName(EqVariables.D_0), e_2.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"),
-                    Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT) }, "pt. 1-8 Table 3.4", EQuationPriority.NORMAL);
+                    Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT) }, "pt. 1-8 Table 3.4", EQuationPriority.Medium);
         }
 
         // EN 1993-1-8, Table 3.4
@@ -111,7 +111,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 new string[15] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(270),
                     TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(119), Nomenclature.DisplayName(EqVariables.D_0),
                     Nomenclature.DisplayName(EqVariables.P_2), e_2.ToSmartString(DataType.LENGTH, left: "{2}[", right:"]{2}"), d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"),
-                p_2.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, "pt. 1-8 Table 3.4", EQuationPriority.NORMAL);
+                p_2.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, "pt. 1-8 Table 3.4", EQuationPriority.Medium);
                 return;
             }
 
@@ -120,7 +120,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 new string[14] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(270),
                     Nomenclature.DisplayName(119), Nomenclature.DisplayName(EqVariables.D_0), Nomenclature.DisplayName(EqVariables.P_2),
                     e_2.ToSmartString(DataType.LENGTH, left: "{2}[", right:"]{2}"), d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"),
-                p_2.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, "pt. 1-8 Table 3.4", EQuationPriority.NORMAL);
+                p_2.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, "pt. 1-8 Table 3.4", EQuationPriority.Medium);
         }
         #endregion
     }

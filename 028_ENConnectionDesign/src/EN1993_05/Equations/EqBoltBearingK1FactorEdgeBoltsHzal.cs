@@ -45,7 +45,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 new string[15] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(270),
                     TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(EqVariables.E_1), Nomenclature.DisplayName(EqVariables.D_0),
                     Nomenclature.DisplayName(EqVariables.P_1), e_1.ToSmartString(DataType.LENGTH, left: "{2}[", right:"]{2}"), d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"),
-                p_1.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, 4, EQuationPriority.OPTIONAL);
+                p_1.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, 4, EQuationPriority.Low);
                 return;
             }
 
@@ -54,7 +54,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 new string[14] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(270),
                     Nomenclature.DisplayName(EqVariables.E_1), Nomenclature.DisplayName(EqVariables.D_0), Nomenclature.DisplayName(EqVariables.P_1),
                     e_1.ToSmartString(DataType.LENGTH, left: "{2}[", right:"]{2}"), d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"),
-                p_1.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, 4, EQuationPriority.OPTIONAL);
+                p_1.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, 4, EQuationPriority.Low);
 
         }
         #endregion

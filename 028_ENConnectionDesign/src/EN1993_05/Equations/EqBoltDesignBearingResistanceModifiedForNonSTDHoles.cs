@@ -62,7 +62,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(EqVariables.F_b_Rd_WITHOUT_NONSTD_HOLE),
                     Nomenclature.DisplayName(79), F_bRd.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}"),
                     BoltHoleRedFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Result.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}")}, 
-                    "pt. 1-8 Table 3.4", EQuationPriority.IMPORTANT);
+                    "pt. 1-8 Table 3.4", EQuationPriority.High);
                 return;
             }
 
@@ -71,7 +71,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 new string[12] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(EqVariables.F_b_Rd),
                     Nomenclature.DisplayName(EqVariables.F_b_Rd_WITHOUT_NONSTD_HOLE), Nomenclature.DisplayName(79),
                     F_bRd.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}"), BoltHoleRedFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT),
-                    Result.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}") }, "pt. 1-8 Table 3.4", EQuationPriority.IMPORTANT);
+                    Result.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}") }, "pt. 1-8 Table 3.4", EQuationPriority.High);
         }
         #endregion
     }

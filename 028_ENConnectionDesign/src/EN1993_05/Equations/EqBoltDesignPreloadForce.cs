@@ -61,7 +61,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(EqVariables.f_ub),
                     Nomenclature.DisplayName(EqVariables.A_s), Nomenclature.DisplayName(EqVariables.GAMMA_M7), f_ub.ToSmartString(DataType.STRESS, left: "{2}[", right:"]{2}"),
                     A_s.ToSmartString(DataType.AREA, left: "{2}[", right:"]{2}"), gamma_M7.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Result.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}")}, 
-                    "pt. 1-8 Eq. 3.1", EQuationPriority.NORMAL);
+                    "pt. 1-8 Eq. 3.1", EQuationPriority.Medium);
                 return;
             }
 
@@ -70,7 +70,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 new string[14] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(EqVariables.F_p_Cd), Nomenclature.DisplayName(EqVariables.f_ub),
                     Nomenclature.DisplayName(EqVariables.A_s), Nomenclature.DisplayName(EqVariables.GAMMA_M7), f_ub.ToSmartString(DataType.STRESS, left:"{2}[", right:"]{2}"),
                     A_s.ToSmartString(DataType.AREA, left: "{2}[", right:"]{2}"), gamma_M7.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Result.ToSmartString(DataType.FORCE, left:"{2}[", right:"]{2}")},
-                    "pt. 1-8 Eq. 3.1", EQuationPriority.NORMAL);
+                    "pt. 1-8 Eq. 3.1", EQuationPriority.Medium);
         }
         #endregion
     }

@@ -60,7 +60,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(EqVariables.F_v_Rd_WITHOUTt_12MM_BOLT_CALC), 
                     Nomenclature.DisplayName(78), F_vRd.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}"),
                     BoltDiamRedFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Result.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}")}, 
-                    "pt. 1-8 3.6.1(5)", EQuationPriority.IMPORTANT);
+                    "pt. 1-8 3.6.1(5)", EQuationPriority.High);
                 return;
             }
 
@@ -69,7 +69,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 new string[12] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(EqVariables.F_v_Rd),
                     Nomenclature.DisplayName(EqVariables.F_v_Rd_WITHOUTt_12MM_BOLT_CALC), Nomenclature.DisplayName(78),
                     F_vRd.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}"), BoltDiamRedFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT),
-                    Result.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}") }, "pt. 1-8 3.6.1(5)", EQuationPriority.IMPORTANT);
+                    Result.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}") }, "pt. 1-8 3.6.1(5)", EQuationPriority.High);
         }
         #endregion
 

@@ -68,7 +68,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(EqVariables.F_p_C), k_s.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Convert.ToString(n_sp),
                     mu.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), gamma_M3ser.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT),
                     F_pC.ToSmartString(DataType.FORCE, left: "{2}[", right: "]{2}"), Result.ToSmartString(DataType.FORCE, left: "{2}[", right: "]{2}")}, 
-                    "pt. 1-8 Eq. 3.6a", EQuationPriority.NORMAL);
+                    "pt. 1-8 Eq. 3.6a", EQuationPriority.Medium);
                 return;
             }
 
@@ -78,7 +78,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(EqVariables.k_s), Nomenclature.DisplayName(EqVariables.n_i), Nomenclature.DisplayName(EqVariables.MU), 
                     Nomenclature.DisplayName(EqVariables.GAMMA_M3SER), Nomenclature.DisplayName(EqVariables.F_p_C), k_s.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Convert.ToString(n_sp),
                     mu.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), gamma_M3ser.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), F_pC.ToSmartString(DataType.FORCE, left:"{2}[", right:"]{2}"),
-                    Result.ToSmartString(DataType.FORCE, left:"{2}[", right:"]{2}") }, "pt. 1-8 Eq. 3.6a", EQuationPriority.NORMAL);
+                    Result.ToSmartString(DataType.FORCE, left:"{2}[", right:"]{2}") }, "pt. 1-8 Eq. 3.6a", EQuationPriority.Medium);
         }
         #endregion
     }

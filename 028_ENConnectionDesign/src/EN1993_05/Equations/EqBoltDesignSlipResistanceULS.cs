@@ -53,7 +53,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  F_pC.ToSmartString(DataType.FORCES_kN), //{17}
                                  Result.ToSmartString(DataType.FORCES_kN),//{18}
                                  "pt. 1-8 Eq. 3.6a",
-                                 EQuationPriority.Highest);
+                                 EQuationPriority.High);
             }
             else
             {
@@ -79,7 +79,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 F_pC.ToSmartString(DataType.FORCES_kN), //{16}
                                 Result.ToSmartString(DataType.FORCES_kN),//{17}
                                 "pt. 1-8 Eq. 3.6a",
-                                EQuationPriority.Highest);
+                                EQuationPriority.High);
 
 
             }

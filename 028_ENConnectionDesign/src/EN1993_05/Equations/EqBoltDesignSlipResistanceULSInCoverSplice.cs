@@ -46,7 +46,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  F_sRd.ToSmartString(DataType.FORCES_kN), //{13}
                                  Result.ToSmartString(DataType.FORCES_kN),//{14}
                                  "pt. 1-8 Eq. 3.6a",
-                                 EQuationPriority.Highest);
+                                 EQuationPriority.High);
             }
             else
             {
@@ -68,7 +68,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 F_sRd.ToSmartString(DataType.FORCES_kN), //{12}
                                 Result.ToSmartString(DataType.FORCES_kN),//{13}
                                 "pt. 1-8 Eq. 3.6a",
-                                EQuationPriority.Highest);
+                                EQuationPriority.High);
 
 
             }

@@ -32,7 +32,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                               F_bRd.ToSmartString(DataType.ForceResult, "{2}[", "]{2}"),
                               Result.ToSmartString(DataType.ForceResult, "{2}[", "]{2}")
                           }, 1,
-                               EQuationPriority.Normal);
+                               EQuationPriority.Medium);
             }
             else
             {
@@ -46,7 +46,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                               F_bRd.ToSmartString(DataType.ForceResult, "{2}[", "]{2}"),
                               Result.ToSmartString(DataType.ForceResult, "{2}[", "]{2}")
                           }, 1,
-                               EQuationPriority.Normal);
+                               EQuationPriority.Medium);
             }
         }
 

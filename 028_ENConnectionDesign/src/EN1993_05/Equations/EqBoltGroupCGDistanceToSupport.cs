@@ -32,7 +32,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                               p_2.ToSmartString(DataType.Dimension, "{2}[", "]{2}"),
                               Result.ToSmartString(DataType.Dimension, "{2}[", "]{2}")
                           }, "SCI P358 p.115",
-                               EQuationPriority.Important);
+                               EQuationPriority.High);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                               p_2.ToSmartString(DataType.Dimension, "{2}[", "]{2}"),
                               Result.ToSmartString(DataType.Dimension, "{2}[", "]{2}")
                           }, "SCI P358 p.115",
-                               EQuationPriority.Important);
+                               EQuationPriority.High);
             }
         }
 

@@ -30,7 +30,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                               F_vRd.ToSmartString(DataType.ForceResult, "{2}[", "]{2}"),
                               Result.ToSmartString(DataType.ForceResult, "{2}[", "]{2}")
                           }, "pt. 1-8 Table 3.4",
-                               EQuationPriority.Normal);
+                               EQuationPriority.Medium);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                               F_vRd.ToSmartString(DataType.ForceResult, "{2}[", "]{2}"),
                               Result.ToSmartString(DataType.ForceResult, "{2}[", "]{2}")
                           }, "pt. 1-8 Table 3.4",
-                               EQuationPriority.Normal);
+                               EQuationPriority.Medium);
             }
         }
 

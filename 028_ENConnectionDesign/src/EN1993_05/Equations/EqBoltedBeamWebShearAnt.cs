@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                              IsSingleLineOfBolts.ToString(), //{7} 
                              Convert.ToString(Result), //{8}
                              "",
-                             EQuationPriority.Highest);
+                             EQuationPriority.High);
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     d_0.ToSmartString(DataType.LENGTHS_mm), //{13}
                     Result.ToSmartString(DataType.AREA_m2), //{14}
                     "SCI P358 p.121",
-                    EQuationPriority.Highest);
+                    EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*({8} - {9}/2) = {10}*({11} - {12}/2) = {5}{13}{5}",
                     "~*s~",               //<--Separator start
@@ -84,7 +84,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     d_0.ToSmartString(DataType.LENGTHS_mm), //{12}
                     Result.ToSmartString(DataType.AREA_m2), //{13}
                     "SCI P358 p.121",
-                    EQuationPriority.Highest);
+                    EQuationPriority.High);
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     d_0.ToSmartString(DataType.LENGTHS_mm), //{15}
                     Result.ToSmartString(DataType.AREA_m2), //{16}
                     "SCI P358 p.121",
-                    EQuationPriority.Highest);
+                    EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*({8} + {9} - 3*{10}/2) = {11}*({12} + {13} - 3*{14}/2) = {5}{15}{5}",
                     "~*s~",               //<--Separator start
@@ -140,7 +140,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     d_0.ToSmartString(DataType.LENGTHS_mm), //{14}
                     Result.ToSmartString(DataType.AREA_m2), //{15}
                     "SCI P358 p.121",
-                    EQuationPriority.Highest);
+                    EQuationPriority.High);
 
         }
 

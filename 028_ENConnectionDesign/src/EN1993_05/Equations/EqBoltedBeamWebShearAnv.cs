@@ -51,7 +51,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     d_0.ToSmartString(DataType.LENGTHS_mm), //{17}
                     Result.ToSmartString(DataType.AREA_m2), //{18}
                     "SCI P358 p.121",
-                    EQuationPriority.Highest);
+                    EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*({8} + ({9} - 1)*{10} - ({9} - 0.5)*{11}) = {12}*({13} + ({14} - 1)*{15} - ({14} - 0.5)*{16}) = {5}{17}{5}",
                     "~*s~",               //<--Separator start
@@ -73,7 +73,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     d_0.ToSmartString(DataType.LENGTHS_mm), //{16}
                     Result.ToSmartString(DataType.AREA_m2), //{17}
                     "SCI P358 p.121",
-                    EQuationPriority.Highest);
+                    EQuationPriority.High);
         }
         #endregion
 

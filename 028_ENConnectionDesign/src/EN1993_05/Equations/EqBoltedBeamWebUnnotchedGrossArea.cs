@@ -62,7 +62,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     h_w.ToSmartString(DataType.LENGTHS_mm), //{25}
                     Result.ToSmartString(DataType.AREA_m2), //{26}
                     "SCI P358 p.121",
-                    EQuationPriority.Highest);
+                    EQuationPriority.High);
             else
                 AddEquationToLog("{6} = Max({7} - {8}*{9} - {10}*{11} + (({12} + 2*{13})*{9}/2) + (({12} + 2*{14})*{11}/2), {15}*{12}) = Max({16} - {17}*{18} - {19}*{20} + (({21} + 2*{22})*{18}/2) + (({21} + 2*{23})*{20}/2), {24}*{21}) = {5}{25}{5}",
                     "~*s~",               //<--Separator start
@@ -92,7 +92,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     h_w.ToSmartString(DataType.LENGTHS_mm), //{24}
                     Result.ToSmartString(DataType.AREA_m2), //{25}
                     "SCI P358 p.121",
-                    EQuationPriority.Highest);
+                    EQuationPriority.High);
         }
         #endregion
 

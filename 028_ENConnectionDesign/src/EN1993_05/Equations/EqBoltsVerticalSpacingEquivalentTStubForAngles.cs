@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     (r).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (d_0).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (Result).ToSmartString(DataType.Length, "{2}[", "]{2}")},
-                     1, EQuationPriority.VeryLow);
+                     1, EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = min({7}, {8} - {9} - 2.0*{10} + {11}) = min({12}, {13} - {14} - 2.0*{15} + {16}) = {5}{17}{5}",
                      new[]
@@ -51,7 +51,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     (r).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (d_0).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (Result).ToSmartString(DataType.Length, "{2}[", "]{2}"),},
-                     1, EQuationPriority.VeryLow);
+                     1, EQuationPriority.Low);
         }
 
         /// <summary> Vertical spacing </summary>

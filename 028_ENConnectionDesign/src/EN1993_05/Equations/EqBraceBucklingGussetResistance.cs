@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         gamma_M0.ToSmartString(DataType.None),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
-                    "SCI P358 p.263", EQuationPriority.Primary);
+                    "SCI P358 p.263", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = (" + "({7}*{8}*{9}{1}2{1})/(5*{10}*0.5*({11} + {9})*{12} + {9})/{13}" + ") = (" + "({14}*{15}*{16}{1}2{1})/(5*{17}*0.5*({18} + {16})*{19} + {16})/{20}" + ") = {5}{21}{5}",
                     new[]
@@ -59,7 +59,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         gamma_M0.ToSmartString(DataType.None),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
-                    "SCI P358 p.263", EQuationPriority.Primary);
+                    "SCI P358 p.263", EQuationPriority.High);
         }
         /// <summary>
         /// Gusset resistance = w·fy·t²/(5·k·0.5·(t_tab+t_guss)·μ + t_guss)/γM0, times the factor.

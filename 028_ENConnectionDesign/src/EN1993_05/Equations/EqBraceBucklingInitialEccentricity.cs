@@ -24,7 +24,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         t_guss.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "SCI P358 p.262", EQuationPriority.Secondary);
+                    "SCI P358 p.262", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = 0.5*({7} + {8}) = 0.5*({9} + {10}) = {5}{11}{5}",
                     new[]
@@ -37,7 +37,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         t_guss.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "SCI P358 p.262", EQuationPriority.Secondary);
+                    "SCI P358 p.262", EQuationPriority.Low);
         }
         /// <summary>
         /// Initial eccentricity is half the combined tab and gusset thickness, the offset between

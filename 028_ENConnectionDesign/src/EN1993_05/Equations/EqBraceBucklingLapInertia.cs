@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         t_guss.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Inertia, "{2}[", "]{2}")
                     },
-                    "SCI P358 p.262", EQuationPriority.Secondary);
+                    "SCI P358 p.262", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = (0.5*({7} + {8})*({9} + {10}){1}3{1})/12 = (0.5*({11} + {12})*({13} + {14}){1}3{1})/12 = {5}{15}{5}",
                     new[]
@@ -46,7 +46,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         t_guss.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Inertia, "{2}[", "]{2}")
                     },
-                    "SCI P358 p.262", EQuationPriority.Secondary);
+                    "SCI P358 p.262", EQuationPriority.Low);
         }
         /// <summary>
         /// Lap inertia uses the mean width of tab and gusset and their combined thickness, cubed.

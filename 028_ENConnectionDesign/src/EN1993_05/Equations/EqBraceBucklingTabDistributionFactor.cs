@@ -23,7 +23,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         M_guss.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.None)
                     },
-                    "SCI P358 p.262", EQuationPriority.Secondary);
+                    "SCI P358 p.262", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = {7}/({7} + {8}) = {9}/({9} + {10}) = {5}{11}{5}",
                     new[]
@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         M_guss.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.None)
                     },
-                    "SCI P358 p.262", EQuationPriority.Secondary);
+                    "SCI P358 p.262", EQuationPriority.Low);
         }
         /// <summary>
         /// Share of moment taken by the tab: M_tab/(M_tab+M_guss), between 0 and 1 when both are

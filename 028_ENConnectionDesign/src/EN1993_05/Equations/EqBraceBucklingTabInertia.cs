@@ -24,7 +24,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         t_tab.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Inertia, "{2}[", "]{2}")
                     },
-                    "SCI P358 p.262", EQuationPriority.Secondary);
+                    "SCI P358 p.262", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = ({7}*{8}{1}3{1})/12 = ({9}*{10}{1}3{1})/12 = {5}{11}{5}",
                     new[]
@@ -37,7 +37,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         t_tab.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Inertia, "{2}[", "]{2}")
                     },
-                    "SCI P358 p.262", EQuationPriority.Secondary);
+                    "SCI P358 p.262", EQuationPriority.Low);
         }
         /// <summary>
         /// Tab inertia is w·t³/12 about the weak axis. Example: w=150, t=10 gives 12,500, scaled by

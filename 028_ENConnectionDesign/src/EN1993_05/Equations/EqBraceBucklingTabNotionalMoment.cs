@@ -31,7 +31,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         I_lap.ToSmartString(DataType.Inertia, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                     },
-                    "SCI P358 p.262", EQuationPriority.Secondary);
+                    "SCI P358 p.262", EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = 1/({7}/({8}*{9}) + {10}/(2*{8}*{11})) = 1/({12}/({13}*{14}) + {15}/(2*{13}*{16})) = {5}{17}{5}",
@@ -51,7 +51,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         I_lap.ToSmartString(DataType.Inertia, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                     },
-                    "SCI P358 p.262", EQuationPriority.Secondary);
+                    "SCI P358 p.262", EQuationPriority.Low);
         }
         /// <summary>
         /// Notional moment is the reciprocal of the summed flexibilities: the tab length over

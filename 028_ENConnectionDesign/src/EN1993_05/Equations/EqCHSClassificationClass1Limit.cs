@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(Nomenclature.EQnYieldStrengthCorrectionFactor),
                     DoubleExtension.ToSmartString(epsilon, DataType.Decimal0),
                     DoubleExtension.ToSmartString(Result, DataType.Decimal0)
-                }, "pt. 1-1 Table 5.2", EQuationPriority.Normal);
+                }, "pt. 1-1 Table 5.2", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 50.0*{7}{1}2{1} = 50.0*{8}{1}2{1} = {5}{9}{5}", new string[]
                 {
@@ -50,7 +50,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(Nomenclature.EQnYieldStrengthCorrectionFactor),
                     DoubleExtension.ToSmartString(epsilon, DataType.Decimal0),
                     DoubleExtension.ToSmartString(Result, DataType.Decimal0)
-                }, "pt. 1-1 Table 5.2", EQuationPriority.Normal);
+                }, "pt. 1-1 Table 5.2", EQuationPriority.Medium);
         }
 
         #endregion

@@ -44,7 +44,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     DoubleExtension.ToSmartString(eta, DataType.Decimal0),
                     DoubleExtension.ToSmartString(gamma_M5, DataType.Decimal0),
                     DoubleExtension.ToSmartString(Result, DataType.DecimalKN, "{2}[", "]{2}")
-                }, "pt. 1-8 Table 7.3", EQuationPriority.SolutionMean);
+                }, "pt. 1-8 Table 7.3", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 5*{7}*{8}*{9}{1}2{1}*(1 + 0.25*{10})/{11} = 5*{12}*{13}*{14}{1}2{1}*(1 + 0.25*{15})/{16} = {5}{17}{5}", new string[]
                 {
@@ -66,7 +66,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     DoubleExtension.ToSmartString(eta, DataType.Decimal0),
                     DoubleExtension.ToSmartString(gamma_M5, DataType.Decimal0),
                     DoubleExtension.ToSmartString(Result, DataType.DecimalKN, "{2}[", "]{2}")
-                }, "pt. 1-8 Table 7.3", EQuationPriority.SolutionMean);
+                }, "pt. 1-8 Table 7.3", EQuationPriority.Medium);
         }
 
         #endregion

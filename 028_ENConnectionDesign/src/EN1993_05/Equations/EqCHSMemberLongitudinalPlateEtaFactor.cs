@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     DoubleExtension.ToSmartString(h_1, DataType.DecimalAuto, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(d_0, DataType.DecimalAuto, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(Result, DataType.Decimal0)
-                }, "pt. 1-8 Table 7.3", EQuationPriority.Normal);
+                }, "pt. 1-8 Table 7.3", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[]
                 {
@@ -52,7 +52,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     DoubleExtension.ToSmartString(h_1, DataType.DecimalAuto, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(d_0, DataType.DecimalAuto, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(Result, DataType.Decimal0)
-                }, "pt. 1-8 Table 7.3", EQuationPriority.Normal);
+                }, "pt. 1-8 Table 7.3", EQuationPriority.Medium);
         }
 
         #endregion

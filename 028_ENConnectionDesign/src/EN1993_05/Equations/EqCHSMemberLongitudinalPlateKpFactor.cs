@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(Nomenclature.EQnpDesignStressAverageCHSMemberRatio),
                     DoubleExtension.ToSmartString(n_p, DataType.Decimal0),
                     DoubleExtension.ToSmartString(Result, DataType.Decimal0)
-                }, "pt. 1-8 Table 7.3", EQuationPriority.Normal);
+                }, "pt. 1-8 Table 7.3", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = Min(1 - 0.3*{7}*(1 + {7}), 1.0) = Min(1 - 0.3*{8}*(1 + {8}), 1.0) = {5}{9}{5}", new string[]
                 {
@@ -49,7 +49,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(Nomenclature.EQnpDesignStressAverageCHSMemberRatio),
                     DoubleExtension.ToSmartString(n_p, DataType.Decimal0),
                     DoubleExtension.ToSmartString(Result, DataType.Decimal0)
-                }, "pt. 1-8 Table 7.3", EQuationPriority.Normal);
+                }, "pt. 1-8 Table 7.3", EQuationPriority.Medium);
         }
 
         #endregion

@@ -39,7 +39,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     DoubleExtension.ToSmartString(f_y0, DataType.DecimalMPa, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(gamma_M5, DataType.Decimal0),
                     DoubleExtension.ToSmartString(Result, DataType.Decimal0)
-                }, "pt. 1-8 Table 7.3", EQuationPriority.Normal);
+                }, "pt. 1-8 Table 7.3", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = ({7}/{8})/{9} = ({10}/{11})/{12} = {5}{13}{5}", new string[]
                 {
@@ -57,7 +57,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     DoubleExtension.ToSmartString(f_y0, DataType.DecimalMPa, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(gamma_M5, DataType.Decimal0),
                     DoubleExtension.ToSmartString(Result, DataType.Decimal0)
-                }, "pt. 1-8 Table 7.3", EQuationPriority.Normal);
+                }, "pt. 1-8 Table 7.3", EQuationPriority.Medium);
         }
 
         #endregion

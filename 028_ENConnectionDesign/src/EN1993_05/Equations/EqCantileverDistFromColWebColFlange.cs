@@ -31,7 +31,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             h_c.ToSmartString(DataType.LargeLength, "{2}[", "]{2}"),
             b.ToSmartString(DataType.LargeLength, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.LargeLength, "{2}[", "]{2}")
-          }, "DG1 Sec 3.1.2", EQuationPriority.Priority2);
+          }, "DG1 Sec 3.1.2", EQuationPriority.Medium);
         return;
       }
 
@@ -43,7 +43,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
           h_c.ToSmartString(DataType.LargeLength, "{2}[", "]{2}"),
           b.ToSmartString(DataType.LargeLength, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.LargeLength, "{2}[", "]{2}")
-        }, "DG1 Sec 3.1.2", EQuationPriority.Priority2);
+        }, "DG1 Sec 3.1.2", EQuationPriority.Medium);
     }
 
     /// <summary>

@@ -24,7 +24,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             NomenclatureBasePlate.lambda_cantilever, TimesFactor.ToSmartString(),
             NomenclatureBasePlate.X, X.ToSmartString(DataType.LargeLength, "{2}[", "]{2}"),
             Result.ToSmartString()
-          }, "DG1 Sec 3.1.2", EQuationPriority.Priority2);
+          }, "DG1 Sec 3.1.2", EQuationPriority.Medium);
         return;
       }
 
@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
           NomenclatureBasePlate.lambda_cantilever, NomenclatureBasePlate.X,
           X.ToSmartString(DataType.LargeLength, "{2}[", "]{2}"),
           Result.ToSmartString()
-        }, "DG1 Sec 3.1.2", EQuationPriority.Priority2);
+        }, "DG1 Sec 3.1.2", EQuationPriority.Medium);
     }
 
     /// <summary>

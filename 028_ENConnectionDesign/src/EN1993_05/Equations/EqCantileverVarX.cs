@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"),
             F_CRd.ToSmartString(DataType.Force, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.LargeLength, "{2}[", "]{2}")
-          }, "DG1 Sec 3.1.2", EQuationPriority.Priority2);
+          }, "DG1 Sec 3.1.2", EQuationPriority.Medium);
         return;
       }
 
@@ -47,7 +47,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
           N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"),
           F_CRd.ToSmartString(DataType.Force, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.LargeLength, "{2}[", "]{2}")
-        }, "DG1 Sec 3.1.2", EQuationPriority.Priority2);
+        }, "DG1 Sec 3.1.2", EQuationPriority.Medium);
     }
 
     /// <summary>

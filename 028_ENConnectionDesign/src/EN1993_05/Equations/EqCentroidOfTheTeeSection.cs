@@ -46,7 +46,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     DoubleExtension.ToSmartString(t_w, DataType.DecimalAuto, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(b, DataType.DecimalAuto, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(Result, DataType.DecimalAuto, "{2}[", "]{2}")
-                }, "SCI P358 p.18, p.121", EQuationPriority.Normal);
+                }, "SCI P358 p.18, p.121", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = (({7} - {8} - {9})*{10}*(({7} - {8} - {9})/2.0 + {9}) + {11}*{9}{1}2.0{1}/2.0)/(({7} - {8} - {9})*{10} + {11}*{9}) = (({12} - {13} - {14})*{15}*(({12} - {13} - {14})/2.0 + {14}) + {16}*{14}{1}2.0{1}/2.0)/(({12} - {13} - {14})*{15} + {16}*{14}) = {5}{17}{5}", new string[]
                 {
@@ -68,7 +68,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     DoubleExtension.ToSmartString(t_w, DataType.DecimalAuto, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(b, DataType.DecimalAuto, "{2}[", "]{2}"),
                     DoubleExtension.ToSmartString(Result, DataType.DecimalAuto, "{2}[", "]{2}")
-                }, "SCI P358 p.18, p.121", EQuationPriority.Normal);
+                }, "SCI P358 p.18, p.121", EQuationPriority.Medium);
         }
 
         #endregion

@@ -27,13 +27,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // both.
                 EqEquation.AddEquationToLog("{6} = {7} * (1.4*{8}) = {7} * (1.4*{9}) = {5}{10}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(471), DoubleExtension.ToSmartString(TimesFactor, DataType.Factor), Nomenclature.DisplayName(470), DoubleExtension.ToSmartString(t_wc, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") },
-                    "pt. 1-8 Cl. 6.2.6.3.8", EQuationPriority.Normal);
+                    "pt. 1-8 Cl. 6.2.6.3.8", EQuationPriority.Medium);
             }
             else
             {
                 EqEquation.AddEquationToLog("{6} = 1.4*{7} = 1.4*{8} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(471), Nomenclature.DisplayName(470), DoubleExtension.ToSmartString(t_wc, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") },
-                    "pt. 1-8 Cl. 6.2.6.3.8", EQuationPriority.Normal);
+                    "pt. 1-8 Cl. 6.2.6.3.8", EQuationPriority.Medium);
             }            
         }
 

@@ -26,7 +26,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         Nomenclature.DisplayName(131),               // 9
                         H_cUFM.ToSmartString(DataType.UnitNormDouble, "{2}[", "]{2}"),        // 10
                         e_load.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}"),        // 11
-                        Result.ToSmartString(DataType.UnitMomentDouble, "{2}[", "]{2}")}, "SCI P358 Ch.8", EQuationPriority.Secondary);      // 12
+                        Result.ToSmartString(DataType.UnitMomentDouble, "{2}[", "]{2}")}, "SCI P358 Ch.8", EQuationPriority.Low);      // 12
             }
             else
             {
@@ -38,7 +38,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         Nomenclature.DisplayName(131),               // 8
                         H_cUFM.ToSmartString(DataType.UnitNormDouble, "{2}[", "]{2}"),        // 9
                         e_load.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}"),        // 10
-                        Result.ToSmartString(DataType.UnitMomentDouble, "{2}[", "]{2}")}, "SCI P358 Ch.8", EQuationPriority.Secondary);      // 11
+                        Result.ToSmartString(DataType.UnitMomentDouble, "{2}[", "]{2}")}, "SCI P358 Ch.8", EQuationPriority.Low);      // 11
             }
         }
         /// <summary>

@@ -26,7 +26,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         Nomenclature.DisplayName(439),            // 9
                         N_Ed.ToSmartString(DataType.UnitNormDouble, "{2}[", "]{2}"),        // 10
                         sintheta.ToSmartString(),                        // 11
-                        Result.ToSmartString(DataType.UnitNormDouble, "{2}[", "]{2}")}, "SCI P358 Ch.8", EQuationPriority.Secondary);      // 12
+                        Result.ToSmartString(DataType.UnitNormDouble, "{2}[", "]{2}")}, "SCI P358 Ch.8", EQuationPriority.Low);      // 12
             }
             else
             {
@@ -38,7 +38,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         Nomenclature.DisplayName(439),            // 8
                         N_Ed.ToSmartString(DataType.UnitNormDouble, "{2}[", "]{2}"),        // 9
                         sintheta.ToSmartString(),                        // 10
-                        Result.ToSmartString(DataType.UnitNormDouble, "{2}[", "]{2}")}, "SCI P358 Ch.8", EQuationPriority.Secondary);      // 11
+                        Result.ToSmartString(DataType.UnitNormDouble, "{2}[", "]{2}")}, "SCI P358 Ch.8", EQuationPriority.Low);      // 11
             }
         }
         /// <summary>

@@ -22,7 +22,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",      //0, 1, 2, 3, 4, 5
                     Nomenclature.DisplayName(262),          // 6
                     IsColumnSectionCHS.ToString(), // 7
-                    Convert.ToString(Result)}, "", EQuationPriority.Primary);                            // 8
+                    Convert.ToString(Result)}, "", EQuationPriority.High);                            // 8
         }
         /// <summary>
         /// The limit is a ratio, so epsilon and the result are printed without units.
@@ -40,7 +40,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         TimesFactor.ToSmartString(),                  // 7
                         Nomenclature.DisplayName(136),       // 8
                         epsilon.ToSmartString(),                        // 9
-                        Result.ToSmartString()}, 1, EQuationPriority.Primary);                        // 10
+                        Result.ToSmartString()}, 1, EQuationPriority.High);                        // 10
             }
             else
             {
@@ -50,7 +50,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         Nomenclature.DisplayName(89),          // 6
                         Nomenclature.DisplayName(136),               // 7
                         epsilon.ToSmartString(),                        // 8
-                        Result.ToSmartString()}, 1, EQuationPriority.Primary);                        // 9
+                        Result.ToSmartString()}, 1, EQuationPriority.High);                        // 9
             }
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double epsilon, double Result)
@@ -64,7 +64,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         TimesFactor.ToSmartString(),                  // 7
                         Nomenclature.DisplayName(136),       // 8
                         epsilon.ToSmartString(),                        // 9
-                        Result.ToSmartString()}, 1, EQuationPriority.Primary);                        // 10
+                        Result.ToSmartString()}, 1, EQuationPriority.High);                        // 10
             }
             else
             {
@@ -74,7 +74,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         Nomenclature.DisplayName(89),          // 6
                         Nomenclature.DisplayName(136),               // 7
                         epsilon.ToSmartString(),                        // 8
-                        Result.ToSmartString()}, 1, EQuationPriority.Primary);                        // 9
+                        Result.ToSmartString()}, 1, EQuationPriority.High);                        // 9
             }
         }
         /// <summary>

@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         t_fc.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}"),              // 13
                         f_yc.ToSmartString(DataType.UnitStressDouble, "{2}[", "]{2}"),                   // 14
                         gamma_M0.ToSmartString(),                     // 15
-                        Result.ToSmartString(DataType.UnitMomentDouble, "{2}[", "]{2}")}, "pt. 1-8 Cl. 6.2.6.1.4", EQuationPriority.Primary);     // 16
+                        Result.ToSmartString(DataType.UnitMomentDouble, "{2}[", "]{2}")}, "pt. 1-8 Cl. 6.2.6.1.4", EQuationPriority.High);     // 16
             }
             else
             {
@@ -45,7 +45,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         t_fc.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}"),              // 12
                         f_yc.ToSmartString(DataType.UnitStressDouble, "{2}[", "]{2}"),                   // 13
                         gamma_M0.ToSmartString(),                     // 14
-                        Result.ToSmartString(DataType.UnitMomentDouble, "{2}[", "]{2}")}, "pt. 1-8 Cl. 6.2.6.1.4", EQuationPriority.Primary);     // 15
+                        Result.ToSmartString(DataType.UnitMomentDouble, "{2}[", "]{2}")}, "pt. 1-8 Cl. 6.2.6.1.4", EQuationPriority.High);     // 15
 
             }
         }

@@ -25,7 +25,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         TimesFactor.ToSmartString(),                  // 7
                         NomenclatureBasePlate.DisplayName(105), // 8
                         L_fastener.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}"),               // 9
-                        Result.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}")}, "HSS Manual p. 7-10", EQuationPriority.Tertiary);     // 10
+                        Result.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}")}, "HSS Manual p. 7-10", EQuationPriority.Low);     // 10
             }
             else
             {
@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         NomenclatureBasePlate.DisplayName(11),  // 6
                         NomenclatureBasePlate.DisplayName(105), // 7
                         L_fastener.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}"),               // 8
-                        Result.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}")}, "HSS Manual p. 7-10", EQuationPriority.Tertiary);     // 9
+                        Result.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}")}, "HSS Manual p. 7-10", EQuationPriority.Low);     // 9
             }
         }
         /// <summary>

@@ -30,7 +30,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         A_1.ToSmartString(DataType.UnitAPerLengthDouble, "{2}[", "]{2}"),                 // 15
                         M_Ed.ToSmartString(DataType.UnitMomentDouble, "{2}[", "]{2}"),                 // 16
                         h_spl.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}"),                 // 17
-                        Result.ToSmartString(DataType.UnitNormDouble, "{2}[", "]{2}")}, "SCI P358 p.187", EQuationPriority.Tertiary);       // 18
+                        Result.ToSmartString(DataType.UnitNormDouble, "{2}[", "]{2}")}, "SCI P358 p.187", EQuationPriority.Low);       // 18
 
             }
             else
@@ -49,7 +49,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         A_1.ToSmartString(DataType.UnitAPerLengthDouble, "{2}[", "]{2}"),                 // 14
                         M_Ed.ToSmartString(DataType.UnitMomentDouble, "{2}[", "]{2}"),                 // 15
                         h_spl.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}"),                 // 16
-                        Result.ToSmartString(DataType.UnitNormDouble, "{2}[", "]{2}")}, "SCI P358 p.187", EQuationPriority.Tertiary);       // 17
+                        Result.ToSmartString(DataType.UnitNormDouble, "{2}[", "]{2}")}, "SCI P358 p.187", EQuationPriority.Low);       // 17
 
             }
         }

@@ -17,7 +17,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",      //0, 1, 2, 3, 4, 5
                     Nomenclature.DisplayName(244),           // 6
                     HasOnePlate.ToString(), // 7
-                    Convert.ToString(Result)}, "", EQuationPriority.Tertiary);                           // 8
+                    Convert.ToString(Result)}, "", EQuationPriority.Low);                           // 8
         }
         /// <summary>
         /// Writes the one-plate effective thickness. Both thicknesses are shown as short lengths.
@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         TimesFactor.ToSmartString(),                  // 7
                         Nomenclature.DisplayName(470),    // 8
                         t_wc.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}"),                         // 9
-                        Result.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}")}, "SCI P398 p.34", EQuationPriority.Tertiary);       // 10
+                        Result.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}")}, "SCI P398 p.34", EQuationPriority.Low);       // 10
             }
             else
             {
@@ -45,7 +45,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         Nomenclature.DisplayName(471),   // 6
                         Nomenclature.DisplayName(470),    // 7
                         t_wc.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}"),                         // 8
-                        Result.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}")}, "SCI P398 p.34", EQuationPriority.Tertiary);       // 9
+                        Result.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}")}, "SCI P398 p.34", EQuationPriority.Low);       // 9
             }
         }
         /// <summary>
@@ -64,7 +64,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         TimesFactor.ToSmartString(),                  // 7
                         Nomenclature.DisplayName(470),    // 8
                         t_wc.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}"),                         // 9
-                        Result.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}")}, "SCI P398 p.34", EQuationPriority.Tertiary);       // 10
+                        Result.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}")}, "SCI P398 p.34", EQuationPriority.Low);       // 10
             }
             else
             {
@@ -75,7 +75,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         Nomenclature.DisplayName(471),   // 6
                         Nomenclature.DisplayName(470),    // 7
                         t_wc.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}"),                         // 8
-                        Result.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}")}, "SCI P398 p.34", EQuationPriority.Tertiary);       // 9
+                        Result.ToSmartString(DataType.UnitLengthShortDouble, "{2}[", "]{2}")}, "SCI P398 p.34", EQuationPriority.Low);       // 9
             }
         }
         /// <summary>

@@ -25,13 +25,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // b_eff, which ties the two report lines together.
                 EqEquation.AddEquationToLog("{6} = {7} * (2*{8}) = {7} * (2*{9}) = {5}{10}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(11), DoubleExtension.ToSmartString(TimesFactor, DataType.Factor), NomenclatureBasePlate.DisplayName(105), DoubleExtension.ToSmartString(L_fastener, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") },
-                    "DG1 p. 35", EQuationPriority.Normal);
+                    "DG1 p. 35", EQuationPriority.Medium);
             }
             else
             {
                 EqEquation.AddEquationToLog("{6} = 2*{7} = 2*{8} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(11), NomenclatureBasePlate.DisplayName(105), DoubleExtension.ToSmartString(L_fastener, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") },
-                    "DG1 p. 35", EQuationPriority.Normal);
+                    "DG1 p. 35", EQuationPriority.Medium);
             }
         }
 

@@ -26,13 +26,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // EqColumnWeldEffectiveWidth.
                 EqEquation.AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(103), DoubleExtension.ToSmartString(TimesFactor, DataType.Factor), NomenclatureBasePlate.DisplayName(104), NomenclatureBasePlate.DisplayName(11), DoubleExtension.ToSmartString(T_fastener, DataType.Force, "{2}[", "]{2}"), DoubleExtension.ToSmartString(b_eff, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.ForcePerLength, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
             else
             {
                 EqEquation.AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(103), NomenclatureBasePlate.DisplayName(104), NomenclatureBasePlate.DisplayName(11), DoubleExtension.ToSmartString(T_fastener, DataType.Force, "{2}[", "]{2}"), DoubleExtension.ToSmartString(b_eff, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.ForcePerLength, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
         }
 

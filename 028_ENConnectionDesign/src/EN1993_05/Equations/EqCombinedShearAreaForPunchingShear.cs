@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(22), DoubleExtension.ToSmartString(TimesFactor, DataType.Factor), Nomenclature.DisplayName(238), Nomenclature.DisplayName(445),DoubleExtension.ToSmartString(h_pmin, DataType.Length, "{2}[", "]{2}"),DoubleExtension.ToSmartString(t_2, DataType.Length, "{2}[", "]{2}"),DoubleExtension.ToSmartString(Result, DataType.Area, "{2}[", "]{2}")
                     },
-                    "SCI P358 p.129", EQuationPriority.Normal);
+                    "SCI P358 p.129", EQuationPriority.Medium);
             }
             else
             {
@@ -41,7 +41,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(22), Nomenclature.DisplayName(238), Nomenclature.DisplayName(445),DoubleExtension.ToSmartString(h_pmin, DataType.Length, "{2}[", "]{2}"),DoubleExtension.ToSmartString(t_2, DataType.Length, "{2}[", "]{2}"),DoubleExtension.ToSmartString(Result, DataType.Area, "{2}[", "]{2}")
                     },
-                    "SCI P358 p.129", EQuationPriority.Normal);
+                    "SCI P358 p.129", EQuationPriority.Medium);
             }
         }
 

@@ -40,7 +40,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(493), DoubleExtension.ToSmartString(TimesFactor, DataType.Factor), Nomenclature.DisplayName(490), Nomenclature.DisplayName(236), Nomenclature.DisplayName(491), Nomenclature.DisplayName(237), Nomenclature.DisplayName(238),DoubleExtension.ToSmartString(V_Ed1, DataType.Force, "{2}[", "]{2}"),DoubleExtension.ToSmartString(h_p1, DataType.Length, "{2}[", "]{2}"),DoubleExtension.ToSmartString(V_Ed2, DataType.Force, "{2}[", "]{2}"),DoubleExtension.ToSmartString(h_p2, DataType.Length, "{2}[", "]{2}"),DoubleExtension.ToSmartString(h_pmin, DataType.Length, "{2}[", "]{2}"),DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")
                     },
-                    "SCI P358 p.129", EQuationPriority.Normal);
+                    "SCI P358 p.129", EQuationPriority.Medium);
             }
             else
             {
@@ -50,7 +50,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(493), Nomenclature.DisplayName(490), Nomenclature.DisplayName(236), Nomenclature.DisplayName(491), Nomenclature.DisplayName(237), Nomenclature.DisplayName(238),DoubleExtension.ToSmartString(V_Ed1, DataType.Force, "{2}[", "]{2}"),DoubleExtension.ToSmartString(h_p1, DataType.Length, "{2}[", "]{2}"),DoubleExtension.ToSmartString(V_Ed2, DataType.Force, "{2}[", "]{2}"),DoubleExtension.ToSmartString(h_p2, DataType.Length, "{2}[", "]{2}"),DoubleExtension.ToSmartString(h_pmin, DataType.Length, "{2}[", "]{2}"),DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")
                     },
-                    "SCI P358 p.129", EQuationPriority.Normal);
+                    "SCI P358 p.129", EQuationPriority.Medium);
             }
         }
 

@@ -21,7 +21,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                      "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                      Nomenclature.DisplayName(Nomenclature.E_IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(),
                                      System.Convert.ToString(Result),
-                                 }, string.Empty, EQuationPriority.Level1);
+                                 }, string.Empty, EQuationPriority.Medium);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double t_p, double e_2, double d_0, double Result)
@@ -39,7 +39,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                          TimesFactor.ToSmartString(DataType.Integer),
                                          Nomenclature.DisplayName(Nomenclature.E_t), Nomenclature.DisplayName(Nomenclature.E_e_2), Nomenclature.DisplayName(Nomenclature.E_d_0), 
                                          t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-                                     }, 1, EQuationPriority.Level1);
+                                     }, 1, EQuationPriority.Medium);
             }
             else
             {
@@ -49,7 +49,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                          "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                          Nomenclature.DisplayName(Nomenclature.E_AnS), Nomenclature.DisplayName(Nomenclature.E_t), Nomenclature.DisplayName(Nomenclature.E_e_2), Nomenclature.DisplayName(Nomenclature.E_d_0),
                                          t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-                                     }, 1, EQuationPriority.Level1);
+                                     }, 1, EQuationPriority.Medium);
             }
         }
 
@@ -69,7 +69,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                          Nomenclature.DisplayName(Nomenclature.E_t), 
                                          Nomenclature.DisplayName(Nomenclature.E_n2Row), Nomenclature.DisplayName(Nomenclature.E_p2), Nomenclature.DisplayName(Nomenclature.E_e_2), Nomenclature.DisplayName(Nomenclature.E_d_0), 
                                          t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), System.Convert.ToString(n_2), p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-                                     }, 1, EQuationPriority.Level1);
+                                     }, 1, EQuationPriority.Medium);
             }
             else
             {
@@ -81,7 +81,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                          Nomenclature.DisplayName(Nomenclature.E_t),
                                          Nomenclature.DisplayName(Nomenclature.E_n2Row), Nomenclature.DisplayName(Nomenclature.E_p2), Nomenclature.DisplayName(Nomenclature.E_e_2), Nomenclature.DisplayName(Nomenclature.E_d_0), 
                                          t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), System.Convert.ToString(n_2), p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-                                     }, 1, EQuationPriority.Level1);
+                                     }, 1, EQuationPriority.Medium);
             }
         }
 

@@ -23,12 +23,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
 				AddEquationToLog("{6} = {7} * ({8}/({9} - 3*{10})) = {7} * ({11}/({12} - 3*{13})) = {5}{14}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					Nomenclature.DisplayName(61), TimesFactor.ToSmartString(), Nomenclature.DisplayName(411), Nomenclature.DisplayName(39), Nomenclature.DisplayName(445),
-					p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, 1, EQuationPriority.Normal);
+					p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, 1, EQuationPriority.Medium);
 			else
 				AddEquationToLog("{6} = {7}/({8} - 3*{9}) = {10}/({11} - 3*{12}) = {5}{13}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					Nomenclature.DisplayName(61), Nomenclature.DisplayName(411), Nomenclature.DisplayName(39), Nomenclature.DisplayName(445),
-					p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, 1, EQuationPriority.Normal);
+					p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, 1, EQuationPriority.Medium);
 		}
 
 		/// <summary> Calculates the result </summary>

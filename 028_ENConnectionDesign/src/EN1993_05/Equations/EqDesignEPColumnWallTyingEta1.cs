@@ -26,13 +26,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					Nomenclature.DisplayName(138), TimesFactor.ToSmartString(), Nomenclature.DisplayName(369), Nomenclature.DisplayName(405), Nomenclature.DisplayName(94),
 					Nomenclature.DisplayName(39), Nomenclature.DisplayName(445), System.Convert.ToString(n_1), p_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-					t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, 1, EQuationPriority.Normal);
+					t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, 1, EQuationPriority.Medium);
 			else
 				AddEquationToLog("{6} = (({7} - 1)*{8} - {7}/2*{9})/({10} - 3*{11}) = (({12} - 1)*{13} - {12}/2*{14})/({15} - 3*{16}) = {5}{17}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					Nomenclature.DisplayName(138), Nomenclature.DisplayName(369), Nomenclature.DisplayName(405), Nomenclature.DisplayName(94),
 					Nomenclature.DisplayName(39), Nomenclature.DisplayName(445), System.Convert.ToString(n_1), p_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-					t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, 1, EQuationPriority.Normal);
+					t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, 1, EQuationPriority.Medium);
 		}
 
 

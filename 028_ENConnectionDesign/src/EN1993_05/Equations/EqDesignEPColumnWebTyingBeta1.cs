@@ -22,12 +22,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
 				AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					Nomenclature.DisplayName(61), TimesFactor.ToSmartString(), Nomenclature.DisplayName(411), Nomenclature.DisplayName(96), 
-					p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, 1, EQuationPriority.Normal);
+					p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, 1, EQuationPriority.Medium);
 			else
 				AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 					Nomenclature.DisplayName(61), Nomenclature.DisplayName(411), Nomenclature.DisplayName(96), 
-					p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, 1, EQuationPriority.Normal);
+					p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, 1, EQuationPriority.Medium);
 		}
 
 

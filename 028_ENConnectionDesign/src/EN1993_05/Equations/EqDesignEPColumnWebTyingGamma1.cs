@@ -10,9 +10,9 @@ namespace ENConnectionDesign.EN1993_05.Equations {
 
             // Markers fill {0}-{5} and the symbol name fills {6}. The factor at {7} moves each
             // later index up by one compared with the else branch.
-            if (MustApplyTimesFactor(TimesFactor)) { AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(211), TimesFactor.ToSmartString(DataType.Unitless), Nomenclature.DisplayName(94), Nomenclature.DisplayName(96), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, 1, ConnectionDesignFramework.Design.EQuationPriority.Normal); }
+            if (MustApplyTimesFactor(TimesFactor)) { AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(211), TimesFactor.ToSmartString(DataType.Unitless), Nomenclature.DisplayName(94), Nomenclature.DisplayName(96), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, 1, ConnectionDesignFramework.Design.EQuationPriority.Medium); }
 
-            else { AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(211), Nomenclature.DisplayName(94), Nomenclature.DisplayName(96), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, 1, ConnectionDesignFramework.Design.EQuationPriority.Normal); }
+            else { AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(211), Nomenclature.DisplayName(94), Nomenclature.DisplayName(96), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless) }, 1, ConnectionDesignFramework.Design.EQuationPriority.Medium); }
 
         }
 

@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     p_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.More);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.Medium);
             }
             else
             {
@@ -51,7 +51,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     p_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.More);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.Medium);
             }
         }
 

@@ -19,7 +19,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Bolt_IsSingleLineOfBolts),
                     IsSingleLineOfBolts.ToString(),
-                    Convert.ToString(Result)}, "", EQuationPriority.More);
+                    Convert.ToString(Result)}, "", EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.More);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.Medium);
             }
             else
             {
@@ -53,7 +53,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.More);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.Medium);
             }            
         }
 
@@ -77,7 +77,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.More);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.Medium);
             }
             else
             {
@@ -92,7 +92,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.More);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.Medium);
             }
             
         }

@@ -15,7 +15,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Bolt_IsSingleLineOfBolts),
                     IsSingleLineOfBolts.ToString(),
-                    Convert.ToString(Result)}, "", EQuationPriority.More);
+                    Convert.ToString(Result)}, "", EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.More);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.Medium);
             }
             else
             {
@@ -49,7 +49,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.More);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.Medium);
             }            
         }
 
@@ -69,7 +69,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.More);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.Medium);
             }
             else
             {
@@ -84,7 +84,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.More);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, "SCI P358 p.131", EQuationPriority.Medium);
             }
             
         }

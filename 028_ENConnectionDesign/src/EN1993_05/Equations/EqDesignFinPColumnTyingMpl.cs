@@ -26,7 +26,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Object_ColumnFlangeThickness),
                     f_u2.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "SCI P358 p.133", EQuationPriority.More);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "SCI P358 p.133", EQuationPriority.Medium);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Object_ColumnFlangeThickness),
                     f_u2.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "SCI P358 p.133", EQuationPriority.More);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "SCI P358 p.133", EQuationPriority.Medium);
             }
         }
 

@@ -24,7 +24,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Object_ColumnFlangeThickness),
                     b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "SCI P358 p.134", EQuationPriority.More);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "SCI P358 p.134", EQuationPriority.Medium);
             }
             else
             {
@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Object_ColumnFlangeThickness),
                     b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "SCI P358 p.134", EQuationPriority.More);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "SCI P358 p.134", EQuationPriority.Medium);
             }
             
         }

@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                beta.ToSmartString(), // {14}
                eta.ToSmartString(), // {15}
                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, // {16}
-               "SCI P358 p.134", EQuationPriority.ResultantEq);
+               "SCI P358 p.134", EQuationPriority.Medium);
        }
       else
 	    AddEquationToLog("{6} = 8*{7}/({8}*(1 - {9}))*({10} + 1.5*(1 - {9}){1}0.5{1}) = 8*{11}/({12}*(1 - {13}))*({14} + 1.5*(1 - {13}){1}0.5{1}) = {5}{15}{5}",
@@ -50,7 +50,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
               beta.ToSmartString(), // {13}
               eta.ToSmartString(), // {14}
               Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},  // {15}
-              "SCI P358 p.134", EQuationPriority.ResultantEq);
+              "SCI P358 p.134", EQuationPriority.Medium);
 	    }
 	
 	  public static double Calc(double TimesFactor, double M_plRdu, double gamma_Mu, double beta, double eta)

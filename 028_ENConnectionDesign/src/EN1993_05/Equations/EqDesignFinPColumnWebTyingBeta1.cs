@@ -25,7 +25,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 	        s.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {12}
 	        d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {13}
 	        Result.ToSmartString()}, // {14}
-	        "SCI P358 p.133", EQuationPriority.ResultantEq);
+	        "SCI P358 p.133", EQuationPriority.Medium);
 	    else
 	      AddEquationToLog("{6} = ({7} + 2*{8})/{9} = ({10} + 2*{11})/{12} = {5}{13}{5}",
 	       new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -37,7 +37,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 	        s.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {11}
 	        d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {12}
 	        Result.ToSmartString()}, // {13}
-	        "SCI P358 p.133", EQuationPriority.ResultantEq);
+	        "SCI P358 p.133", EQuationPriority.Medium);
 	    }
 	
 	  public static double Calc(double TimesFactor, double t_p, double s, double d_c)

@@ -23,7 +23,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 	        h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {10}
 	        d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {11}
 	        Result.ToSmartString()}, // {12}
-	        "SCI P358 p.133", EQuationPriority.ResultantEq);
+	        "SCI P358 p.133", EQuationPriority.Medium);
 	    else
 	      AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
 	       new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 	        h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {9}
 	        d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {10}
 	        Result.ToSmartString()}, // {11}
-	        "SCI P358 p.133", EQuationPriority.ResultantEq);
+	        "SCI P358 p.133", EQuationPriority.Medium);
 	    }
 	
 	  public static double Calc(double TimesFactor, double h_p, double d_c)

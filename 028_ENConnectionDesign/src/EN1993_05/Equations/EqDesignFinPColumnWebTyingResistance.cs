@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                beta_1.ToSmartString(), // {14}
                eta_1.ToSmartString(), // {15}
                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, // {16}
-               "SCI P358 p.133", EQuationPriority.ResultantEq);
+               "SCI P358 p.133", EQuationPriority.Medium);
        }
       else
 	    AddEquationToLog("{6} = 8*{7}/({8}*(1 - {9}))*({10} + 1.5*(1 - {9}){1}0.5{1}) = 8*{11}/({12}*(1 - {13}))*({14} + 1.5*(1 - {13}){1}0.5{1}) = {5}{15}{5}",
@@ -44,7 +44,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
               beta_1.ToSmartString(), // {13}
               eta_1.ToSmartString(), // {14}
               Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},  // {15}
-              "SCI P358 p.133", EQuationPriority.ResultantEq);
+              "SCI P358 p.133", EQuationPriority.Medium);
 	    }
 	
 	  public static double Calc(double TimesFactor, double M_plRdu, double gamma_Mu, double beta_1, double eta_1)

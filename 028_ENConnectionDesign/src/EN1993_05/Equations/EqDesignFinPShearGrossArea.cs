@@ -19,12 +19,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.Av), 
                     TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(EN1993Nomenclature.hp), 
                     Nomenclature.DisplayName(EN1993Nomenclature.tp), h_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), 
-                    t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.Important); }
+                    t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.High); }
             else { AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", 
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.Av), 
                     Nomenclature.DisplayName(EN1993Nomenclature.hp), 
                     Nomenclature.DisplayName(EN1993Nomenclature.tp), h_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), 
-                    t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.Important); }
+                    t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.High); }
         }
 
         /// <summary>

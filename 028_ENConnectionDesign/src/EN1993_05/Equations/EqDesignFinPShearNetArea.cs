@@ -23,13 +23,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(EN1993Nomenclature.hp), Nomenclature.DisplayName(EN1993Nomenclature.n1), 
                     Nomenclature.DisplayName(EN1993Nomenclature.d0),
                     t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), h_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Convert.ToString(n_1),
-                    d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.Important); }
+                    d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.High); }
             else { AddEquationToLog("{6} = {7}*({8} - {9}*{10}) = {11}*({12} - {13}*{14}) = {5}{15}{5}", 
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.Av_net), 
                     Nomenclature.DisplayName(EN1993Nomenclature.tp), Nomenclature.DisplayName(EN1993Nomenclature.hp), Nomenclature.DisplayName(EN1993Nomenclature.n1), 
                     Nomenclature.DisplayName(EN1993Nomenclature.d0),
                     t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), h_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Convert.ToString(n_1),
-                    d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.Important); }
+                    d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.High); }
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),  // {14}
                Convert.ToString(n_1), // {15}
                Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, // {16}
-               "SCI P358 p.130", EQuationPriority.ResultantEq);
+               "SCI P358 p.130", EQuationPriority.Medium);
         }
       else
 		
@@ -45,7 +45,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
               d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),  // {13}
               Convert.ToString(n_1),  // {14}
               Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, // {15}
-              "SCI P358 p.130", EQuationPriority.ResultantEq);
+              "SCI P358 p.130", EQuationPriority.Medium);
 	    }
 	
 	  public static double Calc(double TimesFactor, double t_p, double h_p, double d_0, int n_1)

@@ -23,7 +23,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                M_cRd.ToSmartString(DataType.Moment, "{2}[", "]{2}"), // {10}
                z.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {11}
                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, // {12}
-               "SCI P358 p.119", EQuationPriority.InterimEq);
+               "SCI P358 p.119", EQuationPriority.Low);
         }
       else
         AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                M_cRd.ToSmartString(DataType.Moment, "{2}[", "]{2}"), // {9}
                z.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {10}
                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, // {11}
-               "SCI P358 p.119", EQuationPriority.InterimEq);
+               "SCI P358 p.119", EQuationPriority.Low);
 	    }
 	
 	  public static double Calc(double TimesFactor, double M_cRd, double z)

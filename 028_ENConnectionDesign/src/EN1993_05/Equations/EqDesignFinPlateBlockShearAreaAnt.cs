@@ -18,7 +18,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.has_SingleLineOfBolts),  // {6}
 	        IsSingleLineOfBolts.ToString(),  // {7}
 	        Convert.ToString(Result)},  // {8}
-	        "", EQuationPriority.ResultantEq);
+	        "", EQuationPriority.Medium);
 	    }
 	
 	  /// <summary>
@@ -38,7 +38,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {12}
             d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {13}
             Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, // {14}
-            "SCI P358 p.118", EQuationPriority.ResultantEq);
+            "SCI P358 p.118", EQuationPriority.Medium);
       else
 		AddEquationToLog("{6} = {7}*({8} - {9}/2) = {10}*({11} - {12}/2) = {5}{13}{5}",
              new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -50,7 +50,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
               e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {11}
               d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {12}
               Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, // {13}
-              "SCI P358 p.118", EQuationPriority.ResultantEq);
+              "SCI P358 p.118", EQuationPriority.Medium);
 	    }
 	
 	  /// <summary>
@@ -72,7 +72,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {14}
             d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {15}
             Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, // {16}
-            "SCI P358 p.118", EQuationPriority.ResultantEq);
+            "SCI P358 p.118", EQuationPriority.Medium);
         else
 		AddEquationToLog("{6} = {7}*({8} + {9} - 3*{10}/2) = {11}*({12} + {13} - 3*{14}/2) = {5}{15}{5}",
               new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -86,7 +86,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {13}
                d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {14}
                Result.ToSmartString(DataType.Area, "{2}[", "]{2}")}, // {15}
-               "SCI P358 p.118", EQuationPriority.ResultantEq);
+               "SCI P358 p.118", EQuationPriority.Medium);
 	    }
     /// <summary>
     ///  true for single lin of bolts

@@ -19,7 +19,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             // The first six array entries fill {0} to {5} in every template here, so the named
             // symbol starts at {6}. Inserting or removing an entry shifts every later index.
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~",
-                "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Important);
+                "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.High);
         }
 
         /// <summary>
@@ -36,13 +36,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(EN1993Nomenclature.tp), 
                     Nomenclature.DisplayName(EN1993Nomenclature.e2), Nomenclature.DisplayName(EN1993Nomenclature.d0),
                     t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), 
-                    d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.Important); }
+                    d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.High); }
             else { AddEquationToLog("{6} = 2*{7}*({8} - {9}/2) = 2*{10}*({11} - {12}/2) = {5}{13}{5}", 
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.Anv), 
                     Nomenclature.DisplayName(EN1993Nomenclature.tp), 
                     Nomenclature.DisplayName(EN1993Nomenclature.e2), Nomenclature.DisplayName(EN1993Nomenclature.d0),
                     t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), 
-                    d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.Important); }
+                    d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.High); }
         }
 
         private static void WriteCalcFalseToLog(double TimesFactor, double t_p, double p_2, double e_2, double d_0,
@@ -55,7 +55,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 Nomenclature.DisplayName(EN1993Nomenclature.Anv), TimesFactor.ToSmartString(DataType.Integer), 
                 Nomenclature.DisplayName(EN1993Nomenclature.tp), Nomenclature.DisplayName(EN1993Nomenclature.p2), 
                 Nomenclature.DisplayName(EN1993Nomenclature.e2), Nomenclature.DisplayName(EN1993Nomenclature.d0),
-                t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), p_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.Important);
+                t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), p_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.High);
             }
             else
             {
@@ -64,7 +64,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 Nomenclature.DisplayName(EN1993Nomenclature.Anv), 
                 Nomenclature.DisplayName(EN1993Nomenclature.tp), 
                 Nomenclature.DisplayName(EN1993Nomenclature.p2), Nomenclature.DisplayName(EN1993Nomenclature.e2), Nomenclature.DisplayName(EN1993Nomenclature.d0),
-                t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), p_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.Important);
+                t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), p_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.High);
             }
         }
 

@@ -19,7 +19,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             // Entries 0 to 5 fill {0} to {5}, so names begin at {6}. Any added entry shifts all
             // later indices.
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~",
-                "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Important);
+                "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.High);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double t_p, double e_2, double d_0, 
@@ -32,13 +32,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(EN1993Nomenclature.tp), 
                     Nomenclature.DisplayName(EN1993Nomenclature.e2), Nomenclature.DisplayName(EN1993Nomenclature.d0),
                     t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), 
-                    d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.Important); }
+                    d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.High); }
             else { AddEquationToLog("{6} = {7}*({8} - {9}/2) = {10}*({11} - {12}/2) = {5}{13}{5}", 
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.Anv), 
                     Nomenclature.DisplayName(EN1993Nomenclature.tp), 
                     Nomenclature.DisplayName(EN1993Nomenclature.e2), Nomenclature.DisplayName(EN1993Nomenclature.d0),
                     t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), 
-                    d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.Important); }
+                    d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.High); }
         }
 
         private static void WriteCalcFalseToLog(double TimesFactor, double t_p, double p_2, double e_2, double d_0,
@@ -51,7 +51,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 Nomenclature.DisplayName(EN1993Nomenclature.Anv), TimesFactor.ToSmartString(DataType.Integer), 
                 Nomenclature.DisplayName(EN1993Nomenclature.tp), Nomenclature.DisplayName(EN1993Nomenclature.p2), 
                 Nomenclature.DisplayName(EN1993Nomenclature.e2), Nomenclature.DisplayName(EN1993Nomenclature.d0),
-                t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), p_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.Important);
+                t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), p_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.High);
             }
             else
             {
@@ -60,7 +60,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 Nomenclature.DisplayName(EN1993Nomenclature.Anv), 
                 Nomenclature.DisplayName(EN1993Nomenclature.tp), 
                 Nomenclature.DisplayName(EN1993Nomenclature.p2), Nomenclature.DisplayName(EN1993Nomenclature.e2), Nomenclature.DisplayName(EN1993Nomenclature.d0),
-                t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), p_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.Important);
+                t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), p_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.High);
             }
         }
 

@@ -21,14 +21,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(EN1993Nomenclature.hb), Nomenclature.DisplayName(EN1993Nomenclature.tfb),
                     Nomenclature.DisplayName(EN1993Nomenclature.NEd), M_Ed.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"), 
                     h_b.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), t_fb.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
-                    N_Ed.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force_kN, "{2}[", "]{2}") }, "SCI P398 p.45", EQuationPriority.Important); }
+                    N_Ed.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force_kN, "{2}[", "]{2}") }, "SCI P398 p.45", EQuationPriority.High); }
             else { AddEquationToLog("{6} = ({7})/({8} - {9}) + ({10}/2) = ({11})/({12} - {13}) + ({14}/2) = {5}{15}{5}", 
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.F_bfc), 
                     Nomenclature.DisplayName(EN1993Nomenclature.MEd), 
                     Nomenclature.DisplayName(EN1993Nomenclature.hb), Nomenclature.DisplayName(EN1993Nomenclature.tfb),
                     Nomenclature.DisplayName(EN1993Nomenclature.NEd), M_Ed.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"), 
                     h_b.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), t_fb.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
-                    N_Ed.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force_kN, "{2}[", "]{2}") }, "SCI P398 p.45", EQuationPriority.Important); }
+                    N_Ed.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force_kN, "{2}[", "]{2}") }, "SCI P398 p.45", EQuationPriority.High); }
         }
 
         /// <summary>

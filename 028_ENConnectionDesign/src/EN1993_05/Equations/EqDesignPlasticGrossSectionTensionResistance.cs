@@ -21,12 +21,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(EN1993Nomenclature.A), 
                     Nomenclature.DisplayName(EN1993Nomenclature.f_y), Nomenclature.DisplayName(EN1993Nomenclature.gamma_M0),
                     A.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress_NmPerMM2, "{2}[", "]{2}"),
-                    gamma_M0.ToSmartString(DataType.Integer), Result.ToSmartString(DataType.Force_kN, "{2}[", "]{2}") }, "pt. 1-1 Eq. 6.6", EQuationPriority.Normal); }
+                    gamma_M0.ToSmartString(DataType.Integer), Result.ToSmartString(DataType.Force_kN, "{2}[", "]{2}") }, "pt. 1-1 Eq. 6.6", EQuationPriority.Medium); }
             else { AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}", 
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.Npl), 
                     Nomenclature.DisplayName(EN1993Nomenclature.A), Nomenclature.DisplayName(EN1993Nomenclature.f_y), Nomenclature.DisplayName(EN1993Nomenclature.gamma_M0),
                     A.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress_NmPerMM2, "{2}[", "]{2}"),
-                    gamma_M0.ToSmartString(DataType.Integer), Result.ToSmartString(DataType.Force_kN, "{2}[", "]{2}") }, "pt. 1-1 Eq. 6.6", EQuationPriority.Normal); }
+                    gamma_M0.ToSmartString(DataType.Integer), Result.ToSmartString(DataType.Force_kN, "{2}[", "]{2}") }, "pt. 1-1 Eq. 6.6", EQuationPriority.Medium); }
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 						Nomenclature.DisplayName(EnumNomenclature.M_c_Rd), TimesFactor.ToSmartString(), Nomenclature.DisplayName(EnumNomenclature.W_pl), Nomenclature.DisplayName(EnumNomenclature.f_y), Nomenclature.DisplayName(EnumNomenclature.gamma_M0),
 						W_pl.ToSmartString(DataType.Length_Power3, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Force_Length, "{2}[", "]{2}"),
 					},
-					"pt. 1-1 Eq. 6.13", EQuationPriority.OnlyInFullMode);
+					"pt. 1-1 Eq. 6.13", EQuationPriority.Low);
 			}
 			else
 			{
@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 						Nomenclature.DisplayName(EnumNomenclature.M_c_Rd), Nomenclature.DisplayName(EnumNomenclature.W_pl), Nomenclature.DisplayName(EnumNomenclature.f_y), Nomenclature.DisplayName(EnumNomenclature.gamma_M0),
 						W_pl.ToSmartString(DataType.Length_Power3, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Force_Length, "{2}[", "]{2}"),
 					},
-					"pt. 1-1 Eq. 6.13", EQuationPriority.OnlyInFullMode);
+					"pt. 1-1 Eq. 6.13", EQuationPriority.Low);
 			}
 		}
 

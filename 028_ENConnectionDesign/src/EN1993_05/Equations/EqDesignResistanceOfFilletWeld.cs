@@ -19,7 +19,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 							Nomenclature.DisplayName(EnumNomenclature.F_w_Rd), TimesFactor.ToSmartString(), Nomenclature.DisplayName(EnumNomenclature.f_vw_d), Nomenclature.DisplayName(EnumNomenclature.beta_w), Nomenclature.DisplayName(EnumNomenclature.gamma_M2),
 							f_uw.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), beta_w.ToSmartString(), gamma_M2.ToSmartString(), Result.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
 						},
-						"pt. 1-8 Eq. 4.1", EQuationPriority.OnlyInFullMode);
+						"pt. 1-8 Eq. 4.1", EQuationPriority.Low);
 			}
 			else
 			{
@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 						Nomenclature.DisplayName(EnumNomenclature.F_w_Rd), Nomenclature.DisplayName(EnumNomenclature.f_vw_d), Nomenclature.DisplayName(EnumNomenclature.beta_w), Nomenclature.DisplayName(EnumNomenclature.gamma_M2),
 							f_uw.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), beta_w.ToSmartString(), gamma_M2.ToSmartString(), Result.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
 						},
-						"pt. 1-8 Eq. 4.1", EQuationPriority.OnlyInFullMode);
+						"pt. 1-8 Eq. 4.1", EQuationPriority.Low);
 			}
 		}
 

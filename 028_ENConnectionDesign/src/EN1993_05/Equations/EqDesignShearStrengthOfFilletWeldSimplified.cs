@@ -25,7 +25,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                             Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_DESIGNSHEARSTRENGTHOFFILLETWELDSIMPLIFIED),TimesFactor.ToSmartString(),Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_FU),Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_BETA_W),Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_GM2),
                             f_u.ToSmartString(DataType.REAL_STRESS),beta_w.ToSmartString(),gamma_M2.ToSmartString(), Result.ToSmartString(DataType.REAL_STRESS)
                         },
-                    "pt. 1-8 Eq. 4.4", EQuationPriority.IMPORTANT);
+                    "pt. 1-8 Eq. 4.4", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = ({7}/3.0{1}(1.0/2.0){1})/({8}*{9}) = ({10}/3.0{1}(1.0/2.0){1})/({11}*{12}) = {5}{13}{5}",
                     new String[]
@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                             Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_DESIGNSHEARSTRENGTHOFFILLETWELDSIMPLIFIED),Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_FU),Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_BETA_W),Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_GM2),
                             f_u.ToSmartString(DataType.REAL_STRESS),beta_w.ToSmartString(),gamma_M2.ToSmartString(), Result.ToSmartString(DataType.REAL_STRESS)
                         },
-                    "pt. 1-8 Eq. 4.4", EQuationPriority.IMPORTANT);
+                    "pt. 1-8 Eq. 4.4", EQuationPriority.High);
         }
 
 

@@ -24,7 +24,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                             Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_DESIGNULTIMATEMOMENTFORMODE_1_EP),TimesFactor.ToSmartString(),Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_SUMLEFF),Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_TP),Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_FU),Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_GMU),
                             Suml_eff.ToSmartString(DataType.REAL), t_p.ToSmartString(DataType.REAL),f_u.ToSmartString(DataType.REAL_STRESS), gamma_Mu.ToSmartString(), Result.ToSmartString(DataType.REAL_MOMENT)
                         },
-                    1, EQuationPriority.IMPORTANT);
+                    1, EQuationPriority.High);
             else
                 AddEquationToLog("{6} = 0.25*{7}*{8}{1}2.0{1}*{9}/{10} = 0.25*{11}*{12}{1}2.0{1}*{13}/{14} = {5}{15}{5}",
                     new String[]
@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                             Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_DESIGNULTIMATEMOMENTFORMODE_1_EP),Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_SUMLEFF),Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_TP),Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_FU),Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_GMU),
                             Suml_eff.ToSmartString(DataType.REAL), t_p.ToSmartString(DataType.REAL),f_u.ToSmartString(DataType.REAL_STRESS), gamma_Mu.ToSmartString(), Result.ToSmartString(DataType.REAL_MOMENT)
                         },
-                    1, EQuationPriority.IMPORTANT);
+                    1, EQuationPriority.High);
         }
 
 

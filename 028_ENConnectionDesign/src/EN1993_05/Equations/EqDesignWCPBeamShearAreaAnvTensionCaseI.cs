@@ -122,7 +122,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 Convert.ToString(Result)
             };
 
-            AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", FormatArgument, String.Empty, EQuationPriority.IMPORTANT);
+            AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", FormatArgument, String.Empty, EQuationPriority.High);
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                             Result.ToSmartString(DataType.DATA_AREA, "{2}[", "]{2}"),
                     };
 
-                AddEquationToLog("{6} = {7} * (2*{8}*({9} - {10}/2)) = {7} * (2*{11}*({12} - {13}/2)) = {5}{14}{5}", FormatArgument, 1, EQuationPriority.IMPORTANT);
+                AddEquationToLog("{6} = {7} * (2*{8}*({9} - {10}/2)) = {7} * (2*{11}*({12} - {13}/2)) = {5}{14}{5}", FormatArgument, 1, EQuationPriority.High);
             }
             else
             {
@@ -189,7 +189,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.DATA_AREA, "{2}[", "]{2}")
                 };
 
-                AddEquationToLog("{6} = 2*{7}*({8} - {9}/2) = 2*{10}*({11} - {12}/2) = {5}{13}{5}", FormatArgument, 1, EQuationPriority.IMPORTANT);
+                AddEquationToLog("{6} = 2*{7}*({8} - {9}/2) = 2*{10}*({11} - {12}/2) = {5}{13}{5}", FormatArgument, 1, EQuationPriority.High);
             }
         }
 
@@ -232,7 +232,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 
                 // This text restates the CalcFalse arithmetic by hand. Changing one without the
                 // other makes the log disagree with the returned area.
-                AddEquationToLog("{6} = {7} * (2*{8}*(({9} - 1)*{10} + {11} - ({9} - 0.5)*{12}/2)) = {7} * (2*{13}*(({14} - 1)*{15} + {16} - ({14} - 0.5)*{17}/2)) = {5}{18}{5}", FormatArgument, 1, EQuationPriority.IMPORTANT);
+                AddEquationToLog("{6} = {7} * (2*{8}*(({9} - 1)*{10} + {11} - ({9} - 0.5)*{12}/2)) = {7} * (2*{13}*(({14} - 1)*{15} + {16} - ({14} - 0.5)*{17}/2)) = {5}{18}{5}", FormatArgument, 1, EQuationPriority.High);
             }
             else
             {
@@ -267,7 +267,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.DATA_AREA, "{2}[", "]{2}")
                 };
 
-                AddEquationToLog("{6} = 2*{7}*(({8} - 1)*{9} + {10} - ({8} - 0.5)*{11}/2) = 2*{12}*(({13} - 1)*{14} + {15} - ({13} - 0.5)*{16}/2) = {5}{17}{5}", FormatArgument, 1, EQuationPriority.IMPORTANT);
+                AddEquationToLog("{6} = 2*{7}*(({8} - 1)*{9} + {10} - ({8} - 0.5)*{11}/2) = 2*{12}*(({13} - 1)*{14} + {15} - ({13} - 0.5)*{16}/2) = {5}{17}{5}", FormatArgument, 1, EQuationPriority.High);
             }
         }
         #endregion

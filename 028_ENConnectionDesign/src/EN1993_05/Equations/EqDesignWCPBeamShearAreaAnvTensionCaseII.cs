@@ -116,7 +116,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 Convert.ToString(Result)
             };
 
-            AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", FormatArgument, String.Empty, EQuationPriority.IMPORTANT);
+            AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", FormatArgument, String.Empty, EQuationPriority.High);
         }
 
         private static void WriteCalcTrueToLog(Double TimesFactor, Double t_w, Double e_2, Double d_0, Double Result)
@@ -149,7 +149,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     };
 
                 // {7} is repeated so the factor appears on both the symbolic and the numeric side.
-                AddEquationToLog("{6} = {7} * ({8}*({9} - {10}/2)) = {7} * ({11}*({12} - {13}/2)) = {5}{14}{5}", FormatArgument, 1, EQuationPriority.IMPORTANT);
+                AddEquationToLog("{6} = {7} * ({8}*({9} - {10}/2)) = {7} * ({11}*({12} - {13}/2)) = {5}{14}{5}", FormatArgument, 1, EQuationPriority.High);
             }
             else
             {
@@ -179,7 +179,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 };
 
                 // Without a leading 2, {7} is the t_w symbol itself and {10} its value.
-                AddEquationToLog("{6} = {7}*({8} - {9}/2) = {10}*({11} - {12}/2) = {5}{13}{5}", FormatArgument, 1, EQuationPriority.IMPORTANT);
+                AddEquationToLog("{6} = {7}*({8} - {9}/2) = {10}*({11} - {12}/2) = {5}{13}{5}", FormatArgument, 1, EQuationPriority.High);
             }
         }
 
@@ -222,7 +222,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 
                 // The formula text is written out separately from the CalcFalse arithmetic, so
                 // both must change together or the log will not match the result.
-                AddEquationToLog("{6} = {7} * ({8}*(({9} - 1)*{10} + {11} - ({9} - 0.5)*{12}/2)) = {7} * ({13}*(({14} - 1)*{15} + {16} - ({14} - 0.5)*{17}/2)) = {5}{18}{5}", FormatArgument, 1, EQuationPriority.IMPORTANT);
+                AddEquationToLog("{6} = {7} * ({8}*(({9} - 1)*{10} + {11} - ({9} - 0.5)*{12}/2)) = {7} * ({13}*(({14} - 1)*{15} + {16} - ({14} - 0.5)*{17}/2)) = {5}{18}{5}", FormatArgument, 1, EQuationPriority.High);
             }
             else
             {
@@ -257,7 +257,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.DATA_AREA, "{2}[", "]{2}")
                 };
 
-                AddEquationToLog("{6} = {7}*(({8} - 1)*{9} + {10} - ({8} - 0.5)*{11}/2) = {12}*(({13} - 1)*{14} + {15} - ({13} - 0.5)*{16}/2) = {5}{17}{5}", FormatArgument, 1, EQuationPriority.IMPORTANT);
+                AddEquationToLog("{6} = {7}*(({8} - 1)*{9} + {10} - ({8} - 0.5)*{11}/2) = {12}*(({13} - 1)*{14} + {15} - ({13} - 0.5)*{16}/2) = {5}{17}{5}", FormatArgument, 1, EQuationPriority.High);
             }
         }
         #endregion

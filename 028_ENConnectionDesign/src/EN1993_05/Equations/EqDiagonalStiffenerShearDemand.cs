@@ -25,7 +25,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                         TimesFactor.ToSmartString(DataType.Integer),
                                         Nomenclature.DisplayName(Nomenclature.E_V_wpEd), Nomenclature.DisplayName(Nomenclature.E_V_wpRd),
                                         V_wpEd.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_wpRd.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                                    }, "SCI P398 p.35", EQuationPriority.Level0);
+                                    }, "SCI P398 p.35", EQuationPriority.Medium);
             }
             else
             {
@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                          Nomenclature.DisplayName(Nomenclature.E_Vd),
                                          Nomenclature.DisplayName(Nomenclature.E_V_wpEd), Nomenclature.DisplayName(Nomenclature.E_V_wpRd),
                                          V_wpEd.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_wpRd.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                                     }, "SCI P398 p.35", EQuationPriority.Level0);
+                                     }, "SCI P398 p.35", EQuationPriority.Medium);
             }
         }
 

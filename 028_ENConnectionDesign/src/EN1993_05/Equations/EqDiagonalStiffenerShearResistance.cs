@@ -23,7 +23,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                         TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(Nomenclature.E_A_sg),
                                         Nomenclature.DisplayName(Nomenclature.E_f_y), Nomenclature.DisplayName(Nomenclature.E_theta),
                                         A_sg.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), theta.ToSmartString(DataType.Integer), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                                    }, "SCI P398 p.35", EQuationPriority.Level0);
+                                    }, "SCI P398 p.35", EQuationPriority.Medium);
             }
             else
             {
@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                          Nomenclature.DisplayName(Nomenclature.E_Vrdi),
                                          Nomenclature.DisplayName(Nomenclature.E_A_sg), Nomenclature.DisplayName(Nomenclature.E_f_y), Nomenclature.DisplayName(Nomenclature.E_theta),
                                          A_sg.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), theta.ToSmartString(DataType.Integer), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                                     }, "SCI P398 p.35", EQuationPriority.Level0);
+                                     }, "SCI P398 p.35", EQuationPriority.Medium);
             }
         }
 

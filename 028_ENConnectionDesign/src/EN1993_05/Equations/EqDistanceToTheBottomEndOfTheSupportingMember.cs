@@ -21,7 +21,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                              new[]
                                  {
                                      "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.E_IsBeamToGirder), IsBeamToGirder.ToString(), System.Convert.ToString(Result),
-                                 }, string.Empty, EQuationPriority.Level2);
+                                 }, string.Empty, EQuationPriority.Medium);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double e_1b, double p_3, double d, double Result)
@@ -39,7 +39,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                          TimesFactor.ToSmartString(DataType.Integer),
                                          Nomenclature.DisplayName(Nomenclature.E_e_1b), Nomenclature.DisplayName(Nomenclature.E_p3), Nomenclature.DisplayName(Nomenclature.E_d),
                                          e_1b.ToSmartString(DataType.Length, "{2}[", "]{2}"), p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                     }, "SCI P358 p.25", EQuationPriority.Level2);
+                                     }, "SCI P358 p.25", EQuationPriority.Medium);
             }
             else
             {
@@ -50,7 +50,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                          Nomenclature.DisplayName(Nomenclature.E_S_1b),
                                          Nomenclature.DisplayName(Nomenclature.E_e_1b), Nomenclature.DisplayName(Nomenclature.E_p3), Nomenclature.DisplayName(Nomenclature.E_d),
                                          e_1b.ToSmartString(DataType.Length, "{2}[", "]{2}"), p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                     }, "SCI P358 p.25", EQuationPriority.Level2);
+                                     }, "SCI P358 p.25", EQuationPriority.Medium);
             }
         }
 
@@ -69,7 +69,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                          TimesFactor.ToSmartString(DataType.Integer),
                                          Nomenclature.DisplayName(Nomenclature.E_p3), Nomenclature.DisplayName(Nomenclature.E_d),
                                          p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                     }, "SCI P358 p.25", EQuationPriority.Level2);
+                                     }, "SCI P358 p.25", EQuationPriority.Medium);
             }
             else
             {
@@ -80,7 +80,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                          Nomenclature.DisplayName(Nomenclature.E_S_1b),
                                          Nomenclature.DisplayName(Nomenclature.E_p3), Nomenclature.DisplayName(Nomenclature.E_d),
                                          p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                     }, "SCI P358 p.25", EQuationPriority.Level2);
+                                     }, "SCI P358 p.25", EQuationPriority.Medium);
             }
         }
 

@@ -27,7 +27,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                          TimesFactor.ToSmartString(DataType.Integer),
                                          Nomenclature.DisplayName(Nomenclature.E_e_1t), Nomenclature.DisplayName(Nomenclature.E_d),
                                          e_1t.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                     }, "SCI P358 p.25", EQuationPriority.Level2);
+                                     }, "SCI P358 p.25", EQuationPriority.Medium);
             }
             else
             {
@@ -38,7 +38,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                          Nomenclature.DisplayName(Nomenclature.E_S_1t),
                                          Nomenclature.DisplayName(Nomenclature.E_e_1t), Nomenclature.DisplayName(Nomenclature.E_d),
                                          e_1t.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                     }, "SCI P358 p.25", EQuationPriority.Level2);
+                                     }, "SCI P358 p.25", EQuationPriority.Medium);
             }
         }
 

@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                             DoubleExtension.ToSmartString(f_y, DataType.Stress, "{2}[", "]{2}"), //12
                                             DoubleExtension.ToSmartString(gamma_M0, DataType.NoSpecial), //13
                                             DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")}, //14
-                                            "pt. 1-1 Eq. 6.14", EQuationPriority.VeryImportant);
+                                            "pt. 1-1 Eq. 6.14", EQuationPriority.High);
             }
             else
             {
@@ -52,7 +52,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                             DoubleExtension.ToSmartString(f_y, DataType.Stress, "{2}[", "]{2}"), //11
                                             DoubleExtension.ToSmartString(gamma_M0, DataType.NoSpecial), //12
                                             DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")}, //13
-                                            "pt. 1-1 Eq. 6.14", EQuationPriority.VeryImportant);                                
+                                            "pt. 1-1 Eq. 6.14", EQuationPriority.High);                                
             }
         }
         #endregion

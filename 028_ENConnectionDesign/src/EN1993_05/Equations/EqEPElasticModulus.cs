@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                             DoubleExtension.ToSmartString(t_p, DataType.DistanceSmall, "{2}[", "]{2}"), //10                                  
                                             DoubleExtension.ToSmartString(h_p, DataType.DistanceSmall, "{2}[", "]{2}"), //11
                                             DoubleExtension.ToSmartString(Result, DataType.Area_Cubic, "{2}[", "]{2}")}, //12
-                                            "pt. 1-1 Sec. 6.2.5", EQuationPriority.SlightlyMoreImportant);
+                                            "pt. 1-1 Sec. 6.2.5", EQuationPriority.High);
             }
             else
             {
@@ -51,7 +51,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                             DoubleExtension.ToSmartString(t_p, DataType.DistanceSmall, "{2}[", "]{2}"), //9
                                             DoubleExtension.ToSmartString(h_p, DataType.DistanceSmall, "{2}[", "]{2}"), //10
                                             DoubleExtension.ToSmartString(Result, DataType.Area_Cubic, "{2}[", "]{2}")}, //11
-                                            "pt. 1-1 Sec. 6.2.5", EQuationPriority.SlightlyMoreImportant);   
+                                            "pt. 1-1 Sec. 6.2.5", EQuationPriority.High);   
             }
         }
         #endregion

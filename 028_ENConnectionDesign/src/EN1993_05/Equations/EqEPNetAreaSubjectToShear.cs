@@ -38,7 +38,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                             Convert.ToString(n_1), //16
                                             DoubleExtension.ToSmartString(d_0, DataType.DistanceSmall, "{2}[", "]{2}"), //17
                                             DoubleExtension.ToSmartString(Result, DataType.Area, "{2}[", "]{2}")}, //18
-                                            1, EQuationPriority.VeryImportant);
+                                            1, EQuationPriority.High);
             }
             else
             {
@@ -61,7 +61,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                             Convert.ToString(n_1),  //15
                                             DoubleExtension.ToSmartString(d_0, DataType.DistanceSmall, "{2}[", "]{2}"),  //16
                                             DoubleExtension.ToSmartString(Result, DataType.Area, "{2}[", "]{2}")}, //17
-                                            1, EQuationPriority.VeryImportant);
+                                            1, EQuationPriority.High);
                                                 
             }
         }

@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                             DoubleExtension.ToSmartString(e_2, DataType.DistanceSmall, "{2}[", "]{2}"),  //12
                                             DoubleExtension.ToSmartString(d_0, DataType.DistanceSmall, "{2}[", "]{2}"),  //13
                                             DoubleExtension.ToSmartString(Result, DataType.Area, "{2}[", "]{2}")},  //14
-                                            1, EQuationPriority.VeryImportant);
+                                            1, EQuationPriority.High);
             }
             else
             {
@@ -53,7 +53,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                             DoubleExtension.ToSmartString(e_2, DataType.DistanceSmall, "{2}[", "]{2}"),  //11
                                             DoubleExtension.ToSmartString(d_0, DataType.DistanceSmall, "{2}[", "]{2}"),  //12
                                             DoubleExtension.ToSmartString(Result, DataType.Area, "{2}[", "]{2}")},  //13
-                                            1, EQuationPriority.VeryImportant);
+                                            1, EQuationPriority.High);
 
             }
         }

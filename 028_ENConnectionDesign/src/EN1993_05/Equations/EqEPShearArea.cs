@@ -31,7 +31,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                             DoubleExtension.ToSmartString(h_p, DataType.DistanceSmall, "{2}[", "]{2}"), //10
                                             DoubleExtension.ToSmartString(t_p, DataType.DistanceSmall, "{2}[", "]{2}"), //11
                                             DoubleExtension.ToSmartString(Result, DataType.Area, "{2}[", "]{2}")}, //12
-                                            1, EQuationPriority.VeryImportant);
+                                            1, EQuationPriority.High);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                             DoubleExtension.ToSmartString(h_p, DataType.DistanceSmall, "{2}[", "]{2}"), //9
                                             DoubleExtension.ToSmartString(t_p, DataType.DistanceSmall, "{2}[", "]{2}"), //10
                                             DoubleExtension.ToSmartString(Result, DataType.Area, "{2}[", "]{2}")}, //11
-                                            1, EQuationPriority.VeryImportant);                        
+                                            1, EQuationPriority.High);                        
 
             }
         }

@@ -37,7 +37,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     /*14*/ Convert.ToString(n_1),
                     /*15*/ d_0.ToSmartString(Gen.DataType.Thickness, "{2}[", "]{2}"),
                     /*16*/ Result.ToSmartString(Gen.DataType.Area, "{2}[", "]{2}") },
-                    1, CsDesign.EQuationPriority.Secondary);
+                    1, CsDesign.EQuationPriority.Low);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     /*13*/ Convert.ToString(n_1),
                     /*14*/ d_0.ToSmartString(Gen.DataType.Thickness, "{2}[", "]{2}"),
                     /*15*/ Result.ToSmartString(Gen.DataType.Area, "{2}[", "]{2}") },
-                    1, CsDesign.EQuationPriority.Secondary);
+                    1, CsDesign.EQuationPriority.Low);
             }
         }
 

@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             /*12*/       p_3.ToSmartString(Gen.DataType.Thickness, "{2}[", "]{2}"),
             /*13*/       t_w.ToSmartString(Gen.DataType.Thickness, "{2}[", "]{2}"),
             /*14*/       Result.ToSmartString(Gen.DataType.Shear, "{2}[", "]{2}") },
-                            1, CsDesign.EQuationPriority.Primary);
+                            1, CsDesign.EQuationPriority.High);
             }
             else
             {
@@ -50,7 +50,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             /*11*/       p_3.ToSmartString(Gen.DataType.Thickness, "{2}[", "]{2}"),
             /*12*/       t_w.ToSmartString(Gen.DataType.Thickness, "{2}[", "]{2}"),
             /*13*/       Result.ToSmartString(Gen.DataType.Shear, "{2}[", "]{2}") },
-                            1, CsDesign.EQuationPriority.Primary);
+                            1, CsDesign.EQuationPriority.High);
             }
         }
 

@@ -53,7 +53,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         Result.ToSmartString(DataType.None)
                     },
                     1,
-                    EQuationPriority.Standard
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -88,7 +88,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         Result.ToSmartString(DataType.None)
                     },
                     1,
-                    EQuationPriority.Standard
+                    EQuationPriority.Medium
                 );
             }
         }

@@ -40,7 +40,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     1,
-                    EQuationPriority.Normal
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -65,7 +65,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     1,
-                    EQuationPriority.Normal
+                    EQuationPriority.Medium
                 );
             }
         }

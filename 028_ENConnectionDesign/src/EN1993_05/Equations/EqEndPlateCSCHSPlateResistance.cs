@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     1,
-                    EQuationPriority.Normal
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -55,7 +55,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     1,
-                    EQuationPriority.Normal
+                    EQuationPriority.Medium
                 );
             }
         }

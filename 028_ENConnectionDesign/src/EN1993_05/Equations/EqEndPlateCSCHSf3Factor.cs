@@ -30,7 +30,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.None)
                     },
                     1,
-                    EQuationPriority.Detailed
+                    EQuationPriority.Low
                 );
             }
             else
@@ -48,7 +48,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.None)
                     },
                     1,
-                    EQuationPriority.Detailed
+                    EQuationPriority.Low
                 );
             }
         }

@@ -27,7 +27,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.None)
                     },
                     1,
-                    EQuationPriority.Standard
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -44,7 +44,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.None)
                     },
                     1,
-                    EQuationPriority.Standard
+                    EQuationPriority.Medium
                 );
             }
         }

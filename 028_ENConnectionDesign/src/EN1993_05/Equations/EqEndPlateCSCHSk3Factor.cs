@@ -25,7 +25,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.None)
                     },
                     1,
-                    EQuationPriority.Standard
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -40,7 +40,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.None)
                     },
                     1,
-                    EQuationPriority.Standard
+                    EQuationPriority.Medium
                 );
             }
         }

@@ -28,7 +28,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     1,
-                    EQuationPriority.Standard
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -47,7 +47,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     1,
-                    EQuationPriority.Standard
+                    EQuationPriority.Medium
                 );
             }
         }

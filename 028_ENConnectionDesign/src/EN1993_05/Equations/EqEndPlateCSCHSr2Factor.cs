@@ -26,7 +26,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     1,
-                    EQuationPriority.Standard
+                    EQuationPriority.Medium
                 );
             }
             else
@@ -43,7 +43,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     1,
-                    EQuationPriority.Standard
+                    EQuationPriority.Medium
                 );
             }
         }

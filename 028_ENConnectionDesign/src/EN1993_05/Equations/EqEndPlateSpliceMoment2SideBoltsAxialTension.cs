@@ -69,7 +69,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                 },
                 "ASI DG24 Sec. 4.11.3",
-                EQuationPriority.Normal);
+                EQuationPriority.Medium);
             }
             else
             {
@@ -117,7 +117,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                 },
                 "ASI DG24 Sec. 4.11.3",
-                EQuationPriority.Normal);
+                EQuationPriority.Medium);
             }
         }
 

@@ -22,14 +22,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                         NomenclatureFasteners.DisplayName(NomenclatureFasteners.k_3), NomenclatureFasteners.DisplayName(NomenclatureFasteners.N_Rkc),
                                         k_3.ToSmartString(DataType.Number), N_Rkc.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    string.Empty, EQuationPriority.VeryHigh);
+                    string.Empty, EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.V_Rkcp),
                                         NomenclatureFasteners.DisplayName(NomenclatureFasteners.k_3), NomenclatureFasteners.DisplayName(NomenclatureFasteners.N_Rkc),
                                         k_3.ToSmartString(DataType.Number), N_Rkc.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    string.Empty, EQuationPriority.VeryHigh);
+                    string.Empty, EQuationPriority.High);
         }
         /// <summary>
         /// TimesFactor scales the whole product. For example, k_3 2.0 and N_Rkc 30 kN with a factor

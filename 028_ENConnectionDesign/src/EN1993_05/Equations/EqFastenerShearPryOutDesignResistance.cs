@@ -17,13 +17,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.V_Rdcp), TimesFactor.ToSmartString(DataType.Number),
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.V_Rkcp), NomenclatureFasteners.DisplayName(NomenclatureFasteners.gamma_Mc),
                     V_Rkcp.ToSmartString(DataType.Force,"{2}[","]{2}"), gamma_Mc.ToSmartString(DataType.Number),Result.ToSmartString(DataType.Force,"{2}[","]{2}")},
-                    string.Empty, EQuationPriority.VeryHigh);
+                    string.Empty, EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.V_Rdcp),
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.V_Rkcp), NomenclatureFasteners.DisplayName(NomenclatureFasteners.gamma_Mc),
                     V_Rkcp.ToSmartString(DataType.Force,"{2}[","]{2}"), gamma_Mc.ToSmartString(DataType.Number), Result.ToSmartString(DataType.Force,"{2}[","]{2}")},
-                    string.Empty, EQuationPriority.VeryHigh);
+                    string.Empty, EQuationPriority.High);
         }
         /// <summary>
         /// TimesFactor scales the quotient. For example, 60 kN over 1.5 gives 40 kN, and with a

@@ -20,7 +20,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 TimesFactor.ToSmartString(DataType.Unitless),
                 NomenclatureFasteners.DisplayName(62), NomenclatureFasteners.DisplayName(16),
                 l_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Eq. 7.41", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Eq. 7.41", EQuationPriority.Medium);
             }
             else
             {
@@ -28,7 +28,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(11),
                 NomenclatureFasteners.DisplayName(62), NomenclatureFasteners.DisplayName(16),
                 l_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Eq. 7.41", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Eq. 7.41", EQuationPriority.Medium);
             }
         }
         #region Calc

@@ -19,7 +19,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(14), TimesFactor.ToSmartString(DataType.Unitless),
                     NomenclatureFasteners.DisplayName(30), NomenclatureFasteners.DisplayName(16),
                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Eq. 7.42", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Eq. 7.42", EQuationPriority.Medium);
             }
             else
             {
@@ -27,7 +27,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(14),
                     NomenclatureFasteners.DisplayName(30), NomenclatureFasteners.DisplayName(16),
                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Eq. 7.42", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Eq. 7.42", EQuationPriority.Medium);
             }
         }
         #region Calc

@@ -16,7 +16,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
         {
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(29), CrackedConcrete.ToString(),
-            Convert.ToString(Result) }, "", EQuationPriority.Normal);
+            Convert.ToString(Result) }, "", EQuationPriority.Medium);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double Result)
         {
@@ -25,13 +25,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 AddEquationToLog("{6} = {7} * (1.7) = {7} * (1.7) = {5}{8}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(54),
                 TimesFactor.ToSmartString(DataType.Unitless),
-                Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Cl. 7.2.1.6", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Cl. 7.2.1.6", EQuationPriority.Medium);
             }
             else
             {
                 // Without a factor the result is just the constant. Only the symbol is passed, and
                 // the template uses {6} alone.
-                AddEquationToLog("{6} = 1.7", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(54) }, "EN 1992-4: 2013, Cl. 7.2.1.6", EQuationPriority.Normal);
+                AddEquationToLog("{6} = 1.7", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(54) }, "EN 1992-4: 2013, Cl. 7.2.1.6", EQuationPriority.Medium);
             }
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double Result)
@@ -40,11 +40,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 AddEquationToLog("{6} = {7} * (2.4) = {7} * (2.4) = {5}{8}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(54), TimesFactor.ToSmartString(DataType.Unitless),
-                Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Cl. 7.2.1.6", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Cl. 7.2.1.6", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = 2.4", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(54) }, "EN 1992-4: 2013, Cl. 7.2.1.6", EQuationPriority.Normal);
+                AddEquationToLog("{6} = 2.4", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(54) }, "EN 1992-4: 2013, Cl. 7.2.1.6", EQuationPriority.Medium);
             }
         }
         /// <summary>

@@ -16,14 +16,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 AddEquationToLog("{6} = {7} * (1.5*{8}*{9}) = {7} * (1.5*{10}*{11}) = {5}{12}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(65),
                 TimesFactor.ToSmartString(DataType.Unitless), NomenclatureFasteners.DisplayName(117), NomenclatureFasteners.DisplayName(39),
-                W_el.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), f_yk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "", EQuationPriority.Normal);
+                W_el.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), f_yk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 1.5*{7}*{8} = 1.5*{9}*{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(65),
                     NomenclatureFasteners.DisplayName(117), NomenclatureFasteners.DisplayName(39),
-                    W_el.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), f_yk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "", EQuationPriority.Normal);
+                    W_el.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), f_yk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             }
         }
             #region Calc

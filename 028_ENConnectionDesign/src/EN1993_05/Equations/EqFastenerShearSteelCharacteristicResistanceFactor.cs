@@ -18,7 +18,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             // formatted value of f_uk.
             AddEquationToLog("{6}>500.0 {2}[MPa]{2}{3} ® {3}{7}>500.0 {2}[MPa]{2}{3} ® {3}{5}{8}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(38),
-                f_uk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Convert.ToString(Result) }, "", EQuationPriority.Normal);
+                f_uk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Convert.ToString(Result) }, "", EQuationPriority.Medium);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double Result)
         {
@@ -26,12 +26,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.5) = {7} * (0.5) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureFasteners.DisplayName(55), TimesFactor.ToSmartString(DataType.Unitless),
-                    Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Normal);
+                    Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 0.5", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(55) },
-                    "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Normal);
+                    "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Medium);
             }
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double Result)
@@ -40,12 +40,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.6) = {7} * (0.6) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureFasteners.DisplayName(55), TimesFactor.ToSmartString(DataType.Unitless),
-                Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Normal);
+                Result.ToSmartString(DataType.Unitless) }, "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 0.6", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(55) },
-                    "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Normal);
+                    "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Medium);
             }
         }
         public static bool Condition(double f_uk)

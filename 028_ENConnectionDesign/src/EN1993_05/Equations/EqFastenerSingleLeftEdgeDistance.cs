@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                       , System.Convert.ToString(Result)
                   }
                 , string.Empty
-                , EQuationPriority.Normal
+                , EQuationPriority.Medium
                 );
         }
 
@@ -49,7 +49,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
                     , "EN 1992-4: 2013, Fig. 7.4"
-                    , EQuationPriority.Normal
+                    , EQuationPriority.Medium
                     );
             }
             else
@@ -65,7 +65,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
                     , "EN 1992-4: 2013, Fig. 7.4"
-                    , EQuationPriority.Normal
+                    , EQuationPriority.Medium
                     );
             }
         }
@@ -86,7 +86,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
                     , "EN 1992-4: 2013, Fig. 7.4"
-                    , EQuationPriority.Normal
+                    , EQuationPriority.Medium
                     );
             }
             else
@@ -102,7 +102,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
                     , "EN 1992-4: 2013, Fig. 7.4"
-                    , EQuationPriority.Normal
+                    , EQuationPriority.Medium
                     );
             }
         }

@@ -23,7 +23,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         Nomenclature.DisplayName(58),
                         b_uc.ToSmartString(),
                         Result.ToSmartString() },
-                    "SCI P358 p.185", ConnectionDesignFramework.Design.EQuationPriority.CompactAndRecommended);
+                    "SCI P358 p.185", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         Nomenclature.DisplayName(58),
                         b_uc.ToSmartString(),
                         Result.ToSmartString() },
-                    "SCI P358 p.185", ConnectionDesignFramework.Design.EQuationPriority.CompactAndRecommended);
+                    "SCI P358 p.185", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
 

@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         f_yfp.ToSmartString(General.Core.DataType.STRESS),
                         gamma_M0.ToSmartString(DataType.UNIT_FREE),
                         Result.ToSmartString(General.Core.DataType.FORCE) },
-                    "SCI P358 p.195", ConnectionDesignFramework.Design.EQuationPriority.CompactAndRecommended);
+                    "SCI P358 p.195", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -49,7 +49,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         f_yfp.ToSmartString(General.Core.DataType.STRESS),
                         gamma_M0.ToSmartString(DataType.UNIT_FREE),
                         Result.ToSmartString(General.Core.DataType.FORCE) },
-                    "SCI P358 p.195", ConnectionDesignFramework.Design.EQuationPriority.CompactAndRecommended);
+                    "SCI P358 p.195", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
 

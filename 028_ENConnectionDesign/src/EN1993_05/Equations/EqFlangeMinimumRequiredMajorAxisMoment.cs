@@ -22,7 +22,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 Nomenclature.DisplayName(346),
                                 M_cyRd.ToSmartString(General.Core.DataType.FORCE_LENGTH),
                                 Result.ToSmartString(General.Core.DataType.FORCE_LENGTH)},
-                    "pt. 1-8 Cl. 6.2.7.1", ConnectionDesignFramework.Design.EQuationPriority.CompactAndRecommended);
+                    "pt. 1-8 Cl. 6.2.7.1", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -32,7 +32,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 Nomenclature.DisplayName(346),
                                 M_cyRd.ToSmartString(General.Core.DataType.FORCE_LENGTH),
                                 Result.ToSmartString(General.Core.DataType.FORCE_LENGTH)},
-                    "pt. 1-8 Cl. 6.2.7.1", ConnectionDesignFramework.Design.EQuationPriority.CompactAndRecommended);
+                    "pt. 1-8 Cl. 6.2.7.1", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
 

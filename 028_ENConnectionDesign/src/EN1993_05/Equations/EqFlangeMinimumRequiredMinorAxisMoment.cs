@@ -23,7 +23,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 Nomenclature.DisplayName(347),
                                 M_czRd.ToSmartString(General.Core.DataType.FORCE_LENGTH),
                                 Result.ToSmartString(General.Core.DataType.FORCE_LENGTH)},
-                    "pt. 1-8 Cl. 6.2.7.1", ConnectionDesignFramework.Design.EQuationPriority.CompactAndRecommended);
+                    "pt. 1-8 Cl. 6.2.7.1", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 Nomenclature.DisplayName(347),
                                 M_czRd.ToSmartString(General.Core.DataType.FORCE_LENGTH),
                                 Result.ToSmartString(General.Core.DataType.FORCE_LENGTH)},
-                    "pt. 1-8 Cl. 6.2.7.1", ConnectionDesignFramework.Design.EQuationPriority.CompactAndRecommended);
+                    "pt. 1-8 Cl. 6.2.7.1", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
 

@@ -24,7 +24,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 h_spl.ToSmartString(),
                                 N_flTRd.ToSmartString(General.Core.DataType.FORCE),
                                 Result.ToSmartString(General.Core.DataType.FORCE_LENGTH)},
-                    "SCI P358 p.194", ConnectionDesignFramework.Design.EQuationPriority.CompactAndRecommended);
+                    "SCI P358 p.194", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 h_spl.ToSmartString(),
                                 N_flTRd.ToSmartString(General.Core.DataType.FORCE),
                                 Result.ToSmartString(General.Core.DataType.FORCE_LENGTH)},
-                    "SCI P358 p.194", ConnectionDesignFramework.Design.EQuationPriority.CompactAndRecommended);
+                    "SCI P358 p.194", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
 

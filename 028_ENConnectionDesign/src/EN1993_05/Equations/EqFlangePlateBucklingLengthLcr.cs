@@ -24,7 +24,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 p_1fp.ToSmartString(),
                                 p_1j.ToSmartString(),
                                 Result.ToSmartString()},
-                    "SCI P398 p.57", ConnectionDesignFramework.Design.EQuationPriority.CompactAndRecommended);
+                    "SCI P398 p.57", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 p_1fp.ToSmartString(),
                                 p_1j.ToSmartString(),
                                 Result.ToSmartString()},
-                    "SCI P398 p.57", ConnectionDesignFramework.Design.EQuationPriority.CompactAndRecommended);
+                    "SCI P398 p.57", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
 

@@ -26,7 +26,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         t_fp.ToSmartString(),
                         epsilon.ToSmartString(General.Core.DataType.UNIT_FREE),
                         Convert.ToString(Result)},
-                    "", ConnectionDesignFramework.Design.EQuationPriority.NotCompact);
+                    "", ConnectionDesignFramework.Design.EQuationPriority.Medium);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double N_bRd, double Result)
@@ -42,7 +42,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 Nomenclature.DisplayName(374), 
                                 N_bRd.ToSmartString(General.Core.DataType.FORCE),
                                 Result.ToSmartString(General.Core.DataType.FORCE)},
-                    "pt. 1-1 Cl. 6.3.1", ConnectionDesignFramework.Design.EQuationPriority.NotCompact);
+                    "pt. 1-1 Cl. 6.3.1", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -52,7 +52,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 Nomenclature.DisplayName(374), 
                                 N_bRd.ToSmartString(General.Core.DataType.FORCE),
                                 Result.ToSmartString(General.Core.DataType.FORCE)},
-                    "pt. 1-1 Cl. 6.3.1", ConnectionDesignFramework.Design.EQuationPriority.NotCompact);
+                    "pt. 1-1 Cl. 6.3.1", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
 
@@ -67,7 +67,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 Nomenclature.DisplayName(376), 
                                 N_cRd.ToSmartString(General.Core.DataType.FORCE),
                                 Result.ToSmartString(General.Core.DataType.FORCE)},
-                    "pt. 1-1 Cl. 6.2.4", ConnectionDesignFramework.Design.EQuationPriority.NotCompact);
+                    "pt. 1-1 Cl. 6.2.4", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
@@ -77,7 +77,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 Nomenclature.DisplayName(376), 
                                 N_cRd.ToSmartString(General.Core.DataType.FORCE),
                                 Result.ToSmartString(General.Core.DataType.FORCE)},
-                    "pt. 1-1 Cl. 6.2.4", ConnectionDesignFramework.Design.EQuationPriority.NotCompact);
+                    "pt. 1-1 Cl. 6.2.4", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }
 

@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Convert.ToString(n_2),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "SCI P358 p.188", EQuationPriority.Normal);
+                    "SCI P358 p.188", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*({8} - {9}*{10}) = {11}*({12} - {13}*{14}) = {5}{15}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -43,7 +43,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Convert.ToString(n_2),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "SCI P358 p.188", EQuationPriority.Normal);
+                    "SCI P358 p.188", EQuationPriority.Medium);
 
 
         }
@@ -104,7 +104,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     p_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "SCI P358 p.188", EQuationPriority.Normal);
+                    "SCI P358 p.188", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 2.0*{7}*({8} + ({9} - 1)*{10} - ({9} - 0.5)*{11}) = 2.0*{12}*({13} + " +
                            "({14} - 1)*{15} - ({14} - 0.5)*{16}) = {5}{17}{5}",
@@ -121,7 +121,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     p_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "SCI P358 p.188", EQuationPriority.Normal);
+                    "SCI P358 p.188", EQuationPriority.Medium);
 
 
         }

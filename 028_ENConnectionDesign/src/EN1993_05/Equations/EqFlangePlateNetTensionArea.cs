@@ -28,7 +28,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             p_2.ToSmartString(DataType.Length),
             e_2.ToSmartString(DataType.Length),
             Convert.ToString(Result)
-            }, "", EQuationPriority.Mandatory);
+            }, "", EQuationPriority.High);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double t_p, double p_2, double d_0, double Result)
         {
@@ -53,7 +53,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 p_2.ToSmartString(DataType.Length),
                 d_0.ToSmartString(DataType.Length),
                 Result.ToSmartString(DataType.Area)
-                }, @"SCI P358 p.188", EQuationPriority.Mandatory);
+                }, @"SCI P358 p.188", EQuationPriority.High);
                 return;
             }
             AddEquationToLog("{6} = {7}*({8} - {9}) = {10}*({11} - {12}) = {5}{13}{5}", new string[]
@@ -72,7 +72,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             p_2.ToSmartString(DataType.Length),
             d_0.ToSmartString(DataType.Length),
             Result.ToSmartString(DataType.Area)
-            }, @"SCI P358 p.188", EQuationPriority.Mandatory);
+            }, @"SCI P358 p.188", EQuationPriority.High);
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double t_p, double e_2, double d_0, double Result)
         {
@@ -95,7 +95,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 e_2.ToSmartString(DataType.Length),
                 d_0.ToSmartString(DataType.Length),
                 Result.ToSmartString(DataType.Area)
-                }, @"SCI P358 p.188", EQuationPriority.Mandatory);
+                }, @"SCI P358 p.188", EQuationPriority.High);
                 return;
             }
             AddEquationToLog("{6} = {7}*(2.0*{8} - {9}) = {10}*(2.0*{11} - {12}) = {5}{13}{5}", new string[]
@@ -114,7 +114,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             e_2.ToSmartString(DataType.Length),
             d_0.ToSmartString(DataType.Length),
             Result.ToSmartString(DataType.Area)
-            }, @"SCI P358 p.188", EQuationPriority.Mandatory);
+            }, @"SCI P358 p.188", EQuationPriority.High);
         }
 
         public static bool Condition(double p_2, double e_2)

@@ -30,7 +30,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 Nomenclature.DisplayName(456),
                 t_fp.ToSmartString(DataType.Length),
                 Result.ToSmartString(DataType.Length)
-                }, @"SCI P398 p.57", EQuationPriority.Mandatory);
+                }, @"SCI P398 p.57", EQuationPriority.High);
                 return;
             }
             AddEquationToLog("{6} = {7}/(12.0){1}0.5{1} = {8}/(12.0){1}0.5{1} = {5}{9}{5}", new string[]
@@ -45,7 +45,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             Nomenclature.DisplayName(456),
             t_fp.ToSmartString(DataType.Length),
             Result.ToSmartString(DataType.Length)
-            }, @"SCI P398 p.57", EQuationPriority.Mandatory);
+            }, @"SCI P398 p.57", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double t_fp)

@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 a.ToSmartString(DataType.Length),
                 b_p.ToSmartString(DataType.Length),
                 Result.ToSmartString(DataType.Stress)
-                }, "Medium", EQuationPriority.A);
+                }, "Medium", EQuationPriority.Medium);
                 return;
             }
             AddEquationToLog("{6} = {7}*(2){1}0.5{1}/(8*{8}*{9}) = {10}*(2){1}0.5{1}/(8*{11}*{12}) = {5}{13}{5}", new string[]
@@ -52,7 +52,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             a.ToSmartString(DataType.Length),
             b_p.ToSmartString(DataType.Length),
             Result.ToSmartString(DataType.Stress)
-            }, "Medium", EQuationPriority.A);
+            }, "Medium", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double N_Ed, double a, double b_p)

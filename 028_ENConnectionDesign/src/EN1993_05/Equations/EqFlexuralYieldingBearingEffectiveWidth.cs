@@ -27,7 +27,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             NomenclatureBasePlate.DisplayName(91),
             IsMajorAxis.ToString(),
             Convert.ToString(Result)
-            }, "", EQuationPriority.Mandatory);
+            }, "", EQuationPriority.High);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double h_p, double h_c, double Y, double Result)
@@ -51,7 +51,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 h_c.ToSmartString(DataType.Length),
                 Y.ToSmartString(DataType.Length),
                 Result.ToSmartString(DataType.Length)
-                }, "", EQuationPriority.Mandatory);
+                }, "", EQuationPriority.High);
                 return;
             }
             AddEquationToLog("{6} = min(({7} - {8})/8, {9}) = min(({10} - {11})/8, {12}) = {5}{13}{5}", new string[]
@@ -70,7 +70,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             h_c.ToSmartString(DataType.Length),
             Y.ToSmartString(DataType.Length),
             Result.ToSmartString(DataType.Length)
-            }, "", EQuationPriority.Mandatory);
+            }, "", EQuationPriority.High);
         }
 
         private static void WriteCalcFalseToLog(double TimesFactor, double h_p, double b_c, double Y, double Result)
@@ -94,7 +94,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 b_c.ToSmartString(DataType.Length),
                 Y.ToSmartString(DataType.Length),
                 Result.ToSmartString(DataType.Length)
-                }, "", EQuationPriority.Mandatory);
+                }, "", EQuationPriority.High);
                 return;
             }
             AddEquationToLog("{6} = min(({7} - 0.8*{8})/8, {9}) = min(({10} - 0.8*{11})/8, {12}) = {5}{13}{5}", new string[]
@@ -113,7 +113,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             b_c.ToSmartString(DataType.Length),
             Y.ToSmartString(DataType.Length),
             Result.ToSmartString(DataType.Length)
-            }, "", EQuationPriority.Mandatory);
+            }, "", EQuationPriority.High);
         }
         public static bool Condition(bool IsMajorAxis)
         {

@@ -32,7 +32,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 f_paver.ToSmartString(DataType.Stress),
                 n_cantilever.ToSmartString(DataType.Length),
                 Result.ToSmartString(DataType.LoadIntensity)
-                }, "", EQuationPriority.Mandatory);
+                }, "", EQuationPriority.High);
                 return;
             }
             AddEquationToLog("{6} = {7}*{8}{1}2{1}/2 = {9}*{10}{1}2{1}/2 = {5}{11}{5}", new string[]
@@ -49,7 +49,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             f_paver.ToSmartString(DataType.Stress),
             n_cantilever.ToSmartString(DataType.Length),
             Result.ToSmartString(DataType.LoadIntensity)
-            }, "", EQuationPriority.Mandatory);
+            }, "", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double f_paver, double n_cantilever)

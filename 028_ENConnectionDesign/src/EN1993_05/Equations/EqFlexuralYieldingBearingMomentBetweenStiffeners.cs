@@ -20,7 +20,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlateDisplayNameEnum.Symbol_IsMajorAxis),
                     IsMajorAxis.ToString(),
                     Convert.ToString(Result) },
-                "", EQuationPriority.Normal);
+                "", EQuationPriority.Medium);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double f_paver, double b_c, double n_cantilever, double Result)
@@ -41,7 +41,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     b_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     n_cantilever.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.StripMoment, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
             else
             {
@@ -57,7 +57,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     b_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     n_cantilever.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.StripMoment, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
         }
 
@@ -76,7 +76,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     h_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     n_cantilever.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.StripMoment, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
             else
             {
@@ -90,7 +90,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     h_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     n_cantilever.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.StripMoment, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
         }
 

@@ -18,7 +18,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlateDisplayNameEnum.Symbol_IsMajorAxis),
                     IsMajorAxis.ToString(),
                     Convert.ToString(Result) },
-                "", EQuationPriority.Normal);
+                "", EQuationPriority.Medium);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double b_p, double b_c, double Result)
@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     b_p.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     b_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     b_p.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     b_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
         }
 
@@ -69,7 +69,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     b_p.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     h_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
             else
             {
@@ -81,7 +81,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     b_p.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     h_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
         }
 

@@ -22,7 +22,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     f_p.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     f_pmax.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
             else
             {
@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     f_p.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     f_pmax.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
         }
 

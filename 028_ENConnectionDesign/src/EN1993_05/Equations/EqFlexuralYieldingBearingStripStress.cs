@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     B_eff.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Y.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
             else
             {
@@ -45,7 +45,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     B_eff.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Y.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                    "", EQuationPriority.Normal);
+                    "", EQuationPriority.Medium);
             }
         }
 

@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     M_cr.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     Result.ToSmartString() },
-                    "pt. 1-1 Cl. 6.3.2.2", EQuationPriority.Normal);
+                    "pt. 1-1 Cl. 6.3.2.2", EQuationPriority.Medium);
             }
             else
             {
@@ -43,7 +43,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     M_cr.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     Result.ToSmartString() },
-                    "pt. 1-1 Cl. 6.3.2.2", EQuationPriority.Normal);
+                    "pt. 1-1 Cl. 6.3.2.2", EQuationPriority.Medium);
             }
         }
 

@@ -42,7 +42,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 															DoubleExtension.ToSmartString(f_y, DataType.ForcePerArea, "{2}[", "]{2}"), 
 															DoubleExtension.ToSmartString(gamma_M2, DataType.Dimensionless), 
 															DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")},  
-															"ASI DG21 Sec. 4.11", EQuationPriority.Important);
+															"ASI DG21 Sec. 4.11", EQuationPriority.High);
 			}
 			else
 			{
@@ -68,7 +68,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 															DoubleExtension.ToSmartString(f_y, DataType.ForcePerArea, "{2}[", "]{2}"), 
 															DoubleExtension.ToSmartString(gamma_M2, DataType.Dimensionless), 
 															DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")},  
-															"ASI DG21 Sec. 4.11", EQuationPriority.Important);
+															"ASI DG21 Sec. 4.11", EQuationPriority.High);
 			}
 		}
 		

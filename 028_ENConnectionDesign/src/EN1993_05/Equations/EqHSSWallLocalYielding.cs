@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 															DoubleExtension.ToSmartString(f_y, DataType.ForcePerArea, "{2}[", "]{2}"), 
 															DoubleExtension.ToSmartString(gamma_Mu, DataType.Dimensionless), 
 															DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")},  
-															"ASI DG21 Sec. 4.11", EQuationPriority.Important);
+															"ASI DG21 Sec. 4.11", EQuationPriority.High);
 			}
 			else
 			{
@@ -53,7 +53,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 															DoubleExtension.ToSmartString(f_y, DataType.ForcePerArea, "{2}[", "]{2}"), 
 															DoubleExtension.ToSmartString(gamma_Mu, DataType.Dimensionless), 
 															DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")},  
-															"ASI DG21 Sec. 4.11", EQuationPriority.Important);
+															"ASI DG21 Sec. 4.11", EQuationPriority.High);
 			}
 		}
 		

@@ -31,7 +31,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                    "{6} = {7} * ((8.0/({8} + {9}))*({10}*{9}{1}3{1}/12.0 + {10}*{9}*({8}/2.0){1}2{1})) = " +
                    "{7} * ((8.0/({11} + {12}))*({13}*{12}{1}3{1}/12.0 + {13}*{12}*({11}/2.0){1}2{1})) = " +
                    "{5}{14}{5}";
-                AddEquationToLog(formula_explained, variables, "SCI P358 p.195", EQuationPriority.HIGH);
+                AddEquationToLog(formula_explained, variables, "SCI P358 p.195", EQuationPriority.High);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "{6} = (8.0/({7} + {8}))*({9}*{8}{1}3{1}/12.0 + {9}*{8}*({7}/2.0){1}2{1}) = " + 
                     "(8.0/({10} + {11}))*({12}*{11}{1}3{1}/12.0 + {12}*{11}*({10}/2.0){1}2{1}) = " +
                     "{5}{13}{5}"; 
-                AddEquationToLog(formula_explained, variables, "SCI P358 p.195", EQuationPriority.HIGH);
+                AddEquationToLog(formula_explained, variables, "SCI P358 p.195", EQuationPriority.High);
             }
         }
 

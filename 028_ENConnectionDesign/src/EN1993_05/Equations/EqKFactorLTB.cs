@@ -21,7 +21,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                      , K_0.ToSmartString(), lambda_b.ToSmartString(), Result.ToSmartString() };
 
                 string formula_explained = "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}";
-                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.LOW);
+                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.Low);
             }
             else
             {
@@ -30,7 +30,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                      , K_0.ToSmartString(), lambda_b.ToSmartString(), Result.ToSmartString() };
 
                 string formula_explained = "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}";
-                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.LOW);
+                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.Low);
             }
         }
 

@@ -23,7 +23,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             // {3} is a fixed token from the leading entries. {6} is the slenderness symbol, {7}
             // its value and {8} the boolean result.
             string formula_explained = "{6}<30{3} ® {3}{7}<30{3} ® {3}{5}{8}{5}";
-            AddEquationToLog(formula_explained, variables, "", EQuationPriority.LOW);
+            AddEquationToLog(formula_explained, variables, "", EQuationPriority.Low);
         }
         
         /// <summary>
@@ -39,7 +39,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                      , g_0.ToSmartString(), xFactorLTB.ToSmartString(), K_max.ToSmartString(), Result.ToSmartString() };
 
                 string formula_explained = "{6} = {7} * (Min(1.1*{8}*{9}, 1.1*{10})) = {7} * (Min(1.1*{11}*{12}, 1.1*{13})) = {5}{14}{5}";
-                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.LOW);
+                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.Low);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                      , g_0.ToSmartString(), xFactorLTB.ToSmartString(), K_max.ToSmartString(), Result.ToSmartString() };
 
                 string formula_explained = "{6} = Min(1.1*{7}*{8}, 1.1*{9}) = Min(1.1*{10}*{11}, 1.1*{12}) = {5}{13}{5}";
-                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.LOW);
+                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.Low);
             }
         }
 
@@ -62,7 +62,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                      , g_0.ToSmartString(), xFactorLTB.ToSmartString(), K_max.ToSmartString(), Result.ToSmartString() };
 
                 string formula_explained = "{6} = {7} * (Min({8}*{9}, {10})) = {7} * (Min({11}*{12}, {13})) = {5}{14}{5}";
-                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.LOW);
+                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.Low);
             }
             else
             {
@@ -71,7 +71,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                      , g_0.ToSmartString(), xFactorLTB.ToSmartString(), K_max.ToSmartString(), Result.ToSmartString() };
 
                 string formula_explained = "{6} = Min({7}*{8}, {9}) = Min({10}*{11}, {12}) = {5}{13}{5}";
-                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.LOW);
+                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.Low);
             }
         }
         

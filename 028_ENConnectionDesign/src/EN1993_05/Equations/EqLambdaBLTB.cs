@@ -22,7 +22,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , Nomenclature.DisplayName(259), U.ToSmartString(), V.ToSmartString(), L_b.ToSmartString(DataType.Distance, "{2}[", "]{2}"), i_z.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() };
 
                 string formula_explained = "{6} = {7} * ({8}*{9}*{10}/{11}) = {7} * ({12}*{13}*{14}/{15}) = {5}{16}{5}";
-                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.LOW);
+                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.Low);
             }
             else
             {
@@ -31,7 +31,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , Nomenclature.DisplayName(259), U.ToSmartString(), V.ToSmartString(), L_b.ToSmartString(DataType.Distance, "{2}[", "]{2}"), i_z.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() };
 
                 string formula_explained = "{6} = {7}*{8}*{9}/{10} = {11}*{12}*{13}/{14} = {5}{15}{5}"; 
-                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.LOW);
+                AddEquationToLog(formula_explained, variables, "SCI P358 p.20, p.126", EQuationPriority.Low);
             }
         } 
 

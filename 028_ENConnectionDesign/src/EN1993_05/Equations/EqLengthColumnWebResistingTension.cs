@@ -140,7 +140,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 				IsRolledMemberIorH.ToString(),
 				Convert.ToString(Result) },
 				"",
-				EQuationPriority.Normal);
+				EQuationPriority.Medium);
 		}
 
 		/// <summary>
@@ -174,7 +174,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					t_fc.ToSmartString(DataType.LengthShort, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.LengthShort, "{2}[", "]{2}") },
 					"SCI P398 p.47",
-					EQuationPriority.Normal);
+					EQuationPriority.Medium);
 				// This return stops the unscaled line from being written as well, so each call
 				// adds exactly one equation.
 				return;
@@ -198,7 +198,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 				t_fc.ToSmartString(DataType.LengthShort, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.LengthShort, "{2}[", "]{2}") },
 				"SCI P398 p.47",
-				EQuationPriority.Normal);
+				EQuationPriority.Medium);
 
 		}
 		/// <summary>
@@ -231,7 +231,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					t_fc.ToSmartString(DataType.LengthShort, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.LengthShort, "{2}[", "]{2}") },
 					"SCI P398 p.47",
-					EQuationPriority.Normal);
+					EQuationPriority.Medium);
 				return;
 			}
 			AddEquationToLog(@"{6} = {7} + 2*{8} + 5*({9} + {10}) = {11} + 2*{12} + 5*({13} + {14}) = {5}{15}{5}",
@@ -253,7 +253,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 				t_fc.ToSmartString(DataType.LengthShort, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.LengthShort, "{2}[", "]{2}") },
 				"SCI P398 p.47",
-				EQuationPriority.Normal);
+				EQuationPriority.Medium);
 		}
 	}
 }

@@ -113,7 +113,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					Convert.ToString(n_3),
 					Result.ToSmartString(DataType.Force,"{2}[","]{2}") },
 					"SCI P358 p.25",
-					EQuationPriority.Normal);
+					EQuationPriority.Medium);
 				return;
 			}
 			// This is the unscaled template. Its values begin at {11} because the factor slot is
@@ -137,7 +137,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 				Convert.ToString(n_3),
 				Result.ToSmartString(DataType.Force,"{2}[","]{2}") },
 				"SCI P358 p.25",
-				EQuationPriority.Normal);
+				EQuationPriority.Medium);
 		}
 	}
 }

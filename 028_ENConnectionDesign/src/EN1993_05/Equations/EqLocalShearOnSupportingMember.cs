@@ -143,7 +143,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 				HasOppositeConnection.ToString(),
 				Convert.ToString(Result) },
 				"",
-				EQuationPriority.Normal);
+				EQuationPriority.Medium);
 		}
 
 		/// <summary>
@@ -172,7 +172,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					V_Ed3.ToSmartString(DataType.Force,"{2}[","]{2}"),
 					Result.ToSmartString(DataType.Force,"{2}[","]{2}") },
 					"SCI P358 p.25",
-					EQuationPriority.Normal);
+					EQuationPriority.Medium);
 				return;
 			}
 			AddEquationToLog(@"{6} = {7}/2.0 + {8}/2.0 = {9}/2.0 + {10}/2.0 = {5}{11}{5}",
@@ -190,7 +190,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 				V_Ed3.ToSmartString(DataType.Force,"{2}[","]{2}"),
 				Result.ToSmartString(DataType.Force,"{2}[","]{2}") },
 				"SCI P358 p.25",
-				EQuationPriority.Normal);
+				EQuationPriority.Medium);
 
 		}
 		/// <summary>
@@ -215,7 +215,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					V_Ed.ToSmartString(DataType.Force,"{2}[","]{2}"),
 					Result.ToSmartString(DataType.Force,"{2}[","]{2}") },
 					"SCI P358 p.25",
-					EQuationPriority.Normal);
+					EQuationPriority.Medium);
 				return;
 			}
 			AddEquationToLog(@"{6} = {7}/2.0 = {8}/2.0 = {5}{9}{5}",
@@ -231,7 +231,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 				V_Ed.ToSmartString(DataType.Force,"{2}[","]{2}"),
 				Result.ToSmartString(DataType.Force,"{2}[","]{2}") },
 				"SCI P358 p.25",
-				EQuationPriority.Normal);
+				EQuationPriority.Medium);
 		}
 	}
 }

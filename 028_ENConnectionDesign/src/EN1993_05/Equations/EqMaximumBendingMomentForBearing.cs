@@ -65,7 +65,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					M_EdN.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },
 					"",
-					EQuationPriority.Normal);
+					EQuationPriority.Medium);
 				return;
 			}
 			AddEquationToLog(@"{6} = max({7}, {8}) = max({9}, {10}) = {5}{11}{5}",
@@ -83,7 +83,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 				M_EdN.ToSmartString(DataType.Moment,"{2}[","]{2}"),
 				Result.ToSmartString(DataType.Moment,"{2}[","]{2}") },
 				"",
-				EQuationPriority.Normal);
+				EQuationPriority.Medium);
 		}
 	}
 }

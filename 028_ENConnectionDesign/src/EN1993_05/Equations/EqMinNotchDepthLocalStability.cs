@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 r_s.ToSmartString(DataType.LengthDistanceSmall), //15
                 Result.ToSmartString(DataType.LengthDistanceSmall), //16
 },
-                  1, EQuationPriority.Mandatory);
+                  1, EQuationPriority.High);
             }
             else
             {
@@ -51,7 +51,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 r_s.ToSmartString(DataType.LengthDistanceSmall), //14
                 Result.ToSmartString(DataType.LengthDistanceSmall), //15
 },
-                  1, EQuationPriority.Mandatory);
+                  1, EQuationPriority.High);
 
             }
         }

@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 TimesFactor.ToSmartString(), //7
                 Result.ToSmartString(DataType.LengthDistanceSmall), //8
 },
-                  "SCI P398 p.35", EQuationPriority.Mandatory);
+                  "SCI P398 p.35", EQuationPriority.High);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 Nomenclature.NDisplayName.L_h, //6
                 
 },
-                  "SCI P398 p.35", EQuationPriority.Mandatory);
+                  "SCI P398 p.35", EQuationPriority.High);
 
             }
         }

@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 h_p2.ToSmartString(DataType.LengthDistanceSmall), //11
                 Result.ToSmartString(DataType.LengthDistanceSmall), //12
 },
-                  "SCI P358 p.129", EQuationPriority.Mandatory);
+                  "SCI P358 p.129", EQuationPriority.High);
             }
             else
             {
@@ -45,7 +45,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 h_p2.ToSmartString(DataType.LengthDistanceSmall), //10
                 Result.ToSmartString(DataType.LengthDistanceSmall), //11
 },
-                  "SCI P358 p.129", EQuationPriority.Mandatory);
+                  "SCI P358 p.129", EQuationPriority.High);
 
             }
         }

@@ -30,7 +30,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 t_wc.ToSmartString(DataType.LengthDistanceSmall), //11
                 Result.ToSmartString(DataType.LengthDistanceSmall), //12
 },
-                  "SCI P398 p.29", EQuationPriority.Mandatory);
+                  "SCI P398 p.29", EQuationPriority.High);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 t_wc.ToSmartString(DataType.LengthDistanceSmall), //10
                 Result.ToSmartString(DataType.LengthDistanceSmall), //11
 },
-                  "SCI P398 p.29", EQuationPriority.Mandatory);
+                  "SCI P398 p.29", EQuationPriority.High);
 
             }
         }

@@ -27,7 +27,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 b_sg.ToSmartString(DataType.LengthDistanceSmall), //9
                 Result.ToSmartString(DataType.LengthDistanceSmall), //10
 },
-                  "SCI P398 p.31", EQuationPriority.Mandatory);
+                  "SCI P398 p.31", EQuationPriority.High);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 b_sg.ToSmartString(DataType.LengthDistanceSmall), //8
                 Result.ToSmartString(DataType.LengthDistanceSmall), //9
 },
-                  "SCI P398 p.31", EQuationPriority.Mandatory);
+                  "SCI P398 p.31", EQuationPriority.High);
 
             }
         }

@@ -28,7 +28,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 h_b.ToSmartString(DataType.LengthDistanceSmall), //9
                 Result.ToSmartString(DataType.LengthDistanceSmall), //10
 },
-                  1, EQuationPriority.Mandatory);
+                  1, EQuationPriority.High);
             }
             else
             {
@@ -38,7 +38,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 h_b.ToSmartString(DataType.LengthDistanceSmall), //8
                 Result.ToSmartString(DataType.LengthDistanceSmall), //9
 },
-                  1, EQuationPriority.Mandatory);
+                  1, EQuationPriority.High);
 
             }
         }

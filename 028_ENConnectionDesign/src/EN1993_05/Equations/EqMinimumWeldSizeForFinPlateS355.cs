@@ -27,7 +27,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             t_p.ToSmartString(DataType.LengthDistanceSmall), //9
             Result.ToSmartString(DataType.LengthDistanceSmall), //10
             },
-              1, EQuationPriority.ByNeed);
+              1, EQuationPriority.Low);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             t_p.ToSmartString(DataType.LengthDistanceSmall), //8
             Result.ToSmartString(DataType.LengthDistanceSmall), //9
             },
-              1, EQuationPriority.ByNeed);
+              1, EQuationPriority.Low);
 
             }
         }

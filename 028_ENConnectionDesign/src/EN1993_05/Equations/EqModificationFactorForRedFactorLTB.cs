@@ -32,7 +32,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 lambda_LT.ToSmartString(), //11
                 Result.ToSmartString(), //12
 },
-                  "pt. 1-1 Cl. 6.3.2.3", EQuationPriority.Mandatory);
+                  "pt. 1-1 Cl. 6.3.2.3", EQuationPriority.High);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 lambda_LT.ToSmartString(), //10
                 Result.ToSmartString(), //11
 },
-                  "pt. 1-1 Cl. 6.3.2.3", EQuationPriority.Mandatory);
+                  "pt. 1-1 Cl. 6.3.2.3", EQuationPriority.High);
 
             }
         }

@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 K.ToSmartString(), //13
                 Result.ToSmartString(DataType.LengthLarge), //14
 },
-                  "SCI P358 p.20, p.126", EQuationPriority.Mandatory);
+                  "SCI P358 p.20, p.126", EQuationPriority.High);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 K.ToSmartString(), //12
                 Result.ToSmartString(DataType.LengthLarge), //13
 },
-                  "SCI P358 p.20, p.126", EQuationPriority.Mandatory);
+                  "SCI P358 p.20, p.126", EQuationPriority.High);
 
             }
         }

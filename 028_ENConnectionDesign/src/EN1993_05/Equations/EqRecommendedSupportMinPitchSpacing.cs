@@ -19,7 +19,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					Nomenclature.DisplayName(529),
 					Convert.ToString(IsAbove533UKB),
 					Convert.ToString(Result)},
-				"",EQuationPriority.Normal);
+				"",EQuationPriority.Medium);
 		}
 		
 		static void WriteCalcTrueToLog(double TimesFactor, double Result)
@@ -34,14 +34,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
 						Nomenclature.DisplayName(411),
 						General.Core.DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.ThreeDecimals),
 						General.Core.DoubleExtension.ToSmartString(Result,General.Core.DataType.EightDecimals, "{2}[", "]{2}")}
-					,"SCI P358 p.12",EQuationPriority.Normal); 
+					,"SCI P358 p.12",EQuationPriority.Medium); 
 			}
 			else
 			{
 				AddEquationToLog("{6} = 140 {2}[mm]{2}",
 					new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
 						Nomenclature.DisplayName(411)}
-					,"SCI P358 p.12",EQuationPriority.Normal);
+					,"SCI P358 p.12",EQuationPriority.Medium);
 				
 			}
 		}
@@ -55,14 +55,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
 						Nomenclature.DisplayName(411),
 						General.Core.DoubleExtension.ToSmartString(TimesFactor, General.Core.DataType.ThreeDecimals),
 						General.Core.DoubleExtension.ToSmartString(Result,General.Core.DataType.EightDecimals, "{2}[", "]{2}")}
-					,"SCI P358 p.12",EQuationPriority.Normal); 
+					,"SCI P358 p.12",EQuationPriority.Medium); 
 			}
 			else
 			{
 				AddEquationToLog("{6} = 90 {2}[mm]{2}",
 					new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
 						Nomenclature.DisplayName(411)}
-					,"SCI P358 p.12",EQuationPriority.Normal);
+					,"SCI P358 p.12",EQuationPriority.Medium);
 				
 			}
 		}

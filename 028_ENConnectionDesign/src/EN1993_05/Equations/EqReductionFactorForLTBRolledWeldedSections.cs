@@ -28,13 +28,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "{6} = {7} * (Min(1.0/({8} + ({8}{1}2{1} - {9}*{10}{1}2{1}){1}0.5{1}), Min(1.0, 1.0/{10}{1}2{1}))) = {7} * (Min(1.0/({11} + ({11}{1}2{1} - {12}*{13}{1}2{1}){1}0.5{1}), Min(1.0, 1.0/{13}{1}2{1}))) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(328), TimesFactor.ToSmartString(), Nomenclature.DisplayName(416), Nomenclature.DisplayName(72), Nomenclature.DisplayName(324), PHI_LT.ToSmartString(), beta_LTB.ToSmartString(), lambda_LT.ToSmartString(), Result.ToSmartString() },
-                    "pt. 1-1 Eq. 6.57", EQuationPriority.Normal);
+                    "pt. 1-1 Eq. 6.57", EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = Min(1.0/({7} + ({7}{1}2{1} - {8}*{9}{1}2{1}){1}0.5{1}), Min(1.0, 1.0/{9}{1}2{1})) = Min(1.0/({10} + ({10}{1}2{1} - {11}*{12}{1}2{1}){1}0.5{1}), Min(1.0, 1.0/{12}{1}2{1})) = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(328), Nomenclature.DisplayName(416), Nomenclature.DisplayName(72), Nomenclature.DisplayName(324), PHI_LT.ToSmartString(), beta_LTB.ToSmartString(), lambda_LT.ToSmartString(), Result.ToSmartString() },
-                    "pt. 1-1 Eq. 6.57", EQuationPriority.Normal);
+                    "pt. 1-1 Eq. 6.57", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double PHI_LT, double beta_LTB, double lambda_LT)

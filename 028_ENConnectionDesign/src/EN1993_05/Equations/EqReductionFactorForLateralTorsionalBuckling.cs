@@ -29,13 +29,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "{6} = {7} * (Min(1.0/({8} + ({8}{1}2{1} - {9}{1}2{1}){1}0.5{1}), 1.0)) = {7} * (Min(1.0/({10} + ({10}{1}2{1} - {11}{1}2{1}){1}0.5{1}), 1.0)) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(328), TimesFactor.ToSmartString(), Nomenclature.DisplayName(416), Nomenclature.DisplayName(324), PHI_LT.ToSmartString(), lambda_LT.ToSmartString(), Result.ToSmartString() },
-                    "pt. 1-1 Eq. 6.56", EQuationPriority.Normal);
+                    "pt. 1-1 Eq. 6.56", EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = Min(1.0/({7} + ({7}{1}2{1} - {8}{1}2{1}){1}0.5{1}), 1.0) = Min(1.0/({9} + ({9}{1}2{1} - {10}{1}2{1}){1}0.5{1}), 1.0) = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(328), Nomenclature.DisplayName(416), Nomenclature.DisplayName(324), PHI_LT.ToSmartString(), lambda_LT.ToSmartString(), Result.ToSmartString() },
-                    "pt. 1-1 Eq. 6.56", EQuationPriority.Normal);
+                    "pt. 1-1 Eq. 6.56", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double PHI_LT, double lambda_LT)

@@ -26,13 +26,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "{6} = {7} * (Min({8}/{9}, 1.0/{10}{1}2{1}, 1.0)) = {7} * (Min({11}/{12}, 1.0/{13}{1}2{1}, 1.0)) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(329), TimesFactor.ToSmartString(), Nomenclature.DisplayName(328), Nomenclature.DisplayName(140), Nomenclature.DisplayName(324), LTBRedFac.ToSmartString(), f.ToSmartString(), lambda_LT.ToSmartString(), Result.ToSmartString() },
-                    "pt. 1-1 Eq. 6.58", EQuationPriority.Normal);
+                    "pt. 1-1 Eq. 6.58", EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = Min({7}/{8}, 1.0/{9}{1}2{1}, 1.0) = Min({10}/{11}, 1.0/{12}{1}2{1}, 1.0) = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(329), Nomenclature.DisplayName(328), Nomenclature.DisplayName(140), Nomenclature.DisplayName(324), LTBRedFac.ToSmartString(), f.ToSmartString(), lambda_LT.ToSmartString(), Result.ToSmartString() },
-                    "pt. 1-1 Eq. 6.58", EQuationPriority.Normal);
+                    "pt. 1-1 Eq. 6.58", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double LTBRedFac, double f, double lambda_LT)

@@ -27,14 +27,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureFasteners.DisplayName(122), TimesFactor.ToSmartString(), NomenclatureFasteners.DisplayName(123), NomenclatureFasteners.DisplayName(118), NomenclatureFasteners.DisplayName(107),
                     e_s.ToSmartString(DataType.Length, "{2}[", "]{2}"), z.ToSmartString(DataType.Length, "{2}[", "]{2}"), V_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "EN 1992-4: 2013, Eq. 6.6", EQuationPriority.Normal);
+                    "EN 1992-4: 2013, Eq. 6.6", EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = ({7}/{8} + 1.0)*{9} = ({10}/{11} + 1.0)*{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureFasteners.DisplayName(122), NomenclatureFasteners.DisplayName(123), NomenclatureFasteners.DisplayName(118), NomenclatureFasteners.DisplayName(107),
                     e_s.ToSmartString(DataType.Length, "{2}[", "]{2}"), z.ToSmartString(DataType.Length, "{2}[", "]{2}"), V_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "EN 1992-4: 2013, Eq. 6.6", EQuationPriority.Normal);
+                    "EN 1992-4: 2013, Eq. 6.6", EQuationPriority.Medium);
 
         }
 

@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         b_sl.ToSmartString(DataType.LengthDim),
                         Result.ToSmartString(DataType.ForcePerLength) },
                     "DG1 p. 43", 
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
                
             }
             else 
@@ -54,7 +54,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         b_sl.ToSmartString(DataType.LengthDim),
                         Result.ToSmartString(DataType.ForcePerLength) },
                     "DG1 p. 43", 
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }            
         } 
 

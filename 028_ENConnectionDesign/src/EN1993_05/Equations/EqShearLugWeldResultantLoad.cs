@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         f_vWeld.ToSmartString(DataType.ForcePerLength),
                         Result.ToSmartString(DataType.ForcePerLength) },
                     "DG1 p. 43", 
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
                
             }
             else 
@@ -55,7 +55,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         f_vWeld.ToSmartString(DataType.ForcePerLength),
                         Result.ToSmartString(DataType.ForcePerLength) },
                     "DG1 p. 43", 
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }            
         } 
 

@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         s.ToSmartString(DataType.LengthDim),
                         Result.ToSmartString(DataType.LengthDim) },
                     "DG1 p. 43", 
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
                
             }
             else 
@@ -53,7 +53,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         s.ToSmartString(DataType.LengthDim),
                         Result.ToSmartString(DataType.LengthDim) },
                     "DG1 p. 43", 
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }            
         }
 

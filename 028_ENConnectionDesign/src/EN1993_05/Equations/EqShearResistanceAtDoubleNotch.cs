@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         gamma_M0.ToSmartString() ,
                         Result.ToSmartString(DataType.Force) },
                     "SCI P358 p.18, p.124", 
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
                
             }
             else             
@@ -57,7 +57,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         gamma_M0.ToSmartString(),
                         Result.ToSmartString(DataType.Force) },
                     "SCI P358 p.18, p.124", 
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }            
         }
 

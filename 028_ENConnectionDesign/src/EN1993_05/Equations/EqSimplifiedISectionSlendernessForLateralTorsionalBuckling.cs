@@ -45,7 +45,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         beta_wLTB.ToSmartString(),
                         Result.ToSmartString() },
                     5, 
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
                
             }
             else            
@@ -72,7 +72,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         beta_wLTB.ToSmartString(),
                         Result.ToSmartString() },
                     5, 
-                    EQuationPriority.Normal);
+                    EQuationPriority.Medium);
             }            
         }
 

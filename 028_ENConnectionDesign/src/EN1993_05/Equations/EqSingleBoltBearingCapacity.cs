@@ -58,7 +58,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 f_up.ToSmartString(DataType.Pressure_PerYieldStrength, "{2}[", "]{2}"),
                 a_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "ASI Cl. 9.3.2.4", EQuationPriority.Primary);
+                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "ASI Cl. 9.3.2.4", EQuationPriority.High);
                 return;
             }
 
@@ -78,7 +78,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 f_up.ToSmartString(DataType.Pressure_PerYieldStrength, "{2}[", "]{2}"),
                 a_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "ASI Cl. 9.3.2.4", EQuationPriority.Primary);
+                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "ASI Cl. 9.3.2.4", EQuationPriority.High);
         }
     }
 }

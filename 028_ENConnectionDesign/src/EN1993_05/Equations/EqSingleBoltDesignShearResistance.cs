@@ -53,7 +53,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 f_ub.ToSmartString(DataType.Pressure_PerYieldStrength, "{2}[", "]{2}"),
                 A.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                 gamma_M2.ToSmartString(DataType.Factor),
-                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "pt. 1-8 Table 3.4", EQuationPriority.Primary);
+                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "pt. 1-8 Table 3.4", EQuationPriority.High);
                 return;
             }
 
@@ -70,7 +70,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 f_ub.ToSmartString(DataType.Pressure_PerYieldStrength, "{2}[", "]{2}"),
                 A.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                 gamma_M2.ToSmartString(DataType.Factor),
-                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "pt. 1-8 Table 3.4", EQuationPriority.Primary);
+                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "pt. 1-8 Table 3.4", EQuationPriority.High);
         }
     }
 }

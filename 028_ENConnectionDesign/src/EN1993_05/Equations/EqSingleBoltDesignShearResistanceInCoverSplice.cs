@@ -49,7 +49,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 beta_p.ToSmartString(DataType.Factor),
                 beta_Lf.ToSmartString(DataType.Factor),
                 F_vRd.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "pt. 1-8 Table 3.4", EQuationPriority.Primary);
+                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "pt. 1-8 Table 3.4", EQuationPriority.High);
                 return;
             }
 
@@ -62,7 +62,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 beta_p.ToSmartString(DataType.Factor),
                 beta_Lf.ToSmartString(DataType.Factor),
                 F_vRd.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "pt. 1-8 Table 3.4", EQuationPriority.Primary);
+                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "pt. 1-8 Table 3.4", EQuationPriority.High);
         }
     }
 }

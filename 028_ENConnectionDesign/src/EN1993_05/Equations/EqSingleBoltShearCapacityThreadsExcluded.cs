@@ -58,7 +58,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 n_x.ToSmartString(DataType.Factor),
                 A_o.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    }, "ASI Cl. 9.3.2.1", EQuationPriority.Primary);
+                    }, "ASI Cl. 9.3.2.1", EQuationPriority.High);
                 return;
             }
 
@@ -78,7 +78,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 n_x.ToSmartString(DataType.Factor),
                 A_o.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, "ASI Cl. 9.3.2.1", EQuationPriority.Primary);
+                }, "ASI Cl. 9.3.2.1", EQuationPriority.High);
         }
     }
 }

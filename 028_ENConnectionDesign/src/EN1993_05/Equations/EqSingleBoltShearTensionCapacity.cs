@@ -55,7 +55,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 F_tEdb.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                 F_tRd.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Factor)
-                }, "pt. 1-8 Table 3.4", EQuationPriority.Primary);
+                }, "pt. 1-8 Table 3.4", EQuationPriority.High);
                 return;
             }
 
@@ -73,7 +73,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 F_tEdb.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                 F_tRd.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Factor)
-                }, "pt. 1-8 Table 3.4", EQuationPriority.Primary);
+                }, "pt. 1-8 Table 3.4", EQuationPriority.High);
         }
     }
 }

@@ -53,7 +53,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 A_s.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                 f_uf.ToSmartString(DataType.Pressure_PerYieldStrength, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, "ASI Cl. 9.3.2.2", EQuationPriority.Primary);
+                }, "ASI Cl. 9.3.2.2", EQuationPriority.High);
                 return;
             }
 
@@ -69,7 +69,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 A_s.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                 f_uf.ToSmartString(DataType.Pressure_PerYieldStrength, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, "ASI Cl. 9.3.2.2", EQuationPriority.Primary);
+                }, "ASI Cl. 9.3.2.2", EQuationPriority.High);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 N_Edtop.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                 N_Edbot.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, "SCI P358 p.187", EQuationPriority.Secondary);
+                }, "SCI P358 p.187", EQuationPriority.Low);
                 return;
             }
 
@@ -66,7 +66,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 N_Edtop.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                 N_Edbot.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, "SCI P358 p.187", EQuationPriority.Secondary);
+                }, "SCI P358 p.187", EQuationPriority.Low);
         }
     }
 }

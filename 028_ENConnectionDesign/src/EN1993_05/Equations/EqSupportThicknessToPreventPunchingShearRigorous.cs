@@ -45,7 +45,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					,Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 },
 				"SCI P358 p.128",
-				EQuationPriority.Normal);
+				EQuationPriority.Medium);
             }
             else
             {
@@ -73,7 +73,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					,Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 },
 				"SCI P358 p.128",
-				EQuationPriority.Normal);
+				EQuationPriority.Medium);
             }
         }
         public static double Calc( double TimesFactor, double t_p, double V_Ed, double z, double gamma_M2, double f_u2, double h_p )

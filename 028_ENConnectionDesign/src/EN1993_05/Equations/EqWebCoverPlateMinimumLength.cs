@@ -21,7 +21,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(150),
                     h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "SCI P358 p.186", EQuationPriority.Normal);
+                    "SCI P358 p.186", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(150),
                     h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "SCI P358 p.186", EQuationPriority.Normal);
+                    "SCI P358 p.186", EQuationPriority.Medium);
 
 
         }
@@ -79,7 +79,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(221),
                     h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "SCI P358 p.186", EQuationPriority.Normal);
+                    "SCI P358 p.186", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -87,7 +87,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     Nomenclature.DisplayName(221),
                     h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "SCI P358 p.186", EQuationPriority.Normal);
+                    "SCI P358 p.186", EQuationPriority.Medium);
 
 
         }

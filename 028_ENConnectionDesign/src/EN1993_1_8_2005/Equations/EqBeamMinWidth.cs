@@ -28,7 +28,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                      NomenclatureHSSMitredKnee.DisplayName(17), //8			
                      b_0.ToSmartString(DataType.mm), //9
                      Result.ToSmartString(DataType.mm) //10
-                 }, "ASI DG25 Sec. 3.2", EQuationPriority.Specification);
+                 }, "ASI DG25 Sec. 3.2", EQuationPriority.Medium);
             else
                 AddEquationToLog(
                       "{6} = {7} = {5}{9}{5}", //format
@@ -43,7 +43,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                      NomenclatureHSSMitredKnee.DisplayName(17), //7
                      b_0.ToSmartString(DataType.mm), //8
                      Result.ToSmartString(DataType.mm) //9
-                 }, "ASI DG25 Sec. 3.2", EQuationPriority.Specification);
+                 }, "ASI DG25 Sec. 3.2", EQuationPriority.Medium);
 
 		}
 

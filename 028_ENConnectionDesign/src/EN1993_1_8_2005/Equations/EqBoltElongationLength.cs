@@ -42,7 +42,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                      b_head.ToSmartString(DataType.mm), //18
                      b_nut.ToSmartString(DataType.mm), //19
                      Result.ToSmartString(DataType.mm) //20
-                 }, "pt.1-8 Table 6.2", EQuationPriority.Detailing);
+                 }, "pt.1-8 Table 6.2", EQuationPriority.Low);
             else
                 AddEquationToLog(
                       "{6} = {7} + {8} + {9} + {10} + 0.5*({11} + {12}) = {13} + {14} + {15} + {16} + 0.5*({17} + {18}) = {5}{19}{5}", //format
@@ -67,7 +67,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                      b_head.ToSmartString(DataType.mm), //17
                      b_nut.ToSmartString(DataType.mm), //18
                      Result.ToSmartString(DataType.mm) //19
-                 }, "pt.1-8 Table 6.2", EQuationPriority.Detailing);
+                 }, "pt.1-8 Table 6.2", EQuationPriority.Low);
 			
 		}
 

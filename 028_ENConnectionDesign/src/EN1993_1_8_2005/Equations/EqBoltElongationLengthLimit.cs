@@ -40,7 +40,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                      Suml_eff1.ToSmartString(DataType.mm), //16
                      t_f.ToSmartString(DataType.mm), //17
                      Result.ToSmartString(DataType.mm) //18
-                 }, "pt.1-8 Table 6.2", EQuationPriority.Detailing);
+                 }, "pt.1-8 Table 6.2", EQuationPriority.Low);
             else
                 AddEquationToLog(
                       "{6} = 8.8*{7}{1}3{1}*{8}*{9}/({10}*{11}{1}3{1}) = 8.8*{12}{1}3{1}*{13}*{14}/({15}*{16}{1}3{1}) = {5}{17}{5}", //format
@@ -63,7 +63,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                      Suml_eff1.ToSmartString(DataType.mm), //15
                      t_f.ToSmartString(DataType.mm), //16
                      Result.ToSmartString(DataType.mm) //17
-                 }, "pt.1-8 Table 6.2", EQuationPriority.Detailing);
+                 }, "pt.1-8 Table 6.2", EQuationPriority.Low);
 			
 		}
 		

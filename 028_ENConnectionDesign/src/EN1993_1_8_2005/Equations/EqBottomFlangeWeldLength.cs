@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                      t_w.ToSmartString(DataType.mm), //12
                      r_bBottom.ToSmartString(DataType.mm), //13
                      Result.ToSmartString(DataType.mm) //14
-                 }, "", EQuationPriority.Detailing);
+                 }, "", EQuationPriority.Low);
             else
                 AddEquationToLog(
                       "{6} = 2.0*{7} - {8} - 2.0*{9} = 2.0*{10} - {11} - 2.0*{12} = {5}{13}{5}", //format
@@ -54,7 +54,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                      t_w.ToSmartString(DataType.mm), //11
                      r_bBottom.ToSmartString(DataType.mm), //12
                      Result.ToSmartString(DataType.mm) //13
-                 }, "", EQuationPriority.Detailing);
+                 }, "", EQuationPriority.Low);
 		
 		}
 

@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                     ,NomenclatureBEP.DisplayName(NomenclatureBEP.WeldLengthWorthIgnore)
                     ,l_effnc.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
-                }, @"pt.1-8 Tables 6.4, 6.5, 6.6", EQuationPriority.EqNecessary);
+                }, @"pt.1-8 Tables 6.4, 6.5, 6.6", EQuationPriority.High);
             }
             else
             {
@@ -39,7 +39,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                     ,NomenclatureBEP.DisplayName(NomenclatureBEP.WeldLengthWorthIgnore)
                     ,l_effnc.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
-                }, @"pt.1-8 Tables 6.4, 6.5, 6.6", EQuationPriority.EqNecessary);
+                }, @"pt.1-8 Tables 6.4, 6.5, 6.6", EQuationPriority.High);
             }
         }
 

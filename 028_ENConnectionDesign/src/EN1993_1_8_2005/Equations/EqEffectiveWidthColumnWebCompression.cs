@@ -38,7 +38,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                     ,s.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,s_p.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
-                }, @"pt.1-8 Eq.6.11", EQuationPriority.EqNecessary);
+                }, @"pt.1-8 Eq.6.11", EQuationPriority.High);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                     ,s.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,s_p.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
-                }, @"pt.1-8 Eq.6.11", EQuationPriority.EqNecessary);
+                }, @"pt.1-8 Eq.6.11", EQuationPriority.High);
             }
         }
 

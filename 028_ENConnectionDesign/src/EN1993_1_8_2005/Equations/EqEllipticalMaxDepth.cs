@@ -32,7 +32,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                     ,d_0.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,THETA.ToSmartString(DataType.Ratio)
                     ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
-                }, @"ASI DG25 Sec. 3.11.5", EQuationPriority.EqNecessary);
+                }, @"ASI DG25 Sec. 3.11.5", EQuationPriority.High);
             }
             else
             {
@@ -45,7 +45,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                     ,THETA.ToSmartString(DataType.Ratio)
                     ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
 
-                }, @"ASI DG25 Sec. 3.11.5", EQuationPriority.EqNecessary);
+                }, @"ASI DG25 Sec. 3.11.5", EQuationPriority.High);
             }
         }
 

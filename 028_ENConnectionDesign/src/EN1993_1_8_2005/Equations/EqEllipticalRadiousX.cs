@@ -27,7 +27,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                     ,NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.DiamStud)
                     ,h_0.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
-                }, @"ASI DG25 Sec. 3.11.5", EQuationPriority.EqNecessary);
+                }, @"ASI DG25 Sec. 3.11.5", EQuationPriority.High);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                     ,NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.DiamStud)
                     ,h_0.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
-                }, @"ASI DG25 Sec. 3.11.5", EQuationPriority.EqNecessary);
+                }, @"ASI DG25 Sec. 3.11.5", EQuationPriority.High);
             }
         }
 

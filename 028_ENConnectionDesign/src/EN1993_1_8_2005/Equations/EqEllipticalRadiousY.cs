@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                     ,h_0.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,alphaAngle.ToSmartString(DataType.Ratio)
                     ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
-                }, @"ASI DG25 Sec. 3.11.5", EQuationPriority.EqNecessary);
+                }, @"ASI DG25 Sec. 3.11.5", EQuationPriority.High);
             }
             else
             {
@@ -41,7 +41,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                     ,h_0.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,alphaAngle.ToSmartString(DataType.Ratio)
                     ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
-                }, @"ASI DG25 Sec. 3.11.5", EQuationPriority.EqNecessary);
+                }, @"ASI DG25 Sec. 3.11.5", EQuationPriority.High);
             }
         }
         #region Public Members

@@ -32,7 +32,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                 ,b_p.ToSmartString(DataType.Length,"{2}[","]{2}")
                 ,w.ToSmartString(DataType.Length,"{2}[","]{2}")
                 ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
-                }, @"pt.1-8 Figure 6.2", EQuationPriority.EqNecessary);
+                }, @"pt.1-8 Figure 6.2", EQuationPriority.High);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                 ,b_p.ToSmartString(DataType.Length,"{2}[","]{2}")
                 ,w.ToSmartString(DataType.Length,"{2}[","]{2}")
                 ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
-                }, @"pt.1-8 Figure 6.2", EQuationPriority.EqNecessary);
+                }, @"pt.1-8 Figure 6.2", EQuationPriority.High);
             }
         }
 

@@ -38,9 +38,9 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
             // The symbol list reuses the no-prying entries for M_pl1Rd and m. Only the resistance
             // symbol at {6} differs.
             if (MustApplyTimesFactor (TimesFactor))
-                AddEquationToLog("{6} = {7} * (4*{8}/{9}) = {7} * (4*{10}/{11}) = {5}{12}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(27), ((TimesFactor).ToSmartString()), NomenclatureBEP.DisplayName(62), NomenclatureBEP.DisplayName(56), (M_pl1Rd).ToSmartString(DataType.NOSYMBOL, "{2}[", "]{2}"), (m).ToSmartString(DataType.NOUNIT, "{2}[", "]{2}"), (Result).ToSmartString(DataType.ROUNDTO_001, "{2}[", "]{2}")}, "pt.1-8 Table 6.2", EQuationPriority.Second);
+                AddEquationToLog("{6} = {7} * (4*{8}/{9}) = {7} * (4*{10}/{11}) = {5}{12}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(27), ((TimesFactor).ToSmartString()), NomenclatureBEP.DisplayName(62), NomenclatureBEP.DisplayName(56), (M_pl1Rd).ToSmartString(DataType.NOSYMBOL, "{2}[", "]{2}"), (m).ToSmartString(DataType.NOUNIT, "{2}[", "]{2}"), (Result).ToSmartString(DataType.ROUNDTO_001, "{2}[", "]{2}")}, "pt.1-8 Table 6.2", EQuationPriority.Medium);
             else
-                AddEquationToLog("{6} = 4*{7}/{8} = 4*{9}/{10} = {5}{11}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(27), NomenclatureBEP.DisplayName(62), NomenclatureBEP.DisplayName(56), (M_pl1Rd).ToSmartString(DataType.NOSYMBOL, "{2}[", "]{2}"), (m).ToSmartString(DataType.NOUNIT, "{2}[", "]{2}"), (Result).ToSmartString(DataType.ROUNDTO_001, "{2}[", "]{2}")}, "pt.1-8 Table 6.2", EQuationPriority.Second);
+                AddEquationToLog("{6} = 4*{7}/{8} = 4*{9}/{10} = {5}{11}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(27), NomenclatureBEP.DisplayName(62), NomenclatureBEP.DisplayName(56), (M_pl1Rd).ToSmartString(DataType.NOSYMBOL, "{2}[", "]{2}"), (m).ToSmartString(DataType.NOUNIT, "{2}[", "]{2}"), (Result).ToSmartString(DataType.ROUNDTO_001, "{2}[", "]{2}")}, "pt.1-8 Table 6.2", EQuationPriority.Medium);
         }
     }
 }

@@ -36,9 +36,9 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
         private static void WriteToLog(double TimesFactor, double SumF_tRd, double Result)
         {
             if (MustApplyTimesFactor (TimesFactor))
-                AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(29), ((TimesFactor).ToSmartString()), NomenclatureBEP.DisplayName(79), (SumF_tRd).ToSmartString(DataType.ROUNDTO_001, "{2}[", "]{2}"), (Result).ToSmartString(DataType.ROUNDTO_001, "{2}[", "]{2}")}, "pt.1-8 Table 6.2", EQuationPriority.Second);
+                AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(29), ((TimesFactor).ToSmartString()), NomenclatureBEP.DisplayName(79), (SumF_tRd).ToSmartString(DataType.ROUNDTO_001, "{2}[", "]{2}"), (Result).ToSmartString(DataType.ROUNDTO_001, "{2}[", "]{2}")}, "pt.1-8 Table 6.2", EQuationPriority.Medium);
             else
-                AddEquationToLog("{6} = {7} = {5}{9}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(29), NomenclatureBEP.DisplayName(79), (SumF_tRd).ToSmartString(DataType.ROUNDTO_001, "{2}[", "]{2}"), (Result).ToSmartString(DataType.ROUNDTO_001, "{2}[", "]{2}")}, "pt.1-8 Table 6.2", EQuationPriority.Second);
+                AddEquationToLog("{6} = {7} = {5}{9}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBEP.DisplayName(29), NomenclatureBEP.DisplayName(79), (SumF_tRd).ToSmartString(DataType.ROUNDTO_001, "{2}[", "]{2}"), (Result).ToSmartString(DataType.ROUNDTO_001, "{2}[", "]{2}")}, "pt.1-8 Table 6.2", EQuationPriority.Medium);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                     ,h.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,t_fb.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,Result.ToSmartString(DataType.Force,"{2}[","]{2}")
-                }, @"pt.1-8 Eq.6.21", EQuationPriority.EqImportant);
+                }, @"pt.1-8 Eq.6.21", EQuationPriority.High);
             }
             else
             {
@@ -45,7 +45,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                     ,h.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,t_fb.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,Result.ToSmartString(DataType.Force,"{2}[","]{2}")
-                }, @"pt.1-8 Eq.6.21", EQuationPriority.EqImportant);
+                }, @"pt.1-8 Eq.6.21", EQuationPriority.High);
             }
 
         }

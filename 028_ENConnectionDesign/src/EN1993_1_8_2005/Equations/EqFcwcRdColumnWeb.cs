@@ -48,7 +48,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                     ,rho.ToSmartString(DataType.Ratio)
                     ,gamma_M1.ToSmartString(DataType.Ratio)
                     ,Result.ToSmartString(DataType.Force,"{2}[","]{2}")
-                }, @"pt.1-8 Eq.6.9", EQuationPriority.EqImportant);
+                }, @"pt.1-8 Eq.6.9", EQuationPriority.High);
             }
             else
             {
@@ -72,7 +72,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                     ,rho.ToSmartString(DataType.Ratio)
                     ,gamma_M1.ToSmartString(DataType.Ratio)
                     ,Result.ToSmartString(DataType.Force,"{2}[","]{2}")
-                }, @"pt.1-8 Eq.6.9", EQuationPriority.EqImportant);
+                }, @"pt.1-8 Eq.6.9", EQuationPriority.High);
             }
         }
 

@@ -28,7 +28,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                      NomenclatureHSSMitredKnee.DisplayName(4), //8
                      N_plRd.ToSmartString(DataType.kN), //9
                      Result.ToSmartString(DataType.kN) //10
-                 }, "pt. 1-8 Table 6.2.5", EQuationPriority.ComputedValue);
+                 }, "pt. 1-8 Table 6.2.5", EQuationPriority.Medium);
             else
                 AddEquationToLog(
                       "{6} = 0.2*{7} = 0.2*{8} = {5}{9}{5}", //format
@@ -43,7 +43,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                      NomenclatureHSSMitredKnee.DisplayName(4), //7
                      N_plRd.ToSmartString(DataType.kN), //8
                      Result.ToSmartString(DataType.kN) //9
-                 }, "pt. 1-8 Table 6.2.5", EQuationPriority.ComputedValue);
+                 }, "pt. 1-8 Table 6.2.5", EQuationPriority.Medium);
 		
 		}
 

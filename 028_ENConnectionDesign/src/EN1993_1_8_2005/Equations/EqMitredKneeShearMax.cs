@@ -28,7 +28,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                      NomenclatureHSSMitredKnee.DisplayName(14), //8
                      V_plRd.ToSmartString(DataType.kN), //9
                      Result.ToSmartString(DataType.kN) //10
-                 }, 10, EQuationPriority.ComputedValue);
+                 }, 10, EQuationPriority.Medium);
             else
                 AddEquationToLog(
                       "{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}", //format
@@ -43,7 +43,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                      NomenclatureHSSMitredKnee.DisplayName(14), //7
                      V_plRd.ToSmartString(DataType.kN), //8
                      Result.ToSmartString(DataType.kN) //9
-                 }, 10, EQuationPriority.ComputedValue);
+                 }, 10, EQuationPriority.Medium);
 		}
 
 		/// <summary>

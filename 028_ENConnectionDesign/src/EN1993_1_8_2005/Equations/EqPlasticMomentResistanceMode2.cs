@@ -45,7 +45,7 @@ NomenclatureBEP.DisplayName(Nomenclature.M_pl_1_Rd), TimesFactor.ToSmartString(D
 NomenclatureBEP.DisplayName(Nomenclature.Suml_eff2), NomenclatureBEP.DisplayName(Nomenclature.t_f), NomenclatureBEP.DisplayName(Nomenclature.f_y), NomenclatureBEP.DisplayName(Nomenclature.gamma_M0),
 Suml_eff2.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), gamma_M0.ToSmartString(DataType.RadioIntegerFactor),
 Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
-"pt.1-8 Table 6.2", EQuationPriority.MinorImportance);
+"pt.1-8 Table 6.2", EQuationPriority.Low);
             }
 
             else
@@ -56,7 +56,7 @@ Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
 NomenclatureBEP.DisplayName(Nomenclature.M_pl_1_Rd), NomenclatureBEP.DisplayName(Nomenclature.Suml_eff2), NomenclatureBEP.DisplayName(Nomenclature.t_f), NomenclatureBEP.DisplayName(Nomenclature.f_y), NomenclatureBEP.DisplayName(Nomenclature.gamma_M0),
 Suml_eff2.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), gamma_M0.ToSmartString(DataType.RadioIntegerFactor),
 Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
- "pt.1-8 Table 6.2", EQuationPriority.MinorImportance);
+ "pt.1-8 Table 6.2", EQuationPriority.Low);
             }
 
 

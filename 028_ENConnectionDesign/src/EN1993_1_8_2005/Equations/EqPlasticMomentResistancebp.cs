@@ -52,7 +52,7 @@ NomenclatureBEP.DisplayName(Nomenclature.M_pl_Rd_bp), TimesFactor.ToSmartString(
 NomenclatureBEP.DisplayName(Nomenclature.Suml_eff3), NomenclatureBEP.DisplayName(Nomenclature.t_bp), NomenclatureBEP.DisplayName(Nomenclature.f_ybp), NomenclatureBEP.DisplayName(Nomenclature.gamma_M0),
 Suml_eff1.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_bp.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ybp.ToSmartString(DataType.Stress, "{2}[", "]{2}"), gamma_M0.ToSmartString(DataType.RadioIntegerFactor),
 Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
-"pt.1-8 Table 6.2", EQuationPriority.MinorImportance);
+"pt.1-8 Table 6.2", EQuationPriority.Low);
             }
 
             else
@@ -63,7 +63,7 @@ Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
 NomenclatureBEP.DisplayName(Nomenclature.M_pl_Rd_bp), NomenclatureBEP.DisplayName(Nomenclature.Suml_eff3), NomenclatureBEP.DisplayName(Nomenclature.t_bp), NomenclatureBEP.DisplayName(Nomenclature.f_ybp), NomenclatureBEP.DisplayName(Nomenclature.gamma_M0),
 Suml_eff1.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_bp.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ybp.ToSmartString(DataType.Stress, "{2}[", "]{2}"), gamma_M0.ToSmartString(DataType.RadioIntegerFactor),
 Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
- "pt.1-8 Table 6.2", EQuationPriority.MinorImportance);
+ "pt.1-8 Table 6.2", EQuationPriority.Low);
             }
 
 

@@ -49,7 +49,7 @@ NomenclatureBEP.DisplayName(Nomenclature.Lambda_p), TimesFactor.ToSmartString(Da
 NomenclatureBEP.DisplayName(Nomenclature.b_1), NomenclatureBEP.DisplayName(Nomenclature.d_wc), NomenclatureBEP.DisplayName(Nomenclature.f_ywc), NomenclatureBEP.DisplayName(Nomenclature.E),NomenclatureBEP.DisplayName(Nomenclature.t_wc),
 b_effcwc.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ywc.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Es.ToSmartString(DataType.Stress, "{2}[", "]{2}"),t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 Result.ToSmartString(DataType.RadioIntegerFactor)  },
-"pt.1-8 Eq.6.13c", EQuationPriority.MinorImportance);
+"pt.1-8 Eq.6.13c", EQuationPriority.Low);
             }
 
             else
@@ -60,7 +60,7 @@ Result.ToSmartString(DataType.RadioIntegerFactor)  },
 NomenclatureBEP.DisplayName(Nomenclature.Lambda_p), NomenclatureBEP.DisplayName(Nomenclature.b_1), NomenclatureBEP.DisplayName(Nomenclature.d_wc), NomenclatureBEP.DisplayName(Nomenclature.f_ywc), NomenclatureBEP.DisplayName(Nomenclature.E),NomenclatureBEP.DisplayName(Nomenclature.t_wc),
 b_effcwc.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ywc.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Es.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 Result.ToSmartString(DataType.RadioIntegerFactor) },
- "pt.1-8 Eq.6.13c", EQuationPriority.MinorImportance);
+ "pt.1-8 Eq.6.13c", EQuationPriority.Low);
             }
 
 

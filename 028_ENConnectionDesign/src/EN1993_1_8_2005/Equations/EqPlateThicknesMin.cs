@@ -46,7 +46,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.PlateThicknesMin),TimesFactor.ToSmartString(DataType.RadioIntegerFactor),NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.t_0),
 t_0.ToSmartString(DataType.Length , "{2}[", "]{2}"),Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
-"ASI DG25 Table 3.1", EQuationPriority.MediumImportance);
+"ASI DG25 Table 3.1", EQuationPriority.Medium);
             }
 
             else
@@ -56,7 +56,7 @@ t_0.ToSmartString(DataType.Length , "{2}[", "]{2}"),Result.ToSmartString(DataTyp
  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.PlateThicknesMin), NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.t_0),
 t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
- "ASI DG25 Table 3.1", EQuationPriority.MediumImportance);
+ "ASI DG25 Table 3.1", EQuationPriority.Medium);
             }
 
 

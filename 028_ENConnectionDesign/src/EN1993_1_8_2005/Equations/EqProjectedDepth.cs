@@ -44,7 +44,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.ProjectedDepth),TimesFactor.ToSmartString(DataType.RadioIntegerFactor),NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.h_0),
 NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.Teta),h_0.ToSmartString(DataType.Length , "{2}[", "]{2}"),alphaAngle.ToSmartString(DataType.RadioIntegerFactor),Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
-"ASI DG25 Sec. 3.11.5", EQuationPriority.MinorImportance);
+"ASI DG25 Sec. 3.11.5", EQuationPriority.Low);
             }
 
             else
@@ -55,7 +55,7 @@ NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.Teta),h_0.ToSmar
 NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.ProjectedDepth),NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.h_0),
 NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.Teta),h_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 alphaAngle.ToSmartString(DataType.RadioIntegerFactor),Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
- "ASI DG25 Sec. 3.11.5", EQuationPriority.MinorImportance);
+ "ASI DG25 Sec. 3.11.5", EQuationPriority.Low);
             }
 
 

@@ -42,7 +42,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 NomenclatureBEP.DisplayName(Nomenclature.e1),TimesFactor.ToSmartString(DataType.RadioIntegerFactor),NomenclatureBEP.DisplayName(Nomenclature.d_0),
 d_w.ToSmartString(DataType.Length , "{2}[", "]{2}"),Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
-"pt.1-8 Table 6.2", EQuationPriority.MinorImportance);
+"pt.1-8 Table 6.2", EQuationPriority.Low);
             }
 
             else
@@ -52,7 +52,7 @@ d_w.ToSmartString(DataType.Length , "{2}[", "]{2}"),Result.ToSmartString(DataTyp
  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 NomenclatureBEP.DisplayName(Nomenclature.e1),NomenclatureBEP.DisplayName(Nomenclature.d_0),
 d_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
- "pt.1-8 Table 6.2", EQuationPriority.MinorImportance);
+ "pt.1-8 Table 6.2", EQuationPriority.Low);
             }
 
 

@@ -47,7 +47,7 @@ NomenclatureBEP.DisplayName(Nomenclature.omega_1),TimesFactor.ToSmartString(Data
 NomenclatureBEP.DisplayName(Nomenclature.t_wc), NomenclatureBEP.DisplayName(Nomenclature.A_vc),
 b_efftwc.ToSmartString(DataType.Length , "{2}[", "]{2}"),t_wc.ToSmartString(DataType.Length , "{2}[", "]{2}"),A_vc.ToSmartString(DataType.Area, "{2}[", "]{2}"),
 Result.ToSmartString(DataType.RadioIntegerFactor)},
-"pt.1-8 Table 6.3", EQuationPriority.MinorImportance);
+"pt.1-8 Table 6.3", EQuationPriority.Low);
             }
 
             else
@@ -59,7 +59,7 @@ NomenclatureBEP.DisplayName(Nomenclature.omega_1),NomenclatureBEP.DisplayName(No
 NomenclatureBEP.DisplayName(Nomenclature.t_wc), NomenclatureBEP.DisplayName(Nomenclature.A_vc),
 b_efftwc.ToSmartString(DataType.Length, "{2}[", "]{2}"),t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"),A_vc.ToSmartString(DataType.Area, "{2}[", "]{2}"),
 Result.ToSmartString(DataType.RadioIntegerFactor)},
- "pt.1-8 Table 6.3", EQuationPriority.MinorImportance);
+ "pt.1-8 Table 6.3", EQuationPriority.Low);
             }
 
 

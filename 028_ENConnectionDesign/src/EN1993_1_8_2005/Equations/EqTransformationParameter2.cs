@@ -32,7 +32,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations/*08-02-2021*/
                                     M_jb2Ed.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Double) },
                                     "pt.1-8 Eq.5.4b",
-                                    EQuationPriority.Important);
+                                    EQuationPriority.High);
             else
                 EqEquation.AddEquationToLog("{6} = Min(Abs(1 - {7}/{8}), 2) = Min(Abs(1 - {9}/{10}), 2) = {5}{11}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -43,7 +43,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations/*08-02-2021*/
                                     M_jb2Ed.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Double) },
                                     "pt.1-8 Eq.5.4b",
-                                    EQuationPriority.Important);
+                                    EQuationPriority.High);
         }
         #endregion
 

@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations/*08-02-2021*/
                                             e_x.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                             "pt.1-8 Table 6.6",
-                                            EQuationPriority.Important);
+                                            EQuationPriority.High);
             else
                 EqEquation.AddEquationToLog("{6} = 0.5*{7} + 2.0*{8} + 0.625*{9} = 0.5*{10} + 2.0*{11} + 0.625*{12} = {5}{13}{5}",
                                             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -46,7 +46,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations/*08-02-2021*/
                                             e_x.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                             "pt.1-8 Table 6.6",
-                                            EQuationPriority.Important);
+                                            EQuationPriority.High);
         }
         #endregion
 

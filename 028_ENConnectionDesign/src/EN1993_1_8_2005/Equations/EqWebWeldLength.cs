@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations/*17-10-2022*/
                                             r_bBottom.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                             "",
-                                            EQuationPriority.Important);
+                                            EQuationPriority.High);
             else
                 EqEquation.AddEquationToLog("{6} = 2.0*({7} - ({8} + {9} + {10} + {11})) = 2.0*({12} - ({13} + {14} + {15} + {16})) = {5}{17}{5}",
                                             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -51,7 +51,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations/*17-10-2022*/
                                             r_bBottom.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                             "",
-                                            EQuationPriority.Important);
+                                            EQuationPriority.High);
         }
         #endregion
 

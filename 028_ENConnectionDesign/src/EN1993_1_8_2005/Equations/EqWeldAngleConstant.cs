@@ -28,7 +28,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations/*13-09-2022*/
                                             theta.ToSmartString(DataType.Double),
                                             Result.ToSmartString(DataType.Double) },
                                             "SCI P398 pg.38",
-                                            EQuationPriority.Important);
+                                            EQuationPriority.High);
             else
                 EqEquation.AddEquationToLog("{6} = (3/(1 + 2*cos({7}){1}2{1})){1}1/2{1} = (3/(1 + 2*cos({8}){1}2{1})){1}1/2{1} = {5}{9}{5}",
                                             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -37,7 +37,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations/*13-09-2022*/
                                             theta.ToSmartString(DataType.Double),
                                             Result.ToSmartString(DataType.Double) },
                                             "SCI P398 pg.38",
-                                            EQuationPriority.Important);
+                                            EQuationPriority.High);
         }
         #endregion
 

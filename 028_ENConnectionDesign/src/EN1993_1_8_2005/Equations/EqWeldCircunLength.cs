@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations/*13-09-2022*/
                                             R.ToSmartString(DataType.Double),
                                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                             "ASI DG25 Sec. 3.11.5",
-                                            EQuationPriority.Important);
+                                            EQuationPriority.High);
             else
                 EqEquation.AddEquationToLog("{6} = π*({7} + {8})*(1 + 3*{9}{1}2{1}/(10 + (4 - 3*{9}{1}2{1}){1}1/2{1})) = π*({10} + {11})*(1 + 3*{12}{1}2{1}/(10 + (4 - 3*{12}{1}2{1}){1}1/2{1})) = {5}{13}{5}",
                                             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -48,7 +48,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations/*13-09-2022*/
                                             R.ToSmartString(DataType.Double),
                                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                             "ASI DG25 Sec. 3.11.5",
-                                            EQuationPriority.Important);
+                                            EQuationPriority.High);
         }
         #endregion
 

@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations /*08-02-2021*/
                                             L_calvalin.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                             "ASI DG25 Sec. 3.11.5",
-                                            EQuationPriority.Important);
+                                            EQuationPriority.High);
             else
                 EqEquation.AddEquationToLog("{6} = 6*{7} = 6*{8} = {5}{9}{5}",
                                             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -38,7 +38,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations /*08-02-2021*/
                                             L_calvalin.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                             "ASI DG25 Sec. 3.11.5",
-                                            EQuationPriority.Important);
+                                            EQuationPriority.High);
         }
         #endregion
 

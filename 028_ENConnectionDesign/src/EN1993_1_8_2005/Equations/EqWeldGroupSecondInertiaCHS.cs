@@ -38,7 +38,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations /*08-02-2021*/
                                             R.ToSmartString(DataType.Double),
                                             Result.ToSmartString(DataType.Area4, "{2}[", "]{2}") },
                                             "ASI DG25 Sec. 3.11.5",
-                                            EQuationPriority.Important);
+                                            EQuationPriority.High);
             else
                 EqEquation.AddEquationToLog("{6} = (π/4)*{7}{1}2{1}*({7} + 3*{8})*(1 + {9}*{10}{1}2{1}) = (π/4)*{11}{1}2{1}*({11} + 3*{12})*(1 + {13}*{14}{1}2{1}) = {5}{15}{5}",
                                             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -53,7 +53,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations /*08-02-2021*/
                                             R.ToSmartString(DataType.Double),
                                             Result.ToSmartString(DataType.Area4, "{2}[", "]{2}") },
                                             "ASI DG25 Sec. 3.11.5",
-                                            EQuationPriority.Important);
+                                            EQuationPriority.High);
         }
         #endregion
 

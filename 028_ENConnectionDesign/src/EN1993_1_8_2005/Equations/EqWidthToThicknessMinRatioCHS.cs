@@ -25,7 +25,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                      NomenclatureHSSMitredKnee.DisplayName(35), //6
                      TimesFactor.ToSmartString(DataType.None), //7
                      Result.ToSmartString(DataType.None) //8
-                 }, "DG25 Table 3.1", EQuationPriority.Specification);
+                 }, "DG25 Table 3.1", EQuationPriority.Medium);
             else
                 AddEquationToLog(
                       "{6} = 10", //format
@@ -37,7 +37,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                      "~*I~", //4
                      "~*B~", //5
                      NomenclatureHSSMitredKnee.DisplayName(35) //6
-                 }, "DG25 Table 3.1", EQuationPriority.Specification);
+                 }, "DG25 Table 3.1", EQuationPriority.Medium);
 
 		}
 

@@ -33,7 +33,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   s.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                   Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")},  
                   "[EC3-8] 6.2.6.2(1)",
-                   EQuationPriority.Secondary);  
+                   EQuationPriority.Low);  
             else
                 AddEquationToLog(
               "{6} = {7} - 2.0*({8} + {9}) = {10} - 2.0*({11} + {12}) = {5}{13}{5}",
@@ -48,7 +48,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   s.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                   Result.ToSmartString(DataType.Distance, "{2}[", "]{2}")},  
                   "[EC3-8] 6.2.6.2(1)",
-                   EQuationPriority.Secondary);  
+                   EQuationPriority.Low);  
             
           }
         /// <summary>
@@ -100,7 +100,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   gamma_m0.ToSmartString(DataType.Number),
                   Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},  
                   "Cl. 8.2.1.2",
-                   EQuationPriority.Primary);  
+                   EQuationPriority.High);  
             else
                 AddEquationToLog(
               "{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
@@ -115,7 +115,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   gamma_m0.ToSmartString(DataType.Number),
                   Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},  
                   "Cl. 8.2.1.2",
-                   EQuationPriority.Primary);  
+                   EQuationPriority.High);  
             
           }
         public static double  Calc(double TimesFactor , double W_pl, double f_y, double gamma_m0 ) 
@@ -158,7 +158,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   gamma_m0.ToSmartString(DataType.Number),
                   Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},  
                   "Cl. 8.2.1.2",
-                   EQuationPriority.Primary);  
+                   EQuationPriority.High);  
             else
                 AddEquationToLog(
               "{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
@@ -173,7 +173,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   gamma_m0.ToSmartString(DataType.Number),
                   Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},  
                   "Cl. 8.2.1.2",
-                   EQuationPriority.Primary);  
+                   EQuationPriority.High);  
             
           }
         public static double  Calc(double TimesFactor , double W_el, double f_y, double gamma_m0 ) 
@@ -215,7 +215,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   f_cd.ToSmartString(DataType.PlainStress, "{2}[", "]{2}"), 
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},  
                   "Cl. 7.1.2",
-                   EQuationPriority.Primary);  
+                   EQuationPriority.High);  
             else
                 AddEquationToLog(
               "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
@@ -228,7 +228,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   f_cd.ToSmartString(DataType.PlainStress, "{2}[", "]{2}"), 
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},  
                   "Cl. 7.1.2",
-                   EQuationPriority.Primary);  
+                   EQuationPriority.High);  
             
           }
         public static double  Calc(double TimesFactor , double A_e, double f_cd ) 
@@ -271,7 +271,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   buckRedFac.ToSmartString(DataType.Number),
                   Result.ToSmartString(DataType.PlainStress, "{2}[", "]{2}")},  
                   "Cl. 7.1.2.1",
-                   EQuationPriority.Intermediat);  
+                   EQuationPriority.Low);  
             else
                 AddEquationToLog(
               "{6} = {7}/{8}*{9} = {10}/{11}*{12} = {5}{13}{5}",
@@ -286,7 +286,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   buckRedFac.ToSmartString(DataType.Number),
                   Result.ToSmartString(DataType.PlainStress, "{2}[", "]{2}")},  
                   "Cl. 7.1.2.1",
-                   EQuationPriority.Intermediat);  
+                   EQuationPriority.Low);  
             
           }
         public static double  Calc(double TimesFactor , double f_y, double gamma_m0, double buckRedFac ) 
@@ -335,7 +335,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   N_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), 
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},  
                   "SCI P398 p.45",
-                   EQuationPriority.Intermediat);  
+                   EQuationPriority.Low);  
             else
                 AddEquationToLog(
               "{6} = ({7})/({8} - {9}) + ({10}/2) = ({11})/({12} - {13}) + ({14}/2) = {5}{15}{5}",
@@ -352,7 +352,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   N_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), 
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},  
                   "SCI P398 p.45",
-                   EQuationPriority.Intermediat);  
+                   EQuationPriority.Low);  
             
           }
         public static double  Calc(double TimesFactor , double M_d, double h_b, double t_fb, double N_f ) 
@@ -399,7 +399,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   N_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), 
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},  
                   "SCI P398 p.45",
-                   EQuationPriority.Intermediat);  
+                   EQuationPriority.Low);  
             else
                 AddEquationToLog(
               "{6} = ({7})/({8} - {9}) - ({10}/2) = ({11})/({12} - {13}) - ({14}/2) = {5}{15}{5}",
@@ -416,7 +416,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   N_f.ToSmartString(DataType.Force, "{2}[", "]{2}"), 
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},  
                   "SCI P398 p.45",
-                   EQuationPriority.Intermediat);  
+                   EQuationPriority.Low);  
             
           }
         public static double  Calc(double TimesFactor , double M_d, double h_b, double t_fb, double N_f ) 
@@ -460,7 +460,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   Sumh_rF_jrRd.ToSmartString(DataType.Moment, "{2}[", "]{2}"), 
                   Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},  
                   "[EC3-8] Eq.6.25",
-                   EQuationPriority.Primary);  
+                   EQuationPriority.High);  
             else
                 AddEquationToLog(
               "{6} = {7} = {5}{9}{5}",
@@ -471,7 +471,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   Sumh_rF_jrRd.ToSmartString(DataType.Moment, "{2}[", "]{2}"), 
                   Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},  
                   "[EC3-8] Eq.6.25",
-                   EQuationPriority.Primary);  
+                   EQuationPriority.High);  
             
           }
         public static double  Calc(double TimesFactor , double Sumh_rF_jrRd ) 
@@ -514,7 +514,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   gamma_m0.ToSmartString(DataType.Number),
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},  
                   "[EC3-8] Eq.6.7",
-                   EQuationPriority.Primary);  
+                   EQuationPriority.High);  
             else
                 AddEquationToLog(
               "{6} = 0.9*{7}*{8}/((3){1}1/2{1}*{9}) = 0.9*{10}*{11}/((3){1}1/2{1}*{12}) = {5}{13}{5}",
@@ -529,7 +529,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   gamma_m0.ToSmartString(DataType.Number),
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},  
                   "[EC3-8] Eq.6.7",
-                   EQuationPriority.Primary);  
+                   EQuationPriority.High);  
             
           }
         /// <summary>
@@ -574,7 +574,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   F_T3Rd.ToSmartString(DataType.Force, "{2}[", "]{2}"), 
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},  
                   "[EC3-8] Table 6.2",
-                   EQuationPriority.Intermediat);  
+                   EQuationPriority.Low);  
             else
                 AddEquationToLog(
               "{6} = Min({7}, {8}) = Min({9}, {10}) = {5}{11}{5}",
@@ -587,7 +587,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                   F_T3Rd.ToSmartString(DataType.Force, "{2}[", "]{2}"), 
                   Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},  
                   "[EC3-8] Table 6.2",
-                   EQuationPriority.Intermediat);  
+                   EQuationPriority.Low);  
             
           }
         public static double  Calc(double TimesFactor , double F_T12Rd, double F_T3Rd ) 

@@ -27,7 +27,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.b_c),
                     h_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "AISC DG1 Sec 3.1.4",EQuationPriority.ERROR);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "AISC DG1 Sec 3.1.4",EQuationPriority.High);
             else
                 AddEquationToLog("{6} = (0.95*{7} - 0.8*{8})/2.0 = (0.95*{9} - 0.8*{10})/2.0 = {5}{11}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -36,7 +36,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.b_c),
                     h_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "AISC DG1 Sec 3.1.4",EQuationPriority.ERROR);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "AISC DG1 Sec 3.1.4",EQuationPriority.High);
         }
         
         public static double Calc(double TimesFactor, double h_c, double b_c)

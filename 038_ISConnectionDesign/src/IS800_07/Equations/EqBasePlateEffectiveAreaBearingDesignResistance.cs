@@ -25,7 +25,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.f_pmax),
                     A_eff.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     f_pmax.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "Cl. 7.4.1.1",EQuationPriority.WARNING);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "Cl. 7.4.1.1",EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.f_pmax),
                     A_eff.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     f_pmax.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "Cl. 7.4.1.1",EQuationPriority.WARNING);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "Cl. 7.4.1.1",EQuationPriority.Medium);
         }
         public static double Calc(double TimesFactor, double A_eff, double f_pmax)
         {

@@ -26,7 +26,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_f1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_f2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Convert.ToString(Result),"",EQuationPriority.INFO);
+                Convert.ToString(Result),"",EQuationPriority.Low);
         }
         /// <summary>
         /// The templates expand the same polynomial that CalcTrue computes. Edit both together.
@@ -169,7 +169,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Convert.ToString(Result),"",EQuationPriority.INFO);
+                Convert.ToString(Result),"",EQuationPriority.Low);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double c, double h, double b, double Result)
         {

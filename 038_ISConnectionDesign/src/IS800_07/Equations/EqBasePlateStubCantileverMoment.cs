@@ -23,7 +23,7 @@ private static void WriteToLog(double TimesFactor, double V, double H, double G,
       DoubleExtension.ToSmartString(V, DataType.Force, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(H, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(G, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")}, 1, EQuationPriority.PrioLevel1);
+      DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")}, 1, EQuationPriority.Medium);
   else
     AddEquationToLog("{6} = {7}*({8} + {9})/2.0 = {10}*({11} + {12})/2.0 = {5}{13}{5}", new string[] {"~*s~","~*S~","~Unit1~",
       "~symbol~","~*I~","~*B~",NomenclatureBasePlate.DisplayName(51),
@@ -31,7 +31,7 @@ private static void WriteToLog(double TimesFactor, double V, double H, double G,
       DoubleExtension.ToSmartString(V, DataType.Force, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(H, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(G, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")}, 1, EQuationPriority.PrioLevel1);
+      DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")}, 1, EQuationPriority.Medium);
 }
 
 //@ <summary>

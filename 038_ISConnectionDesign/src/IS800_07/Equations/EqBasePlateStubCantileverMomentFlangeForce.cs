@@ -23,7 +23,7 @@ private static void WriteToLog(double TimesFactor, double M_lg, double H, double
       DoubleExtension.ToSmartString(H, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(t_fsTop, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(t_fsBot, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")}, "", EQuationPriority.PrioLevel1);
+      DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
   else
     AddEquationToLog("{6} = {7}/({8} - ({9}/2 + {10}/2)) = {11}/({12} - ({13}/2 + {14}/2)) = {5}{15}{5}", new string[] {"~*s~","~*S~","~Unit1~",
       "~symbol~","~*I~","~*B~",NomenclatureBasePlate.DisplayName(59), NomenclatureBasePlate.DisplayName(50), NomenclatureBasePlate.DisplayName(35),
@@ -32,7 +32,7 @@ private static void WriteToLog(double TimesFactor, double M_lg, double H, double
       DoubleExtension.ToSmartString(H, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(t_fsTop, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(t_fsBot, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")}, "", EQuationPriority.PrioLevel1);
+      DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
 }
 
 //@ <summary>

@@ -22,7 +22,7 @@ private static void WriteToLog(double TimesFactor, double V, double W, double H,
       DoubleExtension.ToSmartString(W, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(H, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(G, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.MomentPerLength, "{2}[", "]{2}")}, 1, EQuationPriority.PrioLevel1);
+      DoubleExtension.ToSmartString(Result, DataType.MomentPerLength, "{2}[", "]{2}")}, 1, EQuationPriority.Medium);
   else
     AddEquationToLog("{6} = ({7}/{8})*({9} + {10})/2.0 = ({11}/{12})*({13} + {14})/2.0 = {5}{15}{5}", new string[] {"~*s~","~*S~","~Unit1~",
       "~symbol~","~*I~","~*B~",NomenclatureBasePlate.DisplayName(50), 
@@ -32,7 +32,7 @@ private static void WriteToLog(double TimesFactor, double V, double W, double H,
       DoubleExtension.ToSmartString(W, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(H, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(G, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.MomentPerLength, "{2}[", "]{2}")}, 1, EQuationPriority.PrioLevel1);
+      DoubleExtension.ToSmartString(Result, DataType.MomentPerLength, "{2}[", "]{2}")}, 1, EQuationPriority.Medium);
 }
 
 //@ <summary>

@@ -20,14 +20,14 @@ private static void WriteToLog(double TimesFactor, double b_fs, double t_ws, dou
       NomenclatureBasePlate.DisplayName(13), NomenclatureBasePlate.DisplayName(72),
       DoubleExtension.ToSmartString(b_fs, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(t_ws, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.PrioLevel2);
+      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
   else
     AddEquationToLog("{6} = {7} + {7} - {8} = {9} + {9} - {10} = {5}{11}{5}", new string[] {"~*s~","~*S~","~Unit1~",
       "~symbol~","~*I~","~*B~",NomenclatureBasePlate.DisplayName(41),
       NomenclatureBasePlate.DisplayName(13), NomenclatureBasePlate.DisplayName(72),
       DoubleExtension.ToSmartString(b_fs, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(t_ws, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.PrioLevel2);
+      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
 }
 
 //@ <summary>

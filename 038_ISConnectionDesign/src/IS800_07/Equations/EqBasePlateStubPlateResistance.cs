@@ -23,7 +23,7 @@ private static void WriteToLog(double TimesFactor, double b_fs, double t_fs, dou
       DoubleExtension.ToSmartString(b_fs, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(t_fs, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(f_ys, DataType.Stress, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(gamma_m0, DataType.None), DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")}, "", EQuationPriority.PrioLevel0);
+      DoubleExtension.ToSmartString(gamma_m0, DataType.None), DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
   else
     AddEquationToLog("{6} = {7}*{8}*{9}/{10} = {11}*{12}*{13}/{14} = {5}{15}{5}", new string[] {"~*s~","~*S~","~Unit1~",
       "~symbol~","~*I~","~*B~",NomenclatureBasePlate.DisplayName(61), NomenclatureBasePlate.DisplayName(13),
@@ -31,7 +31,7 @@ private static void WriteToLog(double TimesFactor, double b_fs, double t_fs, dou
       DoubleExtension.ToSmartString(b_fs, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(t_fs, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(f_ys, DataType.Stress, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(gamma_m0, DataType.None), DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")}, "", EQuationPriority.PrioLevel0);
+      DoubleExtension.ToSmartString(gamma_m0, DataType.None), DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
 }
 
 //@ <summary>

@@ -18,7 +18,7 @@ private static void WriteConditionToLog(bool IsMajorAxis, bool Result)
 {
   AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] {"~*s~","~*S~","~Unit1~",
       "~symbol~","~*I~","~*B~", NomenclatureBasePlate.DisplayName(39),
-      IsMajorAxis.ToString(), System.Convert.ToString(Result)}, "", EQuationPriority.PrioLevel1);
+      IsMajorAxis.ToString(), System.Convert.ToString(Result)}, "", EQuationPriority.Medium);
 }
 
 /// <summary>
@@ -34,7 +34,7 @@ private static void WriteCalcTrueToLog(double TimesFactor, double d_s, double k_
       DoubleExtension.ToSmartString(d_s, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(k_sTop, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(k_sBot, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.PrioLevel1);
+      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
   else
     AddEquationToLog("{6} = {7} - ({8} + {9}) = {10} - ({11} + {12}) = {5}{13}{5}", new string[] {"~*s~","~*S~","~Unit1~",
       "~symbol~","~*I~","~*B~",
@@ -43,7 +43,7 @@ private static void WriteCalcTrueToLog(double TimesFactor, double d_s, double k_
       DoubleExtension.ToSmartString(d_s, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(k_sTop, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(k_sBot, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.PrioLevel1);
+      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
 }
 
 /// <summary>
@@ -58,13 +58,13 @@ private static void WriteCalcFalseToLog(double TimesFactor, double b_fs, double 
       NomenclatureBasePlate.DisplayName(41), DoubleExtension.ToSmartString(TimesFactor, DataType.None),
       NomenclatureBasePlate.DisplayName(13),
       DoubleExtension.ToSmartString(b_fs, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.PrioLevel1);
+      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
   else
     AddEquationToLog("{6} = 2.0*{7} = 2.0*{8} = {5}{9}{5}", new string[] {"~*s~","~*S~","~Unit1~",
       "~symbol~","~*I~","~*B~",
       NomenclatureBasePlate.DisplayName(41), NomenclatureBasePlate.DisplayName(13),
       DoubleExtension.ToSmartString(b_fs, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.PrioLevel1);
+      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
 }
 
 //@ <summary>

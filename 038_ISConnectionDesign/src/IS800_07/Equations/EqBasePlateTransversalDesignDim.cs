@@ -20,13 +20,13 @@ private static void WriteToLog(double TimesFactor, double B_eff, double b_p, dou
       "~symbol~","~*I~","~*B~",NomenclatureBasePlate.DisplayName(14), DoubleExtension.ToSmartString(TimesFactor, DataType.None), NomenclatureBasePlate.DisplayName(9), NomenclatureBasePlate.DisplayName(14),
       DoubleExtension.ToSmartString(B_eff, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(b_p, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.PrioLevel1);
+      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
   else
     AddEquationToLog("{6} = min({7}, {8}) = min({9}, {10}) = {5}{11}{5}", new string[] {"~*s~","~*S~","~Unit1~",
       "~symbol~","~*I~","~*B~",NomenclatureBasePlate.DisplayName(14), NomenclatureBasePlate.DisplayName(9), NomenclatureBasePlate.DisplayName(14),
       DoubleExtension.ToSmartString(B_eff, DataType.Length, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(b_p, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.PrioLevel1);
+      DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
 }
 
 //@ <summary>

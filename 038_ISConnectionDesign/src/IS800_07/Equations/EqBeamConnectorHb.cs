@@ -19,14 +19,14 @@ private static void WriteToLog(double TimesFactor, double N, double costheta, do
       "~symbol~","~*I~","~*B~",NomenclatureBracingLoads.DisplayName(14), DoubleExtension.ToSmartString(TimesFactor, DataType.None), NomenclatureBracingLoads.DisplayName(25), NomenclatureBracingLoads.DisplayName(4),
       DoubleExtension.ToSmartString(N, DataType.Force, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(costheta, DataType.None),
-      DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")}, 4, EQuationPriority.PrioLevel2);
+      DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")}, 4, EQuationPriority.Medium);
   else
     AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[] {"~*s~","~*S~","~Unit1~",
       "~symbol~","~*I~","~*B~",NomenclatureBracingLoads.DisplayName(14),
       NomenclatureBracingLoads.DisplayName(25), NomenclatureBracingLoads.DisplayName(4),
       DoubleExtension.ToSmartString(N, DataType.Force, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(costheta, DataType.None),
-      DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")}, 4, EQuationPriority.PrioLevel2);
+      DoubleExtension.ToSmartString(Result, DataType.Force, "{2}[", "]{2}")}, 4, EQuationPriority.Medium);
 }
 
 //@ <summary>$$ H_b = N_,\theta*\cos(\theta) $$</summary>

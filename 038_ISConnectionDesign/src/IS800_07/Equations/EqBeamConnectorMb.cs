@@ -19,14 +19,14 @@ private static void WriteToLog(double TimesFactor, double V_bUFM, double e_load,
       DoubleExtension.ToSmartString(TimesFactor, DataType.None), NomenclatureBracingLoads.DisplayName(34), NomenclatureBracingLoads.DisplayName(9),
       DoubleExtension.ToSmartString(V_bUFM, DataType.Force, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(e_load, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")}, 4, EQuationPriority.PrioLevel2);
+      DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")}, 4, EQuationPriority.Medium);
   else
     AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[] {"~*s~","~*S~","~Unit1~",
       "~symbol~","~*I~","~*B~",NomenclatureBracingLoads.DisplayName(22),
       NomenclatureBracingLoads.DisplayName(34), NomenclatureBracingLoads.DisplayName(9),
       DoubleExtension.ToSmartString(V_bUFM, DataType.Force, "{2}[", "]{2}"),
       DoubleExtension.ToSmartString(e_load, DataType.Length, "{2}[", "]{2}"),
-      DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")}, 4, EQuationPriority.PrioLevel2);
+      DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}")}, 4, EQuationPriority.Medium);
 }
 
 //@ <summary>$$ M_{b,UFM} = V_{b,UFM}*e_load $$</summary>

@@ -61,7 +61,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                      h_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                                  },
-                                 string.Empty, EQuationPriority.Level1);
+                                 string.Empty, EQuationPriority.Medium);
             }
             else
             {
@@ -97,7 +97,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                      h_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                                  },
-                                 string.Empty, EQuationPriority.Level1);
+                                 string.Empty, EQuationPriority.Medium);
             }
         }
 

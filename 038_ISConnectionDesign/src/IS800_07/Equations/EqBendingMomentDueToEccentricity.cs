@@ -43,7 +43,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                      e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                                  },
-                                 string.Empty, EQuationPriority.Level2);
+                                 string.Empty, EQuationPriority.Medium);
             }
             else
             {
@@ -63,7 +63,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                      e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                                  },
-                                 string.Empty, EQuationPriority.Level2);
+                                 string.Empty, EQuationPriority.Medium);
             }
         }
 

@@ -57,7 +57,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                      A_tg.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                  },
-                                 "Cl. 6.4.1", EQuationPriority.Level0);
+                                 "Cl. 6.4.1", EQuationPriority.Medium);
             }
             else
             {
@@ -89,7 +89,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                      A_tg.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                  },
-                                 "Cl. 6.4.1", EQuationPriority.Level0);
+                                 "Cl. 6.4.1", EQuationPriority.Medium);
             }
         }
 

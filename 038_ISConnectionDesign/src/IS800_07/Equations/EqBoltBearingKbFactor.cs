@@ -49,7 +49,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                      f_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.None)
                                  },
-                                 "Cl. 10.3.4", EQuationPriority.Level1);
+                                 "Cl. 10.3.4", EQuationPriority.Medium);
             }
             else
             {
@@ -75,7 +75,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                      f_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.None)
                                  },
-                                 "Cl. 10.3.4", EQuationPriority.Level1);
+                                 "Cl. 10.3.4", EQuationPriority.Medium);
             }
         }
 

@@ -43,7 +43,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                      gamma_mb.ToSmartString(DataType.None),
                                      Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                  },
-                                 "Cl. 10.3.3", EQuationPriority.Level0);
+                                 "Cl. 10.3.3", EQuationPriority.Medium);
             }
             else
             {
@@ -63,7 +63,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                      gamma_mb.ToSmartString(DataType.None),
                                      Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                  },
-                                 "Cl. 10.3.3", EQuationPriority.Level0);
+                                 "Cl. 10.3.3", EQuationPriority.Medium);
             }
         }
 

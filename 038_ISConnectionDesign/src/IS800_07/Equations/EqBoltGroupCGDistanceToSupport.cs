@@ -24,7 +24,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					"{6} = {7} * ({8} + ({9} - 1)*{10}/2) = {7} * ({11} + ({12} - 1)*{13}/2) = {5}{14}{5}",
 					new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.z_w),TimesFactor.ToSmartString(),Nomenclature.DisplayName(Nomenclature.ID.z_p),Nomenclature.DisplayName(Nomenclature.ID.n_2),Nomenclature.DisplayName(Nomenclature.ID.p_2),z_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),n_2.ToSmartString(),p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
 					string.Empty,
-					EQuationPriority.DESIGN_LVL_4
+					EQuationPriority.Medium
 				);
 				
 				return;
@@ -35,7 +35,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				"{6} = {7} + ({8} - 1)*{9}/2 = {10} + ({11} - 1)*{12}/2 = {5}{13}{5}",
 				new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.z_w),Nomenclature.DisplayName(Nomenclature.ID.z_p),Nomenclature.DisplayName(Nomenclature.ID.n_2),Nomenclature.DisplayName(Nomenclature.ID.p_2),z_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),n_2.ToSmartString(),p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
 				string.Empty,
-				EQuationPriority.DESIGN_LVL_4
+				EQuationPriority.Medium
 			);
 		}
 		

@@ -92,7 +92,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{20}" + //Result
                                  "{5}",  //Break
                                  new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(317), TimesFactor.ToSmartString(), Nomenclature.DisplayName(126), Nomenclature.DisplayName(13), Nomenclature.DisplayName(135), Nomenclature.DisplayName(17), Nomenclature.DisplayName(149), Nomenclature.DisplayName(147), f_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nb.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_sb.ToSmartString(DataType.Area, "{2}[", "]{2}"), gamma_m1.ToSmartString(), gamma_m.ToSmartString(), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
-                                 "Cl. 10.4.5", EQuationPriority.Hide);
+                                 "Cl. 10.4.5", EQuationPriority.Low);
             }
             else //No times factor
             {
@@ -145,7 +145,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{19}" + //Result
                                  "{5}",  //Break
                                  new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(317), Nomenclature.DisplayName(126), Nomenclature.DisplayName(13), Nomenclature.DisplayName(135), Nomenclature.DisplayName(17), Nomenclature.DisplayName(149), Nomenclature.DisplayName(147), f_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nb.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_sb.ToSmartString(DataType.Area, "{2}[", "]{2}"), gamma_m1.ToSmartString(), gamma_m.ToSmartString(), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
-                                 "Cl. 10.4.5", EQuationPriority.Hide);
+                                 "Cl. 10.4.5", EQuationPriority.Low);
             }
         }
 

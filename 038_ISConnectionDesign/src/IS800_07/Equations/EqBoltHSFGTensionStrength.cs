@@ -52,7 +52,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{12}" + //Result
                                  "{5}",  //Break
                                  new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(300), TimesFactor.ToSmartString(), Nomenclature.DisplayName(317), Nomenclature.DisplayName(151), T_nf.ToSmartString(DataType.Load, "{2}[", "]{2}"), gamma_mf.ToSmartString(), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
-                                 "Cl. 10.3.5", EQuationPriority.Hide);
+                                 "Cl. 10.3.5", EQuationPriority.Low);
             }
             else //No times factor
             {
@@ -70,7 +70,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                  "{11}" + //Result
                                  "{5}",  //Break
                                  new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(300), Nomenclature.DisplayName(317), Nomenclature.DisplayName(151), T_nf.ToSmartString(DataType.Load, "{2}[", "]{2}"), gamma_mf.ToSmartString(), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") },
-                                 "Cl. 10.3.5", EQuationPriority.Hide);
+                                 "Cl. 10.3.5", EQuationPriority.Low);
             }
         }
 

@@ -23,7 +23,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				"{6}{3} ® {3}{5}{8}{5}",
 				new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.CorrosionExposed),CorrosionExposed.ToString(),Convert.ToString(Result)},
 				string.Empty,
-				EQuationPriority.DESIGN_LVL_3
+				EQuationPriority.Medium
 			);
 		}
 		
@@ -38,7 +38,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					"{6} = {7} * (40.0 {2}[mm]{2} + 4.0*{8}) = {7} * (40.0 {2}[mm]{2} + 4.0*{9}) = {5}{10}{5}",
 					new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.e_5Max),TimesFactor.ToSmartString(),Nomenclature.DisplayName(Nomenclature.ID.t),t.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
 					"Cl. 10.2.4.3",
-					EQuationPriority.DESIGN_LVL_3
+					EQuationPriority.Medium
 				);
 				
 				return;
@@ -49,7 +49,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				"{6} = 40.0 {2}[mm]{2} + 4.0*{7} = 40.0 {2}[mm]{2} + 4.0*{8} = {5}{9}{5}",
 				new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.e_5Max),Nomenclature.DisplayName(Nomenclature.ID.t),t.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
 				"Cl. 10.2.4.3",
-				EQuationPriority.DESIGN_LVL_3
+				EQuationPriority.Medium
 			);
 		}
 		
@@ -62,7 +62,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					"{6} = {7} * (12.0*{8}*((250.0 {2}[MPa]{2})/{9}){1}0.5{1}) = {7} * (12.0*{10}*((250.0 {2}[MPa]{2})/{11}){1}0.5{1}) = {5}{12}{5}",
 					new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.e_5Max),TimesFactor.ToSmartString(),Nomenclature.DisplayName(Nomenclature.ID.t),Nomenclature.DisplayName(Nomenclature.ID.f_y),t.ToSmartString(DataType.Length, "{2}[", "]{2}"),f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
 					"Cl. 10.2.4.3",
-					EQuationPriority.DESIGN_LVL_3
+					EQuationPriority.Medium
 				);
 				
 				return;
@@ -73,7 +73,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				"{6} = 12.0*{7}*((250.0 {2}[MPa]{2})/{8}){1}0.5{1} = 12.0*{9}*((250.0 {2}[MPa]{2})/{10}){1}0.5{1} = {5}{11}{5}",
 				new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.e_5Max),Nomenclature.DisplayName(Nomenclature.ID.t),Nomenclature.DisplayName(Nomenclature.ID.f_y),t.ToSmartString(DataType.Length, "{2}[", "]{2}"),f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
 				"Cl. 10.2.4.3",
-				EQuationPriority.DESIGN_LVL_3
+				EQuationPriority.Medium
 			);
 		}
 		

@@ -24,7 +24,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				"{6}{3} ® {3}{5}{8}{5}",
 				new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.IsSingleLineOfBolts),IsSingleLineOfBolts.ToString(),Convert.ToString(Result)},
 				string.Empty,
-				EQuationPriority.DESIGN_LVL_3
+				EQuationPriority.Medium
 			);
 		}
 		
@@ -39,7 +39,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					"{6} = {7} * ({8}*({9} - {10}/2)) = {7} * ({11}*({12} - {13}/2)) = {5}{14}{5}",
 					new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.A_tn),TimesFactor.ToSmartString(),Nomenclature.DisplayName(Nomenclature.ID.t_w),Nomenclature.DisplayName(Nomenclature.ID.e_2),Nomenclature.DisplayName(Nomenclature.ID.d_0),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Area, "{2}[", "]{2}")},
 					string.Empty,
-					EQuationPriority.DESIGN_LVL_3
+					EQuationPriority.Medium
 				);
 				
 				return;
@@ -50,7 +50,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				"{6} = {7}*({8} - {9}/2) = {10}*({11} - {12}/2) = {5}{13}{5}",
 				new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.A_tn),Nomenclature.DisplayName(Nomenclature.ID.t_w),Nomenclature.DisplayName(Nomenclature.ID.e_2),Nomenclature.DisplayName(Nomenclature.ID.d_0),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Area, "{2}[", "]{2}")},
 				string.Empty,
-				EQuationPriority.DESIGN_LVL_3
+				EQuationPriority.Medium
 			);
 		}
 
@@ -63,7 +63,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					"{6} = {7} * ({8}*({9} + {10} - 3*{11}/2)) = {7} * ({12}*({13} + {14} - 3*{15}/2)) = {5}{16}{5}",
 					new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.A_tn),TimesFactor.ToSmartString(),Nomenclature.DisplayName(Nomenclature.ID.t_w),Nomenclature.DisplayName(Nomenclature.ID.p_2),Nomenclature.DisplayName(Nomenclature.ID.e_2),Nomenclature.DisplayName(Nomenclature.ID.d_0),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Area, "{2}[", "]{2}")},
 					string.Empty,
-					EQuationPriority.DESIGN_LVL_3
+					EQuationPriority.Medium
 				);
 				
 				return;
@@ -74,7 +74,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				"{6} = {7}*({8} + {9} - 3*{10}/2) = {11}*({12} + {13} - 3*{14}/2) = {5}{15}{5}",
 				new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.A_tn),Nomenclature.DisplayName(Nomenclature.ID.t_w),Nomenclature.DisplayName(Nomenclature.ID.p_2),Nomenclature.DisplayName(Nomenclature.ID.e_2),Nomenclature.DisplayName(Nomenclature.ID.d_0),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Area, "{2}[", "]{2}")},
 				string.Empty,
-				EQuationPriority.DESIGN_LVL_3
+				EQuationPriority.Medium
 			);
 		}
 		

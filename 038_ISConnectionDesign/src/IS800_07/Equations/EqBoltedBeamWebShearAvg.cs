@@ -29,7 +29,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					"{6} = {7} * ({8}*({9} + ({10} - 1)*{11})) = {7} * ({12}*({13} + ({14} - 1)*{15})) = {5}{16}{5}",
 					new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.A_vg),TimesFactor.ToSmartString(),Nomenclature.DisplayName(Nomenclature.ID.t_w),Nomenclature.DisplayName(Nomenclature.ID.e_1),Nomenclature.DisplayName(Nomenclature.ID.n_1),Nomenclature.DisplayName(Nomenclature.ID.p_1),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),n_1.ToSmartString(),p_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Area, "{2}[", "]{2}")},
 					string.Empty,
-					EQuationPriority.DESIGN_LVL_3
+					EQuationPriority.Medium
 				);
 				
 				return;
@@ -40,7 +40,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				"{6} = {7}*({8} + ({9} - 1)*{10}) = {11}*({12} + ({13} - 1)*{14}) = {5}{15}{5}",
 				new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.A_vg),Nomenclature.DisplayName(Nomenclature.ID.t_w),Nomenclature.DisplayName(Nomenclature.ID.e_1),Nomenclature.DisplayName(Nomenclature.ID.n_1),Nomenclature.DisplayName(Nomenclature.ID.p_1),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),n_1.ToSmartString(),p_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Area, "{2}[", "]{2}")},
 				string.Empty,
-				EQuationPriority.DESIGN_LVL_3
+				EQuationPriority.Medium
 			);
 		}
 		

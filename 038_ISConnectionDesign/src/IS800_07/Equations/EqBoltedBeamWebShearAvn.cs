@@ -24,7 +24,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					"{6} = {7} * ({8}*({9} + ({10} - 1)*{11} - ({10} - 0.5)*{12})) = {7} * ({13}*({14} + ({15} - 1)*{16} - ({15} - 0.5)*{17})) = {5}{18}{5}",
 					new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.A_vn),TimesFactor.ToSmartString(),Nomenclature.DisplayName(Nomenclature.ID.t_w),Nomenclature.DisplayName(Nomenclature.ID.e_1),Nomenclature.DisplayName(Nomenclature.ID.n_1),Nomenclature.DisplayName(Nomenclature.ID.p_1),Nomenclature.DisplayName(Nomenclature.ID.d_0),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),n_1.ToSmartString(),p_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Area, "{2}[", "]{2}")},
 					string.Empty,
-					EQuationPriority.DESIGN_LVL_3
+					EQuationPriority.Medium
 				);
 				
 				return;
@@ -35,7 +35,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				"{6} = {7}*({8} + ({9} - 1)*{10} - ({9} - 0.5)*{11}) = {12}*({13} + ({14} - 1)*{15} - ({14} - 0.5)*{16}) = {5}{17}{5}",
 				new[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",Nomenclature.DisplayName(Nomenclature.ID.A_vn),Nomenclature.DisplayName(Nomenclature.ID.t_w),Nomenclature.DisplayName(Nomenclature.ID.e_1),Nomenclature.DisplayName(Nomenclature.ID.n_1),Nomenclature.DisplayName(Nomenclature.ID.p_1),Nomenclature.DisplayName(Nomenclature.ID.d_0),t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),n_1.ToSmartString(),p_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Area, "{2}[", "]{2}")},
 				string.Empty,
-				EQuationPriority.DESIGN_LVL_3
+				EQuationPriority.Medium
 			);
 		}
 		

@@ -17,7 +17,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
                     , NomenclatureBracingLoads.DisplayName(13), TimesFactor.ToSmartString(), NomenclatureBracingLoads.DisplayName(25), NomenclatureBracingLoads.DisplayName(4), N.ToSmartString(DataType.Force, "{2}[", "]{2}"), costheta.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }
                     , 4
-                    , EQuationPriority.Input
+                    , EQuationPriority.Medium
                     );
             }
             else
@@ -25,7 +25,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}"
                    , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
                    , NomenclatureBracingLoads.DisplayName(13), NomenclatureBracingLoads.DisplayName(25), NomenclatureBracingLoads.DisplayName(4), N.ToSmartString(DataType.Force, "{2}[", "]{2}"), costheta.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }
-                   , 4, EQuationPriority.Input
+                   , 4, EQuationPriority.Medium
                    );
             }
         }

@@ -35,7 +35,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 														   b_proj.ToSmartString(DataType.EQUATION_DOUBLE),
 														   b_proj2.ToSmartString(DataType.EQUATION_DOUBLE),
 														   Result.ToSmartString(DataType.EQUATION_DOUBLE)
-													   }, "", EQuationPriority.PL6);
+													   }, "", EQuationPriority.Medium);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 														   b_proj.ToSmartString(DataType.EQUATION_DOUBLE),
 														   b_proj2.ToSmartString(DataType.EQUATION_DOUBLE),
 														   Result.ToSmartString(DataType.EQUATION_DOUBLE)
-													   }, "", EQuationPriority.PL6);
+													   }, "", EQuationPriority.Medium);
             }
         }
 

@@ -25,7 +25,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 ,TimesFactor.ToSmartString()
 ,NomenclatureMEP.DisplayName( NomenclatureMEP.MEP_renum.Nomenclature.id)
 ,m_x.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
-,Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")}, "[EC3-8] Table 6.6", EQuationPriority.Key);
+,Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")}, "[EC3-8] Table 6.6", EQuationPriority.High);
             }
             else
             {
@@ -35,7 +35,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 ,NomenclatureMEP.DisplayName( NomenclatureMEP.MEP_Syield.Nomenclature.id)
 ,NomenclatureMEP.DisplayName( NomenclatureMEP.MEP_renum.Nomenclature.id)
 ,m_x.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
-,Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")}, "[EC3-8] Table 6.6", EQuationPriority.Key);
+,Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")}, "[EC3-8] Table 6.6", EQuationPriority.High);
             }
         }
         #endregion

@@ -25,7 +25,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 ,w.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
 ,t_wc.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
 ,r_c.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
-,Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")}, "[EC3-8] Figure 6.8", EQuationPriority.Key);
+,Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")}, "[EC3-8] Figure 6.8", EQuationPriority.High);
             }
             else
             {
@@ -39,7 +39,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 ,w.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
 ,t_wc.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
 ,r_c.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
-,Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")}, "[EC3-8] Figure 6.8", EQuationPriority.Key);
+,Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")}, "[EC3-8] Figure 6.8", EQuationPriority.High);
             }
         }
         #endregion

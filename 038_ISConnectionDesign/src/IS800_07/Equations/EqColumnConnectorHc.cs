@@ -24,7 +24,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 ,NomenclatureBracingLoads.DisplayName( NomenclatureBracingLoads.MEP_costheta.Nomenclature.id)
 ,N.ToSmartString(DataType.LOADS, "{2}[", "]{2}")
 ,costheta.ToSmartString()
-,Result.ToSmartString(DataType.LOADS, "{2}[", "]{2}")}, 4, EQuationPriority.Key);
+,Result.ToSmartString(DataType.LOADS, "{2}[", "]{2}")}, 4, EQuationPriority.High);
             }
             else
             {
@@ -38,7 +38,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 ,NomenclatureBracingLoads.DisplayName( NomenclatureBracingLoads.MEP_costheta.Nomenclature.id)
 ,N.ToSmartString(DataType.LOADS, "{2}[", "]{2}")
 ,costheta.ToSmartString()
-,Result.ToSmartString(DataType.LOADS, "{2}[", "]{2}")}, 4, EQuationPriority.Key);
+,Result.ToSmartString(DataType.LOADS, "{2}[", "]{2}")}, 4, EQuationPriority.High);
             }
         }
         #endregion

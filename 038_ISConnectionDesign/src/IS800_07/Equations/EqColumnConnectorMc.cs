@@ -24,7 +24,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 ,NomenclatureBracingLoads.DisplayName( NomenclatureBracingLoads.MEP_eload.Nomenclature.id)
 ,H_cUFM.ToSmartString(DataType.LOADS, "{2}[", "]{2}")
 ,e_load.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
-,Result.ToSmartString(DataType.MOMENTS, "{2}[", "]{2}")}, 4, EQuationPriority.Key);
+,Result.ToSmartString(DataType.MOMENTS, "{2}[", "]{2}")}, 4, EQuationPriority.High);
             }
             else
             {
@@ -36,7 +36,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 ,NomenclatureBracingLoads.DisplayName( NomenclatureBracingLoads.MEP_eload.Nomenclature.id)
 ,H_cUFM.ToSmartString(DataType.LOADS, "{2}[", "]{2}")
 ,e_load.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
-,Result.ToSmartString(DataType.MOMENTS, "{2}[", "]{2}")}, 4, EQuationPriority.Key);
+,Result.ToSmartString(DataType.MOMENTS, "{2}[", "]{2}")}, 4, EQuationPriority.High);
             }
         }
         #endregion

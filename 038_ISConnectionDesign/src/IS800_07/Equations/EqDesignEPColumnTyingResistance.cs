@@ -39,7 +39,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     eta_1.ToSmartString(DataType.Unitless),
                     gamma_1.ToSmartString(DataType.Unitless),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, 1, EQuationPriority.Maximum);
+                }, 1, EQuationPriority.High);
                 return;
             }
             EqEquation.AddEquationToLog("{6} = 8*{7}/(1 - {8})*({9} + 1.5*((1 - {8}){1}0.5{1})*(1 - {10}){1}0.5{1}) = 8*{11}/(1 - {12})*({13} + 1.5*((1 - {12}){1}0.5{1})*(1 - {14}){1}0.5{1}) = {5}{15}{5}", new string[]
@@ -60,7 +60,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 eta_1.ToSmartString(DataType.Unitless),
                 gamma_1.ToSmartString(DataType.Unitless),
                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-            }, 1, EQuationPriority.Maximum);
+            }, 1, EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double M_u, double beta_1, double eta_1, double gamma_1)
         {

@@ -27,7 +27,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     f_wn.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     gamma_mw.ToSmartString(DataType.Unitless),
                     Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
-                }, "Cl. 10.5.7.1.1", EQuationPriority.Maximum);
+                }, "Cl. 10.5.7.1.1", EQuationPriority.High);
                 return;
             }
             AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[]
@@ -44,7 +44,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 f_wn.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 gamma_mw.ToSmartString(DataType.Unitless),
                 Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
-            }, "Cl. 10.5.7.1.1", EQuationPriority.Maximum);
+            }, "Cl. 10.5.7.1.1", EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double f_wn, double gamma_mw)
         {

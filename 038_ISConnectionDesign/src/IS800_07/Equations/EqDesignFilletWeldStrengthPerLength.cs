@@ -31,7 +31,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     t_t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     f_wn.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}")
-                }, "", EQuationPriority.Maximum);
+                }, "", EQuationPriority.High);
                 return;
             }
             AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[]
@@ -48,7 +48,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 t_t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 f_wn.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}")
-            }, "", EQuationPriority.Maximum);
+            }, "", EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double t_t, double f_wn)
         {

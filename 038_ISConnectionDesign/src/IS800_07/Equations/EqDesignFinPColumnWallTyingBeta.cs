@@ -25,13 +25,13 @@ namespace ISConnectionDesign.IS800_07.Equations
                                   new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_beta),
                                         TimesFactor.ToSmartString(), Nomenclature.DisplayName(ECProperty.E101_Schema_t_p),
                                         Nomenclature.DisplayName(ECProperty.E101_Schema_s), Nomenclature.DisplayName(ECProperty.E101_Schema_b_0), t_p.ToSmartString("~math~"),
-                                      s.ToSmartString("~math~"), b_0.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.134",EQuationPriority.UseFormulaResult);
+                                      s.ToSmartString("~math~"), b_0.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.134",EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = ({7} + 2*{8})/{9} = ({10} + 2*{11})/{12} = {5}{13}{5}",
                                   new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_beta),
                                         Nomenclature.DisplayName(ECProperty.E101_Schema_t_p),
                                         Nomenclature.DisplayName(ECProperty.E101_Schema_s), Nomenclature.DisplayName(ECProperty.E101_Schema_b_0), t_p.ToSmartString("~math~"),
-                                      s.ToSmartString("~math~"), b_0.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.134", EQuationPriority.UseFormulaResult);
+                                      s.ToSmartString("~math~"), b_0.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.134", EQuationPriority.Medium);
         }
 
         #endregion

@@ -19,10 +19,10 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (MustApplyTimesFactor(TimesFactor)) 
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                                   new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_eta),
-                                        TimesFactor.ToSmartString(), Nomenclature.DisplayName(ECProperty.E101_Schema_h_p), Nomenclature.DisplayName(ECProperty.E101_Schema_b_0), h_p.ToSmartString("~math~"), b_0.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.134",EQuationPriority.UseFormulaResult);
+                                        TimesFactor.ToSmartString(), Nomenclature.DisplayName(ECProperty.E101_Schema_h_p), Nomenclature.DisplayName(ECProperty.E101_Schema_b_0), h_p.ToSmartString("~math~"), b_0.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.134",EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_eta),
-                                        Nomenclature.DisplayName(ECProperty.E101_Schema_h_p), Nomenclature.DisplayName(ECProperty.E101_Schema_b_0), h_p.ToSmartString("~math~"), b_0.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.134", EQuationPriority.UseFormulaResult);
+                                        Nomenclature.DisplayName(ECProperty.E101_Schema_h_p), Nomenclature.DisplayName(ECProperty.E101_Schema_b_0), h_p.ToSmartString("~math~"), b_0.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.134", EQuationPriority.Medium);
         }
 
         #endregion

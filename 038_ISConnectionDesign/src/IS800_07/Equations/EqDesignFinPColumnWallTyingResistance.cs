@@ -23,13 +23,13 @@ namespace ISConnectionDesign.IS800_07.Equations
                                   new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_F_us),
                                         TimesFactor.ToSmartString(), Nomenclature.DisplayName(ECProperty.E101_Schema_M_plRd),
                                         Nomenclature.DisplayName(ECProperty.E101_Schema_gamma_m0), Nomenclature.DisplayName(ECProperty.E101_Schema_beta), Nomenclature.DisplayName(ECProperty.E101_Schema_eta), M_plRdu.ToSmartString("~math24~"),
-                                      gamma_m0.ToSmartString(), beta.ToSmartString(), eta.ToSmartString(), Result.ToSmartString("~math~")}, "SCI P358 p.134",EQuationPriority.UseFormulaResult);
+                                      gamma_m0.ToSmartString(), beta.ToSmartString(), eta.ToSmartString(), Result.ToSmartString("~math~")}, "SCI P358 p.134",EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 8*{7}/({8}*(1 - {9}))*({10} + 1.5*(1 - {9}){1}0.5{1}) = 8*{11}/({12}*(1 - {13}))*({14} + 1.5*(1 - {13}){1}0.5{1}) = {5}{15}{5}",
                                   new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_F_us),
                                         Nomenclature.DisplayName(ECProperty.E101_Schema_M_plRd),
                                         Nomenclature.DisplayName(ECProperty.E101_Schema_gamma_m0), Nomenclature.DisplayName(ECProperty.E101_Schema_beta), Nomenclature.DisplayName(ECProperty.E101_Schema_eta), M_plRdu.ToSmartString("~math24~"),
-                                      gamma_m0.ToSmartString(), beta.ToSmartString(), eta.ToSmartString(), Result.ToSmartString("~math~")}, "SCI P358 p.134",EQuationPriority.UseFormulaResult);
+                                      gamma_m0.ToSmartString(), beta.ToSmartString(), eta.ToSmartString(), Result.ToSmartString("~math~")}, "SCI P358 p.134",EQuationPriority.Medium);
         }
 
         #endregion

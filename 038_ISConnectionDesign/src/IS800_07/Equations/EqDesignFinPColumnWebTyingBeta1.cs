@@ -21,13 +21,13 @@ namespace ISConnectionDesign.IS800_07.Equations
                                   new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_beta_1),
                                         TimesFactor.ToSmartString(), Nomenclature.DisplayName(ECProperty.E101_Schema_t),
                                         Nomenclature.DisplayName(ECProperty.E101_Schema_s), Nomenclature.DisplayName(ECProperty.E101_Schema_d_c), t.ToSmartString("~math~"),
-                                      s.ToSmartString("~math~"), d_c.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.133",EQuationPriority.UseFormulaResult);
+                                      s.ToSmartString("~math~"), d_c.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.133",EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = ({7} + 2*{8})/{9} = ({10} + 2*{11})/{12} = {5}{13}{5}",
                                   new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_beta_1),
                                         Nomenclature.DisplayName(ECProperty.E101_Schema_t),
                                         Nomenclature.DisplayName(ECProperty.E101_Schema_s), Nomenclature.DisplayName(ECProperty.E101_Schema_d_c), t.ToSmartString("~math~"),
-                                      s.ToSmartString("~math~"), d_c.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.133",EQuationPriority.UseFormulaResult);
+                                      s.ToSmartString("~math~"), d_c.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.133",EQuationPriority.Medium);
         }
 
         #endregion

@@ -18,10 +18,10 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (MustApplyTimesFactor(TimesFactor)) 
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                                   new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_eta_1),
-                                        TimesFactor.ToSmartString(), Nomenclature.DisplayName(ECProperty.E101_Schema_h_p), Nomenclature.DisplayName(ECProperty.E101_Schema_d_c), h_p.ToSmartString("~math~"), d_c.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.133",EQuationPriority.UseFormulaResult);
+                                        TimesFactor.ToSmartString(), Nomenclature.DisplayName(ECProperty.E101_Schema_h_p), Nomenclature.DisplayName(ECProperty.E101_Schema_d_c), h_p.ToSmartString("~math~"), d_c.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.133",EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_eta_1),
-                                        Nomenclature.DisplayName(ECProperty.E101_Schema_h_p), Nomenclature.DisplayName(ECProperty.E101_Schema_d_c), h_p.ToSmartString("~math~"), d_c.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.133", EQuationPriority.UseFormulaResult);
+                                        Nomenclature.DisplayName(ECProperty.E101_Schema_h_p), Nomenclature.DisplayName(ECProperty.E101_Schema_d_c), h_p.ToSmartString("~math~"), d_c.ToSmartString("~math~"), Result.ToSmartString()}, "SCI P358 p.133", EQuationPriority.Medium);
         }
 
         #endregion

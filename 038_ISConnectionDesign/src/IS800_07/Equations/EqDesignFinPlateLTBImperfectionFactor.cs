@@ -21,9 +21,9 @@ namespace ISConnectionDesign.IS800_07.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (0.76) = {7} * (0.76) = {5}{8}{5}",
-                                  new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_alpha), TimesFactor.ToSmartString(), Result.ToSmartString() }, "[EC3-1] Table 6.3", EQuationPriority.UseFormulaResult);
+                                  new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_alpha), TimesFactor.ToSmartString(), Result.ToSmartString() }, "[EC3-1] Table 6.3", EQuationPriority.Medium);
             else
-                AddEquationToLog("{6} = 0.76", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_alpha) }, "[EC3-1] Table 6.3", EQuationPriority.UseFormulaResult);
+                AddEquationToLog("{6} = 0.76", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_alpha) }, "[EC3-1] Table 6.3", EQuationPriority.Medium);
         }
 
         #endregion

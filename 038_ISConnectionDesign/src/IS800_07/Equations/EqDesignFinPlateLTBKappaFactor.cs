@@ -18,9 +18,9 @@ namespace ISConnectionDesign.IS800_07.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (0.6) = {7} * (0.6) = {5}{8}{5}",
-                                  new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_k), TimesFactor.ToSmartString(), Result.ToSmartString() }, "SCI P358 p.119", EQuationPriority.UseFormulaResult);
+                                  new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_k), TimesFactor.ToSmartString(), Result.ToSmartString() }, "SCI P358 p.119", EQuationPriority.Medium);
             else
-                AddEquationToLog("{6} = 0.6", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_k) }, "SCI P358 p.119", EQuationPriority.UseFormulaResult);
+                AddEquationToLog("{6} = 0.6", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_k) }, "SCI P358 p.119", EQuationPriority.Medium);
         }
 
         #endregion

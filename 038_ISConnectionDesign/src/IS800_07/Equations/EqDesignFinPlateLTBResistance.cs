@@ -10,7 +10,7 @@ namespace ISConnectionDesign.IS800_07.Equations
    /// <summary>
    /// Fin plate lateral-torsional buckling resistance with two cases chosen by Condition. When
    /// Condition holds, M_Rd = Min(M_bd/kappa, M_cd); otherwise M_Rd = M_cd. Its log entries use
-   /// EQuationPriority.Always, unlike the other steps here.
+   /// EQuationPriority.High, unlike the other steps here.
    /// </summary>
    public class EqDesignFinPlateLTBResistance : EqEquation
     {
@@ -22,7 +22,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         private static void WriteConditionToLog(double z_p, double t_p, bool Result)
         {
             AddEquationToLog("{6}>{7}/0.15{3} ® {3}{8}>{9}/0.15{3} ® {3}{5}{10}{5}",
-                                  new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_z_p), Nomenclature.DisplayName(ECProperty.E101_Schema_t_p), z_p.ToSmartString("~math~"), t_p.ToSmartString("~math~"),Convert.ToString(Result)}, "", EQuationPriority.Always);
+                                  new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_z_p), Nomenclature.DisplayName(ECProperty.E101_Schema_t_p), z_p.ToSmartString("~math~"), t_p.ToSmartString("~math~"),Convert.ToString(Result)}, "", EQuationPriority.High);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double M_bd, double kappa, double M_cd, double Result)
         {
@@ -31,13 +31,13 @@ namespace ISConnectionDesign.IS800_07.Equations
                                   new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_M_Rd),
                                         TimesFactor.ToSmartString(), Nomenclature.DisplayName(ECProperty.E101_Schema_M_bd),
                                         Nomenclature.DisplayName(ECProperty.E101_Schema_k), Nomenclature.DisplayName(ECProperty.E101_Schema_M_cd), M_bd.ToSmartString("~math24~"),
-                                      kappa.ToSmartString(), M_cd.ToSmartString("~math24~"), Result.ToSmartString("~math24~")}, "SCI P358 p.119",EQuationPriority.Always);
+                                      kappa.ToSmartString(), M_cd.ToSmartString("~math24~"), Result.ToSmartString("~math24~")}, "SCI P358 p.119",EQuationPriority.High);
             else
                 AddEquationToLog("{6} = Min({7}/{8}, {9}) = Min({10}/{11}, {12}) = {5}{13}{5}",
                                   new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_M_Rd),
                                         Nomenclature.DisplayName(ECProperty.E101_Schema_M_bd),
                                         Nomenclature.DisplayName(ECProperty.E101_Schema_k), Nomenclature.DisplayName(ECProperty.E101_Schema_M_cd), M_bd.ToSmartString("~math24~"),
-                                      kappa.ToSmartString(), M_cd.ToSmartString("~math24~"), Result.ToSmartString("~math24~")}, "SCI P358 p.119",EQuationPriority.Always);
+                                      kappa.ToSmartString(), M_cd.ToSmartString("~math24~"), Result.ToSmartString("~math24~")}, "SCI P358 p.119",EQuationPriority.High);
         }
 
         private static void WriteCalcFalseToLog(double TimesFactor, double M_cd, double Result)
@@ -45,11 +45,11 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                                   new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_M_Rd),
-                                        TimesFactor.ToSmartString(),Nomenclature.DisplayName(ECProperty.E101_Schema_M_cd), M_cd.ToSmartString("~math24~"), Result.ToSmartString("~math24~")}, "SCI P358 p.119",EQuationPriority.Always);
+                                        TimesFactor.ToSmartString(),Nomenclature.DisplayName(ECProperty.E101_Schema_M_cd), M_cd.ToSmartString("~math24~"), Result.ToSmartString("~math24~")}, "SCI P358 p.119",EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                                new[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(ECProperty.E101_Schema_M_Rd),
-                                        Nomenclature.DisplayName(ECProperty.E101_Schema_M_cd), M_cd.ToSmartString("~math24~"), Result.ToSmartString("~math24~")}, "SCI P358 p.119",EQuationPriority.Always);
+                                        Nomenclature.DisplayName(ECProperty.E101_Schema_M_cd), M_cd.ToSmartString("~math24~"), Result.ToSmartString("~math24~")}, "SCI P358 p.119",EQuationPriority.High);
         }
         #endregion
         #region "Public Methods"

@@ -27,7 +27,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~*B~", Nomenclature.DisplayName(Nomen.l_e), // {6} = {7} * (min({8}, 1.1*{9}*({10}*{11}/{12}){1}0.5{1})) = {7} * (min({13}, 1.1*{14}*({15}*{16}/{17}){1}0.5{1})) = {5}
       TimesFactor.ToSmartString(DataType.Dimensionless), Nomenclature.DisplayName(Nomen.e_distance), Nomenclature.DisplayName(Nomen.t), Nomenclature.DisplayName(Nomen.beta), Nomenclature.DisplayName(Nomen.f_o), Nomenclature.DisplayName(Nomen.f_y), 
       e_distance.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), beta.ToSmartString(DataType.Dimensionless),
-      f_o.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. 10.4.7", EQuationPriority.main);
+      f_o.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. 10.4.7", EQuationPriority.High);
       else EqEquation.AddEquationToLog("{6} "
          + "= min({7}, 1.1*{8}*({9}*{10}/{11}){1}0.5{1}) "
          + "= min({12}, 1.1*{13}*({14}*{15}/{16}){1}0.5{1}) "
@@ -36,7 +36,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~Unit1~", "~symbol~", "~*I~", // unit
       "~*B~", Nomenclature.DisplayName(Nomen.l_e), Nomenclature.DisplayName(Nomen.e_distance), Nomenclature.DisplayName(Nomen.t), Nomenclature.DisplayName(Nomen.beta), Nomenclature.DisplayName(Nomen.f_o), Nomenclature.DisplayName(Nomen.f_y), // {6} = min({7}, 1.1*{8}*({9}*{10}/{11}){1}0.5{1}) = min({12}, 1.1*{13}*({14}*{15}/{16}){1}0.5{1}) = {5}
       e_distance.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), beta.ToSmartString(DataType.Dimensionless),
-      f_o.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. 10.4.7", EQuationPriority.main);
+      f_o.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. 10.4.7", EQuationPriority.High);
     }
     public static double Calc(double TimesFactor, double e_distance, double t, double beta, double f_o, double f_y)
     {

@@ -23,7 +23,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~*s~", "~*S~", 
       "~Unit1~", "~symbol~", "~*I~", // unit
       "~*B~", Nomenclature.DisplayName(Nomen.IsBeamToGirder), 
-      IsBeamToGirder.ToString(), Convert.ToString(Result)}, "", EQuationPriority.operation);
+      IsBeamToGirder.ToString(), Convert.ToString(Result)}, "", EQuationPriority.Medium);
     }
     /// <summary>
     /// Branch logged under e_b1 while its input is shown as e_1b. In the scaled template
@@ -39,7 +39,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~Unit1~", "~symbol~", "~*I~", // unit
       "~*B~", Nomenclature.DisplayName(Nomen.e_b1), // {6} = {7} * (min({8}, {9}/2.0, 5.0*{10})) = {7} * (min({11}, {12}/2.0, 5.0*{13})) = {5}
       TimesFactor.ToSmartString(DataType.Dimensionless), Nomenclature.DisplayName(Nomen.e_1b), Nomenclature.DisplayName(Nomen.p), Nomenclature.DisplayName(Nomen.d_bolt), e_1b.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
-      p.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.operation);
+      p.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
       else EqEquation.AddEquationToLog("{6} "
         + "= min({7}, {8}/2.0, 5.0*{9}) "
         + "= min({10}, {11}/2.0, 5.0*{12}) "
@@ -47,7 +47,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~*s~", "~*S~", 
       "~Unit1~", "~symbol~", "~*I~", // unit
       "~*B~", Nomenclature.DisplayName(Nomen.e_b1), Nomenclature.DisplayName(Nomen.e_1b), Nomenclature.DisplayName(Nomen.p), Nomenclature.DisplayName(Nomen.d_bolt), // {6} = min({7}, {8}/2.0, 5.0*{9}) = min({10}, {11}/2.0, 5.0*{12}) = {5}
-      e_1b.ToSmartString(DataType.Length, "{2}[", "]{2}"), p.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.operation);
+      e_1b.ToSmartString(DataType.Length, "{2}[", "]{2}"), p.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
     }
     /// <summary>
     /// Same layout as the true branch but without the e_1b term, so every index is one lower.
@@ -62,7 +62,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~Unit1~", "~symbol~", "~*I~", // unit
       "~*B~", Nomenclature.DisplayName(Nomen.e_b1), // {6} = {7} * (min({8}/2.0, 5.0*{9})) = {7} * (min({10}/2.0, 5.0*{11})) = {5}
       TimesFactor.ToSmartString(DataType.Dimensionless), Nomenclature.DisplayName(Nomen.p), Nomenclature.DisplayName(Nomen.d_bolt), p.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
-      d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.operation);
+      d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
       else EqEquation.AddEquationToLog("{6} "
         + "= min({7}/2.0, 5.0*{8}) "
         + "= min({9}/2.0, 5.0*{10}) "
@@ -70,7 +70,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~*s~", "~*S~", 
       "~Unit1~", "~symbol~", "~*I~", // unit
       "~*B~", Nomenclature.DisplayName(Nomen.e_b1), Nomenclature.DisplayName(Nomen.p), Nomenclature.DisplayName(Nomen.d_bolt), // {6} = min({7}/2.0, 5.0*{8}) = min({9}/2.0, 5.0*{10}) = {5}
-      p.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.operation);
+      p.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
     }
     /// <summary>
     /// The result is the flag itself. The only work done here is logging the decision.

@@ -25,7 +25,7 @@ namespace ISConnectionDesign.IS800_07.Equations
           "~*B~", Nomenclature.DisplayName(Nomen.e_t), // {6} = {7} * (min({8}, 5.0*{9})) = {7} * (min({10}, 5.0*{11})) = {5}
           TimesFactor.ToSmartString(DataType.Dimensionless), Nomenclature.DisplayName(Nomen.e_1t), Nomenclature.DisplayName(Nomen.d_bolt), e_1t.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
           d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, 
-          "", EQuationPriority.operation);
+          "", EQuationPriority.Medium);
       else EqEquation.AddEquationToLog("{6} "
         + "= min({7}, 5.0*{8}) "
         + "= min({9}, 5.0*{10}) "
@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
           "~Unit1~", "~symbol~", "~*I~", // unit
           "~*B~", Nomenclature.DisplayName(Nomen.e_t), Nomenclature.DisplayName(Nomen.e_1t), Nomenclature.DisplayName(Nomen.d_bolt), // {6} = min({7}, 5.0*{8}) = min({9}, 5.0*{10}) = {5}
           e_1t.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, 
-          "", EQuationPriority.operation);
+          "", EQuationPriority.Medium);
     }
     public static double Calc(double TimesFactor, double e_1t, double d)
     {

@@ -20,7 +20,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~*B~", Nomenclature.DisplayName(Nomen.e), // {6} = {7} * ({8} - 0.5*{9} + 0.5*{10}) = {7} * ({11} - 0.5*{12} + 0.5*{13}) = {5}
       TimesFactor.ToSmartString(DataType.Dimensionless), Nomenclature.DisplayName(Nomen.e), Nomenclature.DisplayName(Nomen.d_hslotted), Nomenclature.DisplayName(Nomen.d_hstandard),
       edge.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_hslotted.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_hstandard.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. 10.2.4.1", EQuationPriority.main);
+      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. 10.2.4.1", EQuationPriority.High);
       else EqEquation.AddEquationToLog("{6} "
         + "= {7} - 0.5*{8} + 0.5*{9} "
         + "= {10} - 0.5*{11} + 0.5*{12} "
@@ -28,7 +28,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~*s~", "~*S~", 
       "~Unit1~", "~symbol~", "~*I~", // unit
       "~*B~", Nomenclature.DisplayName(Nomen.e), Nomenclature.DisplayName(Nomen.e), Nomenclature.DisplayName(Nomen.d_hslotted), Nomenclature.DisplayName(Nomen.d_hstandard), // {6} = {7} - 0.5*{8} + 0.5*{9} = {10} - 0.5*{11} + 0.5*{12} = {5}
-      edge.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_hslotted.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_hstandard.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. 10.2.4.1", EQuationPriority.main);
+      edge.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_hslotted.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_hstandard.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. 10.2.4.1", EQuationPriority.High);
     }
     /// <summary>
     /// The slotted size comes before the standard size here, the reverse of the oversize-hole

@@ -19,7 +19,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~Unit1~", "~symbol~", "~*I~", // unit
       "~*B~", Nomenclature.DisplayName(Nomen.T_throatThickness), //{6} = {7} * (0.7*{8}) = {7} * (0.7*{9}) = {5}
       TimesFactor.ToSmartString(DataType.Dimensionless), Nomenclature.DisplayName(Nomen.s), s.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
-      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. 10.5.3.1", EQuationPriority.main);
+      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. 10.5.3.1", EQuationPriority.High);
       else EqEquation.AddEquationToLog("{6} "
         + "= 0.7*{7} "
         + "= 0.7*{8} "
@@ -27,7 +27,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~*s~", "~*S~", 
       "~Unit1~", "~symbol~", "~*I~", // unit
       "~*B~", Nomenclature.DisplayName(Nomen.T_throatThickness), Nomenclature.DisplayName(Nomen.s), // {6} = 0.7*{7} = 0.7*{8} = {5}
-      s.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. 10.5.3.1", EQuationPriority.main);
+      s.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "Cl. 10.5.3.1", EQuationPriority.High);
     }
     public static double Calc(double TimesFactor, double s)
     {

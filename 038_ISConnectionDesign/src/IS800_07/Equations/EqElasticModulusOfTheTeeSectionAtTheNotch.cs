@@ -23,7 +23,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~Unit1~", "~symbol~", "~*I~", // unit
       "~*B~", Nomenclature.DisplayName(Nomen.Z_e), // {6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}
       TimesFactor.ToSmartString(DataType.Dimensionless), Nomenclature.DisplayName(Nomen.I_yy), Nomenclature.DisplayName(Nomen.z_cgmax), I_yy.ToSmartString(DataType.Length4th, "{2}[", "]{2}"), 
-      z_cgmax.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length3rd, "{2}[", "]{2}")}, "SCI P358 p.122", EQuationPriority.operation);
+      z_cgmax.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length3rd, "{2}[", "]{2}")}, "SCI P358 p.122", EQuationPriority.Medium);
       else EqEquation.AddEquationToLog("{6} "
         + "= {7}/{8} "
         + "= {9}/{10} "
@@ -31,7 +31,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~*s~", "~*S~", 
       "~Unit1~", "~symbol~", "~*I~", //unit
       "~*B~", Nomenclature.DisplayName(Nomen.Z_e), Nomenclature.DisplayName(Nomen.I_yy), Nomenclature.DisplayName(Nomen.z_cgmax), I_yy.ToSmartString(DataType.Length4th, "{2}[", "]{2}"), // {6} = {7}/{8} = {9}/{10} = {5}
-      z_cgmax.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length3rd, "{2}[", "]{2}")}, "SCI P358 p.122", EQuationPriority.operation);
+      z_cgmax.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length3rd, "{2}[", "]{2}")}, "SCI P358 p.122", EQuationPriority.Medium);
     }
     public static double Calc(double TimesFactor, double I_yy, double z_cgmax)
     {

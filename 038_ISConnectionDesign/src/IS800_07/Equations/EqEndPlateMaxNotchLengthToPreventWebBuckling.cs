@@ -22,7 +22,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~Unit1~", "~symbol~", "~*I~", // unit
       "~*B~", Nomenclature.DisplayName(Nomen.e_WebBuckling), //{6} = {7} * (20*{8}) = {7} * (20*{9}) = {5}
       TimesFactor.ToSmartString(DataType.Dimensionless), Nomenclature.DisplayName(Nomen.t_w), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
-      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, 2, EQuationPriority.main);
+      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, 2, EQuationPriority.High);
       else EqEquation.AddEquationToLog("{6} "
         + "= 20*{7} "
         + "= 20*{8} "
@@ -30,7 +30,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~*s~", "~*S~", 
       "~Unit1~", "~symbol~", "~*I~", //unit
       "~*B~", Nomenclature.DisplayName(Nomen.e_WebBuckling), Nomenclature.DisplayName(Nomen.t_w), // {6} = 20*{7} = 20*{8} = {5}
-      t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, 2, EQuationPriority.main);
+      t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, 2, EQuationPriority.High);
     }
     public static double Calc(double TimesFactor, double t_w)
     {

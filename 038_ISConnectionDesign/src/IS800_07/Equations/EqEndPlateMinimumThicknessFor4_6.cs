@@ -19,7 +19,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~Unit1~", "~symbol~", "~*I~",// unit
       "~*B~", Nomenclature.DisplayName(Nomen.t_pr3), //{6} = {7} * ({8}/3) = {7} * ({9}/3) = {5}
       TimesFactor.ToSmartString(DataType.Dimensionless), Nomenclature.DisplayName(Nomen.d_bolt), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
-      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, 2, EQuationPriority.operation);
+      Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, 2, EQuationPriority.Medium);
       else EqEquation. AddEquationToLog("{6} "
         + "= {7}/3 "
         + "= {8}/3 "
@@ -27,7 +27,7 @@ namespace ISConnectionDesign.IS800_07.Equations
       "~*s~", "~*S~", 
       "~Unit1~", "~symbol~", "~*I~",//unit
       "~*B~", Nomenclature.DisplayName(Nomen.t_pr3), Nomenclature.DisplayName(Nomen.d_bolt), // {6} = {7}/3 = {8}/3 = {5}
-      d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, 2, EQuationPriority.operation);
+      d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, 2, EQuationPriority.Medium);
     }
     public static double Calc(double TimesFactor, double d)
     {

@@ -25,7 +25,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new[] 
                     {
                         "~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(113), TimesFactor.ToSmartString(DataType.Unitless), Nomenclature.DisplayName(107), Nomenclature.DisplayName(276), f_aw.ToSmartString(DataType.Stress, "{2}[","]{2}"), q_w.ToSmartString(DataType.Stress, "{2}[","]{2}"), Result.ToSmartString(DataType.Stress, "{2}[","]{2}")
-                    }, "Cl. 10.5.10.1.1", EQuationPriority.H1);
+                    }, "Cl. 10.5.10.1.1", EQuationPriority.Medium);
             }
             else
             {
@@ -33,7 +33,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                 new[] 
         			{
         				"~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(113), Nomenclature.DisplayName(107), Nomenclature.DisplayName(276), f_aw.ToSmartString(DataType.Stress, "{2}[","]{2}"), q_w.ToSmartString(DataType.Stress, "{2}[","]{2}"), Result.ToSmartString(DataType.Stress, "{2}[","]{2}")
-        			}, "Cl. 10.5.10.1.1", EQuationPriority.H1);
+        			}, "Cl. 10.5.10.1.1", EQuationPriority.Medium);
             }
         }
 

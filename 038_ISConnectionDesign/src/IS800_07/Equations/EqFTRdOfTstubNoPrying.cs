@@ -28,7 +28,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					M_pl1Rd.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
 					m.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-				}, "[EC3-8] Table 6.2", EQuationPriority.SupApplication);
+				}, "[EC3-8] Table 6.2", EQuationPriority.Medium);
 				return;
 			}
 			EqEquation.AddEquationToLog("{6} = 2*{7}/{8} = 2*{9}/{10} = {5}{11}{5}", new string[]
@@ -45,7 +45,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				M_pl1Rd.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
 				m.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-			}, "[EC3-8] Table 6.2", EQuationPriority.SupApplication);
+			}, "[EC3-8] Table 6.2", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double M_pl1Rd, double m)

@@ -30,7 +30,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					M_bpRd.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
 					m.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-				}, "[EC3-8] Table 6.2", EQuationPriority.SupApplication);
+				}, "[EC3-8] Table 6.2", EQuationPriority.Medium);
 				return;
 			}
 			EqEquation.AddEquationToLog("{6} = (4*{7} + 2*{8})/{9} = (4*{10} + 2*{11})/{12} = {5}{13}{5}", new string[]
@@ -49,7 +49,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				M_bpRd.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
 				m.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-			}, "[EC3-8] Table 6.2", EQuationPriority.SupApplication);
+			}, "[EC3-8] Table 6.2", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double M_pl1Rd, double M_bpRd, double m)

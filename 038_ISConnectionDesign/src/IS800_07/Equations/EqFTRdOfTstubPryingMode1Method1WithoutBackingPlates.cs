@@ -31,7 +31,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                           M_pl1Rd.ToSmartString(DataType.Moment, "{2}[","]{2}"), // 10
                                           m.ToSmartString(DataType.Length, "{2}[","]{2}"), // 11
                                           Result.ToSmartString(DataType.Force, "{2}[","]{2}") // 12
-                },"[EC3-8] Table 6.2",EQuationPriority.Main);
+                },"[EC3-8] Table 6.2",EQuationPriority.High);
             }
             else
             {
@@ -49,7 +49,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                           M_pl1Rd.ToSmartString(DataType.Moment, "{2}[","]{2}"), // 9
                                           m.ToSmartString(DataType.Length, "{2}[","]{2}"), // 10
                                           Result.ToSmartString(DataType.Force, "{2}[","]{2}") // 11
-                },"[EC3-8] Table 6.2",EQuationPriority.Main);
+                },"[EC3-8] Table 6.2",EQuationPriority.High);
             }
         }
         #endregion LogMessages

@@ -25,7 +25,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new[] 
                     {
                         "~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(274), TimesFactor.ToSmartString(DataType.Unitless), Nomenclature.DisplayName(32), Nomenclature.DisplayName(211), alpha_LT.ToSmartString(DataType.Unitless), lambda_LT.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.Unitless)
-                    }, "Cl. 8.2.2", EQuationPriority.H2);
+                    }, "Cl. 8.2.2", EQuationPriority.Medium);
             }
             else
             {
@@ -33,7 +33,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                 new[] 
         			{
         				"~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(274), Nomenclature.DisplayName(32), Nomenclature.DisplayName(211), alpha_LT.ToSmartString(DataType.Unitless), lambda_LT.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.Unitless)
-        			}, "Cl. 8.2.2", EQuationPriority.H2);
+        			}, "Cl. 8.2.2", EQuationPriority.Medium);
             }
         }
 

@@ -12,20 +12,20 @@ namespace ISConnectionDesign.IS800_07.Equations
 			double TimesFactor, double k_3, double N_Rkc, double Result
 			)
 		{
-			// Logged at EQuationPriority.Always, while the edge-factor equations in this set use
+			// Logged at EQuationPriority.High, while the edge-factor equations in this set use
 			// OnlyForSolution.
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog(
 					"{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
 					new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(eNomenclatureFasteners.V_RkcP), TimesFactor.ToSmartString(), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.k_3), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.N_Rkc), k_3.ToSmartString(), N_Rkc.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 "",
-					EQuationPriority.Always);
+					EQuationPriority.High);
 			else
 				AddEquationToLog(
 					"{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
 					new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(eNomenclatureFasteners.V_RkcP), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.k_3), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.N_Rkc), k_3.ToSmartString(), N_Rkc.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 "",
-					EQuationPriority.Always);
+					EQuationPriority.High);
 		}
 		public static double Calc(
 			double TimesFactor, double k_3, double N_Rkc

@@ -18,13 +18,13 @@ namespace ISConnectionDesign.IS800_07.Equations
 					"{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
 					new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(eNomenclatureFasteners.V_RdcP), TimesFactor.ToSmartString(), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.V_RkcP), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.gamma_Mc), V_Rkcp.ToSmartString(DataType.Force, "{2}[", "]{2}"), gamma_Mc.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 "",
-					EQuationPriority.Always);
+					EQuationPriority.High);
 			else
 				AddEquationToLog(
 					"{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
 					new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(eNomenclatureFasteners.V_RdcP), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.V_RkcP), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.gamma_Mc), V_Rkcp.ToSmartString(DataType.Force, "{2}[", "]{2}"), gamma_Mc.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
 "",
-					EQuationPriority.Always);
+					EQuationPriority.High);
 		}
 		public static double Calc(
 			double TimesFactor, double V_Rkcp, double gamma_Mc

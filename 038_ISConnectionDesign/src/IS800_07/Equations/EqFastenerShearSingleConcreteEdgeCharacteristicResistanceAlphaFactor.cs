@@ -18,13 +18,13 @@ namespace ISConnectionDesign.IS800_07.Equations
 					"{6} = {7} * (0.1*({8}/{9}){1}0.5{1}) = {7} * (0.1*({10}/{11}){1}0.5{1}) = {5}{12}{5}",
 					new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(eNomenclatureFasteners.alpha_V_c), TimesFactor.ToSmartString(), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.L_f), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.C_1), l_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() },
 "[EC2-4] Eq. 7.41",
-					EQuationPriority.OnlyForSolution);
+					EQuationPriority.Medium);
 			else
 				AddEquationToLog(
 					"{6} = 0.1*({7}/{8}){1}0.5{1} = 0.1*({9}/{10}){1}0.5{1} = {5}{11}{5}",
 					new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(eNomenclatureFasteners.alpha_V_c), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.L_f), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.C_1), l_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() },
 "[EC2-4] Eq. 7.41",
-					EQuationPriority.OnlyForSolution);
+					EQuationPriority.Medium);
 		}
 		/// <summary>
 		/// Example: l_f 160 and c_1 100 give 0.1 * sqrt(1.6) = 0.1265. The optional TimesFactor

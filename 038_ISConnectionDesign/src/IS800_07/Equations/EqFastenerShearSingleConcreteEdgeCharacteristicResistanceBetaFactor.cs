@@ -18,13 +18,13 @@ namespace ISConnectionDesign.IS800_07.Equations
 					"{6} = {7} * (0.1*({8}/{9}){1}0.2{1}) = {7} * (0.1*({10}/{11}){1}0.2{1}) = {5}{12}{5}",
 					new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(eNomenclatureFasteners.beta_V_c), TimesFactor.ToSmartString(), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.d_fi), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.C_1), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() },
 "[EC2-4] Eq. 7.42",
-					EQuationPriority.OnlyForSolution);
+					EQuationPriority.Medium);
 			else
 				AddEquationToLog(
 					"{6} = 0.1*({7}/{8}){1}0.2{1} = 0.1*({9}/{10}){1}0.2{1} = {5}{11}{5}",
 					new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(eNomenclatureFasteners.beta_V_c), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.d_fi), NomenclatureFasteners.DisplayName(eNomenclatureFasteners.C_1), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() },
 "[EC2-4] Eq. 7.42",
-					EQuationPriority.OnlyForSolution);
+					EQuationPriority.Medium);
 		}
 		/// <summary>
 		/// Example: d 16 and c_1 100 give 0.1 * 0.16^0.2 = 0.1 * 0.693 = 0.0693. The optional

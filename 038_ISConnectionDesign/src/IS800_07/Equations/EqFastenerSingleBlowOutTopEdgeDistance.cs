@@ -44,7 +44,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Convert.ToString(Result)
                 },
                     "",
-                    EQuationPriority.Priority2);
+                    EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Result.ToSmartString()
                 },
                     "[EC2-4] Fig. 7.7",
-                    EQuationPriority.Priority2);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -98,7 +98,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Result.ToSmartString()
                 },
                     "[EC2-4] Fig. 7.7",
-                    EQuationPriority.Priority2);
+                    EQuationPriority.Medium);
             }
         }
 
@@ -132,7 +132,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                         Result.ToSmartString()
                     },
                     "[EC2-4] Fig. 7.7",
-                    EQuationPriority.Priority2);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -153,7 +153,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                         Result.ToSmartString()
                     },
                     "[EC2-4] Fig. 7.7",
-                    EQuationPriority.Priority2);
+                    EQuationPriority.Medium);
             }
         }
 

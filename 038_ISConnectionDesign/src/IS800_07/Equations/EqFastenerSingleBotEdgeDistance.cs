@@ -41,7 +41,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Convert.ToString(Result)
                 },
                     "",
-                    EQuationPriority.Priority2);
+                    EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Result.ToSmartString()
                 },
                     "[EC2-4] Fig. 7.4",
-                    EQuationPriority.Priority2);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -95,7 +95,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Result.ToSmartString()
                 },
                     "[EC2-4] Fig. 7.4",
-                    EQuationPriority.Priority2);
+                    EQuationPriority.Medium);
             }
         }
 
@@ -129,7 +129,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                         Result.ToSmartString()
                     },
                     "[EC2-4] Fig. 7.4",
-                    EQuationPriority.Priority2);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -150,7 +150,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                         Result.ToSmartString()
                     },
                     "[EC2-4] Fig. 7.4",
-                    EQuationPriority.Priority2);
+                    EQuationPriority.Medium);
             }
         }
 

@@ -37,7 +37,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Convert.ToString(Result)
                 },
                     "",
-                    EQuationPriority.Priority1);
+                    EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Result.ToSmartString()
                 },
                     "[EC2-4] Fig. 7.14",
-                    EQuationPriority.Priority1);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -99,7 +99,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Result.ToSmartString()
                 },
                     "[EC2-4] Fig. 7.14",
-                    EQuationPriority.Priority1);
+                    EQuationPriority.Medium);
             }
         }
 
@@ -131,7 +131,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                         Result.ToSmartString()
                     },
                     "[EC2-4] Fig. 7.14",
-                    EQuationPriority.Priority1);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -152,7 +152,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                         Result.ToSmartString()
                     },
                     "[EC2-4] Fig. 7.14",
-                    EQuationPriority.Priority1);
+                    EQuationPriority.Medium);
             }
         }
 

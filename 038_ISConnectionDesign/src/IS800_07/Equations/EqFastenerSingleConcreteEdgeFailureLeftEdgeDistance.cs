@@ -42,7 +42,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Convert.ToString(Result)
                 },
                     "",
-                    EQuationPriority.Priority1);
+                    EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Result.ToSmartString()
                 },
                     "[EC2-4] Fig. 7.12",
-                    EQuationPriority.Priority1);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -96,7 +96,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Result.ToSmartString()
                 },
                     "[EC2-4] Fig. 7.12",
-                    EQuationPriority.Priority1);
+                    EQuationPriority.Medium);
             }
         }
 
@@ -130,7 +130,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                         Result.ToSmartString()
                     },
                     "[EC2-4] Fig. 7.12",
-                    EQuationPriority.Priority1);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -151,7 +151,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                         Result.ToSmartString()
                     },
                     "[EC2-4] Fig. 7.12",
-                    EQuationPriority.Priority1);
+                    EQuationPriority.Medium);
             }
         }
 

@@ -23,7 +23,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 			// The first six array entries are formatting tokens, so names and values start at {6}.
 			// Adding or reordering entries shifts every later index. Condition entries carry no
 			// code reference.
-			AddEquationToLog("{6}<1.5*{7}{3} ® {3}{8}<1.5*{9}{3} ® {3}{5}{10}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(FasteConst.c_2Right), NomenclatureFasteners.DisplayName(FasteConst.c_1), c_2Right.ToSmartString(DataType.Length), c_1.ToSmartString(DataType.Length), Convert.ToString ( Result )	}, "", EQuationPriority.ResultCalculation);
+			AddEquationToLog("{6}<1.5*{7}{3} ® {3}{8}<1.5*{9}{3} ® {3}{5}{10}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(FasteConst.c_2Right), NomenclatureFasteners.DisplayName(FasteConst.c_1), c_2Right.ToSmartString(DataType.Length), c_1.ToSmartString(DataType.Length), Convert.ToString ( Result )	}, "", EQuationPriority.Medium);
 		}
 		
 		private static void WriteCalcTrueToLog(double TimesFactor, double c_2Right, double Result)
@@ -32,11 +32,11 @@ namespace ISConnectionDesign.IS800_07.Equations
 			// DataType.Int; lengths use DataType.Length.
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.c_2Right), TimesFactor.ToSmartString(DataType.Int), NomenclatureFasteners .DisplayName(FasteConst.c_2Right), c_2Right.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Fig. 7.12", EQuationPriority.ResultCalculation);
+				AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.c_2Right), TimesFactor.ToSmartString(DataType.Int), NomenclatureFasteners .DisplayName(FasteConst.c_2Right), c_2Right.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Fig. 7.12", EQuationPriority.Medium);
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7} = {5}{9}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.c_2Right), NomenclatureFasteners .DisplayName(FasteConst.c_2Right), c_2Right.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Fig. 7.12", EQuationPriority.ResultCalculation);
+				AddEquationToLog("{6} = {7} = {5}{9}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.c_2Right), NomenclatureFasteners .DisplayName(FasteConst.c_2Right), c_2Right.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Fig. 7.12", EQuationPriority.Medium);
 			}
 		}
 		
@@ -44,11 +44,11 @@ namespace ISConnectionDesign.IS800_07.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * (1.5*{8}) = {7} * (1.5*{9}) = {5}{10}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.c_2Right), TimesFactor.ToSmartString(DataType.Int), NomenclatureFasteners .DisplayName(FasteConst.c_1), c_1.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Fig. 7.12", EQuationPriority.ResultCalculation);
+				AddEquationToLog("{6} = {7} * (1.5*{8}) = {7} * (1.5*{9}) = {5}{10}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.c_2Right), TimesFactor.ToSmartString(DataType.Int), NomenclatureFasteners .DisplayName(FasteConst.c_1), c_1.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Fig. 7.12", EQuationPriority.Medium);
 			}
 			else
 			{
-				AddEquationToLog("{6} = 1.5*{7} = 1.5*{8} = {5}{9}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.c_2Right), NomenclatureFasteners .DisplayName(FasteConst.c_1), c_1.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Fig. 7.12", EQuationPriority.ResultCalculation);
+				AddEquationToLog("{6} = 1.5*{7} = 1.5*{8} = {5}{9}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.c_2Right), NomenclatureFasteners .DisplayName(FasteConst.c_1), c_1.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Fig. 7.12", EQuationPriority.Medium);
 			}
 		}
 		#endregion

@@ -21,7 +21,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 		{
 			// The first six array entries are formatting tokens, so names and values start at
 			// index 6. The result is enclosed in the index 5 token.
-			AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(FasteConst.IsCloseToThreeEdges), IsCloseToThreeEdges.ToString(), Convert.ToString ( Result )	}, "", EQuationPriority.ResultCalculation);
+			AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(FasteConst.IsCloseToThreeEdges), IsCloseToThreeEdges.ToString(), Convert.ToString ( Result )	}, "", EQuationPriority.Medium);
 		}
 		
 		private static void WriteCalcTrueToLog(double TimesFactor, double c_max, double Result)
@@ -30,11 +30,11 @@ namespace ISConnectionDesign.IS800_07.Equations
 			// DataType.Int, the lengths with DataType.Length.
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * ({8}/1.5) = {7} * ({9}/1.5) = {5}{10}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.h_ef), TimesFactor.ToSmartString(DataType.Int), NomenclatureFasteners .DisplayName(FasteConst.c_max), c_max.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Sec. 7.2.1.6", EQuationPriority.ResultCalculation);
+				AddEquationToLog("{6} = {7} * ({8}/1.5) = {7} * ({9}/1.5) = {5}{10}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.h_ef), TimesFactor.ToSmartString(DataType.Int), NomenclatureFasteners .DisplayName(FasteConst.c_max), c_max.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Sec. 7.2.1.6", EQuationPriority.Medium);
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7}/1.5 = {8}/1.5 = {5}{9}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.h_ef), NomenclatureFasteners .DisplayName(FasteConst.c_max), c_max.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Sec. 7.2.1.6", EQuationPriority.ResultCalculation);
+				AddEquationToLog("{6} = {7}/1.5 = {8}/1.5 = {5}{9}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.h_ef), NomenclatureFasteners .DisplayName(FasteConst.c_max), c_max.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Sec. 7.2.1.6", EQuationPriority.Medium);
 			}
 		}
 		
@@ -42,11 +42,11 @@ namespace ISConnectionDesign.IS800_07.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.h_ef), TimesFactor.ToSmartString(DataType.Int), NomenclatureFasteners .DisplayName(FasteConst.h_ef), h_ef.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Sec. 7.2.1.6", EQuationPriority.ResultCalculation);
+				AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.h_ef), TimesFactor.ToSmartString(DataType.Int), NomenclatureFasteners .DisplayName(FasteConst.h_ef), h_ef.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Sec. 7.2.1.6", EQuationPriority.Medium);
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7} = {5}{9}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.h_ef), NomenclatureFasteners .DisplayName(FasteConst.h_ef), h_ef.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Sec. 7.2.1.6", EQuationPriority.ResultCalculation);
+				AddEquationToLog("{6} = {7} = {5}{9}{5}", new String[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners .DisplayName(FasteConst.h_ef), NomenclatureFasteners .DisplayName(FasteConst.h_ef), h_ef.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)	}, "[EC2-4] Sec. 7.2.1.6", EQuationPriority.Medium);
 			}
 		}
 		#endregion

@@ -24,7 +24,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new[] 
                     {
                         "~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(107), TimesFactor.ToSmartString(DataType.Unitless), Nomenclature.DisplayName(270), Nomenclature.DisplayName(322), Nomenclature.DisplayName(201), P_w.ToSmartString(DataType.Force, "{2}[","]{2}"), t_t.ToSmartString(DataType.Length, "{2}[","]{2}"), l_w.ToSmartString(DataType.Length, "{2}[","]{2}"), Result.ToSmartString(DataType.Stress, "{2}[","]{2}")
-                    }, "Cl. 10.5.9", EQuationPriority.H2);
+                    }, "Cl. 10.5.9", EQuationPriority.Medium);
             }
             else
             {
@@ -32,7 +32,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                 new[] 
         			{
         				"~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(107), Nomenclature.DisplayName(270), Nomenclature.DisplayName(322), Nomenclature.DisplayName(201), P_w.ToSmartString(DataType.Force, "{2}[","]{2}"), t_t.ToSmartString(DataType.Length, "{2}[","]{2}"), l_w.ToSmartString(DataType.Length, "{2}[","]{2}"), Result.ToSmartString(DataType.Stress, "{2}[","]{2}")
-        			}, "Cl. 10.5.9", EQuationPriority.H2);
+        			}, "Cl. 10.5.9", EQuationPriority.Medium);
             }
         }
 

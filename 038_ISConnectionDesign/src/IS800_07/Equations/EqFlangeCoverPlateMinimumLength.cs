@@ -23,7 +23,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new[] 
                     {
                         "~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(196), TimesFactor.ToSmartString(DataType.Unitless), Nomenclature.DisplayName(56), b_uc.ToSmartString(DataType.Length, "{2}[","]{2}"), Result.ToSmartString(DataType.Length, "{2}[","]{2}")
-                    }, "SCI P358 p.185", EQuationPriority.H2);
+                    }, "SCI P358 p.185", EQuationPriority.Medium);
             }
             else
             {
@@ -31,7 +31,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                 new[] 
         			{
         				"~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(196), Nomenclature.DisplayName(56), b_uc.ToSmartString(DataType.Length, "{2}[","]{2}"), Result.ToSmartString(DataType.Length, "{2}[","]{2}")
-        			}, "SCI P358 p.185", EQuationPriority.H2);
+        			}, "SCI P358 p.185", EQuationPriority.Medium);
             }
         }
 

@@ -23,7 +23,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new[] 
                     {
                         "~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(310), TimesFactor.ToSmartString(DataType.Unitless), Nomenclature.DisplayName(313), t_fuc.ToSmartString(DataType.Length, "{2}[","]{2}"), Result.ToSmartString(DataType.Length, "{2}[","]{2}")
-                    }, "Cl. F-2.2, SCI P358 p.185", EQuationPriority.H2);
+                    }, "Cl. F-2.2, SCI P358 p.185", EQuationPriority.Medium);
             }
             else
             {
@@ -31,7 +31,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                 new[] 
         			{
         				"~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(310), Nomenclature.DisplayName(313), t_fuc.ToSmartString(DataType.Length, "{2}[","]{2}"), Result.ToSmartString(DataType.Length, "{2}[","]{2}")
-        			}, "Cl. F-2.2, SCI P358 p.185", EQuationPriority.H2);
+        			}, "Cl. F-2.2, SCI P358 p.185", EQuationPriority.Medium);
             }
         }
 

@@ -21,7 +21,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new[] 
                     {
                         "~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(33), TimesFactor.ToSmartString(DataType.Unitless), Nomenclature.DisplayName(56), b_uc.ToSmartString(DataType.Length, "{2}[","]{2}"), Result.ToSmartString(DataType.Length, "{2}[","]{2}")
-                    }, "Cl. F-2.2", EQuationPriority.H2);
+                    }, "Cl. F-2.2", EQuationPriority.Medium);
             }
             else
             {
@@ -29,7 +29,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                 new[] 
         			{
         				"~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(33), Nomenclature.DisplayName(56), b_uc.ToSmartString(DataType.Length, "{2}[","]{2}"), Result.ToSmartString(DataType.Length, "{2}[","]{2}")
-        			}, "Cl. F-2.2", EQuationPriority.H2);
+        			}, "Cl. F-2.2", EQuationPriority.Medium);
             }
         }
 

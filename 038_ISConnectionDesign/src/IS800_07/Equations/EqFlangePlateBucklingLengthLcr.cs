@@ -22,7 +22,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new[] 
                     {
                         "~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(186), TimesFactor.ToSmartString(DataType.Unitless), Nomenclature.DisplayName(262), Nomenclature.DisplayName(263), p_1fp.ToSmartString(DataType.Length, "{2}[","]{2}"), p_1j.ToSmartString(DataType.Length, "{2}[","]{2}"), Result.ToSmartString(DataType.Length, "{2}[","]{2}")
-                    }, "SCI P398 p.57", EQuationPriority.H2);
+                    }, "SCI P398 p.57", EQuationPriority.Medium);
             }
             else
             {
@@ -30,7 +30,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                 new[] 
         			{
         				"~*s~" , "~*S~", "~Unit1~", "~symbol~","~*I~","~*B~", Nomenclature.DisplayName(186), Nomenclature.DisplayName(262), Nomenclature.DisplayName(263), p_1fp.ToSmartString(DataType.Length, "{2}[","]{2}"), p_1j.ToSmartString(DataType.Length, "{2}[","]{2}"), Result.ToSmartString(DataType.Length, "{2}[","]{2}")
-        			}, "SCI P398 p.57", EQuationPriority.H2);
+        			}, "SCI P398 p.57", EQuationPriority.Medium);
             }
         }
 

@@ -36,7 +36,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(7), TimesFactor.ToSmartString(DataType.None),
                     Nomenclature.DisplayName(318), Nomenclature.DisplayName(33), Nomenclature.DisplayName(245), Nomenclature.DisplayName(74),
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_2.ToSmartString(DataType.None), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCI P358 p.188", EQuationPriority.B);
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCI P358 p.188", EQuationPriority.Medium);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(7), Nomenclature.DisplayName(318),
                     Nomenclature.DisplayName(33), Nomenclature.DisplayName(245), Nomenclature.DisplayName(74), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_2.ToSmartString(DataType.None), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "SCI P358 p.188", EQuationPriority.B);
+                    "SCI P358 p.188", EQuationPriority.Medium);
             }
         }
     }

@@ -32,7 +32,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					p_1.ToSmartString((DataType)8, "{2}[", "]{2}"),
 					d_0.ToSmartString((DataType)8, "{2}[", "]{2}"),
 					Result.ToSmartString((DataType)33, "{2}[", "]{2}")
-				}, "SCI P358 p.188", EQuationPriority.Priority_1);
+				}, "SCI P358 p.188", EQuationPriority.Medium);
 			else
 				EqEquation.AddEquationToLog("{6} = 2.0*{7}*({8} + ({9} - 1)*{10} - ({9} - 0.5)*{11}) = 2.0*{12}*({13} + ({14} - 1)*{15} - ({14} - 0.5)*{16}) = {5}{17}{5}", new string[]
 				{
@@ -54,7 +54,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					p_1.ToSmartString((DataType)8, "{2}[", "]{2}"),
 					d_0.ToSmartString((DataType)8, "{2}[", "]{2}"),
 					Result.ToSmartString((DataType)33, "{2}[", "]{2}")
-				}, "SCI P358 p.188", EQuationPriority.Priority_1);
+				}, "SCI P358 p.188", EQuationPriority.Medium);
 		}
 
 		/// <summary>

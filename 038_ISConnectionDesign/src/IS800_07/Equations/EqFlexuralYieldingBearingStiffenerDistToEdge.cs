@@ -26,7 +26,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.DisplayNames.delc),
 				IsMajorAxis.ToString(),
 				Convert.ToString(Result)
-			}, "", EQuationPriority.Calculation);
+			}, "", EQuationPriority.Medium);
 		}
 
 		private static void WriteCalcTrueToLog(double TimesFactor, double b_p, double b_c, double Result)
@@ -50,7 +50,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, "", EQuationPriority.Calculation);
+				}, "", EQuationPriority.Medium);
 				return;
 			}
 			EqEquation.AddEquationToLog("{6} = ({7} - {8})/2 = ({9} - {10})/2 = {5}{11}{5}", new string[]
@@ -67,7 +67,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-			}, "", EQuationPriority.Calculation);
+			}, "", EQuationPriority.Medium);
 		}
 
 		private static void WriteCalcFalseToLog(double TimesFactor, double b_p, double h_c, double Result)
@@ -89,7 +89,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					h_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, "", EQuationPriority.Calculation);
+				}, "", EQuationPriority.Medium);
 				return;
 			}
 			EqEquation.AddEquationToLog("{6} = ({7} - {8})/2 = ({9} - {10})/2 = {5}{11}{5}", new string[]
@@ -106,7 +106,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				h_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-			}, "", EQuationPriority.Calculation);
+			}, "", EQuationPriority.Medium);
 		}
 
 		/// <summary>

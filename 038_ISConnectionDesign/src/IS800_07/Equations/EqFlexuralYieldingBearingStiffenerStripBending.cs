@@ -29,7 +29,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					M_1.ToSmartString(DataType.ForceLength, "{2}[", "]{2}"),
 					M_2.ToSmartString(DataType.ForceLength, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.ForceLength, "{2}[", "]{2}")
-				}, "", EQuationPriority.Condition);
+				}, "", EQuationPriority.Medium);
 				return;
 			}
 			EqEquation.AddEquationToLog("{6} = max({7}, {8}) = max({9}, {10}) = {5}{11}{5}", new string[]
@@ -46,7 +46,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				M_1.ToSmartString(DataType.ForceLength, "{2}[", "]{2}"),
 				M_2.ToSmartString(DataType.ForceLength, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.ForceLength, "{2}[", "]{2}")
-			}, "", EQuationPriority.Condition);
+			}, "", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double M_1, double M_2)

@@ -28,7 +28,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					f_p.ToSmartString(DataType.ForceArea, "{2}[", "]{2}"),
 					f_pmax.ToSmartString(DataType.ForceArea, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.ForceArea, "{2}[", "]{2}")
-				}, "", EQuationPriority.Calculation);
+				}, "", EQuationPriority.Medium);
 				return;
 			}
 			EqEquation.AddEquationToLog("{6} = ({7} + {8})/2 = ({9} + {10})/2 = {5}{11}{5}", new string[]
@@ -45,7 +45,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				f_p.ToSmartString(DataType.ForceArea, "{2}[", "]{2}"),
 				f_pmax.ToSmartString(DataType.ForceArea, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.ForceArea, "{2}[", "]{2}")
-			}, "", EQuationPriority.Calculation);
+			}, "", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double f_p, double f_pmax)

@@ -35,7 +35,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					B_eff.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Y.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.ForceArea, "{2}[", "]{2}")
-				}, "", EQuationPriority.Calculation);
+				}, "", EQuationPriority.Medium);
 				return;
 			}
 			EqEquation.AddEquationToLog("{6} = {7} + ({8} - {7})*(1 - {9}/{10}) = {11} + ({12} - {11})*(1 - {13}/{14}) = {5}{15}{5}", new string[]
@@ -56,7 +56,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				B_eff.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Y.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.ForceArea, "{2}[", "]{2}")
-			}, "", EQuationPriority.Calculation);
+			}, "", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double f_pmin, double f_pmax, double B_eff, double Y)

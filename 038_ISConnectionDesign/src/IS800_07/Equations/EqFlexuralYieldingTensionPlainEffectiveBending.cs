@@ -30,7 +30,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					M_strip.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
 					b_eff.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.ForceLength, "{2}[", "]{2}")
-				}, "", EQuationPriority.Condition);
+				}, "", EQuationPriority.Medium);
 				return;
 			}
 			EqEquation.AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[]
@@ -47,7 +47,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 				M_strip.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
 				b_eff.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.ForceLength, "{2}[", "]{2}")
-			}, "", EQuationPriority.Condition);
+			}, "", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double M_strip, double b_eff)

@@ -50,7 +50,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 // Symbol and value slots follow the same order as the parameters of Calc. If that
                 // order changes, the logged equation pairs names with the wrong numbers.
                 equation = "{6} = {7} * ({8} + {9}*({10}/{11})*({12}/{13}) + {14}*({15}/{11})*({16}/{13})) = {7} * ({17} + {18}*({19}/{20})*({21}/{22}) + {23}*({24}/{20})*({25}/{22})) = {5}{26}{5}";
-                AddEquationToLog(equation, values, string.Empty, EQuationPriority.Warning);
+                AddEquationToLog(equation, values, string.Empty, EQuationPriority.Medium);
             }
             else
             {
@@ -82,7 +82,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 values[0x18] = f_ybeam.ToSmartString(DataType.Stress, "{2}[", "]{2}");
                 values[0x19] = Result.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 equation = "{6} = {7} + {8}*({9}/{10})*({11}/{12}) + {13}*({14}/{10})*({15}/{12}) = {16} + {17}*({18}/{19})*({20}/{21}) + {22}*({23}/{19})*({24}/{21}) = {5}{25}{5}";
-                AddEquationToLog(equation, values, string.Empty, EQuationPriority.Warning);
+                AddEquationToLog(equation, values, string.Empty, EQuationPriority.Medium);
             }
         }
 

@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 // Differs from the unscaled template only by the factor at slot 7, which shifts
                 // every later value index up by one.
                 equation = "{6} = {7} * ((({8} + {9}){1}2{1} + {10}{1}2{1}){1}1/2{1}) = {7} * ((({11} + {12}){1}2{1} + {13}{1}2{1}){1}1/2{1}) = {5}{14}{5}";
-                AddEquationToLog(equation, values, 5, EQuationPriority.Error);
+                AddEquationToLog(equation, values, 5, EQuationPriority.High);
             }
             else
             {
@@ -54,7 +54,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 values[12] = f_uv.ToSmartString(DataType.LengthSquaredStress, "{2}[", "]{2}");
                 values[13] = Result.ToSmartString(DataType.LengthSquaredStress, "{2}[", "]{2}");
                 equation = "{6} = (({7} + {8}){1}2{1} + {9}{1}2{1}){1}1/2{1} = (({10} + {11}){1}2{1} + {12}{1}2{1}){1}1/2{1} = {5}{13}{5}";
-                AddEquationToLog(equation, values, 5, EQuationPriority.Error);
+                AddEquationToLog(equation, values, 5, EQuationPriority.High);
             }
         }
 

@@ -45,7 +45,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 // and in the unscaled template. They must change together with both Calc
                 // overloads.
                 equation = "{6} = {7} * (({8}*0.8*{9}{1}2{1}*(1 + (6*{10}/{11})*({9}/{12}){1}1.5{1})*({13}*{14}*{12}/{9}){1}0.5{1})/{15}) = {7} * (({16}*0.8*{17}{1}2{1}*(1 + (6*{18}/{19})*({17}/{20}){1}1.5{1})*({21}*{22}*{20}/{17}){1}0.5{1})/{23}) = {5}{24}{5}";
-                AddEquationToLog(equation, values, "AISC 360 Eq. J10-4", EQuationPriority.Information);
+                AddEquationToLog(equation, values, "AISC 360 Eq. J10-4", EQuationPriority.Low);
             }
             else
             {
@@ -75,7 +75,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 values[0x16] = gamma_M2.ToSmartString();
                 values[0x17] = Result.ToSmartString(DataType.ForceTimeable, "{2}[", "]{2}");
                 equation = "{6} = ({7}*0.8*{8}{1}2{1}*(1 + (6*{9}/{10})*({8}/{11}){1}1.5{1})*({12}*{13}*{11}/{8}){1}0.5{1})/{14} = ({15}*0.8*{16}{1}2{1}*(1 + (6*{17}/{18})*({16}/{19}){1}1.5{1})*({20}*{21}*{19}/{16}){1}0.5{1})/{22} = {5}{23}{5}";
-                AddEquationToLog(equation, values, "AISC 360 Eq. J10-4", EQuationPriority.Information);
+                AddEquationToLog(equation, values, "AISC 360 Eq. J10-4", EQuationPriority.Low);
             }
         }
 

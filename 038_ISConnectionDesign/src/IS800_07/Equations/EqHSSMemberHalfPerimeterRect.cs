@@ -33,7 +33,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 values[15] = b_sw.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 values[0x10] = Result.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 equation = "{6} = {7} * (({8} + {9}) + {10}*(π - 4) - {11}) = {7} * (({12} + {13}) + {14}*(π - 4) - {15}) = {5}{16}{5}";
-                AddEquationToLog(equation, values, "ASI DG21 Sec. 3.11", EQuationPriority.Warning);
+                AddEquationToLog(equation, values, "ASI DG21 Sec. 3.11", EQuationPriority.Medium);
             }
             else
             {
@@ -55,7 +55,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 values[14] = b_sw.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 values[15] = Result.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 equation = "{6} = ({7} + {8}) + {9}*(π - 4) - {10} = ({11} + {12}) + {13}*(π - 4) - {14} = {5}{15}{5}";
-                AddEquationToLog(equation, values, "ASI DG21 Sec. 3.11", EQuationPriority.Warning);
+                AddEquationToLog(equation, values, "ASI DG21 Sec. 3.11", EQuationPriority.Medium);
             }
         }
 

@@ -29,7 +29,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 values[11] = b_sw.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 values[12] = Result.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 equation = "{6} = {7} * (π*{8}/2 - {9}) = {7} * (π*{10}/2 - {11}) = {5}{12}{5}";
-                AddEquationToLog(equation, values, "ASI DG21 Sec. 3.11", EQuationPriority.Warning);
+                AddEquationToLog(equation, values, "ASI DG21 Sec. 3.11", EQuationPriority.Medium);
             }
             else
             {
@@ -47,7 +47,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 values[10] = b_sw.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 values[11] = Result.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 equation = "{6} = π*{7}/2 - {8} = π*{9}/2 - {10} = {5}{11}{5}";
-                AddEquationToLog(equation, values, "ASI DG21 Sec. 3.11", EQuationPriority.Warning);
+                AddEquationToLog(equation, values, "ASI DG21 Sec. 3.11", EQuationPriority.Medium);
             }
         }
 

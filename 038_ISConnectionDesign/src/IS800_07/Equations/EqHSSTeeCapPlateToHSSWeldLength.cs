@@ -18,7 +18,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 
             // Logs the inequality with its numbers, followed by the outcome as the text from
             // Convert.ToString.
-            AddEquationToLog("5*{6} + {7}>={8}{3} ® {3}5*{9} + {10}>={11}{3} ® {3}{5}{12}{5}", values, string.Empty, EQuationPriority.Warning);
+            AddEquationToLog("5*{6} + {7}>={8}{3} ® {3}5*{9} + {10}>={11}{3} ® {3}{5}{12}{5}", values, string.Empty, EQuationPriority.Medium);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double P_o, double Result)
@@ -39,12 +39,12 @@ namespace ISConnectionDesign.IS800_07.Equations
                 values[9] = P_o.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 values[10] = Result.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 equation = "{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}";
-                AddEquationToLog(equation, values, string.Empty, EQuationPriority.Warning);
+                AddEquationToLog(equation, values, string.Empty, EQuationPriority.Medium);
             }
             else
             {
                 string[] values = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(0x42), NomenclatureBracing.DisplayName(0x51), P_o.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") };
-                AddEquationToLog("{6} = {7} = {5}{9}{5}", values, string.Empty, EQuationPriority.Warning);
+                AddEquationToLog("{6} = {7} = {5}{9}{5}", values, string.Empty, EQuationPriority.Medium);
             }
         }
 
@@ -68,12 +68,12 @@ namespace ISConnectionDesign.IS800_07.Equations
                 values[11] = l_b.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 values[12] = Result.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 equation = "{6} = {7} * (2*(5*{8} + {9})) = {7} * (2*(5*{10} + {11})) = {5}{12}{5}";
-                AddEquationToLog(equation, values, string.Empty, EQuationPriority.Warning);
+                AddEquationToLog(equation, values, string.Empty, EQuationPriority.Medium);
             }
             else
             {
                 string[] values = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracing.DisplayName(0x42), NomenclatureBracing.DisplayName(0x58), NomenclatureBracing.DisplayName(0x3a), t_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"), l_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") };
-                AddEquationToLog("{6} = 2*(5*{7} + {8}) = 2*(5*{9} + {10}) = {5}{11}{5}", values, string.Empty, EQuationPriority.Warning);
+                AddEquationToLog("{6} = 2*(5*{7} + {8}) = 2*(5*{9} + {10}) = {5}{11}{5}", values, string.Empty, EQuationPriority.Medium);
             }
         }
 

@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 values[15] = t.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 values[0x10] = Result.ToSmartString(DataType.AreaTimeable, "{2}[", "]{2}");
                 equation = "{6} = {7} * ({8} - {9}*{10}*{11}) = {7} * ({12} - {13}*{14}*{15}) = {5}{16}{5}";
-                AddEquationToLog(equation, values, string.Empty, EQuationPriority.Error);
+                AddEquationToLog(equation, values, string.Empty, EQuationPriority.High);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 values[14] = t.ToSmartString(DataType.Length, "{2}[", "]{2}");
                 values[15] = Result.ToSmartString(DataType.AreaTimeable, "{2}[", "]{2}");
                 equation = "{6} = {7} - {8}*{9}*{10} = {11} - {12}*{13}*{14} = {5}{15}{5}";
-                AddEquationToLog(equation, values, string.Empty, EQuationPriority.Error);
+                AddEquationToLog(equation, values, string.Empty, EQuationPriority.High);
             }
         }
 

@@ -37,9 +37,9 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Result.ToSmartString(DataType.Area,"{2}[","]{2}"),
                     };
 
-                // Written with an empty clause reference and EQuationPriority.System, unlike the
+                // Written with an empty clause reference and EQuationPriority.Medium, unlike the
                 // entries that cite a clause.
-                EqEquation.AddEquationToLog(ExpressionText, ExpressionSymbols, "", EQuationPriority.System);
+                EqEquation.AddEquationToLog(ExpressionText, ExpressionSymbols, "", EQuationPriority.Medium);
             }
             else
             {
@@ -64,7 +64,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Result.ToSmartString(DataType.Area,"{2}[","]{2}"),
                     };
 
-                EqEquation.AddEquationToLog(ExpressionText, ExpressionSymbols, "", EQuationPriority.System);
+                EqEquation.AddEquationToLog(ExpressionText, ExpressionSymbols, "", EQuationPriority.Medium);
             }
         }
 

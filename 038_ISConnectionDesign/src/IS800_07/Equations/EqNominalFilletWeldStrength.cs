@@ -39,8 +39,8 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Result.ToSmartString(DataType.StressOrStrength,"{2}[","]{2}"),
                     };
 
-                // Cites Cl. 10.5.7.1.1 and logs at EQuationPriority.System.
-                EqEquation.AddEquationToLog(ExpressionText, ExpressionSymbols, "Cl. 10.5.7.1.1", EQuationPriority.System);
+                // Cites Cl. 10.5.7.1.1 and logs at EQuationPriority.Medium.
+                EqEquation.AddEquationToLog(ExpressionText, ExpressionSymbols, "Cl. 10.5.7.1.1", EQuationPriority.Medium);
             }
             else
             {
@@ -58,7 +58,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Result.ToSmartString(DataType.StressOrStrength,"{2}[","]{2}"),
                     };
 
-                EqEquation.AddEquationToLog(ExpressionText, ExpressionSymbols, "Cl. 10.5.7.1.1", EQuationPriority.System);
+                EqEquation.AddEquationToLog(ExpressionText, ExpressionSymbols, "Cl. 10.5.7.1.1", EQuationPriority.Medium);
             }
         }
 

@@ -17,11 +17,11 @@ namespace ISConnectionDesign.IS800_07.Equations
             {
                 // Placeholders {0} to {5} are the fixed tokens at the head of the array, so the
                 // symbols start at {6}. Inserting an entry shifts every later placeholder index.
-                EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}/(1.27*(3){1}0.5{1})) = {7} * ({10}*{11}/(1.27*(3){1}0.5{1})) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(349), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(0x18), Nomenclature.DisplayName(0x86), A_v.ToSmartString((DataType)33, "{2}[", "]{2}"), f_y.ToSmartString((DataType)34, "{2}[", "]{2}"), Result.ToSmartString((DataType)3, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.Involved);
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}/(1.27*(3){1}0.5{1})) = {7} * ({10}*{11}/(1.27*(3){1}0.5{1})) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(349), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(0x18), Nomenclature.DisplayName(0x86), A_v.ToSmartString((DataType)33, "{2}[", "]{2}"), f_y.ToSmartString((DataType)34, "{2}[", "]{2}"), Result.ToSmartString((DataType)3, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.Medium);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = {7}*{8}/(1.27*(3){1}0.5{1}) = {9}*{10}/(1.27*(3){1}0.5{1}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(349), Nomenclature.DisplayName(0x18), Nomenclature.DisplayName(0x86), A_v.ToSmartString((DataType)33, "{2}[", "]{2}"), f_y.ToSmartString((DataType)34, "{2}[", "]{2}"), Result.ToSmartString((DataType)3, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.Involved);
+                EqEquation.AddEquationToLog("{6} = {7}*{8}/(1.27*(3){1}0.5{1}) = {9}*{10}/(1.27*(3){1}0.5{1}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(349), Nomenclature.DisplayName(0x18), Nomenclature.DisplayName(0x86), A_v.ToSmartString((DataType)33, "{2}[", "]{2}"), f_y.ToSmartString((DataType)34, "{2}[", "]{2}"), Result.ToSmartString((DataType)3, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.Medium);
             }
         }
 

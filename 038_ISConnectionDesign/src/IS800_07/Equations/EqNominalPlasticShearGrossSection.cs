@@ -17,11 +17,11 @@ namespace ISConnectionDesign.IS800_07.Equations
             {
                 // The log template has to mirror the formula in Calc. If one is changed without
                 // the other, the report no longer agrees with the returned value.
-                EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}/(3){1}0.5{1}) = {7} * ({10}*{11}/(3){1}0.5{1}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(349), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(0x18), Nomenclature.DisplayName(0x86), A_v.ToSmartString((DataType)33, "{2}[", "]{2}"), f_y.ToSmartString((DataType)34, "{2}[", "]{2}"), Result.ToSmartString((DataType)3, "{2}[", "]{2}") }, "Cl. 8.4.1", EQuationPriority.Involved);
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}/(3){1}0.5{1}) = {7} * ({10}*{11}/(3){1}0.5{1}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(349), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(0x18), Nomenclature.DisplayName(0x86), A_v.ToSmartString((DataType)33, "{2}[", "]{2}"), f_y.ToSmartString((DataType)34, "{2}[", "]{2}"), Result.ToSmartString((DataType)3, "{2}[", "]{2}") }, "Cl. 8.4.1", EQuationPriority.Medium);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = {7}*{8}/(3){1}0.5{1} = {9}*{10}/(3){1}0.5{1} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(349), Nomenclature.DisplayName(0x18), Nomenclature.DisplayName(0x86), A_v.ToSmartString((DataType)33, "{2}[", "]{2}"), f_y.ToSmartString((DataType)34, "{2}[", "]{2}"), Result.ToSmartString((DataType)3, "{2}[", "]{2}") }, "Cl. 8.4.1", EQuationPriority.Involved);
+                EqEquation.AddEquationToLog("{6} = {7}*{8}/(3){1}0.5{1} = {9}*{10}/(3){1}0.5{1} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(349), Nomenclature.DisplayName(0x18), Nomenclature.DisplayName(0x86), A_v.ToSmartString((DataType)33, "{2}[", "]{2}"), f_y.ToSmartString((DataType)34, "{2}[", "]{2}"), Result.ToSmartString((DataType)3, "{2}[", "]{2}") }, "Cl. 8.4.1", EQuationPriority.Medium);
             }
         }
 

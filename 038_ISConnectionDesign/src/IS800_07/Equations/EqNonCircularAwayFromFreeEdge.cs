@@ -32,7 +32,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								m.ToSmartString(DataType.Length, "{2}[", "]{2}"), e.ToSmartString(DataType.Length, "{2}[", "]{2}"), p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "[EC3-8] Tables 6.4, 6.5, 6.6",
-					priority: EQuationPriority.LowCompressed
+					priority: EQuationPriority.Low
 				);
 			else
 				AddEquationToLog(
@@ -42,7 +42,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								m.ToSmartString(DataType.Length, "{2}[", "]{2}"), e.ToSmartString(DataType.Length, "{2}[", "]{2}"), p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "[EC3-8] Tables 6.4, 6.5, 6.6",
-					priority: EQuationPriority.LowCompressed
+					priority: EQuationPriority.Low
 				);
 		}
 

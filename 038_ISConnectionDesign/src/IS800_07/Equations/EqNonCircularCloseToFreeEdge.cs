@@ -31,7 +31,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.e_1), NomenclatureMEP.DisplayName(NomenclatureMEP.P.p),
 								e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), p.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "[EC3-8] Tables 6.4, 6.5",
-				priority: EQuationPriority.LowCompressed
+				priority: EQuationPriority.Low
 				);
 			else
 				AddEquationToLog(
@@ -40,7 +40,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.e_1), NomenclatureMEP.DisplayName(NomenclatureMEP.P.p),
 								e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), p.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "[EC3-8] Tables 6.4, 6.5",
-					priority: EQuationPriority.LowCompressed
+					priority: EQuationPriority.Low
 				);
 		}
 

@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								p.ToSmartString(DataType.Length, "{2}[", "]{2}"), alpha.ToSmartString(DataType.Number), m.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								e.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "[EC3-8] Tables 6.5, 6.6",
-					priority: EQuationPriority.LowCompressed
+					priority: EQuationPriority.Low
 				);
 			else
 				AddEquationToLog(
@@ -44,7 +44,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								p.ToSmartString(DataType.Length, "{2}[", "]{2}"), alpha.ToSmartString(DataType.Number), m.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								e.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "[EC3-8] Tables 6.5, 6.6",
-					priority: EQuationPriority.LowCompressed
+					priority: EQuationPriority.Low
 				);
 		}
 

@@ -31,7 +31,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.m_x), NomenclatureMEP.DisplayName(NomenclatureMEP.P.Delta_e_x),
 								m_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "[EC3-8] Table 6.6",
-					priority: EQuationPriority.LowCompressed
+					priority: EQuationPriority.Low
 				);
 			else
 				AddEquationToLog(
@@ -40,7 +40,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.m_x), NomenclatureMEP.DisplayName(NomenclatureMEP.P.Delta_e_x),
 								m_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "[EC3-8] Table 6.6",
-					priority: EQuationPriority.LowCompressed
+					priority: EQuationPriority.Low
 				);
 		}
 

@@ -29,7 +29,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc), timesFactor.ToSmartString(DataType.Number),
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.p), p.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "[EC3-8] Tables 6.4, 6.5, 6.6",
-					priority: EQuationPriority.LowCompressed
+					priority: EQuationPriority.Low
 				);
 			else
 				AddEquationToLog(
@@ -37,7 +37,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc),
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.p), p.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
 					referenceName: "[EC3-8] Tables 6.4, 6.5, 6.6",
-					priority: EQuationPriority.LowCompressed
+					priority: EQuationPriority.Low
 				);
 		}
 

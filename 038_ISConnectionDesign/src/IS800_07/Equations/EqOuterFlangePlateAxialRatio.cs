@@ -18,11 +18,11 @@ namespace ISConnectionDesign.IS800_07.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x11c), TimesFactor.ToSmartString(0), Result.ToSmartString(0) }, "SCI P358 p.186", EQuationPriority.Primary);
+                EqEquation.AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x11c), TimesFactor.ToSmartString(0), Result.ToSmartString(0) }, "SCI P358 p.186", EQuationPriority.High);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = 1", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x11c) }, "SCI P358 p.186", EQuationPriority.Primary);
+                EqEquation.AddEquationToLog("{6} = 1", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x11c) }, "SCI P358 p.186", EQuationPriority.High);
             }
         }
 
@@ -30,11 +30,11 @@ namespace ISConnectionDesign.IS800_07.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * ({8}/({8} + {9})) = {7} * ({10}/({10} + {11})) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x11c), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(0xf), Nomenclature.DisplayName(11), A_of.ToSmartString((DataType)33, "{2}[", "]{2}"), A_if.ToSmartString((DataType)33, "{2}[", "]{2}"), Result.ToSmartString(0) }, "SCI P358 p.186", EQuationPriority.Primary);
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}/({8} + {9})) = {7} * ({10}/({10} + {11})) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x11c), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(0xf), Nomenclature.DisplayName(11), A_of.ToSmartString((DataType)33, "{2}[", "]{2}"), A_if.ToSmartString((DataType)33, "{2}[", "]{2}"), Result.ToSmartString(0) }, "SCI P358 p.186", EQuationPriority.High);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = {7}/({7} + {8}) = {9}/({9} + {10}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x11c), Nomenclature.DisplayName(0xf), Nomenclature.DisplayName(11), A_of.ToSmartString((DataType)33, "{2}[", "]{2}"), A_if.ToSmartString((DataType)33, "{2}[", "]{2}"), Result.ToSmartString(0) }, "SCI P358 p.186", EQuationPriority.Primary);
+                EqEquation.AddEquationToLog("{6} = {7}/({7} + {8}) = {9}/({9} + {10}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x11c), Nomenclature.DisplayName(0xf), Nomenclature.DisplayName(11), A_of.ToSmartString((DataType)33, "{2}[", "]{2}"), A_if.ToSmartString((DataType)33, "{2}[", "]{2}"), Result.ToSmartString(0) }, "SCI P358 p.186", EQuationPriority.High);
             }
         }
 
@@ -44,7 +44,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         /// </summary>
         private static void WriteConditionToLog(bool EffectiveInteriorPlates, bool Result)
         {
-            EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x67), EffectiveInteriorPlates.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Primary);
+            EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x67), EffectiveInteriorPlates.ToString(), Convert.ToString(Result) }, "", EQuationPriority.High);
         }
 
         /// <summary>

@@ -13,11 +13,11 @@ namespace ISConnectionDesign.IS800_07.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * (0.75*{8}) = {7} * (0.75*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x48), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(0x13f), t_pa.ToSmartString((DataType)8, "{2}[", "]{2}"), Result.ToSmartString((DataType)8, "{2}[", "]{2}") }, "SCI P358 p.185", EQuationPriority.Secondary);
+                EqEquation.AddEquationToLog("{6} = {7} * (0.75*{8}) = {7} * (0.75*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x48), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(0x13f), t_pa.ToSmartString((DataType)8, "{2}[", "]{2}"), Result.ToSmartString((DataType)8, "{2}[", "]{2}") }, "SCI P358 p.185", EQuationPriority.Low);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = 0.75*{7} = 0.75*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x48), Nomenclature.DisplayName(0x13f), t_pa.ToSmartString((DataType)8, "{2}[", "]{2}"), Result.ToSmartString((DataType)8, "{2}[", "]{2}") }, "SCI P358 p.185", EQuationPriority.Secondary);
+                EqEquation.AddEquationToLog("{6} = 0.75*{7} = 0.75*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x48), Nomenclature.DisplayName(0x13f), t_pa.ToSmartString((DataType)8, "{2}[", "]{2}"), Result.ToSmartString((DataType)8, "{2}[", "]{2}") }, "SCI P358 p.185", EQuationPriority.Low);
             }
         }
 

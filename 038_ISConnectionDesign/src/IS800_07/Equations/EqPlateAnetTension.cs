@@ -14,11 +14,11 @@ namespace ISConnectionDesign.IS800_07.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * ({8}*({9} - {10}*{11})) = {7} * ({12}*({13} - {14}*{15})) = {5}{16}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(14), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(0x126), Nomenclature.DisplayName(156), Nomenclature.DisplayName(0x4a), Nomenclature.DisplayName(0xf4), t.ToSmartString((DataType)8, "{2}[", "]{2}"), h_p.ToSmartString((DataType)8, "{2}[", "]{2}"), d_0.ToSmartString((DataType)8, "{2}[", "]{2}"), n_1.ToSmartString(0), Result.ToSmartString((DataType)33, "{2}[", "]{2}") }, "", EQuationPriority.Secondary);
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}*({9} - {10}*{11})) = {7} * ({12}*({13} - {14}*{15})) = {5}{16}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(14), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(0x126), Nomenclature.DisplayName(156), Nomenclature.DisplayName(0x4a), Nomenclature.DisplayName(0xf4), t.ToSmartString((DataType)8, "{2}[", "]{2}"), h_p.ToSmartString((DataType)8, "{2}[", "]{2}"), d_0.ToSmartString((DataType)8, "{2}[", "]{2}"), n_1.ToSmartString(0), Result.ToSmartString((DataType)33, "{2}[", "]{2}") }, "", EQuationPriority.Low);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = {7}*({8} - {9}*{10}) = {11}*({12} - {13}*{14}) = {5}{15}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(14), Nomenclature.DisplayName(0x126), Nomenclature.DisplayName(156), Nomenclature.DisplayName(0x4a), Nomenclature.DisplayName(0xf4), t.ToSmartString((DataType)8, "{2}[", "]{2}"), h_p.ToSmartString((DataType)8, "{2}[", "]{2}"), d_0.ToSmartString((DataType)8, "{2}[", "]{2}"), n_1.ToSmartString(0), Result.ToSmartString((DataType)33, "{2}[", "]{2}") }, "", EQuationPriority.Secondary);
+                EqEquation.AddEquationToLog("{6} = {7}*({8} - {9}*{10}) = {11}*({12} - {13}*{14}) = {5}{15}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(14), Nomenclature.DisplayName(0x126), Nomenclature.DisplayName(156), Nomenclature.DisplayName(0x4a), Nomenclature.DisplayName(0xf4), t.ToSmartString((DataType)8, "{2}[", "]{2}"), h_p.ToSmartString((DataType)8, "{2}[", "]{2}"), d_0.ToSmartString((DataType)8, "{2}[", "]{2}"), n_1.ToSmartString(0), Result.ToSmartString((DataType)33, "{2}[", "]{2}") }, "", EQuationPriority.Low);
             }
         }
 

@@ -13,11 +13,11 @@ namespace ISConnectionDesign.IS800_07.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0xde), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(0x169), Nomenclature.DisplayName(0x86), Nomenclature.DisplayName(0x94), W_el.ToSmartString((DataType)26, "{2}[", "]{2}"), f_y.ToSmartString((DataType)34, "{2}[", "]{2}"), gamma_m0.ToSmartString(0), Result.ToSmartString((DataType)9, "{2}[", "]{2}") }, "Cl. 8.2.1.2", EQuationPriority.Involved);
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0xde), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(0x169), Nomenclature.DisplayName(0x86), Nomenclature.DisplayName(0x94), W_el.ToSmartString((DataType)26, "{2}[", "]{2}"), f_y.ToSmartString((DataType)34, "{2}[", "]{2}"), gamma_m0.ToSmartString(0), Result.ToSmartString((DataType)9, "{2}[", "]{2}") }, "Cl. 8.2.1.2", EQuationPriority.Medium);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0xde), Nomenclature.DisplayName(0x169), Nomenclature.DisplayName(0x86), Nomenclature.DisplayName(0x94), W_el.ToSmartString((DataType)26, "{2}[", "]{2}"), f_y.ToSmartString((DataType)34, "{2}[", "]{2}"), gamma_m0.ToSmartString(0), Result.ToSmartString((DataType)9, "{2}[", "]{2}") }, "Cl. 8.2.1.2", EQuationPriority.Involved);
+                EqEquation.AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0xde), Nomenclature.DisplayName(0x169), Nomenclature.DisplayName(0x86), Nomenclature.DisplayName(0x94), W_el.ToSmartString((DataType)26, "{2}[", "]{2}"), f_y.ToSmartString((DataType)34, "{2}[", "]{2}"), gamma_m0.ToSmartString(0), Result.ToSmartString((DataType)9, "{2}[", "]{2}") }, "Cl. 8.2.1.2", EQuationPriority.Medium);
             }
         }
 

@@ -13,11 +13,11 @@ namespace ISConnectionDesign.IS800_07.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * ({8}*(({9} - 1)*({10} - {11}))) = {7} * ({12}*(({13} - 1)*({14} - {15}))) = {5}{16}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x17), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(0x126), Nomenclature.DisplayName(0xf4), Nomenclature.DisplayName(0x105), Nomenclature.DisplayName(0x4a), t.ToSmartString((DataType)8, "{2}[", "]{2}"), n_1.ToSmartString(0), p_1.ToSmartString((DataType)8, "{2}[", "]{2}"), d_0.ToSmartString((DataType)8, "{2}[", "]{2}"), Result.ToSmartString((DataType)33, "{2}[", "]{2}") }, "", EQuationPriority.Secondary);
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}*(({9} - 1)*({10} - {11}))) = {7} * ({12}*(({13} - 1)*({14} - {15}))) = {5}{16}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x17), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(0x126), Nomenclature.DisplayName(0xf4), Nomenclature.DisplayName(0x105), Nomenclature.DisplayName(0x4a), t.ToSmartString((DataType)8, "{2}[", "]{2}"), n_1.ToSmartString(0), p_1.ToSmartString((DataType)8, "{2}[", "]{2}"), d_0.ToSmartString((DataType)8, "{2}[", "]{2}"), Result.ToSmartString((DataType)33, "{2}[", "]{2}") }, "", EQuationPriority.Low);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = {7}*(({8} - 1)*({9} - {10})) = {11}*(({12} - 1)*({13} - {14})) = {5}{15}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x17), Nomenclature.DisplayName(0x126), Nomenclature.DisplayName(0xf4), Nomenclature.DisplayName(0x105), Nomenclature.DisplayName(0x4a), t.ToSmartString((DataType)8, "{2}[", "]{2}"), n_1.ToSmartString(0), p_1.ToSmartString((DataType)8, "{2}[", "]{2}"), d_0.ToSmartString((DataType)8, "{2}[", "]{2}"), Result.ToSmartString((DataType)33, "{2}[", "]{2}") }, "", EQuationPriority.Secondary);
+                EqEquation.AddEquationToLog("{6} = {7}*(({8} - 1)*({9} - {10})) = {11}*(({12} - 1)*({13} - {14})) = {5}{15}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(0x17), Nomenclature.DisplayName(0x126), Nomenclature.DisplayName(0xf4), Nomenclature.DisplayName(0x105), Nomenclature.DisplayName(0x4a), t.ToSmartString((DataType)8, "{2}[", "]{2}"), n_1.ToSmartString(0), p_1.ToSmartString((DataType)8, "{2}[", "]{2}"), d_0.ToSmartString((DataType)8, "{2}[", "]{2}"), Result.ToSmartString((DataType)33, "{2}[", "]{2}") }, "", EQuationPriority.Low);
             }
         }
 

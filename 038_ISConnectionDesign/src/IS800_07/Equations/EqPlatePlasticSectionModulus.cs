@@ -16,11 +16,11 @@ namespace ISConnectionDesign.IS800_07.Equations
             // Calculated priority.
             if (MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}{1}2{1}/4) = {7} * ({10}*{11}{1}2{1}/4) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Key.Z_p), TimesFactor.ToSmartString(DataType.General), Nomenclature.DisplayName(Nomenclature.Key.t_p), Nomenclature.DisplayName(Nomenclature.Key.h_p), t_p.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), h_p.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), Result.ToSmartString(DataType.Volume, "{2}[", "]{2}") }, "", EQuationPriority.Revised);
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}{1}2{1}/4) = {7} * ({10}*{11}{1}2{1}/4) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Key.Z_p), TimesFactor.ToSmartString(DataType.General), Nomenclature.DisplayName(Nomenclature.Key.t_p), Nomenclature.DisplayName(Nomenclature.Key.h_p), t_p.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), h_p.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), Result.ToSmartString(DataType.Volume, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = {7}*{8}{1}2{1}/4 = {9}*{10}{1}2{1}/4 = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Key.Z_p), Nomenclature.DisplayName(Nomenclature.Key.t_p), Nomenclature.DisplayName(Nomenclature.Key.h_p), t_p.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), h_p.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), Result.ToSmartString(DataType.Volume, "{2}[", "]{2}") }, "", EQuationPriority.Revised);
+                EqEquation.AddEquationToLog("{6} = {7}*{8}{1}2{1}/4 = {9}*{10}{1}2{1}/4 = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Key.Z_p), Nomenclature.DisplayName(Nomenclature.Key.t_p), Nomenclature.DisplayName(Nomenclature.Key.h_p), t_p.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), h_p.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), Result.ToSmartString(DataType.Volume, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             }
         }
 

@@ -18,11 +18,11 @@ namespace ISConnectionDesign.IS800_07.Equations
             // logged text writes the root as a 0.5 power to match the code.
             if (MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * ({8}/(12.0){1}0.5{1}) = {7} * ({9}/(12.0){1}0.5{1}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Key.r_y), TimesFactor.ToSmartString(DataType.General), Nomenclature.DisplayName(Nomenclature.Key.t_p), t_p.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_Large, "{2}[", "]{2}") }, "", EQuationPriority.Revised);
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}/(12.0){1}0.5{1}) = {7} * ({9}/(12.0){1}0.5{1}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Key.r_y), TimesFactor.ToSmartString(DataType.General), Nomenclature.DisplayName(Nomenclature.Key.t_p), t_p.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_Large, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = {7}/(12.0){1}0.5{1} = {8}/(12.0){1}0.5{1} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Key.r_y), Nomenclature.DisplayName(Nomenclature.Key.t_p), t_p.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_Large, "{2}[", "]{2}") }, "", EQuationPriority.Revised);
+                EqEquation.AddEquationToLog("{6} = {7}/(12.0){1}0.5{1} = {8}/(12.0){1}0.5{1} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.Key.r_y), Nomenclature.DisplayName(Nomenclature.Key.t_p), t_p.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_Large, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
             }
         }
 

@@ -14,11 +14,11 @@ namespace ISConnectionDesign.IS800_07.Equations
             // unit.
             if (MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * ({8}/4) = {7} * ({9}/4) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.Key.x), TimesFactor.ToSmartString(DataType.General), NomenclatureMEP.DisplayName(NomenclatureMEP.Key.d_w), d_w.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_Large, "{2}[", "]{2}") }, "[EC3-8] Table 6.2", EQuationPriority.Calculated);
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}/4) = {7} * ({9}/4) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.Key.x), TimesFactor.ToSmartString(DataType.General), NomenclatureMEP.DisplayName(NomenclatureMEP.Key.d_w), d_w.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_Large, "{2}[", "]{2}") }, "[EC3-8] Table 6.2", EQuationPriority.Medium);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = {7}/4 = {8}/4 = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.Key.x), NomenclatureMEP.DisplayName(NomenclatureMEP.Key.d_w), d_w.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_Large, "{2}[", "]{2}") }, "[EC3-8] Table 6.2", EQuationPriority.Calculated);
+                EqEquation.AddEquationToLog("{6} = {7}/4 = {8}/4 = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.Key.x), NomenclatureMEP.DisplayName(NomenclatureMEP.Key.d_w), d_w.ToSmartString(DataType.Length_Large, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_Large, "{2}[", "]{2}") }, "[EC3-8] Table 6.2", EQuationPriority.Medium);
             }
         }
 

@@ -23,12 +23,12 @@ namespace ISConnectionDesign.IS800_07.Equations
                 EqEquation.AddEquationToLog
                     ("{6} = {7} * ({8} + {9} - {10}*{11}*{12}/{13}) = {7} * ({14} + {15} - {16}*{17}*{18}/{19}) = {5}{20}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(121), TimesFactor.ToSmartString(), Nomenclature.DisplayName(119), Nomenclature.DisplayName(120), Nomenclature.DisplayName(203), Nomenclature.DisplayName(324), Nomenclature.DisplayName(136), Nomenclature.DisplayName(148), F_riRd.ToSmartString(DataType.Force, infix1: "{2}[", infix2: "]{2}"), F_rjRd.ToSmartString(DataType.Force, infix1: "{2}[", infix2: "]{2}"), L_wt.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), t_wc.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), f_yc.ToSmartString(DataType.Stress, infix1: "{2}[", infix2: "]{2}"), gamma_m0.ToSmartString(), Result.ToSmartString
                                                    (DataType.Force, infix1: "{2}[", infix2: "]{2}") }, 
-                        "SCI P398 p.29", prioritySortApplication: EQuationPriority.intermediateResults);
+                        "SCI P398 p.29", prioritySortApplication: EQuationPriority.Low);
             else
                 EqEquation.AddEquationToLog
                     ("{6} = {7} + {8} - {9}*{10}*{11}/{12} = {13} + {14} - {15}*{16}*{17}/{18} = {5}{19}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(121), Nomenclature.DisplayName(119), Nomenclature.DisplayName(120), Nomenclature.DisplayName(203), Nomenclature.DisplayName(324), Nomenclature.DisplayName(136), Nomenclature.DisplayName(148), F_riRd.ToSmartString(DataType.Force, infix1: "{2}[", infix2: "]{2}"), F_rjRd.ToSmartString(DataType.Force, infix1: "{2}[", infix2: "]{2}"), L_wt.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), t_wc.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), f_yc.ToSmartString(DataType.Stress, infix1: "{2}[", infix2: "]{2}"), gamma_m0.ToSmartString(), Result.ToSmartString
                                                    (DataType.Force, infix1: "{2}[", infix2: "]{2}") }, 
-                        "SCI P398 p.29", prioritySortApplication: EQuationPriority.intermediateResults);
+                        "SCI P398 p.29", prioritySortApplication: EQuationPriority.Low);
 
         }
 

@@ -22,7 +22,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureMEP.DisplayName(2), NomenclatureMEP.DisplayName(56),
                     (alpha).ToSmartString(), (m).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (Result).ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "[EC3-8] Tables 6.5, 6.6", EQuationPriority.Start);
+                    "[EC3-8] Tables 6.5, 6.6", EQuationPriority.High);
             }
             else
             {
@@ -31,7 +31,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureMEP.DisplayName(54), NomenclatureMEP.DisplayName(2), NomenclatureMEP.DisplayName(56),
                     (alpha).ToSmartString(), (m).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (Result).ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "[EC3-8] Tables 6.5, 6.6", EQuationPriority.Start);
+                    "[EC3-8] Tables 6.5, 6.6", EQuationPriority.High);
             }
         }
 

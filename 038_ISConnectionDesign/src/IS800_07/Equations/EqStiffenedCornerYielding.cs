@@ -22,7 +22,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureMEP.DisplayName(16), (e_1).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (alpha).ToSmartString(), (m).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (e).ToSmartString(DataType.Length, "{2}[", "]{2}"), (Result).ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "[EC3-8] Table 6.5", EQuationPriority.Start);
+                    "[EC3-8] Table 6.5", EQuationPriority.High);
             }
             else
             {
@@ -32,7 +32,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     (e_1).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (alpha).ToSmartString(), (m).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (e).ToSmartString(DataType.Length, "{2}[", "]{2}"), (Result).ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "[EC3-8] Table 6.5", EQuationPriority.Start);
+                    "[EC3-8] Table 6.5", EQuationPriority.High);
             }
         }
 

@@ -16,7 +16,7 @@ namespace ISConnectionDesign.IS800_07.Equations
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(171),IsFullDepth.ToString(),Convert.ToString(Result) },
-                "", EQuationPriority.Start);
+                "", EQuationPriority.High);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double h_w, double cc, double Result)
@@ -28,7 +28,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Nomenclature.DisplayName(202), (TimesFactor).ToSmartString(),
                     Nomenclature.DisplayName(161), Nomenclature.DisplayName(69),
                     (h_w).ToSmartString(DataType.Length, "{2}[", "]{2}"), (cc).ToSmartString(DataType.Length, "{2}[", "]{2}"), (Result).ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "", EQuationPriority.Start);
+                    "", EQuationPriority.High);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Nomenclature.DisplayName(202), Nomenclature.DisplayName(161),
                     Nomenclature.DisplayName(69),
                     (h_w).ToSmartString(DataType.Length, "{2}[", "]{2}"), (cc).ToSmartString(DataType.Length, "{2}[", "]{2}"), (Result).ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "", EQuationPriority.Start);
+                    "", EQuationPriority.High);
             }
         }
 
@@ -50,7 +50,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Nomenclature.DisplayName(202), (TimesFactor).ToSmartString(),
                     Nomenclature.DisplayName(197), Nomenclature.DisplayName(69),
                     (L_s).ToSmartString(DataType.Length, "{2}[", "]{2}"), (cc).ToSmartString(DataType.Length, "{2}[", "]{2}"), (Result).ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "", EQuationPriority.Start);
+                    "", EQuationPriority.High);
             }
             else
             {
@@ -59,7 +59,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Nomenclature.DisplayName(202), Nomenclature.DisplayName(197),
                     Nomenclature.DisplayName(69),
                     (L_s).ToSmartString(DataType.Length, "{2}[", "]{2}"), (cc).ToSmartString(DataType.Length, "{2}[", "]{2}"), (Result).ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "", EQuationPriority.Start);
+                    "", EQuationPriority.High);
             }
         }
 

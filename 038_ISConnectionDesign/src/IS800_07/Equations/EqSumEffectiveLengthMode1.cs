@@ -20,7 +20,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureMEP.DisplayName(80), (TimesFactor).ToSmartString(),
                     NomenclatureMEP.DisplayName(83), NomenclatureMEP.DisplayName(82),
                     (Suml_effnc).ToSmartString(DataType.Length, "{2}[", "]{2}"), (Suml_effcp).ToSmartString(DataType.Length, "{2}[", "]{2}"), (Result).ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "[EC3-8] Tables 6.4, 6.5, 6.6", EQuationPriority.Start);
+                    "[EC3-8] Tables 6.4, 6.5, 6.6", EQuationPriority.High);
             }
             else
             {
@@ -28,7 +28,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureMEP.DisplayName(80), NomenclatureMEP.DisplayName(83), NomenclatureMEP.DisplayName(82),
                     (Suml_effnc).ToSmartString(DataType.Length, "{2}[", "]{2}"), (Suml_effcp).ToSmartString(DataType.Length, "{2}[", "]{2}"), (Result).ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "[EC3-8] Tables 6.4, 6.5, 6.6", EQuationPriority.Start);
+                    "[EC3-8] Tables 6.4, 6.5, 6.6", EQuationPriority.High);
             }
         }
 

@@ -17,7 +17,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureMEP.DisplayName(81), (TimesFactor).ToSmartString(),
                     NomenclatureMEP.DisplayName(83), (Suml_effnc).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (Result).ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "[EC3-8] Tables 6.4, 6.5, 6.6", EQuationPriority.Start);
+                    "[EC3-8] Tables 6.4, 6.5, 6.6", EQuationPriority.High);
             }
             else
             {
@@ -27,7 +27,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureMEP.DisplayName(81), NomenclatureMEP.DisplayName(83),
                     (Suml_effnc).ToSmartString(DataType.Length, "{2}[", "]{2}"), (Result).ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "[EC3-8] Tables 6.4, 6.5, 6.6", EQuationPriority.Start);
+                    "[EC3-8] Tables 6.4, 6.5, 6.6", EQuationPriority.High);
             }
         }
 

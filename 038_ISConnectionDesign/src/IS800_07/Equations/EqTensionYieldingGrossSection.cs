@@ -42,7 +42,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Nomenclature.DisplayName(134), Nomenclature.DisplayName(148),
                             A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                             gamma_m0.ToSmartString(DataType.None), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                            "Cl. 6.2", EQuationPriority.Title);
+                            "Cl. 6.2", EQuationPriority.High);
             }
             else
             {
@@ -52,7 +52,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                             Nomenclature.DisplayName(134), Nomenclature.DisplayName(148),
                             A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                             gamma_m0.ToSmartString(DataType.None), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                            "Cl. 6.2", EQuationPriority.Title);
+                            "Cl. 6.2", EQuationPriority.High);
             }
         }
     }

@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(297),
                     TimesFactor.ToSmartString(DataType.None), Nomenclature.DisplayName(304), Nomenclature.DisplayName(275),
                     T_e.ToSmartString(DataType.Force, "{2}[", "]{2}"), Q.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "Cl. 10.4.7", EQuationPriority.C);
+                    "Cl. 10.4.7", EQuationPriority.Medium);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(297),
                     Nomenclature.DisplayName(304), Nomenclature.DisplayName(275),
                     T_e.ToSmartString(DataType.Force, "{2}[", "]{2}"), Q.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "Cl. 10.4.7", EQuationPriority.C);
+                    "Cl. 10.4.7", EQuationPriority.Medium);
             }
         }
     }

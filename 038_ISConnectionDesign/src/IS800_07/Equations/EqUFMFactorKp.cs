@@ -26,7 +26,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                     alphaBar.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
                                     tanTHETA.ToSmartString(),
                                     betaBar.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
-                                    Result.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET)}, 4, EQuationPriority.Second);
+                                    Result.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET)}, 4, EQuationPriority.Medium);
             }
             else
             {
@@ -38,7 +38,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                     alphaBar.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
                                     tanTHETA.ToSmartString(),
                                     betaBar.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
-                                    Result.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET)}, 4, EQuationPriority.Second);
+                                    Result.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET)}, 4, EQuationPriority.Medium);
             }
         }
         public static double Calc(double TimesFactor, double alphaBar, double tanTHETA, double betaBar)

@@ -25,7 +25,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                     e.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
                                     m_x.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
                                     e_x.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
-                                    Result.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET)},"[EC3-8] Table 6.6", EQuationPriority.Third);
+                                    Result.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET)},"[EC3-8] Table 6.6", EQuationPriority.Medium);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                     e.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
                                     m_x.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
                                     e_x.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
-                                    Result.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET)},"[EC3-8] Table 6.6", EQuationPriority.Third);
+                                    Result.ToSmartString(DataType.SectionPropertiesLarge, ENTERS.SQUARE_BRACKET)},"[EC3-8] Table 6.6", EQuationPriority.Medium);
             }
         }
         public static double Calc(double TimesFactor, double e, double m_x, double e_x)

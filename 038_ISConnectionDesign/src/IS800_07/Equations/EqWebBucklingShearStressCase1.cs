@@ -15,7 +15,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                     TimesFactor.ToSmartString(DataType.IntSIInt),
                                     Nomenclature.DisplayName(139),
                                     f_yw.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
-                                    Result.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET) }, "Cl. 8.4.2.2(a)", EQuationPriority.Second);
+                                    Result.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET) }, "Cl. 8.4.2.2(a)", EQuationPriority.Medium);
             }
             else
             {
@@ -23,7 +23,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new string[] {  Nomenclature.DisplayName(326),
                                     Nomenclature.DisplayName(139),
                                     f_yw.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
-                                    Result.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET)}, "Cl. 8.4.2.2(a)", EQuationPriority.Second);
+                                    Result.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET)}, "Cl. 8.4.2.2(a)", EQuationPriority.Medium);
             }
         }
 

@@ -21,7 +21,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                     Nomenclature.DisplayName(139),
                                     lambda_w.ToSmartString(),
                                     f_yw.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
-                                    Result.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET)}, "Cl. 8.4.2.2(a)", EQuationPriority.Second);
+                                    Result.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET)}, "Cl. 8.4.2.2(a)", EQuationPriority.Medium);
             }
             else
             {
@@ -31,7 +31,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                     Nomenclature.DisplayName(139),
                                     lambda_w.ToSmartString(),
                                     f_yw.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET),
-                                    Result.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET)}, "Cl. 8.4.2.2(a)", EQuationPriority.Second);
+                                    Result.ToSmartString(DataType.StressSectionPropertiesLarge, ENTERS.SQUARE_BRACKET)}, "Cl. 8.4.2.2(a)", EQuationPriority.Medium);
             }
         }
 

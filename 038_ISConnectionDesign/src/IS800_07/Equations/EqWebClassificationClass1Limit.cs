@@ -20,7 +20,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                                     TimesFactor.ToSmartString(DataType.IntSIInt),
                                     Nomenclature.DisplayName(104),
                                     epsilon.ToSmartString(DataType.IntSIInt),
-                                    Result.ToSmartString(DataType.IntSIInt) }, "Table 2", EQuationPriority.Third);
+                                    Result.ToSmartString(DataType.IntSIInt) }, "Table 2", EQuationPriority.Medium);
             }
             else
             {
@@ -28,7 +28,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     new string[] {  Nomenclature.DisplayName(206),
                                     Nomenclature.DisplayName(104),
                                     epsilon.ToSmartString(DataType.IntSIInt),
-                                    Result.ToSmartString(DataType.IntSIInt)}, "Table 2", EQuationPriority.Third);
+                                    Result.ToSmartString(DataType.IntSIInt)}, "Table 2", EQuationPriority.Medium);
             }
         }
         public static double Calc(double TimesFactor, double epsilon)

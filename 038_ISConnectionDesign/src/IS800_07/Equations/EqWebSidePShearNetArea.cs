@@ -38,7 +38,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Nomenclature.DisplayName(244), Nomenclature.DisplayName(74), t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_1.ToSmartString(DataType.None), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "Cl. 6.3.1", EQuationPriority.B);
+                    "Cl. 6.3.1", EQuationPriority.Medium);
             }
             else
             {
@@ -47,7 +47,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     Nomenclature.DisplayName(156), Nomenclature.DisplayName(244), Nomenclature.DisplayName(74),
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_1.ToSmartString(DataType.None),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "Cl. 6.3.1", EQuationPriority.B);
+                    "Cl. 6.3.1", EQuationPriority.Medium);
             }
         }
     }

@@ -62,7 +62,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         private static void WriteConditionToLog(bool IsSingleLineOfBolts, bool Result)
         {
             // The condition line carries no code clause, so the clause argument is empty.
-            AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(173), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.B);
+            AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(173), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Medium);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double t, double e_2, double d_0, double Result)
         {
@@ -73,7 +73,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 TimesFactor.ToSmartString(DataType.None), Nomenclature.DisplayName(294), Nomenclature.DisplayName(93),
                 Nomenclature.DisplayName(74), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                "Cl. 6.4.1", EQuationPriority.B);
+                "Cl. 6.4.1", EQuationPriority.Medium);
             }
             else
             {
@@ -82,7 +82,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 Nomenclature.DisplayName(294), Nomenclature.DisplayName(93), Nomenclature.DisplayName(74),
                 t.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                "Cl. 6.4.1", EQuationPriority.B);
+                "Cl. 6.4.1", EQuationPriority.Medium);
             }
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double t, double p_2, double e_2, double d_0, double Result)
@@ -97,7 +97,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 TimesFactor.ToSmartString(DataType.None), Nomenclature.DisplayName(294), Nomenclature.DisplayName(264), Nomenclature.DisplayName(93),
                 Nomenclature.DisplayName(74), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                "Cl. 6.4.1", EQuationPriority.B);
+                "Cl. 6.4.1", EQuationPriority.Medium);
             }
             else
             {
@@ -106,7 +106,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 Nomenclature.DisplayName(294), Nomenclature.DisplayName(264), Nomenclature.DisplayName(93), Nomenclature.DisplayName(74),
                 t.ToSmartString(DataType.Length, "{2}[", "]{2}"), p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                "Cl. 6.4.1", EQuationPriority.B);
+                "Cl. 6.4.1", EQuationPriority.Medium);
             }
         }
     }

@@ -37,7 +37,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 TimesFactor.ToSmartString(DataType.None), Nomenclature.DisplayName(155), Nomenclature.DisplayName(312),
                 Nomenclature.DisplayName(308), Nomenclature.DisplayName(323), h_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_fTop.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_fBottom.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}")}, "SCI P398 p.53", EQuationPriority.B);
+                Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}")}, "SCI P398 p.53", EQuationPriority.Medium);
             }
             else
             {
@@ -46,7 +46,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 Nomenclature.DisplayName(155), Nomenclature.DisplayName(312), Nomenclature.DisplayName(308),
                 Nomenclature.DisplayName(323), h_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_fTop.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_fBottom.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}")},
-                "SCI P398 p.53", EQuationPriority.B);
+                "SCI P398 p.53", EQuationPriority.Medium);
             }
         }
     }

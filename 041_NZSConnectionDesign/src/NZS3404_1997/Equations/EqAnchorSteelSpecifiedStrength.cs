@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureAnchor.DisplayName(NomenclatureAnchor.Nomenclature.AnchorSpecifiedYieldStrength),
                         f_ut.ToSmartString(DataType.MaterialStressGeneral),
                         f_ya.ToSmartString(DataType.MaterialStressGeneral),
-                        Result.ToSmartString(DataType.MaterialStressGeneral)], "Cl. 17.5.7.1", EQuationPriority.EXC);
+                        Result.ToSmartString(DataType.MaterialStressGeneral)], "Cl. 17.5.7.1", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = min({7}, 1.9*{8}) = min({9}, 1.9*{10}) = {5}{11}{5}",
                                 ["~*s~",
@@ -45,7 +45,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureAnchor.DisplayName(NomenclatureAnchor.Nomenclature.AnchorSpecifiedYieldStrength),
                         f_ut.ToSmartString(DataType.MaterialStressGeneral),
                         f_ya.ToSmartString(DataType.MaterialStressGeneral),
-                        Result.ToSmartString(DataType.MaterialStressGeneral)], "Cl. 17.5.7.1", EQuationPriority.EXC);
+                        Result.ToSmartString(DataType.MaterialStressGeneral)], "Cl. 17.5.7.1", EQuationPriority.Medium);
         }
 
         /// <summary>

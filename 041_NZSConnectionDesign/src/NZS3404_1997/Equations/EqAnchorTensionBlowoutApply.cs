@@ -21,7 +21,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureAnchor.DisplayName(NomenclatureAnchor.Nomenclature.EmbedmentLengthScaled),
                         c_1.ToSmartString(DataType.DimensionGeneral),
                         h_ef.ToSmartString(DataType.DimensionGeneral),
-                        Result.ToString()], "Cl. 17.5.7.4", EQuationPriority.EXC);
+                        Result.ToString()], "Cl. 17.5.7.4", EQuationPriority.Medium);
         }
 
         public static bool Calc(double c_1, double h_ef)

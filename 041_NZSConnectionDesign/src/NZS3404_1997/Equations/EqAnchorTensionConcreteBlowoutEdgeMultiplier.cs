@@ -23,7 +23,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureAnchor.DisplayName(NomenclatureAnchor.Nomenclature.DistanceAnchor),
                         c_2.ToSmartString(DataType.DimensionGeneral),
                         c_1.ToSmartString(DataType.DimensionGeneral),
-                        Result.ToString()], "", EQuationPriority.EXC);
+                        Result.ToString()], "", EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         "~*B~",
                         NomenclatureAnchor.DisplayName(NomenclatureAnchor.Nomenclature.psi_ed_V),
                         TimesFactor.ToSmartString(),
-                        Result.ToSmartString()], "Cl. 17.5.7.4", EQuationPriority.EXC);
+                        Result.ToSmartString()], "Cl. 17.5.7.4", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 1", new string[] { "~*s~",
                         "~*S~",
@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureAnchor.DisplayName(NomenclatureAnchor.Nomenclature.psi_ed_V)}, "Cl. 17.5.7.4", EQuationPriority.EXC);
+                        NomenclatureAnchor.DisplayName(NomenclatureAnchor.Nomenclature.psi_ed_V)}, "Cl. 17.5.7.4", EQuationPriority.Medium);
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double c_2, double c_1, double Result)
         {
@@ -70,7 +70,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureAnchor.DisplayName(NomenclatureAnchor.Nomenclature.DistanceAnchor),
                         c_2.ToSmartString(DataType.DimensionGeneral),
                         c_1.ToSmartString(DataType.DimensionGeneral),
-                        Result.ToSmartString()], "Cl. 17.5.7.4", EQuationPriority.EXC);
+                        Result.ToSmartString()], "Cl. 17.5.7.4", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = (1 + {7}/{8})/4 = (1 + {9}/{10})/4 = {5}{11}{5}",
                                 ["~*s~",
@@ -84,7 +84,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureAnchor.DisplayName(NomenclatureAnchor.Nomenclature.DistanceAnchor),
                         c_2.ToSmartString(DataType.DimensionGeneral),
                         c_1.ToSmartString(DataType.DimensionGeneral),
-                        Result.ToSmartString()], "Cl. 17.5.7.4", EQuationPriority.EXC);
+                        Result.ToSmartString()], "Cl. 17.5.7.4", EQuationPriority.Medium);
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         N_xx.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
-                    "ASI DG13 Sec. 3", EQuationPriority.VeryHigh);
+                    "ASI DG13 Sec. 3", EQuationPriority.High);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         N_xx.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
-                    "ASI DG13 Sec. 3", EQuationPriority.VeryHigh);
+                    "ASI DG13 Sec. 3", EQuationPriority.High);
             }
         }
 

@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         f_up.ToSmartString(DataType.Stress, "{2}[", "]{2}"),  
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
-                    "ASI DG21 Sec. 3.11", EQuationPriority.VeryHigh);
+                    "ASI DG21 Sec. 3.11", EQuationPriority.High);
             }
             else
             {
@@ -63,7 +63,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         f_up.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
-                    "ASI DG21 Sec. 3.11", EQuationPriority.VeryHigh);
+                    "ASI DG21 Sec. 3.11", EQuationPriority.High);
             }
         }
 

@@ -24,7 +24,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     new string[] {EqEquation.StyleNameFraction, EqEquation.StyleNameIndex, "~Unit1~", "~symbol~", EqEquation.StyleNameInfo, "~*B~", NomenclatureBasePlate.BasePlateYieldingAtTensionCapacityRHSBoltsOnFourCorners,
                             TimesFactor.ToSmartString(), NomenclatureBasePlate.Coefficientofstrengthreduction, NomenclatureBasePlate.YieldStrengthForBasePlate, NomenclatureBasePlate.DepthOfBasePlate, NomenclatureBasePlate.NumberOfConsideredBolts, NomenclatureBasePlate.EffectiveBasePlateWidth, NomenclatureBasePlate.SurrRadiusOfCircumscribedCircle, phi.ToSmartString(),
                             f_yi.ToSmartString(DataType.RepetitionalYieldStrength), t_i.ToSmartString(DataType.Thickness), Convert.ToString(n_b), b_e.ToSmartString(DataType.Thickness), s_c.ToSmartString(DataType.Thickness), Result.ToSmartString(DataType.ForceGlobalHigh)},
-                        "ASI DG7 Sec. 10.1", EQuationPriority.Additional);
+                        "ASI DG7 Sec. 10.1", EQuationPriority.Low);
             }
             else
             {
@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     new string[] {EqEquation.StyleNameFraction, EqEquation.StyleNameIndex, "~Unit1~", "~symbol~", EqEquation.StyleNameInfo, "~*B~", NomenclatureBasePlate.BasePlateYieldingAtTensionCapacityRHSBoltsOnFourCorners,
                             NomenclatureBasePlate.Coefficientofstrengthreduction, NomenclatureBasePlate.YieldStrengthForBasePlate, NomenclatureBasePlate.DepthOfBasePlate, NomenclatureBasePlate.NumberOfConsideredBolts, NomenclatureBasePlate.EffectiveBasePlateWidth, NomenclatureBasePlate.SurrRadiusOfCircumscribedCircle, phi.ToSmartString(), f_yi.ToSmartString(DataType.RepetitionalYieldStrength),
                             t_i.ToSmartString(DataType.Thickness), Convert.ToString(n_b), b_e.ToSmartString(DataType.Thickness), s_c.ToSmartString(DataType.Thickness), Result.ToSmartString(DataType.ForceGlobalHigh)},
-                        "ASI DG7 Sec. 10.1", EQuationPriority.Additional);
+                        "ASI DG7 Sec. 10.1", EQuationPriority.Low);
             }
         }
 

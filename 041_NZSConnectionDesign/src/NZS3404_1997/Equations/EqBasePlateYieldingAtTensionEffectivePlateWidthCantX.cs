@@ -23,7 +23,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                        new string[] { EqEquation.StyleNameFraction, EqEquation.StyleNameIndex, "~Unit1~", "~symbol~", EqEquation.StyleNameInfo, "~*B~",
                         NomenclatureBasePlate.EffectiveBasePlateWidth, TimesFactor.ToSmartString(), NomenclatureBasePlate.SurrRadiusOfCircumscribedCircle, NomenclatureBasePlate.XDistanceBetweenBolts, NomenclatureBasePlate.NumberOfConsideredBolts,
                         s_c.ToSmartString(DataType.Thickness), d_i.ToSmartString(DataType.Thickness), Convert.ToString(n_b), Result.ToSmartString(DataType.Thickness)},
-                    "ASI DG7 Sec. 10.1", EQuationPriority.MoreDetails);
+                    "ASI DG7 Sec. 10.1", EQuationPriority.Low);
             }
             else
             {
@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                             new string[] { EqEquation.StyleNameFraction, EqEquation.StyleNameIndex, "~Unit1~", "~symbol~", EqEquation.StyleNameInfo, "~*B~", NomenclatureBasePlate.EffectiveBasePlateWidth
                               , NomenclatureBasePlate.SurrRadiusOfCircumscribedCircle, NomenclatureBasePlate.XDistanceBetweenBolts, NomenclatureBasePlate.NumberOfConsideredBolts ,
                                 s_c.ToSmartString(DataType.Thickness), d_i.ToSmartString(DataType.Thickness), Convert.ToString(n_b), Result.ToSmartString(DataType.Thickness)},
-                            "ASI DG7 Sec. 10.1", EQuationPriority.MoreDetails);
+                            "ASI DG7 Sec. 10.1", EQuationPriority.Low);
             }
         }
 

@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
                 AddEquationToLog("{6} = {7} * (min({8}*({9}){1}1/2{1}/(1.0 + (1 - {9}){1}1/2{1}), 1.0))" +
                                " = {7} * (min({10}*({11}){1}1/2{1}/(1.0 + (1 - {11}){1}1/2{1}), 1.0)) = {5}{12}{5}",
-                    Args, "ASI DG7 Sec. 9.2", EQuationPriority.KeyStepNeeded);
+                    Args, "ASI DG7 Sec. 9.2", EQuationPriority.High);
             }
             else
             {
@@ -55,7 +55,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
                 AddEquationToLog("{6} = min({7}*({8}){1}1/2{1}/(1.0 + (1 - {8}){1}1/2{1}), 1.0)" +
                                " = min({9}*({10}){1}1/2{1}/(1.0 + (1 - {10}){1}1/2{1}), 1.0) = {5}{11}{5}",
-                    Args, "ASI DG7 Sec. 9.2", EQuationPriority.KeyStepNeeded);
+                    Args, "ASI DG7 Sec. 9.2", EQuationPriority.High);
             }
         }
 

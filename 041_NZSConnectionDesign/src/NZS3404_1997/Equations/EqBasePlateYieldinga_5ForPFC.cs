@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
             "ASI DG7 Table 6", 
-            EQuationPriority.HighPriority);
+            EQuationPriority.High);
             }
             else
             {
@@ -45,7 +45,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
             "ASI DG7 Table 6", 
-            EQuationPriority.HighPriority);
+            EQuationPriority.High);
             }
 
         }

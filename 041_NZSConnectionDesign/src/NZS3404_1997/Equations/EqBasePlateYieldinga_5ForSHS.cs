@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
             "ASI DG7 Table 6", 
-            EQuationPriority.HighPriority);
+            EQuationPriority.High);
             }
             else
             {
@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
             "ASI DG7 Table 6", 
-            EQuationPriority.HighPriority);
+            EQuationPriority.High);
             }
 
         }

@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             d_o.ToSmartString(DataType.Length, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.Factor) },
             "ASI DG7 Table 7", 
-            EQuationPriority.HighPriority);
+            EQuationPriority.High);
             }
             else
             {
@@ -49,7 +49,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             d_o.ToSmartString(DataType.Length, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.Factor) },
             "ASI DG7 Table 7", 
-            EQuationPriority.HighPriority);
+            EQuationPriority.High);
             }
 
         }

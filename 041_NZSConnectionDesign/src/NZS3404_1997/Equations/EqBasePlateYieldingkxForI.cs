@@ -53,7 +53,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // that each symbol lines up with its value.
                 AddEquationToLog("{6} = {7} * (2*({8}*{9}/({10}*{11})){1}1/2{1})" +
                                " = {7} * (2*({12}*{13}/({14}*{15})){1}1/2{1}) = {5}{16}{5}",
-                    Args, "ASI DG7 Table 7", EQuationPriority.KeyStepNiceToHave);
+                    Args, "ASI DG7 Table 7", EQuationPriority.Low);
             }
             else
             {
@@ -72,7 +72,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
                 AddEquationToLog("{6} = 2*({7}*{8}/({9}*{10})){1}1/2{1}" +
                                " = 2*({11}*{12}/({13}*{14})){1}1/2{1} = {5}{15}{5}",
-                    Args, "ASI DG7 Table 7", EQuationPriority.KeyStepNiceToHave);
+                    Args, "ASI DG7 Table 7", EQuationPriority.Low);
             }
         }
 

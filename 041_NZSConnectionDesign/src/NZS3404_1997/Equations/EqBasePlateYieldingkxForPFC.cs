@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // Calc.
                 AddEquationToLog("{6} = {7} * (1.5*({8}*{9}/({10}*{11})){1}1/2{1})" +
                                " = {7} * (1.5*({12}*{13}/({14}*{15})){1}1/2{1}) = {5}{16}{5}",
-                    Args, "ASI DG7 Table 7", EQuationPriority.KeyStepNiceToHave);
+                    Args, "ASI DG7 Table 7", EQuationPriority.Low);
             }
             else
             {
@@ -70,7 +70,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
                 AddEquationToLog("{6} = 1.5*({7}*{8}/({9}*{10})){1}1/2{1}" +
                                " = 1.5*({11}*{12}/({13}*{14})){1}1/2{1} = {5}{15}{5}",
-                    Args, "ASI DG7 Table 7", EQuationPriority.KeyStepNiceToHave);
+                    Args, "ASI DG7 Table 7", EQuationPriority.Low);
             }
         }
 

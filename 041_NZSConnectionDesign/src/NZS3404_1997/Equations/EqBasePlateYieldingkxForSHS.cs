@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // expression in Calc.
                 AddEquationToLog("{6} = {7} * (1.65*({8}*{9}/{10}){1}1/2{1})" +
                                " = {7} * (1.65*({11}*{12}/{13}){1}1/2{1}) = {5}{14}{5}",
-                    Args, "ASI DG7 Table 7", EQuationPriority.KeyStepNiceToHave);
+                    Args, "ASI DG7 Table 7", EQuationPriority.Low);
             }
             else
             {
@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
                 AddEquationToLog("{6} = 1.65*({7}*{8}/{9}){1}1/2{1}" +
                                " = 1.65*({10}*{11}/{12}){1}1/2{1} = {5}{13}{5}",
-                    Args, "ASI DG7 Table 7", EQuationPriority.KeyStepNiceToHave);
+                    Args, "ASI DG7 Table 7", EQuationPriority.Low);
             }
         }
 

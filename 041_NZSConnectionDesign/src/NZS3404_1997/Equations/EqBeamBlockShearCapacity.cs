@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.eA_gv),
                 phi.ToSmartString(DataType.None), A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nv.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     , sReference: "ASI DG3 Sec. 10.6"
-                    , eLogPriority: EQuationPriority.eLow);
+                    , eLogPriority: EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*(0.5*{8}*{9} + 0.6*min({9}*{10}, {11}*{12})) = {13}*(0.5*{14}*{15} + 0.6*min({15}*{16}, {17}*{18})) = {5}{19}{5}",
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.eA_gv),
                 phi.ToSmartString(DataType.None), A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nv.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     , sReference: "ASI DG3 Sec. 10.6"
-                    , eLogPriority: EQuationPriority.eLow);
+                    , eLogPriority: EQuationPriority.Medium);
         }
 
         #endregion

@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_b),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.ee_load),
                 V_bUFM.ToSmartString(DataType.Force, "{2}[", "]{2}"), e_load.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.eImportant);
+                    , eLogPriority: EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_b),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.ee_load),
                 V_bUFM.ToSmartString(DataType.Force, "{2}[", "]{2}"), e_load.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.eImportant);
+                    , eLogPriority: EQuationPriority.High);
         }
 
         #endregion

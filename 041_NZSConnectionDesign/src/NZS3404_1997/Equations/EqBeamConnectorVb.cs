@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eN_MSSH),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.esintheta_b),
                 N.ToSmartString(DataType.Force, "{2}[", "]{2}"), sintheta.ToSmartString(DataType.None), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.eImportant);
+                    , eLogPriority: EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eN_MSSH),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.esintheta_b),
                 N.ToSmartString(DataType.Force, "{2}[", "]{2}"), sintheta.ToSmartString(DataType.None), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.eImportant);
+                    , eLogPriority: EQuationPriority.High);
         }
 
         #endregion

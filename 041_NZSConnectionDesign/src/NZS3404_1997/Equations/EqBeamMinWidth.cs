@@ -24,7 +24,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.ENumHSSMitredKnee.eb_1),
                   b_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                       , sReference: "ASI DG25 Sec. 3.2"
-                      , eLogPriority: EQuationPriority.eMedium);
+                      , eLogPriority: EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.ENumHSSMitredKnee.eb_1),
                   b_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                       , sReference: "ASI DG25 Sec. 3.2"
-                      , eLogPriority: EQuationPriority.eMedium);
+                      , eLogPriority: EQuationPriority.Medium);
         }
 
         #endregion

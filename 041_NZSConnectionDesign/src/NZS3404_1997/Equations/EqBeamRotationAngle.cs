@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                      E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                      I.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"), Result.ToSmartString(DataType.None)
                          , sReference: "ASI DG3 Sec. 10.8"
-                         , eLogPriority: EQuationPriority.eLow);
+                         , eLogPriority: EQuationPriority.Medium);
             else AddEquationToLog("{6} = {7}*{8}{1}2{1}/(12*{9}*{10}) = {11}*{12}{1}2{1}/(12*{13}*{14}) = {5}{15}{5}",
                 "~*s~", "~*S~",
                     "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -45,7 +45,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                  E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                  I.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"), Result.ToSmartString(DataType.None)
                      , sReference: "ASI DG3 Sec. 10.8"
-                     , eLogPriority: EQuationPriority.eLow);
+                     , eLogPriority: EQuationPriority.Medium);
         }
 
         #endregion

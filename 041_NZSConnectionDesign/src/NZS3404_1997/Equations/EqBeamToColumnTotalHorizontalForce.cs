@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eH_bUFH),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eH_bUFM),
                 H_Beam.ToSmartString(DataType.Force, "{2}[", "]{2}"), H_Top.ToSmartString(DataType.Force, "{2}[", "]{2}"), H_Bot.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.eImportant);
+                    , eLogPriority: EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} + {8} + {9} = {10} + {11} + {12} = {5}{13}{5}",
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eH_bUFH),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eH_bUFM),
                 H_Beam.ToSmartString(DataType.Force, "{2}[", "]{2}"), H_Top.ToSmartString(DataType.Force, "{2}[", "]{2}"), H_Bot.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.eImportant);
+                    , eLogPriority: EQuationPriority.High);
 
         }
 

@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_bUFH),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_bUFM),
                 V_Beam.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_Top.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_Bot.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.eImportant);
+                    , eLogPriority: EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} - {8} + {9} = {10} - {11} + {12} = {5}{13}{5}",
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_bUFH),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_bUFM),
                 V_Beam.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_Top.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_Bot.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.eImportant);
+                    , eLogPriority: EQuationPriority.High);
         }
 
         #endregion

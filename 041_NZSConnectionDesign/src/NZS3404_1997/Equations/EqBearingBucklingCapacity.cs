@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     A_bb.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, "Cl. 5.13.4", EQuationPriority.HighStd);
+                }, "Cl. 5.13.4", EQuationPriority.High);
             }
             else
             {
@@ -57,7 +57,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     A_bb.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, "Cl. 5.13.4", EQuationPriority.HighStd);
+                }, "Cl. 5.13.4", EQuationPriority.High);
             }
         }
 

@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "Cl. 5.13.3", EQuationPriority.LowStd);
+                }, "Cl. 5.13.3", EQuationPriority.Low);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "Cl. 5.13.3", EQuationPriority.LowStd);
+                }, "Cl. 5.13.3", EQuationPriority.Low);
             }
         }
 

@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     d_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString()
-                }, "Cl. 5.13.4", EQuationPriority.LowStd);
+                }, "Cl. 5.13.4", EQuationPriority.Low);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     d_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString()
-                }, "Cl. 5.13.4", EQuationPriority.LowStd);
+                }, "Cl. 5.13.4", EQuationPriority.Low);
             }
         }
 

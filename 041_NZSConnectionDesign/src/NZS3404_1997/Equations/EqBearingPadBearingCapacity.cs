@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     t_bbp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b_bbp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, "Cl. 5.13.3", EQuationPriority.HighStd);
+                }, "Cl. 5.13.3", EQuationPriority.High);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     t_bbp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b_bbp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, "Cl. 5.13.3", EQuationPriority.HighStd);
+                }, "Cl. 5.13.3", EQuationPriority.High);
             }
         }
 

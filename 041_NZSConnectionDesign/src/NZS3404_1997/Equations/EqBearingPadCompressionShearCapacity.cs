@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     t_jbp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_jbp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, "ASI DG6 Part D Sec. D6", EQuationPriority.HighStd);
+                }, "ASI DG6 Part D Sec. D6", EQuationPriority.High);
             }
             else
             {
@@ -61,7 +61,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     t_jbp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_jbp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                }, "ASI DG6 Part D Sec. D6", EQuationPriority.HighStd);
+                }, "ASI DG6 Part D Sec. D6", EQuationPriority.High);
             }
         }
 

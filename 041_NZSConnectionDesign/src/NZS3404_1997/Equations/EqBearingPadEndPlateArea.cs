@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     b_ibp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_ibp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-                }, "ASI DG6 Part D Sec. D6", EQuationPriority.Padding);
+                }, "ASI DG6 Part D Sec. D6", EQuationPriority.Low);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     b_ibp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_ibp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-                }, "ASI DG6 Part D Sec. D6", EQuationPriority.Padding);
+                }, "ASI DG6 Part D Sec. D6", EQuationPriority.Low);
             }
         }
 

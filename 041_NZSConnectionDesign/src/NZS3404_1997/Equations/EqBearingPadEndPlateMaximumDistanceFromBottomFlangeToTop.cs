@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     d_bs.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "", EQuationPriority.LowStd);
+                }, "", EQuationPriority.Low);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     d_bs.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "", EQuationPriority.LowStd);
+                }, "", EQuationPriority.Low);
             }
         }
 

@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureMembers.DisplayName(Nomenclature.d_bp_min),
                     TimesFactor.ToSmartString(),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "ASI DG6 Part D Sec. D1", EQuationPriority.LowStd);
+                }, "ASI DG6 Part D Sec. D1", EQuationPriority.Low);
             }
             else
             {
@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     "~*I~",
                     "~*B~",
                     NomenclatureMembers.DisplayName(Nomenclature.d_bp_min)
-                }, "ASI DG6 Part D Sec. D1", EQuationPriority.LowStd);
+                }, "ASI DG6 Part D Sec. D1", EQuationPriority.Low);
             }
         }
 

@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureMembers.DisplayName(Nomenclature.d_bs),
                     d_bs.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "", EQuationPriority.LowStd);
+                }, "", EQuationPriority.Low);
             }
             else
             {
@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureMembers.DisplayName(Nomenclature.d_bs),
                     d_bs.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "", EQuationPriority.LowStd);
+                }, "", EQuationPriority.Low);
             }
         }
 

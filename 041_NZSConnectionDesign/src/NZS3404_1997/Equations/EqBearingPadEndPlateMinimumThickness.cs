@@ -24,7 +24,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureMembers.DisplayName(Nomenclature.t_bbp_min),
                     TimesFactor.ToSmartString(),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                }, "ASI DG6 Part D Sec. D1", EQuationPriority.LowStd);
+                }, "ASI DG6 Part D Sec. D1", EQuationPriority.Low);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     "~*I~",
                     "~*B~",
                     NomenclatureMembers.DisplayName(Nomenclature.t_bbp_min)
-                }, "ASI DG6 Part D Sec. D1", EQuationPriority.LowStd);
+                }, "ASI DG6 Part D Sec. D1", EQuationPriority.Low);
             }
         }
 

@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     Z_ei.ToSmartString(DataType.VOLUME, "{2}[", "]{2}"),   // 13
                                     Result.ToSmartString(DataType.FORCE_PER_LENGTH, "{2}[", "]{2}")   // 14
                                 },
-                                "Cl. 5.2.1", EQuationPriority.Standard);
+                                "Cl. 5.2.1", EQuationPriority.Medium);
             }
             else
             {
@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     Z_ei.ToSmartString(DataType.VOLUME, "{2}[", "]{2}"),   // 12
                                     Result.ToSmartString(DataType.FORCE_PER_LENGTH, "{2}[", "]{2}")   // 13
                                 },
-                                "Cl. 5.2.1", EQuationPriority.Standard);
+                                "Cl. 5.2.1", EQuationPriority.Medium);
             }
         }		// WriteToLog()
 

@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						s_p.ToSmartString(DataType.LengthDisplay),
 						t_p.ToSmartString(DataType.LengthDisplay),
 						Result.ToSmartString(DataType.ForceDisplay)
-					}, "", EQuationPriority.Lower);
+					}, "", EQuationPriority.Low);
 			}
 			else
 			{
@@ -57,7 +57,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						s_p.ToSmartString(DataType.LengthDisplay),
 						t_p.ToSmartString(DataType.LengthDisplay),
 						Result.ToSmartString(DataType.ForceDisplay)
-					}, "", EQuationPriority.Lower);
+					}, "", EQuationPriority.Low);
 			}
 		}
 

@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						d_h.ToSmartString(DataType.LengthDisplay),
 						t_p.ToSmartString(DataType.LengthDisplay),
 						Result.ToSmartString(DataType.ForceDisplay)
-					}, "", EQuationPriority.Lower);
+					}, "", EQuationPriority.Low);
 			}
 			else
 			{
@@ -52,7 +52,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						d_h.ToSmartString(DataType.LengthDisplay),
 						t_p.ToSmartString(DataType.LengthDisplay),
 						Result.ToSmartString(DataType.ForceDisplay)
-					}, "", EQuationPriority.Lower);
+					}, "", EQuationPriority.Low);
 			}
 		}
 

@@ -33,7 +33,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						d_h.ToSmartString(DataType.LengthDisplay),
 						t_p.ToSmartString(DataType.LengthDisplay),
 						Result.ToSmartString(DataType.ForceDisplay)
-					}, "", EQuationPriority.Lower);
+					}, "", EQuationPriority.Low);
 			}
 			else
 			{
@@ -54,7 +54,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						d_h.ToSmartString(DataType.LengthDisplay),
 						t_p.ToSmartString(DataType.LengthDisplay),
 						Result.ToSmartString(DataType.ForceDisplay)
-					}, "", EQuationPriority.Lower);
+					}, "", EQuationPriority.Low);
 			}
 		}
 

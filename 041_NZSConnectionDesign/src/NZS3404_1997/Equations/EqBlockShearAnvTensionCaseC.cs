@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						d_h.ToSmartString(DataType.LengthDisplay),
 						t_p.ToSmartString(DataType.LengthDisplay),
 						Result.ToSmartString(DataType.ForceDisplay)
-					}, "", EQuationPriority.Lower);
+					}, "", EQuationPriority.Low);
 			}
 			else
 			{
@@ -62,7 +62,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						d_h.ToSmartString(DataType.LengthDisplay),
 						t_p.ToSmartString(DataType.LengthDisplay),
 						Result.ToSmartString(DataType.ForceDisplay)
-					}, "", EQuationPriority.Lower);
+					}, "", EQuationPriority.Low);
 			}
 		}
 

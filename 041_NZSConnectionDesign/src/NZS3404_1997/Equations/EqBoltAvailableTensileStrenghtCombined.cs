@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"),//13
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")// 14
                     }, "AISC 360 Eq. J3-2",
-                    EQuationPriority.Top);
+                    EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"),//12
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")// 13
                     }, "AISC 360 Eq. J3-2",
-                    EQuationPriority.Top);
+                    EQuationPriority.High);
         }
         #endregion
         #region Public Methods

@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),//12
                         t_wf.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 13
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}") // 14
-                    }, "SCNZ X.D.5", EQuationPriority.Top);
+                    }, "SCNZ X.D.5", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} - {8} - 0.8*{9} = {10} - {11} - 0.8*{12} = {5}{13}{5}",
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),//11
                         t_wf.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 12
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}") // 13
-                    }, "SCNZ X.D.5", EQuationPriority.Top);
+                    }, "SCNZ X.D.5", EQuationPriority.High);
         }
         #endregion
 

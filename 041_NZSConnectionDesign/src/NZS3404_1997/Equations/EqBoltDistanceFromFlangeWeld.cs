@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         t_wf.ToSmartString(DataType.Length, "{2}[", "]{2}"),//11
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),// 12
                     }, "SCNZ X.D.5",
-                EQuationPriority.Top);
+                EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} - 0.8*{8} = {9} - 0.8*{10} = {5}{11}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         t_wf.ToSmartString(DataType.Length, "{2}[", "]{2}"),//10
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")// 11
                     }, "SCNZ X.D.5",
-                EQuationPriority.Top);
+                EQuationPriority.High);
         }
 
         #endregion

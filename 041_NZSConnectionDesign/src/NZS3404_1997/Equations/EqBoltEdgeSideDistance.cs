@@ -24,7 +24,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureBEP.DisplayName(91),
                     b_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     s_g.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ X.D.1", EQuationPriority.First_fifth);
+                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ X.D.1", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = ({7} - {8})/2 = ({9} - {10})/2 = {5}{11}{5}",
                     new string[]
@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureBEP.DisplayName(91),
                     b_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     s_g.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ X.D.1", EQuationPriority.First_fifth);
+                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ X.D.1", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double b_i, double s_g)

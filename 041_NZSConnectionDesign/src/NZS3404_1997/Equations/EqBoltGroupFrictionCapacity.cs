@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureBolts.DisplayName(32),
                     phi_V_sf.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     n.ToSmartString(DataType.MultiplicationFactor),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 9.3.3.1", EQuationPriority.Default);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 9.3.3.1", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[]
@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureBolts.DisplayName(32),
                     phi_V_sf.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     n.ToSmartString(DataType.MultiplicationFactor),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 9.3.3.1", EQuationPriority.Default);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 9.3.3.1", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double phi_V_sf, double n)

@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     phi_V_f.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     n.ToSmartString(DataType.MultiplicationFactor),
                     k_r.ToSmartString(DataType.MultiplicationFactor),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 9.3.2.1", EQuationPriority.Default);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 9.3.2.1", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     new string[]
@@ -43,7 +43,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     phi_V_f.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     n.ToSmartString(DataType.MultiplicationFactor),
                     k_r.ToSmartString(DataType.MultiplicationFactor),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 9.3.2.1", EQuationPriority.Default);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 9.3.2.1", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double phi_V_f, double n, double k_r)

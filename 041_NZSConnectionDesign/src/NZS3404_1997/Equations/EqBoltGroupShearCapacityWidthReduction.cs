@@ -24,7 +24,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureFlangePlateSplices.DisplayName(40),
                     phi_V_f.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     ReductionFactorDueFillers.ToSmartString(DataType.MultiplicationFactor),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl 9.3.2.5", EQuationPriority.Default);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl 9.3.2.5", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[]
@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureFlangePlateSplices.DisplayName(40),
                     phi_V_f.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     ReductionFactorDueFillers.ToSmartString(DataType.MultiplicationFactor),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl 9.3.2.5", EQuationPriority.Default);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl 9.3.2.5", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double phi_V_f, double ReductionFactorDueFillers)

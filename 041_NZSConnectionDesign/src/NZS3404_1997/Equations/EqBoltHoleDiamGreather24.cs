@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     TimesFactor.ToSmartString(DataType.MultiplicationFactor),
                     NomenclatureBEP.DisplayName(7),
                     d_f.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ X.D.10", EQuationPriority.First_fifth);
+                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ X.D.10", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7} + 3 {2}[mm]{2} = {8} + 3 {2}[mm]{2} = {5}{9}{5}",
                     new string[]
@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureBEP.DisplayName(8),
                     NomenclatureBEP.DisplayName(7),
                     d_f.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ X.D.10", EQuationPriority.First_fifth);
+                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ X.D.10", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double d_f)

@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     f_ui.ToSmartString(DataType.BearingStrength, "{2}[", "]{2}"),
                     d_f.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     t_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCNZ X.D.4", EQuationPriority.First_fifth);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCNZ X.D.4", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*{8}*3.2*{9}*{10}*{11} = {12}*{13}*3.2*{14}*{15}*{16} = {5}{17}{5}",
                     new string[]
@@ -55,7 +55,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     f_ui.ToSmartString(DataType.BearingStrength, "{2}[", "]{2}"),
                     d_f.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     t_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCNZ X.D.4", EQuationPriority.First_fifth);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCNZ X.D.4", EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double n_bb, double phi_s, double f_ui, double d_f, double t_i)

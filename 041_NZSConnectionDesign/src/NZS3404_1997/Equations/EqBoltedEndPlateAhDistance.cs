@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         b_fc.ToSmartString(DataType.Length, "{2}[", "]{2}"),//10
                         s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"),//11
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}") // 12
-                    }, "ASI DG12 p. 63", EQuationPriority.Top);
+                    }, "ASI DG12 p. 63", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = 0.5*({7} - {8}){1}1/2{1} = 0.5*({9} - {10}){1}1/2{1} = {5}{11}{5}",
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         b_fc.ToSmartString(DataType.Length, "{2}[", "]{2}"),//9
                         s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"),//10
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}") // 11
-                    }, "ASI DG12 p. 63", EQuationPriority.Top);
+                    }, "ASI DG12 p. 63", EQuationPriority.High);
         }
         #endregion
         #region Public Methods

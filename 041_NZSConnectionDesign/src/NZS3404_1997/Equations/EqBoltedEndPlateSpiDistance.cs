@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureStiffeners.DisplayName(70),
                     IsGreater.ToString(),
                     System.Convert.ToString(Result)
-                }, "", EQuationPriority.Second_fifth);
+                }, "", EQuationPriority.Medium);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double a_h, double Result)
         {
@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     TimesFactor.ToSmartString(DataType.MultiplicationFactor),
                     NomenclatureStiffeners.DisplayName(3),
                     a_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG12 p. 63", EQuationPriority.Second_fifth);
+                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG12 p. 63", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new string[]
@@ -52,7 +52,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureStiffeners.DisplayName(134),
                     NomenclatureStiffeners.DisplayName(3),
                     a_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG12 p. 63", EQuationPriority.Second_fifth);
+                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG12 p. 63", EQuationPriority.Medium);
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double s_pi, double Result)
         {
@@ -67,7 +67,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     TimesFactor.ToSmartString(DataType.MultiplicationFactor),
                     NomenclatureStiffeners.DisplayName(134),
                     s_pi.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG12 p. 63", EQuationPriority.Second_fifth);
+                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG12 p. 63", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new string[]
@@ -78,7 +78,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureStiffeners.DisplayName(134),
                     NomenclatureStiffeners.DisplayName(134),
                     s_pi.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG12 p. 63", EQuationPriority.Second_fifth);
+                    Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG12 p. 63", EQuationPriority.Medium);
         }
 
         /// <summary>

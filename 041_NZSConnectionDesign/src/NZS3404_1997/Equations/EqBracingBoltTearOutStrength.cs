@@ -19,14 +19,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 EqEquation.AddEquationToLog(
                     "{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(267), TimesFactor.ToSmartString(), NomenclatureMembers.DisplayName(203), NomenclatureMembers.DisplayName(423), NomenclatureMembers.DisplayName(254), n_b.ToSmartString(), k_r.ToSmartString(), phi_V_bt.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "ASI DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.NoMessages);
+                    "ASI DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.Low);
             }
             else
             {
                 EqEquation.AddEquationToLog(
                     "{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(267), NomenclatureMembers.DisplayName(203), NomenclatureMembers.DisplayName(423), NomenclatureMembers.DisplayName(254), n_b.ToSmartString(), k_r.ToSmartString(), phi_V_bt.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "ASI DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.NoMessages);
+                    "ASI DG21 Sec. 3.11, 4.11, 5.11", EQuationPriority.Low);
             }
         }
 

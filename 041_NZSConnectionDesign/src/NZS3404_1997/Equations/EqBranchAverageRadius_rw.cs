@@ -18,14 +18,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 EqEquation.AddEquationToLog(
                     "{6} = {7} * ({8}/2 + {9}/4) = {7} * ({10}/2 + {11}/4) = {5}{12}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(222), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(42), NomenclatureTubular.DisplayName(226), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "AWS D1.1", EQuationPriority.ExtraDetails);
+                    "AWS D1.1", EQuationPriority.Low);
             }
             else
             {
                 EqEquation.AddEquationToLog(
                     "{6} = {7}/2 + {8}/4 = {9}/2 + {10}/4 = {5}{11}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(222), NomenclatureTubular.DisplayName(42), NomenclatureTubular.DisplayName(226), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                    "AWS D1.1", EQuationPriority.ExtraDetails);
+                    "AWS D1.1", EQuationPriority.Low);
             }
         }
 

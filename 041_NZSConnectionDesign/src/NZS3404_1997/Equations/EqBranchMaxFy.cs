@@ -17,14 +17,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 EqEquation.AddEquationToLog(
                     "{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(92), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(88), f_y0.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                    "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.ForceVisible);
+                    "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.High);
             }
             else
             {
                 EqEquation.AddEquationToLog(
                     "{6} = {7} = {5}{9}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(92), NomenclatureTubular.DisplayName(88), f_y0.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                    "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.ForceVisible);
+                    "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.High);
             }
         }
 

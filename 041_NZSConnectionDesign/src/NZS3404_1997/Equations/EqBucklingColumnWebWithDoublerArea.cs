@@ -19,14 +19,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 EqEquation.AddEquationToLog(
                     "{6} = {7} * ({8}*{9}*(1 + {10})) = {7} * ({11}*{12}*(1 + {13})) = {5}{14}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(10), TimesFactor.ToSmartString(), NomenclatureStiffeners.DisplayName(18), NomenclatureStiffeners.DisplayName(157), NomenclatureStiffeners.DisplayName(91), b_bc.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_d.ToSmartString(), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "ASI DG12 p. 57", EQuationPriority.ExtraDetails);
+                    "ASI DG12 p. 57", EQuationPriority.Low);
             }
             else
             {
                 EqEquation.AddEquationToLog(
                     "{6} = {7}*{8}*(1 + {9}) = {10}*{11}*(1 + {12}) = {5}{13}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(10), NomenclatureStiffeners.DisplayName(18), NomenclatureStiffeners.DisplayName(157), NomenclatureStiffeners.DisplayName(91), b_bc.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_d.ToSmartString(), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "ASI DG12 p. 57", EQuationPriority.ExtraDetails);
+                    "ASI DG12 p. 57", EQuationPriority.Low);
             }
         }
 

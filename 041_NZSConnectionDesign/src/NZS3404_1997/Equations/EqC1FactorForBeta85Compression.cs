@@ -18,14 +18,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 EqEquation.AddEquationToLog(
                     "{6} = {7} * (0.6 - 0.5*{8}) = {7} * (0.6 - 0.5*{9}) = {5}{10}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(40), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(31), beta_85.ToSmartString(), Result.ToSmartString() },
-                    "ASI DG25 Sec. 4.11.4", EQuationPriority.ExtraDetails);
+                    "ASI DG25 Sec. 4.11.4", EQuationPriority.Low);
             }
             else
             {
                 EqEquation.AddEquationToLog(
                     "{6} = 0.6 - 0.5*{7} = 0.6 - 0.5*{8} = {5}{9}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(40), NomenclatureTubular.DisplayName(31), beta_85.ToSmartString(), Result.ToSmartString() },
-                    "ASI DG25 Sec. 4.11.4", EQuationPriority.ExtraDetails);
+                    "ASI DG25 Sec. 4.11.4", EQuationPriority.Low);
             }
         }
 

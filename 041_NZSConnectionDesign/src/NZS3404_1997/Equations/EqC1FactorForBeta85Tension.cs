@@ -16,7 +16,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 EqEquation.AddEquationToLog(
                     "{6} = {7} * (0.10) = {7} * (0.10) = {5}{8}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(40), TimesFactor.ToSmartString(), Result.ToSmartString() },
-                    "ASI DG25 Sec. 4.11.4", EQuationPriority.ExtraDetails);
+                    "ASI DG25 Sec. 4.11.4", EQuationPriority.Low);
             }
             else
             {
@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 EqEquation.AddEquationToLog(
                     "{6} = 0.10",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(40) },
-                    "ASI DG25 Sec. 4.11.4", EQuationPriority.ExtraDetails);
+                    "ASI DG25 Sec. 4.11.4", EQuationPriority.Low);
             }
         }
 

@@ -21,14 +21,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 EqEquation.AddEquationToLog(
                     "{6} = {7} * (min({8}, {9}, {10})*{11}) = {7} * (min({12}, {13}, {14})*{15}) = {5}{16}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureCleatAngle.DisplayName(37), TimesFactor.ToSmartString(), NomenclatureCleatAngle.DisplayName(44), NomenclatureCleatAngle.DisplayName(78), NomenclatureCleatAngle.DisplayName(79), NomenclatureCleatAngle.DisplayName(101), phi_V_fw.ToSmartString(DataType.Force, "{2}[", "]{2}"), phi_V_bwi.ToSmartString(DataType.Force, "{2}[", "]{2}"), phi_V_bw.ToSmartString(DataType.Force, "{2}[", "]{2}"), Z_bw.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "SCNZ 14.1 VII.G.3", EQuationPriority.NoMessages);
+                    "SCNZ 14.1 VII.G.3", EQuationPriority.Low);
             }
             else
             {
                 EqEquation.AddEquationToLog(
                     "{6} = min({7}, {8}, {9})*{10} = min({11}, {12}, {13})*{14} = {5}{15}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureCleatAngle.DisplayName(37), NomenclatureCleatAngle.DisplayName(44), NomenclatureCleatAngle.DisplayName(78), NomenclatureCleatAngle.DisplayName(79), NomenclatureCleatAngle.DisplayName(101), phi_V_fw.ToSmartString(DataType.Force, "{2}[", "]{2}"), phi_V_bwi.ToSmartString(DataType.Force, "{2}[", "]{2}"), phi_V_bw.ToSmartString(DataType.Force, "{2}[", "]{2}"), Z_bw.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "SCNZ 14.1 VII.G.3", EQuationPriority.NoMessages);
+                    "SCNZ 14.1 VII.G.3", EQuationPriority.Low);
             }
         }
 

@@ -20,14 +20,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 EqEquation.AddEquationToLog(
                     "{6} = {7} * ({8}*{9}*min({10}, {11})) = {7} * ({12}*{13}*min({14}, {15})) = {5}{16}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureCleatAngle.DisplayName(108), TimesFactor.ToSmartString(), NomenclatureCleatAngle.DisplayName(60), NomenclatureCleatAngle.DisplayName(56), NomenclatureCleatAngle.DisplayName(106), NomenclatureCleatAngle.DisplayName(107), n_c.ToSmartString(), Z_elw.ToSmartString(), phi_V_ltw.ToSmartString(DataType.Force, "{2}[", "]{2}"), phi_V_ltwi.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "SCNZ 14.1 VII.G.3", EQuationPriority.NoMessages);
+                    "SCNZ 14.1 VII.G.3", EQuationPriority.Low);
             }
             else
             {
                 EqEquation.AddEquationToLog(
                     "{6} = {7}*{8}*min({9}, {10}) = {11}*{12}*min({13}, {14}) = {5}{15}{5}",
                     new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureCleatAngle.DisplayName(108), NomenclatureCleatAngle.DisplayName(60), NomenclatureCleatAngle.DisplayName(56), NomenclatureCleatAngle.DisplayName(106), NomenclatureCleatAngle.DisplayName(107), n_c.ToSmartString(), Z_elw.ToSmartString(), phi_V_ltw.ToSmartString(DataType.Force, "{2}[", "]{2}"), phi_V_ltwi.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "SCNZ 14.1 VII.G.3", EQuationPriority.NoMessages);
+                    "SCNZ 14.1 VII.G.3", EQuationPriority.Low);
             }
         }
 

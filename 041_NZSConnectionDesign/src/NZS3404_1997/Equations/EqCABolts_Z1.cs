@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 							n_pw.ToSmartString(), s_pg.ToSmartString(),
 							Result.ToSmartString()
 						},
-					"SCNZ 14.1 VII", EQuationPriority.First);
+					"SCNZ 14.1 VII", EQuationPriority.High);
 			}
 			else
 			{
@@ -55,7 +55,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 							n_pw.ToSmartString(), s_pg.ToSmartString(),
 							Result.ToSmartString()
 						},
-					"SCNZ 14.1 VII", EQuationPriority.First);
+					"SCNZ 14.1 VII", EQuationPriority.High);
 			}
 		}
 		public static double Calc(

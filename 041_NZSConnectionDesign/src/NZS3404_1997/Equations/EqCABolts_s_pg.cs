@@ -17,7 +17,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				// EQuationPriority.First is passed so that this ratio is ordered ahead of the
+				// EQuationPriority.High is passed so that this ratio is ordered ahead of the
 				// equations that use it, such as Z1.
 				AddEquationToLog("{6} = {7} * ({8}/(({9} - 1)*{10})) = {7} * ({11}/(({12} - 1)*{13})) = {5}{14}{5}",
 					new string[15]
@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 							n_pw.ToSmartString(), s_pw.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 							Result.ToSmartString()
 						},
-					"SCNZ 14.1 VII", EQuationPriority.First);
+					"SCNZ 14.1 VII", EQuationPriority.High);
 			}
 			else
 			{
@@ -52,7 +52,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 							n_pw.ToSmartString(), s_pw.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 							Result.ToSmartString()
 						},
-					"SCNZ 14.1 VII", EQuationPriority.First);
+					"SCNZ 14.1 VII", EQuationPriority.High);
 			}
 		}
 		public static double Calc(double TimesFactor, double s_g3, double n_pw, double s_pw)

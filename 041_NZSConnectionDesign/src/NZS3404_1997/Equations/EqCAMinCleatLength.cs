@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 d.ToSmartString( DataType.Distance, "{2}[", "]{2}" ),
                                                 Result.ToSmartString( DataType.Distance, "{2}[", "]{2}" )
                                              }, "",
-                                             EQuationPriority.Reference );
+                                             EQuationPriority.Medium );
             }
             else
             {
@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 d.ToSmartString( DataType.Distance, "{2}[", "]{2}" ),
                                                 Result.ToSmartString( DataType.Distance, "{2}[", "]{2}" )
                                              }, "",
-                                             EQuationPriority.Reference );
+                                             EQuationPriority.Medium );
             }
         }
 

@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 phi_V_bsup.ToSmartString( DataType.Force, "{2}[", "]{2}" ),
                                                 Result.ToSmartString( DataType.Force, "{2}[", "]{2}" )
                                              },
-                                             "", EQuationPriority.Major );
+                                             "", EQuationPriority.High );
             }
             else
             {
@@ -54,7 +54,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 phi_V_bsup.ToSmartString( DataType.Force, "{2}[", "]{2}" ),
                                                 Result.ToSmartString( DataType.Force, "{2}[", "]{2}" )
                                              },
-                                             "", EQuationPriority.Major );
+                                             "", EQuationPriority.High );
             }
         }
 

@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 phi_V_nswi.ToSmartString( DataType.Force, "{2}[", "]{2}" ),
                                                 Result.ToSmartString( DataType.Force, "{2}[", "]{2}" )
                                              },
-                                             "", EQuationPriority.Major );
+                                             "", EQuationPriority.High );
             }
             else
             {
@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 phi_V_nswi.ToSmartString( DataType.Force, "{2}[", "]{2}" ),
                                                 Result.ToSmartString( DataType.Force, "{2}[", "]{2}" )
                                              },
-                                             "", EQuationPriority.Major );
+                                             "", EQuationPriority.High );
             }
         }
 

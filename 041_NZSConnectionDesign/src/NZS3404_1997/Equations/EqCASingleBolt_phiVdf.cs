@@ -47,7 +47,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                      f_uc.ToSmartString( DataType.Stress, "{2}[", "]{2}" ),
                                                      Result.ToSmartString( DataType.Force, "{2}[", "]{2}" )
                                                  }, "ASI DG5 Sec. 10.2",
-                                             EQuationPriority.Reference );
+                                             EQuationPriority.Medium );
             }
             else
             {
@@ -71,7 +71,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                      f_uc.ToSmartString( DataType.Stress, "{2}[", "]{2}" ),
                      Result.ToSmartString( DataType.Force, "{2}[", "]{2}" )
                      }, "ASI DG5 Sec. 10.2",
-                    EQuationPriority.Reference );
+                    EQuationPriority.Medium );
             }
         }
 

@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 t_i.ToSmartString( DataType.Distance, "{2}[", "]{2}" ),
                                                 Result.ToSmartString( DataType.Area, "{2}[", "]{2}" )
                                              },
-                                             "", EQuationPriority.Major );
+                                             "", EQuationPriority.High );
             }
             else
             {
@@ -60,7 +60,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 t_i.ToSmartString( DataType.Distance, "{2}[", "]{2}" ),
                                                 Result.ToSmartString( DataType.Area, "{2}[", "]{2}" )
                                              },
-                                             "", EQuationPriority.Major );
+                                             "", EQuationPriority.High );
             }
         }
 

@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   , M_m.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                 , Result.ToSmartString(DataType.Factor)
                 , "ASI DG25 Sec. 4.11.14"
-                        , EQuationPriority.Key
+                        , EQuationPriority.High
                     );
             }
             else
@@ -71,7 +71,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   , M_m.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                 , Result.ToSmartString(DataType.Factor)
                 , "ASI DG25 Sec. 4.11.14"
-                        , EQuationPriority.Key
+                        , EQuationPriority.High
                     );
             }
         }

@@ -135,7 +135,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					d_c.ToSmartString(DataType.TextInclusive),
 					b_s.ToSmartString(DataType.TextInclusive),
 					Result.ToSmartString(DataType.TextStandard)
-				}, "ASI DG11 p. 29", EQuationPriority.Free);
+				}, "ASI DG11 p. 29", EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = {7}*({8} + {9}) = {10}*({11} + {12}) = {5}{13}{5}", new string[] {
 					"~*s~",
@@ -152,7 +152,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					d_c.ToSmartString(DataType.TextInclusive),
 					b_s.ToSmartString(DataType.TextInclusive),
 					Result.ToSmartString(DataType.TextStandard)
-				}, "ASI DG11 p. 29", EQuationPriority.Free);
+				}, "ASI DG11 p. 29", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double t_wc, double d_c, double b_s)
@@ -204,7 +204,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					d_c.ToSmartString(DataType.TextInclusive),
 					d_b.ToSmartString(DataType.TextInclusive),
 					Result.ToSmartString(DataType.TextInclusive)
-				}, "ASI DG11 p. 39", EQuationPriority.Free);
+				}, "ASI DG11 p. 39", EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = {7} + {8} = {9} + {10} = {5}{11}{5}", new string[] {
 					"~*s~",
@@ -219,7 +219,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					d_c.ToSmartString(DataType.TextInclusive),
 					d_b.ToSmartString(DataType.TextInclusive),
 					Result.ToSmartString(DataType.TextInclusive)
-				}, "ASI DG11 p. 39", EQuationPriority.Free);
+				}, "ASI DG11 p. 39", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double d_c, double d_b)
@@ -269,7 +269,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					NomenclatureStiffeners.DisplayName(44),
 					d_c.ToSmartString(DataType.TextInclusive),
 					Result.ToSmartString(DataType.TextInclusive)
-				}, "ASI DG11 p. 39", EQuationPriority.Free);
+				}, "ASI DG11 p. 39", EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}", new string[] {
 					"~*s~",
@@ -282,7 +282,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					NomenclatureStiffeners.DisplayName(44),
 					d_c.ToSmartString(DataType.TextInclusive),
 					Result.ToSmartString(DataType.TextInclusive)
-				}, "ASI DG11 p. 39", EQuationPriority.Free);
+				}, "ASI DG11 p. 39", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double d_c)
@@ -333,7 +333,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					NomenclatureStiffeners.DisplayName(157),
 					t_wc.ToSmartString(DataType.TextInclusive),
 					Result.ToSmartString(DataType.TextInclusive)
-				}, "ASI DG11 p. 39", EQuationPriority.Free);
+				}, "ASI DG11 p. 39", EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = {7} = {5}{9}{5}", new string[] {
 					"~*s~",
@@ -346,7 +346,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					NomenclatureStiffeners.DisplayName(157),
 					t_wc.ToSmartString(DataType.TextInclusive),
 					Result.ToSmartString(DataType.TextInclusive)
-				}, "ASI DG11 p. 39", EQuationPriority.Free);
+				}, "ASI DG11 p. 39", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double t_wc)

@@ -46,7 +46,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
 
                                                 },
-                                "ASI DG25 Sec. 4.11.4", EQuationPriority.HighImportance);
+                                "ASI DG25 Sec. 4.11.4", EQuationPriority.High);
             }
             else
             {
@@ -71,7 +71,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
 
                                             },
-                                "ASI DG25 Sec. 4.11.4", EQuationPriority.HighImportance);
+                                "ASI DG25 Sec. 4.11.4", EQuationPriority.High);
             }
         }
 

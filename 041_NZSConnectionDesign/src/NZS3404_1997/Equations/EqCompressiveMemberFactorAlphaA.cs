@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
 
                                                 },
-                                "Cl. 6.3.3", EQuationPriority.MediumImportance);
+                                "Cl. 6.3.3", EQuationPriority.Medium);
             }
             else
             {
@@ -58,7 +58,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
 
                                             },
-                                "Cl. 6.3.3", EQuationPriority.MediumImportance);
+                                "Cl. 6.3.3", EQuationPriority.Medium);
             }
         }
 

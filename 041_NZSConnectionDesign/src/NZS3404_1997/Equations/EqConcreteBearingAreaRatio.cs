@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
 
                                                 },
-                                "NZS 3101:2006 cl. 16.3.1", EQuationPriority.HighImportance);
+                                "NZS 3101:2006 cl. 16.3.1", EQuationPriority.High);
             }
             else
             {
@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
 
                                             },
-                                "NZS 3101:2006 cl. 16.3.1", EQuationPriority.HighImportance);
+                                "NZS 3101:2006 cl. 16.3.1", EQuationPriority.High);
             }
         }
 

@@ -43,7 +43,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
 
                                                 },
-                                "SCNZ 14.1 XVII.D.5.", EQuationPriority.LowImportance);
+                                "SCNZ 14.1 XVII.D.5.", EQuationPriority.Low);
             }
             else
             {
@@ -68,7 +68,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
 
                                             },
-                                "SCNZ 14.1 XVII.D.5.", EQuationPriority.LowImportance);
+                                "SCNZ 14.1 XVII.D.5.", EQuationPriority.Low);
             }
         }
 

@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ContinuingColumn.ToString(), //7
                     Convert.ToString(Result)}
                     , ""
-                    , EQuationPriority.Detailed);
+                    , EQuationPriority.Low);
         }
 
         #endregion
@@ -54,7 +54,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     TimesFactor.ToSmartString(), //7
                     Result.ToSmartString()}
                     , "ASI DG11 p. 22"
-                    , EQuationPriority.Detailed);
+                    , EQuationPriority.Low);
             }
             else
             {
@@ -62,7 +62,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                        new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.CT)}
                     , "ASI DG11 p. 22"
-                    , EQuationPriority.Detailed);
+                    , EQuationPriority.Low);
             }
         }
 
@@ -84,7 +84,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     TimesFactor.ToSmartString(), //7
                     Result.ToSmartString()}
                     , "ASI DG11 p. 22"
-                    , EQuationPriority.Detailed);
+                    , EQuationPriority.Low);
             }
             else
             {
@@ -92,7 +92,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                        new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.CT)}
                                        , "ASI DG11 p. 22"
-                                       , EQuationPriority.Detailed);
+                                       , EQuationPriority.Low);
             }
         }
 

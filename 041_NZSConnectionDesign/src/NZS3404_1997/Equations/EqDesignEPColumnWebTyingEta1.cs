@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     d_h.ToSmartString(ProUnits.mm),
                     d_cc.ToSmartString(ProUnits.mm),
                     Result.ToSmartString()
-                }, "SCI 212 p.31", EQuationPriority.Verymoreimportant);
+                }, "SCI 212 p.31", EQuationPriority.High);
             }
             else
             {
@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     d_h.ToSmartString(ProUnits.mm),
                     d_cc.ToSmartString(ProUnits.mm),
                     Result.ToSmartString()
-                }, "SCI 212 p.31", EQuationPriority.Verymoreimportant);
+                }, "SCI 212 p.31", EQuationPriority.High);
             }
         }
 

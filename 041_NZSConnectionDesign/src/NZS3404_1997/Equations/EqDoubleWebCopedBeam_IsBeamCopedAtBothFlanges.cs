@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                    L_cb.ToSmartString(DataType.DesignLength),
                    d_cb.ToSmartString(DataType.DesignLength),
                    Result.ToString()
-                }, ASIManual1_Section66, EQuationPriority.AlwaysShow);
+                }, ASIManual1_Section66, EQuationPriority.High);
         }
         public static bool Calc(double L_ct, double d, double d_ct, double L_cb, double d_cb)
         {

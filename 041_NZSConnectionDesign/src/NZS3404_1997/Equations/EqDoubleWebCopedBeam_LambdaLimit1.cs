@@ -20,7 +20,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                    NomenclatureMembers.DisplayName(NomenclatureMembers.ns_lambda),
                     lambda.ToSmartString(DataType.Greek),
                     Result.ToString()
-                }, ASIManual1_Section66, EQuationPriority.AlwaysShow);
+                }, ASIManual1_Section66, EQuationPriority.High);
         }
         public static bool Calc(double lambda)
         {

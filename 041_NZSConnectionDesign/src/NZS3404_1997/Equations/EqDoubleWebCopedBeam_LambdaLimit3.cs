@@ -14,7 +14,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 NomenclatureMembers.DisplayName(MemberSymbol.lambda),
                 lambda.ToSmartString(DataType.Unitless),
                 Result.ToString() }
-                , "ASI Handbook 1 Sec. 6.6", EQuationPriority.VeryLow);
+                , "ASI Handbook 1 Sec. 6.6", EQuationPriority.Low);
         }
         /// <summary>
         /// Returns true only when lambda exceeds 1.41 by more than MathEx.ZERO, so a value on the

@@ -17,12 +17,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * (Min({8}, {9})) = {7} * (Min({10}, {11})) = {5}{12}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                 NomenclatureEPSplice.DisplayName(50), DoubleExtension.ToSmartString(TimesFactor), NomenclatureEPSplice.DisplayName(51), NomenclatureEPSplice.DisplayName(52), DoubleExtension.ToSmartString(M_cint1, DataType.Moment, "{2}[", "]{2}"), DoubleExtension.ToSmartString(M_cint2, DataType.Moment, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}") },
-                                 "ASI DG24 Sec. 4.11.5", EQuationPriority.MIDDLE);
+                                 "ASI DG24 Sec. 4.11.5", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = Min({7}, {8}) = Min({9}, {10}) = {5}{11}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                 NomenclatureEPSplice.DisplayName(50), NomenclatureEPSplice.DisplayName(51), NomenclatureEPSplice.DisplayName(52), DoubleExtension.ToSmartString(M_cint1, DataType.Moment, "{2}[", "]{2}"), DoubleExtension.ToSmartString(M_cint2, DataType.Moment, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Moment, "{2}[", "]{2}") },
-                                 "ASI DG24 Sec. 4.11.5", EQuationPriority.MIDDLE);
+                                 "ASI DG24 Sec. 4.11.5", EQuationPriority.Medium);
         }
 
         public static Double Calc(double TimesFactor,

@@ -21,7 +21,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				NomenclatureEPSplice.DisplayName(72), NomenclatureEPSplice.DisplayName(26),
 				NomenclatureEPSplice.DisplayName(43), 
                 t_p.ToSmartString(DataType.Length, "{2}[","]{2}"), f_pl.ToSmartString(DataType.Stress, "{2}[", "]{2}"), l_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, 
-                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Equation);
+                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 0.25*{7}{1}2{1}*{8}*{9} = 0.25*{10}{1}2{1}*{11}*{12} = {5}{13}{5}", new string[] 
 				{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				NomenclatureEPSplice.DisplayName(72), NomenclatureEPSplice.DisplayName(26), 
 				NomenclatureEPSplice.DisplayName(43), 
                 t_p.ToSmartString(DataType.Length, "{2}[","]{2}"), f_pl.ToSmartString(DataType.Stress, "{2}[", "]{2}"), l_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, 
-                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Equation);
+                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Medium);
 		}
 		public static double Calc(double TimesFactor, double t_p, double f_pl, double l_1)
 		{

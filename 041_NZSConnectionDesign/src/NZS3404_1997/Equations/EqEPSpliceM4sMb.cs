@@ -21,14 +21,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				NomenclatureEPSplice.DisplayName(55), TimesFactor.ToSmartString(),
 				NomenclatureEPSplice.DisplayName(84), NomenclatureEPSplice.DisplayName(85),
                 d_f.ToSmartString(DataType.Length, "{2}[","]{2}"), f_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, 
-                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Equation);
+                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = (π*{7}{1}3{1}*{8})/32 = (π*{9}{1}3{1}*{10})/32 = {5}{11}{5}", new string[] 
 				{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
 				NomenclatureEPSplice.DisplayName(55), 
 				NomenclatureEPSplice.DisplayName(84), NomenclatureEPSplice.DisplayName(85),
                 d_f.ToSmartString(DataType.Length, "{2}[","]{2}"), f_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, 
-                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Equation);
+                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Medium);
 		}
         public static double Calc(double TimesFactor, double d_f, double f_yb)
 		{

@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 M_1p.ToSmartString(DataType.Moment, "{2}[","]{2}"), B_I.ToSmartString(DataType.Force, "{2}[", "]{2}"), d_prima.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                 e_1prima.ToSmartString(DataType.Length, "{2}[", "]{2}"), h.ToSmartString(), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                 Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, 
-                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Intermediate);
+                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = (({7} + 2*{8}*({9} + {10} + {11}*{9}))/{9})*({12} - {13}) = (({14} + 2*{15}*({16} + {17} + {18}*{16}))/{16})*({19} - {20}) = {5}{21}{5}", new string[] 
 				{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 M_1p.ToSmartString(DataType.Moment, "{2}[","]{2}"), B_I.ToSmartString(DataType.Force, "{2}[", "]{2}"), d_prima.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                 e_1prima.ToSmartString(DataType.Length, "{2}[", "]{2}"), h.ToSmartString(), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                 Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")}, 
-                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Intermediate);
+                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Low);
 		}
         /// <summary>
         /// No input is checked. A d_prima of 0 yields infinity or NaN rather than an exception, and

@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 M_1p.ToSmartString(DataType.Moment, "{2}[","]{2}"), M_2p.ToSmartString(DataType.Moment, "{2}[","]{2}"), d_prima.ToSmartString(DataType.Length, "{2}[","]{2}"), M_5p.ToSmartString(DataType.Moment, "{2}[","]{2}"), 
                 M_b.ToSmartString(DataType.Moment, "{2}[","]{2}"), e_1prima.ToSmartString(DataType.Length, "{2}[","]{2}"), M_3p.ToSmartString(DataType.Moment, "{2}[","]{2}"), d.ToSmartString(DataType.Length, "{2}[","]{2}"), 
                 t.ToSmartString(DataType.Length, "{2}[","]{2}"), Result.ToSmartString(DataType.Moment, "{2}[","]{2}")}, 
-                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Intermediate);
+                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = ((({7} + {8})/{9}) + 2.0*(({10} + {8} + {11})/{12}) + (({13} + {8} + 2.0*{11})/(2*{12})))*({14} - {15}) = ((({16} + {17})/{18}) + 2.0*(({19} + {17} + {20})/{21}) + (({22} + {17} + 2.0*{20})/(2*{21})))*({23} - {24}) = {5}{25}{5}", new string[] 
 				{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 M_1p.ToSmartString(DataType.Moment, "{2}[","]{2}"), M_2p.ToSmartString(DataType.Moment, "{2}[","]{2}"), d_prima.ToSmartString(DataType.Length, "{2}[","]{2}"), M_5p.ToSmartString(DataType.Moment, "{2}[","]{2}"), 
                 M_b.ToSmartString(DataType.Moment, "{2}[","]{2}"), e_1prima.ToSmartString(DataType.Length, "{2}[","]{2}"), M_3p.ToSmartString(DataType.Moment, "{2}[","]{2}"), d.ToSmartString(DataType.Length, "{2}[","]{2}"), 
                 t.ToSmartString(DataType.Length, "{2}[","]{2}"), Result.ToSmartString(DataType.Moment, "{2}[","]{2}")}, 
-                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Intermediate);
+                    "ASI DG24 Sec. 4.11.5", EQuationPriority.Low);
 		}
 		/// <summary>
 		/// No input is checked. A d_prima or e_1prima of zero gives infinity or NaN rather than an

@@ -33,7 +33,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     l_sw.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     g_ep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}")), "ASI DG24 Sec. 4.11.6", EQuationPriority.First);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}")), "ASI DG24 Sec. 4.11.6", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8}*{9}*({10}*({11} - {12}) + {13}*({11} - {14})) = {15}*{16}*{17}*({18}*({19} - {20}) + {21}*({19} - {22})) = {5}{23}{5}",
                     MakeParametersList(NomenclatureEPSplice.DisplayName(58),
@@ -53,7 +53,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     l_sw.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     g_ep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}")), "ASI DG24 Sec. 4.11.6", EQuationPriority.First);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}")), "ASI DG24 Sec. 4.11.6", EQuationPriority.High);
         }
 #endif
 

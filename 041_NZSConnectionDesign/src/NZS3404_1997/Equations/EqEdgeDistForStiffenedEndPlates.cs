@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 //11
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}              //12
                     , "SCNZ X.D.5"
-                    , EQuationPriority.MoreDetailed);
+                    , EQuationPriority.Low);
             }
             else
             {
@@ -50,7 +50,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 //10
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}              //11
                     , "SCNZ X.D.5"
-                    , EQuationPriority.MoreDetailed);
+                    , EQuationPriority.Low);
             }
         }
 

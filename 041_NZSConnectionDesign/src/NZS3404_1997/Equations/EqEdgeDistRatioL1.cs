@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     e.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 //11
                     Result.ToSmartString()}
                     , "SCNZ X.D.5"
-                    , EQuationPriority.Detailed);
+                    , EQuationPriority.Low);
             }
             else
             {
@@ -49,7 +49,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     e.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 //10
                     Result.ToSmartString()}
                     , "SCNZ X.D.5"
-                    , EQuationPriority.Detailed);
+                    , EQuationPriority.Low);
             }
         }
 

@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     e.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 //11
                     Result.ToSmartString()}
                     , "SCNZ X.D.5"
-                    , EQuationPriority.Detailed);
+                    , EQuationPriority.Low);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     e.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 //10
                     Result.ToSmartString()}
                     , "SCNZ X.D.5"
-                    , EQuationPriority.Detailed);
+                    , EQuationPriority.Low);
             }
         }
 

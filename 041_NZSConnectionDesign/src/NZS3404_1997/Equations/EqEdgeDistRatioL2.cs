@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     e.ToSmartString(DataType.Length, "{2}[", "]{2}"),                  //13
                     Result.ToSmartString()}             //14
                     , "SCNZ X.D.5"
-                    , EQuationPriority.Detailed);
+                    , EQuationPriority.Low);
             }
             else
             {
@@ -53,7 +53,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     e.ToSmartString(DataType.Length, "{2}[", "]{2}"),                 //12
                     Result.ToSmartString()}            //13
                     , "SCNZ X.D.5"
-                    , EQuationPriority.Detailed);
+                    , EQuationPriority.Low);
             }
         }
 

@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                             m_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
-                        "SCNZ X.D.5", EQuationPriority.Final);
+                        "SCNZ X.D.5", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = min({7}, 1.25*{8}) = min({9}, 1.25*{10}) = {5}{11}{5}", new[]
                     {
@@ -43,7 +43,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         m_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "SCNZ X.D.5", EQuationPriority.Final);
+                    "SCNZ X.D.5", EQuationPriority.High);
         }
 
 

@@ -45,7 +45,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     lambda_ef.ToSmartString(),                 //15
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}              //16
                     , "SCNZ 14.1 XVII.D.8."
-                    , EQuationPriority.Detailed);
+                    , EQuationPriority.Low);
             }
             else
             {
@@ -63,7 +63,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     lambda_ef.ToSmartString(),                  //14
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}             //15
                     , "SCNZ 14.1 XVII.D.8."
-                    , EQuationPriority.Detailed);
+                    , EQuationPriority.Low);
             }
         }
 

@@ -30,7 +30,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Z.ToSmartString(DataType.SectionModul, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.SectionModul, "{2}[", "]{2}")
                     },
-                    "Cl. 5.2", EQuationPriority.Final);
+                    "Cl. 5.2", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = Min({7}, 1.5*{8}) = Min({9}, 1.5*{10}) = {5}{11}{5}", new[]
                     {
@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Z.ToSmartString(DataType.SectionModul, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.SectionModul, "{2}[", "]{2}")
                     },
-                    "Cl. 5.2", EQuationPriority.Final);
+                    "Cl. 5.2", EQuationPriority.High);
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Z_c.ToSmartString(DataType.SectionModul, "{2}[", "]{2}"), 
                         Result.ToSmartString(DataType.SectionModul, "{2}[", "]{2}")
                     },
-                    "Cl. 5.2.4", EQuationPriority.Final);
+                    "Cl. 5.2.4", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} + ((({8} - {9})/({8} - {10}))*({11} - {7})) = {12} + ((({13} - {14})/({13} - {15}))*({16} - {12})) = {5}{17}{5}", new[]
                     {
@@ -52,7 +52,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Z_c.ToSmartString(DataType.SectionModul, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.SectionModul, "{2}[", "]{2}")
                     },
-                    "Cl. 5.2.4", EQuationPriority.Final);
+                    "Cl. 5.2.4", EQuationPriority.High);
         }
 
         /// <summary>

@@ -33,7 +33,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         lambda_s.ToSmartString(),
                         Result.ToSmartString(DataType.SectionModul, "{2}[", "]{2}")
                     },
-                    "Cl. 5.2.5.2", EQuationPriority.Final);
+                    "Cl. 5.2.5.2", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*({8}/{9}){1}2{1} = {10}*({11}/{12}){1}2{1} = {5}{13}{5}", new[]
                     {
@@ -47,7 +47,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         lambda_s.ToSmartString(),
                         Result.ToSmartString(DataType.SectionModul, "{2}[", "]{2}")
                     },
-                    "Cl. 5.2.5.2", EQuationPriority.Final);
+                    "Cl. 5.2.5.2", EQuationPriority.High);
         }
 
         /// <summary>

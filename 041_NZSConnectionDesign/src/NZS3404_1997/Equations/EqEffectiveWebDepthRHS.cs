@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         lambda_ew.ToSmartString(),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "SCNZ 14.1 XVII.D.8.", EQuationPriority.Final);
+                    "SCNZ 14.1 XVII.D.8.", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = ({7} - 2*{8})*({9}/{10}) = ({11} - 2*{12})*({13}/{14}) = {5}{15}{5}", new[]
                     {
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         lambda_ew.ToSmartString(),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "SCNZ 14.1 XVII.D.8.", EQuationPriority.Final);
+                    "SCNZ 14.1 XVII.D.8.", EQuationPriority.High);
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         f_ys.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "ASI DG12 p. 65", EQuationPriority.Final);
+                    "ASI DG12 p. 65", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = (15.0*{7})/({8}/(250 {2}[MPa]{2})){1}1/2{1} = (15.0*{9})/({10}/(250 {2}[MPa]{2})){1}1/2{1} = {5}{11}{5}", new[]
                     {
@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         f_ys.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    "ASI DG12 p. 65", EQuationPriority.Final);
+                    "ASI DG12 p. 65", EQuationPriority.High);
         }
 
         /// <summary>

@@ -12,12 +12,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations {
                 AddEquationToLog("{6} = {7} * ({8}/cos((180 - {9})/2)) = {7} * ({10}/cos((180 - {11})/2)) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureHSSMitredKnee.DisplayName(38), TimesFactor.ToSmartString(DataType.UnitlessMultiplier), NomenclatureHSSMitredKnee.DisplayName(7),
-                    NomenclatureHSSMitredKnee.DisplayName(11), d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), THETA.ToSmartString(DataType.UnitlessMultiplier), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG25 Sec. 3.11.5", EQuationPriority.Important);
+                    NomenclatureHSSMitredKnee.DisplayName(11), d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), THETA.ToSmartString(DataType.UnitlessMultiplier), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG25 Sec. 3.11.5", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}/cos((180 - {8})/2) = {9}/cos((180 - {10})/2) = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureHSSMitredKnee.DisplayName(38), NomenclatureHSSMitredKnee.DisplayName(7), NomenclatureHSSMitredKnee.DisplayName(11),
-                    d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), THETA.ToSmartString(DataType.UnitlessMultiplier), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG25 Sec. 3.11.5", EQuationPriority.Important);
+                    d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), THETA.ToSmartString(DataType.UnitlessMultiplier), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG25 Sec. 3.11.5", EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double d, double THETA) {
             // The angle expression goes straight to Math.Cos, which takes radians. With THETA =

@@ -12,12 +12,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations {
                 AddEquationToLog("{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureHSSMitredKnee.DisplayName(40), TimesFactor.ToSmartString(DataType.UnitlessMultiplier), NomenclatureHSSMitredKnee.DisplayName(7),
-                    d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG25 Sec. 3.11.5", EQuationPriority.Important);
+                    d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG25 Sec. 3.11.5", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureHSSMitredKnee.DisplayName(40), NomenclatureHSSMitredKnee.DisplayName(7),
-                    d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG25 Sec. 3.11.5", EQuationPriority.Important);
+                    d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG25 Sec. 3.11.5", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double d) {

@@ -13,13 +13,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations {
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureHSSMitredKnee.DisplayName(39), TimesFactor.ToSmartString(DataType.UnitlessMultiplier), NomenclatureHSSMitredKnee.DisplayName(7),
                     NomenclatureHSSMitredKnee.DisplayName(6),
-                    d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), alpha.ToSmartString(DataType.UnitlessMultiplier), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG25 Sec. 3.11.5", EQuationPriority.Important);
+                    d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), alpha.ToSmartString(DataType.UnitlessMultiplier), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG25 Sec. 3.11.5", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}/(2*cos({8})) = {9}/(2*cos({10})) = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureHSSMitredKnee.DisplayName(39), NomenclatureHSSMitredKnee.DisplayName(7),
                     NomenclatureHSSMitredKnee.DisplayName(6),
-                    d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), alpha.ToSmartString(DataType.UnitlessMultiplier), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG25 Sec. 3.11.5", EQuationPriority.Important);
+                    d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), alpha.ToSmartString(DataType.UnitlessMultiplier), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "ASI DG25 Sec. 3.11.5", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double d, double alpha) {

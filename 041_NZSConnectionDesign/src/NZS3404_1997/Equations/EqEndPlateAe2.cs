@@ -16,12 +16,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations {
                 AddEquationToLog("{6} = {7} * ({8} - {9}/2) = {7} * ({10} - {11}/2) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureMembers.DisplayName(10), TimesFactor.ToSmartString(DataType.UnitlessMultiplier), NomenclatureMembers.DisplayName(296),
-                    NomenclatureMembers.DisplayName(66), s_p.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.Important);
+                    NomenclatureMembers.DisplayName(66), s_p.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.High);
             else 
                 AddEquationToLog("{6} = {7} - {8}/2 = {9} - {10}/2 = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureMembers.DisplayName(10), NomenclatureMembers.DisplayName(296),
-                    NomenclatureMembers.DisplayName(66), s_p.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.Important);
+                    NomenclatureMembers.DisplayName(66), s_p.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double s_p, double d_h) {
             // For example, s_p = 70 and d_h = 22 give 70 - 11 = 59. There is no lower bound, so a

@@ -15,11 +15,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (Min({8}, {9})) = {7} * (Min({10}, {11})) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureMembers.DisplayName(21), TimesFactor.ToSmartString(DataType.UnitlessMultiplier), NomenclatureMembers.DisplayName(7), NomenclatureMembers.DisplayName(10), a_e1.ToSmartString(DataType.Distance, "{2}[", "]{2}"), a_e2_ep.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.Important);
+                    NomenclatureMembers.DisplayName(21), TimesFactor.ToSmartString(DataType.UnitlessMultiplier), NomenclatureMembers.DisplayName(7), NomenclatureMembers.DisplayName(10), a_e1.ToSmartString(DataType.Distance, "{2}[", "]{2}"), a_e2_ep.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = Min({7}, {8}) = Min({9}, {10}) = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureMembers.DisplayName(21), NomenclatureMembers.DisplayName(7), NomenclatureMembers.DisplayName(10), a_e1.ToSmartString(DataType.Distance, "{2}[", "]{2}"), a_e2_ep.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.Important);
+                    NomenclatureMembers.DisplayName(21), NomenclatureMembers.DisplayName(7), NomenclatureMembers.DisplayName(10), a_e1.ToSmartString(DataType.Distance, "{2}[", "]{2}"), a_e2_ep.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double a_e1, double a_e2_ep) {
             // The factor scales the minimum, not each input. For example, a_e1 = 35 and a_e2_ep =

@@ -16,12 +16,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations {
                 AddEquationToLog("{6} = {7} * ({8}*(0.6*{9}*{10}*{11})) = {7} * ({12}*(0.6*{13}*{14}*{15})) = {5}{16}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureMembers.DisplayName(271), TimesFactor.ToSmartString(DataType.UnitlessMultiplier), NomenclatureMembers.DisplayName(232), NomenclatureMembers.DisplayName(118),
-                    NomenclatureMembers.DisplayName(320), NomenclatureMembers.DisplayName(67), phi.ToSmartString(DataType.UnitlessMultiplier), f_yw.ToSmartString(DataType.FUnit, "{2}[", "]{2}"), t_web.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "ASI DG4 Sec. 10.5", EQuationPriority.Critical);
+                    NomenclatureMembers.DisplayName(320), NomenclatureMembers.DisplayName(67), phi.ToSmartString(DataType.UnitlessMultiplier), f_yw.ToSmartString(DataType.FUnit, "{2}[", "]{2}"), t_web.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "ASI DG4 Sec. 10.5", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*(0.6*{8}*{9}*{10}) = {11}*(0.6*{12}*{13}*{14}) = {5}{15}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureMembers.DisplayName(271), NomenclatureMembers.DisplayName(232), NomenclatureMembers.DisplayName(118),
-                    NomenclatureMembers.DisplayName(320), NomenclatureMembers.DisplayName(67), phi.ToSmartString(DataType.UnitlessMultiplier), f_yw.ToSmartString(DataType.FUnit, "{2}[", "]{2}"), t_web.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "ASI DG4 Sec. 10.5", EQuationPriority.Critical);
+                    NomenclatureMembers.DisplayName(320), NomenclatureMembers.DisplayName(67), phi.ToSmartString(DataType.UnitlessMultiplier), f_yw.ToSmartString(DataType.FUnit, "{2}[", "]{2}"), t_web.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "ASI DG4 Sec. 10.5", EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double phi, double f_yw, double t_web, double d_i) {
             // For example, phi = 0.9, f_yw = 300 MPa, t_web = 8 mm and d_i = 400 mm give 0.9 * 0.6

@@ -15,12 +15,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations {
                 AddEquationToLog("{6} = {7} * (({8} - 0.5*{9})*{10}) = {7} * (({11} - 0.5*{12})*{13}) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureMembers.DisplayName(30), TimesFactor.ToSmartString(DataType.UnitlessMultiplier), NomenclatureMembers.DisplayName(12), NomenclatureMembers.DisplayName(66), NomenclatureMembers.DisplayName(310),
-                    a_e3_ep.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.Important);
+                    a_e3_ep.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = ({7} - 0.5*{8})*{9} = ({10} - 0.5*{11})*{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureMembers.DisplayName(30), NomenclatureMembers.DisplayName(12), NomenclatureMembers.DisplayName(66), NomenclatureMembers.DisplayName(310),
-                    a_e3_ep.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.Important);
+                    a_e3_ep.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d_h.ToSmartString(DataType.Distance, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double a_e3_ep, double d_h, double t_i) {
             // For example, a_e3_ep = 40, d_h = 22 and t_i = 10 give (40 - 11) * 10 = 290. If

@@ -17,11 +17,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 // n_c is printed without a unit because it is a count, while b and the result are
                 // lengths.
-                AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureEPSplice.DisplayName(8), TimesFactor.ToSmartString(), NomenclatureEPSplice.DisplayName(79), NomenclatureEPSplice.DisplayName(80), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.Least);
+                AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureEPSplice.DisplayName(8), TimesFactor.ToSmartString(), NomenclatureEPSplice.DisplayName(79), NomenclatureEPSplice.DisplayName(80), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureEPSplice.DisplayName(8), NomenclatureEPSplice.DisplayName(79), NomenclatureEPSplice.DisplayName(80), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.Least);
+                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureEPSplice.DisplayName(8), NomenclatureEPSplice.DisplayName(79), NomenclatureEPSplice.DisplayName(80), b.ToSmartString(DataType.Length, "{2}[", "]{2}"), n_c.ToSmartString(), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.Low);
             }
         }
 

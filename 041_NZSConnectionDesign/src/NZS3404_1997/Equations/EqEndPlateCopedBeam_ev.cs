@@ -11,11 +11,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations {
             if (MustApplyTimesFactor(TimesFactor)) 
                 AddEquationToLog("{6} = {7} * ({8} + {9}) = {7} * ({10} + {11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureMembers.DisplayName(88), TimesFactor.ToSmartString(DataType.UnitlessMultiplier), NomenclatureMembers.DisplayName(154), NomenclatureMembers.DisplayName(310), L_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.Critical);
+                    NomenclatureMembers.DisplayName(88), TimesFactor.ToSmartString(DataType.UnitlessMultiplier), NomenclatureMembers.DisplayName(154), NomenclatureMembers.DisplayName(310), L_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} + {8} = {9} + {10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureMembers.DisplayName(88), NomenclatureMembers.DisplayName(154), NomenclatureMembers.DisplayName(310), L_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.Critical);
+                    NomenclatureMembers.DisplayName(88), NomenclatureMembers.DisplayName(154), NomenclatureMembers.DisplayName(310), L_c.ToSmartString(DataType.Distance, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "SCNZ VIII.D.9", EQuationPriority.High);
         }
         public static double Calc(double TimesFactor, double L_c, double t_i) {
             // For example, L_c = 100 and t_i = 10 give 110. With TimesFactor = 1.5 the result is

@@ -17,11 +17,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 // Result is formatted without a DataType because the ratio has no unit, while both
                 // inputs are lengths.
-                AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(123), TimesFactor.ToSmartString(), NomenclatureMembers.DisplayName(4), NomenclatureMembers.DisplayName(310), a_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, "SCNZ VIII.D.1", EQuationPriority.Less);
+                AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(123), TimesFactor.ToSmartString(), NomenclatureMembers.DisplayName(4), NomenclatureMembers.DisplayName(310), a_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, "SCNZ VIII.D.1", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(123), NomenclatureMembers.DisplayName(4), NomenclatureMembers.DisplayName(310), a_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, "SCNZ VIII.D.1", EQuationPriority.Less);
+                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(123), NomenclatureMembers.DisplayName(4), NomenclatureMembers.DisplayName(310), a_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, "SCNZ VIII.D.1", EQuationPriority.Low);
             }
         }
 

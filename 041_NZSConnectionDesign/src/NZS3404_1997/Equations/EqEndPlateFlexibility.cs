@@ -16,11 +16,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 // No DataType on Result, because the ratio of two lengths is unitless.
-                AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(100), TimesFactor.ToSmartString(), NomenclatureMembers.DisplayName(292), NomenclatureMembers.DisplayName(310), s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, "SCNZ VIII.D.1", EQuationPriority.Less);
+                AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(100), TimesFactor.ToSmartString(), NomenclatureMembers.DisplayName(292), NomenclatureMembers.DisplayName(310), s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, "SCNZ VIII.D.1", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(100), NomenclatureMembers.DisplayName(292), NomenclatureMembers.DisplayName(310), s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, "SCNZ VIII.D.1", EQuationPriority.Less);
+                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMembers.DisplayName(100), NomenclatureMembers.DisplayName(292), NomenclatureMembers.DisplayName(310), s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, "SCNZ VIII.D.1", EQuationPriority.Low);
             }
         }
 

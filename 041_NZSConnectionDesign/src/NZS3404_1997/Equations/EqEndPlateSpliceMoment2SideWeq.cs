@@ -68,7 +68,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Length_Section, "{2}[", "]{2}")
                     },
                     "ASI DG24 Sec. 4.11.3",
-                    EQuationPriority.Prio1);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -100,7 +100,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Length_Section, "{2}[", "]{2}")
                     },
                     "ASI DG24 Sec. 4.11.3",
-                    EQuationPriority.Prio1);
+                    EQuationPriority.Medium);
             }
         }
         #endregion EquationLog

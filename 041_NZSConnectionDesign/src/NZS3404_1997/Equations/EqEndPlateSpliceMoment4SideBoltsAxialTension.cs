@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Result.ToSmartString(DataType.BendingMomentPerLength, "{2}[", "]{2}")
                 },
                 "ASI DG24 Sec. 4.11.3",
-                EQuationPriority.Prio0);
+                EQuationPriority.Medium);
             }
             else
             {
@@ -75,7 +75,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.BendingMomentPerLength, "{2}[", "]{2}")
                     },
                     "ASI DG24 Sec. 4.11.3",
-                    EQuationPriority.Prio0);
+                    EQuationPriority.Medium);
             }
         }
         #endregion EquationLog

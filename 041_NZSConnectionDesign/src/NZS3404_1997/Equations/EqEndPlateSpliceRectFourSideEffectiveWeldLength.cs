@@ -47,7 +47,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Length_Section, "{2}[", "]{2}")
                        },
                        "ASI DG24 Sec. 3.11.4",
-                       EQuationPriority.Prio2);
+                       EQuationPriority.Medium);
             }
             else
             {
@@ -66,7 +66,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Length_Section, "{2}[", "]{2}")
                         },
                         "ASI DG24 Sec. 3.11.4",
-                        EQuationPriority.Prio2);
+                        EQuationPriority.Medium);
             }
         }
         #endregion EquationLog

@@ -24,7 +24,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureEPSplice.DisplayName(87),
                         d.ToSmartString(DataType.Length_in, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length_in, "{2}[", "]{2}")
-                    }, "ASI DG24 Sec. 3.11.4", EQuationPriority.Priority3);
+                    }, "ASI DG24 Sec. 3.11.4", EQuationPriority.Medium);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureEPSplice.DisplayName(87),
                         d.ToSmartString(DataType.Length_in, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length_in, "{2}[", "]{2}")
-                    }, "ASI DG24 Sec. 3.11.4", EQuationPriority.Priority3);
+                    }, "ASI DG24 Sec. 3.11.4", EQuationPriority.Medium);
 
             }
         }

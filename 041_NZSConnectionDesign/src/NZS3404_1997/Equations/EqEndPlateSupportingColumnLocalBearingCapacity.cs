@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         f_uc.ToSmartString(DataType.Pressure_psi, "{2}[", "]{2}"),
                         a_e2.ToSmartString(DataType.Length_in, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force_kip, "{2}[", "]{2}")
-                    }, "ASI DG4 Sec. 10.10.1", EQuationPriority.Priority1);
+                    }, "ASI DG4 Sec. 10.10.1", EQuationPriority.Medium);
             }
             else
             {
@@ -58,7 +58,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         f_uc.ToSmartString(DataType.Pressure_psi, "{2}[", "]{2}"),
                         a_e2.ToSmartString(DataType.Length_in, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Force_kip, "{2}[", "]{2}")
-                    }, "ASI DG4 Sec. 10.10.1", EQuationPriority.Priority1);
+                    }, "ASI DG4 Sec. 10.10.1", EQuationPriority.Medium);
             }
         }
 

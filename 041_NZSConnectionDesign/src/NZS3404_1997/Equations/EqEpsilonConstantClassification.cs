@@ -17,12 +17,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ((235 {2}[MPa]{2}/{8}){1}1/2{1}) = {7} * ((235 {2}[MPa]{2}/{9}){1}1/2{1}) = {5}{10}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                 NomenclatureTubular.DisplayName(76), DoubleExtension.ToSmartString(TimesFactor), NomenclatureTubular.DisplayName(87), DoubleExtension.ToSmartString(f_y, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result) },
-                                 "[EC3-1] Tab. 5.2", EQuationPriority.MIDDLE);
+                                 "[EC3-1] Tab. 5.2", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = (235 {2}[MPa]{2}/{7}){1}1/2{1} = (235 {2}[MPa]{2}/{8}){1}1/2{1} = {5}{9}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                                 NomenclatureTubular.DisplayName(76), NomenclatureTubular.DisplayName(87), DoubleExtension.ToSmartString(f_y, DataType.Stress, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result) },
-                                 "[EC3-1] Tab. 5.2", EQuationPriority.MIDDLE);
+                                 "[EC3-1] Tab. 5.2", EQuationPriority.Medium);
 		}
 
         public static Double Calc(double TimesFactor,

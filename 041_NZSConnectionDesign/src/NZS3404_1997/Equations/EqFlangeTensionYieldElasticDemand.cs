@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					t_f.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 					f_yt.ToSmartString(DataType.cUnitspStress, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.cUnitspForce, "{2}[", "]{2}"),
-				}, @"Cl. 9.7.3", EQuationPriority.Default);
+				}, @"Cl. 9.7.3", EQuationPriority.Medium);
 				return;
 			}
 
@@ -50,7 +50,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				t_f.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 				f_yt.ToSmartString(DataType.cUnitspStress, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.cUnitspForce, "{2}[", "]{2}"),
-			}, @"Cl. 9.7.3", EQuationPriority.Default);
+			}, @"Cl. 9.7.3", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double b_f, double t_f, double f_yt)

@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					t_wf.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 					b_f.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.cUnitspForce, "{2}[", "]{2}"),
-				}, "SCNZ X.D.8", EQuationPriority.Default);
+				}, "SCNZ X.D.8", EQuationPriority.Medium);
 				return;
 			}
 
@@ -55,7 +55,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				t_wf.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 				b_f.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.cUnitspForce, "{2}[", "]{2}"),
-			}, "SCNZ X.D.8", EQuationPriority.Default);
+			}, "SCNZ X.D.8", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double phi_w, double f_uw, double t_wf, double b_f)

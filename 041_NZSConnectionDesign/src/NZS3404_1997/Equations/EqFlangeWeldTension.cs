@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					t_wf.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 					b_f.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.cUnitspForce, "{2}[", "]{2}"),
-				}, "Cl. 9.7.3", EQuationPriority.Default);
+				}, "Cl. 9.7.3", EQuationPriority.Medium);
 				return;
 			}
 
@@ -56,7 +56,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				t_wf.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 				b_f.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.cUnitspForce, "{2}[", "]{2}"),
-			}, "Cl. 9.7.3", EQuationPriority.Default);
+			}, "Cl. 9.7.3", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double phi_w, double f_uw, double t_wf, double b_f)

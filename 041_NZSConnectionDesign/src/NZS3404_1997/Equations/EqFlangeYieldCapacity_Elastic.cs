@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					t_f.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 					f_yf.ToSmartString(DataType.cUnitspStress, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.cUnitspForce, "{2}[", "]{2}"),
-				}, "SCNZ X.D.2", EQuationPriority.Mandatory);
+				}, "SCNZ X.D.2", EQuationPriority.High);
 				return;
 			}
 
@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				t_f.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 				f_yf.ToSmartString(DataType.cUnitspStress, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.cUnitspForce, "{2}[", "]{2}"),
-			}, "SCNZ X.D.2", EQuationPriority.Mandatory);
+			}, "SCNZ X.D.2", EQuationPriority.High);
 		}
 
 		public static double Calc(double TimesFactor, double b_f, double t_f, double f_yf)

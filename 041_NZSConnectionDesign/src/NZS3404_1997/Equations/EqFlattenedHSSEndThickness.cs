@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					NomenclatureMembers.DisplayName(302),
 					t.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
-				}, "ASI DG21 Sec. 5.11", EQuationPriority.Default);
+				}, "ASI DG21 Sec. 5.11", EQuationPriority.Medium);
 				return;
 			}
 
@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				NomenclatureMembers.DisplayName(302),
 				t.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
-			}, "ASI DG21 Sec. 5.11", EQuationPriority.Default);
+			}, "ASI DG21 Sec. 5.11", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double t)

@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					A_g.ToSmartString(DataType.cUnitspAreaSectionProperties, "{2}[", "]{2}"),
 					t.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}")
-				}, "ASI DG21 Sec. 5.8", EQuationPriority.Default);
+				}, "ASI DG21 Sec. 5.8", EQuationPriority.Medium);
 				return;
 
 			}
@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				A_g.ToSmartString(DataType.cUnitspAreaSectionProperties, "{2}[", "]{2}"),
 				t.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.cUnitspForceSectionProperties, "{2}[", "]{2}")
-			}, "ASI DG21 Sec. 5.8", EQuationPriority.Default);
+			}, "ASI DG21 Sec. 5.8", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double A_g, double t)

@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					f_y.ToSmartString(DataType.cUnitspStress, "{2}[", "]{2}"),
 					A_gv.ToSmartString(DataType.cUnitspAreaSectionProperties, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.cUnitspForce, "{2}[", "]{2}"),
-				}, "AISC 360 Cl. J4.3", EQuationPriority.Mandatory);
+				}, "AISC 360 Cl. J4.3", EQuationPriority.High);
 				return;
 			}
 
@@ -68,7 +68,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				f_y.ToSmartString(DataType.cUnitspStress, "{2}[", "]{2}"),
 				A_gv.ToSmartString(DataType.cUnitspAreaSectionProperties, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.cUnitspForce, "{2}[", "]{2}"),
-			}, "AISC 360 Cl. J4.3", EQuationPriority.Mandatory);
+			}, "AISC 360 Cl. J4.3", EQuationPriority.High);
 		}
 
 		public static double Calc(double TimesFactor, double phi, double f_u, double A_nv, double A_nt, double k_bs, double f_y, double A_gv)

@@ -24,7 +24,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					NomenclatureTubular.DisplayName(92),
 					TimesFactor.ToSmartString(DataType.cInt),
 					Result.ToSmartString(DataType.cUnitspStress, "{2}[", "]{2}"),
-				}, "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.Default);
+				}, "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.Medium);
 				return;
 			}
 
@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				"~*I~",
 				"~*B~",
 				NomenclatureTubular.DisplayName(92),
-			}, "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.Default);
+			}, "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor)

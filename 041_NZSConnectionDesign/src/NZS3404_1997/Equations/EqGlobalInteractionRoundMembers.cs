@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					R_mip.ToSmartString(DataType.cInt),
 					R_mop.ToSmartString(DataType.cInt),
 					Result.ToSmartString(DataType.cInt),
-				}, @"[3]", EQuationPriority.Default);
+				}, @"[3]", EQuationPriority.Medium);
 				return;
 			}
 
@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				R_mip.ToSmartString(DataType.cInt),
 				R_mop.ToSmartString(DataType.cInt),
 				Result.ToSmartString(DataType.cInt),
-			}, @"[3]", EQuationPriority.Default);
+			}, @"[3]", EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double R_truss, double R_mip, double R_mop)

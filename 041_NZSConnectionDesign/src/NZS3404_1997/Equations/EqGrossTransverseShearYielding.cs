@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") //-{16}-
                     },
                     "SCNZ X.D.4",
-                    EQuationPriority.Secondary);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -66,7 +66,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}") //-{15}-
                     },
                     "SCNZ X.D.4",
-                    EQuationPriority.Secondary);
+                    EQuationPriority.Low);
             }
         }
 

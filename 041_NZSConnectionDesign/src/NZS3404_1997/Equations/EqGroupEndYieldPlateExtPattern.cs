@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.FORCE_PER_LENGTH, "{2}[", "]{2}"), //-{14}-
                     }, 
                     "SCNZ X.D.5",
-                    EQuationPriority.Tertiary);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -58,7 +58,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.FORCE_PER_LENGTH, "{2}[", "]{2}"), //-{13}-
                     }, 
                     "SCNZ X.D.5",
-                    EQuationPriority.Tertiary);
+                    EQuationPriority.Low);
             }
         }
 

@@ -55,7 +55,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.CIRCULAR_AREA, "{2}[", "]{2}"), //-{26}-
                     }, 
                     "ASI DG22 Sec. 4.11",
-                    EQuationPriority.Secondary);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -90,7 +90,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.CIRCULAR_AREA, "{2}[", "]{2}"), //-{25}-
                     }, 
                     "ASI DG22 Sec. 4.11",
-                    EQuationPriority.Secondary);
+                    EQuationPriority.Low);
             }
         }
 

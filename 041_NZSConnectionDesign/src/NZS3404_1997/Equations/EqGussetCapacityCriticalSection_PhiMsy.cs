@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}"), //-{16}-
                     }, 
                     "ASI DG22 Sec. 4.11",
-                    EQuationPriority.Secondary);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -67,7 +67,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}"), //-{15}-
                     }, 
                     "ASI DG22 Sec. 4.11",
-                    EQuationPriority.Secondary);
+                    EQuationPriority.Low);
             }
         }
 

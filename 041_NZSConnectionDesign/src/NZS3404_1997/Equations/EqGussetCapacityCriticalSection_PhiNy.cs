@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}"), //-{16}-
                     }, 
                     "ASI DG22 Sec. 4.11",
-                    EQuationPriority.Secondary);
+                    EQuationPriority.Low);
             }
             else
             {
@@ -63,7 +63,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}"), //-{15}-
                     }, 
                     "ASI DG22 Sec. 4.11",
-                    EQuationPriority.Secondary);
+                    EQuationPriority.Low);
             }
         }
 

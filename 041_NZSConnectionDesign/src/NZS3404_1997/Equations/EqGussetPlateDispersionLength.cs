@@ -67,7 +67,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
                 AddEquationToLog(style, replacements.ToArray(),
                     ""
-                    , EQuationPriority.MidLevel
+                    , EQuationPriority.Medium
                     );
 
             }
@@ -112,7 +112,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
                 AddEquationToLog(style, replacements.ToArray(),
                     ""
-                    , EQuationPriority.MidLevel
+                    , EQuationPriority.Medium
                     );
 
             }

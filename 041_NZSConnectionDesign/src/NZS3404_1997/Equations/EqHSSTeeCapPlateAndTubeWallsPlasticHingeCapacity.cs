@@ -59,7 +59,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         , f_lambda.ToSmartString(DataType.Unitless)
                                         , Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                     }
-                                    , "ASI DG21 Sec. 4.11", EQuationPriority.CalculationReport);
+                                    , "ASI DG21 Sec. 4.11", EQuationPriority.Medium);
             }
             else
             {
@@ -99,7 +99,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                         , f_lambda.ToSmartString(DataType.Unitless)
                                         , Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                     }
-                                    , "ASI DG21 Sec. 4.11", EQuationPriority.CalculationReport);
+                                    , "ASI DG21 Sec. 4.11", EQuationPriority.Medium);
             }
         }
 

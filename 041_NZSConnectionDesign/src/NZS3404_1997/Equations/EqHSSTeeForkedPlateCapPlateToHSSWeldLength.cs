@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureMembers.DisplayName(MemberEnum.HeightCapPlate),
                         NomenclatureMembers.DisplayName(MemberEnum.UltimateTensileStrengthOfPlateUnderWeldingCapacity),
                         ToSmartString(t_p, DataType.Sensitivity, "{2}[", "]{2}"),ToSmartString(t_w1, DataType.Sensitivity, "{2}[", "]{2}"),ToSmartString(t_cp, DataType.Sensitivity, "{2}[", "]{2}"),ToSmartString(t_j, DataType.Sensitivity, "{2}[", "]{2}"), ToSmartString(P_o, DataType.Sensitivity, "{2}[", "]{2}"), ToSmartString(Result, DataType.Sensitivity, "{2}[", "]{2}") },
-                    "ASI DG21 Sec. 4.11", EQuationPriority.Primary);
+                    "ASI DG21 Sec. 4.11", EQuationPriority.High);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureMembers.DisplayName(MemberEnum.HeightCapPlate),
                         NomenclatureMembers.DisplayName(MemberEnum.UltimateTensileStrengthOfPlateUnderWeldingCapacity),
                         ToSmartString(t_p, DataType.Sensitivity, "{2}[", "]{2}"),ToSmartString(t_w1, DataType.Sensitivity, "{2}[", "]{2}"),ToSmartString(t_cp, DataType.Sensitivity, "{2}[", "]{2}"),ToSmartString(t_j, DataType.Sensitivity, "{2}[", "]{2}"), ToSmartString(P_o, DataType.Sensitivity, "{2}[", "]{2}"), ToSmartString(Result, DataType.Sensitivity, "{2}[", "]{2}") },
-                    "ASI DG21 Sec. 4.11", EQuationPriority.Primary);
+                    "ASI DG21 Sec. 4.11", EQuationPriority.High);
             }
         }
 

@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureTubular.DisplayName(ENomenclatureTubular.theta_i), phi.ToSmartString(),
                         phi_m.ToSmartString(), f_y0.ToSmartString(DataType.Force_Strength, "{2}[", "]{2}"), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         k_a.ToSmartString(), theta_i.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    }, "ASI DG26 Sec. 3.11.4", EQuationPriority.ContainsValues);
+                    }, "ASI DG26 Sec. 3.11.4", EQuationPriority.Medium);
             }
             else
             {
@@ -61,7 +61,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureTubular.DisplayName(ENomenclatureTubular.theta_i), phi.ToSmartString(),
                         phi_m.ToSmartString(), f_y0.ToSmartString(DataType.Force_Strength, "{2}[", "]{2}"), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         k_a.ToSmartString(), theta_i.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    }, "ASI DG26 Sec. 3.11.4", EQuationPriority.ContainsValues);
+                    }, "ASI DG26 Sec. 3.11.4", EQuationPriority.Medium);
             }
         }
 

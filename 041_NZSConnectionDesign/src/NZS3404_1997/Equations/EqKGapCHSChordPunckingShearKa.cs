@@ -22,7 +22,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         "~*I~", "~*B~",
                         NomenclatureTubular.DisplayName(ENomenclatureTubular.k_a), TimesFactor.ToSmartString(),
                         NomenclatureTubular.DisplayName(ENomenclatureTubular.theta_i), theta_i.ToSmartString(), Result.ToSmartString()
-                    }, "ASI DG26 Sec. 3.11.4", EQuationPriority.Final);
+                    }, "ASI DG26 Sec. 3.11.4", EQuationPriority.High);
             }
             else
             {
@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         "~*I~", "~*B~",
                         NomenclatureTubular.DisplayName(ENomenclatureTubular.k_a),
                         NomenclatureTubular.DisplayName(ENomenclatureTubular.theta_i), theta_i.ToSmartString(), Result.ToSmartString()
-                    }, "ASI DG26 Sec. 3.11.4", EQuationPriority.Final);
+                    }, "ASI DG26 Sec. 3.11.4", EQuationPriority.High);
             }
         }
 

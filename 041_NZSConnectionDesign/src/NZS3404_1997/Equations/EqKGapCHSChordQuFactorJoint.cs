@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureTubular.DisplayName(ENomenclatureTubular.g),
                         NomenclatureTubular.DisplayName(ENomenclatureTubular.t_0), beta.ToSmartString(), gamma.ToSmartString(),
                         g.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString()
-                    }, "ASI DG26 Sec. 3.11.3", EQuationPriority.Sub);
+                    }, "ASI DG26 Sec. 3.11.3", EQuationPriority.Medium);
             }
             else
             {
@@ -46,7 +46,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureTubular.DisplayName(ENomenclatureTubular.g),
                         NomenclatureTubular.DisplayName(ENomenclatureTubular.t_0), beta.ToSmartString(), gamma.ToSmartString(),
                         g.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString()
-                    }, "ASI DG26 Sec. 3.11.3", EQuationPriority.Sub);
+                    }, "ASI DG26 Sec. 3.11.3", EQuationPriority.Medium);
             }
         }
 

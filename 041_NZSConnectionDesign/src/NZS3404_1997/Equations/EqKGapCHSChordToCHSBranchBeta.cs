@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureTubular.DisplayName(ENomenclatureTubular.d_2),
                         NomenclatureTubular.DisplayName(ENomenclatureTubular.d_0), d_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         d_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString()
-                    }, "ASI DG26 Sec. 3.11.3", EQuationPriority.Final);
+                    }, "ASI DG26 Sec. 3.11.3", EQuationPriority.High);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureTubular.DisplayName(ENomenclatureTubular.d_2),
                         NomenclatureTubular.DisplayName(ENomenclatureTubular.d_0), d_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         d_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString()
-                    }, "ASI DG26 Sec. 3.11.3", EQuationPriority.Final);
+                    }, "ASI DG26 Sec. 3.11.3", EQuationPriority.High);
             }
         }
 

@@ -49,7 +49,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 													Result.ToSmartString(DataType.SmartString3, "{2}[", "]{2}")
 				},
 								@"ASI DG26 Sec. 3.11.5",
-								EQuationPriority.Detail);
+								EQuationPriority.Low);
 			}
 			else
 			{
@@ -81,7 +81,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 													Result.ToSmartString(DataType.SmartString3, "{2}[", "]{2}")
 				},
 								@"ASI DG26 Sec. 3.11.5",
-								EQuationPriority.Detail);
+								EQuationPriority.Low);
 			}
 		}
 

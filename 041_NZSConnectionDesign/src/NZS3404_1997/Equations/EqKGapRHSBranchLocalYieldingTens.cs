@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 													Result.ToSmartString(DataType.SmartString3, "{2}[", "]{2}")
 				},
 								@"ASI DG26 Sec. 3.11.5",
-								EQuationPriority.Detail);
+								EQuationPriority.Low);
 			}
 			else
 			{
@@ -80,7 +80,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 													Result.ToSmartString(DataType.SmartString3, "{2}[", "]{2}")
 				},
 								@"ASI DG26 Sec. 3.11.5",
-								EQuationPriority.Detail);
+								EQuationPriority.Low);
 			}
 		}
 

@@ -21,13 +21,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   "{6} = {7} * (Min((10/({8}/{9}))*({10}*{9})/({11}*{12})*{13}, {13})) = {7} * (Min((10/({14}/{15}))*({16}*{15})/({17}*{18})*{19}, {19})) = {5}{20}{5}",
                   new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.b_eff), TimesFactor.ToSmartString(), DisplayName(Nom.b_o), DisplayName(Nom.t_0), DisplayName(Nom.f_y0), DisplayName(Nom.f_yi), DisplayName(Nom.t_i), DisplayName(Nom.b_i), b_0.ToSmartString(DataType.Dimensioned), t_0.ToSmartString(DataType.Dimensioned), f_y0.ToSmartString(DataType.Stress), f_yi.ToSmartString(DataType.Stress), t_i.ToSmartString(DataType.Dimensioned), b_i.ToSmartString(DataType.Dimensioned), Result.ToSmartString(DataType.Dimensioned) },
                   "ASI DG26 Sec. 3.11.5",
-                  EQuationPriority.Chapter11_3);
+                  EQuationPriority.Medium);
             else
                 AddEquationToLog(
                   "{6} = Min((10/({7}/{8}))*({9}*{8})/({10}*{11})*{12}, {12}) = Min((10/({13}/{14}))*({15}*{14})/({16}*{17})*{18}, {18}) = {5}{19}{5}",
                   new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.b_eff), DisplayName(Nom.b_o), DisplayName(Nom.t_0), DisplayName(Nom.f_y0), DisplayName(Nom.f_yi), DisplayName(Nom.t_i), DisplayName(Nom.b_i), b_0.ToSmartString(DataType.Dimensioned), t_0.ToSmartString(DataType.Dimensioned), f_y0.ToSmartString(DataType.Stress), f_yi.ToSmartString(DataType.Stress), t_i.ToSmartString(DataType.Dimensioned), b_i.ToSmartString(DataType.Dimensioned), Result.ToSmartString(DataType.Dimensioned) },
                   "ASI DG26 Sec. 3.11.5",
-                  EQuationPriority.Chapter11_3);
+                  EQuationPriority.Medium);
         }
 
         /// <param name="TimesFactor">-</param>

@@ -17,11 +17,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog(
                     "{6} = {7} * (2*{8} + {9} + {10} - 4*{11}) = {7} * (2*{12} + {13} + {14} - 4*{15}) = {5}{16}{5}",
-                    new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.beff_kg), TimesFactor.ToSmartString(), DisplayName(Nom.d_1), DisplayName(Nom.b_i), DisplayName(Nom.b_eff), DisplayName(Nom.t_i), d_i.ToSmartString(DataType.Dimensioned), b_i.ToSmartString(DataType.Dimensioned), b_ei.ToSmartString(DataType.Dimensioned), t_i.ToSmartString(DataType.Dimensioned), Result.ToSmartString(DataType.Dimensioned)}, "ASI DG26 Sec. 3.11.5", EQuationPriority.Chapter11_3);
+                    new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.beff_kg), TimesFactor.ToSmartString(), DisplayName(Nom.d_1), DisplayName(Nom.b_i), DisplayName(Nom.b_eff), DisplayName(Nom.t_i), d_i.ToSmartString(DataType.Dimensioned), b_i.ToSmartString(DataType.Dimensioned), b_ei.ToSmartString(DataType.Dimensioned), t_i.ToSmartString(DataType.Dimensioned), Result.ToSmartString(DataType.Dimensioned)}, "ASI DG26 Sec. 3.11.5", EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = 2*{7} + {8} + {9} - 4*{10} = 2*{11} + {12} + {13} - 4*{14} = {5}{15}{5}",
-                    new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.beff_kg), DisplayName(Nom.d_1), DisplayName(Nom.b_i), DisplayName(Nom.b_eff), DisplayName(Nom.t_i), d_i.ToSmartString(DataType.Dimensioned), b_i.ToSmartString(DataType.Dimensioned), b_ei.ToSmartString(DataType.Dimensioned), t_i.ToSmartString(DataType.Dimensioned), Result.ToSmartString(DataType.Dimensioned)}, "ASI DG26 Sec. 3.11.5", EQuationPriority.Chapter11_3);
+                    new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.beff_kg), DisplayName(Nom.d_1), DisplayName(Nom.b_i), DisplayName(Nom.b_eff), DisplayName(Nom.t_i), d_i.ToSmartString(DataType.Dimensioned), b_i.ToSmartString(DataType.Dimensioned), b_ei.ToSmartString(DataType.Dimensioned), t_i.ToSmartString(DataType.Dimensioned), Result.ToSmartString(DataType.Dimensioned)}, "ASI DG26 Sec. 3.11.5", EQuationPriority.Medium);
         }
 
         /// <param name="TimesFactor">-</param>

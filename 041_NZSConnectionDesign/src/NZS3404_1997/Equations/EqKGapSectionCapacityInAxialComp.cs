@@ -17,13 +17,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   "{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
                   new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.N_kG), TimesFactor.ToSmartString(), DisplayName(Nom.k_f), DisplayName(Nom.A_n), DisplayName(Nom.f_y), k_f.ToSmartString(), A_n.ToSmartString(DataType.SectionArea), f_y.ToSmartString(DataType.Stress), Result.ToSmartString(DataType.ReactionForce) },
                   "ASI DG26 Sec. 3.11.5",
-                  EQuationPriority.Chapter11_1);
+                  EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.N_kG), DisplayName(Nom.k_f), DisplayName(Nom.A_n), DisplayName(Nom.f_y), k_f.ToSmartString(), A_n.ToSmartString(DataType.SectionArea), f_y.ToSmartString(DataType.Stress), Result.ToSmartString(DataType.ReactionForce) },
                     "ASI DG26 Sec. 3.11.5",
-                    EQuationPriority.Chapter11_1);
+                    EQuationPriority.Medium);
         }
         /// <param name="TimesFactor">-</param>
         /// <param name="k_f">effective area function between 0 and 1 [unity]</param>

@@ -17,10 +17,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 // The factored template shows the factor, the constant and the resulting value;
                 // the unfactored one shows only the constant.
-                AddEquationToLog("{6} = {7} * (0.25) = {7} * (0.25) = {5}{8}{5}", new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(35), TimesFactor.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.Unitless)}, "ASI DG27 Table 3.1", EQuationPriority.SubMandatory);
+                AddEquationToLog("{6} = {7} * (0.25) = {7} * (0.25) = {5}{8}{5}", new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(35), TimesFactor.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.Unitless)}, "ASI DG27 Table 3.1", EQuationPriority.Medium);
                 return;
             }
-            AddEquationToLog("{6} = 0.25", new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(35)}, "ASI DG27 Table 3.1", EQuationPriority.SubMandatory);
+            AddEquationToLog("{6} = 0.25", new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(35)}, "ASI DG27 Table 3.1", EQuationPriority.Medium);
         }
         ///-----------------------------------------------------------------------
         public static double Calc(double TimesFactor)

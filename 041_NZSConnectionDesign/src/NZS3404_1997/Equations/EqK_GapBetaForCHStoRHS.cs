@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 //14
                 Result.ToSmartString(),
                 //-------------------
-                referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.FlowReport2);
+                referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.Medium);
             }
             else
             {
@@ -66,7 +66,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 //13
                 Result.ToSmartString(),
                 //--------------------
-                referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.FlowReport2);
+                referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.Medium);
             }
         }
 

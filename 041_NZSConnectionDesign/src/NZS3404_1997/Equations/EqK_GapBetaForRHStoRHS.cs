@@ -47,7 +47,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 //18
                 Result.ToSmartString(),
-                referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.FlowReport2);
+                referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.Medium);
             }
             else
             {
@@ -79,7 +79,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 //17
                 Result.ToSmartString(),
-                referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.FlowReport2);
+                referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.Medium);
             }
         }
 

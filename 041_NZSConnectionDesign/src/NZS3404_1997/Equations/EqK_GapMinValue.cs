@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         //12
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         //--------------
-                        referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.FlowReport2);
+                        referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.Medium);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         //11
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         //--------------
-                        referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.FlowReport2);
+                        referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.Medium);
             }
         }
 

@@ -19,12 +19,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog
                     ("{6} = {7} * (Min((12/({8}/{9}))*(({10}*{9})/({11}*{12}))*{13}, {13})) = {7} * (Min((12/({14}/{15}))*(({16}*{15})/({17}*{18}))*{19}, {19})) = {5}{20}{5}",
                     new[] { EQL, EQLS, EQU, SY, ES, BS,  DisplayName(Nom.bEff), TimesFactor.ToSmartString(), DisplayName(Nom.D_0), DisplayName(Nom.t_0), DisplayName(Nom.f_y0), DisplayName(Nom.f_y1), DisplayName(Nom.t_1), DisplayName(Nom.D_1), d_0.ToSmartString(DataType.Dimensioned), t_0.ToSmartString(DataType.Dimensioned), f_y0.ToSmartString(DataType.Stress), f_y1.ToSmartString(DataType.Stress), t_1.ToSmartString(DataType.Dimensioned), d_1.ToSmartString(DataType.Dimensioned), Result.ToSmartString(DataType.Dimensioned) },
-                    "DG27 Sec. 3.11.3", EQuationPriority.Chapter11_3);
+                    "DG27 Sec. 3.11.3", EQuationPriority.Medium);
             else
                 AddEquationToLog(
                   "{6} = Min((12/({7}/{8}))*(({9}*{8})/({10}*{11}))*{12}, {12}) = Min((12/({13}/{14}))*(({15}*{14})/({16}*{17}))*{18}, {18}) = {5}{19}{5}",
                   new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.bEff), DisplayName(Nom.D_0), DisplayName(Nom.t_0), DisplayName(Nom.f_y0), DisplayName(Nom.f_y1), DisplayName(Nom.t_1), DisplayName(Nom.D_1), d_0.ToSmartString(DataType.Dimensioned), t_0.ToSmartString(DataType.Dimensioned), f_y0.ToSmartString(DataType.Stress), f_y1.ToSmartString(DataType.Stress), t_1.ToSmartString(DataType.Dimensioned), d_1.ToSmartString(DataType.Dimensioned), Result.ToSmartString(DataType.Dimensioned) },
-                  "DG27 Sec. 3.11.3", EQuationPriority.Chapter11_3);
+                  "DG27 Sec. 3.11.3", EQuationPriority.Medium);
         }
         /// <param name="TimesFactor">-</param>
         /// <param name="d_0">chord depth [dimension:SectionDimension]</param>

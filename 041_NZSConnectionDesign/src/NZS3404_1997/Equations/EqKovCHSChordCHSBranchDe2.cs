@@ -19,12 +19,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog
                     ("{6} = {7} * (Min((12/({8}/{9}))*(({10}*{9})/({11}*{12}))*{13}, {13})) = {7} * (Min((12/({14}/{15}))*(({16}*{15})/({17}*{18}))*{19}, {19})) = {5}{20}{5}",
                     new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.d_eff), TimesFactor.ToSmartString(), DisplayName(Nom.D_0), DisplayName(Nom.t_0), DisplayName(Nom.f_y0), DisplayName(Nom.f_y2), DisplayName(Nom.t_2), DisplayName(Nom.D_2), d_0.ToSmartString(DataType.Dimensioned), t_0.ToSmartString(DataType.Dimensioned), f_y0.ToSmartString(DataType.Stress), f_y2.ToSmartString(DataType.Stress), t_2.ToSmartString(DataType.Dimensioned), d_2.ToSmartString(DataType.Dimensioned), Result.ToSmartString(DataType.Dimensioned) },
-                    "DG27 Sec. 3.11.5", EQuationPriority.Chapter11_3);
+                    "DG27 Sec. 3.11.5", EQuationPriority.Medium);
             else
                 AddEquationToLog(
                   "{6} = Min((12/({7}/{8}))*(({9}*{8})/({10}*{11}))*{12}, {12}) = Min((12/({13}/{14}))*(({15}*{14})/({16}*{17}))*{18}, {18}) = {5}{19}{5}",
                   new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.d_eff), DisplayName(Nom.D_0), DisplayName(Nom.t_0), DisplayName(Nom.f_y0), DisplayName(Nom.f_y2), DisplayName(Nom.t_2), DisplayName(Nom.D_2), d_0.ToSmartString(DataType.Dimensioned), t_0.ToSmartString(DataType.Dimensioned), f_y0.ToSmartString(DataType.Stress), f_y2.ToSmartString(DataType.Stress), t_2.ToSmartString(DataType.Dimensioned), d_2.ToSmartString(DataType.Dimensioned), Result.ToSmartString(DataType.Dimensioned) },
-                  "DG27 Sec. 3.11.5", EQuationPriority.Chapter11_3);
+                  "DG27 Sec. 3.11.5", EQuationPriority.Medium);
         }
         /// <param name="TimesFactor">-</param>
         /// <param name="d_0">chord depth [dimension:SectionDimension]</param>

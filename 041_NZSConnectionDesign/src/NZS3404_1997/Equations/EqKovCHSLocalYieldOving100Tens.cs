@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             l_beff100.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             phi_a.ToSmartString(),
             N_t.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG27 Sec. 3.11.3", EQuationPriority.OverrideDefault);
+            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG27 Sec. 3.11.3", EQuationPriority.Medium);
 
             }
             else
@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             l_beff100.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             phi_a.ToSmartString(),
             N_t.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG27 Sec. 3.11.3", EQuationPriority.OverrideDefault);
+            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG27 Sec. 3.11.3", EQuationPriority.Medium);
             }
         }
 

@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations{
 					hdnLweff,
 					l_beff100.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") },
-					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Collapsed
+					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Low
 				);
 			}
 			else
@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations{
 					 hdnLweff,
 					 l_beff100.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
 					 Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") },
-					 "DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Collapsed
+					 "DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Low
 				);
 			}
 		}

@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations{
 					d_2.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
 					d_0.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
 					Result.ToSmartString() },
-					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Collapsed
+					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Low
 				);
 			}
 			else
@@ -49,7 +49,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations{
 					 d_2.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
 					 d_0.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
 					 Result.ToSmartString() },
-					 "DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Collapsed
+					 "DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Low
 				);
 			}
 		}

@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations{
 					hdnTheta2,
 					theta_2.ToSmartString(),
 					Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") },
-					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Collapsed
+					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Low
 				);
 
 			}
@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations{
 					hdnTheta2,
 					theta_2.ToSmartString(),
 					Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") },
-					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Collapsed
+					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Low
 				);
 
 			}

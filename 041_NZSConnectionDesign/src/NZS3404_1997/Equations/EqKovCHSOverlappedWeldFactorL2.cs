@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations{
 					beta2,
 					beta_w.ToSmartString(),
 					Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") },
-					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Collapsed
+					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Low
 				);
 
 
@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations{
 				beta2,
 				beta_w.ToSmartString(),
 				Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") },
-				"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Collapsed
+				"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Low
 			);
 			}
 		}

@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations{
 					Ov.ToSmartString(),
 					d_side100.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") },
-					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Collapsed
+					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Low
 				);
 			}
 			else
@@ -54,7 +54,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations{
 				Ov.ToSmartString(),
 				d_side100.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
 				Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") },
-				"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Collapsed
+				"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Low
 			);
 			}
 		}

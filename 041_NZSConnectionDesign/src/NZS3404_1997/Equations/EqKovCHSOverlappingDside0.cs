@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations{
 					d_1.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
 					theta_1.ToSmartString(),
 					Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") },
-					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Collapsed
+					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Low
 				);
 			}
 			else
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations{
 					d_1.ToSmartString(DataType.Thickness, "{2}[", "]{2}"),
 					theta_1.ToSmartString(),
 					Result.ToSmartString(DataType.Thickness, "{2}[", "]{2}") },
-					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Collapsed
+					"DG27 Sec. 3.11.6", ConnectionDesignFramework.Design.EQuationPriority.Low
 				);
 			}
 		}

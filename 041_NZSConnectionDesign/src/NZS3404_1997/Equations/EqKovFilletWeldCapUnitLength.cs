@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Double_0_0_0, "{2}[", "]{2}")
                     },
                     "DG27 Sec. 3.11.6",
-                    EQuationPriority.VeryHigh
+                    EQuationPriority.High
                 );
             else
                 AddEquationToLog(
@@ -66,7 +66,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Double_0_0_0, "{2}[", "]{2}")
                     },
                     "DG27 Sec. 3.11.6",
-                    EQuationPriority.VeryHigh
+                    EQuationPriority.High
                 );
         }
 

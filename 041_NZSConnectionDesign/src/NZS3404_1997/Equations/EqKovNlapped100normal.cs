@@ -30,7 +30,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
                 // The forces and result are formatted as integers, so the logged numbers may show
                 // fewer digits than the value returned.
-                AddEquationToLog(NumericalEquation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", s, TimesFactor.ToSmartString(), symbol1, symbol2, symbol3, symbol4, N_x1.ToSmartString(DataType.Integer, "{2}[", "]{2}"), theta_1.ToSmartString(), N_x2.ToSmartString(DataType.Integer, "{2}[", "]{2}"), theta_2.ToSmartString(), Result.ToSmartString(DataType.Integer, "{2}[", "]{2}") }, "DG27 Sec. 3.11.6", EQuationPriority.Default);
+                AddEquationToLog(NumericalEquation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", s, TimesFactor.ToSmartString(), symbol1, symbol2, symbol3, symbol4, N_x1.ToSmartString(DataType.Integer, "{2}[", "]{2}"), theta_1.ToSmartString(), N_x2.ToSmartString(DataType.Integer, "{2}[", "]{2}"), theta_2.ToSmartString(), Result.ToSmartString(DataType.Integer, "{2}[", "]{2}") }, "DG27 Sec. 3.11.6", EQuationPriority.Medium);
             }
             else
             {
@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 equationText = "{6} = {7}*SinDeg({8}) + {9}*SinDeg({10})";
                 SymbolicEquation = equationText + " = {11}*SinDeg({12}) + {13}*SinDeg({14})";
                 NumericalEquation = SymbolicEquation + " = {5}{15}{5}";
-                AddEquationToLog(NumericalEquation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", s, symbol1, symbol2, symbol3, symbol4, N_x1.ToSmartString(DataType.Integer, "{2}[", "]{2}"), theta_1.ToSmartString(), N_x2.ToSmartString(DataType.Integer, "{2}[", "]{2}"), theta_2.ToSmartString(), Result.ToSmartString(DataType.Integer, "{2}[", "]{2}") }, "DG27 Sec. 3.11.6", EQuationPriority.Default);
+                AddEquationToLog(NumericalEquation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", s, symbol1, symbol2, symbol3, symbol4, N_x1.ToSmartString(DataType.Integer, "{2}[", "]{2}"), theta_1.ToSmartString(), N_x2.ToSmartString(DataType.Integer, "{2}[", "]{2}"), theta_2.ToSmartString(), Result.ToSmartString(DataType.Integer, "{2}[", "]{2}") }, "DG27 Sec. 3.11.6", EQuationPriority.Medium);
             }
         }
 

@@ -22,7 +22,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 SymbolicEquation = equationText + " = {7} * ({10}/SinDeg({11}))";
                 NumericalEquation = SymbolicEquation + " = {5}{12}{5}";
 
-                AddEquationToLog(NumericalEquation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", symbol1, TimesFactor.ToSmartString(), symbol2, symbol3, d_1.ToSmartString(DataType.Distance, "{2}[", "]{2}"), theta_1.ToSmartString(), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG27 Sec. 3.8", EQuationPriority.Default);
+                AddEquationToLog(NumericalEquation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", symbol1, TimesFactor.ToSmartString(), symbol2, symbol3, d_1.ToSmartString(DataType.Distance, "{2}[", "]{2}"), theta_1.ToSmartString(), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG27 Sec. 3.8", EQuationPriority.Medium);
             }
             else
             {
@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 SymbolicEquation = equationText + " = {9}/SinDeg({10})";
                 NumericalEquation = SymbolicEquation + " = {5}{11}{5}";
 
-                AddEquationToLog(NumericalEquation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", symbol1, symbol2, symbol3, d_1.ToSmartString(DataType.Distance, "{2}[", "]{2}"), theta_1.ToSmartString(), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG27 Sec. 3.8", EQuationPriority.Default);
+                AddEquationToLog(NumericalEquation, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", symbol1, symbol2, symbol3, d_1.ToSmartString(DataType.Distance, "{2}[", "]{2}"), theta_1.ToSmartString(), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG27 Sec. 3.8", EQuationPriority.Medium);
             }
         }
 

@@ -43,7 +43,7 @@ public class EqKovRHS_CHSShearCapacity100 : EqEquation
 				DoubleExtension.ToSmartString(t_2, DataType.SMALLLENGTH, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(theta_2, DataType.TIMESFACTOR),
 				DoubleExtension.ToSmartString(Result, DataType.WEIGHT, "{2}[", "]{2}")
-			}, "DG27 Sec. 3.11.5", EQuationPriority.s0);
+			}, "DG27 Sec. 3.11.5", EQuationPriority.Medium);
 		}
 		else
 		{
@@ -69,7 +69,7 @@ public class EqKovRHS_CHSShearCapacity100 : EqEquation
 				DoubleExtension.ToSmartString(t_2, DataType.SMALLLENGTH, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(theta_2, DataType.TIMESFACTOR),
 				DoubleExtension.ToSmartString(Result, DataType.WEIGHT, "{2}[", "]{2}")
-			}, "DG27 Sec. 3.11.5", EQuationPriority.s0);
+			}, "DG27 Sec. 3.11.5", EQuationPriority.Medium);
 		}
 	}
 

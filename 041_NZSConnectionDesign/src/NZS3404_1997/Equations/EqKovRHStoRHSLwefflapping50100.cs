@@ -34,7 +34,7 @@ public class EqKovRHStoRHSLwefflapping50100 : EqEquation
 				DoubleExtension.ToSmartString(b_eov, DataType.SMALLLENGTH, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(t_1, DataType.SMALLLENGTH, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(Result, DataType.SMALLLENGTH, "{2}[", "]{2}")
-			}, "DG27 Sec. 3.11.6", EQuationPriority.S1);
+			}, "DG27 Sec. 3.11.6", EQuationPriority.Medium);
 		}
 		else
 		{
@@ -56,7 +56,7 @@ public class EqKovRHStoRHSLwefflapping50100 : EqEquation
 				DoubleExtension.ToSmartString(b_eov, DataType.SMALLLENGTH, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(t_1, DataType.SMALLLENGTH, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(Result, DataType.SMALLLENGTH, "{2}[", "]{2}")
-			}, "DG27 Sec. 3.11.6", EQuationPriority.S1);
+			}, "DG27 Sec. 3.11.6", EQuationPriority.Medium);
 		}
 	}
 

@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Area_mm2, "{2}[", "]{2}"),
                     },
                     "ASI DG21 Sec. 3.11, 4.11, 5.11",
-                    EQuationPriority.Main);
+                    EQuationPriority.High);
             }
             else
             {
@@ -69,7 +69,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Area_mm2, "{2}[", "]{2}"),
                 },
                 "ASI DG21 Sec. 3.11, 4.11, 5.11",
-                EQuationPriority.Main);
+                EQuationPriority.High);
             }
 
         }

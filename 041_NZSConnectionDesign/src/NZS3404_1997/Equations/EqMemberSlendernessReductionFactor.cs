@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.SlvFormat),
                     },
                      "Cl. 6.3.3",
-                    EQuationPriority.Tier2);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -61,7 +61,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.SlvFormat),
                     },
                      "Cl. 6.3.3",
-                    EQuationPriority.Tier2);
+                    EQuationPriority.Medium);
             }
         }
 

@@ -53,7 +53,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Capacity_kN, "{2}[", "]{2}"), //Result
                     },
                     "Eq. 7.2.1, Eq. 7.2.2",
-                    EQuationPriority.Main);
+                    EQuationPriority.High);
             }
             else
             {
@@ -91,7 +91,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Capacity_kN, "{2}[", "]{2}"), //Result
                     },
                     "Eq. 7.2.1, Eq. 7.2.2",
-                    EQuationPriority.Main);
+                    EQuationPriority.High);
             }
         }
 

@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.SlvFormat),
                     },
                     "DG25 App. A",
-                EQuationPriority.Main);
+                EQuationPriority.High);
             }
             else
             {
@@ -59,7 +59,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.SlvFormat),
                     },
                     "DG25 App. A",
-                EQuationPriority.Main);
+                EQuationPriority.High);
             }
         }
 

@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.D_SmallStepSizeSharp, "{2}[", "]{2}")
                     },
                     "ASI DG25 Table 3.1",
-                    EQuationPriority.Main);
+                    EQuationPriority.High);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.EPropName.WidthMaxStif)
                     },
                     "ASI DG25 Table 3.1",
-                    EQuationPriority.Main);
+                    EQuationPriority.High);
             }
 
         }

@@ -30,7 +30,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.D_SmallStepSizeSharp, "{2}[", "]{2}")
                     },
                     "SCNZ X.D.1",
-                    EQuationPriority.Main);
+                    EQuationPriority.High);
             }
             else
             {
@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.D_SmallStepSizeSharp, "{2}[", "]{2}")
                     },
                     "SCNZ X.D.1",
-                    EQuationPriority.Main);
+                    EQuationPriority.High);
             }
         }
 

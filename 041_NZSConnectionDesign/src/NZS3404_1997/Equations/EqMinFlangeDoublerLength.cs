@@ -30,7 +30,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     Convert.ToString(Result)
                 },
                 "",
-                EQuationPriority.Tier2);
+                EQuationPriority.Medium);
 
         }
 
@@ -66,7 +66,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.D_SmallStepSizeSharp, "{2}[", "]{2}"),
                     },
                     "ASI DG12 p. 51",
-                    EQuationPriority.Tier2);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -93,7 +93,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.D_SmallStepSizeSharp, "{2}[", "]{2}"),
                     },
                     "ASI DG12 p. 51",
-                    EQuationPriority.Tier2);
+                    EQuationPriority.Medium);
             }
         }
 
@@ -127,7 +127,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.D_SmallStepSizeSharp, "{2}[", "]{2}"),
                     },
                     "ASI DG11 p. 30",
-                    EQuationPriority.Tier2);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -152,7 +152,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.D_SmallStepSizeSharp, "{2}[", "]{2}"),
                     },
                     "ASI DG11 p. 30",
-                    EQuationPriority.Tier2);
+                    EQuationPriority.Medium);
             }
         }
 

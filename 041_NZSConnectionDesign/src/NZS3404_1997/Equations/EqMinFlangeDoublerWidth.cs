@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
                     },
                     "ASI DG12 p. 51",
-                    EQuationPriority.Tier2);
+                    EQuationPriority.Medium);
             }
             else
             {
@@ -68,7 +68,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
                     },
                     "ASI DG12 p. 51",
-                    EQuationPriority.Tier2);
+                    EQuationPriority.Medium);
             }
         }
 

@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                               r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString()}
                         , "ASI DG25 Sec. 3.11.5"
-                        , EQuationPriority.Initial);
+                        , EQuationPriority.Medium);
 
             }
             else
@@ -55,7 +55,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                               r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString()}
                         , "ASI DG25 Sec. 3.11.5"
-                        , EQuationPriority.Initial);
+                        , EQuationPriority.Medium);
 
             }
         }

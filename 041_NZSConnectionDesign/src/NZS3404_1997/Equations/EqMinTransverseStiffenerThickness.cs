@@ -30,7 +30,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                             t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}
                         , "ASI DG12 p. 62"
-                        , EQuationPriority.Intermediate);
+                        , EQuationPriority.Low);
 
             }
             else
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                             t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}
                         , "ASI DG12 p. 62"
-                        , EQuationPriority.Intermediate);
+                        , EQuationPriority.Low);
 
             }
         }

@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                             b_sc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}
                         , "ASI DG12 p. 62"
-                        , EQuationPriority.Intermediate);
+                        , EQuationPriority.Low);
 
             }
             else
@@ -60,7 +60,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                             b_sc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}
                         , "ASI DG12 p. 62"
-                        , EQuationPriority.Intermediate);
+                        , EQuationPriority.Low);
 
             }
         }

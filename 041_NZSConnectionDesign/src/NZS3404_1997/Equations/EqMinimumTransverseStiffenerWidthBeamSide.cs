@@ -33,7 +33,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                             t_wb.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}
                         , "ASI DG12 p. 62"
-                        , EQuationPriority.Intermediate);
+                        , EQuationPriority.Low);
 
             }
             else
@@ -55,7 +55,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                             t_wb.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}
                         , "ASI DG12 p. 62"
-                        , EQuationPriority.Intermediate);
+                        , EQuationPriority.Low);
 
             }
         }

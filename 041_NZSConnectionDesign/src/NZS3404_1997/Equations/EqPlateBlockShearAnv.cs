@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           n_p.ToSmartString(DataType.None),
           d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-          Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "ASI DG3 Sec. 10.4", EQuationPriority.None);
+          Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "ASI DG3 Sec. 10.4", EQuationPriority.Medium);
       }
       else
       {
@@ -47,7 +47,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           n_p.ToSmartString(DataType.None),
           d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-          Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "ASI DG3 Sec. 10.4", EQuationPriority.None);
+          Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "ASI DG3 Sec. 10.4", EQuationPriority.Medium);
       }
     }
 

@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           f_ui.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           f_yi.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-          Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "ASI DG3 Sec. 10.4", EQuationPriority.None);
+          Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "ASI DG3 Sec. 10.4", EQuationPriority.Medium);
       }
       else
       {
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           f_ui.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           f_yi.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-          Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "ASI DG3 Sec. 10.4", EQuationPriority.None);
+          Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "ASI DG3 Sec. 10.4", EQuationPriority.Medium);
       }
     }
 

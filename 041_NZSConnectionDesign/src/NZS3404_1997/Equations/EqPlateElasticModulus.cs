@@ -24,7 +24,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           NomenclatureMembers.DisplayName(NomenclatureMembers.I_Width),
           t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
-          Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")}, "", EQuationPriority.None);
+          Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")}, "", EQuationPriority.Medium);
       }
       else
       {
@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           NomenclatureMembers.DisplayName(NomenclatureMembers.I_ThicknessPlateUnderConsideration),
           NomenclatureMembers.DisplayName(NomenclatureMembers.I_Width),
           t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-          d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}") }, "", EQuationPriority.None);
+          d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}") }, "", EQuationPriority.Medium);
       }
     }
 

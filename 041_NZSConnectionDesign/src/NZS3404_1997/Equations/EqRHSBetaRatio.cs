@@ -23,7 +23,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  b_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.None) },
-                                  "ASI DG25 Sec. 4.11.3", EQuationPriority.Default);
+                                  "ASI DG25 Sec. 4.11.3", EQuationPriority.Medium);
             }
             else 
             { 
@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  b_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.None) },
-                                  "ASI DG25 Sec. 4.11.3", EQuationPriority.Default);
+                                  "ASI DG25 Sec. 4.11.3", EQuationPriority.Medium);
             }
         }
         

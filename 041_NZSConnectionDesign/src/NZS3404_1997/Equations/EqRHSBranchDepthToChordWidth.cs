@@ -22,7 +22,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  d_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.None) },
-                                  "ASI DG25 Sec. 4.11.3", EQuationPriority.Default);
+                                  "ASI DG25 Sec. 4.11.3", EQuationPriority.Medium);
             }
             else 
             { 
@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  d_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.None) },
-                                  "ASI DG25 Sec. 4.11.3", EQuationPriority.Default);
+                                  "ASI DG25 Sec. 4.11.3", EQuationPriority.Medium);
             }
         }
         

@@ -23,7 +23,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.None) },
-                                  "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.SuperFluous);
+                                  "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.Low);
             }
             else 
             { 
@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.None) },
-                                  "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.SuperFluous);
+                                  "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.Low);
             }
         }
         

@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  b_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  t_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                  "ASI DG25 Sec. 4.11.7", EQuationPriority.Default);
+                                  "ASI DG25 Sec. 4.11.7", EQuationPriority.Medium);
             }
             else 
             { 
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  b_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  t_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                                  "ASI DG25 Sec. 4.11.7", EQuationPriority.Default);
+                                  "ASI DG25 Sec. 4.11.7", EQuationPriority.Medium);
             }
         }
         

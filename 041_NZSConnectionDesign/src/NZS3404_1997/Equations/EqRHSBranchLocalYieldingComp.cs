@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  phi_a.ToSmartString(DataType.None),
                                                  N_s.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                                  "ASI DG25 Sec. 4.11.6", EQuationPriority.VeryImportant);
+                                  "ASI DG25 Sec. 4.11.6", EQuationPriority.High);
             }
             else 
             { 
@@ -64,7 +64,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  phi_a.ToSmartString(DataType.None),
                                                  N_s.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                                  "ASI DG25 Sec. 4.11.6", EQuationPriority.VeryImportant);
+                                  "ASI DG25 Sec. 4.11.6", EQuationPriority.High);
             }
         }
         

@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  f_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                                  f_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                                  "Cl. 12.9.5.3.1", EQuationPriority.Default);
+                                  "Cl. 12.9.5.3.1", EQuationPriority.Medium);
             }
             else 
             { 
@@ -57,7 +57,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  f_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                                  f_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                                  "Cl. 12.9.5.3.1", EQuationPriority.Default);
+                                  "Cl. 12.9.5.3.1", EQuationPriority.Medium);
             }
         }
         

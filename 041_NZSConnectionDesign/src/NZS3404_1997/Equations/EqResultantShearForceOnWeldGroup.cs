@@ -24,7 +24,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  NomenclatureTubular.DisplayName(NomenclatureTubular.eTubular.v_zmax),
                                                  v_zmax.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}") },
-                                  "ASI DG25 Sec. 4.11.13", EQuationPriority.VeryImportant);
+                                  "ASI DG25 Sec. 4.11.13", EQuationPriority.High);
             }
             else 
             { 
@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  NomenclatureTubular.DisplayName(NomenclatureTubular.eTubular.v_zmax),
                                                  v_zmax.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}") },
-                                  "ASI DG25 Sec. 4.11.13", EQuationPriority.VeryImportant);
+                                  "ASI DG25 Sec. 4.11.13", EQuationPriority.High);
             }
         }
         

@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  b1Prying.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  a1Prying.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.None) },
-                                  "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Default);
+                                  "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Medium);
             }
             else 
             { 
@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                  b1Prying.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  a1Prying.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                  Result.ToSmartString(DataType.None) },
-                                  "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Default);
+                                  "AISC Manual 15th Ed. p. 9-12", EQuationPriority.Medium);
             }
         }
         

@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(t_wb, DataType.Length),
                     ToSmartString(b_bf, DataType.Length),
                     ToSmartString(Result, DataType.Force)
-                }, "ASI DG6,  Design check 8", EQuationPriority.Standard);
+                }, "ASI DG6,  Design check 8", EQuationPriority.Medium);
 
             }
             else
@@ -49,7 +49,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(t_wb, DataType.Length),
                     ToSmartString(b_bf, DataType.Length),
                     ToSmartString(Result, DataType.Force),
-                }, "ASI DG6,  Design check 8", EQuationPriority.Standard);
+                }, "ASI DG6,  Design check 8", EQuationPriority.Medium);
 
             }
 

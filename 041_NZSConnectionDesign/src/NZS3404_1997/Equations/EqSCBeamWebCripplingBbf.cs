@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(b_stiff),
                     ToSmartString(t_fb, DataType.Length),
                     ToSmartString(Result, DataType.Length)
-                }, "ASI DG6,  Design check 2", EQuationPriority.Standard);
+                }, "ASI DG6,  Design check 2", EQuationPriority.Medium);
 
             }
             else
@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureSeatedConnectors.DisplayName(37),
                     ToSmartString(b_stiff),
                     ToSmartString(t_fb, DataType.Length),
-                    ToSmartString(Result, DataType.Length)}, "ASI DG6,  Design check 2", EQuationPriority.Standard);
+                    ToSmartString(Result, DataType.Length)}, "ASI DG6,  Design check 2", EQuationPriority.Medium);
 
             }
 

@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(phi_V_bc, DataType.Force),
                     ToSmartString(n_b),
                     ToSmartString(Result, DataType.Force),
-                }, "ASI DG6 Sec. B9, Design check 6", EQuationPriority.Standard);
+                }, "ASI DG6 Sec. B9, Design check 6", EQuationPriority.Medium);
 
             }
             else
@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(phi_V_bc, DataType.Force),
                     ToSmartString(n_b),
                     ToSmartString(Result, DataType.Force),
-                }, "ASI DG6 Sec. B9, Design check 6", EQuationPriority.Standard);
+                }, "ASI DG6 Sec. B9, Design check 6", EQuationPriority.Medium);
 
             }
         }

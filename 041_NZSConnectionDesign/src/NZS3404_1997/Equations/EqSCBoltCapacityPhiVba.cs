@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(f_ua, DataType.MPA),
                     ToSmartString(a_evi, DataType.Length),
                     ToSmartString(Result, DataType.Force),
-                }, "ASI DG6 Sec. B9, Design check 6", EQuationPriority.Standard);
+                }, "ASI DG6 Sec. B9, Design check 6", EQuationPriority.Medium);
 
             }
             else
@@ -49,7 +49,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(f_ua, DataType.MPA),
                     ToSmartString(a_evi, DataType.Length),
                     ToSmartString(Result, DataType.Force),
-                }, "ASI DG6 Sec. B9, Design check 6", EQuationPriority.Standard);
+                }, "ASI DG6 Sec. B9, Design check 6", EQuationPriority.Medium);
 
             }
 

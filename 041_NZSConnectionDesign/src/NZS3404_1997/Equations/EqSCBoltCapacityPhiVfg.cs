@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(phi_V_f, DataType.Force),
                     ToSmartString(n_b),
                     ToSmartString(Result, DataType.Force),
-                }, "ASI DG6 Sec. B9, Design check 6", EQuationPriority.Standard);
+                }, "ASI DG6 Sec. B9, Design check 6", EQuationPriority.Medium);
 
             }
             else
@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(phi_V_f, DataType.Force),
                     ToSmartString(n_b),
                     ToSmartString(Result, DataType.Force),
-                }, "ASI DG6 Sec. B9, Design check 6", EQuationPriority.Standard);
+                }, "ASI DG6 Sec. B9, Design check 6", EQuationPriority.Medium);
 
             }
         }

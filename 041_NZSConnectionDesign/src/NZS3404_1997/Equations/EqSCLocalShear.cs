@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(d_b1, DataType.Length),
                     ToSmartString(t_c, DataType.Length),
                     ToSmartString(Result, DataType.Force),
-                }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.Standard);
+                }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.Medium);
 
             }
             else
@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(d_b1, DataType.Length),
                     ToSmartString(t_c, DataType.Length),
                     ToSmartString(Result, DataType.Force),
-                }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.Standard);
+                }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.Medium);
 
             }
 

@@ -23,7 +23,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(e_t, DataType.Length),
                     ToSmartString(e_b, DataType.Length),
                     ToSmartString(Result, DataType.Length)
-                }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.Verbose);
+                }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.Low);
 
             }
             else
@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(e_t, DataType.Length),
                     ToSmartString(e_b, DataType.Length),
                     ToSmartString(Result, DataType.Length),
-                }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.Verbose);
+                }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.Low);
 
             }
 

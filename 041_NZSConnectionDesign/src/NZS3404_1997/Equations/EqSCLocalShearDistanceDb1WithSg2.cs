@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(s_ag2, DataType.Length),
                     ToSmartString(e_b, DataType.Length),
                     ToSmartString(Result, DataType.Length)
-                }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.Verbose);
+                }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.Low);
 
             }
             else
@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     ToSmartString(s_ag2, DataType.Length),
                     ToSmartString(e_b, DataType.Length),
                     ToSmartString(Result, DataType.Length),
-                }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.Verbose);
+                }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.Low);
 
             }
         }

@@ -16,9 +16,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // The literal 5 in both log formats must match the multiplier in Calc, or the log
             // shows a different equation from the one computed.
             if (MustApplyTimesFactor( TimesFactor))
-                AddEquationToLog("{6} = {7} * (5*{8}) = {7} * (5*{9}) = {5}{10}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 26), TimesFactor.ToSmartString(DataType.Number), NomenclatureSeatedConnectors.DisplayName( 14), d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.GreaterThanNormal);
+                AddEquationToLog("{6} = {7} * (5*{8}) = {7} * (5*{9}) = {5}{10}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 26), TimesFactor.ToSmartString(DataType.Number), NomenclatureSeatedConnectors.DisplayName( 14), d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.High);
             else
-                AddEquationToLog("{6} = 5*{7} = 5*{8} = {5}{9}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 26), NomenclatureSeatedConnectors.DisplayName( 14), d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.GreaterThanNormal);
+                AddEquationToLog("{6} = 5*{7} = 5*{8} = {5}{9}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 26), NomenclatureSeatedConnectors.DisplayName( 14), d_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double d_f)

@@ -16,9 +16,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             // Keep the 0.5 in both log formats in step with the constant in Calc.
             if (MustApplyTimesFactor( TimesFactor))
-                AddEquationToLog("{6} = {7} * (0.5*{8}) = {7} * (0.5*{9}) = {5}{10}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 27), TimesFactor.ToSmartString(DataType.Number), NomenclatureSeatedConnectors.DisplayName( 30), L_v.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.GreaterThanNormal);
+                AddEquationToLog("{6} = {7} * (0.5*{8}) = {7} * (0.5*{9}) = {5}{10}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 27), TimesFactor.ToSmartString(DataType.Number), NomenclatureSeatedConnectors.DisplayName( 30), L_v.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.High);
             else
-                AddEquationToLog("{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 27), NomenclatureSeatedConnectors.DisplayName( 30), L_v.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.GreaterThanNormal);
+                AddEquationToLog("{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 27), NomenclatureSeatedConnectors.DisplayName( 30), L_v.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6 Sec. B9, Design check 7", EQuationPriority.High);
         }
 
         public static double Calc(double TimesFactor, double L_v)

@@ -17,9 +17,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // The log prints the limit as the literal 25.00 mm, so change it together with the
             // constant in Calc. The unscaled format does not print the computed result.
             if (MustApplyTimesFactor( TimesFactor))
-                AddEquationToLog("{6} = {7} * (25.00 {2}[mm]{2}) = {7} * (25.00 {2}[mm]{2}) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 5), TimesFactor.ToSmartString(DataType.Number), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6, Design check 1", EQuationPriority.LowPriority);
+                AddEquationToLog("{6} = {7} * (25.00 {2}[mm]{2}) = {7} * (25.00 {2}[mm]{2}) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 5), TimesFactor.ToSmartString(DataType.Number), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6, Design check 1", EQuationPriority.Low);
             else
-                AddEquationToLog("{6} = 25.00 {2}[mm]{2}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 5), }, "ASI DG6, Design check 1", EQuationPriority.LowPriority);
+                AddEquationToLog("{6} = 25.00 {2}[mm]{2}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 5), }, "ASI DG6, Design check 1", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor)

@@ -16,9 +16,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             // The literals 0.9 and 150 mm in both formats must track the constants in Calc.
             if (MustApplyTimesFactor( TimesFactor))
-                AddEquationToLog("{6} = {7} * (Max(0.9*{8}, 150 {2}[mm]{2})) = {7} * (Max(0.9*{9}, 150 {2}[mm]{2})) = {5}{10}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 0), TimesFactor.ToSmartString(DataType.Number), NomenclatureSeatedConnectors.DisplayName( 3), b_fbotCol.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6, Design check 1", EQuationPriority.LowPriority);
+                AddEquationToLog("{6} = {7} * (Max(0.9*{8}, 150 {2}[mm]{2})) = {7} * (Max(0.9*{9}, 150 {2}[mm]{2})) = {5}{10}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 0), TimesFactor.ToSmartString(DataType.Number), NomenclatureSeatedConnectors.DisplayName( 3), b_fbotCol.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6, Design check 1", EQuationPriority.Low);
             else
-                AddEquationToLog("{6} = Max(0.9*{7}, 150 {2}[mm]{2}) = Max(0.9*{8}, 150 {2}[mm]{2}) = {5}{9}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 0), NomenclatureSeatedConnectors.DisplayName( 3), b_fbotCol.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6, Design check 1", EQuationPriority.LowPriority);
+                AddEquationToLog("{6} = Max(0.9*{7}, 150 {2}[mm]{2}) = Max(0.9*{8}, 150 {2}[mm]{2}) = {5}{9}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 0), NomenclatureSeatedConnectors.DisplayName( 3), b_fbotCol.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6, Design check 1", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double b_fbotCol)

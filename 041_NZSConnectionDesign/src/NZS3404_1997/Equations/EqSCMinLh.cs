@@ -17,9 +17,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // The log prints 90 mm as a literal, so keep it matched to Calc. The unscaled format
             // shows no computed result.
             if (MustApplyTimesFactor( TimesFactor))
-                AddEquationToLog("{6} = {7} * (90 {2}[mm]{2}) = {7} * (90 {2}[mm]{2}) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 1), TimesFactor.ToSmartString(DataType.Number), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6, Design check 1", EQuationPriority.LowPriority);
+                AddEquationToLog("{6} = {7} * (90 {2}[mm]{2}) = {7} * (90 {2}[mm]{2}) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 1), TimesFactor.ToSmartString(DataType.Number), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6, Design check 1", EQuationPriority.Low);
             else
-                AddEquationToLog("{6} = 90 {2}[mm]{2}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 1), }, "ASI DG6, Design check 1", EQuationPriority.LowPriority);
+                AddEquationToLog("{6} = 90 {2}[mm]{2}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 1), }, "ASI DG6, Design check 1", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor)

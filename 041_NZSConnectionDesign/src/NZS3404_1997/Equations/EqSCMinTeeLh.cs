@@ -18,9 +18,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // The 100 mm literal in both formats must match Calc. The unscaled format omits the
             // computed result.
             if (MustApplyTimesFactor( TimesFactor))
-                AddEquationToLog("{6} = {7} * (100 {2}[mm]{2}) = {7} * (100 {2}[mm]{2}) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 1), TimesFactor.ToSmartString(DataType.Number), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6, Part C, Design check 1", EQuationPriority.LowPriority);
+                AddEquationToLog("{6} = {7} * (100 {2}[mm]{2}) = {7} * (100 {2}[mm]{2}) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 1), TimesFactor.ToSmartString(DataType.Number), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), }, "ASI DG6, Part C, Design check 1", EQuationPriority.Low);
             else
-                AddEquationToLog("{6} = 100 {2}[mm]{2}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 1), }, "ASI DG6, Part C, Design check 1", EQuationPriority.LowPriority);
+                AddEquationToLog("{6} = 100 {2}[mm]{2}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureSeatedConnectors.DisplayName( 1), }, "ASI DG6, Part C, Design check 1", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor)

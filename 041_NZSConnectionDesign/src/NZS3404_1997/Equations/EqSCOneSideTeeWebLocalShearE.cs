@@ -14,9 +14,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		static void WriteToLog(double TimesFactor, double L_h, double Result)
 		{
 			if (MustApplyTimesFactor(TimesFactor))
-				AddEquationToLog("{6} = {7} * (Max(40 {2}[mm]{2}, 0.25*{8} + 6 {2}[mm]{2})) = {7} * (Max(40 {2}[mm]{2}, 0.25*{9} + 6 {2}[mm]{2})) = {5}{10}{5}", new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",NomenclatureSeatedConnectors.DisplayName(nsc_NEQ.e_local),TimesFactor.ToSmartString(DataType.Unitless),NomenclatureSeatedConnectors.DisplayName(nsc_NEQ.L_h), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "ASI DG6,  Design check 7", EQuationPriority.SubOptimal);
+				AddEquationToLog("{6} = {7} * (Max(40 {2}[mm]{2}, 0.25*{8} + 6 {2}[mm]{2})) = {7} * (Max(40 {2}[mm]{2}, 0.25*{9} + 6 {2}[mm]{2})) = {5}{10}{5}", new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",NomenclatureSeatedConnectors.DisplayName(nsc_NEQ.e_local),TimesFactor.ToSmartString(DataType.Unitless),NomenclatureSeatedConnectors.DisplayName(nsc_NEQ.L_h), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "ASI DG6,  Design check 7", EQuationPriority.Low);
 			else
-				AddEquationToLog("{6} = Max(40 {2}[mm]{2}, 0.25*{7} + 6 {2}[mm]{2}) = Max(40 {2}[mm]{2}, 0.25*{8} + 6 {2}[mm]{2}) = {5}{9}{5}", new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",NomenclatureSeatedConnectors.DisplayName(nsc_NEQ.e_local),NomenclatureSeatedConnectors.DisplayName(nsc_NEQ.L_h), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "ASI DG6,  Design check 7", EQuationPriority.SubOptimal);
+				AddEquationToLog("{6} = Max(40 {2}[mm]{2}, 0.25*{7} + 6 {2}[mm]{2}) = Max(40 {2}[mm]{2}, 0.25*{8} + 6 {2}[mm]{2}) = {5}{9}{5}", new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",NomenclatureSeatedConnectors.DisplayName(nsc_NEQ.e_local),NomenclatureSeatedConnectors.DisplayName(nsc_NEQ.L_h), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "ASI DG6,  Design check 7", EQuationPriority.Low);
 		}
 
 		/// <param name="TimesFactor">TimesFactor will execute this calculation so calculation is factorEquation(Calc(...),TimesFactor)</param>

@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 							Result.ToSmartString(General.Core.DataType.Scalar)
 						},
 					"ASI DG6,  Design check 7",
-					ConnectionDesignFramework.Design.EQuationPriority.Default);
+					ConnectionDesignFramework.Design.EQuationPriority.Medium);
 			}
 			else
 			{
@@ -52,7 +52,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 							Result.ToSmartString(General.Core.DataType.Scalar)
 						},
 					"ASI DG6,  Design check 7",
-					ConnectionDesignFramework.Design.EQuationPriority.Default);
+					ConnectionDesignFramework.Design.EQuationPriority.Medium);
 			}
 		}
 

@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 							, Result.ToSmartString(General.Core.DataType.Length, "{2}[", "]{2}")
 						},
 					"SCNZ X.D.5",
-					ConnectionDesignFramework.Design.EQuationPriority.Default);
+					ConnectionDesignFramework.Design.EQuationPriority.Medium);
 			}
 			else
 			{
@@ -62,7 +62,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 							, Result.ToSmartString(General.Core.DataType.Length, "{2}[", "]{2}")
 						},
 					"SCNZ X.D.5",
-					ConnectionDesignFramework.Design.EQuationPriority.Default);
+					ConnectionDesignFramework.Design.EQuationPriority.Medium);
 			}
 		}
 		

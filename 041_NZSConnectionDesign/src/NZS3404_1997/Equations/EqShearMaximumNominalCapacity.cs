@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						f_c.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
 						A_c.ToSmartString(DataType.Area, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					"ACI 349-16 Cl. 11.7", EQuationPriority.Unimportant);
+					"ACI 349-16 Cl. 11.7", EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = min(0.2*{7}*{8}, 5.50 {2}[MPa]{2}*{8}) = min(0.2*{9}*{10}, 5.50 {2}[MPa]{2}*{10}) = {5}{11}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						f_c.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
 						A_c.ToSmartString(DataType.Area, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					"ACI 349-16 Cl. 11.7", EQuationPriority.Unimportant);
+					"ACI 349-16 Cl. 11.7", EQuationPriority.Low);
 		}
 
 		/// <summary>EqShearMaximumNominalCapacity (kN)</summary>

@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
 						A_e.ToSmartString(DataType.Area, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					"Sec. 5.11.4.2", EQuationPriority.Unimportant);
+					"Sec. 5.11.4.2", EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = {7}*0.36*({8}*{9})*{10} = {11}*0.36*({12}*{13})*{14} = {5}{15}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
 						A_e.ToSmartString(DataType.Area, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					"Sec. 5.11.4.2", EQuationPriority.Unimportant);
+					"Sec. 5.11.4.2", EQuationPriority.Low);
 		}
 
 		/// <summary>EqShearMemberCapacityCHS (kN)</summary>

@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						V_u.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 						fvmfva.ToSmartString(DataType.Unitless),
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					"Sec. 5.11.3", EQuationPriority.Unimportant);
+					"Sec. 5.11.3", EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = min({7}*{8}, 2*{7}*{8}/(0.9 + ({9}))) = min({10}*{11}, 2*{10}*{11}/(0.9 + ({12}))) = {5}{13}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						V_u.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 						fvmfva.ToSmartString(DataType.Unitless),
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					"Sec. 5.11.3", EQuationPriority.Unimportant);
+					"Sec. 5.11.3", EQuationPriority.Low);
 		}
 
 		/// <summary>EqShearMemberCapacityRHS (kN)</summary>

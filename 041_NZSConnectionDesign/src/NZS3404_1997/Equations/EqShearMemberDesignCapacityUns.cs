@@ -24,7 +24,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						NomenclatureHSSMitredKnee.DisplayName(20),
 						phiV_v.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					"ASI DG25 Sec. 3.11.4", EQuationPriority.VeryUnimportant);
+					"ASI DG25 Sec. 3.11.4", EQuationPriority.Low);
 			else
 				AddEquationToLog("{6} = 0.5*({7}) = 0.5*({8}) = {5}{9}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						NomenclatureHSSMitredKnee.DisplayName(20),
 						phiV_v.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					"ASI DG25 Sec. 3.11.4", EQuationPriority.VeryUnimportant);
+					"ASI DG25 Sec. 3.11.4", EQuationPriority.Low);
 		}
 
 		/// <summary>EqShearMemberDesignCapacityUns (kN)</summary>

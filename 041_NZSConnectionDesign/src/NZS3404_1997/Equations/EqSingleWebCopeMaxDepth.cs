@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.Integer_Length, "{2}[", "]{2}")
                                             }
                                             , "ASI DG3, ASI DG4, ASI DG5 Sec. 10.9"
-                                            , EQuationPriority.P0);
+                                            , EQuationPriority.Medium);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.Integer_Length, "{2}[", "]{2}")
                                             }
                                             , "ASI DG3, ASI DG4, ASI DG5 Sec. 10.9"
-                                            , EQuationPriority.P0);
+                                            , EQuationPriority.Medium);
             }
         }
 

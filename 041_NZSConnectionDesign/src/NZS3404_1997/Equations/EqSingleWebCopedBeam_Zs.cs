@@ -47,7 +47,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.Section_Modulus, "{2}[", "]{2}")
                                             }
                                             , "ASI Handbook 1 Sec. 6.4"
-                                            , EQuationPriority.P0);
+                                            , EQuationPriority.Medium);
             }
             else
             {
@@ -75,7 +75,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.Section_Modulus, "{2}[", "]{2}")
                                             }
                                             , "ASI Handbook 1 Sec. 6.4"
-                                            , EQuationPriority.P0);
+                                            , EQuationPriority.Medium);
             }
         }
 

@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                             }
                                             , "Cl. 5.2.1"
-                                            , EQuationPriority.P0);
+                                            , EQuationPriority.Medium);
             }
             else
             {
@@ -62,7 +62,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                             }
                                             , "Cl. 5.2.1"
-                                            , EQuationPriority.P0);
+                                            , EQuationPriority.Medium);
             }
         }
 

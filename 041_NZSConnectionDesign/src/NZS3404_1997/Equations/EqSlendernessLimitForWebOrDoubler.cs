@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.Real)
                                             }
                                             , "Cl. 12.9.5.3.3"
-                                            , EQuationPriority.P2);
+                                            , EQuationPriority.Medium);
             }
             else
             {
@@ -85,7 +85,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.Real)
                                             }
                                             , "Cl. 12.9.5.3.3"
-                                            , EQuationPriority.P2);
+                                            , EQuationPriority.Medium);
             }
         }
 

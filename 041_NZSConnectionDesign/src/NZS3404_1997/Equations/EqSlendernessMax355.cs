@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.Real)
                                             }
                                             , "ASI DG25 Table 3.1"
-                                            , EQuationPriority.P1);
+                                            , EQuationPriority.Medium);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                             )
                                             }
                                             , "ASI DG25 Table 3.1"
-                                            , EQuationPriority.P1);
+                                            , EQuationPriority.Medium);
             }
         }
 

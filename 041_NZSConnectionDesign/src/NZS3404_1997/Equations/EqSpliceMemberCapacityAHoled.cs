@@ -43,7 +43,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.SectionProperty_Area, "{2}[", "]{2}")
                                             }
                                             , "ASI DG13,  Design check 6"
-                                            , EQuationPriority.P2);
+                                            , EQuationPriority.Medium);
             }
             else
             {
@@ -71,7 +71,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.SectionProperty_Area, "{2}[", "]{2}")
                                             }
                                             , "ASI DG13,  Design check 6"
-                                            , EQuationPriority.P2);
+                                            , EQuationPriority.Medium);
             }
         }
 

@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.Area_Squared, "{2}[", "]{2}")
                                             }
                                             , "ASI DG13,  Design check 6"
-                                            , EQuationPriority.P2);
+                                            , EQuationPriority.Medium);
             }
             else
             {
@@ -79,7 +79,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.Area_Squared, "{2}[", "]{2}")
                                             }
                                             , "ASI DG13,  Design check 6"
-                                            , EQuationPriority.P2);
+                                            , EQuationPriority.Medium);
             }
         }
 

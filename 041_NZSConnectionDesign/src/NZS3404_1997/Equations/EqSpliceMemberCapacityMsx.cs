@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                                             }
                                             , "ASI DG13,  Design check 6"
-                                            , EQuationPriority.P0);
+                                            , EQuationPriority.Medium);
             }
             else
             {
@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 , Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                                             }
                                             , "ASI DG13,  Design check 6"
-                                            , EQuationPriority.P0);
+                                            , EQuationPriority.Medium);
             }
         }
 

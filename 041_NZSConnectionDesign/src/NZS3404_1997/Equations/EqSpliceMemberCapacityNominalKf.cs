@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString()
                     },
                     "ASI DG13,  Design check 6",
-                    EQuationPriority.Default);
+                    EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                     new[]
@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString()
                     },
                     "ASI DG13,  Design check 6",
-                    EQuationPriority.Default);
+                    EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double A_e, double A_g)

@@ -30,7 +30,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "ASI DG13,  Design check 6",
-                    EQuationPriority.Default);
+                    EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     new[]
@@ -46,7 +46,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "ASI DG13,  Design check 6",
-                    EQuationPriority.Default);
+                    EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double k_f, double A_n, double f_y)

@@ -14,11 +14,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFlangePlateSplices.DisplayName(11), TimesFactor.ToSmartString(), NomenclatureFlangePlateSplices.DisplayName(13), NomenclatureFlangePlateSplices.DisplayName(7), I_xhole.ToSmartString(DataType.SecondMomentOfArea), y_h.ToSmartString(DataType.DisplayText), Result.ToSmartString(DataType.DisplayTextUnit) }, "ASI DG13,  Design check 6", EQuationPriority.TopLevel);
+                AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFlangePlateSplices.DisplayName(11), TimesFactor.ToSmartString(), NomenclatureFlangePlateSplices.DisplayName(13), NomenclatureFlangePlateSplices.DisplayName(7), I_xhole.ToSmartString(DataType.SecondMomentOfArea), y_h.ToSmartString(DataType.DisplayText), Result.ToSmartString(DataType.DisplayTextUnit) }, "ASI DG13,  Design check 6", EQuationPriority.High);
             }
             else
             {
-                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFlangePlateSplices.DisplayName(11), NomenclatureFlangePlateSplices.DisplayName(13), NomenclatureFlangePlateSplices.DisplayName(7), I_xhole.ToSmartString(DataType.SecondMomentOfArea), y_h.ToSmartString(DataType.DisplayText), Result.ToSmartString(DataType.DisplayTextUnit) }, "ASI DG13,  Design check 6", EQuationPriority.TopLevel);
+                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFlangePlateSplices.DisplayName(11), NomenclatureFlangePlateSplices.DisplayName(13), NomenclatureFlangePlateSplices.DisplayName(7), I_xhole.ToSmartString(DataType.SecondMomentOfArea), y_h.ToSmartString(DataType.DisplayText), Result.ToSmartString(DataType.DisplayTextUnit) }, "ASI DG13,  Design check 6", EQuationPriority.High);
             }
         }
 

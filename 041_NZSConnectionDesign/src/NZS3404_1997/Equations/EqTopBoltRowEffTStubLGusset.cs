@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         l_e1.ToSmartString(general.DataType.Length, "{2}[", "]{2}"), l_e2.ToSmartString(general.DataType.Length, "{2}[", "]{2}"), l_e3.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),
                         l_e5.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),
                         l_e6.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(general.DataType.Length, "{2}[", "]{2}")
-                    }, "SCNZ X.D.5", design.EQuationPriority.Minor);
+                    }, "SCNZ X.D.5", design.EQuationPriority.Low);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         l_e1.ToSmartString(general.DataType.Length, "{2}[", "]{2}"), l_e2.ToSmartString(general.DataType.Length, "{2}[", "]{2}"), l_e3.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),
                         l_e5.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),
                         l_e6.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(general.DataType.Length, "{2}[", "]{2}")
-                    }, "SCNZ X.D.5", design.EQuationPriority.Minor);
+                    }, "SCNZ X.D.5", design.EQuationPriority.Low);
             }
         }
 

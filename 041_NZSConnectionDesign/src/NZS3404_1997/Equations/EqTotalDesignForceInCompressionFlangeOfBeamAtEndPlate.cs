@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N_f), 
                         N_cm.ToSmartString(general.DataType.Force, "{2}[", "]{2}"), N_f.ToSmartString(general.DataType.Force, "{2}[", "]{2}"),
 						Result.ToSmartString(general.DataType.Force, "{2}[", "]{2}")
-                    }, "ASI DG12 - Eq. 7.2, p. 16", design.EQuationPriority.Major);
+                    }, "ASI DG12 - Eq. 7.2, p. 16", design.EQuationPriority.High);
             }
             else
             {
@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N_f),
 						N_cm.ToSmartString(general.DataType.Force, "{2}[", "]{2}"),N_f.ToSmartString(general.DataType.Force, "{2}[", "]{2}"),
 						Result.ToSmartString(general.DataType.Force, "{2}[", "]{2}")
-                    }, "ASI DG12 - Eq. 7.2, p. 16", design.EQuationPriority.Major);
+                    }, "ASI DG12 - Eq. 7.2, p. 16", design.EQuationPriority.High);
             }
         }
         public static double Calc(double TimesFactor, double N_cm, double N_f)

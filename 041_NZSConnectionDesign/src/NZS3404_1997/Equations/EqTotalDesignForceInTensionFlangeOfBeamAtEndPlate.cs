@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N_f), 
                         N_tm.ToSmartString(general.DataType.Force, "{2}[", "]{2}"), N_f.ToSmartString(general.DataType.Force, "{2}[", "]{2}"),
 						Result.ToSmartString(general.DataType.Force, "{2}[", "]{2}")
-                    }, "ASI DG12 - Eq. 7.1, p. 16", design.EQuationPriority.Major);
+                    }, "ASI DG12 - Eq. 7.1, p. 16", design.EQuationPriority.High);
             }
             else
             {
@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N_f),
 						N_tm.ToSmartString(general.DataType.Force, "{2}[", "]{2}"),N_f.ToSmartString(general.DataType.Force, "{2}[", "]{2}"),
 						Result.ToSmartString(general.DataType.Force, "{2}[", "]{2}")
-                    }, "ASI DG12 - Eq. 7.1, p. 16", design.EQuationPriority.Major);
+                    }, "ASI DG12 - Eq. 7.1, p. 16", design.EQuationPriority.High);
             }
         }
         public static double Calc(double TimesFactor, double N_tm, double N_f)

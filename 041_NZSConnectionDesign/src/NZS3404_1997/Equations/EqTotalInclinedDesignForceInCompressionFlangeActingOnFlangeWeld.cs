@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N), 
                         N_cm.ToSmartString(general.DataType.Force, "{2}[", "]{2}"), N.ToSmartString(general.DataType.Force, "{2}[", "]{2}"),
 						Result.ToSmartString(general.DataType.Force, "{2}[", "]{2}")
-                    }, "ASI DG12 - Eq. 7.6, p. 17", design.EQuationPriority.Major);
+                    }, "ASI DG12 - Eq. 7.6, p. 17", design.EQuationPriority.High);
             }
             else
             {
@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N),
 						N_cm.ToSmartString(general.DataType.Force, "{2}[", "]{2}"),N.ToSmartString(general.DataType.Force, "{2}[", "]{2}"),
 						Result.ToSmartString(general.DataType.Force, "{2}[", "]{2}")
-                    }, "ASI DG12 - Eq. 7.6, p. 17", design.EQuationPriority.Major);
+                    }, "ASI DG12 - Eq. 7.6, p. 17", design.EQuationPriority.High);
             }
         }
         public static double Calc(double TimesFactor, double N_cm, double N)

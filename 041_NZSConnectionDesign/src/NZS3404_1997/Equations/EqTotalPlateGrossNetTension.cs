@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     phi_N_ti1.ToSmartString(general.DataType.Force, "{2}[", "]{2}"), 
                     phi_N_ti2.ToSmartString(general.DataType.Force, "{2}[", "]{2}"),
                     Result.ToSmartString(general.DataType.Force, "{2}[", "]{2}")
-                }, "SCNZ 14.1 : 2007 XIV.E.6", design.EQuationPriority.Minor);
+                }, "SCNZ 14.1 : 2007 XIV.E.6", design.EQuationPriority.Low);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     phi_N_ti1.ToSmartString(general.DataType.Force, "{2}[", "]{2}"), 
                     phi_N_ti2.ToSmartString(general.DataType.Force, "{2}[", "]{2}"),
                     Result.ToSmartString(general.DataType.Force, "{2}[", "]{2}")
-                }, "SCNZ 14.1 : 2007 XIV.E.6", design.EQuationPriority.Minor);
+                }, "SCNZ 14.1 : 2007 XIV.E.6", design.EQuationPriority.Low);
             }
 		}
 

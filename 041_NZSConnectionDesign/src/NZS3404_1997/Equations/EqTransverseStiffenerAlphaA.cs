@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						TimesFactor.ToSmartString(),
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.lambda_ns),
                         lambda_n.ToSmartString(),Result.ToSmartString()
-                    }, "Cl. 6.3.3", design.EQuationPriority.Minor);
+                    }, "Cl. 6.3.3", design.EQuationPriority.Low);
             }
             else
             {
@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(NomenclatureStiffeners._alpha),
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.lambda_ns),
                         lambda_n.ToSmartString(),Result.ToSmartString()
-                    }, "Cl. 6.3.3", design.EQuationPriority.Minor);
+                    }, "Cl. 6.3.3", design.EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor, double lambda_n)

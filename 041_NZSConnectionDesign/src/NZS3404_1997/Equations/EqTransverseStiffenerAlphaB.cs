@@ -21,7 +21,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(NomenclatureStiffeners._beta),
 						TimesFactor.ToSmartString(),
 						Result.ToSmartString()
-                    }, "Cl. 5.14.2.1", design.EQuationPriority.Minor);
+                    }, "Cl. 5.14.2.1", design.EQuationPriority.Low);
             }
             else
             {
@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~",
                         "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(NomenclatureStiffeners._beta)
-                    }, "Cl. 5.14.2.1", design.EQuationPriority.Minor);
+                    }, "Cl. 5.14.2.1", design.EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor)

@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.L_w1),NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.L_w2),
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.L_tw),A_stiff.ToSmartString(general.DataType.Area, "{2}[", "]{2}"),
                         L_w1.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),L_w2.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),t_wc.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(general.DataType.Area, "{2}[", "]{2}")
-                    }, "ASI DG12 p. 65", design.EQuationPriority.Minor);
+                    }, "ASI DG12 p. 65", design.EQuationPriority.Low);
             }
             else
             {
@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.L_w1),NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.L_w2),
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.L_tw),A_stiff.ToSmartString(general.DataType.Area, "{2}[", "]{2}"),
                         L_w1.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),L_w2.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),t_wc.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(general.DataType.Area, "{2}[", "]{2}")
-                    }, "ASI DG12 p. 65", design.EQuationPriority.Minor);
+                    }, "ASI DG12 p. 65", design.EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor, double A_stiff, double L_w1, double L_w2, double t_wc)

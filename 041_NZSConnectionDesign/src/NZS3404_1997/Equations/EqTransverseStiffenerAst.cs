@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.L_tw),b_es.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),
                         t_s.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),L_w1.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),L_w2.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),t_wc.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(general.DataType.Area, "{2}[", "]{2}")
-                    }, "ASI DG12 p. 66", design.EQuationPriority.Minor);
+                    }, "ASI DG12 p. 66", design.EQuationPriority.Low);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.L_tw),b_es.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),
                         t_s.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),L_w1.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),L_w2.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),t_wc.ToSmartString(general.DataType.Length, "{2}[", "]{2}"),
                         Result.ToSmartString(general.DataType.Area, "{2}[", "]{2}")
-                    }, "ASI DG12 p. 66", design.EQuationPriority.Minor);
+                    }, "ASI DG12 p. 66", design.EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor, double b_es, double t_s, double L_w1, double L_w2, double t_wc)

@@ -11,11 +11,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         private static void WriteToLog(double TimesFactor, double phiR_wy, double A_s, double f_ys, double Result) {
             if (MustApplyTimesFactor(TimesFactor)){
                 AddEquationToLog("{6} = {7} * ({8} + 0.90*{9}*{10}) = {7} * ({11} + 0.90*{12}*{13}) = {5}{14}{5}",
-                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(108), TimesFactor.ToSmartString(DataType.UT_RATIO), NomenclatureStiffeners.DisplayName(118), NomenclatureStiffeners.DisplayName(005), NomenclatureStiffeners.DisplayName(065), phiR_wy.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}"), A_s.ToSmartString(DataType.UT_AREA, "{2}[", "]{2}"), f_ys.ToSmartString(DataType.UT_STRESS, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.Needed);
+                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(108), TimesFactor.ToSmartString(DataType.UT_RATIO), NomenclatureStiffeners.DisplayName(118), NomenclatureStiffeners.DisplayName(005), NomenclatureStiffeners.DisplayName(065), phiR_wy.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}"), A_s.ToSmartString(DataType.UT_AREA, "{2}[", "]{2}"), f_ys.ToSmartString(DataType.UT_STRESS, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.High);
             }
             else{
                 AddEquationToLog("{6} = {7} + 0.90*{8}*{9} = {10} + 0.90*{11}*{12} = {5}{13}{5}",
-                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(108), NomenclatureStiffeners.DisplayName(118), NomenclatureStiffeners.DisplayName(005), NomenclatureStiffeners.DisplayName(065), phiR_wy.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}"), A_s.ToSmartString(DataType.UT_AREA, "{2}[", "]{2}"), f_ys.ToSmartString(DataType.UT_STRESS, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.Needed);
+                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(108), NomenclatureStiffeners.DisplayName(118), NomenclatureStiffeners.DisplayName(005), NomenclatureStiffeners.DisplayName(065), phiR_wy.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}"), A_s.ToSmartString(DataType.UT_AREA, "{2}[", "]{2}"), f_ys.ToSmartString(DataType.UT_STRESS, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.High);
             }
         }
 

@@ -11,11 +11,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (3.0*{8}) = {7} * (3.0*{9}) = {5}{10}{5}",
-                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(136), TimesFactor.ToSmartString(DataType.UT_RATIO), NomenclatureStiffeners.DisplayName(035), d_1.ToSmartString(DataType.UT_DISTANCE, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_DISTANCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.Needed);
+                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(136), TimesFactor.ToSmartString(DataType.UT_RATIO), NomenclatureStiffeners.DisplayName(035), d_1.ToSmartString(DataType.UT_DISTANCE, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_DISTANCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.High);
             }
             else{
                 AddEquationToLog("{6} = 3.0*{7} = 3.0*{8} = {5}{9}{5}",
-                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(136), NomenclatureStiffeners.DisplayName(035), d_1.ToSmartString(DataType.UT_DISTANCE, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_DISTANCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.Needed);
+                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(136), NomenclatureStiffeners.DisplayName(035), d_1.ToSmartString(DataType.UT_DISTANCE, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_DISTANCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.High);
             }
         }
 

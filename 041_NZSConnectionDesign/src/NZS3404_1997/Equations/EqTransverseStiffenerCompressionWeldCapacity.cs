@@ -11,13 +11,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}*4.0*{9}) = {7} * ({10}*4.0*{11}) = {5}{12}{5}",
-                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(107), TimesFactor.ToSmartString(DataType.UT_RATIO), NomenclatureStiffeners.DisplayName(122), NomenclatureStiffeners.DisplayName(082), phiv_w.ToSmartString(DataType.UT_DENSITY, "{2}[", "]{2}"), L_w_stiff.ToSmartString(DataType.UT_DISTANCE, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.Needed);
+                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(107), TimesFactor.ToSmartString(DataType.UT_RATIO), NomenclatureStiffeners.DisplayName(122), NomenclatureStiffeners.DisplayName(082), phiv_w.ToSmartString(DataType.UT_DENSITY, "{2}[", "]{2}"), L_w_stiff.ToSmartString(DataType.UT_DISTANCE, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.High);
             }
             else{
                 // Both log strings print 4.0 literally, so changing the constant in Calc means
                 // changing both format strings too.
                 AddEquationToLog("{6} = {7}*4.0*{8} = {9}*4.0*{10} = {5}{11}{5}",
-                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(107), NomenclatureStiffeners.DisplayName(122), NomenclatureStiffeners.DisplayName(082), phiv_w.ToSmartString(DataType.UT_DENSITY, "{2}[", "]{2}"), L_w_stiff.ToSmartString(DataType.UT_DISTANCE, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.Needed);
+                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(107), NomenclatureStiffeners.DisplayName(122), NomenclatureStiffeners.DisplayName(082), phiv_w.ToSmartString(DataType.UT_DENSITY, "{2}[", "]{2}"), L_w_stiff.ToSmartString(DataType.UT_DISTANCE, "{2}[", "]{2}"), Result.ToSmartString(DataType.UT_FORCE, "{2}[", "]{2}") }, "ASI DG12 p. 65", EQuationPriority.High);
             }
         }
 

@@ -15,11 +15,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // {1} brackets each exponent. The log restates (λ/90)² inline, so it must be kept
                 // in step with the Calc formula by hand.
                 AddEquationToLog("{6} = {7} * ((({8}/90){1}2{1} + 1 + {9})/(2.0*({8}/90){1}2{1})) = {7} * ((({10}/90){1}2{1} + 1 + {11})/(2.0*({10}/90){1}2{1})) = {5}{12}{5}",
-                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(055), TimesFactor.ToSmartString(DataType.UT_RATIO), NomenclatureStiffeners.DisplayName(085), NomenclatureStiffeners.DisplayName(056), lambda.ToSmartString(DataType.UT_RATIO), eta.ToSmartString(DataType.UT_RATIO), Result.ToSmartString(DataType.UT_RATIO) }, "Cl. 6.3.3", EQuationPriority.Needed);
+                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(055), TimesFactor.ToSmartString(DataType.UT_RATIO), NomenclatureStiffeners.DisplayName(085), NomenclatureStiffeners.DisplayName(056), lambda.ToSmartString(DataType.UT_RATIO), eta.ToSmartString(DataType.UT_RATIO), Result.ToSmartString(DataType.UT_RATIO) }, "Cl. 6.3.3", EQuationPriority.High);
             }
             else{
                 AddEquationToLog("{6} = (({7}/90){1}2{1} + 1 + {8})/(2.0*({7}/90){1}2{1}) = (({9}/90){1}2{1} + 1 + {10})/(2.0*({9}/90){1}2{1}) = {5}{11}{5}",
-                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(055), NomenclatureStiffeners.DisplayName(085), NomenclatureStiffeners.DisplayName(056), lambda.ToSmartString(DataType.UT_RATIO), eta.ToSmartString(DataType.UT_RATIO), Result.ToSmartString(DataType.UT_RATIO) }, "Cl. 6.3.3", EQuationPriority.Needed);
+                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(055), NomenclatureStiffeners.DisplayName(085), NomenclatureStiffeners.DisplayName(056), lambda.ToSmartString(DataType.UT_RATIO), eta.ToSmartString(DataType.UT_RATIO), Result.ToSmartString(DataType.UT_RATIO) }, "Cl. 6.3.3", EQuationPriority.High);
             }
         }
 

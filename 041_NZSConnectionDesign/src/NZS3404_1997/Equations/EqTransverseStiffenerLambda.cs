@@ -12,11 +12,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 // Logged as Critical, while the other equations here use Needed or Normal.
                 AddEquationToLog("{6} = {7} * ({8} + {9}*{10}) = {7} * ({11} + {12}*{13}) = {5}{14}{5}",
-                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(085), TimesFactor.ToSmartString(DataType.UT_RATIO), NomenclatureStiffeners.DisplayName(086), NomenclatureStiffeners.DisplayName(012), NomenclatureStiffeners.DisplayName(014), lambda_n.ToSmartString(DataType.UT_RATIO), alpha_a.ToSmartString(DataType.UT_RATIO), alpha_b.ToSmartString(DataType.UT_RATIO), Result.ToSmartString(DataType.UT_RATIO) }, "Cl. 6.3.3", EQuationPriority.Critical);
+                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(085), TimesFactor.ToSmartString(DataType.UT_RATIO), NomenclatureStiffeners.DisplayName(086), NomenclatureStiffeners.DisplayName(012), NomenclatureStiffeners.DisplayName(014), lambda_n.ToSmartString(DataType.UT_RATIO), alpha_a.ToSmartString(DataType.UT_RATIO), alpha_b.ToSmartString(DataType.UT_RATIO), Result.ToSmartString(DataType.UT_RATIO) }, "Cl. 6.3.3", EQuationPriority.High);
             }
             else{
                 AddEquationToLog("{6} = {7} + {8}*{9} = {10} + {11}*{12} = {5}{13}{5}",
-                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(085), NomenclatureStiffeners.DisplayName(086), NomenclatureStiffeners.DisplayName(012), NomenclatureStiffeners.DisplayName(014), lambda_n.ToSmartString(DataType.UT_RATIO), alpha_a.ToSmartString(DataType.UT_RATIO), alpha_b.ToSmartString(DataType.UT_RATIO), Result.ToSmartString(DataType.UT_RATIO) }, "Cl. 6.3.3", EQuationPriority.Critical);
+                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(085), NomenclatureStiffeners.DisplayName(086), NomenclatureStiffeners.DisplayName(012), NomenclatureStiffeners.DisplayName(014), lambda_n.ToSmartString(DataType.UT_RATIO), alpha_a.ToSmartString(DataType.UT_RATIO), alpha_b.ToSmartString(DataType.UT_RATIO), Result.ToSmartString(DataType.UT_RATIO) }, "Cl. 6.3.3", EQuationPriority.High);
             }
         }
 

@@ -21,7 +21,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     "~*s~", "~*S~", "~Unit1~", "~symbol~",
                     "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.TransverseStiffener.NanoPointFive), TimesFactor.ToSmartString(DataType.None),
                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Column.lambda), lambda.ToSmartString(DataType.None), Result.ToSmartString(DataType.None),
-                    "Cl. 6.3.3", EQuationPriority.Essential);
+                    "Cl. 6.3.3", EQuationPriority.High);
             }
             else
             {
@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     "~*s~", "~*S~", "~Unit1~", "~symbol~",
                     "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.TransverseStiffener.NanoPointFive),
                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Column.lambda), lambda.ToSmartString(DataType.None), Result.ToSmartString(DataType.None),
-                    "Cl. 6.3.3", EQuationPriority.Essential);
+                    "Cl. 6.3.3", EQuationPriority.High);
             }
         }
 

@@ -46,7 +46,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         alphaBar.ToSmartString(DataType.Double, "{2}[", "]{2}"), //12
                         betaBar.ToSmartString(DataType.Double, "{2}[", "]{2}"), //13
                         Result.ToSmartString() //14
-                    }, 1, EQuationPriority.Secondary);
+                    }, 1, EQuationPriority.Low);
             }
             else
             {
@@ -71,7 +71,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         alphaBar.ToSmartString(DataType.Double, "{2}[", "]{2}"), //11
                         betaBar.ToSmartString(DataType.Double, "{2}[", "]{2}"), //12
                         Result.ToSmartString() //13
-                    }, 1, EQuationPriority.Secondary);
+                    }, 1, EQuationPriority.Low);
             }
         }
 

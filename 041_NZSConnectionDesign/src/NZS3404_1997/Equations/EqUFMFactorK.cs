@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         tanTHETA.ToSmartString(), //12
                         e_cUFM.ToSmartString(DataType.Double, "{2}[", "]{2}"), //13
                         Result.ToSmartString(DataType.Double, "{2}[", "]{2}") //14
-                    }, 1, EQuationPriority.Secondary);
+                    }, 1, EQuationPriority.Low);
             }
             else
             {
@@ -67,7 +67,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         tanTHETA.ToSmartString(), //11
                         e_cUFM.ToSmartString(DataType.Double, "{2}[", "]{2}"), //12
                         Result.ToSmartString(DataType.Double, "{2}[", "]{2}") //13
-                    }, 1, EQuationPriority.Secondary);
+                    }, 1, EQuationPriority.Low);
             }
         }
 

@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         tanTHETA.ToSmartString(), //12
                         betaBar.ToSmartString(DataType.Double, "{2}[", "]{2}"), //13
                         Result.ToSmartString(DataType.Double, "{2}[", "]{2}") //14
-                    }, 1, EQuationPriority.Secondary);
+                    }, 1, EQuationPriority.Low);
             }
             else
             {
@@ -73,7 +73,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         tanTHETA.ToSmartString(), //11
                         betaBar.ToSmartString(DataType.Double, "{2}[", "]{2}"), //12
                         Result.ToSmartString(DataType.Double, "{2}[", "]{2}") //13
-                    }, 1, EQuationPriority.Secondary);
+                    }, 1, EQuationPriority.Low);
             }
         }
 

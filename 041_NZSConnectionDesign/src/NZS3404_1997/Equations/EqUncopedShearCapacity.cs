@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         f_yw.ToSmartString(DataType.PressureNoPsi, "{2}[", "]{2}"), //10
                         A_w.ToSmartString(DataType.Area, "{2}[", "]{2}"), //11
                         Result.ToSmartString(DataType.ForceNoKips, "{2}[", "]{2}") //12
-                    }, "ZALDETIA DG3 Sec. 10.5", ConnectionDesignFramework.Design.EQuationPriority.Primary);
+                    }, "ZALDETIA DG3 Sec. 10.5", ConnectionDesignFramework.Design.EQuationPriority.High);
             }
             else
             {
@@ -60,7 +60,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         f_yw.ToSmartString(DataType.PressureNoPsi, "{2}[", "]{2}"), //9
                         A_w.ToSmartString(DataType.Area, "{2}[", "]{2}"), //10
                         Result.ToSmartString(DataType.ForceNoKips, "{2}[", "]{2}") //11
-                    }, "ZALDETIA DG3 Sec. 10.5", EQuationPriority.Primary);
+                    }, "ZALDETIA DG3 Sec. 10.5", EQuationPriority.High);
             }
         }
 

@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         b_bc.ToSmartString(DataType.Double, "{2}[", "]{2}"), //10
                         t_wc.ToSmartString(DataType.Double, "{2}[", "]{2}"), //11
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}") //12
-                    }, "ZALDETIA DG11 p. 28", ConnectionDesignFramework.Design.EQuationPriority.Informative);
+                    }, "ZALDETIA DG11 p. 28", ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
             else
             {
@@ -55,7 +55,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         b_bc.ToSmartString(DataType.Double, "{2}[", "]{2}"), //9
                         t_wc.ToSmartString(DataType.Double, "{2}[", "]{2}"), //10
                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}") //11
-                    }, "ZALDETIA DG11 p. 28", ConnectionDesignFramework.Design.EQuationPriority.Informative);
+                    }, "ZALDETIA DG11 p. 28", ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
         }
 

@@ -46,7 +46,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         k_f.ToSmartString(), //18
                         f_ywc.ToSmartString(DataType.PressureNoPsi, "{2}[", "]{2}"), //19
                         Result.ToSmartString() //20
-                    }, "ZALDETIA DG11 p. 28", EQuationPriority.Primary);
+                    }, "ZALDETIA DG11 p. 28", EQuationPriority.High);
             }
             else
             {
@@ -74,7 +74,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         k_f.ToSmartString(), //17
                         f_ywc.ToSmartString(DataType.PressureNoPsi, "{2}[", "]{2}"), //18
                         Result.ToSmartString() //19
-                    }, "ZALDETIA DG11 p. 28", EQuationPriority.Primary);
+                    }, "ZALDETIA DG11 p. 28", EQuationPriority.High);
             }
         }
 

@@ -30,7 +30,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     DesignAxial.ToString(),
                     System.Convert.ToString(Result)
                 },
-                "" ,ConnectionDesignFramework.Design.EQuationPriority.Informative);
+                "" ,ConnectionDesignFramework.Design.EQuationPriority.Low);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         N.ToSmartString(DataType.ForceNoKips, "{2}[", "]{2}"), //10
                         phiN_s.ToSmartString(DataType.ForceNoKips, "{2}[", "]{2}"), //11
                         Result.ToSmartString() //12
-                    }, "ZALDETIA DG11 p. 29", ConnectionDesignFramework.Design.EQuationPriority.Informative);
+                    }, "ZALDETIA DG11 p. 29", ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
             else
             {
@@ -78,7 +78,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         N.ToSmartString(DataType.ForceNoKips, "{2}[", "]{2}"),
                         phiN_s.ToSmartString(DataType.ForceNoKips, "{2}[", "]{2}"),
                         Result.ToSmartString() //11
-                    }, "ZALDETIA DG11 p. 29", ConnectionDesignFramework.Design.EQuationPriority.Informative);
+                    }, "ZALDETIA DG11 p. 29", ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
         }
 
@@ -102,7 +102,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Index.K_n), //6
                         TimesFactor.ToSmartString(), //7
                         Result.ToSmartString() //8
-                    }, "ZALDETIA DG11 p. 29", ConnectionDesignFramework.Design.EQuationPriority.Informative);
+                    }, "ZALDETIA DG11 p. 29", ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
             else
             {
@@ -116,7 +116,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         "~*I~", //4
                         "~*B~", //5
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Index.K_n) //6
-                    }, "ZALDETIA DG11 p. 29", EQuationPriority.Informative);
+                    }, "ZALDETIA DG11 p. 29", EQuationPriority.Low);
             }
         }
 

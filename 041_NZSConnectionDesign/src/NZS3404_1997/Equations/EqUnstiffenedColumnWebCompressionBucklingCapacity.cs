@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         A_wc.ToSmartString(DataType.Area, "{2}[", "]{2}"), //14
                         f_ywc.ToSmartString(DataType.PressureNoPsi, "{2}[", "]{2}"), //15
                         Result.ToSmartString(DataType.ForceNoKips, "{2}[", "]{2}") //16
-                    }, "ZALDETIA DG11 p. 28", ConnectionDesignFramework.Design.EQuationPriority.Informative);
+                    }, "ZALDETIA DG11 p. 28", ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
             else
             {
@@ -63,7 +63,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         A_wc.ToSmartString(DataType.Area, "{2}[", "]{2}"), //13
                         f_ywc.ToSmartString(DataType.PressureNoPsi, "{2}[", "]{2}"), //14
                         Result.ToSmartString(DataType.ForceNoKips, "{2}[", "]{2}") //15
-                    }, "ZALDETIA DG11 p. 28", ConnectionDesignFramework.Design.EQuationPriority.Informative);
+                    }, "ZALDETIA DG11 p. 28", ConnectionDesignFramework.Design.EQuationPriority.Low);
             }
         }
 

@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                 d_iw.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wp.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"),
                                 Result.ToSmartString(DataType.Ratio, "{2}[", "]{2}")
                             }, 
-                            "SCNZ 14.1 XIII.F.2", EQuationPriority.Default);
+                            "SCNZ 14.1 XIII.F.2", EQuationPriority.Medium);
             }
             else
             {
@@ -57,7 +57,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     d_iw.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wp.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Ratio, "{2}[", "]{2}")
                                 },
-                                "SCNZ 14.1 XIII.F.2", EQuationPriority.Default);
+                                "SCNZ 14.1 XIII.F.2", EQuationPriority.Medium);
             }
         }
 

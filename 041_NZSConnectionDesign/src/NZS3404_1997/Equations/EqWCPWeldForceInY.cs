@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         I_wp.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Ratio, "{2}[", "]{2}")
                     }, 
-                    "SCNZ 14.1 XIII.F.2", EQuationPriority.Default);
+                    "SCNZ 14.1 XIII.F.2", EQuationPriority.Medium);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                     I_wp.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Ratio, "{2}[", "]{2}")
                                 }, 
-                                "SCNZ 14.1 XIII.F.2", EQuationPriority.Default);
+                                "SCNZ 14.1 XIII.F.2", EQuationPriority.Medium);
             }
         }
         /// <summary>

@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     y.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     I_wp.ToSmartString(DataType.AreaMomentOfInertia, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.ForcePerLengthTimesSquareRootOf2, "{2}[", "]{2}")
-                }, "ASI Handbook 1 Eqn 4.9.4", EQuationPriority.PrioritizeDisplay);
+                }, "ASI Handbook 1 Eqn 4.9.4", EQuationPriority.High);
             }
             else
             {
@@ -58,7 +58,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     y.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     I_wp.ToSmartString(DataType.AreaMomentOfInertia, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.ForcePerLengthTimesSquareRootOf2, "{2}[", "]{2}")
-                }, "ASI Handbook 1 Eqn 4.9.4", EQuationPriority.PrioritizeDisplay);
+                }, "ASI Handbook 1 Eqn 4.9.4", EQuationPriority.High);
             }
         }
 

@@ -46,7 +46,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 F_y.ToSmartString(DataType.Force, "{2}[", "]{2}"), L_y.ToSmartString(DataType.Length, "{2}[", "]{2}"), M_z.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                                                 x.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wp.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"),
                                                 Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}")
-                                }, "ASI Handbook 1 Eqn 4.9.5", EQuationPriority.Minor);
+                                }, "ASI Handbook 1 Eqn 4.9.5", EQuationPriority.Low);
 
             }
             else
@@ -74,7 +74,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 F_y.ToSmartString(DataType.Force, "{2}[", "]{2}"), L_y.ToSmartString(DataType.Length, "{2}[", "]{2}"), M_z.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                                                 x.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wp.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"),
                                                 Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}")
-                                }, "ASI Handbook 1 Eqn 4.9.5", EQuationPriority.Minor);
+                                }, "ASI Handbook 1 Eqn 4.9.5", EQuationPriority.Low);
             }
         }
         #endregion

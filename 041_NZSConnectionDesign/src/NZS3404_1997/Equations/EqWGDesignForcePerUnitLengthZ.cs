@@ -45,7 +45,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 y.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wx.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"),M_y.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                                                 x.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wy.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"),
                                                 Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}")
-                                }, "ASI Handbook 1 Eqn 4.9.6", EQuationPriority.Minor);
+                                }, "ASI Handbook 1 Eqn 4.9.6", EQuationPriority.Low);
 
             }
             else
@@ -77,7 +77,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 y.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wx.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"),M_y.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                                                 x.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wy.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"),
                                                 Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}")
-                                }, "ASI Handbook 1 Eqn 4.9.6", EQuationPriority.Minor);
+                                }, "ASI Handbook 1 Eqn 4.9.6", EQuationPriority.Low);
             }
         }
         #endregion

@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 F_z.ToSmartString(DataType.Force, "{2}[", "]{2}"), L_z.ToSmartString(DataType.Length, "{2}[", "]{2}"), M_x.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                                                 y.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wx.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"),
                                                 Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}")
-                                }, "ASI Handbook 1 Eqn 4.9.6", EQuationPriority.Minor);
+                                }, "ASI Handbook 1 Eqn 4.9.6", EQuationPriority.Low);
 
             }
             else
@@ -66,7 +66,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 F_z.ToSmartString(DataType.Force, "{2}[", "]{2}"), L_z.ToSmartString(DataType.Length, "{2}[", "]{2}"), M_x.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                                                 y.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wx.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"),
                                                 Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}")
-                                }, "ASI Handbook 1 Eqn 4.9.6", EQuationPriority.Minor);
+                                }, "ASI Handbook 1 Eqn 4.9.6", EQuationPriority.Low);
             }
         }
         #endregion

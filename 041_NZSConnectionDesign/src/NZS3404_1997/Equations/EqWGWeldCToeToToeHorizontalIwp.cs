@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						weld_a.ToSmartString(DataType.DTLogOtherNumbers2, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.DTLogEQ1LineMiddleNumbers3, "{2}[", "]{2}"),
 					},
-					"ASI Handbook 1 Table 25", EQuationPriority.StepLabelAllowSeparator);
+					"ASI Handbook 1 Table 25", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -55,7 +55,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						weld_a.ToSmartString(DataType.DTLogOtherNumbers2, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.DTLogEQ1LineMiddleNumbers3, "{2}[", "]{2}"),
 					},
-					"ASI Handbook 1 Table 25", EQuationPriority.StepLabelAllowSeparator);
+					"ASI Handbook 1 Table 25", EQuationPriority.Medium);
 			}
 		}
 

@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						weld_d.ToSmartString(DataType.DTLogOtherNumbers2, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.DTLogOtherNumbers2, "{2}[", "]{2}"),
 					},
-					"ASI Handbook 1 Table 25", EQuationPriority.StepLabelAllowSeparator);
+					"ASI Handbook 1 Table 25", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						weld_d.ToSmartString(DataType.DTLogOtherNumbers2, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.DTLogOtherNumbers2, "{2}[", "]{2}"),
 					},
-					"ASI Handbook 1 Table 25", EQuationPriority.StepLabelAllowSeparator);
+					"ASI Handbook 1 Table 25", EQuationPriority.Medium);
 			}
 		}
 

@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						weld_a.ToSmartString(DataType.DTLogOtherNumbers2, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.DTLogEQ1LineMiddleNumbers3, "{2}[", "]{2}"),
 					},
-					"ASI Handbook 1 Table 25", EQuationPriority.StepLabelAllowSeparator);
+					"ASI Handbook 1 Table 25", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -54,7 +54,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						weld_a.ToSmartString(DataType.DTLogOtherNumbers2, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.DTLogEQ1LineMiddleNumbers3, "{2}[", "]{2}"),
 					},
-					"ASI Handbook 1 Table 25", EQuationPriority.StepLabelAllowSeparator);
+					"ASI Handbook 1 Table 25", EQuationPriority.Medium);
 			}
 		}
 

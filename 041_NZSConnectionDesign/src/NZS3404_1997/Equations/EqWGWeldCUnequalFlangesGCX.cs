@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						weld_d.ToSmartString(DataType.DTLogOtherNumbers2, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.DTLogOtherNumbers2, "{2}[", "]{2}"),
 					},
-					"ASI Handbook 1 Table 25", EQuationPriority.StepLabelAllowSeparator);
+					"ASI Handbook 1 Table 25", EQuationPriority.Medium);
 			}
 			else
 			{
@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 						weld_d.ToSmartString(DataType.DTLogOtherNumbers2, "{2}[", "]{2}"),
 						Result.ToSmartString(DataType.DTLogOtherNumbers2, "{2}[", "]{2}"),
 					},
-					"ASI Handbook 1 Table 25", EQuationPriority.StepLabelAllowSeparator);
+					"ASI Handbook 1 Table 25", EQuationPriority.Medium);
 			}
 		}
 

@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				                 	DoubleExtension.ToSmartString(I_wx, DataType.Unknown),
 				                 	DoubleExtension.ToSmartString(I_wy, DataType.Unknown),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Unknown)},
-				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Low);
 			}
 			else
 			{
@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				                 	DoubleExtension.ToSmartString(I_wx, DataType.Unknown),
 				                 	DoubleExtension.ToSmartString(I_wy, DataType.Unknown),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Unknown)},
-				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Low);
 			}
 		}
 

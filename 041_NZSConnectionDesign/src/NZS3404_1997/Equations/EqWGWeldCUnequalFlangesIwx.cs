@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				                 	DoubleExtension.ToSmartString(y, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(weld_b, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Unknown)},
-				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Low);
 			}
 			else
 			{
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				                 	DoubleExtension.ToSmartString(y, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(weld_b, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Unknown)},
-				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Low);
 			}
 		}
 

@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				                 	DoubleExtension.ToSmartString(weld_d, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(weld_b, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Unknown)},
-				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Low);
 			}
 			else
 			{
@@ -44,7 +44,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				                 	DoubleExtension.ToSmartString(weld_d, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(weld_b, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Unknown)},
-				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Low);
 			}
 		}
 

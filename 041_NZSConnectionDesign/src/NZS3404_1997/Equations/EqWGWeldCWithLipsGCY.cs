@@ -20,7 +20,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				                 	NomenclatureWelds.DisplayName(Welds.WeldWidthD),
 				                 	DoubleExtension.ToSmartString(weld_d, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Length_Long)},
-				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Low);
 			}
 			else
 			{
@@ -30,7 +30,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				                 	NomenclatureWelds.DisplayName(Welds.WeldWidthD),
 				                 	DoubleExtension.ToSmartString(weld_d, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Length_Long)},
-				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Low);
 			}
 		}
 

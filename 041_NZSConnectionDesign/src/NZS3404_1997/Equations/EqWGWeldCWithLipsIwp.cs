@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				                 	DoubleExtension.ToSmartString(I_wx, DataType.Unknown),
 				                 	DoubleExtension.ToSmartString(I_wy, DataType.Unknown),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Unknown)},
-				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Low);
 			}
 			else
 			{
@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				                 	DoubleExtension.ToSmartString(I_wx, DataType.Unknown),
 				                 	DoubleExtension.ToSmartString(I_wy, DataType.Unknown),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Unknown)},
-				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Low);
 			}
 		}
 

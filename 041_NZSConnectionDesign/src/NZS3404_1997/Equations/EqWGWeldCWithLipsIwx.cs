@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				                 	DoubleExtension.ToSmartString(weld_d, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(weld_b, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Unknown)},
-				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Low);
 			}
 			else
 			{
@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				                 	DoubleExtension.ToSmartString(weld_d, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(weld_b, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Unknown)},
-				                 "ASI Handbook 1 Table 25", EQuationPriority.Informational);
+				                 "ASI Handbook 1 Table 25", EQuationPriority.Low);
 			}
 		}
 

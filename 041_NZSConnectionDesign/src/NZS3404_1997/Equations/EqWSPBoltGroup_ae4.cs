@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 								IsTopCoped.ToString(),
 								Convert.ToString(Result)},
 								String.Empty,
-                                EQuationPriority.VeryLow);
+                                EQuationPriority.Low);
 		}
 
 		static void WriteCalcTrueToLog(double TimesFactor,
@@ -54,7 +54,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 								d_ct.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
 								"ASI DG3 Fig. 10",
-                                EQuationPriority.VeryLow);
+                                EQuationPriority.Low);
 			else
     			AddEquationToLog("{6} = {7} - {8} = {9} - {10} = {5}{11}{5}",
 							new String[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 											  d_ct.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 											  Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
 											  "ASI DG3 Fig. 10",
-                                              EQuationPriority.VeryLow);
+                                              EQuationPriority.Low);
 		}
 
 		static void WriteCalcFalseToLog(double TimesFactor,
@@ -78,13 +78,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 										TimesFactor.ToSmartString(),
 										Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
 										"ASI DG3 Fig. 10",
-										EQuationPriority.VeryLow);
+										EQuationPriority.Low);
 			else
     			AddEquationToLog("{6} = 1000 {2}[mm]{2}",
 							new String[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
 										NomenclatureMembers.DisplayName(MemberNomenclature.iBranch_CenterToTopEdgeOnBranch_d2)},
 										 "ASI DG3 Fig. 10",
-                                         EQuationPriority.VeryLow);
+                                         EQuationPriority.Low);
 		}
 
 		/// <summary>

@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 								IsBottomCoped.ToString(),
 								Convert.ToString(Result)},
 								String.Empty,
-								EQuationPriority.VeryLow);
+								EQuationPriority.Low);
 		}
 
 		static void WriteCalcTrueToLog(double TimesFactor,
@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 								d_cb.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
 								"ASI DG3 Fig. 10",
-                                EQuationPriority.VeryLow);
+                                EQuationPriority.Low);
 			else
     			AddEquationToLog("{6} = {7} - {8} - ({9} - 1)*{10} - {11} = {12} - {13} - ({14} - 1)*{15} - {16} = {5}{17}{5}",
 							new String[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
@@ -82,7 +82,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 								d_cb.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
 										      "ASI DG3 Fig. 10",
-                                              EQuationPriority.VeryLow);
+                                              EQuationPriority.Low);
 		}
 
 		static void WriteCalcFalseToLog(double TimesFactor,
@@ -95,13 +95,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 										TimesFactor.ToSmartString(),
 										Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
 										"ASI DG3 Fig. 10",
-                                        EQuationPriority.VeryLow);
+                                        EQuationPriority.Low);
 			else
     			AddEquationToLog("{6} = 1000 {2}[mm]{2}",
 							new String[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
 										NomenclatureMembers.DisplayName(MemberNomenclature.iBranch_CenterToBottomEdgeOnBranchStripe_d3)},
 										"ASI DG3 Fig. 10",
-                                        EQuationPriority.VeryLow);
+                                        EQuationPriority.Low);
 		}
 
 		public static bool Condition( bool IsBottomCoped)

@@ -55,7 +55,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),          // 16
                     },
                     "ASI DG3 Fig. 10",
-                    EQuationPriority.Important);
+                    EQuationPriority.High);
             else
                 AddEquationToLog(
                      "{6} = {7} - {8} - ({9} - 1)*{10}" +
@@ -82,7 +82,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         ToSmartString(Result, DataType.Length, "{2}[", "]{2}"),          // 15
                      },
                     "ASI DG3 Fig. 10",
-                    EQuationPriority.Important);
+                    EQuationPriority.High);
         }
         /// <summary>
         /// A_e = b<sub>i</sub> – s<sub>g1</sub> – (n<sub>c</sub> – 1)*s<sub>g2</sub>

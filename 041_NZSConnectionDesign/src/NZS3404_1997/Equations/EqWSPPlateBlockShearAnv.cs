@@ -20,7 +20,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureMembers.DisplayName(31), TimesFactor.ToSmartString(DataType.None), NomenclatureMembers.DisplayName(25), NomenclatureMembers.DisplayName(219), NomenclatureMembers.DisplayName(66), NomenclatureMembers.DisplayName(310),
                         A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), n_p.ToSmartString(DataType.None), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}")},
-                     "", EQuationPriority.NORMAL_IMPORTANCE);
+                     "", EQuationPriority.Medium);
             }
             else
             {
@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureMembers.DisplayName(31), NomenclatureMembers.DisplayName(25), NomenclatureMembers.DisplayName(219), NomenclatureMembers.DisplayName(66), NomenclatureMembers.DisplayName(310), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                         n_p.ToSmartString(DataType.None), d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}")},
-                        "", EQuationPriority.NORMAL_IMPORTANCE);
+                        "", EQuationPriority.Medium);
             }
         }
 

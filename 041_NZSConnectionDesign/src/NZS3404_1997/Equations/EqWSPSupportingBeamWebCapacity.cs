@@ -20,7 +20,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureMembers.DisplayName(271), TimesFactor.ToSmartString(DataType.None), NomenclatureMembers.DisplayName(112), NomenclatureMembers.DisplayName(67), NomenclatureMembers.DisplayName(320), 
                         f_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_web.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                     "ASI DG3 Sec. 10.10.5", EQuationPriority.NORMAL_IMPORTANCE);
+                     "ASI DG3 Sec. 10.10.5", EQuationPriority.Medium);
             }
             else
             {
@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureMembers.DisplayName(271), NomenclatureMembers.DisplayName(112), NomenclatureMembers.DisplayName(67), NomenclatureMembers.DisplayName(320), f_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_web.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                        "ASI DG3 Sec. 10.10.5", EQuationPriority.NORMAL_IMPORTANCE);
+                        "ASI DG3 Sec. 10.10.5", EQuationPriority.Medium);
             }
         }
 

@@ -20,7 +20,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureMembers.DisplayName(271), TimesFactor.ToSmartString(DataType.None), NomenclatureMembers.DisplayName(113), NomenclatureMembers.DisplayName(67), NomenclatureMembers.DisplayName(319), 
                         f_yc.ToSmartString(DataType.Stress, "{2}[", "]{2}"), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                     "ASI DG3 Sec. 10.10.4", EQuationPriority.NORMAL_IMPORTANCE);
+                     "ASI DG3 Sec. 10.10.4", EQuationPriority.Medium);
             }
             else
             {
@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureMembers.DisplayName(271), NomenclatureMembers.DisplayName(113), NomenclatureMembers.DisplayName(67), NomenclatureMembers.DisplayName(319), f_yc.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                        "ASI DG3 Sec. 10.10.4", EQuationPriority.NORMAL_IMPORTANCE);
+                        "ASI DG3 Sec. 10.10.4", EQuationPriority.Medium);
             }
         }
 

@@ -16,7 +16,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureMembers.DisplayName(351), TimesFactor.ToSmartString(DataType.None), NomenclatureMembers.DisplayName(349), NomenclatureMembers.DisplayName(69), NomenclatureMembers.DisplayName(68), NomenclatureMembers.DisplayName(350),
                         V_x1.ToSmartString(DataType.Force, "{2}[", "]{2}"), d_i2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_i1.ToSmartString(DataType.Length, "{2}[", "]{2}"), V_x2.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                     "ASI DG3 Sec. 10.10.3", EQuationPriority.NORMAL_IMPORTANCE);
+                     "ASI DG3 Sec. 10.10.3", EQuationPriority.Medium);
             }
             else
             {
@@ -24,7 +24,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureMembers.DisplayName(351), NomenclatureMembers.DisplayName(349), NomenclatureMembers.DisplayName(69), NomenclatureMembers.DisplayName(68), NomenclatureMembers.DisplayName(350),
                         V_x1.ToSmartString(DataType.Force, "{2}[", "]{2}"), d_i2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_i1.ToSmartString(DataType.Length, "{2}[", "]{2}"), V_x2.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                        "ASI DG3 Sec. 10.10.3", EQuationPriority.NORMAL_IMPORTANCE);
+                        "ASI DG3 Sec. 10.10.3", EQuationPriority.Medium);
             }
         }
 

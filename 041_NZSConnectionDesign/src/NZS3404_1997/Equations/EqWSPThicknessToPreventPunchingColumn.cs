@@ -20,7 +20,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureMembers.DisplayName(310), TimesFactor.ToSmartString(DataType.None), NomenclatureMembers.DisplayName(319), NomenclatureMembers.DisplayName(104), NomenclatureMembers.DisplayName(117), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         f_uc.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_yi.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
-                     "ASI DG3 Sec. 10.3", EQuationPriority.NORMAL_IMPORTANCE);
+                     "ASI DG3 Sec. 10.3", EQuationPriority.Medium);
             }
             else
             {
@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureMembers.DisplayName(310), NomenclatureMembers.DisplayName(319), NomenclatureMembers.DisplayName(104), NomenclatureMembers.DisplayName(117), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         f_uc.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_yi.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
-                        "ASI DG3 Sec. 10.3", EQuationPriority.NORMAL_IMPORTANCE);
+                        "ASI DG3 Sec. 10.3", EQuationPriority.Medium);
             }
         }
 

@@ -22,7 +22,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureMembers.DisplayName(328), TimesFactor.ToSmartString(DataType.None), NomenclatureMembers.DisplayName(67), NomenclatureMembers.DisplayName(273), NomenclatureMembers.DisplayName(76), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         phi_v_w.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}"), e.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                     "ASI DG3 Sec. 10.2", EQuationPriority.NORMAL_IMPORTANCE);
+                     "ASI DG3 Sec. 10.2", EQuationPriority.Medium);
             }
             else
             {
@@ -30,7 +30,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureMembers.DisplayName(328), NomenclatureMembers.DisplayName(67), NomenclatureMembers.DisplayName(273), NomenclatureMembers.DisplayName(76), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         phi_v_w.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}"), e.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                        "ASI DG3 Sec. 10.2", EQuationPriority.NORMAL_IMPORTANCE);
+                        "ASI DG3 Sec. 10.2", EQuationPriority.Medium);
             }
         }
 

@@ -30,7 +30,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
           "ASI DG3 Sec. 10.5",
-          EQuationPriority.Unimportant);
+          EQuationPriority.Low);
       else
         AddEquationToLog(
           "{6} = {7} - 2*{8} = {9} - 2*{10} = {5}{11}{5}",
@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
           "ASI DG3 Sec. 10.5",
-          EQuationPriority.Unimportant);
+          EQuationPriority.Low);
     }
 
     /// <summary>

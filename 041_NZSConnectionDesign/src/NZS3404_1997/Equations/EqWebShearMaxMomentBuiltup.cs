@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
           "SCNZ X.D.6",
-          EQuationPriority.Important);
+          EQuationPriority.High);
       else
         AddEquationToLog(
           "{6} = 0.6*{7}*0.6*({8} - 2*{9})*{10}*{11} = 0.6*{12}*0.6*({13} - 2*{14})*{15}*{16} = {5}{17}{5}",
@@ -56,7 +56,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
           "SCNZ X.D.6",
-          EQuationPriority.Important);
+          EQuationPriority.High);
     }
 
     /// <summary>

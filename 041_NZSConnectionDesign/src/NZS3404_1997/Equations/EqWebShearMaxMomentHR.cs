@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
           "SCNZ X.D.6",
-          EQuationPriority.Important);
+          EQuationPriority.High);
       else
         AddEquationToLog(
           "{6} = 0.6*{7}*0.6*{8}*{9}*{10} = 0.6*{11}*0.6*{12}*{13}*{14} = {5}{15}{5}",
@@ -52,7 +52,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
           "SCNZ X.D.6",
-          EQuationPriority.Important);
+          EQuationPriority.High);
     }
 
     /// <summary>

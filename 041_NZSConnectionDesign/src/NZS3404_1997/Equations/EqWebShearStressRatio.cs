@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.None) },
           "ASI DG25 Sec. 3.11.4",
-          EQuationPriority.Optional);
+          EQuationPriority.Low);
       else
         AddEquationToLog(
           "{6} = 3*(2*{7} + {8})/(2*(3*{7} + {8})) = 3*(2*{9} + {10})/(2*(3*{9} + {10})) = {5}{11}{5}",
@@ -37,7 +37,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.None) },
           "ASI DG25 Sec. 3.11.4",
-          EQuationPriority.Optional);
+          EQuationPriority.Low);
     }
 
     public static double Calc(double TimesFactor, double b, double d)

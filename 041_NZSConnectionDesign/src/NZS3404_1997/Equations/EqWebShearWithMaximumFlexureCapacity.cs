@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         isBuiltUp.ToString(),
         Convert.ToString(Result) },
         "",
-        EQuationPriority.Important);
+        EQuationPriority.High);
     }
 
     /// <summary>
@@ -63,7 +63,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
           "",
-          EQuationPriority.Important);
+          EQuationPriority.High);
       else
         AddEquationToLog(
           "{6} = 0.6*{7}*0.6*{8}*{9}*{10} = 0.6*{11}*0.6*{12}*{13}*{14} = {5}{15}{5}",
@@ -79,7 +79,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
           "",
-          EQuationPriority.Important);
+          EQuationPriority.High);
     }
     /// <summary>
     /// Flanges enter as two separate thicknesses, so this array has one more slot than the
@@ -107,7 +107,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
           "",
-          EQuationPriority.Important);
+          EQuationPriority.High);
       else
         AddEquationToLog(
           "{6} = 0.6*{7}*0.6*({8} - {9} - {10})*{11}*{12} = 0.6*{13}*0.6*({14} - {15} - {16})*{17}*{18} = {5}{19}{5}",
@@ -127,7 +127,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
           "",
-          EQuationPriority.Important);
+          EQuationPriority.High);
     }
 
     /// <summary>

@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
           "Cl. 9.7.3",
-          EQuationPriority.Important);
+          EQuationPriority.High);
       else
         AddEquationToLog(
           "{6} = 0.9*({7} - {8} - {9})*{10}*{11} = 0.9*({12} - {13} - {14})*{15}*{16} = {5}{17}{5}",
@@ -56,7 +56,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
           "Cl. 9.7.3",
-          EQuationPriority.Important);
+          EQuationPriority.High);
     }
 
     /// <summary>

@@ -15,9 +15,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // Both templates write out the expression Calc uses, so a change to the formula needs
             // both strings changed with it.
             if(MustApplyTimesFactor(TimesFactor))            
-				AddEquationToLog("{6} = {7} * (2.0*π*{8}/4) = {7} * (2.0*π*{9}/4) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(61), DoubleExtension.ToSmartString(TimesFactor, DataType.Currency), NomenclatureBasePlate.DisplayName(51), DoubleExtension.ToSmartString(d_o, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Distance, "{2}[", "]{2}") }, "ASI DG7 Sec. 9.3", EQuationPriority.SubResult);
+				AddEquationToLog("{6} = {7} * (2.0*π*{8}/4) = {7} * (2.0*π*{9}/4) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBasePlate.DisplayName(61), DoubleExtension.ToSmartString(TimesFactor, DataType.Currency), NomenclatureBasePlate.DisplayName(51), DoubleExtension.ToSmartString(d_o, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Distance, "{2}[", "]{2}") }, "ASI DG7 Sec. 9.3", EQuationPriority.Low);
 			else
-				AddEquationToLog("{6} = 2.0*π*{7}/4 = 2.0*π*{8}/4 = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",NomenclatureBasePlate.DisplayName(61), NomenclatureBasePlate.DisplayName(51), DoubleExtension.ToSmartString(d_o, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Distance, "{2}[", "]{2}") }, "ASI DG7 Sec. 9.3", EQuationPriority.SubResult);
+				AddEquationToLog("{6} = 2.0*π*{7}/4 = 2.0*π*{8}/4 = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",NomenclatureBasePlate.DisplayName(61), NomenclatureBasePlate.DisplayName(51), DoubleExtension.ToSmartString(d_o, DataType.Distance, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Distance, "{2}[", "]{2}") }, "ASI DG7 Sec. 9.3", EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double d_o)

@@ -18,7 +18,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         NomenclatureStiffeners.DisplayName(64), TimesFactor.ToSmartString(DataType.None), NomenclatureStiffeners.DisplayName(157), NomenclatureStiffeners.DisplayName(59), 
                         NomenclatureStiffeners.DisplayName(151), NomenclatureStiffeners.DisplayName(63),t_wc.ToSmartString(DataType.Length, "{2}[","]{2}"), f_yc.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_yp.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")}, 
-                        "Cl. 12.9.5.3.2", EQuationPriority.IMPORTANT);
+                        "Cl. 12.9.5.3.2", EQuationPriority.High);
             }
             else
             {
@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureStiffeners.DisplayName(64), NomenclatureStiffeners.DisplayName(157), NomenclatureStiffeners.DisplayName(59), NomenclatureStiffeners.DisplayName(151), NomenclatureStiffeners.DisplayName(63),t_wc.ToSmartString(DataType.Length, "{2}[","]{2}"), f_yc.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_yp.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")}, 
-                        "Cl. 12.9.5.3.2", EQuationPriority.IMPORTANT);
+                        "Cl. 12.9.5.3.2", EQuationPriority.High);
             }
         }
 

@@ -33,7 +33,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                           TimesFactor.ToSmartString(),
                                                           Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                                                        },
-                    "ASI DG25 Table 3.1", EQuationPriority.MostImportant);
+                    "ASI DG25 Table 3.1", EQuationPriority.High);
             }
             else
             {
@@ -47,7 +47,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                           "~*B~",
                                                           NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.eNomType.calcFYRed),
                                                        },
-                    "ASI DG25 Table 3.1", EQuationPriority.MostImportant);
+                    "ASI DG25 Table 3.1", EQuationPriority.High);
             }
         }
 

@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                       f_u.ToSmartString(DataType.Stress_N_mm2, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Stress_N_mm2, "{2}[", "]{2}")
                                                },
-                "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.MostImportant);
+                "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.High);
             }
             else
             {
@@ -55,7 +55,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                   f_u.ToSmartString(DataType.Stress_N_mm2, "{2}[", "]{2}"),
                                                   Result.ToSmartString(DataType.Stress_N_mm2, "{2}[", "]{2}")
                                                },
-                "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.MostImportant);
+                "ASI DG25 T.4.1, DG26 T.3.1", EQuationPriority.High);
             }
         }
 

@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "ASI DG13,  Design check 6",
-                    EQuationPriority.Default);
+                    EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7} - {8}/2 = {9} - {10}/2 = {5}{11}{5}",
                     new[]
@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "ASI DG13,  Design check 6",
-                    EQuationPriority.Default);
+                    EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double y_bh, double d)
@@ -92,7 +92,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     },
                     "ASI DG13,  Design check 6",
-                    EQuationPriority.Default);
+                    EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = ({7}*({8}/2) - {9}*{10}*{11}*{11}/2)/({7} - {9}*{10}*{11}) = ({12}*({13}/2) - {14}*{15}*{16}*{16}/2)/({12} - {14}*{15}*{16}) = {5}{17}{5}",
                     new[]
@@ -112,7 +112,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     },
                     "ASI DG13,  Design check 6",
-                    EQuationPriority.Default);
+                    EQuationPriority.Medium);
         }
 
         public static double Calc(double TimesFactor, double A, double d, double n_c, double d_h, double t_f)
