@@ -6,6 +6,7 @@ using FlatBuffers;
 
 namespace Bentley.GeometryNET.FB
 {
+    using CurveVector = FlatBuffers.CurveVector;
     /// <summary>
     /// A DDHandler that writes CGDataObject onto a ByteBuffer,
     /// </summary>
