@@ -23,9 +23,9 @@ namespace MathExtensions.XYZ
         public static readonly xyz UNITARY_Y = new xyz(0, 1, 0);
         public static readonly xyz UNITARY_Z = new xyz(0, 0, 1);
 
-        private readonly double m_x;
-        private readonly double m_y;
-        private readonly double m_z;
+        private double m_x;
+        private double m_y;
+        private double m_z;
 
         public xyz(double x, double y) : this(x, y, 0)
         {
@@ -38,9 +38,9 @@ namespace MathExtensions.XYZ
             m_z = z;
         }
 
-        public double x => m_x;
-        public double y => m_y;
-        public double z => m_z;
+        public double x { get => m_x; set => m_x = value; }
+        public double y { get => m_y; set => m_y = value; }
+        public double z { get => m_z; set => m_z = value; }
 
         public static xyz operator +(xyz A, xyz B) => new xyz(A.x + B.x, A.y + B.y, A.z + B.z);
         public static xyz operator -(xyz A, xyz B) => new xyz(A.x - B.x, A.y - B.y, A.z - B.z);
