@@ -26,6 +26,10 @@ namespace General.Core
       var quantity = value.FromDataType(dataType);
       return quantity.Value.ToString(NumericFormats.SmartFormat(quantity.Value, quantity.Tolerance().Value)) + lead + quantity.UserUnitString() + trail;
     }
+    public static string ToSmartString<T>(T value, DataType dataType, string lead, string trail) where T : IConvertible
+    {
+      return Convert.ToDouble(value).ToSmartString(dataType, lead, trail);
+    }
     /// <summary>
     /// A plain number, shown as a Factor (no units).
     /// </summary>

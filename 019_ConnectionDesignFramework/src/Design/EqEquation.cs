@@ -5,6 +5,11 @@ namespace ConnectionDesignFramework.Design
 {
 	public class EqEquation
 	{
+		/// <summary>
+		/// The times factor that leaves a result unchanged.
+		/// </summary>
+		public const double Times1 = 1.0;
+
 		private static PriorityType ConvertEquationPriorityToPriority(EQuationPriority Priority)
 		{
 			switch(Priority)
