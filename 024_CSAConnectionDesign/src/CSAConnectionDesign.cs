@@ -7,7 +7,6 @@ using CSAConnectionDesign.Loads;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using System.Runtime.InteropServices;
-using CSAConnectionDesign.Builders;
 
 namespace CSAConnectionDesign
 {

@@ -8,7 +8,7 @@ using General.Core;
 using General.Data;
 using General.DataRepository;
 
-namespace ENConnectionDesign
+namespace ENConnectionDesign.Framework
 {
     /// <summary>
     /// Plug-in entry point: registers the EN connection checks, the load conversors that feed them

@@ -56,13 +56,13 @@ namespace ENConnectionDesign
       // Order is kept as listed and is the order AllowedBoltGradesStr writes the classes.
       this.AllowedBoltGrades = new BoltGrade[]
       {
-        BoltGrade.Grade4p6,
-        BoltGrade.Grade4p8,
-        BoltGrade.Grade5p6,
-        BoltGrade.Grade5p8,
-        BoltGrade.Grade6p8,
-        BoltGrade.Grade8p8,
-        BoltGrade.Grade10p9,
+        BoltGrade.CLASS_4_6,
+        BoltGrade.CLASS_4_8,
+        BoltGrade.CLASS_5_6,
+        BoltGrade.CLASS_5_8,
+        BoltGrade.CLASS_6_8,
+        BoltGrade.CLASS_8_8,
+        BoltGrade.CLASS_10_9,
       };
 
       EffectiveResistancesOfBoltRows = TriangularLimitMethod.Standard;
@@ -183,13 +183,13 @@ namespace ENConnectionDesign
     /// </summary>
     private static Dictionary<string, BoltGrade> m_classesDictionary = new Dictionary<string, BoltGrade>(StringComparer.OrdinalIgnoreCase)
     {
-      {"Class 4.6", BoltGrade.Grade4p6},
-      {"Class 4.8", BoltGrade.Grade4p8},
-      {"Class 5.6", BoltGrade.Grade5p6},
-      {"Class 5.8", BoltGrade.Grade5p8},
-      {"Class 6.8", BoltGrade.Grade6p8},
-      {"Class 8.8", BoltGrade.Grade8p8},
-      {"Class 10.9", BoltGrade.Grade10p9},
+      {"Class 4.6", BoltGrade.CLASS_4_6},
+      {"Class 4.8", BoltGrade.CLASS_4_8},
+      {"Class 5.6", BoltGrade.CLASS_5_6},
+      {"Class 5.8", BoltGrade.CLASS_5_8},
+      {"Class 6.8", BoltGrade.CLASS_6_8},
+      {"Class 8.8", BoltGrade.CLASS_8_8},
+      {"Class 10.9", BoltGrade.CLASS_10_9},
     };
 
     public TriangularLimitMethod EffectiveResistancesOfBoltRows { get; set; }

@@ -6,7 +6,7 @@ using ConnectionDesignFramework.Registry;
 using ISConnectionDesign.Builders;
 using ISConnectionDesign.Connections;
 
-namespace ISConnectionDesign
+namespace ISConnectionDesign.Framework
 {
     /// <summary>
     /// Plug-in entry point that registers the IS connection types, their load conversors and text

@@ -71,6 +71,46 @@ namespace ENConnectionDesign.Tests
         }
 
         [Fact]
+        public void NumberedSymbols_LogTheFlangeForceFromMomentWithTheirNames()
+        {
+            BaseUnitSystem.Set("ENConnectionDesign.Tests", UnitSystems.SI);
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                Nomenclature.ClearUsed();
+                // SCI P398, F_f,M = (1 - I_y,web / I_y) M_Ed / (h_b - t_f); by hand (1 - 2e7/1e8) * 240e6 / (500 - 20) = 400000 N.
+                Assert.Equal(400000.0, EqBeamFlangeForceDueToMoment.Calc(2e7, 1e8, 240e6, 500, 20), 6);
+                // The equation names its symbols by number; M_Ed is number 349 and t_f number 447.
+                Assert.True(Nomenclature.IsUsed(349));
+                Assert.Equal("M_Ed", Nomenclature.DisplayName(349));
+                Assert.Equal("t_f", Nomenclature.DisplayName(447));
+                Assert.False(Nomenclature.IsUsed((int)Symbol.A));
+            }
+            finally
+            {
+                ReferencesStorage.Enabled = false;
+            }
+        }
+
+        [Fact]
+        public void CoverSpliceSlipResistance_LogsWithTheStyleMarkersAndNamedSymbols()
+        {
+            BaseUnitSystem.Set("ENConnectionDesign.Tests", UnitSystems.SI);
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                Nomenclature.ClearUsed();
+                // EN 1993-1-8 (3.6a) over the group: beta_p * beta_Lf * n * F_s,Rd; by hand 1.0 * 0.9 * 4 * 50000 = 180000 N.
+                Assert.Equal(180000.0, EqBoltGroupDesignSlipResistanceULSInCoverSplice.Calc(1.0, 0.9, 4, 50000), 6);
+                Assert.True(Nomenclature.IsUsed((int)Symbol.Cons_GenSymbol_F_sRd));
+            }
+            finally
+            {
+                ReferencesStorage.Enabled = false;
+            }
+        }
+
+        [Fact]
         public void EquationNomenclature_ListsTheFourSourcesInOrder()
         {
             // General symbols come first, then the end plate ones: the first index past the general list is the first BEP symbol.

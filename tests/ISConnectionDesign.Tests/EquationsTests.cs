@@ -76,5 +76,42 @@ namespace ISConnectionDesign.Tests
                 ReferencesStorage.Enabled = false;
             }
         }
+
+        [Fact]
+        public void LongJointReductionFactorAppliesBeyondFifteenDiametersAndIsFloored()
+        {
+            // Cl. 10.3.3.1 with d = 20: L_j = 300 = 15*d is not long; L_j = 400 gives
+            // 1.075 - 400/(200*20) = 0.975; L_j = 2000 gives 0.575, held at the 0.75 floor.
+            Assert.False(EqBoltLongJointReductionFactor.Condition(300, 20));
+            Assert.True(EqBoltLongJointReductionFactor.Condition(400, 20));
+            Assert.Equal(0.975, EqBoltLongJointReductionFactor.CalcTrue(400, 20), 9);
+            Assert.Equal(0.75, EqBoltLongJointReductionFactor.CalcTrue(2000, 20), 9);
+
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                ReferencesStorage.Clear();
+                EqBoltLongJointReductionFactor.CalcTrue(400, 20);
+                var equations = ReferencesStorage.DesignLog.Equations;
+                Assert.Single(equations);
+                Assert.Equal("Cl. 10.3.3.1", equations[0].Reference);
+            }
+            finally
+            {
+                ReferencesStorage.Clear();
+                ReferencesStorage.Enabled = false;
+            }
+        }
+
+        [Fact]
+        public void ShearBucklingCoefficientFollowsStiffenerSpacingRatio()
+        {
+            // Cl. 8.4.2.2(a): c/d = 500/1000 < 1 gives 4 + 5.35/0.25 = 25.4; c/d = 2000/1000
+            // takes the other form, 5.35 + 4/4 = 6.35.
+            Assert.True(EqShearBucklingCoefficientKv.Condition(500, 1000));
+            Assert.Equal(25.4, EqShearBucklingCoefficientKv.CalcTrue(500, 1000), 9);
+            Assert.False(EqShearBucklingCoefficientKv.Condition(2000, 1000));
+            Assert.Equal(6.35, EqShearBucklingCoefficientKv.CalcFalse(2000, 1000), 9);
+        }
     }
 }

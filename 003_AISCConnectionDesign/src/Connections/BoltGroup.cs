@@ -24,8 +24,6 @@ using SteelFrameJoint=ConnectionDesignFramework.Joint.SteelFrameJoint;
 using BoltGroupJoint=ConnectionDesignFramework.Joint.BoltGroupJoint;
 using DesignParametersAISC=ConnectionDesignFramework.Joint.DesignParametersAISC;
 
-using Graphic2d=ConnectionDesignFramework.Graphics.Graphic2d;
-using Graphic3d=ConnectionDesignFramework.Graphics.Graphic3d;
 #endregion
 
 namespace AISCConnectionDesign.Connections

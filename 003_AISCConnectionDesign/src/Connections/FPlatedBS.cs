@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using AISCConnectionDesign.LanguageStrings;
-using AISCSpecifications;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
@@ -11,14 +10,11 @@ using ConnectionDesignFramework.Registry;
 using General.Core;
 using General.DataRepository;
 using SteelFrameConnectionElements;
-using AISCMembers = AISCSpecifications.Members;
 using DBMaterial = ConnectionDesignFramework.Database.Material;
 using CNXDESFRWK = ConnectionDesignFramework.Joint;
 using CNXFRWK = ConnectionDesignFramework.Framework;
 using Registry = ConnectionDesignFramework.Registry;
-using DXF = General.DxfDrawing;
 using SFCNXELE = SteelFrameConnectionElements;
-using AISCAnalysis = AISCSpecifications.Analysis.SteelFrame;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -6,13 +6,11 @@ using ConnectionDesignFramework.Framework;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Plates;
-using AISCSpecifications;
 using Force = Bentley.Structural.Units.Quantity;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
-using Text = SteelFrameConnectionElements.Drawings.Text;
 
 namespace AISCConnectionDesign.Connections
 {

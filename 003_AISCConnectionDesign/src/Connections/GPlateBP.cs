@@ -7,19 +7,10 @@ using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Drawing;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
-using TeeConnectorRepository = SteelFrameConnectionElements.HelperObject.TeeConnectorRepository;
-using NumericsHelper = General_Core.MathExtensions.NumericsHelper;
-using GeometryUtils = ConnectionDesignFramework.Utilities.GeometryUtils;
-using TeeConnector = SteelFrameConnectionElements.HelperObject.TeeConnector;
 using ScreentipManager = ConnectionDesignFramework.Screentip.ScreentipManager;
 using Bentley.GeometryNET;
-using Cstecl = ConnectionDesignFramework.Framework.ConnectionStaticExtensionsForClassLibrary;
-using Destecl = AISCConnectionDesign.DesignElements.Tools.DesignStaticExtensonsForClassLibrary;
-using Menu = ConnectionDesignFramework.Screentip.ScreentipManager.Menu;
 using Table = ConnectionDesignFramework.Table;
 using XElement = System.Xml.Linq.XElement;
-using MathHelpers = ConnectionDesignFramework.Utilities.Helpers;
-using StuctSection = SteelFrameConnectionElements.HelperObject.StuctSection;
 
 
 namespace AISCConnectionDesign.Connections

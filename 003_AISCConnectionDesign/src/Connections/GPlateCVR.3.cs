@@ -8,7 +8,6 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using SteelConnectionElements;
 using System;
-using RECT = Bentley.Structure.Analysis.Rectangle;
 
 #endregion
 

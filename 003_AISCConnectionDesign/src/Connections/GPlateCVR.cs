@@ -1,4 +1,3 @@
-using AISCSpecifications;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;

@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using SteelConnectionElements;
 
-using SteelEnum = ConnectionDesignFramework.Enums;
 
 namespace AISCConnectionDesign.Connections
 {

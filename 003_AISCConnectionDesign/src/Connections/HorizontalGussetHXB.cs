@@ -1,5 +1,4 @@
 using System;
-using AISCSpecifications;
 using ConnectionDesignFramework.Database;
 using Bentley.Structural.Units;
 using General.Core;

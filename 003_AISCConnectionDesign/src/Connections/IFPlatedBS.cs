@@ -1,6 +1,5 @@
 namespace AISCConnectionDesign.Connections
 {
-    using AISCSpecifications;
     using Bentley.Structural.Units;
     using ConnectionDesignFramework.Database;
     using ConnectionDesignFramework.Framework;

@@ -1,6 +1,5 @@
 namespace AISCConnectionDesign.Connections
 {
-    using AISCSpecifications;
     using ConnectionDesignFramework.Framework;
     using Bentley.Structural.Units;
     using SteelFrameConnectionElements;

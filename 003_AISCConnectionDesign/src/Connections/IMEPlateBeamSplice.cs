@@ -3,10 +3,8 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using Bentley.Structural.Units;
-using AISCSpecifications;
 using SteelFrameConnectionElements;
 using Bentley.GeometryNET;
-using static AISCConnectionDesign.Helpers.FieldValidationHelper;
 
 namespace AISCConnectionDesign.Connections
 {

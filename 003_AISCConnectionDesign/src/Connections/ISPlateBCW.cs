@@ -4,7 +4,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using Bentley.Structural.Units;
-using AISCSpecifications;
 using SteelFrameConnectionElements;
 using Bentley.GeometryNET;
 

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Framework;
-using AISCSpecifications;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;

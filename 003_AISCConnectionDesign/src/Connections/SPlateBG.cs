@@ -1,5 +1,4 @@
 using AISCConnectionDesign.LanguageStrings;
-using AISCSpecifications;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;

@@ -10,10 +10,8 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using AISCConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
-using AISCSpecifications;
 using Bentley.Structural.Units;
 using General.Core;
-using CoreExtensions = AISCConnectionDesign.LanguageStrings.CoreExtensions;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -58,7 +58,7 @@ namespace ASConnectionDesign.Builders
             m_configuration = configuration;
 
             // Only AS4100 is accepted; every other design code is rejected here.
-            if(designParameters.DesignCode== DesignCodes.AS4100)
+            if(designParameters.DesignCode== ASDesignCode.AS_98)
             {
                 m_designCode = CreateDesignCode(designParameters);
             }

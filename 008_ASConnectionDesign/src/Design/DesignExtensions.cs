@@ -16,7 +16,7 @@ namespace ASConnectionDesign.Design
                     return section.bfBot;
                 // A wide-flange section is read as symmetric here, so its single flange width
                 // stands for the bottom flange.
-                case SectionShapes.WideFlangeShape:
+                case SectionShapes.I:
                     return section.bf;
                 default:
                     // Any shape other than a channel or wide-flange throws, so callers must check
@@ -30,7 +30,7 @@ namespace ASConnectionDesign.Design
             {
                 case SectionShapes.C:
                     return section.kBot;
-                case SectionShapes.WideFlangeShape:
+                case SectionShapes.I:
                     return section.k;
                 default:
                     throw new ArgumentException();
@@ -42,7 +42,7 @@ namespace ASConnectionDesign.Design
             {
                 case SectionShapes.C:
                     return section.tfBot;
-                case SectionShapes.WideFlangeShape:
+                case SectionShapes.I:
                     return section.tf;
                 default:
                     throw new ArgumentException();

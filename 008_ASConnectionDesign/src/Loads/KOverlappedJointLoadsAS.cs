@@ -155,7 +155,7 @@ namespace ASConnectionDesign.Loads
             /// Column order in the report follows the first attribute argument, from 0 to 6; keep
             /// the indices unique and contiguous when adding a column.
             /// </summary>
-            [DataTableColumn(0, nameof(ASStrings.REPORT_SER_0000037D), typeof(ASStrings))]
+            [DataTableColumn(0, "REPORT_SER_0000037D", typeof(ASStrings))]
             public string Description => m_description;
 
             /// <summary>
@@ -163,27 +163,27 @@ namespace ASConnectionDesign.Loads
             /// beneath it.
             /// </summary>
             [DataTableColumn(1, "N*0l", DataType.Force)]
-            [DataTableColumnTopHeading(nameof(ASStrings.REPORT_SER_00000551), typeof(ASStrings))]
+            [DataTableColumnTopHeading("REPORT_SER_00000551", typeof(ASStrings))]
             public double ChordAxialLeft => m_chordAxialLeft;
 
             [DataTableColumn(2, "N*0r", DataType.Force)]
-            [DataTableColumnTopHeading(nameof(ASStrings.REPORT_SER_00000551), typeof(ASStrings))]
+            [DataTableColumnTopHeading("REPORT_SER_00000551", typeof(ASStrings))]
             public double ChordAxialRight => m_chordAxialRight;
 
             [DataTableColumn(3, "M*0l", DataType.Moment)]
-            [DataTableColumnTopHeading(nameof(ASStrings.REPORT_SER_00000551), typeof(ASStrings))]
+            [DataTableColumnTopHeading("REPORT_SER_00000551", typeof(ASStrings))]
             public double ChordMomentLeft => m_chordMomentLeft;
 
             [DataTableColumn(4, "M*0r", DataType.Moment)]
-            [DataTableColumnTopHeading(nameof(ASStrings.REPORT_SER_00000551), typeof(ASStrings))]
+            [DataTableColumnTopHeading("REPORT_SER_00000551", typeof(ASStrings))]
             public double ChordMomentRight => m_chordMomentRight;
 
             [DataTableColumn(5, "N*1", DataType.Force)]
-            [DataTableColumnTopHeading(nameof(ASStrings.REPORT_SER_0000054B), typeof(ASStrings))]
+            [DataTableColumnTopHeading("REPORT_SER_0000054B", typeof(ASStrings))]
             public double OverlappingBranchAxial => m_overlappingBranchAxial;
 
             [DataTableColumn(6, "N*2", DataType.Force)]
-            [DataTableColumnTopHeading(nameof(ASStrings.REPORT_SER_0000054C), typeof(ASStrings))]
+            [DataTableColumnTopHeading("REPORT_SER_0000054C", typeof(ASStrings))]
             public double OverlappedBranchAxial => m_overlappedBranchAxial;
 
             /// <summary>

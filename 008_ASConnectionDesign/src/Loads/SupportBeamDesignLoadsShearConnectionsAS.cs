@@ -43,7 +43,7 @@ namespace ASConnectionDesign.Loads
 		{
 			// Shear(), Axial() and LeftShear() all go through this, so ForceMagnitude and
 			// ForceAngle are also zero for seismic cases.
-			return LoadType == SteelFrameConnectionElements.Loads.DesignLoadType.SeismicForce ? 0.0 : value;
+			return LoadType == SteelFrameConnectionElements.Loads.DesignLoadType.Seismic ? 0.0 : value;
 		}
 
 		private void CalculateMaxAxial()

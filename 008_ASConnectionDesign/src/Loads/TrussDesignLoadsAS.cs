@@ -435,17 +435,17 @@ namespace ASConnectionDesign.Loads
             // axial force.
             switch (BraceIndex)
             {
-                case BranchOrientation.Brace1:
+                case BranchOrientation.TopRight:
                     return Branch1Axial;
-                case BranchOrientation.Brace2:
+                case BranchOrientation.Top:
                     return Branch2Axial;
-                case BranchOrientation.Brace3:
+                case BranchOrientation.TopLeft:
                     return Branch3Axial;
-                case BranchOrientation.Brace4:
+                case BranchOrientation.BottomLeft:
                     return Branch4Axial;
-                case BranchOrientation.Brace5:
+                case BranchOrientation.Bottom:
                     return Branch5Axial;
-                case BranchOrientation.Brace6:
+                case BranchOrientation.BottomRight:
                     return Branch6Axial;
                 default:
                     return 0;
@@ -462,17 +462,17 @@ namespace ASConnectionDesign.Loads
             // rather than an exception.
             switch (BraceIndex)
             {
-                case BranchOrientation.Brace1:
+                case BranchOrientation.TopRight:
                     return Branch1InPlaneMoment;
-                case BranchOrientation.Brace2:
+                case BranchOrientation.Top:
                     return Branch2InPlaneMoment;
-                case BranchOrientation.Brace3:
+                case BranchOrientation.TopLeft:
                     return Branch3InPlaneMoment;
-                case BranchOrientation.Brace4:
+                case BranchOrientation.BottomLeft:
                     return Branch4InPlaneMoment;
-                case BranchOrientation.Brace5:
+                case BranchOrientation.Bottom:
                     return Branch5InPlaneMoment;
-                case BranchOrientation.Brace6:
+                case BranchOrientation.BottomRight:
                     return Branch6InPlaneMoment;
                 default:
                     return 0;
@@ -489,17 +489,17 @@ namespace ASConnectionDesign.Loads
             // rather than an exception.
             switch (BraceIndex)
             {
-                case BranchOrientation.Brace1:
+                case BranchOrientation.TopRight:
                     return Branch1OutOfPlaneMoment;
-                case BranchOrientation.Brace2:
+                case BranchOrientation.Top:
                     return Branch2OutOfPlaneMoment;
-                case BranchOrientation.Brace3:
+                case BranchOrientation.TopLeft:
                     return Branch3OutOfPlaneMoment;
-                case BranchOrientation.Brace4:
+                case BranchOrientation.BottomLeft:
                     return Branch4OutOfPlaneMoment;
-                case BranchOrientation.Brace5:
+                case BranchOrientation.Bottom:
                     return Branch5OutOfPlaneMoment;
-                case BranchOrientation.Brace6:
+                case BranchOrientation.BottomRight:
                     return Branch6OutOfPlaneMoment;
                 default:
                     return 0;

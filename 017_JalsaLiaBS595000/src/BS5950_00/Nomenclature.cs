@@ -122,6 +122,48 @@ namespace JalsaLia.BS5950_00
 
 		public enum TypeID { EFFECTIVE_LENGTH, SHEAR_BUCKLING_SLENDERNESS, STIFFENER_DIMENSION, STIFFENER_THICKNESS }
 
+		/// <summary>
+		/// Symbols the equations name by number: the number is the symbol's place in the code's
+		/// alphabetical list of symbols. Only the numbers the equations use are listed, each with
+		/// the symbol its equation pairs it with.
+		/// </summary>
+		private static readonly System.Collections.Generic.Dictionary<int, string> s_symbolsByNumber =
+			new System.Collections.Generic.Dictionary<int, string>
+		{
+			{ 0, "a" }, { 2, "A_e" }, { 9, "A_s" }, { 14, "A_t" }, { 15, "A_v" }, { 16, "A_vN" },
+			{ 17, "A_vnet" }, { 25, "B" }, { 32, "B_eff" }, { 40, "b_sn" }, { 63, "CorrosiveInfluences" },
+			{ 64, "d" }, { 73, "D_h" }, { 79, "DELTA" }, { 81, "e" }, { 82, "E" }, { 84, "e_2" },
+			{ 85, "e_3" }, { 86, "e_b" }, { 87, "e_b1" }, { 88, "e_b2" }, { 89, "e_e" }, { 90, "e_eA" },
+			{ 91, "e_eB" }, { 92, "e_t" }, { 95, "epsilon" }, { 96, "eta" }, { 116, "F_s" }, { 117, "F_sm" },
+			{ 118, "F_smh" }, { 119, "F_smv" }, { 120, "F_sv" }, { 125, "F_v" }, { 130, "g" }, { 132, "g_b" },
+			{ 135, "gamma" }, { 140, "HasOppositeConnection" }, { 145, "I_bg" }, { 146, "I_p" },
+			{ 148, "IsColumnSectionCHS" }, { 155, "IsSingleLineOfBolts" }, { 165, "K_e" }, { 167, "k_s" },
+			{ 169, "l" }, { 170, "L" }, { 172, "L_1" }, { 180, "L_e" }, { 181, "L_E" }, { 182, "L_eA" },
+			{ 183, "L_eB" }, { 184, "L_eff" }, { 185, "L_effPatternI" }, { 186, "L_effPatternII" },
+			{ 188, "L_effPatternIIIm2U" }, { 189, "L_effPatternIIIm2L" }, { 190, "L_effPatternIV" },
+			{ 200, "L_j" }, { 221, "lambda_LT" }, { 225, "M" }, { 239, "m_LT" }, { 249, "mu" }, { 250, "n" },
+			{ 253, "n_b" }, { 257, "n_p" }, { 258, "n_s" }, { 259, "n_t" }, { 260, "p" }, { 263, "P_bb" },
+			{ 264, "p_bb" }, { 266, "P_bg" }, { 267, "P_bmin" }, { 268, "p_bplate" }, { 269, "P_bs" },
+			{ 270, "p_bs" }, { 281, "p_e" }, { 283, "p_eA" }, { 284, "p_eB" }, { 286, "P_o" }, { 293, "P_s" },
+			{ 294, "p_s" }, { 295, "P_sBolt" }, { 298, "P_sl" }, { 300, "P_ss" }, { 303, "P_sTop" },
+			{ 306, "p_t" }, { 308, "p_tr" }, { 309, "P_ts" }, { 311, "p_u" }, { 323, "p_y" }, { 324, "p_yb" },
+			{ 326, "p_yf" }, { 328, "P_ys" }, { 334, "PryingRatio" }, { 340, "r_y" }, { 343, "s" },
+			{ 360, "SumSqrDist" }, { 362, "t" }, { 364, "T_b" }, { 367, "t_f" }, { 368, "t_p" },
+			{ 369, "t_pa" }, { 371, "t_s" }, { 374, "t_w" }, { 376, "Tension" }, { 377, "teta" },
+			{ 378, "teta_1" }, { 382, "U_s" }, { 385, "V" }, { 386, "vVonMises" }, { 387, "x" }, { 389, "y" },
+			{ 392, "Z_bg" }, { 393, "Z_gross" }, { 396, "Z_x" }
+		};
+
+		public static string DisplayName(int Symbol)
+		{
+			return s_symbolsByNumber[Symbol];
+		}
+
+		public static string DisplayName(string Key)
+		{
+			return Key;
+		}
+
 		public static string DisplayName(System.Enum Symbol)
 		{
 			return Symbol.ToString();
@@ -149,5 +191,65 @@ namespace JalsaLia.BS5950_00
 				return Name;
 			}
 		}
+	}
+
+	// Symbol sets the equations name by their own enum; as with the sets above, a symbol shows
+	// under its member name.
+	public enum NomenlaturePropertyConnection { BearingCapacityPerBolt, BearingCoefficient_kbs, BearingStrength_pbs, BlockShearLength_Lvg, BlockShearLoad_Vp, BlockShearTensionLength_Lt, BoltElasticSectionModulus, BoltHoleSize, BoltNominalMajorDiameter, BoltNumberParallelToAction, BoltSpacing, ConstantEpsilon, DesignStrength, EdgeDistanceParallelToAction, EffectiveNetAreaCoefficient_Ke, EffectiveWidthSLenderWeb_b_eff, HoleCoefficient_k, LocalGeometryRestraintConditionsNonSlip_e, NetShearArea, PlateProjection_c1, PlateThickness, ShearArea, WebCompressiveStress_fcw, WebDesignStrength, WebTensileStress_ftw, WebThickness }
+
+	public enum NomenclatureId { A_f, A_g, D, d_c1, d_c2, epsilon, F_c, F_c_cover_plate_alt4, F_v, F_v_bolt, IsRatioNegative, IsSingleLineOfBolts, l_w_total, lambda, n, r_1, r_2, v, webClassification_Class1Limit, webClassification_Class2Limit, webClassification_Class3Limit, xFactorLTB }
+
+	public enum NomenclatureIndex { D_h, e_3, e_e, e_t, F_v, F_v1, F_v1A, F_va, g_b, g_max, HasOppositeConnection, IsSingleLineOfBolts, L_e, n, n_1, n_2, p_e, P_vg, p_y, t_w }
+
+	public enum eColumnNomenclature { A_s, A_swg, beta_1, epsilon, eta_1, f, gamma_1, L_cb, L_cc, Maximum_factored_load, P_b, P_bw, p_c, P_stiffener, P_x, P_yc, section_depth, Section_Ultimate_Bending_Capacity, t_c }
+
+	public enum Variable { d, e_b, e_bw, f_b, g, IsSupportMemberBeam, l_1, l_2, p_yw, t_f, t_w, U_sc, V_vw }
+
+	public enum NomenclatureType { Beta, e_column_2, L1, p_column_2, Q_cleat, Teta_1 }
+
+	public enum NomenclatureEnum { F_v, F_vy, P_vN, p_y, Z_N }
+
+	public enum ENomenclature { c_1, D, d, D_h, e, e_1, e_e, Eta, F_b, IsSingleLineOfBolts, k_bs, l, l_eff, n, p, p0bs, p_e, tp }
+
+	public enum eColumnFPNomenclature { Beta, Eta, Wall_Tie_Capacity }
+
+	/// <summary>
+	/// Symbols the equations name through Nomenclatures. The ones they pass by number carry their
+	/// number in the list of symbols (see Nomenclature.DisplayName(int)); the others show under
+	/// their member name.
+	/// </summary>
+	public enum Nomenclatures { BS5950_1990_p_y, BSBeamShearAndBendingInteractionAtTheNotchSingleNotch_F_v, BSBeamShearAndBendingInteractionAtTheNotchSingleNotch_M_cN, BSBeamShearAndBendingInteractionAtTheNotchSingleNotch_P_vN, BSBeamShearAndBendingInteractionAtTheNotchSingleNotch_Z_N, BSBeamShearAreaAtNotch_A_vN, BSBeamShearAreaAtNotch_D, BSBeamShearAreaAtNotch_d_c1, BSBeamShearAreaAtNotch_d_c2, BSBeamShearAreaAtNotch_t_w, BSBeamShearAreaAtNotchFlushPlate_e_b, BSBeamShearAreaAtNotchFlushPlate_e_t, BSBeamShearAreaAtNotchFlushPlate_HasDoubleCoped, BSBeamShearAreaAtNotchFlushPlate_n, BSBeamShearAreaAtNotchFlushPlate_p, Bx, d_1c, d_2c, Dreq, emin, F_1c, F_3c, F_max, g, k, k_bs, l_1, Leffone, leffPatternII, leffPatternIII, lmax, M_b, n, p, P_brst, pb, pbs, Sx, Sxeff, t_p, Zxeff, IndexSymbol4 = 73, IndexLWeld = 169, IndexLPlate = 170, Indexn = 250, IndexN = 257, IndexPy = 323, IndexS = 343, IndexSymbol10 = 368, IndextW = 374 }
+
+	/// <summary>
+	/// Keys of the symbols that the weld and lateral-torsional equations and the BS load tables
+	/// name by key; a key shows as itself.
+	/// </summary>
+	public static class NomenclatureKeys
+	{
+		public const string A_GROSS = "A_GROSS";
+		public const string BS_FW = "BS_FW";
+		public const string BS_LW = "BS_LW";
+		public const string BS_PW = "BS_PW";
+		public const string BS_PY = "BS_PY";
+		public const string BS_SIGMA_WP = "BS_SIGMA_WP";
+		public const string F_X = "F_X";
+		public const string FEW = "FEW";
+		public const string H = "H";
+		public const string I_XC = "I_XC";
+		public const string J = "J";
+		public const string LEW = "LEW";
+		public const string LW = "LW";
+		public const string MU22 = "MU22";
+		public const string MU33 = "MU33";
+		public const string PU = "PU";
+		public const string RU = "RU";
+		public const string S = "S";
+		public const string SIGMA_T = "SIGMA_T";
+		public const string X_FACTOR_LTB = "X_FACTOR_LTB";
+	}
+
+	public static class SummaryData
+	{
+		public enum SD { Attachment_t, bp, Column_t, Diameter, Doubler_t, e2, e_bolt, e_v, FlangeForceTotal, HoleDimension, HoleDimensionSTD, IsSheared, IsStandardHole, L_e, l_l_t_ind, SteelGrade_p_y, WeldSize }
 	}
 }

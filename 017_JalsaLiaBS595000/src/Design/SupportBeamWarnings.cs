@@ -144,11 +144,11 @@ namespace JalsaLia.BS5950_00.Design
         public void AddCompatibilityWarnings()
         {
             //Connector fit into the joined beam check
-            mDesigner.AddWarning(mOwner, CheckConnectorFitInBeam(), WarningTypes.Compatibility);
+            mDesigner.AddWarning(mOwner, CheckConnectorFitInBeam(), WarningTypes.Geometry);
             //Max connector width (cap plate, seat angles, connector parts) check
-            mDesigner.AddWarning(mOwner, CheckConnectorFitInSupport(), WarningTypes.Compatibility);
+            mDesigner.AddWarning(mOwner, CheckConnectorFitInSupport(), WarningTypes.Geometry);
             //General beam-column-connector compatibility check
-            mDesigner.AddWarning(mOwner, CheckMembersCompatibility(), WarningTypes.Compatibility);
+            mDesigner.AddWarning(mOwner, CheckMembersCompatibility(), WarningTypes.Geometry);
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace JalsaLia.BS5950_00.Design
         {
             // The check is passed as a delegate rather than its result, so the designer decides
             // when to run it.
-            mDesigner.AddCritialWarning(mOwner, CheckConnectionSupportsMoment, WarningTypes.Exceeded);
+            mDesigner.AddCritialWarning(mOwner, CheckConnectionSupportsMoment, WarningTypes.Design);
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace JalsaLia.BS5950_00.Design
         /// </summary>
         public void AddStructuralIntegrityWarning()
         {
-            mDesigner.AddWarning(mOwner, CheckStructuralIntegrityRequired(), WarningTypes.Exceeded);
+            mDesigner.AddWarning(mOwner, CheckStructuralIntegrityRequired(), WarningTypes.Design);
         }
         #endregion
     }

@@ -4,8 +4,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Plates;
 using System;
 using System.Linq;
-using static General.DataRepository.Repository.BS5950_00.Fillet.TSectionGroup;
-using static General.DataRepository.Repository.BS5950_00.HoleClearances.SectionProfileType;
 
 namespace JalsaLia.BS5950_00.DesignCode
 {

@@ -659,10 +659,7 @@ namespace JalsaLia.BS5950_00.DesignCode
         }
 
 
-        /// <summary>
-        /// Ordered from best to worst class.
-        /// </summary>
-        private static readonly SectionClassification[] ORDERED_CLASSIFICATIONS = new SectionClassification[] { SectionClassification.Plastic, SectionClassification.Compact, SectionClassification.SemiCompact, SectionClassification.Slender };
+        // ORDERED_CLASSIFICATIONS (best to worst class) is declared once, in TDesignCodeBS.cs.
 
         private enum ESectionDesignation
         {

@@ -1,7 +1,7 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using ConnectionTypes = JalsaLia.ConnectionType.ConnectionTypes;
+using ConnectionTypes = SteelFrameConnectionElements.ConnectionTypes;
 
 namespace JalsaLia.BS5950_00.Equations
 {
@@ -23,8 +23,8 @@ namespace JalsaLia.BS5950_00.Equations
 				// and symbols start at {6}. Putting the factor at {7} moves every later index up
 				// by one compared with the other branch.
 				AddEquationToLog(
-						equation: "{6} = {7} * (2*{8}*{9}) = {7} * (2*{10}*{11}) = {5}{12}{5}",
-						substitutions:
+						EquationFormat: "{6} = {7} * (2*{8}*{9}) = {7} * (2*{10}*{11}) = {5}{12}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -41,15 +41,15 @@ namespace JalsaLia.BS5950_00.Equations
                             P_s.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCSC p24",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCSC p24",
+						Priority: EQuationPriority.Medium
 				);
 			}
 			else
 			{
 				AddEquationToLog(
-						equation: "{6} = 2*{7}*{8} = 2*{9}*{10} = {5}{11}{5}",
-						substitutions:
+						EquationFormat: "{6} = 2*{7}*{8} = 2*{9}*{10} = {5}{11}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -65,8 +65,8 @@ namespace JalsaLia.BS5950_00.Equations
                             P_s.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCSC p24",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCSC p24",
+						Priority: EQuationPriority.Medium
 				);
 			}
 		}

@@ -1,7 +1,7 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using ConnectionTypes = JalsaLia.ConnectionType.ConnectionTypes;
+using ConnectionTypes = SteelFrameConnectionElements.ConnectionTypes;
 
 namespace JalsaLia.BS5950_00.Equations
 {
@@ -22,8 +22,8 @@ namespace JalsaLia.BS5950_00.Equations
 				// {8} and {11} name and show P_s, and {9} and {12} name and show n, so "({12} -
 				// 1)" prints the raw count.
 				AddEquationToLog(
-						equation: "{6} = {7} * (2*{8}*({9} - 1) + 2*{10}) = {7} * (2*{11}*({12} - 1) + 2*{13}) = {5}{14}{5}",
-						substitutions:
+						EquationFormat: "{6} = {7} * (2*{8}*({9} - 1) + 2*{10}) = {7} * (2*{11}*({12} - 1) + 2*{13}) = {5}{14}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -42,15 +42,15 @@ namespace JalsaLia.BS5950_00.Equations
                             P_sTop.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCSC p93",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCSC p93",
+						Priority: EQuationPriority.Medium
 				);
 			}
 			else
 			{
 				AddEquationToLog(
-						equation: "{6} = 2*{7}*({8} - 1) + 2*{9} = 2*{10}*({11} - 1) + 2*{12} = {5}{13}{5}",
-						substitutions:
+						EquationFormat: "{6} = 2*{7}*({8} - 1) + 2*{9} = 2*{10}*({11} - 1) + 2*{12} = {5}{13}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -68,8 +68,8 @@ namespace JalsaLia.BS5950_00.Equations
                             P_sTop.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCSC p93",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCSC p93",
+						Priority: EQuationPriority.Medium
 				);
 			}
 		}

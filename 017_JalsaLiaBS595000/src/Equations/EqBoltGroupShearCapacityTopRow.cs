@@ -1,7 +1,7 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using ConnectionTypes = JalsaLia.ConnectionType.ConnectionTypes;
+using ConnectionTypes = SteelFrameConnectionElements.ConnectionTypes;
 
 namespace JalsaLia.BS5950_00.Equations
 {
@@ -22,8 +22,8 @@ namespace JalsaLia.BS5950_00.Equations
 				// The reference string cites two guide pages at once. It is the same in both
 				// branches, so edit both.
 				AddEquationToLog(
-						equation: "{6} = {7} * (min({8}, {9})) = {7} * (min({10}, {11})) = {5}{12}{5}",
-						substitutions:
+						EquationFormat: "{6} = {7} * (min({8}, {9})) = {7} * (min({10}, {11})) = {5}{12}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -40,15 +40,15 @@ namespace JalsaLia.BS5950_00.Equations
                             P_bs.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCSC p24, p93",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCSC p24, p93",
+						Priority: EQuationPriority.Medium
 				);
 			}
 			else
 			{
 				AddEquationToLog(
-						equation: "{6} = min({7}, {8}) = min({9}, {10}) = {5}{11}{5}",
-						substitutions:
+						EquationFormat: "{6} = min({7}, {8}) = min({9}, {10}) = {5}{11}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -64,8 +64,8 @@ namespace JalsaLia.BS5950_00.Equations
                             P_bs.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCSC p24, p93",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCSC p24, p93",
+						Priority: EQuationPriority.Medium
 				);
 			}
 		}

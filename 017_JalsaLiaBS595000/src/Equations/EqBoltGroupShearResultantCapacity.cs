@@ -1,7 +1,7 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using ConnectionTypes = JalsaLia.ConnectionType.ConnectionTypes;
+using ConnectionTypes = SteelFrameConnectionElements.ConnectionTypes;
 
 namespace JalsaLia.BS5950_00.Equations
 {
@@ -18,8 +18,8 @@ namespace JalsaLia.BS5950_00.Equations
 				// Symbols sit at {8} and {9} and their values at {10} and {11}. Keep each symbol
 				// beside its value when editing the array.
 				AddEquationToLog(
-						equation: "{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
-						substitutions:
+						EquationFormat: "{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -36,8 +36,8 @@ namespace JalsaLia.BS5950_00.Equations
                             P_s.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCMC p76",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCMC p76",
+						Priority: EQuationPriority.Medium
 				);
 			}
 			else
@@ -45,8 +45,8 @@ namespace JalsaLia.BS5950_00.Equations
 				// Without the factor, the symbols sit at {7} and {8} and the values at {9} and
 				// {10}.
 				AddEquationToLog(
-						equation: "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-						substitutions:
+						EquationFormat: "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -62,8 +62,8 @@ namespace JalsaLia.BS5950_00.Equations
                             P_s.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCMC p76",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCMC p76",
+						Priority: EQuationPriority.Medium
 				);
 			}
 		}

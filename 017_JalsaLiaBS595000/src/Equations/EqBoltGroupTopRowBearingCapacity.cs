@@ -1,7 +1,7 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using ConnectionTypes = JalsaLia.ConnectionType.ConnectionTypes;
+using ConnectionTypes = SteelFrameConnectionElements.ConnectionTypes;
 
 namespace JalsaLia.BS5950_00.Equations
 {
@@ -18,8 +18,8 @@ namespace JalsaLia.BS5950_00.Equations
 				// Same template shape as EqBoltGroupShearResultantCapacity, but with a different
 				// result symbol, P_bs in place of P_s, and another guide page.
 				AddEquationToLog(
-						equation: "{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
-						substitutions:
+						EquationFormat: "{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -36,15 +36,15 @@ namespace JalsaLia.BS5950_00.Equations
                             P_bs.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCSC p223",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCSC p223",
+						Priority: EQuationPriority.Medium
 				);
 			}
 			else
 			{
 				AddEquationToLog(
-						equation: "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-						substitutions:
+						EquationFormat: "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -60,8 +60,8 @@ namespace JalsaLia.BS5950_00.Equations
                             P_bs.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCSC p223",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCSC p223",
+						Priority: EQuationPriority.Medium
 				);
 			}
 		}

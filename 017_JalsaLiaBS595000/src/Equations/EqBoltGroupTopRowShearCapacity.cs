@@ -2,7 +2,7 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
 using MathExtensions;
-using ConnectionTypes = JalsaLia.ConnectionType.ConnectionTypes;
+using ConnectionTypes = SteelFrameConnectionElements.ConnectionTypes;
 
 namespace JalsaLia.BS5950_00.Equations
 {
@@ -23,8 +23,8 @@ namespace JalsaLia.BS5950_00.Equations
 				// This template holds fifteen entries. The factor at {7} pushes the count to {11}
 				// and the two values to {12} and {13}.
 				AddEquationToLog(
-						equation: "{6} = {7} * ({8}*min({9}, {10})) = {7} * ({11}*min({12}, {13})) = {5}{14}{5}",
-						substitutions:
+						EquationFormat: "{6} = {7} * ({8}*min({9}, {10})) = {7} * ({11}*min({12}, {13})) = {5}{14}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -43,15 +43,15 @@ namespace JalsaLia.BS5950_00.Equations
                             P_bs.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCSC p223",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCSC p223",
+						Priority: EQuationPriority.Medium
 				);
 			}
 			else
 			{
 				AddEquationToLog(
-						equation: "{6} = {7}*min({8}, {9}) = {10}*min({11}, {12}) = {5}{13}{5}",
-						substitutions:
+						EquationFormat: "{6} = {7}*min({8}, {9}) = {10}*min({11}, {12}) = {5}{13}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -69,8 +69,8 @@ namespace JalsaLia.BS5950_00.Equations
                             P_bs.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCSC p223",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCSC p223",
+						Priority: EQuationPriority.Medium
 				);
 			}
 		}

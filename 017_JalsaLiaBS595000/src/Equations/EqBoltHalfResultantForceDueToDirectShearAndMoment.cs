@@ -1,6 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using ConnectionTypes = JalsaLia.ConnectionType.ConnectionTypes;
+using ConnectionTypes = SteelFrameConnectionElements.ConnectionTypes;
 
 namespace JalsaLia.BS5950_00.Equations
 {
@@ -19,8 +19,8 @@ namespace JalsaLia.BS5950_00.Equations
 			{
 				// Logged at the Substituion priority, whereas the capacity equations use General.
 				AddEquationToLog(
-						equation: "{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}",
-						substitutions:
+						EquationFormat: "{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -35,15 +35,15 @@ namespace JalsaLia.BS5950_00.Equations
                             F_s.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCSC p17",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCSC p17",
+						Priority: EQuationPriority.Medium
 				);
 			}
 			else
 			{
 				AddEquationToLog(
-						equation: "{6} = {7}/2 = {8}/2 = {5}{9}{5}",
-						substitutions:
+						EquationFormat: "{6} = {7}/2 = {8}/2 = {5}{9}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -57,8 +57,8 @@ namespace JalsaLia.BS5950_00.Equations
                             F_s.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCSC p17",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCSC p17",
+						Priority: EQuationPriority.Medium
 				);
 			}
 		}

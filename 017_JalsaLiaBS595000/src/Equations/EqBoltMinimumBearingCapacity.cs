@@ -1,7 +1,7 @@
 using MathExtensions;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using ConnectionTypes = JalsaLia.ConnectionType.ConnectionTypes;
+using ConnectionTypes = SteelFrameConnectionElements.ConnectionTypes;
 
 namespace JalsaLia.BS5950_00.Equations
 {
@@ -18,8 +18,8 @@ namespace JalsaLia.BS5950_00.Equations
 				// The reference cites a clause of the design standard, not a guide page as the
 				// other bolt equations do.
 				AddEquationToLog(
-						equation: "{6} = {7} * (min({8}, {9})) = {7} * (min({10}, {11})) = {5}{12}{5}",
-						substitutions:
+						EquationFormat: "{6} = {7} * (min({8}, {9})) = {7} * (min({10}, {11})) = {5}{12}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -36,15 +36,15 @@ namespace JalsaLia.BS5950_00.Equations
                             P_bs.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "Cl 6.3.3.1",
-						priority: EQuationPriority.Medium
+						Reference: "Cl 6.3.3.1",
+						Priority: EQuationPriority.Medium
 				);
 			}
 			else
 			{
 				AddEquationToLog(
-						equation: "{6} = min({7}, {8}) = min({9}, {10}) = {5}{11}{5}",
-						substitutions:
+						EquationFormat: "{6} = min({7}, {8}) = min({9}, {10}) = {5}{11}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -60,8 +60,8 @@ namespace JalsaLia.BS5950_00.Equations
                             P_bs.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "Cl 6.3.3.1",
-						priority: EQuationPriority.Medium
+						Reference: "Cl 6.3.3.1",
+						Priority: EQuationPriority.Medium
 				);
 			}
 		}

@@ -1,6 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using ConnectionTypes = JalsaLia.ConnectionType.ConnectionTypes;
+using ConnectionTypes = SteelFrameConnectionElements.ConnectionTypes;
 
 namespace JalsaLia.BS5950_00.Equations
 {
@@ -21,8 +21,8 @@ namespace JalsaLia.BS5950_00.Equations
 				// Logged at the Substituion priority. Four symbols take {7} to {10}, so the values
 				// start at {11}.
 				AddEquationToLog(
-						equation: "{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}",
-						substitutions:
+						EquationFormat: "{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -41,15 +41,15 @@ namespace JalsaLia.BS5950_00.Equations
                             Z_bg.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCSC p16, BCSA-JSCMC p77",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCSC p16, BCSA-JSCMC p77",
+						Priority: EQuationPriority.Medium
 				);
 			}
 			else
 			{
 				AddEquationToLog(
-						equation: "{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
-						substitutions:
+						EquationFormat: "{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
+						Values:
 								new string[]
                         {
                             "~*s~",
@@ -67,8 +67,8 @@ namespace JalsaLia.BS5950_00.Equations
                             Z_bg.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-						reference: "BCSA-JSCSC p16, BCSA-JSCMC p77",
-						priority: EQuationPriority.Medium
+						Reference: "BCSA-JSCSC p16, BCSA-JSCMC p77",
+						Priority: EQuationPriority.Medium
 				);
 			}
 		}

@@ -27,12 +27,12 @@ namespace JalsaLia.BS5950_00.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (2*{8} + ({9} - 1)*{10}) = {7} * (2*{11} + ({12} - 1)*{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                                                                                 DX.Nomenclature.DisplayName(ENomenclature.l_eff),
+                                                                                                                 Nomenclature.DisplayName(ENomenclature.l_eff),
                                                                                                                  TimesFactor.ToSmartString(DataType.General),                   
 
-                                                                                                                 DX.Nomenclature.DisplayName(ENomenclature.e_e),
-                                                                                                                 DX.Nomenclature.DisplayName(ENomenclature.n),
-                                                                                                                 DX.Nomenclature.DisplayName(ENomenclature.p_e),
+                                                                                                                 Nomenclature.DisplayName(ENomenclature.e_e),
+                                                                                                                 Nomenclature.DisplayName(ENomenclature.n),
+                                                                                                                 Nomenclature.DisplayName(ENomenclature.p_e),
                                                                                                                  e_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                                  Convert.ToString(n),
                                                                                                                  p_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -42,10 +42,10 @@ namespace JalsaLia.BS5950_00.Equations
             else
             {
                 AddEquationToLog("{6} = 2*{7} + ({8} - 1)*{9} = 2*{10} + ({11} - 1)*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                                                                                                                     DX.Nomenclature.DisplayName(ENomenclature.l_eff),
-                                                                                                                     DX.Nomenclature.DisplayName(ENomenclature.e_e),
-                                                                                                                     DX.Nomenclature.DisplayName(ENomenclature.n),
-                                                                                                                     DX.Nomenclature.DisplayName(ENomenclature.p_e),
+                                                                                                                     Nomenclature.DisplayName(ENomenclature.l_eff),
+                                                                                                                     Nomenclature.DisplayName(ENomenclature.e_e),
+                                                                                                                     Nomenclature.DisplayName(ENomenclature.n),
+                                                                                                                     Nomenclature.DisplayName(ENomenclature.p_e),
                                                                                                                      e_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                                      Convert.ToString(n),
                                                                                                                      p_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),

@@ -27,9 +27,9 @@ namespace JalsaLia.BS5950_00.Equations
         private static void WriteConditionToLog(double e_1, double c_1, double D_h, bool Result)
         {
             AddEquationToLog("{6}<={7} + {8}/2{3} ® {3}{9}<={10} + {11}/2{3} ® {3}{5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                                                                              DX.Nomenclature.DisplayName(ENomenclature.e_1),
-                                                                                                              DX.Nomenclature.DisplayName(ENomenclature.c_1),
-                                                                                                              DX.Nomenclature.DisplayName(ENomenclature.D_h),
+                                                                                                              Nomenclature.DisplayName(ENomenclature.e_1),
+                                                                                                              Nomenclature.DisplayName(ENomenclature.c_1),
+                                                                                                              Nomenclature.DisplayName(ENomenclature.D_h),
                                                                                                               e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                               c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), 
                                                                                                               D_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                    
@@ -49,10 +49,10 @@ namespace JalsaLia.BS5950_00.Equations
             if(MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                                                                DX.Nomenclature.DisplayName(ENomenclature.e_e),
+                                                                                                Nomenclature.DisplayName(ENomenclature.e_e),
                                                                                                 TimesFactor.ToSmartString(DataType.General),
                                                             
-                                                                                                DX.Nomenclature.DisplayName(ENomenclature.e_1),
+                                                                                                Nomenclature.DisplayName(ENomenclature.e_1),
                                                                                                 e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                                                         
                                                                                                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                                                                     "BCSA-JSCSC p98", EQuationPriority.Medium);
@@ -60,8 +60,8 @@ namespace JalsaLia.BS5950_00.Equations
             else 
             {
                 AddEquationToLog("{6} = {7} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                                         DX.Nomenclature.DisplayName(ENomenclature.e_e),
-                                                                         DX.Nomenclature.DisplayName(ENomenclature.e_1),
+                                                                         Nomenclature.DisplayName(ENomenclature.e_e),
+                                                                         Nomenclature.DisplayName(ENomenclature.e_1),
                                                                          e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                          Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                                                         "BCSA-JSCSC p98", EQuationPriority.Medium);
@@ -81,11 +81,11 @@ namespace JalsaLia.BS5950_00.Equations
             {
                 // The multiplier wraps the whole bound, matching the scaled CalcFalse overload.
                 AddEquationToLog("{6} = {7} * ({8} + {9}/2) = {7} * ({10} + {11}/2) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                                                                                  DX.Nomenclature.DisplayName(ENomenclature.e_e),
+                                                                                                                  Nomenclature.DisplayName(ENomenclature.e_e),
                                                                                                                   TimesFactor.ToSmartString(DataType.General),
                                                                                 
-                                                                                                                  DX.Nomenclature.DisplayName(ENomenclature.c_1),
-                                                                                                                  DX.Nomenclature.DisplayName(ENomenclature.D_h),
+                                                                                                                  Nomenclature.DisplayName(ENomenclature.c_1),
+                                                                                                                  Nomenclature.DisplayName(ENomenclature.D_h),
                                                                                                                   c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                                   D_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),                                                                
                                                                                                                   Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
@@ -94,9 +94,9 @@ namespace JalsaLia.BS5950_00.Equations
             else 
             {
                 AddEquationToLog("{6} = {7} + {8}/2 = {9} + {10}/2 = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                                                                 DX.Nomenclature.DisplayName(ENomenclature.e_e),
-                                                                                                 DX.Nomenclature.DisplayName(ENomenclature.c_1),
-                                                                                                 DX.Nomenclature.DisplayName(ENomenclature.D_h),
+                                                                                                 Nomenclature.DisplayName(ENomenclature.e_e),
+                                                                                                 Nomenclature.DisplayName(ENomenclature.c_1),
+                                                                                                 Nomenclature.DisplayName(ENomenclature.D_h),
                                                                                                  c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                  D_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),                               
                                                                                                  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },

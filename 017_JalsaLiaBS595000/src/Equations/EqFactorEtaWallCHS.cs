@@ -27,11 +27,11 @@ namespace JalsaLia.BS5950_00.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (Min({8}/{9}, 4)) = {7} * (Min({10}/{11}, 4)) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                                                                                                   DX.Nomenclature.DisplayName(ENomenclature.Eta),
+                                                                                                                                   Nomenclature.DisplayName(ENomenclature.Eta),
                                                                                                                                    TimesFactor.ToSmartString(DataType.General),                   
 
-                                                                                                                                   DX.Nomenclature.DisplayName(ENomenclature.l),
-                                                                                                                                   DX.Nomenclature.DisplayName(ENomenclature.D),
+                                                                                                                                   Nomenclature.DisplayName(ENomenclature.l),
+                                                                                                                                   Nomenclature.DisplayName(ENomenclature.D),
                                                                                                                                    l.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                                                    D.ToSmartString(DataType.Length, "{2}[", "]{2}"),                   
                                                                                                                                    Result.ToSmartString(DataType.General) },
@@ -40,9 +40,9 @@ namespace JalsaLia.BS5950_00.Equations
             else
             {
                 AddEquationToLog("{6} = Min({7}/{8}, 4) = Min({9}/{10}, 4) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                                                                          DX.Nomenclature.DisplayName(ENomenclature.Eta),
-                                                                                                          DX.Nomenclature.DisplayName(ENomenclature.l),
-                                                                                                          DX.Nomenclature.DisplayName(ENomenclature.D),
+                                                                                                          Nomenclature.DisplayName(ENomenclature.Eta),
+                                                                                                          Nomenclature.DisplayName(ENomenclature.l),
+                                                                                                          Nomenclature.DisplayName(ENomenclature.D),
                                                                                                           l.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                           D.ToSmartString(DataType.Length, "{2}[", "]{2}"),                  
                                                                                                           Result.ToSmartString(DataType.General) },

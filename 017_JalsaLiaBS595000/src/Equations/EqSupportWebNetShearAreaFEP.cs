@@ -38,10 +38,10 @@ namespace JalsaLia.BS5950_00.Equations
     {
       if (MustApplyTimesFactor(TimesFactor))
         AddEquationToLog("{6} = {7} * ({8} - {9}*{10}*{11}) = {7} * ({12} - {13}*{14}*{15}) = {5}{16}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.Asymbol.DisplayName(), TimesFactor.ToSmartString(), Nomenclature.EgSymbol.DisplayName(), Nomenclature.n_gSymbol.DisplayName(), Nomenclature.DitelSymbol.DisplayName(), Nomenclature.tsymbol.DisplayName(),
-                          A_v.ToSmartString(SelectUnits: UnitSet.Area), Convert.ToString(n_2), D_h.ToSmartString(SelectUnits: UnitSet.Length), t_w.ToSmartString(SelectUnits: UnitSet.Length), Result.ToSmartString(SelectUnits: UnitSet.Area) }, "BCSA-JSCSC p95", EQuationPriority.Medium);
+                          A_v.ToSmartString(DataType.Area), Convert.ToString(n_2), D_h.ToSmartString(DataType.Length), t_w.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Area) }, "BCSA-JSCSC p95", EQuationPriority.Medium);
       else
         AddEquationToLog("{6} = {7} - {8}*{9}*{10} = {11} - {12}*{13}*{14} = {5}{15}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.Asymbol.DisplayName(), Nomenclature.EgSymbol.DisplayName(), Nomenclature.n_gSymbol.DisplayName(), Nomenclature.DitelSymbol.DisplayName(), Nomenclature.tsymbol.DisplayName(),
-                          A_v.ToSmartString(SelectUnits: UnitSet.Area), Convert.ToString(n_2), D_h.ToSmartString(SelectUnits: UnitSet.Length), t_w.ToSmartString(SelectUnits: UnitSet.Length), Result.ToSmartString(SelectUnits: UnitSet.Area) }, "BCSA-JSCSC p95", EQuationPriority.Medium);
+                          A_v.ToSmartString(DataType.Area), Convert.ToString(n_2), D_h.ToSmartString(DataType.Length), t_w.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Area) }, "BCSA-JSCSC p95", EQuationPriority.Medium);
     }
     
     /// <summary>
@@ -75,10 +75,10 @@ namespace JalsaLia.BS5950_00.Equations
     {
       if (MustApplyTimesFactor(TimesFactor))
         AddEquationToLog("{6} = {7} * ({8} - {9}*{10}*{11}) = {7} * ({12} - {13}*{14}*{15}) = {5}{16}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.Asymbol.DisplayName(), TimesFactor.ToSmartString(), Nomenclature.EgSymbol.DisplayName(), Nomenclature.nSymbol.DisplayName(),
-                          Nomenclature.DitelSymbol.DisplayName(), Nomenclature.tsymbol.DisplayName(), A_v.ToSmartString(SelectUnits: UnitSet.Area), Convert.ToString(n), D_h.ToSmartString(SelectUnits: UnitSet.Length), t_w.ToSmartString(SelectUnits: UnitSet.Length), Result.ToSmartString(SelectUnits: UnitSet.Area) }, "BCSA-JSCSC p95", EQuationPriority.Medium);
+                          Nomenclature.DitelSymbol.DisplayName(), Nomenclature.tsymbol.DisplayName(), A_v.ToSmartString(DataType.Area), Convert.ToString(n), D_h.ToSmartString(DataType.Length), t_w.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Area) }, "BCSA-JSCSC p95", EQuationPriority.Medium);
       else
         AddEquationToLog("{6} = {7} - {8}*{9}*{10} = {11} - {12}*{13}*{14} = {5}{15}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.Asymbol.DisplayName(), Nomenclature.EgSymbol.DisplayName(), Nomenclature.nSymbol.DisplayName(), Nomenclature.DitelSymbol.DisplayName(),
-                          Nomenclature.tsymbol.DisplayName(), A_v.ToSmartString(SelectUnits: UnitSet.Area), Convert.ToString(n), D_h.ToSmartString(SelectUnits: UnitSet.Length), t_w.ToSmartString(SelectUnits: UnitSet.Length), Result.ToSmartString(SelectUnits: UnitSet.Area) }, "BCSA-JSCSC p95", EQuationPriority.Medium);
+                          Nomenclature.tsymbol.DisplayName(), A_v.ToSmartString(DataType.Area), Convert.ToString(n), D_h.ToSmartString(DataType.Length), t_w.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Area) }, "BCSA-JSCSC p95", EQuationPriority.Medium);
     }
     
     /// <summary>

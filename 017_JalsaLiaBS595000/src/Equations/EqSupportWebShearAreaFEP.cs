@@ -38,12 +38,12 @@ namespace JalsaLia.BS5950_00.Equations
     {
       if (MustApplyTimesFactor(TimesFactor))
         AddEquationToLog("{6} = {7} * (({8} + ({9} - 1)*{10} + {11})*{12}) = {7} * (({13} + ({14} - 1)*{15} + {16})*{17}) = {5}{18}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.EgSymbol.DisplayName(), TimesFactor.ToSmartString(),Nomenclature.EtSymbol.DisplayName(),
-                          Nomenclature.n_gSymbol.DisplayName(), Nomenclature.pSymbol.DisplayName(), Nomenclature.EbSymbol.DisplayName(), Nomenclature.tsymbol.DisplayName(), e_t.ToSmartString(SelectUnits: UnitSet.Length), Convert.ToString(n_2), p.ToSmartString(SelectUnits: UnitSet.Length),
-                          e_b.ToSmartString(SelectUnits: UnitSet.Length), t_w.ToSmartString(SelectUnits: UnitSet.Length), Result.ToSmartString(SelectUnits: UnitSet.Area)}, "BCSA-JSCSC p95", EQuationPriority.Medium);
+                          Nomenclature.n_gSymbol.DisplayName(), Nomenclature.pSymbol.DisplayName(), Nomenclature.EbSymbol.DisplayName(), Nomenclature.tsymbol.DisplayName(), e_t.ToSmartString(DataType.Length), Convert.ToString(n_2), p.ToSmartString(DataType.Length),
+                          e_b.ToSmartString(DataType.Length), t_w.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Area)}, "BCSA-JSCSC p95", EQuationPriority.Medium);
       else
         AddEquationToLog("{6} = ({7} + ({8} - 1)*{9} + {10})*{11} = ({12} + ({13} - 1)*{14} + {15})*{16} = {5}{17}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.EgSymbol.DisplayName(), Nomenclature.EtSymbol.DisplayName(), Nomenclature.n_gSymbol.DisplayName(),
-                          Nomenclature.pSymbol.DisplayName(), Nomenclature.EbSymbol.DisplayName(), Nomenclature.tsymbol.DisplayName(), e_t.ToSmartString(SelectUnits: UnitSet.Length), Convert.ToString(n_2), p.ToSmartString(SelectUnits: UnitSet.Length),
-                          e_b.ToSmartString(SelectUnits: UnitSet.Length), t_w.ToSmartString(SelectUnits: UnitSet.Length), Result.ToSmartString(SelectUnits: UnitSet.Area)}, "BCSA-JSCSC p95", EQuationPriority.Medium);
+                          Nomenclature.pSymbol.DisplayName(), Nomenclature.EbSymbol.DisplayName(), Nomenclature.tsymbol.DisplayName(), e_t.ToSmartString(DataType.Length), Convert.ToString(n_2), p.ToSmartString(DataType.Length),
+                          e_b.ToSmartString(DataType.Length), t_w.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Area)}, "BCSA-JSCSC p95", EQuationPriority.Medium);
     }
     
     public static double CalcTrue(double e_t, int n_2, double p, double e_b, double t_w)
@@ -70,12 +70,12 @@ namespace JalsaLia.BS5950_00.Equations
     {
       if (MustApplyTimesFactor(TimesFactor))
         AddEquationToLog("{6} = {7} * (({8} + ({9} - 1)*{10} + {11})*{12}) = {7} * (({13} + ({14} - 1)*{15} + {16})*{17}) = {5}{18}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.EgSymbol.DisplayName(), TimesFactor.ToSmartString(),Nomenclature.EtSymbol.DisplayName(),
-                          Nomenclature.nSymbol.DisplayName(), Nomenclature.pSymbol.DisplayName(), Nomenclature.EbSymbol.DisplayName(), Nomenclature.tsymbol.DisplayName(), e_t.ToSmartString(SelectUnits: UnitSet.Length), Convert.ToString(n), p.ToSmartString(SelectUnits: UnitSet.Length),
-                          e_b.ToSmartString(SelectUnits: UnitSet.Length), t_w.ToSmartString(SelectUnits: UnitSet.Length), Result.ToSmartString(SelectUnits: UnitSet.Area)}, "BCSA-JSCSC p95", EQuationPriority.Medium);
+                          Nomenclature.nSymbol.DisplayName(), Nomenclature.pSymbol.DisplayName(), Nomenclature.EbSymbol.DisplayName(), Nomenclature.tsymbol.DisplayName(), e_t.ToSmartString(DataType.Length), Convert.ToString(n), p.ToSmartString(DataType.Length),
+                          e_b.ToSmartString(DataType.Length), t_w.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Area)}, "BCSA-JSCSC p95", EQuationPriority.Medium);
       else
         AddEquationToLog("{6} = ({7} + ({8} - 1)*{9} + {10})*{11} = ({12} + ({13} - 1)*{14} + {15})*{16} = {5}{17}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.EgSymbol.DisplayName(), Nomenclature.EtSymbol.DisplayName(), Nomenclature.nSymbol.DisplayName(),
-                          Nomenclature.pSymbol.DisplayName(), Nomenclature.EbSymbol.DisplayName(), Nomenclature.tsymbol.DisplayName(), e_t.ToSmartString(SelectUnits: UnitSet.Length), Convert.ToString(n), p.ToSmartString(SelectUnits: UnitSet.Length),
-                          e_b.ToSmartString(SelectUnits: UnitSet.Length), t_w.ToSmartString(SelectUnits: UnitSet.Length), Result.ToSmartString(SelectUnits: UnitSet.Area)}, "BCSA-JSCSC p95", EQuationPriority.Medium);
+                          Nomenclature.pSymbol.DisplayName(), Nomenclature.EbSymbol.DisplayName(), Nomenclature.tsymbol.DisplayName(), e_t.ToSmartString(DataType.Length), Convert.ToString(n), p.ToSmartString(DataType.Length),
+                          e_b.ToSmartString(DataType.Length), t_w.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Area)}, "BCSA-JSCSC p95", EQuationPriority.Medium);
     }
 
     public static double CalcFalse(double e_t, int n, double p, double e_b, double t_w)

@@ -14,9 +14,9 @@ namespace JalsaLia.BS5950_00.Equations
     private static void WriteToLog(double TimesFactor, double e_t1, double d, double Result)
     {
       if (MustApplyTimesFactor(TimesFactor))
-        AddEquationToLog("{6} = {7} * (min({8}, 5*{9})) = {7} * (min({10}, 5*{11})) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.EtSymbol.DisplayName(), TimesFactor.ToSmartString(), Nomenclature.e_t1Symbol.DisplayName(), Nomenclature.dsymbol.DisplayName(), e_t1.ToSmartString(SelectUnits: UnitSet.Length), d.ToSmartString(SelectUnits: UnitSet.Length), Result.ToSmartString(SelectUnits: UnitSet.Length)}, "BCSA-JSCSC p95", EQuationPriority.Medium);
+        AddEquationToLog("{6} = {7} * (min({8}, 5*{9})) = {7} * (min({10}, 5*{11})) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.EtSymbol.DisplayName(), TimesFactor.ToSmartString(), Nomenclature.e_t1Symbol.DisplayName(), Nomenclature.dsymbol.DisplayName(), e_t1.ToSmartString(DataType.Length), d.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)}, "BCSA-JSCSC p95", EQuationPriority.Medium);
       else
-        AddEquationToLog("{6} = min({7}, 5*{8}) = min({9}, 5*{10}) = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.EtSymbol.DisplayName(), Nomenclature.e_t1Symbol.DisplayName(), Nomenclature.dsymbol.DisplayName(), e_t1.ToSmartString(SelectUnits: UnitSet.Length), d.ToSmartString(SelectUnits: UnitSet.Length), Result.ToSmartString(SelectUnits: UnitSet.Length)}, "BCSA-JSCSC p95", EQuationPriority.Medium);
+        AddEquationToLog("{6} = min({7}, 5*{8}) = min({9}, 5*{10}) = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.EtSymbol.DisplayName(), Nomenclature.e_t1Symbol.DisplayName(), Nomenclature.dsymbol.DisplayName(), e_t1.ToSmartString(DataType.Length), d.ToSmartString(DataType.Length), Result.ToSmartString(DataType.Length)}, "BCSA-JSCSC p95", EQuationPriority.Medium);
     }
 
 

@@ -8,6 +8,7 @@ using General.Core;
 using General.Data;
 using General.DataRepository;
 using MathExtensions;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using System;
 

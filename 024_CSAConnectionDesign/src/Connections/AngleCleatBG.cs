@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
 using MathExtensions;

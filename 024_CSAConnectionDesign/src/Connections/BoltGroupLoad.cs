@@ -247,17 +247,17 @@ namespace CSAConnectionDesign.Connections
                     case 1:
                         // EccentricityX is reported as the in-plane eccentricity and EccentricityZ
                         // as the out-of-plane one.
-                        return new DataColumm<IQuantityColumn>("In-plane", "Eccentricity",EColumnDataType.Number,EccentricityX);
+                        return new DataColumm<IQuantityColumn>("In-plane", "Eccentricity",EColumnDataType.Quantity,EccentricityX);
                     case 2:
-                        return new DataColumm<IQuantityColumn>("Out-of-plane", "Eccentricity",EColumnDataType.Number,EccentricityZ);
+                        return new DataColumm<IQuantityColumn>("Out-of-plane", "Eccentricity",EColumnDataType.Quantity,EccentricityZ);
                     case 3:
                         // The shear magnitude is labelled V and shares the "Shear" group with its
                         // angle. The axial load is labelled P.
-                        return new DataColumm<IQuantityColumn>("V", "Shear",EColumnDataType.Number,Shear);
+                        return new DataColumm<IQuantityColumn>("V", "Shear",EColumnDataType.Quantity,Shear);
                     case 4:
-                        return new DataColumm<IQuantityColumn>("Angle", "Shear",EColumnDataType.Number,Angle);
+                        return new DataColumm<IQuantityColumn>("Angle", "Shear",EColumnDataType.Quantity,Angle);
                     case 5:
-                        return new DataColumm<IQuantityColumn>("P", "Axial",EColumnDataType.Number,Axial);               
+                        return new DataColumm<IQuantityColumn>("P", "Axial",EColumnDataType.Quantity,Axial);               
                     default:
                         return null;
                 }

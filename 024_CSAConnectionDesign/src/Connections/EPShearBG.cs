@@ -12,6 +12,7 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
 using LanguageReport = CSAConnectionDesign.LanguageStrings.LanguageReport;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
 

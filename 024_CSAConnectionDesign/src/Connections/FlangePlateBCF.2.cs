@@ -11,8 +11,6 @@ using General.Core;
 using CSAConnectionDesign.LanguageStrings;
 using SectionShapes=ConnectionDesignFramework.Database.SectionShapes;
 
-using StrUnits = Bentley.Str.Units;
-using StrUnitsApi = Bentley.Str.UnitsApi;
 namespace CSAConnectionDesign.Connections
 {
   public partial class FlangePlateBCF

@@ -14,8 +14,6 @@ using CSAConnectionDesign.LanguageStrings;
 using CSAConnectionDesign;
 using SectionShapes = ConnectionDesignFramework.Database.SectionShapes;
 
-using StrUnits = Bentley.Str.Units;
-using StrUnitsApi = Bentley.Str.UnitsApi;
 using Bentley.Structural.Units;
 namespace CSAConnectionDesign.Connections
 {

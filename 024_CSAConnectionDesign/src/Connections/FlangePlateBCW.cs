@@ -5,6 +5,7 @@ using CSAConnectionDesign.LanguageStrings;
 using CSAConnectionDesign.Loads;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Joint;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using System;
 using System.Collections.Generic;

@@ -4,6 +4,7 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using General.Core;
 using System;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using General.DataRepository;
 using MathExtensions;

@@ -2,6 +2,7 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;

@@ -275,17 +275,17 @@ namespace CSAConnectionDesign.Connections
                     case 0:
                         return new DataColumm<IStringColumn>("Description", "Load",EColumnDataType.String,Description);
                     case 1:
-                        return new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.Number,ColAxial);
+                        return new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.Quantity,ColAxial);
                     case 2:
-                        return new DataColumm<IQuantityColumn>("V2", "Column", EColumnDataType.Number,ColV2);
+                        return new DataColumm<IQuantityColumn>("V2", "Column", EColumnDataType.Quantity,ColV2);
                     case 3:
-                        return new DataColumm<IQuantityColumn>("V3", "Column", EColumnDataType.Number,ColV3);
+                        return new DataColumm<IQuantityColumn>("V3", "Column", EColumnDataType.Quantity,ColV3);
                     case 4:
                         // ColM22 is reported as M2 and ColM33 as M3, while the shears keep their
                         // V2 and V3 names.
-                        return new DataColumm<IQuantityColumn>("M2", "Column", EColumnDataType.Number,ColM22);
+                        return new DataColumm<IQuantityColumn>("M2", "Column", EColumnDataType.Quantity,ColM22);
                     case 5:
-                        return new DataColumm<IQuantityColumn>("M3", "Column", EColumnDataType.Number,ColM33);
+                        return new DataColumm<IQuantityColumn>("M3", "Column", EColumnDataType.Quantity,ColM33);
                     case 6:
                         // This two-item list supplies the text for each row's LoadType. It pairs
                         // DROPDOWN_DEP_00000001 with DROPDOWN_DEP_00000002, whereas LoadsCAx pairs

@@ -3,6 +3,7 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Reports;
 using General.Core;
 using General.DataRepository;
+using IDataColumn = ConnectionDesignFramework.Reports.IDataColumn;
 
 namespace CSAConnectionDesign.Connections
 {

@@ -184,15 +184,15 @@ namespace CSAConnectionDesign.Connections
                 {
                     case 0:
                         return new DataColumm<IStringColumn>("Description", "Load",
-                            EColumnDataType.STRING, Description);
+                            EColumnDataType.String, Description);
                         
                     case 1:
                         return new DataColumm<IQuantityColumn>("Axial",
-                            "Beam", EColumnDataType.QUANTITY, Axial);
+                            "Beam", EColumnDataType.Quantity, Axial);
                         
                     case 2:
                         return new DataColumm<IQuantityColumn>("M3", "Beam",
-                            EColumnDataType.QUANTITY, M33);
+                            EColumnDataType.Quantity, M33);
 
                     // LoadType holds an index into this two-item list: 0 maps to the first string
                     // and 1 to the second. Reordering the list changes how stored rows are
@@ -203,7 +203,7 @@ namespace CSAConnectionDesign.Connections
                         // The load type column is passed as an array of display strings, one for
                         // each of Count rows, instead of as a live column.
                         return new DataColumm<string[]>("Load type", "",
-                            EColumnDataType.STRING,
+                            EColumnDataType.String,
                         ConverEnumColumnToArrayString.Convert
                         (LoadType, Count, loadTypes));
                     

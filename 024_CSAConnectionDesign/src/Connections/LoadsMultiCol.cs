@@ -172,7 +172,7 @@ namespace CSAConnectionDesign.Connections
                         case 0:
                             return new DataColumm<IStringColumn>("Description", "Load",EColumnDataType.String,Description);                
                         case 1:
-                            return new DataColumm<IQuantityColumn>("Axial", "Column",EColumnDataType.Number,Axial);
+                            return new DataColumm<IQuantityColumn>("Axial", "Column",EColumnDataType.Quantity,Axial);
                         case 2:
                             // The second choice here is DROPDOWN_DEP_00000003, not the
                             // DROPDOWN_DEP_00000002 used by LoadsAxV2V3M2M3, so this table's load

@@ -299,35 +299,35 @@ namespace CSAConnectionDesign.Connections
                 {
                     case 0:
                         return new DataColumm<IStringColumn>("Description", "Load",
-                            EColumnDataType.STRING, Description);
+                            EColumnDataType.String, Description);
                     case 1:
                         return new DataColumm<IQuantityColumn>("Axial",
-                            "Right beam", EColumnDataType.QUANTITY, Axial);
+                            "Right beam", EColumnDataType.Quantity, Axial);
                     case 2:
                         return new DataColumm<IQuantityColumn>("V2", "Right beam",
-                            EColumnDataType.QUANTITY, V2);
+                            EColumnDataType.Quantity, V2);
                     case 3:
                         return new DataColumm<IQuantityColumn>("M3", "Right beam",
-                            EColumnDataType.QUANTITY, M33);
+                            EColumnDataType.Quantity, M33);
                     case 4:
                         return new DataColumm<IQuantityColumn>("Axial",
-                            "Left beam", EColumnDataType.QUANTITY, LeftBeamAxial);
+                            "Left beam", EColumnDataType.Quantity, LeftBeamAxial);
                     case 5:
                         return new DataColumm<IQuantityColumn>("M3", "Left beam",
-                            EColumnDataType.QUANTITY, LeftBeamM3);
+                            EColumnDataType.Quantity, LeftBeamM3);
                     case 6:
                         return new DataColumm<IQuantityColumn>("Axial",
-                            "Column", EColumnDataType.QUANTITY, ColAxial);
+                            "Column", EColumnDataType.Quantity, ColAxial);
                     case 7:
                         return new DataColumm<IQuantityColumn>("V2", "Column",
-                            EColumnDataType.QUANTITY, ColV2);
+                            EColumnDataType.Quantity, ColV2);
                     // LoadType is an index into this two-item list, shown as one string per row
                     // for Count rows; the order of the list sets the meaning of the stored codes.
                     case 8:
                         var loadTypes = new string[] { global::CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_00000001,
             global::CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_00000002 };
                         return new DataColumm<string[]>("Load type",
-                            "", EColumnDataType.STRING,
+                            "", EColumnDataType.String,
                         ConverEnumColumnToArrayString.Convert
                         (LoadType, Count, loadTypes));
                     default:

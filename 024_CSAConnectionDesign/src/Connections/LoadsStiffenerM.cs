@@ -317,20 +317,20 @@ namespace CSAConnectionDesign.Connections
                 switch (Index)
                 {
                     case 0:
-                        return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.STR, this.Description);
+                        return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, this.Description);
                     case 1:
-                        return new DataColumm<IQuantityColumn>("Axial", "Right beam", EColumnDataType.QTY, this.Axial);
+                        return new DataColumm<IQuantityColumn>("Axial", "Right beam", EColumnDataType.Quantity, this.Axial);
                     case 2:
                         // The right beam moment is stored as M33 but shown with the heading M3.
-                        return new DataColumm<IQuantityColumn>("M3", "Right beam", EColumnDataType.QTY, this.M33);
+                        return new DataColumm<IQuantityColumn>("M3", "Right beam", EColumnDataType.Quantity, this.M33);
                     case 3:
-                        return new DataColumm<IQuantityColumn>("Axial", "Left beam", EColumnDataType.QTY, this.LeftBeamAxial);
+                        return new DataColumm<IQuantityColumn>("Axial", "Left beam", EColumnDataType.Quantity, this.LeftBeamAxial);
                     case 4:
-                        return new DataColumm<IQuantityColumn>("M3", "Left beam", EColumnDataType.QTY, this.LeftBeamM3);
+                        return new DataColumm<IQuantityColumn>("M3", "Left beam", EColumnDataType.Quantity, this.LeftBeamM3);
                     case 5:
-                        return new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.QTY, this.ColAxial);
+                        return new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.Quantity, this.ColAxial);
                     case 6:
-                        return new DataColumm<IQuantityColumn>("V2", "Column", EColumnDataType.QTY, this.ColV2);
+                        return new DataColumm<IQuantityColumn>("V2", "Column", EColumnDataType.Quantity, this.ColV2);
                     case 7:
                         // The order of these strings maps load type values to labels: 0 is the
                         // first entry and 1 is the second. Reordering them changes the label shown
@@ -338,7 +338,7 @@ namespace CSAConnectionDesign.Connections
                         string[] loadTypes = new string[] { CSAStrings.DROPDOWN_DEP_00000001, CSAStrings.DROPDOWN_DEP_00000002 };
                         // This column is a string snapshot built from the current rows, not a live
                         // editable column like the others.
-                        return new DataColumm<string[]>("Load type", "", EColumnDataType.STR, ConverEnumColumnToArrayString.Convert(LoadType, Count, loadTypes));
+                        return new DataColumm<string[]>("Load type", "", EColumnDataType.String, ConverEnumColumnToArrayString.Convert(LoadType, Count, loadTypes));
                     default:
                         return null;
                 }

@@ -336,20 +336,20 @@ namespace CSAConnectionDesign.Connections
 
                     // The second argument is the group heading shown over the column. The three
                     // chord columns of each side share "Right chord" or "Left chord".
-                    case 1: return new DataColumm<IQuantityColumn>("Axial", "Right chord", EColumnDataType.Force, RightChordAxial);
-                    case 2: return new DataColumm<IQuantityColumn>("M33", "Right chord", EColumnDataType.Force, RightChordMoment);
-                    case 3: return new DataColumm<IQuantityColumn>("V2", "Right chord", EColumnDataType.Force, RightChordShear);
+                    case 1: return new DataColumm<IQuantityColumn>("Axial", "Right chord", EColumnDataType.Quantity, RightChordAxial);
+                    case 2: return new DataColumm<IQuantityColumn>("M33", "Right chord", EColumnDataType.Quantity, RightChordMoment);
+                    case 3: return new DataColumm<IQuantityColumn>("V2", "Right chord", EColumnDataType.Quantity, RightChordShear);
 
-                    case 4: return new DataColumm<IQuantityColumn>("Axial", "Left chord", EColumnDataType.Force, LeftChordAxial);
-                    case 5: return new DataColumm<IQuantityColumn>("M33", "Left chord", EColumnDataType.Force, LeftChordMoment);
-                    case 6: return new DataColumm<IQuantityColumn>("V2", "Left chord", EColumnDataType.Force, LeftChordShear);
+                    case 4: return new DataColumm<IQuantityColumn>("Axial", "Left chord", EColumnDataType.Quantity, LeftChordAxial);
+                    case 5: return new DataColumm<IQuantityColumn>("M33", "Left chord", EColumnDataType.Quantity, LeftChordMoment);
+                    case 6: return new DataColumm<IQuantityColumn>("V2", "Left chord", EColumnDataType.Quantity, LeftChordShear);
 
-                    case 7: return new DataColumm<IQuantityColumn>("Axial", "Branch 1", EColumnDataType.Force, Branch1Axial);
-                    case 8: return new DataColumm<IQuantityColumn>("Axial", "Branch 2", EColumnDataType.Force, Branch2Axial);
-                    case 9: return new DataColumm<IQuantityColumn>("Axial", "Branch 3", EColumnDataType.Force, Branch3Axial);
-                    case 10: return new DataColumm<IQuantityColumn>("Axial", "Branch 4", EColumnDataType.Force, Branch4Axial);
-                    case 11: return new DataColumm<IQuantityColumn>("Axial", "Branch 5", EColumnDataType.Force, Branch5Axial);
-                    case 12: return new DataColumm<IQuantityColumn>("Axial", "Branch 6", EColumnDataType.Force, Branch6Axial);
+                    case 7: return new DataColumm<IQuantityColumn>("Axial", "Branch 1", EColumnDataType.Quantity, Branch1Axial);
+                    case 8: return new DataColumm<IQuantityColumn>("Axial", "Branch 2", EColumnDataType.Quantity, Branch2Axial);
+                    case 9: return new DataColumm<IQuantityColumn>("Axial", "Branch 3", EColumnDataType.Quantity, Branch3Axial);
+                    case 10: return new DataColumm<IQuantityColumn>("Axial", "Branch 4", EColumnDataType.Quantity, Branch4Axial);
+                    case 11: return new DataColumm<IQuantityColumn>("Axial", "Branch 5", EColumnDataType.Quantity, Branch5Axial);
+                    case 12: return new DataColumm<IQuantityColumn>("Axial", "Branch 6", EColumnDataType.Quantity, Branch6Axial);
 
                     default: return null;
                 }

@@ -112,7 +112,7 @@ namespace CSAConnectionDesign.Connections
                     // other tables, which use "Load".
                     case 0: return new DataColumm<IStringColumn>("Description", "", EColumnDataType.String, Description);
 
-                    case 1: return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.Force, V2);
+                    case 1: return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.Quantity, V2);
                     default: return null;
                 }
             }

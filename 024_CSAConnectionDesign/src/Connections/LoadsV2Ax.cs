@@ -172,11 +172,11 @@ namespace CSAConnectionDesign.Connections
                 switch (Index)
                 {
                     case 0:
-                        return new DataColumm<IStringColumn>("Description", "", EColumnDataType.STR, this.Description);
+                        return new DataColumm<IStringColumn>("Description", "", EColumnDataType.String, this.Description);
                     case 1:
-                        return new DataColumm<IQuantityColumn>("Axial", "Beam", EColumnDataType.QTY, this.Axial);
+                        return new DataColumm<IQuantityColumn>("Axial", "Beam", EColumnDataType.Quantity, this.Axial);
                     case 2:
-                        return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.QTY, this.V2);
+                        return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.Quantity, this.V2);
                     default:
                         return null;
                 }

@@ -170,12 +170,12 @@ namespace CSAConnectionDesign.Connections
                 switch (Index)
                 {
                     case 0: return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, Description);
-                    case 1: return new DataColumm<IQuantityColumn>("Axial", "Beam", EColumnDataType.Force, Axial);
-                    case 2: return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.Force, V2);
+                    case 1: return new DataColumm<IQuantityColumn>("Axial", "Beam", EColumnDataType.Quantity, Axial);
+                    case 2: return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.Quantity, V2);
 
-                    case 3: return new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.Force, ColAxial);
+                    case 3: return new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.Quantity, ColAxial);
                     // The report labels this column "M2" although the property it reads is ColM22.
-                    case 4: return new DataColumm<IQuantityColumn>("M2", "Column", EColumnDataType.Force, ColM22);
+                    case 4: return new DataColumm<IQuantityColumn>("M2", "Column", EColumnDataType.Quantity, ColM22);
 
                     default: return null;
                 }

@@ -4,6 +4,7 @@ using ConnectionDesignFramework.Registry;
 using System;
 using System.Collections.Generic;
 using ConnectionDesignFramework.Database;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using General.Core;
 using General.DataRepository;

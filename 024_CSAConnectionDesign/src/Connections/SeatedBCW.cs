@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;

@@ -136,11 +136,11 @@ namespace CSAConnectionDesign.Connections
                 {
                     case 0:
                         return new DataColumm<IQuantityColumn>("Transverse",
-                            "Coordinate", EColumnDataType.QUANTITY, XCoord);
+                            "Coordinate", EColumnDataType.Quantity, XCoord);
 
                     case 1:
                         return new DataColumm<IQuantityColumn>("Longitudinal",
-                            "Coordinate", EColumnDataType.QUANTITY, YCoord);
+                            "Coordinate", EColumnDataType.Quantity, YCoord);
 
                     default:
                         return null;

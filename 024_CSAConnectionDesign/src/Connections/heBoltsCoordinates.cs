@@ -140,9 +140,9 @@ namespace CSAConnectionDesign.Connections
                 switch (Index)
                 {
                     case 0:
-                        return new DataColumm<IQuantityColumn>("X", "Coordinate",EColumnDataType.Number,XCoord);
+                        return new DataColumm<IQuantityColumn>("X", "Coordinate",EColumnDataType.Quantity,XCoord);
                     case 1:
-                        return new DataColumm<IQuantityColumn>("Y", "Coordinate",EColumnDataType.Number,YCoord);                  
+                        return new DataColumm<IQuantityColumn>("Y", "Coordinate",EColumnDataType.Quantity,YCoord);                  
                     default:
                         return null;
                 }

@@ -71,13 +71,13 @@ namespace CSAConnectionDesign.Loads
 		{
 			switch (BraceIndex)
 			{
-				case BracePosition.Brace1:
+				case BracePosition.UpperRight:
 					return Brace1Axial;
-				case BracePosition.Brace2:
+				case BracePosition.UpperLeft:
 					return Brace2Axial;
-				case BracePosition.Brace3:
+				case BracePosition.LowerLeft:
 					return Brace3Axial;
-				case BracePosition.Brace4:
+				case BracePosition.LowerRight:
 					return Brace4Axial;
 			}
 

@@ -66,17 +66,17 @@ namespace CSAConnectionDesign.Loads
         {
             switch (branchIndex)
             {
-                case SteelFrameConnectionElements.TrussBranchPosition.Branch1:
+                case SteelFrameConnectionElements.TrussBranchPosition.UpperRight:
                     return Branch1Axial;
-                case SteelFrameConnectionElements.TrussBranchPosition.Branch2:
+                case SteelFrameConnectionElements.TrussBranchPosition.Upper:
                     return Branch2Axial;
-                case SteelFrameConnectionElements.TrussBranchPosition.Branch3:
+                case SteelFrameConnectionElements.TrussBranchPosition.UpperLeft:
                     return Branch3Axial;
-                case SteelFrameConnectionElements.TrussBranchPosition.Branch4:
+                case SteelFrameConnectionElements.TrussBranchPosition.LowerLeft:
                     return Branch4Axial;
-                case SteelFrameConnectionElements.TrussBranchPosition.Branch5:
+                case SteelFrameConnectionElements.TrussBranchPosition.Lower:
                     return Branch5Axial;
-                case SteelFrameConnectionElements.TrussBranchPosition.Branch6:
+                case SteelFrameConnectionElements.TrussBranchPosition.LowerRight:
                     return Branch6Axial;
                 default:
                     return 0;

@@ -146,7 +146,7 @@ namespace ENConnectionDesign.Connections
             get { return Count; }
         }
 
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {

@@ -269,26 +269,26 @@ namespace ENConnectionDesign.Connections
         /// Indexes 0 to 6 map to Description, Fx, Fy, Fz, Mx, My, Mz; any other index gives null
         /// instead of throwing, and a new column wrapper is returned on every call.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {
                 switch (Index)
                 {
                     case 0:
-                        return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.CDT_STRING, this.Description);
+                        return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, this.Description);
                     case 1:
-                        return new DataColumm<IQuantityColumn>("Fx", "Load", EColumnDataType.CDT_QUANTITY, this.Fx);
+                        return new DataColumm<IQuantityColumn>("Fx", "Load", EColumnDataType.Quantity, this.Fx);
                     case 2:
-                        return new DataColumm<IQuantityColumn>("Fy", "Load", EColumnDataType.CDT_QUANTITY, this.Fy);
+                        return new DataColumm<IQuantityColumn>("Fy", "Load", EColumnDataType.Quantity, this.Fy);
                     case 3:
-                        return new DataColumm<IQuantityColumn>("Fz", "Load", EColumnDataType.CDT_QUANTITY, this.Fz);
+                        return new DataColumm<IQuantityColumn>("Fz", "Load", EColumnDataType.Quantity, this.Fz);
                     case 4:
-                        return new DataColumm<IQuantityColumn>("Mx", "Load", EColumnDataType.CDT_QUANTITY, this.Mx);
+                        return new DataColumm<IQuantityColumn>("Mx", "Load", EColumnDataType.Quantity, this.Mx);
                     case 5:
-                        return new DataColumm<IQuantityColumn>("My", "Load", EColumnDataType.CDT_QUANTITY, this.My);
+                        return new DataColumm<IQuantityColumn>("My", "Load", EColumnDataType.Quantity, this.My);
                     case 6:
-                        return new DataColumm<IQuantityColumn>("Mz", "Load", EColumnDataType.CDT_QUANTITY, this.Mz);
+                        return new DataColumm<IQuantityColumn>("Mz", "Load", EColumnDataType.Quantity, this.Mz);
                     default:
                         return null;
                 }

@@ -317,13 +317,13 @@ namespace ENConnectionDesign.Loads
         {
             switch (BraceIndex)
             {
-                case SteelFrameConnectionElements.BracePosition.Brace1:
+                case SteelFrameConnectionElements.BracePosition.UpperRight:
                     return Brace1Axial;
-                case SteelFrameConnectionElements.BracePosition.Brace2:
+                case SteelFrameConnectionElements.BracePosition.UpperLeft:
                     return Brace2Axial;
-                case SteelFrameConnectionElements.BracePosition.Brace3:
+                case SteelFrameConnectionElements.BracePosition.LowerLeft:
                     return Brace3Axial;
-                case SteelFrameConnectionElements.BracePosition.Brace4:
+                case SteelFrameConnectionElements.BracePosition.LowerRight:
                     return Brace4Axial;
                 // Any position other than the four braces gives zero force instead of an error.
                 // Callers therefore cannot tell an unknown position from an unloaded brace.

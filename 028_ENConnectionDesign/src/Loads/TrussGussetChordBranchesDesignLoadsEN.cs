@@ -96,12 +96,12 @@ namespace ENConnectionDesign.Loads
 		{
 			switch (branchIndex)
 			{
-				case TrussBranchPosition.Branch1: return Branch1Axial;
-				case TrussBranchPosition.Branch2: return Branch2Axial;
-				case TrussBranchPosition.Branch3: return Branch3Axial;
-				case TrussBranchPosition.Branch4: return Branch4Axial;
-				case TrussBranchPosition.Branch5: return Branch5Axial;
-				case TrussBranchPosition.Branch6: return Branch6Axial;
+				case TrussBranchPosition.UpperRight: return Branch1Axial;
+				case TrussBranchPosition.Upper: return Branch2Axial;
+				case TrussBranchPosition.UpperLeft: return Branch3Axial;
+				case TrussBranchPosition.LowerLeft: return Branch4Axial;
+				case TrussBranchPosition.Lower: return Branch5Axial;
+				case TrussBranchPosition.LowerRight: return Branch6Axial;
 				default: return 0;
 			}
 		}

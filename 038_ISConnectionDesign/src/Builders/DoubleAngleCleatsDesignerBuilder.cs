@@ -7,16 +7,11 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ISConnectionDesign.IS800_07.DesignCode;
-using ISConnectionDesign.UIModel;
 using SteelFrameConnectionElements;
-using ISConnectionDesign.JointUtilities;
-using ISConnectionDesign.Extensions;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework;
-using ISConnectionDesign.IS800_07.DesignCode.ReferenceCodes;
 using ISConnectionDesign.IS800_07.Design;
 using ISConnectionDesign.IS800_07.Design.DoubleAngleCleats;
-using ISConnectionDesign.IS800_07.Loads;
 
 namespace ISConnectionDesign.Builders
 {

@@ -3,16 +3,9 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ISConnectionDesign.IS800_07.DesignCode;
-using ISConnectionDesign.UIModel;
-using ModelInterface.Serialization;
 using ISConnectionDesign.Connections;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Optimization;
-using ISConnectionDesign.JointUtilities;
-using ISConnectionDesign.Extensions;
-using ISConnectionDesign.IS800_07.Material;
-using ISConnectionDesign.IS800_07.Design.SpecificCalculators;
-using ISConnectionDesign.IS800_07.Design.GussetBeam;
 using ISConnectionDesign.IS800_07.Design;
 
 namespace ISConnectionDesign.Builders

@@ -4,9 +4,7 @@ using ConnectionDesignFramework.Joint;
 using System;
 using ISConnectionDesign.Loads;
 using ISConnectionDesign.Connections;
-using ISConnectionDesign.Results;
 
-using ConnectionDesignFramework.Codes;
 namespace ISConnectionDesign.Builders
 {
     /// <summary>

@@ -6,8 +6,6 @@ using ISConnectionDesign.Loads;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ISConnectionDesign.UIModel;
-using ISConnectionDesign.IS800_07.Loads;
 using ISConnectionDesign.IS800_07.DesignCode;
 using ISConnectionDesign.IS800_07.Design.MomentEndPlate.Infos;
 using ISConnectionDesign.IS800_07.Design.BoltedEndPlateSplice;

@@ -8,8 +8,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
-using DesignEntities;
-using Utilities.Calculadora;
 using Bentley.Structural.Units;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;

@@ -1,4 +1,3 @@
-using General.Standards.EurocodeLanguage;
 using ConnectionDesignFramework;
 using MathExtensions;
 using ConnectionDesignFramework.Database;
@@ -9,11 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using General.Core;
-using General.DxfDrawing;
 using General.DataRepository;
-using ConnectionDesignFramework.Log;
-using General.Documentation.Html;
-using General.Coordinates;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Joint;

@@ -1,12 +1,9 @@
 using System;
-using ConnectionDesignFramework.Analysis;
-using ConnectionDesignFramework.Configuration;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ISConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Utility;
 using SteelConnectionElements;
 
 namespace ISConnectionDesign.Connections

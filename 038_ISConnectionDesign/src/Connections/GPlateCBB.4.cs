@@ -3,9 +3,6 @@ using ConnectionDesignFramework.Registry;
 using SteelConnectionElements;
 using Designs = ConnectionDesignFramework.Joint;
 using Models = ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Framework.ParameterObject;
-using ConnectionDesignFramework.ConnCdb.Entity;
-using ConnectionDesignFramework.MVM;
 
 namespace ISConnectionDesign.Connections
 {

@@ -1,13 +1,8 @@
-using ConnectionDesignFramework.DOM;
 using ConnectionDesignFramework.Drawing;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.OutputData;
-using ConnectionDesignFramework.Plugin;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Utilities;
-using ISConnectionDesign.Connections.GBT;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
 

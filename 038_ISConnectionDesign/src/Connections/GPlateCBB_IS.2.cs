@@ -1,15 +1,11 @@
 using System;
 using SteelConnectionElements;
 using Bentley.Structural;
-using Bentley.Structural.Framework;
-using Bentley.Structural.SAFE80.Sets;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
 using SteelFrameConnectionElements;
 using General.DataRepository;
-using ConnectionDesignFramework.Props;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Compatibility;
 using Structural = Bentley.Structural;
 namespace ISConnectionDesign.Connections
 {

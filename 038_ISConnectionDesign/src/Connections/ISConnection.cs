@@ -1,6 +1,4 @@
-using ConnectionDesignFramework.Analysis;
 
-using General.DxfDrawing;
 using System;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Analysis;

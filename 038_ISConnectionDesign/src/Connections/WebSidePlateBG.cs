@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Request;
 using General.Core;
 using General.DataRepository;
 using ISConnectionDesign;

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using General.Core;
 
 namespace ISConnectionDesign.IS800_07
 {
@@ -20,6 +21,11 @@ namespace ISConnectionDesign.IS800_07
         public static string DisplayName(Enum Symbol)
         {
             return Symbol.ToString();
+        }
+
+        public static string DisplayName(string Symbol)
+        {
+            return Symbol;
         }
 
         public enum EKeys
@@ -195,13 +201,16 @@ namespace ISConnectionDesign.IS800_07
             lambda
         }
 
-        public enum dt
+        /// <summary>
+        /// The fixed units the bolt equations show their values in.
+        /// </summary>
+        public static class dt
         {
-            Force_kN,
-            Force_mm,
-            Force_mm2,
-            Strength_MPa,
-            Strength_N_mm2
+            public const UnitDisplay Force_kN = UnitDisplay.Force_kN;
+            public const UnitDisplay Force_mm = UnitDisplay.Length_mm;
+            public const UnitDisplay Force_mm2 = UnitDisplay.Length_mm2;
+            public const UnitDisplay Strength_MPa = UnitDisplay.Stress_MPa;
+            public const UnitDisplay Strength_N_mm2 = UnitDisplay.Stress_MPa;
         }
 
         public enum eName
@@ -237,43 +246,43 @@ namespace ISConnectionDesign.IS800_07
             Tangential_Fillet_Weld_Stress
         }
 
-        public enum r
+        public static class r
         {
-            Disp_ApplicableCapacityShear,
-            Disp_ApplicableCapacityTension,
-            Disp_Condition,
-            Disp_NominalUltimateTensileStrength,
-            r_117_BoltProofStress,
-            r_17_Area,
-            r_316_BoltNominalTensionCapacity,
-            r_341_BoltShearSlipFrictionStrength,
-            r_350_BoltNominalBearingCapacity,
-            r_351_BoltNominalShearCapacity,
-            r_352_BoltNominalSlipCapacity,
-            r_65_BoltTensionShearInteractionBasic
+            public const string Disp_ApplicableCapacityShear = "Disp_ApplicableCapacityShear";
+            public const string Disp_ApplicableCapacityTension = "Disp_ApplicableCapacityTension";
+            public const string Disp_Condition = "Disp_Condition";
+            public const string Disp_NominalUltimateTensileStrength = "Disp_NominalUltimateTensileStrength";
+            public const string r_117_BoltProofStress = "r_117_BoltProofStress";
+            public const string r_17_Area = "r_17_Area";
+            public const string r_316_BoltNominalTensionCapacity = "r_316_BoltNominalTensionCapacity";
+            public const string r_341_BoltShearSlipFrictionStrength = "r_341_BoltShearSlipFrictionStrength";
+            public const string r_350_BoltNominalBearingCapacity = "r_350_BoltNominalBearingCapacity";
+            public const string r_351_BoltNominalShearCapacity = "r_351_BoltNominalShearCapacity";
+            public const string r_352_BoltNominalSlipCapacity = "r_352_BoltNominalSlipCapacity";
+            public const string r_65_BoltTensionShearInteractionBasic = "r_65_BoltTensionShearInteractionBasic";
         }
 
         public const Symbol CHI = Symbol.CHI;
-        public const Symbol Disp_A_nb = Symbol.Disp_A_nb;
-        public const Symbol Disp_A_sb = Symbol.Disp_A_sb;
-        public const Symbol Disp_F_o = Symbol.Disp_F_o;
-        public const Symbol Disp_K_h__OutsideSteel_BoltInBearingType = Symbol.Disp_K_h__OutsideSteel_BoltInBearingType;
-        public const Symbol Disp_T_db = Symbol.Disp_T_db;
-        public const Symbol Disp_V_dsb = Symbol.Disp_V_dsb;
-        public const Symbol Disp_V_nsf = Symbol.Disp_V_nsf;
-        public const Symbol Disp_d_Bolt = Symbol.Disp_d_Bolt;
-        public const Symbol Disp_d_Bolt__Unthreaded = Symbol.Disp_d_Bolt__Unthreaded;
-        public const Symbol Disp_f_yb = Symbol.Disp_f_yb;
-        public const Symbol Disp_gamma_m0 = Symbol.Disp_gamma_m0;
-        public const Symbol Disp_gamma_mb = Symbol.Disp_gamma_mb;
-        public const Symbol Disp_gamma_mf = Symbol.Disp_gamma_mf;
-        public const Symbol Disp_k_1__BoltTypeFactorForPrying = Symbol.Disp_k_1__BoltTypeFactorForPrying;
-        public const Symbol Disp_k_b = Symbol.Disp_k_b;
-        public const Symbol Disp_mu_f__OutsideSteel_BoltInBearingType = Symbol.Disp_mu_f__OutsideSteel_BoltInBearingType;
-        public const Symbol Disp_n_e__OutsideSteel_BoltInBearingType = Symbol.Disp_n_e__OutsideSteel_BoltInBearingType;
-        public const Symbol Disp_n_n = Symbol.Disp_n_n;
-        public const Symbol Disp_n_s = Symbol.Disp_n_s;
-        public const Symbol Disp_t_Bearing = Symbol.Disp_t_Bearing;
+        public const string Disp_A_nb = nameof(Symbol.Disp_A_nb);
+        public const string Disp_A_sb = nameof(Symbol.Disp_A_sb);
+        public const string Disp_F_o = nameof(Symbol.Disp_F_o);
+        public const string Disp_K_h__OutsideSteel_BoltInBearingType = nameof(Symbol.Disp_K_h__OutsideSteel_BoltInBearingType);
+        public const string Disp_T_db = nameof(Symbol.Disp_T_db);
+        public const string Disp_V_dsb = nameof(Symbol.Disp_V_dsb);
+        public const string Disp_V_nsf = nameof(Symbol.Disp_V_nsf);
+        public const string Disp_d_Bolt = nameof(Symbol.Disp_d_Bolt);
+        public const string Disp_d_Bolt__Unthreaded = nameof(Symbol.Disp_d_Bolt__Unthreaded);
+        public const string Disp_f_yb = nameof(Symbol.Disp_f_yb);
+        public const string Disp_gamma_m0 = nameof(Symbol.Disp_gamma_m0);
+        public const string Disp_gamma_mb = nameof(Symbol.Disp_gamma_mb);
+        public const string Disp_gamma_mf = nameof(Symbol.Disp_gamma_mf);
+        public const string Disp_k_1__BoltTypeFactorForPrying = nameof(Symbol.Disp_k_1__BoltTypeFactorForPrying);
+        public const string Disp_k_b = nameof(Symbol.Disp_k_b);
+        public const string Disp_mu_f__OutsideSteel_BoltInBearingType = nameof(Symbol.Disp_mu_f__OutsideSteel_BoltInBearingType);
+        public const string Disp_n_e__OutsideSteel_BoltInBearingType = nameof(Symbol.Disp_n_e__OutsideSteel_BoltInBearingType);
+        public const string Disp_n_n = nameof(Symbol.Disp_n_n);
+        public const string Disp_n_s = nameof(Symbol.Disp_n_s);
+        public const string Disp_t_Bearing = nameof(Symbol.Disp_t_Bearing);
         public const Symbol EPD_EndBearingStiffenerArea = Symbol.EPD_EndBearingStiffenerArea;
         public const Symbol EPD_Resistance_Factor = Symbol.EPD_Resistance_Factor;
         public const Symbol EPD_Result_EndBearingStifferResistance = Symbol.EPD_Result_EndBearingStifferResistance;

@@ -4,6 +4,7 @@ using General.DataRepository;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Database;
 using MathExtensions;

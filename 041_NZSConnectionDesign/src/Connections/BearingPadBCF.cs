@@ -11,6 +11,7 @@ using General.Core;
 using General.DataRepository;
 using NZSConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 #endregion
 
 namespace NZSConnectionDesign.Connections

@@ -13,6 +13,7 @@ namespace NZSConnectionDesign.Connections
 	using ConnectionDesignFramework.Equations;
 	using ConnectionDesignFramework.AnalyticalModel;
 	using SteelFrameConnectionElements;
+	using SteelConnectionElements;
 	using General.DataRepository;
 	using MathExtensions;
 

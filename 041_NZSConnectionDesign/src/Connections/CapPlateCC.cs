@@ -6,6 +6,7 @@ using General.Core;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;

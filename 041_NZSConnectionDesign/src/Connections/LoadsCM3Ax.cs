@@ -169,16 +169,16 @@ namespace NZSConnectionDesign.Connections
         int IDataTable.RowCount
         { get { return this.Count; } }
 
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {
                 switch (Index)
                 {
                     case 0: return new DataColumm<IStringColumn>("Description", "", EColumnDataType.String, this.Description);
-                    case 1: return new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.ForcePerUnit, this.Axial);
+                    case 1: return new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.Quantity, this.Axial);
                     // The report header reads "M3" while the column and the stored field are M33.
-                    case 2: return new DataColumm<IQuantityColumn>("M3", "Column", EColumnDataType.ForcePerUnit, this.M33);
+                    case 2: return new DataColumm<IQuantityColumn>("M3", "Column", EColumnDataType.Quantity, this.M33);
                     // LoadType is shown in reports as text taken from this array, using the stored
                     // integer. The array has two entries, so the order of the strings decides
                     // which label each value gets.

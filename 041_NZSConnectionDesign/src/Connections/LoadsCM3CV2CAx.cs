@@ -165,7 +165,7 @@ namespace NZSConnectionDesign.Connections
         int IDataTable.RowCount
         { get { return this.Count; } }
 
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {
@@ -174,10 +174,10 @@ namespace NZSConnectionDesign.Connections
                     // Unlike the other load tables, this Description column is grouped under
                     // "Load" in reports.
                     case 0: return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, this.Description);
-                    case 1: return new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.ForcePerUnit, this.Axial);
+                    case 1: return new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.Quantity, this.Axial);
                     // The report shows M33 as "M3" and V22 as "V2".
-                    case 2: return new DataColumm<IQuantityColumn>("M3", "Column", EColumnDataType.ForcePerUnit, this.M33);
-                    case 3: return new DataColumm<IQuantityColumn>("V2", "Column", EColumnDataType.ForcePerUnit, this.V22);
+                    case 2: return new DataColumm<IQuantityColumn>("M3", "Column", EColumnDataType.Quantity, this.M33);
+                    case 3: return new DataColumm<IQuantityColumn>("V2", "Column", EColumnDataType.Quantity, this.V22);
                         
 
                     default: return null;

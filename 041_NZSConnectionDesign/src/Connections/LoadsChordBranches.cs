@@ -520,7 +520,7 @@ namespace NZSConnectionDesign.Connections
         /// within ColumnCount. A new wrapper is built on every call, but it holds the cached column
         /// object, so it always reads the live rows.
         /// </summary>
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
 		{
 			get 
 			{
@@ -530,64 +530,64 @@ namespace NZSConnectionDesign.Connections
 					// LoadType last, but the two are declared separately and have to be kept in
 					// step by hand.
 					case 0:
-						return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.DT_TEXT, Description);
+						return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, Description);
 					case 1:
-						return new DataColumm<IQuantityColumn>("Axial", "Right chord", EColumnDataType.UnitQuantity, RightChordAxial);
+						return new DataColumm<IQuantityColumn>("Axial", "Right chord", EColumnDataType.Quantity, RightChordAxial);
 					case 2:
 						// Chord moments appear under "M33" and chord shears under "V2". On
 						// branches, in-plane moments are also labelled M33 and out-of-plane
 						// moments M22.
-						return new DataColumm<IQuantityColumn>("M33", "Right chord", EColumnDataType.UnitQuantity, RightChordMoment);
+						return new DataColumm<IQuantityColumn>("M33", "Right chord", EColumnDataType.Quantity, RightChordMoment);
 					case 3:
-						return new DataColumm<IQuantityColumn>("V2", "Right chord", EColumnDataType.UnitQuantity, RightChordShear);
+						return new DataColumm<IQuantityColumn>("V2", "Right chord", EColumnDataType.Quantity, RightChordShear);
 					case 4:
-						return new DataColumm<IQuantityColumn>("Axial", "Left chord", EColumnDataType.UnitQuantity, LeftChordAxial);
+						return new DataColumm<IQuantityColumn>("Axial", "Left chord", EColumnDataType.Quantity, LeftChordAxial);
 					case 5:
-						return new DataColumm<IQuantityColumn>("M33", "Left chord", EColumnDataType.UnitQuantity, LeftChordMoment);
+						return new DataColumm<IQuantityColumn>("M33", "Left chord", EColumnDataType.Quantity, LeftChordMoment);
 					case 6:
-						return new DataColumm<IQuantityColumn>("V2", "Left chord", EColumnDataType.UnitQuantity, LeftChordShear);
+						return new DataColumm<IQuantityColumn>("V2", "Left chord", EColumnDataType.Quantity, LeftChordShear);
 					case 7:
-						return new DataColumm<IQuantityColumn>("Axial", "Branch 1", EColumnDataType.UnitQuantity, Branch1Axial);
+						return new DataColumm<IQuantityColumn>("Axial", "Branch 1", EColumnDataType.Quantity, Branch1Axial);
 					case 8:
-						return new DataColumm<IQuantityColumn>("M33", "Branch 1", EColumnDataType.UnitQuantity, Branch1InPlaneMoment);
+						return new DataColumm<IQuantityColumn>("M33", "Branch 1", EColumnDataType.Quantity, Branch1InPlaneMoment);
 					case 9:
-						return new DataColumm<IQuantityColumn>("M22", "Branch 1", EColumnDataType.UnitQuantity, Branch1OutOfPlaneMoment);
+						return new DataColumm<IQuantityColumn>("M22", "Branch 1", EColumnDataType.Quantity, Branch1OutOfPlaneMoment);
 					case 10:
-						return new DataColumm<IQuantityColumn>("Axial", "Branch 2", EColumnDataType.UnitQuantity, Branch2Axial);
+						return new DataColumm<IQuantityColumn>("Axial", "Branch 2", EColumnDataType.Quantity, Branch2Axial);
 					case 11:
-						return new DataColumm<IQuantityColumn>("M33", "Branch 2", EColumnDataType.UnitQuantity, Branch2InPlaneMoment);
+						return new DataColumm<IQuantityColumn>("M33", "Branch 2", EColumnDataType.Quantity, Branch2InPlaneMoment);
 					case 12:
-						return new DataColumm<IQuantityColumn>("M22", "Branch 2", EColumnDataType.UnitQuantity, Branch2OutOfPlaneMoment);
+						return new DataColumm<IQuantityColumn>("M22", "Branch 2", EColumnDataType.Quantity, Branch2OutOfPlaneMoment);
 					case 13:
-						return new DataColumm<IQuantityColumn>("Axial", "Branch 3", EColumnDataType.UnitQuantity, Branch3Axial);
+						return new DataColumm<IQuantityColumn>("Axial", "Branch 3", EColumnDataType.Quantity, Branch3Axial);
 					case 14:
-						return new DataColumm<IQuantityColumn>("M33", "Branch 3", EColumnDataType.UnitQuantity, Branch3InPlaneMoment);
+						return new DataColumm<IQuantityColumn>("M33", "Branch 3", EColumnDataType.Quantity, Branch3InPlaneMoment);
 					case 15:
-						return new DataColumm<IQuantityColumn>("M22", "Branch 3", EColumnDataType.UnitQuantity, Branch3OutOfPlaneMoment);
+						return new DataColumm<IQuantityColumn>("M22", "Branch 3", EColumnDataType.Quantity, Branch3OutOfPlaneMoment);
 					case 16:
-						return new DataColumm<IQuantityColumn>("Axial", "Branch 4", EColumnDataType.UnitQuantity, Branch4Axial);
+						return new DataColumm<IQuantityColumn>("Axial", "Branch 4", EColumnDataType.Quantity, Branch4Axial);
 					case 17:
-						return new DataColumm<IQuantityColumn>("M33", "Branch 4", EColumnDataType.UnitQuantity, Branch4InPlaneMoment);
+						return new DataColumm<IQuantityColumn>("M33", "Branch 4", EColumnDataType.Quantity, Branch4InPlaneMoment);
 					case 18:
-						return new DataColumm<IQuantityColumn>("M22", "Branch 4", EColumnDataType.UnitQuantity, Branch4OutOfPlaneMoment);
+						return new DataColumm<IQuantityColumn>("M22", "Branch 4", EColumnDataType.Quantity, Branch4OutOfPlaneMoment);
 					case 19:
-						return new DataColumm<IQuantityColumn>("Axial", "Branch 5", EColumnDataType.UnitQuantity, Branch5Axial);
+						return new DataColumm<IQuantityColumn>("Axial", "Branch 5", EColumnDataType.Quantity, Branch5Axial);
 					case 20:
-						return new DataColumm<IQuantityColumn>("M33", "Branch 5", EColumnDataType.UnitQuantity, Branch5InPlaneMoment);
+						return new DataColumm<IQuantityColumn>("M33", "Branch 5", EColumnDataType.Quantity, Branch5InPlaneMoment);
 					case 21:
-						return new DataColumm<IQuantityColumn>("M22", "Branch 5", EColumnDataType.UnitQuantity, Branch5OutOfPlaneMoment);
+						return new DataColumm<IQuantityColumn>("M22", "Branch 5", EColumnDataType.Quantity, Branch5OutOfPlaneMoment);
 					case 22:
-						return new DataColumm<IQuantityColumn>("Axial", "Branch 6", EColumnDataType.UnitQuantity, Branch6Axial);
+						return new DataColumm<IQuantityColumn>("Axial", "Branch 6", EColumnDataType.Quantity, Branch6Axial);
 					case 23:
-						return new DataColumm<IQuantityColumn>("M33", "Branch 6", EColumnDataType.UnitQuantity, Branch6InPlaneMoment);
+						return new DataColumm<IQuantityColumn>("M33", "Branch 6", EColumnDataType.Quantity, Branch6InPlaneMoment);
 					case 24:
-						return new DataColumm<IQuantityColumn>("M22", "Branch 6", EColumnDataType.UnitQuantity, Branch6OutOfPlaneMoment);
+						return new DataColumm<IQuantityColumn>("M22", "Branch 6", EColumnDataType.Quantity, Branch6OutOfPlaneMoment);
 					// The point load reuses force labels: the vertical component is shown as "V2"
 					// and the horizontal one as "Axial", each under the "Point load" caption.
 					case 25:
-						return new DataColumm<IQuantityColumn>("V2", "Point load", EColumnDataType.UnitQuantity, PointLoadVert);
+						return new DataColumm<IQuantityColumn>("V2", "Point load", EColumnDataType.Quantity, PointLoadVert);
 					case 26:
-						return new DataColumm<IQuantityColumn>("Axial", "Point load", EColumnDataType.UnitQuantity, PointLoadHorz);
+						return new DataColumm<IQuantityColumn>("Axial", "Point load", EColumnDataType.Quantity, PointLoadHorz);
 					// LoadType is stored as an int but shown as text. The converter maps each of
 					// the Count rows to one of the two dropdown strings, so the order of the
 					// strings in arrayType sets which stored value each label goes with. Adding a
@@ -596,7 +596,7 @@ namespace NZSConnectionDesign.Connections
 						// Uses the language string table so the labels follow the current
 						// language, not fixed English text.
 						string[] arrayType = { NZSStrings.DROPDOWN_CAR_00000064, NZSStrings.DROPDOWN_CAR_00000065 };
-						return new DataColumm<string[]>("Load type", "", EColumnDataType.DT_TEXT, ConverEnumColumnToArrayString.Convert(LoadType, Count, arrayType));
+						return new DataColumm<string[]>("Load type", "", EColumnDataType.String, ConverEnumColumnToArrayString.Convert(LoadType, Count, arrayType));
 					
 					default:
 						return null;

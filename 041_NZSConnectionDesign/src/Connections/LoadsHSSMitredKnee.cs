@@ -219,7 +219,7 @@ namespace NZSConnectionDesign.Connections
         int IDataTable.RowCount
         { get { return this.Count; } }
 
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {
@@ -228,12 +228,12 @@ namespace NZSConnectionDesign.Connections
                     case 0: return new DataColumm<IStringColumn>("Description", "", EColumnDataType.String, this.Description);
                     // The report headers use N*, V* and M* labels for the stored Nx, Vx and Mx
                     // fields. The suffix 2 is grouped as Beam and 1 as Column.
-                    case 1: return new DataColumm<IQuantityColumn>("N*2", "Beam", EColumnDataType.ForcePerUnit, this.Nx_2);
-                    case 2: return new DataColumm<IQuantityColumn>("V*2", "Beam", EColumnDataType.ForcePerUnit, this.Vx_2);
-                    case 3: return new DataColumm<IQuantityColumn>("M*2", "Beam", EColumnDataType.ForcePerUnit, this.Mx_2);
-                    case 4: return new DataColumm<IQuantityColumn>("N*1", "Column", EColumnDataType.ForcePerUnit, this.Nx_1);
-                    case 5: return new DataColumm<IQuantityColumn>("V*1", "Column", EColumnDataType.ForcePerUnit, this.Vx_1);
-                    case 6: return new DataColumm<IQuantityColumn>("M*1", "Column", EColumnDataType.ForcePerUnit, this.Mx_1);
+                    case 1: return new DataColumm<IQuantityColumn>("N*2", "Beam", EColumnDataType.Quantity, this.Nx_2);
+                    case 2: return new DataColumm<IQuantityColumn>("V*2", "Beam", EColumnDataType.Quantity, this.Vx_2);
+                    case 3: return new DataColumm<IQuantityColumn>("M*2", "Beam", EColumnDataType.Quantity, this.Mx_2);
+                    case 4: return new DataColumm<IQuantityColumn>("N*1", "Column", EColumnDataType.Quantity, this.Nx_1);
+                    case 5: return new DataColumm<IQuantityColumn>("V*1", "Column", EColumnDataType.Quantity, this.Vx_1);
+                    case 6: return new DataColumm<IQuantityColumn>("M*1", "Column", EColumnDataType.Quantity, this.Mx_1);
 
                         
                     default: return null;

@@ -171,7 +171,7 @@ namespace NZSConnectionDesign.Connections
                 return Count;
             }
         }
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {

@@ -312,7 +312,7 @@ namespace NZSConnectionDesign.Connections
 			}
 		}
 
-		IDataColumn IDataTable.this[int Index]
+		ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
 		{
 			get
 			{
@@ -321,15 +321,15 @@ namespace NZSConnectionDesign.Connections
 					case 0: return new DataColumm<IStringColumn>("Description", "", EColumnDataType.String, this.Description);
 					// Headings number the right beam as 1, the left beam as 2 and the column shear
 					// as s, matching the on-screen labels rather than the property names.
-					case 1: return new DataColumm<IQuantityColumn>("N*1", "Right beam", EColumnDataType.ForceKilo, this.Nx);
-					case 2: return new DataColumm<IQuantityColumn>("V*1", "Right beam", EColumnDataType.ForceKilo, this.Vx);
+					case 1: return new DataColumm<IQuantityColumn>("N*1", "Right beam", EColumnDataType.Quantity, this.Nx);
+					case 2: return new DataColumm<IQuantityColumn>("V*1", "Right beam", EColumnDataType.Quantity, this.Vx);
 					// Moment columns are tagged ForceKilo like the force columns, so all eight
 					// share one report data type.
-					case 3: return new DataColumm<IQuantityColumn>("M*1", "Right beam", EColumnDataType.ForceKilo, this.Mx);
-					case 4: return new DataColumm<IQuantityColumn>("N*2", "Left beam", EColumnDataType.ForceKilo, this.LeftNx);
-					case 5: return new DataColumm<IQuantityColumn>("V*2", "Left beam", EColumnDataType.ForceKilo, this.LeftVx);
-					case 6: return new DataColumm<IQuantityColumn>("M*2", "Left beam", EColumnDataType.ForceKilo, this.LeftMx);
-					case 7: return new DataColumm<IQuantityColumn>("V*s", "Column", EColumnDataType.ForceKilo, this.Vx_s);
+					case 3: return new DataColumm<IQuantityColumn>("M*1", "Right beam", EColumnDataType.Quantity, this.Mx);
+					case 4: return new DataColumm<IQuantityColumn>("N*2", "Left beam", EColumnDataType.Quantity, this.LeftNx);
+					case 5: return new DataColumm<IQuantityColumn>("V*2", "Left beam", EColumnDataType.Quantity, this.LeftVx);
+					case 6: return new DataColumm<IQuantityColumn>("M*2", "Left beam", EColumnDataType.Quantity, this.LeftMx);
+					case 7: return new DataColumm<IQuantityColumn>("V*s", "Column", EColumnDataType.Quantity, this.Vx_s);
 				}
 				return null;
 			}

@@ -421,27 +421,27 @@ namespace NZSConnectionDesign.Connections
 			}
 		}
 
-		IDataColumn IDataTable.this[int Index]
+		ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
 		{
 			get
 			{
 				switch (Index)
 				{
 					case 0: return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, this.Description);
-					case 1: return new DataColumm<IQuantityColumn>("Axial", "Right chord", EColumnDataType.ForceKilo, this.RightChordAxial);
+					case 1: return new DataColumm<IQuantityColumn>("Axial", "Right chord", EColumnDataType.Quantity, this.RightChordAxial);
 					// Chord moment and shear are headed M33 and V2, while the stored names are
 					// Moment and Shear; the report headings and storage names are kept separately.
-					case 2: return new DataColumm<IQuantityColumn>("M33", "Right chord", EColumnDataType.ForceKilo, this.RightChordMoment);
-					case 3: return new DataColumm<IQuantityColumn>("V2", "Right chord", EColumnDataType.ForceKilo, this.RightChordShear);
-					case 4: return new DataColumm<IQuantityColumn>("Axial", "Left chord", EColumnDataType.ForceKilo, this.LeftChordAxial);
-					case 5: return new DataColumm<IQuantityColumn>("M33", "Left chord", EColumnDataType.ForceKilo, this.LeftChordMoment);
-					case 6: return new DataColumm<IQuantityColumn>("V2", "Left chord", EColumnDataType.ForceKilo, this.LeftChordShear);
-					case 7: return new DataColumm<IQuantityColumn>("Axial", "Branch 1", EColumnDataType.ForceKilo, this.Branch1Axial);
-					case 8: return new DataColumm<IQuantityColumn>("Axial", "Branch 2", EColumnDataType.ForceKilo, this.Branch2Axial);
-					case 9: return new DataColumm<IQuantityColumn>("Axial", "Branch 3", EColumnDataType.ForceKilo, this.Branch3Axial);
-					case 10: return new DataColumm<IQuantityColumn>("Axial", "Branch 4", EColumnDataType.ForceKilo, this.Branch4Axial);
-					case 11: return new DataColumm<IQuantityColumn>("Axial", "Branch 5", EColumnDataType.ForceKilo, this.Branch5Axial);
-					case 12: return new DataColumm<IQuantityColumn>("Axial", "Branch 6", EColumnDataType.ForceKilo, this.Branch6Axial);
+					case 2: return new DataColumm<IQuantityColumn>("M33", "Right chord", EColumnDataType.Quantity, this.RightChordMoment);
+					case 3: return new DataColumm<IQuantityColumn>("V2", "Right chord", EColumnDataType.Quantity, this.RightChordShear);
+					case 4: return new DataColumm<IQuantityColumn>("Axial", "Left chord", EColumnDataType.Quantity, this.LeftChordAxial);
+					case 5: return new DataColumm<IQuantityColumn>("M33", "Left chord", EColumnDataType.Quantity, this.LeftChordMoment);
+					case 6: return new DataColumm<IQuantityColumn>("V2", "Left chord", EColumnDataType.Quantity, this.LeftChordShear);
+					case 7: return new DataColumm<IQuantityColumn>("Axial", "Branch 1", EColumnDataType.Quantity, this.Branch1Axial);
+					case 8: return new DataColumm<IQuantityColumn>("Axial", "Branch 2", EColumnDataType.Quantity, this.Branch2Axial);
+					case 9: return new DataColumm<IQuantityColumn>("Axial", "Branch 3", EColumnDataType.Quantity, this.Branch3Axial);
+					case 10: return new DataColumm<IQuantityColumn>("Axial", "Branch 4", EColumnDataType.Quantity, this.Branch4Axial);
+					case 11: return new DataColumm<IQuantityColumn>("Axial", "Branch 5", EColumnDataType.Quantity, this.Branch5Axial);
+					case 12: return new DataColumm<IQuantityColumn>("Axial", "Branch 6", EColumnDataType.Quantity, this.Branch6Axial);
 					// The load type column is not passed as a live column: its integers are turned
 					// into an array of display strings sized by Count, so the report shows a
 					// snapshot taken when this column is requested.

@@ -162,7 +162,7 @@ namespace NZSConnectionDesign.Connections
             get { return Count; }
         }
 
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {
@@ -173,9 +173,9 @@ namespace NZSConnectionDesign.Connections
                     case 1:
                         // Both shear columns carry the heading "V2" and are told apart only by the
                         // sub-heading, right beam or left beam.
-                        return new DataColumm<IQuantityColumn>("V2", "Right beam", EColumnDataType.Number3, V2);
+                        return new DataColumm<IQuantityColumn>("V2", "Right beam", EColumnDataType.Quantity, V2);
                     case 2:
-                        return new DataColumm<IQuantityColumn>("V2", "Left beam", EColumnDataType.Number3, LeftBeamV2);
+                        return new DataColumm<IQuantityColumn>("V2", "Left beam", EColumnDataType.Quantity, LeftBeamV2);
                     // An index out of range returns null rather than throwing, so report code must
                     // check for null.
                     default:

@@ -14,6 +14,7 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Database;
 
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 
 using NZSConnectionDesign.LanguageStrings;
 

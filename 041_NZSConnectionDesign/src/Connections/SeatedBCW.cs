@@ -10,6 +10,7 @@ using General.Core;
 using ConnectionDesignFramework.Framework;
 using LanguageStrings = NZSConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 using NZSConnectionDesign.LanguageStrings;
 using MyDataBaseLib = ConnectionDesignFramework.Database;
 using MySteelFrameLib = SteelFrameConnectionElements;

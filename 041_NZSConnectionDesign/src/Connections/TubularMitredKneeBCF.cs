@@ -7,6 +7,7 @@ using General.Core;
 using General.DataRepository;
 using NZSConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 using System;
 using Bentley.Structural.Units;
 using MathExtensions;

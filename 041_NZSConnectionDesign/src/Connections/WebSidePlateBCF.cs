@@ -10,6 +10,7 @@ using MathExtensions;
 using Bentley.Structural.Units;
 using NZSConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,6 +8,7 @@ using General.DataRepository;
 using MathExtensions;
 using NZSConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 using System;
 using Bentley.Structural.Units;
 

@@ -266,7 +266,7 @@ namespace NZSConnectionDesign.Connections
             get { return Count; }
         }
 
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {
@@ -277,17 +277,17 @@ namespace NZSConnectionDesign.Connections
                         // use the Number3 display format.
                         return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, Description);
                     case 1:
-                        return new DataColumm<IQuantityColumn>("Fx", "Load", EColumnDataType.Number3, Fx);
+                        return new DataColumm<IQuantityColumn>("Fx", "Load", EColumnDataType.Quantity, Fx);
                     case 2:
-                        return new DataColumm<IQuantityColumn>("Fy", "Load", EColumnDataType.Number3, Fy);
+                        return new DataColumm<IQuantityColumn>("Fy", "Load", EColumnDataType.Quantity, Fy);
                     case 3:
-                        return new DataColumm<IQuantityColumn>("Fz", "Load", EColumnDataType.Number3, Fz);
+                        return new DataColumm<IQuantityColumn>("Fz", "Load", EColumnDataType.Quantity, Fz);
                     case 4:
-                        return new DataColumm<IQuantityColumn>("Mx", "Load", EColumnDataType.Number3, Mx);
+                        return new DataColumm<IQuantityColumn>("Mx", "Load", EColumnDataType.Quantity, Mx);
                     case 5:
-                        return new DataColumm<IQuantityColumn>("My", "Load", EColumnDataType.Number3, My);
+                        return new DataColumm<IQuantityColumn>("My", "Load", EColumnDataType.Quantity, My);
                     case 6:
-                        return new DataColumm<IQuantityColumn>("Mz", "Load", EColumnDataType.Number3, Mz);
+                        return new DataColumm<IQuantityColumn>("Mz", "Load", EColumnDataType.Quantity, Mz);
                     // An index outside 0 to 6 gives null, so callers walking the columns must stop
                     // at ColumnCount.
                     default:

@@ -1,7 +1,7 @@
 namespace NZSConnectionDesign.LanguageStrings
 {
     using ConnectionDesignFramework.Database;
-    using ElementEdgeType = ConnectionDesignFramework.Database.ElementEdgeType;
+    using ElementEdgeType = NZSConnectionDesign.ElementEdgeType;
     using System;
     using SteelFrameConnectionElements;
 

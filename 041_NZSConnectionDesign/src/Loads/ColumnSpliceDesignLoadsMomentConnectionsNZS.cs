@@ -125,23 +125,23 @@ namespace NZSConnectionDesign.Loads {
             readonly double m_inPlaneMoment;
             readonly DesignLoadType m_loadType;
 
-            [DataTableColumn(0, id: "REPORT_CAR_00000385", stringsType: typeof(NZSStrings))]
+            [DataTableColumn(0, "REPORT_CAR_00000385", typeof(NZSStrings))]
             public string Description {
                 get {
                     return this.m_description;
                 }
             }
 
-            [DataTableColumn(1, id: "N*", dataType: General.Core.DataType.Load)]
-            [DataTableColumnTopHeading(id: "REPORT_CAR_0000038A", stringsType: typeof(NZSStrings))]
+            [DataTableColumn(1, "N*", General.Core.DataType.Load)]
+            [DataTableColumnTopHeading("REPORT_CAR_0000038A", typeof(NZSStrings))]
             public double Axial {
                 get {
                     return this.m_axial;
                 }
             }
 
-            [DataTableColumn(2, id: "M*", dataType: General.Core.DataType.Moment)]
-            [DataTableColumnTopHeading(id: "REPORT_CAR_0000038A", stringsType: typeof(NZSStrings))]
+            [DataTableColumn(2, "M*", General.Core.DataType.Moment)]
+            [DataTableColumnTopHeading("REPORT_CAR_0000038A", typeof(NZSStrings))]
             public double InPlaneMoment {
                 get {
                     return this.m_inPlaneMoment;

@@ -199,7 +199,7 @@ namespace NZSConnectionDesign.Loads {
             readonly double m_PufBottom;
             readonly DesignLoadType m_loadType;
 
-            [DataTableColumn(0, id: "REPORT_CAR_00000385", stringsType: typeof(NZSStrings))]
+            [DataTableColumn(0, "REPORT_CAR_00000385", typeof(NZSStrings))]
             public string Description {
                 get {
                     return m_description;
@@ -231,7 +231,7 @@ namespace NZSConnectionDesign.Loads {
             }
 
             [DataTableColumn(3, "PufTop", General.Core.DataType.Load)]
-            [DataTableColumnTopHeading(id: "REPORT_CAR_0000038A", stringsType: typeof(NZSStrings))]
+            [DataTableColumnTopHeading("REPORT_CAR_0000038A", typeof(NZSStrings))]
             public double PufTop {
                 get {
                     return m_PufTop;
@@ -239,7 +239,7 @@ namespace NZSConnectionDesign.Loads {
             }
 
             [DataTableColumn(4, "PufBot", General.Core.DataType.Load)]
-            [DataTableColumnTopHeading(id: "REPORT_CAR_0000038A", stringsType: typeof(NZSStrings))]
+            [DataTableColumnTopHeading("REPORT_CAR_0000038A", typeof(NZSStrings))]
             public double PufBottom {
                 get {
                     return m_PufBottom;

@@ -92,38 +92,38 @@ namespace NZSConnectionDesign.Loads {
                 this.N = n;
             }
 
-            [DataTableColumn(0, id: "REPORT_CAR_00000385", stringsType: typeof(NZSStrings))]
+            [DataTableColumn(0, "REPORT_CAR_00000385", typeof(NZSStrings))]
             public string Description { get; private set; }
 
             /// <summary>
             /// Eccentricities are reported as lengths and forces as loads, so the table formats
             /// each in its own unit type.
             /// </summary>
-            [DataTableColumn(1, id: "REPORT_GON_00000002",
-                stringsType: typeof(NZSStrings), dataType: General.Core.DataType.Length)]
-            [DataTableColumnTopHeading(id: "REPORT_CAR_0000014E", stringsType: typeof(NZSStrings))]
+            [DataTableColumn(1, "REPORT_GON_00000002",
+                typeof(NZSStrings), General.Core.DataType.Length)]
+            [DataTableColumnTopHeading("REPORT_CAR_0000014E", typeof(NZSStrings))]
             public double EccentricityX { get; private set; }
 
             [DataTableColumn(2,
-            id: "REPORT_GON_00000003",
-            stringsType: typeof(NZSStrings),
-dataType: General.Core.DataType.Length)]
-            [DataTableColumnTopHeading(id: "REPORT_CAR_0000014E", stringsType: typeof(NZSStrings))]
+            "REPORT_GON_00000003",
+            typeof(NZSStrings),
+General.Core.DataType.Length)]
+            [DataTableColumnTopHeading("REPORT_CAR_0000014E", typeof(NZSStrings))]
             public double EccentricityZ { get; private set; }
 
-            [DataTableColumnTopHeading(id: "REPORT_GON_00000004", stringsType: typeof(NZSStrings))]
-            [DataTableColumn(3, id: "REPORT_GON_00000005",
-                stringsType: typeof(NZSStrings), dataType: General.Core.DataType.Load)]
+            [DataTableColumnTopHeading("REPORT_GON_00000004", typeof(NZSStrings))]
+            [DataTableColumn(3, "REPORT_GON_00000005",
+                typeof(NZSStrings), General.Core.DataType.Load)]
             public double Vbv { get; private set; }
 
-            [DataTableColumnTopHeading(id: "REPORT_GON_00000004", stringsType: typeof(NZSStrings))]
-            [DataTableColumn(4, id: "REPORT_GON_00000006",
-                stringsType: typeof(NZSStrings), dataType: General.Core.DataType.Load)]
+            [DataTableColumnTopHeading("REPORT_GON_00000004", typeof(NZSStrings))]
+            [DataTableColumn(4, "REPORT_GON_00000006",
+                typeof(NZSStrings), General.Core.DataType.Load)]
             public double Vbh { get; private set; }
 
-            [DataTableColumnTopHeading(id: "REPORT_GON_0000000A", stringsType: typeof(NZSStrings))]
-            [DataTableColumn(5, id: "REPORT_GON_0000000B",
-                stringsType: typeof(NZSStrings), dataType: General.Core.DataType.Load)]
+            [DataTableColumnTopHeading("REPORT_GON_0000000A", typeof(NZSStrings))]
+            [DataTableColumn(5, "REPORT_GON_0000000B",
+                typeof(NZSStrings), General.Core.DataType.Load)]
             public double N { get; }
         }
     }

@@ -137,7 +137,7 @@ namespace NZSConnectionDesign.Loads
             /// The column numbers set the report column order; the chord columns share one top
             /// heading and each branch column has its own.
             /// </summary>
-            [DataTableColumn(0, nameof(NZSStrings.REPORT_CAR_00000385), typeof(NZSStrings))]
+            [DataTableColumn(0, "REPORT_CAR_00000385", typeof(NZSStrings))]
             public string Description
             {
                 get { return m_description; }

@@ -88,7 +88,7 @@ namespace NZSConnectionDesign.Loads
                 Mz = mz;
             }
 
-            [DataTableColumn(0, nameof(NZSStrings.REPORT_CAR_00000385), typeof(NZSStrings))]
+            [DataTableColumn(0, "REPORT_CAR_00000385", typeof(NZSStrings))]
             public string Description { get; private set; }
 
             /// <summary>

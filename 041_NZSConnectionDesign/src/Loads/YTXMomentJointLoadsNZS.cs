@@ -104,7 +104,7 @@ namespace NZSConnectionDesign.Loads
                 m_loadType = loadType;
             }
 
-            [DataTableColumn(0, nameof(NZSStrings.REPORT_CAR_00000385), typeof(NZSStrings))]
+            [DataTableColumn(0, "REPORT_CAR_00000385", typeof(NZSStrings))]
             public string Description
             {
                 get { return m_description; }

@@ -39,13 +39,13 @@ namespace SteelConnectionElements
         /// </summary>
         private static Dictionary<string, BoltGrade> m_classesDictionary = new Dictionary<string, BoltGrade>(StringComparer.OrdinalIgnoreCase)
         {
-            { "class 4.6", BoltGrade.Grade_4_6  },
-            { "class 4.8", BoltGrade.Grade_4_8 },
-            { "class 5.6", BoltGrade.Grade_5_6 },
-            { "class 5.8", BoltGrade.Grade_5_8 },
-            { "class 6.8", BoltGrade.Grade_6_8 },
-            { "class 8.8", BoltGrade.Grade_8_8 },
-            { "class 10.9", BoltGrade.Grade_10_9 }
+            { "class 4.6", BoltGrade.CLASS_4_6  },
+            { "class 4.8", BoltGrade.CLASS_4_8 },
+            { "class 5.6", BoltGrade.CLASS_5_6 },
+            { "class 5.8", BoltGrade.CLASS_5_8 },
+            { "class 6.8", BoltGrade.CLASS_6_8 },
+            { "class 8.8", BoltGrade.CLASS_8_8 },
+            { "class 10.9", BoltGrade.CLASS_10_9 }
         };
 
         #endregion
@@ -771,25 +771,25 @@ namespace SteelConnectionElements
         /// </summary>
         protected SectionRotationAngle Func_SectionRotationAngle(double rotationAngle)
         {
-            if (MathEx.IsApproximatelyEqual(rotationAngle, 0.0, 1E-05))
+            if (MathEx.IsEqual(rotationAngle, 0.0, 1E-05))
             {
-                return SectionRotationAngle.CNX_ROTATIONANGLE_0;
+                return SectionRotationAngle.Angle_0;
             }
-            else if (MathEx.IsApproximatelyEqual(rotationAngle, 90.0, 1E-05))
+            else if (MathEx.IsEqual(rotationAngle, 90.0, 1E-05))
             {
-                return SectionRotationAngle.CNX_ROTATIONANGLE_90;
+                return SectionRotationAngle.Angle_90;
             }
-            else if (MathEx.IsApproximatelyEqual(rotationAngle, 180.0, 1E-05))
+            else if (MathEx.IsEqual(rotationAngle, 180.0, 1E-05))
             {
-                return SectionRotationAngle.CNX_ROTATIONANGLE_180;
+                return SectionRotationAngle.Angle_180;
             }
-            else if (MathEx.IsApproximatelyEqual(rotationAngle, 270.0, 1E-05))
+            else if (MathEx.IsEqual(rotationAngle, 270.0, 1E-05))
             {
-                return SectionRotationAngle.CNX_ROTATIONANGLE_270;
+                return SectionRotationAngle.Angle_270;
             }
             else
             {
-                return SectionRotationAngle.CNX_ROTATIONANGLE_0;
+                return SectionRotationAngle.Angle_0;
 
             }
         }

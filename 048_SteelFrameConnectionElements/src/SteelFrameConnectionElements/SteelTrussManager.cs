@@ -45,7 +45,8 @@ namespace SteelFrameConnectionElements
         {
             // Registers the 3D and DXF drawing adapters that let truss connections be drawn.
             registerer.RegisterParameterAdapter<Id3d, IGraphics3D, d3d>();
-            registerer.RegisterParameterAdapter<IDxf, IDxfDrawer, Dxf>();
+            // The truss IDxf is joined with the frame one, whose adapter the main class registers
+            // already; a second registration of the same parameter type throws.
         }
 
         /// <summary>

@@ -14,11 +14,11 @@ namespace SteelTrussConnectionElements
         {
             switch (branch.Section.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.Circular:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
 
                     // A circular tube takes its radius, so the diameter is halved.
                     return new CircularTubeSection(branch.Section.d / 2, branch.Section.T);
-                case ConnectionDesignFramework.Database.SectionShapes.Rectangular:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
 
                     // A branch turned 90 or 270 degrees swaps its two side dimensions.
                     return branch.Rotated ? new RectangularTubeSection(branch.Section.b, branch.Section.a, branch.Section.T) :

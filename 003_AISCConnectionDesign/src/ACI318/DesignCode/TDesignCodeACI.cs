@@ -1,4 +1,3 @@
-using AISCSpecifications;
 using AISCSpecifications.ACI318;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;

@@ -1,4 +1,3 @@
-using AISCSpecifications;
 using AISCSpecifications.AISC360;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;

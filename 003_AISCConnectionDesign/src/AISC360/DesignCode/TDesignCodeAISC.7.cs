@@ -7,7 +7,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Elements;
 using SteelFrameConnectionElements.Plates;
 using SectionShapes = ConnectionDesignFramework.Database.SectionShapes;
-using TGeneralWeldDimensions = SteelFrameConnectionElements.Dim.TGeneralWeldDimensions;
 
 namespace AISCConnectionDesign.AISC360.DesignCode
 {

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Database;
 using AISCConnectionDesign.AISC360.Calculators;
 using ConnectionDesignFramework;
-using AISCSpecifications;
 using AISCSpecifications.AISC360;
 using MathExtensions;
 using SteelFrameConnectionElements;

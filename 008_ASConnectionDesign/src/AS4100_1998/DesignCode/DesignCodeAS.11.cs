@@ -3,6 +3,7 @@ using System;
 using Bentley.Structural;
 using Bentley.Structural.Units;
 using Bentley.GeometryNET;
+using Angle = Bentley.GeometryNET.Angle;
 using MathExtensions;
 using ASConnectionDesign.AS4100_1998.Equations;
 using SteelFrameConnectionElements;

@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using Nomenclature = ASConnectionDesign.AS4100_1998.Nomenclature;
-using Settings = ConnectionDesignFramework.Configuration.Settings;
 
 
 namespace ASConnectionDesign.AS4100_1998.Equations

@@ -16,15 +16,15 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // The six fixed tokens fill {0} to {5}, so named values start at {6}. Inserting or
                 // reordering an argument shifts every later index.
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_b_bp),
-                    TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_b_ibp), b_ibp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_b_bp),
+                    TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_b_ibp), b_ibp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}") },
                     "DG6 Part D Sec. D1", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_b_bp),
-                    Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_b_ibp), b_ibp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_b_bp),
+                    Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_b_ibp), b_ibp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}") },
                     "DG6 Part D Sec. D1", EQuationPriority.Medium);
             }
         }

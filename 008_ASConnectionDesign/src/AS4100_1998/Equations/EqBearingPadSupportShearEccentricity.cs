@@ -16,15 +16,15 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // The literal "0.5*" in both templates must stay in step with the 0.5 used in both
                 // Calc overloads.
                 AddEquationToLog("{6} = {7} * (0.5*{8}) = {7} * (0.5*{9}) = {5}{10}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_e_b),
-                    TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_jbp), d_jbp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_e_b),
+                    TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_jbp), d_jbp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}") },
                     "DG6 Part D Sec. D9", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_e_b),
-                    Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_jbp), d_jbp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_e_b),
+                    Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_jbp), d_jbp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}") },
                     "DG6 Part D Sec. D9", EQuationPriority.Medium);
             }
         }

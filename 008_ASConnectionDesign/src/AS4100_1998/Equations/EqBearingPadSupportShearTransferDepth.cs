@@ -17,15 +17,15 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // result is {12}. The unfactored template has no factor at {7}, so every index
                 // there is one lower.
                 AddEquationToLog("{6} = {7} * ({8} + {9}) = {7} * ({10} + {11}) = {5}{12}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_x),
-                    TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_jbp), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_e_b), d_jbp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_b.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_x),
+                    TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_jbp), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_e_b), d_jbp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_b.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}") },
                     "DG6 Part D Sec. D9", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7} + {8} = {9} + {10} = {5}{11}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_x),
-                    Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_jbp), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_e_b), d_jbp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_b.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_x),
+                    Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_jbp), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_e_b), d_jbp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_b.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}") },
                     "DG6 Part D Sec. D9", EQuationPriority.Medium);
             }
         }

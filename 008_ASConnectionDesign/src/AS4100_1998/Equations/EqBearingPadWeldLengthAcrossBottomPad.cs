@@ -16,15 +16,15 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // Symbols are {8} and {9} and their values are {10} and {11}. The "2*" must stay
                 // beside d_jbp in both templates.
                 AddEquationToLog("{6} = {7} * (2*{8} + {9}) = {7} * (2*{10} + {11}) = {5}{12}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_L),
-                    TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_jbp), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_b_w), d_jbp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), b_w.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_L),
+                    TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_jbp), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_b_w), d_jbp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), b_w.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}") },
                     "DG6 Part D Sec. D7", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 2*{7} + {8} = 2*{9} + {10} = {5}{11}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_L),
-                    Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_jbp), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_b_w), d_jbp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), b_w.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_L),
+                    Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_d_jbp), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_b_w), d_jbp.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), b_w.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}") },
                     "DG6 Part D Sec. D7", EQuationPriority.Medium);
             }
         }

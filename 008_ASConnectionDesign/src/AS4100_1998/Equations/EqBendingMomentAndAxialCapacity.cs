@@ -16,15 +16,15 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // The report labels N_xx with the N_f_star symbol. Forces are shown in kN and both
                 // moments in kNm.
                 AddEquationToLog("{6} = {7} * ({8}*(1 - {9}/{10})) = {7} * ({11}*(1 - {12}/{13})) = {5}{14}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_M_w),
-                    TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi_M_w), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_N_f_star), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi_N_w), phi_M_wd.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"), N_xx.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), phi_N_wd.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_M_w),
+                    TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi_M_w), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_N_f_star), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi_N_w), phi_M_wd.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"), N_xx.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), phi_N_wd.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}") },
                     "Cl. 8.3.2", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*(1 - {8}/{9}) = {10}*(1 - {11}/{12}) = {5}{13}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_M_w),
-                    Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi_M_w), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_N_f_star), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi_N_w), phi_M_wd.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"), N_xx.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), phi_N_wd.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_M_w),
+                    Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi_M_w), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_N_f_star), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi_N_w), phi_M_wd.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"), N_xx.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), phi_N_wd.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}") },
                     "Cl. 8.3.2", EQuationPriority.Low);
             }
         }

@@ -16,15 +16,15 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // Z_e is displayed in 10^6 mm³ and the result in kNm. In those units MPa × 10^6
                 // mm³ comes out directly in kNm, so 0.9 × 300 MPa × 0.5 gives 135 kNm.
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi_M_w),
-                    TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_f_y), Nomenclature.DisplayName(Nomenclature.AS4100Nomenclature.Z_e), phi.ToSmartString(DataType.PhysicalProperties), f_yi.ToSmartString(DataType.Stress_MPa, "{2}[", "]{2}"), Z_ei.ToSmartString(DataType.Section_Modulus_10e_6_mm_3, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi_M_w),
+                    TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_f_y), Nomenclature.DisplayName(Nomenclature.AS4100Nomenclature.Z_e), phi.ToSmartString(DataType.PhysicalProperties), f_yi.ToSmartString(DataType.Stress_MPa, "{2}[", "]{2}"), Z_ei.ToSmartString(DataType.Section_Modulus_10e_6_mm_3, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}") },
                     "Cl. 5.2.1", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi_M_w),
-                    Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_f_y), Nomenclature.DisplayName(Nomenclature.AS4100Nomenclature.Z_e), phi.ToSmartString(DataType.PhysicalProperties), f_yi.ToSmartString(DataType.Stress_MPa, "{2}[", "]{2}"), Z_ei.ToSmartString(DataType.Section_Modulus_10e_6_mm_3, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi_M_w),
+                    Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_phi), Nomenclature.DisplayName(Nomenclature.ASDesignFramework.Nomenclature_f_y), Nomenclature.DisplayName(Nomenclature.AS4100Nomenclature.Z_e), phi.ToSmartString(DataType.PhysicalProperties), f_yi.ToSmartString(DataType.Stress_MPa, "{2}[", "]{2}"), Z_ei.ToSmartString(DataType.Section_Modulus_10e_6_mm_3, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}") },
                     "Cl. 5.2.1", EQuationPriority.Low);
             }
         }

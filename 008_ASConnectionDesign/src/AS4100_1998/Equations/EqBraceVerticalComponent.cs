@@ -19,12 +19,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.NomEN.Vertical_component), TimesFactor.ToSmartString(DataType._1_Number), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.NomEN.CompressiveLoad), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.NomEN.SINE_OF_THETA), N.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}"), sintheta.ToSmartString(DataType._1_Number), Result.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}") }, 1);
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.NomEN.Vertical_component), TimesFactor.ToSmartString(DataType._1_Number), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.NomEN.CompressiveLoad), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.NomEN.SINE_OF_THETA), N.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}"), sintheta.ToSmartString(DataType._1_Number), Result.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}") }, 1);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.NomEN.Vertical_component), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.NomEN.CompressiveLoad), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.NomEN.SINE_OF_THETA), N.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}"), sintheta.ToSmartString(DataType._1_Number), Result.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}") }, 1);
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.NomEN.Vertical_component), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.NomEN.CompressiveLoad), NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.NomEN.SINE_OF_THETA), N.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}"), sintheta.ToSmartString(DataType._1_Number), Result.ToSmartString(DataType._3_Decimals, "{2}[", "]{2}") }, 1);
             }
         }
 

@@ -15,12 +15,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (({8} - {9})/2) = {7} * (({10} - {11})/2) = {5}{12}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.AverageMemberRadius_rm),  TimesFactor.ToSmartString(DataType._1_Number), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MemberOD), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MemberWallThickness), d.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), Result.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}") }, "AWS D1.1");
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.AverageMemberRadius_rm),  TimesFactor.ToSmartString(DataType._1_Number), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MemberOD), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MemberWallThickness), d.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), Result.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}") }, "AWS D1.1");
             }
             else
             {
                 AddEquationToLog("{6} = ({7} - {8})/2 = ({9} - {10})/2 = {5}{11}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.AverageMemberRadius_rm), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MemberOD), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MemberWallThickness), d.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), Result.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}") }, "AWS D1.1");
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.AverageMemberRadius_rm), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MemberOD), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MemberWallThickness), d.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), Result.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}") }, "AWS D1.1");
             }
         }
 

@@ -15,12 +15,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}/2 + {9}/4) = {7} * ({10}/2 + {11}/4) = {5}{12}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.AverageBranchRadius_rw), TimesFactor.ToSmartString(DataType._1_Number), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MemberOD), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.BranchWallThickness), d.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t_w.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), Result.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}") }, "AWS D1.1");
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.AverageBranchRadius_rw), TimesFactor.ToSmartString(DataType._1_Number), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MemberOD), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.BranchWallThickness), d.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t_w.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), Result.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}") }, "AWS D1.1");
             }
             else
             {
                 AddEquationToLog("{6} = {7}/2 + {8}/4 = {9}/2 + {10}/4 = {5}{11}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.AverageBranchRadius_rw), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MemberOD), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.BranchWallThickness), d.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t_w.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), Result.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}") }, "AWS D1.1");
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.AverageBranchRadius_rw), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MemberOD), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.BranchWallThickness), d.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t_w.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), Result.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}") }, "AWS D1.1");
             }
         }
 

@@ -16,12 +16,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // In the factored form the f_y0 value sits at {9}, so the factor and the stress
                 // keep separate slots.
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MaxDesignYieldStressB), TimesFactor.ToSmartString(DataType._1_Number), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.DesignYieldStress_fy0), f_y0.ToSmartString(DataType._34_ForcePerUnitArea, "{2}[", "]{2}"), Result.ToSmartString(DataType._34_ForcePerUnitArea, "{2}[", "]{2}") }, "DG25 T.4.1, DG26 T.3.1", EQuationPriority.High);
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MaxDesignYieldStressB), TimesFactor.ToSmartString(DataType._1_Number), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.DesignYieldStress_fy0), f_y0.ToSmartString(DataType._34_ForcePerUnitArea, "{2}[", "]{2}"), Result.ToSmartString(DataType._34_ForcePerUnitArea, "{2}[", "]{2}") }, "DG25 T.4.1, DG26 T.3.1", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MaxDesignYieldStressB), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.DesignYieldStress_fy0), f_y0.ToSmartString(DataType._34_ForcePerUnitArea, "{2}[", "]{2}"), Result.ToSmartString(DataType._34_ForcePerUnitArea, "{2}[", "]{2}") }, "DG25 T.4.1, DG26 T.3.1", EQuationPriority.High);
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.MaxDesignYieldStressB), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.DesignYieldStress_fy0), f_y0.ToSmartString(DataType._34_ForcePerUnitArea, "{2}[", "]{2}"), Result.ToSmartString(DataType._34_ForcePerUnitArea, "{2}[", "]{2}") }, "DG25 T.4.1, DG26 T.3.1", EQuationPriority.High);
             }
 
         }

@@ -15,12 +15,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}*(1 + {10})) = {7} * ({11}*{12}*(1 + {13})) = {5}{14}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, Nomenclature.DisplayName(Nomenclature.NomEN.Area_A_c), TimesFactor.ToSmartString(DataType._1_Number), Nomenclature.DisplayName(Nomenclature.NomEN.Breadth_of_beam_bc),  Nomenclature.DisplayName(Nomenclature.NomEN.OneWebThicknessB), Nomenclature.DisplayName(Nomenclature.NomEN.No_eta_width_doubler_plates_on_each_side), b_bc.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t_wc.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), n_d.ToSmartString(DataType._1_Number), Result.ToSmartString(DataType._4_Area, "{2}[", "]{2}") }, "DG. 12 p. 57");
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.NomEN.Area_A_c), TimesFactor.ToSmartString(DataType._1_Number), Nomenclature.DisplayName(Nomenclature.NomEN.Breadth_of_beam_bc),  Nomenclature.DisplayName(Nomenclature.NomEN.OneWebThicknessB), Nomenclature.DisplayName(Nomenclature.NomEN.No_eta_width_doubler_plates_on_each_side), b_bc.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t_wc.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), n_d.ToSmartString(DataType._1_Number), Result.ToSmartString(DataType._4_Area, "{2}[", "]{2}") }, "DG. 12 p. 57");
             }
             else
             {
                 AddEquationToLog("{6} = {7}*{8}*(1 + {9}) = {10}*{11}*(1 + {12}) = {5}{13}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, Nomenclature.DisplayName(Nomenclature.NomEN.Area_A_c), Nomenclature.DisplayName(Nomenclature.NomEN.Breadth_of_beam_bc), Nomenclature.DisplayName(Nomenclature.NomEN.OneWebThicknessB), Nomenclature.DisplayName(Nomenclature.NomEN.No_eta_width_doubler_plates_on_each_side), b_bc.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t_wc.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), n_d.ToSmartString(DataType._1_Number), Result.ToSmartString(DataType._4_Area, "{2}[", "]{2}") }, "DG. 12 p. 57");
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.NomEN.Area_A_c), Nomenclature.DisplayName(Nomenclature.NomEN.Breadth_of_beam_bc), Nomenclature.DisplayName(Nomenclature.NomEN.OneWebThicknessB), Nomenclature.DisplayName(Nomenclature.NomEN.No_eta_width_doubler_plates_on_each_side), b_bc.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), t_wc.ToSmartString(DataType._7_DistanceLengthLarge, "{2}[", "]{2}"), n_d.ToSmartString(DataType._1_Number), Result.ToSmartString(DataType._4_Area, "{2}[", "]{2}") }, "DG. 12 p. 57");
             }
         }
 

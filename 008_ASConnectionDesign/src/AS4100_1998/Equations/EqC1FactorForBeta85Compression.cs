@@ -17,12 +17,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // The constants 0.6 and 0.5 are written into both format strings and must match
                 // those in Calc.
                 AddEquationToLog("{6} = {7} * (0.6 - 0.5*{8}) = {7} * (0.6 - 0.5*{9}) = {5}{10}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.FactorToConsiderStiffness_C1), TimesFactor.ToSmartString(DataType._1_Number), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.Beta_ratio), beta_85.ToSmartString(DataType._1_Number), Result.ToSmartString(DataType._1_Number) }, "DG25 Sec. 4.11.4");
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.FactorToConsiderStiffness_C1), TimesFactor.ToSmartString(DataType._1_Number), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.Beta_ratio), beta_85.ToSmartString(DataType._1_Number), Result.ToSmartString(DataType._1_Number) }, "DG25 Sec. 4.11.4");
             }
             else
             {
                 AddEquationToLog("{6} = 0.6 - 0.5*{7} = 0.6 - 0.5*{8} = {5}{9}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.FactorToConsiderStiffness_C1), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.Beta_ratio), beta_85.ToSmartString(DataType._1_Number), Result.ToSmartString(DataType._1_Number) }, "DG25 Sec. 4.11.4");
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.FactorToConsiderStiffness_C1), NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.Beta_ratio), beta_85.ToSmartString(DataType._1_Number), Result.ToSmartString(DataType._1_Number) }, "DG25 Sec. 4.11.4");
             }
         }
 

@@ -14,14 +14,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (0.10) = {7} * (0.10) = {5}{8}{5}",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.FactorToConsiderStiffness_C1),TimesFactor.ToSmartString(DataType._1_Number), Result.ToSmartString(DataType._1_Number) }, "DG25 Sec. 4.11.4");
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.FactorToConsiderStiffness_C1),TimesFactor.ToSmartString(DataType._1_Number), Result.ToSmartString(DataType._1_Number) }, "DG25 Sec. 4.11.4");
             }
             else
             {
                 // The unfactored line records only the constant. No substituted value or result
                 // slot follows it.
                 AddEquationToLog("{6} = 0.10",
-                new string[] { NomProperty, NomSymbol, NomUnit, Symbol, Value, BoldValue, NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.FactorToConsiderStiffness_C1) }, "DG25 Sec. 4.11.4");
+                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.NomEN.FactorToConsiderStiffness_C1) }, "DG25 Sec. 4.11.4");
             }
         }
 

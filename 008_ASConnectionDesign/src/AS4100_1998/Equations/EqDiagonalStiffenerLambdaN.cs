@@ -19,7 +19,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				// numbered argument comments in step with the template, or the report shows the
 				// wrong quantity.
 				AddEquationToLog( @"{6} = {7} * (({8}/{9})*({10}){1}1/2{1}*({11}/(250 {2}[MPa]{2})){1}1/2{1}) = {7} * (({12}/{13})*({14}){1}1/2{1}*({15}/(250 {2}[MPa]{2})){1}1/2{1}) = {5}{16}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Lambda_Dash_N),								/* {6} */
 									  TimesFactor.ToSmartString(),													/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Effective_length),							/* {8} */
@@ -30,13 +30,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 									  r_ds.ToSmartString(DataType.Length, "{2}[", "]{2}"),															/* {13} */
 									  k_f.ToSmartString(),															/* {14} */
 									  f_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}"),															/* {15} */
-									  Result.ToSmartString(),														/* {16} */
+									  Result.ToSmartString() },														/* {16} */
 									  "DG. 12 p. 68");
 			}
 			else
 			{
 				AddEquationToLog( @"{6} = ({7}/{8})*({9}){1}1/2{1}*({10}/(250 {2}[MPa]{2})){1}1/2{1} = ({11}/{12})*({13}){1}1/2{1}*({14}/(250 {2}[MPa]{2})){1}1/2{1} = {5}{15}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Lambda_Dash_N),								/* {6} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Effective_length),							/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Radius_of_gyrationofdiagonalstiffener),		/* {8} */
@@ -46,7 +46,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 									  r_ds.ToSmartString(DataType.Length, "{2}[", "]{2}"),															/* {12} */
 									  k_f.ToSmartString(),															/* {13} */
 									  f_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}"),															/* {14} */
-									  Result.ToSmartString(),														/* {15} */
+									  Result.ToSmartString() },														/* {15} */
 									  "DG. 12 p. 68");
 			}
 		}	

@@ -15,22 +15,22 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				// The report prints 0.70*0.5 while Calc uses .35. These are equal, so a change to
 				// either factor must be made to both.
 				AddEquationToLog( @"{6} = {7} * (0.70*0.5*({8})) = {7} * (0.70*0.5*({9})) = {5}{10}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Effective_length),								/* {6} */
 									  TimesFactor.ToSmartString(),													/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Lengthofdiagonalstiffener),			/* {8} */
 									  l_ds.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {9} */
-									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {10} */
+									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },														/* {10} */
 									  "DG. 12 p. 68", EQuationPriority.Low);
 			}
 			else
 			{
 				AddEquationToLog( @"{6} = 0.70*0.5*({7}) = 0.70*0.5*({8}) = {5}{9}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Effective_length),								/* {6} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Lengthofdiagonalstiffener),			/* {7} */
 									  l_ds.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {8} */
-									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {9} */
+									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },														/* {9} */
 									  "DG. 12 p. 68", EQuationPriority.Low);
 			}
 			

@@ -14,26 +14,26 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			if(MustApplyTimesFactor( TimesFactor))
 			{
 				AddEquationToLog( @"{6} = {7} * (({8}/{9}){1}1/2{1}) = {7} * (({10}/{11}){1}1/2{1}) = {5}{12}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Radius_of_gyrationofdiagonalstiffener),			/* {6} */
 									  TimesFactor.ToSmartString(),													/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Second_momentofdiagonalstiffenerareaaboutitsowncentroidalaxis),			/* {8} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Areaofdiagonalstiffeners),			/* {9} */
 									  I_st.ToSmartString(DataType.SecondMomentOfArea, "{2}[", "]{2}"),														/* {10} */
 									  A_st.ToSmartString(DataType.Area, "{2}[", "]{2}"),														/* {11} */
-									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {12} */
+									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },														/* {12} */
 									  "DG. 12 p. 68", EQuationPriority.Low);
 			}
 			else
 			{
 				AddEquationToLog( @"{6} = ({7}/{8}){1}1/2{1} = ({9}/{10}){1}1/2{1} = {5}{11}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Radius_of_gyrationofdiagonalstiffener),			/* {6} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Second_momentofdiagonalstiffenerareaaboutitsowncentroidalaxis),			/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Areaofdiagonalstiffeners),			/* {8} */
 									  I_st.ToSmartString(DataType.SecondMomentOfArea, "{2}[", "]{2}"),														/* {9} */
 									  A_st.ToSmartString(DataType.Area, "{2}[", "]{2}"),														/* {10} */
-									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {11} */
+									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },														/* {11} */
 									  "DG. 12 p. 68", EQuationPriority.Low);
 			}
 			

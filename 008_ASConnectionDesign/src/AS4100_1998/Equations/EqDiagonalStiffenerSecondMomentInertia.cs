@@ -17,26 +17,26 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				// The 2.0 and /12 shown in the templates must match the expression in Calc for the
 				// report to agree with the result.
 				AddEquationToLog( @"{6} = {7} * (2.0*({8}*{9}{1}3{1})/12) = {7} * (2.0*({10}*{11}{1}3{1})/12) = {5}{12}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Second_momentofdiagonalstiffenerareaaboutitsowncentroidalaxis),			/* {6} */
 									  TimesFactor.ToSmartString(),													/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Breadthofdiagonalstiffeners),			/* {8} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Thicknessofdiagonalstiffeners),			/* {9} */																	  
 									  b_s.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {10} */
 									  t_s.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {11} */
-									  Result.ToSmartString(DataType.SecondMomentOfArea, "{2}[", "]{2}"),														/* {12} */
+									  Result.ToSmartString(DataType.SecondMomentOfArea, "{2}[", "]{2}") },														/* {12} */
 									  "DG. 12 p. 68", EQuationPriority.Low);
 			}
 			else
 			{
 				AddEquationToLog( @"{6} = 2.0*({7}*{8}{1}3{1})/12 = 2.0*({9}*{10}{1}3{1})/12 = {5}{11}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Second_momentofdiagonalstiffenerareaaboutitsowncentroidalaxis),			/* {6} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Breadthofdiagonalstiffeners),			/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Thicknessofdiagonalstiffeners),			/* {8} */
 									  b_s.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {9} */
 									  t_s.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {10} */
-									  Result.ToSmartString(DataType.SecondMomentOfArea, "{2}[", "]{2}"),														/* {11} */
+									  Result.ToSmartString(DataType.SecondMomentOfArea, "{2}[", "]{2}") },														/* {11} */
 									  "DG. 12 p. 68", EQuationPriority.Low);
 			}
 		}	

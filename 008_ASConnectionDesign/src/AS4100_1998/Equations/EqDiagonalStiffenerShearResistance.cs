@@ -15,26 +15,26 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				// This entry is logged at Medium priority and cites page 67, unlike the
 				// Low-priority stiffener geometry entries.
 				AddEquationToLog( @"{6} = {7} * (0.90*{8}*{9}) = {7} * (0.90*{10}*{11}) = {5}{12}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Shear_capacityofbracestiffener),		/* {6} */
 									  TimesFactor.ToSmartString(),													/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.f_y),									/* {8} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Areaofdiagonalstiffeners),			/* {9} */
 									  f_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}"),														/* {10} */
 									  A_s.ToSmartString(DataType.Area, "{2}[", "]{2}"),														/* {11} */
-									  Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),														/* {12} */
+									  Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },														/* {12} */
 									  "DG. 12 p. 67", EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog( @"{6} = 0.90*{7}*{8} = 0.90*{9}*{10} = {5}{11}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Shear_capacityofbracestiffener),		/* {6} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.f_y),									/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Areaofdiagonalstiffeners),			/* {8} */
 									  f_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}"),														/* {9} */
 									  A_s.ToSmartString(DataType.Area, "{2}[", "]{2}"),														/* {10} */
-									  Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),														/* {11} */
+									  Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },														/* {11} */
 									  "DG. 12 p. 67", EQuationPriority.Medium);
 			}
 		}	

@@ -14,26 +14,26 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			if(MustApplyTimesFactor( TimesFactor))
 			{
 				AddEquationToLog( @"{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Equivalent_slenderness),			/* {6} */
 									  TimesFactor.ToSmartString(),													/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Effective_length),			/* {8} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Radius_of_gyrationofdiagonalstiffener),			/* {9} */
 									  l_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {10} */
 									  r_ds.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {11} */
-									  Result.ToSmartString(),														/* {12} */
+									  Result.ToSmartString() },														/* {12} */
 									  "DG. 12 p. 68", EQuationPriority.Low);
 			}
 			else
 			{
 				AddEquationToLog( @"{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Equivalent_slenderness),			/* {6} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Effective_length),			/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Radius_of_gyrationofdiagonalstiffener),			/* {8} */
 									  l_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {9} */
 									  r_ds.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {10} */
-									  Result.ToSmartString(),														/* {11} */
+									  Result.ToSmartString() },														/* {11} */
 									  "DG. 12 p. 68", EQuationPriority.Low);
 			}
 		}	

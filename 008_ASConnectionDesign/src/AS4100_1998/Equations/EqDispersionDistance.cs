@@ -16,7 +16,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				// The "5*" in the templates mirrors the 5.0 in Calc, so keep them together for the
 				// printed working to reproduce the result.
 				AddEquationToLog( @"{6} = {7} * ({8} + 5*{9} + {10}) = {7} * ({11} + 5*{12} + {13}) = {5}{14}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Dispersiondistance),			/* {6} */
 									  TimesFactor.ToSmartString(),													/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Widthofcompressionstiffener),			/* {8} */
@@ -25,13 +25,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 									  b_sc.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {11} */
 									  t_fc.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {12} */
 									  d_5.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {13} */
-									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {14} */
+									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },														/* {14} */
 									  "DG. 11 p. 28", EQuationPriority.Low);
 			}
 			else
 			{
 				AddEquationToLog( @"{6} = {7} + 5*{8} + {9} = {10} + 5*{11} + {12} = {5}{13}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Dispersiondistance),			/* {6} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Widthofcompressionstiffener),			/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Thicknessofcompressionflange),			/* {8} */															  
@@ -39,7 +39,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 									  b_sc.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {10} */
 									  t_fc.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {11} */
 									  d_5.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {12} */
-									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {13} */
+									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },														/* {13} */
 									  "DG. 11 p. 28", EQuationPriority.Low);
 			}
 		}

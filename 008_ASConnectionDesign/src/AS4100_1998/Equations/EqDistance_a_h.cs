@@ -16,26 +16,26 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 				// The report labels b_i as the diagonal stiffener breadth and s_g as the thicker
 				// connected plate thickness, and cites a section rather than a page.
 				AddEquationToLog( @"{6} = {7} * (0.5*({8}*{9}){1}1/2{1}) = {7} * (0.5*({10}*{11}){1}1/2{1}) = {5}{12}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Distance_a_h),			/* {6} */
 									  TimesFactor.ToSmartString(),													/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Breadthofdiagonalstiffeners),			/* {8} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Thicknessofthickerofconnectedplates),			/* {9} */															  
 									  b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {10} */
 									  s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {11} */
-									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {12} */
+									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },														/* {12} */
 									  "DG12 Sec. 9.6", EQuationPriority.Low);
 			}
 			else
 			{
 				AddEquationToLog( @"{6} = 0.5*({7}*{8}){1}1/2{1} = 0.5*({9}*{10}){1}1/2{1} = {5}{11}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Distance_a_h),			/* {6} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Breadthofdiagonalstiffeners),			/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Thicknessofthickerofconnectedplates),			/* {8} */															  
 									  b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {9} */
 									  s_g.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {10} */
-									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {11} */
+									  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },														/* {11} */
 									  "DG12 Sec. 9.6", EQuationPriority.Low);
 			}
 		}

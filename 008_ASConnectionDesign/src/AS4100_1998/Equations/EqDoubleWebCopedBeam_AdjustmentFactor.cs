@@ -14,26 +14,26 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			if(MustApplyTimesFactor( TimesFactor))
 			{
 				AddEquationToLog( @"{6} = {7} * (3.5 - 7.5*({8}/{9})) = {7} * (3.5 - 7.5*({10}/{11})) = {5}{12}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Alpha_v),			/* {6} */
 									  TimesFactor.ToSmartString(),													/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Effective_depthofthecopetopofbeamwebwithbreadth),			/* {8} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Effective_nominaldepthofbeamatoutsideofhaunch),			/* {9} */															  
 									  d_ct.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {10} */
 									  d.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {11} */
-									  Result.ToSmartString(),														/* {12} */
+									  Result.ToSmartString() },														/* {12} */
 									  "Handbook 1 Sec. 6.6", EQuationPriority.Low);
 			}
 			else
 			{
 				AddEquationToLog( @"{6} = 3.5 - 7.5*({7}/{8}) = 3.5 - 7.5*({9}/{10}) = {5}{11}{5}",
-									  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+									  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Alpha_v),			/* {6} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Effective_depthofthecopetopofbeamwebwithbreadth),			/* {7} */
 									  Nomenclature.DisplayName(BSEnums.Nomenclature.Effective_nominaldepthofbeamatoutsideofhaunch),			/* {8} */															  
 									  d_ct.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {9} */
 									  d.ToSmartString(DataType.Length, "{2}[", "]{2}"),														/* {10} */
-									  Result.ToSmartString(),														/* {11} */
+									  Result.ToSmartString() },														/* {11} */
 									  "Handbook 1 Sec. 6.6", EQuationPriority.Low);
 			}
 		}	

@@ -1,10 +1,10 @@
 using Bentley.Structural.Units;
 using General.Core;
 using System;
-using Design = ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
+    using Design = ConnectionDesignFramework.Design;
     /// <summary>
     /// Z_e = F * Z*(115/lambda_s)^2
     /// </summary>

@@ -1,10 +1,10 @@
 using Bentley.Structural.Units;
 using General.Core;
 using System;
-using Design = ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
+    using Design = ConnectionDesignFramework.Design;
     /// <summary>
     /// b_eff = F * 15.0*t_s/(f_ys/(250 [MPa]))^1/2
     /// </summary>

@@ -1,8 +1,8 @@
 using General.Core;
-using Design = ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
+    using Design = ConnectionDesignFramework.Design;
     /// <summary>
     /// a = F * d/2
     /// </summary>

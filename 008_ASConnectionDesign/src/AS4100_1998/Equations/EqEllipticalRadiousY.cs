@@ -1,9 +1,9 @@
 using General.Core;
 using System;
-using Design = ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
+    using Design = ConnectionDesignFramework.Design;
     /// <summary>
     /// b = F * d/(2*cos(alpha))
     /// </summary>

@@ -1,9 +1,9 @@
 using Bentley.Structural.Units;
 using General.Core;
-using Design = ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
+    using Design = ConnectionDesignFramework.Design;
     /// <summary>
     /// a_e2 = F * s_p - d_h/2 - 1 [mm]
     /// </summary>

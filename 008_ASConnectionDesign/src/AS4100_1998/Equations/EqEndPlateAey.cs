@@ -1,10 +1,10 @@
 using Bentley.Structural.Units;
 using General.Core;
 using MathExtensions;
-using Design = ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
+    using Design = ConnectionDesignFramework.Design;
     /// <summary>
     /// a_ey = F * Min(a_e1 - 1 [mm], a_e2_ep)
     /// </summary>

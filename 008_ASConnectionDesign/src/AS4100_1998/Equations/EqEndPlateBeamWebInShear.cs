@@ -1,8 +1,8 @@
 using General.Core;
-using Design = ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
+    using Design = ConnectionDesignFramework.Design;
     /// <summary>
     /// V_bv = F * phi * (0.6*f_yw*t_web*d_i_ep)
     /// </summary>

@@ -1,9 +1,9 @@
 using General.Core;
 using MathExtensions;
-using Design = ConnectionDesignFramework.Design;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
+    using Design = ConnectionDesignFramework.Design;
     /// <summary>
     /// phi_V_df_ep = F * Min( phi_V_f, phi_V_bi)
     /// </summary>

@@ -17,11 +17,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             {
                 // Slots {0}–{5} hold the fixed markup tokens, so named values start at {6}. The
                 // formula text here is hard-coded and must change with the expression in Calc.
-                AddEquationToLog("{6} = {7} * (1/(2*π*SinDeg({8}))) = {7} * (1/(2*π*SinDeg({9}))) = {5}{10}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.Length_Fraction_of_total_access_weld), TimesFactor.ToSmartString(DataType.None), NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.acute_angle_between_the_brace_and_chord_member), theta_i.ToSmartString(DataType.None), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}"), "DG26 Sec. 3.11.6", EQuationPriority.Low);
+                AddEquationToLog("{6} = {7} * (1/(2*π*SinDeg({8}))) = {7} * (1/(2*π*SinDeg({9}))) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.Length_Fraction_of_total_access_weld), TimesFactor.ToSmartString(DataType.None), NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.acute_angle_between_the_brace_and_chord_member), theta_i.ToSmartString(DataType.None), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG26 Sec. 3.11.6", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog("{6} = 1/(2*π*SinDeg({7})) = 1/(2*π*SinDeg({8})) = {5}{9}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.Length_Fraction_of_total_access_weld), NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.acute_angle_between_the_brace_and_chord_member), theta_i.ToSmartString(DataType.None), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}"), "DG26 Sec. 3.11.6", EQuationPriority.Low);
+                AddEquationToLog("{6} = 1/(2*π*SinDeg({7})) = 1/(2*π*SinDeg({8})) = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.Length_Fraction_of_total_access_weld), NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.acute_angle_between_the_brace_and_chord_member), theta_i.ToSmartString(DataType.None), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG26 Sec. 3.11.6", EQuationPriority.Low);
             }
         }
 

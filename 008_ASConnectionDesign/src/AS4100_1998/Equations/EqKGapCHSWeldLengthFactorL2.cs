@@ -15,11 +15,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             {
                 // Both templates repeat the formula text, so a change to the expression in Calc
                 // must be copied into each branch.
-                AddEquationToLog("{6} = {7} * (1/(3*π)*(3 - {8}{1}2{1})/(2 - {8}{1}2{1})) = {7} * (1/(3*π)*(3 - {9}{1}2{1})/(2 - {9}{1}2{1})) = {5}{10}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.Length_Fraction_of_total_access_weld_L2), TimesFactor.ToSmartString(DataType.None), NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.beta_ratio_of_brace_diameter), beta_w.ToSmartString(DataType.None), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}"), "DG26 Sec. 3.11.6", EQuationPriority.Low);
+                AddEquationToLog("{6} = {7} * (1/(3*π)*(3 - {8}{1}2{1})/(2 - {8}{1}2{1})) = {7} * (1/(3*π)*(3 - {9}{1}2{1})/(2 - {9}{1}2{1})) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.Length_Fraction_of_total_access_weld_L2), TimesFactor.ToSmartString(DataType.None), NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.beta_ratio_of_brace_diameter), beta_w.ToSmartString(DataType.None), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG26 Sec. 3.11.6", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog("{6} = 1/(3*π)*(3 - {7}{1}2{1})/(2 - {7}{1}2{1}) = 1/(3*π)*(3 - {8}{1}2{1})/(2 - {8}{1}2{1}) = {5}{9}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.Length_Fraction_of_total_access_weld_L2), NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.beta_ratio_of_brace_diameter), beta_w.ToSmartString(DataType.None), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}"), "DG26 Sec. 3.11.6", EQuationPriority.Low);
+                AddEquationToLog("{6} = 1/(3*π)*(3 - {7}{1}2{1})/(2 - {7}{1}2{1}) = 1/(3*π)*(3 - {8}{1}2{1})/(2 - {8}{1}2{1}) = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.Length_Fraction_of_total_access_weld_L2), NomenclatureTubular.DisplayName(NomenclatureTubular.DescriptionFields.beta_ratio_of_brace_diameter), beta_w.ToSmartString(DataType.None), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "DG26 Sec. 3.11.6", EQuationPriority.Low);
             }
         }
 

@@ -17,7 +17,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // Placeholders index the whole argument list. {0} to {5} are the six marker
                 // strings, so the first display name is {6}. Adding or removing an argument shifts
                 // every later index.
-                AddEquationToLog("{6} = {7} * (2*{8}*{9} + {10}*{11}*{9}) = {7} * (2*{12}*{13} + {14}*{15}*{13}) = {5}{16}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
+                AddEquationToLog("{6} = {7} * (2*{8}*{9} + {10}*{11}*{9}) = {7} * (2*{12}*{13} + {14}*{15}*{13}) = {5}{16}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.A_v),
                             TimesFactor.ToSmartString(DataType.Unitless),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.d_0),
@@ -28,12 +28,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             alpha_v.ToSmartString(DataType.Unitless),
                             b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),
+                            Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
                             "DG26 Sec. 3.11.7", EQuationPriority.Medium) ;
             }
             else
             {
-                AddEquationToLog("{6} = 2*{7}*{8} + {9}*{10}*{8} = 2*{11}*{12} + {13}*{14}*{12} = {5}{15}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
+                AddEquationToLog("{6} = 2*{7}*{8} + {9}*{10}*{8} = 2*{11}*{12} + {13}*{14}*{12} = {5}{15}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.A_v),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.d_0),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.t_0),
@@ -43,7 +43,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             alpha_v.ToSmartString(DataType.Unitless),
                             b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),
+                            Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
                             "DG26 Sec. 3.11.7", EQuationPriority.Medium) ;
             }
         }

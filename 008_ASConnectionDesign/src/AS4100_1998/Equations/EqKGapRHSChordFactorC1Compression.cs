@@ -14,20 +14,20 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (Max(0.5 - 0.5*{8}, 0.1)) = {7} * (Max(0.5 - 0.5*{9}, 0.1)) = {5}{10}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7} * (Max(0.5 - 0.5*{8}, 0.1)) = {7} * (Max(0.5 - 0.5*{9}, 0.1)) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.Q_f),
                             TimesFactor.ToSmartString(DataType.Unitless),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.beta),
                             beta.ToSmartString(DataType.Unitless),
-                            Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.3", EQuationPriority.Medium);
+                            Result.ToSmartString(DataType.Unitless) }, "DG26 Sec. 3.11.3", EQuationPriority.Medium);
             }
             else
             {              
-                AddEquationToLog("{6} = Max(0.5 - 0.5*{7}, 0.1) = Max(0.5 - 0.5*{8}, 0.1) = {5}{9}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = Max(0.5 - 0.5*{7}, 0.1) = Max(0.5 - 0.5*{8}, 0.1) = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                              NomenclatureTubular.DisplayName(NomenclatureTubular.Name.Q_f),
                              NomenclatureTubular.DisplayName(NomenclatureTubular.Name.beta),
                              beta.ToSmartString(DataType.Unitless),
-                             Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.3", EQuationPriority.Medium);
+                             Result.ToSmartString(DataType.Unitless) }, "DG26 Sec. 3.11.3", EQuationPriority.Medium);
             }
         }
 

@@ -13,16 +13,16 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (0.10) = {7} * (0.10) = {5}{8}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7} * (0.10) = {7} * (0.10) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.Q_f),
                             TimesFactor.ToSmartString(DataType.Unitless),
-                            Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.3", EQuationPriority.Medium);
+                            Result.ToSmartString(DataType.Unitless) }, "DG26 Sec. 3.11.3", EQuationPriority.Medium);
             }
             else
             {              
                 // This template shows only the constant, with no step of substituted values.
-                AddEquationToLog("{6} = 0.10", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureTubular.DisplayName(NomenclatureTubular.Name.Q_f), "DG26 Sec. 3.11.3", EQuationPriority.Medium);
+                AddEquationToLog("{6} = 0.10", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                        NomenclatureTubular.DisplayName(NomenclatureTubular.Name.Q_f) }, "DG26 Sec. 3.11.3", EQuationPriority.Medium);
             }
         }
 

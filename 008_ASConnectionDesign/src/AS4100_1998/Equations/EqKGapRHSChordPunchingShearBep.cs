@@ -16,7 +16,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (Min((10/({8}/{9}))*{10}, {10})) = {7} * (Min((10/({11}/{12}))*{13}, {13})) = {5}{14}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7} * (Min((10/({8}/{9}))*{10}, {10})) = {7} * (Min((10/({11}/{12}))*{13}, {13})) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.b_e),
                             TimesFactor.ToSmartString(DataType.Unitless),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.b_0),
@@ -25,11 +25,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.Medium);
+                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG26 Sec. 3.11.4", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = Min((10/({7}/{8}))*{9}, {9}) = Min((10/({10}/{11}))*{12}, {12}) = {5}{13}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = Min((10/({7}/{8}))*{9}, {9}) = Min((10/({10}/{11}))*{12}, {12}) = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.b_e),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.b_0),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.t_0),
@@ -37,7 +37,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.Medium);
+                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG26 Sec. 3.11.4", EQuationPriority.Medium);
             }
         }
 

@@ -17,7 +17,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             {
                 // The substituted half lists the values in the same order as the symbols, filling
                 // {15} to {21}. If the arguments are reordered, both halves must stay aligned.
-                AddEquationToLog("{6} = {7} * ({8}*{9}*(0.58*({10}*{11})*{12})/SinDeg({13})*{14}) = {7} * ({15}*{16}*(0.58*({17}*{18})*{19})/SinDeg({20})*{21}) = {5}{22}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7} * ({8}*{9}*(0.58*({10}*{11})*{12})/SinDeg({13})*{14}) = {7} * ({15}*{16}*(0.58*({17}*{18})*{19})/SinDeg({20})*{21}) = {5}{22}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.V_v0),
                             TimesFactor.ToSmartString(DataType.Unitless),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.phi),
@@ -34,11 +34,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             theta_i.ToSmartString(DataType.Unitless),
                             l_peff.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.High);
+                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "DG26 Sec. 3.11.4", EQuationPriority.High);
             }
             else
             {
-                AddEquationToLog("{6} = {7}*{8}*(0.58*({9}*{10})*{11})/SinDeg({12})*{13} = {14}*{15}*(0.58*({16}*{17})*{18})/SinDeg({19})*{20} = {5}{21}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7}*{8}*(0.58*({9}*{10})*{11})/SinDeg({12})*{13} = {14}*{15}*(0.58*({16}*{17})*{18})/SinDeg({19})*{20} = {5}{21}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.V_v0),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.phi),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.F_1),
@@ -54,7 +54,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             theta_i.ToSmartString(DataType.Unitless),
                             l_peff.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.High);
+                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "DG26 Sec. 3.11.4", EQuationPriority.High);
             }
         }
 

@@ -17,7 +17,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             {
                 // b_ep is shown under the b_e display name, the same symbol
                 // EqKGapRHSChordPunchingShearBep uses when it logs its result.
-                AddEquationToLog("{6} = {7} * ((2*{8}/SinDeg({9})) + {10} + {11}) = {7} * ((2*{12}/SinDeg({13})) + {14} + {15}) = {5}{16}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7} * ((2*{8}/SinDeg({9})) + {10} + {11}) = {7} * ((2*{12}/SinDeg({13})) + {14} + {15}) = {5}{16}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.l_peff),
                             TimesFactor.ToSmartString(DataType.Unitless),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.d_i),
@@ -28,11 +28,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             theta_i.ToSmartString(DataType.Unitless),
                             b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             b_ep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.Medium);
+                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG26 Sec. 3.11.4", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = (2*{7}/SinDeg({8})) + {9} + {10} = (2*{11}/SinDeg({12})) + {13} + {14} = {5}{15}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = (2*{7}/SinDeg({8})) + {9} + {10} = (2*{11}/SinDeg({12})) + {13} + {14} = {5}{15}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.l_peff),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.d_i),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.theta_i),
@@ -42,7 +42,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             theta_i.ToSmartString(DataType.Unitless),
                             b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             b_ep.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "DG26 Sec. 3.11.4", EQuationPriority.Medium);
+                            Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "DG26 Sec. 3.11.4", EQuationPriority.Medium);
             }
         }
 

@@ -16,7 +16,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             {
                 // The 0.3 sits between the {1} markers at the point where the code raises gamma to
                 // that power.
-                AddEquationToLog("{6} = {7} * (14*{8}*{9}*{10}{1}0.3{1}) = {7} * (14*{11}*{12}*{13}{1}0.3{1}) = {5}{14}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7} * (14*{8}*{9}*{10}{1}0.3{1}) = {7} * (14*{11}*{12}*{13}{1}0.3{1}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.Q_u),
                             TimesFactor.ToSmartString(DataType.Unitless),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.F_1),
@@ -25,11 +25,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             F_1.ToSmartString(DataType.Unitless),
                             beta.ToSmartString(DataType.Unitless),
                             gamma.ToSmartString(DataType.Unitless),
-                            Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.3", EQuationPriority.Medium);
+                            Result.ToSmartString(DataType.Unitless) }, "DG26 Sec. 3.11.3", EQuationPriority.Medium);
             }
             else
             {              
-                AddEquationToLog("{6} = 14*{7}*{8}*{9}{1}0.3{1} = 14*{10}*{11}*{12}{1}0.3{1} = {5}{13}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = 14*{7}*{8}*{9}{1}0.3{1} = 14*{10}*{11}*{12}{1}0.3{1} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                              NomenclatureTubular.DisplayName(NomenclatureTubular.Name.Q_u),
                              NomenclatureTubular.DisplayName(NomenclatureTubular.Name.F_1),
                              NomenclatureTubular.DisplayName(NomenclatureTubular.Name.beta),
@@ -37,7 +37,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                              F_1.ToSmartString(DataType.Unitless),
                              beta.ToSmartString(DataType.Unitless),
                              gamma.ToSmartString(DataType.Unitless),
-                             Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.3", EQuationPriority.Medium);
+                             Result.ToSmartString(DataType.Unitless) }, "DG26 Sec. 3.11.3", EQuationPriority.Medium);
             }
         }
 

@@ -17,24 +17,24 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             {
                 // The {1} pairs wrap the exponents 2 and 1/2 where the code calls Math.Pow and
                 // Math.Sqrt.
-                AddEquationToLog("{6} = {7} * ((1/(1 + (4*{8}{1}2{1})/(3*{9}{1}2{1}))){1}1/2{1}) = {7} * ((1/(1 + (4*{10}{1}2{1})/(3*{11}{1}2{1}))){1}1/2{1}) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7} * ((1/(1 + (4*{8}{1}2{1})/(3*{9}{1}2{1}))){1}1/2{1}) = {7} * ((1/(1 + (4*{10}{1}2{1})/(3*{11}{1}2{1}))){1}1/2{1}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.alpha_v),
                             TimesFactor.ToSmartString(DataType.Unitless),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.gain),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.t_0),
                             g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.7", EQuationPriority.Medium);
+                            Result.ToSmartString(DataType.Unitless) }, "DG26 Sec. 3.11.7", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = (1/(1 + (4*{7}{1}2{1})/(3*{8}{1}2{1}))){1}1/2{1} = (1/(1 + (4*{9}{1}2{1})/(3*{10}{1}2{1}))){1}1/2{1} = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = (1/(1 + (4*{7}{1}2{1})/(3*{8}{1}2{1}))){1}1/2{1} = (1/(1 + (4*{9}{1}2{1})/(3*{10}{1}2{1}))){1}1/2{1} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.alpha_v),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.gain),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.t_0),
                             g.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Unitless), "DG26 Sec. 3.11.7", EQuationPriority.Medium);
+                            Result.ToSmartString(DataType.Unitless) }, "DG26 Sec. 3.11.7", EQuationPriority.Medium);
             }
         }
 

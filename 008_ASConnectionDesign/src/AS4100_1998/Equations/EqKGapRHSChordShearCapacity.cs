@@ -14,7 +14,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (0.58*({8}*{9})*{10}) = {7} * (0.58*({11}*{12})*{13}) = {5}{14}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7} * (0.58*({8}*{9})*{10}) = {7} * (0.58*({11}*{12})*{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.V_v),
                             TimesFactor.ToSmartString(DataType.Unitless),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.phi_m),
@@ -23,11 +23,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             phi_m.ToSmartString(DataType.Unitless),
                             f_y0.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                             A_v.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG26 Sec. 3.11.7", EQuationPriority.Medium);
+                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "DG26 Sec. 3.11.7", EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = 0.58*({7}*{8})*{9} = 0.58*({10}*{11})*{12} = {5}{13}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog("{6} = 0.58*({7}*{8})*{9} = 0.58*({10}*{11})*{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.V_v),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.phi_m),
                             NomenclatureTubular.DisplayName(NomenclatureTubular.Name.f_y0),
@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             phi_m.ToSmartString(DataType.Unitless),
                             f_y0.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                             A_v.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG26 Sec. 3.11.7", EQuationPriority.Medium);
+                            Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "DG26 Sec. 3.11.7", EQuationPriority.Medium);
             }
         }
 

@@ -17,7 +17,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 			// and the flange width in the second.
 			if ( MustApplyTimesFactor( TimesFactor ) )
 				AddEquationToLog(
-					placeHolders: new string[]
+					Values: new string[]
 					{
 						"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 						Nomenclature.DisplayName( NomenclatureItem.b_wmin ) , DoubleExtension.ToSmartString(TimesFactor) , Nomenclature.DisplayName( NomenclatureItem.b_fb ) , DoubleExtension.ToSmartString(b_fb, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") },
@@ -25,7 +25,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					checkItemRef: "DG12 Sec. 9.1" );
 			else
 				AddEquationToLog(
-                placeHolders: new string[]
+                Values: new string[]
                 {
 						"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 						Nomenclature.DisplayName( NomenclatureItem.b_wmin ) , Nomenclature.DisplayName( NomenclatureItem.b_fb ) , DoubleExtension.ToSmartString(b_fb, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") },

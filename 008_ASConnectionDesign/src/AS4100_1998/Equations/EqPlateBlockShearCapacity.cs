@@ -59,12 +59,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString(f_yi, DataType.ElasticModulus),  // 16
                     DoubleExtension.ToSmartString(A_gv, DataType.Area),  // 17
 
-                    DoubleExtension.ToSmartString(Result, DataType.Force), // 18
+                    DoubleExtension.ToSmartString(Result, DataType.Force) }, // 18
 
                                 // -- (11) SET UNIT HELPER AND UNIT NAME TEXT -- //
 
                                 // -- (12) ERLÄUTERUNG WELCHER @PARAMETER(11, 12) IN WELCHER SITUATION DARSTELLEN -- // 
-                                "DG3 Sec. 10.4"}, EQuationPriority.High);
+                                "DG3 Sec. 10.4", EQuationPriority.High);
             }
             else
             {
@@ -97,12 +97,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString(f_yi, DataType.ElasticModulus),  // 15
                     DoubleExtension.ToSmartString(A_gv, DataType.Area), // 16
 
-                    DoubleExtension.ToSmartString(Result, DataType.Force), // 17
+                    DoubleExtension.ToSmartString(Result, DataType.Force) }, // 17
 
 					// -- (11) SET UNIT HELPER AND UNIT NAME TEXT -- //
 
 					// -- (12) ERLÄUTERUNG WELCHER @PARAMETER(11, 12) IN WELCHER SITUATION DARSTELLEN -- // 
-					"DG3 Sec. 10.4" }, EQuationPriority.High);
+					"DG3 Sec. 10.4", EQuationPriority.High);
             }
         }
         // -- (13)	SET FUNCTION SIGNATURE (COMPLETE FUNCTION DECLARATION!) -- //

@@ -50,12 +50,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString(t_i, DataType.Length),  // 10
                     DoubleExtension.ToSmartString(d_i, DataType.Length),  // 11
 
-                    DoubleExtension.ToSmartString(Result, DataType.Inertia), // 12
+                    DoubleExtension.ToSmartString(Result, DataType.Inertia) }, // 12
                     
                     // -- (11) SET UNIT HELPER AND UNIT NAME TEXT -- // 
                     
                     // -- (12) ERLÄUTERUNG WELCHER @PARAMETER(11, 12) IN WELCHER SITUATION DARSTELLEN -- // 
-                    "DG13 Sec. 3" }, EQuationPriority.High);
+                    "DG13 Sec. 3", EQuationPriority.High);
             }
             else
             {
@@ -81,11 +81,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString(t_i, DataType.Length),  // 9
                     DoubleExtension.ToSmartString(d_i, DataType.Length),  // 10
 
-                    DoubleExtension.ToSmartString(Result, DataType.Inertia), // 11
+                    DoubleExtension.ToSmartString(Result, DataType.Inertia) }, // 11
 					// -- (11) SET UNIT HELPER AND UNIT NAME TEXT -- //
 
 					// -- (12) ERLÄUTERUNG WELCHER @PARAMETER(11, 12) IN WELCHER SITUATION DARSTELLEN -- // 
-					"DG13 Sec. 3" }, EQuationPriority.High);
+					"DG13 Sec. 3", EQuationPriority.High);
             }
         }
         // -- (13)	SET FUNCTION SIGNATURE (COMPLETE FUNCTION DECLARATION!) -- //

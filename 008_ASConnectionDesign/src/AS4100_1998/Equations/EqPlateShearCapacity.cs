@@ -55,12 +55,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString(d_i, DataType.Length),  // 14
                     DoubleExtension.ToSmartString(t_i, DataType.Length),  // 15
 
-                    DoubleExtension.ToSmartString(Result, DataType.Force), // 16
+                    DoubleExtension.ToSmartString(Result, DataType.Force) }, // 16
                     
                     // -- (11) SET UNIT HELPER AND UNIT NAME TEXT -- // 
                     
                     // -- (12) ERLÄUTERUNG WELCHER @PARAMETER(11, 12) IN WELCHER SITUATION DARSTELLEN -- // 
-								"Cl. 5.11.3"}, EQuationPriority.High);
+								"Cl. 5.11.3", EQuationPriority.High);
             }
             else
             {
@@ -90,11 +90,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     DoubleExtension.ToSmartString(d_i, DataType.Length),  // 13
                     DoubleExtension.ToSmartString(t_i, DataType.Length),  // 14
 
-                    DoubleExtension.ToSmartString(Result, DataType.Force), // 15
+                    DoubleExtension.ToSmartString(Result, DataType.Force) }, // 15
 					// -- (11) SET UNIT HELPER AND UNIT NAME TEXT -- //
 
 					// -- (12) ERLÄUTERUNG WELCHER @PARAMETER(11, 12) IN WELCHER SITUATION DARSTELLEN -- // 
-					"Cl. 5.11.3" }, EQuationPriority.High);
+					"Cl. 5.11.3", EQuationPriority.High);
             }
         }
         // -- (13)	SET FUNCTION SIGNATURE (COMPLETE FUNCTION DECLARATION!) -- //

@@ -31,13 +31,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // {6}, the factor {7} and the result {8}. Reordering the array breaks the log
                 // text.
                 AddEquationToLog("{6} = {7} * (10 {2}[mm]{2}) = {7} * (10 {2}[mm]{2}) = {5}{8}{5}", new string[]
-                {    _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,  Nomenclature.DisplayName(SS.SCWsMinTee_t_a),  TimesFactor.ToSmartString(),  Result.ToSmartString(DataType.Length,_BLBL1,_BLBL2)   },
+                {    "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",  Nomenclature.DisplayName(SS.SCWsMinTee_t_a),  TimesFactor.ToSmartString(),  Result.ToSmartString(DataType.Length,"{2}[","]{2}")   },
                 "DG6, Part C, Design check 1", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 10 {2}[mm]{2}", new string[]
-                {    _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,  Nomenclature.DisplayName(SS.SCWsMinTee_t_a)   },
+                {    "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",  Nomenclature.DisplayName(SS.SCWsMinTee_t_a)   },
                 "DG6, Part C, Design check 1", EQuationPriority.Medium);
             }
         }

@@ -36,11 +36,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * (Max(2.0*{8}, {9}*{10})) = {7} * (Max(2.0*{11}, {12}*{13})) = {5}{14}{5}",
                         new string[]
                         {
-                            _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                            "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                             Nomenclature.DisplayName(SS.SCWsMinTee_tThicknessOfStubPlate), TimesFactor.ToSmartString(), Nomenclature.DisplayName(SS.SCWsMinTee_t_w),
                             Nomenclature.DisplayName(SS.SC_beamGradeFactorInCalculation), Nomenclature.DisplayName(SS.SCWsMinTee_t_wb),
-                            t_w.ToSmartString(DataType.Length,_BLBL1,_BLBL2), beamGradeFactor.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
-                            t_wb.ToSmartString(DataType.Length,_BLBL1,_BLBL2), Result.ToSmartString(DataType.Length,_BLBL1,_BLBL2)
+                            t_w.ToSmartString(DataType.Length,"{2}[","]{2}"), beamGradeFactor.ToSmartString(DataType.Length,"{2}[","]{2}"),
+                            t_wb.ToSmartString(DataType.Length,"{2}[","]{2}"), Result.ToSmartString(DataType.Length,"{2}[","]{2}")
                         },
                         "DG6, Part C, Design check 1", EQuationPriority.Medium);
             }
@@ -49,11 +49,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = Max(2.0*{7}, {8}*{9}) = Max(2.0*{10}, {11}*{12}) = {5}{13}{5}",
                         new string[]
                         {
-                            _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                            "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                             Nomenclature.DisplayName(SS.SCWsMinTee_tThicknessOfStubPlate), Nomenclature.DisplayName(SS.SCWsMinTee_t_w),
                             Nomenclature.DisplayName(SS.SC_beamGradeFactorInCalculation), Nomenclature.DisplayName(SS.SCWsMinTee_t_wb),
-                            t_w.ToSmartString(DataType.Length,_BLBL1,_BLBL2), beamGradeFactor.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
-                            t_wb.ToSmartString(DataType.Length,_BLBL1,_BLBL2), Result.ToSmartString(DataType.Length,_BLBL1,_BLBL2)
+                            t_w.ToSmartString(DataType.Length,"{2}[","]{2}"), beamGradeFactor.ToSmartString(DataType.Length,"{2}[","]{2}"),
+                            t_wb.ToSmartString(DataType.Length,"{2}[","]{2}"), Result.ToSmartString(DataType.Length,"{2}[","]{2}")
                         },
                         "DG6, Part C, Design check 1", EQuationPriority.Medium);
             }

@@ -33,11 +33,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * (Max({8}/8, {9}*{10})) = {7} * (Max({11}/8, {12}*{13})) = {5}{14}{5}",
                         new string[]
                         {
-                            _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                            "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                             Nomenclature.DisplayName(SS.SCWsMinTee_tThicknessOfStubPlate), TimesFactor.ToSmartString(), Nomenclature.DisplayName(SS.SCMinTs_w_s),
                             Nomenclature.DisplayName(SS.SC_beamGradeFactorInCalculation), Nomenclature.DisplayName(SS.SCWsMinTee_t_wb),
-                            w_s.ToSmartString(DataType.Length,_BLBL1,_BLBL2), beamGradeFactor.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
-                            t_wb.ToSmartString(DataType.Length,_BLBL1,_BLBL2), Result.ToSmartString(DataType.Length,_BLBL1,_BLBL2)
+                            w_s.ToSmartString(DataType.Length,"{2}[","]{2}"), beamGradeFactor.ToSmartString(DataType.Length,"{2}[","]{2}"),
+                            t_wb.ToSmartString(DataType.Length,"{2}[","]{2}"), Result.ToSmartString(DataType.Length,"{2}[","]{2}")
                         },
                         "DG6, Part C, Design check 5", EQuationPriority.Medium);
             }
@@ -48,11 +48,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = Max({7}/8, {8}*{9}) = Max({10}/8, {11}*{12}) = {5}{13}{5}",
                         new string[]
                         {
-                            _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                            "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                             Nomenclature.DisplayName(SS.SCWsMinTee_tThicknessOfStubPlate), Nomenclature.DisplayName(SS.SCMinTs_w_s),
                             Nomenclature.DisplayName(SS.SC_beamGradeFactorInCalculation), Nomenclature.DisplayName(SS.SCWsMinTee_t_wb),
-                            w_s.ToSmartString(DataType.Length,_BLBL1,_BLBL2), beamGradeFactor.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
-                            t_wb.ToSmartString(DataType.Length,_BLBL1,_BLBL2), Result.ToSmartString(DataType.Length,_BLBL1,_BLBL2)
+                            w_s.ToSmartString(DataType.Length,"{2}[","]{2}"), beamGradeFactor.ToSmartString(DataType.Length,"{2}[","]{2}"),
+                            t_wb.ToSmartString(DataType.Length,"{2}[","]{2}"), Result.ToSmartString(DataType.Length,"{2}[","]{2}")
                         },
                         "DG6, Part C, Design check 5", EQuationPriority.Medium);
             }

@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * (({8}*{9}/{10})*(0.9*0.25*({11}{1}2{1})*{12})) = {7} * (({13}*{14}/{15})*(0.9*0.25*({16}{1}2{1})*{17})) = {5}{18}{5}",
                         new string[]
                         {
-                             _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                             "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                             Nomenclature.DisplayName(SS.SCTeeWeb_V_o),
                             TimesFactor.ToSmartString(),
                             Nomenclature.DisplayName(SS.SCTeeWeb_k_local),
@@ -43,11 +43,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             Nomenclature.DisplayName(SS.SCTeeWeb_f_local),
 
                             k_local.ToSmartString(),
-                            L_v.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
-                            e_local.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
-                            t_wc.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
-                            f_local.ToSmartString(DataType.Stress,_BLBL1,_BLBL2),
-                            Result.ToSmartString(DataType.Force,_BLBL1,_BLBL2)
+                            L_v.ToSmartString(DataType.Length,"{2}[","]{2}"),
+                            e_local.ToSmartString(DataType.Length,"{2}[","]{2}"),
+                            t_wc.ToSmartString(DataType.Length,"{2}[","]{2}"),
+                            f_local.ToSmartString(DataType.Stress,"{2}[","]{2}"),
+                            Result.ToSmartString(DataType.Force,"{2}[","]{2}")
                         },
                         "DG6,  Design check 7", EQuationPriority.Medium);
             }
@@ -56,7 +56,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = ({7}*{8}/{9})*(0.9*0.25*({10}{1}2{1})*{11}) = ({12}*{13}/{14})*(0.9*0.25*({15}{1}2{1})*{16}) = {5}{17}{5}",
                         new string[]
                         {
-                             _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                             "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                             Nomenclature.DisplayName(SS.SCTeeWeb_V_o),
                             Nomenclature.DisplayName(SS.SCTeeWeb_k_local),
                             Nomenclature.DisplayName(SS.SCTeeWeb_L_v),
@@ -65,11 +65,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                             Nomenclature.DisplayName(SS.SCTeeWeb_f_local),
 
                             k_local.ToSmartString(),
-                            L_v.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
-                            e_local.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
-                            t_wc.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
-                            f_local.ToSmartString(DataType.Stress,_BLBL1,_BLBL2),
-                            Result.ToSmartString(DataType.Force,_BLBL1,_BLBL2)
+                            L_v.ToSmartString(DataType.Length,"{2}[","]{2}"),
+                            e_local.ToSmartString(DataType.Length,"{2}[","]{2}"),
+                            t_wc.ToSmartString(DataType.Length,"{2}[","]{2}"),
+                            f_local.ToSmartString(DataType.Stress,"{2}[","]{2}"),
+                            Result.ToSmartString(DataType.Force,"{2}[","]{2}")
                         },
                         "DG6,  Design check 7", EQuationPriority.Medium);
             }

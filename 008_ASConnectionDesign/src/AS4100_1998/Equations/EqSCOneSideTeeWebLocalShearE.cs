@@ -28,12 +28,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * (Max(40 {2}[mm]{2}, 0.25*{8} + 6 {2}[mm]{2})) = {7} * (Max(40 {2}[mm]{2}, 0.25*{9} + 6 {2}[mm]{2})) = {5}{10}{5}",
                         new string[]
                         {
-                             _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                             "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                             Nomenclature.DisplayName(SS.SCTeeWeb_e_local),
                             TimesFactor.ToSmartString(),
                             Nomenclature.DisplayName(SS.SCTeeWeb_L_h),
-                            L_h.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
-                            Result.ToSmartString(DataType.Length,_BLBL1,_BLBL2)
+                            L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),
+                            Result.ToSmartString(DataType.Length,"{2}[","]{2}")
                         },
                         "DG6,  Design check 7", EQuationPriority.Low);
             }
@@ -42,11 +42,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = Max(40 {2}[mm]{2}, 0.25*{7} + 6 {2}[mm]{2}) = Max(40 {2}[mm]{2}, 0.25*{8} + 6 {2}[mm]{2}) = {5}{9}{5}",
                         new string[]
                         {
-                             _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                             "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                             Nomenclature.DisplayName(SS.SCTeeWeb_e_local),
                             Nomenclature.DisplayName(SS.SCTeeWeb_L_h),
-                            L_h.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
-                            Result.ToSmartString(DataType.Length,_BLBL1,_BLBL2)
+                            L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),
+                            Result.ToSmartString(DataType.Length,"{2}[","]{2}")
                         },
                         "DG6,  Design check 7", EQuationPriority.Low);
             }

@@ -28,14 +28,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * ({8} + 0.67*({9} - {8})) = {7} * ({10} + 0.67*({11} - {10})) = {5}{12}{5}",
                         new string[]
                         {
-                             _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                             "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                                Nomenclature.DisplayName(SS.SCTeeWeb_f_local),
                                 TimesFactor.ToSmartString(),
                                 Nomenclature.DisplayName(SS.SCOneSideTeeWebLocalShear_f_yw),
                                 Nomenclature.DisplayName(SS.SCOneSideTeeWebLocalShear_f_uw),
-                                f_yw.ToSmartString(DataType.Stress,_BLBL1,_BLBL2),
-                                f_uw.ToSmartString(DataType.Stress,_BLBL1,_BLBL2),
-                                Result.ToSmartString(DataType.Stress,_BLBL1,_BLBL2)
+                                f_yw.ToSmartString(DataType.Stress,"{2}[","]{2}"),
+                                f_uw.ToSmartString(DataType.Stress,"{2}[","]{2}"),
+                                Result.ToSmartString(DataType.Stress,"{2}[","]{2}")
                         },
                         "DG6,  Design check 7", EQuationPriority.Low);
             }
@@ -44,13 +44,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} + 0.67*({8} - {7}) = {9} + 0.67*({10} - {9}) = {5}{11}{5}",
                         new string[]
                         {
-                             _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                             "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                             Nomenclature.DisplayName(SS.SCTeeWeb_f_local),
                             Nomenclature.DisplayName(SS.SCOneSideTeeWebLocalShear_f_yw),
                             Nomenclature.DisplayName(SS.SCOneSideTeeWebLocalShear_f_uw),
-                            f_yw.ToSmartString(DataType.Stress,_BLBL1,_BLBL2),
-                            f_uw.ToSmartString(DataType.Stress,_BLBL1,_BLBL2),
-                            Result.ToSmartString(DataType.Stress,_BLBL1,_BLBL2)
+                            f_yw.ToSmartString(DataType.Stress,"{2}[","]{2}"),
+                            f_uw.ToSmartString(DataType.Stress,"{2}[","]{2}"),
+                            Result.ToSmartString(DataType.Stress,"{2}[","]{2}")
                         },
                         "DG6,  Design check 7", EQuationPriority.Low);
             }

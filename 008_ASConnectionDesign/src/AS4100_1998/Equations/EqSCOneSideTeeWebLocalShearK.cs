@@ -31,7 +31,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * ({8}*({9}*{10} + {11} + {12})) = {7} * ({13}*({14}*{15} + {16} + {17})) = {5}{18}{5}",
                         new string[]
                         {
-                             _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                             "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                               Nomenclature.DisplayName(SS.SCTeeWeb_k_local),
                             TimesFactor.ToSmartString(),
                             Nomenclature.DisplayName(SS.SCTeeWeb_k_a),
@@ -56,7 +56,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7}*({8}*{9} + {10} + {11}) = {12}*({13}*{14} + {15} + {16}) = {5}{17}{5}",
                         new string[]
                         {
-                             _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                             "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                               Nomenclature.DisplayName(SS.SCTeeWeb_k_local),
                             Nomenclature.DisplayName(SS.SCTeeWeb_k_a),
                             Nomenclature.DisplayName(SS.SCTeeWeb_k_clocal),

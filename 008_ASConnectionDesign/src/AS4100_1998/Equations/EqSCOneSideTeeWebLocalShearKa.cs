@@ -29,14 +29,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * (51/(2*{8} - {9})) = {7} * (51/(2*{10} - {11})) = {5}{12}{5}",
                         new string[]
                         {
-                             _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                             "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                             Nomenclature.DisplayName(SS.SCTeeWeb_k_a),
                             TimesFactor.ToSmartString(),
                             Nomenclature.DisplayName(SS.SCPS_d_1),
                             Nomenclature.DisplayName(SS.SCTeeWeb_L_h),
 
-                            d_1.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
-                            L_h.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
+                            d_1.ToSmartString(DataType.Length,"{2}[","]{2}"),
+                            L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),
                             Result.ToSmartString()
                         },
                         "DG6,  Design check 7", EQuationPriority.Low);
@@ -46,13 +46,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = 51/(2*{7} - {8}) = 51/(2*{9} - {10}) = {5}{11}{5}",
                         new string[]
                         {
-                             _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                             "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                             Nomenclature.DisplayName(SS.SCTeeWeb_k_a),
                             Nomenclature.DisplayName(SS.SCPS_d_1),
                             Nomenclature.DisplayName(SS.SCTeeWeb_L_h),
 
-                            d_1.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
-                            L_h.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
+                            d_1.ToSmartString(DataType.Length,"{2}[","]{2}"),
+                            L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),
                             Result.ToSmartString()
                         },
                         "DG6,  Design check 7", EQuationPriority.Low);

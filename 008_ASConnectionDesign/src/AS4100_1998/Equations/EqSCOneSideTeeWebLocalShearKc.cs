@@ -28,13 +28,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * (2 + (0.866*{8}/{9})) = {7} * (2 + (0.866*{10}/{11})) = {5}{12}{5}",
                         new string[]
                         {
-                             _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                             "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                               Nomenclature.DisplayName(SS.SCTeeWeb_k_clocal),
                             TimesFactor.ToSmartString(),
                             Nomenclature.DisplayName(SS.SCPS_d_1),
                             Nomenclature.DisplayName(SS.SCTeeWeb_L_v),
 
-                            d_1.ToSmartString(DataType.Length,_BLBL1,_BLBL2), L_v.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
+                            d_1.ToSmartString(DataType.Length,"{2}[","]{2}"), L_v.ToSmartString(DataType.Length,"{2}[","]{2}"),
                             Result.ToSmartString()
                         },
                         "DG6,  Design check 7", EQuationPriority.Low);
@@ -44,12 +44,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = 2 + (0.866*{7}/{8}) = 2 + (0.866*{9}/{10}) = {5}{11}{5}",
                         new string[]
                         {
-                             _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                             "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                               Nomenclature.DisplayName(SS.SCTeeWeb_k_clocal),
                             Nomenclature.DisplayName(SS.SCPS_d_1),
                             Nomenclature.DisplayName(SS.SCTeeWeb_L_v),
 
-                            d_1.ToSmartString(DataType.Length,_BLBL1,_BLBL2), L_v.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
+                            d_1.ToSmartString(DataType.Length,"{2}[","]{2}"), L_v.ToSmartString(DataType.Length,"{2}[","]{2}"),
                             Result.ToSmartString()
                         },
                         "DG6,  Design check 7", EQuationPriority.Low);

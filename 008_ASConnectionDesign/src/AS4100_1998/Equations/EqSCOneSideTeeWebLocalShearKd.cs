@@ -28,13 +28,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * ((({8} - {9})*(3*{8} + {9})){1}1/2{1}/25.4) = {7} * ((({10} - {11})*(3*{10} + {11})){1}1/2{1}/25.4) = {5}{12}{5}",
                         new string[]
                         {
-                             _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                             "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                               Nomenclature.DisplayName(SS.SCTeeWeb_k_d),
                             TimesFactor.ToSmartString(),
                             Nomenclature.DisplayName(SS.SCPS_d_1),
                             Nomenclature.DisplayName(SS.SCTeeWeb_L_h),
 
-                            d_1.ToSmartString(DataType.Length,_BLBL1,_BLBL2), L_h.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
+                            d_1.ToSmartString(DataType.Length,"{2}[","]{2}"), L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),
                             Result.ToSmartString()
                         },
                         "DG6,  Design check 7", EQuationPriority.Low);
@@ -44,12 +44,12 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = (({7} - {8})*(3*{7} + {8})){1}1/2{1}/25.4 = (({9} - {10})*(3*{9} + {10})){1}1/2{1}/25.4 = {5}{11}{5}",
                         new string[]
                         {
-                             _SBFWs,  _SBFWS,  _Unit1,  _Symbol,  _SBFWi,  _SBFWB,
+                             "~*s~",  "~*S~",  "~Unit1~",  "~symbol~",  "~*I~",  "~*B~",
                               Nomenclature.DisplayName(SS.SCTeeWeb_k_d),
                             Nomenclature.DisplayName(SS.SCPS_d_1),
                             Nomenclature.DisplayName(SS.SCTeeWeb_L_h),
 
-                            d_1.ToSmartString(DataType.Length,_BLBL1,_BLBL2), L_h.ToSmartString(DataType.Length,_BLBL1,_BLBL2),
+                            d_1.ToSmartString(DataType.Length,"{2}[","]{2}"), L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),
                             Result.ToSmartString()
                         },
                         "DG6,  Design check 7", EQuationPriority.Low);

@@ -23,7 +23,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // numbers. This shifts every later index up by one compared with the unscaled form
                 // below.
                 AddEquationToLog(@"{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
-                    "~*s~",
+                    new string[] { "~*s~",
                     "~*S~",
                     "~Unit1~",
                     "~symbol~",
@@ -35,13 +35,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Nomenclature.DisplayName(EPNomenclature.L_y__C7_E9),
                     V_y.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     L_y.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}") },
                     "Handbook 1 Sec. 4.6");
             }
             else
             {
                 AddEquationToLog(@"{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
-                    "~*s~",
+                    new string[] { "~*s~",
                     "~*S~",
                     "~Unit1~",
                     "~symbol~",
@@ -52,7 +52,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Nomenclature.DisplayName(EPNomenclature.L_y__C7_E9),
                     V_y.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     L_y.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}") },
                     "Handbook 1 Sec. 4.6");
             }
         }

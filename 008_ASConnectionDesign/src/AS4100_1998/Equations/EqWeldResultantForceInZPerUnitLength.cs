@@ -22,7 +22,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // {7} holds the factor in both halves of the equation. Without it, every later
                 // index drops by one, as in the other branch.
                 AddEquationToLog(@"{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
-                    "~*s~",
+                    new string[] { "~*s~",
                     "~*S~",
                     "~Unit1~",
                     "~symbol~",
@@ -34,13 +34,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Nomenclature.DisplayName(EPNomenclature.L_z__C8_E9),
                     V_z.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     L_z.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}") },
                     "Handbook 1 Sec. 4.6");
             }
             else
             {
                 AddEquationToLog(@"{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
-                    "~*s~",
+                    new string[] { "~*s~",
                     "~*S~",
                     "~Unit1~",
                     "~symbol~",
@@ -51,7 +51,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     Nomenclature.DisplayName(EPNomenclature.L_z__C8_E9),
                     V_z.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     L_z.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}") },
                     "Handbook 1 Sec. 4.6");
             }
         }

@@ -22,7 +22,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // The text must mirror the expression in Calc, or the report will show a different
                 // sum from the one computed.
                 AddEquationToLog(@"{6} = {7} * ((({8}){1}2{1} + ({9}){1}2{1}){1}1/2{1}) = {7} * ((({10}){1}2{1} + ({11}){1}2{1}){1}1/2{1}) = {5}{12}{5}",
-                    "~*s~",
+                    new string[] { "~*s~",
                     "~*S~",
                     "~Unit1~",
                     "~symbol~",
@@ -34,13 +34,13 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.EParameters.FORCE_STRESS_IN_WELDING_Z),
                     v_y.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
                     v_z.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}") },
                     "DG25 Sec. 3.11.5");
             }
             else
             {
                 AddEquationToLog(@"{6} = (({7}){1}2{1} + ({8}){1}2{1}){1}1/2{1} = (({9}){1}2{1} + ({10}){1}2{1}){1}1/2{1} = {5}{11}{5}",
-                    "~*s~",
+                    new string[] { "~*s~",
                     "~*S~",
                     "~Unit1~",
                     "~symbol~",
@@ -51,7 +51,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.EParameters.FORCE_STRESS_IN_WELDING_Z),
                     v_y.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
                     v_z.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}") },
                     "DG25 Sec. 3.11.5");
             }
         }

@@ -21,7 +21,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 // {7} appears twice for the factor. The unscaled branch has no factor, so every
                 // later index in it is one lower.
                 AddEquationToLog(@"{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
-                    "~*s~",
+                    new string[] { "~*s~",
                     "~*S~",
                     "~Unit1~",
                     "~symbol~",
@@ -33,14 +33,14 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.EParameters.LENGTH_PROJECTED_WELD_CHS),
                     V_j.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     L_we.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}") },
                     "DG25 Sec. 3.11.5",
                     EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog(@"{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
-                    "~*s~",
+                    new string[] { "~*s~",
                     "~*S~",
                     "~Unit1~",
                     "~symbol~",
@@ -51,7 +51,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.EParameters.LENGTH_PROJECTED_WELD_CHS),
                     V_j.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     L_we.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Weld_Force_Resultant_ForceInY_PerUnitLength, "{2}[", "]{2}") },
                     "DG25 Sec. 3.11.5",
                     EQuationPriority.Low);
             }

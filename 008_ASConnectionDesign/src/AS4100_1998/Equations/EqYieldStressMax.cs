@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using static Bentley.Structural.Units.GlobalUnitSystem.Force;
-using static Bentley.Structural.Units.GlobalUnitSystem.Length;
+using static Bentley.Structural.Units.GlobalUnitSystem;
 
 namespace ASConnectionDesign.AS4100_1998.Equations
 {
@@ -53,7 +52,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 
         public static double Calc(double TimesFactor)
         {
-            double Result = TimesFactor * (460 * N / mm / mm);
+            double Result = TimesFactor * (460 * Force.N / Length.mm / Length.mm);
             // The log is written only when logging is active, so the returned value never depends
             // on it.
             if (IsLogginActive())
@@ -63,7 +62,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 
         public static double Calc()
         {
-            double Result = 460 * N / mm / mm;
+            double Result = 460 * Force.N / Length.mm / Length.mm;
             // Passes 1 so the log picks the form that MustApplyTimesFactor chooses for a unit
             // factor.
             if (IsLogginActive())

@@ -669,7 +669,7 @@ namespace JalsaLia.BS5950_00.Design.FlangeCoverPlate
             var boltInfo = new BoltOptimizationData();
             // Bolt rows are optimized only for bolted-bolted connections. For any other connection
             // type PlateNrow stays at its input value.
-            if (m_connector.BeamConnectionType != ConnectionTypes.BoltedBolted)
+            if (m_connector.BeamConnectionType != ConnectionTypes.Bolted)
                 return;
 
             boltInfo.Reset();

@@ -387,7 +387,7 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
       case 32: if (!(BeamSidePlateLev.ToDouble() > 0)) return 6; break;
       case 33: if (!(BeamSidePlateLeh.ToDouble() > 0)) return 6; break;
       case 38:
-          if (!MatchesShape(SupportSection, CFS.RHS) || SupportPlateBoltsBolted != ConnectionTypes.NotBolted)
+          if (!MatchesShape(SupportSection, CFS.RHS) || SupportPlateBoltsBolted != ConnectionTypes.Welded)
               if (!MatchesShape(SupportSection, CFS.I)) return 13;
           break;
       case 39: 

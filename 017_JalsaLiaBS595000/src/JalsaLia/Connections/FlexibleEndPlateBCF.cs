@@ -629,7 +629,7 @@ namespace JalsaLia.Connections
             /* 13*/ if (param != null) param.IsCorrosionExposed = IsCorrosionExposed; // : param.DesignSupportBeamBS.IsCorrosionExposed
             /* 14*/ if (param != null) param.ConsiderStructuralIntegrity = ConsiderStructuralIntegrity; // : param.DesignSupportBeamBS.ConsiderStructuralIntegrity
             // Implementing interface: IModelJointSupportBeamBsColumnFlangeOrWeb
-            /* 15*/ joint.SupportConnectionType = ConnectionTypes.ColumnFlange;
+            /* 15*/ joint.SupportConnectionType = ConnectionTypes.Bolted;
             /* 16*/ joint.SupportSection = mDatabase.Sections[SupportSection];
             /* 17*/ joint.SupportPositionType = JointType.Inner;
             /* 18*/ joint.EndPlateSupportNcol = 2;

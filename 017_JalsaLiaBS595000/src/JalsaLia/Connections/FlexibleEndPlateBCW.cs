@@ -375,7 +375,7 @@ namespace JalsaLia.Connections
             if (tDesignParameters != null) tDesignParameters.ShearedEdges = ShearedEdges;
             if (tDesignParameters != null) tDesignParameters.IsCorrosionExposed = IsCorrosionExposed;
 			if (tDesignParameters != null) tDesignParameters.ConsiderStructuralIntegrity = ConsiderStructuralIntegrity;
-			tJoint.SupportConnectionType = ConnectionTypes.End;
+			tJoint.SupportConnectionType = ConnectionTypes.Bolted;
             tJoint.SupportSection = mDatabase.Sections[SupportSection];
             tJoint.SupportPositionType = JointType.BeamToColumnWeb;
             // The end plate always has two bolt columns on the support in this connection. Only

@@ -139,8 +139,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
             // are zero, and holes default to standard with parallel slots.
             HorizontalEdgeDistance = 0;
             VerticalEdgeDistance = 0;
-            HoleType = HoleTypes.StandardConventional;
-            SlotDirection = SlotDirection.Parallel;
+            HoleType = HoleTypes.Standard;
+            SlotDirection = SlotDirection.ParallelToForce;
             GirderAlignment = girderAlignment;
 
             DistanceTopGirder = distanceTopGirder;

@@ -38,7 +38,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
         /// </summary>
         public bool IsHollowSection
         {
-            get { return m_section.Shape == SectionShapes.HSSCalvalin || m_section.Shape == SectionShapes.HSSRect; }
+            get { return m_section.Shape == SectionShapes.HSS_CALVALIN || m_section.Shape == SectionShapes.HSS_RECT; }
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
             {
                 // Only valid for hollow sections; any other shape throws, so callers should test
                 // IsHollowSection first.
-                if (m_section.Shape == SectionShapes.HSSRect || m_section.Shape == SectionShapes.HSSCalvalin)  return m_section.T;
+                if (m_section.Shape == SectionShapes.HSS_RECT || m_section.Shape == SectionShapes.HSS_CALVALIN)  return m_section.T;
                 else throw new Exception();
             }
         }
@@ -63,7 +63,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
             get
             {
                 // Valid only for circular HSS; a rectangular HSS also throws here.
-                if (m_section.Shape != SectionShapes.HSSCalvalin) throw new Exception();
+                if (m_section.Shape != SectionShapes.HSS_CALVALIN) throw new Exception();
                 return m_section.d;
             }
         }
@@ -76,7 +76,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
             get
             {
                 // Valid only for rectangular HSS; a circular HSS throws.
-                if (m_section.Shape != SectionShapes.HSSRect) throw new Exception();
+                if (m_section.Shape != SectionShapes.HSS_RECT) throw new Exception();
                 return m_section.a;
             }
         }
@@ -88,7 +88,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
         {
             get
             {
-                if (m_section.Shape != SectionShapes.HSSRect) throw new Exception();
+                if (m_section.Shape != SectionShapes.HSS_RECT) throw new Exception();
                 return m_section.b;
             }
         }
@@ -257,7 +257,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
             {
                 // Rectangular HSS uses the section width; every other shape, circular HSS
                 // included, falls back to the bottom flange width.
-                if (m_section.Shape == SectionShapes.HSSRect)
+                if (m_section.Shape == SectionShapes.HSS_RECT)
                     return m_section.Width;
                 else
                     return m_supportI.bfBot;
@@ -273,7 +273,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
             {
                 // Rectangular HSS uses the section depth; every other shape falls back to the
                 // support info D.
-                if (m_section.Shape == SectionShapes.HSSRect)
+                if (m_section.Shape == SectionShapes.HSS_RECT)
                     return m_section.Depth;
                 else
                     return m_supportI.D;
@@ -290,7 +290,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
                 // A rectangular HSS is never built-up. For other shapes, a root radius below the
                 // length tolerance counts as built-up, since a rolled shape carries a fillet
                 // radius.
-                if (m_section.Shape == SectionShapes.HSSRect)
+                if (m_section.Shape == SectionShapes.HSS_RECT)
                     return false;
                 else
                     return m_section.r < DesignTolerances.Length;

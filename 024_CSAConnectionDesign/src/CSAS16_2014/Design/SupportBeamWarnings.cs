@@ -96,15 +96,15 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
         public void AddCompatibilityWarnings()
         {
             // beam fit check
-            m_designer.AddWarning(m_owner, this.CheckConnectorFitInBeam(), WarningTypes.IllegalDesignCondition);
+            m_designer.AddWarning(m_owner, this.CheckConnectorFitInBeam(), WarningTypes.Geometry);
 
             // support fit check
-            m_designer.AddWarning(m_owner, this.CheckConnectorFitInSupport(), WarningTypes.IllegalDesignCondition);
+            m_designer.AddWarning(m_owner, this.CheckConnectorFitInSupport(), WarningTypes.Geometry);
 
             // Order is beam fit, support fit, members compatibility, girder fit; warnings are
             // added in that order.
-            m_designer.AddWarning(m_owner, this.CheckMembersCompatibility(), WarningTypes.IllegalDesignCondition);
-            m_designer.AddWarning(m_owner, this.CheckConnectorFitInGirder(), WarningTypes.IllegalDesignCondition);
+            m_designer.AddWarning(m_owner, this.CheckMembersCompatibility(), WarningTypes.Geometry);
+            m_designer.AddWarning(m_owner, this.CheckConnectorFitInGirder(), WarningTypes.Geometry);
         }
     }
 }

@@ -8,7 +8,6 @@ using ENConnectionDesign.EN1993_1_8_2005.Equations;
 using ENConnectionDesign.EN1993_05.DesignCode;
 using MathExtensions;
 using SteelFrameConnectionElements.Analysis;
-using DesignParameters = ConnectionDesignFramework.Joint.DesignParameters;
 
 namespace ENConnectionDesign.EN1993_05.DesignCode
 {

@@ -6,7 +6,6 @@ using SteelFrameConnectionElements.Analysis;
 using System;
 using System.Linq;
 
-using static SteelFrameConnectionElements.Analysis.DesignResistanceUtils;
 
 namespace ENConnectionDesign.EN1993_05.DesignCode
 {

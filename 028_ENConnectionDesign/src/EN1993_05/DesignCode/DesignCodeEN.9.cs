@@ -6,8 +6,6 @@ using ENConnectionDesign.EN1993_1_8_2005.Equations;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Analysis;
-using static ENConnectionDesign.EN1993_05.Equations.EqStiffnerMaterial;
-using static ENConnectionDesign.EN1993_05.Equations.EqMinimumStiffnersThicknessFactor;
 
 namespace ENConnectionDesign.EN1993_05.DesignCode
 {

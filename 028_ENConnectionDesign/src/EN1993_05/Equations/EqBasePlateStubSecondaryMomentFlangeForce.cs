@@ -40,7 +40,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         t_fsTop.ToSmartString(),
                         t_fsBot.ToSmartString(),
                         Result.ToSmartString(DataType.Force)
-                    }, "SCI P398 p.53", priority: EQuationPriority.Medium);
+                    }, "SCI P398 p.53", Priority: EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = {7}/({8} - ({9}/2 + {10}/2)) = {11}/({12} - ({13}/2 + {14}/2)) = {5}{15}{5}",
@@ -62,7 +62,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         t_fsTop.ToSmartString(),
                         t_fsBot.ToSmartString(),
                         Result.ToSmartString(DataType.Force)
-                    }, "SCI P398 p.53", priority: EQuationPriority.Medium);
+                    }, "SCI P398 p.53", Priority: EQuationPriority.Medium);
         }
         #endregion /WriteToLog
         #region Static

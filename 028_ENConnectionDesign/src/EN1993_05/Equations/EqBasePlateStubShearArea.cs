@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         h_s.ToSmartString(),
                         t_ws.ToSmartString(),
                         Result.ToSmartString(DataType.Area)
-                    }, "", priority: EQuationPriority.Low);
+                    }, "", Priority: EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
@@ -53,7 +53,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         h_s.ToSmartString(),
                         t_ws.ToSmartString(),
                         Result.ToSmartString(DataType.Area)
-                    }, "", priority: EQuationPriority.Low);
+                    }, "", Priority: EQuationPriority.Low);
         }
         #endregion /WriteToLog
         #region Static

@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         B_eff.ToSmartString(),
                         b_p.ToSmartString(),
                         Result.ToSmartString()
-                    }, "", priority: EQuationPriority.Medium);
+                    }, "", Priority: EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = min({7}, {8}) = min({9}, {10}) = {5}{11}{5}",
@@ -54,7 +54,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         B_eff.ToSmartString(),
                         b_p.ToSmartString(),
                         Result.ToSmartString()
-                    }, "", priority: EQuationPriority.Medium);
+                    }, "", Priority: EQuationPriority.Medium);
         }
         #endregion /WriteToLog
         #region Static

@@ -31,7 +31,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         l.ToSmartString(),
                         s.ToSmartString(),
                         Result.ToSmartString()
-                    }, "SCI P358 p.239", priority: EQuationPriority.Low);
+                    }, "SCI P358 p.239", Priority: EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = 2.0*({7} - 2.0*{8}) = 2.0*({9} - 2.0*{10}) = {5}{11}{5}",
@@ -49,7 +49,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         l.ToSmartString(),
                         s.ToSmartString(),
                         Result.ToSmartString()
-                    }, "SCI P358 p.239", priority: EQuationPriority.Low);
+                    }, "SCI P358 p.239", Priority: EQuationPriority.Low);
         }
         #endregion /WriteToLog
         #region Static

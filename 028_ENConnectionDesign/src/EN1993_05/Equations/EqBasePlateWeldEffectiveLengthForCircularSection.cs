@@ -32,7 +32,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.D),
                         d.ToSmartString(),
                         Result.ToSmartString()
-                    }, "SCI P358 p.245", priority: EQuationPriority.Low);
+                    }, "SCI P358 p.245", Priority: EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = 2.0*π*{7}/4.0 = 2.0*π*{8}/4.0 = {5}{9}{5}",
@@ -48,7 +48,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.D),
                         d.ToSmartString(),
                         Result.ToSmartString()
-                    }, "SCI P358 p.245", priority: EQuationPriority.Low);
+                    }, "SCI P358 p.245", Priority: EQuationPriority.Low);
         }
         #endregion /WriteToLog
         #region Static

@@ -27,14 +27,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        Nomenclature.DisplayName(Nomenclature.PelriMex.F_fc),
+                        Nomenclature.DisplayName(Symbol.F_fc),
                         TimesFactor.ToSmartString(),
-                        Nomenclature.DisplayName(Nomenclature.PelriMex.F_fN),
-                        Nomenclature.DisplayName(Nomenclature.PelriMex.F_fM),
+                        Nomenclature.DisplayName(Symbol.F_fN),
+                        Nomenclature.DisplayName(Symbol.F_fM),
                         F_fN.ToSmartString(DataType.Force),
                         F_fM.ToSmartString(DataType.Force),
                         Result.ToSmartString(DataType.Force)
-                    }, "SCI P398 p.53", priority: EQuationPriority.Medium);
+                    }, "SCI P398 p.53", Priority: EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = {7} + {8} = {9} + {10} = {5}{11}{5}",
@@ -46,13 +46,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        Nomenclature.DisplayName(Nomenclature.PelriMex.F_fc),
-                        Nomenclature.DisplayName(Nomenclature.PelriMex.F_fN),
-                        Nomenclature.DisplayName(Nomenclature.PelriMex.F_fM),
+                        Nomenclature.DisplayName(Symbol.F_fc),
+                        Nomenclature.DisplayName(Symbol.F_fN),
+                        Nomenclature.DisplayName(Symbol.F_fM),
                         F_fN.ToSmartString(DataType.Force),
                         F_fM.ToSmartString(DataType.Force),
                         Result.ToSmartString(DataType.Force)
-                    }, "SCI P398 p.53", priority: EQuationPriority.Medium);
+                    }, "SCI P398 p.53", Priority: EQuationPriority.Medium);
         }
         #endregion /WriteToLog
         #region Static

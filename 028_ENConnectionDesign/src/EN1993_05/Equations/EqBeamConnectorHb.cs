@@ -27,14 +27,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        Nomenclature.DisplayName(Nomenclature.PelriMex.F_vyd),
+                        Nomenclature.DisplayName(Symbol.F_vyd),
                         TimesFactor.ToSmartString(),
-                        Nomenclature.DisplayName(Nomenclature.PelriMex.H_b),
-                        Nomenclature.DisplayName(Nomenclature.PelriMex.Cos_theta),
+                        Nomenclature.DisplayName(Symbol.H_b),
+                        Nomenclature.DisplayName(Symbol.Cos_theta),
                         N_Ed.ToSmartString(DataType.Force),
                         costheta.ToSmartString(),
                         Result.ToSmartString(DataType.Force)
-                    }, "SCI P358 Ch.8", priority: EQuationPriority.Low);
+                    }, "SCI P358 Ch.8", Priority: EQuationPriority.Low);
             else
                 AddEquationToLog(
                     "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
@@ -46,13 +46,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        Nomenclature.DisplayName(Nomenclature.PelriMex.F_vyd),
-                        Nomenclature.DisplayName(Nomenclature.PelriMex.H_b),
-                        Nomenclature.DisplayName(Nomenclature.PelriMex.Cos_theta),
+                        Nomenclature.DisplayName(Symbol.F_vyd),
+                        Nomenclature.DisplayName(Symbol.H_b),
+                        Nomenclature.DisplayName(Symbol.Cos_theta),
                         N_Ed.ToSmartString(DataType.Force),
                         costheta.ToSmartString(),
                         Result.ToSmartString(DataType.Force)
-                    }, "SCI P358 Ch.8", priority: EQuationPriority.Low);
+                    }, "SCI P358 Ch.8", Priority: EQuationPriority.Low);
         }
         #endregion /WriteToLog
         #region Static

@@ -71,7 +71,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
         {
             AddEquationToLog(
                 "{6}{3} ® {3}{5}{8}{5}",
-                new string[9] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(264),
+                new string[9] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(264),
                     IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Medium);
         }
 
@@ -87,17 +87,17 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // index must match its array position.
                 AddEquationToLog(
                     "{6} = {7} * (min(2.8*{8}/{9} - 1.7, 2.5)) = {7} * (min(2.8*{10}/{11} - 1.7, 2.5)) = {5}{12}{5}",
-                    new string[13] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(270), TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT),
-                        Nomenclature.DisplayName(119), Nomenclature.DisplayName(EqVariables.D_0), e_2.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"),
-                        d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT) }, "pt. 1-8 Table 3.4", EQuationPriority.Medium);
+                    new string[13] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(270), TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT),
+                        Nomenclature.DisplayName(119), Nomenclature.DisplayName(Symbol.D_0), e_2.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"),
+                        d_0.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT) }, "pt. 1-8 Table 3.4", EQuationPriority.Medium);
 
                 return;
             }
 
             AddEquationToLog(
                 "{6} = min(2.8*{7}/{8} - 1.7, 2.5) = min(2.8*{9}/{10} - 1.7, 2.5) = {5}{11}{5}",
-                new string[12] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(270), Nomenclature.DisplayName(119),
-                    Nomenclature.DisplayName(EqVariables.D_0), e_2.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"),
+                new string[12] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(270), Nomenclature.DisplayName(119),
+                    Nomenclature.DisplayName(Symbol.D_0), e_2.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"), d_0.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"),
                     Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT) }, "pt. 1-8 Table 3.4", EQuationPriority.Medium);
         }
 
@@ -108,19 +108,19 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 AddEquationToLog(
                 "{6} = {7} * (min(2.8*{8}/{9} - 1.7, 1.4*{10}/{9} - 1.7, 2.5)) = {7} * (min(2.8*{11}/{12} - 1.7, 1.4*{13}/{12} - 1.7, 2.5)) = {5}{14}{5}",
-                new string[15] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(270),
-                    TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(119), Nomenclature.DisplayName(EqVariables.D_0),
-                    Nomenclature.DisplayName(EqVariables.P_2), e_2.ToSmartString(DataType.LENGTH, left: "{2}[", right:"]{2}"), d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"),
-                p_2.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, "pt. 1-8 Table 3.4", EQuationPriority.Medium);
+                new string[15] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(270),
+                    TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(119), Nomenclature.DisplayName(Symbol.D_0),
+                    Nomenclature.DisplayName(Symbol.P_2), e_2.ToSmartString(DataType.LENGTH, lead: "{2}[", trail:"]{2}"), d_0.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"),
+                p_2.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, "pt. 1-8 Table 3.4", EQuationPriority.Medium);
                 return;
             }
 
             AddEquationToLog(
                 "{6} = min(2.8*{7}/{8} - 1.7, 1.4*{9}/{8} - 1.7, 2.5) = min(2.8*{10}/{11} - 1.7, 1.4*{12}/{11} - 1.7, 2.5) = {5}{13}{5}",
-                new string[14] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(270),
-                    Nomenclature.DisplayName(119), Nomenclature.DisplayName(EqVariables.D_0), Nomenclature.DisplayName(EqVariables.P_2),
-                    e_2.ToSmartString(DataType.LENGTH, left: "{2}[", right:"]{2}"), d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"),
-                p_2.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, "pt. 1-8 Table 3.4", EQuationPriority.Medium);
+                new string[14] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(270),
+                    Nomenclature.DisplayName(119), Nomenclature.DisplayName(Symbol.D_0), Nomenclature.DisplayName(Symbol.P_2),
+                    e_2.ToSmartString(DataType.LENGTH, lead: "{2}[", trail:"]{2}"), d_0.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"),
+                p_2.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, "pt. 1-8 Table 3.4", EQuationPriority.Medium);
         }
         #endregion
     }

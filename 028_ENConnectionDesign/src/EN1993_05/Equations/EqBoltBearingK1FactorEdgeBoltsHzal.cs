@@ -42,19 +42,19 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 AddEquationToLog(
                 "{6} = {7} * (min(2.8*{8}/{9} - 1.7, 1.4*{10}/{9} - 1.7, 2.5)) = {7} * (min(2.8*{11}/{12} - 1.7, 1.4*{13}/{12} - 1.7, 2.5)) = {5}{14}{5}",
-                new string[15] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(270),
-                    TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(EqVariables.E_1), Nomenclature.DisplayName(EqVariables.D_0),
-                    Nomenclature.DisplayName(EqVariables.P_1), e_1.ToSmartString(DataType.LENGTH, left: "{2}[", right:"]{2}"), d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"),
-                p_1.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, 4, EQuationPriority.Low);
+                new string[15] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(270),
+                    TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(Symbol.E_1), Nomenclature.DisplayName(Symbol.D_0),
+                    Nomenclature.DisplayName(Symbol.P_1), e_1.ToSmartString(DataType.LENGTH, lead: "{2}[", trail:"]{2}"), d_0.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"),
+                p_1.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, 4, EQuationPriority.Low);
                 return;
             }
 
             AddEquationToLog(
                 "{6} = min(2.8*{7}/{8} - 1.7, 1.4*{9}/{8} - 1.7, 2.5) = min(2.8*{10}/{11} - 1.7, 1.4*{12}/{11} - 1.7, 2.5) = {5}{13}{5}",
-                new string[14] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(270),
-                    Nomenclature.DisplayName(EqVariables.E_1), Nomenclature.DisplayName(EqVariables.D_0), Nomenclature.DisplayName(EqVariables.P_1),
-                    e_1.ToSmartString(DataType.LENGTH, left: "{2}[", right:"]{2}"), d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"),
-                p_1.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, 4, EQuationPriority.Low);
+                new string[14] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(270),
+                    Nomenclature.DisplayName(Symbol.E_1), Nomenclature.DisplayName(Symbol.D_0), Nomenclature.DisplayName(Symbol.P_1),
+                    e_1.ToSmartString(DataType.LENGTH, lead: "{2}[", trail:"]{2}"), d_0.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"),
+                p_1.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT)}, 4, EQuationPriority.Low);
 
         }
         #endregion

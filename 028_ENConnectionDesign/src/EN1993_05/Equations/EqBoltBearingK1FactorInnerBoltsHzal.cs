@@ -38,17 +38,17 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 AddEquationToLog(
                     "{6} = {7} * (min(1.4*{8}/{9} - 1.7, 2.5)) = {7} * (min(1.4*{10}/{11} - 1.7, 2.5)) = {5}{12}{5}",
-                    new string[13] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(270), TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT),
-                        Nomenclature.DisplayName(EqVariables.P_1), Nomenclature.DisplayName(EqVariables.D_0), p_1.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), 
-                        d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT) }, 4, EQuationPriority.Low);
+                    new string[13] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(270), TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT),
+                        Nomenclature.DisplayName(Symbol.P_1), Nomenclature.DisplayName(Symbol.D_0), p_1.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"), 
+                        d_0.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"), Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT) }, 4, EQuationPriority.Low);
 
                 return;
             }
 
             AddEquationToLog(
                 "{6} = min(1.4*{7}/{8} - 1.7, 2.5) = min(1.4*{9}/{10} - 1.7, 2.5) = {5}{11}{5}",
-                new string[12] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(270), Nomenclature.DisplayName(EqVariables.P_1),
-                    Nomenclature.DisplayName(EqVariables.D_0), p_1.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"), d_0.ToSmartString(DataType.LENGTH, left:"{2}[", right:"]{2}"),
+                new string[12] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(270), Nomenclature.DisplayName(Symbol.P_1),
+                    Nomenclature.DisplayName(Symbol.D_0), p_1.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"), d_0.ToSmartString(DataType.LENGTH, lead:"{2}[", trail:"]{2}"),
                     Result.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT) }, 4, EQuationPriority.Low);
         }
         #endregion

@@ -57,19 +57,19 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // unit.
                 AddEquationToLog(
                 "{6} = {7} * (0.7*{8}*{9}/{10}) = {7} * (0.7*{11}*{12}/{13}) = {5}{14}{5}",
-                new string[15] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(EqVariables.F_p_Cd),
-                    TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(EqVariables.f_ub),
-                    Nomenclature.DisplayName(EqVariables.A_s), Nomenclature.DisplayName(EqVariables.GAMMA_M7), f_ub.ToSmartString(DataType.STRESS, left: "{2}[", right:"]{2}"),
-                    A_s.ToSmartString(DataType.AREA, left: "{2}[", right:"]{2}"), gamma_M7.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Result.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}")}, 
+                new string[15] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(Symbol.F_p_Cd),
+                    TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(Symbol.f_ub),
+                    Nomenclature.DisplayName(Symbol.A_s), Nomenclature.DisplayName(Symbol.GAMMA_M7), f_ub.ToSmartString(DataType.STRESS, lead: "{2}[", trail:"]{2}"),
+                    A_s.ToSmartString(DataType.AREA, lead: "{2}[", trail:"]{2}"), gamma_M7.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Result.ToSmartString(DataType.FORCE, lead: "{2}[", trail:"]{2}")}, 
                     "pt. 1-8 Eq. 3.1", EQuationPriority.Medium);
                 return;
             }
 
             AddEquationToLog(
                 "{6} = 0.7*{7}*{8}/{9} = 0.7*{10}*{11}/{12} = {5}{13}{5}",
-                new string[14] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(EqVariables.F_p_Cd), Nomenclature.DisplayName(EqVariables.f_ub),
-                    Nomenclature.DisplayName(EqVariables.A_s), Nomenclature.DisplayName(EqVariables.GAMMA_M7), f_ub.ToSmartString(DataType.STRESS, left:"{2}[", right:"]{2}"),
-                    A_s.ToSmartString(DataType.AREA, left: "{2}[", right:"]{2}"), gamma_M7.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Result.ToSmartString(DataType.FORCE, left:"{2}[", right:"]{2}")},
+                new string[14] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(Symbol.F_p_Cd), Nomenclature.DisplayName(Symbol.f_ub),
+                    Nomenclature.DisplayName(Symbol.A_s), Nomenclature.DisplayName(Symbol.GAMMA_M7), f_ub.ToSmartString(DataType.STRESS, lead:"{2}[", trail:"]{2}"),
+                    A_s.ToSmartString(DataType.AREA, lead: "{2}[", trail:"]{2}"), gamma_M7.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Result.ToSmartString(DataType.FORCE, lead:"{2}[", trail:"]{2}")},
                     "pt. 1-8 Eq. 3.1", EQuationPriority.Medium);
         }
         #endregion

@@ -56,20 +56,20 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // unreduced one.
                 AddEquationToLog(
                 "{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
-                new string[13] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(EqVariables.F_v_Rd),
-                    TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(EqVariables.F_v_Rd_WITHOUTt_12MM_BOLT_CALC), 
-                    Nomenclature.DisplayName(78), F_vRd.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}"),
-                    BoltDiamRedFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Result.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}")}, 
+                new string[13] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(Symbol.F_v_Rd),
+                    TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(Symbol.F_v_Rd_WITHOUTt_12MM_BOLT_CALC), 
+                    Nomenclature.DisplayName(78), F_vRd.ToSmartString(DataType.FORCE, lead: "{2}[", trail:"]{2}"),
+                    BoltDiamRedFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Result.ToSmartString(DataType.FORCE, lead: "{2}[", trail:"]{2}")}, 
                     "pt. 1-8 3.6.1(5)", EQuationPriority.High);
                 return;
             }
 
             AddEquationToLog(
                 "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-                new string[12] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(EqVariables.F_v_Rd),
-                    Nomenclature.DisplayName(EqVariables.F_v_Rd_WITHOUTt_12MM_BOLT_CALC), Nomenclature.DisplayName(78),
-                    F_vRd.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}"), BoltDiamRedFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT),
-                    Result.ToSmartString(DataType.FORCE, left: "{2}[", right:"]{2}") }, "pt. 1-8 3.6.1(5)", EQuationPriority.High);
+                new string[12] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(Symbol.F_v_Rd),
+                    Nomenclature.DisplayName(Symbol.F_v_Rd_WITHOUTt_12MM_BOLT_CALC), Nomenclature.DisplayName(78),
+                    F_vRd.ToSmartString(DataType.FORCE, lead: "{2}[", trail:"]{2}"), BoltDiamRedFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT),
+                    Result.ToSmartString(DataType.FORCE, lead: "{2}[", trail:"]{2}") }, "pt. 1-8 3.6.1(5)", EQuationPriority.High);
         }
         #endregion
 

@@ -62,23 +62,23 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // without a unit.
                 AddEquationToLog(
                 "{6} = {7} * (({8}*{9}*{10})/{11}*{12}) = {7} * (({13}*{14}*{15})/{16}*{17}) = {5}{18}{5}",
-                new string[19] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(EqVariables.F_s_Rd),
-                    TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(EqVariables.k_s),
-                    Nomenclature.DisplayName(EqVariables.n_i), Nomenclature.DisplayName(EqVariables.MU), Nomenclature.DisplayName(EqVariables.GAMMA_M3SER),
-                    Nomenclature.DisplayName(EqVariables.F_p_C), k_s.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Convert.ToString(n_sp),
+                new string[19] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(Symbol.F_s_Rd),
+                    TimesFactor.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Nomenclature.DisplayName(Symbol.k_s),
+                    Nomenclature.DisplayName(Symbol.n_i), Nomenclature.DisplayName(Symbol.MU), Nomenclature.DisplayName(Symbol.GAMMA_M3SER),
+                    Nomenclature.DisplayName(Symbol.F_p_C), k_s.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Convert.ToString(n_sp),
                     mu.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), gamma_M3ser.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT),
-                    F_pC.ToSmartString(DataType.FORCE, left: "{2}[", right: "]{2}"), Result.ToSmartString(DataType.FORCE, left: "{2}[", right: "]{2}")}, 
+                    F_pC.ToSmartString(DataType.FORCE, lead: "{2}[", trail: "]{2}"), Result.ToSmartString(DataType.FORCE, lead: "{2}[", trail: "]{2}")}, 
                     "pt. 1-8 Eq. 3.6a", EQuationPriority.Medium);
                 return;
             }
 
             AddEquationToLog(
                 "{6} = ({7}*{8}*{9})/{10}*{11} = ({12}*{13}*{14})/{15}*{16} = {5}{17}{5}",
-                new string[18] { SPACES, Substitute, Unit1, SYMBOL, IN_BRACKETS, BRACKETS, Nomenclature.DisplayName(EqVariables.F_s_Rd),
-                    Nomenclature.DisplayName(EqVariables.k_s), Nomenclature.DisplayName(EqVariables.n_i), Nomenclature.DisplayName(EqVariables.MU), 
-                    Nomenclature.DisplayName(EqVariables.GAMMA_M3SER), Nomenclature.DisplayName(EqVariables.F_p_C), k_s.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Convert.ToString(n_sp),
-                    mu.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), gamma_M3ser.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), F_pC.ToSmartString(DataType.FORCE, left:"{2}[", right:"]{2}"),
-                    Result.ToSmartString(DataType.FORCE, left:"{2}[", right:"]{2}") }, "pt. 1-8 Eq. 3.6a", EQuationPriority.Medium);
+                new string[18] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(Symbol.F_s_Rd),
+                    Nomenclature.DisplayName(Symbol.k_s), Nomenclature.DisplayName(Symbol.n_i), Nomenclature.DisplayName(Symbol.MU), 
+                    Nomenclature.DisplayName(Symbol.GAMMA_M3SER), Nomenclature.DisplayName(Symbol.F_p_C), k_s.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), Convert.ToString(n_sp),
+                    mu.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), gamma_M3ser.ToSmartString(DataType.QUANTITY_WITHOUT_UNIT), F_pC.ToSmartString(DataType.FORCE, lead:"{2}[", trail:"]{2}"),
+                    Result.ToSmartString(DataType.FORCE, lead:"{2}[", trail:"]{2}") }, "pt. 1-8 Eq. 3.6a", EQuationPriority.Medium);
         }
         #endregion
     }

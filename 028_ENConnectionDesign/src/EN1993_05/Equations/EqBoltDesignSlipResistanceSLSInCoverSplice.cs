@@ -36,11 +36,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  "~symbol~",           //<--Symbol yes/no identifier
                                  "~*I~",               //<--Italic identifier
                                  "~*B~",               //<--Bold identifier
-                                 Nomenclature.DisplayName(Nomenclatures.F_sRdserps),
+                                 Nomenclature.DisplayName(Symbol.F_sRdserps),
                                  TimesFactor.ToSmartString(),
-                                 Nomenclature.DisplayName(Nomenclatures.beta_p),
-                                 Nomenclature.DisplayName(Nomenclatures.beta_Lf),
-                                 Nomenclature.DisplayName(Nomenclatures.F_sRdser),
+                                 Nomenclature.DisplayName(Symbol.beta_p),
+                                 Nomenclature.DisplayName(Symbol.beta_Lf),
+                                 Nomenclature.DisplayName(Symbol.F_sRdser),
                                  beta_p.ToSmartString(), //{11}
                                  beta_Lf.ToSmartString(),//{12}
                                  F_sRdser.ToSmartString(DataType.FORCES_kN), //{13}
@@ -59,10 +59,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 "~symbol~",           //<--Symbol yes/no identifier
                                 "~*I~",               //<--Italic identifier
                                 "~*B~",               //<--Bold identifier
-                                Nomenclature.DisplayName(Nomenclatures.F_sRdserps),
-                                Nomenclature.DisplayName(Nomenclatures.beta_p),
-                                Nomenclature.DisplayName(Nomenclatures.beta_Lf),
-                                Nomenclature.DisplayName(Nomenclatures.F_sRdser),
+                                Nomenclature.DisplayName(Symbol.F_sRdserps),
+                                Nomenclature.DisplayName(Symbol.beta_p),
+                                Nomenclature.DisplayName(Symbol.beta_Lf),
+                                Nomenclature.DisplayName(Symbol.F_sRdser),
                                 beta_p.ToSmartString(), //{10}
                                 beta_Lf.ToSmartString(),//{11}
                                 F_sRdser.ToSmartString(DataType.FORCES_kN), //{12}

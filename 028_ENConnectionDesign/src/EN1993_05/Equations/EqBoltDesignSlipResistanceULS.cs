@@ -39,13 +39,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  "~symbol~",           //<--Symbol yes/no identifier
                                  "~*I~",               //<--Italic identifier
                                  "~*B~",               //<--Bold identifier
-                                 Nomenclature.DisplayName(Nomenclatures.F_sRd),
+                                 Nomenclature.DisplayName(Symbol.F_sRd),
                                  TimesFactor.ToSmartString(),
-                                 Nomenclature.DisplayName(Nomenclatures.k_s),
-                                 Nomenclature.DisplayName(Nomenclatures.n_sp),
-                                 Nomenclature.DisplayName(Nomenclatures.mu),
-                                 Nomenclature.DisplayName(Nomenclatures.gamma_M3),
-                                 Nomenclature.DisplayName(Nomenclatures.F_pC),
+                                 Nomenclature.DisplayName(Symbol.k_s),
+                                 Nomenclature.DisplayName(Symbol.n_sp),
+                                 Nomenclature.DisplayName(Symbol.mu),
+                                 Nomenclature.DisplayName(Symbol.gamma_M3),
+                                 Nomenclature.DisplayName(Symbol.F_pC),
                                  k_s.ToSmartString(), //{13}
                                  Convert.ToString(n_sp),//{14}
                                  mu.ToSmartString(), //{15}
@@ -66,12 +66,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 "~symbol~",           //<--Symbol yes/no identifier
                                 "~*I~",               //<--Italic identifier
                                 "~*B~",               //<--Bold identifier
-                                Nomenclature.DisplayName(Nomenclatures.F_sRd),
-                                Nomenclature.DisplayName(Nomenclatures.k_s),
-                                Nomenclature.DisplayName(Nomenclatures.n_sp), 
-                                Nomenclature.DisplayName(Nomenclatures.mu),
-                                Nomenclature.DisplayName(Nomenclatures.gamma_M3),
-                                Nomenclature.DisplayName(Nomenclatures.F_pC),
+                                Nomenclature.DisplayName(Symbol.F_sRd),
+                                Nomenclature.DisplayName(Symbol.k_s),
+                                Nomenclature.DisplayName(Symbol.n_sp), 
+                                Nomenclature.DisplayName(Symbol.mu),
+                                Nomenclature.DisplayName(Symbol.gamma_M3),
+                                Nomenclature.DisplayName(Symbol.F_pC),
                                 k_s.ToSmartString(), //{12}
                                 Convert.ToString(n_sp),//{13}
                                 mu.ToSmartString(), //{14}

@@ -23,10 +23,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                          new string[]
                           {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                              Nomenclature.DisplayName(NomencBolts.numberOfBearingBolts),
+                              Nomenclature.DisplayName(Symbol.numberOfBearingBolts),
                               TimesFactor.ToSmartString(DataType.Integer),
-                              Nomenclature.DisplayName(NomencBolts.designBearingBoltResistanceEP),
-                              Nomenclature.DisplayName(NomencBolts.n),
+                              Nomenclature.DisplayName(Symbol.designBearingBoltResistanceEP),
+                              Nomenclature.DisplayName(Symbol.n),
                               Convert.ToString(n),
                               F_bRd.ToSmartString(DataType.ForceResult, "{2}[", "]{2}"),
                               Result.ToSmartString(DataType.ForceResult, "{2}[", "]{2}")
@@ -38,9 +38,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                          new string[]
                           {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                              Nomenclature.DisplayName(NomencBolts.numberOfBearingBolts),
-                              Nomenclature.DisplayName(NomencBolts.designBearingBoltResistanceEP),
-                              Nomenclature.DisplayName(NomencBolts.n),
+                              Nomenclature.DisplayName(Symbol.numberOfBearingBolts),
+                              Nomenclature.DisplayName(Symbol.designBearingBoltResistanceEP),
+                              Nomenclature.DisplayName(Symbol.n),
                               Convert.ToString(n),
                               F_bRd.ToSmartString(DataType.ForceResult, "{2}[", "]{2}"),
                               Result.ToSmartString(DataType.ForceResult, "{2}[", "]{2}")

@@ -21,16 +21,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // The reference argument here is the number 1, not a clause string, so a different
                 // AddEquationToLog overload is used.
                 EqEquation.AddEquationToLog("{6} = {7} * (0.8*{8}*{9}) = {7} * (0.8*{10}*{11}) = {5}{12}{5}",
-                    new string[] { SS,
-                        SN,
-                        Gamma_Unit,
-                        G_P,
-                        ID,
-                        BD,
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_D_F_vRd_B),
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(Symbol.Cons_D_F_vRd_B),
                         TimesFactor.ToSmartString(),
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_GenSymbol_n),
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_Gen_F_vRd),
+                        Nomenclature.DisplayName(Symbol.Cons_GenSymbol_n),
+                        Nomenclature.DisplayName(Symbol.Cons_Gen_F_vRd),
                         Convert.ToString(n),
                         F_vRd.ToSmartString(DataType.Force),
                         Result.ToSmartString(DataType.Force) }, 1);
@@ -38,15 +32,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
             else
             {
                 EqEquation.AddEquationToLog("{6} = 0.8*{7}*{8} = 0.8*{9}*{10} = {5}{11}{5}",
-                    new string[] { SS,
-                        SN,
-                        Gamma_Unit,
-                        G_P,
-                        ID,
-                        BD,
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_D_F_vRd_B),
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_GenSymbol_n),
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_Gen_F_vRd),
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(Symbol.Cons_D_F_vRd_B),
+                        Nomenclature.DisplayName(Symbol.Cons_GenSymbol_n),
+                        Nomenclature.DisplayName(Symbol.Cons_Gen_F_vRd),
                         Convert.ToString(n),
                         F_vRd.ToSmartString(DataType.Force),
                         Result.ToSmartString(DataType.Force) }, 1);

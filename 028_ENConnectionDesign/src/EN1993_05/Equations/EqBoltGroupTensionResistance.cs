@@ -21,16 +21,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // The scaled form puts the factor outside the parentheses, as in the other
                 // classes, so the reported intermediate remains n * F_tRd.
                 EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
-                    new string[] { SS,
-                        SN,
-                        Gamma_Unit,
-                        G_P,
-                        ID,
-                        BD,
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_D_F_vRd_B),
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(Symbol.Cons_D_F_vRd_B),
                         TimesFactor.ToSmartString(),
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_GenSymbol_n),
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_D_F_tRd_B),
+                        Nomenclature.DisplayName(Symbol.Cons_GenSymbol_n),
+                        Nomenclature.DisplayName(Symbol.Cons_D_F_tRd_B),
                         Convert.ToString(n),
                         F_tRd.ToSmartString(DataType.Force),
                         Result.ToSmartString(DataType.Force) }, "pt. 1-8 Table 3.4");
@@ -38,15 +32,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
             else
             {
                 EqEquation.AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-                    new string[] { SS,
-                        SN,
-                        Gamma_Unit,
-                        G_P,
-                        ID,
-                        BD,
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_D_F_vRd_B),
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_GenSymbol_n),
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_D_F_tRd_B),
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(Symbol.Cons_D_F_vRd_B),
+                        Nomenclature.DisplayName(Symbol.Cons_GenSymbol_n),
+                        Nomenclature.DisplayName(Symbol.Cons_D_F_tRd_B),
                         Convert.ToString(n),
                         F_tRd.ToSmartString(DataType.Force),
                         Result.ToSmartString(DataType.Force) }, "pt. 1-8 Table 3.4");

@@ -21,16 +21,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // Reference 1 combined with Medium priority selects the overload that takes a
                 // numeric reference and a priority.
                 EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
-                    new string[] { SS,
-                        SN,
-                        Gamma_Unit,
-                        G_P,
-                        ID,
-                        BD,
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_D_F_tRdu_B),
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(Symbol.Cons_D_F_tRdu_B),
                         TimesFactor.ToSmartString(),
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_GenSymbol_n),
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_D_F_tRdu_BStructIntegrity),
+                        Nomenclature.DisplayName(Symbol.Cons_GenSymbol_n),
+                        Nomenclature.DisplayName(Symbol.Cons_D_F_tRdu_BStructIntegrity),
                         Convert.ToString(n),
                         F_tRdu.ToSmartString(DataType.Force),
                         Result.ToSmartString(DataType.Force) }, 1, EQuationPriority.Medium);
@@ -38,15 +32,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
             else
             {
                 EqEquation.AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-                    new string[] { SS,
-                        SN,
-                        Gamma_Unit,
-                        G_P,
-                        ID,
-                        BD,
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_D_F_tRdu_B),
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_GenSymbol_n),
-                        Nomenclature.DisplayName(Nomenclature.ID.Cons_D_F_tRdu_BStructIntegrity),
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, Nomenclature.DisplayName(Symbol.Cons_D_F_tRdu_B),
+                        Nomenclature.DisplayName(Symbol.Cons_GenSymbol_n),
+                        Nomenclature.DisplayName(Symbol.Cons_D_F_tRdu_BStructIntegrity),
                         Convert.ToString(n),
                         F_tRdu.ToSmartString(DataType.Force),
                         Result.ToSmartString(DataType.Force) }, 1, EQuationPriority.Medium);

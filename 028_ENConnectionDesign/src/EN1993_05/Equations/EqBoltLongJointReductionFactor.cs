@@ -28,8 +28,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
             string[] values = new string[]
             {
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.L_j),
-                Nomenclature.DisplayName(Nomenclature.DisplaySymbols.d),
+                Nomenclature.DisplayName(Symbol.L_j),
+                Nomenclature.DisplayName(Symbol.d),
                 L_j.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Convert.ToString(Result)
@@ -50,10 +50,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 values = new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.beta_Lf),
+                    Nomenclature.DisplayName(Symbol.beta_Lf),
                     TimesFactor.ToSmartString(DataType.None),
-                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.L_j),
-                    Nomenclature.DisplayName(Nomenclature.DisplaySymbols.d),
+                    Nomenclature.DisplayName(Symbol.L_j),
+                    Nomenclature.DisplayName(Symbol.d),
                     L_j.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.None)
@@ -67,9 +67,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 values = new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.beta_Lf),
-                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.L_j),
-                    Nomenclature.DisplayName(Nomenclature.DisplaySymbols.d),
+                    Nomenclature.DisplayName(Symbol.beta_Lf),
+                    Nomenclature.DisplayName(Symbol.L_j),
+                    Nomenclature.DisplayName(Symbol.d),
                     L_j.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.None)
@@ -89,7 +89,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 values = new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.beta_Lf),
+                    Nomenclature.DisplayName(Symbol.beta_Lf),
                     TimesFactor.ToSmartString(DataType.None),
                     Result.ToSmartString(DataType.None)
                 };
@@ -101,7 +101,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 values = new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.beta_Lf)
+                    Nomenclature.DisplayName(Symbol.beta_Lf)
                 };
                 AddEquationToLog(equation, values, "pt. 1-8 Eq. 3.5", EQuationPriority.Medium);
             }

@@ -28,9 +28,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 values = new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.max_s),
+                    Nomenclature.DisplayName(Symbol.max_s),
                     TimesFactor.ToSmartString(DataType.None),
-                    Nomenclature.DisplayName(Nomenclature.DisplaySymbols.t),
+                    Nomenclature.DisplayName(Symbol.t),
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 };
@@ -42,8 +42,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 values = new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.max_s),
-                    Nomenclature.DisplayName(Nomenclature.DisplaySymbols.t),
+                    Nomenclature.DisplayName(Symbol.max_s),
+                    Nomenclature.DisplayName(Symbol.t),
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 };

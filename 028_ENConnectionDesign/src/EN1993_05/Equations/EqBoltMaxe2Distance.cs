@@ -26,9 +26,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 values = new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.e2),
+                    Nomenclature.DisplayName(Symbol.e2),
                     TimesFactor.ToSmartString(DataType.None),
-                    Nomenclature.DisplayName(Nomenclature.DisplaySymbols.t),
+                    Nomenclature.DisplayName(Symbol.t),
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 };
@@ -40,8 +40,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 values = new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.e2),
-                    Nomenclature.DisplayName(Nomenclature.DisplaySymbols.t),
+                    Nomenclature.DisplayName(Symbol.e2),
+                    Nomenclature.DisplayName(Symbol.t),
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 };

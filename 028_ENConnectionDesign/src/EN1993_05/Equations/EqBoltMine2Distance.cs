@@ -26,9 +26,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 values = new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.min_e2),
+                    Nomenclature.DisplayName(Symbol.min_e2),
                     TimesFactor.ToSmartString(DataType.None),
-                    Nomenclature.DisplayName(Nomenclature.DisplaySymbols.d_0),
+                    Nomenclature.DisplayName(Symbol.d_0),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 };
@@ -40,8 +40,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 values = new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.min_e2),
-                    Nomenclature.DisplayName(Nomenclature.DisplaySymbols.d_0),
+                    Nomenclature.DisplayName(Symbol.min_e2),
+                    Nomenclature.DisplayName(Symbol.d_0),
                     d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 };

@@ -26,10 +26,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 values = new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.F_p_Cd),
+                    Nomenclature.DisplayName(Symbol.F_p_Cd),
                     TimesFactor.ToSmartString(DataType.None),
-                    Nomenclature.DisplayName(Nomenclature.DisplaySymbols.f_ub),
-                    Nomenclature.DisplayName(Nomenclature.DisplaySymbols.A_s),
+                    Nomenclature.DisplayName(Symbol.f_ub),
+                    Nomenclature.DisplayName(Symbol.A_s),
                     f_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     A_s.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
@@ -43,9 +43,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 values = new string[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.CalculationDerivedDisplaySymbols.F_p_Cd),
-                    Nomenclature.DisplayName(Nomenclature.DisplaySymbols.f_ub),
-                    Nomenclature.DisplayName(Nomenclature.DisplaySymbols.A_s),
+                    Nomenclature.DisplayName(Symbol.F_p_Cd),
+                    Nomenclature.DisplayName(Symbol.f_ub),
+                    Nomenclature.DisplayName(Symbol.A_s),
                     f_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     A_s.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")

@@ -20,8 +20,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 new[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.Symbol.F_b_Rd),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.F_v_Rd),
+                    Nomenclature.DisplayName(Symbol.F_b_Rd),
+                    Nomenclature.DisplayName(Symbol.F_v_Rd),
                     (F_bRd).ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     (F_vRd).ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     Convert.ToString(Result)
@@ -38,10 +38,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new[]
                     {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.Symbol.F_bv_Rd),
+                    Nomenclature.DisplayName(Symbol.F_bv_Rd),
                     (TimesFactor).ToSmartString(General.Core.DataType.NotCare),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.n),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.F_v_Rd),
+                    Nomenclature.DisplayName(Symbol.n),
+                    Nomenclature.DisplayName(Symbol.F_v_Rd),
                     Convert.ToString(n),
                     (F_vRd).ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     (Result).ToSmartString(DataType.Force, "{2}[", "]{2}")}, "SCI P358 p.21");
@@ -49,9 +49,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 AddEquationToLog("{6} = 0.8*{7}*{8} = 0.8*{9}*{10} = {5}{11}{5}",
                 new[]
                 {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                Nomenclature.DisplayName(Nomenclature.Symbol.F_bv_Rd),
-                Nomenclature.DisplayName(Nomenclature.Symbol.n),
-                Nomenclature.DisplayName(Nomenclature.Symbol.F_v_Rd),
+                Nomenclature.DisplayName(Symbol.F_bv_Rd),
+                Nomenclature.DisplayName(Symbol.n),
+                Nomenclature.DisplayName(Symbol.F_v_Rd),
                 Convert.ToString(n),
                 (F_vRd).ToSmartString(DataType.Force, "{2}[", "]{2}"),
                 (Result).ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P358 p.21");
@@ -68,10 +68,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new[]
                     {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.Symbol.F_bv_Rd),
+                    Nomenclature.DisplayName(Symbol.F_bv_Rd),
                     (TimesFactor).ToSmartString(General.Core.DataType.NotCare),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.n),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.F_b_Rd),
+                    Nomenclature.DisplayName(Symbol.n),
+                    Nomenclature.DisplayName(Symbol.F_b_Rd),
                     Convert.ToString(n),
                     (F_bRd).ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     (Result).ToSmartString(DataType.Force, "{2}[", "]{2}")}, "SCI P358 p.21");
@@ -80,9 +80,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new[]
                     {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.Symbol.F_bv_Rd),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.n),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.F_b_Rd),
+                    Nomenclature.DisplayName(Symbol.F_bv_Rd),
+                    Nomenclature.DisplayName(Symbol.n),
+                    Nomenclature.DisplayName(Symbol.F_b_Rd),
                     Convert.ToString(n),
                     (F_bRd).ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     (Result).ToSmartString(DataType.Force, "{2}[", "]{2}")}, "SCI P358 p.21");

@@ -18,8 +18,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 new[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.Symbol.t_pa),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.d),                    
+                    Nomenclature.DisplayName(Symbol.t_pa),
+                    Nomenclature.DisplayName(Symbol.d),                    
                     (t_pa).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (d).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Convert.ToString(Result)
@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         new[]
                         {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.Symbol.BetaP),
+                    Nomenclature.DisplayName(Symbol.BetaP),
                     (TimesFactor).ToSmartString(General.Core.DataType.NotCare),
                     (Result).ToSmartString(General.Core.DataType.NotCare)},
                         "pt. 1-8 Eq. 3.3", EQuationPriority.Low);
@@ -45,7 +45,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         new[]
                         {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.Symbol.BetaP) }, "pt. 1-8 Eq. 3.3", EQuationPriority.Low);
+                    Nomenclature.DisplayName(Symbol.BetaP) }, "pt. 1-8 Eq. 3.3", EQuationPriority.Low);
         }
 
         /// <summary>
@@ -59,10 +59,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                  new[]
                     {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.Symbol.BetaP),
+                    Nomenclature.DisplayName(Symbol.BetaP),
                     (TimesFactor).ToSmartString(General.Core.DataType.NotCare),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.d),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.t_pa),
+                    Nomenclature.DisplayName(Symbol.d),
+                    Nomenclature.DisplayName(Symbol.t_pa),
                     (d).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (t_pa).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (Result).ToSmartString(General.Core.DataType.NotCare)},
@@ -72,9 +72,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         new[]
                         {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.Symbol.BetaP),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.d),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.t_pa),
+                    Nomenclature.DisplayName(Symbol.BetaP),
+                    Nomenclature.DisplayName(Symbol.d),
+                    Nomenclature.DisplayName(Symbol.t_pa),
                     (d).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (t_pa).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (Result).ToSmartString(General.Core.DataType.NotCare)}, "pt. 1-8 Eq. 3.3", EQuationPriority.Low);

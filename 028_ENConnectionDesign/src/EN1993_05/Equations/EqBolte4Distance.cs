@@ -35,11 +35,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  "~symbol~",           //<--Symbol yes/no identifier
                                  "~*I~",               //<--Italic identifier
                                  "~*B~",               //<--Bold identifier
-                                 Nomenclature.DisplayName(Nomenclatures.e_4),
+                                 Nomenclature.DisplayName(Symbol.e_4),
                                  TimesFactor.ToSmartString(),
-                                 Nomenclature.DisplayName(Nomenclatures.e_1),
-                                 Nomenclature.DisplayName(Nomenclatures.d_0slotted),
-                                 Nomenclature.DisplayName(Nomenclatures.d_0),
+                                 Nomenclature.DisplayName(Symbol.e_1),
+                                 Nomenclature.DisplayName(Symbol.d_0slotted),
+                                 Nomenclature.DisplayName(Symbol.d_0),
                                  e_1.ToSmartString(DataType.LENGTHS_mm), //{11}
                                  d_0slotted.ToSmartString(DataType.LENGTHS_mm),//{12}
                                  d_0.ToSmartString(DataType.LENGTHS_mm), //{13}
@@ -58,10 +58,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  "~symbol~",           //<--Symbol yes/no identifier
                                  "~*I~",               //<--Italic identifier
                                  "~*B~",               //<--Bold identifier
-                                 Nomenclature.DisplayName(Nomenclatures.e_4),
-                                 Nomenclature.DisplayName(Nomenclatures.e_1),
-                                 Nomenclature.DisplayName(Nomenclatures.d_0slotted),
-                                 Nomenclature.DisplayName(Nomenclatures.d_0),
+                                 Nomenclature.DisplayName(Symbol.e_4),
+                                 Nomenclature.DisplayName(Symbol.e_1),
+                                 Nomenclature.DisplayName(Symbol.d_0slotted),
+                                 Nomenclature.DisplayName(Symbol.d_0),
                                  e_1.ToSmartString(DataType.LENGTHS_mm), //{10}
                                  d_0slotted.ToSmartString(DataType.LENGTHS_mm),//{11}
                                  d_0.ToSmartString(DataType.LENGTHS_mm), //{12}

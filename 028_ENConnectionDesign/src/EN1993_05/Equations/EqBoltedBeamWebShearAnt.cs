@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                              "~symbol~",           //<--Symbol yes/no identifier
                              "~*I~",               //<--Italic identifier
                              "~*B~",               //<--Bold identifier
-                             Nomenclature.DisplayName(Nomenclatures.IsSingleLineOfBolts),
+                             Nomenclature.DisplayName(Symbol.IsSingleLineOfBolts),
                              IsSingleLineOfBolts.ToString(), //{7} 
                              Convert.ToString(Result), //{8}
                              "",
@@ -56,11 +56,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~symbol~",           //<--Symbol yes/no identifier
                     "~*I~",               //<--Italic identifier
                     "~*B~",               //<--Bold identifier
-                    Nomenclature.DisplayName(Nomenclatures.A_vt),
+                    Nomenclature.DisplayName(Symbol.A_vt),
                     TimesFactor.ToSmartString(),
-                    Nomenclature.DisplayName(Nomenclatures.t_w),
-                    Nomenclature.DisplayName(Nomenclatures.e_2),
-                    Nomenclature.DisplayName(Nomenclatures.d_0),
+                    Nomenclature.DisplayName(Symbol.t_w),
+                    Nomenclature.DisplayName(Symbol.e_2),
+                    Nomenclature.DisplayName(Symbol.d_0),
                     t_w.ToSmartString(DataType.LENGTHS_mm), //{11}
                     e_2.ToSmartString(DataType.LENGTHS_mm), //{12}
                     d_0.ToSmartString(DataType.LENGTHS_mm), //{13}
@@ -75,10 +75,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~symbol~",           //<--Symbol yes/no identifier
                     "~*I~",               //<--Italic identifier
                     "~*B~",               //<--Bold identifier
-                    Nomenclature.DisplayName(Nomenclatures.A_vt),
-                    Nomenclature.DisplayName(Nomenclatures.t_w),
-                    Nomenclature.DisplayName(Nomenclatures.e_2),
-                    Nomenclature.DisplayName(Nomenclatures.d_0),
+                    Nomenclature.DisplayName(Symbol.A_vt),
+                    Nomenclature.DisplayName(Symbol.t_w),
+                    Nomenclature.DisplayName(Symbol.e_2),
+                    Nomenclature.DisplayName(Symbol.d_0),
                     t_w.ToSmartString(DataType.LENGTHS_mm), //{10}
                     e_2.ToSmartString(DataType.LENGTHS_mm), //{11}
                     d_0.ToSmartString(DataType.LENGTHS_mm), //{12}
@@ -108,12 +108,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~symbol~",           //<--Symbol yes/no identifier
                     "~*I~",               //<--Italic identifier
                     "~*B~",               //<--Bold identifier
-                    Nomenclature.DisplayName(Nomenclatures.A_vt),
+                    Nomenclature.DisplayName(Symbol.A_vt),
                     TimesFactor.ToSmartString(),
-                    Nomenclature.DisplayName(Nomenclatures.t_w),
-                    Nomenclature.DisplayName(Nomenclatures.p_2),
-                    Nomenclature.DisplayName(Nomenclatures.e_2),
-                    Nomenclature.DisplayName(Nomenclatures.d_0),
+                    Nomenclature.DisplayName(Symbol.t_w),
+                    Nomenclature.DisplayName(Symbol.p_2),
+                    Nomenclature.DisplayName(Symbol.e_2),
+                    Nomenclature.DisplayName(Symbol.d_0),
                     t_w.ToSmartString(DataType.LENGTHS_mm), //{12}
                     p_2.ToSmartString(DataType.LENGTHS_mm), //{13}
                     e_2.ToSmartString(DataType.LENGTHS_mm), //{14}
@@ -129,11 +129,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~symbol~",           //<--Symbol yes/no identifier
                     "~*I~",               //<--Italic identifier
                     "~*B~",               //<--Bold identifier
-                    Nomenclature.DisplayName(Nomenclatures.A_vt),
-                    Nomenclature.DisplayName(Nomenclatures.t_w),
-                    Nomenclature.DisplayName(Nomenclatures.p_2),
-                    Nomenclature.DisplayName(Nomenclatures.e_2),
-                    Nomenclature.DisplayName(Nomenclatures.d_0),
+                    Nomenclature.DisplayName(Symbol.A_vt),
+                    Nomenclature.DisplayName(Symbol.t_w),
+                    Nomenclature.DisplayName(Symbol.p_2),
+                    Nomenclature.DisplayName(Symbol.e_2),
+                    Nomenclature.DisplayName(Symbol.d_0),
                     t_w.ToSmartString(DataType.LENGTHS_mm), //{11}
                     p_2.ToSmartString(DataType.LENGTHS_mm), //{12}
                     e_2.ToSmartString(DataType.LENGTHS_mm), //{13}

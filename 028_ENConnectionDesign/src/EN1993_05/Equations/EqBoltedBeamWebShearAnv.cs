@@ -37,13 +37,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~symbol~",           //<--Symbol yes/no identifier
                     "~*I~",               //<--Italic identifier
                     "~*B~",               //<--Bold identifier
-                    Nomenclature.DisplayName(Nomenclatures.A_nv),
+                    Nomenclature.DisplayName(Symbol.A_nv),
                     TimesFactor.ToSmartString(),
-                    Nomenclature.DisplayName(Nomenclatures.t_w),
-                    Nomenclature.DisplayName(Nomenclatures.e_1),
-                    Nomenclature.DisplayName(Nomenclatures.n_1),
-                    Nomenclature.DisplayName(Nomenclatures.p_1),
-                    Nomenclature.DisplayName(Nomenclatures.d_0),        
+                    Nomenclature.DisplayName(Symbol.t_w),
+                    Nomenclature.DisplayName(Symbol.e_1),
+                    Nomenclature.DisplayName(Symbol.n_1),
+                    Nomenclature.DisplayName(Symbol.p_1),
+                    Nomenclature.DisplayName(Symbol.d_0),        
                     t_w.ToSmartString(DataType.LENGTHS_mm), //{13}
                     e_1.ToSmartString(DataType.LENGTHS_mm), //{14}
                     Convert.ToString(n_1), //{15}
@@ -60,12 +60,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~symbol~",           //<--Symbol yes/no identifier
                     "~*I~",               //<--Italic identifier
                     "~*B~",               //<--Bold identifier
-                    Nomenclature.DisplayName(Nomenclatures.A_nv),
-                    Nomenclature.DisplayName(Nomenclatures.t_w),
-                    Nomenclature.DisplayName(Nomenclatures.e_1),
-                    Nomenclature.DisplayName(Nomenclatures.n_1),
-                    Nomenclature.DisplayName(Nomenclatures.p_1),
-                    Nomenclature.DisplayName(Nomenclatures.d_0),
+                    Nomenclature.DisplayName(Symbol.A_nv),
+                    Nomenclature.DisplayName(Symbol.t_w),
+                    Nomenclature.DisplayName(Symbol.e_1),
+                    Nomenclature.DisplayName(Symbol.n_1),
+                    Nomenclature.DisplayName(Symbol.p_1),
+                    Nomenclature.DisplayName(Symbol.d_0),
                     t_w.ToSmartString(DataType.LENGTHS_mm), //{12}
                     e_1.ToSmartString(DataType.LENGTHS_mm), //{13}
                     Convert.ToString(n_1), //{14}

@@ -40,17 +40,17 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~symbol~",           //<--Symbol yes/no identifier
                     "~*I~",               //<--Italic identifier
                     "~*B~",               //<--Bold identifier
-                    Nomenclature.DisplayName(Nomenclatures.A_g),
+                    Nomenclature.DisplayName(Symbol.A_g),
                     TimesFactor.ToSmartString(),
-                    Nomenclature.DisplayName(Nomenclatures.A),
-                    Nomenclature.DisplayName(Nomenclatures.b_fTop),
-                    Nomenclature.DisplayName(Nomenclatures.t_fTop),
-                    Nomenclature.DisplayName(Nomenclatures.b_fBottom),
-                    Nomenclature.DisplayName(Nomenclatures.t_fBottom),
-                    Nomenclature.DisplayName(Nomenclatures.t_w),
-                    Nomenclature.DisplayName(Nomenclatures.r_bTop),
-                    Nomenclature.DisplayName(Nomenclatures.r_bBottom),
-                    Nomenclature.DisplayName(Nomenclatures.h_w),
+                    Nomenclature.DisplayName(Symbol.A),
+                    Nomenclature.DisplayName(Symbol.b_fTop),
+                    Nomenclature.DisplayName(Symbol.t_fTop),
+                    Nomenclature.DisplayName(Symbol.b_fBottom),
+                    Nomenclature.DisplayName(Symbol.t_fBottom),
+                    Nomenclature.DisplayName(Symbol.t_w),
+                    Nomenclature.DisplayName(Symbol.r_bTop),
+                    Nomenclature.DisplayName(Symbol.r_bBottom),
+                    Nomenclature.DisplayName(Symbol.h_w),
                     A_g.ToSmartString(DataType.AREA_m2), //{17}
                     b_fTop.ToSmartString(DataType.LENGTHS_mm),//{18}
                     t_fTop.ToSmartString(DataType.LENGTHS_mm),//{19}
@@ -71,16 +71,16 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~symbol~",           //<--Symbol yes/no identifier
                     "~*I~",               //<--Italic identifier
                     "~*B~",               //<--Bold identifier
-                    Nomenclature.DisplayName(Nomenclatures.A_g),
-                    Nomenclature.DisplayName(Nomenclatures.A),
-                    Nomenclature.DisplayName(Nomenclatures.b_fTop),
-                    Nomenclature.DisplayName(Nomenclatures.t_fTop),
-                    Nomenclature.DisplayName(Nomenclatures.b_fBottom),
-                    Nomenclature.DisplayName(Nomenclatures.t_fBottom),
-                    Nomenclature.DisplayName(Nomenclatures.t_w),
-                    Nomenclature.DisplayName(Nomenclatures.r_bTop),
-                    Nomenclature.DisplayName(Nomenclatures.r_bBottom),
-                    Nomenclature.DisplayName(Nomenclatures.h_w),
+                    Nomenclature.DisplayName(Symbol.A_g),
+                    Nomenclature.DisplayName(Symbol.A),
+                    Nomenclature.DisplayName(Symbol.b_fTop),
+                    Nomenclature.DisplayName(Symbol.t_fTop),
+                    Nomenclature.DisplayName(Symbol.b_fBottom),
+                    Nomenclature.DisplayName(Symbol.t_fBottom),
+                    Nomenclature.DisplayName(Symbol.t_w),
+                    Nomenclature.DisplayName(Symbol.r_bTop),
+                    Nomenclature.DisplayName(Symbol.r_bBottom),
+                    Nomenclature.DisplayName(Symbol.h_w),
                     A_g.ToSmartString(DataType.AREA_m2), //{16}
                     b_fTop.ToSmartString(DataType.LENGTHS_mm),//{17}
                     t_fTop.ToSmartString(DataType.LENGTHS_mm),//{18}

@@ -17,10 +17,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new[]
                     {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.Symbol.C_Guss),
+                    Nomenclature.DisplayName(Symbol.C_Guss),
                     (TimesFactor).ToSmartString(General.Core.DataType.NotCare),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.M_guss),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.M_tab),
+                    Nomenclature.DisplayName(Symbol.M_guss),
+                    Nomenclature.DisplayName(Symbol.M_tab),
                     (M_guss).ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     (M_tab).ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     (Result).ToSmartString(General.Core.DataType.NotCare)},
@@ -30,9 +30,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                  new[]
                  {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.Symbol.C_Guss),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.M_guss),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.M_tab),
+                    Nomenclature.DisplayName(Symbol.C_Guss),
+                    Nomenclature.DisplayName(Symbol.M_guss),
+                    Nomenclature.DisplayName(Symbol.M_tab),
                     (M_guss).ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     (M_tab).ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     (Result).ToSmartString(General.Core.DataType.NotCare)},

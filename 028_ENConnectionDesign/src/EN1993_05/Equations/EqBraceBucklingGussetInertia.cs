@@ -18,10 +18,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     new[]
                     {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.Symbol.Iy_guss),
+                    Nomenclature.DisplayName(Symbol.Iy_guss),
                     (TimesFactor).ToSmartString(General.Core.DataType.NotCare),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.w_guss),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.t_guss),
+                    Nomenclature.DisplayName(Symbol.w_guss),
+                    Nomenclature.DisplayName(Symbol.t_guss),
                     (w_guss).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (t_guss).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (Result).ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}")},
@@ -31,9 +31,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 new[]
                     {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.Symbol.Iy_guss),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.w_guss),
-                    Nomenclature.DisplayName(Nomenclature.Symbol.t_guss),
+                    Nomenclature.DisplayName(Symbol.Iy_guss),
+                    Nomenclature.DisplayName(Symbol.w_guss),
+                    Nomenclature.DisplayName(Symbol.t_guss),
                     (w_guss).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (t_guss).ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     (Result).ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}")},

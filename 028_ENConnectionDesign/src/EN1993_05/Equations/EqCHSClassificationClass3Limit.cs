@@ -31,9 +31,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.EQnClassificationOfCompressionSectionMemberClass1Limit),
+                    Nomenclature.DisplayName(Symbol.EQnClassificationOfCompressionSectionMemberClass1Limit),
                     DoubleExtension.ToSmartString(TimesFactor, DataType.Decimal0),
-                    Nomenclature.DisplayName(Nomenclature.EQnYieldStrengthCorrectionFactor),
+                    Nomenclature.DisplayName(Symbol.EQnYieldStrengthCorrectionFactor),
                     DoubleExtension.ToSmartString(epsilon, DataType.Decimal0),
                     DoubleExtension.ToSmartString(Result, DataType.Decimal0)
                 }, "pt. 1-1 Table 5.2", EQuationPriority.Medium);
@@ -46,8 +46,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.EQnClassificationOfCompressionSectionMemberClass1Limit),
-                    Nomenclature.DisplayName(Nomenclature.EQnYieldStrengthCorrectionFactor),
+                    Nomenclature.DisplayName(Symbol.EQnClassificationOfCompressionSectionMemberClass1Limit),
+                    Nomenclature.DisplayName(Symbol.EQnYieldStrengthCorrectionFactor),
                     DoubleExtension.ToSmartString(epsilon, DataType.Decimal0),
                     DoubleExtension.ToSmartString(Result, DataType.Decimal0)
                 }, "pt. 1-1 Table 5.2", EQuationPriority.Medium);

@@ -30,7 +30,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.EQkCHSMemberFinPlateLongitudinalPlateKpFactor),
+                    Nomenclature.DisplayName(Symbol.EQkCHSMemberFinPlateLongitudinalPlateKpFactor),
                     DoubleExtension.ToSmartString(TimesFactor, DataType.Decimal0),
                     DoubleExtension.ToSmartString(Result, DataType.Decimal0)
                 }, "SCI P358 p.135", EQuationPriority.Low);
@@ -43,7 +43,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.EQkCHSMemberFinPlateLongitudinalPlateKpFactor)
+                    Nomenclature.DisplayName(Symbol.EQkCHSMemberFinPlateLongitudinalPlateKpFactor)
                 }, "SCI P358 p.135", EQuationPriority.Low);
         }
 

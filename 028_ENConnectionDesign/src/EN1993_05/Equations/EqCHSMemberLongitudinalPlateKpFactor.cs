@@ -30,9 +30,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.EQkCHSMemberFinPlateLongitudinalPlateKpFactor),
+                    Nomenclature.DisplayName(Symbol.EQkCHSMemberFinPlateLongitudinalPlateKpFactor),
                     DoubleExtension.ToSmartString(TimesFactor, DataType.Decimal0),
-                    Nomenclature.DisplayName(Nomenclature.EQnpDesignStressAverageCHSMemberRatio),
+                    Nomenclature.DisplayName(Symbol.EQnpDesignStressAverageCHSMemberRatio),
                     DoubleExtension.ToSmartString(n_p, DataType.Decimal0),
                     DoubleExtension.ToSmartString(Result, DataType.Decimal0)
                 }, "pt. 1-8 Table 7.3", EQuationPriority.Medium);
@@ -45,8 +45,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.EQkCHSMemberFinPlateLongitudinalPlateKpFactor),
-                    Nomenclature.DisplayName(Nomenclature.EQnpDesignStressAverageCHSMemberRatio),
+                    Nomenclature.DisplayName(Symbol.EQkCHSMemberFinPlateLongitudinalPlateKpFactor),
+                    Nomenclature.DisplayName(Symbol.EQnpDesignStressAverageCHSMemberRatio),
                     DoubleExtension.ToSmartString(n_p, DataType.Decimal0),
                     DoubleExtension.ToSmartString(Result, DataType.Decimal0)
                 }, "pt. 1-8 Table 7.3", EQuationPriority.Medium);

@@ -19,7 +19,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                              new[]
                                  {
                                      "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                     Nomenclature.DisplayName(Nomenclature.E_IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(),
+                                     Nomenclature.DisplayName(Symbol.E_IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(),
                                      System.Convert.ToString(Result),
                                  }, string.Empty, EQuationPriority.Medium);
         }
@@ -35,9 +35,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  new[]
                                      {
                                          "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                         Nomenclature.DisplayName(Nomenclature.E_AnS),
+                                         Nomenclature.DisplayName(Symbol.E_AnS),
                                          TimesFactor.ToSmartString(DataType.Integer),
-                                         Nomenclature.DisplayName(Nomenclature.E_t), Nomenclature.DisplayName(Nomenclature.E_e_2), Nomenclature.DisplayName(Nomenclature.E_d_0), 
+                                         Nomenclature.DisplayName(Symbol.E_t), Nomenclature.DisplayName(Symbol.E_e_2), Nomenclature.DisplayName(Symbol.E_d_0), 
                                          t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                                      }, 1, EQuationPriority.Medium);
             }
@@ -47,7 +47,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  new[]
                                      {
                                          "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                         Nomenclature.DisplayName(Nomenclature.E_AnS), Nomenclature.DisplayName(Nomenclature.E_t), Nomenclature.DisplayName(Nomenclature.E_e_2), Nomenclature.DisplayName(Nomenclature.E_d_0),
+                                         Nomenclature.DisplayName(Symbol.E_AnS), Nomenclature.DisplayName(Symbol.E_t), Nomenclature.DisplayName(Symbol.E_e_2), Nomenclature.DisplayName(Symbol.E_d_0),
                                          t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                                      }, 1, EQuationPriority.Medium);
             }
@@ -64,10 +64,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  new[]
                                      {
                                          "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                         Nomenclature.DisplayName(Nomenclature.E_AnS),
+                                         Nomenclature.DisplayName(Symbol.E_AnS),
                                          TimesFactor.ToSmartString(DataType.Integer),
-                                         Nomenclature.DisplayName(Nomenclature.E_t), 
-                                         Nomenclature.DisplayName(Nomenclature.E_n2Row), Nomenclature.DisplayName(Nomenclature.E_p2), Nomenclature.DisplayName(Nomenclature.E_e_2), Nomenclature.DisplayName(Nomenclature.E_d_0), 
+                                         Nomenclature.DisplayName(Symbol.E_t), 
+                                         Nomenclature.DisplayName(Symbol.E_n2Row), Nomenclature.DisplayName(Symbol.E_p2), Nomenclature.DisplayName(Symbol.E_e_2), Nomenclature.DisplayName(Symbol.E_d_0), 
                                          t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), System.Convert.ToString(n_2), p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                                      }, 1, EQuationPriority.Medium);
             }
@@ -77,9 +77,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  new[]
                                      {
                                          "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                         Nomenclature.DisplayName(Nomenclature.E_AnS),
-                                         Nomenclature.DisplayName(Nomenclature.E_t),
-                                         Nomenclature.DisplayName(Nomenclature.E_n2Row), Nomenclature.DisplayName(Nomenclature.E_p2), Nomenclature.DisplayName(Nomenclature.E_e_2), Nomenclature.DisplayName(Nomenclature.E_d_0), 
+                                         Nomenclature.DisplayName(Symbol.E_AnS),
+                                         Nomenclature.DisplayName(Symbol.E_t),
+                                         Nomenclature.DisplayName(Symbol.E_n2Row), Nomenclature.DisplayName(Symbol.E_p2), Nomenclature.DisplayName(Symbol.E_e_2), Nomenclature.DisplayName(Symbol.E_d_0), 
                                          t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), System.Convert.ToString(n_2), p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                                      }, 1, EQuationPriority.Medium);
             }

@@ -20,10 +20,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 AddEquationToLog("{6} = {7} * (1/4*{8}*{9}{1}2{1}) = {7} * (1/4*{10}*{11}{1}2{1}) = {5}{12}{5}",
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Column_Tying_Mpl_R),
+                    Nomenclature.DisplayName(Symbol.FinPlate_Column_Tying_Mpl_R),
                     TimesFactor.ToSmartString(),
-                    Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Symbol_f_u2),
-                    Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Object_ColumnFlangeThickness),
+                    Nomenclature.DisplayName(Symbol.FinPlate_Symbol_f_u2),
+                    Nomenclature.DisplayName(Symbol.FinPlate_Object_ColumnFlangeThickness),
                     f_u2.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "SCI P358 p.133", EQuationPriority.Medium);
@@ -32,9 +32,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 AddEquationToLog("{6} = 1/4*{7}*{8}{1}2{1} = 1/4*{9}*{10}{1}2{1} = {5}{11}{5}",
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Column_Tying_Mpl_R),
-                    Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Symbol_f_u2),
-                    Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Object_ColumnFlangeThickness),
+                    Nomenclature.DisplayName(Symbol.FinPlate_Column_Tying_Mpl_R),
+                    Nomenclature.DisplayName(Symbol.FinPlate_Symbol_f_u2),
+                    Nomenclature.DisplayName(Symbol.FinPlate_Object_ColumnFlangeThickness),
                     f_u2.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, "SCI P358 p.133", EQuationPriority.Medium);

@@ -18,10 +18,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8} - 3*{9}) = {7} * ({10} - 3*{11}) = {5}{12}{5}",
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Column_Tying_b_0_R),
+                    Nomenclature.DisplayName(Symbol.FinPlate_Column_Tying_b_0_R),
                     TimesFactor.ToSmartString(),
-                    Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Column_Tying_b),
-                    Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Object_ColumnFlangeThickness),
+                    Nomenclature.DisplayName(Symbol.FinPlate_Column_Tying_b),
+                    Nomenclature.DisplayName(Symbol.FinPlate_Object_ColumnFlangeThickness),
                     b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "SCI P358 p.134", EQuationPriority.Medium);
@@ -30,9 +30,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 AddEquationToLog("{6} = {7} - 3*{8} = {9} - 3*{10} = {5}{11}{5}",
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Column_Tying_b_0_R),
-                    Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Column_Tying_b),
-                    Nomenclature.DisplayName(Nomenclature.ID.FinPlate_Object_ColumnFlangeThickness),
+                    Nomenclature.DisplayName(Symbol.FinPlate_Column_Tying_b_0_R),
+                    Nomenclature.DisplayName(Symbol.FinPlate_Column_Tying_b),
+                    Nomenclature.DisplayName(Symbol.FinPlate_Object_ColumnFlangeThickness),
                     b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "SCI P358 p.134", EQuationPriority.Medium);

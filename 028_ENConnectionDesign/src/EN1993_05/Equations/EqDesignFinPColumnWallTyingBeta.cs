@@ -23,11 +23,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // the indexes after it shift by one against the unscaled format.
                 AddEquationToLog("{6} = {7} * (({8} + 2*{9})/{10}) = {7} * (({11} + 2*{12})/{13}) = {5}{14}{5}", new string[] 
                     { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        Nomenclature.DisplayName(Nomenclature.PlateCoefficientForDesign),              //6
+                        Nomenclature.DisplayName(Symbol.PlateCoefficientForDesign),              //6
                         TimesFactor.ToSmartString(),                                                   //7
-                        Nomenclature.DisplayName(Nomenclature.ColumnTransverseStiffenerThickness),      //8
-                        Nomenclature.DisplayName(Nomenclature.ColumnWallTyingHorizontalSpacing),        //9
-                        Nomenclature.DisplayName(Nomenclature.ProfileWidth),                            //10
+                        Nomenclature.DisplayName(Symbol.ColumnTransverseStiffenerThickness),      //8
+                        Nomenclature.DisplayName(Symbol.ColumnWallTyingHorizontalSpacing),        //9
+                        Nomenclature.DisplayName(Symbol.ProfileWidth),                            //10
                         t_p.ToSmartString(DataType.Section),                                            //11
                         s.ToSmartString(DataType.Section),                                              //12
                         b_0.ToSmartString(DataType.Section),                                            //13
@@ -37,10 +37,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 AddEquationToLog("{6} = ({7} + 2*{8})/{9} = ({10} + 2*{11})/{12} = {5}{13}{5}", new string[] 
                     { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        Nomenclature.DisplayName(Nomenclature.PlateCoefficientForDesign),              //6
-                        Nomenclature.DisplayName(Nomenclature.ColumnTransverseStiffenerThickness),      //7
-                        Nomenclature.DisplayName(Nomenclature.ColumnWallTyingHorizontalSpacing),        //8
-                        Nomenclature.DisplayName(Nomenclature.ProfileWidth),                            //9
+                        Nomenclature.DisplayName(Symbol.PlateCoefficientForDesign),              //6
+                        Nomenclature.DisplayName(Symbol.ColumnTransverseStiffenerThickness),      //7
+                        Nomenclature.DisplayName(Symbol.ColumnWallTyingHorizontalSpacing),        //8
+                        Nomenclature.DisplayName(Symbol.ProfileWidth),                            //9
                         t_p.ToSmartString(DataType.Section),                                            //10
                         s.ToSmartString(DataType.Section),                                              //11
                         b_0.ToSmartString(DataType.Section),                                            //12

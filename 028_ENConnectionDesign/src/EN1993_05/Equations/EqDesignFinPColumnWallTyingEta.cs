@@ -15,10 +15,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] 
                     { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        Nomenclature.DisplayName(Nomenclature.PlateCoefficientForResistance),   //6
+                        Nomenclature.DisplayName(Symbol.PlateCoefficientForResistance),   //6
                         TimesFactor.ToSmartString(),                                            //7
-                        Nomenclature.DisplayName(Nomenclature.PlateLength),                     //8
-                        Nomenclature.DisplayName(Nomenclature.ProfileWidth),                    //9
+                        Nomenclature.DisplayName(Symbol.PlateLength),                     //8
+                        Nomenclature.DisplayName(Symbol.ProfileWidth),                    //9
                         h_p.ToSmartString(DataType.Section),                                    //10
                         b_0.ToSmartString(DataType.Section),                                    //11
                         Result.ToSmartString(), }, "SCI P358 p.134");
@@ -28,9 +28,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // No factor slot here, so the indexes run one lower than in the scaled format.
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] 
                     { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        Nomenclature.DisplayName(Nomenclature.PlateCoefficientForResistance),   //6
-                        Nomenclature.DisplayName(Nomenclature.PlateLength),                     //7
-                        Nomenclature.DisplayName(Nomenclature.ProfileWidth),                    //8
+                        Nomenclature.DisplayName(Symbol.PlateCoefficientForResistance),   //6
+                        Nomenclature.DisplayName(Symbol.PlateLength),                     //7
+                        Nomenclature.DisplayName(Symbol.ProfileWidth),                    //8
                         h_p.ToSmartString(DataType.Section),                                    //9
                         b_0.ToSmartString(DataType.Section),                                    //10
                         Result.ToSmartString(), }, "SCI P358 p.134");

@@ -24,12 +24,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
         // symbol names and values start at {6}, and {1} brackets the 0.5 exponent.
         AddEquationToLog("{6} = {7} * (8*{8}/({9}*(1 - {10}))*({11} + 1.5*(1 - {10}){1}0.5{1})) = {7} * (8*{12}/({13}*(1 - {14}))*({15} + 1.5*(1 - {14}){1}0.5{1})) = {5}{16}{5}",
               new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.m_DesignFinPColumnWallTyingResistance), // {6}
+               Nomenclature.DisplayName(Symbol.m_DesignFinPColumnWallTyingResistance), // {6}
                TimesFactor.ToSmartString(), // {7}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.M_plRdu), // {8}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.gamma_Mu), // {9}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.beta), // {10}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.eta), // {11}
+               Nomenclature.DisplayName(Symbol.M_plRdu), // {8}
+               Nomenclature.DisplayName(Symbol.gamma_Mu), // {9}
+               Nomenclature.DisplayName(Symbol.beta), // {10}
+               Nomenclature.DisplayName(Symbol.eta), // {11}
                M_plRdu.ToSmartString(DataType.Force, "{2}[", "]{2}"), // {12}
                (gamma_Mu).ToSmartString(), // {13}
                beta.ToSmartString(), // {14}
@@ -40,11 +40,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
       else
 	    AddEquationToLog("{6} = 8*{7}/({8}*(1 - {9}))*({10} + 1.5*(1 - {9}){1}0.5{1}) = 8*{11}/({12}*(1 - {13}))*({14} + 1.5*(1 - {13}){1}0.5{1}) = {5}{15}{5}",
              new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.m_DesignFinPColumnWallTyingResistance), // {6}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.M_plRdu), // {7}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.gamma_Mu), // {8}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.beta), // {9}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.eta), // {10}
+              Nomenclature.DisplayName(Symbol.m_DesignFinPColumnWallTyingResistance), // {6}
+              Nomenclature.DisplayName(Symbol.M_plRdu), // {7}
+              Nomenclature.DisplayName(Symbol.gamma_Mu), // {8}
+              Nomenclature.DisplayName(Symbol.beta), // {9}
+              Nomenclature.DisplayName(Symbol.eta), // {10}
               M_plRdu.ToSmartString(DataType.Force, "{2}[", "]{2}"), // {11}
               (gamma_Mu).ToSmartString(), // {12}
               beta.ToSmartString(), // {13}

@@ -16,11 +16,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
 	    if (MustApplyTimesFactor(TimesFactor)) 
         AddEquationToLog("{6} = {7} * (({8} + 2*{9})/{10}) = {7} * (({11} + 2*{12})/{13}) = {5}{14}{5}",
 	       new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.beta_1),  // {6}
+	        Nomenclature.DisplayName(Symbol.beta_1),  // {6}
 	        TimesFactor.ToSmartString(), // {7}
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.t_p),  // {8}
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.s),  // {9}
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.d_c),  // {10}
+	        Nomenclature.DisplayName(Symbol.t_p),  // {8}
+	        Nomenclature.DisplayName(Symbol.s),  // {9}
+	        Nomenclature.DisplayName(Symbol.d_c),  // {10}
 	        t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {11}
 	        s.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {12}
 	        d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {13}
@@ -29,10 +29,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
 	    else
 	      AddEquationToLog("{6} = ({7} + 2*{8})/{9} = ({10} + 2*{11})/{12} = {5}{13}{5}",
 	       new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.beta_1),  // {6}
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.t_p),  // {7}
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.s),  // {8}
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.d_c),  // {9}
+	        Nomenclature.DisplayName(Symbol.beta_1),  // {6}
+	        Nomenclature.DisplayName(Symbol.t_p),  // {7}
+	        Nomenclature.DisplayName(Symbol.s),  // {8}
+	        Nomenclature.DisplayName(Symbol.d_c),  // {9}
 	        t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {10}
 	        s.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {11}
 	        d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {12}

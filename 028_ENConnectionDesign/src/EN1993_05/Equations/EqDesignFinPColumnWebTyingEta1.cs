@@ -16,10 +16,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
 	    if (MustApplyTimesFactor(TimesFactor)) 
         AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
 	       new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.eta_1),  // {6}
+	        Nomenclature.DisplayName(Symbol.eta_1),  // {6}
 	        TimesFactor.ToSmartString(), // {7}
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.h_p),  // {8}
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.d_c),  // {9}
+	        Nomenclature.DisplayName(Symbol.h_p),  // {8}
+	        Nomenclature.DisplayName(Symbol.d_c),  // {9}
 	        h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {10}
 	        d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {11}
 	        Result.ToSmartString()}, // {12}
@@ -27,9 +27,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
 	    else
 	      AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
 	       new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.eta_1),  // {6}
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.h_p),  // {7}
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.d_c),  // {8}
+	        Nomenclature.DisplayName(Symbol.eta_1),  // {6}
+	        Nomenclature.DisplayName(Symbol.h_p),  // {7}
+	        Nomenclature.DisplayName(Symbol.d_c),  // {8}
 	        h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {9}
 	        d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {10}
 	        Result.ToSmartString()}, // {11}

@@ -18,12 +18,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
        {
         AddEquationToLog("{6} = {7} * (8*{8}/({9}*(1 - {10}))*({11} + 1.5*(1 - {10}){1}0.5{1})) = {7} * (8*{12}/({13}*(1 - {14}))*({15} + 1.5*(1 - {14}){1}0.5{1})) = {5}{16}{5}",
               new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.m_DesignFinPColumnWallTyingResistance), // {6}
+               Nomenclature.DisplayName(Symbol.m_DesignFinPColumnWallTyingResistance), // {6}
                TimesFactor.ToSmartString(), // {7}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.M_plRdu), // {8}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.gamma_Mu), // {9}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.beta_1), // {10}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.eta_1), // {11}
+               Nomenclature.DisplayName(Symbol.M_plRdu), // {8}
+               Nomenclature.DisplayName(Symbol.gamma_Mu), // {9}
+               Nomenclature.DisplayName(Symbol.beta_1), // {10}
+               Nomenclature.DisplayName(Symbol.eta_1), // {11}
                M_plRdu.ToSmartString(DataType.Force, "{2}[", "]{2}"), // {12}
                (gamma_Mu).ToSmartString(), // {13}
                beta_1.ToSmartString(), // {14}
@@ -34,11 +34,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
       else
 	    AddEquationToLog("{6} = 8*{7}/({8}*(1 - {9}))*({10} + 1.5*(1 - {9}){1}0.5{1}) = 8*{11}/({12}*(1 - {13}))*({14} + 1.5*(1 - {13}){1}0.5{1}) = {5}{15}{5}",
              new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.m_DesignFinPColumnWallTyingResistance), // {6}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.M_plRdu), // {7}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.gamma_Mu), // {8}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.beta_1), // {9}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.eta_1), // {10}
+              Nomenclature.DisplayName(Symbol.m_DesignFinPColumnWallTyingResistance), // {6}
+              Nomenclature.DisplayName(Symbol.M_plRdu), // {7}
+              Nomenclature.DisplayName(Symbol.gamma_Mu), // {8}
+              Nomenclature.DisplayName(Symbol.beta_1), // {9}
+              Nomenclature.DisplayName(Symbol.eta_1), // {10}
               M_plRdu.ToSmartString(DataType.Force, "{2}[", "]{2}"), // {11}
               (gamma_Mu).ToSmartString(), // {12}
               beta_1.ToSmartString(), // {13}

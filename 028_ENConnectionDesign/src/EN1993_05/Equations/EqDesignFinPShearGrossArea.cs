@@ -16,14 +16,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
         private static void WriteToLog(double TimesFactor, double h_p, double t_p, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor)) { AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", 
-                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.Av), 
-                    TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(EN1993Nomenclature.hp), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.tp), h_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), 
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.Av), 
+                    TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(Symbol.hp), 
+                    Nomenclature.DisplayName(Symbol.tp), h_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), 
                     t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.High); }
             else { AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", 
-                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.Av), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.hp), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.tp), h_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), 
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.Av), 
+                    Nomenclature.DisplayName(Symbol.hp), 
+                    Nomenclature.DisplayName(Symbol.tp), h_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), 
                     t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.High); }
         }
 

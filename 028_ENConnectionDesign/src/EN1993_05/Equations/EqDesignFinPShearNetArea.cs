@@ -18,16 +18,16 @@ namespace ENConnectionDesign.EN1993_05.Equations
         private static void WriteToLog(double TimesFactor, double t_p, double h_p, int n_1, double d_0, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor)) { AddEquationToLog("{6} = {7} * ({8}*({9} - {10}*{11})) = {7} * ({12}*({13} - {14}*{15})) = {5}{16}{5}", 
-                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.Av_net), 
-                    TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(EN1993Nomenclature.tp), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.hp), Nomenclature.DisplayName(EN1993Nomenclature.n1), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.d0),
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.Av_net), 
+                    TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(Symbol.tp), 
+                    Nomenclature.DisplayName(Symbol.hp), Nomenclature.DisplayName(Symbol.n1), 
+                    Nomenclature.DisplayName(Symbol.d0),
                     t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), h_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Convert.ToString(n_1),
                     d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.High); }
             else { AddEquationToLog("{6} = {7}*({8} - {9}*{10}) = {11}*({12} - {13}*{14}) = {5}{15}{5}", 
-                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.Av_net), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.tp), Nomenclature.DisplayName(EN1993Nomenclature.hp), Nomenclature.DisplayName(EN1993Nomenclature.n1), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.d0),
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.Av_net), 
+                    Nomenclature.DisplayName(Symbol.tp), Nomenclature.DisplayName(Symbol.hp), Nomenclature.DisplayName(Symbol.n1), 
+                    Nomenclature.DisplayName(Symbol.d0),
                     t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), h_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Convert.ToString(n_1),
                     d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.118", EQuationPriority.High); }
         }

@@ -18,12 +18,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
        {
         AddEquationToLog("{6} = {7} * ({8}*({9} - {10}*{11})) = {7} * ({12}*({13} - {14}*{15})) = {5}{16}{5}",
               new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.m_DesignFinPColumnAnetTension), // {6}
+               Nomenclature.DisplayName(Symbol.m_DesignFinPColumnAnetTension), // {6}
                TimesFactor.ToSmartString(), // {7}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.t_p), // {8}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.h_p), // {9}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.d_0), // {10}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.n), // {11}
+               Nomenclature.DisplayName(Symbol.t_p), // {8}
+               Nomenclature.DisplayName(Symbol.h_p), // {9}
+               Nomenclature.DisplayName(Symbol.d_0), // {10}
+               Nomenclature.DisplayName(Symbol.n), // {11}
                t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {12}
                h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),  // {13}
                d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),  // {14}
@@ -35,11 +35,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
 		
         AddEquationToLog("{6} = {7}*({8} - {9}*{10}) = {11}*({12} - {13}*{14}) = {5}{15}{5}",
              new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.m_DesignFinPColumnAnetTension), // {6}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.t_p), // {7}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.h_p), // {8}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.d_0), // {9}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.n), // {10}
+              Nomenclature.DisplayName(Symbol.m_DesignFinPColumnAnetTension), // {6}
+              Nomenclature.DisplayName(Symbol.t_p), // {7}
+              Nomenclature.DisplayName(Symbol.h_p), // {8}
+              Nomenclature.DisplayName(Symbol.d_0), // {9}
+              Nomenclature.DisplayName(Symbol.n), // {10}
               t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {11}
               h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),  // {12}
               d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),  // {13}

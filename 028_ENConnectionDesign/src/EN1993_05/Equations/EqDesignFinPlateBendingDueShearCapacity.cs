@@ -16,10 +16,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
        {
         AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
               new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.MbFted), // {6}
+               Nomenclature.DisplayName(Symbol.MbFted), // {6}
                TimesFactor.ToSmartString(), // {7}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.M_cRd), // {8}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.v_z), // {9}
+               Nomenclature.DisplayName(Symbol.M_cRd), // {8}
+               Nomenclature.DisplayName(Symbol.v_z), // {9}
                M_cRd.ToSmartString(DataType.Moment, "{2}[", "]{2}"), // {10}
                z.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {11}
                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, // {12}
@@ -28,9 +28,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
       else
         AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
               new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.MbFted), // {6}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.M_cRd), // {7}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.v_z), // {8}
+               Nomenclature.DisplayName(Symbol.MbFted), // {6}
+               Nomenclature.DisplayName(Symbol.M_cRd), // {7}
+               Nomenclature.DisplayName(Symbol.v_z), // {8}
                M_cRd.ToSmartString(DataType.Moment, "{2}[", "]{2}"), // {9}
                z.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {10}
                Result.ToSmartString(DataType.Force, "{2}[", "]{2}")}, // {11}

@@ -15,7 +15,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
       // fills {7}, which the format string does not use.
       AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
 	       new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.has_SingleLineOfBolts),  // {6}
+	        Nomenclature.DisplayName(Symbol.has_SingleLineOfBolts),  // {6}
 	        IsSingleLineOfBolts.ToString(),  // {7}
 	        Convert.ToString(Result)},  // {8}
 	        "", EQuationPriority.Medium);
@@ -29,11 +29,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
 	    if (MustApplyTimesFactor(TimesFactor))
         AddEquationToLog("{6} = {7} * ({8}*({9} - {10}/2)) = {7} * ({11}*({12} - {13}/2)) = {5}{14}{5}",
 	       new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.m_DesignFinPlateBlockShearAreaAnt), // {6}
+	        Nomenclature.DisplayName(Symbol.m_DesignFinPlateBlockShearAreaAnt), // {6}
             TimesFactor.ToSmartString(), // {7}
-            Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.t_p), // {8}
-            Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.e_2), //  {9}
-            Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.d_0), //  {10}
+            Nomenclature.DisplayName(Symbol.t_p), // {8}
+            Nomenclature.DisplayName(Symbol.e_2), //  {9}
+            Nomenclature.DisplayName(Symbol.d_0), //  {10}
             t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {11}
             e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {12}
             d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {13}
@@ -42,10 +42,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
       else
 		AddEquationToLog("{6} = {7}*({8} - {9}/2) = {10}*({11} - {12}/2) = {5}{13}{5}",
              new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.m_DesignFinPlateBlockShearAreaAnt), // {6}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.t_p), // {7}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.e_2), //  {8}
-              Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.d_0), //  {9}
+              Nomenclature.DisplayName(Symbol.m_DesignFinPlateBlockShearAreaAnt), // {6}
+              Nomenclature.DisplayName(Symbol.t_p), // {7}
+              Nomenclature.DisplayName(Symbol.e_2), //  {8}
+              Nomenclature.DisplayName(Symbol.d_0), //  {9}
               t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {10}
               e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {11}
               d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {12}
@@ -61,12 +61,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
       if (MustApplyTimesFactor(TimesFactor))
         AddEquationToLog("{6} = {7} * ({8}*({9} + {10} - 3*{11}/2)) = {7} * ({12}*({13} + {14} - 3*{15}/2)) = {5}{16}{5}",
 	       new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-	        Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.m_DesignFinPlateBlockShearAreaAnt), // {6}
+	        Nomenclature.DisplayName(Symbol.m_DesignFinPlateBlockShearAreaAnt), // {6}
             TimesFactor.ToSmartString(), // {7}
-            Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.t_p), // {8}
-            Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.p_2), //  {9}
-            Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.e_2), //  {10}
-            Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.d_0), //  {11}
+            Nomenclature.DisplayName(Symbol.t_p), // {8}
+            Nomenclature.DisplayName(Symbol.p_2), //  {9}
+            Nomenclature.DisplayName(Symbol.e_2), //  {10}
+            Nomenclature.DisplayName(Symbol.d_0), //  {11}
             t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {12}
             p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {13}
             e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {14}
@@ -76,11 +76,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
         else
 		AddEquationToLog("{6} = {7}*({8} + {9} - 3*{10}/2) = {11}*({12} + {13} - 3*{14}/2) = {5}{15}{5}",
               new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.m_DesignFinPlateBlockShearAreaAnt), // {6}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.t_p), // {7}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.p_2), //  {8}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.e_2), //  {9}
-               Nomenclature.DisplayName(EN1993_05_FinP_nomenclature_enum.d_0), //  {10}
+               Nomenclature.DisplayName(Symbol.m_DesignFinPlateBlockShearAreaAnt), // {6}
+               Nomenclature.DisplayName(Symbol.t_p), // {7}
+               Nomenclature.DisplayName(Symbol.p_2), //  {8}
+               Nomenclature.DisplayName(Symbol.e_2), //  {9}
+               Nomenclature.DisplayName(Symbol.d_0), //  {10}
                t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {11}
                p_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {12}
                e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), // {13}

@@ -19,7 +19,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             // Entries 0 to 5 fill {0} to {5}, so names begin at {6}. Any added entry shifts all
             // later indices.
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~",
-                "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.High);
+                "~*B~", Nomenclature.DisplayName(Symbol.IsSingleLineOfBolts), IsSingleLineOfBolts.ToString(), Convert.ToString(Result) }, "", EQuationPriority.High);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double t_p, double e_2, double d_0, 
@@ -28,15 +28,15 @@ namespace ENConnectionDesign.EN1993_05.Equations
             // The factor takes {7}, so each later index here is one above its place in the else
             // branch.
             if (MustApplyTimesFactor(TimesFactor)) { AddEquationToLog("{6} = {7} * ({8}*({9} - {10}/2)) = {7} * ({11}*({12} - {13}/2)) = {5}{14}{5}", 
-                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.Anv), 
-                    TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(EN1993Nomenclature.tp), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.e2), Nomenclature.DisplayName(EN1993Nomenclature.d0),
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.Anv), 
+                    TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(Symbol.tp), 
+                    Nomenclature.DisplayName(Symbol.e2), Nomenclature.DisplayName(Symbol.d0),
                     t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), 
                     d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.High); }
             else { AddEquationToLog("{6} = {7}*({8} - {9}/2) = {10}*({11} - {12}/2) = {5}{13}{5}", 
-                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.Anv), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.tp), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.e2), Nomenclature.DisplayName(EN1993Nomenclature.d0),
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.Anv), 
+                    Nomenclature.DisplayName(Symbol.tp), 
+                    Nomenclature.DisplayName(Symbol.e2), Nomenclature.DisplayName(Symbol.d0),
                     t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), 
                     d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.High); }
         }
@@ -48,18 +48,18 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*({9} + {10} - 3*{11}/2)) = {7} * ({12}*({13} + {14} - 3*{15}/2)) = {5}{16}{5}", 
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                Nomenclature.DisplayName(EN1993Nomenclature.Anv), TimesFactor.ToSmartString(DataType.Integer), 
-                Nomenclature.DisplayName(EN1993Nomenclature.tp), Nomenclature.DisplayName(EN1993Nomenclature.p2), 
-                Nomenclature.DisplayName(EN1993Nomenclature.e2), Nomenclature.DisplayName(EN1993Nomenclature.d0),
+                Nomenclature.DisplayName(Symbol.Anv), TimesFactor.ToSmartString(DataType.Integer), 
+                Nomenclature.DisplayName(Symbol.tp), Nomenclature.DisplayName(Symbol.p2), 
+                Nomenclature.DisplayName(Symbol.e2), Nomenclature.DisplayName(Symbol.d0),
                 t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), p_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*({8} + {9} - 3*{10}/2) = {11}*({12} + {13} - 3*{14}/2) = {5}{15}{5}", 
                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                Nomenclature.DisplayName(EN1993Nomenclature.Anv), 
-                Nomenclature.DisplayName(EN1993Nomenclature.tp), 
-                Nomenclature.DisplayName(EN1993Nomenclature.p2), Nomenclature.DisplayName(EN1993Nomenclature.e2), Nomenclature.DisplayName(EN1993Nomenclature.d0),
+                Nomenclature.DisplayName(Symbol.Anv), 
+                Nomenclature.DisplayName(Symbol.tp), 
+                Nomenclature.DisplayName(Symbol.p2), Nomenclature.DisplayName(Symbol.e2), Nomenclature.DisplayName(Symbol.d0),
                 t_p.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), p_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), d_0.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}") }, "SCI P358 p.130", EQuationPriority.High);
             }
         }

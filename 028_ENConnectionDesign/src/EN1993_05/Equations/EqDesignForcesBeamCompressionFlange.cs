@@ -16,17 +16,17 @@ namespace ENConnectionDesign.EN1993_05.Equations
         private static void WriteToLog(double TimesFactor, double M_Ed, double h_b, double t_fb, double N_Ed, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor)) { AddEquationToLog("{6} = {7} * (({8})/({9} - {10}) + ({11}/2)) = {7} * (({12})/({13} - {14}) + ({15}/2)) = {5}{16}{5}", 
-                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.F_bfc), 
-                    TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(EN1993Nomenclature.MEd), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.hb), Nomenclature.DisplayName(EN1993Nomenclature.tfb),
-                    Nomenclature.DisplayName(EN1993Nomenclature.NEd), M_Ed.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"), 
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.F_bfc), 
+                    TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(Symbol.MEd), 
+                    Nomenclature.DisplayName(Symbol.hb), Nomenclature.DisplayName(Symbol.tfb),
+                    Nomenclature.DisplayName(Symbol.NEd), M_Ed.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"), 
                     h_b.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), t_fb.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
                     N_Ed.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force_kN, "{2}[", "]{2}") }, "SCI P398 p.45", EQuationPriority.High); }
             else { AddEquationToLog("{6} = ({7})/({8} - {9}) + ({10}/2) = ({11})/({12} - {13}) + ({14}/2) = {5}{15}{5}", 
-                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.F_bfc), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.MEd), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.hb), Nomenclature.DisplayName(EN1993Nomenclature.tfb),
-                    Nomenclature.DisplayName(EN1993Nomenclature.NEd), M_Ed.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"), 
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.F_bfc), 
+                    Nomenclature.DisplayName(Symbol.MEd), 
+                    Nomenclature.DisplayName(Symbol.hb), Nomenclature.DisplayName(Symbol.tfb),
+                    Nomenclature.DisplayName(Symbol.NEd), M_Ed.ToSmartString(DataType.Moment_kNm, "{2}[", "]{2}"), 
                     h_b.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"), t_fb.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
                     N_Ed.ToSmartString(DataType.Force_kN, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force_kN, "{2}[", "]{2}") }, "SCI P398 p.45", EQuationPriority.High); }
         }

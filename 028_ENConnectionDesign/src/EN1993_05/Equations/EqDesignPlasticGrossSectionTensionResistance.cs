@@ -17,14 +17,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
         private static void WriteToLog(double TimesFactor, double A, double f_y, double gamma_M0, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor)) { AddEquationToLog("{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}", 
-                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.Npl), 
-                    TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(EN1993Nomenclature.A), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.f_y), Nomenclature.DisplayName(EN1993Nomenclature.gamma_M0),
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.Npl), 
+                    TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(Symbol.A), 
+                    Nomenclature.DisplayName(Symbol.f_y), Nomenclature.DisplayName(Symbol.gamma_M0),
                     A.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress_NmPerMM2, "{2}[", "]{2}"),
                     gamma_M0.ToSmartString(DataType.Integer), Result.ToSmartString(DataType.Force_kN, "{2}[", "]{2}") }, "pt. 1-1 Eq. 6.6", EQuationPriority.Medium); }
             else { AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}", 
-                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EN1993Nomenclature.Npl), 
-                    Nomenclature.DisplayName(EN1993Nomenclature.A), Nomenclature.DisplayName(EN1993Nomenclature.f_y), Nomenclature.DisplayName(EN1993Nomenclature.gamma_M0),
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.Npl), 
+                    Nomenclature.DisplayName(Symbol.A), Nomenclature.DisplayName(Symbol.f_y), Nomenclature.DisplayName(Symbol.gamma_M0),
                     A.ToSmartString(DataType.Area_mm2, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress_NmPerMM2, "{2}[", "]{2}"),
                     gamma_M0.ToSmartString(DataType.Integer), Result.ToSmartString(DataType.Force_kN, "{2}[", "]{2}") }, "pt. 1-1 Eq. 6.6", EQuationPriority.Medium); }
         }

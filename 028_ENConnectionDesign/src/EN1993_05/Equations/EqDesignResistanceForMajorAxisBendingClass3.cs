@@ -15,7 +15,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 			{
 				AddEquationToLog("{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-						Nomenclature.DisplayName(EnumNomenclature.M_c_Rd), TimesFactor.ToSmartString(), Nomenclature.DisplayName(EnumNomenclature.W_el), Nomenclature.DisplayName(EnumNomenclature.f_y), Nomenclature.DisplayName(EnumNomenclature.gamma_M0),
+						Nomenclature.DisplayName(Symbol.M_c_Rd), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.W_el), Nomenclature.DisplayName(Symbol.f_y), Nomenclature.DisplayName(Symbol.gamma_M0),
 						W_el.ToSmartString(DataType.Length_Power3, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Force_Length, "{2}[", "]{2}"),
 					},
 					"pt. 1-1 Eq. 6.14", EQuationPriority.Low);
@@ -26,7 +26,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 				// order.
 				AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
 					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-						Nomenclature.DisplayName(EnumNomenclature.M_c_Rd), Nomenclature.DisplayName(EnumNomenclature.W_el), Nomenclature.DisplayName(EnumNomenclature.f_y), Nomenclature.DisplayName(EnumNomenclature.gamma_M0),
+						Nomenclature.DisplayName(Symbol.M_c_Rd), Nomenclature.DisplayName(Symbol.W_el), Nomenclature.DisplayName(Symbol.f_y), Nomenclature.DisplayName(Symbol.gamma_M0),
 						W_el.ToSmartString(DataType.Length_Power3, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Force_Length, "{2}[", "]{2}"),
 					},
 					"pt. 1-1 Eq. 6.14", EQuationPriority.Low);

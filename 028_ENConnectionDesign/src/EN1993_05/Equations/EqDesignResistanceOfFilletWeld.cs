@@ -16,7 +16,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 				// {7} puts the factor in both the symbolic and the numeric halves of the line.
 				AddEquationToLog("{6} = {7} * ({8}/({9}*{10})) = {7} * ({11}/({12}*{13})) = {5}{14}{5}",
 						new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-							Nomenclature.DisplayName(EnumNomenclature.F_w_Rd), TimesFactor.ToSmartString(), Nomenclature.DisplayName(EnumNomenclature.f_vw_d), Nomenclature.DisplayName(EnumNomenclature.beta_w), Nomenclature.DisplayName(EnumNomenclature.gamma_M2),
+							Nomenclature.DisplayName(Symbol.F_w_Rd), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.f_vw_d), Nomenclature.DisplayName(Symbol.beta_w), Nomenclature.DisplayName(Symbol.gamma_M2),
 							f_uw.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), beta_w.ToSmartString(), gamma_M2.ToSmartString(), Result.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
 						},
 						"pt. 1-8 Eq. 4.1", EQuationPriority.Low);
@@ -26,7 +26,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 				// Without a factor the indices shift down by one, and the array order must follow.
 				AddEquationToLog("{6} = {7}/({8}*{9}) = {10}/({11}*{12}) = {5}{13}{5}",
 						new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-						Nomenclature.DisplayName(EnumNomenclature.F_w_Rd), Nomenclature.DisplayName(EnumNomenclature.f_vw_d), Nomenclature.DisplayName(EnumNomenclature.beta_w), Nomenclature.DisplayName(EnumNomenclature.gamma_M2),
+						Nomenclature.DisplayName(Symbol.F_w_Rd), Nomenclature.DisplayName(Symbol.f_vw_d), Nomenclature.DisplayName(Symbol.beta_w), Nomenclature.DisplayName(Symbol.gamma_M2),
 							f_uw.ToSmartString(DataType.Pressure, "{2}[", "]{2}"), beta_w.ToSmartString(), gamma_M2.ToSmartString(), Result.ToSmartString(DataType.Pressure, "{2}[", "]{2}"),
 						},
 						"pt. 1-8 Eq. 4.1", EQuationPriority.Low);

@@ -21,9 +21,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 new[]
                                     {
                                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                        Nomenclature.DisplayName(Nomenclature.E_Vd),
+                                        Nomenclature.DisplayName(Symbol.E_Vd),
                                         TimesFactor.ToSmartString(DataType.Integer),
-                                        Nomenclature.DisplayName(Nomenclature.E_V_wpEd), Nomenclature.DisplayName(Nomenclature.E_V_wpRd),
+                                        Nomenclature.DisplayName(Symbol.E_V_wpEd), Nomenclature.DisplayName(Symbol.E_V_wpRd),
                                         V_wpEd.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_wpRd.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                     }, "SCI P398 p.35", EQuationPriority.Medium);
             }
@@ -33,8 +33,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  new[]
                                      {
                                          "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                         Nomenclature.DisplayName(Nomenclature.E_Vd),
-                                         Nomenclature.DisplayName(Nomenclature.E_V_wpEd), Nomenclature.DisplayName(Nomenclature.E_V_wpRd),
+                                         Nomenclature.DisplayName(Symbol.E_Vd),
+                                         Nomenclature.DisplayName(Symbol.E_V_wpEd), Nomenclature.DisplayName(Symbol.E_V_wpRd),
                                          V_wpEd.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_wpRd.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                      }, "SCI P398 p.35", EQuationPriority.Medium);
             }

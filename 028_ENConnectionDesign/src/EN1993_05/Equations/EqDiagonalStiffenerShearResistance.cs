@@ -19,9 +19,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                 new[]
                                     {
                                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                        Nomenclature.DisplayName(Nomenclature.E_Vrdi),
-                                        TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(Nomenclature.E_A_sg),
-                                        Nomenclature.DisplayName(Nomenclature.E_f_y), Nomenclature.DisplayName(Nomenclature.E_theta),
+                                        Nomenclature.DisplayName(Symbol.E_Vrdi),
+                                        TimesFactor.ToSmartString(DataType.Integer), Nomenclature.DisplayName(Symbol.E_A_sg),
+                                        Nomenclature.DisplayName(Symbol.E_f_y), Nomenclature.DisplayName(Symbol.E_theta),
                                         A_sg.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), theta.ToSmartString(DataType.Integer), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                     }, "SCI P398 p.35", EQuationPriority.Medium);
             }
@@ -31,8 +31,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  new[]
                                      {
                                          "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                         Nomenclature.DisplayName(Nomenclature.E_Vrdi),
-                                         Nomenclature.DisplayName(Nomenclature.E_A_sg), Nomenclature.DisplayName(Nomenclature.E_f_y), Nomenclature.DisplayName(Nomenclature.E_theta),
+                                         Nomenclature.DisplayName(Symbol.E_Vrdi),
+                                         Nomenclature.DisplayName(Symbol.E_A_sg), Nomenclature.DisplayName(Symbol.E_f_y), Nomenclature.DisplayName(Symbol.E_theta),
                                          A_sg.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), theta.ToSmartString(DataType.Integer), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                      }, "SCI P398 p.35", EQuationPriority.Medium);
             }

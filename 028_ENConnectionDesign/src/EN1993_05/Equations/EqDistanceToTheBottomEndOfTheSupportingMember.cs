@@ -20,7 +20,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                              new[]
                                  {
-                                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.E_IsBeamToGirder), IsBeamToGirder.ToString(), System.Convert.ToString(Result),
+                                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.E_IsBeamToGirder), IsBeamToGirder.ToString(), System.Convert.ToString(Result),
                                  }, string.Empty, EQuationPriority.Medium);
         }
 
@@ -35,9 +35,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  new[]
                                      {
                                          "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                         Nomenclature.DisplayName(Nomenclature.E_S_1b),
+                                         Nomenclature.DisplayName(Symbol.E_S_1b),
                                          TimesFactor.ToSmartString(DataType.Integer),
-                                         Nomenclature.DisplayName(Nomenclature.E_e_1b), Nomenclature.DisplayName(Nomenclature.E_p3), Nomenclature.DisplayName(Nomenclature.E_d),
+                                         Nomenclature.DisplayName(Symbol.E_e_1b), Nomenclature.DisplayName(Symbol.E_p3), Nomenclature.DisplayName(Symbol.E_d),
                                          e_1b.ToSmartString(DataType.Length, "{2}[", "]{2}"), p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      }, "SCI P358 p.25", EQuationPriority.Medium);
             }
@@ -47,8 +47,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  new[]
                                      {
                                          "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                         Nomenclature.DisplayName(Nomenclature.E_S_1b),
-                                         Nomenclature.DisplayName(Nomenclature.E_e_1b), Nomenclature.DisplayName(Nomenclature.E_p3), Nomenclature.DisplayName(Nomenclature.E_d),
+                                         Nomenclature.DisplayName(Symbol.E_S_1b),
+                                         Nomenclature.DisplayName(Symbol.E_e_1b), Nomenclature.DisplayName(Symbol.E_p3), Nomenclature.DisplayName(Symbol.E_d),
                                          e_1b.ToSmartString(DataType.Length, "{2}[", "]{2}"), p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      }, "SCI P358 p.25", EQuationPriority.Medium);
             }
@@ -65,9 +65,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  new[]
                                      {
                                          "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                         Nomenclature.DisplayName(Nomenclature.E_S_1b),
+                                         Nomenclature.DisplayName(Symbol.E_S_1b),
                                          TimesFactor.ToSmartString(DataType.Integer),
-                                         Nomenclature.DisplayName(Nomenclature.E_p3), Nomenclature.DisplayName(Nomenclature.E_d),
+                                         Nomenclature.DisplayName(Symbol.E_p3), Nomenclature.DisplayName(Symbol.E_d),
                                          p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      }, "SCI P358 p.25", EQuationPriority.Medium);
             }
@@ -77,8 +77,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  new[]
                                      {
                                          "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                         Nomenclature.DisplayName(Nomenclature.E_S_1b),
-                                         Nomenclature.DisplayName(Nomenclature.E_p3), Nomenclature.DisplayName(Nomenclature.E_d),
+                                         Nomenclature.DisplayName(Symbol.E_S_1b),
+                                         Nomenclature.DisplayName(Symbol.E_p3), Nomenclature.DisplayName(Symbol.E_d),
                                          p_3.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      }, "SCI P358 p.25", EQuationPriority.Medium);
             }

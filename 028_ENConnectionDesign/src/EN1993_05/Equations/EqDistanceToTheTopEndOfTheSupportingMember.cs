@@ -23,9 +23,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  new[]
                                      {
                                          "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                         Nomenclature.DisplayName(Nomenclature.E_S_1t),
+                                         Nomenclature.DisplayName(Symbol.E_S_1t),
                                          TimesFactor.ToSmartString(DataType.Integer),
-                                         Nomenclature.DisplayName(Nomenclature.E_e_1t), Nomenclature.DisplayName(Nomenclature.E_d),
+                                         Nomenclature.DisplayName(Symbol.E_e_1t), Nomenclature.DisplayName(Symbol.E_d),
                                          e_1t.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      }, "SCI P358 p.25", EQuationPriority.Medium);
             }
@@ -35,8 +35,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                                  new[]
                                      {
                                          "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                         Nomenclature.DisplayName(Nomenclature.E_S_1t),
-                                         Nomenclature.DisplayName(Nomenclature.E_e_1t), Nomenclature.DisplayName(Nomenclature.E_d),
+                                         Nomenclature.DisplayName(Symbol.E_S_1t),
+                                         Nomenclature.DisplayName(Symbol.E_e_1t), Nomenclature.DisplayName(Symbol.E_d),
                                          e_1t.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                      }, "SCI P358 p.25", EQuationPriority.Medium);
             }

@@ -12,10 +12,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
         {
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog("{6} = {7} * (2*{8} + ({9} - 1.0)*{10}) = {7} * (2*{11} + ({12} - 1.0)*{13}) = {5}{14}{5}",
-								new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnumRef.leff), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.EnumRef.e1), Nomenclature.DisplayName(Nomenclature.EnumRef.n), Nomenclature.DisplayName(Nomenclature.EnumRef.p1_prop), e_1A.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), System.Convert.ToString(n_1), p_1A.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), Result.ToSmartString(DataType.Dimension, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
+								new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.leff), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.e1), Nomenclature.DisplayName(Symbol.n), Nomenclature.DisplayName(Symbol.p1_prop), e_1A.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), System.Convert.ToString(n_1), p_1A.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), Result.ToSmartString(DataType.Dimension, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
 			else
                 AddEquationToLog("{6} = 2*{7} + ({8} - 1.0)*{9} = 2*{10} + ({11} - 1.0)*{12} = {5}{13}{5}",
-								new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnumRef.leff), Nomenclature.DisplayName(Nomenclature.EnumRef.e1), Nomenclature.DisplayName(Nomenclature.EnumRef.n), Nomenclature.DisplayName(Nomenclature.EnumRef.p1_prop), e_1A.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), System.Convert.ToString(n_1), p_1A.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), Result.ToSmartString(DataType.Dimension, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
+								new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.leff), Nomenclature.DisplayName(Symbol.e1), Nomenclature.DisplayName(Symbol.n), Nomenclature.DisplayName(Symbol.p1_prop), e_1A.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), System.Convert.ToString(n_1), p_1A.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), Result.ToSmartString(DataType.Dimension, "{2}[", "]{2}") }, 1, EQuationPriority.Medium);
 		}
 
 		public static double Calc(double TimesFactor, double e_1A, int n_1, double p_1A)

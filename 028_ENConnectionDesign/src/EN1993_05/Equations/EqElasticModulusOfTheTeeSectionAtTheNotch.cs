@@ -15,11 +15,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
             // the integer 1.
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
-                                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnumRef.W_Tpl_y), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.EnumRef.I_yy), Nomenclature.DisplayName(Nomenclature.EnumRef.z_cgmax), I_yy.ToSmartString(DataType.PointMomentOfInertia, "{2}[", "]{2}"), z_cgmax.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), Result.ToSmartString(DataType.Modulus, "{2}[", "]{2}") },
+                                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.W_Tpl_y), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.I_yy), Nomenclature.DisplayName(Symbol.z_cgmax), I_yy.ToSmartString(DataType.PointMomentOfInertia, "{2}[", "]{2}"), z_cgmax.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), Result.ToSmartString(DataType.Modulus, "{2}[", "]{2}") },
                                 "SCI P358 p.18, p.122", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
-                                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnumRef.W_Tpl_y), Nomenclature.DisplayName(Nomenclature.EnumRef.I_yy), Nomenclature.DisplayName(Nomenclature.EnumRef.z_cgmax), I_yy.ToSmartString(DataType.PointMomentOfInertia, "{2}[", "]{2}"), z_cgmax.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), Result.ToSmartString(DataType.Modulus, "{2}[", "]{2}") },
+                                new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.W_Tpl_y), Nomenclature.DisplayName(Symbol.I_yy), Nomenclature.DisplayName(Symbol.z_cgmax), I_yy.ToSmartString(DataType.PointMomentOfInertia, "{2}[", "]{2}"), z_cgmax.ToSmartString(DataType.Dimension, "{2}[", "]{2}"), Result.ToSmartString(DataType.Modulus, "{2}[", "]{2}") },
                                 "SCI P358 p.18, p.122", EQuationPriority.Medium);
         }
 

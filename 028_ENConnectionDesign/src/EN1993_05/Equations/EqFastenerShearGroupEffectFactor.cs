@@ -27,13 +27,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     " = {5}{12}{5}",
 
                     StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureFasteners.DisplayName(Symbol.k8),
-                        TimesFactor.ToSmartString(newDataType: DataType.F0),
-                        NomenclatureFasteners.DisplayName(Symbol.Ev),
-                        NomenclatureFasteners.DisplayName(Symbol.c_1),
-                        e_V.ToSmartString(newDataType: DataType.F8, beforeText: "{2}[", afterText: "]{2}"),
-                        c_1.ToSmartString(newDataType: DataType.F8, beforeText: "{2}[", afterText: "]{2}"),
-                        Result.ToSmartString(newDataType: DataType.F0) },
+                        NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k8),
+                        TimesFactor.ToSmartString(dataType: DataType.F0),
+                        NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.Ev),
+                        NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1),
+                        e_V.ToSmartString(dataType: DataType.F8, lead: "{2}[", trail: "]{2}"),
+                        c_1.ToSmartString(dataType: DataType.F8, lead: "{2}[", trail: "]{2}"),
+                        Result.ToSmartString(dataType: DataType.F0) },
                     Link: "EN 1992-4: 2013, Eq. 7.46", EQuationPriority.Medium);
             }
             else
@@ -42,12 +42,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // run one lower than in the branch above.
                 AddEquationToLog(text: "{6} = min(1.0/(1.0 + 2.0*{7}/(3*{8})), 1.0) = min(1.0/(1.0 + 2.0*{9}/(3*{10})), 1.0) = {5}{11}{5}",
                     StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureFasteners.DisplayName(Symbol.k8),
-                        NomenclatureFasteners.DisplayName(Symbol.Ev),
-                        NomenclatureFasteners.DisplayName(Symbol.c_1),
-                        e_V.ToSmartString(newDataType: DataType.F8, beforeText: "{2}[", afterText: "]{2}"),
-                        c_1.ToSmartString(newDataType: DataType.F8, beforeText: "{2}[", afterText: "]{2}"),
-                        Result.ToSmartString(newDataType: DataType.F0) },
+                        NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k8),
+                        NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.Ev),
+                        NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1),
+                        e_V.ToSmartString(dataType: DataType.F8, lead: "{2}[", trail: "]{2}"),
+                        c_1.ToSmartString(dataType: DataType.F8, lead: "{2}[", trail: "]{2}"),
+                        Result.ToSmartString(dataType: DataType.F0) },
                     Link: "EN 1992-4: 2013, Eq. 7.46", EQuationPriority.Medium);
             };
         }

@@ -23,13 +23,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // reference, so it relies on the parameter order of AddEquationToLog.
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                   NomenclatureFasteners.DisplayName(Symbol.V_Rd),
-                                   TimesFactor.ToSmartString(newDataType: DataType.F0),
-                                   NomenclatureFasteners.DisplayName(Symbol.k51),
-                                   NomenclatureFasteners.DisplayName(Symbol.V_Rks),
-                                   k_51.ToSmartString(newDataType: DataType.F0),
-                                   V_Rks.ToSmartString(newDataType: DataType.F3, beforeText: "{2}[", afterText: "]{2}"),
-                                   Result.ToSmartString(newDataType: DataType.F3, beforeText: "{2}[", afterText: "]{2}")});
+                                   NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.V_Rd),
+                                   TimesFactor.ToSmartString(dataType: DataType.F0),
+                                   NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k51),
+                                   NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.V_Rks),
+                                   k_51.ToSmartString(dataType: DataType.F0),
+                                   V_Rks.ToSmartString(dataType: DataType.F3, lead: "{2}[", trail: "]{2}"),
+                                   Result.ToSmartString(dataType: DataType.F3, lead: "{2}[", trail: "]{2}")});
             }
             else
             {//equation without times factor
@@ -37,12 +37,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // TimesFactor is not in the array.
                 AddEquationToLog(text: "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                 StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureFasteners.DisplayName(Symbol.V_Rd),
-                    NomenclatureFasteners.DisplayName(Symbol.k51),
-                    NomenclatureFasteners.DisplayName(Symbol.V_Rks),
-                    k_51.ToSmartString(newDataType: DataType.F0),
-                    V_Rks.ToSmartString(newDataType: DataType.F3, beforeText: "{2}[", afterText: "]{2}"),
-                    Result.ToSmartString(newDataType: DataType.F3, beforeText: "{2}[", afterText: "]{2}")});
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.V_Rd),
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k51),
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.V_Rks),
+                    k_51.ToSmartString(dataType: DataType.F0),
+                    V_Rks.ToSmartString(dataType: DataType.F3, lead: "{2}[", trail: "]{2}"),
+                    Result.ToSmartString(dataType: DataType.F3, lead: "{2}[", trail: "]{2}")});
             };
         }
 

@@ -24,7 +24,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 
             AddEquationToLog(text: "{6}{3} ® {3}{5}{8}{5}",
             StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureFasteners.DisplayName(Symbol.DUCTILE),
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.DUCTILE),
                     DuctileSteel.ToString(),
                     Convert.ToString(Result)},
             Link: "", EQuationPriority.Low);
@@ -41,16 +41,16 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {//equation with times factor
                 AddEquationToLog(text: "{6} = {7} * (1.0) = {7} * (1.0) = {5}{8}{5}",
                     StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            NomenclatureFasteners.DisplayName(Symbol.k51),
-                            TimesFactor.ToSmartString(newDataType: DataType.F0),
-                            Result.ToSmartString(newDataType: DataType.F0)},
+                            NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k51),
+                            TimesFactor.ToSmartString(dataType: DataType.F0),
+                            Result.ToSmartString(dataType: DataType.F0)},
                     Link: "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Low);
             }
             else
             {//equation without times factor
                 AddEquationToLog(text: "{6} = 1.0",
                     StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            NomenclatureFasteners.DisplayName(Symbol.k51)},
+                            NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k51)},
                     Link: "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Low);
             };
         }
@@ -65,16 +65,16 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {//equation with times factor
                 AddEquationToLog(text: "{6} = {7} * (0.8) = {7} * (0.8) = {5}{8}{5}",
                     StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            NomenclatureFasteners.DisplayName(Symbol.k51),
-                            TimesFactor.ToSmartString(newDataType: DataType.F0),
-                            Result.ToSmartString(newDataType: DataType.F0)},
+                            NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k51),
+                            TimesFactor.ToSmartString(dataType: DataType.F0),
+                            Result.ToSmartString(dataType: DataType.F0)},
                     Link: "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Low);
             }
             else
             {//equation without times factor
                 AddEquationToLog(text: "{6} = 0.8",
                     StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            NomenclatureFasteners.DisplayName(Symbol.k51)},
+                            NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k51)},
                     Link: "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Low);
             };
         }

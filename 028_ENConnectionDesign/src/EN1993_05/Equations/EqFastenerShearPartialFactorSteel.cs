@@ -21,7 +21,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
         private static void WriteConditionToLog(double f_uk, double f_yk, bool Result)
         {
             AddEquationToLog("({6}>800.0 {2}[MPa]{2}) or ({7}/{6}>0.8){3} ® {3}({8}>800.0 {2}[MPa]{2}) or ({9}/{8}>0.8){3} ® {3}{5}{10}{5}",
-new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.F_ubFI), NomenclatureFasteners.DisplayName(NomenclatureFasteners.F_ybFI), f_uk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_yk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Convert.ToString(Result) },
+new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.F_ubFI), NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.F_ybFI), f_uk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_yk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Convert.ToString(Result) },
 string.Empty, EQuationPriority.Medium);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double Result)
@@ -29,12 +29,12 @@ string.Empty, EQuationPriority.Medium);
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (1.5) = {7} * (1.5) = {5}{8}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.gamma_Mv), TimesFactor.ToSmartString(DataType.Number), Result.ToSmartString(DataType.Number) },
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.gamma_Mv), TimesFactor.ToSmartString(DataType.Number), Result.ToSmartString(DataType.Number) },
                     "EN 1992-4: 2013,Table 4.1", EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = 1.5",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.gamma_Mv) },
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.gamma_Mv) },
                     "EN 1992-4: 2013,Table 4.1", EQuationPriority.Medium);
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double f_uk, double f_yk, double Result)
@@ -42,12 +42,12 @@ string.Empty, EQuationPriority.Medium);
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (max(1.0*{8}/{9}, 1.25)) = {7} * (max(1.0*{10}/{11}, 1.25)) = {5}{12}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.gamma_Mv), TimesFactor.ToSmartString(DataType.Number), NomenclatureFasteners.DisplayName(NomenclatureFasteners.F_ubFI), NomenclatureFasteners.DisplayName(NomenclatureFasteners.F_ybFI), f_uk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_yk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Number) },
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.gamma_Mv), TimesFactor.ToSmartString(DataType.Number), NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.F_ubFI), NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.F_ybFI), f_uk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_yk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Number) },
                     "EN 1992-4: 2013,Table 4.1", EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = max(1.0*{7}/{8}, 1.25) = max(1.0*{9}/{10}, 1.25) = {5}{11}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.gamma_Mv), NomenclatureFasteners.DisplayName(NomenclatureFasteners.F_ubFI), NomenclatureFasteners.DisplayName(NomenclatureFasteners.F_ybFI), f_uk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_yk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Number) },
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.gamma_Mv), NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.F_ubFI), NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.F_ybFI), f_uk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), f_yk.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Number) },
                     "EN 1992-4: 2013,Table 4.1", EQuationPriority.Medium);
         }
         public static bool Condition(double f_uk, double f_yk)

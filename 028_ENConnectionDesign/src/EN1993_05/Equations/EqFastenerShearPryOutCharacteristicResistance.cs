@@ -18,15 +18,15 @@ namespace ENConnectionDesign.EN1993_05.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.V_Rkcp), TimesFactor.ToSmartString(DataType.Number),
-                                        NomenclatureFasteners.DisplayName(NomenclatureFasteners.k_3), NomenclatureFasteners.DisplayName(NomenclatureFasteners.N_Rkc),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.V_Rkcp), TimesFactor.ToSmartString(DataType.Number),
+                                        NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k_3), NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.N_Rkc),
                                         k_3.ToSmartString(DataType.Number), N_Rkc.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     string.Empty, EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.V_Rkcp),
-                                        NomenclatureFasteners.DisplayName(NomenclatureFasteners.k_3), NomenclatureFasteners.DisplayName(NomenclatureFasteners.N_Rkc),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.V_Rkcp),
+                                        NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k_3), NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.N_Rkc),
                                         k_3.ToSmartString(DataType.Number), N_Rkc.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     string.Empty, EQuationPriority.High);

@@ -15,29 +15,29 @@ namespace ENConnectionDesign.EN1993_05.Equations
         private static void WriteConditionToLog(bool HasSupplementaryReinforcement, bool Result)
         {
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.HasSupplementaryReinforcement), HasSupplementaryReinforcement.ToString(), Convert.ToString(Result) },
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.HasSupplementaryReinforcement), HasSupplementaryReinforcement.ToString(), Convert.ToString(Result) },
                     string.Empty, EQuationPriority.Medium);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (0.5*2.0) = {7} * (0.5*2.0) = {5}{8}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.k_3), TimesFactor.ToSmartString(DataType.Number), Result.ToSmartString(DataType.Number) },
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k_3), TimesFactor.ToSmartString(DataType.Number), Result.ToSmartString(DataType.Number) },
          "EN 1992-4: 2013, Sec. 6.3.4", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 0.5*2.0",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.k_3) },
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k_3) },
                     "EN 1992-4: 2013, Sec. 6.3.4", EQuationPriority.Medium);
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (2.0) = {7} * (2.0) = {5}{8}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.k_3), TimesFactor.ToSmartString(DataType.Number), Result.ToSmartString(DataType.Number) },
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k_3), TimesFactor.ToSmartString(DataType.Number), Result.ToSmartString(DataType.Number) },
          "EN 1992-4: 2013, Sec. 6.3.4", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 2.0",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.k_3) },
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k_3) },
                     "EN 1992-4: 2013, Sec. 6.3.4", EQuationPriority.Medium);
         }
         /// <summary>

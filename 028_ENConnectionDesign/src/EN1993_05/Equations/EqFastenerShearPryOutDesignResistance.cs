@@ -14,14 +14,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
-                    new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.V_Rdcp), TimesFactor.ToSmartString(DataType.Number),
-                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.V_Rkcp), NomenclatureFasteners.DisplayName(NomenclatureFasteners.gamma_Mc),
+                    new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.V_Rdcp), TimesFactor.ToSmartString(DataType.Number),
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.V_Rkcp), NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.gamma_Mc),
                     V_Rkcp.ToSmartString(DataType.Force,"{2}[","]{2}"), gamma_Mc.ToSmartString(DataType.Number),Result.ToSmartString(DataType.Force,"{2}[","]{2}")},
                     string.Empty, EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
-                    new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.V_Rdcp),
-                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.V_Rkcp), NomenclatureFasteners.DisplayName(NomenclatureFasteners.gamma_Mc),
+                    new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.V_Rdcp),
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.V_Rkcp), NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.gamma_Mc),
                     V_Rkcp.ToSmartString(DataType.Force,"{2}[","]{2}"), gamma_Mc.ToSmartString(DataType.Number), Result.ToSmartString(DataType.Force,"{2}[","]{2}")},
                     string.Empty, EQuationPriority.High);
         }

@@ -19,14 +19,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
             // a square root matching Pow(..., 0.5).
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (max((1.5*{8}/{9}){1}0.5{1}, 1.0)) = {7} * (max((1.5*{10}/{11}){1}0.5{1}, 1.0)) = {5}{12}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.alpha_V), TimesFactor.ToSmartString(DataType.Number),
-                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.edge_distance), NomenclatureFasteners.DisplayName(NomenclatureFasteners.h_member),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.alpha_V), TimesFactor.ToSmartString(DataType.Number),
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.edge_distance), NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h_member),
                     c_1.ToSmartString(DataType.Length,"{2}[","]{2}"), h.ToSmartString(DataType.Length,"{2}[","]{2}"), Result.ToSmartString(DataType.Number)},
                     "EN 1992-4: 2013, Eq. 7.45", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = max((1.5*{7}/{8}){1}0.5{1}, 1.0) = max((1.5*{9}/{10}){1}0.5{1}, 1.0) = {5}{11}{5}",
-                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.alpha_V),
-                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.edge_distance), NomenclatureFasteners.DisplayName(NomenclatureFasteners.h_member),
+                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.alpha_V),
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.edge_distance), NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h_member),
                     c_1.ToSmartString(DataType.Length,"{2}[","]{2}"), h.ToSmartString(DataType.Length,"{2}[","]{2}"), Result.ToSmartString(DataType.Number)},
                     "EN 1992-4: 2013, Eq. 7.45", EQuationPriority.High);
         }

@@ -17,9 +17,9 @@ namespace ENConnectionDesign.EN1993_05.Equations {
             // in Calc must be repeated here.
             const string EquationParsable = "{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}";
             if (MustApplyTimesFactor(TimesFactor)) {
-                AddEquationToLog(EquationTimesFactorParsable, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFastenersKey.DistanceToAssumedRestraint), TimesFactor.ToSmartString(DataType.Unitless), NomenclatureFasteners.DisplayName(NomenclatureFastenersKey.Diameter), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, HeaderPath, EQuationPriority.Medium);
+                AddEquationToLog(EquationTimesFactorParsable, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.DistanceToAssumedRestraint), TimesFactor.ToSmartString(DataType.Unitless), NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.Diameter), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, HeaderPath, EQuationPriority.Medium);
             } else {
-                AddEquationToLog(EquationParsable, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFastenersKey.DistanceToAssumedRestraint), NomenclatureFasteners.DisplayName(NomenclatureFastenersKey.Diameter), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, HeaderPath, EQuationPriority.Medium);
+                AddEquationToLog(EquationParsable, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.DistanceToAssumedRestraint), NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.Diameter), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, HeaderPath, EQuationPriority.Medium);
             }
         }
         #endregion

@@ -17,7 +17,7 @@ namespace ENConnectionDesign.EN1993_05.Equations {
             // {8} is the Result string from Convert.ToString, which renders a bool as "True" or
             // "False".
             const string EquationParsable = "{6}{3} ® {3}{5}{8}{5}";
-            AddEquationToLog(EquationParsable, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFastenersKey.RestrainedFixture), FastenersWeldedToTheFixture.ToString(), Convert.ToString(Result) }, HeaderPath, EQuationPriority.Medium);
+            AddEquationToLog(EquationParsable, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.RestrainedFixture), FastenersWeldedToTheFixture.ToString(), Convert.ToString(Result) }, HeaderPath, EQuationPriority.Medium);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double Result) {
@@ -27,9 +27,9 @@ namespace ENConnectionDesign.EN1993_05.Equations {
             // at {6}, and Result is not printed.
             const string EquationParsable = "{6} = 2.0";
             if (MustApplyTimesFactor(TimesFactor)) {
-                AddEquationToLog(EquationTimesFactorParsable, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFastenersKey.FixtureRestraintFactor), TimesFactor.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.Unitless) }, HeaderPath, EQuationPriority.Medium);
+                AddEquationToLog(EquationTimesFactorParsable, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.FixtureRestraintFactor), TimesFactor.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.Unitless) }, HeaderPath, EQuationPriority.Medium);
             } else {
-                AddEquationToLog(EquationParsable, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFastenersKey.FixtureRestraintFactor) }, HeaderPath, EQuationPriority.Medium);
+                AddEquationToLog(EquationParsable, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.FixtureRestraintFactor) }, HeaderPath, EQuationPriority.Medium);
             }
         }
 
@@ -38,9 +38,9 @@ namespace ENConnectionDesign.EN1993_05.Equations {
             const string EquationTimesFactorParsable = "{6} = {7} * (1.0) = {7} * (1.0) = {5}{8}{5}";
             const string EquationParsable = "{6} = 1.0";
             if (MustApplyTimesFactor(TimesFactor)) {
-                AddEquationToLog(EquationTimesFactorParsable, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFastenersKey.FixtureRestraintFactor), TimesFactor.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.Unitless) }, HeaderPath, EQuationPriority.Medium);
+                AddEquationToLog(EquationTimesFactorParsable, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.FixtureRestraintFactor), TimesFactor.ToSmartString(DataType.Unitless), Result.ToSmartString(DataType.Unitless) }, HeaderPath, EQuationPriority.Medium);
             } else {
-                AddEquationToLog(EquationParsable, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFastenersKey.FixtureRestraintFactor) }, HeaderPath, EQuationPriority.Medium);
+                AddEquationToLog(EquationParsable, new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.FixtureRestraintFactor) }, HeaderPath, EQuationPriority.Medium);
             }
         }
         #endregion

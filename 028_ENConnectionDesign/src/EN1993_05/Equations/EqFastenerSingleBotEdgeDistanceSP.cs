@@ -18,8 +18,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
             // Slots {0}-{5} are the fixed tokens at the head of the array, so names and values
             // start at {6}. Inserting or reordering an entry shifts every later placeholder.
             AddEquationToLog("{6}<1.5*{7}{3} ® {3}{8}<1.5*{9}{3} ® {3}{5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.c_2Bot),
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.h_min),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Bot),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h_min),
                 c_2Bot.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 h_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToString() },
@@ -35,17 +35,17 @@ namespace ENConnectionDesign.EN1993_05.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.c_2Bot),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Bot),
                 TimesFactor.ToSmartString(DataType.None),
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.c_2Bot),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Bot),
                 c_2Bot.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                 "EN 1992-4: 2013, Fig. 7.4", EQuationPriority.Low);
                 return;
             }
             AddEquationToLog("{6} = {7} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.c_2Bot),
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.c_2Bot),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Bot),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Bot),
                 c_2Bot.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                 "EN 1992-4: 2013, Fig. 7.4", EQuationPriority.Low);
@@ -56,17 +56,17 @@ namespace ENConnectionDesign.EN1993_05.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (1.5*{8}) = {7} * (1.5*{9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.c_2Bot),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Bot),
                 TimesFactor.ToSmartString(DataType.None),
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.h_min),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h_min),
                 h_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                 "EN 1992-4: 2013, Fig. 7.4", EQuationPriority.Low);
                 return;
             }
             AddEquationToLog("{6} = 1.5*{7} = 1.5*{8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.c_2Bot),
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.h_min),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Bot),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h_min),
                 h_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                 "EN 1992-4: 2013, Fig. 7.4", EQuationPriority.Low);

@@ -18,7 +18,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             // Slots {0}-{5} are the fixed tokens, so the flag's name is {6} and the result is {8}.
             // Result equals the flag, so the report shows the flag's value.
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.CloseToThreeEdges),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.CloseToThreeEdges),
                 IsCloseToThreeEdges.ToString(),
                 Result.ToString() },
                 "", EQuationPriority.Medium);
@@ -31,10 +31,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // {10} and {11} are the numeric c_2max and h, and {12} is the result. They must
                 // stay in the same order as the array entries.
                 AddEquationToLog("{6} = {7} * (max({8}/1.5, {9}/1.5)) = {7} * (max({10}/1.5, {11}/1.5)) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.crcorr),
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.crcorr),
                     TimesFactor.ToSmartString(DataType.None),
-                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.c_2max),
-                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.h),
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2max),
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h),
                     c_2max.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
@@ -42,9 +42,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 return;
             }
             AddEquationToLog("{6} = max({7}/1.5, {8}/1.5) = max({9}/1.5, {10}/1.5) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.crcorr),
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.c_2max),
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.h),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.crcorr),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2max),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h),
                 c_2max.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
@@ -56,17 +56,17 @@ namespace ENConnectionDesign.EN1993_05.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.crcorr),
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.crcorr),
                     TimesFactor.ToSmartString(DataType.None),
-                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.crcorr),
+                    NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.crcorr),
                     c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "EN 1992-4: 2013, Fig. 7.14", EQuationPriority.Medium);
                 return;
             }
             AddEquationToLog("{6} = {7} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.crcorr),
-                NomenclatureFasteners.DisplayName(NomenclatureFasteners.ENum.crcorr),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.crcorr),
+                NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.crcorr),
                 c_1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                 "EN 1992-4: 2013, Fig. 7.14", EQuationPriority.Medium);

@@ -21,8 +21,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 , new string[]
                   {
                       "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                      , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_2Left)
-                      , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_1)
+                      , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Left)
+                      , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1)
                       , c_2Left.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       , c_1.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       , System.Convert.ToString(Result)
@@ -41,9 +41,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_2Left)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Left)
                           , TimesFactor.ToSmartString(DataType.NoUnit)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_2Left)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Left)
                           , c_2Left.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
@@ -58,8 +58,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_2Left)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_2Left)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Left)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Left)
                           , c_2Left.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
@@ -78,9 +78,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_2Left)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Left)
                           , TimesFactor.ToSmartString(DataType.NoUnit)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_1)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1)
                           , c_1.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
@@ -95,8 +95,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_2Left)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_1)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Left)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1)
                           , c_1.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }

@@ -22,8 +22,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 , new string[]
                   {
                       "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                      , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_2Right)
-                      , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_1)
+                      , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Right)
+                      , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1)
                       , c_2Right.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       , c_1.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       , System.Convert.ToString(Result)
@@ -42,9 +42,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_2Right)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Right)
                           , TimesFactor.ToSmartString(DataType.NoUnit)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_2Right)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Right)
                           , c_2Right.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
@@ -59,8 +59,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_2Right)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_2Right)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Right)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Right)
                           , c_2Right.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
@@ -79,9 +79,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_2Right)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Right)
                           , TimesFactor.ToSmartString(DataType.NoUnit)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_1)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1)
                           , c_1.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
@@ -96,8 +96,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_2Right)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_1)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_2Right)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1)
                           , c_1.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }

@@ -19,7 +19,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 , new string[]
                   {
                       "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                      , NomenclatureFasteners.DisplayName(FastenerNomenclature.IsCloseToThreeEdges)
+                      , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.IsCloseToThreeEdges)
                       , IsCloseToThreeEdges.ToString()
                       , System.Convert.ToString(Result)
                   }
@@ -37,9 +37,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.h_ef)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h_ef)
                           , TimesFactor.ToSmartString(DataType.NoUnit)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_max)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_max)
                           , c_max.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
@@ -54,8 +54,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.h_ef)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_max)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h_ef)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_max)
                           , c_max.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
@@ -74,9 +74,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.h_ef)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h_ef)
                           , TimesFactor.ToSmartString(DataType.NoUnit)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.h_ef)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h_ef)
                           , h_ef.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
@@ -91,8 +91,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.h_ef)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.h_ef)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h_ef)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h_ef)
                           , h_ef.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }

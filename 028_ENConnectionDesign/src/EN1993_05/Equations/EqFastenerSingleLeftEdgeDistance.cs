@@ -22,8 +22,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 , new string[]
                   {
                       "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                      , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_1Left)
-                      , NomenclatureFasteners.DisplayName(FastenerNomenclature.h_ef)
+                      , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1Left)
+                      , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h_ef)
                       , c_1Left.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       , h_ef.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       , System.Convert.ToString(Result)
@@ -42,9 +42,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_1Left)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1Left)
                           , TimesFactor.ToSmartString(DataType.NoUnit)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_1Left)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1Left)
                           , c_1Left.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
@@ -59,8 +59,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_1Left)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_1Left)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1Left)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1Left)
                           , c_1Left.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
@@ -79,9 +79,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_1Left)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1Left)
                           , TimesFactor.ToSmartString(DataType.NoUnit)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.h_ef)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h_ef)
                           , h_ef.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }
@@ -96,8 +96,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , new string[]
                       {
                           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.c_1Left)
-                          , NomenclatureFasteners.DisplayName(FastenerNomenclature.h_ef)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1Left)
+                          , NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.h_ef)
                           , h_ef.ToSmartString(DataType.Double, "{2}[", "]{2}")
                           , Result.ToSmartString(DataType.Double, "{2}[", "]{2}")
                       }

@@ -1,4 +1,5 @@
 using ConnectionDesignFramework;
+using General.Core;
 using ConnectionDesignFramework.Design;
 using System;
 

@@ -16,10 +16,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
 			// Keep each array's order in step with its own template.
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog(@"{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}",
-					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EQSymbols.H_b), TimesFactor.ToSmartString(DataType.UnitLess), Nomenclature.DisplayName(EQSymbols.N_Ed), Nomenclature.DisplayName(EQSymbols.alpha), Nomenclature.DisplayName(EQSymbols.r), N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), alpha_UFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), r_UFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P358 p.260", EQuationPriority.Medium);
+					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.H_b), TimesFactor.ToSmartString(DataType.UnitLess), Nomenclature.DisplayName(Symbol.N_Ed), Nomenclature.DisplayName(Symbol.alpha), Nomenclature.DisplayName(Symbol.r), N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), alpha_UFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), r_UFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P358 p.260", EQuationPriority.Medium);
 			else
 				AddEquationToLog(@"{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
-					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EQSymbols.H_b), Nomenclature.DisplayName(EQSymbols.N_Ed), Nomenclature.DisplayName(EQSymbols.alpha), Nomenclature.DisplayName(EQSymbols.r), N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), alpha_UFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), r_UFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P358 p.260", EQuationPriority.Medium);
+					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.H_b), Nomenclature.DisplayName(Symbol.N_Ed), Nomenclature.DisplayName(Symbol.alpha), Nomenclature.DisplayName(Symbol.r), N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), alpha_UFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), r_UFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P358 p.260", EQuationPriority.Medium);
 		}
 		public static double Calc(double TimesFactor, double N_Ed, double alpha_UFM, double r_UFM)
 		{

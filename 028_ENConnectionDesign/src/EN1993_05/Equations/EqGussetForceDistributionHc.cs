@@ -15,10 +15,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
 			// to ToSmartString to wrap each value, and {5} wraps the result.
 			if (MustApplyTimesFactor(TimesFactor))
 				AddEquationToLog(@"{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}",
-					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EQSymbols.H_c), TimesFactor.ToSmartString(DataType.UnitLess), Nomenclature.DisplayName(EQSymbols.N_Ed), Nomenclature.DisplayName(EQSymbols.e_c), Nomenclature.DisplayName(EQSymbols.r), N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), e_cUFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), r_UFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P358 p.260", EQuationPriority.Medium);
+					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.H_c), TimesFactor.ToSmartString(DataType.UnitLess), Nomenclature.DisplayName(Symbol.N_Ed), Nomenclature.DisplayName(Symbol.e_c), Nomenclature.DisplayName(Symbol.r), N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), e_cUFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), r_UFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P358 p.260", EQuationPriority.Medium);
 			else
 				AddEquationToLog(@"{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
-					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(EQSymbols.H_c), Nomenclature.DisplayName(EQSymbols.N_Ed), Nomenclature.DisplayName(EQSymbols.e_c), Nomenclature.DisplayName(EQSymbols.r), N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), e_cUFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), r_UFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P358 p.260", EQuationPriority.Medium);
+					new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.H_c), Nomenclature.DisplayName(Symbol.N_Ed), Nomenclature.DisplayName(Symbol.e_c), Nomenclature.DisplayName(Symbol.r), N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), e_cUFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), r_UFM.ToSmartString(DataType.ElementLength, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P358 p.260", EQuationPriority.Medium);
 		}
 		public static double Calc(double TimesFactor, double N_Ed, double e_cUFM, double r_UFM)
 		{

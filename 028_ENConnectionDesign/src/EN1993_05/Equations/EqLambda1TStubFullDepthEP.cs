@@ -20,14 +20,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 string[] variables = { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(321), TimesFactor.ToSmartString()
                     , Nomenclature.DisplayName(330), Nomenclature.DisplayName(119), m.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() };
 
-                AddEquationToLog("{6} = {7} * ({8}/({8} + {9})) = {7} * ({10}/({10} + {11})) = {5}{12}{5}", variables, priority : EQuationPriority.Low );
+                AddEquationToLog("{6} = {7} * ({8}/({8} + {9})) = {7} * ({10}/({10} + {11})) = {5}{12}{5}", variables, Priority: EQuationPriority.Low );
             }
             else
             {
                 string[] variables = { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(321)
                     , Nomenclature.DisplayName(330), Nomenclature.DisplayName(119), m.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() };
 
-                AddEquationToLog("{6} = {7}/({7} + {8}) = {9}/({9} + {10}) = {5}{11}{5}", variables, priority : EQuationPriority.Low );
+                AddEquationToLog("{6} = {7}/({7} + {8}) = {9}/({9} + {10}) = {5}{11}{5}", variables, Priority: EQuationPriority.Low );
             }
         }
         

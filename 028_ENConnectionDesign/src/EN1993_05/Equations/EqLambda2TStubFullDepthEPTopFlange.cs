@@ -23,7 +23,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , TimesFactor.ToSmartString(), Nomenclature.DisplayName(331), Nomenclature.DisplayName(330), Nomenclature.DisplayName(119)
                     , m_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), m.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() };
 
-                AddEquationToLog("{6} = {7} * ({8}/({9} + {10})) = {7} * ({11}/({12} + {13})) = {5}{14}{5}", variables, priority : EQuationPriority.Low );
+                AddEquationToLog("{6} = {7} * ({8}/({9} + {10})) = {7} * ({11}/({12} + {13})) = {5}{14}{5}", variables, Priority: EQuationPriority.Low );
             }
             else
             {
@@ -31,7 +31,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     , Nomenclature.DisplayName(331), Nomenclature.DisplayName(330), Nomenclature.DisplayName(119)
                     , m_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), m.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_2.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() };
 
-                AddEquationToLog("{6} = {7}/({8} + {9}) = {10}/({11} + {12}) = {5}{13}{5}", variables, priority : EQuationPriority.Low );
+                AddEquationToLog("{6} = {7}/({8} + {9}) = {10}/({11} + {12}) = {5}{13}{5}", variables, Priority: EQuationPriority.Low );
             }
         }
         

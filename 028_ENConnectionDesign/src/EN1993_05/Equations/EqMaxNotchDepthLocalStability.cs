@@ -17,7 +17,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
         {
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                Nomenclature.DisplayName(EKeys.f), HasDoubleNotch.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Medium);
+                                Nomenclature.DisplayName(Symbol.f), HasDoubleNotch.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Medium);
         }
 
         /// <summary>
@@ -29,13 +29,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}/5) = {7} * ({9}/5) = {5}{10}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.e_0), TimesFactor.ToSmartString(), Nomenclature.DisplayName(EKeys.h_b), 
+                                    Nomenclature.DisplayName(Symbol.e_0), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.h_b), 
                                     h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}") },
                                     1, EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}/5 = {8}/5 = {5}{9}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.e_0), Nomenclature.DisplayName(EKeys.h_b),
+                                    Nomenclature.DisplayName(Symbol.e_0), Nomenclature.DisplayName(Symbol.h_b),
                                     h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}") },
                                     1, EQuationPriority.Medium);
         }
@@ -45,13 +45,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.e_0), TimesFactor.ToSmartString(), Nomenclature.DisplayName(EKeys.h_b),
+                                    Nomenclature.DisplayName(Symbol.e_0), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.h_b),
                                     h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}") },
                                     1, EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.e_0), Nomenclature.DisplayName(EKeys.h_b),
+                                    Nomenclature.DisplayName(Symbol.e_0), Nomenclature.DisplayName(Symbol.h_b),
                                     h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}") },
                                     1, EQuationPriority.Medium);
         }

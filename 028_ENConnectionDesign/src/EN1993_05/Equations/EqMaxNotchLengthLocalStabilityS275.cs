@@ -17,7 +17,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
         {
             AddEquationToLog("{6}/{7}>54.3{3} ® {3}{8}/{9}>54.3{3} ® {3}{5}{10}{5}",
                                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                Nomenclature.DisplayName(EKeys.h_b), Nomenclature.DisplayName(EKeys.t_w), 
+                                Nomenclature.DisplayName(Symbol.h_b), Nomenclature.DisplayName(Symbol.t_w), 
                                 h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), t_w.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"),
                                 Convert.ToString(Result) }, "", EQuationPriority.Medium);
         }
@@ -31,15 +31,15 @@ namespace ENConnectionDesign.EN1993_05.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (160000*{8}/({8}/{9}){1}3{1}) = {7} * (160000*{10}/({10}/{11}){1}3{1}) = {5}{12}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.x), TimesFactor.ToSmartString(), Nomenclature.DisplayName(EKeys.h_b),
-                                    Nomenclature.DisplayName(EKeys.t_w), h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), t_w.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"),
+                                    Nomenclature.DisplayName(Symbol.x), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.h_b),
+                                    Nomenclature.DisplayName(Symbol.t_w), h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), t_w.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}") },
                                     1, EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = 160000*{7}/({7}/{8}){1}3{1} = 160000*{9}/({9}/{10}){1}3{1} = {5}{11}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.x), Nomenclature.DisplayName(EKeys.h_b),
-                                    Nomenclature.DisplayName(EKeys.t_w), h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), t_w.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"),
+                                    Nomenclature.DisplayName(Symbol.x), Nomenclature.DisplayName(Symbol.h_b),
+                                    Nomenclature.DisplayName(Symbol.t_w), h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), t_w.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}") },
                                     1, EQuationPriority.Medium);
         }
@@ -49,13 +49,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.x), TimesFactor.ToSmartString(), Nomenclature.DisplayName(EKeys.h_b),
+                                    Nomenclature.DisplayName(Symbol.x), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.h_b),
                                     h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}") },
                                     1, EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.x), Nomenclature.DisplayName(EKeys.h_b),
+                                    Nomenclature.DisplayName(Symbol.x), Nomenclature.DisplayName(Symbol.h_b),
                                     h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}") },
                                     1, EQuationPriority.Medium);
         }

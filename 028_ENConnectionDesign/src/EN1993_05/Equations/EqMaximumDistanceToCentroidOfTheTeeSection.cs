@@ -24,7 +24,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             // Logs the comparison in symbols, then in numbers, then the boolean outcome.
             AddEquationToLog("{6}>{7}{3} ® {3}{8}>{9}{3} ® {3}{5}{10}{5}",
                                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                Nomenclature.DisplayName(EKeys.e_m_d_nt), Nomenclature.DisplayName(EKeys.e_m_d_nb),
+                                Nomenclature.DisplayName(Symbol.e_m_d_nt), Nomenclature.DisplayName(Symbol.e_m_d_nb),
                                 d_nt.ToSmartString(DataType.SectionD7_D1e5, "{2}[","]{2}"), d_nb.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"),
                                 Convert.ToString(Result) }, "", EQuationPriority.High);
         }
@@ -38,16 +38,16 @@ namespace ENConnectionDesign.EN1993_05.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (max({8} - {9} - {10}, {10})) = {7} * (max({11} - {12} - {13}, {13})) = {5}{14}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.y_B_t), TimesFactor.ToSmartString(), Nomenclature.DisplayName(EKeys.h_b),
-                                    Nomenclature.DisplayName(EKeys.e_m_d_nt), Nomenclature.DisplayName(EKeys.e_m_max_z_cg),
+                                    Nomenclature.DisplayName(Symbol.y_B_t), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.h_b),
+                                    Nomenclature.DisplayName(Symbol.e_m_d_nt), Nomenclature.DisplayName(Symbol.e_m_max_z_cg),
                                     h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), d_nt.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"),
                                     z_cg.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}") },
                                     "SCI P358 p.18, p.121", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = max({7} - {8} - {9}, {9}) = max({10} - {11} - {12}, {12}) = {5}{13}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.y_B_t), Nomenclature.DisplayName(EKeys.h_b),
-                                    Nomenclature.DisplayName(EKeys.e_m_d_nt), Nomenclature.DisplayName(EKeys.e_m_max_z_cg),
+                                    Nomenclature.DisplayName(Symbol.y_B_t), Nomenclature.DisplayName(Symbol.h_b),
+                                    Nomenclature.DisplayName(Symbol.e_m_d_nt), Nomenclature.DisplayName(Symbol.e_m_max_z_cg),
                                     h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), d_nt.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"),
                                     z_cg.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}") },
                                     "SCI P358 p.18, p.121", EQuationPriority.High);
@@ -58,16 +58,16 @@ namespace ENConnectionDesign.EN1993_05.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (max({8} - {9} - {10}, {10})) = {7} * (max({11} - {12} - {13}, {13})) = {5}{14}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.y_B_t), TimesFactor.ToSmartString(), Nomenclature.DisplayName(EKeys.h_b),
-                                    Nomenclature.DisplayName(EKeys.e_m_d_nb), Nomenclature.DisplayName(EKeys.e_m_max_z_cg),
+                                    Nomenclature.DisplayName(Symbol.y_B_t), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.h_b),
+                                    Nomenclature.DisplayName(Symbol.e_m_d_nb), Nomenclature.DisplayName(Symbol.e_m_max_z_cg),
                                     h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), d_nb.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"),
                                     z_cg.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}") },
                                     "SCI P358 p.18, p.121", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = max({7} - {8} - {9}, {9}) = max({10} - {11} - {12}, {12}) = {5}{13}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.y_B_t), Nomenclature.DisplayName(EKeys.h_b),
-                                    Nomenclature.DisplayName(EKeys.e_m_d_nb), Nomenclature.DisplayName(EKeys.e_m_max_z_cg),
+                                    Nomenclature.DisplayName(Symbol.y_B_t), Nomenclature.DisplayName(Symbol.h_b),
+                                    Nomenclature.DisplayName(Symbol.e_m_d_nb), Nomenclature.DisplayName(Symbol.e_m_max_z_cg),
                                     h_b.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), d_nb.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"),
                                     z_cg.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}") },
                                     "SCI P358 p.18, p.121", EQuationPriority.High);

@@ -18,13 +18,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (0.42*{8}) = {7} * (0.42*{9}) = {5}{10}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.t), TimesFactor.ToSmartString(), Nomenclature.DisplayName(EKeys.d),
+                                    Nomenclature.DisplayName(Symbol.t), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.d),
                                     d.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}") },
                                     1, EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = 0.42*{7} = 0.42*{8} = {5}{9}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.t), Nomenclature.DisplayName(EKeys.d),
+                                    Nomenclature.DisplayName(Symbol.t), Nomenclature.DisplayName(Symbol.d),
                                     d.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), Result.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}") },
                                     1, EQuationPriority.Low);
         }

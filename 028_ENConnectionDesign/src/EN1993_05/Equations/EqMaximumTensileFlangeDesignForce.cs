@@ -18,12 +18,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}/{9} - {10}*({11}/{12})) = {7} * ({13}/{14} - {15}*({16}/{17})) = {5}{18}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.e_pl_1e2_Ti1e3), TimesFactor.ToSmartString(), Nomenclature.DisplayName(EKeys.e_c_1e1_M1e3), Nomenclature.DisplayName(EKeys.h_spl), Nomenclature.DisplayName(EKeys.e_pl_1e2_Ni), Nomenclature.DisplayName(EKeys.A_f1), Nomenclature.DisplayName(EKeys.A_1),
+                                    Nomenclature.DisplayName(Symbol.e_pl_1e2_Ti1e3), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.e_c_1e1_M1e3), Nomenclature.DisplayName(Symbol.h_spl), Nomenclature.DisplayName(Symbol.e_pl_1e2_Ni), Nomenclature.DisplayName(Symbol.A_f1), Nomenclature.DisplayName(Symbol.A_1),
                                     M_Ed.ToSmartString(DataType.Section_e_c_1e1_M1e3, "{2}[", "]{2}"), h_spl.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), N_EdG.ToSmartString(DataType.Section_e_pl_1e2_Ni, "{2}[", "]{2}"), A_f1.ToSmartString(DataType.Section_A1, "{2}[", "]{2}"), A_1.ToSmartString(DataType.Section_A1, "{2}[", "]{2}"), Result.ToSmartString(DataType.Section_e_pl_1e2_Ni, "{2}[", "]{2}") }, "SCI P358 p.188", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}/{8} - {9}*({10}/{11}) = {12}/{13} - {14}*({15}/{16}) = {5}{17}{5}",
                                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    Nomenclature.DisplayName(EKeys.e_pl_1e2_Ti1e3), Nomenclature.DisplayName(EKeys.e_c_1e1_M1e3), Nomenclature.DisplayName(EKeys.h_spl), Nomenclature.DisplayName(EKeys.e_pl_1e2_Ni), Nomenclature.DisplayName(EKeys.A_f1), Nomenclature.DisplayName(EKeys.A_1),
+                                    Nomenclature.DisplayName(Symbol.e_pl_1e2_Ti1e3), Nomenclature.DisplayName(Symbol.e_c_1e1_M1e3), Nomenclature.DisplayName(Symbol.h_spl), Nomenclature.DisplayName(Symbol.e_pl_1e2_Ni), Nomenclature.DisplayName(Symbol.A_f1), Nomenclature.DisplayName(Symbol.A_1),
                                     M_Ed.ToSmartString(DataType.Section_e_c_1e1_M1e3, "{2}[", "]{2}"), h_spl.ToSmartString(DataType.SectionD7_D1e5, "{2}[", "]{2}"), N_EdG.ToSmartString(DataType.Section_e_pl_1e2_Ni, "{2}[", "]{2}"), A_f1.ToSmartString(DataType.Section_A1, "{2}[", "]{2}"), A_1.ToSmartString(DataType.Section_A1, "{2}[", "]{2}"), Result.ToSmartString(DataType.Section_e_pl_1e2_Ni, "{2}[", "]{2}") }, "SCI P358 p.188", EQuationPriority.Medium);
         }
 

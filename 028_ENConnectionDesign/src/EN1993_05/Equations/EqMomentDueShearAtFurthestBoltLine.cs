@@ -28,12 +28,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
         // which puts every numeric index one higher than in the plain template.
         AddEquationToLog("{6} = {7} * ({8}*({9} + ({10} - 1)*{11})) = {7} * ({12}*({13} + ({14} - 1)*{15})) = {5}{16}{5}",
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-          , Nomenclature.DisplayName(Nomenclature.MomentDueShear)                                 // {6}
+          , Nomenclature.DisplayName(Symbol.MomentDueShear)                                 // {6}
           , TimesFactor.ToSmartString()                                                           // {7}
-          , Nomenclature.DisplayName(Nomenclature.DesignShearActingOnTheBoltGroup)                // {8}
-          , Nomenclature.DisplayName(Nomenclature.DistanceFromCOGDeduct50PercentSeatLengthForOne) // {9}
-          , Nomenclature.DisplayName(Nomenclature.Number)                                         // {10}
-          , Nomenclature.DisplayName(Nomenclature.BoltsIn)                                        // {11}
+          , Nomenclature.DisplayName(Symbol.DesignShearActingOnTheBoltGroup)                // {8}
+          , Nomenclature.DisplayName(Symbol.DistanceFromCOGDeduct50PercentSeatLengthForOne) // {9}
+          , Nomenclature.DisplayName(Symbol.Number)                                         // {10}
+          , Nomenclature.DisplayName(Symbol.BoltsIn)                                        // {11}
           , V_Ed.ToSmartString(DataType.Force)                                                    // {12}
           , z_p.ToSmartString(DataType.Length)                                                    // {13}
           , Convert.ToString(n_2)                                                                 // {14}
@@ -49,11 +49,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
         // placeholder and keeping the argument list in the same order.
         AddEquationToLog("{6} = {7}*({8} + ({9} - 1)*{10}) = {11}*({12} + ({13} - 1)*{14}) = {5}{15}{5}",
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-          , Nomenclature.DisplayName(Nomenclature.MomentDueShear)                                 // {6}
-          , Nomenclature.DisplayName(Nomenclature.DesignShearActingOnTheBoltGroup)                // {7}
-          , Nomenclature.DisplayName(Nomenclature.DistanceFromCOGDeduct50PercentSeatLengthForOne) // {8}
-          , Nomenclature.DisplayName(Nomenclature.Number)                                         // {9}
-          , Nomenclature.DisplayName(Nomenclature.BoltsIn)                                        // {10}
+          , Nomenclature.DisplayName(Symbol.MomentDueShear)                                 // {6}
+          , Nomenclature.DisplayName(Symbol.DesignShearActingOnTheBoltGroup)                // {7}
+          , Nomenclature.DisplayName(Symbol.DistanceFromCOGDeduct50PercentSeatLengthForOne) // {8}
+          , Nomenclature.DisplayName(Symbol.Number)                                         // {9}
+          , Nomenclature.DisplayName(Symbol.BoltsIn)                                        // {10}
           , V_Ed.ToSmartString(DataType.Force)                                                    // {11}
           , z_p.ToSmartString(DataType.Length)                                                    // {12}
           , Convert.ToString(n_2)                                                                 // {13}

@@ -25,11 +25,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
         // higher than in the plain template below.
         AddEquationToLog("{6} = {7} * ({8}*({9} + {10})) = {7} * ({11}*({12} + {13})) = {5}{14}{5}",
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-          , Nomenclature.DisplayName(Nomenclature.MomentDueShear)                                 // {6}
+          , Nomenclature.DisplayName(Symbol.MomentDueShear)                                 // {6}
           , TimesFactor.ToSmartString()                                                           // {7}
-          , Nomenclature.DisplayName(Nomenclature.DesignShearActingOnTheBoltGroup)                // {8}
-          , Nomenclature.DisplayName(Nomenclature.DistanceToBoltGroup)                            // {9}
-          , Nomenclature.DisplayName(Nomenclature.HalfNetSeatLength)                              // {10}
+          , Nomenclature.DisplayName(Symbol.DesignShearActingOnTheBoltGroup)                // {8}
+          , Nomenclature.DisplayName(Symbol.DistanceToBoltGroup)                            // {9}
+          , Nomenclature.DisplayName(Symbol.HalfNetSeatLength)                              // {10}
           , V_Ed.ToSmartString(DataType.Force)                                                    // {11}
           , g_h.ToSmartString(DataType.Length)                                                    // {12}
           , l_n.ToSmartString(DataType.Length)                                                    // {13}
@@ -42,10 +42,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
       {
         AddEquationToLog("{6} = {7}*({8} + {9}) = {10}*({11} + {12}) = {5}{13}{5}",
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-          , Nomenclature.DisplayName(Nomenclature.MomentDueShear)                                 // {6}
-          , Nomenclature.DisplayName(Nomenclature.DesignShearActingOnTheBoltGroup)                // {7}
-          , Nomenclature.DisplayName(Nomenclature.DistanceToBoltGroup)                            // {8}
-          , Nomenclature.DisplayName(Nomenclature.HalfNetSeatLength)                              // {9}
+          , Nomenclature.DisplayName(Symbol.MomentDueShear)                                 // {6}
+          , Nomenclature.DisplayName(Symbol.DesignShearActingOnTheBoltGroup)                // {7}
+          , Nomenclature.DisplayName(Symbol.DistanceToBoltGroup)                            // {8}
+          , Nomenclature.DisplayName(Symbol.HalfNetSeatLength)                              // {9}
           , V_Ed.ToSmartString(DataType.Force)                                                    // {10}
           , g_h.ToSmartString(DataType.Length)                                                    // {11}
           , l_n.ToSmartString(DataType.Length)                                                    // {12}

@@ -21,8 +21,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
       // or the report will disagree with the branch taken.
       AddEquationToLog("{6}<=0.5*{7}{3} ® {3}{8}<=0.5*{9}{3} ® {3}{5}{10}{5}"
       , "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-      , Nomenclature.DisplayName(Nomenclature.DesignShearActingOnTheBoltGroup)        // {6}
-      , Nomenclature.DisplayName(Nomenclature.TheReducedDesignShear)                  // {7}
+      , Nomenclature.DisplayName(Symbol.DesignShearActingOnTheBoltGroup)        // {6}
+      , Nomenclature.DisplayName(Symbol.TheReducedDesignShear)                  // {7}
       , V_Ed.ToSmartString(DataType.Force)                                            // {8}
       , V_plDNRd.ToSmartString(DataType.Force)                                        // {9}
       , Convert.ToString(Result)                                                      // {10}
@@ -44,14 +44,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
         // {1} wraps the exponent 2. {7} is repeated so the factor shows in both halves.
         AddEquationToLog("{6} = {7} * ({8}*{9}*({10} - {11} - {12}){1}2{1}/6.0/{13}) = {7} * ({14}*{15}*({16} - {17} - {18}){1}2{1}/6.0/{19}) = {5}{20}{5}",
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-          , Nomenclature.DisplayName(Nomenclature.MRDbLDB)            // {6}
+          , Nomenclature.DisplayName(Symbol.MRDbLDB)            // {6}
           , TimesFactor.ToSmartString()                               // {7}
-          , Nomenclature.DisplayName(Nomenclature.yield)              // {8}
-          , Nomenclature.DisplayName(Nomenclature.WebThickness)       // {9}
-          , Nomenclature.DisplayName(Nomenclature.Depth)              // {10}
-          , Nomenclature.DisplayName(Nomenclature.NotchDepth)         // {11}
-          , Nomenclature.DisplayName(Nomenclature.RemainingVariable)  // {12}
-          , Nomenclature.DisplayName(Nomenclature.m0)                 // {13}
+          , Nomenclature.DisplayName(Symbol.yield)              // {8}
+          , Nomenclature.DisplayName(Symbol.WebThickness)       // {9}
+          , Nomenclature.DisplayName(Symbol.Depth)              // {10}
+          , Nomenclature.DisplayName(Symbol.NotchDepth)         // {11}
+          , Nomenclature.DisplayName(Symbol.RemainingVariable)  // {12}
+          , Nomenclature.DisplayName(Symbol.m0)                 // {13}
           , f_y.ToSmartString(DataType.ModelRawResult)                // {14}
           , t_w.ToSmartString(DataType.Length)                        // {15}
           , h_b.ToSmartString(DataType.Length)                        // {16}
@@ -67,13 +67,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
       {
         AddEquationToLog("{6} = {7}*{8}*({9} - {10} - {11}){1}2{1}/6.0/{12} = {13}*{14}*({15} - {16} - {17}){1}2{1}/6.0/{18} = {5}{19}{5}",
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-          , Nomenclature.DisplayName(Nomenclature.MRDbLDB)            // {6}
-          , Nomenclature.DisplayName(Nomenclature.yield)              // {7}
-          , Nomenclature.DisplayName(Nomenclature.WebThickness)       // {8}
-          , Nomenclature.DisplayName(Nomenclature.Depth)              // {9}
-          , Nomenclature.DisplayName(Nomenclature.NotchDepth)         // {10}
-          , Nomenclature.DisplayName(Nomenclature.RemainingVariable)  // {11}
-          , Nomenclature.DisplayName(Nomenclature.m0)                 // {12}
+          , Nomenclature.DisplayName(Symbol.MRDbLDB)            // {6}
+          , Nomenclature.DisplayName(Symbol.yield)              // {7}
+          , Nomenclature.DisplayName(Symbol.WebThickness)       // {8}
+          , Nomenclature.DisplayName(Symbol.Depth)              // {9}
+          , Nomenclature.DisplayName(Symbol.NotchDepth)         // {10}
+          , Nomenclature.DisplayName(Symbol.RemainingVariable)  // {11}
+          , Nomenclature.DisplayName(Symbol.m0)                 // {12}
           , f_y.ToSmartString(DataType.ModelRawResult)                // {13}
           , t_w.ToSmartString(DataType.Length)                        // {14}
           , h_b.ToSmartString(DataType.Length)                        // {15}
@@ -103,16 +103,16 @@ namespace ENConnectionDesign.EN1993_05.Equations
         // term for term, because the report is not derived from the code.
         AddEquationToLog("{6} = {7} * ({8}*{9}*({10} - {11} - {12}){1}2{1}/6.0/{13}*(1.0 - (2.0*{14}/{15} - 1.0){1}2.0{1})) = {7} * ({16}*{17}*({18} - {19} - {20}){1}2{1}/6.0/{21}*(1.0 - (2.0*{22}/{23} - 1.0){1}2.0{1})) = {5}{24}{5}",
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-          , Nomenclature.DisplayName(Nomenclature.MRDbLDB)                          // {6}
+          , Nomenclature.DisplayName(Symbol.MRDbLDB)                          // {6}
           , TimesFactor.ToSmartString()                                             // {7}
-          , Nomenclature.DisplayName(Nomenclature.yield)                            // {8}
-          , Nomenclature.DisplayName(Nomenclature.WebThickness)                     // {9}
-          , Nomenclature.DisplayName(Nomenclature.Depth)                            // {10}
-          , Nomenclature.DisplayName(Nomenclature.NotchDepth)                       // {11}
-          , Nomenclature.DisplayName(Nomenclature.RemainingVariable)                // {12}
-          , Nomenclature.DisplayName(Nomenclature.m0)                               // {13}
-          , Nomenclature.DisplayName(Nomenclature.DesignShearActingOnTheBoltGroup)  // {14}
-          , Nomenclature.DisplayName(Nomenclature.TheReducedDesignShear)            // {15}
+          , Nomenclature.DisplayName(Symbol.yield)                            // {8}
+          , Nomenclature.DisplayName(Symbol.WebThickness)                     // {9}
+          , Nomenclature.DisplayName(Symbol.Depth)                            // {10}
+          , Nomenclature.DisplayName(Symbol.NotchDepth)                       // {11}
+          , Nomenclature.DisplayName(Symbol.RemainingVariable)                // {12}
+          , Nomenclature.DisplayName(Symbol.m0)                               // {13}
+          , Nomenclature.DisplayName(Symbol.DesignShearActingOnTheBoltGroup)  // {14}
+          , Nomenclature.DisplayName(Symbol.TheReducedDesignShear)            // {15}
           , f_y.ToSmartString(DataType.ModelRawResult)                              // {16}
           , t_w.ToSmartString(DataType.Length)                                      // {17}
           , h_b.ToSmartString(DataType.Length)                                      // {18}
@@ -130,15 +130,15 @@ namespace ENConnectionDesign.EN1993_05.Equations
       {
         AddEquationToLog("{6} = {7}*{8}*({9} - {10} - {11}){1}2{1}/6.0/{12}*(1.0 - (2.0*{13}/{14} - 1.0){1}2.0{1}) = {15}*{16}*({17} - {18} - {19}){1}2{1}/6.0/{20}*(1.0 - (2.0*{21}/{22} - 1.0){1}2.0{1}) = {5}{23}{5}",
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-          , Nomenclature.DisplayName(Nomenclature.MRDbLDB)                          // {6}
-          , Nomenclature.DisplayName(Nomenclature.yield)                            // {7}
-          , Nomenclature.DisplayName(Nomenclature.WebThickness)                     // {8}
-          , Nomenclature.DisplayName(Nomenclature.Depth)                            // {9}
-          , Nomenclature.DisplayName(Nomenclature.NotchDepth)                       // {10}
-          , Nomenclature.DisplayName(Nomenclature.RemainingVariable)                // {11}
-          , Nomenclature.DisplayName(Nomenclature.m0)                               // {12}
-          , Nomenclature.DisplayName(Nomenclature.DesignShearActingOnTheBoltGroup)  // {13}
-          , Nomenclature.DisplayName(Nomenclature.TheReducedDesignShear)            // {14}
+          , Nomenclature.DisplayName(Symbol.MRDbLDB)                          // {6}
+          , Nomenclature.DisplayName(Symbol.yield)                            // {7}
+          , Nomenclature.DisplayName(Symbol.WebThickness)                     // {8}
+          , Nomenclature.DisplayName(Symbol.Depth)                            // {9}
+          , Nomenclature.DisplayName(Symbol.NotchDepth)                       // {10}
+          , Nomenclature.DisplayName(Symbol.RemainingVariable)                // {11}
+          , Nomenclature.DisplayName(Symbol.m0)                               // {12}
+          , Nomenclature.DisplayName(Symbol.DesignShearActingOnTheBoltGroup)  // {13}
+          , Nomenclature.DisplayName(Symbol.TheReducedDesignShear)            // {14}
           , f_y.ToSmartString(DataType.ModelRawResult)                              // {15}
           , t_w.ToSmartString(DataType.Length)                                      // {16}
           , h_b.ToSmartString(DataType.Length)                                      // {17}

@@ -20,8 +20,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
       // Prints the same 0.5 ratio that Condition tests. Both places need to change together.
       AddEquationToLog("{6}<=0.5*{7}{3} ® {3}{8}<=0.5*{9}{3} ® {3}{5}{10}{5}"
       , "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-      , Nomenclature.DisplayName(Nomenclature.DesignShearActingOnTheBoltGroup)              // {6}
-      , Nomenclature.DisplayName(Nomenclature.ReducedDesignShearResistanceOfSection)        // {7}
+      , Nomenclature.DisplayName(Symbol.DesignShearActingOnTheBoltGroup)              // {6}
+      , Nomenclature.DisplayName(Symbol.ReducedDesignShearResistanceOfSection)        // {7}
       , V_Ed.ToSmartString(DataType.Force)                                                  // {8}
       , V_plNRd.ToSmartString(DataType.Force)                                               // {9}
       , Convert.ToString(Result)                                                            // {10}
@@ -41,11 +41,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
         // Numeric indices therefore sit one higher than in the plain template.
         AddEquationToLog("{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}",
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-          , Nomenclature.DisplayName(Nomenclature.MNRD)                                   // {6}
+          , Nomenclature.DisplayName(Symbol.MNRD)                                   // {6}
           , TimesFactor.ToSmartString()                                                   // {7}
-          , Nomenclature.DisplayName(Nomenclature.yield)                                  // {8}
-          , Nomenclature.DisplayName(Nomenclature.WelNy)                                  // {9}
-          , Nomenclature.DisplayName(Nomenclature.m0)                                     // {10}
+          , Nomenclature.DisplayName(Symbol.yield)                                  // {8}
+          , Nomenclature.DisplayName(Symbol.WelNy)                                  // {9}
+          , Nomenclature.DisplayName(Symbol.m0)                                     // {10}
           , f_y.ToSmartString(DataType.ModelRawResult)                                    // {11}
           , W_elNy.ToSmartString(DataType.SectionPropertyWelyORWplyORWelz)                // {12}
           , gamma_M0.ToSmartString()                                                      // {13}
@@ -58,10 +58,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
       {
         AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-          , Nomenclature.DisplayName(Nomenclature.MNRD)                                   // {6}
-          , Nomenclature.DisplayName(Nomenclature.yield)                                  // {7}
-          , Nomenclature.DisplayName(Nomenclature.WelNy)                                  // {8}
-          , Nomenclature.DisplayName(Nomenclature.m0)                                     // {9}
+          , Nomenclature.DisplayName(Symbol.MNRD)                                   // {6}
+          , Nomenclature.DisplayName(Symbol.yield)                                  // {7}
+          , Nomenclature.DisplayName(Symbol.WelNy)                                  // {8}
+          , Nomenclature.DisplayName(Symbol.m0)                                     // {9}
           , f_y.ToSmartString(DataType.ModelRawResult)                                    // {10}
           , W_elNy.ToSmartString(DataType.SectionPropertyWelyORWplyORWelz)                // {11}
           , gamma_M0.ToSmartString()                                                      // {12}
@@ -86,13 +86,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
         // report text is written by hand.
         AddEquationToLog("{6} = {7} * ({8}*{9}*(1.0 - (2.0*{10}/{11} - 1.0){1}2.0{1})/{12}) = {7} * ({13}*{14}*(1.0 - (2.0*{15}/{16} - 1.0){1}2.0{1})/{17}) = {5}{18}{5}",
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-          , Nomenclature.DisplayName(Nomenclature.MNRD)                                   // {6}
+          , Nomenclature.DisplayName(Symbol.MNRD)                                   // {6}
           , TimesFactor.ToSmartString()                                                   // {7}
-          , Nomenclature.DisplayName(Nomenclature.yield)                                  // {8}
-          , Nomenclature.DisplayName(Nomenclature.WelNy)                                  // {9}
-          , Nomenclature.DisplayName(Nomenclature.DesignShearActingOnTheBoltGroup)        // {10}
-          , Nomenclature.DisplayName(Nomenclature.ReducedDesignShearResistanceOfSection)  // {11}
-          , Nomenclature.DisplayName(Nomenclature.m0)                                     // {12}
+          , Nomenclature.DisplayName(Symbol.yield)                                  // {8}
+          , Nomenclature.DisplayName(Symbol.WelNy)                                  // {9}
+          , Nomenclature.DisplayName(Symbol.DesignShearActingOnTheBoltGroup)        // {10}
+          , Nomenclature.DisplayName(Symbol.ReducedDesignShearResistanceOfSection)  // {11}
+          , Nomenclature.DisplayName(Symbol.m0)                                     // {12}
           , f_y.ToSmartString(DataType.ModelRawResult)                                    // {13}
           , W_elNy.ToSmartString(DataType.SectionPropertyWelyORWplyORWelz)                // {14}
           , V_Ed.ToSmartString(DataType.Force)                                            // {15}
@@ -107,12 +107,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
       {
         AddEquationToLog("{6} = {7}*{8}*(1.0 - (2.0*{9}/{10} - 1.0){1}2.0{1})/{11} = {12}*{13}*(1.0 - (2.0*{14}/{15} - 1.0){1}2.0{1})/{16} = {5}{17}{5}",
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-          , Nomenclature.DisplayName(Nomenclature.MNRD)                                   // {6}
-          , Nomenclature.DisplayName(Nomenclature.yield)                                  // {7}
-          , Nomenclature.DisplayName(Nomenclature.WelNy)                                  // {8}
-          , Nomenclature.DisplayName(Nomenclature.DesignShearActingOnTheBoltGroup)        // {9}
-          , Nomenclature.DisplayName(Nomenclature.ReducedDesignShearResistanceOfSection)  // {10}
-          , Nomenclature.DisplayName(Nomenclature.m0)                                     // {11}
+          , Nomenclature.DisplayName(Symbol.MNRD)                                   // {6}
+          , Nomenclature.DisplayName(Symbol.yield)                                  // {7}
+          , Nomenclature.DisplayName(Symbol.WelNy)                                  // {8}
+          , Nomenclature.DisplayName(Symbol.DesignShearActingOnTheBoltGroup)        // {9}
+          , Nomenclature.DisplayName(Symbol.ReducedDesignShearResistanceOfSection)  // {10}
+          , Nomenclature.DisplayName(Symbol.m0)                                     // {11}
           , f_y.ToSmartString(DataType.ModelRawResult)                                    // {12}
           , W_elNy.ToSmartString(DataType.SectionPropertyWelyORWplyORWelz)                // {13}
           , V_Ed.ToSmartString(DataType.Force)                                            // {14}

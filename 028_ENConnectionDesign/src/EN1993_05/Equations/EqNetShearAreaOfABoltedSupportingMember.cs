@@ -26,12 +26,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
         // template.
         AddEquationToLog("{6} = {7} * ({8} - {9}*{10}*{11}) = {7} * ({12} - {13}*{14}*{15}) = {5}{16}{5}",
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-          , Nomenclature.DisplayName(Nomenclature.Anetv)        // {6}
+          , Nomenclature.DisplayName(Symbol.Anetv)        // {6}
           , TimesFactor.ToSmartString()                         // {7}
-          , Nomenclature.DisplayName(Nomenclature.Av)           // {8}
-          , Nomenclature.DisplayName(Nomenclature.RowsOfBolts)  // {9}
-          , Nomenclature.DisplayName(Nomenclature.HoleHeight)   // {10}
-          , Nomenclature.DisplayName(Nomenclature.t2)           // {11}
+          , Nomenclature.DisplayName(Symbol.Av)           // {8}
+          , Nomenclature.DisplayName(Symbol.RowsOfBolts)  // {9}
+          , Nomenclature.DisplayName(Symbol.HoleHeight)   // {10}
+          , Nomenclature.DisplayName(Symbol.t2)           // {11}
           , A_v.ToSmartString(DataType.SectionPropertyA)        // {12}
           , Convert.ToString(n_1)                               // {13}
           , d_0.ToSmartString(DataType.Length)                  // {14}
@@ -45,11 +45,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
       {
         AddEquationToLog("{6} = {7} - {8}*{9}*{10} = {11} - {12}*{13}*{14} = {5}{15}{5}",
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
-          , Nomenclature.DisplayName(Nomenclature.Anetv)        // {6}
-          , Nomenclature.DisplayName(Nomenclature.Av)           // {7}
-          , Nomenclature.DisplayName(Nomenclature.RowsOfBolts)  // {8}
-          , Nomenclature.DisplayName(Nomenclature.HoleHeight)   // {9}
-          , Nomenclature.DisplayName(Nomenclature.t2)           // {10}
+          , Nomenclature.DisplayName(Symbol.Anetv)        // {6}
+          , Nomenclature.DisplayName(Symbol.Av)           // {7}
+          , Nomenclature.DisplayName(Symbol.RowsOfBolts)  // {8}
+          , Nomenclature.DisplayName(Symbol.HoleHeight)   // {9}
+          , Nomenclature.DisplayName(Symbol.t2)           // {10}
           , A_v.ToSmartString(DataType.SectionPropertyA)        // {11}
           , Convert.ToString(n_1)                               // {12}
           , d_0.ToSmartString(DataType.Length)                  // {13}

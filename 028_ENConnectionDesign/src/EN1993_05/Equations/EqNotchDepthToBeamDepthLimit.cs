@@ -20,11 +20,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
 			// scaled result at {8}. Otherwise only the bare constant is written.
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * (0.20) = {7} * (0.20) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.d_nb_lim), TimesFactor.ToSmartString(), Result.ToSmartString() });
+				AddEquationToLog("{6} = {7} * (0.20) = {7} * (0.20) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.d_nb_lim), TimesFactor.ToSmartString(), Result.ToSmartString() });
 			}
 			else
 			{
-				AddEquationToLog("{6} = 0.20", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.d_nb_lim) });
+				AddEquationToLog("{6} = 0.20", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.d_nb_lim) });
 			}
 		}
 

@@ -22,11 +22,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
 			// brackets the result with the ~*B~ token.
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.d_n_h_b), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ExePropNames.d_n), Nomenclature.DisplayName(Nomenclature.ExePropNames.h_b), d_n.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() });
+				AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.d_n_h_b), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.d_n), Nomenclature.DisplayName(Symbol.h_b), d_n.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() });
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.d_n_h_b), Nomenclature.DisplayName(Nomenclature.ExePropNames.d_n), Nomenclature.DisplayName(Nomenclature.ExePropNames.h_b), d_n.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() });
+				AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.d_n_h_b), Nomenclature.DisplayName(Symbol.d_n), Nomenclature.DisplayName(Symbol.h_b), d_n.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() });
 			}
 		}
 

@@ -20,11 +20,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
 			// scaled result at {8}. Otherwise only the constant is written.
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * (0.15) = {7} * (0.15) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.l_nb_lim), TimesFactor.ToSmartString(), Result.ToSmartString() });
+				AddEquationToLog("{6} = {7} * (0.15) = {7} * (0.15) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.l_nb_lim), TimesFactor.ToSmartString(), Result.ToSmartString() });
 			}
 			else
 			{
-				AddEquationToLog("{6} = 0.15", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.l_nb_lim) });
+				AddEquationToLog("{6} = 0.15", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.l_nb_lim) });
 			}
 		}
 

@@ -22,11 +22,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
 			// different units in the report.
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.lnb_Lb), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ExePropNames.l_n), Nomenclature.DisplayName(Nomenclature.ExePropNames.L_b), l_n.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_b.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString() });
+				AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.lnb_Lb), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.l_n), Nomenclature.DisplayName(Symbol.L_b), l_n.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_b.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString() });
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.lnb_Lb), Nomenclature.DisplayName(Nomenclature.ExePropNames.l_n), Nomenclature.DisplayName(Nomenclature.ExePropNames.L_b), l_n.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_b.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString() });
+				AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.lnb_Lb), Nomenclature.DisplayName(Symbol.l_n), Nomenclature.DisplayName(Symbol.L_b), l_n.ToSmartString(DataType.Length, "{2}[", "]{2}"), L_b.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString() });
 			}
 		}
 

@@ -19,7 +19,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 		{			
 			// The condition line uses High priority, the same as the ratio lines, so the branch
 			// choice and its result appear together in the report.
-			AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.EffInteriorPlates), EffectiveInteriorPlates.ToString(), Convert.ToString(Result) }, "", EQuationPriority.High);
+			AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.EffInteriorPlates), EffectiveInteriorPlates.ToString(), Convert.ToString(Result) }, "", EQuationPriority.High);
 		}
 
 		/// <summary>
@@ -35,11 +35,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
 			{
 				// The area placeholders repeat ({8} and {10}) because the outer area appears in
 				// both the numerator and the denominator.
-				AddEquationToLog("{6} = {7} * ({8}/({8} + {9})) = {7} * ({10}/({10} + {11})) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.RedCoefAxCompresOut), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ExePropNames.A_of), Nomenclature.DisplayName(Nomenclature.ExePropNames.A_b), A_of.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_if.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString() }, "SCI P358 p.186", EQuationPriority.High);
+				AddEquationToLog("{6} = {7} * ({8}/({8} + {9})) = {7} * ({10}/({10} + {11})) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.RedCoefAxCompresOut), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.A_of), Nomenclature.DisplayName(Symbol.A_b), A_of.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_if.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString() }, "SCI P358 p.186", EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7}/({7} + {8}) = {9}/({9} + {10}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.RedCoefAxCompresOut), Nomenclature.DisplayName(Nomenclature.ExePropNames.A_of), Nomenclature.DisplayName(Nomenclature.ExePropNames.A_b), A_of.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_if.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString() }, "SCI P358 p.186", EQuationPriority.High);
+				AddEquationToLog("{6} = {7}/({7} + {8}) = {9}/({9} + {10}) = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.RedCoefAxCompresOut), Nomenclature.DisplayName(Symbol.A_of), Nomenclature.DisplayName(Symbol.A_b), A_of.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_if.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString() }, "SCI P358 p.186", EQuationPriority.High);
 			}
 		}
 
@@ -52,11 +52,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.RedCoefAxCompresOut), TimesFactor.ToSmartString(), Result.ToSmartString() }, "SCI P358 p.186", EQuationPriority.High);
+				AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.RedCoefAxCompresOut), TimesFactor.ToSmartString(), Result.ToSmartString() }, "SCI P358 p.186", EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog("{6} = 1", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.RedCoefAxCompresOut) }, "SCI P358 p.186", EQuationPriority.High);
+				AddEquationToLog("{6} = 1", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.RedCoefAxCompresOut) }, "SCI P358 p.186", EQuationPriority.High);
 			}
 		}
 

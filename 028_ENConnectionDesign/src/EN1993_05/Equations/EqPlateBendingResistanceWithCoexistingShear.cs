@@ -21,7 +21,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 			// Both the symbolic and the numeric inequality are logged, followed by the boolean
 			// outcome. This lets the report show why the low-shear or high-shear formula was
 			// chosen.
-			AddEquationToLog("{6}<=0.5*{7}{3} ® {3}{8}<=0.5*{9}{3} ® {3}{5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.V_Ed), Nomenclature.DisplayName(Nomenclature.ExePropNames.V_plneta_Rd), V_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_plRd.ToSmartString(DataType.Force, "{2}[", "]{2}"), Convert.ToString(Result) }, "");
+			AddEquationToLog("{6}<=0.5*{7}{3} ® {3}{8}<=0.5*{9}{3} ® {3}{5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.V_Ed), Nomenclature.DisplayName(Symbol.V_plneta_Rd), V_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_plRd.ToSmartString(DataType.Force, "{2}[", "]{2}"), Convert.ToString(Result) }, "");
 		}
 
 		/// <summary>
@@ -38,11 +38,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
 			{
 				// Stress, section modulus and moment use their own DataType formats, so each value
 				// carries its own unit in the report. gamma_M0 is unitless.
-				AddEquationToLog("{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.M_EdV_Ed), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ExePropNames.f_y), Nomenclature.DisplayName(Nomenclature.ExePropNames.W_el), Nomenclature.DisplayName(Nomenclature.ExePropNames.gamma_M0), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), W_el.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "pt. 1-1 Cl. 6.2.5");
+				AddEquationToLog("{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.M_EdV_Ed), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.f_y), Nomenclature.DisplayName(Symbol.W_el), Nomenclature.DisplayName(Symbol.gamma_M0), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), W_el.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "pt. 1-1 Cl. 6.2.5");
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.M_EdV_Ed), Nomenclature.DisplayName(Nomenclature.ExePropNames.f_y), Nomenclature.DisplayName(Nomenclature.ExePropNames.W_el), Nomenclature.DisplayName(Nomenclature.ExePropNames.gamma_M0), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), W_el.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "pt. 1-1 Cl. 6.2.5");
+				AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.M_EdV_Ed), Nomenclature.DisplayName(Symbol.f_y), Nomenclature.DisplayName(Symbol.W_el), Nomenclature.DisplayName(Symbol.gamma_M0), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), W_el.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "pt. 1-1 Cl. 6.2.5");
 			}
 		}
 
@@ -62,11 +62,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
 			{
 				// {1} brackets the exponent 2.0 with the ~*S~ token. The same bracketing is used
 				// for the squared term in both forms.
-				AddEquationToLog("{6} = {7} * ({8}*{9}*(1.0 - (2.0*{10}/{11} - 1.0){1}2.0{1})/{12}) = {7} * ({13}*{14}*(1.0 - (2.0*{15}/{16} - 1.0){1}2.0{1})/{17}) = {5}{18}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.M_EdV_Ed), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ExePropNames.f_y), Nomenclature.DisplayName(Nomenclature.ExePropNames.W_el), Nomenclature.DisplayName(Nomenclature.ExePropNames.V_Ed), Nomenclature.DisplayName(Nomenclature.ExePropNames.V_plneta_Rd), Nomenclature.DisplayName(Nomenclature.ExePropNames.gamma_M0), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), W_el.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), V_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_plRd.ToSmartString(DataType.Force, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "pt. 1-1 Cl. 6.2.8");
+				AddEquationToLog("{6} = {7} * ({8}*{9}*(1.0 - (2.0*{10}/{11} - 1.0){1}2.0{1})/{12}) = {7} * ({13}*{14}*(1.0 - (2.0*{15}/{16} - 1.0){1}2.0{1})/{17}) = {5}{18}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.M_EdV_Ed), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.f_y), Nomenclature.DisplayName(Symbol.W_el), Nomenclature.DisplayName(Symbol.V_Ed), Nomenclature.DisplayName(Symbol.V_plneta_Rd), Nomenclature.DisplayName(Symbol.gamma_M0), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), W_el.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), V_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_plRd.ToSmartString(DataType.Force, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "pt. 1-1 Cl. 6.2.8");
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7}*{8}*(1.0 - (2.0*{9}/{10} - 1.0){1}2.0{1})/{11} = {12}*{13}*(1.0 - (2.0*{14}/{15} - 1.0){1}2.0{1})/{16} = {5}{17}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.M_EdV_Ed), Nomenclature.DisplayName(Nomenclature.ExePropNames.f_y), Nomenclature.DisplayName(Nomenclature.ExePropNames.W_el), Nomenclature.DisplayName(Nomenclature.ExePropNames.V_Ed), Nomenclature.DisplayName(Nomenclature.ExePropNames.V_plneta_Rd), Nomenclature.DisplayName(Nomenclature.ExePropNames.gamma_M0), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), W_el.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), V_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_plRd.ToSmartString(DataType.Force, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "pt. 1-1 Cl. 6.2.8");
+				AddEquationToLog("{6} = {7}*{8}*(1.0 - (2.0*{9}/{10} - 1.0){1}2.0{1})/{11} = {12}*{13}*(1.0 - (2.0*{14}/{15} - 1.0){1}2.0{1})/{16} = {5}{17}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.M_EdV_Ed), Nomenclature.DisplayName(Symbol.f_y), Nomenclature.DisplayName(Symbol.W_el), Nomenclature.DisplayName(Symbol.V_Ed), Nomenclature.DisplayName(Symbol.V_plneta_Rd), Nomenclature.DisplayName(Symbol.gamma_M0), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), W_el.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), V_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_plRd.ToSmartString(DataType.Force, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "pt. 1-1 Cl. 6.2.8");
 			}
 		}
 

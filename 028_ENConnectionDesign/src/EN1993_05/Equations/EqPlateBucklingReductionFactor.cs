@@ -22,11 +22,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
 			{
 				// Both forms write the squared denominator with the {1} exponent token around the
 				// 2.
-				AddEquationToLog("{6} = {7} * (({8} - 0.2)/{8}{1}2{1}) = {7} * (({9} - 0.2)/{9}{1}2{1}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.rho), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ExePropNames.lambda_p), lambda_p.ToSmartString(), Result.ToSmartString() }, "SCI P398 p.48");
+				AddEquationToLog("{6} = {7} * (({8} - 0.2)/{8}{1}2{1}) = {7} * (({9} - 0.2)/{9}{1}2{1}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.rho), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.lambda_p), lambda_p.ToSmartString(), Result.ToSmartString() }, "SCI P398 p.48");
 			}
 			else
 			{
-				AddEquationToLog("{6} = ({7} - 0.2)/{7}{1}2{1} = ({8} - 0.2)/{8}{1}2{1} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ExePropNames.rho), Nomenclature.DisplayName(Nomenclature.ExePropNames.lambda_p), lambda_p.ToSmartString(), Result.ToSmartString() }, "SCI P398 p.48");
+				AddEquationToLog("{6} = ({7} - 0.2)/{7}{1}2{1} = ({8} - 0.2)/{8}{1}2{1} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.rho), Nomenclature.DisplayName(Symbol.lambda_p), lambda_p.ToSmartString(), Result.ToSmartString() }, "SCI P398 p.48");
 			}
 		}
 

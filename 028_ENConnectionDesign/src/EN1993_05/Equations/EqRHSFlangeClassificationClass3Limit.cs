@@ -18,14 +18,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 AddEquationToLog(
                     "{6} = {7} * (42.0*{8}) = {7} * (42.0*{9}) = {5}{10}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        Nomenclature.DisplayName(C_Symbols.F.minimum_flange_thickness), TimesFactor.ToSmartString(), Nomenclature.DisplayName(C_Symbols.F.factor_varepsilon), epsilon.ToSmartString(), Result.ToSmartString() },
+                        Nomenclature.DisplayName(Symbol.minimum_flange_thickness), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.factor_varepsilon), epsilon.ToSmartString(), Result.ToSmartString() },
                     "pt. 1-1 Table 5.2", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = 42.0*{7} = 42.0*{8} = {5}{9}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        Nomenclature.DisplayName(C_Symbols.F.minimum_flange_thickness), Nomenclature.DisplayName(C_Symbols.F.factor_varepsilon), epsilon.ToSmartString(), Result.ToSmartString() },
+                        Nomenclature.DisplayName(Symbol.minimum_flange_thickness), Nomenclature.DisplayName(Symbol.factor_varepsilon), epsilon.ToSmartString(), Result.ToSmartString() },
                     "pt. 1-1 Table 5.2", EQuationPriority.Low);
             }
         }

@@ -17,7 +17,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 AddEquationToLog(
                     "{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        Nomenclature.DisplayName(376), TimesFactor.ToSmartString(), Nomenclature.DisplayName(C_Symbols.i.cross_section_area), Nomenclature.DisplayName(C_Symbols.F.yield_strength_steel), Nomenclature.DisplayName(C_Symbols.F.partial_factor_for_resistance_of_cross_sections), A.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
+                        Nomenclature.DisplayName(376), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.cross_section_area), Nomenclature.DisplayName(Symbol.yield_strength_steel), Nomenclature.DisplayName(Symbol.partial_factor_for_resistance_of_cross_sections), A.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     "pt. 1-1 Eq. 6.10", EQuationPriority.High);
             }
             else
@@ -26,7 +26,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // as a plain number because it is a ratio.
                 AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        Nomenclature.DisplayName(376), Nomenclature.DisplayName(C_Symbols.i.cross_section_area), Nomenclature.DisplayName(C_Symbols.F.yield_strength_steel), Nomenclature.DisplayName(C_Symbols.F.partial_factor_for_resistance_of_cross_sections), A.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
+                        Nomenclature.DisplayName(376), Nomenclature.DisplayName(Symbol.cross_section_area), Nomenclature.DisplayName(Symbol.yield_strength_steel), Nomenclature.DisplayName(Symbol.partial_factor_for_resistance_of_cross_sections), A.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), gamma_M0.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     "pt. 1-1 Eq. 6.10", EQuationPriority.High);
             }
         }

@@ -16,14 +16,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 AddEquationToLog(
                     "{6} = {7} * (0.9*{8}*{9}) = {7} * (0.9*{10}*{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        Nomenclature.DisplayName(C_Symbols.F.cross_section_area_for_shear_resistance), TimesFactor.ToSmartString(), Nomenclature.DisplayName(C_Symbols.F.height_section_part), Nomenclature.DisplayName(C_Symbols.F.thickness_of_the_web), h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
+                        Nomenclature.DisplayName(Symbol.cross_section_area_for_shear_resistance), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.height_section_part), Nomenclature.DisplayName(Symbol.thickness_of_the_web), h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
                     3, EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = 0.9*{7}*{8} = 0.9*{9}*{10} = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        Nomenclature.DisplayName(C_Symbols.F.cross_section_area_for_shear_resistance), Nomenclature.DisplayName(C_Symbols.F.height_section_part), Nomenclature.DisplayName(C_Symbols.F.thickness_of_the_web), h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
+                        Nomenclature.DisplayName(Symbol.cross_section_area_for_shear_resistance), Nomenclature.DisplayName(Symbol.height_section_part), Nomenclature.DisplayName(Symbol.thickness_of_the_web), h_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
                     3, EQuationPriority.Medium);
             }
         }

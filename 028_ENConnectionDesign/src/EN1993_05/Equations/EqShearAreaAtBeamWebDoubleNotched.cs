@@ -16,14 +16,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 AddEquationToLog(
                     "{6} = {7} * (0.9*({8} - {9} - {10})*{11}) = {7} * (0.9*({12} - {13} - {14})*{15}) = {5}{16}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        Nomenclature.DisplayName(C_Symbols.A.A_v), TimesFactor.ToSmartString(), Nomenclature.DisplayName(C_Symbols.F.height_of_the_cross_section), Nomenclature.DisplayName(C_Symbols.F.depth_of_the_notch_at_the_top_flange), Nomenclature.DisplayName(C_Symbols.F.depth_of_the_notch_at_the_bottom_flange), Nomenclature.DisplayName(C_Symbols.F.thickness_of_the_web), h_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_nt.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_nb.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
+                        Nomenclature.DisplayName(Symbol.A_v), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Symbol.height_of_the_cross_section), Nomenclature.DisplayName(Symbol.depth_of_the_notch_at_the_top_flange), Nomenclature.DisplayName(Symbol.depth_of_the_notch_at_the_bottom_flange), Nomenclature.DisplayName(Symbol.thickness_of_the_web), h_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_nt.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_nb.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
                     "SCI P358 p.18, p.124", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = 0.9*({7} - {8} - {9})*{10} = 0.9*({11} - {12} - {13})*{14} = {5}{15}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        Nomenclature.DisplayName(C_Symbols.A.A_v), Nomenclature.DisplayName(C_Symbols.F.height_of_the_cross_section), Nomenclature.DisplayName(C_Symbols.F.depth_of_the_notch_at_the_top_flange), Nomenclature.DisplayName(C_Symbols.F.depth_of_the_notch_at_the_bottom_flange), Nomenclature.DisplayName(C_Symbols.F.thickness_of_the_web), h_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_nt.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_nb.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
+                        Nomenclature.DisplayName(Symbol.A_v), Nomenclature.DisplayName(Symbol.height_of_the_cross_section), Nomenclature.DisplayName(Symbol.depth_of_the_notch_at_the_top_flange), Nomenclature.DisplayName(Symbol.depth_of_the_notch_at_the_bottom_flange), Nomenclature.DisplayName(Symbol.thickness_of_the_web), h_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_nt.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_nb.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
                     "SCI P358 p.18, p.124", EQuationPriority.Low);
             }
         }

@@ -1,4 +1,5 @@
 using ConnectionDesignFramework.Design;
+using General.Core;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {
@@ -31,11 +32,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.f_cWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.f_cWeld),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.M_secEd),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.s_lug),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.b_sl),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.M_secEd),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.s_lug),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.b_sl),
                         M_secEd.ToSmartString(DataType.Moment),
                         s_lug.ToSmartString(DataType.LengthDim),
                         b_sl.ToSmartString(DataType.LengthDim),
@@ -53,10 +54,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.f_cWeld),                         
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.M_secEd),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.s_lug),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.b_sl),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.f_cWeld),                         
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.M_secEd),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.s_lug),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.b_sl),
                         M_secEd.ToSmartString(DataType.Moment),
                         s_lug.ToSmartString(DataType.LengthDim),
                         b_sl.ToSmartString(DataType.LengthDim),

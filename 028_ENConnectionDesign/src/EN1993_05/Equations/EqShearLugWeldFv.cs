@@ -1,4 +1,5 @@
 using ConnectionDesignFramework.Design;
+using General.Core;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {
@@ -27,10 +28,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.f_vWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.f_vWeld),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.V_Ed),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.b_sl),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.V_Ed),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.b_sl),
                         V_Ed.ToSmartString(DataType.Force),
                         b_sl.ToSmartString(DataType.LengthDim),
                         Result.ToSmartString(DataType.ForcePerLength) },
@@ -47,9 +48,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.f_vWeld),                         
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.V_Ed),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.b_sl),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.f_vWeld),                         
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.V_Ed),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.b_sl),
                         V_Ed.ToSmartString(DataType.Force),
                         b_sl.ToSmartString(DataType.LengthDim),
                         Result.ToSmartString(DataType.ForcePerLength) },

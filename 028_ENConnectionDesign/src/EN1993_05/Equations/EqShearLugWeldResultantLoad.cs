@@ -1,4 +1,5 @@
 using ConnectionDesignFramework.Design;
+using General.Core;
 using System;
 
 namespace ENConnectionDesign.EN1993_05.Equations
@@ -28,10 +29,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.f_rWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.f_rWeld),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.f_cWeld),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.f_vWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.f_cWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.f_vWeld),
                         f_cWeld.ToSmartString(DataType.ForcePerLength),
                         f_vWeld.ToSmartString(DataType.ForcePerLength),
                         Result.ToSmartString(DataType.ForcePerLength) },
@@ -48,9 +49,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.f_rWeld),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.f_cWeld),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.f_vWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.f_rWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.f_cWeld),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.f_vWeld),
                         f_cWeld.ToSmartString(DataType.ForcePerLength),
                         f_vWeld.ToSmartString(DataType.ForcePerLength),
                         Result.ToSmartString(DataType.ForcePerLength) },

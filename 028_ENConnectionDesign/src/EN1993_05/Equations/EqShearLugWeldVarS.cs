@@ -1,4 +1,5 @@
 using ConnectionDesignFramework.Design;
+using General.Core;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {
@@ -26,10 +27,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.s_lug),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.s_lug),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.t_sl),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.s_),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.t_sl),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.s_),
                         t_sl.ToSmartString(DataType.LengthDim),
                         s.ToSmartString(DataType.LengthDim),
                         Result.ToSmartString(DataType.LengthDim) },
@@ -46,9 +47,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.s_lug),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.t_sl),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateNomenclatureItem.s_),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.s_lug),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.t_sl),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.s_),
                         t_sl.ToSmartString(DataType.LengthDim),
                         s.ToSmartString(DataType.LengthDim),
                         Result.ToSmartString(DataType.LengthDim) },

@@ -1,4 +1,5 @@
 using ConnectionDesignFramework.Design;
+using General.Core;
 using System;
 
 namespace ENConnectionDesign.EN1993_05.Equations
@@ -27,12 +28,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.A_vnet),
+                        Nomenclature.DisplayName(Symbol.A_vnet),
                         TimesFactor.ToSmartString(),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.A_v),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.n_1),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.d_0),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.t_w),
+                        Nomenclature.DisplayName(Symbol.A_v),
+                        Nomenclature.DisplayName(Symbol.n_1),
+                        Nomenclature.DisplayName(Symbol.d_0),
+                        Nomenclature.DisplayName(Symbol.t_w),
                         A_v.ToSmartString(DataType.Area),
                         Convert.ToString(n_1),
                         d_0.ToSmartString(DataType.LengthDim),
@@ -51,11 +52,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.A_vnet),                        
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.A_v),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.n_1),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.d_0),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.t_w),
+                        Nomenclature.DisplayName(Symbol.A_vnet),                        
+                        Nomenclature.DisplayName(Symbol.A_v),
+                        Nomenclature.DisplayName(Symbol.n_1),
+                        Nomenclature.DisplayName(Symbol.d_0),
+                        Nomenclature.DisplayName(Symbol.t_w),
                         A_v.ToSmartString(DataType.Area),
                         Convert.ToString(n_1),
                         d_0.ToSmartString(DataType.LengthDim),

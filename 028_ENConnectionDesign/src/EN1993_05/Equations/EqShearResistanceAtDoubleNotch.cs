@@ -1,4 +1,5 @@
 using ConnectionDesignFramework.Design;
+using General.Core;
 using System;
 
 namespace ENConnectionDesign.EN1993_05.Equations
@@ -26,11 +27,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.V_b_ABdn),
+                        Nomenclature.DisplayName(Symbol.V_b_ABdn),
                         TimesFactor.ToSmartString(),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.A_vdn),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.f_y),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.gamma_M0_),
+                        Nomenclature.DisplayName(Symbol.A_vdn),
+                        Nomenclature.DisplayName(Symbol.f_y),
+                        Nomenclature.DisplayName(Symbol.gamma_M0_),
                         A_vDN.ToSmartString(DataType.Area), 
                         f_y.ToSmartString(DataType.Stress),
                         gamma_M0.ToSmartString() ,
@@ -48,10 +49,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.V_b_ABdn),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.A_vdn),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.f_y),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.gamma_M0_),
+                        Nomenclature.DisplayName(Symbol.V_b_ABdn),
+                        Nomenclature.DisplayName(Symbol.A_vdn),
+                        Nomenclature.DisplayName(Symbol.f_y),
+                        Nomenclature.DisplayName(Symbol.gamma_M0_),
                         A_vDN.ToSmartString(DataType.Area), 
                         f_y.ToSmartString(DataType.Stress),
                         gamma_M0.ToSmartString(),

@@ -1,4 +1,5 @@
 using ConnectionDesignFramework.Design;
+using General.Core;
 using System;
 
 namespace ENConnectionDesign.EN1993_05.Equations
@@ -27,11 +28,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.V_b_ABn),
+                        Nomenclature.DisplayName(Symbol.V_b_ABn),
                         TimesFactor.ToSmartString(),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.A_vn),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.f_y),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.gamma_M0_),
+                        Nomenclature.DisplayName(Symbol.A_vn),
+                        Nomenclature.DisplayName(Symbol.f_y),
+                        Nomenclature.DisplayName(Symbol.gamma_M0_),
                         A_vN.ToSmartString(DataType.Area),
                         f_y.ToSmartString(DataType.Stress), 
                         gamma_M0.ToSmartString(),
@@ -49,10 +50,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.V_b_ABn),                         
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.A_vn),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.f_y),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.gamma_M0_),
+                        Nomenclature.DisplayName(Symbol.V_b_ABn),                         
+                        Nomenclature.DisplayName(Symbol.A_vn),
+                        Nomenclature.DisplayName(Symbol.f_y),
+                        Nomenclature.DisplayName(Symbol.gamma_M0_),
                         A_vN.ToSmartString(DataType.Area),
                         f_y.ToSmartString(DataType.Stress),
                         gamma_M0.ToSmartString(),

@@ -1,4 +1,5 @@
 using ConnectionDesignFramework.Design;
+using General.Core;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {
@@ -25,11 +26,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.t_wv),
+                        Nomenclature.DisplayName(Symbol.t_wv),
                         TimesFactor.ToSmartString(),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.V_Ed),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.a_),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.L_weff),
+                        Nomenclature.DisplayName(Symbol.V_Ed),
+                        Nomenclature.DisplayName(Symbol.a_),
+                        Nomenclature.DisplayName(Symbol.L_weff),
                         V_Ed.ToSmartString(DataType.Force),
                         a.ToSmartString(DataType.LengthDim),
                         L_w.ToSmartString(DataType.LengthDim),
@@ -47,10 +48,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.t_wv),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.V_Ed),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.a_),
-                        Nomenclature.Nomenclature.DisplayName(Nomenclature.Nomenclature.NomenclatureItem.L_weff),
+                        Nomenclature.DisplayName(Symbol.t_wv),
+                        Nomenclature.DisplayName(Symbol.V_Ed),
+                        Nomenclature.DisplayName(Symbol.a_),
+                        Nomenclature.DisplayName(Symbol.L_weff),
                         V_Ed.ToSmartString(DataType.Force),
                         a.ToSmartString(DataType.LengthDim),
                         L_w.ToSmartString(DataType.LengthDim), 

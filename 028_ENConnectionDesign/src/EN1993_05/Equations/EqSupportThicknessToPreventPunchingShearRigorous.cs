@@ -28,14 +28,14 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					,"~symbol~"//3
 					,"~*I~"//4
 					,"~*B~" //5
-					,Nomenclature.DisplayName(N.t_2)//6
+					,Nomenclature.DisplayName(Symbol.t_2)//6
 					,TimesFactor.ToSmartString(DataType.Multiplier) //7
-					,Nomenclature.DisplayName(N.t_p) //8
-					,Nomenclature.DisplayName(N.V_Ed) //9
-					,Nomenclature.DisplayName(N.z) //10
-					,Nomenclature.DisplayName(N.gamma_M2) //11
-					,Nomenclature.DisplayName(N.f_u2) //12
-					,Nomenclature.DisplayName(N.h_p) //13
+					,Nomenclature.DisplayName(Symbol.t_p) //8
+					,Nomenclature.DisplayName(Symbol.V_Ed) //9
+					,Nomenclature.DisplayName(Symbol.z) //10
+					,Nomenclature.DisplayName(Symbol.gamma_M2) //11
+					,Nomenclature.DisplayName(Symbol.f_u2) //12
+					,Nomenclature.DisplayName(Symbol.h_p) //13
 					,t_p.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					,V_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}")
 					,z.ToSmartString(DataType.Length, "{2}[", "]{2}")
@@ -57,13 +57,13 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					,"~symbol~"//3
 					,"~*I~"//4
 					,"~*B~"//5
-					,Nomenclature.DisplayName(N.t_2)//6
-					,Nomenclature.DisplayName(N.t_p) //7
-					,Nomenclature.DisplayName(N.V_Ed) //8
-					,Nomenclature.DisplayName(N.z) //9
-					,Nomenclature.DisplayName(N.gamma_M2) //10
-					,Nomenclature.DisplayName(N.f_u2) //11
-					,Nomenclature.DisplayName(N.h_p) //12
+					,Nomenclature.DisplayName(Symbol.t_2)//6
+					,Nomenclature.DisplayName(Symbol.t_p) //7
+					,Nomenclature.DisplayName(Symbol.V_Ed) //8
+					,Nomenclature.DisplayName(Symbol.z) //9
+					,Nomenclature.DisplayName(Symbol.gamma_M2) //10
+					,Nomenclature.DisplayName(Symbol.f_u2) //11
+					,Nomenclature.DisplayName(Symbol.h_p) //12
 					,t_p.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					,V_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}")
 					,z.ToSmartString(DataType.Length, "{2}[", "]{2}")

@@ -26,12 +26,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					,"~*B~" //5
 					,Nomenclature.DisplayName(504)//6
 					,TimesFactor.ToSmartString(DataType.Multiplier) //7
-					,Nomenclature.DisplayName(SharedNomenclature.W) //8
-					,Nomenclature.DisplayName(N.f_u2) //9
-					,Nomenclature.DisplayName(N.t_2) //10
-					,Nomenclature.DisplayName(N.t_p) //11
-					,Nomenclature.DisplayName(N.z) //12
-					,Nomenclature.DisplayName(N.gamma_M2) //13
+					,Nomenclature.DisplayName(Symbol.W) //8
+					,Nomenclature.DisplayName(Symbol.f_u2) //9
+					,Nomenclature.DisplayName(Symbol.t_2) //10
+					,Nomenclature.DisplayName(Symbol.t_p) //11
+					,Nomenclature.DisplayName(Symbol.z) //12
+					,Nomenclature.DisplayName(Symbol.gamma_M2) //13
 					,W_pl.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")
 					,f_u2.ToSmartString(DataType.Stress, "{2}[", "]{2}")
 					,t_2.ToSmartString(DataType.Length, "{2}[", "]{2}")
@@ -56,12 +56,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					,"~*I~"//4
 					,"~*B~" //5
 					,Nomenclature.DisplayName(504)
-					,Nomenclature.DisplayName(SharedNomenclature.W) //7
-					,Nomenclature.DisplayName(N.f_u2) //8
-					,Nomenclature.DisplayName(N.t_2) //9
-					,Nomenclature.DisplayName(N.t_p) //10
-					,Nomenclature.DisplayName(N.z) //11
-					,Nomenclature.DisplayName(N.gamma_M2) //12
+					,Nomenclature.DisplayName(Symbol.W) //7
+					,Nomenclature.DisplayName(Symbol.f_u2) //8
+					,Nomenclature.DisplayName(Symbol.t_2) //9
+					,Nomenclature.DisplayName(Symbol.t_p) //10
+					,Nomenclature.DisplayName(Symbol.z) //11
+					,Nomenclature.DisplayName(Symbol.gamma_M2) //12
 					,W_pl.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")
 					,f_u2.ToSmartString(DataType.Stress, "{2}[", "]{2}")
 					,t_2.ToSmartString(DataType.Length, "{2}[", "]{2}")

@@ -26,9 +26,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					,"~*B~" //5
 					,Nomenclature.DisplayName(173)//6
 					,TimesFactor.ToSmartString(DataType.Multiplier) //7
-					,Nomenclature.DisplayName(SharedNomenclature.A_Net) //8
-					,Nomenclature.DisplayName(SharedNomenclature.f_y) //9
-					,Nomenclature.DisplayName(SharedNomenclature.gamma_M0) //10
+					,Nomenclature.DisplayName(Symbol.A_Net) //8
+					,Nomenclature.DisplayName(Symbol.f_y) //9
+					,Nomenclature.DisplayName(Symbol.gamma_M0) //10
 					,A_sn.ToSmartString(DataType.Area, "{2}[", "]{2}")
 					,f_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}")
 					,gamma_M0.ToSmartString(DataType.Multiplier)
@@ -48,9 +48,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					,"~*I~"//4
 					,"~*B~" //5
 					,Nomenclature.DisplayName(173)
-					,Nomenclature.DisplayName(SharedNomenclature.A_Net) //7
-					,Nomenclature.DisplayName(SharedNomenclature.f_y) //8
-					,Nomenclature.DisplayName(SharedNomenclature.gamma_M0) //9
+					,Nomenclature.DisplayName(Symbol.A_Net) //7
+					,Nomenclature.DisplayName(Symbol.f_y) //8
+					,Nomenclature.DisplayName(Symbol.gamma_M0) //9
 					,A_sn.ToSmartString(DataType.Area, "{2}[", "]{2}")
 					,f_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}")
 					,gamma_M0.ToSmartString(DataType.Multiplier)

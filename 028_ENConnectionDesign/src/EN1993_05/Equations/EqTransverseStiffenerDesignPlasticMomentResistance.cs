@@ -27,10 +27,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					,"~*B~" //5
 					,Nomenclature.DisplayName(532)//6
 					,TimesFactor.ToSmartString(DataType.Multiplier) //7
-					,Nomenclature.DisplayName(N.b_se) //8
-					,Nomenclature.DisplayName(N.t_s) //9
-					,Nomenclature.DisplayName(SharedNomenclature.f_y) //10
-					,Nomenclature.DisplayName(SharedNomenclature.gamma_M0) //11
+					,Nomenclature.DisplayName(Symbol.b_se) //8
+					,Nomenclature.DisplayName(Symbol.t_s) //9
+					,Nomenclature.DisplayName(Symbol.f_y) //10
+					,Nomenclature.DisplayName(Symbol.gamma_M0) //11
 					,b_se.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					,t_s.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					,f_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}") //14
@@ -50,10 +50,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					,"~*I~"//4
 					,"~*B~" //5
 					,Nomenclature.DisplayName(532)//6
-					,Nomenclature.DisplayName(N.b_se) //7
-					,Nomenclature.DisplayName(N.t_s) //8
-					,Nomenclature.DisplayName(SharedNomenclature.f_y) //9
-					,Nomenclature.DisplayName(SharedNomenclature.gamma_M0) //10
+					,Nomenclature.DisplayName(Symbol.b_se) //7
+					,Nomenclature.DisplayName(Symbol.t_s) //8
+					,Nomenclature.DisplayName(Symbol.f_y) //9
+					,Nomenclature.DisplayName(Symbol.gamma_M0) //10
 					,b_se.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					,t_s.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					,f_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}") //13

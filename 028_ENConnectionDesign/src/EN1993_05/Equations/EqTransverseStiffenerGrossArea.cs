@@ -21,10 +21,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     ,"~symbol~"//3
                     ,"~*I~"//4
                     ,"~*B~" //5
-                    ,Nomenclature.DisplayName(SharedNomenclature.A)//6
+                    ,Nomenclature.DisplayName(Symbol.A)//6
                     ,TimesFactor.ToSmartString(DataType.Multiplier) //7
-                    ,Nomenclature.DisplayName(N.b_sg) //8
-                    ,Nomenclature.DisplayName(N.t_s) //9
+                    ,Nomenclature.DisplayName(Symbol.b_sg) //8
+                    ,Nomenclature.DisplayName(Symbol.t_s) //9
                     ,b_sg.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     ,t_s.ToSmartString(DataType.Length, "{2}[", "]{2}") 
                     ,Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
@@ -42,9 +42,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     ,"~symbol~"//3
                     ,"~*I~"//4
                     ,"~*B~" //5
-                    ,Nomenclature.DisplayName(SharedNomenclature.A)//6
-                    ,Nomenclature.DisplayName(N.b_sg) //7
-                    ,Nomenclature.DisplayName(N.t_s) //8
+                    ,Nomenclature.DisplayName(Symbol.A)//6
+                    ,Nomenclature.DisplayName(Symbol.b_sg) //7
+                    ,Nomenclature.DisplayName(Symbol.t_s) //8
                     ,b_sg.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     ,t_s.ToSmartString(DataType.Length, "{2}[", "]{2}") 
                     ,Result.ToSmartString(DataType.Area, "{2}[", "]{2}")

@@ -23,10 +23,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     ,"~symbol~"//3
                     ,"~*I~"//4
                     ,"~*B~" //5
-                    ,Nomenclature.DisplayName(SharedNomenclature.A_Net)//6
+                    ,Nomenclature.DisplayName(Symbol.A_Net)//6
                     ,TimesFactor.ToSmartString(DataType.Multiplier) //7
-                    ,Nomenclature.DisplayName(N.b_sn) //8
-                    ,Nomenclature.DisplayName(N.t_s) //9
+                    ,Nomenclature.DisplayName(Symbol.b_sn) //8
+                    ,Nomenclature.DisplayName(Symbol.t_s) //9
                     ,b_sn.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     ,t_s.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     ,Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
@@ -44,9 +44,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                     ,"~symbol~"//3
                     ,"~*I~"//4
                     ,"~*B~" //5
-                    ,Nomenclature.DisplayName(SharedNomenclature.A_Net)//6
-                    ,Nomenclature.DisplayName(N.b_sn) //7
-                    ,Nomenclature.DisplayName(N.t_s) //8
+                    ,Nomenclature.DisplayName(Symbol.A_Net)//6
+                    ,Nomenclature.DisplayName(Symbol.b_sn) //7
+                    ,Nomenclature.DisplayName(Symbol.t_s) //8
                     ,b_sn.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     ,t_s.ToSmartString(DataType.Length, "{2}[", "]{2}") 
                     ,Result.ToSmartString(DataType.Area, "{2}[", "]{2}")

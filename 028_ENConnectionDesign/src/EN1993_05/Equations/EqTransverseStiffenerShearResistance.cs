@@ -26,10 +26,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					,"~*B~" //5
 					,Nomenclature.DisplayName(504)//6
 					,TimesFactor.ToSmartString(DataType.Multiplier) //7
-					,Nomenclature.DisplayName(N.L_s) //8
-					,Nomenclature.DisplayName(N.t_s) //9
-					,Nomenclature.DisplayName(SharedNomenclature.f_y) //10
-					,Nomenclature.DisplayName(SharedNomenclature.gamma_M0) //11
+					,Nomenclature.DisplayName(Symbol.L_s) //8
+					,Nomenclature.DisplayName(Symbol.t_s) //9
+					,Nomenclature.DisplayName(Symbol.f_y) //10
+					,Nomenclature.DisplayName(Symbol.gamma_M0) //11
 					,L_s.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					,t_s.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     ,f_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}")
@@ -50,10 +50,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
 					,"~*I~"//4
 					,"~*B~" //5
 					,Nomenclature.DisplayName(504)//6
-					,Nomenclature.DisplayName(N.L_s) //7
-					,Nomenclature.DisplayName(N.t_s) //8
-					,Nomenclature.DisplayName(SharedNomenclature.f_y) //9
-					,Nomenclature.DisplayName(SharedNomenclature.gamma_M0) //10
+					,Nomenclature.DisplayName(Symbol.L_s) //7
+					,Nomenclature.DisplayName(Symbol.t_s) //8
+					,Nomenclature.DisplayName(Symbol.f_y) //9
+					,Nomenclature.DisplayName(Symbol.gamma_M0) //10
 					,L_s.ToSmartString(DataType.Length, "{2}[", "]{2}")
 					,t_s.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     ,f_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}")

@@ -19,10 +19,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
     {
       if (MustApplyTimesFactor(TimesFactor) == true)
         AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
-                         new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Variable.EM_F_vw_Ed), TimesFactor.ToSmartString(DataType.CoeffVerySmall), Nomenclature.DisplayName(Variable.EM_F_wN), Nomenclature.DisplayName(Variable.EM_n), F_wN.ToSmartString(DataType.Force, "{2}[", "]{2}"), Convert.ToString(n), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P398 p.54", EQuationPriority.Low);
+                         new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.EM_F_vw_Ed), TimesFactor.ToSmartString(DataType.CoeffVerySmall), Nomenclature.DisplayName(Symbol.EM_F_wN), Nomenclature.DisplayName(Symbol.EM_n), F_wN.ToSmartString(DataType.Force, "{2}[", "]{2}"), Convert.ToString(n), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P398 p.54", EQuationPriority.Low);
       else
         AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
-                         new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Variable.EM_F_vw_Ed), Nomenclature.DisplayName(Variable.EM_F_wN), Nomenclature.DisplayName(Variable.EM_n), F_wN.ToSmartString(DataType.Force, "{2}[", "]{2}"), Convert.ToString(n), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P398 p.54", EQuationPriority.Low);
+                         new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.EM_F_vw_Ed), Nomenclature.DisplayName(Symbol.EM_F_wN), Nomenclature.DisplayName(Symbol.EM_n), F_wN.ToSmartString(DataType.Force, "{2}[", "]{2}"), Convert.ToString(n), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P398 p.54", EQuationPriority.Low);
     }
 
     /// <summary>

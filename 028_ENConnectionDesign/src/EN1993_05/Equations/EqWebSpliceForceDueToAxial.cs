@@ -19,10 +19,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
         {
             if (MustApplyTimesFactor(TimesFactor) == true)
                 AddEquationToLog("{6} = {7} * (({8}/{9})*{10}) = {7} * (({11}/{12})*{13}) = {5}{14}{5}",
-                                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Variable.EM_F_wN), TimesFactor.ToSmartString(DataType.CoeffVerySmall), Nomenclature.DisplayName(Variable.EM_Aweb), Nomenclature.DisplayName(Variable.EM_A), Nomenclature.DisplayName(Variable.EM_N_Ed), A_w.ToSmartString(DataType.Area, "{2}[", "]{2}"), A.ToSmartString(DataType.Area, "{2}[", "]{2}"), N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P398 p.53", EQuationPriority.Low);
+                                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.EM_F_wN), TimesFactor.ToSmartString(DataType.CoeffVerySmall), Nomenclature.DisplayName(Symbol.EM_Aweb), Nomenclature.DisplayName(Symbol.EM_A), Nomenclature.DisplayName(Symbol.EM_N_Ed), A_w.ToSmartString(DataType.Area, "{2}[", "]{2}"), A.ToSmartString(DataType.Area, "{2}[", "]{2}"), N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P398 p.53", EQuationPriority.Low);
             else
                 AddEquationToLog("{6} = ({7}/{8})*{9} = ({10}/{11})*{12} = {5}{13}{5}",
-                                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Variable.EM_F_wN), Nomenclature.DisplayName(Variable.EM_Aweb), Nomenclature.DisplayName(Variable.EM_A), Nomenclature.DisplayName(Variable.EM_N_Ed), A_w.ToSmartString(DataType.Area, "{2}[", "]{2}"), A.ToSmartString(DataType.Area, "{2}[", "]{2}"), N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P398 p.53", EQuationPriority.Low);
+                                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Symbol.EM_F_wN), Nomenclature.DisplayName(Symbol.EM_Aweb), Nomenclature.DisplayName(Symbol.EM_A), Nomenclature.DisplayName(Symbol.EM_N_Ed), A_w.ToSmartString(DataType.Area, "{2}[", "]{2}"), A.ToSmartString(DataType.Area, "{2}[", "]{2}"), N_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "SCI P398 p.53", EQuationPriority.Low);
         }
 
         /// <summary>

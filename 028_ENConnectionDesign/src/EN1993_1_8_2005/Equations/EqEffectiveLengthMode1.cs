@@ -25,10 +25,10 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
             {
                 AddEquationToLog(@"{6} = {7} * (Min({8}, {9})) = {7} * (Min({10}, {11})) = {5}{12}{5}", new string[]{
                     "~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.ThroatResistanceMode1)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ThroatResistanceMode1)
                     ,TimesFactor.ToSmartString(DataType.Ratio)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.WeldLengthWorthIgnore)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.DiamWeldCP)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.WeldLengthWorthIgnore)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.DiamWeldCP)
                     ,l_effnc.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,l_effcp.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
@@ -38,9 +38,9 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
             {
                 AddEquationToLog(@"{6} = Min({7}, {8}) = Min({9}, {10}) = {5}{11}{5}", new string[]{
                     "~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.ThroatResistanceMode1)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.WeldLengthWorthIgnore)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.DiamWeldCP)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ThroatResistanceMode1)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.WeldLengthWorthIgnore)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.DiamWeldCP)
                     ,l_effnc.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,l_effcp.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")

@@ -24,9 +24,9 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
             {
                 AddEquationToLog(@"{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}", new string[]{
                     "~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.ThroatResistanceMode2)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ThroatResistanceMode2)
                     ,TimesFactor.ToSmartString(DataType.Ratio)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.WeldLengthWorthIgnore)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.WeldLengthWorthIgnore)
                     ,l_effnc.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
                 }, @"pt.1-8 Tables 6.4, 6.5, 6.6", EQuationPriority.High);
@@ -35,8 +35,8 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
             {
                 AddEquationToLog(@"{6} = {7} = {5}{9}{5}", new string[]{
                     "~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.ThroatResistanceMode2)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.WeldLengthWorthIgnore)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ThroatResistanceMode2)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.WeldLengthWorthIgnore)
                     ,l_effnc.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
                 }, @"pt.1-8 Tables 6.4, 6.5, 6.6", EQuationPriority.High);

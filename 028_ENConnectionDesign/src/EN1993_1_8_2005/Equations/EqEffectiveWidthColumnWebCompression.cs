@@ -25,13 +25,13 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
             {
                 AddEquationToLog(@"{6} = {7} * ({8} + 2.0*{9} + 5.0*({10} + {11}) + {12}) = {7} * ({13} + 2.0*{14} + 5.0*({15} + {16}) + {17}) = {5}{18}{5}", new string[]{
                     "~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.EffectWidthWeldInComp)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.EffectWidthWeldInComp)
                     ,TimesFactor.ToSmartString(DataType.Ratio)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.ThicknessTransBeamFlange)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.AdvanceStudCrosSection)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.ThicknessTransColFlange)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.ColumnWebColReinforcement)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.WashersTransitionFilletWeld)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ThicknessTransBeamFlange)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.AdvanceStudCrosSection)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ThicknessTransColFlange)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ColumnWebColReinforcement)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.WashersTransitionFilletWeld)
                     ,t_fb.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,s_f.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,t_fc.ToSmartString(DataType.Length,"{2}[","]{2}")
@@ -44,12 +44,12 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
             {
                 AddEquationToLog(@"{6} = {7} + 2.0*{8} + 5.0*({9} + {10}) + {11} = {12} + 2.0*{13} + 5.0*({14} + {15}) + {16} = {5}{17}{5}", new string[]{
                     "~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.EffectWidthWeldInComp)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.ThicknessTransBeamFlange)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.AdvanceStudCrosSection)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.ThicknessTransColFlange)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.ColumnWebColReinforcement)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.WashersTransitionFilletWeld)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.EffectWidthWeldInComp)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ThicknessTransBeamFlange)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.AdvanceStudCrosSection)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ThicknessTransColFlange)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ColumnWebColReinforcement)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.WashersTransitionFilletWeld)
                     ,t_fb.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,s_f.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,t_fc.ToSmartString(DataType.Length,"{2}[","]{2}")

@@ -25,10 +25,10 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
             {
                 AddEquationToLog(@"{6} = {7} * (({8} - {9})/2) = {7} * (({10} - {11})/2) = {5}{12}{5}", new string[]{
                 "~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
-                ,NomenclatureBEP.DisplayName(NomenclatureBEP.EndPlateEdgeDistance)
+                ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.EndPlateEdgeDistance)
                 ,TimesFactor.ToSmartString(DataType.Ratio)
-                ,NomenclatureBEP.DisplayName(NomenclatureBEP.WidthOfEndPlate)
-                ,NomenclatureBEP.DisplayName(NomenclatureBEP.ColWebWelDistance)
+                ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.WidthOfEndPlate)
+                ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ColWebWelDistance)
                 ,b_p.ToSmartString(DataType.Length,"{2}[","]{2}")
                 ,w.ToSmartString(DataType.Length,"{2}[","]{2}")
                 ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")
@@ -38,9 +38,9 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
             {
                 AddEquationToLog(@"{6} = ({7} - {8})/2 = ({9} - {10})/2 = {5}{11}{5}", new string[]{
                 "~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
-                ,NomenclatureBEP.DisplayName(NomenclatureBEP.EndPlateEdgeDistance)
-                ,NomenclatureBEP.DisplayName(NomenclatureBEP.WidthOfEndPlate)
-                ,NomenclatureBEP.DisplayName(NomenclatureBEP.ColWebWelDistance)
+                ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.EndPlateEdgeDistance)
+                ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.WidthOfEndPlate)
+                ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ColWebWelDistance)
                 ,b_p.ToSmartString(DataType.Length,"{2}[","]{2}")
                 ,w.ToSmartString(DataType.Length,"{2}[","]{2}")
                 ,Result.ToSmartString(DataType.Length,"{2}[","]{2}")

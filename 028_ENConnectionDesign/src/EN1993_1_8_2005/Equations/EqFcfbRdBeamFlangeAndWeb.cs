@@ -22,11 +22,11 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
             {
                 AddEquationToLog(@"{6} = {7} * ({8}/({9} - {10})) = {7} * ({11}/({12} - {13})) = {5}{14}{5}", new string[]{
                     "~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.ComprFlangeWebBeam)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ComprFlangeWebBeam)
                     ,TimesFactor.ToSmartString(DataType.Ratio)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.DesignMoment)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.WebDepth)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.ThicknessTransBeamFlange)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.DesignMoment)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.WebDepth)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ThicknessTransBeamFlange)
                     ,M_cRd.ToSmartString(DataType.Moment,"{2}[","]{2}")
                     ,h.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,t_fb.ToSmartString(DataType.Length,"{2}[","]{2}")
@@ -37,10 +37,10 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
             {
                 AddEquationToLog(@"{6} = {7}/({8} - {9}) = {10}/({11} - {12}) = {5}{13}{5}", new string[]{
                     "~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~"
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.ComprFlangeWebBeam)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.DesignMoment)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.WebDepth)
-                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.ThicknessTransBeamFlange)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ComprFlangeWebBeam)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.DesignMoment)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.WebDepth)
+                    ,NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.ThicknessTransBeamFlange)
                     ,M_cRd.ToSmartString(DataType.Moment,"{2}[","]{2}")
                     ,h.ToSmartString(DataType.Length,"{2}[","]{2}")
                     ,t_fb.ToSmartString(DataType.Length,"{2}[","]{2}")

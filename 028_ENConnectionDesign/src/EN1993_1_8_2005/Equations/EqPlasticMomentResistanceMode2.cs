@@ -41,8 +41,8 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                 AddEquationToLog(
 @"{6} = {7} * (0.25*{8}*{9}{1}2{1}*{10}/{11}) = {7} * (0.25*{12}*{13}{1}2{1}*{14}/{15}) = {5}{16}{5}",
 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-NomenclatureBEP.DisplayName(Nomenclature.M_pl_1_Rd), TimesFactor.ToSmartString(DataType.RadioIntegerFactor),
-NomenclatureBEP.DisplayName(Nomenclature.Suml_eff2), NomenclatureBEP.DisplayName(Nomenclature.t_f), NomenclatureBEP.DisplayName(Nomenclature.f_y), NomenclatureBEP.DisplayName(Nomenclature.gamma_M0),
+NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.M_pl_1_Rd), TimesFactor.ToSmartString(DataType.RadioIntegerFactor),
+NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.Suml_eff2), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.t_f), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.f_y), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.gamma_M0),
 Suml_eff2.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), gamma_M0.ToSmartString(DataType.RadioIntegerFactor),
 Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
 "pt.1-8 Table 6.2", EQuationPriority.Low);
@@ -53,7 +53,7 @@ Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
                 AddEquationToLog(
  @"{6} = 0.25*{7}*{8}{1}2{1}*{9}/{10} = 0.25*{11}*{12}{1}2{1}*{13}/{14} = {5}{15}{5}",
  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-NomenclatureBEP.DisplayName(Nomenclature.M_pl_1_Rd), NomenclatureBEP.DisplayName(Nomenclature.Suml_eff2), NomenclatureBEP.DisplayName(Nomenclature.t_f), NomenclatureBEP.DisplayName(Nomenclature.f_y), NomenclatureBEP.DisplayName(Nomenclature.gamma_M0),
+NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.M_pl_1_Rd), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.Suml_eff2), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.t_f), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.f_y), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.gamma_M0),
 Suml_eff2.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), gamma_M0.ToSmartString(DataType.RadioIntegerFactor),
 Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
  "pt.1-8 Table 6.2", EQuationPriority.Low);

@@ -45,8 +45,8 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                 AddEquationToLog(
 @"{6} = {7} * (0.932*({8}*{9}*{10}/({11}*{12}{1}2{1})){1}1/2{1}) = {7} * (0.932*({13}*{14}*{15}/({16}*{17}{1}2{1})){1}1/2{1}) = {5}{18}{5}",
 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-NomenclatureBEP.DisplayName(Nomenclature.Lambda_p), TimesFactor.ToSmartString(DataType.RadioIntegerFactor),
-NomenclatureBEP.DisplayName(Nomenclature.b_1), NomenclatureBEP.DisplayName(Nomenclature.d_wc), NomenclatureBEP.DisplayName(Nomenclature.f_ywc), NomenclatureBEP.DisplayName(Nomenclature.E),NomenclatureBEP.DisplayName(Nomenclature.t_wc),
+NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.Lambda_p), TimesFactor.ToSmartString(DataType.RadioIntegerFactor),
+NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.b_1), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.d_wc), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.f_ywc), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.E),NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.t_wc),
 b_effcwc.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ywc.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Es.ToSmartString(DataType.Stress, "{2}[", "]{2}"),t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 Result.ToSmartString(DataType.RadioIntegerFactor)  },
 "pt.1-8 Eq.6.13c", EQuationPriority.Low);
@@ -57,7 +57,7 @@ Result.ToSmartString(DataType.RadioIntegerFactor)  },
                 AddEquationToLog(
  @"{6} = 0.932*({7}*{8}*{9}/({10}*{11}{1}2{1})){1}1/2{1} = 0.932*({12}*{13}*{14}/({15}*{16}{1}2{1})){1}1/2{1} = {5}{17}{5}",
  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-NomenclatureBEP.DisplayName(Nomenclature.Lambda_p), NomenclatureBEP.DisplayName(Nomenclature.b_1), NomenclatureBEP.DisplayName(Nomenclature.d_wc), NomenclatureBEP.DisplayName(Nomenclature.f_ywc), NomenclatureBEP.DisplayName(Nomenclature.E),NomenclatureBEP.DisplayName(Nomenclature.t_wc),
+NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.Lambda_p), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.b_1), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.d_wc), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.f_ywc), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.E),NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.t_wc),
 b_effcwc.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ywc.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Es.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 Result.ToSmartString(DataType.RadioIntegerFactor) },
  "pt.1-8 Eq.6.13c", EQuationPriority.Low);

@@ -40,7 +40,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                 AddEquationToLog(
 @"{6} = {7} * ({8}/4) = {7} * ({9}/4) = {5}{10}{5}",
 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-NomenclatureBEP.DisplayName(Nomenclature.e1),TimesFactor.ToSmartString(DataType.RadioIntegerFactor),NomenclatureBEP.DisplayName(Nomenclature.d_0),
+NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.e1),TimesFactor.ToSmartString(DataType.RadioIntegerFactor),NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.d_0),
 d_w.ToSmartString(DataType.Length , "{2}[", "]{2}"),Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
 "pt.1-8 Table 6.2", EQuationPriority.Low);
             }
@@ -50,7 +50,7 @@ d_w.ToSmartString(DataType.Length , "{2}[", "]{2}"),Result.ToSmartString(DataTyp
                 AddEquationToLog(
  @"{6} = {7}/4 = {8}/4 = {5}{9}{5}",
  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-NomenclatureBEP.DisplayName(Nomenclature.e1),NomenclatureBEP.DisplayName(Nomenclature.d_0),
+NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.e1),NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.d_0),
 d_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
  "pt.1-8 Table 6.2", EQuationPriority.Low);
             }

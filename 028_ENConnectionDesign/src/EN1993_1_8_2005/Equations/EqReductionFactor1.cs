@@ -43,8 +43,8 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations
                 AddEquationToLog(
 @"{6} = {7} * (1/(1 + 1.3*({8}*{9}/{10}){1}2{1}){1}1/2{1}) = {7} * (1/(1 + 1.3*({11}*{12}/{13}){1}2{1}){1}1/2{1}) = {5}{14}{5}",
 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-NomenclatureBEP.DisplayName(Nomenclature.omega_1),TimesFactor.ToSmartString(DataType.RadioIntegerFactor),NomenclatureBEP.DisplayName(Nomenclature.b_efftwc),
-NomenclatureBEP.DisplayName(Nomenclature.t_wc), NomenclatureBEP.DisplayName(Nomenclature.A_vc),
+NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.omega_1),TimesFactor.ToSmartString(DataType.RadioIntegerFactor),NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.b_efftwc),
+NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.t_wc), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.A_vc),
 b_efftwc.ToSmartString(DataType.Length , "{2}[", "]{2}"),t_wc.ToSmartString(DataType.Length , "{2}[", "]{2}"),A_vc.ToSmartString(DataType.Area, "{2}[", "]{2}"),
 Result.ToSmartString(DataType.RadioIntegerFactor)},
 "pt.1-8 Table 6.3", EQuationPriority.Low);
@@ -55,8 +55,8 @@ Result.ToSmartString(DataType.RadioIntegerFactor)},
                 AddEquationToLog(
  @"{6} = 1/(1 + 1.3*({7}*{8}/{9}){1}2{1}){1}1/2{1} = 1/(1 + 1.3*({10}*{11}/{12}){1}2{1}){1}1/2{1} = {5}{13}{5}",
  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-NomenclatureBEP.DisplayName(Nomenclature.omega_1),NomenclatureBEP.DisplayName(Nomenclature.b_efftwc),
-NomenclatureBEP.DisplayName(Nomenclature.t_wc), NomenclatureBEP.DisplayName(Nomenclature.A_vc),
+NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.omega_1),NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.b_efftwc),
+NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.t_wc), NomenclatureBEP.DisplayName(NomenclatureBEP.SymbolTypeBEP.A_vc),
 b_efftwc.ToSmartString(DataType.Length, "{2}[", "]{2}"),t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"),A_vc.ToSmartString(DataType.Area, "{2}[", "]{2}"),
 Result.ToSmartString(DataType.RadioIntegerFactor)},
  "pt.1-8 Table 6.3", EQuationPriority.Low);

@@ -1,8 +1,4 @@
-using ConnectionDesignFramework.Base;
-using ConnectionDesignFramework.Core;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Math;
-using General.DxfDrawing;
 using ISConnectionDesign;
 using SteelFrameConnectionElements;
 

@@ -1,13 +1,7 @@
-using ConnectionDesignFramework.Core;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Base;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.Math;
 using General.Core;
-using General.DxfDrawing;
-using ConnectionDesignFramework.Base.Design;
-using ConnectionDesignFramework.Base.Output.Values;
 
 namespace ConnectionDesignFramework.Model
 {

@@ -1,20 +1,14 @@
 using System;
 using System.Linq;
 
-using ConnectionDesignFramework.Core;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Base;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.Math;
 using General.Core;
-using General.DxfDrawing;
 using SteelFrameConnectionElements.Loads;
-using ConnectionDesignFramework.Base.Output.Values;
 
 using ISConnectionDesign.Connections;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Beam;
 
 namespace ConnectionDesignFramework.Model
 {

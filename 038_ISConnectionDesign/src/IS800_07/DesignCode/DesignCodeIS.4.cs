@@ -8,7 +8,6 @@ using MathExtensions.XYZ;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Analysis;
 using SteelFrameConnectionElements.Calculators;
-using SteelProjectReference;
 using static ConnectionDesignFramework.Design.ReferencesStorage;
 using static ISConnectionDesign.IS800_07.Equations.EqEffectiveLengthMode1;
 using static ISConnectionDesign.IS800_07.Equations.EqEffectiveLengthMode2;

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Joint;
-using General.DxfDrawing;
 using SteelFrameConnectionElements.Analysis;
 using System;
 using ISConnectionDesign.Types;

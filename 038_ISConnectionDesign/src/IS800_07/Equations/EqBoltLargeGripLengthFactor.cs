@@ -15,7 +15,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         {
             AddEquationToLog("{6}<5.0*{7}{3} ® {3}{8}<5.0*{9}{3} ® {3}{5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(190), Nomenclature.DisplayName(72), l_g.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Convert.ToString(Result) },
-               group: EQuationPriority.Medium
+               Priority: EQuationPriority.Medium
                );
         }
 
@@ -26,7 +26,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(61), TimesFactor.ToSmartString(), Result.ToSmartString() },
-                     group: EQuationPriority.Medium,
+                     Priority: EQuationPriority.Medium,
                     Reference: "Cl. 10.3.3.2"
                     );
             }
@@ -35,7 +35,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = 1",
                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   Nomenclature.DisplayName(61) },
-                   group: EQuationPriority.Medium,
+                   Priority: EQuationPriority.Medium,
                     Reference: "Cl. 10.3.3.2"
                   );
             }
@@ -48,7 +48,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = {7} * (Min(8.0*{8}/(3.0*{8} + {9}), {10})) = {7} * (Min(8.0*{11}/(3.0*{11} + {12}), {13})) = {5}{14}{5}",
                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                    Nomenclature.DisplayName(61), TimesFactor.ToSmartString(), Nomenclature.DisplayName(72), Nomenclature.DisplayName(190), Nomenclature.DisplayName(60), d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), l_g.ToSmartString(DataType.Distance, "{2}[", "]{2}"), beta_Lf.ToSmartString(), Result.ToSmartString() },
-                    group: EQuationPriority.Medium,
+                    Priority: EQuationPriority.Medium,
                     Reference: "Cl. 10.3.3.2"
                    );
             }
@@ -57,7 +57,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = Min(8.0*{7}/(3.0*{7} + {8}), {9}) = Min(8.0*{10}/(3.0*{10} + {11}), {12}) = {5}{13}{5}",
                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                  Nomenclature.DisplayName(61), Nomenclature.DisplayName(72), Nomenclature.DisplayName(190), Nomenclature.DisplayName(60), d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), l_g.ToSmartString(DataType.Distance, "{2}[", "]{2}"), beta_Lf.ToSmartString(), Result.ToSmartString() },
-                   group: EQuationPriority.Medium,
+                   Priority: EQuationPriority.Medium,
                     Reference: "Cl. 10.3.3.2"
                  );
             }

@@ -15,7 +15,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         {
             AddEquationToLog("{6}>15.0*{7}{3} ® {3}{8}>15.0*{9}{3} ® {3}{5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
                 , Nomenclature.DisplayName(191), Nomenclature.DisplayName(72), L_j.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Convert.ToString(Result) }
-               , group: EQuationPriority.Medium
+               , Priority: EQuationPriority.Medium
                );
         }
 
@@ -26,7 +26,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = {7} * (Max(Min(1.075 - {8}/(200.0*{9}), 1.0), 0.75)) = {7} * (Max(Min(1.075 - {10}/(200.0*{11}), 1.0), 0.75)) = {5}{12}{5}"
                   , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   Nomenclature.DisplayName(60), TimesFactor.ToSmartString(), Nomenclature.DisplayName(191), Nomenclature.DisplayName(72), L_j.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString() }
-                  , group: EQuationPriority.Medium,
+                  , Priority: EQuationPriority.Medium,
                     Reference: "Cl. 10.3.3.1"
                   );
             }
@@ -35,7 +35,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = Max(Min(1.075 - {7}/(200.0*{8}), 1.0), 0.75) = Max(Min(1.075 - {9}/(200.0*{10}), 1.0), 0.75) = {5}{11}{5}"
                  , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   Nomenclature.DisplayName(60), Nomenclature.DisplayName(191), Nomenclature.DisplayName(72), L_j.ToSmartString(DataType.Distance, "{2}[", "]{2}"), d.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString() }
-                 , group: EQuationPriority.Medium,
+                 , Priority: EQuationPriority.Medium,
                     Reference: "Cl. 10.3.3.1"
                  );
             }
@@ -48,7 +48,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}"
                    , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
                    , Nomenclature.DisplayName(60), TimesFactor.ToSmartString(), Result.ToSmartString() }
-                    , group: EQuationPriority.Medium,
+                    , Priority: EQuationPriority.Medium,
                     Reference: "Cl. 10.3.3.1"
                    );
             }
@@ -57,7 +57,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = 1"
                   , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
                   , Nomenclature.DisplayName(60) }
-                   , group: EQuationPriority.Medium,
+                   , Priority: EQuationPriority.Medium,
                     Reference: "Cl. 10.3.3.1"
                   );
             }

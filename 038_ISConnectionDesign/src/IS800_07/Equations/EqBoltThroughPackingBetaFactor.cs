@@ -16,7 +16,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         {
             AddEquationToLog("{6}<6.0 {2}[mm]{2}{3} ® {3}{7}<6.0 {2}[mm]{2}{3} ® {3}{5}{8}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
                 , Nomenclature.DisplayName(319), t_pa.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Convert.ToString(Result) }
-               , group: EQuationPriority.Medium
+               , Priority: EQuationPriority.Medium
                );
         }
 
@@ -27,7 +27,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}"
                    , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
                    , Nomenclature.DisplayName(62), TimesFactor.ToSmartString(), Result.ToSmartString() }
-                    , group: EQuationPriority.Medium,
+                    , Priority: EQuationPriority.Medium,
                     Reference: "Cl. 10.3.3.3"
                    );
             }
@@ -36,7 +36,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = 1"
                   , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
                   , Nomenclature.DisplayName(62) }
-                   , group: EQuationPriority.Medium,
+                   , Priority: EQuationPriority.Medium,
                     Reference: "Cl. 10.3.3.3"
                   );
             }
@@ -49,7 +49,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = {7} * (1 - 0.0125*{8}/(1 {2}[mm]{2})) = {7} * (1 - 0.0125*{9}/(1 {2}[mm]{2})) = {5}{10}{5}"
                   , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   Nomenclature.DisplayName(62), TimesFactor.ToSmartString(), Nomenclature.DisplayName(319), t_pa.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString() }
-                  , group: EQuationPriority.Medium,
+                  , Priority: EQuationPriority.Medium,
                     Reference: "Cl. 10.3.3.3"
                   );
             }
@@ -58,7 +58,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 AddEquationToLog("{6} = 1 - 0.0125*{7}/(1 {2}[mm]{2}) = 1 - 0.0125*{8}/(1 {2}[mm]{2}) = {5}{9}{5}"
                  , new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~"
                   , Nomenclature.DisplayName(62), Nomenclature.DisplayName(319), t_pa.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString() }
-                 , group: EQuationPriority.Medium,
+                 , Priority: EQuationPriority.Medium,
                     Reference: "Cl. 10.3.3.3"
                  );
             }

@@ -29,21 +29,21 @@ namespace ISConnectionDesign.IS800_07.Equations
 			// then be renumbered.
 			if (MustApplyTimesFactor(timesFactor))
 				AddEquationToLog(
-					caption: "{6} = {7} * ((1.33*{8} - {9})/2.0) = {7} * ((1.33*{10} - {11})/2.0) = {5}{12}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.w_s), timesFactor.ToSmartString(DataType.Number),
+					EquationFormat: "{6} = {7} * ((1.33*{8} - {9})/2.0) = {7} * ((1.33*{10} - {11})/2.0) = {5}{12}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.w_s), timesFactor.ToSmartString(DataType.Number),
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.w), NomenclatureMEP.DisplayName(NomenclatureMEP.P.t_wc),
 								w.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "SCI P398 p.29",
-					priority: EQuationPriority.Medium
+					Reference: "SCI P398 p.29",
+					Priority: EQuationPriority.Medium
 				);
 			else
 				AddEquationToLog(
-					caption: "{6} = (1.33*{7} - {8})/2.0 = (1.33*{9} - {10})/2.0 = {5}{11}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.w_s),
+					EquationFormat: "{6} = (1.33*{7} - {8})/2.0 = (1.33*{9} - {10})/2.0 = {5}{11}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.w_s),
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.w), NomenclatureMEP.DisplayName(NomenclatureMEP.P.t_wc),
 								w.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "SCI P398 p.29",
-					priority: EQuationPriority.Medium
+					Reference: "SCI P398 p.29",
+					Priority: EQuationPriority.Medium
 				);
 
 		}

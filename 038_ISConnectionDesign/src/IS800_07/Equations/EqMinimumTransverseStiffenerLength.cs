@@ -22,21 +22,21 @@ namespace ISConnectionDesign.IS800_07.Equations
 			// into the formula, and the one-argument Calc passes 1.
 			if (MustApplyTimesFactor(timesFactor))
 				AddEquationToLog(
-					caption: "{6} = {7} * (1.9*{8}) = {7} * (1.9*{9}) = {5}{10}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.P.L_s),
+					EquationFormat: "{6} = {7} * (1.9*{8}) = {7} * (1.9*{9}) = {5}{10}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.P.L_s),
 								timesFactor.ToSmartString(DataType.Number), Nomenclature.DisplayName(Nomenclature.P.b_sg),
 								b_sg.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "SCI P398 p.31",
-					priority: EQuationPriority.Medium
+					Reference: "SCI P398 p.31",
+					Priority: EQuationPriority.Medium
 				);
 			else
 				AddEquationToLog(
-					caption: "{6} = 1.9*{7} = 1.9*{8} = {5}{9}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.P.L_s),
+					EquationFormat: "{6} = 1.9*{7} = 1.9*{8} = {5}{9}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.P.L_s),
 								Nomenclature.DisplayName(Nomenclature.P.b_sg),
 								b_sg.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "SCI P398 p.31",
-					priority: EQuationPriority.Medium
+					Reference: "SCI P398 p.31",
+					Priority: EQuationPriority.Medium
 				);
 
 		}

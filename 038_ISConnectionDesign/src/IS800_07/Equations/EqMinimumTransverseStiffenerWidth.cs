@@ -23,21 +23,21 @@ namespace ISConnectionDesign.IS800_07.Equations
 			// result. Renumber both captions if a parameter is inserted.
 			if (MustApplyTimesFactor(timesFactor))
 				AddEquationToLog(
-					caption: "{6} = {7} * (0.75*({8} - {9})/2.0) = {7} * (0.75*({10} - {11})/2.0) = {5}{12}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.P.w_s), timesFactor.ToSmartString(DataType.Number),
+					EquationFormat: "{6} = {7} * (0.75*({8} - {9})/2.0) = {7} * (0.75*({10} - {11})/2.0) = {5}{12}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.P.w_s), timesFactor.ToSmartString(DataType.Number),
 								Nomenclature.DisplayName(Nomenclature.P.b_c), Nomenclature.DisplayName(Nomenclature.P.t_wc),
 								b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "SCI P398 p.29",
-					priority: EQuationPriority.Medium
+					Reference: "SCI P398 p.29",
+					Priority: EQuationPriority.Medium
 				);
 			else
 				AddEquationToLog(
-					caption: "{6} = 0.75*({7} - {8})/2.0 = 0.75*({9} - {10})/2.0 = {5}{11}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.P.w_s),
+					EquationFormat: "{6} = 0.75*({7} - {8})/2.0 = 0.75*({9} - {10})/2.0 = {5}{11}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.P.w_s),
 								Nomenclature.DisplayName(Nomenclature.P.b_c), Nomenclature.DisplayName(Nomenclature.P.t_wc),
 								b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "SCI P398 p.29",
-					priority: EQuationPriority.Medium
+					Reference: "SCI P398 p.29",
+					Priority: EQuationPriority.Medium
 				);
 		}
 

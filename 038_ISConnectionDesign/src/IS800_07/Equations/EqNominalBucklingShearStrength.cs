@@ -25,21 +25,21 @@ namespace ISConnectionDesign.IS800_07.Equations
 			// must share one unit system for the logged product to agree with the values shown.
 			if (MustApplyTimesFactor(timesFactor))
 				AddEquationToLog(
-					caption: "{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.P.V_b), timesFactor.ToSmartString(DataType.Number),
+					EquationFormat: "{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.P.V_b), timesFactor.ToSmartString(DataType.Number),
 								Nomenclature.DisplayName(Nomenclature.P.A_v), Nomenclature.DisplayName(Nomenclature.P.tau_b),
 								A_v.ToSmartString(DataType.Area, "{2}[", "]{2}"), tau_b.ToSmartString(DataType.Stress, "{2}[", "]{2}"), result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					referenceName: "Cl. 8.4.2.2(a)",
-					priority: EQuationPriority.Medium
+					Reference: "Cl. 8.4.2.2(a)",
+					Priority: EQuationPriority.Medium
 				);
 			else
 				AddEquationToLog(
-					caption: "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.P.V_b),
+					EquationFormat: "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.P.V_b),
 								Nomenclature.DisplayName(Nomenclature.P.A_v), Nomenclature.DisplayName(Nomenclature.P.tau_b),
 								A_v.ToSmartString(DataType.Area, "{2}[", "]{2}"), tau_b.ToSmartString(DataType.Stress, "{2}[", "]{2}"), result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-					referenceName: "Cl. 8.4.2.2(a)",
-					priority: EQuationPriority.Medium
+					Reference: "Cl. 8.4.2.2(a)",
+					Priority: EQuationPriority.Medium
 				);
 		}
 

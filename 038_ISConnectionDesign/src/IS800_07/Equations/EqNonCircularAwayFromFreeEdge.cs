@@ -26,23 +26,23 @@ namespace ISConnectionDesign.IS800_07.Equations
 			// the factor caption, {11} to {13} are the values of m, e and p.
 			if (MustApplyTimesFactor(timesFactor))
 				AddEquationToLog(
-					caption: "{6} = {7} * (2.0*{8} + 0.625*{9} + 0.5*{10}) = {7} * (2.0*{11} + 0.625*{12} + 0.5*{13}) = {5}{14}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc), timesFactor.ToSmartString(DataType.Number),
+					EquationFormat: "{6} = {7} * (2.0*{8} + 0.625*{9} + 0.5*{10}) = {7} * (2.0*{11} + 0.625*{12} + 0.5*{13}) = {5}{14}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc), timesFactor.ToSmartString(DataType.Number),
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.m), NomenclatureMEP.DisplayName(NomenclatureMEP.P.e), NomenclatureMEP.DisplayName(NomenclatureMEP.P.p),
 								m.ToSmartString(DataType.Length, "{2}[", "]{2}"), e.ToSmartString(DataType.Length, "{2}[", "]{2}"), p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "[EC3-8] Tables 6.4, 6.5, 6.6",
-					priority: EQuationPriority.Low
+					Reference: "[EC3-8] Tables 6.4, 6.5, 6.6",
+					Priority: EQuationPriority.Low
 				);
 			else
 				AddEquationToLog(
-					caption: "{6} = 2.0*{7} + 0.625*{8} + 0.5*{9} = 2.0*{10} + 0.625*{11} + 0.5*{12} = {5}{13}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc),
+					EquationFormat: "{6} = 2.0*{7} + 0.625*{8} + 0.5*{9} = 2.0*{10} + 0.625*{11} + 0.5*{12} = {5}{13}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc),
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.m), NomenclatureMEP.DisplayName(NomenclatureMEP.P.e), NomenclatureMEP.DisplayName(NomenclatureMEP.P.p),
 								m.ToSmartString(DataType.Length, "{2}[", "]{2}"), e.ToSmartString(DataType.Length, "{2}[", "]{2}"), p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "[EC3-8] Tables 6.4, 6.5, 6.6",
-					priority: EQuationPriority.Low
+					Reference: "[EC3-8] Tables 6.4, 6.5, 6.6",
+					Priority: EQuationPriority.Low
 				);
 		}
 

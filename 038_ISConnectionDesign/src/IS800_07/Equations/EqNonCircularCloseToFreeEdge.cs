@@ -26,21 +26,21 @@ namespace ISConnectionDesign.IS800_07.Equations
 			// patterns use m and e.
 			if (MustApplyTimesFactor(timesFactor))
 				AddEquationToLog(
-					caption: "{6} = {7} * ({8} + 0.5*{9}) = {7} * ({10} + 0.5*{11}) = {5}{12}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc), timesFactor.ToSmartString(DataType.Number),
+					EquationFormat: "{6} = {7} * ({8} + 0.5*{9}) = {7} * ({10} + 0.5*{11}) = {5}{12}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc), timesFactor.ToSmartString(DataType.Number),
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.e_1), NomenclatureMEP.DisplayName(NomenclatureMEP.P.p),
 								e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), p.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "[EC3-8] Tables 6.4, 6.5",
-				priority: EQuationPriority.Low
+					Reference: "[EC3-8] Tables 6.4, 6.5",
+				Priority: EQuationPriority.Low
 				);
 			else
 				AddEquationToLog(
-					caption: "{6} = {7} + 0.5*{8} = {9} + 0.5*{10} = {5}{11}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc),
+					EquationFormat: "{6} = {7} + 0.5*{8} = {9} + 0.5*{10} = {5}{11}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc),
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.e_1), NomenclatureMEP.DisplayName(NomenclatureMEP.P.p),
 								e_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), p.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "[EC3-8] Tables 6.4, 6.5",
-					priority: EQuationPriority.Low
+					Reference: "[EC3-8] Tables 6.4, 6.5",
+					Priority: EQuationPriority.Low
 				);
 		}
 

@@ -28,23 +28,23 @@ namespace ISConnectionDesign.IS800_07.Equations
 			// length.
 			if (MustApplyTimesFactor(timesFactor))
 				AddEquationToLog(
-					caption: "{6} = {7} * (0.5*{8} + {9}*{10} - (2.0*{10} + 0.625*{11})) = {7} * (0.5*{12} + {13}*{14} - (2.0*{14} + 0.625*{15})) = {5}{16}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc), timesFactor.ToSmartString(DataType.Number),
+					EquationFormat: "{6} = {7} * (0.5*{8} + {9}*{10} - (2.0*{10} + 0.625*{11})) = {7} * (0.5*{12} + {13}*{14} - (2.0*{14} + 0.625*{15})) = {5}{16}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc), timesFactor.ToSmartString(DataType.Number),
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.p), NomenclatureMEP.DisplayName(NomenclatureMEP.P.α), NomenclatureMEP.DisplayName(NomenclatureMEP.P.m), NomenclatureMEP.DisplayName(NomenclatureMEP.P.e),
 								p.ToSmartString(DataType.Length, "{2}[", "]{2}"), alpha.ToSmartString(DataType.Number), m.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								e.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "[EC3-8] Tables 6.5, 6.6",
-					priority: EQuationPriority.Low
+					Reference: "[EC3-8] Tables 6.5, 6.6",
+					Priority: EQuationPriority.Low
 				);
 			else
 				AddEquationToLog(
-					caption: "{6} = 0.5*{7} + {8}*{9} - (2.0*{9} + 0.625*{10}) = 0.5*{11} + {12}*{13} - (2.0*{13} + 0.625*{14}) = {5}{15}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc),
+					EquationFormat: "{6} = 0.5*{7} + {8}*{9} - (2.0*{9} + 0.625*{10}) = 0.5*{11} + {12}*{13} - (2.0*{13} + 0.625*{14}) = {5}{15}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc),
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.p), NomenclatureMEP.DisplayName(NomenclatureMEP.P.α), NomenclatureMEP.DisplayName(NomenclatureMEP.P.m), NomenclatureMEP.DisplayName(NomenclatureMEP.P.e),
 								p.ToSmartString(DataType.Length, "{2}[", "]{2}"), alpha.ToSmartString(DataType.Number), m.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								e.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "[EC3-8] Tables 6.5, 6.6",
-					priority: EQuationPriority.Low
+					Reference: "[EC3-8] Tables 6.5, 6.6",
+					Priority: EQuationPriority.Low
 				);
 		}
 

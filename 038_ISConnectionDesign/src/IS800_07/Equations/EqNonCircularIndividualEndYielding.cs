@@ -26,21 +26,21 @@ namespace ISConnectionDesign.IS800_07.Equations
 			// symbol. The reference is Table 6.6 only.
 			if (MustApplyTimesFactor(timesFactor))
 				AddEquationToLog(
-					caption: "{6} = {7} * (4.0*{8} + 1.25*{9}) = {7} * (4.0*{10} + 1.25*{11}) = {5}{12}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc), timesFactor.ToSmartString(DataType.Number),
+					EquationFormat: "{6} = {7} * (4.0*{8} + 1.25*{9}) = {7} * (4.0*{10} + 1.25*{11}) = {5}{12}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc), timesFactor.ToSmartString(DataType.Number),
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.m_x), NomenclatureMEP.DisplayName(NomenclatureMEP.P.Delta_e_x),
 								m_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "[EC3-8] Table 6.6",
-					priority: EQuationPriority.Low
+					Reference: "[EC3-8] Table 6.6",
+					Priority: EQuationPriority.Low
 				);
 			else
 				AddEquationToLog(
-					caption: "{6} = 4.0*{7} + 1.25*{8} = 4.0*{9} + 1.25*{10} = {5}{11}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc),
+					EquationFormat: "{6} = 4.0*{7} + 1.25*{8} = 4.0*{9} + 1.25*{10} = {5}{11}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc),
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.m_x), NomenclatureMEP.DisplayName(NomenclatureMEP.P.Delta_e_x),
 								m_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), e_x.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "[EC3-8] Table 6.6",
-					priority: EQuationPriority.Low
+					Reference: "[EC3-8] Table 6.6",
+					Priority: EQuationPriority.Low
 				);
 		}
 

@@ -25,19 +25,19 @@ namespace ISConnectionDesign.IS800_07.Equations
 			// branch the factor, then the p symbol, the p value and the result, in that order.
 			if (MustApplyTimesFactor(timesFactor))
 				AddEquationToLog(
-					caption: "{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc), timesFactor.ToSmartString(DataType.Number),
+					EquationFormat: "{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc), timesFactor.ToSmartString(DataType.Number),
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.p), p.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "[EC3-8] Tables 6.4, 6.5, 6.6",
-					priority: EQuationPriority.Low
+					Reference: "[EC3-8] Tables 6.4, 6.5, 6.6",
+					Priority: EQuationPriority.Low
 				);
 			else
 				AddEquationToLog(
-					caption: "{6} = {7} = {5}{9}{5}",
-					parameters: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc),
+					EquationFormat: "{6} = {7} = {5}{9}{5}",
+					Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(NomenclatureMEP.P.l_eff_1_nc),
 								NomenclatureMEP.DisplayName(NomenclatureMEP.P.p), p.ToSmartString(DataType.Length, "{2}[", "]{2}"), result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-					referenceName: "[EC3-8] Tables 6.4, 6.5, 6.6",
-					priority: EQuationPriority.Low
+					Reference: "[EC3-8] Tables 6.4, 6.5, 6.6",
+					Priority: EQuationPriority.Low
 				);
 		}
 

@@ -25,7 +25,7 @@ namespace ISConnectionDesign.IS800_07.Equations
             // here; the format indices from {6} onward refer to the symbol, inputs and result that
             // follow them.
             EqEquation.AddEquationToLog
-                ("{6}{3} ® {3}{5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(102), SurfaceReinforcement.ToString(), System.Convert.ToString(Result) }, "", prioritySortApplication: EQuationPriority.Low);
+                ("{6}{3} ® {3}{5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(102), SurfaceReinforcement.ToString(), System.Convert.ToString(Result) }, "", Priority: EQuationPriority.Low);
         }
 
         /// <summary>
@@ -39,10 +39,10 @@ namespace ISConnectionDesign.IS800_07.Equations
             // passes 1 so that its plain form can be chosen.
             if (MustApplyTimesFactor(TimesFactor))
                 EqEquation.AddEquationToLog
-                    ("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(56), TimesFactor.ToSmartString(), Result.ToSmartString() }, "[EC2-4] Sec. 7.2.2.6", prioritySortApplication: EQuationPriority.Low);
+                    ("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(56), TimesFactor.ToSmartString(), Result.ToSmartString() }, "[EC2-4] Sec. 7.2.2.6", Priority: EQuationPriority.Low);
             else
                 EqEquation.AddEquationToLog
-                    ("{6} = 1", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(56)}, "[EC2-4] Sec. 7.2.2.6", prioritySortApplication: EQuationPriority.Low);
+                    ("{6} = 1", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(56)}, "[EC2-4] Sec. 7.2.2.6", Priority: EQuationPriority.Low);
 
         }
 
@@ -57,10 +57,10 @@ namespace ISConnectionDesign.IS800_07.Equations
             // TimesFactor.
             if (MustApplyTimesFactor(TimesFactor))
                 EqEquation.AddEquationToLog
-                    ("{6} = {7} * (0.5) = {7} * (0.5) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(56), TimesFactor.ToSmartString(), Result.ToSmartString() }, "[EC2-4] Sec. 7.2.2.6", prioritySortApplication: EQuationPriority.Low);
+                    ("{6} = {7} * (0.5) = {7} * (0.5) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(56), TimesFactor.ToSmartString(), Result.ToSmartString() }, "[EC2-4] Sec. 7.2.2.6", Priority: EQuationPriority.Low);
             else
                 EqEquation.AddEquationToLog
-                    ("{6} = 0.5", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(56) }, "[EC2-4] Sec. 7.2.2.6", prioritySortApplication: EQuationPriority.Low);
+                    ("{6} = 0.5", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(56) }, "[EC2-4] Sec. 7.2.2.6", Priority: EQuationPriority.Low);
 
         }
 

@@ -22,9 +22,9 @@ namespace ISConnectionDesign.IS800_07.Equations
             // left out of the array.
             if (MustApplyTimesFactor(TimesFactor))
                 EqEquation.AddEquationToLog
-                    ("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(79), TimesFactor.ToSmartString(), NomenclatureFasteners.DisplayName(74), NomenclatureFasteners.DisplayName(6), NomenclatureFasteners.DisplayName(39), System.Convert.ToString(n_re), A_sre.ToSmartString(DataType.Area, infix1: "{2}[", infix2: "]{2}"), f_ykre.ToSmartString(DataType.Stress, infix1: "{2}[", infix2: "]{2}"), Result.ToSmartString
-                                                   (DataType.Force, infix1: "{2}[", infix2: "]{2}") }, 
-                        "[EC2-4] Eq. 7.31", prioritySortApplication: EQuationPriority.Medium);
+                    ("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(79), TimesFactor.ToSmartString(), NomenclatureFasteners.DisplayName(74), NomenclatureFasteners.DisplayName(6), NomenclatureFasteners.DisplayName(39), System.Convert.ToString(n_re), A_sre.ToSmartString(DataType.Area, lead: "{2}[", trail: "]{2}"), f_ykre.ToSmartString(DataType.Stress, lead: "{2}[", trail: "]{2}"), Result.ToSmartString
+                                                   (DataType.Force, lead: "{2}[", trail: "]{2}") }, 
+                        "[EC2-4] Eq. 7.31", Priority: EQuationPriority.Medium);
             else
                 EqEquation.AddEquationToLog
                     ("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}", new[]
@@ -40,18 +40,18 @@ namespace ISConnectionDesign.IS800_07.Equations
                                                                                System.Convert.ToString(n_re),
                                                                                A_sre.ToSmartString(
                                                                                    DataType.Area,
-                                                                                   infix1: "{2}[",
-                                                                                   infix2: "]{2}"),
+                                                                                   lead: "{2}[",
+                                                                                   trail: "]{2}"),
                                                                                f_ykre.ToSmartString(
                                                                                    DataType.Stress,
-                                                                                   infix1: "{2}[",
-                                                                                   infix2: "]{2}"),
+                                                                                   lead: "{2}[",
+                                                                                   trail: "]{2}"),
                                                                                Result.ToSmartString
                                                                                    (DataType.Force,
-                                                                                    infix1: "{2}[",
-                                                                                    infix2: "]{2}")
+                                                                                    lead: "{2}[",
+                                                                                    trail: "]{2}")
                                                                            }, 
-                        "[EC2-4] Eq. 7.31",prioritySortApplication: EQuationPriority.Medium);
+                        "[EC2-4] Eq. 7.31",Priority: EQuationPriority.Medium);
 
         }
 

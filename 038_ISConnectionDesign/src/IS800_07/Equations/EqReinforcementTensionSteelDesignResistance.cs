@@ -20,14 +20,14 @@ namespace ISConnectionDesign.IS800_07.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 EqEquation.AddEquationToLog
-                    ("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(71), TimesFactor.ToSmartString(), NomenclatureFasteners.DisplayName(79), NomenclatureFasteners.DisplayName(43), N_Rkre.ToSmartString(DataType.Force, infix1: "{2}[", infix2: "]{2}"), gamma_Ms.ToSmartString(), Result.ToSmartString
-                                                   (DataType.Force, infix1: "{2}[", infix2: "]{2}") }, 
-                        "[EC2-4] Table 7.1",prioritySortApplication: EQuationPriority.Medium);
+                    ("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(71), TimesFactor.ToSmartString(), NomenclatureFasteners.DisplayName(79), NomenclatureFasteners.DisplayName(43), N_Rkre.ToSmartString(DataType.Force, lead: "{2}[", trail: "]{2}"), gamma_Ms.ToSmartString(), Result.ToSmartString
+                                                   (DataType.Force, lead: "{2}[", trail: "]{2}") }, 
+                        "[EC2-4] Table 7.1",Priority: EQuationPriority.Medium);
             else
                 EqEquation.AddEquationToLog
-                    ("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(71), NomenclatureFasteners.DisplayName(79), NomenclatureFasteners.DisplayName(43), N_Rkre.ToSmartString(DataType.Force, infix1: "{2}[", infix2: "]{2}"), gamma_Ms.ToSmartString(), Result.ToSmartString
-                                                   (DataType.Force, infix1: "{2}[", infix2: "]{2}") }, 
-                        "[EC2-4] Table 7.1",prioritySortApplication: EQuationPriority.Medium);
+                    ("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureFasteners.DisplayName(71), NomenclatureFasteners.DisplayName(79), NomenclatureFasteners.DisplayName(43), N_Rkre.ToSmartString(DataType.Force, lead: "{2}[", trail: "]{2}"), gamma_Ms.ToSmartString(), Result.ToSmartString
+                                                   (DataType.Force, lead: "{2}[", trail: "]{2}") }, 
+                        "[EC2-4] Table 7.1",Priority: EQuationPriority.Medium);
 
         }
 

@@ -21,14 +21,14 @@ namespace ISConnectionDesign.IS800_07.Equations
             // missing from its array.
             if (MustApplyTimesFactor(TimesFactor))
                 EqEquation.AddEquationToLog
-                    ("{6} = {7} * ({8}*({9}/({8} + {10}) + {11}/({8} + {12}))) = {7} * ({13}*({14}/({13} + {15}) + {16}/({13} + {17}))) = {5}{18}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(121), TimesFactor.ToSmartString(), Nomenclature.DisplayName(216), Nomenclature.DisplayName(119), Nomenclature.DisplayName(218), Nomenclature.DisplayName(120), Nomenclature.DisplayName(219), m_1s.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), F_riRd.ToSmartString(DataType.Force, infix1: "{2}[", infix2: "]{2}"), m_2L.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), F_rjRd.ToSmartString(DataType.Force, infix1: "{2}[", infix2: "]{2}"), m_2U.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), Result.ToSmartString
-                                                   (DataType.Force, infix1: "{2}[", infix2: "]{2}") }, 
-                        "SCI P398 p.29", prioritySortApplication: EQuationPriority.Low);
+                    ("{6} = {7} * ({8}*({9}/({8} + {10}) + {11}/({8} + {12}))) = {7} * ({13}*({14}/({13} + {15}) + {16}/({13} + {17}))) = {5}{18}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(121), TimesFactor.ToSmartString(), Nomenclature.DisplayName(216), Nomenclature.DisplayName(119), Nomenclature.DisplayName(218), Nomenclature.DisplayName(120), Nomenclature.DisplayName(219), m_1s.ToSmartString(DataType.Length, lead: "{2}[", trail: "]{2}"), F_riRd.ToSmartString(DataType.Force, lead: "{2}[", trail: "]{2}"), m_2L.ToSmartString(DataType.Length, lead: "{2}[", trail: "]{2}"), F_rjRd.ToSmartString(DataType.Force, lead: "{2}[", trail: "]{2}"), m_2U.ToSmartString(DataType.Length, lead: "{2}[", trail: "]{2}"), Result.ToSmartString
+                                                   (DataType.Force, lead: "{2}[", trail: "]{2}") }, 
+                        "SCI P398 p.29", Priority: EQuationPriority.Low);
             else
                 EqEquation.AddEquationToLog
-                    ("{6} = {7}*({8}/({7} + {9}) + {10}/({7} + {11})) = {12}*({13}/({12} + {14}) + {15}/({12} + {16})) = {5}{17}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(121), Nomenclature.DisplayName(216), Nomenclature.DisplayName(119), Nomenclature.DisplayName(218), Nomenclature.DisplayName(120), Nomenclature.DisplayName(219), m_1s.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), F_riRd.ToSmartString(DataType.Force, infix1: "{2}[", infix2: "]{2}"), m_2L.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), F_rjRd.ToSmartString(DataType.Force, infix1: "{2}[", infix2: "]{2}"), m_2U.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), Result.ToSmartString
-                                                   (DataType.Force, infix1: "{2}[", infix2: "]{2}") }, 
-                        "SCI P398 p.29", prioritySortApplication: EQuationPriority.Low);
+                    ("{6} = {7}*({8}/({7} + {9}) + {10}/({7} + {11})) = {12}*({13}/({12} + {14}) + {15}/({12} + {16})) = {5}{17}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(121), Nomenclature.DisplayName(216), Nomenclature.DisplayName(119), Nomenclature.DisplayName(218), Nomenclature.DisplayName(120), Nomenclature.DisplayName(219), m_1s.ToSmartString(DataType.Length, lead: "{2}[", trail: "]{2}"), F_riRd.ToSmartString(DataType.Force, lead: "{2}[", trail: "]{2}"), m_2L.ToSmartString(DataType.Length, lead: "{2}[", trail: "]{2}"), F_rjRd.ToSmartString(DataType.Force, lead: "{2}[", trail: "]{2}"), m_2U.ToSmartString(DataType.Length, lead: "{2}[", trail: "]{2}"), Result.ToSmartString
+                                                   (DataType.Force, lead: "{2}[", trail: "]{2}") }, 
+                        "SCI P398 p.29", Priority: EQuationPriority.Low);
 
         }
 

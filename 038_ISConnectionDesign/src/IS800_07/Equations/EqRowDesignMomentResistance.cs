@@ -21,14 +21,14 @@ namespace ISConnectionDesign.IS800_07.Equations
             // shift.
             if (MustApplyTimesFactor(TimesFactor))
                 EqEquation.AddEquationToLog
-                    ("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(96), TimesFactor.ToSmartString(), NomenclatureMEP.DisplayName(46), NomenclatureMEP.DisplayName(95), h_r.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), F_jrRd.ToSmartString(DataType.Force, infix1: "{2}[", infix2: "]{2}"), Result.ToSmartString
-                                                   (DataType.Moment, infix1: "{2}[", infix2: "]{2}") }, 
-                        "[EC3-8] Eq.6.25", prioritySortApplication: EQuationPriority.Medium);
+                    ("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(96), TimesFactor.ToSmartString(), NomenclatureMEP.DisplayName(46), NomenclatureMEP.DisplayName(95), h_r.ToSmartString(DataType.Length, lead: "{2}[", trail: "]{2}"), F_jrRd.ToSmartString(DataType.Force, lead: "{2}[", trail: "]{2}"), Result.ToSmartString
+                                                   (DataType.Moment, lead: "{2}[", trail: "]{2}") }, 
+                        "[EC3-8] Eq.6.25", Priority: EQuationPriority.Medium);
             else
                 EqEquation.AddEquationToLog
-                    ("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(96), NomenclatureMEP.DisplayName(46), NomenclatureMEP.DisplayName(95), h_r.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), F_jrRd.ToSmartString(DataType.Force, infix1: "{2}[", infix2: "]{2}"), Result.ToSmartString
-                                                   (DataType.Moment, infix1: "{2}[", infix2: "]{2}") }, 
-                        "[EC3-8] Eq.6.25", prioritySortApplication: EQuationPriority.Medium);
+                    ("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureMEP.DisplayName(96), NomenclatureMEP.DisplayName(46), NomenclatureMEP.DisplayName(95), h_r.ToSmartString(DataType.Length, lead: "{2}[", trail: "]{2}"), F_jrRd.ToSmartString(DataType.Force, lead: "{2}[", trail: "]{2}"), Result.ToSmartString
+                                                   (DataType.Moment, lead: "{2}[", trail: "]{2}") }, 
+                        "[EC3-8] Eq.6.25", Priority: EQuationPriority.Medium);
 
         }
 

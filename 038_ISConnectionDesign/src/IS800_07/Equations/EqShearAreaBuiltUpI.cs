@@ -15,14 +15,14 @@ namespace ISConnectionDesign.IS800_07.Equations
             // terms.
             if (MustApplyTimesFactor(TimesFactor))
                 EqEquation.AddEquationToLog
-                    ("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), TimesFactor.ToSmartString(), Nomenclature.DisplayName(75), Nomenclature.DisplayName(323), d_c.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), t_w.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), Result.ToSmartString
-                                                   (DataType.Area, infix1: "{2}[", infix2: "]{2}") }, 
-                        "Cl. 8.4.1.1", prioritySortApplication: EQuationPriority.Medium);
+                    ("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), TimesFactor.ToSmartString(), Nomenclature.DisplayName(75), Nomenclature.DisplayName(323), d_c.ToSmartString(DataType.Length, lead: "{2}[", trail: "]{2}"), t_w.ToSmartString(DataType.Length, lead: "{2}[", trail: "]{2}"), Result.ToSmartString
+                                                   (DataType.Area, lead: "{2}[", trail: "]{2}") }, 
+                        "Cl. 8.4.1.1", Priority: EQuationPriority.Medium);
             else
                 EqEquation.AddEquationToLog
-                    ("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), Nomenclature.DisplayName(75), Nomenclature.DisplayName(323), d_c.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), t_w.ToSmartString(DataType.Length, infix1: "{2}[", infix2: "]{2}"), Result.ToSmartString
-                                                   (DataType.Area, infix1: "{2}[", infix2: "]{2}") }, 
-                        "Cl. 8.4.1.1",prioritySortApplication: EQuationPriority.Medium);
+                    ("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(24), Nomenclature.DisplayName(75), Nomenclature.DisplayName(323), d_c.ToSmartString(DataType.Length, lead: "{2}[", trail: "]{2}"), t_w.ToSmartString(DataType.Length, lead: "{2}[", trail: "]{2}"), Result.ToSmartString
+                                                   (DataType.Area, lead: "{2}[", trail: "]{2}") }, 
+                        "Cl. 8.4.1.1",Priority: EQuationPriority.Medium);
 
         }
 

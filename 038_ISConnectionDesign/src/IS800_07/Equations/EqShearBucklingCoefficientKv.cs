@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
 using MathExtensions;
-using Nomenclature = ISConnectionDesign.IS800_07.Internal.Nomenclature;
 
 namespace ISConnectionDesign.IS800_07.Equations;
 

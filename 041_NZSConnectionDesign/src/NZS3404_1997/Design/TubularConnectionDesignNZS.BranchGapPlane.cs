@@ -1,7 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Reports;
-using PSectionTCA = Bentley.Structural.Info.PSectionTCA;
-using SectionTCA = Bentley.Structural.Info.SectionTCA;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using NZSConnectionDesign.Loads;

@@ -1,8 +1,6 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements;
-using PSectionTCA = Bentley.Structural.Info.PSectionTCA;
-using SectionTCA = Bentley.Structural.Info.SectionTCA;
 using Bentley.Structural.Units;
 using NZSConnectionDesign.Loads;
 

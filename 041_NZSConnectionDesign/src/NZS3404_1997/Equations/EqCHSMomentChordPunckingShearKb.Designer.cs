@@ -4,7 +4,6 @@ using General.Core;
 using General.DataRepository;
 using System.Xml.Serialization;
 using Bentley.GeometryNET;
-using AnalyticalBeam = Bentley.Str.AnalyticalModel.AnalyticModels.Beam;
 using System.Data.SqlClient;
  
 

@@ -1,8 +1,6 @@
 using System.Linq;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using EquationOperators = ConnectionDesignFramework.EquationOperators;
-
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {
     public class EqEPSpliceMPunchingShear : EqEquation

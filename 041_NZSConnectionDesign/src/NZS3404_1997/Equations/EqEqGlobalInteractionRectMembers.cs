@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using EquationOperators = ConnectionDesignFramework.EquationOperators;
-
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {
     public class EqEqGlobalInteractionRectMembers : EqEquation

@@ -9,7 +9,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
     /// <summary>
     /// Class to carry out calculation based on Equation EqKovRHSChordCHSBranchLbeff100.
     /// </summary>
-    public class EqKovRHSChordCHSBranchLbeff100 : Design.EqEquation
+    public class EqKovRHSChordCHSBranchLbeff100 : ConnectionDesignFramework.Design.EqEquation
     {
 
         /// <summary>
@@ -22,14 +22,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             // With a factor, it takes {7}, so each symbol and value index is one higher than in
             // the plain template.
-            if (Design.EqEquation.MustApplyTimesFactor(TimesFactor))
+            if (ConnectionDesignFramework.Design.EqEquation.MustApplyTimesFactor(TimesFactor))
             {
-                Design.EqEquation.AddEquationToLog(
+                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * (π/4*(2*{8} + 2*{9} - 4*{10})) = {7} * (π/4*(2*{11} + 2*{12} - 4*{13})) = {5}{14}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.Lbeff_100), TimesFactor.ToSmartString(0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_eov), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_1), d_1.ToSmartString(), d_eov.ToSmartString(), t_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", Design.EQuationPriority.Medium);
             }
             else
             {
-                Design.EqEquation.AddEquationToLog(
+                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
                     "{6} = π/4*(2*{7} + 2*{8} - 4*{9}) = π/4*(2*{10} + 2*{11} - 4*{12}) = {5}{13}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.Lbeff_100), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_eov), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_1), d_1.ToSmartString(), d_eov.ToSmartString(), t_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", Design.EQuationPriority.Medium);
             }
         }
@@ -49,7 +49,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
             // The log is written after the factor is applied, so the report shows the scaled
             // value.
-            if (Design.EqEquation.IsLogginActive())
+            if (ConnectionDesignFramework.Design.EqEquation.IsLogginActive())
             {
                 EqKovRHSChordCHSBranchLbeff100.WriteToLog(TimesFactor, d_1, d_eov, t_1, Result);
             }
@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
             double Result = ((PI / 4.0) * (2.0 * d_1 + 2.0 * d_eov - 4.0 * t_1));
 
-            if (Design.EqEquation.IsLogginActive())
+            if (ConnectionDesignFramework.Design.EqEquation.IsLogginActive())
             {
                 // Passing 1 makes MustApplyTimesFactor pick the template without the factor term.
                 EqKovRHSChordCHSBranchLbeff100.WriteToLog(1, d_1, d_eov, t_1, Result);

@@ -9,7 +9,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
     /// <summary>
     /// Class to carry out calculation based on Equation EqKovRHSChordCHSBranchLbeff25100.
     /// </summary>
-    public class EqKovRHSChordCHSBranchLbeff25100 : Design.EqEquation
+    public class EqKovRHSChordCHSBranchLbeff25100 : ConnectionDesignFramework.Design.EqEquation
     {
 
         /// <summary>
@@ -21,14 +21,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             // When the factor applies it sits at {7}, and the symbol and value indices start one
             // higher than in the plain template.
-            if (Design.EqEquation.MustApplyTimesFactor(TimesFactor))
+            if (ConnectionDesignFramework.Design.EqEquation.MustApplyTimesFactor(TimesFactor))
             {
-                Design.EqEquation.AddEquationToLog(
+                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * (π/4*(2*{8} + {9} + {10} - 4*{11})) = {7} * (π/4*(2*{12} + {13} + {14} - 4*{15})) = {5}{16}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.Lbeff_100), TimesFactor.ToSmartString(0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_e1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_eov), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_1), d_1.ToSmartString(), d_e1.ToSmartString(), d_eov.ToSmartString(), t_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", Design.EQuationPriority.Medium);
             }
             else
             {
-                Design.EqEquation.AddEquationToLog(
+                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
                     "{6} = π/4*(2*{7} + {8} + {9} - 4*{10}) = π/4*(2*{11} + {12} + {13} - 4*{14}) = {5}{15}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.Lbeff_100), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_e1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_eov), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_1), d_1.ToSmartString(), d_e1.ToSmartString(), d_eov.ToSmartString(), t_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", Design.EQuationPriority.Medium);
             }
         }
@@ -45,7 +45,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // times π/4 ≈ 251.33.
             double Result = TimesFactor * ((PI / 4.0) * (2.0 * d_1 + d_e1 + d_eov - 4.0 * t_1));
 
-            if (Design.EqEquation.IsLogginActive())
+            if (ConnectionDesignFramework.Design.EqEquation.IsLogginActive())
             {
                 EqKovRHSChordCHSBranchLbeff25100.WriteToLog(TimesFactor, d_1, d_e1, d_eov, t_1, Result);
             }
@@ -61,7 +61,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
             double Result = ((PI / 4.0) * (2.0 * d_1 + d_e1 + d_eov - 4.0 * t_1));
 
-            if (Design.EqEquation.IsLogginActive())
+            if (ConnectionDesignFramework.Design.EqEquation.IsLogginActive())
             {
                 // A factor of 1 keeps the factor term out of the logged formula.
                 EqKovRHSChordCHSBranchLbeff25100.WriteToLog(1, d_1, d_e1, d_eov, t_1, Result);

@@ -9,7 +9,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
     /// <summary>
     /// Class to carry out calculation based on Equation EqKovRHSChordOverlappedBe.
     /// </summary>
-    public class EqKovRHSChordOverlappedBe : Design.EqEquation
+    public class EqKovRHSChordOverlappedBe : ConnectionDesignFramework.Design.EqEquation
     {
 
         /// <summary>
@@ -22,14 +22,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // Only the cited clause, Sec. 3.11.6, separates this from the
             // EqKovRHSChordRHSBranchBe2 formula. Choose the class by the clause the report should
             // cite.
-            if (Design.EqEquation.MustApplyTimesFactor(TimesFactor))
+            if (ConnectionDesignFramework.Design.EqEquation.MustApplyTimesFactor(TimesFactor))
             {
-                Design.EqEquation.AddEquationToLog(
+                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * (Min((10/({8}/{9}))*({10}*{9})/({11}*{12})*{13}, {13})) = {7} * (Min((10/({14}/{15}))*({16}*{15})/({17}*{18})*{19}, {19})) = {5}{20}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.B_e), TimesFactor.ToSmartString(0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.b_0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.f_y0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.f_y2), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_2), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.b_2), b_0.ToSmartString(), t_0.ToSmartString(), f_y0.ToSmartString(DataType.Stress), f_y2.ToSmartString(DataType.Stress), t_2.ToSmartString(), b_2.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.6", Design.EQuationPriority.Medium);
             }
             else
             {
-                Design.EqEquation.AddEquationToLog(
+                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
                     "{6} = Min((10/({7}/{8}))*({9}*{8})/({10}*{11})*{12}, {12}) = Min((10/({13}/{14}))*({15}*{14})/({16}*{17})*{18}, {18}) = {5}{19}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.B_e), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.b_0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.f_y0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.f_y2), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_2), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.b_2), b_0.ToSmartString(), t_0.ToSmartString(), f_y0.ToSmartString(DataType.Stress), f_y2.ToSmartString(DataType.Stress), t_2.ToSmartString(), b_2.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.6", Design.EQuationPriority.Medium);
             }
         }
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // after the cap, so a factor above 1 can exceed b_2.
             double Result = TimesFactor * MathEx.Min(((10.0 / (b_0 / t_0) * (f_y0 * t_0) / (f_y2 * t_2)) * b_2), b_2);
 
-            if (Design.EqEquation.IsLogginActive())
+            if (ConnectionDesignFramework.Design.EqEquation.IsLogginActive())
             {
                 EqKovRHSChordOverlappedBe.WriteToLog(TimesFactor, b_0, t_0, f_y0, f_y2, t_2, b_2, Result);
             }
@@ -66,7 +66,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // infinity or NaN ahead of the cap, so inputs are expected to be positive.
             double Result = MathEx.Min(((10.0 / (b_0 / t_0) * (f_y0 * t_0) / (f_y2 * t_2)) * b_2), b_2);
 
-            if (Design.EqEquation.IsLogginActive())
+            if (ConnectionDesignFramework.Design.EqEquation.IsLogginActive())
             {
                 EqKovRHSChordOverlappedBe.WriteToLog(1, b_0, t_0, f_y0, f_y2, t_2, b_2, Result);
             }

@@ -9,7 +9,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
     /// <summary>
     /// Class to carry out calculation based on Equation EqKovRHSChordRHSBranchBe1.
     /// </summary>
-    public class EqKovRHSChordRHSBranchBe1 : Design.EqEquation
+    public class EqKovRHSChordRHSBranchBe1 : ConnectionDesignFramework.Design.EqEquation
     {
 
         /// <summary>
@@ -20,14 +20,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             // The two templates differ only by the factor term. Any change to the formula text
             // must be made in both.
-            if (Design.EqEquation.MustApplyTimesFactor(TimesFactor))
+            if (ConnectionDesignFramework.Design.EqEquation.MustApplyTimesFactor(TimesFactor))
             {
-                Design.EqEquation.AddEquationToLog(
+                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * (Min((10/({8}/{9}))*({10}*{9})/({11}*{12})*{13}, {13})) = {7} * (Min((10/({14}/{15}))*({16}*{15})/({17}*{18})*{19}, {19})) = {5}{20}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.Be_1), TimesFactor.ToSmartString(0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.b_0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.f_y0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.f_y1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.b_1), b_0.ToSmartString(), t_0.ToSmartString(), f_y0.ToSmartString(DataType.Stress), f_y1.ToSmartString(DataType.Stress), t_1.ToSmartString(), b_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", Design.EQuationPriority.Medium);
             }
             else
             {
-                Design.EqEquation.AddEquationToLog(
+                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
                     "{6} = Min((10/({7}/{8}))*({9}*{8})/({10}*{11})*{12}, {12}) = Min((10/({13}/{14}))*({15}*{14})/({16}*{17})*{18}, {18}) = {5}{19}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.Be_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.b_0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.f_y0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.f_y1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.b_1), b_0.ToSmartString(), t_0.ToSmartString(), f_y0.ToSmartString(DataType.Stress), f_y1.ToSmartString(DataType.Stress), t_1.ToSmartString(), b_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", Design.EQuationPriority.Medium);
             }
         }
@@ -46,7 +46,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // multiplies after Min, a factor above 1 can exceed b_1.
             double Result = TimesFactor * MathEx.Min(((10.0 / (b_0 / t_0) * (f_y0 * t_0) / (f_y1 * t_1)) * b_1), b_1);
 
-            if (Design.EqEquation.IsLogginActive())
+            if (ConnectionDesignFramework.Design.EqEquation.IsLogginActive())
             {
                 EqKovRHSChordRHSBranchBe1.WriteToLog(TimesFactor, b_0, t_0, f_y0, f_y1, t_1, b_1, Result);
             }
@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // be positive.
             double Result = MathEx.Min(((10.0 / (b_0 / t_0) * (f_y0 * t_0) / (f_y1 * t_1)) * b_1), b_1);
 
-            if (Design.EqEquation.IsLogginActive())
+            if (ConnectionDesignFramework.Design.EqEquation.IsLogginActive())
             {
                 EqKovRHSChordRHSBranchBe1.WriteToLog(1, b_0, t_0, f_y0, f_y1, t_1, b_1, Result);
             }

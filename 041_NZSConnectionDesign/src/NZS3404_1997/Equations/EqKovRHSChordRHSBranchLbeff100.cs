@@ -9,7 +9,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
     /// <summary>
     /// Class to carry out calculation based on Equation EqKovRHSChordRHSBranchLbeff100.
     /// </summary>
-    public class EqKovRHSChordRHSBranchLbeff100 : Design.EqEquation
+    public class EqKovRHSChordRHSBranchLbeff100 : ConnectionDesignFramework.Design.EqEquation
     {
 
         /// <summary>
@@ -19,14 +19,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         /// </summary>
         private static void WriteToLog(double TimesFactor, double d_1, double b_1, double b_eov, double t_1, double Result)
         {
-            if (Design.EqEquation.MustApplyTimesFactor(TimesFactor))
+            if (ConnectionDesignFramework.Design.EqEquation.MustApplyTimesFactor(TimesFactor))
             {
-                Design.EqEquation.AddEquationToLog(
+                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
                     "{6} = {7} * (2*{8} + {9} + {10} - 4*{11}) = {7} * (2*{12} + {13} + {14} - 4*{15}) = {5}{16}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.Lbeff_100), TimesFactor.ToSmartString(0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.b_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.B_eov), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_1), d_1.ToSmartString(), b_1.ToSmartString(), b_eov.ToSmartString(), t_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", Design.EQuationPriority.Medium);
             }
             else
             {
-                Design.EqEquation.AddEquationToLog(
+                ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
                     "{6} = 2*{7} + {8} + {9} - 4*{10} = 2*{11} + {12} + {13} - 4*{14} = {5}{15}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.Lbeff_100), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.b_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.B_eov), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_1), d_1.ToSmartString(), b_1.ToSmartString(), b_eov.ToSmartString(), t_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", Design.EQuationPriority.Medium);
             }
         }
@@ -43,7 +43,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // Example: d_1 = 150, b_1 = 100, b_eov = 80, t_1 = 6 gives 300 + 100 + 80 - 24 = 456.
             double Result = TimesFactor * (2.0 * d_1 + b_1 + b_eov - 4.0 * t_1);
 
-            if (Design.EqEquation.IsLogginActive())
+            if (ConnectionDesignFramework.Design.EqEquation.IsLogginActive())
             {
                 EqKovRHSChordRHSBranchLbeff100.WriteToLog(TimesFactor, d_1, b_1, b_eov, t_1, Result);
             }
@@ -61,7 +61,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // terms.
             double Result = 2.0 * d_1 + b_1 + b_eov - 4.0 * t_1;
 
-            if (Design.EqEquation.IsLogginActive())
+            if (ConnectionDesignFramework.Design.EqEquation.IsLogginActive())
             {
                 // A factor of 1 selects the template without the factor term.
                 EqKovRHSChordRHSBranchLbeff100.WriteToLog(1, d_1, b_1, b_eov, t_1, Result);

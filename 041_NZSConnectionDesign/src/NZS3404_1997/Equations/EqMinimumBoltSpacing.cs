@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.Data;
 using System.Numerics;
-using static ConnectionDesignFramework.Design.EqUtils;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using Connections;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

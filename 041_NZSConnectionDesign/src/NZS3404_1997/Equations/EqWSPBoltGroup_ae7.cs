@@ -2,7 +2,7 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using static ConnectionDesignFramework.Design.EqEquation;
 using static General.Core.DoubleExtension;
-using static NomenclatureMembers;
+using static NZSConnectionDesign.NomenclatureMembers;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

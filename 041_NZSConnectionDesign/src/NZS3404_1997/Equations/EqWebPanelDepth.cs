@@ -2,7 +2,7 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
 
-using NomenclatureMembers=NZSConnectionDesign.NZS3404_1997.DataRepository.NomenclatureMembers;
+using NomenclatureMembers=NZSConnectionDesign.NomenclatureMembers;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -2,7 +2,7 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
 
-using NomenclatureHSSMitredKnee = NZSConnectionDesign.NZS3404_1997.DataRepository.NomenclatureHSSMitredKnee;
+using NomenclatureHSSMitredKnee = NZSConnectionDesign.NomenclatureHSSMitredKnee;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

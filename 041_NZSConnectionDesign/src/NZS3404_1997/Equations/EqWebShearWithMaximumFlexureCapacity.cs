@@ -3,7 +3,7 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
 
-using NomenclatureWelds=NZSConnectionDesign.NZS3404_1997.DataRepository.NomenclatureWelds;
+using NomenclatureWelds=NZSConnectionDesign.NomenclatureWelds;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -2,7 +2,7 @@ using ConnectionDesignFramework.Design;
 using General.Core;
 using General.DataRepository;
 
-using NomenclatureBEP=NZSConnectionDesign.NZS3404_1997.DataRepository.NomenclatureBEP;
+using NomenclatureBEP=NZSConnectionDesign.NomenclatureBEP;
 
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

@@ -15,6 +15,7 @@ using MathExtensions;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
     /// <summary>
     /// Class with information about data and behavior for a Column Splice shear plate connection
     /// </summary>

@@ -18,6 +18,7 @@ using ConnectionDesignFramework.Registry;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
     public class ClipAngleJoint : SteelFrameJoint
     {
         private RBeamMemberData m_beam;

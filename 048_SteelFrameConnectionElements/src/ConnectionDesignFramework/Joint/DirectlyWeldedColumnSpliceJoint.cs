@@ -14,6 +14,7 @@ using SteelFrameConnectionElements.Definitions.Elements;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
     public class DirectlyWeldedColumnSpliceJoint : SteelFrameJoint
     {
         #region Variables

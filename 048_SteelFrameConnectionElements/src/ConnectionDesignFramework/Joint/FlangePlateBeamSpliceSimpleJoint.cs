@@ -4,6 +4,7 @@ using COM = ConnectionDesignFramework.Database;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
     public class FlangePlateBeamSpliceSimpleJoint : SteelFrameJoint
     {
         #region Attributes

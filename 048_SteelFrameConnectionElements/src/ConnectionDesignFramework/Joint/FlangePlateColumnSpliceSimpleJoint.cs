@@ -10,6 +10,7 @@ using SteelConnectionElements.Elements;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
     /// <summary>
     /// Splice between a top and a bottom column joined by a pair of flange plates. When
     /// WeldedAtOneSide is false the plates are bolted to both columns; when it is true they are

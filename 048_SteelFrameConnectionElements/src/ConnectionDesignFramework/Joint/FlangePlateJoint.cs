@@ -20,6 +20,7 @@ using SteelFrameConnectionElements.Joint;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
 	/// <summary>
 	/// Flange-plate moment joint with top and bottom plates. Stored fields hold user input. Most
 	/// geometric values are recomputed on each read, so an edit shows up at once in drawings and

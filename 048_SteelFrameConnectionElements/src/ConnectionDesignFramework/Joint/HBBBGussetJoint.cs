@@ -19,10 +19,10 @@ using MathExtensions;
 using MathExtensions.XYZ;
 using Design = SteelFrameConnectionElements.Design;
 using Plates = SteelFrameConnectionElements.Plates;
-using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
     public class HBBBGussetJoint : SteelFrameJoint
     {//#################
     //#### FIELDS ####

@@ -64,7 +64,7 @@ namespace ConnectionDesignFramework.Joint
 
         private bool GetIsBeamRotated()
         {
-            return (BeamRotation == SectionRotationAngle.Deg90);
+            return (BeamRotation == SectionRotationAngle.Angle_90);
         }
 
         #endregion
@@ -517,7 +517,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 // Parallel members give no mitre line, so a fixed fallback ray is returned instead
                 // of failing.
-                return DRay3d.FromOriginAndDirection(0.0, 0.0, 0.0, 1.0);
+                return DRay3d.FromOriginAndDirection(new DPoint3d(0.0, 0.0), new DVector3d(0.0, 1.0, 0.0));
             }
 
             // The ray runs from bottom to top. GetIntersectionAngle takes its direction angle from

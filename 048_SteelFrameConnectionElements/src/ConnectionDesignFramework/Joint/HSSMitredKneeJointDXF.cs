@@ -244,7 +244,7 @@ private   void DrawLineStrip(
             // This is the overshoot and jog size passed to DrawCut, as a fraction of the cut
             // segment.
             const double fraction = 0.15;
-            if (member.Shape == SectionShapes.HSS) {
+            if (member.Shape == SectionShapes.HSS_CALVALIN) {
                 #region plate angle for beam
                 double plateAngle = GetIntersectionAngle().Degrees;
                 {
@@ -276,12 +276,12 @@ private   void DrawLineStrip(
             m_dxf.PushAttrib();
             try {
                 m_dxf.FontWeights(FontWeights.Normal);
-                m_dxf.FontStyle(FontStyles.Standard);
+                m_dxf.FontStyle(FontStyles.Normal);
                 m_dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
                 // The label is anchored at the last bottom flange corner. The two pelrimex name the
                 // section and material variables that are filled in through the callback.
                 m_dxf.cdxfVariables(bottomFlangePoints[3].ToXYZ(),
-                                    m_onDXFVariable, new int[2], m_varNames: new
+                                    m_onDXFVariable, new int[2], VarsName: new
                                         int[] {
                                    member.SectionDXFName
                                   ,member.MaterialDXFName

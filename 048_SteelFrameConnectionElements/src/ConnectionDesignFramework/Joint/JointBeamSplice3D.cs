@@ -50,8 +50,8 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private bool AreHSSMembers()
         {
-            return (m_rightBeam.Section.Shape == SectionShapes.HSS_RECT || m_rightBeam.Section.Shape == SectionShapes.HSquared)
-                && (m_leftBeam.Section.Shape == SectionShapes.HSS_RECT || m_leftBeam.Section.Shape == SectionShapes.HSquared);
+            return (m_rightBeam.Section.Shape == SectionShapes.HSS_RECT || m_rightBeam.Section.Shape == SectionShapes.HSS_CALVALIN)
+                && (m_leftBeam.Section.Shape == SectionShapes.HSS_RECT || m_leftBeam.Section.Shape == SectionShapes.HSS_CALVALIN);
         }
 
         /// <summary>
@@ -63,10 +63,10 @@ namespace ConnectionDesignFramework.Joint
             switch (m_leftBeam.Section.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.WChannel:
+                case SectionShapes.C:
                     return m_leftBeam.Section.tw / 2.0;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSquared:
+                case SectionShapes.HSS_CALVALIN:
                     return m_leftBeam.Section.T / 2.0;
                 default:
                     return m_leftBeam.Section.ThickestElement / 2.0;
@@ -150,7 +150,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return GetLeftBeamIInfo().ProjectedDepth;
                     }
-                case SectionShapes.WChannel:
+                case SectionShapes.C:
                     {
                         // Dividing by the cosine of the slope gives the vertical depth of a sloped
                         // member. For example, d = 400 at 30° gives about 461.9. The slope must
@@ -163,7 +163,7 @@ namespace ConnectionDesignFramework.Joint
                         // width, matching GetLeftBeamWidth.
                         return (m_leftBeam.Section.b / MathEx.CosDeg(m_leftBeam.SlopeAngle));
                     }
-                case SectionShapes.HSquared:
+                case SectionShapes.HSS_CALVALIN:
                     {
                         return (m_leftBeam.Section.d / MathEx.CosDeg(m_leftBeam.SlopeAngle));
                     }
@@ -184,7 +184,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return GetRightBeamIInfo().ProjectedDepth;
                     }
-                case SectionShapes.WChannel:
+                case SectionShapes.C:
                     {
                         return (m_rightBeam.Section.d / MathEx.CosDeg(m_rightBeam.SlopeAngle));
                     }
@@ -192,7 +192,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return (m_rightBeam.Section.b / MathEx.CosDeg(m_rightBeam.SlopeAngle));
                     }
-                case SectionShapes.HSquared:
+                case SectionShapes.HSS_CALVALIN:
                     {
                         return (m_rightBeam.Section.d / MathEx.CosDeg(m_rightBeam.SlopeAngle));
                     }
@@ -211,7 +211,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return GetRightBeamIInfo().maxbf;
                     }
-                case SectionShapes.WChannel:
+                case SectionShapes.C:
                     {
                         return m_rightBeam.Section.bf;
                     }
@@ -220,7 +220,7 @@ namespace ConnectionDesignFramework.Joint
                         // For a rectangular hollow section, a is the width across the section.
                         return m_rightBeam.Section.a;
                     }
-                case SectionShapes.HSquared:
+                case SectionShapes.HSS_CALVALIN:
                     {
                         return m_rightBeam.Section.d;
                     }
@@ -239,7 +239,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return GetLeftBeamIInfo().maxbf;
                     }
-                case SectionShapes.WChannel:
+                case SectionShapes.C:
                     {
                         return m_leftBeam.Section.bf;
                     }
@@ -247,7 +247,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return m_leftBeam.Section.a;
                     }
-                case SectionShapes.HSquared:
+                case SectionShapes.HSS_CALVALIN:
                     {
                         return m_leftBeam.Section.d;
                     }
@@ -308,7 +308,7 @@ namespace ConnectionDesignFramework.Joint
                         {
                             return (GetRightBeamIInfo().d / 2);
                         }
-                    case SectionShapes.WChannel:
+                    case SectionShapes.C:
                         {
                             return (m_rightBeam.Section.d / 2);
                         }
@@ -316,7 +316,7 @@ namespace ConnectionDesignFramework.Joint
                         {
                             return (m_rightBeam.Section.b / 2);
                         }
-                    case SectionShapes.HSquared:
+                    case SectionShapes.HSS_CALVALIN:
                         {
                             return (m_rightBeam.Section.d / 2);
                         }
@@ -336,7 +336,7 @@ namespace ConnectionDesignFramework.Joint
                             {
                                 return (GetLeftBeamIInfo().d / 2);
                             }
-                        case SectionShapes.WChannel:
+                        case SectionShapes.C:
                             {
                                 return (m_leftBeam.Section.d / 2);
                             }
@@ -344,7 +344,7 @@ namespace ConnectionDesignFramework.Joint
                             {
                                 return (m_leftBeam.Section.b / 2);
                             }
-                        case SectionShapes.HSquared:
+                        case SectionShapes.HSS_CALVALIN:
                             {
                                 return (m_leftBeam.Section.d / 2);
                             }
@@ -373,7 +373,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return (-GetBeamTopAlignmentToRightBeam(Location) + GetRightBeamIInfo().d / 2);
                     }
-                case SectionShapes.WChannel:
+                case SectionShapes.C:
                     {
                         return (-GetBeamTopAlignmentToRightBeam(Location) + m_rightBeam.Section.d / 2);
                     }
@@ -381,7 +381,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return (-GetBeamTopAlignmentToRightBeam(Location) + (m_rightBeam.Section.b / 2));
                     }
-                case SectionShapes.HSquared:
+                case SectionShapes.HSS_CALVALIN:
                     {
                         return (-GetBeamTopAlignmentToRightBeam(Location) + (m_rightBeam.Section.d / 2));
                     }
@@ -422,7 +422,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return Math.Max(m_rightBeam.Section.a, m_rightBeam.Section.b);
                     }
-                case SectionShapes.HSquared:
+                case SectionShapes.HSS_CALVALIN:
                     {
                         return m_rightBeam.Section.d;
                     }
@@ -445,7 +445,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return Math.Max(m_leftBeam.Section.a, m_leftBeam.Section.b);
                     }
-                case SectionShapes.HSquared:
+                case SectionShapes.HSS_CALVALIN:
                     {
                         return m_leftBeam.Section.d;
                     }
@@ -653,7 +653,7 @@ namespace ConnectionDesignFramework.Joint
                 }
                 return JointData;
             }
-            else if (m_rightBeam.Section.Shape == SectionShapes.I && m_leftBeam.Section.Shape == SectionShapes.WChannel)
+            else if (m_rightBeam.Section.Shape == SectionShapes.I && m_leftBeam.Section.Shape == SectionShapes.C)
             {
                 var RightBeamData = GetPrismaticBeamIDrawingData(GetBeamSectionInfo(), 2,
                                                                  BuiltUpIFlangePosition.None);
@@ -669,7 +669,7 @@ namespace ConnectionDesignFramework.Joint
                 }
                 return JointData;
             }
-            else if (m_rightBeam.Section.Shape == SectionShapes.WChannel && m_leftBeam.Section.Shape == SectionShapes.I)
+            else if (m_rightBeam.Section.Shape == SectionShapes.C && m_leftBeam.Section.Shape == SectionShapes.I)
             {
                 var RightBeamData = CreateRightDrawingChannelBeamData();
                 var LeftBeamData = GetPrismaticBeamIDrawingData(GetLeftBeamSectionInfo(), 1,
@@ -686,7 +686,7 @@ namespace ConnectionDesignFramework.Joint
                 }
                 return JointData;
             }
-            else if (m_rightBeam.Section.Shape == SectionShapes.WChannel && m_leftBeam.Section.Shape == SectionShapes.WChannel)
+            else if (m_rightBeam.Section.Shape == SectionShapes.C && m_leftBeam.Section.Shape == SectionShapes.C)
             {
                 var RightBeamData = CreateRightDrawingChannelBeamData();
                 var LeftBeamData = CreateLeftDrawingChannelBeamData();

@@ -425,13 +425,13 @@ namespace ConnectionDesignFramework.Joint
           var beamIInfo = CreateBeamIInfo();
           supportBeamJointGeometry = new RSupportBeamJointGeometry(beamIInfo.d, beamIInfo.maxbf, m_beam.SlopeAngle, CreateSupportInfo().ConnectedDepth, false);
           break;
-        case SectionShapes.Tub:
+        case SectionShapes.C:
           supportBeamJointGeometry =  new RSupportBeamJointGeometry(m_beam.Section.d, m_beam.Section.bf, m_beam.SlopeAngle, CreateSupportInfo().ConnectedDepth, false);
           break;
-        case SectionShapes.Rectangular:
+        case SectionShapes.HSS_RECT:
           supportBeamJointGeometry =  new RSupportBeamJointGeometry(m_beam.Section.a, m_beam.Section.b, m_beam.SlopeAngle, CreateSupportInfo().ConnectedDepth, false);
           break;
-        case SectionShapes.Circular:
+        case SectionShapes.HSS_CALVALIN:
           supportBeamJointGeometry =  new RSupportBeamJointGeometry(m_beam.Section.d, m_beam.Section.d, m_beam.SlopeAngle, CreateSupportInfo().ConnectedDepth, false);
           break;
         default:
@@ -453,7 +453,7 @@ namespace ConnectionDesignFramework.Joint
       // Standard and haunched beams are drawn as a constant-depth "taper". The depth is d /
       // cos(slope), which is the vertical cut through a sloped section; for example, d 300 at 20
       // degrees gives about 319.
-      if (m_beam.MemberType == MemberSectionType.STD || m_beam.MemberType == MemberSectionType.Haunched)
+      if (m_beam.MemberType == MemberSectionType.Prismatic || m_beam.MemberType == MemberSectionType.Haunched)
       {
         return new RDrawingTaperedData(m_beam.Section.d / m_beamCosSlopeAngle, m_beam.Section.d / m_beamCosSlopeAngle, GetSupportBeamJointGeometry().BeamDrawingLength, m_beam.SlopeAngle, TaperedAlignment.OuterFlange, BuiltUpIFlangePosition.TopFlange);
       }
@@ -463,7 +463,7 @@ namespace ConnectionDesignFramework.Joint
 
     private RDrawingTaperedData CreateOppositeBeamTaperedDrawingData()
     {
-      if (m_oppositeBeamData.MemberType == MemberSectionType.STD || m_oppositeBeamData.MemberType == MemberSectionType.Haunched)
+      if (m_oppositeBeamData.MemberType == MemberSectionType.Prismatic || m_oppositeBeamData.MemberType == MemberSectionType.Haunched)
       {
         return new RDrawingTaperedData(m_oppositeBeamData.Section.d / m_oppositeBeamCosSlopeAngle, m_oppositeBeamData.Section.d / m_oppositeBeamCosSlopeAngle, GetSupportBeamJointGeometry().BeamDrawingLength, m_oppositeBeamData.SlopeAngle, TaperedAlignment.OuterFlange, BuiltUpIFlangePosition.TopFlange);
       }
@@ -528,11 +528,11 @@ namespace ConnectionDesignFramework.Joint
       {
         case SectionShapes.I:
           return CreateBeamIInfo().ProjectedDepth;
-        case SectionShapes.Tub:
+        case SectionShapes.C:
           return m_beam.Section.d / MathEx.CosDeg(m_beam.SlopeAngle);
-        case SectionShapes.Rectangular:
+        case SectionShapes.HSS_RECT:
           return m_beam.Section.a / MathEx.CosDeg(m_beam.SlopeAngle);
-        case SectionShapes.Circular:
+        case SectionShapes.HSS_CALVALIN:
           return m_beam.Section.d / MathEx.CosDeg(m_beam.SlopeAngle);
         default:
           return m_beam.Section.d;
@@ -545,11 +545,11 @@ namespace ConnectionDesignFramework.Joint
       {
         case SectionShapes.I:
           return CreateOppositeBeamIInfo().ProjectedDepth;
-        case SectionShapes.Tub:
+        case SectionShapes.C:
           return m_oppositeBeamData.Section.d / MathEx.CosDeg(m_oppositeBeamData.SlopeAngle);
-        case SectionShapes.Rectangular:
+        case SectionShapes.HSS_RECT:
           return m_oppositeBeamData.Section.a / MathEx.CosDeg(m_oppositeBeamData.SlopeAngle);
-        case SectionShapes.Circular:
+        case SectionShapes.HSS_CALVALIN:
           return m_oppositeBeamData.Section.d / MathEx.CosDeg(m_oppositeBeamData.SlopeAngle);
         default:
           return m_oppositeBeamData.Section.d;
@@ -565,11 +565,11 @@ namespace ConnectionDesignFramework.Joint
       {
         case SectionShapes.I:
           return CreateBeamIInfo().d;
-        case SectionShapes.Tub:
+        case SectionShapes.C:
           return m_beam.Section.d;
-        case SectionShapes.Rectangular:
+        case SectionShapes.HSS_RECT:
           return m_beam.Section.a;
-        case SectionShapes.Circular:
+        case SectionShapes.HSS_CALVALIN:
           return m_beam.Section.d;
         default:
           return m_beam.Section.d;
@@ -585,11 +585,11 @@ namespace ConnectionDesignFramework.Joint
       {
         case SectionShapes.I:
           return CreateBeamIInfo().maxbf;
-        case SectionShapes.Tub:
+        case SectionShapes.C:
           return m_beam.Section.bf;
-        case SectionShapes.Rectangular:
+        case SectionShapes.HSS_RECT:
           return m_beam.Section.b;
-        case SectionShapes.Circular:
+        case SectionShapes.HSS_CALVALIN:
           return m_beam.Section.d;
         default:
           return m_beam.Section.d;
@@ -662,8 +662,8 @@ namespace ConnectionDesignFramework.Joint
     private Boolean IsHSSKnee()
     {
       return
-        (m_beam.Section.Shape    == SectionShapes.Rectangular || m_beam.Section.Shape    == SectionShapes.Circular) &&
-        (m_support.Section.Shape == SectionShapes.Rectangular || m_support.Section.Shape == SectionShapes.Circular);
+        (m_beam.Section.Shape    == SectionShapes.HSS_RECT || m_beam.Section.Shape    == SectionShapes.HSS_CALVALIN) &&
+        (m_support.Section.Shape == SectionShapes.HSS_RECT || m_support.Section.Shape == SectionShapes.HSS_CALVALIN);
 
     }
 

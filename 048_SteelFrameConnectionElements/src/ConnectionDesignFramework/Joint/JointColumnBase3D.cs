@@ -241,16 +241,16 @@ namespace ConnectionDesignFramework.Joint
 
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
-                case SectionShapes.TubularShape:
+                case SectionShapes.I2C:
                     return m_support.Section.d;
 
                 case SectionShapes.L:
                 // Angles report leg a as depth. Shapes not listed fall back to bf.
-                case SectionShapes.AngleShapeReversed:
+                case SectionShapes.ROUND_BAR:
                     return m_support.Section.a;
 
                 case SectionShapes.T2L:
-                case SectionShapes.DoubleAngleReversed:
+                case SectionShapes.T:
                     return m_support.Section.d;
 
                 default:
@@ -271,15 +271,15 @@ namespace ConnectionDesignFramework.Joint
 
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
-                case SectionShapes.TubularShape:
+                case SectionShapes.I2C:
                     return Member.Section.d;
 
                 case SectionShapes.L:
-                case SectionShapes.AngleShapeReversed:
+                case SectionShapes.ROUND_BAR:
                     return Member.Section.a;
 
                 case SectionShapes.T2L:
-                case SectionShapes.DoubleAngleReversed:
+                case SectionShapes.T:
                     return Member.Section.d;
 
                 default:
@@ -300,15 +300,15 @@ namespace ConnectionDesignFramework.Joint
 
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
-                case SectionShapes.TubularShape:
+                case SectionShapes.I2C:
                     return Member.Section.bf;
 
                 case SectionShapes.L:
-                case SectionShapes.AngleShapeReversed:
+                case SectionShapes.ROUND_BAR:
                     return Member.Section.b;
 
                 case SectionShapes.T2L:
-                case SectionShapes.DoubleAngleReversed:
+                case SectionShapes.T:
                     return Member.Section.d;
 
                 default:
@@ -329,17 +329,17 @@ namespace ConnectionDesignFramework.Joint
 
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
-                case SectionShapes.TubularShape:
+                case SectionShapes.I2C:
                     // For hollow shapes the larger of d and bf is used, so the extent holds
                     // whichever way the section is turned.
                     return Math.Max(Member.Section.d, Member.Section.bf);
 
                 case SectionShapes.L:
-                case SectionShapes.AngleShapeReversed:
+                case SectionShapes.ROUND_BAR:
                     return Math.Max(Member.Section.a, Member.Section.b);
 
                 case SectionShapes.T2L:
-                case SectionShapes.DoubleAngleReversed:
+                case SectionShapes.T:
                     return Member.Section.d;
 
                 default:
@@ -360,15 +360,15 @@ namespace ConnectionDesignFramework.Joint
 
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
-                case SectionShapes.TubularShape:
+                case SectionShapes.I2C:
                     return m_support.Section.bf;
 
                 case SectionShapes.L:
-                case SectionShapes.AngleShapeReversed:
+                case SectionShapes.ROUND_BAR:
                     return m_support.Section.b;
 
                 case SectionShapes.T2L:
-                case SectionShapes.DoubleAngleReversed:
+                case SectionShapes.T:
                     return m_support.Section.d;
 
                 default:

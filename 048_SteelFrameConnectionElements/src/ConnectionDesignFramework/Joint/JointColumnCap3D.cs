@@ -57,7 +57,7 @@ namespace ConnectionDesignFramework.Joint
                     RBeamIInfo BeamI = CreateMemberIInfo(Member);
                     return BeamI.d;
 
-                case SectionShapes.TubularShape:
+                case SectionShapes.I2C:
                     return Member.Section.d;
 
                 case SectionShapes.L:
@@ -82,7 +82,7 @@ namespace ConnectionDesignFramework.Joint
                     RBeamIInfo BeamI = CreateMemberIInfo(Member);
                     return BeamI.maxbf;
 
-                case SectionShapes.TubularShape:
+                case SectionShapes.I2C:
                     return Member.Section.bf;
 
                 case SectionShapes.L:

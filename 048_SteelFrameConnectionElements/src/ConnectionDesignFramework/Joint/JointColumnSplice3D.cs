@@ -48,7 +48,7 @@ namespace ConnectionDesignFramework.Joint
             switch (m_bottomColumnSection.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.TubularShape:
+                case SectionShapes.I2C:
                     return m_bottomColumnSection.tw / 2;
 
                 case SectionShapes.L:

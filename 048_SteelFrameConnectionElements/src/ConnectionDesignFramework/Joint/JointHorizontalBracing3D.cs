@@ -418,16 +418,16 @@ namespace ConnectionDesignFramework.Joint
             // shapes. Any other shape falls back to bf.
             switch (m_column.Section.Shape)
             {
-                case SectionShapes.WFSection:
-                case SectionShapes.HSSSect:
-                case SectionShapes.BoxSect:
-                case SectionShapes.TubeSect:
+                case SectionShapes.I:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.I2C:
+                case SectionShapes.HSS_CALVALIN:
                     return m_column.Section.d;
-                case SectionShapes.LSect:
-                case SectionShapes.Angle:
-                case SectionShapes.UFormSlotted:
+                case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.ROUND_BAR:
                     return m_column.Section.a;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return m_column.Section.d;
                 default:
                     return m_column.Section.bf;
@@ -438,16 +438,16 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (Member.Section.Shape)
             {
-                case SectionShapes.WFSection:
-                case SectionShapes.HSSSect:
-                case SectionShapes.BoxSect:
-                case SectionShapes.TubeSect:
+                case SectionShapes.I:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.I2C:
+                case SectionShapes.HSS_CALVALIN:
                     return Member.Section.d;
-                case SectionShapes.LSect:
-                case SectionShapes.Angle:
-                case SectionShapes.UFormSlotted:
+                case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.ROUND_BAR:
                     return Member.Section.a;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return Member.Section.d;
                 default:
                     return Member.Section.bf;
@@ -462,18 +462,18 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (Member.Section.Shape)
             {
-                case SectionShapes.WFSection:
+                case SectionShapes.I:
                     RBeamIInfo beamInfo = CreateMemberIInfo(Member);
                     return beamInfo.maxbf;
-                case SectionShapes.HSSSect:
-                case SectionShapes.BoxSect:
-                case SectionShapes.TubeSect:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.I2C:
+                case SectionShapes.HSS_CALVALIN:
                     return Member.Section.bf;
-                case SectionShapes.LSect:
-                case SectionShapes.Angle:
-                case SectionShapes.UFormSlotted:
+                case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.ROUND_BAR:
                     return Member.Section.b;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return Member.Section.d;
                 default:
                     return Member.Section.bf;
@@ -488,18 +488,18 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (Member.Section.Shape)
             {
-                case SectionShapes.WFSection:
+                case SectionShapes.I:
                     RBeamIInfo beamInfo = CreateMemberIInfo(Member);
                     return beamInfo.maxbf;
-                case SectionShapes.HSSSect:
-                case SectionShapes.BoxSect:
-                case SectionShapes.TubeSect:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.I2C:
+                case SectionShapes.HSS_CALVALIN:
                     return Math.Max(Member.Section.d, Member.Section.bf);
-                case SectionShapes.LSect:
-                case SectionShapes.Angle:
-                case SectionShapes.UFormSlotted:
+                case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.ROUND_BAR:
                     return Math.Max(Member.Section.a, Member.Section.b);
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return Member.Section.d;
                 default:
                     return Member.Section.bf;
@@ -510,16 +510,16 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_column.Section.Shape)
             {
-                case SectionShapes.WFSection:
-                case SectionShapes.HSSSect:
-                case SectionShapes.BoxSect:
-                case SectionShapes.TubeSect:
+                case SectionShapes.I:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.I2C:
+                case SectionShapes.HSS_CALVALIN:
                     return m_column.Section.bf;
-                case SectionShapes.LSect:
-                case SectionShapes.Angle:
-                case SectionShapes.UFormSlotted:
+                case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.ROUND_BAR:
                     return m_column.Section.b;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return m_column.Section.d;
                 default:
                     return m_column.Section.bf;
@@ -532,18 +532,18 @@ namespace ConnectionDesignFramework.Joint
             {
                 // For a wide-flange column, only the web thickness sits between the beams framing
                 // into the web, not the flange width.
-                case SectionShapes.WFSection:
+                case SectionShapes.I:
                     RBeamIInfo beamInfo = CreateSupportIInfo();
                     return beamInfo.tw;
-                case SectionShapes.HSSSect:
-                case SectionShapes.BoxSect:
-                case SectionShapes.TubeSect:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.I2C:
+                case SectionShapes.HSS_CALVALIN:
                     return m_column.Section.bf;
-                case SectionShapes.LSect:
-                case SectionShapes.Angle:
-                case SectionShapes.UFormSlotted:
+                case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.ROUND_BAR:
                     return m_column.Section.b;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return m_column.Section.d;
                 default:
                     return m_column.Section.bf;
@@ -693,16 +693,16 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_column.Section.Shape)
             {
-                case SectionShapes.WFSection:
-                case SectionShapes.HSSSect:
-                case SectionShapes.BoxSect:
-                case SectionShapes.TubeSect:
+                case SectionShapes.I:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.I2C:
+                case SectionShapes.HSS_CALVALIN:
                     return m_column.Section.d;
-                case SectionShapes.LSect:
-                case SectionShapes.Angle:
-                case SectionShapes.UFormSlotted:
+                case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.ROUND_BAR:
                     return m_column.Section.a;
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return m_column.Section.d;
                 default:
                     return m_column.Section.bf;

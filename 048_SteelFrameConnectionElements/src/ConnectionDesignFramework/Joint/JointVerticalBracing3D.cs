@@ -526,16 +526,16 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_column.Section.Shape)
             {
-                case SectionShapes.Rolled:
                 case SectionShapes.I:
-                case SectionShapes.T:
-                case SectionShapes.Cruciform:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.I2C:
                     return m_column.Section.d;
-                case SectionShapes.RolledBox:
-                case SectionShapes.BevelIPlateGirder:
-                case SectionShapes.Round:
-                    return m_column.Section.a;
                 case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.ROUND_BAR:
+                    return m_column.Section.a;
+                case SectionShapes.T:
                     return m_column.Section.d;
                 default:
                     return m_column.Section.bf;
@@ -548,16 +548,16 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (Member.Section.Shape)
             {
-                case SectionShapes.Rolled:
                 case SectionShapes.I:
-                case SectionShapes.T:
-                case SectionShapes.Cruciform:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.I2C:
                     return Member.Section.d;
-                case SectionShapes.RolledBox:
-                case SectionShapes.BevelIPlateGirder:
-                case SectionShapes.Round:
-                    return Member.Section.a;
                 case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.ROUND_BAR:
+                    return Member.Section.a;
+                case SectionShapes.T:
                 case SectionShapes.C:
                     return Member.Section.d;
                 default:
@@ -572,18 +572,18 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (Member.Section.Shape)
             {
-                case SectionShapes.Rolled:
+                case SectionShapes.I:
                     SteelFrameConnectionElements.Definitions.Elements.RBeamIInfo Mem_IInfo = CreateMemberIInfo(Member);
                     return Mem_IInfo.maxbf;
-                case SectionShapes.I:
-                case SectionShapes.T:
-                case SectionShapes.Cruciform:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.I2C:
                     return Member.Section.bf;
-                case SectionShapes.RolledBox:
-                case SectionShapes.BevelIPlateGirder:
-                case SectionShapes.Round:
-                    return Member.Section.b;
                 case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.ROUND_BAR:
+                    return Member.Section.b;
+                case SectionShapes.T:
                 case SectionShapes.C:
                     return Member.Section.d;
                 default:
@@ -598,18 +598,18 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (Member.Section.Shape)
             {
-                case SectionShapes.Rolled:
+                case SectionShapes.I:
                     SteelFrameConnectionElements.Definitions.Elements.RBeamIInfo Mem_IInfo = CreateMemberIInfo(Member);
                     return Mem_IInfo.maxbf;
-                case SectionShapes.I:
-                case SectionShapes.T:
-                case SectionShapes.Cruciform:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.I2C:
                     return Math.Max(Member.Section.d, Member.Section.bf);
-                case SectionShapes.RolledBox:
-                case SectionShapes.BevelIPlateGirder:
-                case SectionShapes.Round:
-                    return Math.Max(Member.Section.a, Member.Section.b);
                 case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.ROUND_BAR:
+                    return Math.Max(Member.Section.a, Member.Section.b);
+                case SectionShapes.T:
                 case SectionShapes.C:
                     return Member.Section.d;
                 default:
@@ -622,16 +622,16 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_column.Section.Shape)
             {
-                case SectionShapes.Rolled:
                 case SectionShapes.I:
-                case SectionShapes.T:
-                case SectionShapes.Cruciform:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.I2C:
                     return m_column.Section.bf;
-                case SectionShapes.RolledBox:
-                case SectionShapes.BevelIPlateGirder:
-                case SectionShapes.Round:
-                    return m_column.Section.b;
                 case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.ROUND_BAR:
+                    return m_column.Section.b;
+                case SectionShapes.T:
                     return m_column.Section.d;
                 default:
                     return m_column.Section.bf;
@@ -646,18 +646,18 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_column.Section.Shape)
             {
-                case SectionShapes.Rolled:
+                case SectionShapes.I:
                     SteelFrameConnectionElements.Definitions.Elements.RBeamIInfo Sup_IInfo = CreateSupportIInfo();
                     return Sup_IInfo.tw;
-                case SectionShapes.I:
-                case SectionShapes.T:
-                case SectionShapes.Cruciform:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.I2C:
                     return m_column.Section.bf;
-                case SectionShapes.RolledBox:
-                case SectionShapes.BevelIPlateGirder:
-                case SectionShapes.Round:
-                    return m_column.Section.b;
                 case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.ROUND_BAR:
+                    return m_column.Section.b;
+                case SectionShapes.T:
                     return m_column.Section.d;
                 default:
                     return m_column.Section.bf;
@@ -752,16 +752,16 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (m_column.Section.Shape)
             {
-                case SectionShapes.Rolled:
                 case SectionShapes.I:
-                case SectionShapes.T:
-                case SectionShapes.Cruciform:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.I2C:
                     return m_column.Section.d;
-                case SectionShapes.RolledBox:
-                case SectionShapes.BevelIPlateGirder:
-                case SectionShapes.Round:
-                    return m_column.Section.a;
                 case SectionShapes.L:
+                case SectionShapes.T2L:
+                case SectionShapes.ROUND_BAR:
+                    return m_column.Section.a;
+                case SectionShapes.T:
                     return m_column.Section.d;
                 default:
                     return m_column.Section.bf;

@@ -99,7 +99,7 @@ namespace ConnectionDesignFramework.Joint
 
         private double GetSupportFlangeFreeLength()
         {                                           // Height of the welded free part of a COLUMN FLANGE or GIRDER FLANGE below or above a beam
-            if (SupportSection.Shape != SectionShapes.IShape)
+            if (SupportSection.Shape != SectionShapes.I)
                 return MathExtensions.MathEx.INFINITE;
 
             switch(SupportPositionType)
@@ -123,7 +123,7 @@ namespace ConnectionDesignFramework.Joint
         private double GetWeldedFreeDepth()
         {
             // Sección soporte rectangular no permitida en este tipo de unión
-            if ( this.SupportSection.Shape != SectionShapes.IShape)
+            if ( this.SupportSection.Shape != SectionShapes.I)
                 return MathExtensions.MathEx.INFINITE;
 
             switch (this.SupportPositionType)
@@ -210,10 +210,10 @@ namespace ConnectionDesignFramework.Joint
 
         private void AdjustBeamCoped()     // Adjust of the beam coped to avoid intersection with the support flange
         {
-            if (SupportSection == null || BeamSection == null || SupportSection.Shape != SectionShapes.IShape)
+            if (SupportSection == null || BeamSection == null || SupportSection.Shape != SectionShapes.I)
                 return;
 
-            if (BeamSection.Shape != SectionShapes.IShape && BeamSection.Shape != SectionShapes.ChannelShape)
+            if (BeamSection.Shape != SectionShapes.I && BeamSection.Shape != SectionShapes.C)
                 return;
 
             // An extended plate with the beam end outside the support needs no cope, so any
@@ -271,14 +271,14 @@ namespace ConnectionDesignFramework.Joint
 
         private double GetStiffenerLength()
         {                         // [mm] // Return the optimal length of a stiffener
-            if (SupportSection.Shape == SectionShapes.IShape && SupportPositionType == JointType.BeamToColumnWeb)
+            if (SupportSection.Shape == SectionShapes.I && SupportPositionType == JointType.BeamToColumnWeb)
                 return SupportSection.d - SupportSection.tfTop - SupportSection.tfBot;
             return 0;
         }
 
         private double GetStiffenerWidth()
         {                          // [mm] Returns the width of a stiffener
-            if (SupportSection.Shape == SectionShapes.IShape)
+            if (SupportSection.Shape == SectionShapes.I)
             {
                 if (SupportPositionType == JointType.BeamToColumnWeb || SupportPositionType == JointType.BeamToGirder)
                     return (Math.Max(SupportSection.bfTop, SupportSection.bfBot) - SupportSection.tw) / 2.0;
@@ -288,14 +288,14 @@ namespace ConnectionDesignFramework.Joint
 
         private double GetTopStiffenerThickness()
         {                   // Returns the thickness of top stiffener in case of BeamToColumn (BeamToGirder has none)
-            if (SupportSection.Shape == SectionShapes.IShape && this.SupportPositionType == JointType.BeamToColumnWeb)
+            if (SupportSection.Shape == SectionShapes.I && this.SupportPositionType == JointType.BeamToColumnWeb)
                 return GetBeamSectionTfTop();
             return 0;
         }
 
         private double GetBottomStiffenerThickness()
         {                   // Return bottom stiffener thickness
-            if (BeamSection.Shape != SectionShapes.IShape) // Channels don't have this property
+            if (BeamSection.Shape != SectionShapes.I) // Channels don't have this property
                 return BeamSection.tf;
             return BeamSection.tfBot;
         }
@@ -369,7 +369,7 @@ namespace ConnectionDesignFramework.Joint
             if (IsBeamEndInsideSupport)
                 return 0.0;
 
-            if (SupportSection.Shape != SectionShapes.IShape)
+            if (SupportSection.Shape != SectionShapes.I)
                 return MathExtensions.MathEx.INFINITE;
 
             switch (this.SupportPositionType)
@@ -431,7 +431,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (SupportSection.Shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                     switch (this.SupportPositionType)
                     {
                         case JointType.BeamToGirder:
@@ -442,7 +442,7 @@ namespace ConnectionDesignFramework.Joint
                         default:
                             throw new ArgumentException("Invalid support position type");
                     }
-                case SectionShapes.IShapeBuiltUp:
+                case SectionShapes.HSS_RECT:
                     switch (this.SupportPositionType)
                     {
                         case JointType.BeamToGirder:
@@ -453,7 +453,7 @@ namespace ConnectionDesignFramework.Joint
                         default:
                             throw new ArgumentException("Invalid support position type");
                     }
-                case SectionShapes.RectangularShape:
+                case SectionShapes.HSS_CALVALIN:
                     return SupportSection.d;
                 default:
                     throw new ArgumentException("Invalid support section shape");
@@ -583,49 +583,49 @@ namespace ConnectionDesignFramework.Joint
 
         private double GetBeamSectionKTop()
         {
-            if (BeamSection.Shape != SectionShapes.IShape)
+            if (BeamSection.Shape != SectionShapes.I)
                 return BeamSection.k;
             return BeamSection.kTop;
         }
 
         private double GetBeamSectionKBot()
         {
-            if (BeamSection.Shape != SectionShapes.IShape)
+            if (BeamSection.Shape != SectionShapes.I)
                 return BeamSection.k;
             return BeamSection.kBot;
         }
 
         private double GetBeamSectionTfTop()
         {
-            if (BeamSection.Shape != SectionShapes.IShape)
+            if (BeamSection.Shape != SectionShapes.I)
                 return BeamSection.tf;
             return BeamSection.tfTop;
         }
 
         private double GetBeamSectionTfBot()
         {
-            if (BeamSection.Shape != SectionShapes.IShape)
+            if (BeamSection.Shape != SectionShapes.I)
                 return BeamSection.tf;
             return BeamSection.tfBot;
         }
 
         private double GetBeamSectionBfTop()
         {
-            if (BeamSection.Shape != SectionShapes.IShape)
+            if (BeamSection.Shape != SectionShapes.I)
                 return BeamSection.bf;
             return BeamSection.bfTop;
         }
 
         private double GetBeamSectionBfBot()
         {
-            if (BeamSection.Shape != SectionShapes.IShape)
+            if (BeamSection.Shape != SectionShapes.I)
                 return BeamSection.bf;
             return BeamSection.bfBot;
         }
 
         private double GetBeamSectionT()
         {
-            if (BeamSection.Shape != SectionShapes.IShape)
+            if (BeamSection.Shape != SectionShapes.I)
                 return BeamSection.d - 2 * BeamSection.k;
             return BeamSection.T;
         }
@@ -714,7 +714,7 @@ namespace ConnectionDesignFramework.Joint
         private RSupportBeamJointGeometry GetSupportBeamJointGeometry()
         {
             RSupportBeamJointGeometry geometry;
-            if (this.BeamSection.Shape == SectionShapes.ChannelShape)
+            if (this.BeamSection.Shape == SectionShapes.C)
             {// // Pull BF and K information from normal parameters, as we are passing a
                 // Channel beam but drafting an Isection or Rectangle depending on the 
                 // support section (BeamIsection/BeamRect) just to keep compatibility with the
@@ -789,7 +789,7 @@ namespace ConnectionDesignFramework.Joint
         
         private RDrawingChannelBeamData GetChannelBeamDrawingData()
         {
-            if (this.BeamSection.Shape != SectionShapes.ChannelShape)
+            if (this.BeamSection.Shape != SectionShapes.C)
                 throw new ArgumentException();
 
             double beamSetback = (!IsBeamEndInsideSupport && this.SinglePlateType == SinglePlateTypes.Standard)
@@ -867,13 +867,13 @@ namespace ConnectionDesignFramework.Joint
         /// <param name="d3d"></param>
         private void Draw3DMembers(Id3d d3d)
         {
-            if (BeamSection.Shape == SectionShapes.IShape)
+            if (BeamSection.Shape == SectionShapes.I)
             {
                 TPrismaticSupportBeamJointDraw3D topView = new TPrismaticSupportBeamJointDraw3D(d3d,
                                                                                               GetJointMembersDataToDraw());
                 topView.Draw();
             }
-            else if (BeamSection.Shape == SectionShapes.ChannelShape)
+            else if (BeamSection.Shape == SectionShapes.C)
             {
                 PrismaticSupportPrismaticChannelBeamJointDraw3D topView = new PrismaticSupportPrismaticChannelBeamJointDraw3D(d3d,
                                                                                               GetJointSupportChannelBeamDataToDraw());
@@ -908,7 +908,7 @@ namespace ConnectionDesignFramework.Joint
                                     out RViewPositionsDXF ViewPositionsDXF)
         {
             ViewPositionsDXF = new RViewPositionsDXF(0, 0, 0, 0, 0);
-            if (BeamSection.Shape == SectionShapes.IShape)
+            if (BeamSection.Shape == SectionShapes.I)
             {
                 TSupportBeamMembersDataToDraw members = GetJointMembersDataToDraw();
                 PrismaticSupportBeamJointDXF DxfTemp = new PrismaticSupportBeamJointDXF(Dxf, 
@@ -929,7 +929,7 @@ namespace ConnectionDesignFramework.Joint
 
                 ViewPositionsDXF = DxfTemp.ViewPositionsDXF;
             }
-            else if (BeamSection.Shape == SectionShapes.ChannelShape)
+            else if (BeamSection.Shape == SectionShapes.C)
             {
                 SupportChannelBeamMembersDataToDraw members = GetJointSupportChannelBeamDataToDraw();
                 PrismaticSupportChannelBeamJointDXF DxfTemp =
@@ -985,7 +985,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (SupportSection.Shape )
             {
-                case SectionShapes.IShape:
+                case SectionShapes.I:
                 switch ( SupportPositionType)
                     {
                         case JointType.BeamToGirder:
@@ -999,7 +999,7 @@ namespace ConnectionDesignFramework.Joint
                         default:
                             throw new ArgumentException("Invalid joint type");           
                     }
-                case SectionShapes.IShapeBuiltUp:
+                case SectionShapes.HSS_RECT:
                     switch ( SupportPositionType)
                     {
                         case JointType.BeamToGirder:
@@ -1012,7 +1012,7 @@ namespace ConnectionDesignFramework.Joint
                         default:
                             throw new ArgumentException("Invalid joint type");           
                     }
-                case SectionShapes.RectangularShape:
+                case SectionShapes.HSS_CALVALIN:
                     if (SupportPositionType == JointType.ColumnToBase)
                         return 0;
                     return SupportSection.d;
@@ -1075,8 +1075,8 @@ namespace ConnectionDesignFramework.Joint
             // Built-up and rectangular supports on a column web weld only the plate length, which
             // is the same value as the default.
             if (this.SupportPositionType == JointType.BeamToColumnWeb &&
-                (this.SupportSection.Shape == SectionShapes.IShapeBuiltUp ||
-                this.SupportSection.Shape == SectionShapes.RectangularShape))
+                (this.SupportSection.Shape == SectionShapes.HSS_RECT ||
+                this.SupportSection.Shape == SectionShapes.HSS_CALVALIN))
             {                       // In this case the weld is diffirent (whole single plate length plus both end distances
                 supportWeldLength = (this.SinglePlateLength);
             }
@@ -1261,7 +1261,7 @@ namespace ConnectionDesignFramework.Joint
                     return !this.IsStiffenPlateApplicable(SinglePlateType) &&
                     this.m_shearPlateNcol < 2;
                 }
-                else if ( SupportSection.Shape != SectionShapes.IShape)
+                else if ( SupportSection.Shape != SectionShapes.I)
                 {// Handle this situation to manage end inside column flange when using 
                     // RHS columns
                     return true;
@@ -1835,7 +1835,7 @@ namespace ConnectionDesignFramework.Joint
         {
             // The plate counts as standard if any one of these holds. An extended plate without
             // stiffening, or on a non-I support, is therefore also treated as standard.
-            get { return SinglePlateType == SinglePlateTypes.Standard || IsExtendedPlateInsideSupport(SinglePlateType) || !StiffenPlate || SupportSection.Shape != SectionShapes.IShape; }
+            get { return SinglePlateType == SinglePlateTypes.Standard || IsExtendedPlateInsideSupport(SinglePlateType) || !StiffenPlate || SupportSection.Shape != SectionShapes.I; }
         }
 
         public bool IsExtendedSinglePlate
@@ -1921,11 +1921,11 @@ namespace ConnectionDesignFramework.Joint
                 {
                     switch (this.SupportSection.Shape)
                     {
-                        case SectionShapes.IShape:
+                        case SectionShapes.I:
                             this.m_singlePlateType = value;
                             break;
-                        case SectionShapes.IShapeBuiltUp:
-                        case SectionShapes.RectangularShape:
+                        case SectionShapes.HSS_RECT:
+                        case SectionShapes.HSS_CALVALIN:
                             this.m_singlePlateType = SinglePlateTypes.Standard;
                             break;
                         default:
@@ -1984,7 +1984,7 @@ namespace ConnectionDesignFramework.Joint
 
         public double ShearPlateSupportWidth
         {
-            get { return SupportSection.Shape != SectionShapes.IShape ? 0 : Math.Max(SupportSection.bfTop, SupportSection.bfBot) / 2.0 - SupportSection.tw / 2.0; }
+            get { return SupportSection.Shape != SectionShapes.I ? 0 : Math.Max(SupportSection.bfTop, SupportSection.bfBot) / 2.0 - SupportSection.tw / 2.0; }
         }
 
         public double SinglePlateLength
@@ -2329,7 +2329,7 @@ namespace ConnectionDesignFramework.Joint
         public bool CheckConnectorFitInBeam()
         {
 
-            if (this.BeamSection.Shape == SectionShapes.IShape)
+            if (this.BeamSection.Shape == SectionShapes.I)
             {
                 return WarningsChecks.ConnectorFitInBeam(this.CreateGeometricLimits(),
                                                          this.BeamSection.T,
@@ -2337,7 +2337,7 @@ namespace ConnectionDesignFramework.Joint
                                                          m_copeData.TopCopeDepth,
                                                          m_copeData.BottomCopeDepth);
             }
-            else if (this.BeamSection.Shape == SectionShapes.ChannelShape)
+            else if (this.BeamSection.Shape == SectionShapes.C)
             {
                 return WarningsChecks.ConnectorFitInBeam(this.CreateGeometricLimits(),
                                                          this.BeamSection.d - 2.0 * this.BeamSection.k, // Get web thickness
@@ -2398,7 +2398,7 @@ namespace ConnectionDesignFramework.Joint
             // Copes are adjusted before the shape check, so they are recalculated even for non-I
             // supports. AdjustBeamCoped itself returns early for those.
             AdjustBeamCoped();
-            if ( this.SupportSection.Shape != SectionShapes.IShape )
+            if ( this.SupportSection.Shape != SectionShapes.I )
                 return;
             // This step only runs for an extended plate outside the support with no stiffeners. In
             // that case the bolt line must clear the support flange overhang, so the distance is

@@ -448,10 +448,10 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (this.UpperRightBranchSection.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return (this.UpperRightBranchOSLonBeamSide && this.UpperRightBranchLongSideOverGusset)
                         || (this.UpperRightBranchOSLonBeamSide && !this.UpperRightBranchLongSideOverGusset);
-                case SectionShapes.EqualAngle:
+                case SectionShapes.T2L:
                     return (!this.UpperRightBranchOSLonBeamSide && this.UpperRightBranchLongSideOverGusset)
                         || (!this.UpperRightBranchOSLonBeamSide && !this.UpperRightBranchLongSideOverGusset);
                 default:
@@ -467,10 +467,10 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (this.UpperBranchSection.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return (this.UpperBranchOSLonBeamSide && this.UpperBranchLongSideOverGusset)
                         || (this.UpperBranchOSLonBeamSide && !this.UpperBranchLongSideOverGusset);
-                case SectionShapes.EqualAngle:
+                case SectionShapes.T2L:
                     return (!this.UpperBranchOSLonBeamSide && this.UpperBranchLongSideOverGusset)
                         || (!this.UpperBranchOSLonBeamSide && !this.UpperBranchLongSideOverGusset);
                 default:
@@ -485,10 +485,10 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (this.UpperLeftBranchSection.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return (this.UpperLeftBranchOSLonBeamSide && this.UpperLeftBranchLongSideOverGusset)
                         || (this.UpperLeftBranchOSLonBeamSide && !this.UpperLeftBranchLongSideOverGusset);
-                case SectionShapes.EqualAngle:
+                case SectionShapes.T2L:
                     return (!this.UpperLeftBranchOSLonBeamSide && this.UpperLeftBranchLongSideOverGusset)
                         || (!this.UpperLeftBranchOSLonBeamSide && !this.UpperLeftBranchLongSideOverGusset);
                 default:
@@ -503,10 +503,10 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (this.LowerLeftBranchSection.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return (this.LowerLeftBranchOSLonBeamSide && this.LowerLeftBranchLongSideOverGusset)
                         || (this.LowerLeftBranchOSLonBeamSide && !this.LowerLeftBranchLongSideOverGusset);
-                case SectionShapes.EqualAngle:
+                case SectionShapes.T2L:
                     return (!this.LowerLeftBranchOSLonBeamSide && this.LowerLeftBranchLongSideOverGusset)
                         || (!this.LowerLeftBranchOSLonBeamSide && !this.LowerLeftBranchLongSideOverGusset);
                 default:
@@ -521,10 +521,10 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (this.LowerBranchSection.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return (this.LowerBranchOSLonBeamSide && this.LowerBranchLongSideOverGusset)
                         || (this.LowerBranchOSLonBeamSide && !this.LowerBranchLongSideOverGusset);
-                case SectionShapes.EqualAngle:
+                case SectionShapes.T2L:
                     return (!this.LowerBranchOSLonBeamSide && this.LowerBranchLongSideOverGusset)
                         || (!this.LowerBranchOSLonBeamSide && !this.LowerBranchLongSideOverGusset);
                 default:
@@ -539,10 +539,10 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (this.LowerRightBranchSection.Shape)
             {
-                case SectionShapes.Angle:
+                case SectionShapes.L:
                     return (this.LowerRightBranchOSLonBeamSide && this.LowerRightBranchLongSideOverGusset)
                         || (this.LowerRightBranchOSLonBeamSide && !this.LowerRightBranchLongSideOverGusset);
-                case SectionShapes.EqualAngle:
+                case SectionShapes.T2L:
                     return (!this.LowerRightBranchOSLonBeamSide && this.LowerRightBranchLongSideOverGusset)
                         || (!this.LowerRightBranchOSLonBeamSide && !this.LowerRightBranchLongSideOverGusset);
                 default:

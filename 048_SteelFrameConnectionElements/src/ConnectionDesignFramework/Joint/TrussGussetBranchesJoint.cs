@@ -120,10 +120,10 @@ namespace ConnectionDesignFramework.Joint
         /// <param name="shape">Section shape</param>
         private bool HasBranchDoubleSideWelds(SectionShapes shape)
         {
-            return shape == SectionShapes.DOUBLE_ANGLE_LLBB ||
-                shape == SectionShapes.DOUBLE_ANGLE ||
-                shape == SectionShapes.ROUND_TUBE ||
-                shape == SectionShapes.RECTANGLE_TUBE;
+            return shape == SectionShapes.I2C ||
+                shape == SectionShapes.T2L ||
+                shape == SectionShapes.HSS_CALVALIN ||
+                shape == SectionShapes.HSS_RECT;
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace ConnectionDesignFramework.Joint
         {
             // Only the two double angle shapes count as double sections. Tubes are welded on both
             // sides but are not double sections.
-            return shape == SectionShapes.DOUBLE_ANGLE_LLBB || shape == SectionShapes.DOUBLE_ANGLE;
+            return shape == SectionShapes.I2C || shape == SectionShapes.T2L;
         }
 
         /// <summary>
@@ -458,20 +458,20 @@ namespace ConnectionDesignFramework.Joint
             // symmetric shapes centre the bolt group on the member axis.
             switch (UpperRightBranchSection.Shape)
             {
-                case SectionShapes.ANGLE:
+                case SectionShapes.L:
 
                     return GetUpperRightBranchAngleDirectlyBoltedInsertionPointY();
 
-                case SectionShapes.DOUBLE_ANGLE:
+                case SectionShapes.T2L:
 
                     return GetUpperRightBranchDoubleAngleDirectlyBoltedInsertionPointY();
 
                 // Double angles in the LLBB arrangement are centred like plates, not placed like
                 // DOUBLE_ANGLE.
-                case SectionShapes.RECTANGLE:
+                case SectionShapes.T:
                 case SectionShapes.I:
-                case SectionShapes.CHANNEL:
-                case SectionShapes.DOUBLE_ANGLE_LLBB:
+                case SectionShapes.C:
+                case SectionShapes.I2C:
 
                     // Centring: a group of length L runs from -L/2 to +L/2, so with L = 150 the
                     // start is at -75.
@@ -491,18 +491,18 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (UpperBranchSection.Shape)
             {
-                case SectionShapes.ANGLE:
+                case SectionShapes.L:
 
                     return GetUpperBranchAngleDirectlyBoltedInsertionPointY();
 
-                case SectionShapes.DOUBLE_ANGLE:
+                case SectionShapes.T2L:
 
                     return GetUpperBranchDoubleAngleDirectlyBoltedInsertionPointY();
 
-                case SectionShapes.RECTANGLE:
+                case SectionShapes.T:
                 case SectionShapes.I:
-                case SectionShapes.CHANNEL:
-                case SectionShapes.DOUBLE_ANGLE_LLBB:
+                case SectionShapes.C:
+                case SectionShapes.I2C:
 
                     return -GetDirectlyBoltedLength(UpperBranchDirectlyBoltedNrow, UpperBranchDirectlyBoltedSpaV) / 2.0;
 
@@ -519,18 +519,18 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (UpperLeftBranchSection.Shape)
             {
-                case SectionShapes.ANGLE:
+                case SectionShapes.L:
 
                     return GetUpperLeftBranchAngleDirectlyBoltedInsertionPointY();
 
-                case SectionShapes.DOUBLE_ANGLE:
+                case SectionShapes.T2L:
 
                     return GetUpperLeftBranchDoubleAngleDirectlyBoltedInsertionPointY();
 
-                case SectionShapes.RECTANGLE:
+                case SectionShapes.T:
                 case SectionShapes.I:
-                case SectionShapes.CHANNEL:
-                case SectionShapes.DOUBLE_ANGLE_LLBB:
+                case SectionShapes.C:
+                case SectionShapes.I2C:
 
                     return -GetDirectlyBoltedLength(UpperLeftBranchDirectlyBoltedNrow, UpperLeftBranchDirectlyBoltedSpaV) / 2.0;
 
@@ -547,18 +547,18 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (LowerLeftBranchSection.Shape)
             {
-                case SectionShapes.ANGLE:
+                case SectionShapes.L:
 
                     return GetLowerLeftBranchAngleDirectlyBoltedInsertionPointY();
 
-                case SectionShapes.DOUBLE_ANGLE:
+                case SectionShapes.T2L:
 
                     return GetLowerLeftBranchDoubleAngleDirectlyBoltedInsertionPointY();
 
-                case SectionShapes.RECTANGLE:
+                case SectionShapes.T:
                 case SectionShapes.I:
-                case SectionShapes.CHANNEL:
-                case SectionShapes.DOUBLE_ANGLE_LLBB:
+                case SectionShapes.C:
+                case SectionShapes.I2C:
 
                     return -GetDirectlyBoltedLength(LowerLeftBranchDirectlyBoltedNrow, LowerLeftBranchDirectlyBoltedSpaV) / 2.0;
 
@@ -575,18 +575,18 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (LowerBranchSection.Shape)
             {
-                case SectionShapes.ANGLE:
+                case SectionShapes.L:
 
                     return GetLowerBranchAngleDirectlyBoltedInsertionPointY();
 
-                case SectionShapes.DOUBLE_ANGLE:
+                case SectionShapes.T2L:
 
                     return GetLowerBranchDoubleAngleDirectlyBoltedInsertionPointY();
 
-                case SectionShapes.RECTANGLE:
+                case SectionShapes.T:
                 case SectionShapes.I:
-                case SectionShapes.CHANNEL:
-                case SectionShapes.DOUBLE_ANGLE_LLBB:
+                case SectionShapes.C:
+                case SectionShapes.I2C:
 
                     return -GetDirectlyBoltedLength(LowerBranchDirectlyBoltedNrow, LowerBranchDirectlyBoltedSpaV) / 2.0;
 
@@ -603,18 +603,18 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (LowerRightBranchSection.Shape)
             {
-                case SectionShapes.ANGLE:
+                case SectionShapes.L:
 
                     return GetLowerRightBranchAngleDirectlyBoltedInsertionPointY();
 
-                case SectionShapes.DOUBLE_ANGLE:
+                case SectionShapes.T2L:
 
                     return GetLowerRightBranchDoubleAngleDirectlyBoltedInsertionPointY();
 
-                case SectionShapes.RECTANGLE:
+                case SectionShapes.T:
                 case SectionShapes.I:
-                case SectionShapes.CHANNEL:
-                case SectionShapes.DOUBLE_ANGLE_LLBB:
+                case SectionShapes.C:
+                case SectionShapes.I2C:
 
                     return -GetDirectlyBoltedLength(LowerRightBranchDirectlyBoltedNrow, LowerRightBranchDirectlyBoltedSpaV) / 2.0;
 
@@ -635,7 +635,7 @@ namespace ConnectionDesignFramework.Joint
 
             switch (UpperRightBranchSection.Shape)
             {
-                case SectionShapes.ANGLE:
+                case SectionShapes.L:
 
                     // This condition holds exactly when OSL on beam side and long side over gusset
                     // are equal. In that case the bolts start on the outer face of the connected
@@ -658,10 +658,10 @@ namespace ConnectionDesignFramework.Joint
                         throw new ArgumentException();
                     }
 
-                case SectionShapes.RECTANGLE:
-                case SectionShapes.CHANNEL:
-                case SectionShapes.DOUBLE_ANGLE_LLBB:
-                case SectionShapes.DOUBLE_ANGLE:
+                case SectionShapes.T:
+                case SectionShapes.C:
+                case SectionShapes.I2C:
+                case SectionShapes.T2L:
 
                     // These shapes always bear on the gusset with their connected part, so the
                     // point is offset by that part's full or halved thickness.
@@ -694,7 +694,7 @@ namespace ConnectionDesignFramework.Joint
 
             switch (UpperBranchSection.Shape)
             {
-                case SectionShapes.ANGLE:
+                case SectionShapes.L:
 
                     if (UpperBranchOSLonBeamSide && UpperBranchLongSideOverGusset ||
                         !UpperBranchOSLonBeamSide && !UpperBranchLongSideOverGusset)
@@ -711,10 +711,10 @@ namespace ConnectionDesignFramework.Joint
                         throw new ArgumentException();
                     }
 
-                case SectionShapes.RECTANGLE:
-                case SectionShapes.CHANNEL:
-                case SectionShapes.DOUBLE_ANGLE_LLBB:
-                case SectionShapes.DOUBLE_ANGLE:
+                case SectionShapes.T:
+                case SectionShapes.C:
+                case SectionShapes.I2C:
+                case SectionShapes.T2L:
 
                     return (UpperGussetThickness / 2.0 + connectedThickness);
 
@@ -745,7 +745,7 @@ namespace ConnectionDesignFramework.Joint
 
             switch (UpperLeftBranchSection.Shape)
             {
-                case SectionShapes.ANGLE:
+                case SectionShapes.L:
 
                     if (UpperLeftBranchOSLonBeamSide && UpperLeftBranchLongSideOverGusset ||
                         !UpperLeftBranchOSLonBeamSide && !UpperLeftBranchLongSideOverGusset)
@@ -762,10 +762,10 @@ namespace ConnectionDesignFramework.Joint
                         throw new ArgumentException();
                     }
 
-                case SectionShapes.RECTANGLE:
-                case SectionShapes.CHANNEL:
-                case SectionShapes.DOUBLE_ANGLE_LLBB:
-                case SectionShapes.DOUBLE_ANGLE:
+                case SectionShapes.T:
+                case SectionShapes.C:
+                case SectionShapes.I2C:
+                case SectionShapes.T2L:
 
                     return (UpperGussetThickness / 2.0 + connectedThickness);
 
@@ -796,7 +796,7 @@ namespace ConnectionDesignFramework.Joint
 
             switch (LowerLeftBranchSection.Shape)
             {
-                case SectionShapes.ANGLE:
+                case SectionShapes.L:
 
                     if (LowerLeftBranchOSLonBeamSide && LowerLeftBranchLongSideOverGusset ||
                         !LowerLeftBranchOSLonBeamSide && !LowerLeftBranchLongSideOverGusset)
@@ -813,10 +813,10 @@ namespace ConnectionDesignFramework.Joint
                         throw new ArgumentException();
                     }
 
-                case SectionShapes.RECTANGLE:
-                case SectionShapes.CHANNEL:
-                case SectionShapes.DOUBLE_ANGLE_LLBB:
-                case SectionShapes.DOUBLE_ANGLE:
+                case SectionShapes.T:
+                case SectionShapes.C:
+                case SectionShapes.I2C:
+                case SectionShapes.T2L:
 
                     return (LowerGussetThickness / 2.0 + connectedThickness);
 
@@ -848,7 +848,7 @@ namespace ConnectionDesignFramework.Joint
 
             switch (LowerBranchSection.Shape)
             {
-                case SectionShapes.ANGLE:
+                case SectionShapes.L:
 
                     if (LowerBranchOSLonBeamSide && LowerBranchLongSideOverGusset ||
                         !LowerBranchOSLonBeamSide && !LowerBranchLongSideOverGusset)
@@ -865,10 +865,10 @@ namespace ConnectionDesignFramework.Joint
                         throw new ArgumentException();
                     }
 
-                case SectionShapes.RECTANGLE:
-                case SectionShapes.CHANNEL:
-                case SectionShapes.DOUBLE_ANGLE_LLBB:
-                case SectionShapes.DOUBLE_ANGLE:
+                case SectionShapes.T:
+                case SectionShapes.C:
+                case SectionShapes.I2C:
+                case SectionShapes.T2L:
 
                     return (LowerGussetThickness / 2.0 + connectedThickness);
 
@@ -900,7 +900,7 @@ namespace ConnectionDesignFramework.Joint
 
             switch (LowerRightBranchSection.Shape)
             {
-                case SectionShapes.ANGLE:
+                case SectionShapes.L:
 
                     if (LowerRightBranchOSLonBeamSide && LowerRightBranchLongSideOverGusset ||
                         !LowerRightBranchOSLonBeamSide && !LowerRightBranchLongSideOverGusset)
@@ -917,10 +917,10 @@ namespace ConnectionDesignFramework.Joint
                         throw new ArgumentException();
                     }
 
-                case SectionShapes.RECTANGLE:
-                case SectionShapes.CHANNEL:
-                case SectionShapes.DOUBLE_ANGLE_LLBB:
-                case SectionShapes.DOUBLE_ANGLE:
+                case SectionShapes.T:
+                case SectionShapes.C:
+                case SectionShapes.I2C:
+                case SectionShapes.T2L:
 
                     return (LowerGussetThickness / 2.0 + connectedThickness);
 

@@ -36,7 +36,7 @@ namespace ConnectionDesignFramework.Model
                     return JointType.ColumnCap;
                 else
                 {
-                    if ( m_column.ColumnOrientation == Orientation.Perpendicular )
+                    if ( m_column.ColumnOrientation == SteelFrameConnectionElements.SupportOrientation.Longitudinal )
                         return JointType.BeamToColumnFlange;
                     else
                         return JointType.BeamToColumnWeb;

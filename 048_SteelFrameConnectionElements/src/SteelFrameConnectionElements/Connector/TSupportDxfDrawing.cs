@@ -55,7 +55,7 @@ namespace SteelFrameConnectionElements.Connector
 
         bool IsSectionShapeI()
         {
-            return GetSection().Shape == SectionShapes.ShapeI;
+            return GetSection().Shape == SectionShapes.I;
         }
 
         #endregion
@@ -368,7 +368,7 @@ namespace SteelFrameConnectionElements.Connector
                 case JointType.ColumnToBase:
                     // MC sections extend a full width from the origin; the other shapes need only
                     // half the width.
-                    return GetSection().Shape == SectionShapes.ShapeMC ?
+                    return GetSection().Shape == SectionShapes.I2C ?
                         -m_data.SectionWidth : -m_data.SectionWidth / 2;
             }
             return 0;
@@ -444,19 +444,19 @@ namespace SteelFrameConnectionElements.Connector
                     -GetHorizontalAbsoluteEccentricity());
                 switch (GetSection().Shape)
                 {
-                    case SectionShapes.ShapeI:
+                    case SectionShapes.I:
                         DrawTopSupportI();
                         break;
-                    case SectionShapes.ShapeHSSRect:
+                    case SectionShapes.HSS_RECT:
                         DrawTopSupportHSSRect();
                         break;
-                    case SectionShapes.ShapeHSSRound:
+                    case SectionShapes.HSS_CALVALIN:
                         DrawTopSupportHSSCIRC();
                         break;
-                    case SectionShapes.ShapeMC:
+                    case SectionShapes.I2C:
                         DrawTopSupportI2C();
                         break;
-                    case SectionShapes.ShapeC:
+                    case SectionShapes.C:
                         DrawTopSupportC();
                         break;
                 }
@@ -478,19 +478,19 @@ namespace SteelFrameConnectionElements.Connector
 
                 switch (GetSection().Shape)
                 {
-                    case SectionShapes.ShapeI:
+                    case SectionShapes.I:
                         DrawLateralSupportI();
                         break;
-                    case SectionShapes.ShapeHSSRect:
+                    case SectionShapes.HSS_RECT:
                         DrawLateralSupportHSSRect();
                         break;
-                    case SectionShapes.ShapeHSSRound:
+                    case SectionShapes.HSS_CALVALIN:
                         DrawLateralSupportHSSCalvalin();
                         break;
-                    case SectionShapes.ShapeMC:
+                    case SectionShapes.I2C:
                         DrawLateralSupportI2C();
                         break;
-                    case SectionShapes.ShapeC:
+                    case SectionShapes.C:
                         DrawLateralSupportC();
                         break;
                 }
@@ -513,19 +513,19 @@ namespace SteelFrameConnectionElements.Connector
 
                 switch (GetSection().Shape)
                 {
-                    case SectionShapes.ShapeI:
+                    case SectionShapes.I:
                         DrawFrontSupportI();
                         break;
-                    case SectionShapes.ShapeHSSRect:
+                    case SectionShapes.HSS_RECT:
                         DrawFrontSupportHSSRect();
                         break;
-                    case SectionShapes.ShapeHSSRound:
+                    case SectionShapes.HSS_CALVALIN:
                         DrawFrontSupportHSSCalvalin();
                         break;
-                    case SectionShapes.ShapeMC:
+                    case SectionShapes.I2C:
                         DrawFrontSupportI2C();
                         break;
-                    case SectionShapes.ShapeC:
+                    case SectionShapes.C:
                         DrawFrontSupportC();
                         break;
                 }

@@ -23,7 +23,7 @@ namespace SteelFrameConnectionElements.Drawing
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.WTopChord:
+                case SectionShapes.T:
                     return m_section.bfBot;
 
                 case SectionShapes.I:
@@ -46,7 +46,7 @@ namespace SteelFrameConnectionElements.Drawing
         {
             switch (m_section.Shape)
             {
-                case SectionShapes.WTopChord:
+                case SectionShapes.T:
                     return m_section.tfBot;
 
                 case SectionShapes.I:

@@ -33,7 +33,7 @@ namespace SteelFrameConnectionElements.Drawing
         {
             // Reads m_leftBeamData even when the left member was built from channel data, so it
             // relies on that struct's default value in that case.
-            if (m_leftMemberType == MemberSectionType.Tapered || m_leftMemberType == MemberSectionType.None)
+            if (m_leftMemberType == MemberSectionType.Tapered || m_leftMemberType == MemberSectionType.Prismatic)
                 return Math.Max(m_leftBeamData.Section.bfTop, m_leftBeamData.Section.bfBot);
             else
                 return m_leftBeamData.Section.bfTop;
@@ -41,7 +41,7 @@ namespace SteelFrameConnectionElements.Drawing
 
         private double GetRightBeamWidth()
         {
-            if (m_rightMemberType == MemberSectionType.Tapered || m_rightMemberType == MemberSectionType.None)
+            if (m_rightMemberType == MemberSectionType.Tapered || m_rightMemberType == MemberSectionType.Prismatic)
                 return Math.Max(m_rightBeamData.Section.bfTop, m_rightBeamData.Section.bfBot);
             else
                 return m_rightBeamData.Section.bfTop;

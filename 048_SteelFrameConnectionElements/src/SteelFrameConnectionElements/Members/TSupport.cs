@@ -24,7 +24,7 @@ namespace SteelFrameConnectionElements.Members
 			double length = 0.0;
             switch(Section.Shape)
             {
-                case SectionShapes.W:
+                case SectionShapes.I:
                     {
 						switch(m_positionType)
 						{
@@ -51,7 +51,7 @@ namespace SteelFrameConnectionElements.Members
 						}
 						break;
                     }
-                case SectionShapes.HP:
+                case SectionShapes.HSS_RECT:
                     {
 						switch(m_positionType)
 						{
@@ -75,7 +75,7 @@ namespace SteelFrameConnectionElements.Members
 						}
 						break;
                     }
-                case SectionShapes.O:
+                case SectionShapes.HSS_CALVALIN:
 					{
 						if(m_positionType == JointType.ColumnToBase)
 						{
@@ -89,7 +89,7 @@ namespace SteelFrameConnectionElements.Members
 					}
                 // Tr shapes give 0 for every joint type, since only the base case sets a value and
                 // it is also 0.
-                case SectionShapes.Tr:
+                case SectionShapes.I2C:
                     {
                         if (m_positionType == JointType.ColumnToBase)
                         {

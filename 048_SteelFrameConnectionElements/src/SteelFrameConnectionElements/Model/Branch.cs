@@ -207,7 +207,6 @@ namespace SteelFrameConnectionElements.Model
         {
           // I-shaped sections accept only 0 or 180 degrees, which leave the web in the same plane.
           case SectionShapes.I:
-          case SectionShapes.BuiltUpIWeldedLamellar:
             return (Rotation == BraceRotationAngle.Angle0 || Rotation == BraceRotationAngle.Angle180);
 
           case SectionShapes.L:

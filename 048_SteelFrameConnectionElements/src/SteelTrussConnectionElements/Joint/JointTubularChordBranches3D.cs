@@ -9,6 +9,7 @@ namespace SteelTrussConnectionElements.Joint
     using SteelTrussConnectionElements.Drawing;    
     using SteelFrameConnectionElements.Drawing._3D;
     using Id3d = SteelTrussConnectionElements.Drawing.Id3d;
+    using ReferenceTools = SteelTrussConnectionElements.Drawing.ReferenceTools;
 
     /// <summary>
     /// Builds the 3D view of a tubular chord with up to three branches on each side. There are top
@@ -270,7 +271,7 @@ namespace SteelTrussConnectionElements.Joint
             ChordJoint joint;
             switch (m_chordData.Section.Shape)
             {
-                case SectionShapes.Rectangular:                    
+                case SectionShapes.HSS_RECT:                    
                     if (m_chordData.Rotated)
                     {
                         joint = new RectangularChordJoint(m_chordData.Section.b, m_chordData.Section.a, m_chordData.Section.T, overlapped, m_chordData.Description) { CoverPlateThickness = coverPlatethickness };

@@ -4,7 +4,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework;
 using System.Windows;
-using AISCSpecifications;
 
 namespace AISCConnectionDesign.AISC360.Design.BracingConnections
 {

@@ -11,7 +11,6 @@ using AISCConnectionDesign.AISC360.DesignCode;
 
 using AISCConnectionDesign.Loads;
 
-using Language = AISCConnectionDesign.LanguageStrings.Language;
 
 using AISCConnectionDesign.AISC360.Design.DirectlyBolted;
 using AISCConnectionDesign.AISC360.Design.DirectlyWeldedBranch;

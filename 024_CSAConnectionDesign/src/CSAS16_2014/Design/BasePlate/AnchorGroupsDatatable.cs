@@ -42,7 +42,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             switch (Index)
             {
                 case 0:
-                    return new DesignDataColumm<int[]>(mTitles[Index], EColumnDataType.Int, GetIDColumn());
+                    return new DesignDataColumm<int[]>(mTitles[Index], EColumnDataType.Integer, GetIDColumn());
                 case 1:
                 case 2:
                     return new DesignDataColumm<Quantity[]>(mTitles[Index], EColumnDataType.Quantity, GetQuantityColumn(Index));

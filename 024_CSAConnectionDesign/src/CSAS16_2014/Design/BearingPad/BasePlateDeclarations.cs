@@ -253,7 +253,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSS_Rectangular || m_section.Shape == SectionShapes.HSS_Round)
+                if (m_section.Shape == SectionShapes.HSS_RECT || m_section.Shape == SectionShapes.HSS_CALVALIN)
                 {
                     return m_section.Depth;
                 }
@@ -274,13 +274,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSS_Rectangular || m_section.Shape == SectionShapes.HSS_Round)
+                if (m_section.Shape == SectionShapes.HSS_RECT || m_section.Shape == SectionShapes.HSS_CALVALIN)
                 {
                     return m_section.Width;
                 }
                 else
                 {
-                    if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.FlangeOnTop)
+                    if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.TopFlange)
                     {
                         return GetBfTop();
                     }
@@ -298,7 +298,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
             {
                 // HSS sections are never reported as built up; for other shapes the I-section data
                 // decides.
-                return m_section.Shape != SectionShapes.HSS_Rectangular && m_section.Shape != SectionShapes.HSS_Round ? m_sectionI.IsBuiltUp : false;
+                return m_section.Shape != SectionShapes.HSS_RECT && m_section.Shape != SectionShapes.HSS_CALVALIN ? m_sectionI.IsBuiltUp : false;
             }
         }
 
@@ -307,8 +307,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.bfTop;
-                case SectionShapes.HSS_Round: return m_section.b;
-                case SectionShapes.HSS_Rectangular: return m_section.d;
+                case SectionShapes.HSS_CALVALIN: return m_section.b;
+                case SectionShapes.HSS_RECT: return m_section.d;
                 default: return m_section.Depth;
             }
         }
@@ -318,8 +318,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.bfBot;
-                case SectionShapes.HSS_Round: return m_section.b;
-                case SectionShapes.HSS_Rectangular: return m_section.d;
+                case SectionShapes.HSS_CALVALIN: return m_section.b;
+                case SectionShapes.HSS_RECT: return m_section.d;
                 default: return m_section.Depth;
             }
         }
@@ -329,8 +329,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.tfBot;
-                case SectionShapes.HSS_Round: return m_section.T;
-                case SectionShapes.HSS_Rectangular: return m_section.T;
+                case SectionShapes.HSS_CALVALIN: return m_section.T;
+                case SectionShapes.HSS_RECT: return m_section.T;
                 default: return 0;
             }
         }
@@ -340,8 +340,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.tfBot;
-                case SectionShapes.HSS_Round: return m_section.T;
-                case SectionShapes.HSS_Rectangular: return m_section.T;
+                case SectionShapes.HSS_CALVALIN: return m_section.T;
+                case SectionShapes.HSS_RECT: return m_section.T;
                 default: return 0;
             }
         }
@@ -351,8 +351,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.tw;
-                case SectionShapes.HSS_Round:
-                case SectionShapes.HSS_Rectangular: return m_section.T;
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT: return m_section.T;
                 default: return 0;
             }
         }

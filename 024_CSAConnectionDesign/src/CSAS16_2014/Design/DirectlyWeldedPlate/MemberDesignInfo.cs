@@ -39,7 +39,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedPlate
             MaterialFu = material.Fu;
             MaterialE = material.E;
             Shape = section.Shape;
-            if (section.Shape == SectionShapes.IWide)
+            if (section.Shape == SectionShapes.I)
             {
                 ThicknessConnectedToGusset = section.tw;
                 SectionK = section.k;

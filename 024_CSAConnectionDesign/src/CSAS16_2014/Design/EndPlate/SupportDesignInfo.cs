@@ -48,13 +48,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlate {
         /// Rectangular HSS takes its outer width and depth from the section, while other shapes use
         /// the bottom flange width and the depth from the supportI data.
         /// </summary>
-        public double Width { get { return m_section.Shape == SectionShapes.HSS_Rectangular ? m_section.Width : m_supportI.bfBot; } }
-        public double Depth { get { return m_section.Shape == SectionShapes.HSS_Rectangular ? m_section.Depth : m_supportI.D; } }
+        public double Width { get { return m_section.Shape == SectionShapes.HSS_RECT ? m_section.Width : m_supportI.bfBot; } }
+        public double Depth { get { return m_section.Shape == SectionShapes.HSS_RECT ? m_section.Depth : m_supportI.D; } }
         /// <summary>
         /// A non-HSS section with a root radius below the length tolerance is treated as built up.
         /// Rectangular HSS is never built up here.
         /// </summary>
-        public bool IsBuiltUp { get { return m_section.Shape == SectionShapes.HSS_Rectangular ? false : m_section.r < DesignTolerances.Length; } }
+        public bool IsBuiltUp { get { return m_section.Shape == SectionShapes.HSS_RECT ? false : m_section.r < DesignTolerances.Length; } }
 
         /// <summary>
         /// Passes leV but not leH, so the horizontal edge distance plays no part in the shear

@@ -31,13 +31,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
         // The rectangular layout adds a transverse weld across the plate end: lengthOnPlate 200
         // and plateWidth 150 give 550; any other layout gives 400 from the two longitudinal welds
         // alone.
-        if (m_arrangement == FilletArrangeType.RectangularArrangement)
+        if (m_arrangement == FilletArrangeType.Full)
           return (2 * m_lengthOnPlate + m_plateWidth);
         else
           return (2 * m_lengthOnPlate);
       }
     }
 
-    public bool IsFullyWeldedArrangement => (m_arrangement == FilletArrangeType.RectangularArrangement);
+    public bool IsFullyWeldedArrangement => (m_arrangement == FilletArrangeType.Full);
   }
 }

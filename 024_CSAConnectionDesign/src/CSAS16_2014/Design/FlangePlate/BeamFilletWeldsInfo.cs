@@ -37,7 +37,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
         {
             // Only the all-around cap-plate and beam-flange arrangement counts as fully welded;
             // every other arrangement returns false.
-            get { return m_topFilletArrangementOnBeam == FilletArrangeType.AroundCapPlateAndBeamFlange; }
+            get { return m_topFilletArrangementOnBeam == FilletArrangeType.Full; }
         }
     }
 }

@@ -27,7 +27,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
             get
             {
                 // An HSS has one wall thickness, so face and orientation are ignored for it.
-                if (m_section.Shape == SectionShapes.HSS)
+                if (m_section.Shape == SectionShapes.HSS_RECT)
                     return m_section.T;
                 if (m_connectedAtWeb)
                     return m_section.tw;
@@ -43,7 +43,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSS)
+                if (m_section.Shape == SectionShapes.HSS_RECT)
                     return HssSectionConnectedWidth();
                 return ISectionConnectedWidth();
             }
@@ -98,7 +98,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
         {
             get
             {
-                return m_section.Shape == SectionShapes.HSS;
+                return m_section.Shape == SectionShapes.HSS_RECT;
             }
         }
 
@@ -151,7 +151,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSS)
+                if (m_section.Shape == SectionShapes.HSS_RECT)
                     return false;
                 // A section with no fillet at either flange is treated as built-up (welded
                 // plates); HSS never counts.

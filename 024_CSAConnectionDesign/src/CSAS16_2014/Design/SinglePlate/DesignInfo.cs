@@ -118,8 +118,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         /// </summary>
         public ShearSupportDesignInfo DesignInfo(double connectedThickness)
         {
-            return new ShearSupportDesignInfo(m_supportI, m_section, HoleTypes.STD,
-                SlotDirection.LONG, 0.0, connectedThickness);
+            return new ShearSupportDesignInfo(m_supportI, m_section, HoleTypes.Standard,
+                SlotDirection.ParallelToForce, 0.0, connectedThickness);
         }
 
         /// <summary>

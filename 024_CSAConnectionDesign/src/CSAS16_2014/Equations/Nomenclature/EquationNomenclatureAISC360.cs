@@ -1,5 +1,3 @@
-using System;
-
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
     /// <summary>
@@ -105,7 +103,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             CSAD = 237,
         }
 
-        private static readonly string[] s_symbols = new string[]
+        private static readonly NomenclatureTable s_table = new NomenclatureTable(new string[]
         {
             null, // 0
             null, // 1
@@ -345,42 +343,18 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             "S_x", // 235
             "Z_x", // 236
             "CSAD", // 237
-        };
+        });
 
-        private static readonly bool[] s_used = new bool[s_symbols.Length];
+        public static int Count() => s_table.Count();
 
-        public static int Count()
-        {
-            return s_symbols.Length;
-        }
+        public static string DisplayName(int Index) => s_table.DisplayName(Index);
 
-        /// <summary>
-        /// Returns the symbol at Index and marks it as used, so the report's nomenclature lists it.
-        /// </summary>
-        public static string DisplayName(int Index)
-        {
-            s_used[Index] = true;
-            return s_symbols[Index];
-        }
+        public static string DisplayName(Symbol Symbol) => s_table.DisplayName((int)Symbol);
 
-        public static string DisplayName(Symbol Symbol)
-        {
-            return DisplayName((int)Symbol);
-        }
+        public static string Description(int Index) => string.Empty;
 
-        public static string Description(int Index)
-        {
-            return string.Empty;
-        }
+        public static bool IsUsed(int Index) => s_table.IsUsed(Index);
 
-        public static bool IsUsed(int Index)
-        {
-            return s_used[Index];
-        }
-
-        public static void ClearUsed()
-        {
-            Array.Clear(s_used, 0, s_used.Length);
-        }
+        public static void ClearUsed() => s_table.ClearUsed();
     }
 }

@@ -1,6 +1,4 @@
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Parameters;
-using ConnectionDesignFramework.Parameters.Psi;
 using ISConnectionDesign.IS800_07.DesignCode;
 using ISConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;

@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
-using GeneralCore.DataStructures.DataCollections;
 using ISConnectionDesign.IS800_07.DesignCode;
 using ISConnectionDesign.LanguageStrings;
 using ISConnectionDesign.Loads;

@@ -2,7 +2,6 @@ using SteelFrameConnectionElements;
 using General.Data;
 using SteelFrameConnectionElements.Members;
 using ConnectionDesignFramework.Design;
-using ISConnectionDesign.IS800_07.Design.DirectlyBoltedBrace;
 using ISConnectionDesign.IS800_07.DesignCode;
 using ISConnectionDesign.IS800_07.Design.DirectlyBolted;
 using SteelFrameConnectionElements.Optimization;

@@ -1,9 +1,6 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Distribution;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.IO.Streams;
-using ConnectionDesignFramework.IO.Writers;
 using ConnectionDesignFramework.Joint;
 using MathExtensions;
 using SteelFrameConnectionElements;
@@ -11,8 +8,6 @@ using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Members;
 using SteelFrameConnectionElements.Optimization;
-using ISConnectionDesign.Code;
-using ISConnectionDesign.Database;
 using ISConnectionDesign.IS800_07.Design.Braces;
 using ISConnectionDesign.IS800_07.Design.DirectlyBolted;
 using ISConnectionDesign.IS800_07.Design.DirectlyWeldedBrace;

@@ -1,5 +1,4 @@
 using System;
-using General.DxfDrawing;
 using General.Core;
 using MathExtensions;
 using ConnectionDesignFramework;
@@ -12,7 +11,6 @@ using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Loads;
 using SteelConnectionElements;
 using SteelConnectionElements.Optimization;
-using ISConnectionDesign.EditPanels;
 using ISConnectionDesign.Loads;
 using ISConnectionDesign.IS800_07.DesignCode;
 using ISConnectionDesign.LanguageStrings;

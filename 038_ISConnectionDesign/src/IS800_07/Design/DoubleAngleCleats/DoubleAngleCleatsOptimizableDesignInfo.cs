@@ -1,5 +1,4 @@
 using ISConnectionDesign.IS800_07.DesignCode;
-using ISConnectionDesign.IS800_07.Utility;
 
 using ConnectionDesignFramework.Database;
 

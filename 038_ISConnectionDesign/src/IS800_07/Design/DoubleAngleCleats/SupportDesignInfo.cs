@@ -2,7 +2,6 @@ using System;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using ISConnectionDesign.IS800_07.DesignCode;
-using ISConnectionDesign.IS800_07.Utility;
 
 using ConnectionDesignFramework.Database;
 

@@ -25,7 +25,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
-using ISConnectionDesign.IS800_07.Design.Connector;
 
 namespace ISConnectionDesign.IS800_07.Design.EndPlate
 {

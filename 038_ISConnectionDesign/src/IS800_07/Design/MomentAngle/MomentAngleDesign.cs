@@ -3,7 +3,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Materials;
 using ConnectionDesignFramework.Reports;
 using ISConnectionDesign.IS800_07.DesignCode;
 using ISConnectionDesign.IS800_07.Design.ColumnPanelZone;
@@ -13,7 +12,6 @@ using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Elements;
-using ConnectionDesignFramework.Warnings;
 using ConnectionDesignFramework.Joint;
 using System.Linq;
 

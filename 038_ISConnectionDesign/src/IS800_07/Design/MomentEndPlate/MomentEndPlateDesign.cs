@@ -15,7 +15,6 @@ using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using SteelConnectionElements.Optimization;
 using ISConnectionDesign.IS800_07.Design.ColumnPanelZone;
-using ISConnectionDesign.IS800_07.Design.MomentEndPlate.EffectiveBoltTensionResistancesCalculator;
 
 namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate
 {

@@ -5,7 +5,6 @@ using ISConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Formulas;
 using ConnectionDesignFramework.Reports;
 using ISConnectionDesign.IS800_07.DesignCode;
 using SteelFrameConnectionElements.Design;

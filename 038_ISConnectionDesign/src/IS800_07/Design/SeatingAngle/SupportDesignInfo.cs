@@ -1,6 +1,5 @@
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Multilingual;
 using SteelFrameConnectionElements.Design; 
 using System; 
 

@@ -1,7 +1,7 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using static LanroNex.NZS3404_1997.Equations.NomenclatureHSSMitredKnee;
+using NomenclatureHSSMitredKnee = NZSConnectionDesign.NomenclatureHSSMitredKnee;
 
 namespace LanroNex.NZS3404_1997.Equations
 {

@@ -1,6 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using static LanroNex.NZS3404_1997.Equations.NomenclatureHSSMitredKnee;
+using NomenclatureHSSMitredKnee = NZSConnectionDesign.NomenclatureHSSMitredKnee;
 
 namespace LanroNex.NZS3404_1997.Equations
 {

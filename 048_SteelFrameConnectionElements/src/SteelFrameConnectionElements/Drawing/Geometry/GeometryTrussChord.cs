@@ -20,8 +20,8 @@ namespace SteelFrameConnectionElements.Drawing.Geometry
                 {
                     case SectionShapes.I:
                         return m_section.tw;
-                    case SectionShapes.Double_Angle:
-                    case SectionShapes.Angle:
+                    case SectionShapes.T2L:
+                    case SectionShapes.L:
                         return m_section.Width;
                     default:
                         throw new ArgumentException();
@@ -43,8 +43,8 @@ namespace SteelFrameConnectionElements.Drawing.Geometry
             {
                 case SectionShapes.I:
                     return m_section.bf;
-                case SectionShapes.Double_Angle:
-                case SectionShapes.Angle:
+                case SectionShapes.T2L:
+                case SectionShapes.L:
                     return m_section.Width;
                 default:
                     throw new ArgumentException();
@@ -60,18 +60,18 @@ namespace SteelFrameConnectionElements.Drawing.Geometry
             switch (m_section.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.Channel:
+                case SectionShapes.C:
                     return m_section.k;
-                case SectionShapes.Double_Angle:
+                case SectionShapes.T2L:
                     return 1.5 * m_section.T;
-                case SectionShapes.Round_HSS:
-                case SectionShapes.Tee:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.T:
                     return m_section.T;
-                case SectionShapes.Rectangular_HSS:
-                case SectionShapes.Square_HSS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.I2C:
                     return m_section.k;
-                case SectionShapes.Angle:
-                case SectionShapes.Unknown:
+                case SectionShapes.L:
+                case SectionShapes.ROUND_BAR:
                     return 0;
                 default:
                     throw new ArgumentException();
@@ -86,9 +86,9 @@ namespace SteelFrameConnectionElements.Drawing.Geometry
             switch (m_section.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.Channel:
-                case SectionShapes.Rectangular_HSS:
-                case SectionShapes.Square_HSS:
+                case SectionShapes.C:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.I2C:
                     return m_section.tf;
                 default:
                     return null;
@@ -104,11 +104,11 @@ namespace SteelFrameConnectionElements.Drawing.Geometry
             switch (m_section.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.Rectangular_HSS:
-                case SectionShapes.Square_HSS:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.I2C:
                     return m_section.tw;
-                case SectionShapes.Angle:
-                case SectionShapes.Unknown:
+                case SectionShapes.L:
+                case SectionShapes.ROUND_BAR:
                     return m_section.T;
                 default:
                     return 0;
@@ -121,8 +121,8 @@ namespace SteelFrameConnectionElements.Drawing.Geometry
             {
                 case SectionShapes.I:
                     return m_rotated ? m_section.tw : m_section.tf;
-                case SectionShapes.Double_Angle:
-                case SectionShapes.Angle:
+                case SectionShapes.T2L:
+                case SectionShapes.L:
                     return m_section.T;
                 default:
                     throw new ArgumentException();

@@ -39,7 +39,7 @@ namespace SteelFrameConnectionElements.Drawing.WeldedPlate
             {
                 if (filledTop.Contains(FSymbol))
                 {
-                    mDxf.Begin(DxfDrawing.EElement.LABEL);
+                    mDxf.Begin(DxfDrawing.EElement.Text);
                     {
                         mDxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.BaseLine);
                         FOnDxfVariable.Invoke(Location, VarName, string.Empty, null);
@@ -52,7 +52,7 @@ namespace SteelFrameConnectionElements.Drawing.WeldedPlate
                 if (filledBottom.Contains(FSymbol))
                 {
                     
-                    mDxf.Begin(DxfDrawing.EElement.LABEL);
+                    mDxf.Begin(DxfDrawing.EElement.Text);
                     {
                         mDxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
                         FOnDxfVariable.Invoke(Location, VarName, string.Empty, null);
@@ -222,7 +222,7 @@ namespace SteelFrameConnectionElements.Drawing.WeldedPlate
 
         public void dxfWeldFillet(xyz StartPoint, int Location, int VarName, bool RightSide)
         {
-            if (!mDxf.CommandEnabled(DxfDrawing.EElement.WELD)) return;
+            if (!mDxf.CommandEnabled(DxfDrawing.EElement.Arcs)) return;
 
             // The whole symbol is one block, and the finally clause closes it even if drawing
             // throws.

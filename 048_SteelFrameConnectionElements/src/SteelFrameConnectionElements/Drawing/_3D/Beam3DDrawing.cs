@@ -63,21 +63,21 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     // The primitive sections are drawn along Z. The quarter turn about Y lays them
                     // along the member axis, and the half-length shift makes the member start at
                     // the origin instead of being centred on it.
-                    case SectionShapes.HSSR:
+                    case SectionShapes.HSS_RECT:
                         {
                             m_d3d.RotateAboutY(90);
                             m_d3d.Translate(0, 0, m_beamDrawingLength/2);
                             m_d3d.DrawSectionHSSR(m_beam.Section.a,m_beam.Section.b,m_beam.Section.T, m_beamDrawingLength);
                         }
                         break;
-                    case SectionShapes.HSSC:
+                    case SectionShapes.HSS_CALVALIN:
                         {
                             m_d3d.RotateAboutY(90);
                             m_d3d.Translate(0, 0, m_beamDrawingLength / 2);
                             m_d3d.DrawSectionHssC(m_beam.Section.d, m_beam.Section.T, m_beamDrawingLength);
                         }
                         break;
-                    case SectionShapes.Tee:
+                    case SectionShapes.T:
                         {
                             m_d3d.RotateAboutY(90);
                             // Shifting down by half the depth centres the tee vertically on the
@@ -95,7 +95,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     // Two channels are drawn back to back. After the first one, the half turn
                     // about Z and the shift by the full depth place the second one as its mirror
                     // image.
-                    case SectionShapes.Channel:
+                    case SectionShapes.I2C:
                         {
                             m_d3d.RotateAboutY(90);
                             m_d3d.Translate(0, -m_beam.Section.d / 2, m_beamDrawingLength / 2);
@@ -109,7 +109,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                                                        m_beamDrawingLength, SectionType.Member);
                         }
                         break;
-                    case SectionShapes.Angle:
+                    case SectionShapes.L:
                         {
                             m_d3d.RotateAboutY(90);
                             // The extra half turn about Z sets which way the single angle's legs
@@ -123,7 +123,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                                             m_beamDrawingLength, AngleType.Member);
                         }
                         break;
-                    case SectionShapes.DoubleAngle:
+                    case SectionShapes.T2L:
                         {
                             m_d3d.RotateAboutY(90);
                             m_d3d.Translate(0, -m_beam.Section.a / 2, m_beamDrawingLength / 2);  
@@ -143,7 +143,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                                             m_beamDrawingLength, AngleType.Member);
                         }
                         break;
-                    case SectionShapes.RoundBar:
+                    case SectionShapes.ROUND_BAR:
                         {
                             m_d3d.RotateAboutY(90);
                             m_d3d.Translate(0, 0, m_beamDrawingLength / 2);

@@ -66,7 +66,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
 
         private bool IsSupportTapered()
         {
-            return (m_support.MemberType == MemberSectionType.Tapered);
+            return ((MemberSectionType)m_support.MemberType == MemberSectionType.Tapered);
         }
 
         private bool HasDogBone()

@@ -63,7 +63,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 case SectionShapes.T2L:
                     return m_brace.Section.b;
                 case SectionShapes.HSS_CALVALIN:
-                case SectionShapes.Round:
+                case SectionShapes.ROUND_BAR:
                     return m_brace.Section.d;
             }
             // Shapes not listed give 0, which then drops out of the depth offset.
@@ -196,7 +196,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 case SectionShapes.T:
                     m_d3d.DrawSectionT(section.d, section.bf, section.tw, section.tf, section.k, m_DrawingLength, SectionType.Member);
                     break;
-                case SectionShapes.Round:
+                case SectionShapes.ROUND_BAR:
                     m_d3d.DrawSectionRoundBar(section.d, m_DrawingLength);
                     break;
                 case SectionShapes.T2L:

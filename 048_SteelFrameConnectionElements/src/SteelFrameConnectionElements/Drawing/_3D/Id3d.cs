@@ -19,6 +19,13 @@ namespace SteelFrameConnectionElements.Drawing._3D
         /// </summary>
         void DrawOrigin();
 
+        /// <summary>
+        /// Draws a haunch below a beam: its web (thickness tw) and flange (width bf) from the geometry,
+        /// with fillet welds of WeldSize on both faces of the web where it meets the flange.
+        /// </summary>
+        void DrawHaunch(ConnectionDesignFramework.Joint.HaunchGeometry Geometry, double tw, double bf, double WeldSize, bool DrawAsOppositeBeam = false);
+
+
         void DrawOrigin(double X, double Y);
 
         /// <summary>

@@ -56,7 +56,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     }
                     break;
 
-                case SectionShapes.HssRShape:
+                case SectionShapes.HSS_RECT:
                     switch (m_jointType)
                     {
                         case JointType.BeamToGirder:
@@ -106,7 +106,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
 
                 // Round hollow sections are offset by the full diameter for every joint type
                 // except column to base.
-                case SectionShapes.Hss:
+                case SectionShapes.HSS_CALVALIN:
                     if (m_jointType == JointType.ColumnToBase)
                         inPlaneLength = 0;
                     else
@@ -114,7 +114,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     break;
 
                 // Formed double channels are always offset by 0, whatever the joint type.
-                case SectionShapes.CPFormed:
+                case SectionShapes.I2C:
                     if (m_jointType == JointType.ColumnToBase)
                         inPlaneLength = 0;
                     break;
@@ -174,12 +174,12 @@ namespace SteelFrameConnectionElements.Drawing._3D
                                    GetLength());
                     break;
 
-                case SectionShapes.HssRShape:
+                case SectionShapes.HSS_RECT:
                     m_d3d.DrawSectionHSSR(section.a, section.b, section.T,
                         GetLength());
                     break;
 
-                case SectionShapes.Hss:
+                case SectionShapes.HSS_CALVALIN:
                     if (m_jointType == JointType.ColumnBeamBraces)
                         m_d3d.Translate(section.d / 2, 0, 0);
                     m_d3d.DrawSectionHssC(section.d,
@@ -196,7 +196,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
 
                 // Two channels drawn back to back: the second is turned 180 degrees about Z and
                 // shifted by the full depth d.
-                case SectionShapes.CPFormed:
+                case SectionShapes.I2C:
                     m_d3d.Translate(0, -section.d / 2, 0);
                     m_d3d.DrawSectionC(section.d, section.bf, section.tw, section.tf, 1.5 * section.tf, GetLength(), SectionType.Member);
 

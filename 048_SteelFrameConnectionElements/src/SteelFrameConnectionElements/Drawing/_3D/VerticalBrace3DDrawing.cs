@@ -42,7 +42,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 case SectionShapes.I:
                 case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.C:
-                case SectionShapes.Shape_ChannelT:
+                case SectionShapes.T:
                 case SectionShapes.I2C:
                 case SectionShapes.ROUND_BAR:
                     return m_brace.Section.d;
@@ -71,7 +71,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     return braceIInfo.maxbf;
                 }
                 case SectionShapes.C:
-                case SectionShapes.Shape_ChannelT:
+                case SectionShapes.T:
                 case SectionShapes.I2C:
                     return m_brace.Section.bf;
                 case SectionShapes.L:
@@ -92,25 +92,20 @@ namespace SteelFrameConnectionElements.Drawing._3D
         private XYZ.xyz GetBraceSignPosition()
         {
             var s = new XYZ.xyz();
-            s.x = 1;
-            s.y = 1;
+            s = new XYZ.xyz(1, 1);
             switch (m_Position)
             {
                 case BracePosition.UpperRight:
-                    s.x = 1;
-                    s.y = 1;
+                    s = new XYZ.xyz(1, 1);
                     break;
                 case BracePosition.UpperLeft:
-                    s.x = -1;
-                    s.y = 1;
+                    s = new XYZ.xyz(-1, 1);
                     break;
                 case BracePosition.LowerLeft:
-                    s.x = -1;
-                    s.y = -1;
+                    s = new XYZ.xyz(-1, -1);
                     break;
                 case BracePosition.LowerRight:
-                    s.x = 1;
-                    s.y = -1;
+                    s = new XYZ.xyz(1, -1);
                     break;
             }
 
@@ -268,7 +263,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                         m_d3d.Translate(0, depthOffsetX, -depthOffsetY);
                         break;
                     case SectionShapes.L:
-                    case SectionShapes.Shape_ChannelT:
+                    case SectionShapes.T:
                     case SectionShapes.C:
                     case SectionShapes.I2C:
                     case SectionShapes.T2L:
@@ -331,7 +326,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     // Draw Brace Angle Section Shaped
                     m_d3d.DrawAngle(braceSection.a, braceSection.b, braceSection.T, braceSection.k, m_DrawingLength, AngleType.Member);
                     break;
-                case SectionShapes.Shape_ChannelT:
+                case SectionShapes.T:
                     // Draw Brace T Section Shaped
                     m_d3d.DrawSectionT(braceSection.d, braceSection.bf, braceSection.tw, braceSection.tf, braceSection.k, m_DrawingLength, SectionType.Member);
                     break;

@@ -1473,6 +1473,25 @@ namespace SteelFrameConnectionElements.Drawing._3D
             this.DrawWeldGroups(WeldsGroupList, Rotation, false);
         }
 
+        public void DrawHaunch(ConnectionDesignFramework.Joint.HaunchGeometry Geometry, double tw, double bf, double WeldSize, bool DrawAsOppositeBeam = false)
+        {
+            xyz[] web = new xyz[Geometry.WebPoints.Count];
+            for (int i = 0; i < web.Length; i++) web[i] = Geometry.WebPoints[i].ToXYZ();
+            xyz[] flange = new xyz[Geometry.FlangePoints.Count];
+            for (int i = 0; i < flange.Length; i++) flange[i] = Geometry.FlangePoints[i].ToXYZ();
+            PushMatrix();
+            // The opposite beam is the mirror image about the support face.
+            if (DrawAsOppositeBeam) RotateAboutY(180);
+            Translate(0, 0, -tw / 2);
+            DrawPlate(tw, web, PlateTypes.Standard);
+            Translate(0, 0, (tw - bf) / 2);
+            DrawPlate(bf, flange, PlateTypes.Standard);
+            Translate(0, 0, bf / 2);
+            // FlangePoints start with the web-flange junction (stepped web corner to its far end).
+            if (WeldSize > 0) DrawFilletWeld(flange[0], flange[1], WeldSize, tw);
+            PopMatrix();
+        }
+
         public void DrawGussetPlate(xyz[] Points, double Thickness)
         {
             this.DrawPlate(Thickness, Points, PlateTypes.Gusset);

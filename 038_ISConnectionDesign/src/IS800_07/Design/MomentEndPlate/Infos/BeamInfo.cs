@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.UIComponents;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements;
 

@@ -27,7 +27,7 @@ namespace SteelFrameConnectionElements
         /// The slope is given in degrees and stored in radians.
         /// </summary>
         public RSupportBeamJointGeometry(double BeamDepth, double BeamWidth, double BeamSlopeAngle, double SupportDepth,
-            bool IsTaperedSupport)
+            bool IsTaperedSupport = false)
         {
             m_beamDepth = BeamDepth;
             m_beamWidth = BeamWidth;

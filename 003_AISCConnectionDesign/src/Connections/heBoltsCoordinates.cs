@@ -1,0 +1,134 @@
+using General.Core;
+using General.DataRepository;
+using ConnectionDesignFramework.Reports;
+using ConnectionDesignFramework.Registry;
+using Bentley.Structural.Units;
+
+namespace AISCConnectionDesign.Connections
+{
+    /// <summary>
+    /// Table of bolt coordinates, one row per bolt, with X and Y as length quantities.
+    /// </summary>
+    public class heBoltsCoordinates : SpreadSheetData<IheBoltsCoordinatesRecord>, IheBoltsCoordinates, IDataTable
+    {
+        public heBoltsCoordinates(string Name) : base(Name)
+        {
+        }
+
+        protected override IheBoltsCoordinatesRecord CreateRecord()
+        {
+            return new heBoltsCoordinatesRecord();
+        }
+
+        private Quantity GetXCoord(int Row) { return this[Row].XCoord; }
+        private void SetXCoord(int Row, Quantity Value) { this[Row].XCoord = Value; }
+        private Quantity GetYCoord(int Row) { return this[Row].YCoord; }
+        private void SetYCoord(int Row, Quantity Value) { this[Row].YCoord = Value; }
+
+        public void SaveToRepository(string Name, IData Data)
+        {
+            new SpreadSheetTableDataTransporter<IheBoltsCoordinatesRecord>(this).WriteToTable(Name, Data);
+        }
+
+        public void ReadFromRepository(IData Data, string Name)
+        {
+            new SpreadSheetTableDataTransporter<IheBoltsCoordinatesRecord>(this).ReadFromTable(Name, Data);
+        }
+
+        public static void CreateDescriptor(TableDescriptor Descriptor)
+        {
+            Descriptor.AddColumn("XCoord", DataValueType.Quantity);
+            Descriptor.AddColumn("YCoord", DataValueType.Quantity);
+        }
+
+        /// <summary>
+        /// An empty source leaves the target as it was.
+        /// </summary>
+        public void CopyDataTo(heBoltsCoordinates target)
+        {
+            if (Count == 0)
+            {
+                return;
+            }
+            target.Clear();
+            foreach (IheBoltsCoordinatesRecord record in this)
+            {
+                int row = target.Append();
+                target[row].XCoord = record.XCoord;
+                target[row].YCoord = record.YCoord;
+            }
+        }
+
+        [Descriptor]
+        public IQuantityColumn XCoord
+        {
+            get
+            {
+                if (mXCoord == null)
+                {
+                    mXCoord = new CQuantityColumn(new DGetCellValue<Quantity>(GetXCoord), new DSetCellValue<Quantity>(SetXCoord));
+                }
+                return mXCoord;
+            }
+        }
+
+        [Descriptor]
+        public IQuantityColumn YCoord
+        {
+            get
+            {
+                if (mYCoord == null)
+                {
+                    mYCoord = new CQuantityColumn(new DGetCellValue<Quantity>(GetYCoord), new DSetCellValue<Quantity>(SetYCoord));
+                }
+                return mYCoord;
+            }
+        }
+
+        int IDataTable.ColumnCount
+        {
+            get { return 2; }
+        }
+
+        int IDataTable.RowCount
+        {
+            get { return Count; }
+        }
+
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
+        {
+            get
+            {
+                switch (Index)
+                {
+                    case 0:
+                        return new DataColumm<IQuantityColumn>("X", "Coordinate", EColumnDataType.Quantity, XCoord);
+                    case 1:
+                        return new DataColumm<IQuantityColumn>("Y", "Coordinate", EColumnDataType.Quantity, YCoord);
+                    default:
+                        return null;
+                }
+            }
+        }
+
+        private IQuantityColumn mXCoord;
+        private IQuantityColumn mYCoord;
+    }
+
+    [System.Serializable]
+    public class heBoltsCoordinatesRecord : IheBoltsCoordinatesRecord
+    {
+        public Quantity XCoord { get; set; }
+
+        public Quantity YCoord { get; set; }
+
+        /// <summary>
+        /// New rows start at zero length.
+        /// </summary>
+        public heBoltsCoordinatesRecord()
+        {
+            XCoord = 0.0.FromDataType(DataType.Distance);
+            YCoord = 0.0.FromDataType(DataType.Distance);
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework.Design;
+using ENConnectionDesign.Connections;
+using ENConnectionDesign.Loads;
+using General.Core;
+using General.DataRepository;
+using Xunit;
+
+namespace ENConnectionDesign.Tests
+{
+    public class LoadsTests
+    {
+        public LoadsTests()
+        {
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Newton,
+                Length = LengthUnit.Millimeter,
+                Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Second,
+            }, "ENConnectionDesign.Tests");
+        }
+
+        [Fact]
+        public void MomentJointLoadsSavedToTheRepositoryReadBackRowForRow()
+        {
+            var loads = new LoadsStiffenerE("Loads");
+            int row = loads.Append();
+            loads[row].Description = "1.35G+1.5Q";
+            loads[row].M33 = (120e6).FromDataType(DataType.Moment);
+            loads[row].ColV2 = (-35000.0).FromDataType(DataType.Force);
+            IData data = new DataRepository().New();
+
+            loads.SaveToRepository("Loads", data);
+            var read = new LoadsStiffenerE("Loads");
+            read.ReadFromRepository(data, "Loads");
+
+            Assert.Equal(1, read.Count);
+            Assert.Equal("1.35G+1.5Q", read[0].Description);
+            Assert.Equal(120e6, read[0].M33.ToDouble(), 3);
+            Assert.Equal(-35000.0, read[0].ColV2.ToDouble(), 6);
+            Assert.Equal(0.0, read[0].LeftBeamM3.ToDouble(), 9);
+        }
+
+        [Fact]
+        public void MomentConnectionLoadsSplitFlangeForcesAndTakeAxialExtremesOverAllCases()
+        {
+            var cursor = new LoadsCursor();
+            cursor.Add(1, "A");
+            cursor.Add(2, "B");
+            var loads = new SupportBeamDesignLoadsMomentConnectionsEN(cursor);
+            // Case A: axial 80 (tension), top flange -30, bottom flange 20; case B: axial -50.
+            loads.Assign(0, "A", 10, 80, 0, 0, -30, 20, 0, 0, 0);
+            loads.Assign(1, "B", 10, -50, 0, 0, 0, 0, 0, 0, 0);
+            cursor.Current = 0;
+
+            // By hand: compression magnitude max(|-30|, 0) = 30; tension max(0, 20) = 20.
+            Assert.Equal(30.0, loads.MaxPufCompression());
+            Assert.Equal(20.0, loads.MaxPufTension());
+            Assert.Equal(-30.0, loads.PufTopCompression());
+            Assert.Equal(0.0, loads.PufTopTension());
+            // Over both cases: largest tension 80, largest compression -50 (sign kept).
+            Assert.Equal(80.0, loads.MaxAxialTension());
+            Assert.Equal(-50.0, loads.MaxAxialCompression());
+        }
+
+        [Fact]
+        public void BracePositionsPickTheirOwnBraceForce()
+        {
+            var cursor = new LoadsCursor();
+            cursor.Add(1, "E");
+            cursor.Current = 0;
+            var loads = new GussetCBBDesignLoadsEN(cursor);
+            loads.Assign(0, "E", 0, 0, 0, 0, 0, 0, 0, 0, 11.0, 22.0, 33.0, 44.0, SteelFrameConnectionElements.Loads.DesignLoadType.Design);
+
+            // Braces 1 to 4 run upper right, upper left, lower left, lower right.
+            Assert.Equal(11.0, loads.BraceAxial(SteelFrameConnectionElements.BracePosition.UpperRight));
+            Assert.Equal(22.0, loads.BraceAxial(SteelFrameConnectionElements.BracePosition.UpperLeft));
+            Assert.Equal(33.0, loads.BraceAxial(SteelFrameConnectionElements.BracePosition.LowerLeft));
+            Assert.Equal(44.0, loads.BraceAxial(SteelFrameConnectionElements.BracePosition.LowerRight));
+        }
+    }
+}
