@@ -753,7 +753,56 @@ namespace AISCSpecifications
             M_pp = 1233,
             C_a = 1234,
             lambda_hd = 1235,
-            lambda_md = 1236
+            lambda_md = 1236,
+            AnAISC360_2005_ChapterJ_t = 1237,
+            AnAISC360_2005_ChapterJ_tc = 1238,
+            AnAISC360_2005_Eq9_4_10_PryingActionCoeff = 1239,
+            AnAISC360_2005_Eq9_4_2_QFactor = 1240,
+            AnAISC360_2005_Eq9_4_3_4_9_lambda = 1241,
+            AnAISC360_2005_Eq9_4_6_ConditionEqualTributaryLengths = 1242,
+            AnAISC360_2005_Eq9_4_8_PryingActionCoeff = 1243,
+            AnAISC360_2005_Eq9_4_9_Alpha1Prying = 1244,
+            AnAISC360_2005_Eq9_4_9_DeltaPrying = 1245,
+            AnAISC360_2005_Eq9_4_9_PryingActionCoeff = 1246,
+            AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_4 = 1247,
+            AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_5 = 1248,
+            AnAISC360_2005_J4_3PretensionedNetAreaBlockTension_3 = 1249,
+            An_9_4_6_CombinedPryingActionCoeff = 1250,
+            B_HSS_2 = 1251,
+            BearingLoadLengthCoefficient = 1252,
+            BoltDiameter = 1253,
+            BoltLengthCoefficient = 1254,
+            BoltPatternInteractionCoefficient = 1255,
+            BoltPatternSpacing = 1256,
+            BracketFlangeThickness = 1257,
+            ChordDepth = 1258,
+            EffectivePlateThicknessNumber = 1259,
+            F_c = 1260,
+            F_cr_2 = 1261,
+            GrossAreaofMember = 1262,
+            HSS_wall_slende = 1263,
+            LeftHolesOnEndsRightHolesInMiddle_L_ev = 1264,
+            LeftHolesOnEndsRightHolesInMiddle_L_h = 1265,
+            LeftHolesOnEndsRightHolesInMiddle_b = 1266,
+            LeftHolesOnEndsRightHolesInMiddle_n = 1267,
+            LeftHolesOnEndsRightHolesInMiddle_spa_V = 1268,
+            M_ro = 1269,
+            NumberOfBolts = 1270,
+            P_ro = 1271,
+            PlateTensileStrength = 1272,
+            PlateThickness = 1273,
+            S = 1274,
+            SpacingLengthCoefficientDeformation = 1275,
+            SpecifiedMinimumYieldStress = 1276,
+            TransverseSpacingInBoltPattern_b_s = 1277,
+            WeldLength_y = 1278,
+            WidthThicknessRatioBracketTeeinTension = 1279,
+            YieldingStress = 1280,
+            kb_2 = 1281,
+            ΔDim = 1282,
+            Ω = 1283,
+            φP_n = 1284,
+            ϕb = 1285
         }
 
         public static Func<int> OnGetMultipleValueIndex;
@@ -1997,6 +2046,55 @@ namespace AISCSpecifications
             "C_a", // 1234
             "lambda_hd", // 1235
             "lambda_md", // 1236
+            "AnAISC360_2005_ChapterJ_t", // 1237
+            "AnAISC360_2005_ChapterJ_tc", // 1238
+            "AnAISC360_2005_Eq9_4_10_PryingActionCoeff", // 1239
+            "AnAISC360_2005_Eq9_4_2_QFactor", // 1240
+            "AnAISC360_2005_Eq9_4_3_4_9_lambda", // 1241
+            "AnAISC360_2005_Eq9_4_6_ConditionEqualTributaryLengths", // 1242
+            "AnAISC360_2005_Eq9_4_8_PryingActionCoeff", // 1243
+            "AnAISC360_2005_Eq9_4_9_Alpha1Prying", // 1244
+            "AnAISC360_2005_Eq9_4_9_DeltaPrying", // 1245
+            "AnAISC360_2005_Eq9_4_9_PryingActionCoeff", // 1246
+            "AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_4", // 1247
+            "AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_5", // 1248
+            "AnAISC360_2005_J4_3PretensionedNetAreaBlockTension_3", // 1249
+            "An_9_4_6_CombinedPryingActionCoeff", // 1250
+            "B_HSS_2", // 1251
+            "BearingLoadLengthCoefficient", // 1252
+            "BoltDiameter", // 1253
+            "BoltLengthCoefficient", // 1254
+            "BoltPatternInteractionCoefficient", // 1255
+            "BoltPatternSpacing", // 1256
+            "BracketFlangeThickness", // 1257
+            "ChordDepth", // 1258
+            "EffectivePlateThicknessNumber", // 1259
+            "F_c", // 1260
+            "F_cr_2", // 1261
+            "GrossAreaofMember", // 1262
+            "HSS_wall_slende", // 1263
+            "LeftHolesOnEndsRightHolesInMiddle_L_ev", // 1264
+            "LeftHolesOnEndsRightHolesInMiddle_L_h", // 1265
+            "LeftHolesOnEndsRightHolesInMiddle_b", // 1266
+            "LeftHolesOnEndsRightHolesInMiddle_n", // 1267
+            "LeftHolesOnEndsRightHolesInMiddle_spa_V", // 1268
+            "M_ro", // 1269
+            "NumberOfBolts", // 1270
+            "P_ro", // 1271
+            "PlateTensileStrength", // 1272
+            "PlateThickness", // 1273
+            "S", // 1274
+            "SpacingLengthCoefficientDeformation", // 1275
+            "SpecifiedMinimumYieldStress", // 1276
+            "TransverseSpacingInBoltPattern_b_s", // 1277
+            "WeldLength_y", // 1278
+            "WidthThicknessRatioBracketTeeinTension", // 1279
+            "YieldingStress", // 1280
+            "kb_2", // 1281
+            "ΔDim", // 1282
+            "Ω", // 1283
+            "φP_n", // 1284
+            "ϕb", // 1285
         });
 
         public static int Count()

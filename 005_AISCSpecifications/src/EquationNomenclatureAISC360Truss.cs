@@ -188,7 +188,33 @@ namespace AISCSpecifications
             e_DH = 481,
             e_LocationPoint = 482,
             BetaSubscriptEff = 483,
-            e_DH_Max = 484
+            e_DH_Max = 484,
+            ApplicableStrength = 485,
+            B1 = 486,
+            B2 = 487,
+            B_pr = 488,
+            Beta = 489,
+            F_EXX = 490,
+            Ka = 491,
+            MomentInPlaneWeldStrength = 492,
+            PhiOmegaF_nw = 493,
+            R_buckling_actual = 494,
+            R_prying_actual = 495,
+            R_yield_actual = 496,
+            UR_TRUSS_MODE = 497,
+            b = 498,
+            b_br_min = 499,
+            b_e = 500,
+            b_e_min = 501,
+            bb_min = 502,
+            dm_max = 503,
+            h_c = 504,
+            t_br_max = 505,
+            w = 506,
+            x = 507,
+            y = 508,
+            λ_br = 509,
+            λ_p = 510
         }
 
         public static Func<int> OnGetMultipleValueIndex;
@@ -680,6 +706,32 @@ namespace AISCSpecifications
             "e_LocationPoint", // 482
             "BetaSubscriptEff", // 483
             "e_DH_Max", // 484
+            "ApplicableStrength", // 485
+            "B1", // 486
+            "B2", // 487
+            "B_pr", // 488
+            "Beta", // 489
+            "F_EXX", // 490
+            "Ka", // 491
+            "MomentInPlaneWeldStrength", // 492
+            "PhiOmegaF_nw", // 493
+            "R_buckling_actual", // 494
+            "R_prying_actual", // 495
+            "R_yield_actual", // 496
+            "UR_TRUSS_MODE", // 497
+            "b", // 498
+            "b_br_min", // 499
+            "b_e", // 500
+            "b_e_min", // 501
+            "bb_min", // 502
+            "dm_max", // 503
+            "h_c", // 504
+            "t_br_max", // 505
+            "w", // 506
+            "x", // 507
+            "y", // 508
+            "λ_br", // 509
+            "λ_p", // 510
         });
 
         public static int Count()

@@ -44,7 +44,9 @@ namespace AISCSpecifications
             DiameterThicknessRatioCHSBraceBranch = 67,
             WidthThicknessRatioRHS = 68,
             t_minGusset = 69,
-            t_mainMemb = 70
+            t_mainMemb = 70,
+            Hprim = 71,
+            alpha = 72
         }
 
         public static Func<int> OnGetMultipleValueIndex;
@@ -122,6 +124,8 @@ namespace AISCSpecifications
             "WidthThicknessRatioRHS", // 68
             "t_minGusset", // 69
             "t_mainMemb", // 70
+            "Hprim", // 71
+            "alpha", // 72
         });
 
         public static int Count()

@@ -53,5 +53,26 @@ namespace AISCSpecifications.Tests
                 EquationNomenclatureAISC360.ClearUsed();
             }
         }
+
+        [Fact]
+        public void SeismicBlockShearTakesTheLesserPathAndLogsItsNumberedReference()
+        {
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                ReferencesStorage.Clear();
+                ReferencesStorage.ClearOtherReferences();
+                // AISC 341 with Rt and Ry: rupture 0.6*1.2*58*2 + 1*1.2*58*1 = 83.52 + 69.6 = 153.12;
+                // yield 0.6*1.5*36*3 + 69.6 = 97.2 + 69.6 = 166.8; 0.75 * min = 114.84.
+                Assert.Equal(114.84, AISC341._2005.Equations.EqBlockShearRuptureSeismic.Calc(0.75, 1.2, 58.0, 2.0, 1.0, 1.0, 1.5, 36.0, 3.0), 6);
+                Assert.Contains("[10]", ReferencesStorage.OtherReferences);
+            }
+            finally
+            {
+                ReferencesStorage.Enabled = false;
+                ReferencesStorage.ClearOtherReferences();
+                EquationNomenclatureAISC360.ClearUsed();
+            }
+        }
     }
 }

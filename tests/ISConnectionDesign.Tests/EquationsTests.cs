@@ -113,5 +113,29 @@ namespace ISConnectionDesign.Tests
             Assert.False(EqShearBucklingCoefficientKv.Condition(2000, 1000));
             Assert.Equal(6.35, EqShearBucklingCoefficientKv.CalcFalse(2000, 1000), 9);
         }
+
+        [Fact]
+        public void BoltNominalBearingCapacityIsLoggedInFixedUnits()
+        {
+            // Cl. 10.3.4: 2.5*k_b*d*t*f_u = 2.5*0.5*20*10*410 = 102500.
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                ReferencesStorage.Clear();
+                Assert.Equal(102500.0, EqBoltNominalBearingCapacity.Calc(0.5, 20, 10, 410), 6);
+                var equations = ReferencesStorage.DesignLog.Equations;
+                Assert.Single(equations);
+                Assert.Equal("Cl. 10.3.4", equations[0].Reference);
+                // The result symbol first, then the symbols as written and the values in fixed units.
+                Assert.StartsWith("r_350_BoltNominalBearingCapacity = ", equations[0].Equation);
+                Assert.Contains("2.5*Disp_k_b*Disp_d_Bolt*Disp_t_Bearing*Disp_NominalUltimateTensileStrength", equations[0].Equation);
+                Assert.Contains("mm", equations[0].Equation);
+            }
+            finally
+            {
+                ReferencesStorage.Clear();
+                ReferencesStorage.Enabled = false;
+            }
+        }
     }
 }

@@ -34,7 +34,7 @@ namespace ASConnectionDesign.Connections
         Design(
         typeof(ConnectionDesignFramework.Joint.ClipAngleJoint),
         typeof(DesignParametersAS))]
-    public class AngleCleatBCW : SteelFrameConnectionElements.SteelConnection, IAngleCleatBCW
+    public class AngleCleatBCW : SteelConnectionElements.SteelConnection, IAngleCleatBCW
     {
 
         #region Variables Declaration

@@ -28,7 +28,7 @@ namespace ASConnectionDesign.Connections
 	[ASConnection("Combined", "BeamSplice", "Bolted end plate")]
 	[Model(typeof(IModelJointBeamSplice), typeof(IModelJointDesignSupportBeamAS))]
 	[Design(typeof(BEPlateBeamSpliceJoint), typeof(DesignParametersAS))]
-    public class BEPBeamSplice : SteelConnection, IBEPBeamSplice
+    public class BEPBeamSplice : SteelConnectionElements.SteelConnection, IBEPBeamSplice
     {
 		#region Fields
 

@@ -34,7 +34,7 @@ namespace ASConnectionDesign.Connections
     [ASConnection("Combined", "BeamToColumnFlange", "Bolted end plate")]
     [Model(typeof(IModelJointBeamColumnFlange), typeof(IModelJointDesignSupportBeamAS))]
     [Design(typeof(BoltedEndPlateJoint), typeof(DesignParametersAS))]
-    public class BoltedEndPlateBCF : SteelConnection, IBoltedEndPlateBCF
+    public class BoltedEndPlateBCF : SteelConnectionElements.SteelConnection, IBoltedEndPlateBCF
     {
         //Campos.........................................................................
         private readonly IConnectionDatabase mDatabase;

@@ -28,7 +28,7 @@ namespace ASConnectionDesign.Connections
     [ASConnection("Shear", "BeamToGirder", "End plate")]
     [Model(typeof(IModelJointGirderBeam), typeof(IModelJointDesignSupportBeamAS))]
     [Design(typeof(SimpleEndPlateJoint), typeof(DesignParametersAS))]
-    public class EndPlateBG : SteelConnection, IEndPlateBG
+    public class EndPlateBG : SteelConnectionElements.SteelConnection, IEndPlateBG
     {
         /// <summary>
         /// The same database is passed to the base constructor. It resolves every section,

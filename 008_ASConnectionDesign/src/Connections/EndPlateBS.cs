@@ -17,7 +17,7 @@ namespace ASConnectionDesign.Connections
     [ASConnection("Combined", "BeamSplice", "End plate")]
     [ModelAttribute(typeof(IModelJointBeamSplice), typeof(IModelJointDesignSupportBeamAS))]
     [DesignAttribute(typeof(EndPlateBSJoint), typeof(DesignParametersAS))]
-    public class EndPlateBS : SteelConnection, IEndPlateBS
+    public class EndPlateBS : SteelConnectionElements.SteelConnection, IEndPlateBS
     {
         #region CONSTRUCTORS
 

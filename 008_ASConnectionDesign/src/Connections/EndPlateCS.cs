@@ -27,7 +27,7 @@ namespace ASConnectionDesign.Connections
     ASConnection("Combined", "ColumnSplice", "End plate"),
     Model(typeof(IModelJointColumnSplice), typeof(IModelJointDesignSupportBeamAS)),
     Design(typeof(EndPlateCSJoint), typeof(DesignParametersAS))]
-    public class EndPlateCS : SteelConnection, IEndPlateCS, IConnection
+    public class EndPlateCS : SteelConnectionElements.SteelConnection, IEndPlateCS, IConnection
     {
         #region ' Private variables '
 

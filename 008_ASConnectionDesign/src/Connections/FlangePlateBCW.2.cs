@@ -24,7 +24,7 @@ namespace ASConnectionDesign.Connections;
 [ASConnection("Moment", "BeamToColumnWeb", "Flange-plate")]
 [ModelAttribute(typeof(IModelJointBeamColumnWeb), typeof(IModelJointDesignSupportBeamAS))]
 [DesignAttribute(typeof(FlangePlateSimpleJoint), typeof(DesignParametersAS))]
-public partial class FlangePlateBCW : SteelFrameConnectionElements.SteelConnection, IFlangePlateBCW, IConnection
+public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection, IFlangePlateBCW, IConnection
 {
     /// <summary>
     /// Set once in the constructor and used for every name lookup of sections, materials, bolts and

@@ -20,7 +20,7 @@ using AS = ConnectionDesignFramework.Model.AnalysisSupport;
 
 namespace ASConnectionDesign.Connections;
 
-public partial class FlangePlateBCW : SteelFrameConnectionElements.SteelConnection
+public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection
 {
     #region Error control
 

@@ -5,7 +5,7 @@ using SteelFrameConnectionElements;
 
 namespace ASConnectionDesign.Connections;
 
-public partial class FlangePlateBCW : SteelFrameConnectionElements.SteelConnection
+public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection
 {
     #region User interface control
 

@@ -21,7 +21,7 @@ using AS = ConnectionDesignFramework.Model.AnalysisSupport;
 
 namespace ASConnectionDesign.Connections;
 
-public partial class FlangePlateBCW : SteelFrameConnectionElements.SteelConnection
+public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection
 {
     #region Assigns model data
 

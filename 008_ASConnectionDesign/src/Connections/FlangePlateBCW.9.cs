@@ -17,7 +17,7 @@ using AS = ConnectionDesignFramework.Model.AnalysisSupport;
 
 namespace ASConnectionDesign.Connections;
 
-public partial class FlangePlateBCW : SteelFrameConnectionElements.SteelConnection
+public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection
 {
     /// <summary>
     /// Writes every descriptor under its own key; the keys must match the ones Load reads.

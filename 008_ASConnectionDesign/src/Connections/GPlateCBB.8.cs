@@ -7,7 +7,7 @@ namespace ASConnectionDesign.Connections
     using ConnectionDesignFramework.Registry;
     using SteelFrameConnectionElements;
 
-    public partial class GPlateCBB : SteelConnection, IGPlateCBB
+    public partial class GPlateCBB : SteelConnectionElements.SteelConnection, IGPlateCBB
     {
         /// <summary>
         /// Every setting here is a plain auto-property. The setter stores whatever it is given,

@@ -24,7 +24,7 @@ namespace ASConnectionDesign.Connections
 	using BEN = Bentley.Structural;
 
 
-	public partial class GussetPlateTGB : SteelConnection, IGussetPlateTGB
+	public partial class GussetPlateTGB : SteelConnectionElements.SteelConnection, IGussetPlateTGB
 	{
 		#region Begin Main UI Parameters
 

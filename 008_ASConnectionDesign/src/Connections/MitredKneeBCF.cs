@@ -24,7 +24,7 @@ namespace ASConnectionDesign.Connections
 	[ASConnection("Combined", "BeamToColumnFlange", "Mitred knee")]
 	[Model(typeof(IModelJointBeamColumnFlange), typeof(IModelJointDesignSupportBeamAS))]
 	[Design(typeof(MitredKneeJoint), typeof(DesignParametersAS))]
-	public class MitredKneeBCF : SteelConnection, IMitredKneeBCF
+	public class MitredKneeBCF : SteelConnectionElements.SteelConnection, IMitredKneeBCF
 	{
 
 		#region Fields (1) 

@@ -23,7 +23,7 @@ namespace ASConnectionDesign.Connections
     [ASConnection("Combined", "BeamToColumnWeb", "Tubular mitred knee")]
     [Model(typeof(IModelJointBeamColumnWeb), typeof(IModelJointDesignSupportBeamAS))]
     [Design(typeof(HSSMitredKneeJoint), typeof(DesignParametersAS))]
-    public class TubularMitredKneeBCW : SteelConnection, ITubularMitredKneeBCW
+    public class TubularMitredKneeBCW : SteelConnectionElements.SteelConnection, ITubularMitredKneeBCW
     {
         #region Fields.
         /// <summary>

@@ -23,7 +23,7 @@ namespace ASConnectionDesign.Connections
     [ASConnection("Shear", "BeamToColumnFlange", "Single plate")]
     [ModelAttribute(typeof(Model), typeof(Plate))]
     [DesignAttribute(typeof(SinglePlateJoint), typeof(DesignParametersAS))]
-    public class WebSidePlateBCF : SteelConnection, IWebSidePlateBCF
+    public class WebSidePlateBCF : SteelConnectionElements.SteelConnection, IWebSidePlateBCF
     {
         
         [Descriptor] public LoadsV2Ax Loads { get; private set; }

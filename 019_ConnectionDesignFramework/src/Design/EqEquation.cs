@@ -62,7 +62,7 @@ namespace ConnectionDesignFramework.Design
 			ReferencesStorage.AddEquation(GetFormatedEquation(EquationFormat, Values), Reference, ConvertEquationPriorityToPriority(Priority));
 		}
 		
-		public static void AddEquationToLog(string EquationFormat, string[] Values, int Reference, EQuationPriority Priority)
+		public static void AddEquationToLog(string EquationFormat, string[] Values, int Reference, EQuationPriority Priority = EQuationPriority.Low)
 		{
 			if(!IsLogginActive())
 				return;

@@ -11,6 +11,7 @@ using General.Core;
 using General.DataRepository;
 using MathExtensions;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 
 namespace ENConnectionDesign.Connections
 {

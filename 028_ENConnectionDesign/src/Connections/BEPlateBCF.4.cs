@@ -8,6 +8,7 @@ namespace ENConnectionDesign.Connections
     using ConnectionDesignFramework.Model;
     using ConnectionDesignFramework.Registry;
     using SteelFrameConnectionElements;
+    using SteelConnectionElements;
     using Point3D = General.Data.Structs.Point3D;
     using Vector3D = General.Data.Structs.Vector3D;
 

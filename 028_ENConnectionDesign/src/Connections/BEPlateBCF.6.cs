@@ -5,6 +5,7 @@ using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 using Bentley.Structural.Units;
 namespace ENConnectionDesign.Connections
 {

@@ -1,6 +1,7 @@
 using General.Core;
 using General.DataRepository;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 
 namespace ENConnectionDesign.Connections
 {

@@ -5,6 +5,7 @@ namespace ENConnectionDesign.Connections
     using General.Core;
 	using Joint = ConnectionDesignFramework.Framework.Joint;
     using SteelFrameConnectionElements;
+    using SteelConnectionElements;
     using LanguageStrings = ENConnectionDesign.LanguageStrings.ENStrings;
 	using ENConnectionDesign.LanguageStrings;
 	using ConnectionDesignFramework.Database;

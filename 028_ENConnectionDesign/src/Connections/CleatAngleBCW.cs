@@ -1,5 +1,6 @@
 using System;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 using General.Core;
 using General.Data;
 using General.DataRepository;

@@ -9,6 +9,7 @@ namespace ENConnectionDesign.Connections
     using General.Core;
     using General.DataRepository;
     using SteelFrameConnectionElements;
+    using SteelConnectionElements;
     using System;
     using System.Collections.Generic;
     using System.Linq;

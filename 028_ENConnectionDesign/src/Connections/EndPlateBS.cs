@@ -7,6 +7,7 @@ namespace ENConnectionDesign.Connections
 
     using MathExtensions;
     using SteelFrameConnectionElements;
+    using SteelConnectionElements;
     using ConnectionDesignFramework.Framework;
     using ConnectionDesignFramework.Database;
     using ConnectionDesignFramework.Registry;

@@ -6,6 +6,7 @@ using General.Core;
 using General.DataRepository;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 using System;
 using System.Collections.Generic;
 using ConnectionDesignFramework.Registry;

@@ -8,6 +8,7 @@ using DEF = Bentley.Structural.Units.Quantity;
 using System.Linq;
 using ENConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 using DRP = General.DataRepository;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;

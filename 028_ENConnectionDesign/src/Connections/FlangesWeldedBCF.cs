@@ -5,6 +5,7 @@ using ConnectionDesignFramework.Registry;
 using ENConnectionDesign.LanguageStrings;
 using General.Core;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 using System;
 using System.Collections.Generic;
 

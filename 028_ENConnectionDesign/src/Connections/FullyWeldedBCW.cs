@@ -11,6 +11,7 @@ using General.Core;
 using General.Data;
 using General.DataRepository;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 using SteelFrameConnectionElements.Plates;
 using System.Linq;
 

@@ -11,6 +11,7 @@ using ConnectionDesignFramework.Joint;
 using General.Core;
 using General.DataRepository;
 using ISConnectionDesign.LanguageStrings;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using Registry = ConnectionDesignFramework.Registry;
 

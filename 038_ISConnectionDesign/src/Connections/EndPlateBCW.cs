@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using MathExtensions;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;

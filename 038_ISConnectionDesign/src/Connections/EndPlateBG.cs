@@ -10,6 +10,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using Bentley.Structural.Units;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework;
 using MathExtensions;

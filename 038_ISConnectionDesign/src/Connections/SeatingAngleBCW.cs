@@ -11,6 +11,7 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using ISConnectionDesign.LanguageStrings;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 
 namespace ISConnectionDesign.Connections

@@ -9,6 +9,7 @@ using General.DataRepository;
 using ISConnectionDesign;
 using ISConnectionDesign.LanguageStrings;
 using MathExtensions;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using System;
 using System.Collections.Generic;

@@ -21,16 +21,16 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 					{
 						"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 						Nomenclature.DisplayName( NomenclatureItem.b_wmin ) , DoubleExtension.ToSmartString(TimesFactor) , Nomenclature.DisplayName( NomenclatureItem.b_fb ) , DoubleExtension.ToSmartString(b_fb, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") },
-					latexEquation: "{6} = {7} * ({8} + 20 {2}[mm]{2}) = {7} * ({9} + 20 {2}[mm]{2}) = {5}{10}{5}",
-					checkItemRef: "DG12 Sec. 9.1" );
+					EquationFormat: "{6} = {7} * ({8} + 20 {2}[mm]{2}) = {7} * ({9} + 20 {2}[mm]{2}) = {5}{10}{5}",
+					Reference: "DG12 Sec. 9.1" );
 			else
 				AddEquationToLog(
                 Values: new string[]
                 {
 						"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 						Nomenclature.DisplayName( NomenclatureItem.b_wmin ) , Nomenclature.DisplayName( NomenclatureItem.b_fb ) , DoubleExtension.ToSmartString(b_fb, DataType.Length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.Length, "{2}[", "]{2}") },
-				latexEquation: "{6} = {7} + 20 {2}[mm]{2} = {8} + 20 {2}[mm]{2} = {5}{9}{5}",
-				checkItemRef: "DG12 Sec. 9.1" );
+				EquationFormat: "{6} = {7} + 20 {2}[mm]{2} = {8} + 20 {2}[mm]{2} = {5}{9}{5}",
+				Reference: "DG12 Sec. 9.1" );
 		}
 
 		public static double Calc(

@@ -19,16 +19,16 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 Nomenclature.DisplayName(Nomenclature.ID.Le),
                 TimesFactor.ToSmartString(),
                 Nomenclature.DisplayName(Nomenclature.ID.ds),
-                l_ds.ToSmartString(DataType.Length, units: "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, units: "{2}[", "]{2}") },
+                l_ds.ToSmartString(DataType.Length, lead: "{2}[", "]{2}"),
+                Result.ToSmartString(DataType.Length, lead: "{2}[", "]{2}") },
                 "DG. 12 pag. 68", EQuationPriority.High);
             else AddEquationToLog("{6} = 0.70*0.5*({7}) = 0.70*0.5*({8}) = {5}{9}{5}",
                 new string[] {
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(Nomenclature.ID.Le),
                 Nomenclature.DisplayName(Nomenclature.ID.ds),
-                l_ds.ToSmartString(DataType.Length, units: "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, units: "{2}[", "]{2}") },
+                l_ds.ToSmartString(DataType.Length, lead: "{2}[", "]{2}"),
+                Result.ToSmartString(DataType.Length, lead: "{2}[", "]{2}") },
                 "DG. 12 pag. 68", EQuationPriority.High);
         }
 

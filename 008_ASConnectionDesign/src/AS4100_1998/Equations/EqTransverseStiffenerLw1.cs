@@ -21,9 +21,9 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 TimesFactor.ToSmartString(),
                 Nomenclature.DisplayName(Nomenclature.ID.t_wc),
                 Nomenclature.DisplayName(Nomenclature.ID.f_yc),
-                t_wc.ToSmartString(DataType.Length, units: "{2}[", "]{2}"),
-                f_ycw.ToSmartString(DataType.Stress, units: "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, units: "{2}[", "]{2}") },
+                t_wc.ToSmartString(DataType.Length, lead: "{2}[", "]{2}"),
+                f_ycw.ToSmartString(DataType.Stress, lead: "{2}[", "]{2}"),
+                Result.ToSmartString(DataType.Length, lead: "{2}[", "]{2}") },
                 "DG. 12 p. 66", EQuationPriority.High);
             else AddEquationToLog(
                 "{6} = 17.5*{7}/({8}/(250 {2}[MPa]{2})){1}1/2{1} = 17.5*{9}/({10}/(250 {2}[MPa]{2})){1}1/2{1} = {5}{11}{5}",
@@ -32,9 +32,9 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 Nomenclature.DisplayName(Nomenclature.ID.Lw1),
                 Nomenclature.DisplayName(Nomenclature.ID.t_wc),
                 Nomenclature.DisplayName(Nomenclature.ID.f_yc),
-                t_wc.ToSmartString(DataType.Length, units: "{2}[", "]{2}"),
-                f_ycw.ToSmartString(DataType.Stress, units: "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, units: "{2}[", "]{2}") },
+                t_wc.ToSmartString(DataType.Length, lead: "{2}[", "]{2}"),
+                f_ycw.ToSmartString(DataType.Stress, lead: "{2}[", "]{2}"),
+                Result.ToSmartString(DataType.Length, lead: "{2}[", "]{2}") },
                 "DG. 12 p. 66", EQuationPriority.High);
         }
 

@@ -25,10 +25,10 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 Nomenclature.DisplayName(Nomenclature.ID.t_wc),
                 Nomenclature.DisplayName(Nomenclature.ID.f_yc),
                 Nomenclature.DisplayName(Nomenclature.ID.s_stiff),
-                t_wc.ToSmartString(DataType.Length, units: "{2}[", "]{2}"),
-                f_ycw.ToSmartString(DataType.Stress, units: "{2}[", "]{2}"),
-                s_stiff.ToSmartString(DataType.Length, units: "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, units: "{2}[", "]{2}") },
+                t_wc.ToSmartString(DataType.Length, lead: "{2}[", "]{2}"),
+                f_ycw.ToSmartString(DataType.Stress, lead: "{2}[", "]{2}"),
+                s_stiff.ToSmartString(DataType.Length, lead: "{2}[", "]{2}"),
+                Result.ToSmartString(DataType.Length, lead: "{2}[", "]{2}") },
                 "DG. 12 p. 66", EQuationPriority.High);
             else AddEquationToLog(
                 "{6} = Min((17.5*{7}/({8}/(250 {2}[MPa]{2})){1}1/2{1}), 0.50*{9}) = Min((17.5*{10}/({11}/(250 {2}[MPa]{2})){1}1/2{1}), 0.50*{12}) = {5}{13}{5}",
@@ -38,10 +38,10 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 Nomenclature.DisplayName(Nomenclature.ID.t_wc),
                 Nomenclature.DisplayName(Nomenclature.ID.f_yc),
                 Nomenclature.DisplayName(Nomenclature.ID.s_stiff),
-                t_wc.ToSmartString(DataType.Length, units: "{2}[", "]{2}"),
-                f_ycw.ToSmartString(DataType.Stress, units: "{2}[", "]{2}"),
-                s_stiff.ToSmartString(DataType.Length, units: "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Length, units: "{2}[", "]{2}") },
+                t_wc.ToSmartString(DataType.Length, lead: "{2}[", "]{2}"),
+                f_ycw.ToSmartString(DataType.Stress, lead: "{2}[", "]{2}"),
+                s_stiff.ToSmartString(DataType.Length, lead: "{2}[", "]{2}"),
+                Result.ToSmartString(DataType.Length, lead: "{2}[", "]{2}") },
                 "DG. 12 p. 66", EQuationPriority.High);
         }
 

@@ -16,11 +16,11 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 // This log call passes no priority argument, so the overload's default applies.
                 EqEquation.AddEquationToLog("{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
-                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureEPSpliceEN.DisplayName(NomenclatureEPSpliceEN.ID.Cons_D_wRfb),
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureEPSpliceEN.DisplayName(NomenclatureEPSplice.Cons_D_wRfb),
                         TimesFactor.ToSmartString(),
-                        NomenclatureEPSpliceEN.DisplayName( NomenclatureEPSpliceEN.ID.Cons_GenSymbol_phi_V_f),
-                        NomenclatureEPSpliceEN.DisplayName(NomenclatureEPSpliceEN.ID.Cons_GenSymbol_n),
-                        NomenclatureEPSpliceEN.DisplayName(NomenclatureEPSpliceEN.ID.Cons_GenSymbol_k_r),
+                        NomenclatureEPSpliceEN.DisplayName(NomenclatureEPSplice.Cons_GenSymbol_phi_V_f),
+                        NomenclatureEPSpliceEN.DisplayName(NomenclatureEPSplice.Cons_GenSymbol_n),
+                        NomenclatureEPSpliceEN.DisplayName(NomenclatureEPSplice.Cons_GenSymbol_k_r),
                         phi_V_f.ToSmartString(DataType.Force),
                         n.ToSmartString(),
                         k_r.ToSmartString(),
@@ -29,10 +29,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
             else
             {
                 EqEquation.AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
-                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureEPSpliceEN.DisplayName(NomenclatureEPSpliceEN.ID.Cons_D_wRfb),
-                        NomenclatureEPSpliceEN.DisplayName( NomenclatureEPSpliceEN.ID.Cons_GenSymbol_phi_V_f),
-                        NomenclatureEPSpliceEN.DisplayName(NomenclatureEPSpliceEN.ID.Cons_GenSymbol_n),
-                        NomenclatureEPSpliceEN.DisplayName(NomenclatureEPSpliceEN.ID.Cons_GenSymbol_k_r),
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureEPSpliceEN.DisplayName(NomenclatureEPSplice.Cons_D_wRfb),
+                        NomenclatureEPSpliceEN.DisplayName(NomenclatureEPSplice.Cons_GenSymbol_phi_V_f),
+                        NomenclatureEPSpliceEN.DisplayName(NomenclatureEPSplice.Cons_GenSymbol_n),
+                        NomenclatureEPSpliceEN.DisplayName(NomenclatureEPSplice.Cons_GenSymbol_k_r),
                         phi_V_f.ToSmartString(DataType.Force),
                         n.ToSmartString(),
                         k_r.ToSmartString(),

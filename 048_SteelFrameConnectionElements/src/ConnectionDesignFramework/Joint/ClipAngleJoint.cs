@@ -2028,7 +2028,7 @@ namespace ConnectionDesignFramework.Joint
                     case SectionShapes.HSS_CALVALIN:
                         return SupportSection.T;
 
-                    case SectionShapes.HSS:
+                    case SectionShapes.HSS_RECT:
                         return SupportSection.tf;
 
                     default: throw new ArgumentException("No more shapes implemented");
@@ -2094,7 +2094,7 @@ namespace ConnectionDesignFramework.Joint
                 switch (this.SupportSection.Shape)
                 {
                     case SectionShapes.I:
-                    case SectionShapes.HSS:
+                    case SectionShapes.HSS_RECT:
                         return this.SupportSection.k - this.SupportSectionTf;
 
                     default: return 0;
@@ -2109,7 +2109,7 @@ namespace ConnectionDesignFramework.Joint
                 switch (this.SupportSection.Shape)
                 {
                     case SectionShapes.I:
-                    case SectionShapes.HSS:
+                    case SectionShapes.HSS_RECT:
                         return this.SupportSection.d;
 
                     case SectionShapes.L:
@@ -2128,7 +2128,7 @@ namespace ConnectionDesignFramework.Joint
                 switch (this.SupportSection.Shape)
                 {
                     case SectionShapes.I:
-                    case SectionShapes.HSS:
+                    case SectionShapes.HSS_RECT:
                         return this.SupportSection.tw;
                     case SectionShapes.L:
                     case SectionShapes.HSS_CALVALIN:

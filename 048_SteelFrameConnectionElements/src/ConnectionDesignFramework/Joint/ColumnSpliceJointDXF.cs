@@ -64,7 +64,7 @@ namespace ConnectionDesignFramework.Joint
             // second axis and half its own depth along the third; for example, depths of 12 and 10
             // give a length of 22 and offsets of 11 and 6. Back2Back sections are drawn from their
             // own origin without offset.
-            if (m_topColumnSection.Shape != SectionShapes.Back2Back)
+            if (m_topColumnSection.Shape != SectionShapes.I2C)
             {
                 return new REccentricity(0, GetLengthForDrawing() / 2, m_topColumnSection.Depth / 2);
             }
@@ -76,7 +76,7 @@ namespace ConnectionDesignFramework.Joint
 
         private REccentricity CreateEccentricityForBottomColumn()
         {
-            if (m_bottomColumnSection.Shape != SectionShapes.Back2Back)
+            if (m_bottomColumnSection.Shape != SectionShapes.I2C)
             {
                 return new REccentricity(0, GetLengthForDrawing() / 2, m_bottomColumnSection.Depth / 2);
             }
@@ -199,7 +199,7 @@ namespace ConnectionDesignFramework.Joint
             // The two columns are moved apart by half the setback each, so the gap between their
             // ends equals m_setBack. The sign depends on the top section only: Back2Back sections
             // use zero eccentricity, so their drawing origin differs and the offsets are swapped.
-            if (m_topColumnSection.Shape == SectionShapes.Back2Back)
+            if (m_topColumnSection.Shape == SectionShapes.I2C)
             {
                 m_dxf.Translate(0, m_setBack / 2);
             }
@@ -213,7 +213,7 @@ namespace ConnectionDesignFramework.Joint
             m_dxf.PushMatrix();
             // This must stay the exact opposite of the top column's shift above, or the drawn gap
             // will no longer equal the setback.
-            if (m_topColumnSection.Shape == SectionShapes.Back2Back)
+            if (m_topColumnSection.Shape == SectionShapes.I2C)
             {
                 m_dxf.Translate(0, -m_setBack / 2);
             }
@@ -235,7 +235,7 @@ namespace ConnectionDesignFramework.Joint
             m_dxf.PushMatrix();
 
             m_dxf.PushMatrix();
-            if (m_topColumnSection.Shape == SectionShapes.Back2Back)
+            if (m_topColumnSection.Shape == SectionShapes.I2C)
             {
                 m_dxf.Translate(0, m_setBack / 2);
             }
@@ -247,7 +247,7 @@ namespace ConnectionDesignFramework.Joint
             m_dxf.PopMatrix();
 
             m_dxf.PushMatrix();
-            if (m_topColumnSection.Shape == SectionShapes.Back2Back)
+            if (m_topColumnSection.Shape == SectionShapes.I2C)
             {
                 m_dxf.Translate(0, -m_setBack / 2);
             }

@@ -37,7 +37,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double GetXEccentricityForMemberDrawing()
         {
-            if(this.m_column.Section.Shape == SectionShapes.Rectangular)
+            if(this.m_column.Section.Shape == SectionShapes.HSS_RECT)
             { 
                 return 0.0;
             }
@@ -208,7 +208,7 @@ namespace ConnectionDesignFramework.Joint
 
         private bool IsColumnRectangular()
         {
-            return this.m_column.Section.Shape == SectionShapes.Rectangular;
+            return this.m_column.Section.Shape == SectionShapes.HSS_RECT;
         }
 
         /// <summary>
@@ -326,9 +326,9 @@ namespace ConnectionDesignFramework.Joint
                 // Parts reporting and DXF output read this property, so they throw too.
                 switch (m_column.Section.Shape)
                 {
-                    case SectionShapes.Rectangular:
+                    case SectionShapes.HSS_RECT:
                         return SteelFrameConnectionElements.Plates.TGenericPlate.BuildPlateDescription(GetPlateLength(), GetPlateWidth(), m_endPlate.Thickness);
-                    case SectionShapes.Circular:
+                    case SectionShapes.HSS_CALVALIN:
                         return SteelFrameConnectionElements.Plates.TGenericPlate.BuildCircularPlateDescription(GetPlateLength(), m_endPlate.Thickness);
                     default:
                         throw new ArgumentException();

@@ -70,7 +70,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private int GetFlangePlateNcol()
         {
-            if (BeamSection.Shape == COM.SectionShapes.SCChannel)
+            if (BeamSection.Shape == COM.SectionShapes.C)
             {
                 return FlangePlateChannelBeamNcol;
             }
@@ -87,7 +87,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double GetFlangePlateEccentricityHzal()
         {
-            if (BeamSection.Shape == COM.SectionShapes.SCChannel)
+            if (BeamSection.Shape == COM.SectionShapes.C)
             {
                 if (this.FlipBeamHorizontally())
                     return BeamSection.tw / 2.0 - BeamSection.Width / 2.0;
@@ -493,7 +493,7 @@ namespace ConnectionDesignFramework.Joint
                 rightbeamdrawer.Draw(180, false);
                 d3d.PopMatrix();
             }
-            else if(BeamSection.Shape == COM.SectionShapes.SCChannel)
+            else if(BeamSection.Shape == COM.SectionShapes.C)
             {
                 SteelFrameConnectionElements.Drawing._3D.Beam3DDrawingShapeChannel leftbeamdrawer =
             new SteelFrameConnectionElements.Drawing._3D.Beam3DDrawingShapeChannel(d3d,
@@ -553,7 +553,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     Data.AssignLeftBeamData(CreateLeftDrawingBeamData());
                 }
-                else if(BeamSection.Shape == COM.SectionShapes.SCChannel)
+                else if(BeamSection.Shape == COM.SectionShapes.C)
                 {
                     Data.AssignLeftBeamChannelData(this.CreateLeftDrawingChannelBeamData());
                 }
@@ -561,7 +561,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 Data.AssignRightBeamData(CreateRightDrawingBeamData());
             }
-            else if (BeamSection.Shape == COM.SectionShapes.SCChannel)
+            else if (BeamSection.Shape == COM.SectionShapes.C)
             {
                 Data.AssignRightBeamChannelData(this.CreateRightDrawingChannelBeamData());
             }
@@ -633,7 +633,7 @@ namespace ConnectionDesignFramework.Joint
                     viewPositions, this.Location, BoltedFlangePlateDrawingInfo(), this.GetBeamSectionTfTop(),
                     this.GetBeamSectionTfBot(),
                     BeamSection.Depth, BeamSection.Width,
-                    BeamSection.tw, BeamSection.Shape == COM.SectionShapes.SCChannel, this.FlipBeamHorizontally());
+                    BeamSection.tw, BeamSection.Shape == COM.SectionShapes.C, this.FlipBeamHorizontally());
 
             if (this.WeldedAtOneSide)
             {

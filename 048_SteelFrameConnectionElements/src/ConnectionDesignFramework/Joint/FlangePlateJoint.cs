@@ -463,7 +463,7 @@ namespace ConnectionDesignFramework.Joint
 						default:
 							throw new ArgumentException("Invalid support position type");
 					}
-				case ConnectionDesignFramework.Database.SectionShapes.HSS:
+				case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
 					switch (SupportPositionType)
 					{
 						case SteelFrameConnectionElements.JointType.BeamToColumnFlange:
@@ -1044,7 +1044,7 @@ namespace ConnectionDesignFramework.Joint
 		private void Draw3DColumnStiffeners(SteelFrameConnectionElements.Drawing._3D.Id3d d3d)
 		{
 			SteelFrameConnectionElements.Drawing._3D.TColumnStiffenersDrawer3D tColumnStiffenersDrawer3D = new SteelFrameConnectionElements.Drawing._3D.TColumnStiffenersDrawer3D(d3d, SupportSection, SupportFlangePosition, CreateStiffenersGeometry(), CreateTransverseWeldInfo(), CreateDiagonalWeldInfo(), CreateDoublerWeldInfo(), CreateDoublerWeldInfo(), TransverseStiffenersLocation, WebPanelZoneStiffenersType);
-			if (SupportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS || SupportPositionType != SteelFrameConnectionElements.JointType.BeamToColumnFlange)
+			if (SupportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT || SupportPositionType != SteelFrameConnectionElements.JointType.BeamToColumnFlange)
 			{
 				return;
 			}
@@ -1076,7 +1076,7 @@ namespace ConnectionDesignFramework.Joint
 		{
 			Draw3DMembers(d3d);
 			Draw3DConnectors(d3d);
-			if (SupportPositionType == SteelFrameConnectionElements.JointType.BeamToColumnFlange && HasOppositeBeam && SupportSection.Shape != ConnectionDesignFramework.Database.SectionShapes.HSS)
+			if (SupportPositionType == SteelFrameConnectionElements.JointType.BeamToColumnFlange && HasOppositeBeam && SupportSection.Shape != ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
 			{
 				Draw3DOppositeBeam(d3d);
 			}
@@ -1166,7 +1166,7 @@ namespace ConnectionDesignFramework.Joint
 						default:
 							throw new ArgumentException("Invalid joint type");
 					}
-				case ConnectionDesignFramework.Database.SectionShapes.HSS:
+				case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
 					switch (SupportPositionType)
 					{
 						case SteelFrameConnectionElements.JointType.BeamToColumnFlange:
@@ -1179,7 +1179,7 @@ namespace ConnectionDesignFramework.Joint
 						default:
 							throw new ArgumentException("Invalid joint type");
 					}
-				case ConnectionDesignFramework.Database.SectionShapes.Round:
+				case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
 					if (SupportPositionType == SteelFrameConnectionElements.JointType.ColumnToBase)
 					{
 						return 0.0;
@@ -1236,7 +1236,7 @@ namespace ConnectionDesignFramework.Joint
 			switch (SupportPositionType)
 			{
 				case SteelFrameConnectionElements.JointType.BeamToColumnFlange:
-					if (SupportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS)
+					if (SupportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
 					{
 						// On HSS only the transverse weld across the plate width is counted.
 						return TopFlangePlateWidth;
@@ -1244,7 +1244,7 @@ namespace ConnectionDesignFramework.Joint
 					// A sloped plate adds half its thickness·tan(slope) to the fillet length.
 					return TopFlangePlateWidth - SeismicWeldReduction(ConsiderWeldReduction) + (num + TopFlangePlateThickness / 2.0 * GetSinSlope() / GetCosSlope());
 				case SteelFrameConnectionElements.JointType.BeamToColumnWeb:
-					if (SupportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS)
+					if (SupportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
 					{
 						return TopFlangePlateWidth;
 					}
@@ -1262,14 +1262,14 @@ namespace ConnectionDesignFramework.Joint
 			switch (SupportPositionType)
 			{
 				case SteelFrameConnectionElements.JointType.BeamToColumnFlange:
-					if (SupportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS)
+					if (SupportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
 					{
 						// HSS supports use the computed total weld length, doubled for both sides.
 						return BottomFlangePlateTotalWeldLength * 2.0;
 					}
 					return (BottomFlangePlateLength - BottomFlangePlateBeamWeldSetback) * 2.0;
 				case SteelFrameConnectionElements.JointType.BeamToColumnWeb:
-					if (SupportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS)
+					if (SupportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
 					{
 						return BottomFlangePlateTotalWeldLength * 2.0;
 					}
@@ -1400,7 +1400,7 @@ namespace ConnectionDesignFramework.Joint
 			DrawDxfMembers(Dxf, out RViewPositionsDXF ViewPositionsDXF);
 			DrawDxfConnector(Dxf, ViewPositionsDXF);
 			// HSS supports have no panel-zone stiffeners to draw.
-			if (SupportSection.Shape != ConnectionDesignFramework.Database.SectionShapes.HSS)
+			if (SupportSection.Shape != ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
 			{
 				DrawDxfColumnStiffeners(Dxf, ViewPositionsDXF);
 			}
@@ -2315,7 +2315,7 @@ namespace ConnectionDesignFramework.Joint
 				{
 					case ConnectionDesignFramework.Database.SectionShapes.I:
 						return GetTopFlangePlateLength();
-					case ConnectionDesignFramework.Database.SectionShapes.HSS:
+					case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
 					{
 						double topFlangePlateLength = GetTopFlangePlateLength();
 						if (BeamConnectionType != SteelFrameConnectionElements.ConnectionTypes.Welded)
@@ -2380,7 +2380,7 @@ namespace ConnectionDesignFramework.Joint
 				{
 					case ConnectionDesignFramework.Database.SectionShapes.I:
 						return GetBottomFlangePlateLength();
-					case ConnectionDesignFramework.Database.SectionShapes.HSS:
+					case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
 					{
 						// Same HSS shortening as the top plate.
 						double bottomFlangePlateLength = GetBottomFlangePlateLength();
@@ -2810,7 +2810,7 @@ namespace ConnectionDesignFramework.Joint
 			{
 				// HSS supports only allow a lateral arrangement, whatever is passed in.
 				// SupportSection must already be set or this throws.
-				if (SupportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS)
+				if (SupportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
 				{
 					m_weldsBeamArrangeF = SteelFrameConnectionElements.FilletArrangeType.Lateral;
 				}
@@ -3200,7 +3200,7 @@ namespace ConnectionDesignFramework.Joint
 				{
 					return GetTopFlangePlateDataReportPartialLengthSupportI();
 				}
-				if (m_supportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS)
+				if (m_supportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
 				{
 					return GetTopFlangePlateDataReportPartialLengthSupportHSS();
 				}
@@ -3216,7 +3216,7 @@ namespace ConnectionDesignFramework.Joint
 				{
 					return GetBottomFlangePlateDataReportPartialLengthSupportI();
 				}
-				if (m_supportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS)
+				if (m_supportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
 				{
 					return GetBottomFlangePlateDataReportPartialLengthSupportHSS();
 				}

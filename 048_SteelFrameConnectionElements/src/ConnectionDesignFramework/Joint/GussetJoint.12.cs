@@ -2,7 +2,6 @@ using System;
 using ConnectionDesignFramework.Database;
 using General.Data;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Helpers;    // Included for using extensions functions
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing._3D;
 using Vec = MathExtensions.XYZ.xyz;

@@ -162,11 +162,11 @@ namespace ConnectionDesignFramework.Joint {
 		/// </summary>
 		private double GetCalculatedTransvEdgeDistance(GeometryHorizontalBrace brace, int ncol, double spaH, double leH) {
 			switch (brace.Section.Shape) {
-				case SectionShapes.TS:
-				case SectionShapes.WWS:
-				case SectionShapes.TSA:
+				case SectionShapes.HSS_RECT:
+				case SectionShapes.T:
+				case SectionShapes.T2L:
 					return (brace.ConnectedWidth - (ncol - 1) * spaH) / 2;
-				case SectionShapes.LLS:
+				case SectionShapes.L:
 					return leH;
 				default:
 					throw new ArgumentException();
@@ -397,7 +397,7 @@ namespace ConnectionDesignFramework.Joint {
 			// A continuous pair swaps that edge again, because the front brace then shares its
 			// orientation with the rear partner. Other shapes centre the bolt group, giving minus
 			// half the group width.
-			if (m_frontRightBrace.Section.Shape == SectionShapes.LLS) {
+			if (m_frontRightBrace.Section.Shape == SectionShapes.L) {
 				if (m_frontRightBrace.TopConnected) {
 					if (FrontRightBraceBraceInvert) {
 						if (RearLeftAndFrontRightContinuousBrace()) {
@@ -446,7 +446,7 @@ namespace ConnectionDesignFramework.Joint {
 		}
 
 		private double GetFrontLeftBraceConnectorTransversalEccentricity() {
-			if (m_frontLeftBrace.Section.Shape == SectionShapes.LLS) {
+			if (m_frontLeftBrace.Section.Shape == SectionShapes.L) {
 				if (m_frontLeftBrace.TopConnected) {
 					if (FrontLeftBraceBraceInvert) {
 						if (RearRightAndFrontLeftContinuousBrace()) {
@@ -492,7 +492,7 @@ namespace ConnectionDesignFramework.Joint {
 		/// GetRearRightCalcLeH returns GussetLeH for angles, the only shape that reaches it here.
 		/// </summary>
 		private double GetRearRightBraceConnectorTransversalEccentricity() {
-			if (m_rearRightBrace.Section.Shape == SectionShapes.LLS) {
+			if (m_rearRightBrace.Section.Shape == SectionShapes.L) {
 				if (m_rearRightBrace.TopConnected) {
 					if (RearRightBraceBraceInvert) {
 						return -m_rearRightBrace.ConnectedAngleLegLength / 2 + GetRearRightCalcLeH();
@@ -522,7 +522,7 @@ namespace ConnectionDesignFramework.Joint {
 		}
 
 		private double GetRearLeftBraceConnectorTransversalEccentricity() {
-			if (m_rearLeftBrace.Section.Shape == SectionShapes.LLS) {
+			if (m_rearLeftBrace.Section.Shape == SectionShapes.L) {
 				if (m_rearLeftBrace.TopConnected) {
 					if (RearLeftBraceBraceInvert) {
 						return -m_rearLeftBrace.ConnectedAngleLegLength / 2 + m_rearLeftBraceToGussetConnection.GussetLeH;
@@ -687,10 +687,10 @@ namespace ConnectionDesignFramework.Joint {
 		/// </summary>
 		private double GetConnectedBraceWidthSingleShape(GeometryHorizontalBrace braceGeometry) {
 			switch (braceGeometry.Section.Shape) {
-				case SectionShapes.LLS:
-				case SectionShapes.TSA:
+				case SectionShapes.L:
+				case SectionShapes.T2L:
 					return braceGeometry.AngleLegA;
-				case SectionShapes.WWS:
+				case SectionShapes.T:
 					return braceGeometry.Section.bf;
 				default:
 					throw new ArgumentException();
@@ -703,10 +703,10 @@ namespace ConnectionDesignFramework.Joint {
 		/// </summary>
 		private double GetBraceOutstandingThickness(GeometryHorizontalBrace braceGeometry) {
 			switch (braceGeometry.Section.Shape) {
-				case SectionShapes.LLS:
-				case SectionShapes.TSA:
+				case SectionShapes.L:
+				case SectionShapes.T2L:
 					return braceGeometry.Section.T;
-				case SectionShapes.WWS:
+				case SectionShapes.T:
 					return braceGeometry.Section.tw;
 				default:
 					throw new ArgumentException();
@@ -1134,13 +1134,13 @@ namespace ConnectionDesignFramework.Joint {
 			}
 
 			switch (braceGeometry.Section.Shape) {
-				case SectionShapes.LLS:
+				case SectionShapes.L:
 					DrawLBraceDetail(dxf, braceGeometry, leftBroken);
 					break;
-				case SectionShapes.WWS:
+				case SectionShapes.T:
 					DrawTBraceDetail(dxf, braceGeometry, leftBroken);
 					break;
-				case SectionShapes.TSA:
+				case SectionShapes.T2L:
 					DrawT2LBraceDetail(dxf, braceGeometry, leftBroken);
 					break;
 				default:

@@ -6,13 +6,13 @@ using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Members;
 using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.Drawing._3D;
-using Elements = SteelFrameConnectionElements.Elements;
-using Connector = SteelFrameConnectionElements.Connector;
-using Design = SteelFrameConnectionElements.Design;
-using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using Elements = SteelFrameConnectionElements.Elements;
+    using Connector = SteelFrameConnectionElements.Connector;
+    using Design = SteelFrameConnectionElements.Design;
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
 	/// <summary>
 	/// Specific functions, dependent on Dxf files, but using DesignFramework
 	/// </summary>

@@ -1395,7 +1395,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (member.Section.Shape)
             {
-                case SectionShapes.Rectangular:
+                case SectionShapes.HSS_RECT:
                     // A rotated rectangular section uses b, so the half-depth is taken in the
                     // plane of the truss after rotation.
                     if (member.Rotated)
@@ -1407,7 +1407,7 @@ namespace ConnectionDesignFramework.Joint
                         return member.Section.a / 2;
                     }
 
-                case SectionShapes.Circular:
+                case SectionShapes.HSS_CALVALIN:
                     return member.Section.d / 2;
                 default:
                     throw new ArgumentException("Invalid section shape.");
@@ -1428,7 +1428,7 @@ namespace ConnectionDesignFramework.Joint
             SteelTrussConnectionElements.Drawing.ChordJoint joint;
             switch (m_chordData.Section.Shape)
             {
-                case SectionShapes.Rectangular:
+                case SectionShapes.HSS_RECT:
                     // A rotated chord passes b and a in swapped order, so the joint sees the
                     // dimensions as they lie after rotation.
                     if (m_chordData.Rotated)
@@ -1447,7 +1447,7 @@ namespace ConnectionDesignFramework.Joint
                     }
 
                     break;
-                case SectionShapes.Circular:
+                case SectionShapes.HSS_CALVALIN:
                     // A circular chord has no cover plate thickness assigned.
                     joint = new SteelTrussConnectionElements.Drawing.CircularChordJoint(m_chordData.Section.d, m_chordData.Section.T, overlapped, m_chordData.Description);
                     break;
@@ -1913,7 +1913,7 @@ namespace ConnectionDesignFramework.Joint
                             double chordMaxX, chordMinX, chordDepthZ;
                             // Side plates need a rectangular chord and at least one rectangular
                             // joint, and are sized from the weld limits.
-                            if (m_chordData.Section.Shape == SectionShapes.Rectangular && GetJointInfo(out chordMaxX, out chordMinX, out chordDepthZ))
+                            if (m_chordData.Section.Shape == SectionShapes.HSS_RECT && GetJointInfo(out chordMaxX, out chordMinX, out chordDepthZ))
                             {
                                 SteelTrussConnectionElements.Joint3DDrawer.DrawSideReinforcementPlates(d3d, chordMaxX, chordMinX, chordDepthZ, m_reinforcingPlateData.Length, m_chordData.Rotated ? m_chordData.Section.b : m_chordData.Section.a, m_reinforcingPlateData.Thickness);
                             }
@@ -2058,7 +2058,7 @@ namespace ConnectionDesignFramework.Joint
         private void DrawReinforcingPlate(IDxf dxf, SteelTrussConnectionElements.Drawing.JointDXFDrawer drawer, bool flip, bool drawSide)
         {
             // Plates are drawn in the DXF drawing only on a rectangular chord.
-            if (m_chordData.Section.Shape != SectionShapes.Rectangular)
+            if (m_chordData.Section.Shape != SectionShapes.HSS_RECT)
             {
                 return;
             }
@@ -2095,7 +2095,7 @@ namespace ConnectionDesignFramework.Joint
             // makes.
             switch (m_chordData.Section.Shape)
             {
-                case SectionShapes.Rectangular:
+                case SectionShapes.HSS_RECT:
                     if (m_chordData.Rotated)
                     {
                         return m_chordData.Section.b;
@@ -2105,7 +2105,7 @@ namespace ConnectionDesignFramework.Joint
                         return m_chordData.Section.a;
                     }
 
-                case SectionShapes.Circular:
+                case SectionShapes.HSS_CALVALIN:
                     return m_chordData.Section.d;
                 default:
                     throw new ArgumentException("Invalid section shape.");

@@ -75,7 +75,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             if (BeamPlate.Section != null)
             {
-                if (GetBeamSection().Shape==SectionShapes.IB)
+                if (GetBeamSection().Shape==SectionShapes.I)
                     return GetBeamSection().bfTop; 
                 return GetBeamSection().bf;    
             }
@@ -87,7 +87,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             if (BeamPlate.Section != null)
             {
-                if (GetBeamSection().Shape==SectionShapes.IB)
+                if (GetBeamSection().Shape==SectionShapes.I)
                     return GetBeamSection().bfTop;
                 return GetBeamSection().bf;
             }
@@ -98,7 +98,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             if (BeamPlate.Section != null)
             {
-                if (GetBeamSection().Shape == SectionShapes.IB)
+                if (GetBeamSection().Shape == SectionShapes.I)
                     return GetBeamSection().bfBot;
                 return GetBeamSection().bf;
             }
@@ -111,9 +111,9 @@ namespace SteelFrameConnectionElements.Connector
             {
                 switch (GetBeamSection().Shape)
                 {
-                    case SectionShapes.IB:
+                    case SectionShapes.I:
                         return GetBeamSection().T;
-                    case SectionShapes.Tee:
+                    case SectionShapes.C:
                         // For a Tee, the web's flat depth is taken as its depth less twice k.
                         return GetBeamSection().Depth - 2 * GetBeamSection().k;
                     default:
@@ -133,22 +133,22 @@ namespace SteelFrameConnectionElements.Connector
         {
             // Unlike the width getters, the flange and k getters never check for a null section;
             // they read it directly.
-            return GetBeamSection().Shape == SectionShapes.IB ? GetBeamSection().tfTop : GetBeamSection().tf;
+            return GetBeamSection().Shape == SectionShapes.I ? GetBeamSection().tfTop : GetBeamSection().tf;
         }
 
         private double GetBeamSectionK()
         {
-            return GetBeamSection().Shape == SectionShapes.IB ? GetBeamSection().kTop : GetBeamSection().k;
+            return GetBeamSection().Shape == SectionShapes.I ? GetBeamSection().kTop : GetBeamSection().k;
         }
 
         private double GetBeamSectionKTop()
         {
-            return GetBeamSection().Shape == SectionShapes.IB ? GetBeamSection().kTop : GetBeamSection().k;
+            return GetBeamSection().Shape == SectionShapes.I ? GetBeamSection().kTop : GetBeamSection().k;
         }
 
         private double GetBeamSectionKBot()
         {
-            return GetBeamSection().Shape == SectionShapes.IB ? GetBeamSection().kBot : GetBeamSection().k;
+            return GetBeamSection().Shape == SectionShapes.I ? GetBeamSection().kBot : GetBeamSection().k;
         }
 
         private double GetBeamSectionK1()
@@ -184,11 +184,11 @@ namespace SteelFrameConnectionElements.Connector
         {
             switch (GetSupportSection().Shape)
             {
-                case SectionShapes.IB:    
+                case SectionShapes.I:    
                     return SupportPlate.Section.tw;
 
-                case SectionShapes.Plate:
-                case SectionShapes.Tube:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return SupportPlate.Section.T;
             }
 
@@ -246,7 +246,7 @@ namespace SteelFrameConnectionElements.Connector
             // Non-I supports report an infinite free arm, so a setback can never reach it in the
             // compatibility check.
             double LongestFlangeArm = MathEx.INFINITE;
-            if (FSupportPlate.Section.Shape != SectionShapes.IB)
+            if (FSupportPlate.Section.Shape != SectionShapes.I)
                 return LongestFlangeArm;
 
             switch (FSupportPositionType)
@@ -362,8 +362,8 @@ namespace SteelFrameConnectionElements.Connector
             if (!IsBeamInsideSupport) return;
             if (FSupportPlate.Section == null || 
                 FBeamPlate.Section == null ||
-                FSupportPlate.Section.Shape != SectionShapes.IB ||
-                FBeamPlate.Section.Shape != SectionShapes.IB) return;
+                FSupportPlate.Section.Shape != SectionShapes.I ||
+                FBeamPlate.Section.Shape != SectionShapes.I) return;
 
             double Dc1;
             double Ct;
@@ -389,17 +389,17 @@ namespace SteelFrameConnectionElements.Connector
 
         private bool GetIsRectangularSectionSupport()
         {
-            return GetSupportSection().Shape == SectionShapes.Plate;
+            return GetSupportSection().Shape == SectionShapes.HSS_RECT;
         }
 
         private bool GetIsISectionSupport()
         {
-            return GetSupportSection().Shape == SectionShapes.IB;
+            return GetSupportSection().Shape == SectionShapes.I;
         }
 
         private bool GetIsISectionBeam()
         {
-            return GetBeamSection().Shape == SectionShapes.IB;
+            return GetBeamSection().Shape == SectionShapes.I;
         }
 
         /// <summary>
@@ -712,7 +712,7 @@ namespace SteelFrameConnectionElements.Connector
             if (FBeamPlate == null) return result;
             if (FBeamPlate.Section == null) return result;
 
-            if (FBeamPlate.Section.Shape == SectionShapes.IB)
+            if (FBeamPlate.Section.Shape == SectionShapes.I)
             {
                 Section section = FBeamPlate.Section;
                 // Distance between flange centerlines, stretched by the slope. Example: d 18, both
@@ -757,7 +757,7 @@ namespace SteelFrameConnectionElements.Connector
 
             switch (FSupportPlate.Section.Shape)
             {
-                case SectionShapes.IB:
+                case SectionShapes.I:
                     Section sectionIB = FSupportPlate.Section;
                     FSupportPlate.h = sectionIB.d; //h
                     
@@ -793,7 +793,7 @@ namespace SteelFrameConnectionElements.Connector
 
                     break;
 
-                case SectionShapes.Plate:
+                case SectionShapes.HSS_RECT:
                     Section sectionPlate = FSupportPlate.Section;
 
                     FSupportPlate.tp = sectionPlate.T;
@@ -814,14 +814,14 @@ namespace SteelFrameConnectionElements.Connector
 
                     break;
 
-                case SectionShapes.Tube:
+                case SectionShapes.HSS_CALVALIN:
                     Section sectionTube = FSupportPlate.Section;
                     FSupportPlate.tp = sectionTube.T;
                     FSupportPlate.b = sectionTube.d;
                     FSupportPlate.h = FSupportPlate.b;
                     break;
 
-                 case SectionShapes.Box:
+                 case SectionShapes.T2L:
                     Section sectionBox = FSupportPlate.Section;
                     FSupportPlate.tp = sectionBox.T;
                     FSupportPlate.b = sectionBox.a;
@@ -831,14 +831,14 @@ namespace SteelFrameConnectionElements.Connector
                     FSupportPlate.h = FSupportPlate.b;
                     break;
 
-                case SectionShapes.WT:
+                case SectionShapes.I2C:
                     Section sectionWT = FSupportPlate.Section;
                     FSupportPlate.tp = sectionWT.tf;
                     FSupportPlate.b = sectionWT.bf;
                     FSupportPlate.h = sectionWT.d;
                     break;
 
-                case SectionShapes.Tee:
+                case SectionShapes.C:
                 // Tee and L supports leave the plate dimensions unchanged.
                 case SectionShapes.L:
                  
@@ -920,15 +920,15 @@ namespace SteelFrameConnectionElements.Connector
             double Result;
             switch (GetSupportSection().Shape)
             {
-                case SectionShapes.IB:
-                case SectionShapes.WT:
+                case SectionShapes.I:
+                case SectionShapes.I2C:
                     Result = GetSupportSection().d;
                     break;
-                case SectionShapes.Plate:
+                case SectionShapes.HSS_RECT:
                     // A plate support reports side a as its depth; unlisted shapes give zero.
                     Result = GetSupportSection().a;
                     break;
-                case SectionShapes.Tube:
+                case SectionShapes.HSS_CALVALIN:
                     Result = GetSupportSection().d;
                     break;
                 default:
@@ -943,16 +943,16 @@ namespace SteelFrameConnectionElements.Connector
             double Result;
             switch (GetSupportSection().Shape)
             {
-                case SectionShapes.IB:
+                case SectionShapes.I:
                     Result = Math.Max(GetSupportSection().bfTop, GetSupportSection().bfBot);
                     break;
-                case SectionShapes.WT:
+                case SectionShapes.I2C:
                     Result = 2 * GetSupportSection().bf;
                     break;
-                case SectionShapes.Plate:
+                case SectionShapes.HSS_RECT:
                     Result = GetSupportSection().b;
                     break;
-                case SectionShapes.Tube:
+                case SectionShapes.HSS_CALVALIN:
                     Result = GetSupportSection().d;
                     break;
                 default:
@@ -967,18 +967,18 @@ namespace SteelFrameConnectionElements.Connector
             double Result;
             switch (this.FSupportPlate.Section.Shape)
             {
-                case SectionShapes.IB:
+                case SectionShapes.I:
                     var sectionIB = this.FSupportPlate.Section;
                     // The support length is the beam plate length plus the support's depth; for a
                     // plate support it uses the larger side.
                     Result = this.FBeamPlate.L + sectionIB.d;
                     break;
 
-                case SectionShapes.Plate:
+                case SectionShapes.HSS_RECT:
                     var sectionPL = this.FSupportPlate.Section;
                     Result = this.FBeamPlate.L + Math.Max(sectionPL.a, sectionPL.b);
                     break;
-                case SectionShapes.Tube:
+                case SectionShapes.HSS_CALVALIN:
                     var sectionTube = this.FSupportPlate.Section;
                     Result = this.FBeamPlate.L + sectionTube.d;
                     break;

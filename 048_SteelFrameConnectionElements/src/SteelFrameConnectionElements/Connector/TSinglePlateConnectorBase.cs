@@ -75,9 +75,9 @@ namespace SteelFrameConnectionElements.Connector
 		/// <returns>Dimensión en mm</returns>
         private double GetBeamSectionKTop()
         {
-            // Only SectionShapes.Same carries separate top and bottom k values. Other shapes use
+            // Only SectionShapes.I carries separate top and bottom k values. Other shapes use
             // the single k.
-            if (BeamPlate.Section.Shape == SectionShapes.Same)
+            if (BeamPlate.Section.Shape == SectionShapes.I)
             {
                 return BeamPlate.Section.kTop;
             }
@@ -94,7 +94,7 @@ namespace SteelFrameConnectionElements.Connector
 		/// <returns>Dimensión en mm</returns>
         private double GetBeamSectionKBot()
         {
-            if (BeamPlate.Section.Shape == SectionShapes.Same)
+            if (BeamPlate.Section.Shape == SectionShapes.I)
             {
                 return BeamPlate.Section.kBot;
             }
@@ -110,9 +110,9 @@ namespace SteelFrameConnectionElements.Connector
 		/// <returns>Dimensión del alma en mm</returns>
         private double GetBeamSectionT()
         {
-            if (BeamPlate.Section.Shape == SectionShapes.Same)
+            if (BeamPlate.Section.Shape == SectionShapes.I)
             {
-                // For SectionShapes.Same the clear web is the depth less two k zones. For example,
+                // For SectionShapes.I the clear web is the depth less two k zones. For example,
                 // 400 − 2·30 = 340 mm.
                 return BeamPlate.Section.d - 2 * BeamPlate.Section.k;
             }
@@ -539,7 +539,7 @@ namespace SteelFrameConnectionElements.Connector
 		/// <returns>Distancia en mm</returns>
         public double GetMinCopedLength()
         {
-            if (SupportPlate.Section.Shape == SectionShapes.Same)
+            if (SupportPlate.Section.Shape == SectionShapes.I)
             {
                 // The minimum cope equals half the support flange outstand, stretched by the skew.
                 // For example, (200 − 10) / 2 / 1 = 95 mm. Other shapes need no cope.

@@ -14,9 +14,9 @@ namespace AISCSpecifications.AISC341._2005.Equations
         {
             //Create Info to write to log
             if (MustApplyTimesFactor(TimesFactor))
-                AddEquationToLog("{6} = {7} * (200) = {7} * (200) = {5}{8}{5}", new string[] { EquationLogger.SuperScript, EquationLogger.SuperScriptEnd, EquationLogger.Unit1, EquationLogger.Symbol, EquationLogger.Italic, EquationLogger.Bold, EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.LambdaMax), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Sec. E2");
+                AddEquationToLog("{6} = {7} * (200) = {7} * (200) = {5}{8}{5}", new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.LambdaMax), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Sec. E2");
             else
-                AddEquationToLog("{6} = 200", new string[] { EquationLogger.SuperScript, EquationLogger.SuperScriptEnd, EquationLogger.Unit1, EquationLogger.Symbol, EquationLogger.Italic, EquationLogger.Bold, EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.LambdaMax) }, "Sec. E2");
+                AddEquationToLog("{6} = 200", new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.LambdaMax) }, "Sec. E2");
         }
         /// <summary>Maximum slenderness ratio that reflects the user's decision to design an OCBF rather than an SCBF. 
         /// Maximum slenderness ratio of 200.</summary>

@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     b_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
                 "AISC 358 Sec. 2.4.4",
-                priority: EQuationPriority.Low);
+                Priority: EQuationPriority.Low);
             }
             else
             {
@@ -40,7 +40,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     b_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
                 "AISC 358 Sec. 2.4.4",
-                priority: EQuationPriority.Low);
+                Priority: EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor, double t_cfmin, double b_f)

@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                 "AISC 358 Sec. 2.4.4",
-                priority: EQuationPriority.Low);
+                Priority: EQuationPriority.Low);
             }
             else
             {
@@ -61,7 +61,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                 "AISC 358 Sec. 2.4.4",
-                priority: EQuationPriority.Low);
+                Priority: EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor, double b_f, double t_fb, double F_yb,

@@ -31,7 +31,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                 "AISC 358 Sec. 11.5",
-                priority: EQuationPriority.Low);
+                Priority: EQuationPriority.Low);
             }
             else
             {
@@ -49,7 +49,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                 "AISC 358 Sec. 11.5",
-                priority: EQuationPriority.Low);
+                Priority: EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor, double b_f, double t_bf, double F_yb, double F_yc)

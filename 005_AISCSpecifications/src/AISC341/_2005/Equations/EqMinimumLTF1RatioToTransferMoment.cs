@@ -28,7 +28,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     Result.ToSmartString(),
                     },
                 "FEMA-350 Eq. 3-44",
-                priority: EQuationPriority.Low);
+                Priority: EQuationPriority.Low);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     Result.ToSmartString(),
                     },
                 "FEMA-350 Eq. 3-44",
-                priority: EQuationPriority.Low);
+                Priority: EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor, double L_TF1top, double L_TF1bot)

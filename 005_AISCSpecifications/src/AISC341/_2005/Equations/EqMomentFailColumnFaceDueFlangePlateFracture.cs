@@ -39,7 +39,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                     },
                 "FEMA-350 Eq. 3-45",
-                priority: EQuationPriority.Low);
+                Priority: EQuationPriority.Low);
             }
             else
             {
@@ -61,7 +61,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
                     Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                     },
                 "FEMA-350 Eq. 3-45",
-                priority: EQuationPriority.Low);
+                Priority: EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor, double F_up, double b, double d_h, double t_p, double depth_b, double L_TF2)

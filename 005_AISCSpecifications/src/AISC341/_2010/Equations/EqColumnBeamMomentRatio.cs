@@ -20,9 +20,9 @@ namespace AISCSpecifications.AISC341._2010.Equations
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                       EquationNomenclatureAISC360.DisplayName(677), TimesFactor.ToSmartString(0), 
                       EquationNomenclatureAISC360.DisplayName(679), EquationNomenclatureAISC360.DisplayName(680), 
-                      SIGMAM_pr.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      SIGMAM_v.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
+                      SIGMAM_pr.ToSmartString(dataType:DataType.Length_Long, lead:"{2}[", trail:"]{2}"), 
+                      SIGMAM_v.ToSmartString(dataType:DataType.Length_Long, lead:"{2}[", trail:"]{2}"), 
+                      Result.ToSmartString(dataType:DataType.Length_Long, lead:"{2}[", trail:"]{2}")
                 }, "AISC 341 Sec. E3.4a.", EQuationPriority.Low);
             }
             else
@@ -31,9 +31,9 @@ namespace AISCSpecifications.AISC341._2010.Equations
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                       EquationNomenclatureAISC360.DisplayName(677), 
                       EquationNomenclatureAISC360.DisplayName(679), EquationNomenclatureAISC360.DisplayName(680), 
-                      SIGMAM_pr.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      SIGMAM_v.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
+                      SIGMAM_pr.ToSmartString(dataType:DataType.Length_Long, lead:"{2}[", trail:"]{2}"), 
+                      SIGMAM_v.ToSmartString(dataType:DataType.Length_Long, lead:"{2}[", trail:"]{2}"), 
+                      Result.ToSmartString(dataType:DataType.Length_Long, lead:"{2}[", trail:"]{2}")
                 }, "AISC 341 Sec. E3.4a.", EQuationPriority.Low);
             }
 

@@ -22,11 +22,11 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       EquationNomenclatureAISC360.DisplayName(712), TimesFactor.ToSmartString(0), 
                       EquationNomenclatureAISC360.DisplayName(441), EquationNomenclatureAISC360.DisplayName(571), 
                       EquationNomenclatureAISC360.DisplayName(261), EquationNomenclatureAISC360.DisplayName(802),
-                      M_f.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
+                      M_f.ToSmartString(dataType:DataType.Length_Long, lead:"{2}[", trail:"]{2}"), 
                       PhiOmega_d.ToSmartString(0), 
-                      F_yc.ToSmartString(datatype:DataType.Stress, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Y_c.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Result.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
+                      F_yc.ToSmartString(dataType:DataType.Stress, lead:"{2}[", trail:"]{2}"), 
+                      Y_c.ToSmartString(dataType:DataType.Length_Short, lead:"{2}[", trail:"]{2}"), 
+                      Result.ToSmartString(dataType:DataType.Length_Short, lead:"{2}[", trail:"]{2}")
                 }, "AISC 358-10 Eq. 6.10-13", EQuationPriority.High);
             }
             else
@@ -36,11 +36,11 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       EquationNomenclatureAISC360.DisplayName(712), EquationNomenclatureAISC360.DisplayName(441), 
                       EquationNomenclatureAISC360.DisplayName(571), EquationNomenclatureAISC360.DisplayName(261), 
                       EquationNomenclatureAISC360.DisplayName(802),
-                      M_f.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
+                      M_f.ToSmartString(dataType:DataType.Length_Long, lead:"{2}[", trail:"]{2}"), 
                       PhiOmega_d.ToSmartString(0), 
-                      F_yc.ToSmartString(datatype:DataType.Stress, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Y_c.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Result.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
+                      F_yc.ToSmartString(dataType:DataType.Stress, lead:"{2}[", trail:"]{2}"), 
+                      Y_c.ToSmartString(dataType:DataType.Length_Short, lead:"{2}[", trail:"]{2}"), 
+                      Result.ToSmartString(dataType:DataType.Length_Short, lead:"{2}[", trail:"]{2}")
                 }, "AISC 358-10 Eq. 6.10-13", EQuationPriority.High);
             }
 

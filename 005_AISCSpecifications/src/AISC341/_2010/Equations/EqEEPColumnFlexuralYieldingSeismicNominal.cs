@@ -21,10 +21,10 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       EquationNomenclatureAISC360.DisplayName(448), TimesFactor.ToSmartString(0), 
                       EquationNomenclatureAISC360.DisplayName(261), EquationNomenclatureAISC360.DisplayName(802), 
                       EquationNomenclatureAISC360.DisplayName(706), 
-                      F_yc.ToSmartString(datatype:DataType.Stress, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Y_c.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      t_cf.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
+                      F_yc.ToSmartString(dataType:DataType.Stress, lead:"{2}[", trail:"]{2}"), 
+                      Y_c.ToSmartString(dataType:DataType.Length_Short, lead:"{2}[", trail:"]{2}"), 
+                      t_cf.ToSmartString(dataType:DataType.Length_Short, lead:"{2}[", trail:"]{2}"), 
+                      Result.ToSmartString(dataType:DataType.Length_Long, lead:"{2}[", trail:"]{2}")
                 }, "AISC 358-10 Eq. 6.10-13, DG4 Sec. 2.2.3", EQuationPriority.High);
             }
             else
@@ -33,10 +33,10 @@ namespace AISCSpecifications.AISC341._2010.Equations
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                       EquationNomenclatureAISC360.DisplayName(448), EquationNomenclatureAISC360.DisplayName(261), 
                       EquationNomenclatureAISC360.DisplayName(802), EquationNomenclatureAISC360.DisplayName(706), 
-                      F_yc.ToSmartString(datatype:DataType.Stress, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Y_c.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      t_cf.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
+                      F_yc.ToSmartString(dataType:DataType.Stress, lead:"{2}[", trail:"]{2}"), 
+                      Y_c.ToSmartString(dataType:DataType.Length_Short, lead:"{2}[", trail:"]{2}"), 
+                      t_cf.ToSmartString(dataType:DataType.Length_Short, lead:"{2}[", trail:"]{2}"), 
+                      Result.ToSmartString(dataType:DataType.Length_Long, lead:"{2}[", trail:"]{2}")
                 }, "AISC 358-10 Eq. 6.10-13, DG4 Sec. 2.2.3", EQuationPriority.High);
             }
 

@@ -20,8 +20,8 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       EquationNomenclatureAISC360.DisplayName(576), TimesFactor.ToSmartString(0), 
                       EquationNomenclatureAISC360.DisplayName(571), EquationNomenclatureAISC360.DisplayName(448), 
                       PhiOmega_d.ToSmartString(0), 
-                      M_n.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
+                      M_n.ToSmartString(dataType:DataType.Length_Long, lead:"{2}[", trail:"]{2}"), 
+                      Result.ToSmartString(dataType:DataType.Length_Long, lead:"{2}[", trail:"]{2}")
                 }, "AISC 358-10 Eq. 6.10-5, DG4 Sec. 2.2.3", EQuationPriority.High);
             }
             else
@@ -31,8 +31,8 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       EquationNomenclatureAISC360.DisplayName(576), EquationNomenclatureAISC360.DisplayName(571), 
                       EquationNomenclatureAISC360.DisplayName(448), 
                       PhiOmega_d.ToSmartString(0), 
-                      M_n.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Result.ToSmartString(datatype:DataType.Length_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
+                      M_n.ToSmartString(dataType:DataType.Length_Long, lead:"{2}[", trail:"]{2}"), 
+                      Result.ToSmartString(dataType:DataType.Length_Long, lead:"{2}[", trail:"]{2}")
                 }, "AISC 358-10 Eq. 6.10-5, DG4 Sec. 2.2.3", EQuationPriority.High);
             }
 

@@ -22,9 +22,9 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       EquationNomenclatureAISC360.DisplayName(572), EquationNomenclatureAISC360.DisplayName(247), 
                       EquationNomenclatureAISC360.DisplayName(25), 
                       PhiOmega_n.ToSmartString(0), 
-                      F_up.ToSmartString(datatype:DataType.Stress, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      A_n.ToSmartString(datatype:DataType.Area, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Result.ToSmartString(datatype:DataType.Force_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
+                      F_up.ToSmartString(dataType:DataType.Stress, lead:"{2}[", trail:"]{2}"), 
+                      A_n.ToSmartString(dataType:DataType.Area, lead:"{2}[", trail:"]{2}"), 
+                      Result.ToSmartString(dataType:DataType.Force_Long, lead:"{2}[", trail:"]{2}")
                 }, "AISC 358-10 Eq. 6.10-8", EQuationPriority.High);
             }
             else
@@ -34,9 +34,9 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       EquationNomenclatureAISC360.DisplayName(582), EquationNomenclatureAISC360.DisplayName(572), 
                       EquationNomenclatureAISC360.DisplayName(247), EquationNomenclatureAISC360.DisplayName(25), 
                       PhiOmega_n.ToSmartString(0), 
-                      F_up.ToSmartString(datatype:DataType.Stress, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      A_n.ToSmartString(datatype:DataType.Area, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Result.ToSmartString(datatype:DataType.Force_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
+                      F_up.ToSmartString(dataType:DataType.Stress, lead:"{2}[", trail:"]{2}"), 
+                      A_n.ToSmartString(dataType:DataType.Area, lead:"{2}[", trail:"]{2}"), 
+                      Result.ToSmartString(dataType:DataType.Force_Long, lead:"{2}[", trail:"]{2}")
                 }, "AISC 358-10 Eq. 6.10-8", EQuationPriority.High);
             }
 

@@ -22,10 +22,10 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       EquationNomenclatureAISC360.DisplayName(571), EquationNomenclatureAISC360.DisplayName(264), 
                       EquationNomenclatureAISC360.DisplayName(83), EquationNomenclatureAISC360.DisplayName(726), 
                       PhiOmega_d.ToSmartString(0), 
-                      F_yp.ToSmartString(datatype:DataType.Stress, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      b_p.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      t_p.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Result.ToSmartString(datatype:DataType.Force_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
+                      F_yp.ToSmartString(dataType:DataType.Stress, lead:"{2}[", trail:"]{2}"), 
+                      b_p.ToSmartString(dataType:DataType.Length_Short, lead:"{2}[", trail:"]{2}"), 
+                      t_p.ToSmartString(dataType:DataType.Length_Short, lead:"{2}[", trail:"]{2}"), 
+                      Result.ToSmartString(dataType:DataType.Force_Long, lead:"{2}[", trail:"]{2}")
                 }, "AISC 358-10 Eq. 6.10-7", EQuationPriority.High);
             }
             else
@@ -36,10 +36,10 @@ namespace AISCSpecifications.AISC341._2010.Equations
                       EquationNomenclatureAISC360.DisplayName(264), EquationNomenclatureAISC360.DisplayName(83), 
                       EquationNomenclatureAISC360.DisplayName(726), 
                       PhiOmega_d.ToSmartString(0), 
-                      F_yp.ToSmartString(datatype:DataType.Stress, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      b_p.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      t_p.ToSmartString(datatype:DataType.Length_Short, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}"), 
-                      Result.ToSmartString(datatype:DataType.Force_Long, IBeginParenthesis:"{2}[", IEndParenthesis:"]{2}")
+                      F_yp.ToSmartString(dataType:DataType.Stress, lead:"{2}[", trail:"]{2}"), 
+                      b_p.ToSmartString(dataType:DataType.Length_Short, lead:"{2}[", trail:"]{2}"), 
+                      t_p.ToSmartString(dataType:DataType.Length_Short, lead:"{2}[", trail:"]{2}"), 
+                      Result.ToSmartString(dataType:DataType.Force_Long, lead:"{2}[", trail:"]{2}")
                 }, "AISC 358-10 Eq. 6.10-7", EQuationPriority.High);
             }
 

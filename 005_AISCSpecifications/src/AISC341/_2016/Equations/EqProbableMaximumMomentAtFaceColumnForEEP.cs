@@ -22,16 +22,16 @@ namespace AISCSpecifications.AISC341._2016.Equations
                 AddEquationToLog("{6} = {7} * ({8} + {9}*{10}) = {7} * ({11} + {12}*{13}) = {5}{14}{5}",
                     new string[]
                         {
-                            LogSpaces, LogSmallSpaces, Unit1, LogSymbol, LogIndnt, LogBullet,
+                            EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_pr), //6
                             TimesFactor.ToSmartString(), //7
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_yb), //8
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yb), //9
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Z_e), //10
-                            M_pr.ToSmartString(DataType.Moment, StartGreek, EndGreek), //11
-                            V_u.ToSmartString(DataType.ShearForce, StartGreek, EndGreek), //12
-                            S_h.ToSmartString(DataType.Length, StartGreek, EndGreek), //13
-                            Result.ToSmartString(DataType.Moment, StartGreek, EndGreek) //14                            
+                            M_pr.ToSmartString(DataType.Moment, "{2}[", "]{2}"), //11
+                            V_u.ToSmartString(DataType.ShearForce, "{2}[", "]{2}"), //12
+                            S_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), //13
+                            Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") //14                            
                         },
                     "AISC 358 Eq. 6.8-1",
                     EQuationPriority.Medium);
@@ -41,15 +41,15 @@ namespace AISCSpecifications.AISC341._2016.Equations
                 AddEquationToLog("{6} = {7} + {8}*{9} = {10} + {11}*{12} = {5}{13}{5}",
                     new string[]
                         {
-                            LogSpaces, LogSmallSpaces, Unit1, LogSymbol, LogIndnt, LogBullet,
+                            EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.M_pr), //6
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_yb), //7
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yb), //8
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Z_e), //9  
-                            M_pr.ToSmartString(DataType.Moment, StartGreek, EndGreek), //10
-                            V_u.ToSmartString(DataType.ShearForce, StartGreek, EndGreek), //11
-                            S_h.ToSmartString(DataType.Length, StartGreek, EndGreek), //12
-                            Result.ToSmartString(DataType.Moment, StartGreek, EndGreek) //13                            
+                            M_pr.ToSmartString(DataType.Moment, "{2}[", "]{2}"), //10
+                            V_u.ToSmartString(DataType.ShearForce, "{2}[", "]{2}"), //11
+                            S_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), //12
+                            Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") //13                            
                         },
                     "AISC 358 Eq. 6.8-1",
                     EQuationPriority.Medium);

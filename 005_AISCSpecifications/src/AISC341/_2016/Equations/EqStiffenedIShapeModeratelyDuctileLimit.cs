@@ -20,15 +20,15 @@ namespace AISCSpecifications.AISC341._2016.Equations
                 AddEquationToLog("{6} = {7} * (1.57*({8}/({9}*{10})){1}1/2{1}) = {7} * (1.57*({11}/({12}*{13})){1}1/2{1}) = {5}{14}{5}",
                     new string[]
                         {
-                            LogSpaces, LogSmallSpaces, Unit1, LogSymbol, LogIndnt, LogBullet,
+                            EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.lambda_md), //6
                             TimesFactor.ToSmartString(), //7
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E), //8
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_y), //9
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y), //10
-                            E.ToSmartString(DataType.Stress, StartGreek, EndGreek), //11
+                            E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), //11
                             R_y.ToSmartString(), //12
-                            F_y.ToSmartString(DataType.Stress, StartGreek, EndGreek), //13
+                            F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), //13
                             Result.ToSmartString(), //14
                         },
                     "Seismic Manual Table D1.1",
@@ -39,14 +39,14 @@ namespace AISCSpecifications.AISC341._2016.Equations
                 AddEquationToLog("{6} = 1.57*({7}/({8}*{9})){1}1/2{1} = 1.57*({10}/({11}*{12})){1}1/2{1} = {5}{13}{5}",
                     new string[]
                         {
-                            LogSpaces, LogSmallSpaces, Unit1, LogSymbol, LogIndnt, LogBullet,
+                            EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.lambda_md), //6
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E), //7
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.R_y), //8
                             EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y), //9
-                            E.ToSmartString(DataType.Stress, StartGreek, EndGreek), //10
+                            E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), //10
                             R_y.ToSmartString(), //11
-                            F_y.ToSmartString(DataType.Stress, StartGreek, EndGreek), //12
+                            F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), //12
                             Result.ToSmartString(), //13
                         },
                     "Seismic Manual Table D1.1",

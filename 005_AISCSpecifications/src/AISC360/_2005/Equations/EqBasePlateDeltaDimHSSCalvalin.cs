@@ -15,14 +15,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * (0) = {7} * (0) = {5}{8}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.ΔDim), TimesFactor.ToSmartString(DataType.None),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ΔDim), TimesFactor.ToSmartString(DataType.None),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "DG1 Sec 3.1.4", EQuationPriority.Medium);
             }
             else
                 AddEquationToLog("{6} = 0",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.ΔDim) },
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ΔDim) },
                     "DG1 Sec 3.1.4", EQuationPriority.Medium);
         }
 

@@ -19,7 +19,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog("{6} = {7} * ((0.95*{8} - 0.95*{9})/2) = {7} * ((0.95*{10} - 0.95*{11})/2) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.ΔDim),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ΔDim),
                         TimesFactor.ToSmartString(DataType.None), 
                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.depth_c),
                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_c),
@@ -31,7 +31,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             else
                 AddEquationToLog("{6} = (0.95*{7} - 0.95*{8})/2 = (0.95*{9} - 0.95*{10})/2 = {5}{11}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(EQName.ΔDim),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ΔDim),
                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.depth_c),
                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.b_c),
                         depth_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),

@@ -19,21 +19,21 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * (({8} + {9}*({10} - 1))*{11})" +
                     " = {7} * (({12} + {13}*({14} - 1))*{15}) = {5}{16}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                    EquationNomenclatureAISC360.Agv,TimesFactor.ToSmartString(DataType.Rounding0),
-                    EquationNomenclatureAISC360.L_eh,
-                    EquationNomenclatureAISC360.spa,
-                    EquationNomenclatureAISC360.n_c,
-                    EquationNomenclatureAISC360.t_p,L_eh.ToSmartString(DataType.Length,"{2}[","]{2}"),spa.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),t_p.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Agv),TimesFactor.ToSmartString(DataType.Rounding0),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_eh),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.spa),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_c),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),L_eh.ToSmartString(DataType.Length,"{2}[","]{2}"),spa.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),t_p.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
                     "Sec. J4-5", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = ({7} + {8}*({9} - 1))*{10}" +
                     " = ({11} + {12}*({13} - 1))*{14} = {5}{15}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                    EquationNomenclatureAISC360.Agv,
-                    EquationNomenclatureAISC360.L_eh,
-                    EquationNomenclatureAISC360.spa,
-                    EquationNomenclatureAISC360.n_c,
-                    EquationNomenclatureAISC360.t_p,L_eh.ToSmartString(DataType.Length,"{2}[","]{2}"),spa.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),t_p.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Agv),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_eh),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.spa),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_c),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),L_eh.ToSmartString(DataType.Length,"{2}[","]{2}"),spa.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),t_p.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
                     "Sec. J4-5", EQuationPriority.High);
         }
 

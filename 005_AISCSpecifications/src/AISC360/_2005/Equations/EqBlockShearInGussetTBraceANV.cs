@@ -15,21 +15,21 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * ({8} - ({9}*({10} - 0.5))*{11})" +
                     " = {7} * ({12} - ({13}*({14} - 0.5))*{15}) = {5}{16}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                    EquationNomenclatureAISC360.Anv,TimesFactor.ToSmartString(DataType.Rounding0),
-                    EquationNomenclatureAISC360.Agv,
-                    EquationNomenclatureAISC360.d_h,
-                    EquationNomenclatureAISC360.n_c,
-                    EquationNomenclatureAISC360.t_p,A_gv.ToSmartString(DataType.AreaBig,"{2}[","]{2}"),d_h.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),t_p.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Anv),TimesFactor.ToSmartString(DataType.Rounding0),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Agv),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_h),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_c),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),A_gv.ToSmartString(DataType.AreaBig,"{2}[","]{2}"),d_h.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),t_p.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
                     "Sec. J4-5", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} - ({8}*({9} - 0.5))*{10}" +
                     " = {11} - ({12}*({13} - 0.5))*{14} = {5}{15}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                    EquationNomenclatureAISC360.Anv,
-                    EquationNomenclatureAISC360.Agv,
-                    EquationNomenclatureAISC360.d_h,
-                    EquationNomenclatureAISC360.n_c,
-                    EquationNomenclatureAISC360.t_p,A_gv.ToSmartString(DataType.AreaBig,"{2}[","]{2}"),d_h.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),t_p.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Anv),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Agv),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.d_h),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_c),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_p),A_gv.ToSmartString(DataType.AreaBig,"{2}[","]{2}"),d_h.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),t_p.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
                     "Sec. J4-5", EQuationPriority.High);
         }
 

@@ -15,24 +15,24 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * ({8}*({9} + ({10} - 1)*({11} - {12}) - {12}/2))" +
                     " = {7} * ({13}*({14} + ({15} - 1)*({16} - {17}) - {17}/2)) = {5}{18}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                    EquationNomenclatureAISC360.Anv,TimesFactor.ToSmartString(DataType.Rounding0),
-                    EquationNomenclatureAISC360.t,
-                    EquationNomenclatureAISC360.L_eh,
-                    EquationNomenclatureAISC360.n_c,
-                    EquationNomenclatureAISC360.spa_V,
-                    EquationNomenclatureAISC360.L_h,t.ToSmartString(DataType.Length,"{2}[","]{2}"),L_eh.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),spa_V.ToSmartString(DataType.Length,"{2}[","]{2}"),L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Anv),TimesFactor.ToSmartString(DataType.Rounding0),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_eh),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_c),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.spa_V),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_h),t.ToSmartString(DataType.Length,"{2}[","]{2}"),L_eh.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),spa_V.ToSmartString(DataType.Length,"{2}[","]{2}"),L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
                     "Sec. J4.3", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*({8} + ({9} - 1)*({10} - {11}) - {11}/2)"+
                     " = {12}*({13} + ({14} - 1)*({15} - {16}) - {16}/2)" +
                     " = {5}{17}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                    EquationNomenclatureAISC360.Anv,
-                    EquationNomenclatureAISC360.t,
-                    EquationNomenclatureAISC360.L_eh,
-                    EquationNomenclatureAISC360.n_c,
-                    EquationNomenclatureAISC360.spa_V,
-                    EquationNomenclatureAISC360.L_h,t.ToSmartString(DataType.Length,"{2}[","]{2}"),L_eh.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),spa_V.ToSmartString(DataType.Length,"{2}[","]{2}"),L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Anv),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_eh),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n_c),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.spa_V),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_h),t.ToSmartString(DataType.Length,"{2}[","]{2}"),L_eh.ToSmartString(DataType.Length,"{2}[","]{2}"),n_c.ToSmartString(DataType.Rounding0),spa_V.ToSmartString(DataType.Length,"{2}[","]{2}"),L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
                     "Sec. J4.3", EQuationPriority.High);
         }
 

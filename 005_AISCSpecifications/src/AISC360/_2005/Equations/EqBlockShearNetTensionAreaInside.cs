@@ -15,21 +15,21 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog("{6} = {7} * ({8}*(({9} - 1)*({10} - {11})))" +
                     " = {7} * ({12}*(({13} - 1)*({14} - {15}))) = {5}{16}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                    EquationNomenclatureAISC360.Ant,TimesFactor.ToSmartString(DataType.Rounding0),
-                    EquationNomenclatureAISC360.t,
-                    EquationNomenclatureAISC360.n,
-                    EquationNomenclatureAISC360.g,
-                    EquationNomenclatureAISC360.L_h,t.ToSmartString(DataType.Length,"{2}[","]{2}"),n.ToSmartString(DataType.Rounding0),g.ToSmartString(DataType.Length,"{2}[","]{2}"),L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Ant),TimesFactor.ToSmartString(DataType.Rounding0),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_h),t.ToSmartString(DataType.Length,"{2}[","]{2}"),n.ToSmartString(DataType.Rounding0),g.ToSmartString(DataType.Length,"{2}[","]{2}"),L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
                     "Sec. J4.3", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*(({8} - 1)*({9} - {10}))" +
                     " = {11}*(({12} - 1)*({13} - {14})) = {5}{15}{5}",
                     new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                    EquationNomenclatureAISC360.Ant,
-                    EquationNomenclatureAISC360.t,
-                    EquationNomenclatureAISC360.n,
-                    EquationNomenclatureAISC360.g,
-                    EquationNomenclatureAISC360.L_h,t.ToSmartString(DataType.Length,"{2}[","]{2}"),n.ToSmartString(DataType.Rounding0),g.ToSmartString(DataType.Length,"{2}[","]{2}"),L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Ant),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_h),t.ToSmartString(DataType.Length,"{2}[","]{2}"),n.ToSmartString(DataType.Rounding0),g.ToSmartString(DataType.Length,"{2}[","]{2}"),L_h.ToSmartString(DataType.Length,"{2}[","]{2}"),Result.ToSmartString(DataType.AreaBig,"{2}[","]{2}")},
                     "Sec. J4.3", EQuationPriority.High);
         }
 

@@ -79,7 +79,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                             p_b.ToSmartString(DataType.CONCRETE_DIMENSION_PRECISION, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.CONCRETE_DIMENSION_PRECISION, "{2}[", "]{2}")
                     },
-                    comment: "DG4 Table 3.3, AISC 358 Table 6.4");
+                    Reference: "DG4 Table 3.3, AISC 358 Table 6.4");
             }
             else
             {
@@ -110,7 +110,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                             p_b.ToSmartString(DataType.CONCRETE_DIMENSION_PRECISION, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.CONCRETE_DIMENSION_PRECISION, "{2}[", "]{2}")
                     },
-                    comment: "DG4 Table 3.3, AISC 358 Table 6.4");
+                    Reference: "DG4 Table 3.3, AISC 358 Table 6.4");
             }
         }
 
@@ -156,7 +156,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                             p_b.ToSmartString(DataType.CONCRETE_DIMENSION_PRECISION, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.CONCRETE_DIMENSION_PRECISION, "{2}[", "]{2}")
                     },
-                    comment: "DG4 Table 3.3, AISC 358 Table 6.4");
+                    Reference: "DG4 Table 3.3, AISC 358 Table 6.4");
             }
             else
             {
@@ -186,7 +186,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                             p_b.ToSmartString(DataType.CONCRETE_DIMENSION_PRECISION, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.CONCRETE_DIMENSION_PRECISION, "{2}[", "]{2}")
                     },
-                    comment: "DG4 Table 3.3, AISC 358 Table 6.4");
+                    Reference: "DG4 Table 3.3, AISC 358 Table 6.4");
             }
         }
 

@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // at {6}. {6} is the result symbol, {7} the factor, {8} to {12} the symbols and
                 // {13} to {17} the values, while {5} surrounds the result. Adding or removing an
                 // argument means renumbering every later placeholder.
-                EqEquation.AddEquationToLog("{6} = {7} * (2*{8}*({9} + {10} + {11} + {12})) = {7} * (2*{13}*({14} + {15} + {16} + {17})) = {5}{18}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", AISCSpecifications.AISC360._2005.Tables.Nomenclature.EquationNomenclatureAISC360.DisplayName(449), TimesFactor.ToSmartString(DataType.Boolean), EquationNomenclatureAISC360.DisplayName(557), //~P_t~
+                EqEquation.AddEquationToLog("{6} = {7} * (2*{8}*({9} + {10} + {11} + {12})) = {7} * (2*{13}*({14} + {15} + {16} + {17})) = {5}{18}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", EquationNomenclatureAISC360.DisplayName(449), TimesFactor.ToSmartString(DataType.Boolean), EquationNomenclatureAISC360.DisplayName(557), //~P_t~
                 EquationNomenclatureAISC360.DisplayName(283), //~h_1EEP~
                 EquationNomenclatureAISC360.DisplayName(285), //~h_2~
                 EquationNomenclatureAISC360.DisplayName(287), //~h_3~
@@ -54,7 +54,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 // This is the same layout without the factor, so every placeholder after {6} is
                 // one lower.
-                EqEquation.AddEquationToLog("{6} = 2*{7}*({8} + {9} + {10} + {11}) = 2*{12}*({13} + {14} + {15} + {16}) = {5}{17}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", AISCSpecifications.AISC360._2005.Tables.Nomenclature.EquationNomenclatureAISC360.DisplayName(449),
+                EqEquation.AddEquationToLog("{6} = 2*{7}*({8} + {9} + {10} + {11}) = 2*{12}*({13} + {14} + {15} + {16}) = {5}{17}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", EquationNomenclatureAISC360.DisplayName(449),
                 EquationNomenclatureAISC360.DisplayName(557), //~P_t~
                 EquationNomenclatureAISC360.DisplayName(283), //~h_1EEP~
                 EquationNomenclatureAISC360.DisplayName(285), //~h_2~

@@ -24,14 +24,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 // With a factor, the log still shows the multiplication by zero. Without one, it
                 // shows only the symbol equal to 0 and has no result placeholder.
-                EqEquation.AddEquationToLog("{6} = {7} * (0) = {7} * (0) = {5}{8}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", AISCSpecifications.AISC360._2005.Tables.Nomenclature.EquationNomenclatureAISC360.DisplayName(188), //a_ws_min
+                EqEquation.AddEquationToLog("{6} = {7} * (0) = {7} * (0) = {5}{8}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", EquationNomenclatureAISC360.DisplayName(188), //a_ws_min
                 TimesFactor.ToSmartString(DataType.Boolean), //TimesFactor
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") //Result
             }, "p. 10-135", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = 0", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", AISCSpecifications.AISC360._2005.Tables.Nomenclature.EquationNomenclatureAISC360.DisplayName(188) //a_ws_min
+                EqEquation.AddEquationToLog("{6} = 0", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", EquationNomenclatureAISC360.DisplayName(188) //a_ws_min
                 }, "p. 10-135", ConnectionDesignFramework.Design.EQuationPriority.Medium);
             }
         }

@@ -35,7 +35,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // The result symbol DisplayName(448) is the same entry
                 // EqExtensionPlateBendingForce logs for its M_n input. {1} brackets the exponent 2
                 // on the whole parenthesised length.
-                EqEquation.AddEquationToLog("{6} = {7} * ({8}*(({9} - {10})/2 + {11}){1}2{1}*{12}/6) = {7} * ({13}*(({14} - {15})/2 + {16}){1}2{1}*{17}/6) = {5}{18}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", AISCSpecifications.AISC360._2005.Tables.Nomenclature.EquationNomenclatureAISC360.DisplayName(448), //~M_n~
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}*(({9} - {10})/2 + {11}){1}2{1}*{12}/6) = {7} * ({13}*(({14} - {15})/2 + {16}){1}2{1}*{17}/6) = {5}{18}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", EquationNomenclatureAISC360.DisplayName(448), //~M_n~
                 TimesFactor.ToSmartString(DataType.Boolean),
                 EquationNomenclatureAISC360.DisplayName(258), //~F_y~
                 EquationNomenclatureAISC360.DisplayName(64), //~b_cf~
@@ -52,7 +52,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = {7}*(({8} - {9})/2 + {10}){1}2{1}*{11}/6 = {12}*(({13} - {14})/2 + {15}){1}2{1}*{16}/6 = {5}{17}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", AISCSpecifications.AISC360._2005.Tables.Nomenclature.EquationNomenclatureAISC360.DisplayName(448), //~M_n~
+                EqEquation.AddEquationToLog("{6} = {7}*(({8} - {9})/2 + {10}){1}2{1}*{11}/6 = {12}*(({13} - {14})/2 + {15}){1}2{1}*{16}/6 = {5}{17}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", EquationNomenclatureAISC360.DisplayName(448), //~M_n~
                 EquationNomenclatureAISC360.DisplayName(258), //~F_y~
                 EquationNomenclatureAISC360.DisplayName(64), //~b_cf~
                 EquationNomenclatureAISC360.DisplayName(743), //~t_wc~

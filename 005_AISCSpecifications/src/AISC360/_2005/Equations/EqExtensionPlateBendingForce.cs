@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // M_n is logged as DisplayName(448), the result symbol of EqExtensionPlateBending.
                 // a_extension is logged as DisplayName(14), the result symbol of
                 // EqExtensionPlateDistanceForMaxBending. This lets the log read as one chain.
-                EqEquation.AddEquationToLog("{6} = {7} * ({8}*2*{9}/{10}) = {7} * ({11}*2*{12}/{13}) = {5}{14}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", AISCSpecifications.AISC360._2005.Tables.Nomenclature.EquationNomenclatureAISC360.DisplayName(582), //~F_px~
+                EqEquation.AddEquationToLog("{6} = {7} * ({8}*2*{9}/{10}) = {7} * ({11}*2*{12}/{13}) = {5}{14}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", EquationNomenclatureAISC360.DisplayName(582), //~F_px~
                 TimesFactor.ToSmartString(DataType.Boolean),
                 EquationNomenclatureAISC360.DisplayName(568), //~PhiOmega~
                 EquationNomenclatureAISC360.DisplayName(448), //~M_n~
@@ -43,7 +43,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = {7}*2*{8}/{9} = {10}*2*{11}/{12} = {5}{13}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", AISCSpecifications.AISC360._2005.Tables.Nomenclature.EquationNomenclatureAISC360.DisplayName(582), //~F_px~
+                EqEquation.AddEquationToLog("{6} = {7}*2*{8}/{9} = {10}*2*{11}/{12} = {5}{13}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", EquationNomenclatureAISC360.DisplayName(582), //~F_px~
                 EquationNomenclatureAISC360.DisplayName(568), //~PhiOmega~
                 EquationNomenclatureAISC360.DisplayName(448), //~M_n~
                 EquationNomenclatureAISC360.DisplayName(14), //~a_extension~

@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
         {
             if (EqEquation.MustApplyTimesFactor(TimesFactor))
             {
-                EqEquation.AddEquationToLog("{6} = {7} * (min({8}, {9})) = {7} * (min({10}, {11})) = {5}{12}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", AISCSpecifications.AISC360._2005.Tables.Nomenclature.EquationNomenclatureAISC360.DisplayName(391), //~L_extension~
+                EqEquation.AddEquationToLog("{6} = {7} * (min({8}, {9})) = {7} * (min({10}, {11})) = {5}{12}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", EquationNomenclatureAISC360.DisplayName(391), //~L_extension~
                 TimesFactor.ToSmartString(DataType.Boolean),
                 EquationNomenclatureAISC360.DisplayName(83), //~b_p~
                 EquationNomenclatureAISC360.DisplayName(73), //~b_f~
@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = min({7}, {8}) = min({9}, {10}) = {5}{11}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", AISCSpecifications.AISC360._2005.Tables.Nomenclature.EquationNomenclatureAISC360.DisplayName(391), //~L_extension~
+                EqEquation.AddEquationToLog("{6} = min({7}, {8}) = min({9}, {10}) = {5}{11}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", EquationNomenclatureAISC360.DisplayName(391), //~L_extension~
                 EquationNomenclatureAISC360.DisplayName(83), //~b_p~
                 EquationNomenclatureAISC360.DisplayName(73), //~b_f~
                 b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), //b_p

@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 // {6} is DisplayName(14), the same symbol EqExtensionPlateBendingForce logs for
                 // its a_extension input.
-                EqEquation.AddEquationToLog("{6} = {7} * (({8} - 2*{9} - {10})/2) = {7} * (({11} - 2*{12} - {13})/2) = {5}{14}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", AISCSpecifications.AISC360._2005.Tables.Nomenclature.EquationNomenclatureAISC360.DisplayName(14), //~a_extension~
+                EqEquation.AddEquationToLog("{6} = {7} * (({8} - 2*{9} - {10})/2) = {7} * (({11} - 2*{12} - {13})/2) = {5}{14}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", EquationNomenclatureAISC360.DisplayName(14), //~a_extension~
                 TimesFactor.ToSmartString(DataType.Boolean),
                 EquationNomenclatureAISC360.DisplayName(182), //~depth_c~
                 EquationNomenclatureAISC360.DisplayName(706), //~t_cf~
@@ -43,7 +43,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             }
             else
             {
-                EqEquation.AddEquationToLog("{6} = ({7} - 2*{8} - {9})/2 = ({10} - 2*{11} - {12})/2 = {5}{13}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", AISCSpecifications.AISC360._2005.Tables.Nomenclature.EquationNomenclatureAISC360.DisplayName(14), //~a_extension~
+                EqEquation.AddEquationToLog("{6} = ({7} - 2*{8} - {9})/2 = ({10} - 2*{11} - {12})/2 = {5}{13}{5}", new string[]{"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~", EquationNomenclatureAISC360.DisplayName(14), //~a_extension~
                 EquationNomenclatureAISC360.DisplayName(182), //~depth_c~
                 EquationNomenclatureAISC360.DisplayName(706), //~t_cf~
                 EquationNomenclatureAISC360.DisplayName(73), //~b_f~

@@ -12,9 +12,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
 		private static void WriteToLog(double TimesFactor, double t_p, double Result)
 		{
 			if (MustApplyTimesFactor(TimesFactor))
-				AddEquationToLog("{6} = {7} * (0.5*{8}) = {7} * (0.5*{9}) = {5}{10}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(804), TimesFactor.ToSmartString(DataType.Any), EquationNomenclatureAISC360.DisplayName(726), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "", EQuationPriority.Low);
+				AddEquationToLog("{6} = {7} * (0.5*{8}) = {7} * (0.5*{9}) = {5}{10}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(804), TimesFactor.ToSmartString(DataType.Any), EquationNomenclatureAISC360.DisplayName(726), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.Low);
 			else
-				AddEquationToLog("{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(804), EquationNomenclatureAISC360.DisplayName(726), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "", EQuationPriority.Low);
+				AddEquationToLog("{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(804), EquationNomenclatureAISC360.DisplayName(726), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double t_p)

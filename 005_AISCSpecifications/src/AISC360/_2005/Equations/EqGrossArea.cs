@@ -14,9 +14,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
 			// The reference label and low priority are passed identically in both branches, so
 			// keep them aligned when editing either one.
 			if (MustApplyTimesFactor(TimesFactor))
-				AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(17), TimesFactor.ToSmartString(DataType.Any), EquationNomenclatureAISC360.DisplayName(391), EquationNomenclatureAISC360.DisplayName(697), L_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "Sec. D3-1", EQuationPriority.Low);
+				AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(17), TimesFactor.ToSmartString(DataType.Any), EquationNomenclatureAISC360.DisplayName(391), EquationNomenclatureAISC360.DisplayName(697), L_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "Sec. D3-1", EQuationPriority.Low);
 			else
-				AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(17), EquationNomenclatureAISC360.DisplayName(391), EquationNomenclatureAISC360.DisplayName(697), L_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "Sec. D3-1", EQuationPriority.Low);
+				AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(17), EquationNomenclatureAISC360.DisplayName(391), EquationNomenclatureAISC360.DisplayName(697), L_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "Sec. D3-1", EQuationPriority.Low);
 		}
 
 		public static double Calc(double TimesFactor, double L_p, double t)

@@ -15,9 +15,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
             // The extra 9 before the priority is passed unchanged in both branches, so keep the
             // two equal.
             if (MustApplyTimesFactor(TimesFactor))
-                AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(240), TimesFactor.ToSmartString(DataType.Any), EquationNomenclatureAISC360.DisplayName(754), EquationNomenclatureAISC360.DisplayName(355), V_b.ToSmartString(DataType.Force, "{2}[", "]{2}"), l.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}"), 9, EQuationPriority.Low);
+                AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(240), TimesFactor.ToSmartString(DataType.Any), EquationNomenclatureAISC360.DisplayName(754), EquationNomenclatureAISC360.DisplayName(355), V_b.ToSmartString(DataType.Force, "{2}[", "]{2}"), l.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}") }, 9, EQuationPriority.Low);
             else
-                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(240), EquationNomenclatureAISC360.DisplayName(754), EquationNomenclatureAISC360.DisplayName(355), V_b.ToSmartString(DataType.Force, "{2}[", "]{2}"), l.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}"), 9, EQuationPriority.Low);
+                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(240), EquationNomenclatureAISC360.DisplayName(754), EquationNomenclatureAISC360.DisplayName(355), V_b.ToSmartString(DataType.Force, "{2}[", "]{2}"), l.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}") }, 9, EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double V_b, double l)

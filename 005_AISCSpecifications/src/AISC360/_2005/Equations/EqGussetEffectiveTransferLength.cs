@@ -19,8 +19,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // position, so symbols start at {6} and values follow them. Adding a symbol shifts
                 // every later index.
                 AddEquationToLog(
-                    s: "{6} = {7} * (({8} - 1)*{9} + Min({10}, {11}/2) + Min({12}, {11}/2)) = {7} * (({13} - 1)*{14} + Min({15}, {16}/2) + Min({17}, {16}/2)) = {5}{18}{5}",
-                    l: new[]
+                    EquationFormat: "{6} = {7} * (({8} - 1)*{9} + Min({10}, {11}/2) + Min({12}, {11}/2)) = {7} * (({13} - 1)*{14} + Min({15}, {16}/2) + Min({17}, {16}/2)) = {5}{18}{5}",
+                    Values: new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(374),
@@ -37,15 +37,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         L_evBot.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}")
                     },
-                    sLogged: "",
-                    equationPriority: EQuationPriority.High
+                    Reference: "",
+                    Priority: EQuationPriority.High
                     );
             }
             else
             {
                 AddEquationToLog(
-                    s: "{6} = ({7} - 1)*{8} + Min({9}, {10}/2) + Min({11}, {10}/2) = ({12} - 1)*{13} + Min({14}, {15}/2) + Min({16}, {15}/2) = {5}{17}{5}",
-                    l: new[]
+                    EquationFormat: "{6} = ({7} - 1)*{8} + Min({9}, {10}/2) + Min({11}, {10}/2) = ({12} - 1)*{13} + Min({14}, {15}/2) + Min({16}, {15}/2) = {5}{17}{5}",
+                    Values: new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(374),
@@ -61,8 +61,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         L_evBot.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length_mm, "{2}[", "]{2}")
                     },
-                    sLogged: "",
-                    equationPriority: EQuationPriority.High
+                    Reference: "",
+                    Priority: EQuationPriority.High
                     );
             }
         }

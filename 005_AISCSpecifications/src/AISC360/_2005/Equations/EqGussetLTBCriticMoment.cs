@@ -22,8 +22,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // S_x is shown with a cubic-length display type and the result as a moment.
                 // Formatting does not convert the numbers used in Calc.
                 AddEquationToLog(
-                    s: "{6} = {7} * (Min({8}*{9}, {10})) = {7} * (Min({11}*{12}, {13})) = {5}{14}{5}",
-                    l: new[]
+                    EquationFormat: "{6} = {7} * (Min({8}*{9}, {10})) = {7} * (Min({11}*{12}, {13})) = {5}{14}{5}",
+                    Values: new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(446),
@@ -36,14 +36,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         M_px.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
-                    sLogged: "Eq. F11-3"
+                    Reference: "Eq. F11-3"
                     );
             }
             else
             {
                 AddEquationToLog(
-                    s: "{6} = Min({7}*{8}, {9}) = Min({10}*{11}, {12}) = {5}{13}{5}",
-                    l: new[]
+                    EquationFormat: "{6} = Min({7}*{8}, {9}) = Min({10}*{11}, {12}) = {5}{13}{5}",
+                    Values: new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(446),
@@ -55,7 +55,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         M_px.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
-                    sLogged: "Eq. F11-3"
+                    Reference: "Eq. F11-3"
                     );
             }
         }

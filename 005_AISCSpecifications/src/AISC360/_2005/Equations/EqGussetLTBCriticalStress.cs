@@ -17,8 +17,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    s: "{6} = {7} * (1.9*{8}*{9}/({10}*{11}/{12}{1}2{1})) = {7} * (1.9*{13}*{14}/({15}*{16}/{17}{1}2{1})) = {5}{18}{5}",
-                    l: new[]
+                    EquationFormat: "{6} = {7} * (1.9*{8}*{9}/({10}*{11}/{12}{1}2{1})) = {7} * (1.9*{13}*{14}/({15}*{16}/{17}{1}2{1})) = {5}{18}{5}",
+                    Values: new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(216),
@@ -35,15 +35,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         t.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Stress_ksi, "{2}[", "]{2}")
                     },
-                    sLogged: "Eq. F11-4",
-                    equationPriority: EQuationPriority.High
+                    Reference: "Eq. F11-4",
+                    Priority: EQuationPriority.High
                     );
             }
             else
             {
                 AddEquationToLog(
-                    s: "{6} = 1.9*{7}*{8}/({9}*{10}/{11}{1}2{1}) = 1.9*{12}*{13}/({14}*{15}/{16}{1}2{1}) = {5}{17}{5}",
-                    l: new[]
+                    EquationFormat: "{6} = 1.9*{7}*{8}/({9}*{10}/{11}{1}2{1}) = 1.9*{12}*{13}/({14}*{15}/{16}{1}2{1}) = {5}{17}{5}",
+                    Values: new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(216),
@@ -59,8 +59,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         t.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Stress_ksi, "{2}[", "]{2}")
                     },
-                    sLogged: "Eq. F11-4",
-                    equationPriority: EQuationPriority.High
+                    Reference: "Eq. F11-4",
+                    Priority: EQuationPriority.High
                     );
             }
         }

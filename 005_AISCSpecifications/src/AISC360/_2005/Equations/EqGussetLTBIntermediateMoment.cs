@@ -30,8 +30,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // starting at {16}. The plain one starts them at {7} and {15}, and the result
                 // comes last in both.
                 AddEquationToLog(
-                    s: "{6} = {7} * (Min({8}*(1.52 - 0.274*({9}*{10}/{11}{1}2{1})*{12}/{13})*{14}, {15})) = {7} * (Min({16}*(1.52 - 0.274*({17}*{18}/{19}{1}2{1})*{20}/{21})*{22}, {23})) = {5}{24}{5}",
-                    l: new[]
+                    EquationFormat: "{6} = {7} * (Min({8}*(1.52 - 0.274*({9}*{10}/{11}{1}2{1})*{12}/{13})*{14}, {15})) = {7} * (Min({16}*(1.52 - 0.274*({17}*{18}/{19}{1}2{1})*{20}/{21})*{22}, {23})) = {5}{24}{5}",
+                    Values: new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(446),
@@ -54,14 +54,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         M_px.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
-                    sLogged: "Eq. F11-2"
+                    Reference: "Eq. F11-2"
                     );
             }
             else
             {
                 AddEquationToLog(
-                    s: "{6} = Min({7}*(1.52 - 0.274*({8}*{9}/{10}{1}2{1})*{11}/{12})*{13}, {14}) = Min({15}*(1.52 - 0.274*({16}*{17}/{18}{1}2{1})*{19}/{20})*{21}, {22}) = {5}{23}{5}",
-                    l: new[]
+                    EquationFormat: "{6} = Min({7}*(1.52 - 0.274*({8}*{9}/{10}{1}2{1})*{11}/{12})*{13}, {14}) = Min({15}*(1.52 - 0.274*({16}*{17}/{18}{1}2{1})*{19}/{20})*{21}, {22}) = {5}{23}{5}",
+                    Values: new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(446),
@@ -83,7 +83,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         M_px.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
-                    sLogged: "Eq. F11-2"
+                    Reference: "Eq. F11-2"
                     );
             }
         }

@@ -21,8 +21,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             bool Result)
         {
             AddEquationToLog(
-                s: "{6} = {7}*{8}/{9}{1}2{1}<=1.9*{10}/{11} = {12}*{13}/{14}{1}2{1}<=1.9*{15}/{16} = {5}{17}{5}",
-                l: new[]
+                EquationFormat: "{6} = {7}*{8}/{9}{1}2{1}<=1.9*{10}/{11} = {12}*{13}/{14}{1}2{1}<=1.9*{15}/{16} = {5}{17}{5}",
+                Values: new[]
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(607),
@@ -38,8 +38,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     F_y.ToSmartString(DataType.Stress_ksi, "{2}[", "]{2}"),
                     Result.ToString()
                 },
-                sLogged: "Sec. F11",
-                equationPriority: EQuationPriority.High
+                Reference: "Sec. F11",
+                Priority: EQuationPriority.High
                 );
         }
 

@@ -20,8 +20,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    s: "{6} = {7} * (Min({8}*{9}, 1.6*{10})) = {7} * (Min({11}*{12}, 1.6*{13})) = {5}{14}{5}",
-                    l: new[]
+                    EquationFormat: "{6} = {7} * (Min({8}*{9}, 1.6*{10})) = {7} * (Min({11}*{12}, 1.6*{13})) = {5}{14}{5}",
+                    Values: new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(463),
@@ -34,14 +34,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         M_yf.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
-                    sLogged: "Eq. F11-1"
+                    Reference: "Eq. F11-1"
                     );
             }
             else
             {
                 AddEquationToLog(
-                    s: "{6} = Min({7}*{8}, 1.6*{9}) = Min({10}*{11}, 1.6*{12}) = {5}{13}{5}",
-                    l: new[]
+                    EquationFormat: "{6} = Min({7}*{8}, 1.6*{9}) = Min({10}*{11}, 1.6*{12}) = {5}{13}{5}",
+                    Values: new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(463),
@@ -53,7 +53,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         M_yf.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
-                    sLogged: "Eq. F11-1"
+                    Reference: "Eq. F11-1"
                     );
             }
         }

@@ -20,8 +20,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    s: "{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
-                    l: new[]
+                    EquationFormat: "{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
+                    Values: new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(477),
@@ -32,8 +32,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         S_x.ToSmartString(DataType.Length_cu_cm, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
-                    sLogged: "Sec. F11",
-                    equationPriority: EQuationPriority.High
+                    Reference: "Sec. F11",
+                    Priority: EQuationPriority.High
                     );
             }
             else
@@ -41,8 +41,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // The plain template has one entry fewer than the factored one, so its indices run
                 // from {7} to {11}.
                 AddEquationToLog(
-                    s: "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-                    l: new[]
+                    EquationFormat: "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
+                    Values: new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(477),
@@ -52,8 +52,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         S_x.ToSmartString(DataType.Length_cu_cm, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
-                    sLogged: "Sec. F11",
-                    equationPriority: EQuationPriority.High
+                    Reference: "Sec. F11",
+                    Priority: EQuationPriority.High
                     );
             }
         }

@@ -19,8 +19,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // P_NS is displayed as a large tonne force and e_2 in millimetres. These display
                 // types only format the log and do not convert the values multiplied in Calc.
                 AddEquationToLog(
-                    s: "{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
-                    l: new[]
+                    EquationFormat: "{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
+                    Values: new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(472),
@@ -31,15 +31,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
-                    sLogged: "",
-                    equationPriority: EQuationPriority.High
+                    Reference: "",
+                    Priority: EQuationPriority.High
                     );
             }
             else
             {
                 AddEquationToLog(
-                    s: "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-                    l: new[]
+                    EquationFormat: "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
+                    Values: new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(472),
@@ -49,8 +49,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         e_2.ToSmartString(DataType.Length_mm, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
-                    sLogged: "",
-                    equationPriority: EQuationPriority.High
+                    Reference: "",
+                    Priority: EQuationPriority.High
                     );
             }
         }

@@ -23,8 +23,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 EqEquation.AddEquationToLog
-                                     (ltxMath: "{6} = {7} * ({8}*{9}*min({10}*{11}*(5*{12} + {13}), {14}*{10}*{11})) = {7} * ({15}*{16}*min({17}*{18}*(5*{19} + {20}), {21}*{17}*{18})) = {5}{22}{5}",
-                                      variableList: [
+                                     (EquationFormat: "{6} = {7} * ({8}*{9}*min({10}*{11}*(5*{12} + {13}), {14}*{10}*{11})) = {7} * ({15}*{16}*min({17}*{18}*(5*{19} + {20}), {21}*{17}*{18})) = {5}{22}{5}",
+                                      Values: [
                                                   "~*s~", //0
                                                   "~*S~", //1
                                                   "~Unit1~", //2
@@ -48,16 +48,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                                   N.ToSmartString(DataType.ConnectionLength, "{2}[", "]{2}"), // 20
                                                   B_HSS.ToSmartString(DataType.ConnectionLength, "{2}[", "]{2}"),
                                                   Result.ToSmartString(DataType.ConnectionForce, "{2}[", "]{2}") ],
-                                      title: "Eq. K1-11",
-                                      priority: EQuationPriority.High);
+                                      Reference: "Eq. K1-11",
+                                      Priority: EQuationPriority.High);
                 // This return keeps the equation from being logged a second time by the template
                 // below.
                 return;
             }
 
             EqEquation.AddEquationToLog
-                                 (ltxMath: "{6} = {7}*{8}*min({9}*{10}*(5*{11} + {12}), {13}*{9}*{10}) = {14}*{15}*min({16}*{17}*(5*{18} + {19}), {20}*{16}*{17}) = {5}{21}{5}",
-                                  variableList: [
+                                 (EquationFormat: "{6} = {7}*{8}*min({9}*{10}*(5*{11} + {12}), {13}*{9}*{10}) = {14}*{15}*min({16}*{17}*(5*{18} + {19}), {20}*{16}*{17}) = {5}{21}{5}",
+                                  Values: [
                                               "~*s~", //0
                                               "~*S~", //1
                                               "~Unit1~", //2
@@ -80,8 +80,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                                               N.ToSmartString(DataType.ConnectionLength, "{2}[", "]{2}"),
                                               B_HSS.ToSmartString(DataType.ConnectionLength, "{2}[", "]{2}"),
                                               Result.ToSmartString(DataType.ConnectionForce, "{2}[", "]{2}") ],
-                                  title: "Eq. K1-11",
-                                  priority: EQuationPriority.High);
+                                  Reference: "Eq. K1-11",
+                                  Priority: EQuationPriority.High);
         }
 
         /// <summary>

@@ -25,11 +25,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Placeholders 0 to 5 are formatting tokens shared by every equation, so the
                 // symbol names start at index 6. Adding or removing an argument shifts every later
                 // index.
-                AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(576), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(448), PhiOmega.ToSmartString(), M_n.ToSmartString(DataType.Moment_Large), Result.ToSmartString(DataType.Moment_Large), "DG4 Eq. 3.21", EQuationPriority.High);
+                AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(576), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(448), PhiOmega.ToSmartString(), M_n.ToSmartString(DataType.Moment_Large), Result.ToSmartString(DataType.Moment_Large) }, "DG4 Eq. 3.21", EQuationPriority.High);
             }
             else
             {
-                AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(576), EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(448), PhiOmega.ToSmartString(), M_n.ToSmartString(DataType.Moment_Large), Result.ToSmartString(DataType.Moment_Large), "DG4 Eq. 3.21", EQuationPriority.High);
+                AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(576), EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(448), PhiOmega.ToSmartString(), M_n.ToSmartString(DataType.Moment_Large), Result.ToSmartString(DataType.Moment_Large) }, "DG4 Eq. 3.21", EQuationPriority.High);
             }
         }
 

@@ -30,11 +30,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
             // Index 12 is the result and 13 is the reference tag.
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * ({8}/2 - {9}/2) = {7} * ({10}/2 - {11}/2) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(195), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(64), EquationNomenclatureAISC360.DisplayName(270), b_cf.ToSmartString(DataType.Distance_Large), g.ToSmartString(DataType.Distance_Large), Result.ToSmartString(DataType.Distance_Large), 12, EQuationPriority.Medium);
+                AddEquationToLog("{6} = {7} * ({8}/2 - {9}/2) = {7} * ({10}/2 - {11}/2) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(195), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(64), EquationNomenclatureAISC360.DisplayName(270), b_cf.ToSmartString(DataType.Distance_Large), g.ToSmartString(DataType.Distance_Large), Result.ToSmartString(DataType.Distance_Large) }, 12, EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = {7}/2 - {8}/2 = {9}/2 - {10}/2 = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(195), EquationNomenclatureAISC360.DisplayName(64), EquationNomenclatureAISC360.DisplayName(270), b_cf.ToSmartString(DataType.Distance_Large), g.ToSmartString(DataType.Distance_Large), Result.ToSmartString(DataType.Distance_Large), 12, EQuationPriority.Medium);
+                AddEquationToLog("{6} = {7}/2 - {8}/2 = {9}/2 - {10}/2 = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(195), EquationNomenclatureAISC360.DisplayName(64), EquationNomenclatureAISC360.DisplayName(270), b_cf.ToSmartString(DataType.Distance_Large), g.ToSmartString(DataType.Distance_Large), Result.ToSmartString(DataType.Distance_Large) }, 12, EQuationPriority.Medium);
             }
         }
 
@@ -99,11 +99,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
             // name for g is the same one the eBS class uses.
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * ({8}/2 - {9}/2) = {7} * ({10}/2 - {11}/2) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(437), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(270), EquationNomenclatureAISC360.DisplayName(743), g.ToSmartString(DataType.Distance_Large), t_wc.ToSmartString(DataType.Distance_Large), Result.ToSmartString(DataType.Distance_Large), 12, EQuationPriority.Medium);
+                AddEquationToLog("{6} = {7} * ({8}/2 - {9}/2) = {7} * ({10}/2 - {11}/2) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(437), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(270), EquationNomenclatureAISC360.DisplayName(743), g.ToSmartString(DataType.Distance_Large), t_wc.ToSmartString(DataType.Distance_Large), Result.ToSmartString(DataType.Distance_Large) }, 12, EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog("{6} = {7}/2 - {8}/2 = {9}/2 - {10}/2 = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(437), EquationNomenclatureAISC360.DisplayName(270), EquationNomenclatureAISC360.DisplayName(743), g.ToSmartString(DataType.Distance_Large), t_wc.ToSmartString(DataType.Distance_Large), Result.ToSmartString(DataType.Distance_Large), 12, EQuationPriority.Medium);
+                AddEquationToLog("{6} = {7}/2 - {8}/2 = {9}/2 - {10}/2 = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(437), EquationNomenclatureAISC360.DisplayName(270), EquationNomenclatureAISC360.DisplayName(743), g.ToSmartString(DataType.Distance_Large), t_wc.ToSmartString(DataType.Distance_Large), Result.ToSmartString(DataType.Distance_Large) }, 12, EQuationPriority.Medium);
             }
         }
 

@@ -29,8 +29,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
         "~*B~",
         EquationNomenclatureAISC360.DisplayName(661),
         EquationNomenclatureAISC360.DisplayName(381),
-        s.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-        L_ev.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
+        s.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+        L_ev.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
         Convert.ToString(Result)
       }, "");
     }
@@ -60,14 +60,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
           EquationNomenclatureAISC360.DisplayName(661),
           EquationNomenclatureAISC360.DisplayName(270),
           EquationNomenclatureAISC360.DisplayName(530),
-          b_cf.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          h_1mep.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          L_ev.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          h_2mep.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          s.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          g.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          p_b.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          Result.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}")
+          b_cf.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          h_1mep.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          L_ev.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          h_2mep.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          s.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          g.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          p_b.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          Result.ToSmartString(DataType.SIZE, "{2}[", "]{2}")
         }, "DG16 Table 3-5");
       }
       else
@@ -87,14 +87,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
           EquationNomenclatureAISC360.DisplayName(661),
           EquationNomenclatureAISC360.DisplayName(270),
           EquationNomenclatureAISC360.DisplayName(530),
-          b_cf.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          h_1mep.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          L_ev.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          h_2mep.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          s.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          g.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          p_b.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          Result.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}")
+          b_cf.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          h_1mep.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          L_ev.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          h_2mep.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          s.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          g.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          p_b.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          Result.ToSmartString(DataType.SIZE, "{2}[", "]{2}")
         }, "DG16 Table 3-5");
     }
 
@@ -120,13 +120,13 @@ namespace AISCSpecifications.AISC360._2005.Equations
           EquationNomenclatureAISC360.DisplayName(286),
           EquationNomenclatureAISC360.DisplayName(270),
           EquationNomenclatureAISC360.DisplayName(530),
-          b_cf.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          s.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          h_1mep.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          h_2mep.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          g.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          p_b.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          Result.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}")
+          b_cf.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          s.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          h_1mep.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          h_2mep.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          g.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          p_b.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          Result.ToSmartString(DataType.SIZE, "{2}[", "]{2}")
         }, "DG16 Table 3-5");
       }
       else
@@ -145,13 +145,13 @@ namespace AISCSpecifications.AISC360._2005.Equations
           EquationNomenclatureAISC360.DisplayName(286),
           EquationNomenclatureAISC360.DisplayName(270),
           EquationNomenclatureAISC360.DisplayName(530),
-          b_cf.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          s.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          h_1mep.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          h_2mep.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          g.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          p_b.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          Result.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}")
+          b_cf.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          s.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          h_1mep.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          h_2mep.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          g.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          p_b.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          Result.ToSmartString(DataType.SIZE, "{2}[", "]{2}")
         }, "DG16 Table 3-5");
     }
 

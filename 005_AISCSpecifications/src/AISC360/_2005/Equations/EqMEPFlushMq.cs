@@ -25,12 +25,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
           EquationNomenclatureAISC360.DisplayName(144),
           EquationNomenclatureAISC360.DisplayName(146),
           EquationNomenclatureAISC360.DisplayName(702),
-          P_t.ToSmartString<double>(DataType.FORCE, "{2}[", "]{2}"),
-          Q_maxi.ToSmartString<double>(DataType.FORCE, "{2}[", "]{2}"),
-          d_1mep.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          d_2mep.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          T_b.ToSmartString<double>(DataType.FORCE, "{2}[", "]{2}"),
-          Result.ToSmartString<double>(DataType.MOMENT, "{2}[", "]{2}")
+          P_t.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),
+          Q_maxi.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),
+          d_1mep.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          d_2mep.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          T_b.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),
+          Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
         }, "DG16 Sec 2.5");
       }
       else
@@ -48,12 +48,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
           EquationNomenclatureAISC360.DisplayName(144),
           EquationNomenclatureAISC360.DisplayName(146),
           EquationNomenclatureAISC360.DisplayName(702),
-          P_t.ToSmartString<double>(DataType.FORCE, "{2}[", "]{2}"),
-          Q_maxi.ToSmartString<double>(DataType.FORCE, "{2}[", "]{2}"),
-          d_1mep.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          d_2mep.ToSmartString<double>(DataType.SIZE, "{2}[", "]{2}"),
-          T_b.ToSmartString<double>(DataType.FORCE, "{2}[", "]{2}"),
-          Result.ToSmartString<double>(DataType.MOMENT, "{2}[", "]{2}")
+          P_t.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),
+          Q_maxi.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),
+          d_1mep.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          d_2mep.ToSmartString(DataType.SIZE, "{2}[", "]{2}"),
+          T_b.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),
+          Result.ToSmartString(DataType.MOMENT, "{2}[", "]{2}")
         }, "DG16 Sec 2.5");
     }
 

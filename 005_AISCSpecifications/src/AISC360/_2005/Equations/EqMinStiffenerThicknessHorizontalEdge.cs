@@ -46,7 +46,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         F_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    priority:EQuationPriority.Medium);
+                    Priority:EQuationPriority.Medium);
             }
             else
             {
@@ -71,7 +71,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         F_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    priority: EQuationPriority.Medium);
+                    Priority: EQuationPriority.Medium);
             }
         }
 

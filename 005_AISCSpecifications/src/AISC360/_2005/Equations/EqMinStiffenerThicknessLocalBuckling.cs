@@ -47,7 +47,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    priority: EQuationPriority.Medium);
+                    Priority: EQuationPriority.Medium);
             }
             else
             {
@@ -72,7 +72,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    priority: EQuationPriority.Medium);
+                    Priority: EQuationPriority.Medium);
             }
         }
 

@@ -43,7 +43,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         F_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    priority: EQuationPriority.Medium);
+                    Priority: EQuationPriority.Medium);
             }
             else
             {
@@ -66,7 +66,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         F_ys.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
-                    priority: EQuationPriority.Medium);
+                    Priority: EQuationPriority.Medium);
             }
         }
 

@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					    Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					},
 					18,
-					priority: EQuationPriority.High
+					Priority: EQuationPriority.High
 			    );
 		    else
 			    AddEquationToLog("{6} = 0.2*{7}*{8} = 0.2*{9}*{10} = {5}{11}{5}", 
@@ -52,7 +52,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					    Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					},
 					18,
-					priority: EQuationPriority.High
+					Priority: EQuationPriority.High
 			    );    
 		}
 		/// <summary>

@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					    Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					},
 					18,
-					priority: EQuationPriority.High
+					Priority: EQuationPriority.High
 			    );
 		    else
 			    AddEquationToLog("{6} = 0.3*{7}*(2*{8}/π) = 0.3*{9}*(2*{10}/π) = {5}{11}{5}", 
@@ -53,7 +53,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					    Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					},
 					18,
-					priority: EQuationPriority.High
+					Priority: EQuationPriority.High
 			    );    
 		}
 		/// <summary>

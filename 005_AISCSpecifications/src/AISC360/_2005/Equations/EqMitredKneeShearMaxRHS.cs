@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					    Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					},
 					18,
-					priority: EQuationPriority.High
+					Priority: EQuationPriority.High
 			    );
 		    else
 			    AddEquationToLog("{6} = 0.3*{7}*(2*{8}*{9}) = 0.3*{10}*(2*{11}*{12}) = {5}{13}{5}", 
@@ -58,7 +58,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					    Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 					},
 					18,
-					priority: EQuationPriority.High
+					Priority: EQuationPriority.High
 			    );    
 		}
 		/// <summary>

@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.SectionPropertyBIG, "{2}[", "]{2}"),
 					},
 					"p 7-11",
-					priority: EQuationPriority.High
+					Priority: EQuationPriority.High
 				);
 			else
 			    AddEquationToLog("{6} = {7}*{8} - {9}*{10}*{10}/2 = {11}*{12} - {13}*{14}*{14}/2 = {5}{15}{5}", 
@@ -61,7 +61,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.SectionPropertyBIG, "{2}[", "]{2}"),
 					},
 					"p 7-11",
-					priority: EQuationPriority.High
+					Priority: EQuationPriority.High
 				);
 		}
 		/// <summary>

@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					    Result.ToSmartString(DataType.SectionProperty, "{2}[", "]{2}"),
 					},
 					"Sec. D3-2",
-					priority: EQuationPriority.Low
+					Priority: EQuationPriority.Low
 			    );
 		    else
 			    AddEquationToLog("{6} = ({7} - {8}*{9})*{10} = ({11} - {12}*{13})*{14} = {5}{15}{5}", 
@@ -62,7 +62,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					    Result.ToSmartString(DataType.SectionProperty, "{2}[", "]{2}"),
 					},
 					 "Sec. D3-2",
-					priority: EQuationPriority.Low
+					Priority: EQuationPriority.Low
 			    );    
 		}
 		/// <summary>

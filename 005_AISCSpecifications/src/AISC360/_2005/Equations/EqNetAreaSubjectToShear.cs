@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.SectionProperty, "{2}[", "]{2}"),
 					},
 					"Sec. J4-2",
-					priority: EQuationPriority.Low
+					Priority: EQuationPriority.Low
 				);
 			else
 				AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", 
@@ -52,7 +52,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.SectionProperty, "{2}[", "]{2}"),
 					},
 					"Sec. J4-2",
-					priority: EQuationPriority.Low
+					Priority: EQuationPriority.Low
 				);
 		}
 		/// <summary>

@@ -39,7 +39,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.SectionProperty, "{2}[", "]{2}"),
 					},
 					"Sec. J4-3",
-					priority: EQuationPriority.Low
+					Priority: EQuationPriority.Low
 				);
 			else
 				AddEquationToLog("{6} = {7} - {8}*({9} - 0.5)*{10}*{11} = {12} - {13}*({14} - 0.5)*{15}*{16} = {5}{17}{5}", 
@@ -65,7 +65,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.SectionProperty, "{2}[", "]{2}"),
 					},
 					"Sec. J4-3",
-					priority: EQuationPriority.Low
+					Priority: EQuationPriority.Low
 				);
 		}
 		/// <summary>

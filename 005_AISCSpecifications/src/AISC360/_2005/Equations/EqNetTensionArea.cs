@@ -34,7 +34,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.SectionProperty, "{2}[", "]{2}"),
 					},
 					"Sec. J4-3",
-					priority: EQuationPriority.Low
+					Priority: EQuationPriority.Low
 				);
 			else
 				AddEquationToLog("{6} = {7} - {8}*{9} = {10} - {11}*{12} = {5}{13}{5}", 
@@ -56,7 +56,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 						Result.ToSmartString(DataType.SectionProperty, "{2}[", "]{2}"),
 					},
 					"Sec. J4-3",
-					priority: EQuationPriority.Low
+					Priority: EQuationPriority.Low
 				);
 		}
 		/// <summary>

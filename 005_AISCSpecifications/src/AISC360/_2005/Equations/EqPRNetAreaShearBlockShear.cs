@@ -27,18 +27,18 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_4),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_4),
                         TimesFactor.ToSmartString(DataType.Default),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_5),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_5),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.LeftHolesOnEndsRightHolesInMiddle_L_ev),
+                            EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_L_ev),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.LeftHolesOnEndsRightHolesInMiddle_n),
+                            EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_n),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.LeftHolesOnEndsRightHolesInMiddle_spa_V),
+                            EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_spa_V),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.LeftHolesOnEndsRightHolesInMiddle_L_h),
+                            EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_L_h),
                         t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         L_ev.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         n.ToSmartString(DataType.Default), spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -52,17 +52,17 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_4),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_4),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_5),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_5),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.LeftHolesOnEndsRightHolesInMiddle_L_ev),
+                            EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_L_ev),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.LeftHolesOnEndsRightHolesInMiddle_n),
+                            EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_n),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.LeftHolesOnEndsRightHolesInMiddle_spa_V),
+                            EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_spa_V),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.LeftHolesOnEndsRightHolesInMiddle_L_h),
+                            EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_L_h),
                         t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         L_ev.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         n.ToSmartString(DataType.Default), spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"),

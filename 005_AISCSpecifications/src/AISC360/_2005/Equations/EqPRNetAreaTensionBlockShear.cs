@@ -24,16 +24,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_J4_3PretensionedNetAreaBlockTension_3),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_J4_3PretensionedNetAreaBlockTension_3),
                         TimesFactor.ToSmartString(DataType.Default),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_5),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_5),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.LeftHolesOnEndsRightHolesInMiddle_b),
+                            EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_b),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.TransverseSpacingInBoltPattern_b_s),
+                            EquationNomenclatureAISC360.Symbol.TransverseSpacingInBoltPattern_b_s),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.LeftHolesOnEndsRightHolesInMiddle_L_h),
+                            EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_L_h),
                         t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         n_c.ToSmartString(DataType.Default), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -45,15 +45,15 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_J4_3PretensionedNetAreaBlockTension_3),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_J4_3PretensionedNetAreaBlockTension_3),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_5),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_J4_3PretensionedNetAreaBlockShear_5),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.LeftHolesOnEndsRightHolesInMiddle_b),
+                            EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_b),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.TransverseSpacingInBoltPattern_b_s),
+                            EquationNomenclatureAISC360.Symbol.TransverseSpacingInBoltPattern_b_s),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.LeftHolesOnEndsRightHolesInMiddle_L_h),
+                            EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_L_h),
                         t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         n_c.ToSmartString(DataType.Default), L_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),

@@ -24,12 +24,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Member.Hprim),
+                            EquationNomenclatureHSSMitredKnee.Symbol.Hprim),
                         TimesFactor.ToSmartString(DataType.Default),
                         EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Member.D),
+                            EquationNomenclatureHSSMitredKnee.Symbol.D),
                         EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Member.alpha),
+                            EquationNomenclatureHSSMitredKnee.Symbol.alpha),
                         D.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         alpha.ToSmartString(DataType.Default),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
@@ -40,11 +40,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Member.Hprim),
+                            EquationNomenclatureHSSMitredKnee.Symbol.Hprim),
                         EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Member.D),
+                            EquationNomenclatureHSSMitredKnee.Symbol.D),
                         EquationNomenclatureHSSMitredKnee.DisplayName(
-                            EquationNomenclatureHSSMitredKnee.Member.alpha),
+                            EquationNomenclatureHSSMitredKnee.Symbol.alpha),
                         D.ToSmartString(DataType.Length, "{2}[", "]{2}"), alpha.ToSmartString(DataType.Default),
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     }, "ASI DG25 Sec. 3.11.5", EQuationPriority.Low);

@@ -20,7 +20,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_8_PryingActionCoeff),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_Eq9_4_8_PryingActionCoeff),
                         TimesFactor.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
                     }, "p. 9-12", EQuationPriority.High);
             else
@@ -29,7 +29,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_8_PryingActionCoeff)
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_Eq9_4_8_PryingActionCoeff)
                     }, "p. 9-12", EQuationPriority.High);
         }
         #region Methods

@@ -21,14 +21,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_10_PryingActionCoeff),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_Eq9_4_10_PryingActionCoeff),
                         TimesFactor.ToSmartString(DataType.Default),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_ChapterJ_t),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_ChapterJ_t),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_ChapterJ_tc),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_ChapterJ_tc),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_9_DeltaPrying),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_Eq9_4_9_DeltaPrying),
                         t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         t_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         DeltaPrying.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
@@ -40,13 +40,13 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_10_PryingActionCoeff),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_Eq9_4_10_PryingActionCoeff),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_ChapterJ_t),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_ChapterJ_t),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_ChapterJ_tc),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_ChapterJ_tc),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_9_DeltaPrying),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_Eq9_4_9_DeltaPrying),
                         t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         t_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         DeltaPrying.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)

@@ -21,7 +21,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_6_ConditionEqualTributaryLengths),
+                        EquationNomenclatureAISC360.Symbol.AnAISC360_2005_Eq9_4_6_ConditionEqualTributaryLengths),
                     HasEqualTributaryLengthsForExtAndInt.ToString(), Convert.ToString(Result)
                 }, "", EQuationPriority.High);
         }
@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.An_9_4_6_CombinedPryingActionCoeff),
+                            EquationNomenclatureAISC360.Symbol.An_9_4_6_CombinedPryingActionCoeff),
                         TimesFactor.ToSmartString(DataType.Default),
                         EquationNomenclatureAISC360.DisplayName(
                             EquationNomenclatureAISC360.Member
@@ -51,7 +51,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.An_9_4_6_CombinedPryingActionCoeff),
+                            EquationNomenclatureAISC360.Symbol.An_9_4_6_CombinedPryingActionCoeff),
                         EquationNomenclatureAISC360.DisplayName(
                             EquationNomenclatureAISC360.Member
                                 .QForAdjacentPryingActionCoeffsAreDifferent_Int),
@@ -72,13 +72,13 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.An_9_4_6_CombinedPryingActionCoeff),
+                            EquationNomenclatureAISC360.Symbol.An_9_4_6_CombinedPryingActionCoeff),
                         TimesFactor.ToSmartString(DataType.Default),
                         EquationNomenclatureAISC360.DisplayName(
                             EquationNomenclatureAISC360.Member
                                 .QForAdjacentPryingActionCoeffsAreDifferent_Ext),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.LeftHolesOnEndsRightHolesInMiddle_n),
+                            EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_n),
                         EquationNomenclatureAISC360.DisplayName(
                             EquationNomenclatureAISC360.Member
                                 .QForAdjacentPryingActionCoeffsAreDifferent_Int),
@@ -92,12 +92,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.An_9_4_6_CombinedPryingActionCoeff),
+                            EquationNomenclatureAISC360.Symbol.An_9_4_6_CombinedPryingActionCoeff),
                         EquationNomenclatureAISC360.DisplayName(
                             EquationNomenclatureAISC360.Member
                                 .QForAdjacentPryingActionCoeffsAreDifferent_Ext),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.LeftHolesOnEndsRightHolesInMiddle_n),
+                            EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_n),
                         EquationNomenclatureAISC360.DisplayName(
                             EquationNomenclatureAISC360.Member
                                 .QForAdjacentPryingActionCoeffsAreDifferent_Int),

@@ -21,7 +21,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_2_QFactor),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_Eq9_4_2_QFactor),
                         TimesFactor.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
                     }, "p. 9-9", EQuationPriority.Low);
             else
@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_2_QFactor)
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_Eq9_4_2_QFactor)
                     }, "p. 9-9", EQuationPriority.Low);
         }
         #region Methods

@@ -21,10 +21,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_2_QFactor),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_Eq9_4_2_QFactor),
                         TimesFactor.ToSmartString(DataType.Default),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_3_4_9_lambda),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_Eq9_4_3_4_9_lambda),
                         lambda.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
                     }, "p. 9-9", EQuationPriority.Low);
             else
@@ -33,9 +33,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_2_QFactor),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_Eq9_4_2_QFactor),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member.AnAISC360_2005_Eq9_4_3_4_9_lambda),
+                            EquationNomenclatureAISC360.Symbol.AnAISC360_2005_Eq9_4_3_4_9_lambda),
                         lambda.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
                     }, "p. 9-9", EQuationPriority.Low);
         }

@@ -16,24 +16,24 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Arguments 0 to 5 are the six markup tokens the templates refer to, so names and
                 // values start at {6}; {2} wraps each unit and {5} brackets the result.
                 AddEquationToLog(
-                    "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
+                    "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqSupportWallSlendernessSymbol),
                     TimesFactor.ToSmartString(),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.BiSymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tWSymbol),
-                    B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(),
+                    B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() },
                     "Sec. K1.3b - Sec. K1.4b", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog(
-                    "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
+                    "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqSupportWallSlendernessSymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.BiSymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tWSymbol),
-                    B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(),
+                    B_HSS.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() },
                     "Sec. K1.3b - Sec. K1.4b", EQuationPriority.Low);
             }
         }

@@ -16,24 +16,24 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // The scaled template uses {7} twice, so the factor appears both beside the
                 // symbols and beside the values.
                 AddEquationToLog(
-                    "{6} = {7} * (({8} + {9})/2) = {7} * (({10} + {11})/2) = {5}{12}{5}",
+                    "{6} = {7} * (({8} + {9})/2) = {7} * (({10} + {11})/2) = {5}{12}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.eyccSymbol),
                     TimesFactor.ToSmartString(),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tpSymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tgSymbol),
-                    t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "DG. 24 Sec. 5.2", EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog(
-                    "{6} = ({7} + {8})/2 = ({9} + {10})/2 = {5}{11}{5}",
+                    "{6} = ({7} + {8})/2 = ({9} + {10})/2 = {5}{11}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.eyccSymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tpSymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.tgSymbol),
-                    t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "DG. 24 Sec. 5.2", EQuationPriority.Medium);
             }
         }

@@ -14,12 +14,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 // {8} is the symbol of T, {9} is its value with units, and the result takes {10}.
                 AddEquationToLog(
-                    "{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}",
+                    "{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqTeeMinimumLengthSymbol),
                     TimesFactor.ToSmartString(),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.TSymbol),
-                    T.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    T.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "P. 10-129", EQuationPriority.Medium);
             }
             else
@@ -27,11 +27,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // The unscaled template drops the factor, so every index after {6} moves down by
                 // one.
                 AddEquationToLog(
-                    "{6} = {7}/2 = {8}/2 = {5}{9}{5}",
+                    "{6} = {7}/2 = {8}/2 = {5}{9}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqTeeMinimumLengthSymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.TSymbol),
-                    T.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    T.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "P. 10-129", EQuationPriority.Medium);
             }
         }

@@ -16,7 +16,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Both templates must list the same values in the same order. Only the indices
                 // shift by one when the factor is dropped.
                 AddEquationToLog(
-                    "{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
+                    "{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqTensileYieldingSymbol),
                     TimesFactor.ToSmartString(),
@@ -24,20 +24,20 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.FySymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.AgSymbol),
                     PhiOmega.ToSmartString(),
-                    F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                    F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     "Eq. J4-1", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog(
-                    "{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
+                    "{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqTensileYieldingSymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiLRFDOmegaASDSymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.FySymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.AgSymbol),
                     PhiOmega.ToSmartString(),
-                    F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                    F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     "Eq. J4-1", EQuationPriority.High);
             }
         }

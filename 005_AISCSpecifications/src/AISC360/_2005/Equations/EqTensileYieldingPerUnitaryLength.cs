@@ -16,7 +16,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // t_w is formatted as a length and the result as UnitaryForce. Changing either
                 // DataType changes the units shown in the report.
                 AddEquationToLog(
-                    "{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
+                    "{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqTensileYieldingPerUnitaryLengthSymbol),
                     TimesFactor.ToSmartString(),
@@ -24,20 +24,20 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.FySymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.twSymbol),
                     PhiOmega.ToSmartString(),
-                    F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.UnitaryForce, "{2}[", "]{2}"),
+                    F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.UnitaryForce, "{2}[", "]{2}") },
                     "Eq. J4-1", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog(
-                    "{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
+                    "{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EqTensileYieldingPerUnitaryLengthSymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiLRFDOmegaASDSymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.FySymbol),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.twSymbol),
                     PhiOmega.ToSmartString(),
-                    F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.UnitaryForce, "{2}[", "]{2}"),
+                    F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.UnitaryForce, "{2}[", "]{2}") },
                     "Eq. J4-1", EQuationPriority.High);
             }
         }

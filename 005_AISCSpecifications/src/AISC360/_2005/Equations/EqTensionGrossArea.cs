@@ -27,12 +27,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog(@"{6} = {7} * (min({8}, {9} - {8})*{10}) = {7} * (min({11}, {12} - {11})*{13}) = {5}{14}{5}",
                     new[]
                     {
-                        EquationsConstants.SmallSection,
-                        EquationsConstants.BigSection,
-                        EquationsConstants.Unit1,
-                        EquationsConstants.Symbol,
-                        EquationsConstants.SmallItalicSection,
-                        EquationsConstants.BoldSection,
+                        EquationStyles.SUBSCRIPT,
+                        EquationStyles.SUPERSCRIPT,
+                        EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL,
+                        EquationStyles.ITALIC,
+                        EquationStyles.BOLD,
 
                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_g),
                         TimesFactor.ToSmartString(),
@@ -50,12 +50,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog(@"{6} = min({7}, {8} - {7})*{9} = min({10}, {11} - {10})*{12} = {5}{13}{5}",
                 new[]
                 {
-                    EquationsConstants.SmallSection,
-                    EquationsConstants.BigSection,
-                    EquationsConstants.Unit1,
-                    EquationsConstants.Symbol,
-                    EquationsConstants.SmallItalicSection,
-                    EquationsConstants.BoldSection,
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
 
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_g),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.g),

@@ -23,12 +23,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog(@"{6} = {7} * (({8} + ({9} - 1)*{10} - ({9} - 0.5)*{11})*{12}) = {7} * (({13} + ({14} - 1)*{15} - ({14} - 0.5)*{16})*{17}) = {5}{18}{5}", new[]
                 {
-                    EquationsConstants.SmallSection,
-                    EquationsConstants.BigSection,
-                    EquationsConstants.Unit1,
-                    EquationsConstants.Symbol,
-                    EquationsConstants.SmallItalicSection,
-                    EquationsConstants.BoldSection,
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
 
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_n),
                     TimesFactor.ToSmartString(),
@@ -49,12 +49,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog(@"{6} = ({7} + ({8} - 1)*{9} - ({8} - 0.5)*{10})*{11} = ({12} + ({13} - 1)*{14} - ({13} - 0.5)*{15})*{16} = {5}{17}{5}", new[]
                 {
-                    EquationsConstants.SmallSection,
-                    EquationsConstants.BigSection,
-                    EquationsConstants.Unit1,
-                    EquationsConstants.Symbol,
-                    EquationsConstants.SmallItalicSection,
-                    EquationsConstants.BoldSection,
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
 
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_n),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.L_eh),

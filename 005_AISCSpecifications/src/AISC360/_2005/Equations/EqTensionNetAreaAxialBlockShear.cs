@@ -22,12 +22,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog(@"{6} = {7} * (({8} - {9})*({10} - 1)*{11}) = {7} * (({12} - {13})*({14} - 1)*{15}) = {5}{16}{5}", new[]
                 {
-                    EquationsConstants.SmallSection,
-                    EquationsConstants.BigSection,
-                    EquationsConstants.Unit1,
-                    EquationsConstants.Symbol,
-                    EquationsConstants.SmallItalicSection,
-                    EquationsConstants.BoldSection,
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
 
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_n),
                     TimesFactor.ToSmartString(),
@@ -46,12 +46,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog(@"{6} = ({7} - {8})*({9} - 1)*{10} = ({11} - {12})*({13} - 1)*{14} = {5}{15}{5}", new[]
                 {
-                    EquationsConstants.SmallSection,
-                    EquationsConstants.BigSection,
-                    EquationsConstants.Unit1,
-                    EquationsConstants.Symbol,
-                    EquationsConstants.SmallItalicSection,
-                    EquationsConstants.BoldSection,
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
 
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_n),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.p_w),

@@ -23,12 +23,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog(@"{6} = {7} * ({8} + {9}/{10}) = {7} * ({11} + {12}/{13}) = {5}{14}{5}", new[]
                 {
-                    EquationsConstants.SmallSection,
-                    EquationsConstants.BigSection,
-                    EquationsConstants.Unit1,
-                    EquationsConstants.Symbol,
-                    EquationsConstants.SmallItalicSection,
-                    EquationsConstants.BoldSection,
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
 
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.r_ut),
                     TimesFactor.ToSmartString(),
@@ -46,12 +46,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog(@"{6} = {7} + {8}/{9} = {10} + {11}/{12} = {5}{13}{5}", new[]
                 {
-                    EquationsConstants.SmallSection,
-                    EquationsConstants.BigSection,
-                    EquationsConstants.Unit1,
-                    EquationsConstants.Symbol,
-                    EquationsConstants.SmallItalicSection,
-                    EquationsConstants.BoldSection,
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
 
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.r_ut),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T_b),

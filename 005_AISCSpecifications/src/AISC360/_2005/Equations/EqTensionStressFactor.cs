@@ -22,12 +22,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
         {
             AddEquationToLog(@"{6}{3} ® {3}{5}{8}{5}", new[]
             {
-                EquationsConstants.SmallSection,
-                EquationsConstants.BigSection,
-                EquationsConstants.Unit1,
-                EquationsConstants.Symbol,
-                EquationsConstants.SmallItalicSection,
-                EquationsConstants.BoldSection,
+                EquationStyles.SUBSCRIPT,
+                EquationStyles.SUPERSCRIPT,
+                EquationStyles.EQ_UNITS,
+                EquationStyles.SYMBOL,
+                EquationStyles.ITALIC,
+                EquationStyles.BOLD,
 
                 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U),
                 IsStressUniform.ToString(),
@@ -44,12 +44,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog(@"{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new[]
                 {
-                    EquationsConstants.SmallSection,
-                    EquationsConstants.BigSection,
-                    EquationsConstants.Unit1,
-                    EquationsConstants.Symbol,
-                    EquationsConstants.SmallItalicSection,
-                    EquationsConstants.BoldSection,
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
 
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U_bs),
                     TimesFactor.ToSmartString(),
@@ -60,12 +60,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog(@"{6} = 1", new[]
                 {
-                    EquationsConstants.SmallSection,
-                    EquationsConstants.BigSection,
-                    EquationsConstants.Unit1,
-                    EquationsConstants.Symbol,
-                    EquationsConstants.SmallItalicSection,
-                    EquationsConstants.BoldSection,
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
 
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U_bs)
                 }
@@ -82,12 +82,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog(@"{6} = {7} * (0.5) = {7} * (0.5) = {5}{8}{5}", new[]
                 {
-                    EquationsConstants.SmallSection,
-                    EquationsConstants.BigSection,
-                    EquationsConstants.Unit1,
-                    EquationsConstants.Symbol,
-                    EquationsConstants.SmallItalicSection,
-                    EquationsConstants.BoldSection,
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
 
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U_bs),
                     TimesFactor.ToSmartString(),
@@ -98,12 +98,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
             {
                 AddEquationToLog(@"{6} = 0.5", new[]
                 {
-                    EquationsConstants.SmallSection,
-                    EquationsConstants.BigSection,
-                    EquationsConstants.Unit1,
-                    EquationsConstants.Symbol,
-                    EquationsConstants.SmallItalicSection,
-                    EquationsConstants.BoldSection,
+                    EquationStyles.SUBSCRIPT,
+                    EquationStyles.SUPERSCRIPT,
+                    EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL,
+                    EquationStyles.ITALIC,
+                    EquationStyles.BOLD,
 
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.U_bs)
                 }

@@ -71,7 +71,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // values. Each value string wraps its unit in {2}, the index of the SetUnit entry.
                 AddEquationToLog("{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}",
                           new string[]{
-                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,Localization.SetUnit,Localization.TableSymbol,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
+                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,EquationStyles.EQ_UNITS,EquationStyles.SYMBOL,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
                                     DisplayName(297),
                                     TimesFactor.ToSmartString(DataType.Int),
                                     DisplayName(196),
@@ -89,7 +89,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // scaled template.
                 AddEquationToLog("{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}",
                           new string[]{
-                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,Localization.SetUnit,Localization.TableSymbol,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
+                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,EquationStyles.EQ_UNITS,EquationStyles.SYMBOL,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
                                     DisplayName(297),
                                     DisplayName(196),
                                     DisplayName(527),DisplayName(650),

@@ -71,7 +71,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Keep that reuse if the placeholders are renumbered.
                 AddEquationToLog("{6} = {7} * (abs({8}*({9} - {10})) + abs({11}*{9})) = {7} * (abs({12}*({13} - {14})) + abs({15}*{13})) = {5}{16}{5}",
                           new string[]{
-                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,Localization.SetUnit,Localization.TableSymbol,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
+                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,EquationStyles.EQ_UNITS,EquationStyles.SYMBOL,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
                                     DisplayName(433),
                                     TimesFactor.ToSmartString(DataType.Int),
                                     DisplayName(754),
@@ -91,7 +91,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // entry. {8} and {12} are reused for alpha.
                 AddEquationToLog("{6} = abs({7}*({8} - {9})) + abs({10}*{8}) = abs({11}*({12} - {13})) + abs({14}*{12}) = {5}{15}{5}",
                           new string[]{
-                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,Localization.SetUnit,Localization.TableSymbol,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
+                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,EquationStyles.EQ_UNITS,EquationStyles.SYMBOL,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
                                     DisplayName(433),
                                     DisplayName(754),
                                     DisplayName(42),DisplayName(46),

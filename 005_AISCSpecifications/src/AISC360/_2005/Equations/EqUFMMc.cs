@@ -68,7 +68,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // result.
                 AddEquationToLog("{6} = {7} * (abs({8}*({9} - {10}))) = {7} * (abs({11}*({12} - {13}))) = {5}{14}{5}",
                           new string[]{
-                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,Localization.SetUnit,Localization.TableSymbol,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
+                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,EquationStyles.EQ_UNITS,EquationStyles.SYMBOL,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
                                     DisplayName(438),
                                     TimesFactor.ToSmartString(DataType.Int),
                                     DisplayName(297),
@@ -85,7 +85,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Without the factor entry, the placeholders after {6} run one lower.
                 AddEquationToLog("{6} = abs({7}*({8} - {9})) = abs({10}*({11} - {12})) = {5}{13}{5}",
                           new string[]{
-                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,Localization.SetUnit,Localization.TableSymbol,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
+                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,EquationStyles.EQ_UNITS,EquationStyles.SYMBOL,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
                                     DisplayName(438),
                                     DisplayName(297),
                                     DisplayName(95),DisplayName(96),

@@ -70,7 +70,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // DELTAV's symbol is DisplayName(179), the same one EqUFMMb and EqUFMVc print.
                 AddEquationToLog("{6} = {7} * ({8}*{9}/{10} - {11}) = {7} * ({12}*{13}/{14} - {15}) = {5}{16}{5}",
                           new string[]{
-                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,Localization.SetUnit,Localization.TableSymbol,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
+                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,EquationStyles.EQ_UNITS,EquationStyles.SYMBOL,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
                                     DisplayName(754),
                                     TimesFactor.ToSmartString(DataType.Int),
                                     DisplayName(193),
@@ -88,7 +88,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Indices after {6} shift down by one against the scaled template.
                 AddEquationToLog("{6} = {7}*{8}/{9} - {10} = {11}*{12}/{13} - {14} = {5}{15}{5}",
                           new string[]{
-                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,Localization.SetUnit,Localization.TableSymbol,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
+                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,EquationStyles.EQ_UNITS,EquationStyles.SYMBOL,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
                                     DisplayName(754),
                                     DisplayName(193),
                                     DisplayName(527),DisplayName(650),DisplayName(179),

@@ -69,7 +69,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // change, edit them here as well.
                 AddEquationToLog("{6} = {7} * ({8}/2 + {9} + 1/4 {2}[in]{2} - 3/8 {2}[in]{2} - {10}) = {7} * ({11}/2 + {12} + 1/4 {2}[in]{2} - 3/8 {2}[in]{2} - {13}) = {5}{14}{5}",
                           new string[]{
-                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,Localization.SetUnit,Localization.TableSymbol,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
+                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,EquationStyles.EQ_UNITS,EquationStyles.SYMBOL,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
                                     DisplayName(188),
                                     TimesFactor.ToSmartString(DataType.Int),
                                     DisplayName(488),
@@ -86,7 +86,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Same literals as the scaled template, with indices shifted down by one.
                 AddEquationToLog("{6} = {7}/2 + {8} + 1/4 {2}[in]{2} - 3/8 {2}[in]{2} - {9} = {10}/2 + {11} + 1/4 {2}[in]{2} - 3/8 {2}[in]{2} - {12} = {5}{13}{5}",
                           new string[]{
-                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,Localization.SetUnit,Localization.TableSymbol,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
+                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,EquationStyles.EQ_UNITS,EquationStyles.SYMBOL,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
                                     DisplayName(188),
                                     DisplayName(488),
                                     DisplayName(119),DisplayName(699),

@@ -72,7 +72,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // with priority High, not Important.
                 AddEquationToLog("{6} = {7} * ({8}*({9}*{10}*{11}{1}2{1})/(4*{12})) = {7} * ({13}*({14}*{15}*{16}{1}2{1})/(4*{17})) = {5}{18}{5}",
                           new string[]{
-                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,Localization.SetUnit,Localization.TableSymbol,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
+                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,EquationStyles.EQ_UNITS,EquationStyles.SYMBOL,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
                                     DisplayName(582),
                                     TimesFactor.ToSmartString(DataType.Int),
                                     DisplayName(568),
@@ -92,7 +92,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // entry ahead of them.
                 AddEquationToLog("{6} = {7}*({8}*{9}*{10}{1}2{1})/(4*{11}) = {12}*({13}*{14}*{15}{1}2{1})/(4*{16}) = {5}{17}{5}",
                           new string[]{
-                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,Localization.SetUnit,Localization.TableSymbol,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
+                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,EquationStyles.EQ_UNITS,EquationStyles.SYMBOL,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
                                     DisplayName(582),
                                     DisplayName(568),
                                     DisplayName(258),DisplayName(360),DisplayName(697),DisplayName(188),

@@ -79,7 +79,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // the L_SeatAngle multiplier and once inside the denominator.
                 AddEquationToLog("{6} = {7} * ({8}*2*0.6*{9}*(2){1}1/2{1}/2*{10}/16 {2}[in]{2}*{11}/(1 + 20.25*{12}{1}2{1}/{11}{1}2{1}){1}1/2{1}) = {7} * ({13}*2*0.6*{14}*(2){1}1/2{1}/2*{15}/16 {2}[in]{2}*{16}/(1 + 20.25*{17}{1}2{1}/{16}{1}2{1}){1}1/2{1}) = {5}{18}{5}",
                           new string[]{
-                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,Localization.SetUnit,Localization.TableSymbol,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
+                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,EquationStyles.EQ_UNITS,EquationStyles.SYMBOL,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
                                     DisplayName(582),
                                     TimesFactor.ToSmartString(DataType.Int),
                                     DisplayName(568),
@@ -99,7 +99,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // L_SeatAngle in the numerator and denominator.
                 AddEquationToLog("{6} = {7}*2*0.6*{8}*(2){1}1/2{1}/2*{9}/16 {2}[in]{2}*{10}/(1 + 20.25*{11}{1}2{1}/{10}{1}2{1}){1}1/2{1} = {12}*2*0.6*{13}*(2){1}1/2{1}/2*{14}/16 {2}[in]{2}*{15}/(1 + 20.25*{16}{1}2{1}/{15}{1}2{1}){1}1/2{1} = {5}{17}{5}",
                           new string[]{
-                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,Localization.SetUnit,Localization.TableSymbol,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
+                                    General.Core.ConstValues.p_Bold,General.Core.ConstValues.p_Regular,EquationStyles.EQ_UNITS,EquationStyles.SYMBOL,General.Core.ConstValues.p_Italic,General.Core.ConstValues.p_NotItalic,
                                     DisplayName(582),
                                     DisplayName(568),
                                     DisplayName(220),DisplayName(186),DisplayName(395),DisplayName(201),

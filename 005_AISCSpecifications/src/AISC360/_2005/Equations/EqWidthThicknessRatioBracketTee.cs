@@ -24,38 +24,38 @@ namespace AISCSpecifications.AISC360._2005.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    "{6} = {7} * (({8} - {9})/{10}) = {7} * (({11} - {12})/{13}) = {5}{14}{5}",
+                    "{6} = {7} * (({8} - {9})/{10}) = {7} * (({11} - {12})/{13}) = {5}{14}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.WidthThicknessRatioBracketTeeinTension),
+                        EquationNomenclatureAISC360.Symbol.WidthThicknessRatioBracketTeeinTension),
                     TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.ChordDepth),
+                        EquationNomenclatureAISC360.Symbol.ChordDepth),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.BracketFlangeThickness),
+                        EquationNomenclatureAISC360.Symbol.BracketFlangeThickness),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.WeldLength_y), H.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(),
+                        EquationNomenclatureAISC360.Symbol.WeldLength_y), H.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() },
                     "p. 15-4",
-                    priority: EQuationPriority.Low);
+                    Priority: EQuationPriority.Low);
             }
             else
             {
                 // Same name and value order as above, without the factor. Edit both templates
                 // together so the log keeps matching Calc.
                 AddEquationToLog(
-                    "{6} = ({7} - {8})/{9} = ({10} - {11})/{12} = {5}{13}{5}",
+                    "{6} = ({7} - {8})/{9} = ({10} - {11})/{12} = {5}{13}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.WidthThicknessRatioBracketTeeinTension), 
+                        EquationNomenclatureAISC360.Symbol.WidthThicknessRatioBracketTeeinTension), 
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.ChordDepth),
+                        EquationNomenclatureAISC360.Symbol.ChordDepth),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.BracketFlangeThickness),
+                        EquationNomenclatureAISC360.Symbol.BracketFlangeThickness),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.WeldLength_y), H.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(),
+                        EquationNomenclatureAISC360.Symbol.WeldLength_y), H.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() },
                     "p. 15-4",
-                    priority: EQuationPriority.Low);
+                    Priority: EQuationPriority.Low);
             }
         }
         /// <summary>

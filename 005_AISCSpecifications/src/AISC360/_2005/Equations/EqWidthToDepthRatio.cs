@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
+                    "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.MemberWidthtoDepthRatio),
@@ -33,14 +33,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee
                         .NomenclatureIndex.MemberDepthPerpendicular),
                     B.ToSmartString(DataType.Length, "{2}[", "]{2}"), H.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(),
+                    Result.ToSmartString() },
                     18,
-                    priority: EQuationPriority.Low);
+                    Priority: EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog(
-                    "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
+                    "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.MemberWidthtoDepthRatio),
@@ -49,9 +49,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee
                         .NomenclatureIndex.MemberDepthPerpendicular),
                     B.ToSmartString(DataType.Length, "{2}[", "]{2}"), H.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(),
+                    Result.ToSmartString() },
                     18,
-                    priority: EQuationPriority.Low);
+                    Priority: EQuationPriority.Low);
             }
         }
         /// <summary>

@@ -25,7 +25,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Factored template: the factor takes {7}, shifting the names and values up by one
                 // index.
                 AddEquationToLog(
-                    "{6} = {7} * (0.11*{8}/{9}) = {7} * (0.11*{10}/{11}) = {5}{12}{5}",
+                    "{6} = {7} * (0.11*{8}/{9}) = {7} * (0.11*{10}/{11}) = {5}{12}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.DiameterThicknessRatioCHS),
@@ -34,14 +34,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.SpecifiedMinimumYieldStress),
                     E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                    Result.ToSmartString(),
+                    Result.ToSmartString() },
                     "Table B4.1a",
-                    priority: EQuationPriority.Low);
+                    Priority: EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog(
-                    "{6} = 0.11*{7}/{8} = 0.11*{9}/{10} = {5}{11}{5}",
+                    "{6} = 0.11*{7}/{8} = 0.11*{9}/{10} = {5}{11}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.DiameterThicknessRatioCHS),
@@ -50,9 +50,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.SpecifiedMinimumYieldStress),
                     E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                    Result.ToSmartString(),
+                    Result.ToSmartString() },
                     "Table B4.1a",
-                    priority: EQuationPriority.Low);
+                    Priority: EQuationPriority.Low);
             }
         }
         /// <summary>

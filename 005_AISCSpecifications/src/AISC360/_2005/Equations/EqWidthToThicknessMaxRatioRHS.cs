@@ -26,7 +26,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // Factored template: the factor occupies {7}, so names and values sit one index
                 // higher than in the template below.
                 AddEquationToLog(
-                    "{6} = {7} * (1.40*({8}/{9}){1}1/2{1}) = {7} * (1.40*({10}/{11}){1}1/2{1}) = {5}{12}{5}",
+                    "{6} = {7} * (1.40*({8}/{9}){1}1/2{1}) = {7} * (1.40*({10}/{11}){1}1/2{1}) = {5}{12}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.WidthThicknessRatioRHS),
@@ -35,14 +35,14 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.SpecifiedMinimumYieldStress),
                     E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                    Result.ToSmartString(),
+                    Result.ToSmartString() },
                     "Table B4.1a",
-                    priority: EQuationPriority.Low);
+                    Priority: EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog(
-                    "{6} = 1.40*({7}/{8}){1}1/2{1} = 1.40*({9}/{10}){1}1/2{1} = {5}{11}{5}",
+                    "{6} = 1.40*({7}/{8}){1}1/2{1} = 1.40*({9}/{10}){1}1/2{1} = {5}{11}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.WidthThicknessRatioRHS),
@@ -51,9 +51,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.SpecifiedMinimumYieldStress),
                     E.ToSmartString(DataType.Stress, "{2}[", "]{2}"), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                    Result.ToSmartString(),
+                    Result.ToSmartString() },
                     "Table B4.1a",
-                    priority: EQuationPriority.Low);
+                    Priority: EQuationPriority.Low);
             }
         }
         /// <summary>

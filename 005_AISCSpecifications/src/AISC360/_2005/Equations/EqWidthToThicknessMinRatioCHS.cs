@@ -26,24 +26,24 @@ namespace AISCSpecifications.AISC360._2005.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    "{6} = {7} * (8.0) = {7} * (8.0) = {5}{8}{5}",
+                    "{6} = {7} * (8.0) = {7} * (8.0) = {5}{8}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.DiameterThicknessRatioCHSBraceBranch),
                     TimesFactor.ToSmartString(),
-                    Result.ToSmartString(),
+                    Result.ToSmartString() },
                     18,
-                    priority: EQuationPriority.Low);
+                    Priority: EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog(
-                    "{6} = 8.0",
+                    "{6} = 8.0", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.Symbol.DiameterThicknessRatioCHSBraceBranch), 
+                        EquationNomenclatureHSSMitredKnee.Symbol.DiameterThicknessRatioCHSBraceBranch) }, 
                     18,
-                    priority: EQuationPriority.Low);
+                    Priority: EQuationPriority.Low);
             }
         }
         /// <summary>

@@ -26,24 +26,24 @@ namespace AISCSpecifications.AISC360._2005.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    "{6} = {7} * (10.0) = {7} * (10.0) = {5}{8}{5}",
+                    "{6} = {7} * (10.0) = {7} * (10.0) = {5}{8}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.WidthThicknessRatioRHSBraceBranch),
                     TimesFactor.ToSmartString(),
-                    Result.ToSmartString(),
+                    Result.ToSmartString() },
                     18,
-                    priority: EQuationPriority.Low);
+                    Priority: EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog(
-                    "{6} = 10.0",
+                    "{6} = 10.0", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
-                        EquationNomenclatureHSSMitredKnee.Symbol.WidthThicknessRatioRHSBraceBranch), 
+                        EquationNomenclatureHSSMitredKnee.Symbol.WidthThicknessRatioRHSBraceBranch) }, 
                     18,
-                    priority: EQuationPriority.Low);
+                    Priority: EQuationPriority.Low);
             }
         }
         /// <summary>

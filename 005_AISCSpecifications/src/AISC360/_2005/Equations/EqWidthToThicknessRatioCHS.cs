@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
+                    "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.WallWidthtoThicknessRatioRHS),
@@ -32,16 +32,16 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureHSSMitredKnee.Symbol.OutsideMemberDiameter),
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.DesignWallThicknessofMember),
-                    D.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(),
+                    D.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() },
                     18,
-                    priority: EQuationPriority.Low);
+                    Priority: EQuationPriority.Low);
             }
             else
             {
                 // Same order of names and values without the factor. Keep both templates in step
                 // with Calc.
                 AddEquationToLog(
-                    "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
+                    "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.WallWidthtoThicknessRatioRHS),
@@ -49,9 +49,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureHSSMitredKnee.Symbol.OutsideMemberDiameter),
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.DesignWallThicknessofMember),
-                    D.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(),
+                    D.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() },
                     18,
-                    priority: EQuationPriority.Low);
+                    Priority: EQuationPriority.Low);
             }
         }
         /// <summary>

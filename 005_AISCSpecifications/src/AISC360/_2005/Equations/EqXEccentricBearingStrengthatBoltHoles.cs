@@ -24,38 +24,38 @@ namespace AISCSpecifications.AISC360._2005.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    "{6} = {7} * ({8}*({9}/({10}*{11}))*(min({12}*{13}, {14}*{15}) + min({12}*{16}, {14}*{15})*({11} - 1))*{17}*{18}*{10}) = {7} * ({19}*({20}/({21}*{22}))*(min({23}*{24}, {25}*{26}) + min({23}*{27}, {25}*{26})*({22} - 1))*{28}*{29}*{21}) = {5}{30}{5}",
+                    "{6} = {7} * ({8}*({9}/({10}*{11}))*(min({12}*{13}, {14}*{15}) + min({12}*{16}, {14}*{15})*({11} - 1))*{17}*{18}*{10}) = {7} * ({19}*({20}/({21}*{22}))*(min({23}*{24}, {25}*{26}) + min({23}*{27}, {25}*{26})*({22} - 1))*{28}*{29}*{21}) = {5}{30}{5}", new[] {
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(
                         EquationNomenclatureAISC360.NomenclatureIndex
                             .BearingStrengthatBoltHolesEccentricallyLoaded), TimesFactor.ToSmartString(),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureIndex
                         .BearingLoadCoefficient),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.BoltPatternInteractionCoefficient),
+                        EquationNomenclatureAISC360.Symbol.BoltPatternInteractionCoefficient),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.EffectivePlateThicknessNumber),
+                        EquationNomenclatureAISC360.Symbol.EffectivePlateThicknessNumber),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.NumberOfBolts),
+                        EquationNomenclatureAISC360.Symbol.NumberOfBolts),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.BoltLengthCoefficient),
+                        EquationNomenclatureAISC360.Symbol.BoltLengthCoefficient),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.BearingLoadLengthCoefficient),
+                        EquationNomenclatureAISC360.Symbol.BearingLoadLengthCoefficient),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.SpacingLengthCoefficientDeformation),
+                        EquationNomenclatureAISC360.Symbol.SpacingLengthCoefficientDeformation),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.BoltDiameter),
+                        EquationNomenclatureAISC360.Symbol.BoltDiameter),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.BoltPatternSpacing),
+                        EquationNomenclatureAISC360.Symbol.BoltPatternSpacing),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.PlateThickness),
+                        EquationNomenclatureAISC360.Symbol.PlateThickness),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.PlateTensileStrength), PhiOmega.ToSmartString(),
+                        EquationNomenclatureAISC360.Symbol.PlateTensileStrength), PhiOmega.ToSmartString(),
                     C.ToSmartString(), n_c.ToSmartString(), n.ToSmartString(), k_1.ToSmartString(),
                     L_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), k_2.ToSmartString(), d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     spc.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     "p. 7-18, Sec. J3.10",
-                    priority: EQuationPriority.High);
+                    Priority: EQuationPriority.High);
             }
             else
             {
@@ -63,38 +63,38 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 // the min terms or the (n - 1) multiplier must be made here, above and in both
                 // Calc overloads.
                 AddEquationToLog(
-                    "{6} = {7}*({8}/({9}*{10}))*(min({11}*{12}, {13}*{14}) + min({11}*{15}, {13}*{14})*({10} - 1))*{16}*{17}*{9} = {18}*({19}/({20}*{21}))*(min({22}*{23}, {24}*{25}) + min({22}*{26}, {24}*{25})*({21} - 1))*{27}*{28}*{20} = {5}{29}{5}",
+                    "{6} = {7}*({8}/({9}*{10}))*(min({11}*{12}, {13}*{14}) + min({11}*{15}, {13}*{14})*({10} - 1))*{16}*{17}*{9} = {18}*({19}/({20}*{21}))*(min({22}*{23}, {24}*{25}) + min({22}*{26}, {24}*{25})*({21} - 1))*{27}*{28}*{20} = {5}{29}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(
                         EquationNomenclatureAISC360.NomenclatureIndex
                             .BearingStrengthatBoltHolesEccentricallyLoaded),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureIndex
                         .BearingLoadCoefficient),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.BoltPatternInteractionCoefficient),
+                        EquationNomenclatureAISC360.Symbol.BoltPatternInteractionCoefficient),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.EffectivePlateThicknessNumber),
+                        EquationNomenclatureAISC360.Symbol.EffectivePlateThicknessNumber),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.NumberOfBolts),
+                        EquationNomenclatureAISC360.Symbol.NumberOfBolts),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.BoltLengthCoefficient),
+                        EquationNomenclatureAISC360.Symbol.BoltLengthCoefficient),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.BearingLoadLengthCoefficient),
+                        EquationNomenclatureAISC360.Symbol.BearingLoadLengthCoefficient),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.SpacingLengthCoefficientDeformation),
+                        EquationNomenclatureAISC360.Symbol.SpacingLengthCoefficientDeformation),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.BoltDiameter),
+                        EquationNomenclatureAISC360.Symbol.BoltDiameter),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.BoltPatternSpacing),
+                        EquationNomenclatureAISC360.Symbol.BoltPatternSpacing),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.PlateThickness),
+                        EquationNomenclatureAISC360.Symbol.PlateThickness),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.PlateTensileStrength), PhiOmega.ToSmartString(),
+                        EquationNomenclatureAISC360.Symbol.PlateTensileStrength), PhiOmega.ToSmartString(),
                     C.ToSmartString(), n_c.ToSmartString(), n.ToSmartString(), k_1.ToSmartString(),
                     L_c.ToSmartString(DataType.Length, "{2}[", "]{2}"), k_2.ToSmartString(), d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     spc.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     "p. 7-18, Sec. J3.10",
-                    priority: EQuationPriority.High);
+                    Priority: EQuationPriority.High);
             }
         }
         /// <summary>

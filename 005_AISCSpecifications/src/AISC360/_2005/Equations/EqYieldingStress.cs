@@ -23,32 +23,32 @@ namespace AISCSpecifications.AISC360._2005.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    "{6} = {7} * (0.60*{8}*{9}) = {7} * (0.60*{10}*{11}) = {5}{12}{5}",
+                    "{6} = {7} * (0.60*{8}*{9}) = {7} * (0.60*{10}*{11}) = {5}{12}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.YieldingStress),
+                        EquationNomenclatureAISC360.Symbol.YieldingStress),
                     TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.SpecifiedMinimumYieldStress),
+                        EquationNomenclatureAISC360.Symbol.SpecifiedMinimumYieldStress),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.GrossAreaofMember),
-                    F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                        EquationNomenclatureAISC360.Symbol.GrossAreaofMember),
+                    F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     "Eq. J4-3",
-                    priority: EQuationPriority.High);
+                    Priority: EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog(
-                    "{6} = 0.60*{7}*{8} = 0.60*{9}*{10} = {5}{11}{5}",
+                    "{6} = 0.60*{7}*{8} = 0.60*{9}*{10} = {5}{11}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.YieldingStress),
+                        EquationNomenclatureAISC360.Symbol.YieldingStress),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.SpecifiedMinimumYieldStress),
+                        EquationNomenclatureAISC360.Symbol.SpecifiedMinimumYieldStress),
                     EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex.GrossAreaofMember),
-                    F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                        EquationNomenclatureAISC360.Symbol.GrossAreaofMember),
+                    F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                     "Eq. J4-3",
-                    priority: EQuationPriority.High);
+                    Priority: EQuationPriority.High);
             }
         }
         /// <summary>

@@ -27,21 +27,21 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7}" +
                 " * " + "(Min(1.9*{8}*{9}/" + "({10}*" + "{11}/{12}" + "{1}" + "2" + "{1}" + ")*{13}, {14})) = {7}" +
                 " * " +
-                "(Min(1.9*{15}*{16}/" + "({17}*" + "{18}/{19}" + "{1}" + "2" + "{1}" + ")*{20}, {21})) = {5}{22}{5}",
+                "(Min(1.9*{15}*{16}/" + "({17}*" + "{18}/{19}" + "{1}" + "2" + "{1}" + ")*{20}, {21})) = {5}{22}{5}", new[] {
                 "~*s~", "~*S~",
                 "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("448")),
-                TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(uint.Parse("189")),
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("111")),
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("362")),
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("138")),
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("697")),
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("674")),
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("451")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("448")),
+                TimesFactor.ToSmartString(DataType.Unitless), EquationNomenclatureAISC360.DisplayName(int.Parse("189")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("111")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("362")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("138")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("697")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("674")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("451")),
                 E.ToSmartString(DataType.ModulusOfElasticity, "{2}[", "]{2}"), C_b.ToSmartString(DataType.Unitless), L_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 d.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 S_x.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"), M_p.ToSmartString(DataType.PlasticMoment, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
+                Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },
                 "Eq. F11-2", EQuationPriority.Low);
             }
             else
@@ -50,21 +50,21 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 // lower.
                 AddEquationToLog("{6} = " +
                 "Min(1.9*{7}*{8}/" + "({9}*" + "{10}/{11}" + "{1}" + "2" + "{1}" + ")*{12}, {13}) = " +
-                "Min(1.9*{14}*{15}/" + "({16}*" + "{17}/{18}" + "{1}" + "2" + "{1}" + ")*{19}, {20}) = {5}{21}{5}",
+                "Min(1.9*{14}*{15}/" + "({16}*" + "{17}/{18}" + "{1}" + "2" + "{1}" + ")*{19}, {20}) = {5}{21}{5}", new[] {
                 "~*s~", "~*S~",
                 "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("448")),
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("189")),
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("111")),
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("362")),
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("138")),
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("697")),
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("674")),
-                EquationNomenclatureAISC360.DisplayName(uint.Parse("451")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("448")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("189")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("111")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("362")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("138")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("697")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("674")),
+                EquationNomenclatureAISC360.DisplayName(int.Parse("451")),
                 E.ToSmartString(DataType.ModulusOfElasticity, "{2}[", "]{2}"), C_b.ToSmartString(DataType.Unitless),
                 L_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t.ToSmartString(DataType.Length, "{2}[", "]{2}"), S_x.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}"),
-                M_p.ToSmartString(DataType.PlasticMoment, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
+                M_p.ToSmartString(DataType.PlasticMoment, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },
                 "Eq. F11-2", EQuationPriority.Low);
             }
         }

@@ -32,8 +32,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 // Indices 0 to 5 are fixed markup tokens, so symbol and value arguments start at
                 // {6}. {7} repeats in both halves so the factor appears in the symbolic and
                 // numeric lines. The argument order must follow the placeholder numbers exactly.
-                AddEquationToLog(equation: "{6} = {7} * ({8}*({9} - (1 - ({10}/{11}))*{11}*{12}*{13})) = {7} * ({14}*({15} - (1 - ({16}/{17}))*{17}*{18}*{19})) = {5}{20}{5}",
-                arguments: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = {7} * ({8}*({9} - (1 - ({10}/{11}))*{11}*{12}*{13})) = {7} * ({14}*({15} - (1 - ({16}/{17}))*{17}*{18}*{19})) = {5}{20}{5}",
+                Values: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
                 EquationNomenclatureAISC360Truss.DisplayName(103),
                 TimesFactor.ToSmartString(DataType.NONE),
                 EquationNomenclatureAISC360Truss.DisplayName(58),
@@ -48,15 +48,15 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 B_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 H_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
-                reference: "K3-8 (2010)",equationPriority: EQuationPriority.High);
+                Reference: "K3-8 (2010)",Priority: EQuationPriority.High);
             }
             else
             {
                 // Without the factor every placeholder shifts down by one compared with the branch
                 // above. Values start at {13} and {10} is reused for B_b, so editing one template
                 // needs the argument list renumbered to match.
-                AddEquationToLog(equation: "{6} = {7}*({8} - (1 - ({9}/{10}))*{10}*{11}*{12}) = {13}*({14} - (1 - ({15}/{16}))*{16}*{17}*{18}) = {5}{19}{5}",
-                arguments: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = {7}*({8} - (1 - ({9}/{10}))*{10}*{11}*{12}) = {13}*({14} - (1 - ({15}/{16}))*{16}*{17}*{18}) = {5}{19}{5}",
+                Values: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
                 EquationNomenclatureAISC360Truss.DisplayName(103),
                 EquationNomenclatureAISC360Truss.DisplayName(58),
                 EquationNomenclatureAISC360Truss.DisplayName(183),
@@ -71,7 +71,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 H_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
-                reference: "K3-8 (2010)",equationPriority: EQuationPriority.High);
+                Reference: "K3-8 (2010)",Priority: EQuationPriority.High);
             }
         }
 
@@ -135,8 +135,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
             {
                 // {1} brackets an exponent, so {1}2{1} is a square and {1}0.5{1} is a square root.
                 // {12} and {18} each appear twice because beta occurs in two terms.
-                AddEquationToLog(equation: "{6} = {7} * ({8}*{9}{1}2{1}*{10}*((1/(2*{11})) + (2/(1 - {12}){1}0.5{1}) + (1/(1 - {12})))*{13}) = {7} * ({14}*{15}{1}2{1}*{16}*((1/(2*{17})) + (2/(1 - {18}){1}0.5{1}) + (1/(1 - {18})))*{19}) = {5}{20}{5}",
-                arguments: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = {7} * ({8}*{9}{1}2{1}*{10}*((1/(2*{11})) + (2/(1 - {12}){1}0.5{1}) + (1/(1 - {12})))*{13}) = {7} * ({14}*{15}{1}2{1}*{16}*((1/(2*{17})) + (2/(1 - {18}){1}0.5{1}) + (1/(1 - {18})))*{19}) = {5}{20}{5}",
+                Values: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
                 EquationNomenclatureAISC360Truss.DisplayName(103),
                 TimesFactor.ToSmartString(DataType.NONE),
                 EquationNomenclatureAISC360Truss.DisplayName(57),
@@ -151,14 +151,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 eta.ToSmartString(DataType.NONE),
                 beta.ToSmartString(DataType.NONE),
                 Q_f.ToSmartString(DataType.NONE),Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
-                reference: "K3-6 (2010)",equationPriority: EQuationPriority.High);
+                Reference: "K3-6 (2010)",Priority: EQuationPriority.High);
             }
             else
             {
                 // This is the unfactored layout. The indices shift down by one from the factored
                 // template, and beta is reused at {11} and {17}.
-                AddEquationToLog(equation: "{6} = {7}*{8}{1}2{1}*{9}*((1/(2*{10})) + (2/(1 - {11}){1}0.5{1}) + (1/(1 - {11})))*{12} = {13}*{14}{1}2{1}*{15}*((1/(2*{16})) + (2/(1 - {17}){1}0.5{1}) + (1/(1 - {17})))*{18} = {5}{19}{5}",
-                arguments: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = {7}*{8}{1}2{1}*{9}*((1/(2*{10})) + (2/(1 - {11}){1}0.5{1}) + (1/(1 - {11})))*{12} = {13}*{14}{1}2{1}*{15}*((1/(2*{16})) + (2/(1 - {17}){1}0.5{1}) + (1/(1 - {17})))*{18} = {5}{19}{5}",
+                Values: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
                 EquationNomenclatureAISC360Truss.DisplayName(103),
                 EquationNomenclatureAISC360Truss.DisplayName(57),
                 EquationNomenclatureAISC360Truss.DisplayName(160),
@@ -171,7 +171,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 H_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 eta.ToSmartString(DataType.NONE),
                 beta.ToSmartString(DataType.NONE),
-                Q_f.ToSmartString(DataType.NONE),Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},reference: "K3-6 (2010)",equationPriority: EQuationPriority.High);
+                Q_f.ToSmartString(DataType.NONE),Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},Reference: "K3-6 (2010)",Priority: EQuationPriority.High);
             }
         }
 
@@ -231,8 +231,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
             {
                 // {9} and {12} repeat because t occurs both as the multiplier and inside (H_b +
                 // 5t).
-                AddEquationToLog(equation: "{6} = {7} * (0.5*{8}*{9}*({10} + 5*{9}){1}2{1}) = {7} * (0.5*{11}*{12}*({13} + 5*{12}){1}2{1}) = {5}{14}{5}",
-                arguments: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = {7} * (0.5*{8}*{9}*({10} + 5*{9}){1}2{1}) = {7} * (0.5*{11}*{12}*({13} + 5*{12}){1}2{1}) = {5}{14}{5}",
+                Values: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
                 EquationNomenclatureAISC360Truss.DisplayName(103),
                 TimesFactor.ToSmartString(DataType.NONE),
                 EquationNomenclatureAISC360Truss.DisplayName(57),
@@ -241,13 +241,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 H_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},reference: "K3-7 (2010)",equationPriority: EQuationPriority.High);
+                Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},Reference: "K3-7 (2010)",Priority: EQuationPriority.High);
             }
             else
             {
                 // This is the unfactored layout, with t reused at {8} and {11}.
-                AddEquationToLog(equation: "{6} = 0.5*{7}*{8}*({9} + 5*{8}){1}2{1} = 0.5*{10}*{11}*({12} + 5*{11}){1}2{1} = {5}{13}{5}",
-                arguments: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = 0.5*{7}*{8}*({9} + 5*{8}){1}2{1} = 0.5*{10}*{11}*({12} + 5*{11}){1}2{1} = {5}{13}{5}",
+                Values: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
                 EquationNomenclatureAISC360Truss.DisplayName(103),
                 EquationNomenclatureAISC360Truss.DisplayName(57),
                 EquationNomenclatureAISC360Truss.DisplayName(160),
@@ -255,7 +255,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 H_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},
-                reference: "K3-7 (2010)",equationPriority: EQuationPriority.High);
+                Reference: "K3-7 (2010)",Priority: EQuationPriority.High);
             }
         }
 
@@ -300,11 +300,11 @@ namespace AISCSpecifications.AISC360._2016.Equations
         {
             // Result is logged with bool ToString rather than ToSmartString because it is a flag,
             // not a quantity.
-            AddEquationToLog(equation: "{6} = {7}>0.85 = {8}>0.85 = {5}{9}{5}",
-            arguments: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
+            AddEquationToLog(EquationFormat: "{6} = {7}>0.85 = {8}>0.85 = {5}{9}{5}",
+            Values: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
             EquationNomenclatureAISC360Truss.DisplayName(111),
             EquationNomenclatureAISC360Truss.DisplayName(23),
-            beta.ToSmartString(DataType.NONE), Result.ToString()},reference: "Table K3.2 (2010)",equationPriority: EQuationPriority.Medium);
+            beta.ToSmartString(DataType.NONE), Result.ToString()},Reference: "Table K3.2 (2010)",Priority: EQuationPriority.Medium);
         }
 
         /// <summary>Calculates the result</summary>
@@ -340,8 +340,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
             {
                 // {11} and {16} repeat because B_b appears both in the ratio and as the squared
                 // width.
-                AddEquationToLog(equation: "{6} = {7} * ({8}*({9} - 0.5*(1 - ({10}/{11})){1}2{1}*{11}{1}2{1}*{12})) = {7} * ({13}*({14} - 0.5*(1 - ({15}/{16})){1}2{1}*{16}{1}2{1}*{17})) = {5}{18}{5}",
-                arguments: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = {7} * ({8}*({9} - 0.5*(1 - ({10}/{11})){1}2{1}*{11}{1}2{1}*{12})) = {7} * ({13}*({14} - 0.5*(1 - ({15}/{16})){1}2{1}*{16}{1}2{1}*{17})) = {5}{18}{5}",
+                Values: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
                 EquationNomenclatureAISC360Truss.DisplayName(104),
                 TimesFactor.ToSmartString(DataType.NONE),
                 EquationNomenclatureAISC360Truss.DisplayName(58),
@@ -354,14 +354,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 B_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 B_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},reference: "K3-11 (2010)",equationPriority: EQuationPriority.High);
+                Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},Reference: "K3-11 (2010)",Priority: EQuationPriority.High);
             }
             else
             {
                 // This is the unfactored layout with B_b reused at {10} and {15}. The indices are
                 // one lower than in the factored template.
-                AddEquationToLog(equation: "{6} = {7}*({8} - 0.5*(1 - ({9}/{10})){1}2{1}*{10}{1}2{1}*{11}) = {12}*({13} - 0.5*(1 - ({14}/{15})){1}2{1}*{15}{1}2{1}*{16}) = {5}{17}{5}",
-                arguments: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = {7}*({8} - 0.5*(1 - ({9}/{10})){1}2{1}*{10}{1}2{1}*{11}) = {12}*({13} - 0.5*(1 - ({14}/{15})){1}2{1}*{15}{1}2{1}*{16}) = {5}{17}{5}",
+                Values: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
                 EquationNomenclatureAISC360Truss.DisplayName(104),
                 EquationNomenclatureAISC360Truss.DisplayName(58),
                 EquationNomenclatureAISC360Truss.DisplayName(183),
@@ -373,7 +373,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 B_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 B_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},reference: "K3-11 (2010)",equationPriority: EQuationPriority.High);
+                Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},Reference: "K3-11 (2010)",Priority: EQuationPriority.High);
             }
         }
 
@@ -432,8 +432,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
             {
                 // {11} and {18} repeat because beta appears in both the linear and the root terms.
                 // {1}0.5{1} marks the square root over the second term only.
-                AddEquationToLog(equation: "{6} = {7} * ({8}*{9}{1}2{1}*((0.5*{10}*(1 + {11})/(1 - {11})) + (2*{12}*{13}*(1 + {11})/(1 - {11})){1}0.5{1})*{14}) = {7} * ({15}*{16}{1}2{1}*((0.5*{17}*(1 + {18})/(1 - {18})) + (2*{19}*{20}*(1 + {18})/(1 - {18})){1}0.5{1})*{21}) = {5}{22}{5}",
-                arguments: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = {7} * ({8}*{9}{1}2{1}*((0.5*{10}*(1 + {11})/(1 - {11})) + (2*{12}*{13}*(1 + {11})/(1 - {11})){1}0.5{1})*{14}) = {7} * ({15}*{16}{1}2{1}*((0.5*{17}*(1 + {18})/(1 - {18})) + (2*{19}*{20}*(1 + {18})/(1 - {18})){1}0.5{1})*{21}) = {5}{22}{5}",
+                Values: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
                 EquationNomenclatureAISC360Truss.DisplayName(104),
                 TimesFactor.ToSmartString(DataType.NONE),
                 EquationNomenclatureAISC360Truss.DisplayName(57),
@@ -450,14 +450,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 B.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 B_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Q_f.ToSmartString(DataType.NONE),
-                Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},reference: "K3-9 (2010)",equationPriority: EQuationPriority.High);
+                Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},Reference: "K3-9 (2010)",Priority: EQuationPriority.High);
             }
             else
             {
                 // This is the unfactored layout with beta reused at {10} and {17}. The indices are
                 // one lower than in the factored branch.
-                AddEquationToLog(equation: "{6} = {7}*{8}{1}2{1}*((0.5*{9}*(1 + {10})/(1 - {10})) + (2*{11}*{12}*(1 + {10})/(1 - {10})){1}0.5{1})*{13} = {14}*{15}{1}2{1}*((0.5*{16}*(1 + {17})/(1 - {17})) + (2*{18}*{19}*(1 + {17})/(1 - {17})){1}0.5{1})*{20} = {5}{21}{5}",
-                arguments: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = {7}*{8}{1}2{1}*((0.5*{9}*(1 + {10})/(1 - {10})) + (2*{11}*{12}*(1 + {10})/(1 - {10})){1}0.5{1})*{13} = {14}*{15}{1}2{1}*((0.5*{16}*(1 + {17})/(1 - {17})) + (2*{18}*{19}*(1 + {17})/(1 - {17})){1}0.5{1})*{20} = {5}{21}{5}",
+                Values: new[] { "~*s~", "~*S~","~Unit1~", "~symbol~", "~*I~", "~*B~",
                 EquationNomenclatureAISC360Truss.DisplayName(104),
                 EquationNomenclatureAISC360Truss.DisplayName(57),
                 EquationNomenclatureAISC360Truss.DisplayName(160),
@@ -473,7 +473,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 B.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 B_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Q_f.ToSmartString(DataType.NONE),
-                Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},reference: "K3-9 (2010)",equationPriority: EQuationPriority.High);
+                Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")},Reference: "K3-9 (2010)",Priority: EQuationPriority.High);
             }
         }
 

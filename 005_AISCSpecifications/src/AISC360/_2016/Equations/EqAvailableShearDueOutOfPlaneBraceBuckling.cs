@@ -21,7 +21,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 // start at {6} and values at {12}, so the argument order must follow the
                 // placeholders.
                 AddEquationToLog("{6} = {7} * (0.6*{8}*{9}*{10}/{11}) = {7} * (0.6*{12}*{13}*{14}/{15}) = {5}{16}{5}",
-                         new[]{LogStarReplacement, LogStarReplacementCap, Unit1, Symbol, Italic, Bold,
+                         new[]{EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                                    EquationNomenclatureAISC360.DisplayName(644),
                                                    TimesFactor.ToSmartString(),
                                                    EquationNomenclatureAISC360.DisplayName(654),
@@ -38,7 +38,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             else
             {
                 AddEquationToLog("{6} = 0.6*{7}*{8}*{9}/{10} = 0.6*{11}*{12}*{13}/{14} = {5}{15}{5}",
-                         new[]{LogStarReplacement, LogStarReplacementCap, Unit1, Symbol, Italic, Bold,
+                         new[]{EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                                    EquationNomenclatureAISC360.DisplayName(644),
                                                    EquationNomenclatureAISC360.DisplayName(654),
                                                    EquationNomenclatureAISC360.DisplayName(258),

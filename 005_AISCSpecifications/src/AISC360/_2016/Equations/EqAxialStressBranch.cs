@@ -17,7 +17,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
-                         new[]{LogStarReplacement, LogStarReplacementCap, Unit1, Symbol, Italic, Bold,
+                         new[]{EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                                    EquationNomenclatureAISC360Truss.DisplayName(189),
                                                    TimesFactor.ToSmartString(),
                                                    EquationNomenclatureAISC360Truss.DisplayName(193),
@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             else
             {
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
-                         new[]{LogStarReplacement, LogStarReplacementCap, Unit1, Symbol, Italic, Bold,
+                         new[]{EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                                    EquationNomenclatureAISC360Truss.DisplayName(189),
                                                    EquationNomenclatureAISC360Truss.DisplayName(193),
                                                    EquationNomenclatureAISC360Truss.DisplayName(002),

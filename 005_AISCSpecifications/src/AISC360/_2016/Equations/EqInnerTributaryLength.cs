@@ -26,12 +26,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if( MustApplyTimesFactor( TimesFactor ) )
             {
                 AddEquationToLog( "{6} = {7} * (min({8}, {9}, 3.5*{10})) = {7} * (min({11}, {12}, 3.5*{13})) = {5}{14}{5}", 
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 606 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName( 610 ), EquationNomenclatureAISC360.DisplayName( 690 ), EquationNomenclatureAISC360.DisplayName( 57 ), pPrying.ToSmartString( DataType.DistanceLarge ), spa_V.ToSmartString( DataType.DistanceLarge ), b.ToSmartString( DataType.DistanceLarge ), Result.ToSmartString( DataType.DistanceLarge ) }, "p. 9-12" );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 606 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName( 610 ), EquationNomenclatureAISC360.DisplayName( 690 ), EquationNomenclatureAISC360.DisplayName( 57 ), pPrying.ToSmartString( DataType.DistanceLarge ), spa_V.ToSmartString( DataType.DistanceLarge ), b.ToSmartString( DataType.DistanceLarge ), Result.ToSmartString( DataType.DistanceLarge ) }, "p. 9-12" );
             }
             else
             {
                 AddEquationToLog( "{6} = min({7}, {8}, 3.5*{9}) = min({10}, {11}, 3.5*{12}) = {5}{13}{5}", 
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 606 ), EquationNomenclatureAISC360.DisplayName( 610 ), EquationNomenclatureAISC360.DisplayName( 690 ), EquationNomenclatureAISC360.DisplayName( 57 ), pPrying.ToSmartString( DataType.DistanceLarge ), spa_V.ToSmartString( DataType.DistanceLarge ), b.ToSmartString( DataType.DistanceLarge ), Result.ToSmartString( DataType.DistanceLarge ) }, "p. 9-12" );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 606 ), EquationNomenclatureAISC360.DisplayName( 610 ), EquationNomenclatureAISC360.DisplayName( 690 ), EquationNomenclatureAISC360.DisplayName( 57 ), pPrying.ToSmartString( DataType.DistanceLarge ), spa_V.ToSmartString( DataType.DistanceLarge ), b.ToSmartString( DataType.DistanceLarge ), Result.ToSmartString( DataType.DistanceLarge ) }, "p. 9-12" );
             }
         }
 

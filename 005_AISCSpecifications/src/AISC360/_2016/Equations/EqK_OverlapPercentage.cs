@@ -22,12 +22,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if( MustApplyTimesFactor( TimesFactor ) )
             {
                 AddEquationToLog( "{6} = {7} * (({8}/{9})*100) = {7} * (({10}/{11})*100) = {5}{12}{5}", 
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360Truss.DisplayName( 112 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360Truss.DisplayName( 92 ), EquationNomenclatureAISC360Truss.DisplayName( 93 ), L_ov.ToSmartString( DataType.DistanceLarge ), L_ovp.ToSmartString( DataType.DistanceLarge ), Result.ToSmartString() }, "Table K3.1A, K3.2A", EQuationPriority.High );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360Truss.DisplayName( 112 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360Truss.DisplayName( 92 ), EquationNomenclatureAISC360Truss.DisplayName( 93 ), L_ov.ToSmartString( DataType.DistanceLarge ), L_ovp.ToSmartString( DataType.DistanceLarge ), Result.ToSmartString() }, "Table K3.1A, K3.2A", EQuationPriority.High );
             }
             else
             {
                 AddEquationToLog( "{6} = ({7}/{8})*100 = ({9}/{10})*100 = {5}{11}{5}", 
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360Truss.DisplayName( 112 ), EquationNomenclatureAISC360Truss.DisplayName( 92 ), EquationNomenclatureAISC360Truss.DisplayName( 93 ), L_ov.ToSmartString( DataType.DistanceLarge ), L_ovp.ToSmartString( DataType.DistanceLarge ), Result.ToSmartString() }, "Table K3.1A, K3.2A", EQuationPriority.High );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360Truss.DisplayName( 112 ), EquationNomenclatureAISC360Truss.DisplayName( 92 ), EquationNomenclatureAISC360Truss.DisplayName( 93 ), L_ov.ToSmartString( DataType.DistanceLarge ), L_ovp.ToSmartString( DataType.DistanceLarge ), Result.ToSmartString() }, "Table K3.1A, K3.2A", EQuationPriority.High );
             }
         }
 

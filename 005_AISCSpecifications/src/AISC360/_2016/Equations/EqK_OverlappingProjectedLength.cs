@@ -24,12 +24,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if( MustApplyTimesFactor( TimesFactor ) )
             {
                 AddEquationToLog( "{6} = {7} * ({8}/SinDeg({9})) = {7} * ({10}/SinDeg({11})) = {5}{12}{5}", 
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360Truss.DisplayName( 93 ),  TimesFactor.ToSmartString(), EquationNomenclatureAISC360Truss.DisplayName( 75 ), EquationNomenclatureAISC360Truss.DisplayName( 178 ), H_bi.ToSmartString( DataType.DistanceLarge ), theta_i.ToSmartString(), Result.ToSmartString( DataType.DistanceLarge ) }, "Table K3.1A, K3.2A", EQuationPriority.High );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360Truss.DisplayName( 93 ),  TimesFactor.ToSmartString(), EquationNomenclatureAISC360Truss.DisplayName( 75 ), EquationNomenclatureAISC360Truss.DisplayName( 178 ), H_bi.ToSmartString( DataType.DistanceLarge ), theta_i.ToSmartString(), Result.ToSmartString( DataType.DistanceLarge ) }, "Table K3.1A, K3.2A", EQuationPriority.High );
             }
             else
             {
                 AddEquationToLog( "{6} = {7}/SinDeg({8}) = {9}/SinDeg({10}) = {5}{11}{5}", 
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360Truss.DisplayName( 93 ), EquationNomenclatureAISC360Truss.DisplayName( 75 ), EquationNomenclatureAISC360Truss.DisplayName( 178 ), H_bi.ToSmartString( DataType.DistanceLarge ), theta_i.ToSmartString(), Result.ToSmartString( DataType.DistanceLarge ) }, "Table K3.1A, K3.2A", EQuationPriority.High );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360Truss.DisplayName( 93 ), EquationNomenclatureAISC360Truss.DisplayName( 75 ), EquationNomenclatureAISC360Truss.DisplayName( 178 ), H_bi.ToSmartString( DataType.DistanceLarge ), theta_i.ToSmartString(), Result.ToSmartString( DataType.DistanceLarge ) }, "Table K3.1A, K3.2A", EQuationPriority.High );
             }
         }
 

@@ -24,12 +24,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if( MustApplyTimesFactor( TimesFactor ) )
             {
                 AddEquationToLog( "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 415 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName( 303 ), EquationNomenclatureAISC360.DisplayName( 741 ), h_o.ToSmartString( DataType.DistanceLarge ), t_w.ToSmartString( DataType.DistanceLarge ), Result.ToSmartString() }, "Eq. 9-11", EQuationPriority.High );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 415 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName( 303 ), EquationNomenclatureAISC360.DisplayName( 741 ), h_o.ToSmartString( DataType.DistanceLarge ), t_w.ToSmartString( DataType.DistanceLarge ), Result.ToSmartString() }, "Eq. 9-11", EQuationPriority.High );
             }
             else
             {
                 AddEquationToLog( "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 415 ), EquationNomenclatureAISC360.DisplayName( 303 ), EquationNomenclatureAISC360.DisplayName( 741 ), h_o.ToSmartString( DataType.DistanceLarge ), t_w.ToSmartString( DataType.DistanceLarge ), Result.ToSmartString() }, "Eq. 9-11", EQuationPriority.High );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 415 ), EquationNomenclatureAISC360.DisplayName( 303 ), EquationNomenclatureAISC360.DisplayName( 741 ), h_o.ToSmartString( DataType.DistanceLarge ), t_w.ToSmartString( DataType.DistanceLarge ), Result.ToSmartString() }, "Eq. 9-11", EQuationPriority.High );
             }
         }
 

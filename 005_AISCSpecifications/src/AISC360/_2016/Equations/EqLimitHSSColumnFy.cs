@@ -23,12 +23,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if( MustApplyTimesFactor( TimesFactor ) )
             {
                 AddEquationToLog( "{6} = {7} * (52 {2}[ksi]{2}) = {7} * (52 {2}[ksi]{2}) = {5}{8}{5}", 
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 263 ), TimesFactor.ToSmartString(), Result.ToSmartString( DataType.Factored ) }, "Table K2.1A" );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 263 ), TimesFactor.ToSmartString(), Result.ToSmartString( DataType.Factored ) }, "Table K2.1A" );
             }
             else
             {
                 AddEquationToLog( "{6} = 52 {2}[ksi]{2}", 
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 263 ) }, "Table K2.1A" );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 263 ) }, "Table K2.1A" );
             }
         }
 

@@ -23,12 +23,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if( MustApplyTimesFactor( TimesFactor ) )
             {
                 AddEquationToLog( "{6} = {7} * (0.80) = {7} * (0.80) = {5}{8}{5}",
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 657 ), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Table K2.1" );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 657 ), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Table K2.1" );
             }
             else
             {
                 AddEquationToLog( "{6} = 0.80",
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 657 ) }, "Table K2.1" );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 657 ) }, "Table K2.1" );
             }
         }
 

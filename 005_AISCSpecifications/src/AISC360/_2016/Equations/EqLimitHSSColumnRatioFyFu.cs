@@ -22,12 +22,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if( MustApplyTimesFactor( TimesFactor ) )
             {
                 AddEquationToLog( "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 265 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName( 258 ), EquationNomenclatureAISC360.DisplayName( 239 ), F_y.ToSmartString( DataType.Factored ), F_u.ToSmartString( DataType.Factored ), Result.ToSmartString() }, "Table K2.1A" );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 265 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName( 258 ), EquationNomenclatureAISC360.DisplayName( 239 ), F_y.ToSmartString( DataType.Factored ), F_u.ToSmartString( DataType.Factored ), Result.ToSmartString() }, "Table K2.1A" );
             }
             else
             {
                 AddEquationToLog( "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 265 ), EquationNomenclatureAISC360.DisplayName( 258 ), EquationNomenclatureAISC360.DisplayName( 239 ), F_y.ToSmartString( DataType.Factored ), F_u.ToSmartString( DataType.Factored ), Result.ToSmartString() }, "Table K2.1A" );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 265 ), EquationNomenclatureAISC360.DisplayName( 258 ), EquationNomenclatureAISC360.DisplayName( 239 ), F_y.ToSmartString( DataType.Factored ), F_u.ToSmartString( DataType.Factored ), Result.ToSmartString() }, "Table K2.1A" );
             }
         }
 

@@ -24,12 +24,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if( MustApplyTimesFactor( TimesFactor ) )
             {
                 AddEquationToLog( "{6} = {7} * (({8}/1.40)*({9}/{10}){1}0.5{1}) = {7} * (({11}/1.40)*({12}/{13}){1}0.5{1}) = {5}{14}{5}",
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 717 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName( 77 ), EquationNomenclatureAISC360.DisplayName( 258 ), EquationNomenclatureAISC360.DisplayName( 189 ), b_HSS.ToSmartString( DataType.DistanceLarge ), F_y.ToSmartString( DataType.Factored ), E.ToSmartString( DataType.Factored ), Result.ToSmartString( DataType.DistanceLarge ) }, "p. 10-153, p. 10-154" );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 717 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName( 77 ), EquationNomenclatureAISC360.DisplayName( 258 ), EquationNomenclatureAISC360.DisplayName( 189 ), b_HSS.ToSmartString( DataType.DistanceLarge ), F_y.ToSmartString( DataType.Factored ), E.ToSmartString( DataType.Factored ), Result.ToSmartString( DataType.DistanceLarge ) }, "p. 10-153, p. 10-154" );
             }
             else
             {
                 AddEquationToLog( "{6} = ({7}/1.40)*({8}/{9}){1}0.5{1} = ({10}/1.40)*({11}/{12}){1}0.5{1} = {5}{13}{5}",
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 717 ), EquationNomenclatureAISC360.DisplayName( 77 ), EquationNomenclatureAISC360.DisplayName( 258 ), EquationNomenclatureAISC360.DisplayName( 189 ), b_HSS.ToSmartString( DataType.DistanceLarge ), F_y.ToSmartString( DataType.Factored ), E.ToSmartString( DataType.Factored ), Result.ToSmartString( DataType.DistanceLarge ) }, "p. 10-153, p. 10-154" );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 717 ), EquationNomenclatureAISC360.DisplayName( 77 ), EquationNomenclatureAISC360.DisplayName( 258 ), EquationNomenclatureAISC360.DisplayName( 189 ), b_HSS.ToSmartString( DataType.DistanceLarge ), F_y.ToSmartString( DataType.Factored ), E.ToSmartString( DataType.Factored ), Result.ToSmartString( DataType.DistanceLarge ) }, "p. 10-153, p. 10-154" );
             }
         }
 

@@ -25,12 +25,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if( MustApplyTimesFactor( TimesFactor ) )
             {
                 AddEquationToLog( "{6} = {7} * (0.475*(({8}*{9})/{10}){1}1/2{1}) = {7} * (0.475*(({11}*{12})/{13}){1}1/2{1}) = {5}{14}{5}",
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 831 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName( 336 ), EquationNomenclatureAISC360.DisplayName( 189 ), EquationNomenclatureAISC360.DisplayName( 258 ), k_1.ToSmartString(), E.ToSmartString( DataType.Factored ), F_y.ToSmartString( DataType.Factored ), Result.ToSmartString() }, "Eq. 9-12", EQuationPriority.High );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 831 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName( 336 ), EquationNomenclatureAISC360.DisplayName( 189 ), EquationNomenclatureAISC360.DisplayName( 258 ), k_1.ToSmartString(), E.ToSmartString( DataType.Factored ), F_y.ToSmartString( DataType.Factored ), Result.ToSmartString() }, "Eq. 9-12", EQuationPriority.High );
             }
             else
             {
                 AddEquationToLog( "{6} = 0.475*(({7}*{8})/{9}){1}1/2{1} = 0.475*(({10}*{11})/{12}){1}1/2{1} = {5}{13}{5}",
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 831 ), EquationNomenclatureAISC360.DisplayName( 336 ), EquationNomenclatureAISC360.DisplayName( 189 ), EquationNomenclatureAISC360.DisplayName( 258 ), k_1.ToSmartString(), E.ToSmartString( DataType.Factored ), F_y.ToSmartString( DataType.Factored ), Result.ToSmartString() }, "Eq. 9-12", EQuationPriority.High );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 831 ), EquationNomenclatureAISC360.DisplayName( 336 ), EquationNomenclatureAISC360.DisplayName( 189 ), EquationNomenclatureAISC360.DisplayName( 258 ), k_1.ToSmartString(), E.ToSmartString( DataType.Factored ), F_y.ToSmartString( DataType.Factored ), Result.ToSmartString() }, "Eq. 9-12", EQuationPriority.High );
             }
         }
 

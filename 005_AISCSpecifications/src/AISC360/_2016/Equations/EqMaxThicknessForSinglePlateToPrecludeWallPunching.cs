@@ -22,12 +22,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if( MustApplyTimesFactor( TimesFactor ) )
             {
                 AddEquationToLog( "{6} = {7} * (({8}*{9})/{10}) = {7} * (({11}*{12})/{13}) = {5}{14}{5}",
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 728 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName( 246 ), EquationNomenclatureAISC360.DisplayName( 715 ), EquationNomenclatureAISC360.DisplayName( 264 ), F_uc.ToSmartString( DataType.Factored ), t_HSS.ToSmartString( DataType.DistanceLarge ), F_yp.ToSmartString( DataType.Factored ), Result.ToSmartString( DataType.DistanceLarge ) }, "" );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 728 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName( 246 ), EquationNomenclatureAISC360.DisplayName( 715 ), EquationNomenclatureAISC360.DisplayName( 264 ), F_uc.ToSmartString( DataType.Factored ), t_HSS.ToSmartString( DataType.DistanceLarge ), F_yp.ToSmartString( DataType.Factored ), Result.ToSmartString( DataType.DistanceLarge ) }, "" );
             }
             else
             {
                 AddEquationToLog( "{6} = ({7}*{8})/{9} = ({10}*{11})/{12} = {5}{13}{5}",
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 728 ), EquationNomenclatureAISC360.DisplayName( 246 ), EquationNomenclatureAISC360.DisplayName( 715 ), EquationNomenclatureAISC360.DisplayName( 264 ), F_uc.ToSmartString( DataType.Factored ), t_HSS.ToSmartString( DataType.DistanceLarge ), F_yp.ToSmartString( DataType.Factored ), Result.ToSmartString( DataType.DistanceLarge ) }, "" );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 728 ), EquationNomenclatureAISC360.DisplayName( 246 ), EquationNomenclatureAISC360.DisplayName( 715 ), EquationNomenclatureAISC360.DisplayName( 264 ), F_uc.ToSmartString( DataType.Factored ), t_HSS.ToSmartString( DataType.DistanceLarge ), F_yp.ToSmartString( DataType.Factored ), Result.ToSmartString( DataType.DistanceLarge ) }, "" );
             }
         }
 

@@ -26,12 +26,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if( MustApplyTimesFactor( TimesFactor ) )
             {
                 AddEquationToLog( "{6} = {7} * (Max({8}*{9}, 1.61)) = {7} * (Max({10}*{11}, 1.61)) = {5}{12}{5}",
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 833 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName( 205 ), EquationNomenclatureAISC360.DisplayName( 335 ), f.ToSmartString(), k.ToSmartString(), Result.ToSmartString() }, "Eq. 9-10", EQuationPriority.High );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 833 ), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName( 205 ), EquationNomenclatureAISC360.DisplayName( 335 ), f.ToSmartString(), k.ToSmartString(), Result.ToSmartString() }, "Eq. 9-10", EQuationPriority.High );
             }
             else
             {
                 AddEquationToLog( "{6} = Max({7}*{8}, 1.61) = Max({9}*{10}, 1.61) = {5}{11}{5}",
-                                 new string[] { DRA.c_Asterisk, DRA.c_Percenta, DRA.c_Unit1, DRA.c_Symbol, DRA.c_Italic, DRA.c_Bold, EquationNomenclatureAISC360.DisplayName( 833 ), EquationNomenclatureAISC360.DisplayName( 205 ), EquationNomenclatureAISC360.DisplayName( 335 ), f.ToSmartString(), k.ToSmartString(), Result.ToSmartString() }, "Eq. 9-10", EQuationPriority.High );
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, EquationNomenclatureAISC360.DisplayName( 833 ), EquationNomenclatureAISC360.DisplayName( 205 ), EquationNomenclatureAISC360.DisplayName( 335 ), f.ToSmartString(), k.ToSmartString(), Result.ToSmartString() }, "Eq. 9-10", EQuationPriority.High );
             }
         }
 

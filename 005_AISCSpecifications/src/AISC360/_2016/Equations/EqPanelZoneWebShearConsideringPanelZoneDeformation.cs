@@ -26,7 +26,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360.DisplayName(532),
                     alphaPanelZone.ToSmartString(General.Core.DataType.datatype_GenericCounters),
                     P_r.ToSmartString(General.Core.DataType.datatype_Load, new String[] { "{2}[", "]{2}" }),
-                    P_c.ToSmartString(General.Core.DataType.datatype_Load, new string[] { "{2}[", "]{2}" }),
+                    P_c.ToSmartString(General.Core.DataType.datatype_Load, "{2}[", "]{2}"),
                     Convert.ToString(Result)});
         }
 
@@ -58,14 +58,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                   EquationNomenclatureAISC360.DisplayName(181),
 
                                   PhiOmega.ToSmartString(General.Core.DataType.datatype_GenericCounters),
-                                  F_y.ToSmartString(General.Core.DataType.datatype_Stress, new string[] { "{2}[", "]{2}" }),
-                                  depth_c.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  t_w.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  b_cf.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  t_cf.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  depth_b.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
+                                  F_y.ToSmartString(General.Core.DataType.datatype_Stress, "{2}[", "]{2}"),
+                                  depth_c.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  t_w.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  b_cf.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  t_cf.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  depth_b.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
 
-                                  Result.ToSmartString(General.Core.DataType.datatype_Load, new string[] { "{2}[", "]{2}" })},
+                                  Result.ToSmartString(General.Core.DataType.datatype_Load, "{2}[", "]{2}")},
                      "Eq. J10-11");
             }
             else
@@ -84,14 +84,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                   EquationNomenclatureAISC360.DisplayName(181),
 
                                   PhiOmega.ToSmartString(General.Core.DataType.datatype_GenericCounters),
-                                  F_y.ToSmartString(General.Core.DataType.datatype_Stress, new string[] { "{2}[", "]{2}" }),
-                                  depth_c.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  t_w.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  b_cf.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  t_cf.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  depth_b.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
+                                  F_y.ToSmartString(General.Core.DataType.datatype_Stress, "{2}[", "]{2}"),
+                                  depth_c.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  t_w.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  b_cf.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  t_cf.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  depth_b.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
 
-                                  Result.ToSmartString(General.Core.DataType.datatype_Load, new string[] { "{2}[", "]{2}" })},
+                                  Result.ToSmartString(General.Core.DataType.datatype_Load, "{2}[", "]{2}")},
                  "Eq. J10-11");
             }
         }
@@ -124,17 +124,17 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                   EquationNomenclatureAISC360.DisplayName(532),
 
                                   PhiOmega.ToSmartString(General.Core.DataType.datatype_GenericCounters),
-                                  F_y.ToSmartString(General.Core.DataType.datatype_Stress, new string[] { "{2}[", "]{2}" }),
-                                  depth_c.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  t_w.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  b_cf.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  t_cf.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  depth_b.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
+                                  F_y.ToSmartString(General.Core.DataType.datatype_Stress, "{2}[", "]{2}"),
+                                  depth_c.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  t_w.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  b_cf.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  t_cf.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  depth_b.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
                                   alphaPanelZone.ToSmartString(General.Core.DataType.datatype_GenericCounters),
-                                  P_r.ToSmartString(General.Core.DataType.datatype_Load, new string[] { "{2}[", "]{2}" }),
-                                  P_c.ToSmartString(General.Core.DataType.datatype_Load, new string[] { "{2}[", "]{2}" }),
+                                  P_r.ToSmartString(General.Core.DataType.datatype_Load, "{2}[", "]{2}"),
+                                  P_c.ToSmartString(General.Core.DataType.datatype_Load, "{2}[", "]{2}"),
 
-                                  Result.ToSmartString(General.Core.DataType.datatype_Load, new string[] { "{2}[", "]{2}" })},
+                                  Result.ToSmartString(General.Core.DataType.datatype_Load, "{2}[", "]{2}")},
                      "Eq. J10-12");
             }
             else
@@ -156,17 +156,17 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                   EquationNomenclatureAISC360.DisplayName(532),
 
                                   PhiOmega.ToSmartString(General.Core.DataType.datatype_GenericCounters),
-                                  F_y.ToSmartString(General.Core.DataType.datatype_Stress, new string[] { "{2}[", "]{2}" }),
-                                  depth_c.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  t_w.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  b_cf.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  t_cf.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
-                                  depth_b.ToSmartString(General.Core.DataType.datatype_Length, new string[] { "{2}[", "]{2}" }),
+                                  F_y.ToSmartString(General.Core.DataType.datatype_Stress, "{2}[", "]{2}"),
+                                  depth_c.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  t_w.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  b_cf.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  t_cf.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
+                                  depth_b.ToSmartString(General.Core.DataType.datatype_Length, "{2}[", "]{2}"),
                                   alphaPanelZone.ToSmartString(General.Core.DataType.datatype_GenericCounters),
-                                  P_r.ToSmartString(General.Core.DataType.datatype_Load, new string[] { "{2}[", "]{2}" }),
-                                  P_c.ToSmartString(General.Core.DataType.datatype_Load, new string[] { "{2}[", "]{2}" }),
+                                  P_r.ToSmartString(General.Core.DataType.datatype_Load, "{2}[", "]{2}"),
+                                  P_c.ToSmartString(General.Core.DataType.datatype_Load, "{2}[", "]{2}"),
 
-                                  Result.ToSmartString(General.Core.DataType.datatype_Load, new string[] { "{2}[", "]{2}" })},
+                                  Result.ToSmartString(General.Core.DataType.datatype_Load, "{2}[", "]{2}")},
                  "Eq. J10-12");
             }
         }

@@ -17,7 +17,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             {
                 // Arguments {0}-{5} are formatting tokens and names and values start at {6}. This
                 // template has one more slot than the other, so indices run one higher.
-                AddEquationToLog("{6} = {7} * ({8}*{9}*({10} - {9})*({11} + 5*{9})) = {7} * ({12}*{13}*({14} - {13})*({15} + 5*{13})) = {5}{16}{5}",
+                AddEquationToLog("{6} = {7} * ({8}*{9}*({10} - {9})*({11} + 5*{9})) = {7} * ({12}*{13}*({14} - {13})*({15} + 5*{13})) = {5}{16}{5}", new[] {
                                  "~*s~", "~*S~",
                                  "~Unit1~", "~symbol~",
                                  "~*I~",
@@ -32,13 +32,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                  t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                  B.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                  H_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                                  "K3-10 (2010)",
                                  EQuationPriority.High);
             }
             else
             {
-                AddEquationToLog("{6} = {7}*{8}*({9} - {8})*({10} + 5*{8}) = {11}*{12}*({13} - {12})*({14} + 5*{12}) = {5}{15}{5}",
+                AddEquationToLog("{6} = {7}*{8}*({9} - {8})*({10} + 5*{8}) = {11}*{12}*({13} - {12})*({14} + 5*{12}) = {5}{15}{5}", new[] {
                                  "~*s~", "~*S~",
                                  "~Unit1~", "~symbol~",
                                  "~*I~",
@@ -52,7 +52,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                  t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                  B.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                  H_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
                                  "K3-10 (2010)",
                                  EQuationPriority.High);
             }

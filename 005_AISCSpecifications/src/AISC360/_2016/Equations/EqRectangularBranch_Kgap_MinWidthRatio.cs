@@ -25,7 +25,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                 EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K3_6_3), 
                 DoubleExtension.ToSmartString(TimesFactor, DataType.Numeric), 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.γ), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.gamma), 
                 DoubleExtension.ToSmartString(gamma, DataType.Numeric), 
                 DoubleExtension.ToSmartString(Result, DataType.Numeric)},
                 "Table K3.2A", EQuationPriority.Medium);
@@ -36,7 +36,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 "~*s~", @"~*S~", // 0: bold, 1: italic 
                 "~Unit1~", "~symbol~", "~*I~", "~*B~", 
                 EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K3_6_3), 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.γ), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.gamma), 
                 DoubleExtension.ToSmartString(gamma, DataType.Numeric), 
                 DoubleExtension.ToSmartString(Result, DataType.Numeric)},
                 "Table K3.2A", EQuationPriority.Medium);

@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7} * ({8}/(2*{9})) = {7} * ({10}/(2*{11})) = {5}{12}{5}", new string[]{
                 "~*s~", @"~*S~", // 0: bold, 1: italic 
                 "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.γ), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.gamma), 
                 DoubleExtension.ToSmartString(TimesFactor, DataType.Numeric), 
                 EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B), 
                 EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t), 
@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 AddEquationToLog("{6} = {7}/(2*{8}) = {9}/(2*{10}) = {5}{11}{5}", new string[]{
                 "~*s~", @"~*S~", // 0: bold, 1: italic 
                 "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.variables.γ), 
+                EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.gamma), 
                 EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B), 
                 EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t), 
                 DoubleExtension.ToSmartString(B, DataType.Length, "{2}[", "]{2}"), 

@@ -28,12 +28,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "~symbol~", // 3
                     "~*I~", // 4
                     "~*B~", // 5
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.bb_min), //6
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.bb_min), //6
                     TimesFactor.ToSmartString(),
                     Result.ToSmartString()
                     },
-                    TableName: "Table K4.2A",
-                    EQuationPriority: EQuationPriority.High
+                    Reference: "Table K4.2A",
+                    Priority: EQuationPriority.High
                 );
             }
             else
@@ -49,10 +49,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "~symbol~", // 3
                     "~*I~", // 4
                     "~*B~", // 5
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.bb_min) //6
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.bb_min) //6
                     },
-                    TableName: "Table K4.2A",
-                    EQuationPriority: EQuationPriority.High
+                    Reference: "Table K4.2A",
+                    Priority: EQuationPriority.High
                 );
             }
         }

@@ -29,14 +29,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "~symbol~", // 3
                     "~*I~", // 4
                     "~*B~", // 5
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.b_e), //6
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.b_e), //6
                     TimesFactor.ToSmartString(),
 
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.b), //8
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.h_c), //9
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.B1), //10
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.B2), //11
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.B), //12
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.b), //8
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.h_c), //9
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B1), //10
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B2), //11
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B), //12
                     B_bc.ToSmartString(DataType.Length, "{2}[", "]{2}"), //13
                     H_bc.ToSmartString(DataType.Length, "{2}[", "]{2}"), //14
                     B_bt.ToSmartString(DataType.Length, "{2}[", "]{2}"), //15
@@ -45,8 +45,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToSmartString()
                     },
 
-                    TableName: "Eq. K3-16",
-                    EQuationPriority: EQuationPriority.High
+                    Reference: "Eq. K3-16",
+                    Priority: EQuationPriority.High
                 );
             }
             else
@@ -62,13 +62,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "~symbol~", // 3
                     "~*I~", // 4
                     "~*B~", // 5
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.b_e), //6
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.b_e), //6
 
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.b), //7
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.h_c), //8
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.B1), //9
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.B2), //10
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.B), //11
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.b), //7
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.h_c), //8
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B1), //9
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B2), //10
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.B), //11
                     B_bc.ToSmartString(DataType.Length, "{2}[", "]{2}"), //12
                     H_bc.ToSmartString(DataType.Length, "{2}[", "]{2}"), //13
                     B_bt.ToSmartString(DataType.Length, "{2}[", "]{2}"), //14
@@ -77,8 +77,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     Result.ToSmartString()
                     },
 
-                    TableName: "Eq. K3-16",
-                    EQuationPriority: EQuationPriority.High
+                    Reference: "Eq. K3-16",
+                    Priority: EQuationPriority.High
                 );
             }
         }

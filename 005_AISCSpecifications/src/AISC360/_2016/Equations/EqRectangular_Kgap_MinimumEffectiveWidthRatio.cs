@@ -27,12 +27,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "~symbol~", // 3
                     "~*I~", // 4
                     "~*B~", // 5
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.b_e_min), //6
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.b_e_min), //6
                     TimesFactor.ToSmartString(),
                     Result.ToSmartString()
                     },
-                    TableName: "Table K3.2A",
-                    EQuationPriority: EQuationPriority.High
+                    Reference: "Table K3.2A",
+                    Priority: EQuationPriority.High
                 );
             }
             else
@@ -48,10 +48,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "~symbol~", // 3
                     "~*I~", // 4
                     "~*B~", // 5
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.b_e_min) //6
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.b_e_min) //6
                     },
-                    TableName: "Table K3.2A",
-                    EQuationPriority: EQuationPriority.High
+                    Reference: "Table K3.2A",
+                    Priority: EQuationPriority.High
                 );
             }
         }

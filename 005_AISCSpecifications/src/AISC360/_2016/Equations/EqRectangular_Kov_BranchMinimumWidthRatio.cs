@@ -25,12 +25,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "~symbol~", // 3
                     "~*I~", // 4
                     "~*B~", // 5
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.b_br_min), //6
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.b_br_min), //6
                     TimesFactor.ToSmartString(),
                     Result.ToSmartString()
                     },
-                    TableName: "Table K3.2A",
-                    EQuationPriority: EQuationPriority.High
+                    Reference: "Table K3.2A",
+                    Priority: EQuationPriority.High
                 );
             }
             else
@@ -46,10 +46,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "~symbol~", // 3
                     "~*I~", // 4
                     "~*B~", // 5
-                    EquationNomenclatureAISC360Truss.DisplayName(Nomenclature_Equation_Symbol.b_br_min) //6
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.b_br_min) //6
                     },
-                    TableName: "Table K3.2A",
-                    EQuationPriority: EQuationPriority.High
+                    Reference: "Table K3.2A",
+                    Priority: EQuationPriority.High
                 );
             }
         }

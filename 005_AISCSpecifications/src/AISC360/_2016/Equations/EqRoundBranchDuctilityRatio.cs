@@ -23,8 +23,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                     EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.RoundBranchDuctilityRatio),
                                     TimesFactor.ToSmartString(DataType.NodeForce),
-                                    EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.F_yb),
-                                    EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.F_ub),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_yb),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_ub),
                                     F_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                     F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.NodeForce) }, "", EQuationPriority.Medium);
@@ -35,8 +35,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                       new string[] {
                                       "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.RoundBranchDuctilityRatio),
-                                      EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.F_yb),
-                                      EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.F_ub),
+                                      EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_yb),
+                                      EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_ub),
                                       F_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                       F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                       Result.ToSmartString(DataType.NodeForce) }, "", EQuationPriority.Medium);

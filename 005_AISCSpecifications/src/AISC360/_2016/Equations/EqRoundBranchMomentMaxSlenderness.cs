@@ -25,8 +25,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                     EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.RoundBranchCompressionMaxSlenderness),
                                     TimesFactor.ToSmartString(DataType.NodeForce),
-                                    EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.E),
-                                    EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.F_yb),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.E),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_yb),
                                     E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                     F_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.NodeForce) }, "Table K4.1A", EQuationPriority.Medium);
@@ -37,8 +37,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                      new string[] {
                                      "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                     EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.RoundBranchCompressionMaxSlenderness),
-                                     EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.E),
-                                    EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.F_yb),
+                                     EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.E),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_yb),
                                      E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                     F_yb.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                      Result.ToSmartString(DataType.NodeForce) }, "Table K4.1A", EQuationPriority.Medium);

@@ -24,8 +24,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                     EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.RoundBranchMomentWeldInteraction),
                                     TimesFactor.ToSmartString(DataType.NodeForce),
-                                    EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.f_weld),
-                                    EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.PhiOmegaF_nw),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.f_weld),
+                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.PhiOmegaF_nw),
                                     f_weld.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                     PhiOmegaF_nw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.NodeForce) }, "AWS D1.1: 2004", EQuationPriority.High);
@@ -36,8 +36,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                                       new string[] {
                                       "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.RoundBranchMomentWeldInteraction),
-                                      EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.f_weld),
-                                      EquationNomenclatureAISC360Truss.DisplayName(CommonParameters.PhiOmegaF_nw),
+                                      EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.f_weld),
+                                      EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.PhiOmegaF_nw),
                                       f_weld.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                       PhiOmegaF_nw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                                       Result.ToSmartString(DataType.NodeForce) }, "AWS D1.1: 2004", EQuationPriority.High);

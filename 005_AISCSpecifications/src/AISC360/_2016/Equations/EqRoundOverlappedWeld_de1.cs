@@ -17,8 +17,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
             // so edit placeholders and arguments together.
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog("{6} = {7} * (Min((12/({8}/{9}))*({10}*{9})/({11}*{12})*{13}, {13})) = {7} * (Min((12/({14}/{15}))*({16}*{15})/({17}*{18})*{19}, {19})) = {5}{20}{5}",
-                    "~*s~", "~*S~", Unit1, symbol, "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7} * (Min((12/({8}/{9}))*({10}*{9})/({11}*{12})*{13}, {13})) = {7} * (Min((12/({14}/{15}))*({16}*{15})/({17}*{18})*{19}, {19})) = {5}{20}{5}", new[] {
+                    "~*s~", "~*S~", EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, "~*I~", "~*B~",
                     EquationNomenclatureAISC360Truss.DisplayName(EqIndex_de1),
                     TimesFactor.ToSmartString(),
                     EquationNomenclatureAISC360Truss.DisplayName(EqNo_D), EquationNomenclatureAISC360Truss.DisplayName(EqNo_t),
@@ -26,19 +26,19 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360Truss.DisplayName(EqNo_t_bi), EquationNomenclatureAISC360Truss.DisplayName(EqNo_Eff_width_bi),
                     D.ToSmartString(cLenm), t.ToSmartString(cLenm), F_y.ToSmartString(cStreRatio),
                     F_ybi.ToSmartString(cStreRatio), t_bi.ToSmartString(cLenm), D_bi.ToSmartString(cLenm),
-                    Result.ToSmartString(cLenm));
+                    Result.ToSmartString(cLenm) });
             }
             else
             {
-                AddEquationToLog("{6} = Min((12/({7}/{8}))*({9}*{8})/({10}*{11})*{12}, {12}) = Min((12/({13}/{14}))*({15}*{14})/({16}*{17})*{18}, {18}) = {5}{19}{5}",
-                    "~*s~", "~*S~", Unit1, symbol, "~*I~", "~*B~",
+                AddEquationToLog("{6} = Min((12/({7}/{8}))*({9}*{8})/({10}*{11})*{12}, {12}) = Min((12/({13}/{14}))*({15}*{14})/({16}*{17})*{18}, {18}) = {5}{19}{5}", new[] {
+                    "~*s~", "~*S~", EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, "~*I~", "~*B~",
                     EquationNomenclatureAISC360Truss.DisplayName(EqIndex_de1),
                     EquationNomenclatureAISC360Truss.DisplayName(EqNo_D), EquationNomenclatureAISC360Truss.DisplayName(EqNo_t),
                     EquationNomenclatureAISC360Truss.DisplayName(EqNo_Fybeam), EquationNomenclatureAISC360Truss.DisplayName(EqNo_Fybeam_i),
                     EquationNomenclatureAISC360Truss.DisplayName(EqNo_t_bi), EquationNomenclatureAISC360Truss.DisplayName(EqNo_Eff_width_bi),
                     D.ToSmartString(cLenm), t.ToSmartString(cLenm), F_y.ToSmartString(cStreRatio),
                     F_ybi.ToSmartString(cStreRatio), t_bi.ToSmartString(cLenm), D_bi.ToSmartString(cLenm),
-                    Result.ToSmartString(cLenm));
+                    Result.ToSmartString(cLenm) });
             }
         }
 

@@ -16,8 +16,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
             {
                 // {5} wraps the result on both sides. Because TimesFactor sits at {7}, every later
                 // index is one higher than in the unscaled template below.
-                AddEquationToLog("{6} = {7} * (Min((12/({8}/{9}))*({10}*{9})/({11}*{12})*{13}, {13})) = {7} * (Min((12/({14}/{15}))*({16}*{15})/({17}*{18})*{19}, {19})) = {5}{20}{5}",
-                    "~*s~", "~*S~", Unit1, symbol, "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7} * (Min((12/({8}/{9}))*({10}*{9})/({11}*{12})*{13}, {13})) = {7} * (Min((12/({14}/{15}))*({16}*{15})/({17}*{18})*{19}, {19})) = {5}{20}{5}", new[] {
+                    "~*s~", "~*S~", EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, "~*I~", "~*B~",
                     EquationNomenclatureAISC360Truss.DisplayName(EqIndex_deov),
                     TimesFactor.ToSmartString(),
                     EquationNomenclatureAISC360Truss.DisplayName(EqNo_D_bj), EquationNomenclatureAISC360Truss.DisplayName(EqNo_t_bj),
@@ -25,19 +25,19 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360Truss.DisplayName(EqNo_t_bi), EquationNomenclatureAISC360Truss.DisplayName(EqNo_Eff_width_bi),
                     D_bj.ToSmartString(cLenm), t_bj.ToSmartString(cLenm), F_ybj.ToSmartString(cStreRatio),
                     F_ybi.ToSmartString(cStreRatio), t_bi.ToSmartString(cLenm), D_bi.ToSmartString(cLenm),
-                    Result.ToSmartString(cLenm));
+                    Result.ToSmartString(cLenm) });
             }
             else
             {
-                AddEquationToLog("{6} = Min((12/({7}/{8}))*({9}*{8})/({10}*{11})*{12}, {12}) = Min((12/({13}/{14}))*({15}*{14})/({16}*{17})*{18}, {18}) = {5}{19}{5}",
-                    "~*s~", "~*S~", Unit1, symbol, "~*I~", "~*B~",
+                AddEquationToLog("{6} = Min((12/({7}/{8}))*({9}*{8})/({10}*{11})*{12}, {12}) = Min((12/({13}/{14}))*({15}*{14})/({16}*{17})*{18}, {18}) = {5}{19}{5}", new[] {
+                    "~*s~", "~*S~", EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, "~*I~", "~*B~",
                     EquationNomenclatureAISC360Truss.DisplayName(EqIndex_deov),
                     EquationNomenclatureAISC360Truss.DisplayName(EqNo_D_bj), EquationNomenclatureAISC360Truss.DisplayName(EqNo_t_bj),
                     EquationNomenclatureAISC360Truss.DisplayName(EqNo_Fybeam_j), EquationNomenclatureAISC360Truss.DisplayName(EqNo_Fybeam_i),
                     EquationNomenclatureAISC360Truss.DisplayName(EqNo_t_bi), EquationNomenclatureAISC360Truss.DisplayName(EqNo_Eff_width_bi),
                     D_bj.ToSmartString(cLenm), t_bj.ToSmartString(cLenm), F_ybj.ToSmartString(cStreRatio),
                     F_ybi.ToSmartString(cStreRatio), t_bi.ToSmartString(cLenm), D_bi.ToSmartString(cLenm),
-                    Result.ToSmartString(cLenm));
+                    Result.ToSmartString(cLenm) });
             }
         }
 

@@ -13,22 +13,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 // Ov is printed without a length unit because it is a percentage.
-                AddEquationToLog("{6} = {7} * ({8} + {9}/100*({10} - {8})) = {7} * ({11} + {12}/100*({13} - {11})) = {5}{14}{5}",
-                    "~*s~", "~*S~", Unit1, symbol, "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7} * ({8} + {9}/100*({10} - {8})) = {7} * ({11} + {12}/100*({13} - {11})) = {5}{14}{5}", new[] {
+                    "~*s~", "~*S~", EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, "~*I~", "~*B~",
                     EquationNomenclatureAISC360Truss.DisplayName(EqIndex_dside),
                     TimesFactor.ToSmartString(),
                     EquationNomenclatureAISC360Truss.DisplayName(EqNo_d_side0), EquationNomenclatureAISC360Truss.DisplayName(EqNo_Ov), EquationNomenclatureAISC360Truss.DisplayName(EqNo_d_side100),
                     d_side0.ToSmartString(cLenm), Ov.ToSmartString(), d_side100.ToSmartString(cLenm),
-                    Result.ToSmartString(cLenm));
+                    Result.ToSmartString(cLenm) });
             }
             else
             {
-                AddEquationToLog("{6} = {7} + {8}/100*({9} - {7}) = {10} + {11}/100*({12} - {10}) = {5}{13}{5}",
-                    "~*s~", "~*S~", Unit1, symbol, "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7} + {8}/100*({9} - {7}) = {10} + {11}/100*({12} - {10}) = {5}{13}{5}", new[] {
+                    "~*s~", "~*S~", EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, "~*I~", "~*B~",
                     EquationNomenclatureAISC360Truss.DisplayName(EqIndex_dside),
                     EquationNomenclatureAISC360Truss.DisplayName(EqNo_d_side0), EquationNomenclatureAISC360Truss.DisplayName(EqNo_Ov), EquationNomenclatureAISC360Truss.DisplayName(EqNo_d_side100),
                     d_side0.ToSmartString(cLenm), Ov.ToSmartString(), d_side100.ToSmartString(cLenm),
-                    Result.ToSmartString(cLenm));
+                    Result.ToSmartString(cLenm) });
             }
         }
 

@@ -14,22 +14,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 // theta_i is printed without a unit; SinDeg in the template marks it as degrees.
-                AddEquationToLog("{6} = {7} * ({8}/SinDeg({9})) = {7} * ({10}/SinDeg({11})) = {5}{12}{5}",
-                    "~*s~", "~*S~", Unit1, symbol, "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7} * ({8}/SinDeg({9})) = {7} * ({10}/SinDeg({11})) = {5}{12}{5}", new[] {
+                    "~*s~", "~*S~", EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, "~*I~", "~*B~",
                     EquationNomenclatureAISC360Truss.DisplayName(EqIndex_dside0),
                     TimesFactor.ToSmartString(),
                     EquationNomenclatureAISC360Truss.DisplayName(EqNo_D_bi), EquationNomenclatureAISC360Truss.DisplayName(EqNo_Theta_bi),
                     D_bi.ToSmartString(cLenm), theta_i.ToSmartString(),
-                    Result.ToSmartString(cLenm));
+                    Result.ToSmartString(cLenm) });
             }
             else
             {
-                AddEquationToLog("{6} = {7}/SinDeg({8}) = {9}/SinDeg({10}) = {5}{11}{5}",
-                    "~*s~", "~*S~", Unit1, symbol, "~*I~", "~*B~",
+                AddEquationToLog("{6} = {7}/SinDeg({8}) = {9}/SinDeg({10}) = {5}{11}{5}", new[] {
+                    "~*s~", "~*S~", EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, "~*I~", "~*B~",
                     EquationNomenclatureAISC360Truss.DisplayName(EqIndex_dside0),
                     EquationNomenclatureAISC360Truss.DisplayName(EqNo_D_bi), EquationNomenclatureAISC360Truss.DisplayName(EqNo_Theta_bi),
                     D_bi.ToSmartString(cLenm), theta_i.ToSmartString(),
-                    Result.ToSmartString(cLenm));
+                    Result.ToSmartString(cLenm) });
             }
         }
 

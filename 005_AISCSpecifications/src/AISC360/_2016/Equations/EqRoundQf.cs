@@ -16,7 +16,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 		private static void WriteConditionToLog(bool ChordInTension, bool Result)
 		{
 			AddEquationToLog(
-				Formula:
+				EquationFormat:
 				"{6}{3} ® {3}{5}{8}{5}",
 				Values:
 				new[]
@@ -31,8 +31,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
 					ChordInTension.ToString(),
 					System.Convert.ToString(Result)
 				},
-			SourceReferance: "",
-			UsedWhere: EQuationPriority.Medium);
+			Reference: "",
+			Priority: EQuationPriority.Medium);
 		}
 
 		private static void WriteCalcTrueToLog(double TimesFactor, double Result)
@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = {7} * (1) = {7} * (1) = {5}{8}{5}",
 					Values:
 					new[]
@@ -57,13 +57,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						TimesFactor.ToSmartString(DataType.Factor),
 						Result.ToSmartString(DataType.Factor)
 					},
-					SourceReferance: "Table K3.1",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "Table K3.1",
+					Priority: EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = 1",
 					Values:
 					new[]
@@ -76,8 +76,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~*B~",
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qf)
 					},
-					SourceReferance: "Table K3.1",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "Table K3.1",
+					Priority: EQuationPriority.Medium);
 			}
 		}
 
@@ -86,7 +86,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = {7} * (1.0 - 0.3*{8}*(1 + {8})) = {7} * (1.0 - 0.3*{9}*(1 + {9})) = {5}{10}{5}",
 					Values:
 					new[]
@@ -103,13 +103,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						U.ToSmartString(DataType.Factor),
 						Result.ToSmartString(DataType.Factor)
 					},
-					SourceReferance: "Eq. K2-3",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "Eq. K2-3",
+					Priority: EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = 1.0 - 0.3*{7}*(1 + {7}) = 1.0 - 0.3*{8}*(1 + {8}) = {5}{9}{5}",
 					Values:
 					new[]
@@ -125,8 +125,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						U.ToSmartString(DataType.Factor),
 						Result.ToSmartString(DataType.Factor)
 					},
-					SourceReferance: "Eq. K2-3",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "Eq. K2-3",
+					Priority: EQuationPriority.Medium);
 			}
 		}
 		#endregion

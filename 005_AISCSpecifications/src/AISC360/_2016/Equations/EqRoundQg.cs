@@ -16,7 +16,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = {7} * ({8}{1}0.2{1}*(1 + (0.024*{8}{1}1.2{1})/(exp(0.5*{9}/{10} - 1.33) + 1))) = {7} * ({11}{1}0.2{1}*(1 + (0.024*{11}{1}1.2{1})/(exp(0.5*{12}/{13} - 1.33) + 1))) = {5}{14}{5}",
 					Values:
 					new[]
@@ -33,17 +33,17 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.g),
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
 						gamma.ToSmartString(DataType.Factor),
-						g.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						t.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
+						g.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						t.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
 						Result.ToSmartString(DataType.Factor)
 					},
-					SourceReferance: "Eq. K3-6",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "Eq. K3-6",
+					Priority: EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = {7}{1}0.2{1}*(1 + (0.024*{7}{1}1.2{1})/(exp(0.5*{8}/{9} - 1.33) + 1)) = {10}{1}0.2{1}*(1 + (0.024*{10}{1}1.2{1})/(exp(0.5*{11}/{12} - 1.33) + 1)) = {5}{13}{5}",
 					Values:
 					new[]
@@ -59,12 +59,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.g),
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
 						gamma.ToSmartString(DataType.Factor),
-						g.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						t.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
+						g.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						t.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
 						Result.ToSmartString(DataType.Factor)
 					},
-					SourceReferance: "Eq. K3-6",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "Eq. K3-6",
+					Priority: EQuationPriority.Medium);
 			}
 		}
 		#endregion

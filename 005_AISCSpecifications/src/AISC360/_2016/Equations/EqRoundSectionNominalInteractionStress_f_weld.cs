@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = {7} * ({8}/{9}*({10}/{11}*({12}/{13}) + {14}/{15}*({12}/{13}){1}2{1})) = {7} * ({16}/{17}*({18}/{19}*({20}/{21}) + {22}/{23}*({20}/{21}){1}2{1})) = {5}{24}{5}",
 					Values:
 					new[]
@@ -46,23 +46,23 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.f_a),
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K_a),
 
-						t_b.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						t_weld.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						f_a.ToSmartString(DataType.BendingStress, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
+						t_b.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						t_weld.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						f_a.ToSmartString(DataType.BendingStress, lead: "{2}[", trail: "]{2}"),
 						K_a.ToSmartString(DataType.Factor),
-						r_m.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						r_w.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						f_b.ToSmartString(DataType.BendingStress, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
+						r_m.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						r_w.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						f_b.ToSmartString(DataType.BendingStress, lead: "{2}[", trail: "]{2}"),
 						K_b.ToSmartString(DataType.Factor),
-						Result.ToSmartString(DataType.BendingStress, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
+						Result.ToSmartString(DataType.BendingStress, lead: "{2}[", trail: "]{2}"),
 					},
-					SourceReferance: "AWS D1.1: 2004",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "AWS D1.1: 2004",
+					Priority: EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = {7}/{8}*({9}/{10}*({11}/{12}) + {13}/{14}*({11}/{12}){1}2{1}) = {15}/{16}*({17}/{18}*({19}/{20}) + {21}/{22}*({19}/{20}){1}2{1}) = {5}{23}{5}",
 					Values:
 					new[]
@@ -83,18 +83,18 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.f_a),
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K_a),
 
-						t_b.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						t_weld.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						f_a.ToSmartString(DataType.BendingStress, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
+						t_b.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						t_weld.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						f_a.ToSmartString(DataType.BendingStress, lead: "{2}[", trail: "]{2}"),
 						K_a.ToSmartString(DataType.Factor),
-						r_m.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						r_w.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						f_b.ToSmartString(DataType.BendingStress, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
+						r_m.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						r_w.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						f_b.ToSmartString(DataType.BendingStress, lead: "{2}[", trail: "]{2}"),
 						K_b.ToSmartString(DataType.Factor),
-						Result.ToSmartString(DataType.BendingStress, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
+						Result.ToSmartString(DataType.BendingStress, lead: "{2}[", trail: "]{2}"),
 					},
-					SourceReferance: "AWS D1.1: 2004",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "AWS D1.1: 2004",
+					Priority: EQuationPriority.Medium);
 			}
 		}
 		#endregion

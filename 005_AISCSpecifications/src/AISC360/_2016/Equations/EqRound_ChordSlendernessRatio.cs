@@ -14,7 +14,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = {7} * ({8}/(2*{9})) = {7} * ({10}/(2*{11})) = {5}{12}{5}",
 					Values:
 					new[]
@@ -29,17 +29,17 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						TimesFactor.ToSmartString(DataType.Factor),
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.D),
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
-						D.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						t.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
+						D.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						t.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
 						Result.ToSmartString(DataType.Factor)
 					},
-					SourceReferance: "",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "",
+					Priority: EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = {7}/(2*{8}) = {9}/(2*{10}) = {5}{11}{5}",
 					Values:
 					new[]
@@ -53,12 +53,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.gamma),
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.D),
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t),
-						D.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						t.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
+						D.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						t.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
 						Result.ToSmartString(DataType.Factor)
 					},
-					SourceReferance: "",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "",
+					Priority: EQuationPriority.Medium);
 			}
 		}
 		#endregion

@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = {7} * ({8}*{9}{1}2{1}*(2.0 + 11.33*{10}/{11})*{12}*{13}/SinDeg({14})) = {7} * ({15}*{16}{1}2{1}*(2.0 + 11.33*{17}/{18})*{19}*{20}/SinDeg({21})) = {5}{22}{5}",
 					Values:
 					new[]
@@ -45,22 +45,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qf),
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
 
-						F_y.ToSmartString(DataType.BendingStress, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						t.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						D_bcomp.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						D.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
+						F_y.ToSmartString(DataType.BendingStress, lead: "{2}[", trail: "]{2}"),
+						t.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						D_bcomp.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						D.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
 						Q_g.ToSmartString(DataType.Factor),
 						Q_f.ToSmartString(DataType.Factor),
 						theta.ToSmartString(DataType.Factor),
-						Result.ToSmartString(DataType.Force, stringFormat: "{2}[", stringFormatEnd: "]{2}")
+						Result.ToSmartString(DataType.Force, lead: "{2}[", trail: "]{2}")
 					},
-					SourceReferance: "Eq. K3-4",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "Eq. K3-4",
+					Priority: EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = {7}*{8}{1}2{1}*(2.0 + 11.33*{9}/{10})*{11}*{12}/SinDeg({13}) = {14}*{15}{1}2{1}*(2.0 + 11.33*{16}/{17})*{18}*{19}/SinDeg({20}) = {5}{21}{5}",
 					Values:
 					new[]
@@ -80,17 +80,17 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Qf),
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
 
-						F_y.ToSmartString(DataType.BendingStress, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						t.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						D_bcomp.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
-						D.ToSmartString(DataType.SectionModulus, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
+						F_y.ToSmartString(DataType.BendingStress, lead: "{2}[", trail: "]{2}"),
+						t.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						D_bcomp.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
+						D.ToSmartString(DataType.SectionModulus, lead: "{2}[", trail: "]{2}"),
 						Q_g.ToSmartString(DataType.Factor),
 						Q_f.ToSmartString(DataType.Factor),
 						theta.ToSmartString(DataType.Factor),
-						Result.ToSmartString(DataType.Force, stringFormat: "{2}[", stringFormatEnd: "]{2}")
+						Result.ToSmartString(DataType.Force, lead: "{2}[", trail: "]{2}")
 					},
-					SourceReferance: "Eq. K3-4",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "Eq. K3-4",
+					Priority: EQuationPriority.Medium);
 			}
 		}
 		#endregion

@@ -22,7 +22,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = {7} * ({8}*SinDeg({9})/SinDeg({10})) = {7} * ({11}*SinDeg({12})/SinDeg({13})) = {5}{14}{5}",
 					Values:
 					new[]
@@ -39,18 +39,18 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta_c),
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
 						
-						P_nc.ToSmartString(DataType.Force, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
+						P_nc.ToSmartString(DataType.Force, lead: "{2}[", trail: "]{2}"),
 						theta_c.ToSmartString(DataType.Factor),
 						theta.ToSmartString(DataType.Factor),
-						Result.ToSmartString(DataType.Force, stringFormat: "{2}[", stringFormatEnd: "]{2}")
+						Result.ToSmartString(DataType.Force, lead: "{2}[", trail: "]{2}")
 					},
-					SourceReferance: "Eq. K3-5",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "Eq. K3-5",
+					Priority: EQuationPriority.Medium);
 			}
 			else
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = {7}*SinDeg({8})/SinDeg({9}) = {10}*SinDeg({11})/SinDeg({12}) = {5}{13}{5}",
 					Values:
 					new[]
@@ -66,13 +66,13 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta_c),
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.theta),
 
-						P_nc.ToSmartString(DataType.Force, stringFormat: "{2}[", stringFormatEnd: "]{2}"),
+						P_nc.ToSmartString(DataType.Force, lead: "{2}[", trail: "]{2}"),
 						theta_c.ToSmartString(DataType.Factor),
 						theta.ToSmartString(DataType.Factor),
-						Result.ToSmartString(DataType.Force, stringFormat: "{2}[", stringFormatEnd: "]{2}")
+						Result.ToSmartString(DataType.Force, lead: "{2}[", trail: "]{2}")
 					},
-					SourceReferance: "Eq. K3-5",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "Eq. K3-5",
+					Priority: EQuationPriority.Medium);
 			}
 		}
 		#endregion

@@ -14,7 +14,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 			{
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = {7} * (0.4) = {7} * (0.4) = {5}{8}{5}",
 					Values:
 					new[]
@@ -29,14 +29,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						TimesFactor.ToSmartString(DataType.Factor),
 						Result.ToSmartString(DataType.Factor)
 					},
-					SourceReferance: "Table K3.1A",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "Table K3.1A",
+					Priority: EQuationPriority.Medium);
 			}
 			else
 			{
 				// The constant has no computed value, so this form prints only the number.
 				AddEquationToLog(
-					Formula:
+					EquationFormat:
 					"{6} = 0.4",
 					Values:
 					new[]
@@ -49,8 +49,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
 						"~*B~",
 						EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.K_gap_min_widthRatio)
 					},
-					SourceReferance: "Table K3.1A",
-					UsedWhere: EQuationPriority.Medium);
+					Reference: "Table K3.1A",
+					Priority: EQuationPriority.Medium);
 			}
 		}
 		#endregion

@@ -29,7 +29,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                 // half. This puts each value index here one above its place in the unfactored
                 // branch.
                 AddEquationToLog(
-                    "{6} = {7} * ({8}*0.62*{9}*{10}*({11}*{12})) = {7} * ({13}*0.62*{14}*{15}*({16}*{17})) = {5}{18}{5}",
+                    "{6} = {7} * ({8}*0.62*{9}*{10}*({11}*{12})) = {7} * ({13}*0.62*{14}*{15}*({16}*{17})) = {5}{18}{5}", new[] {
                     "~*s~",
                     "~*S~",
                     "~Unit1~",
@@ -48,14 +48,14 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     k_r.ToSmartString(),
                     n_x.ToSmartString(),
                     A_o.ToSmartString(DataType.in2_Area),
-                    Result.ToSmartString(DataType.kip_k_Force),
+                    Result.ToSmartString(DataType.kip_k_Force) },
                     "ASI Cl. 9.3.2.1",
                     EQuationPriority.High
                 );
             }
             else
             {
-                AddEquationToLog("{6} = {7}*0.62*{8}*{9}*({10}*{11}) = {12}*0.62*{13}*{14}*({15}*{16}) = {5}{17}{5}",
+                AddEquationToLog("{6} = {7}*0.62*{8}*{9}*({10}*{11}) = {12}*0.62*{13}*{14}*({15}*{16}) = {5}{17}{5}", new[] {
                     "~*s~",
                     "~*S~",
                     "~Unit1~",
@@ -73,7 +73,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     k_r.ToSmartString(),
                     n_x.ToSmartString(),
                     A_o.ToSmartString(DataType.in2_Area),
-                    Result.ToSmartString(DataType.kip_k_Force),
+                    Result.ToSmartString(DataType.kip_k_Force) },
                     "ASI Cl. 9.3.2.1",
                     EQuationPriority.High
                 );

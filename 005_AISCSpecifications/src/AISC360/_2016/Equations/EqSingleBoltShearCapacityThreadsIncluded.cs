@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    "{6} = {7} * ({8}*0.62*{9}*{10}*({11}*{12})) = {7} * ({13}*0.62*{14}*{15}*({16}*{17})) = {5}{18}{5}",
+                    "{6} = {7} * ({8}*0.62*{9}*{10}*({11}*{12})) = {7} * ({13}*0.62*{14}*{15}*({16}*{17})) = {5}{18}{5}", new[] {
                     "~*s~",
                     "~*S~",
                     "~Unit1~",
@@ -43,7 +43,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     k_r.ToSmartString(),
                     n_n.ToSmartString(),
                     A_c.ToSmartString(DataType.in2_Area),
-                    Result.ToSmartString(DataType.kip_k_Force),
+                    Result.ToSmartString(DataType.kip_k_Force) },
                     "ASI Cl. 9.3.2.1",
                     EQuationPriority.High
                 );
@@ -52,7 +52,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             {
                 // Without the factor the numeric values start at {12}, one index earlier than in
                 // the factored branch.
-                AddEquationToLog("{6} = {7}*0.62*{8}*{9}*({10}*{11}) = {12}*0.62*{13}*{14}*({15}*{16}) = {5}{17}{5}",
+                AddEquationToLog("{6} = {7}*0.62*{8}*{9}*({10}*{11}) = {12}*0.62*{13}*{14}*({15}*{16}) = {5}{17}{5}", new[] {
                     "~*s~",
                     "~*S~",
                     "~Unit1~",
@@ -70,7 +70,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     k_r.ToSmartString(),
                     n_n.ToSmartString(),
                     A_c.ToSmartString(DataType.in2_Area),
-                    Result.ToSmartString(DataType.kip_k_Force),
+                    Result.ToSmartString(DataType.kip_k_Force) },
                     "ASI Cl. 9.3.2.1",
                     EQuationPriority.High
                 );

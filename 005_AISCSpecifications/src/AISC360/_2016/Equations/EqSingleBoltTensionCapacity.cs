@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    "{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
+                    "{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}", new[] {
                     "~*s~",
                     "~*S~",
                     "~Unit1~",
@@ -38,21 +38,21 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     phi.ToSmartString(),
                     A_s.ToSmartString(DataType.in2_Area),
                     f_uf.ToSmartString(DataType.ksi_Stress),
-                    Result.ToSmartString(DataType.kip_k_Force),
+                    Result.ToSmartString(DataType.kip_k_Force) },
                     "ASI Cl. 9.3.2.2",
                     EQuationPriority.High
                 );
             }
             else
             {
-                AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}", "~*s~", "~*S~", "~Unit1~",
+                AddEquationToLog("{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}", new[] { "~*s~", "~*S~", "~Unit1~",
                     "~symbol~", "~*I~", "~*B~",
                     NomenclatureEPSpliceAISC360.φRnTensionDesignStrength.DisplayName,
                     NomenclatureEPSpliceAISC360.phib.DisplayName,
                     NomenclatureEPSpliceAISC360.As.DisplayName,
                     NomenclatureEPSpliceAISC360.fubolt.DisplayName,
                     phi.ToSmartString(), A_s.ToSmartString(DataType.in2_Area), f_uf.ToSmartString(DataType.ksi_Stress),
-                    Result.ToSmartString(DataType.kip_k_Force), "ASI Cl. 9.3.2.2",
+                    Result.ToSmartString(DataType.kip_k_Force) }, "ASI Cl. 9.3.2.2",
                     EQuationPriority.High);
             }
         }

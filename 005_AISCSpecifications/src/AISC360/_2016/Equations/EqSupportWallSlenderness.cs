@@ -21,31 +21,31 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
+                    "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] {
                     "~*s~",
                     "~*S~",
                     "~Unit1~",
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.HSS_wall_slende.DisplayName,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSS_wall_slende),
                     TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360.B_HSS_2.DisplayName,
-                    EquationNomenclatureAISC360.t.DisplayName,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_HSS_2),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
                     B_HSS.ToSmartString(DataType.in_Length),
                     t.ToSmartString(DataType.in_Length),
-                    Result.ToSmartString(),
+                    Result.ToSmartString() },
                     "",
                     EQuationPriority.Medium
                 );
             }
             else
             {
-                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~",
-                    "~*B~", EquationNomenclatureAISC360.HSS_wall_slende.DisplayName,
-                    EquationNomenclatureAISC360.B_HSS_2.DisplayName, EquationNomenclatureAISC360.t.DisplayName,
+                AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~",
+                    "~*B~", EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSS_wall_slende),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.B_HSS_2), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t),
                     B_HSS.ToSmartString(DataType.in_Length), t.ToSmartString(DataType.in_Length),
-                    Result.ToSmartString(),
+                    Result.ToSmartString() },
                     "",
                     EQuationPriority.Medium);
             }

@@ -21,22 +21,22 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    "{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
+                    "{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}", new[] {
                     "~*s~",
                     "~*S~",
                     "~Unit1~",
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.φP_n.DisplayName,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.φP_n),
                     TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360.phiOmega_.DisplayName,
-                    EquationNomenclatureAISC360.F_y.DisplayName,
-                    EquationNomenclatureAISC360.A_g.DisplayName,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_g),
                     PhiOmega.ToSmartString(),
                     F_y.ToSmartString(DataType.ksi_Stress),
                     A_g.ToSmartString(DataType.in2_Area),
-                    Result.ToSmartString(DataType.kip_k_Force),
+                    Result.ToSmartString(DataType.kip_k_Force) },
                     "Eq. J4-1",
                     EQuationPriority.High
                 );
@@ -44,21 +44,21 @@ namespace AISCSpecifications.AISC360._2016.Equations
             else
             {
                 AddEquationToLog(
-                    "{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
+                    "{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}", new[] {
                     "~*s~",
                     "~*S~",
                     "~Unit1~",
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360.φP_n.DisplayName,
-                    EquationNomenclatureAISC360.phiOmega_.DisplayName,
-                    EquationNomenclatureAISC360.F_y.DisplayName,
-                    EquationNomenclatureAISC360.A_g.DisplayName,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.φP_n),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_g),
                     PhiOmega.ToSmartString(),
                     F_y.ToSmartString(DataType.ksi_Stress),
                     A_g.ToSmartString(DataType.in2_Area),
-                    Result.ToSmartString(DataType.kip_k_Force),
+                    Result.ToSmartString(DataType.kip_k_Force) },
                     "Eq. J4-1",
                     EQuationPriority.High
                 );

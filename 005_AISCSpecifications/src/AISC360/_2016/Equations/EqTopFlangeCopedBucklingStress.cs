@@ -23,28 +23,28 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    "{6} = {7} * (Min(π{1}2{1}*{8}/(12*(1 - {9}{1}2{1}))*({10}/{11}){1}2{1}*{12}, {13})) = {7} * (Min(π{1}2{1}*{14}/(12*(1 - {15}{1}2{1}))*({16}/{17}){1}2{1}*{18}, {19})) = {5}{20}{5}",
+                    "{6} = {7} * (Min(π{1}2{1}*{8}/(12*(1 - {9}{1}2{1}))*({10}/{11}){1}2{1}*{12}, {13})) = {7} * (Min(π{1}2{1}*{14}/(12*(1 - {15}{1}2{1}))*({16}/{17}){1}2{1}*{18}, {19})) = {5}{20}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.F_cr_2.DisplayName, TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360.E.DisplayName, EquationNomenclatureAISC360.nu.DisplayName,
-                    EquationNomenclatureAISC360.t_w.DisplayName, EquationNomenclatureAISC360.h_o.DisplayName,
-                    EquationNomenclatureAISC360.kb_2.DisplayName, EquationNomenclatureAISC360.F_y.DisplayName,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_cr_2), TimesFactor.ToSmartString(),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.nu),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_o),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.kb_2), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y),
                     E.ToSmartString(DataType.ksi_Stress), nu.ToSmartString(), t_w.ToSmartString(DataType.in_Length),
                     h_o.ToSmartString(DataType.in_Length), k_1b.ToSmartString(), F_y.ToSmartString(DataType.ksi_Stress),
-                    Result.ToSmartString(DataType.ksi_Stress), "Eq. 9-9", EQuationPriority.High);
+                    Result.ToSmartString(DataType.ksi_Stress) }, "Eq. 9-9", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog(
-                    "{6} = Min(π{1}2{1}*{7}/(12*(1 - {8}{1}2{1}))*({9}/{10}){1}2{1}*{11}, {12}) = Min(π{1}2{1}*{13}/(12*(1 - {14}{1}2{1}))*({15}/{16}){1}2{1}*{17}, {18}) = {5}{19}{5}",
+                    "{6} = Min(π{1}2{1}*{7}/(12*(1 - {8}{1}2{1}))*({9}/{10}){1}2{1}*{11}, {12}) = Min(π{1}2{1}*{13}/(12*(1 - {14}{1}2{1}))*({15}/{16}){1}2{1}*{17}, {18}) = {5}{19}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    EquationNomenclatureAISC360.F_cr_2.DisplayName, EquationNomenclatureAISC360.E.DisplayName,
-                    EquationNomenclatureAISC360.nu.DisplayName, EquationNomenclatureAISC360.t_w.DisplayName,
-                    EquationNomenclatureAISC360.h_o.DisplayName, EquationNomenclatureAISC360.kb_2.DisplayName,
-                    EquationNomenclatureAISC360.F_y.DisplayName, E.ToSmartString(DataType.ksi_Stress),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_cr_2), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.nu), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h_o), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.kb_2),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_y), E.ToSmartString(DataType.ksi_Stress),
                     nu.ToSmartString(), t_w.ToSmartString(DataType.in_Length), h_o.ToSmartString(DataType.in_Length),
                     k_1b.ToSmartString(), F_y.ToSmartString(DataType.ksi_Stress),
-                    Result.ToSmartString(DataType.ksi_Stress), "Eq. 9-9", EQuationPriority.High);
+                    Result.ToSmartString(DataType.ksi_Stress) }, "Eq. 9-9", EQuationPriority.High);
             }
         }
 

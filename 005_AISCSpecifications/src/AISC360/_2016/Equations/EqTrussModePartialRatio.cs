@@ -22,38 +22,38 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog(
-                    "{6} = {7} * ({8} + {9} + {10}) = {7} * ({11} + {12} + {13}) = {5}{14}{5}",
+                    "{6} = {7} * ({8} + {9} + {10}) = {7} * ({11} + {12} + {13}) = {5}{14}{5}", new[] {
                     "~*s~",
                     "~*S~",
                     "~Unit1~",
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    EquationNomenclatureAISC360Truss.UR_TRUSS_MODE.DisplayName,
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.UR_TRUSS_MODE),
                     TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360Truss.R_yield_actual.DisplayName,
-                    EquationNomenclatureAISC360Truss.R_buckling_actual.DisplayName,
-                    EquationNomenclatureAISC360Truss.R_prying_actual.DisplayName,
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.R_yield_actual),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.R_buckling_actual),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.R_prying_actual),
                     R_y.ToSmartString(),
                     R_x.ToSmartString(),
                     R_k.ToSmartString(),
-                    Result.ToSmartString(),
+                    Result.ToSmartString() },
                     "",
                     EQuationPriority.High
                 );
             }
             else
             {
-                AddEquationToLog("{6} = {7} + {8} + {9} = {10} + {11} + {12} = {5}{13}{5}", 
+                AddEquationToLog("{6} = {7} + {8} + {9} = {10} + {11} + {12} = {5}{13}{5}", new[] { 
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-                    EquationNomenclatureAISC360Truss.UR_TRUSS_MODE.DisplayName,
-                    EquationNomenclatureAISC360Truss.R_yield_actual.DisplayName,  
-                    EquationNomenclatureAISC360Truss.R_buckling_actual.DisplayName, 
-                    EquationNomenclatureAISC360Truss.R_prying_actual.DisplayName, 
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.UR_TRUSS_MODE),
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.R_yield_actual),  
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.R_buckling_actual), 
+                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.R_prying_actual), 
                     R_y.ToSmartString(),
                     R_x.ToSmartString(),
                     R_k.ToSmartString(),
-                    Result.ToSmartString(),
+                    Result.ToSmartString() },
                     "",
                     EQuationPriority.High);
             }

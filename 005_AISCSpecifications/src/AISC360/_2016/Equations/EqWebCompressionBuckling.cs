@@ -22,38 +22,38 @@ namespace AISCSpecifications.AISC360._2016.Equations
             {
                 // {1}3{1} marks the cube on t_w and {1}1/2{1} the square root on (E*F_yw),
                 // matching the Math.Pow and Math.Sqrt calls below.
-                AddEquationToLog("{6} = {7} * ({8}*(24*{9}{1}3{1}*({10}*{11}){1}1/2{1}/{12})*{13}) = {7} * ({14}*(24*{15}{1}3{1}*({16}*{17}){1}1/2{1}/{18})*{19}) = {5}{20}{5}", 
+                AddEquationToLog("{6} = {7} * ({8}*(24*{9}{1}3{1}*({10}*{11}){1}1/2{1}/{12})*{13}) = {7} * ({14}*(24*{15}{1}3{1}*({16}*{17}){1}1/2{1}/{18})*{19}) = {5}{20}{5}", new[] { 
                     "~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                    EquationNomenclatureAISC360.φP_n.DisplayName, TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360.phiOmega_.DisplayName,
-                    EquationNomenclatureAISC360.t_w.DisplayName,
-                    EquationNomenclatureAISC360.E.DisplayName,
-                    EquationNomenclatureAISC360.F_yw.DisplayName,
-                    EquationNomenclatureAISC360.h.DisplayName,
-                    EquationNomenclatureAISC360.Q_f.DisplayName,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.φP_n), TimesFactor.ToSmartString(),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yw),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_f),
                     PhiOmega.ToSmartString(),
                     t_w.ToSmartString(DataType.in_Length),E.ToSmartString(DataType.ksi_Stress),
                     F_yw.ToSmartString(DataType.ksi_Stress),h.ToSmartString(DataType.in_Length),
                     Q_f.ToSmartString(),
-                    Result.ToSmartString(DataType.kip_k_Force), 
+                    Result.ToSmartString(DataType.kip_k_Force) }, 
                     "Eq. J10-8",EQuationPriority.High);
             }
             else
             {
-                AddEquationToLog("{6} = {7}*(24*{8}{1}3{1}*({9}*{10}){1}1/2{1}/{11})*{12} = {13}*(24*{14}{1}3{1}*({15}*{16}){1}1/2{1}/{17})*{18} = {5}{19}{5}", 
+                AddEquationToLog("{6} = {7}*(24*{8}{1}3{1}*({9}*{10}){1}1/2{1}/{11})*{12} = {13}*(24*{14}{1}3{1}*({15}*{16}){1}1/2{1}/{17})*{18} = {5}{19}{5}", new[] { 
                     "~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-                    EquationNomenclatureAISC360.φP_n.DisplayName, 
-                    EquationNomenclatureAISC360.phiOmega_.DisplayName,
-                    EquationNomenclatureAISC360.t_w.DisplayName,
-                    EquationNomenclatureAISC360.E.DisplayName,
-                    EquationNomenclatureAISC360.F_yw.DisplayName,
-                    EquationNomenclatureAISC360.h.DisplayName,
-                    EquationNomenclatureAISC360.Q_f.DisplayName,
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.φP_n), 
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.PhiOmega),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.E),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_yw),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.h),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.Q_f),
                     PhiOmega.ToSmartString(),
                     t_w.ToSmartString(DataType.in_Length),E.ToSmartString(DataType.ksi_Stress),
                     F_yw.ToSmartString(DataType.ksi_Stress),h.ToSmartString(DataType.in_Length),
                     Q_f.ToSmartString(),
-                    Result.ToSmartString(DataType.kip_k_Force), 
+                    Result.ToSmartString(DataType.kip_k_Force) }, 
                     "Eq. J10-8",EQuationPriority.High);
             }
     }

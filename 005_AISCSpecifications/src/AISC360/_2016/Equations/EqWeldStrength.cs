@@ -17,11 +17,11 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor)) AddEquationToLog(
                 "{6} = {7} * (0.60*{8}*{9}*{10}) = {7} * (0.60*{11}*{12}*{13}) = {5}{14}{5}",
                        new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                       EquationNomenclatureAISC360Truss.DisplayName(NameKeys.ApplicableStrength),                // {6}
+                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.ApplicableStrength),                // {6}
                        TimesFactor.ToSmartString(),                                                                // {7}
-                       EquationNomenclatureAISC360Truss.DisplayName(NameKeys.F_EXX),                             // {8}
-                       EquationNomenclatureAISC360Truss.DisplayName(NameKeys.t_weld),                            // {9}
-                       EquationNomenclatureAISC360Truss.DisplayName(NameKeys.l_e),                               // {10}
+                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_EXX),                             // {8}
+                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_weld),                            // {9}
+                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_e),                               // {10}
                        F_EXX.ToSmartString(DataType.Stress2Decimals, "{2}[", "]{2}"),                          // {11}
                        t_weld.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                         // {12}
                        l_e.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                            // {13}
@@ -31,10 +31,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
             else AddEquationToLog(
                 "{6} = 0.60*{7}*{8}*{9} = 0.60*{10}*{11}*{12} = {5}{13}{5}",
                        new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                       EquationNomenclatureAISC360Truss.DisplayName(NameKeys.ApplicableStrength),                // {6}
-                       EquationNomenclatureAISC360Truss.DisplayName(NameKeys.F_EXX),                             // {7}
-                       EquationNomenclatureAISC360Truss.DisplayName(NameKeys.t_weld),                            // {8}
-                       EquationNomenclatureAISC360Truss.DisplayName(NameKeys.l_e),                               // {9}
+                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.ApplicableStrength),                // {6}
+                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_EXX),                             // {7}
+                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.t_weld),                            // {8}
+                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_e),                               // {9}
                        F_EXX.ToSmartString(DataType.Stress2Decimals, "{2}[", "]{2}"),                          // {10}
                        t_weld.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                         // {11}
                        l_e.ToSmartString(DataType.Length2Decimals, "{2}[", "]{2}"),                            // {12}

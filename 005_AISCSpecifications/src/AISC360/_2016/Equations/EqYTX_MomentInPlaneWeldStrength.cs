@@ -15,10 +15,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
             if (MustApplyTimesFactor(TimesFactor)) AddEquationToLog(
                 "{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                        new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                       EquationNomenclatureAISC360Truss.DisplayName(NameKeys.MomentInPlaneWeldStrength),          // {6}
+                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.MomentInPlaneWeldStrength),          // {6}
                        TimesFactor.ToSmartString(),                                                            // {7}
-                       EquationNomenclatureAISC360Truss.DisplayName(NameKeys.F_nw),                              // {8}
-                       EquationNomenclatureAISC360Truss.DisplayName(NameKeys.S_ip),                              // {9}
+                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_nw),                              // {8}
+                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.S_ip),                              // {9}
                        F_nw.ToSmartString(DataType.Stress2Decimals, "{2}[", "]{2}"),                       // {10}
                        S_ip.ToSmartString(DataType.Section3Decimals, "{2}[", "]{2}"),                        // {11}
                        Result.ToSmartString(DataType.Moment2Decimals, "{2}[", "]{2}") },                     // {12}
@@ -27,9 +27,9 @@ namespace AISCSpecifications.AISC360._2016.Equations
             else AddEquationToLog(
                 "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                        new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                       EquationNomenclatureAISC360Truss.DisplayName(NameKeys.MomentInPlaneWeldStrength),          // {6}
-                       EquationNomenclatureAISC360Truss.DisplayName(NameKeys.F_nw),                              // {7}
-                       EquationNomenclatureAISC360Truss.DisplayName(NameKeys.S_ip),                              // {8}
+                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.MomentInPlaneWeldStrength),          // {6}
+                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_nw),                              // {7}
+                       EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.S_ip),                              // {8}
                        F_nw.ToSmartString(DataType.Stress2Decimals, "{2}[", "]{2}"),                       // {9}
                        S_ip.ToSmartString(DataType.Section3Decimals, "{2}[", "]{2}"),                        // {10}
                        Result.ToSmartString(DataType.Moment2Decimals, "{2}[", "]{2}") },                     // {11}

@@ -58,14 +58,14 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
             switch (Index)
             {
                 case 0:
-                    return new DesignDataColumm<int[]>(mTitles[Index], EColumnDataType.eLong, GetIDColumn());
+                    return new DesignDataColumm<int[]>(mTitles[Index], EColumnDataType.Integer, GetIDColumn());
                 case 1:
                 case 2:
-                    return new DesignDataColumm<Bentley.Structural.Units.Quantity[]>(mTitles[Index], EColumnDataType.eQuantity, GetQuantityColumn(Index));
+                    return new DesignDataColumm<Bentley.Structural.Units.Quantity[]>(mTitles[Index], EColumnDataType.Quantity, GetQuantityColumn(Index));
                 case 3:
                     // The anchor array is handed over as is; it should hold one entry per row,
                     // since RowCount comes only from Values.
-                    return new DesignDataColumm<string[]>(mTitles[Index], EColumnDataType.eText, mAnchors);
+                    return new DesignDataColumm<string[]>(mTitles[Index], EColumnDataType.String, mAnchors);
                 default:
                     // Indexes outside 0 to 3 give null rather than throwing.
                     return null;

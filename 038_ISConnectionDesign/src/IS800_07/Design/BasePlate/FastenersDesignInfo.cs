@@ -91,13 +91,13 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
             {
                 switch (m_headType)
                 {
-                    case AnchorHeadTypes.SquareHeadBolt:
+                    case AnchorHeadTypes.Square:
                         return m_fasteners.SquareHeadSize;
-                    case AnchorHeadTypes.HeavySquareHeadBolt:
+                    case AnchorHeadTypes.HeavySquare:
                         return m_fasteners.HeavySquareHeadSize;
-                    case AnchorHeadTypes.HexHeadBolt:
+                    case AnchorHeadTypes.Hexagonal:
                         return m_fasteners.HexHeadSize;
-                    case AnchorHeadTypes.HeavyHexHeadBolt:
+                    case AnchorHeadTypes.HeavyHexagonal:
                         return m_fasteners.HeavyHexHeadSize;
                     default:
                         return m_fasteners.SquareHeadSize;

@@ -26,7 +26,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.bfTop;
-                case SectionShapes.TUBE: return m_section.b;
+                case SectionShapes.HSS_RECT: return m_section.b;
                 case SectionShapes.C: return m_section.d;
                 default: return m_section.Depth;
             }
@@ -37,7 +37,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.bfBot;
-                case SectionShapes.TUBE: return m_section.b;
+                case SectionShapes.HSS_RECT: return m_section.b;
                 case SectionShapes.C: return m_section.d;
                 default: return m_section.Depth;
             }
@@ -53,7 +53,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
             {
                 case SectionShapes.I: return m_sectionI.kTop;
                 case SectionShapes.C:
-                case SectionShapes.TUBE: return 1.5 * m_section.T;
+                case SectionShapes.HSS_RECT: return 1.5 * m_section.T;
                 default: return 0;
             }
         }
@@ -64,7 +64,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
             {
                 case SectionShapes.I: return m_sectionI.kBot;
                 case SectionShapes.C:
-                case SectionShapes.TUBE: return 1.5 * m_section.T;
+                case SectionShapes.HSS_RECT: return 1.5 * m_section.T;
                 default: return 0;
             }
         }
@@ -74,7 +74,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.tfBot;
-                case SectionShapes.TUBE: return m_section.T;
+                case SectionShapes.HSS_RECT: return m_section.T;
                 case SectionShapes.C: return m_section.T;
                 default: return 0;
             }
@@ -85,7 +85,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.tfBot;
-                case SectionShapes.TUBE: return m_section.T;
+                case SectionShapes.HSS_RECT: return m_section.T;
                 case SectionShapes.C: return m_section.T;
                 default: return 0;
             }
@@ -100,7 +100,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.tw;
-                case SectionShapes.TUBE:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.C: return m_section.T; 
                 default: return 0;
             }
@@ -215,7 +215,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
         {
             get
             {
-                if (Shape == SectionShapes.C || Shape == SectionShapes.TUBE) return m_section.Depth;
+                if (Shape == SectionShapes.C || Shape == SectionShapes.HSS_RECT) return m_section.Depth;
                 if (Shape == SectionShapes.I) return m_section.Depth - m_section.kTop - m_section.kBot;
                 throw new ArgumentException("Only HSS or I Sections allowed");
             }
@@ -225,8 +225,8 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
         {
             get
             {
-                if (Shape == SectionShapes.C || Shape == SectionShapes.TUBE) return m_section.Width;
-                if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.TOP) return GetBfTop();
+                if (Shape == SectionShapes.C || Shape == SectionShapes.HSS_RECT) return m_section.Width;
+                if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.TopFlange) return GetBfTop();
                 return GetBfBottom();
             }
         }

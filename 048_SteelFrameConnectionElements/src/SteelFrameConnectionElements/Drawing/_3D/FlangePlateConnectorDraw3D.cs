@@ -65,7 +65,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
         /// </summary>
         private double GetBeamSectionBfTop()
         {
-            if (m_membersInfo.BeamSection.Shape != SectionShapes.Irregular)
+            if (m_membersInfo.BeamSection.Shape != SectionShapes.I)
                 return m_membersInfo.BeamSection.bf;
 
             return m_membersInfo.BeamSection.bfTop;
@@ -73,7 +73,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
 
         private double GetBeamSectionBfBot()
         {
-            if (m_membersInfo.BeamSection.Shape != SectionShapes.Irregular)
+            if (m_membersInfo.BeamSection.Shape != SectionShapes.I)
                 return m_membersInfo.BeamSection.bf;
             
             return m_membersInfo.BeamSection.bfBot;
@@ -81,7 +81,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
 
         private double GetBeamSectionTfTop()
         {
-            if (m_membersInfo.BeamSection.Shape != SectionShapes.Irregular)
+            if (m_membersInfo.BeamSection.Shape != SectionShapes.I)
                 return m_membersInfo.BeamSection.tf;
             
             return m_membersInfo.BeamSection.tfTop;
@@ -89,7 +89,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
 
         private double GetBeamSectionTfBot()
         {
-            if (m_membersInfo.BeamSection.Shape != SectionShapes.Irregular)
+            if (m_membersInfo.BeamSection.Shape != SectionShapes.I)
                 return m_membersInfo.BeamSection.tf;
             
             return m_membersInfo.BeamSection.tfBot;
@@ -101,7 +101,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
         /// </summary>
         private double GetBeamSectionK1()
         {
-            if (m_membersInfo.BeamSection.Shape != SectionShapes.Irregular)
+            if (m_membersInfo.BeamSection.Shape != SectionShapes.I)
                 return m_membersInfo.BeamSection.tw;
 
             return m_membersInfo.BeamSection.k1;
@@ -994,16 +994,16 @@ namespace SteelFrameConnectionElements.Drawing._3D
             // nothing here.
             if (m_membersInfo.SupportSection != null)
             {
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Irregular &&
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.I &&
                     m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
                     DrawSupportWeldsIBCF(d3d);
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Irregular &&
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.I &&
                     m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
                     DrawSupportWeldsIBCW(d3d);
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Irregular &&
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.I &&
                     m_membersInfo.SupportPositionType == JointType.BeamToGirder)
                     DrawSupportWeldsIBG(d3d);
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Tubo)
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
                     DrawSupportWeldsHSS(d3d);
             }
         }
@@ -1021,16 +1021,16 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 DrawBeamWeldsIBCF(d3d);
             if (m_membersInfo.SupportSection != null)
             {
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Irregular &&
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.I &&
                     m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
                     DrawBeamWeldsIBCF(d3d);
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Irregular &&
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.I &&
                     m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
                     DrawBeamWeldsIBCW(d3d);
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Irregular &&
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.I &&
                     m_membersInfo.SupportPositionType == JointType.BeamToGirder)
                     DrawBeamWeldsIBG(d3d);
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Tubo)
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
                     DrawBeamWeldsHSS(d3d);
             }
         }
@@ -1046,16 +1046,16 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 DrawBeamBoltsIBCF(d3d);
             if (m_membersInfo.SupportSection != null)
             {
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Irregular &&
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.I &&
                     m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
                     DrawBeamBoltsIBCF(d3d);
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Irregular &&
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.I &&
                     m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
                     DrawBeamBoltsIBCW(d3d);
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Irregular &&
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.I &&
                     m_membersInfo.SupportPositionType == JointType.BeamToGirder)
                     DrawBeamBoltsIBG(d3d);
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Tubo)
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
                     DrawBeamBoltsHSS(d3d);
             }
         }
@@ -1089,7 +1089,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
             d3d.Translate(0, GetTopInnerPlateOffsetY(), GetTopInnerPlateOffsetZ());
             d3d.DrawPlateXZPlane(m_plateInfo.TopFlangePlateLength, m_plateInfo.TopFlangePlateThickness,
                                   GetInnerPlateTopWidth(), PlateTypes.Standard);
-            if (m_membersInfo.BeamSection.Shape == SectionShapes.Irregular)
+            if (m_membersInfo.BeamSection.Shape == SectionShapes.I)
             {
                 d3d.Translate(0, 0, -2 * GetTopInnerPlateOffsetZ());
                 d3d.DrawPlateXZPlane(m_plateInfo.TopFlangePlateLength, m_plateInfo.TopFlangePlateThickness,
@@ -1101,7 +1101,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
             d3d.Translate(0, GetBottomInnerPlateOffsetY(), GetBottomInnerPlateOffsetZ());
             d3d.DrawPlateXZPlane(m_plateInfo.BottomFlangePlateLength, m_plateInfo.BottomFlangePlateThickness,
                 GetInnerPlateBottomWidth(), PlateTypes.Standard);
-            if (m_membersInfo.BeamSection.Shape == SectionShapes.Irregular)
+            if (m_membersInfo.BeamSection.Shape == SectionShapes.I)
             {
                 d3d.Translate(0, 0, -2 * GetBottomInnerPlateOffsetZ());
                 d3d.DrawPlateXZPlane(m_plateInfo.BottomFlangePlateLength, m_plateInfo.BottomFlangePlateThickness,
@@ -1147,16 +1147,16 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 DrawFlangePlateIBCF(d3d);
             if(m_membersInfo.SupportSection != null)
             {
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Irregular &&
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.I &&
                     m_membersInfo.SupportPositionType == JointType.BeamToColumnFlange)
                     DrawFlangePlateIBCF(d3d);
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Irregular &&
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.I &&
                     m_membersInfo.SupportPositionType == JointType.BeamToColumnWeb)
                     DrawFlangePlateIBCW(d3d);
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Irregular &&
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.I &&
                     m_membersInfo.SupportPositionType == JointType.BeamToGirder)
                     DrawFlangePlateIBG(d3d);
-                if (m_membersInfo.SupportSection.Shape == SectionShapes.Tubo)
+                if (m_membersInfo.SupportSection.Shape == SectionShapes.HSS_RECT)
                     DrawFlangePlateHSS(d3d);
             }
         }

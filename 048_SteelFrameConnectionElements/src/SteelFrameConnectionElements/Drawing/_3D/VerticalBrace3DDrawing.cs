@@ -92,20 +92,25 @@ namespace SteelFrameConnectionElements.Drawing._3D
         private XYZ.xyz GetBraceSignPosition()
         {
             var s = new XYZ.xyz();
-            s = new XYZ.xyz(1, 1);
+            s.x = 1;
+            s.y = 1;
             switch (m_Position)
             {
                 case BracePosition.UpperRight:
-                    s = new XYZ.xyz(1, 1);
+                    s.x = 1;
+                    s.y = 1;
                     break;
                 case BracePosition.UpperLeft:
-                    s = new XYZ.xyz(-1, 1);
+                    s.x = -1;
+                    s.y = 1;
                     break;
                 case BracePosition.LowerLeft:
-                    s = new XYZ.xyz(-1, -1);
+                    s.x = -1;
+                    s.y = -1;
                     break;
                 case BracePosition.LowerRight:
-                    s = new XYZ.xyz(1, -1);
+                    s.x = 1;
+                    s.y = -1;
                     break;
             }
 

@@ -1,0 +1,9 @@
+namespace General.DesktopControls.VisualizationToolbar
+{
+    /// <summary>
+    /// The group of check items that a group button (RootItem) opens.
+    /// </summary>
+    public class CheckItemGroup
+    {
+    }
+}
