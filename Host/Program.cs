@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
+using ConnectionDesignFramework.Model;
+using SteelFrameConnectionElements;
 using UnitConversions;
 
 namespace ConnectionDesignHost
@@ -60,12 +64,28 @@ namespace ConnectionDesignHost
                     Console.WriteLine("Not built, skipped: {0}", words[1]);
                     continue;
                 }
-                if (words[0] == "structural")
-                    Cdf.LoadStructuralType(path, words[2]);
-                else
-                    Cdf.LoadComponent(path, words[2]);
+                object component = words[0] == "structural" ? Cdf.LoadStructuralType(path, words[2]) : Cdf.LoadComponent(path, words[2]);
                 Console.WriteLine("Loaded {0}", words[2]);
+                if (component is ISteelFrameConnectionElements elements)
+                {
+                    ListJointTypes("Frame", elements.ModelJointFactory.GetType());
+                    ListJointTypes("Truss", elements.TrussModelJointFactory.GetType());
+                }
             }
+        }
+
+        /// <summary>
+        /// The model joint types a structural type's factory makes: its CreateModelJoint methods that
+        /// take the joint's loads.
+        /// </summary>
+        static void ListJointTypes(string Kind, Type Factory)
+        {
+            var names = new List<string>();
+            foreach (MethodInfo method in Factory.GetMethods())
+                if (method.Name.StartsWith("CreateModelJoint", StringComparison.Ordinal) &&
+                    Array.Exists(method.GetParameters(), p => p.ParameterType == typeof(IModelJointDesignLoadsInformation)))
+                    names.Add(method.Name.Substring("CreateModelJoint".Length));
+            Console.WriteLine("  {0} joint types: {1}", Kind, string.Join(", ", names));
         }
 
         static void Design(CDF Cdf, string FileName)

@@ -802,7 +802,11 @@ namespace AISCSpecifications
             ΔDim = 1282,
             Ω = 1283,
             φP_n = 1284,
-            ϕb = 1285
+            ϕb = 1285,
+            BearingLoadCoefficient = 1286,
+            BearingStrengthatBoltHolesEccentricallyLoaded = 1287,
+            QForAdjacentPryingActionCoeffsAreDifferent_Ext = 1288,
+            QForAdjacentPryingActionCoeffsAreDifferent_Int = 1289
         }
 
         public static Func<int> OnGetMultipleValueIndex;
@@ -2095,6 +2099,10 @@ namespace AISCSpecifications
             "Ω", // 1283
             "φP_n", // 1284
             "ϕb", // 1285
+            "BearingLoadCoefficient", // 1286
+            "BearingStrengthatBoltHolesEccentricallyLoaded", // 1287
+            "QForAdjacentPryingActionCoeffsAreDifferent_Ext", // 1288
+            "QForAdjacentPryingActionCoeffsAreDifferent_Int", // 1289
         });
 
         public static int Count()

@@ -46,7 +46,8 @@ namespace AISCSpecifications
             t_minGusset = 69,
             t_mainMemb = 70,
             Hprim = 71,
-            alpha = 72
+            alpha = 72,
+            MemberDepthPerpendicular = 73
         }
 
         public static Func<int> OnGetMultipleValueIndex;
@@ -126,6 +127,7 @@ namespace AISCSpecifications
             "t_mainMemb", // 70
             "Hprim", // 71
             "alpha", // 72
+            "MemberDepthPerpendicular", // 73
         });
 
         public static int Count()

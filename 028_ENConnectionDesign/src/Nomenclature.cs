@@ -460,6 +460,32 @@ namespace ENConnectionDesign
         e_eff = 950,
         delta = 951,
         k_3 = 952,
+        NSlabMax = 953,
+        ForceSlabMax = 954,
+        Theta = 955,
+        RequiredVerticalCapacityInBrace = 956,
+        Phi = 957,
+        XWBuck = 958,
+        WyBeam = 959,
+        WplyBeam = 960,
+        g = 961,
+        Iz = 962,
+        Iy = 963,
+        Beta = 964,
+        Aya = 965,
+        Iw = 966,
+        v = 967,
+        LambdaZ = 968,
+        h = 221,
+        tf = 969,
+        XB = 970,
+        PhiB = 971,
+        LambdaB = 972,
+        Lambda1 = 973,
+        E = 111,
+        fy = 974,
+        LbyBeam = 975,
+        izBeam = 976,
     }
 
     /// <summary>
@@ -1428,6 +1454,30 @@ namespace ENConnectionDesign
         "e_eff", // 950
         "delta", // 951
         "k_3", // 952
+        "NSlabMax", // 953
+        "ForceSlabMax", // 954
+        "Theta", // 955
+        "RequiredVerticalCapacityInBrace", // 956
+        "Phi", // 957
+        "XWBuck", // 958
+        "WyBeam", // 959
+        "WplyBeam", // 960
+        "g", // 961
+        "Iz", // 962
+        "Iy", // 963
+        "Beta", // 964
+        "Aya", // 965
+        "Iw", // 966
+        "v", // 967
+        "LambdaZ", // 968
+        "tf", // 969
+        "XB", // 970
+        "PhiB", // 971
+        "LambdaB", // 972
+        "Lambda1", // 973
+        "fy", // 974
+        "LbyBeam", // 975
+        "izBeam", // 976
     };
         private static readonly bool[] Used = new bool[Names.Length];
 
@@ -1439,6 +1489,14 @@ namespace ENConnectionDesign
         public static string DisplayName(Symbol Item)
         {
             return DisplayName((int)Item);
+        }
+
+        /// <summary>
+        /// Some equations name a symbol by its text; the name is looked up in the same list.
+        /// </summary>
+        public static string DisplayName(string Name)
+        {
+            return DisplayName(Array.IndexOf(Names, Name));
         }
 
         public static string DisplayName(int Index)

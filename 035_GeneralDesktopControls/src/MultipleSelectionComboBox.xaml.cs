@@ -140,7 +140,7 @@ namespace General.DesktopControls
             // ignored.
             foreach (DisplayedKeyValuePair<int> keyValue in SelectedItems)
             {
-                Node n = m_nodeList.FirstOrDefault(i => i.ID == keyValue.Key);
+                Node n = m_nodeList.FirstOrDefault(i => i.ID == (int)keyValue.Key);
                 if (n != null)
                 {
                     n.IsSelected = true;
@@ -190,7 +190,7 @@ namespace General.DesktopControls
             m_nodeList.Add(node);
             foreach (DisplayedKeyValuePair<int> pair in ItemsSource)
             {
-                Node nd = new Node(pair.Key, pair.Value);
+                Node nd = new Node((int)pair.Key, pair.Value);
                 m_nodeList.Add(nd);
             }
             MultiSelectCombo.ItemsSource = m_nodeList;

@@ -19,13 +19,15 @@ namespace ConnectionDesignHost.Tests
         }
 
         [Fact]
-        public void StartReportsAConnectionClassNobodyRegistered()
+        public void StartLoadsTheStructuralTypeAndReportsAConnectionClassNobodyRegistered()
         {
             string output;
             int code = RunStart(out output, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples", "unregistered.ctx"));
 
             Assert.Equal(1, code);
             Assert.Contains("Catalogue: 10 records", output);
+            Assert.Contains("Loaded SteelFrameConnectionElements.Framework.SteelFrameConnectionElements", output);
+            Assert.Contains("Frame joint types: BeamSplice, ColumnBase, BeamColumnFlange,", output);
             Assert.Contains("Error: Connection class does not exist: Sample.NotRegistered", output);
         }
 

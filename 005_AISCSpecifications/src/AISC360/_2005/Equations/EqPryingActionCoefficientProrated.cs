@@ -41,8 +41,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                             EquationNomenclatureAISC360.Symbol.An_9_4_6_CombinedPryingActionCoeff),
                         TimesFactor.ToSmartString(DataType.Default),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member
-                                .QForAdjacentPryingActionCoeffsAreDifferent_Int),
+                            EquationNomenclatureAISC360.Symbol.QForAdjacentPryingActionCoeffsAreDifferent_Int),
                         Q_int.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
                     }, "p. 9-13", EQuationPriority.High);
             else
@@ -53,8 +52,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.DisplayName(
                             EquationNomenclatureAISC360.Symbol.An_9_4_6_CombinedPryingActionCoeff),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member
-                                .QForAdjacentPryingActionCoeffsAreDifferent_Int),
+                            EquationNomenclatureAISC360.Symbol.QForAdjacentPryingActionCoeffsAreDifferent_Int),
                         Q_int.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
                     }, "p. 9-13", EQuationPriority.High);
         }
@@ -75,13 +73,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                             EquationNomenclatureAISC360.Symbol.An_9_4_6_CombinedPryingActionCoeff),
                         TimesFactor.ToSmartString(DataType.Default),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member
-                                .QForAdjacentPryingActionCoeffsAreDifferent_Ext),
+                            EquationNomenclatureAISC360.Symbol.QForAdjacentPryingActionCoeffsAreDifferent_Ext),
                         EquationNomenclatureAISC360.DisplayName(
                             EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_n),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member
-                                .QForAdjacentPryingActionCoeffsAreDifferent_Int),
+                            EquationNomenclatureAISC360.Symbol.QForAdjacentPryingActionCoeffsAreDifferent_Int),
                         Q_ext.ToSmartString(DataType.Default), n.ToSmartString(DataType.Default),
                         Q_int.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
                     }, "p. 9-13", EQuationPriority.High);
@@ -94,13 +90,11 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.DisplayName(
                             EquationNomenclatureAISC360.Symbol.An_9_4_6_CombinedPryingActionCoeff),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member
-                                .QForAdjacentPryingActionCoeffsAreDifferent_Ext),
+                            EquationNomenclatureAISC360.Symbol.QForAdjacentPryingActionCoeffsAreDifferent_Ext),
                         EquationNomenclatureAISC360.DisplayName(
                             EquationNomenclatureAISC360.Symbol.LeftHolesOnEndsRightHolesInMiddle_n),
                         EquationNomenclatureAISC360.DisplayName(
-                            EquationNomenclatureAISC360.Member
-                                .QForAdjacentPryingActionCoeffsAreDifferent_Int),
+                            EquationNomenclatureAISC360.Symbol.QForAdjacentPryingActionCoeffsAreDifferent_Int),
                         Q_ext.ToSmartString(DataType.Default), n.ToSmartString(DataType.Default),
                         Q_int.ToSmartString(DataType.Default), Result.ToSmartString(DataType.Default)
                     }, "p. 9-13", EQuationPriority.High);

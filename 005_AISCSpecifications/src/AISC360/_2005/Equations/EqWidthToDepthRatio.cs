@@ -30,8 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureHSSMitredKnee.Symbol.MemberWidthtoDepthRatio),
                     TimesFactor.ToSmartString(), EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.FlatWidthPerpendicularExcludingCorner),
-                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee
-                        .NomenclatureIndex.MemberDepthPerpendicular),
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.MemberDepthPerpendicular),
                     B.ToSmartString(DataType.Length, "{2}[", "]{2}"), H.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString() },
                     18,
@@ -46,8 +45,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureHSSMitredKnee.Symbol.MemberWidthtoDepthRatio),
                     EquationNomenclatureHSSMitredKnee.DisplayName(
                         EquationNomenclatureHSSMitredKnee.Symbol.FlatWidthPerpendicularExcludingCorner),
-                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee
-                        .NomenclatureIndex.MemberDepthPerpendicular),
+                    EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.MemberDepthPerpendicular),
                     B.ToSmartString(DataType.Length, "{2}[", "]{2}"), H.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString() },
                     18,

@@ -26,10 +26,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog(
                     "{6} = {7} * ({8}*({9}/({10}*{11}))*(min({12}*{13}, {14}*{15}) + min({12}*{16}, {14}*{15})*({11} - 1))*{17}*{18}*{10}) = {7} * ({19}*({20}/({21}*{22}))*(min({23}*{24}, {25}*{26}) + min({23}*{27}, {25}*{26})*({22} - 1))*{28}*{29}*{21}) = {5}{30}{5}", new[] {
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex
-                            .BearingStrengthatBoltHolesEccentricallyLoaded), TimesFactor.ToSmartString(),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureIndex
-                        .BearingLoadCoefficient),
+                        EquationNomenclatureAISC360.Symbol.BearingStrengthatBoltHolesEccentricallyLoaded), TimesFactor.ToSmartString(),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.BearingLoadCoefficient),
                     EquationNomenclatureAISC360.DisplayName(
                         EquationNomenclatureAISC360.Symbol.BoltPatternInteractionCoefficient),
                     EquationNomenclatureAISC360.DisplayName(
@@ -65,10 +63,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
                 AddEquationToLog(
                     "{6} = {7}*({8}/({9}*{10}))*(min({11}*{12}, {13}*{14}) + min({11}*{15}, {13}*{14})*({10} - 1))*{16}*{17}*{9} = {18}*({19}/({20}*{21}))*(min({22}*{23}, {24}*{25}) + min({22}*{26}, {24}*{25})*({21} - 1))*{27}*{28}*{20} = {5}{29}{5}", new[] {
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(
-                        EquationNomenclatureAISC360.NomenclatureIndex
-                            .BearingStrengthatBoltHolesEccentricallyLoaded),
-                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.NomenclatureIndex
-                        .BearingLoadCoefficient),
+                        EquationNomenclatureAISC360.Symbol.BearingStrengthatBoltHolesEccentricallyLoaded),
+                    EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.BearingLoadCoefficient),
                     EquationNomenclatureAISC360.DisplayName(
                         EquationNomenclatureAISC360.Symbol.BoltPatternInteractionCoefficient),
                     EquationNomenclatureAISC360.DisplayName(

@@ -25,7 +25,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360.DisplayName(547),
                     EquationNomenclatureAISC360.DisplayName(532),
                     alphaPanelZone.ToSmartString(General.Core.DataType.datatype_GenericCounters),
-                    P_r.ToSmartString(General.Core.DataType.datatype_Load, new String[] { "{2}[", "]{2}" }),
+                    P_r.ToSmartString(General.Core.DataType.datatype_Load, "{2}[", "]{2}"),
                     P_c.ToSmartString(General.Core.DataType.datatype_Load, "{2}[", "]{2}"),
                     Convert.ToString(Result)});
         }
