@@ -37,7 +37,8 @@ namespace CSAConnectionDesign
 	{
 		waCWeld,
 		waComplete,
-		waSidesOnly
+		waSidesOnly,
+		waNone
 	}
 	namespace CSAS16_2014
 	{

@@ -4,7 +4,6 @@ namespace AISCConnectionDesign.AISC341.Design
     using SteelFrameConnectionElements.Optimization;
     using SteelFrameConnectionElements.Connector;
 
-    using static AISCSpecifications.AISC360.HSSMemberChecks;
     using ConnectionDesignFramework.Joint;
     using SteelFrameConnectionElements.Plates;
     using MathExtensions;

@@ -32,14 +32,12 @@ namespace SteelFrameConnectionElements.Connector
       {
 
 
-        case SectionShapes.W:
+        case SectionShapes.I:
           return SupportPlateSection.d;
 
-        case SectionShapes.Angle:
+        case SectionShapes.L:
           return SupportPlateSection.a;
 
-        case SectionShapes.GenericSection:
-          return SupportPlateSection.d;
 
         default:
           return 0.0;
@@ -53,15 +51,12 @@ namespace SteelFrameConnectionElements.Connector
       switch (SupportPlateSection.Shape)
       {
 
-        case SectionShapes.W:
+        case SectionShapes.I:
           return SupportPlateSection.bf;
 
-        case SectionShapes.Angle:
+        case SectionShapes.L:
           return SupportPlateSection.b;
 
-        case SectionShapes.GenericSection:
-          // Generic sections use d for the width as well as the depth.
-          return SupportPlateSection.d;
 
         default:
           return 0.0;
@@ -374,7 +369,7 @@ namespace SteelFrameConnectionElements.Connector
 
       d3d.PushMatrix();
       //Apply transformations to match coordinate system from design database
-      if (Inverted && (BeamPlate.Section.Shape == SectionShapes.MC))
+      if (Inverted && (BeamPlate.Section.Shape == SectionShapes.C))
         d3d.RotateAboutX(180.0);
 
       //Default longitudinal offset is measured from the center of the Web of the supporting column. 
@@ -402,27 +397,24 @@ namespace SteelFrameConnectionElements.Connector
     {
       switch (BeamPlate.Section.Shape)
       {
-        case SectionShapes.MC:
         case SectionShapes.C:
           // Largest row count whose bolts fit the channel depth left after its thickness T, one
           // vertical edge distance and one bolt diameter; never less than 1. Subtracting
           // MathEx.ZERO before truncating keeps an exact fit from being rounded up by float noise,
           // e.g. (9 - 0.5 - 1.5 - 0.75)/3 = 2.083 gives 2 + 1 = 3 rows.
           return Math.Max(1, MathEx.Trunc((BeamPlate.b - BeamPlate.Section.T - FPlate.LeV - FPlate.Bolt.Diameter) / FPlate.SpaV - MathEx.ZERO) + 1);
-        case SectionShapes.W:
-        case SectionShapes.S:
-        case SectionShapes.StructuralTee:
+        case SectionShapes.I:
+        case SectionShapes.T:
           // Flanged shapes lose both flange thicknesses and two bolt diameters of clearance from
           // the usable depth; the remaining depth over SpaV gives the number of gaps, plus one for
           // the rows.
           return Math.Max(1, MathEx.Trunc((BeamPlate.b - 2.0 * BeamPlate.Section.tf - 2.0 * FPlate.Bolt.Diameter) / FPlate.SpaV - MathEx.ZERO) + 1);                  //Beam Plate depth
-        case SectionShapes.HSS:
+        case SectionShapes.HSS_RECT:
           // HSS takes off a single wall thickness tf and two bolt diameters before dividing by the
           // vertical spacing.
           return Math.Max(1, MathEx.Trunc((BeamPlate.b - BeamPlate.Section.tf - 2.0 * FPlate.Bolt.Diameter) / FPlate.SpaV - MathEx.ZERO) + 1);                  //Beam HSS depth
-        case SectionShapes.Angle:
-        case SectionShapes.DoubleAngle:
-        case SectionShapes.GenericSection:
+        case SectionShapes.L:
+        case SectionShapes.T2L:
           // Angles and generic sections keep a vertical edge distance at both ends, e.g. b = 9,
           // LeV = 1.5, SpaV = 3 gives 2 + 1 = 3 rows.
           return Math.Max(1, MathEx.Trunc((BeamPlate.b - 2.0 * FPlate.LeV) / FPlate.SpaV - MathEx.ZERO) + 1);
@@ -682,7 +674,7 @@ namespace SteelFrameConnectionElements.Connector
     {
       switch (SupportPlate.Section.Shape)
       {
-        case SectionShapes.W:
+        case SectionShapes.I:
           Section section = SupportPlate.Section;
           // The flange thickness applies only to beam-to-column-flange joints and chevron braces;
           // all other W supports connect to the web, so tw is returned.
@@ -702,10 +694,9 @@ namespace SteelFrameConnectionElements.Connector
             }
           }
           return section.tw;
-        case SectionShapes.Angle:
-        case SectionShapes.GenericSection:
+        case SectionShapes.L:
           return SupportPlate.Section.T;
-        case SectionShapes.StructuralTee:
+        case SectionShapes.T:
           return SupportPlate.Section.tf;
         default:
           // Only W, Angle, GenericSection and StructuralTee supports are handled; any other shape
@@ -718,7 +709,7 @@ namespace SteelFrameConnectionElements.Connector
     {
       switch (SupportPlate.Section.Shape)
       {
-        case SectionShapes.W:
+        case SectionShapes.I:
           Section section = SupportPlate.Section;
           switch (SupportingMemberFlangePosition)
           {

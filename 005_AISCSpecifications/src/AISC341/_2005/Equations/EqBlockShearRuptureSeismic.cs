@@ -22,13 +22,13 @@ namespace AISCSpecifications.AISC341._2005.Equations
                 // line.
                 AddEquationToLog("{6} = {7} * ({8}*min(0.6*{9}*{10}*{11} + {12}*{9}*{10}*{13}, 0.6*{14}*{15}*{16} + {12}*{9}*{10}*{13})) = {7} * ({17}*min(0.6*{18}*{19}*{20} + {21}*{18}*{19}*{22}, 0.6*{23}*{24}*{25} + {21}*{18}*{19}*{22})) = {5}{26}{5}",
                      new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(582), TimesFactor.ToSmartString(), EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(647), EquationNomenclatureAISC360.DisplayName(239), EquationNomenclatureAISC360.DisplayName(29), EquationNomenclatureAISC360.DisplayName(750), EquationNomenclatureAISC360.DisplayName(28), EquationNomenclatureAISC360.DisplayName(654), EquationNomenclatureAISC360.DisplayName(258), EquationNomenclatureAISC360.DisplayName(19), PhiOmega.ToSmartString(), R_t.ToSmartString(), F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nv.ToSmartString(DataType.Area, "{2}[", "]{2}"), U_bs.ToSmartString(), A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"), R_y.ToSmartString(), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                     10, EQuationPriority.Low);
+                     10);
             }
             else
             {
                 AddEquationToLog("{6} = {7}*min(0.6*{8}*{9}*{10} + {11}*{8}*{9}*{12}, 0.6*{13}*{14}*{15} + {11}*{8}*{9}*{12}) = {16}*min(0.6*{17}*{18}*{19} + {20}*{17}*{18}*{21}, 0.6*{22}*{23}*{24} + {20}*{17}*{18}*{21}) = {5}{25}{5}",
                      new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360.DisplayName(582), EquationNomenclatureAISC360.DisplayName(568), EquationNomenclatureAISC360.DisplayName(647), EquationNomenclatureAISC360.DisplayName(239), EquationNomenclatureAISC360.DisplayName(29), EquationNomenclatureAISC360.DisplayName(750), EquationNomenclatureAISC360.DisplayName(28), EquationNomenclatureAISC360.DisplayName(654), EquationNomenclatureAISC360.DisplayName(258), EquationNomenclatureAISC360.DisplayName(19), PhiOmega.ToSmartString(), R_t.ToSmartString(), F_u.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nv.ToSmartString(DataType.Area, "{2}[", "]{2}"), U_bs.ToSmartString(), A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"), R_y.ToSmartString(), F_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                     10, EQuationPriority.Low);
+                     10);
             }
         }
         public static double Calc(double TimesFactor, double PhiOmega, double R_t, double F_u, double A_nv, double U_bs, double A_nt, double R_y, double F_y, double A_gv)

@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                                             EquationNomenclatureAISC360.DisplayName(138),
                                                             d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
-                             5, EQuationPriority.Low);
+                             5);
                 return;
             }
             AddEquationToLog("{6} = {7}/2 + 1/16 {2}[in]{2} = {8}/2 + 1/16 {2}[in]{2} = {5}{9}{5}",
@@ -33,7 +33,7 @@ namespace AISCSpecifications.AISC360._2005.Equations {
                                                EquationNomenclatureAISC360.DisplayName(138),
                                                d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
-                5, EQuationPriority.Low);
+                5);
         }
         public static double Calc(double TimesFactor, double d) {
             // The allowance is converted through GlobalUnitSystem, so d must already be in the

@@ -34,7 +34,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			                                                                                                    TimesFactor.ToSmartString(),
 			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_ei),
 			                                                                                                    l_ei.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-			                                                                                                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 16, EQuationPriority.Low);
+			                                                                                                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 16);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_e),
 			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_ei),
 			                                                                                                    l_ei.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-			                                                                                                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 16, EQuationPriority.Low);
+			                                                                                                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 16);
 
             }
 
@@ -57,7 +57,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			                                                                                                    TimesFactor.ToSmartString(),
 			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_ei100),
 			                                                                                                    l_ei100.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-			                                                                                                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 16, EQuationPriority.Low);
+			                                                                                                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 16);
             }
             else
             {
@@ -65,7 +65,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_e),
 			                                                                                                    EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.l_ei100),
 			                                                                                                    l_ei100.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-			                                                                                                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 16, EQuationPriority.Low);
+			                                                                                                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, 16);
 
             }
         }

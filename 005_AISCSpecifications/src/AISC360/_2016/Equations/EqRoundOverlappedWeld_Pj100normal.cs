@@ -35,7 +35,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			                                                                                                    theta_i.ToSmartString(),
 			                                                                                                    P_uj.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 			                                                                                                    theta_j.ToSmartString(),
-			                                                                                                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 16, EQuationPriority.Low);
+			                                                                                                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 16);
             }
             else
             {
@@ -51,7 +51,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			                                                                                                    theta_i.ToSmartString(),
 			                                                                                                    P_uj.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 			                                                                                                    theta_j.ToSmartString(),
-			                                                                                                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 16, EQuationPriority.Low);
+			                                                                                                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 16);
             
             }
         }

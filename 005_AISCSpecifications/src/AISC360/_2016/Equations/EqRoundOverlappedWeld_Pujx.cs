@@ -32,7 +32,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			                                                                                                    P_uj.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 			                                                                                                    P_j100.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 			                                                                                                    Ov.ToSmartString(),
-			                                                                                                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 16, EQuationPriority.Low);
+			                                                                                                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 16);
             }
             else
             {
@@ -44,7 +44,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			                                                                                                    P_uj.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 			                                                                                                    P_j100.ToSmartString(DataType.Force, "{2}[", "]{2}"),
 			                                                                                                    Ov.ToSmartString(),
-			                                                                                                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 16, EQuationPriority.Low);
+			                                                                                                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, 16);
             }
        }
 		
