@@ -96,10 +96,10 @@ namespace AISCTrussConnectionDesign.Builders
             var designCode = designParameters.DesignCode;
             switch (designCode)
             {
-                case AISCDesignCode.AISC_16_ASD:
+                case AISCConnectionDesign.AISCDesignCode.AISC_16_ASD:
                     m_designCode = CreateDesignCodeASD_16();
                     break;
-                case AISCDesignCode.AISC_16_LRFD:
+                case AISCConnectionDesign.AISCDesignCode.AISC_16_LRFD:
                     m_designCode = CreateDesignCodeLRFD_16();
                     break;
                 default:

@@ -64,7 +64,7 @@ namespace SteelFrameConnectionElements.TrussConnectionLoadsClassification
         /// Returns true only when every orientation is on the bottom. An empty array also returns
         /// true.
         /// </summary>
-        public static bool InvertJointLoad(BranchOrientation[] orientations)
+        public static bool InvertJointLoad(params BranchOrientation[] orientations)
         {
             ArrayList arrayOrientations = new ArrayList { BranchOrientation.BottomRight, BranchOrientation.Bottom, BranchOrientation.BottomLeft };
 

@@ -665,7 +665,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
             if (warningChecked == false)
             {
-                warningEquilibrium = (int)MessageID.EquilibriumWarning;
+                warningEquilibrium = ConnectionWarnings.JointLoadsAreNotInEquilibrium;
             }
             else
             {
@@ -842,7 +842,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// <returns>What User sees as capacity calculated for interaction controlability on truss connection, related to branch 1.</returns>
         private RCapacity ReportBranch1Interaction(SimpleFunctionDelegate ratio)
         {
-            return m_designer.ReportCapacity(GetInteractionMaxValue, ratio, (int)EquationIndex.InteractionBranch1, (int)ReferenceIndex.Interaction1);
+            return m_designer.ReportCapacity(GetInteractionMaxValue, ratio, CapacityDescriptors.HSSBranch1Interaction, SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.ConnectionBranch_Interaction1);
         }
 
         /// <summary>
@@ -852,7 +852,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// <returns>What User sees as capacity calculated for interaction controlability on truss connection, related to branch 2.</returns>
         private RCapacity ReportBranch2Interaction(SimpleFunctionDelegate ratio)
         {
-            return m_designer.ReportCapacity(GetInteractionMaxValue, ratio, (int)EquationIndex.InteractionBranch2, (int)ReferenceIndex.Interaction2);
+            return m_designer.ReportCapacity(GetInteractionMaxValue, ratio, CapacityDescriptors.HSSBranch2Interaction, SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.ConnectionBranch_Interaction2);
         }
 
         /// <summary>
@@ -862,7 +862,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// <returns>What User sees as capacity calculated for interaction controlability on truss connection, related to branch 3.</returns>
         private RCapacity ReportBranch3Interaction(SimpleFunctionDelegate ratio)
         {
-            return m_designer.ReportCapacity(GetInteractionMaxValue, ratio, (int)EquationIndex.InteractionBranch3, (int)ReferenceIndex.Interaction3);
+            return m_designer.ReportCapacity(GetInteractionMaxValue, ratio, CapacityDescriptors.HSSBranch3Interaction, SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.ConnectionBranch_Interaction3);
         }
 
         /// <summary>
@@ -1084,7 +1084,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         {
             // The equation index for the branch weld totals is given as a raw number rather than
             // an EquationIndex member.
-            return m_designer.ReportCapacity(GetInteractionMaxValue, m_weldInteractionRatio1, 39, (int)ReferenceIndex.SectionWeld1);
+            return m_designer.ReportCapacity(GetInteractionMaxValue, m_weldInteractionRatio1, 39, SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.ConnectionBranch_Interaction5);
         }
 
         /// <summary>
@@ -1093,7 +1093,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// <returns>What User sees as weld capacity calculated for truss connection, related to branch 2.</returns>
         private RCapacity ReportBranch2TotalWeldInteraction()
         {
-            return m_designer.ReportCapacity(GetInteractionMaxValue, m_weldInteractionRatio2, 40, (int)ReferenceIndex.SectionWeld2);
+            return m_designer.ReportCapacity(GetInteractionMaxValue, m_weldInteractionRatio2, 40, SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.ConnectionBranch_Interaction6);
         }
 
         /// <summary>
@@ -1102,7 +1102,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// <returns>What User sees as weld capacity calculated for truss connection, related to branch 3.</returns>
         private RCapacity ReportBranch3TotalWeldInteraction()
         {
-            return m_designer.ReportCapacity(GetInteractionMaxValue, m_weldInteractionRatio3, 41, (int)ReferenceIndex.SectionWeld3);
+            return m_designer.ReportCapacity(GetInteractionMaxValue, m_weldInteractionRatio3, 41, SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.ConnectionBranch_Interaction7);
         }
 
         #endregion
@@ -1117,35 +1117,35 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             {
                 m_designerK1Branches_1_2 = new TubularKGappedJointDesign(
                     m_designer, m_designCode, m_branch1K1Loads, m_chord, GetBranch1(), m_weld, -GetCalculatedOverlap12(), GetEffectiveWidthRatio12(),
-                    (int)EquationIndex.KJoint_13, m_branch1Number, m_chordConnectedFaceForBranch1);
+                    SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.K1ConnectionBranch1, m_branch1Number, m_chordConnectedFaceForBranch1);
 
                 // Both branches of a gapped pair get their own designer with the same gap and
                 // width ratio, so each branch is checked against its own loads and equation.
                 m_designerK1Branches_2_1 = new TubularKGappedJointDesign(
                     m_designer, m_designCode, m_branch2K1Loads, m_chord, GetBranch2(), m_weld, -GetCalculatedOverlap12(), GetEffectiveWidthRatio12(),
-                    (int)EquationIndex.KJoint_14, m_branch2Number, m_chordConnectedFaceForBranch2);
+                    SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.K1ConnectionBranch2, m_branch2Number, m_chordConnectedFaceForBranch2);
             }
 
             if (m_branch1K1loadValid && m_branch3K1loadValid)
             {
                 m_designerK1Branches_1_3 = new TubularKGappedJointDesign(
                     m_designer, m_designCode, m_branch1K1Loads, m_chord, GetBranch1(), m_weld, -GetCalculatedOverlap13(), GetEffectiveWidthRatio13(),
-                    (int)EquationIndex.KJoint_16, m_branch1Number, m_chordConnectedFaceForBranch1);
+                    SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.K2ConnectionBranch1, m_branch1Number, m_chordConnectedFaceForBranch1);
 
                 m_designerK1Branches_3_1 = new TubularKGappedJointDesign(
                     m_designer, m_designCode, m_branch3K1Loads, m_chord, GetBranch3(), m_weld, -GetCalculatedOverlap13(), GetEffectiveWidthRatio13(),
-                    (int)EquationIndex.KJoint_18, m_branch3Number, m_chordConnectedFaceForBranch3);
+                    SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.K2ConnectionBranch3, m_branch3Number, m_chordConnectedFaceForBranch3);
             }
 
             if (m_branch2K2loadValid && m_branch3K2loadValid)
             {
                 m_designerK2Branches_2_3 = new TubularKGappedJointDesign(
                     m_designer, m_designCode, m_branch2K2Loads, m_chord, GetBranch2(), m_weld, -GetCalculatedOverlap23(), GetEffectiveWidthRatio23(),
-                    (int)EquationIndex.KJoint_20, m_branch2Number, m_chordConnectedFaceForBranch2);
+                    SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.K3ConnectionBranch2, m_branch2Number, m_chordConnectedFaceForBranch2);
 
                 m_designerK2Branches_3_2 = new TubularKGappedJointDesign(
                     m_designer, m_designCode, m_branch3K2Loads, m_chord, GetBranch3(), m_weld, -GetCalculatedOverlap23(), GetEffectiveWidthRatio23(),
-                    (int)EquationIndex.KJoint_21, m_branch3Number, m_chordConnectedFaceForBranch3);
+                    SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.K3ConnectionBranch3, m_branch3Number, m_chordConnectedFaceForBranch3);
             }
 
             //Branches acting as K overlapped.
@@ -1153,7 +1153,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             {
                 m_designerKov1Branches_1_2 = new TubularKOverlappedJointDesign
                     (m_designer, m_designCode, m_kOverlappedLoads12, m_chord, GetBranch1(), GetBranch2(), m_weld,
-                    GetCalculatedOverlap12(), (int)EquationIndex.KJoint_26, m_branch1Number, m_branch2Number, m_chordConnectedFaceForBranch1, m_chordConnectedFaceForBranch2);
+                    GetCalculatedOverlap12(), SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.KOverlappedConnectionBranch1_2, m_branch1Number, m_branch2Number, m_chordConnectedFaceForBranch1, m_chordConnectedFaceForBranch2);
             }
 
             if (m_kOverlappedLoadValid13)
@@ -1163,7 +1163,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                     (m_designer, m_designCode, m_kOverlappedLoads13, m_chord,
                     m_order == TrussBranchPlacementOrder.ABC ? GetBranch3() : GetBranch1(),
                     m_order == TrussBranchPlacementOrder.ABC ? GetBranch1() : GetBranch3(),
-                    m_weld, GetCalculatedOverlap13(), (int)EquationIndex.KJoint_27, m_branch1Number, m_branch3Number,
+                    m_weld, GetCalculatedOverlap13(), SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.KOverlappedConnectionBranch1_3, m_branch1Number, m_branch3Number,
                     m_chordConnectedFaceForBranch1, m_chordConnectedFaceForBranch3);
             }
             if (m_kOverlappedLoadValid23)
@@ -1173,7 +1173,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                     (m_designer, m_designCode, m_kOverlappedLoads23, m_chord,
                     m_order == TrussBranchPlacementOrder.ABC ? GetBranch3() : GetBranch2(),
                     m_order == TrussBranchPlacementOrder.ABC ? GetBranch2() : GetBranch3(),
-                    m_weld, GetCalculatedOverlap23(), (int)EquationIndex.KJoint_28, m_branch2Number, m_branch3Number,
+                    m_weld, GetCalculatedOverlap23(), SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.KOverlappedConnectionBranch2_3, m_branch2Number, m_branch3Number,
                     m_chordConnectedFaceForBranch2, m_chordConnectedFaceForBranch3);
             }
 
@@ -1181,7 +1181,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             if (m_branch3XloadValid)
             {
                 m_designerXBranch3 = new TubularYTXJointDesignAISC(m_designer, m_designCode, m_branch3XLoads,
-                    true, false, m_chord, GetBranch3(), m_weld, (int)EquationIndex.TInBranch, m_branch3Number, m_chordConnectedFaceForBranch3);
+                    true, false, m_chord, GetBranch3(), m_weld, SteelFrameConnectionElements.LanguageStrings.LocationDescriptors.XConnectionBranch3, m_branch3Number, m_chordConnectedFaceForBranch3);
             }
         }
 
@@ -1299,7 +1299,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             // Runs the full scan over combinations again, independently of any earlier call.
             if (MomentsPresentInJoint())
             {
-                return (int)MessageID.MomentsPresentInJointNotSupported;
+                return ConnectionWarnings.MomentsPresentInJointWillNotBeConsidered;
             }
             return null;
         }

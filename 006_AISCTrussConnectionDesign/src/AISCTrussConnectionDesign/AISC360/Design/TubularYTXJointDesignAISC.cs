@@ -40,52 +40,52 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         private RCapacity ReportRoundShearYielding()
         {
-            return m_designer.ReportCapacity(GetRoundShearYielding, m_loads.BranchAxial, JAldaDor.K1_ChordShearYielding_lbm, m_location);
+            return m_designer.ReportCapacity(GetRoundShearYielding, m_loads.BranchAxial, LanguageStrings.CapacityDescriptors.HSSShearYielding, m_location);
         }
 
         private RCapacity ReportRectShearYielding()
         {
-            return m_designer.ReportCapacity(GetRectShearYielding, m_loads.BranchAxial, JAldaDor.K1_ChordShearYielding_lbm, m_location);
+            return m_designer.ReportCapacity(GetRectShearYielding, m_loads.BranchAxial, LanguageStrings.CapacityDescriptors.HSSShearYielding, m_location);
         }
 
         private RCapacity ReportRoundChordPlastification()
         {
-            return m_designer.ReportCapacity(GetRoundChordPlastification, m_loads.BranchAxial, JAldaDor.K1_ChordPlastification_lbm, m_location);
+            return m_designer.ReportCapacity(GetRoundChordPlastification, m_loads.BranchAxial, LanguageStrings.CapacityDescriptors.HSSChordWallPlastification, m_location);
         }
 
         private RCapacity ReportRectChordPlastification()
         {
-            return m_designer.ReportCapacity(GetRectChordPlastification, m_loads.BranchAxial, JAldaDor.K1_ChordPlastification_lbm, m_location);
+            return m_designer.ReportCapacity(GetRectChordPlastification, m_loads.BranchAxial, LanguageStrings.CapacityDescriptors.HSSChordWallPlastification, m_location);
         }
 
         private RCapacity ReportRoundBranchToChordWeldCapacityTension()
         {
-            return m_designer.ReportCapacity(GetRoundBranchToChordWeldCapacity, m_loads.BranchAxial, JAldaDor.K1_WeldTension_lbm, m_location);
+            return m_designer.ReportCapacity(GetRoundBranchToChordWeldCapacity, m_loads.BranchAxial, LanguageStrings.CapacityDescriptors.HSSWeldStrength, m_location);
         }
 
         private RCapacity ReportRectBranchToChordWeldCapacityTension()
         {
-            return m_designer.ReportCapacity(GetRectBranchToChordWeldCapacity, m_loads.BranchAxial, JAldaDor.K1_WeldTension_lbm, m_location);
+            return m_designer.ReportCapacity(GetRectBranchToChordWeldCapacity, m_loads.BranchAxial, LanguageStrings.CapacityDescriptors.HSSWeldStrength, m_location);
         }
 
         private RCapacity ReportRectLocalYieldingOfChordSidewalls()
         {
-            return m_designer.ReportCapacity(GetRectLocalYieldingOfChordSidewalls, m_loads.BranchAxial, JAldaDor.K1_ChordWebYielding_lbm, m_location);
+            return m_designer.ReportCapacity(GetRectLocalYieldingOfChordSidewalls, m_loads.BranchAxial, LanguageStrings.CapacityDescriptors.HSSLocalYieldingOfChordSidewalls, m_location);
         }
 
         private RCapacity ReportRectLocalCripplingOfChordSidewalls()
         {
-            return m_designer.ReportCapacity(GetRectLocalCripplingOfChordSidewalls, m_loads.BranchAxial, JAldaDor.K1_ChordWebCrippling_lbm, m_location);
+            return m_designer.ReportCapacity(GetRectLocalCripplingOfChordSidewalls, m_loads.BranchAxial, LanguageStrings.CapacityDescriptors.HSSLocalCripplingOfChordSidewalls, m_location);
         }
 
         private RCapacity ReportRectLocalYiedlingOfBranchesDueUnevenLoadDistribution()
         {
-            return m_designer.ReportCapacity(GetRectLocalYiedlingOfBranchesDueUnevenLoadDistribution, m_loads.BranchAxial, JAldaDor.K1_BranchLocalYielding_lbm, m_location);
+            return m_designer.ReportCapacity(GetRectLocalYiedlingOfBranchesDueUnevenLoadDistribution, m_loads.BranchAxial, LanguageStrings.CapacityDescriptors.HSSLocalYieldingOfBranchDueToUnevenLoadDistributionTension, m_location);
         }
 
         private RCapacity ReportRectShearOfChordSideWalls()
         {
-            return m_designer.ReportCapacity(GetRectShearOfChordSideWalls, m_loads.BranchAxial, JAldaDor.K1_ChordSidewallShear_lbm, m_location);
+            return m_designer.ReportCapacity(GetRectShearOfChordSideWalls, m_loads.BranchAxial, LanguageStrings.CapacityDescriptors.HSSChordShearOfSideWallsTension, m_location);
         }
 
         public double GetForceRatio()

@@ -1,6 +1,6 @@
 namespace AISCTrussConnectionDesign.AISC360.Design
 {
-    using AISCTrussConnectionDesign.AISC360.DesignCode;
+    using global::AISCTrussConnectionDesign.AISC360.DesignCode;
     using ConnectionDesignFramework.Design;
     using ConnectionDesignFramework.Framework;
     using ConnectionDesignFramework.Reports;

@@ -40,7 +40,7 @@ public class TDxfBoltedForGeneralSupport : TDxfBoltedBaseSupport
 		// default TopLeft.
 		if(FBolts.nrow == 2)
 		{
-			LDimensions.Style = DxfDrawing.EDimStyles.BottomRight;
+			LDimensions.Style = DxfDrawing.EDimStyles.ForceTextASide;
 		}
 		LDimensions.DrawInY(GetSPitchSpaV(), GetHorizontalSizeForDims() * 0.5, FOnDxfVariable, FLocation, (int)DimensionVarName.SpaV);
 	}

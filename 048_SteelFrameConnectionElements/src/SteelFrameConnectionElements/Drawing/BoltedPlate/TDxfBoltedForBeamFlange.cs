@@ -139,7 +139,7 @@ namespace SteelFrameConnectionElements.Drawing.BoltedPlate
 
             dimValues.AssignTextForSectionDimension(FBolts.ncol - 1, GetGageSpaH());
 
-            dimValues.Style = DxfDrawing.EDimStyles.DIMSTYLE_DIMC;
+            dimValues.Style = DxfDrawing.EDimStyles.ForceTextASide;
 
             dimValues.DrawInY(GetGageSpaH(), -3.00 * GlobalUnitSystem.Length.In, FOnDxfVariable, FLocation, 2);
         }

@@ -79,7 +79,7 @@ namespace SteelFrameConnectionElements.Drawing.BoltedPlate
             // With fewer than three rows a different dimension style is used.
             if (FBolts.nrow < 3)
             {
-                dimValues.Style = DxfDrawing.EDimStyles.DIMSTYLE_DIMC;
+                dimValues.Style = DxfDrawing.EDimStyles.ForceTextASide;
             }
 
             dimValues.DrawInY(GetSPitchSpaV(), -GetHorizontalSizeForDims() / 2, FOnDxfVariable, FLocation, 1);
