@@ -5,14 +5,15 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using General.Core;
 
-namespace AASHTOConnectionDesign
+namespace AASHTOConnectionDesign.Framework
 {
     /// <summary>
     /// Plug-in entry point: registers the AASHTO splice connections with the designers that the
-    /// builder supplies, and the text provider used to label their results. Named apart from its
-    /// namespace, which the part's files name in full (AASHTOConnectionDesign.LanguageStrings...).
+    /// builder supplies, and the text provider used to label their results. One namespace down, as
+    /// the other codes' main classes are, so that it does not hide the namespace the part's files
+    /// name in full (AASHTOConnectionDesign.LanguageStrings...).
     /// </summary>
-    public class AASHTOConnectionDesignComponent : IConnectionDesignComponent, IAASHTOConnectionDesign
+    public class AASHTOConnectionDesign : IConnectionDesignComponent, IAASHTOConnectionDesign
     {
         private AASHTOModelJointFactory mModelJointFactory;
 

@@ -11,6 +11,7 @@ using System.Windows;
 using MathExtensions.XYZ;
 using System.IO;
 using ConnectionDesignFramework;
+using LanguageStrings = ConnectionDesignFramework.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Design;
 using DxfDrawing;

@@ -1,7 +1,7 @@
+using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionVisualization.View;
 using ConnectionVisualization.ViewModels;
-using ModelImage_GUI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -284,6 +284,11 @@ namespace DxfDrawing
             return m_Printing;
         }
 
+        public void AddTitle(string title)
+        {
+            AddTitle(title, TitleType.TopLeft);
+        }
+
         public void AddTitle(string title, TitleType titleType)
         {
             switch (titleType)

@@ -7,7 +7,7 @@ using ConnectionDesignFramework.Registry;
 using General.Core;
 using General.DataRepository;
 using SteelFrameConnectionElements;
-using static ConnectionDesignFramework.Registry.ConnectionGroupHelper;
+using SteelConnectionElements;
 
 namespace AASHTOConnectionDesign.Connections
 {

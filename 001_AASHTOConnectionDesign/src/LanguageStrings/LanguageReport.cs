@@ -1,9 +1,7 @@
 using ConnectionDesignFramework;
 using System;
-using static ConnectionDesignFramework.Connections.BaseConnection;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;
-using static SteelFrameConnectionElements.Plates.Plate;
 using ConnectionDesignFramework.Database;
 using AASHTOConnectionDesign.Loads;
 

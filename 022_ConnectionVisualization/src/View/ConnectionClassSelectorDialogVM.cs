@@ -1,4 +1,5 @@
 using ConnectionDesignFramework;
+using LanguageStrings = ConnectionDesignFramework.LanguageStrings;
 using General.Core;
 using General.DesktopControls.ComboSelector;
 using System;

@@ -1,3 +1,4 @@
+using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionVisualization.View;
 using General.Core;

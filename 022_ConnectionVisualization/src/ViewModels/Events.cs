@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.DxfDiagramMapping;
 using ConnectionGraphics;
 using General.DesktopControls.TreeViewCheckControl;
 

@@ -218,7 +218,7 @@ namespace ConnectionVisualization.ViewModels
             if (comboItems != null)
             {
                 mDxfDetailingComboButton = new GroupedToolbarButtonCombo(LanguageConnectionPad.ConnectionDetailing, LanguageConnectionPad.ConnectionDetailingHint,
-                                                                       mDxfCommands.DiagramSelectedItem, comboItems, defaultselecteditemindex: 0);
+                                                                       mDxfCommands.DiagramSelectedItem, comboItems, SelectedItem: 0);
                 dxfOptionsGroup.Add(mDxfDetailingComboButton);
                 EventSystemManager.Subscribe<RegionsZonesPropertyValueChangedEvent>(POnRegionZoneValueHasChanged, SubscriptionThreadOption.Background, true);
             }

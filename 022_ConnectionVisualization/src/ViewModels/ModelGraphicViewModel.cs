@@ -1,9 +1,7 @@
 using Bentley.GeometryNET;
-using ConnectionDataService;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.LanguageStrings;
 using ConnectionVisualization.Forms;
-using ConnectionVisualization.Resources;
 using DxfDrawing;
 using General.Core;
 using General.DesktopControls;
@@ -489,7 +487,7 @@ namespace ConnectionVisualization.ViewModels
             InvalidateImage();
         }
 
-        public void MouseMove(Point point, out bool isMouseOverAnyElement)
+        public void MouseMove(System.Windows.Point point, out bool isMouseOverAnyElement)
         {
             isMouseOverAnyElement = false;
             // Hit testing exists only for drawings. The element id stays at its last value for the
@@ -497,7 +495,7 @@ namespace ConnectionVisualization.ViewModels
             if (mSelectedStage != StageSelected.DXF) { return; }
 
             // recalculate the point by the properties of the image
-            var imageOffset = new Point(Configuration3D.PanDelta.X, Configuration3D.PanDelta.Y);
+            var imageOffset = new System.Windows.Point(Configuration3D.PanDelta.X, Configuration3D.PanDelta.Y);
             double imageScale = Configuration3D.ZoomFactor;
             // Pan and zoom are passed so the screen point can be mapped back to drawing
             // coordinates. This assumes a drawing render has already been built.
@@ -601,7 +599,7 @@ namespace ConnectionVisualization.ViewModels
         {
             List<IDxfLayer> layers = new List<IDxfLayer>();
 
-            foreach (var layer in Collection)
+            foreach (KeyValuePair<string, List<LayerItem>> layer in Collection)
             {
                 foreach (var item in layer.Value)
                 {

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.LanguageStrings;
-using ConnectionVisualization.Resources;
 using General.Core;
 using System;
 using System.Windows;

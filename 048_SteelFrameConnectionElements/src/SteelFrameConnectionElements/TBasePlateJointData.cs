@@ -46,7 +46,7 @@ namespace SteelFrameConnectionElements
     private const int ID_BASEPLATE_GUSSET_RIGHT_WELDSIZE = 11;
     private const int ID_BASEPLATE_ANCHOR = 12;
     private XYZ.xyz[] m_anchorCustomCoordinates;
-    private readonly RBasePlateData m_basePlateData;
+    private RBasePlateData m_basePlateData;
     private readonly TValueAlertDbl m_basePlateLeH;
     private readonly TValueAlertDbl m_basePlateLeV;
     private readonly TValueAlertDbl m_basePlateLongitudinalDim;
@@ -56,8 +56,8 @@ namespace SteelFrameConnectionElements
     private readonly TValueAlertDbl m_anchorLength;
     private TValueAlertAnchor m_anchor;
     private XYZ.xyz[] m_anchorGeometryCoordinates;
-    private readonly RAnchorsBaseData m_anchorsBaseData;
-    private readonly RFixedAnchorsData m_anchorsFixedData;
+    private RAnchorsBaseData m_anchorsBaseData;
+    private RFixedAnchorsData m_anchorsFixedData;
     private AnchorReinforcementType m_anchorReinforcementType;
     private bool m_anchorShearReinforcement;
     private int m_anchorShearReinforcementBarsNumberMajorAxis;
@@ -926,12 +926,12 @@ namespace SteelFrameConnectionElements
     {
       // Column eccentricity is honoured only for an unstiffened Plate, because stiffeners tie the
       // column to fixed positions on the plate.
-      return (m_basePlateData.ConnectionType == BasePlateType.Plate && m_considerColumnLongitudinalOffset) ? m_columnLongitudinalOffset : 0;
+      return (m_basePlateData.ConnectionType == BasePlateType.Plain && m_considerColumnLongitudinalOffset) ? m_columnLongitudinalOffset : 0;
     }
 
     private double GetColumnTransversalOffset()
     {
-      return (m_basePlateData.ConnectionType == BasePlateType.Plate && m_considerColumnTransversalOffset) ? m_columnTransversalOffset : 0;
+      return (m_basePlateData.ConnectionType == BasePlateType.Plain && m_considerColumnTransversalOffset) ? m_columnTransversalOffset : 0;
     }
 
     private double GetConcreteElasticityModulus() => m_concreteSupportData.Material.E;
@@ -981,7 +981,7 @@ namespace SteelFrameConnectionElements
       double offset;
       switch (BasePlateConnectionType)
       {
-        case BasePlateType.Plate:
+        case BasePlateType.Plain:
         case BasePlateType.PlateStiffened:
           offset = 0;
           break;

@@ -785,7 +785,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private bool FlipBeamHorizontally()
         {
-            return this.Rotation == SectionRotationAngle.Degree180;
+            return this.Rotation == SectionRotationAngle.Angle_180;
         }
 
         private void Draw3DMembers(Id3d d3d)

@@ -69,7 +69,7 @@ namespace ConnectionDesignFramework.Joint
         private double BeamRotationAsDouble()
         {
             // Any rotation other than zero is treated as 90 degrees.
-            return BeamRotation != SectionRotationAngle.Rotation0 ? 90 : 0;
+            return BeamRotation != SectionRotationAngle.Angle_0 ? 90 : 0;
         }
 
         private void Draw3DMembers(Id3d d3d)
@@ -210,7 +210,7 @@ namespace ConnectionDesignFramework.Joint
 
         private bool IsBeamRectangular()
         {
-            return m_beam.Section.Shape == SectionShapes.Rectangular;
+            return m_beam.Section.Shape == SectionShapes.HSS_RECT;
         }
 
         private double GetRectangularPlateWidth()
@@ -244,7 +244,7 @@ namespace ConnectionDesignFramework.Joint
         {
             // At a non-zero rotation width and depth swap, so the plate is sized against the
             // rotated outline.
-            if (BeamRotation != SectionRotationAngle.Rotation0)
+            if (BeamRotation != SectionRotationAngle.Angle_0)
             {
                 return m_beam.Section.Depth;
             }
@@ -254,7 +254,7 @@ namespace ConnectionDesignFramework.Joint
 
         private double BeamDepthConsideringRotation()
         {
-            if (BeamRotation != SectionRotationAngle.Rotation0)
+            if (BeamRotation != SectionRotationAngle.Angle_0)
             {
                 return m_beam.Section.Width;
             }
@@ -442,9 +442,9 @@ namespace ConnectionDesignFramework.Joint
             {
                 switch (m_beam.Section.Shape)
                 {
-                    case SectionShapes.Rectangular:
+                    case SectionShapes.HSS_RECT:
                         return TGenericPlate.BuildPlateDescription(GetEndPlateLength(), GetEndPlateWidth(), m_endPlate.Thickness);
-                    case SectionShapes.Circular:
+                    case SectionShapes.HSS_CALVALIN:
                         return TGenericPlate.BuildCircularPlateDescription(GetEndPlateLength(), m_endPlate.Thickness);
                     default:
                         // Only rectangular and circular sections are supported; any other shape

@@ -141,7 +141,7 @@ namespace SteelFrameConnectionElements.Connector
         public double WallThickness => m_section.T;
         private double OnBasicPosition(double trueValue, double falsevalue)
         {
-            return m_rotation == SectionRotation.Wedged ? falsevalue : trueValue;
+            return m_rotation == SectionRotation.Angle_90 ? falsevalue : trueValue;
         }
     }
 }

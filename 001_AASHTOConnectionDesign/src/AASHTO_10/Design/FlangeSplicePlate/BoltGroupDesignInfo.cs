@@ -12,7 +12,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
     private readonly int m_columns;
     private readonly double m_diameter;
     private readonly double m_area;
-    private readonly double m_longitudinalSpacing;
+    private double m_longitudinalSpacing;
     private readonly double m_transverseSpacing;
     private readonly BoltGrade m_grade;
     private readonly BoltSlipClass m_slipClass;
@@ -73,7 +73,15 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
       {
         return m_longitudinalSpacing;
       }
+      set
+      {
+        m_longitudinalSpacing = value;
+      }
     }
+    /// <summary>
+    /// Web plates only: distance from the inner bolt line to the beam end.
+    /// </summary>
+    public double InternalEdgeDistance { get; set; }
     public double TransverseSpacing
     {
       get

@@ -16,6 +16,7 @@ using AASHTOConnectionDesign.AASHTO_10.DesignCode;
 using AASHTOConnectionDesign.Loads;
 using LanguageReport = AASHTOConnectionDesign.LanguageStrings.LanguageReport;
 
+using AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate;
 namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 {
     /// <summary>

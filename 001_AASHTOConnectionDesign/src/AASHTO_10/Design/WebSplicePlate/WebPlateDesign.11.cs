@@ -11,6 +11,7 @@ using System;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements.Design;
 
+using AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate;
 namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 {
    #region [<<Implements>>]

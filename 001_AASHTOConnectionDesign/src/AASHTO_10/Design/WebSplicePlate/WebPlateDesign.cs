@@ -10,6 +10,7 @@ using SteelFrameConnectionElements.Optimization;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
 using AASHTOConnectionDesign.AASHTO_10.Equations;
 
+using AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate;
 namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 {
 	internal partial class WebPlateDesign : IDesignReport

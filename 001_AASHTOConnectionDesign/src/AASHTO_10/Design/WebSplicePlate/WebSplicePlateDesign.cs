@@ -14,6 +14,7 @@ using Bentley.Structural.Units;
 using AASHTOConnectionDesign.AASHTO_10.DesignCode;
 using AASHTOConnectionDesign.Loads;
 
+using AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate;
 namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 {
   /// <summary>
