@@ -262,7 +262,7 @@ namespace ConnectionDesignFramework.Design
 				PopList.CopyTo(GetCurrent());
 		}
 		
-		public static void AddEquation(string Equation, string Reference, PriorityType Priority)
+		public static void AddEquation(string Equation, string Reference = "", PriorityType Priority = PriorityType.Low)
 		{
 			if (!FEnabled)
 				return;

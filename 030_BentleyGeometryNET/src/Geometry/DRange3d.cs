@@ -29,6 +29,8 @@ namespace Bentley.GeometryNET
             High = new DPoint3d(Math.Max(High.X, point.X), Math.Max(High.Y, point.Y), Math.Max(High.Z, point.Z));
         }
 
+        public void Extend(double x, double y, double z) => Extend(new DPoint3d(x, y, z));
+
         /// <summary>
         /// Grows (factor above 1) or shrinks the box about its center.
         /// </summary>

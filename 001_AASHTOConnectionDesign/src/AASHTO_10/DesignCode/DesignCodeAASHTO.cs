@@ -218,9 +218,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.DesignCode
             // its own factor.
             switch (Grade)
             {
-                case ConnectionDesignFramework.Database.BoltGrade.Grade_A307:
+                case ConnectionDesignFramework.Database.BoltGrade.A307:
                     return ApplyFactor(0.80); // Single angle specific, but will apply globally.
-                case ConnectionDesignFramework.Database.BoltGrade.Grade_F1852:
+                case ConnectionDesignFramework.Database.BoltGrade.F1852:
                 case ConnectionDesignFramework.Database.BoltGrade.Grade_F1949:
                     return ApplyFactor(0.80);
                 default: return ApplyFactor(0.80);
@@ -234,14 +234,14 @@ namespace AASHTOConnectionDesign.AASHTO_10.DesignCode
             // High-strength grades get 0.80 and A307 or any other grade gets 0.75.
             switch (Grade)
             {
-                case ConnectionDesignFramework.Database.BoltGrade.Grade_F1852:
+                case ConnectionDesignFramework.Database.BoltGrade.F1852:
                 case ConnectionDesignFramework.Database.BoltGrade.Grade_F1949:
                 case ConnectionDesignFramework.Database.BoltGrade.Grade_HSBeam_A325:
                 case ConnectionDesignFramework.Database.BoltGrade.Grade_HSBeam_A490:
                 case ConnectionDesignFramework.Database.BoltGrade.Grade_TU_A325:
                 case ConnectionDesignFramework.Database.BoltGrade.Grade_TU_A490:
                     return ApplyFactor(0.80);
-                case ConnectionDesignFramework.Database.BoltGrade.Grade_A307:
+                case ConnectionDesignFramework.Database.BoltGrade.A307:
                     return ApplyFactor(0.75);
                 default: return ApplyFactor(0.75); // Ok to apply higher than used by code (ASD), as there are no longer any checks for this in combination.
             }
@@ -324,9 +324,10 @@ namespace AASHTOConnectionDesign.AASHTO_10.DesignCode
             return AASHTOConnectionDesign.AASHTO_10.Equations.EqFlexuralTensileYieldingCapacity.Calc(Phiy, Fy);
         }
         /// <summary>
-        /// Returns factored flexure yeilding stress in NET SECTION
+        /// Returns factored flexure yeilding stress in NET SECTION. The splice plates are connected
+        /// across their whole width, so the shear lag factor U is 1 unless given.
         /// </summary>
-        public double FactoredTensileFlexureYeidingStressOnNetSection(double Fu, double Rp, double U)
+        public double FactoredTensileFlexureYeidingStressOnNetSection(double Fu, double Rp, double U = 1.0)
         {
             return AASHTOConnectionDesign.AASHTO_10.Equations.EqFlexuralYieldingOnNetCapacity.Calc(Phiu, Fu, Rp, U);
         }
@@ -373,9 +374,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.DesignCode
         private double HoleSizeFactor(SteelFrameConnectionElements.HoleTypes holeType)
         {
             // Standard holes use 1.0 and oversized holes 0.85.
-            if (holeType == SteelFrameConnectionElements.HoleTypes.StandardHole)
+            if (holeType == SteelFrameConnectionElements.HoleTypes.Standard)
                 return 1;
-            if (holeType == SteelFrameConnectionElements.HoleTypes.OversizedHole)
+            if (holeType == SteelFrameConnectionElements.HoleTypes.Oversize)
                 return 0.85;
             // Slotted hole types get 0 here, so slip resistance for them comes out as zero.
             return 0;
@@ -427,8 +428,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.DesignCode
             // A slot only enlarges the hole when its direction differs from the LF setting;
             // otherwise any slotted hole is sized as a standard hole, while an oversized hole
             // always keeps its oversize allowance.
-            if (LF != VertSlot.IsVertical() && HoleType != SteelFrameConnectionElements.HoleTypes.OversizedHole) // Relevent slotted hole cases, not one row of bolts and not slot
-                holeType = SteelFrameConnectionElements.HoleTypes.StandardHole;
+            if (LF != VertSlot.IsVertical() && HoleType != SteelFrameConnectionElements.HoleTypes.Oversize) // Relevent slotted hole cases, not one row of bolts and not slot
+                holeType = SteelFrameConnectionElements.HoleTypes.Standard;
 
             // This initial value is always overwritten by the switch below, since the default case
             // also sets the standard size.
@@ -478,12 +479,12 @@ namespace AASHTOConnectionDesign.AASHTO_10.DesignCode
 
             switch (holeType)
             {
-                case SteelFrameConnectionElements.HoleTypes.StandardHole: hDia = boltDiameter + 1 / 16.0 * GlobalUnitSystem.Length.In; break;
-                case SteelFrameConnectionElements.HoleTypes.OversizedHole: hDia = boltDiameter + overSizedX; break;
+                case SteelFrameConnectionElements.HoleTypes.Standard: hDia = boltDiameter + 1 / 16.0 * GlobalUnitSystem.Length.In; break;
+                case SteelFrameConnectionElements.HoleTypes.Oversize: hDia = boltDiameter + overSizedX; break;
                 // A short-slotted hole uses the larger of the two oversize allowances, overSizedY,
                 // not overSizedX.
-                case SteelFrameConnectionElements.HoleTypes.ShortSlottedHole: hDia = boltDiameter + overSizedY; break;
-                case SteelFrameConnectionElements.HoleTypes.LongSlottedHole: hDia = boltDiameter + slottedX; break;
+                case SteelFrameConnectionElements.HoleTypes.ShortSlot: hDia = boltDiameter + overSizedY; break;
+                case SteelFrameConnectionElements.HoleTypes.LongSlot: hDia = boltDiameter + slottedX; break;
                 default: hDia = boltDiameter + 1.0 / 16.0 * GlobalUnitSystem.Length.In; break;
             }
             return hDia;
@@ -497,9 +498,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.DesignCode
             // falls back to 60 ksi.
             switch (grade)
             {
-                case ConnectionDesignFramework.Database.BoltGrade.Grade_A307:
+                case ConnectionDesignFramework.Database.BoltGrade.A307:
                     return 60 * GlobalUnitSystem.Stress.ksi;
-                case ConnectionDesignFramework.Database.BoltGrade.Grade_F1852:
+                case ConnectionDesignFramework.Database.BoltGrade.F1852:
                 case ConnectionDesignFramework.Database.BoltGrade.Grade_HSBeam_A325:
                 case ConnectionDesignFramework.Database.BoltGrade.Grade_TU_A325:
                     return 120 * GlobalUnitSystem.Stress.ksi;
@@ -518,7 +519,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.DesignCode
         {
             switch (grade)
             {
-                case ConnectionDesignFramework.Database.BoltGrade.Grade_A307:
+                case ConnectionDesignFramework.Database.BoltGrade.A307:
                     {
                         // Diameters are matched exactly within a small tolerance; any size other
                         // than 5/8 to 1 1/2 in eighths falls through to the break and returns 0,
@@ -542,7 +543,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.DesignCode
                     }
                     break;
 
-                case ConnectionDesignFramework.Database.BoltGrade.Grade_F1852:
+                case ConnectionDesignFramework.Database.BoltGrade.F1852:
                 case ConnectionDesignFramework.Database.BoltGrade.Grade_HSBeam_A325:
                 case ConnectionDesignFramework.Database.BoltGrade.Grade_TU_A325:
                     {

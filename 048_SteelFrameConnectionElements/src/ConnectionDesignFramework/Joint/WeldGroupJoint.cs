@@ -673,7 +673,7 @@ namespace ConnectionDesignFramework.Joint
             dxf.Color(dxfConnectionConstants.DXF_COLOR_WELD_DIMS);
             dxf.ArrowHeadSize(0.5 * GlobalUnitSystem.Length.In);
             dxf.FontSize(0.5 * GlobalUnitSystem.Length.In);
-            dxf.DimStyle(EDimStyles.Standard);
+            dxf.DimStyle(EDimStyles.TextNormal);
         }
 
         private void DrawDimForLineWeld(IDxf dxf, double offset)
@@ -832,7 +832,7 @@ namespace ConnectionDesignFramework.Joint
             dxf.ArrowHeadSize(0.5 * GlobalUnitSystem.Length.In);
             dxf.DimSize(0.5 * offset);
             dxf.FontSize(0.5 * GlobalUnitSystem.Length.In);
-            dxf.DimStyle(EDimStyles.Standard);
+            dxf.DimStyle(EDimStyles.TextNormal);
             dxf.Begin(EElement.Dim);
 
             // End and PopAttrib run in finally, so the Begin and PushAttrib above are always

@@ -113,7 +113,7 @@ namespace SteelFrameConnectionElements.Connector
 			Dxf.Translate(WPx, WPy);
 			Dxf.cdxfSolidCircle(num2 * GlobalUnitSystem.Length.In);
 			Dxf.Begin(EElement.Text);
-			Dxf.TextJustify(HorizontalTextAlignment.CENTER, VerticalTextAlignment.Bottom);
+			Dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Bottom);
 			Dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
 			Dxf.Text("w.p.");
 			Dxf.Vertex(0.0, num2 * 1.2 * GlobalUnitSystem.Length.In);
@@ -142,7 +142,7 @@ namespace SteelFrameConnectionElements.Connector
 		private void DrawFrontViewTitle(IDxf Dxf)
 		{
 			Dxf.PushAll();
-			Dxf.TextJustify(HorizontalTextAlignment.CENTER, VerticalTextAlignment.Bottom);
+			Dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Bottom);
 			Dxf.Translate(0.0, 6.0 * GlobalUnitSystem.Length.In + GetExtraYOffsetForReinforcementTitle());
 			Dxf.dxfMainTitleViews(LanguageReport.ReinforcementPlateTitle);
 			Dxf.Translate(0.0, -3.0 * GlobalUnitSystem.Length.In);

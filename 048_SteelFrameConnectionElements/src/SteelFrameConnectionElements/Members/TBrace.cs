@@ -1660,23 +1660,21 @@ namespace SteelFrameConnectionElements.Members {
 
                         return RSectionDimentionsInfo.CreateForT(section.Shape, section.d, section.bf, section.tw, section.tf, section.k);
                     case SectionShapes.C:
-                    case SectionShapes.C:
 
                         return RSectionDimentionsInfo.CreateForC(section.Shape, section.d, section.bf, section.tw, section.tf);
                     case SectionShapes.L:
-                    case SectionShapes.T:
+                    case SectionShapes.T2L:
 
                         return RSectionDimentionsInfo.CreateForL(section.Shape, section.a, section.b, section.T, section.k);
-                    case SectionShapes.Rec:
+                    case SectionShapes.HSS_RECT:
 
                         return RSectionDimentionsInfo.CreateForHSSRec(section.Shape, section.a, section.b, section.T);
-                    case SectionShapes.Cir:
+                    case SectionShapes.HSS_CALVALIN:
 
                         return RSectionDimentionsInfo.CreateForHSSCir(section.Shape, section.d, section.T);
                     case SectionShapes.ROUND_BAR:
 
                         return RSectionDimentionsInfo.CreateForRoundBar(section.Shape, section.d);
-                    case SectionShapes.Other:
                     default:
 
                         return new RSectionDimentionsInfo(section.Shape, section.d, section.bf, section.bfTop, section.bfBot,

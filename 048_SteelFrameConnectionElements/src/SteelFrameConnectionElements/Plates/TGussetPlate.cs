@@ -2,6 +2,7 @@ namespace SteelFrameConnectionElements.Plates {
 	using System;
 	using MathExtensions.XYZ;
 	using SteelFrameConnectionElements.Drawing._3D;
+	using SteelFrameConnectionElements.Drawing.Dxf;
 
 	/// <summary>
 	/// Gusset plate of a brace. Its outline has five vertexes (see TBrace.CalculateInitialVertexes):
@@ -25,6 +26,13 @@ namespace SteelFrameConnectionElements.Plates {
 		/// Length of plate left beyond the end of the brace connector.
 		/// </summary>
 		public double Le { get; set; }
+
+		/// <summary>
+		/// Width of the plate on each side of the brace axis (L1 up, L2 down in the front view).
+		/// </summary>
+		public double L1 { get; set; }
+
+		public double L2 { get; set; }
 
 		public double SetBackColumn { get; set; }
 
@@ -54,6 +62,15 @@ namespace SteelFrameConnectionElements.Plates {
 				Array.Reverse(points);
 			}
 			d3d.DrawGussetPlate(points, tp);
+		}
+
+		/// <summary>
+		/// Outline of the plate and its edge dimensions; Invert puts the dimensions on the other side
+		/// of the edges, for the mirrored braces.
+		/// </summary>
+		public void DrawDxf(IDxf Dxf, int Location, bool Invert) {
+			Dxf.cdxfPlate(Vertexes);
+			Dxf.cdxfPolygonDimensions(Location, Vertexes, Invert);
 		}
 	}
 }

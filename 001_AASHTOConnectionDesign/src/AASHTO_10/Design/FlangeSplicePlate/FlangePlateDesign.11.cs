@@ -35,7 +35,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			double projLength = 1.0;  //Assume projection length of 1.0 at moment to simplify
 			// Adds an empty, low-priority entry to the references before the property values are
 			// collected.
-			ReferencesStorage.AddEquation(string.Empty, "", PriorityType.Unimportant);
+			ReferencesStorage.AddEquation(string.Empty, "", PriorityType.Low);
 
 			// Steel-only values must be read here, before the first
 			// CalculateCompositeSectionProperties call. Later reads of the Composite* members

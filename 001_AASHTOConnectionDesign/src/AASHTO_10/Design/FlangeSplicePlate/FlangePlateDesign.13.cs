@@ -156,9 +156,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // The ~*B~ markers wrap the result so the report writer shows it in bold.
                 ReferencesStorage.AddEquation(string.Format("\nFactored Lateral Moment with negative LL = {1} = {0}{2}{0}\n",
                                                      "~*B~", fullString, M.ToSmartString()),
-                                             "", PriorityType.Normal);
+                                             "", PriorityType.Medium);
                 // The empty equation adds a blank spacer line to the report.
-                ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.Normal);
+                ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.Medium);
             }
             return Result;
         }
@@ -292,8 +292,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 Quantity M = Result.FromDataType(DataType.Moment);
                 ReferencesStorage.AddEquation(string.Format("\nFactored Vertical Moment with negative LL = {1} = {0}{2}{0}\n",
                                                      "~*B~", fullString, M.ToSmartString()),
-                                             "", PriorityType.Normal);
-                ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.Normal);
+                                             "", PriorityType.Medium);
+                ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.Medium);
             }
             return Result;
         }
@@ -382,13 +382,13 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             double[] flangeStress = new double[2];
             if (PositiveFlexure)
             {
-                flangeStress[0] = TopFlangeBendingStressesPosFlexure(LeftBeam, FlangeLocation.LeftTopFlange, left ? SideOfBeam.Left : SideOfBeam.Right);
-                flangeStress[1] = BottomFlangeBendingStressesPosFlexure(LeftBeam, FlangeLocation.LeftBottomFlange, left ? SideOfBeam.Left : SideOfBeam.Right);
+                flangeStress[0] = TopFlangeBendingStressesPosFlexure(LeftBeam, FlangeLocation.LeftTopFlange, left ? SideOfBeam.LeftSide : SideOfBeam.RightSide);
+                flangeStress[1] = BottomFlangeBendingStressesPosFlexure(LeftBeam, FlangeLocation.LeftBottomFlange, left ? SideOfBeam.LeftSide : SideOfBeam.RightSide);
             }
             else
             {
-                flangeStress[0] = TopFlangeBendingStressesNegFlexure(LeftBeam, FlangeLocation.LeftTopFlange, left ? SideOfBeam.Left : SideOfBeam.Right);
-                flangeStress[1] = BottomFlangeBendingStressesNegFlexure(LeftBeam, FlangeLocation.LeftBottomFlange, left ? SideOfBeam.Left : SideOfBeam.Right);
+                flangeStress[0] = TopFlangeBendingStressesNegFlexure(LeftBeam, FlangeLocation.LeftTopFlange, left ? SideOfBeam.LeftSide : SideOfBeam.RightSide);
+                flangeStress[1] = BottomFlangeBendingStressesNegFlexure(LeftBeam, FlangeLocation.LeftBottomFlange, left ? SideOfBeam.LeftSide : SideOfBeam.RightSide);
             }
             top.FlangeStress = flangeStress[0];
             bottom.FlangeStress = flangeStress[1];
@@ -406,7 +406,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             if (ReferencesStorage.Enabled)
             {
                 ReferencesStorage.AddEquation(string.Format("Horizontal Force on Top Flange:"), "",
-                                             PriorityType.Normal);
+                                             PriorityType.Medium);
             }
             // FCF is the factored flange stress from the bending stress and the hybrid factor. The
             // design force from it is treated as a magnitude, and its sign is set from the stress:
@@ -421,7 +421,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             result.HorizontalForce = result.HorizontalForce * (topInTension ? 1.0 : -1.0);
             if (ReferencesStorage.Enabled)
             {
-                ReferencesStorage.AddEquation(string.Format("[{0}]", topInTension ? "Tensile" : "Compressive"), "", PriorityType.Normal);
+                ReferencesStorage.AddEquation(string.Format("[{0}]", topInTension ? "Tensile" : "Compressive"), "", PriorityType.Medium);
             }
             // The outer and inner shares are split from the already signed force, so both carry
             // the tension or compression sign.
@@ -431,9 +431,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             if (ReferencesStorage.Enabled)
             {
                 Quantity outerForce = result.HorizontalForceOuterPlate.FromDataType(DataType.Force);
-                ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", "~*B~", outerForce.ToSmartString()), "", PriorityType.Normal);
+                ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", "~*B~", outerForce.ToSmartString()), "", PriorityType.Medium);
                 Quantity innerForce = result.HorizontalForceInnerPlate.FromDataType(DataType.Force);
-                ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", "~*B~", innerForce.ToSmartString()), "", PriorityType.Normal);
+                ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", "~*B~", innerForce.ToSmartString()), "", PriorityType.Medium);
             }
 
             // The composite flag is used only to zero terms in the top-flange lateral moment. The
@@ -451,8 +451,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     {
                         Quantity M = result.Moment.FromDataType(DataType.Moment);
                         ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with positive LL = {0}{1}{0}\n", "~*B~", M.ToSmartString()),
-                                                     "", PriorityType.Normal);
-                        ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.Normal);
+                                                     "", PriorityType.Medium);
+                        ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.Medium);
                     }
                 }
                 // Assigning through the setter stores the value without triggering a
@@ -470,8 +470,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     {
                         Quantity M = result.Moment.FromDataType(DataType.Moment);
                         ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment with negative LL = {0}{1}{0}\n", "~*B~", M.ToSmartString()),
-                                                     "", PriorityType.Normal);
-                        ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.Normal);
+                                                     "", PriorityType.Medium);
+                        ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.Medium);
                     }
                 }
                 TopServiceForcesNegFlexure = result;
@@ -488,7 +488,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             if (ReferencesStorage.Enabled)
             {
                 ReferencesStorage.AddEquation(string.Format("Horizontal Force on Bottom Flange:"), "",
-                                             PriorityType.Normal);
+                                             PriorityType.Medium);
             }
             double FCT = EqFactoredFlangeStress.Calc(flangeStress[1], LRightBottomFlangeHybridFactor);
             bottom.Fcf = FCT;
@@ -500,16 +500,16 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             result.HorizontalForce = result.HorizontalForce * (bottomInTension ? 1.0 : -1.0);
             if (ReferencesStorage.Enabled)
             {
-                ReferencesStorage.AddEquation(string.Format("[{0}]", bottomInTension ? "Tensile" : "Compressive"), "", PriorityType.Normal);
+                ReferencesStorage.AddEquation(string.Format("[{0}]", bottomInTension ? "Tensile" : "Compressive"), "", PriorityType.Medium);
             }
             result.HorizontalForceOuterPlate = OuterPlateForce(4, result.HorizontalForce);
             result.HorizontalForceInnerPlate = InnerPlateForce(4, result.HorizontalForce);
             if (ReferencesStorage.Enabled)
             {
                 Quantity outerForce = result.HorizontalForceOuterPlate.FromDataType(DataType.Force);
-                ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", "~*B~", outerForce.ToSmartString()), "", PriorityType.Normal);
+                ReferencesStorage.AddEquation(string.Format("Horizontal Force on outer plate = {0}{1}{0}", "~*B~", outerForce.ToSmartString()), "", PriorityType.Medium);
                 Quantity innerForce = result.HorizontalForceInnerPlate.FromDataType(DataType.Force);
-                ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", "~*B~", innerForce.ToSmartString()), "", PriorityType.Normal);
+                ReferencesStorage.AddEquation(string.Format("Horizontal Force on Inner plate = {0}{1}{0}", "~*B~", innerForce.ToSmartString()), "", PriorityType.Medium);
             }
             if (PositiveFlexure)
             {

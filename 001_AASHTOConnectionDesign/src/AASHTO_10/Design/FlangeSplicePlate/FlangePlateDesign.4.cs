@@ -279,7 +279,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             if (ReferencesStorage.Enabled)
             {
                 ReferencesStorage.AddEquation(string.Format(""));
-                ReferencesStorage.AddEquation(string.Format("{0} beam section is {1} under positive live load condition.", WhichSide == SideOfBeam.Left ? "Left" : "Right", isComposite ? "composite" : "non-composite"));
+                ReferencesStorage.AddEquation(string.Format("{0} beam section is {1} under positive live load condition.", WhichSide == SideOfBeam.LeftSide ? "Left" : "Right", isComposite ? "composite" : "non-composite"));
                 ReferencesStorage.AddEquation(string.Format("Top flange stress under positive live load condition.\n"));
             }
 
@@ -481,7 +481,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 Quantity fb_Bending_Stress = Quantity.FromF_PER_L2(factoredBendingStress, ForceUnit.KiloNewton, LengthUnit.Millimeter);
                 ReferencesStorage.AddEquation(string.Format(""));
-                ReferencesStorage.AddEquation(string.Format("{1} Top flange factored bending stress under positive LL = {2} = {0}{3}{0}\n", "~*B~", WhichSide == SideOfBeam.Left ? "Left" : "Right", refString, QuantityExtensions.ToSmartString(fb_Bending_Stress)));
+                ReferencesStorage.AddEquation(string.Format("{1} Top flange factored bending stress under positive LL = {2} = {0}{3}{0}\n", "~*B~", WhichSide == SideOfBeam.LeftSide ? "Left" : "Right", refString, QuantityExtensions.ToSmartString(fb_Bending_Stress)));
                 ReferencesStorage.AddEquation(string.Format(""));
             }
 

@@ -21,15 +21,15 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             // are computed the same way either way.
             if (ReferencesStorage.Enabled)
             {
-                ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.None);
+                ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.Low);
                 ReferencesStorage.AddEquation(string.Format("{0} beam section is {1} under positive live load condition.",
-                    WhichSide == SideOfBeam.Left ? "Left" : "Right",bIsBeamSectionComposite ? "composite": "non-composite"), "", PriorityType.None);
-                ReferencesStorage.AddEquation(string.Format("Bottom flange stress under positive live load condition.\n"), "", PriorityType.None);
+                    WhichSide == SideOfBeam.LeftSide ? "Left" : "Right",bIsBeamSectionComposite ? "composite": "non-composite"), "", PriorityType.Low);
+                ReferencesStorage.AddEquation(string.Format("Bottom flange stress under positive live load condition.\n"), "", PriorityType.Low);
             }
 
             if (ReferencesStorage.Enabled)
             {
-                ReferencesStorage.AddEquation(string.Format("DC1 (Steel):"), "", PriorityType.None);
+                ReferencesStorage.AddEquation(string.Format("DC1 (Steel):"), "", PriorityType.Low);
             }
 
             //STEEL only
@@ -48,20 +48,20 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
                 if (ReferencesStorage.Enabled)
                 {
-                    ReferencesStorage.AddEquation(string.Format("DC2 (Comp. 3n):"), "", PriorityType.None);
+                    ReferencesStorage.AddEquation(string.Format("DC2 (Comp. 3n):"), "", PriorityType.Low);
                 }
                 //For pos live load
                 fbDC2 = m_designCode.BendingStressAtFlangeMidThickness(m_loads.MomentDC2, member.CompositeSxxMidFlangeThicknessBottom, flangeLoc); //Bottom flange composite with 3n
 
                 if (ReferencesStorage.Enabled)
                 {
-                    ReferencesStorage.AddEquation(string.Format("DW (Comp. 3n):"), "", PriorityType.None);
+                    ReferencesStorage.AddEquation(string.Format("DW (Comp. 3n):"), "", PriorityType.Low);
                 }
                 fbDW = m_designCode.BendingStressAtFlangeMidThickness(m_loads.MomentDW, member.CompositeSxxMidFlangeThicknessBottom, flangeLoc);
 
                 if (ReferencesStorage.Enabled)
                 {
-                    ReferencesStorage.AddEquation(string.Format("FWS (Comp. 3n):"), "", PriorityType.None);
+                    ReferencesStorage.AddEquation(string.Format("FWS (Comp. 3n):"), "", PriorityType.Low);
                 }
                 fbFSW = m_designCode.BendingStressAtFlangeMidThickness(m_loads.MomentFSW, member.CompositeSxxMidFlangeThicknessBottom, flangeLoc);
             }
@@ -74,19 +74,19 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 
                 if (ReferencesStorage.Enabled)
                 {
-                    ReferencesStorage.AddEquation(string.Format("DC2 (Steel+Rebar 3n):"), "", PriorityType.None);
+                    ReferencesStorage.AddEquation(string.Format("DC2 (Steel+Rebar 3n):"), "", PriorityType.Low);
                 }
                 fbDC2 = m_designCode.BendingStressAtFlangeMidThickness(m_loads.MomentDC2, member.CompositeSxxMidFlangeThicknessBottom, flangeLoc); //Bottom flange composite with 3n
                 
                 if (ReferencesStorage.Enabled)
                 {
-                    ReferencesStorage.AddEquation(string.Format("DW (Steel+Rebar 3n):"), "", PriorityType.None);
+                    ReferencesStorage.AddEquation(string.Format("DW (Steel+Rebar 3n):"), "", PriorityType.Low);
                 }
                 fbDW = m_designCode.BendingStressAtFlangeMidThickness(m_loads.MomentDW, member.CompositeSxxMidFlangeThicknessBottom, flangeLoc);
 
                 if (ReferencesStorage.Enabled)
                 {
-                    ReferencesStorage.AddEquation(string.Format("FWS (Steel+Rebar 3n):"), "", PriorityType.None);
+                    ReferencesStorage.AddEquation(string.Format("FWS (Steel+Rebar 3n):"), "", PriorityType.Low);
                 }
                 fbFSW = m_designCode.BendingStressAtFlangeMidThickness(m_loads.MomentFSW, member.CompositeSxxMidFlangeThicknessBottom, flangeLoc);
             }
@@ -100,7 +100,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 member.CalculateCompositeSectionProperties(1, false);
                 if (ReferencesStorage.Enabled)
                 {
-                    ReferencesStorage.AddEquation(string.Format("LL Positive (Comp. n):"), "", PriorityType.None);
+                    ReferencesStorage.AddEquation(string.Format("LL Positive (Comp. n):"), "", PriorityType.Low);
                 }
                 fbLLpos = m_designCode.BendingStressAtFlangeMidThickness(m_loads.MomentLLPos, member.CompositeSxxMidFlangeThicknessBottom, flangeLoc);
             }
@@ -109,7 +109,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 member.CalculateCompositeSectionProperties(1, true);
                 if (ReferencesStorage.Enabled)
                 {
-                    ReferencesStorage.AddEquation(string.Format("LL Positive (Steel+Rebar):"), "", PriorityType.None);
+                    ReferencesStorage.AddEquation(string.Format("LL Positive (Steel+Rebar):"), "", PriorityType.Low);
                 }
                 fbLLpos = m_designCode.BendingStressAtFlangeMidThickness(m_loads.MomentLLPos, member.CompositeSxxMidFlangeThicknessBottom, flangeLoc);
             }
@@ -225,12 +225,12 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // The stresses were computed in kip per square inch. They are wrapped as that unit
                 // only for display.
                 var strss8 = Quantity.FromF_PER_L2(fbBottomPosLL, ForceUnit.Kip, LengthUnit.Inch);
-                ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.None);
+                ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.Low);
                 // The "~*B~" marker is placed on both sides of the final value. Argument {1} is
                 // the beam side, {2} is the assembled expression, and {3} is the result.
                 ReferencesStorage.AddEquation(string.Format("{1} Bottom flange factored bending stress under positive LL = {2} = {0}{3}{0}\n", "~*B~",
-                    WhichSide == SideOfBeam.Left ? "Left" : "Right", resultEquation, strss8.ToSmartString()), "", PriorityType.None);
-                ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.None);
+                    WhichSide == SideOfBeam.LeftSide ? "Left" : "Right", resultEquation, strss8.ToSmartString()), "", PriorityType.Low);
+                ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.Low);
             }
             return fbBottomPosLL;
         }
@@ -361,8 +361,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // moments.
                 var strss8 = QuantityExtensions.FromDataType(fbTopLatPosLLOverride, DataType.Moment);
                 ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment under positive LL = {1} = {0}{2}{0}\n", "~*B~",
-                    resultEquation, strss8.ToSmartString()), "", PriorityType.None);
-                ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.None);
+                    resultEquation, strss8.ToSmartString()), "", PriorityType.Low);
+                ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.Low);
             }
             return fbTopLatPosLLOverride;
         }
@@ -487,8 +487,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 var strss8 = QuantityExtensions.FromDataType(fbBottomLatPosLLOverride, DataType.Moment);
                 ReferencesStorage.AddEquation(string.Format("Factored Lateral Moment under positive LL = {1} = {0}{2}{0}\n", "~*B~",
-                    resultEquation, strss8.ToSmartString()), "", PriorityType.None);
-                ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.None);
+                    resultEquation, strss8.ToSmartString()), "", PriorityType.Low);
+                ReferencesStorage.AddEquation(string.Format(""), "", PriorityType.Low);
             }
             return fbBottomLatPosLLOverride;
         }

@@ -24,7 +24,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             if (ReferencesStorage.Enabled)
             {
                 ReferencesStorage.AddEquation(string.Format(""));
-                ReferencesStorage.AddEquation(string.Format("{0} beam section is {1} under negative live load condition.", (WhichSide == SideOfBeam.Left) ? "Left" : "Right", isComposite ? "composite" : "non-composite"));
+                ReferencesStorage.AddEquation(string.Format("{0} beam section is {1} under negative live load condition.", (WhichSide == SideOfBeam.LeftSide) ? "Left" : "Right", isComposite ? "composite" : "non-composite"));
                 ReferencesStorage.AddEquation(string.Format("Bottom flange stress under negative live load condition.\n"));
             }
             #endregion Documentation
@@ -200,7 +200,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 // Argument {0} is the report's bold marker. It is placed on both sides of the
                 // result, so the final value appears in bold.
                 ReferencesStorage.AddEquation(string.Format("{1} Bottom flange factored bending stress under negative LL = {2} = {0}{3}{0}\n", "~*B~",
-                    (WhichSide == SideOfBeam.Left) ? "Left" : "Right", equationStr, fstress.ToSmartString()));
+                    (WhichSide == SideOfBeam.LeftSide) ? "Left" : "Right", equationStr, fstress.ToSmartString()));
                 ReferencesStorage.AddEquation(string.Format(""));
             }
             #endregion Documentation

@@ -165,7 +165,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             #region REF - REF:FACTORED_1
                 if (ReferencesStorage.Enabled)
                 {
-                    string LeftOrRight = (WhichSide == SideOfBeam.Left) ? "Left" : "Right";
+                    string LeftOrRight = (WhichSide == SideOfBeam.LeftSide) ? "Left" : "Right";
                     ReferencesStorage.AddEquation($"");
                     ReferencesStorage.AddEquation($"{LeftOrRight} beam section is {(isCompositeDesign ? "composite" : "non-composite")} under positive live load condition.");
                     ReferencesStorage.AddEquation($"Top flange stress under positive live load condition.\n");
@@ -387,7 +387,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                     // The report line is built from the same terms that were summed, so the
                     // printed formula and the returned value must be kept in step when a term
                     // changes.
-                    ReferencesStorage.AddEquation($"{((WhichSide == SideOfBeam.Left) ? "Left" : "Right")} Top flange factored bending stress under positive LL = "+
+                    ReferencesStorage.AddEquation($"{((WhichSide == SideOfBeam.LeftSide) ? "Left" : "Right")} Top flange factored bending stress under positive LL = "+
                     $"{LLFactored_FormulaString} = ~*B~{Q.ToSmartString()}~*B~\n");
                 }
                 return (BendingStressTopFlangePositiveFlex_Factored);
@@ -405,7 +405,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             #region REF - REF:FACTORED_1
                 if (ReferencesStorage.Enabled)
                 {
-                    string LeftOrRight = (WhichSide == SideOfBeam.Left) ? "Left" : "Right";
+                    string LeftOrRight = (WhichSide == SideOfBeam.LeftSide) ? "Left" : "Right";
                     ReferencesStorage.AddEquation($"");
                     ReferencesStorage.AddEquation($"{LeftOrRight} beam section is {(isCompositeDesign ? "composite" : "non-composite")} under positive live load condition.");
                     ReferencesStorage.AddEquation($"Bottom flange stress under positive live load condition.\n");
@@ -610,7 +610,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 {
                     var Q = Bentley.Structural.Units.Quantity.FromF_PER_L2(BendingStressBottomFlangePositiveFlex_Factored);
                     ReferencesStorage.AddEquation($"");
-                    ReferencesStorage.AddEquation($"{((WhichSide == SideOfBeam.Left) ? "Left" : "Right")} Bottom flange factored bending stress under positive LL = "+
+                    ReferencesStorage.AddEquation($"{((WhichSide == SideOfBeam.LeftSide) ? "Left" : "Right")} Bottom flange factored bending stress under positive LL = "+
                     $"{LLFactored_FormulaString} = ~*B~{Q.ToSmartString()}~*B~\n");
                 }
                 return (BendingStressBottomFlangePositiveFlex_Factored);

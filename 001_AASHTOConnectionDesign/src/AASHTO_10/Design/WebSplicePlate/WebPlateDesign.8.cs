@@ -140,7 +140,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 // An empty equation entry puts a blank separator line in the report before each
                 // flange derivation.
                 ReferencesStorage.AddEquation(String.Format(""), "", default(PriorityType));
-                ReferencesStorage.AddEquation(String.Format("{0} beam section is {1} under negative live load condition.", WhichSide == SideOfBeam.Left ? "Left" : "Right", IsCompositeReportFlag ? "composite" : "non-composite"), "", default(PriorityType));
+                ReferencesStorage.AddEquation(String.Format("{0} beam section is {1} under negative live load condition.", WhichSide == SideOfBeam.LeftSide ? "Left" : "Right", IsCompositeReportFlag ? "composite" : "non-composite"), "", default(PriorityType));
                 ReferencesStorage.AddEquation(String.Format("Top flange stress under negative live load condition.\n"), "", default(PriorityType));
             }
 
@@ -328,7 +328,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 ReferencesStorage.AddEquation(String.Format(""), "", default(PriorityType));
                 // {0} is the "~*B~" marker and wraps only the final stress value. {1} is the side,
                 // {2} the term-by-term sum and {3} the total, all in kip per square inch.
-                ReferencesStorage.AddEquation(String.Format("{1} Top flange factored bending stress under negative LL = {2} = {0}{3}{0}\n", "~*B~", WhichSide == SideOfBeam.Left ? "Left" : "Right", strEquation, Quantity.FromF_PER_L2(topStressNeg, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()), "", default(PriorityType));
+                ReferencesStorage.AddEquation(String.Format("{1} Top flange factored bending stress under negative LL = {2} = {0}{3}{0}\n", "~*B~", WhichSide == SideOfBeam.LeftSide ? "Left" : "Right", strEquation, Quantity.FromF_PER_L2(topStressNeg, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()), "", default(PriorityType));
             }
             return topStressNeg;
         }
@@ -343,7 +343,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             if (ReferencesStorage.Enabled)
             {
                 ReferencesStorage.AddEquation(String.Format(""), "", default(PriorityType));
-                ReferencesStorage.AddEquation(String.Format("{0} beam section is {1} under negative live load condition.", WhichSide == SideOfBeam.Left ? "Left" : "Right", IsCompositeReportFlag ? "composite" : "non-composite"), "", default(PriorityType));
+                ReferencesStorage.AddEquation(String.Format("{0} beam section is {1} under negative live load condition.", WhichSide == SideOfBeam.LeftSide ? "Left" : "Right", IsCompositeReportFlag ? "composite" : "non-composite"), "", default(PriorityType));
                 ReferencesStorage.AddEquation(String.Format("Bottom flange stress under negative live load condition.\n"), "", default(PriorityType));
             }
 
@@ -514,7 +514,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             if (ReferencesStorage.Enabled)
             {
                 ReferencesStorage.AddEquation(String.Format(""), "", default(PriorityType));
-                ReferencesStorage.AddEquation(String.Format("{1} Bottom flange factored bending stress under negative LL = {2} = {0}{3}{0}\n", "~*B~", WhichSide == SideOfBeam.Left ? "Left" : "Right", strEquation, Quantity.FromF_PER_L2(bottomStressNeg, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()), "", default(PriorityType));
+                ReferencesStorage.AddEquation(String.Format("{1} Bottom flange factored bending stress under negative LL = {2} = {0}{3}{0}\n", "~*B~", WhichSide == SideOfBeam.LeftSide ? "Left" : "Right", strEquation, Quantity.FromF_PER_L2(bottomStressNeg, ForceUnit.Kip, LengthUnit.Inch).ToSmartString()), "", default(PriorityType));
             }
             return bottomStressNeg;
         }

@@ -244,7 +244,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             DLD.ControllingFlangeSide = Location == PlateAssemblyLocationEnum.Right ? true : false;
             
             // A Right plate assembly is treated as the controlling-flange side. The flange
-            // stresses for that side are read from SideOfBeam.Left, and all other locations read
+            // stresses for that side are read from SideOfBeam.LeftSide, and all other locations read
             // from Right.
             var ControllingFlange = Location == PlateAssemblyLocationEnum.Right ? true : false;
             // The current logging state is saved here so it can be restored once the calculation
@@ -266,14 +266,14 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             var Fbus = new double[2];
             if (PositiveFlexure)
             {
-                Fbus[0] = TopFlangeBendingStressesPosFlexure(m_member, FlangeLocation.LeftTopFlange, ControllingFlange ? SideOfBeam.Left : SideOfBeam.Right);
-                Fbus[1] = BottomFlangeBendingStressesPosFlexure(m_member, FlangeLocation.LeftBottomFlange, ControllingFlange ? SideOfBeam.Left : SideOfBeam.Right);
+                Fbus[0] = TopFlangeBendingStressesPosFlexure(m_member, FlangeLocation.LeftTopFlange, ControllingFlange ? SideOfBeam.LeftSide : SideOfBeam.RightSide);
+                Fbus[1] = BottomFlangeBendingStressesPosFlexure(m_member, FlangeLocation.LeftBottomFlange, ControllingFlange ? SideOfBeam.LeftSide : SideOfBeam.RightSide);
             }
             else
             {
                 // negative flexure
-                Fbus[0] = TopFlangeBendingStressesNegFlexure(m_member, FlangeLocation.LeftTopFlange, ControllingFlange ? SideOfBeam.Left : SideOfBeam.Right);
-                Fbus[1] = BottomFlangeBendingStressesNegFlexure(m_member, FlangeLocation.LeftBottomFlange, ControllingFlange ? SideOfBeam.Left : SideOfBeam.Right);
+                Fbus[0] = TopFlangeBendingStressesNegFlexure(m_member, FlangeLocation.LeftTopFlange, ControllingFlange ? SideOfBeam.LeftSide : SideOfBeam.RightSide);
+                Fbus[1] = BottomFlangeBendingStressesNegFlexure(m_member, FlangeLocation.LeftBottomFlange, ControllingFlange ? SideOfBeam.LeftSide : SideOfBeam.RightSide);
             }
 
             var controllingFlange = FlangeLocation.LeftTopFlange;
