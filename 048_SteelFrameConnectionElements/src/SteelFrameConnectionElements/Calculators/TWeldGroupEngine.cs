@@ -35,6 +35,12 @@ namespace SteelFrameConnectionElements.Calculators
 
 		private List<DVector2d> m_elementForces;
 
+		// Cached until the next AddFillet, AddForce or Clear, as BoltGroupEngine caches its elastic
+		// center and resultant: the solver reads them on every evaluation.
+		private DPoint2d? m_gravityCenter;
+
+		private (DVector2d Force, double Moment)? m_resultant;
+
 		private double m_pu;
 
 		private double m_l0;
@@ -69,7 +75,7 @@ namespace SteelFrameConnectionElements.Calculators
 					Length = length / ElementsPerFillet,
 				});
 			}
-			m_elementForces = null;
+			InvalidateGroup();
 		}
 
 		/// <summary>
@@ -78,6 +84,7 @@ namespace SteelFrameConnectionElements.Calculators
 		public void AddForce(double x, double y, double P, double Beta)
 		{
 			m_forces.Add((DPoint2d.FromXY(x, y), P * DVector2d.UnitX.Rotate(Bentley.GeometryNET.Angle.FromDegrees(Beta))));
+			m_resultant = null;
 			m_elementForces = null;
 		}
 
@@ -85,6 +92,13 @@ namespace SteelFrameConnectionElements.Calculators
 		{
 			m_elements.Clear();
 			m_forces.Clear();
+			InvalidateGroup();
+		}
+
+		private void InvalidateGroup()
+		{
+			m_gravityCenter = null;
+			m_resultant = null;
 			m_elementForces = null;
 		}
 
@@ -119,28 +133,38 @@ namespace SteelFrameConnectionElements.Calculators
 
 		private DPoint2d GetGravityCenter()
 		{
-			double length = GetTotalLength();
-			if (length <= 0.0)
-				return DPoint2d.Zero;
-			return DPoint2d.FromXY(m_elements.Sum(e => e.Length * e.Center.X) / length, m_elements.Sum(e => e.Length * e.Center.Y) / length);
-		}
-
-		private DVector2d GetForce()
-		{
-			DVector2d force = DVector2d.FromXY(0.0, 0.0);
-			foreach (var f in m_forces)
-				force = DVector2d.FromXY(force.X + f.Force.X, force.Y + f.Force.Y);
-			return force;
+			if (!m_gravityCenter.HasValue)
+			{
+				double length = GetTotalLength();
+				m_gravityCenter = length <= 0.0 ? DPoint2d.Zero
+					: DPoint2d.FromXY(m_elements.Sum(e => e.Length * e.Center.X) / length, m_elements.Sum(e => e.Length * e.Center.Y) / length);
+			}
+			return m_gravityCenter.Value;
 		}
 
 		/// <summary>
-		/// Moment of the forces about the gravity center, counter-clockwise positive.
+		/// Sum of the forces, and their moment about the gravity center, counter-clockwise positive.
 		/// </summary>
-		private double GetMoment()
+		private (DVector2d Force, double Moment) GetResultant()
 		{
-			DPoint2d center = GetGravityCenter();
-			return m_forces.Sum(f => -f.Force.X * (f.Location.Y - center.Y) + f.Force.Y * (f.Location.X - center.X));
+			if (!m_resultant.HasValue)
+			{
+				DPoint2d center = GetGravityCenter();
+				DVector2d force = DVector2d.FromXY(0.0, 0.0);
+				double moment = 0.0;
+				foreach (var f in m_forces)
+				{
+					force = DVector2d.FromXY(force.X + f.Force.X, force.Y + f.Force.Y);
+					moment += -f.Force.X * (f.Location.Y - center.Y) + f.Force.Y * (f.Location.X - center.X);
+				}
+				m_resultant = (force, moment);
+			}
+			return m_resultant.Value;
 		}
+
+		private DVector2d GetForce() => GetResultant().Force;
+
+		private double GetMoment() => GetResultant().Moment;
 
 		private double GetEccentricity() => GetMoment() / Math.Max(GetForce().Magnitude, 1E-08);
 
