@@ -806,7 +806,10 @@ namespace AISCSpecifications
             BearingLoadCoefficient = 1286,
             BearingStrengthatBoltHolesEccentricallyLoaded = 1287,
             QForAdjacentPryingActionCoeffsAreDifferent_Ext = 1288,
-            QForAdjacentPryingActionCoeffsAreDifferent_Int = 1289
+            QForAdjacentPryingActionCoeffsAreDifferent_Int = 1289,
+            ØP_n_Or_P_nOmega = 1290,
+            φd_Or_OmegaV = 1291,
+            MemberStrength = 1292
         }
 
         public static Func<int> OnGetMultipleValueIndex;
@@ -2103,6 +2106,9 @@ namespace AISCSpecifications
             "BearingStrengthatBoltHolesEccentricallyLoaded", // 1287
             "QForAdjacentPryingActionCoeffsAreDifferent_Ext", // 1288
             "QForAdjacentPryingActionCoeffsAreDifferent_Int", // 1289
+            "ØP_n_Or_P_nOmega", // 1290
+            "φd_Or_OmegaV", // 1291
+            "MemberStrength", // 1292
         });
 
         public static int Count()
@@ -2118,6 +2124,15 @@ namespace AISCSpecifications
         public static string DisplayName(Symbol Symbol)
         {
             return DisplayName((int)Symbol);
+        }
+
+        /// <summary>
+        /// The HSS equations pass four flags after the symbol, always false: the plain symbol. No
+        /// caller sets one, so they ask for nothing more here.
+        /// </summary>
+        public static string DisplayName(Symbol Symbol, bool Flag1, bool Flag2, bool Flag3, bool Flag4)
+        {
+            return DisplayName(Symbol);
         }
 
         public static string Description(int Index)

@@ -1,4 +1,5 @@
 using System;
+using General.Core;
 
 namespace AISCSpecifications
 {
@@ -214,7 +215,11 @@ namespace AISCSpecifications
             x = 507,
             y = 508,
             λ_br = 509,
-            λ_p = 510
+            λ_p = 510,
+            D_bj = 511,
+            F_ybi = 512,
+            F_ybj = 513,
+            d_side0 = 514
         }
 
         public static Func<int> OnGetMultipleValueIndex;
@@ -732,7 +737,34 @@ namespace AISCSpecifications
             "y", // 508
             "λ_br", // 509
             "λ_p", // 510
+            "D_bj", // 511
+            "F_ybi", // 512
+            "F_ybj", // 513
+            "d_side0", // 514
         });
+
+        // The round overlapped-weld equations (EqRoundOverlappedWeld_*) name their symbols by these
+        // indices and their values' display kinds by cLenm and cStreRatio.
+        public const int EqIndex_de1 = (int)Symbol.d_e1;
+        public const int EqIndex_deov = (int)Symbol.d_eov;
+        public const int EqIndex_dside = (int)Symbol.d_side;
+        public const int EqIndex_dside0 = (int)Symbol.d_side0;
+        public const int EqNo_D = (int)Symbol.D;
+        public const int EqNo_t = (int)Symbol.t;
+        public const int EqNo_Fybeam = (int)Symbol.F_y;
+        public const int EqNo_Fybeam_i = (int)Symbol.F_ybi;
+        public const int EqNo_Fybeam_j = (int)Symbol.F_ybj;
+        public const int EqNo_t_bi = (int)Symbol.t_bi;
+        public const int EqNo_t_bj = (int)Symbol.t_bj;
+        public const int EqNo_D_bi = (int)Symbol.D_bi;
+        public const int EqNo_D_bj = (int)Symbol.D_bj;
+        public const int EqNo_Eff_width_bi = (int)Symbol.D_bi;
+        public const int EqNo_Theta_bi = (int)Symbol.theta_i;
+        public const int EqNo_Ov = (int)Symbol.Ov;
+        public const int EqNo_d_side0 = (int)Symbol.d_side0;
+        public const int EqNo_d_side100 = (int)Symbol.d_side100;
+        public const DataType cLenm = DataType.Length;
+        public const DataType cStreRatio = DataType.Stress;
 
         public static int Count()
         {
@@ -747,6 +779,15 @@ namespace AISCSpecifications
         public static string DisplayName(Symbol Symbol)
         {
             return DisplayName((int)Symbol);
+        }
+
+        /// <summary>
+        /// The HSS equations pass four flags after the symbol, always false: the plain symbol. No
+        /// caller sets one, so they ask for nothing more here.
+        /// </summary>
+        public static string DisplayName(Symbol Symbol, bool Flag1, bool Flag2, bool Flag3, bool Flag4)
+        {
+            return DisplayName(Symbol);
         }
 
         public static string Description(int Index)

@@ -30,6 +30,14 @@ namespace General.Core
     {
       return Convert.ToDouble(value).ToSmartString(dataType, lead, trail);
     }
+    public static string ToSmartString<T>(T value, DataType dataType) where T : IConvertible
+    {
+      return Convert.ToDouble(value).ToSmartString(dataType);
+    }
+    public static string ToSmartString<T>(T value) where T : IConvertible
+    {
+      return Convert.ToDouble(value).ToSmartString();
+    }
     /// <summary>
     /// A plain number, shown as a Factor (no units).
     /// </summary>

@@ -1478,6 +1478,113 @@ namespace ENConnectionDesign
         "fy", // 974
         "LbyBeam", // 975
         "izBeam", // 976
+        "A_net", // 977
+        "beta_2", // 978
+        "beta_3", // 979
+        "N_uRd", // 980
+        "V_netRd", // 981
+        "M_u1Rd", // 982
+        "Suml_eff", // 983
+        "L_2", // 984
+        "L_h", // 985
+        "b_s", // 986
+        "c", // 987
+        "h_p0", // 988
+        "h_section", // 989
+        "k_c", // 990
+        "r_beam", // 991
+        "r_section", // 992
+        "t_H_Section", // 993
+        "t_f_beam", // 994
+        "t_web", // 995
+        "w", // 996
+        "F_bRd_ps", // 997
+        "F_bRd_group_ps", // 998
+        "ecc", // 999
+        "M_ecc", // 1000
+        "M_rRd", // 1001
+        "V_Edtot", // 1002
+        "i_s", // 1003
+        "lambda_s", // 1004
+        "alpha_imp", // 1005
+        "Phi_s", // 1006
+        "chi_s", // 1007
+        "A_seff", // 1008
+        "N_bRd_s", // 1009
+        "N_cRd_s", // 1010
+        "I_s", // 1011
+        "UR", // 1012
+        "N_plRd", // 1013
+        "M_plRd", // 1014
+        "t_g", // 1015
+        "e_tab", // 1016
+        "L_wTop", // 1017
+        "sigma_0Ed", // 1018
+        "f_y0", // 1019
+        "n_chord", // 1020
+        "sigma_pEd", // 1021
+        "n_p", // 1022
+        "N_0Ed", // 1023
+        "A_0", // 1024
+        "M_ip0Ed", // 1025
+        "W_el0", // 1026
+        "N_pEd", // 1027
+        "k_m", // 1028
+        "k_p", // 1029
+        "t_0", // 1030
+        "gamma_M5", // 1031
+        "N_1Rd", // 1032
+        "h_1", // 1033
+        "M_ip1Rd", // 1034
+        "b_0", // 1035
+        "t_1", // 1036
+        "sigma_maxt_1", // 1037
+        "v_pRd", // 1038
+        "d_0chord", // 1039
+        "d_0/t_0", // 1040
+        "v_y", // 1041
+        "F_wEd", // 1042
+        "sigma_w", // 1043
+        "sigma_perp", // 1044
+        "tau_perp", // 1045
+        "k_wc", // 1046
+        "sigma_comEd", // 1047
+        "f_ywc", // 1048
+        "d_wc", // 1049
+        "t_smin", // 1050
+        "b_smax", // 1051
+        "a_min", // 1052
+        "alpha_LT", // 1053
+        "Phi_LT", // 1054
+        "lambda_LT0", // 1055
+        "beta_LT", // 1056
+        "F_x", // 1057
+        "L_x", // 1058
+        "M_z", // 1059
+        "y", // 1060
+        "I_wp", // 1061
+        "v_x", // 1062
+        "F_y", // 1063
+        "L_y", // 1064
+        "F_z", // 1065
+        "L_z", // 1066
+        "M_x", // 1067
+        "I_wx", // 1068
+        "M_y", // 1069
+        "I_wy", // 1070
+        "v_r", // 1071
+        "v_res", // 1072
+        "y_c", // 1073
+        "x_c", // 1074
+        "A_if", // 1075
+        "RedCoefAxCompresIn", // 1076
+        "N_Edc", // 1077
+        "N_Edt", // 1078
+        "N_Edf", // 1079
+        "e_d", // 1080
+        "N_Rd_ecc", // 1081
+        "V_RdLTB", // 1082
+        "gamma_M,tying", // 1083
     };
         private static readonly bool[] Used = new bool[Names.Length];
 
@@ -1518,6 +1625,38 @@ namespace ENConnectionDesign
         public static void ClearUsed()
         {
             Array.Clear(Used, 0, Used.Length);
+        }
+
+        /// <summary>
+        /// Some equations name a symbol as a member of this class; each member gives the symbol's display name.
+        /// </summary>
+        public static class NDisplayName
+        {
+            public static string L => DisplayName("L");
+            public static string L_2 => DisplayName("L_2");
+            public static string L_h => DisplayName("L_h");
+            public static string a => DisplayName("a");
+            public static string b => DisplayName("b");
+            public static string b_s => DisplayName("b_s");
+            public static string c => DisplayName("c");
+            public static string f => DisplayName("f");
+            public static string h_b => DisplayName("h_b");
+            public static string h_p => DisplayName("h_p");
+            public static string h_p0 => DisplayName("h_p0");
+            public static string h_p1 => DisplayName("h_p1");
+            public static string h_p2 => DisplayName("h_p2");
+            public static string h_section => DisplayName("h_section");
+            public static string k => DisplayName("k");
+            public static string k_c => DisplayName("k_c");
+            public static string l_n => DisplayName("l_n");
+            public static string lambda_LT => DisplayName("lambda_LT");
+            public static string r_beam => DisplayName("r_beam");
+            public static string r_section => DisplayName("r_section");
+            public static string t_H_Section => DisplayName("t_H_Section");
+            public static string t_f_beam => DisplayName("t_f_beam");
+            public static string t_p => DisplayName("t_p");
+            public static string t_web => DisplayName("t_web");
+            public static string w => DisplayName("w");
         }
     }
 }

@@ -147,7 +147,7 @@ namespace ENConnectionDesign
             null, // 51
             null, // 52
             null, // 53
-            null, // 54
+            "l_eff", // 54
             null, // 55
             "m", // 56
             "M_bpRd", // 57
@@ -264,6 +264,15 @@ namespace ENConnectionDesign
             "ColumnWebColReinforcement", // 168
             "WashersTransitionFilletWeld", // 169
             "omega_1", // 170
+            "alpha_U", // 171
+            "alpha_L", // 172
+            "beta", // 173
+            "Suml_eff_nc", // 174
+            "Suml_eff_cp", // 175
+            "Suml_eff_1", // 176
+            "Suml_eff_2", // 177
+            "r_c", // 178
+            "b_c", // 179
         };
         private static readonly bool[] Used = new bool[Names.Length];
 

@@ -129,8 +129,8 @@ namespace ENConnectionDesign
             null, // 0
             null, // 1
             null, // 2
-            null, // 3
-            null, // 4
+            "A_col", // 3
+            "A_eff", // 4
             "A_preq", // 5
             null, // 6
             null, // 7
@@ -147,7 +147,7 @@ namespace ENConnectionDesign
             "d", // 18
             null, // 19
             null, // 20
-            null, // 21
+            "e", // 21
             "e_x", // 22
             null, // 23
             null, // 24
@@ -168,13 +168,13 @@ namespace ENConnectionDesign
             null, // 39
             null, // 40
             "gamma_M0", // 41
-            null, // 42
+            "h", // 42
             "h_c", // 43
             null, // 44
             "h_p", // 45
             null, // 46
             null, // 47
-            null, // 48
+            "l_eff", // 48
             null, // 49
             null, // 50
             null, // 51
@@ -191,11 +191,11 @@ namespace ENConnectionDesign
             null, // 62
             null, // 63
             null, // 64
-            null, // 65
-            null, // 66
+            "p", // 65
+            "P_col", // 66
             null, // 67
             null, // 68
-            null, // 69
+            "t", // 69
             "t_f", // 70
             null, // 71
             null, // 72
@@ -346,6 +346,24 @@ namespace ENConnectionDesign
             "ShearLugDimension", // 217
             "M_j", // 218
             "F_CrRd", // 219
+            "X", // 220
+            "F_C_Rd", // 221
+            "m_dist_cant_perp", // 222
+            "lambda_cantilever", // 223
+            "m_dist_cant_parallel", // 224
+            "alpha_cc", // 225
+            "f_ck", // 226
+            "gamma_c", // 227
+            "A_c0", // 228
+            "b_1", // 229
+            "d_1", // 230
+            "A_c1", // 231
+            "A_c1/A_c0", // 232
+            "alpha_bearing", // 233
+            "beta_j", // 234
+            "f_yc", // 235
+            "W_plc", // 236
+            "M_cRd", // 237
         };
         private static readonly bool[] Used = new bool[Names.Length];
 
@@ -379,5 +397,18 @@ namespace ENConnectionDesign
         {
             Array.Clear(Used, 0, Used.Length);
         }
+
+        // Some equations name a symbol as a member of this class; each member gives the symbol's display name.
+        public static string X => DisplayName(220);
+        public static string F_C_Rd => DisplayName(221);
+        public static string m_dist_cant_perp => DisplayName(222);
+        public static string lambda_cantilever => DisplayName(223);
+        public static string m_dist_cant_parallel => DisplayName(224);
+        public static string h_c => DisplayName((int)PelriMex.h_c);
+        public static string b => DisplayName((int)PelriMex.b);
+        public static string N_Ed => DisplayName((int)PelriMex.N_Ed);
+        public static string b_p => DisplayName((int)PelriMex.b_p);
+        public static string d => DisplayName(18);
+        public static string IsMajorAxis => DisplayName((int)PelriMex.Symbol_IsMajorAxis);
     }
 }

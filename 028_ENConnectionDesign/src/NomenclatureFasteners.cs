@@ -254,6 +254,48 @@ namespace ENConnectionDesign
             "c_1Left", // 172
             "RestrainedFixture", // 173
             "FixtureRestraintFactor", // 174
+            "c_crN", // 175
+            "s_crN", // 176
+            "A_c0N", // 177
+            "psi_reN", // 178
+            "e_N", // 179
+            "psi_ecN", // 180
+            "psi_ecNx", // 181
+            "psi_ecNy", // 182
+            "N0_Rkc", // 183
+            "A_cN", // 184
+            "psi_sN", // 185
+            "psi_MN", // 186
+            "N_Rdc", // 187
+            "k_9", // 188
+            "f_ck", // 189
+            "k_1", // 190
+            "A_h", // 191
+            "N_Rkp", // 192
+            "gamma_Mp", // 193
+            "N_Rdp", // 194
+            "N_Rkcb", // 195
+            "N_Rdcb", // 196
+            "N0_Rkcb", // 197
+            "psi_sNb", // 198
+            "psi_gNb", // 199
+            "psi_ecNb", // 200
+            "c_2", // 201
+            "V_Rkc", // 202
+            "V_Rdc", // 203
+            "A_c0V", // 204
+            "V0_Rkc", // 205
+            "A_cV", // 206
+            "psi_sV", // 207
+            "psi_hV", // 208
+            "psi_ecV", // 209
+            "psi_alphaV", // 210
+            "psi_reV", // 211
+            "N_Ed", // 212
+            "N_Rds", // 213
+            "V_Rds", // 214
+            "Interaction_s", // 215
+            "k_2", // 216
         };
         private static readonly bool[] Used = new bool[Names.Length];
 

@@ -77,6 +77,21 @@ namespace DxfDrawing
 		Arrow,
 		Arcs,
 		ArrowArcs,
-		SolidCircles
+		SolidCircles,
+		MARK_END_LINE_COLOR,
+		MARK_END_LINE_TYPE,
+		LAYER,
+		COLOR,
+		CENTERLANES,
+		Patterns,
+		MIRROR,
+		EPLOTTER_Z_MOVE,
+		kBolts,
+		LABELS,
+		eBorders,
+		Centroid,
+		AUXILIARYLINE,
+		EE_PLATES,
+		EE_WELD
 	}
 }

@@ -111,6 +111,112 @@ namespace ENConnectionDesign.Tests
         }
 
         [Fact]
+        public void EquationsNamingSymbolsByEnumMemberOrProperty_LogThoseSymbols()
+        {
+            BaseUnitSystem.Set("ENConnectionDesign.Tests", UnitSystems.SI);
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                Nomenclature.ClearUsed();
+                NomenclatureBasePlate.ClearUsed();
+                // EN 1993-1-1 (6.7), N_u,Rd = 0.9 A_net f_u / gamma_M2; by hand 0.9 * 1000 * 430 / 1.25 = 309600 N.
+                Assert.Equal(309600.0, EqDesignUltimateNetSectionTensionResistance.Calc(1000, 430, 1.25), 6);
+                Assert.True(Nomenclature.IsUsed((int)EN_DESIGN_REFERENCE.PROPERTY_A_NET));
+                Assert.Equal("A_net", Nomenclature.DisplayName((int)EN_DESIGN_REFERENCE.PROPERTY_A_NET));
+                // SCI P358 fin plate weld, S275: 0.5 t_p / 0.7; by hand 0.5 * 10 / 0.7 = 7.142857 mm.
+                Assert.Equal(7.142857, EqMinimumWeldSizeForFinPlateS275.Calc(10), 6);
+                Assert.True(Nomenclature.IsUsed((int)EN_DESIGN_REFERENCE.PROPERTY_TP));
+                // Design Guide 1 X = 4 h_c b / (h_c + b)^2 * N_Ed / F_C,Rd; by hand 4*300*200/500^2 * 0.5 = 0.48.
+                Assert.Equal(0.48, EqCantileverVarX.Calc(1, 300, 200, 1000, 2000), 9);
+                Assert.Equal("X", NomenclatureBasePlate.X);
+                Assert.True(NomenclatureBasePlate.IsUsed((int)NomenclatureBasePlate.PelriMex.h_c));
+            }
+            finally
+            {
+                ReferencesStorage.Enabled = false;
+            }
+        }
+
+        [Fact]
+        public void BasePlateAndAnchorEquations_LogThroughTheFrameworkParameterNames()
+        {
+            BaseUnitSystem.Set("ENConnectionDesign.Tests", UnitSystems.SI);
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                NomenclatureBasePlate.ClearUsed();
+                // SCI P398 Table 5.3, corner + individual: 2m_x + 0.625e_x + e + (n - 2)(2m_x + 0.625e_x);
+                // by hand m_x = 40, e_x = 50, e = 60, n = 3: 80 + 31.25 + 60 + 111.25 = 282.5 mm.
+                Assert.Equal(282.5, EqBasePlateEffectiveLengthForCornerAndIndividualYielding.Calc(40, 50, 60, 3), 9);
+                Assert.Equal("l_eff", NomenclatureBasePlate.DisplayName(48));
+                // EN 1992-4 (7.46), k_8 = min(1/(1 + 2e_V/(3c_1)), 1); by hand e_V = 30, c_1 = 90: 1/(1 + 60/270) = 0.818182.
+                Assert.Equal(0.818182, EqFastenerShearGroupEffectFactor.Calc(30, 90), 6);
+                Assert.Equal(1.0, EqFastenerShearGroupEffectFactor.Calc(0, 90), 9);
+            }
+            finally
+            {
+                ReferencesStorage.Enabled = false;
+            }
+        }
+
+        [Fact]
+        public void TStubYieldLinePatterns_FollowTheTables()
+        {
+            // EN 1993-1-8 Tables 6.4-6.6 by hand, m = 40, e = 60, e_1 = 50, m_x = 30, w = 100, p = 90, alpha = 6.
+            Assert.Equal(235.0, EN1993_1_8_2005.Equations.EqSideYielding.Calc(40, 60), 9);
+            Assert.Equal(2 * Math.PI * 40, EN1993_1_8_2005.Equations.EqCircularYieldingX.Calc(40), 9);
+            Assert.Equal(Math.PI * 30 + 100, EN1993_1_8_2005.Equations.EqCircularGroupYielding.Calc(30, 100), 9);
+            Assert.Equal(Math.PI * 40 + 100, EN1993_1_8_2005.Equations.EqCircularIndividualEndYieldingX.Calc(40, 50), 9);
+            Assert.Equal(190.0, EN1993_1_8_2005.Equations.EqCircularCloseToFreeEdge.Calc(50, 90), 9);
+            Assert.Equal(180.0, EN1993_1_8_2005.Equations.EqCircularInnerPatterns.Calc(90), 9);
+            // Next to a stiffener: alpha m = 240; end row e_1 + alpha m - (2m + 0.625e) = 50 + 240 - 117.5 = 172.5.
+            Assert.Equal(240.0, EN1993_1_8_2005.Equations.EqSideYieldingNearStiffener.Calc(6, 40), 9);
+            Assert.Equal(172.5, EN1993_1_8_2005.Equations.EqStiffenedCornerYielding.Calc(50, 6, 40, 60), 9);
+            // Between two stiffeners: 6*40 + 5.5*40 - (160 + 75) = 225.
+            Assert.Equal(225.0, SCI_P398.Equations.EqSideYieldingBetweenStiffeners.Calc(6, 40, 5.5, 60), 9);
+        }
+
+        [Fact]
+        public void AnchorConcreteConeAndFoundationBearing_ChainAsTheCodeDoes()
+        {
+            // EN 1992-4 (7.1)-(7.3), h_ef = 100 mm, f_ck = 25 N/mm2, k = 8.9, gamma_Mc = 1.5, by hand:
+            // N0_Rk,c = 8.9 * 5 * 1000 = 44500 N; A0_c,N = 300^2 = 90000 mm2; psi_ec,N = 1/(1 + 2*50/300) = 0.75;
+            // N_Rk,c = 44500 * 45000/90000 * 0.75 = 16687.5 N; N_Rd,c = 16687.5/1.5 = 11125 N.
+            double n0 = EqFastenerTensionSingleConcreteConeCharacteristicResistance.Calc(8.9, 25, 100);
+            Assert.Equal(44500.0, n0, 6);
+            double a0 = EqFastenerTensionConcreteConeReferenceProjectedArea.Calc(100);
+            Assert.Equal(90000.0, a0, 6);
+            double psiEc = EqFastenerTensionLoadEccentricityFactor.Calc(50, EqFastenerReferenceSpacing.Calc(100));
+            Assert.Equal(0.75, psiEc, 9);
+            Assert.Equal(1.0, EqFastenerTensionLoadEccentricityFactor.Calc(-50, 300), 9);
+            double nRk = EqFastenerTensionConcreteConeCharacteristicResistance.Calc(n0, 45000, a0, 1, 1, psiEc, 1);
+            Assert.Equal(11125.0, EqFastenerTensionConcreteConeDesignResistance.Calc(nRk, 1.5), 6);
+            // EN 1993-1-8 (6.6) with EN 1992-1-1 6.7: f_cd = 0.85*30/1.5 = 17; a 2000 x 2000 spread under a 300 x 400 plate is
+            // limited to 3 x 300 = 900 by 3 x 400 = 1200; alpha = (1080000/120000)^0.5 = 3; f_jd = 2/3 * 3 * 17 = 34 N/mm2.
+            double fcd = EqBaseConcreteCompressiveStrength.Calc(0.85, 30, 1.5);
+            Assert.Equal(17.0, fcd, 9);
+            double ac1 = EqBaseBearingDistributionArea.Calc(EqBaseBearingDistributionAreaWidth.Calc(2000, 300), EqBaseBearingDistributionAreaHeigth.Calc(2000, 400));
+            Assert.Equal(1080000.0, ac1, 6);
+            double alpha = EqBaseBearingAlpha.Calc(ac1 / EqBaseBearingLoadedArea.Calc(400, 300));
+            Assert.Equal(3.0, alpha, 9);
+            Assert.Equal(34.0, EqBaseBearingDesignStrength.Calc(EqBaseBearingBeta.Calc(), alpha, fcd), 9);
+        }
+
+        [Fact]
+        public void ColumnWebShearReductionFactor_FollowsTable63Branches()
+        {
+            // EN 1993-1-8 Table 6.3 by hand, omega_1 = 0.8, omega_2 = 0.6.
+            Assert.Equal(1.0, EN1993_1_8_2005.Equations.EqReductionFactorCase1.Calc(), 9);
+            Assert.Equal(0.9, EN1993_1_8_2005.Equations.EqReductionFactorCase2.Calc(0.8, 0.75), 9);
+            Assert.Equal(0.7, EN1993_1_8_2005.Equations.EqReductionFactorCase4.Calc(0.8, 1.5, 0.6), 9);
+            // Transformation parameter (5.4): |1 - 50/100| = 0.5; opposite equal moments are capped at 2.
+            Assert.Equal(0.5, EN1993_1_8_2005.Equations.EqTransformationParameter1.Calc(50, 100), 9);
+            Assert.Equal(2.0, EN1993_1_8_2005.Equations.EqTransformationParameter1.Calc(-150, 100), 9);
+            // Plate buckling (6.13b): (1.0 - 0.2)/1.0^2 = 0.8.
+            Assert.Equal(0.8, EN1993_1_8_2005.Equations.EqReductionFactorPlateBuckling2.Calc(1.0), 9);
+        }
+
+        [Fact]
         public void EquationNomenclature_ListsTheFourSourcesInOrder()
         {
             // General symbols come first, then the end plate ones: the first index past the general list is the first BEP symbol.

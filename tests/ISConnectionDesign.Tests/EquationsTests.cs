@@ -137,5 +137,178 @@ namespace ISConnectionDesign.Tests
                 ReferencesStorage.Enabled = false;
             }
         }
+        /// <summary>
+        /// Runs an equation with the design log on and returns the one equation it wrote.
+        /// </summary>
+        private static IEquation Logged(System.Action calc)
+        {
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                ReferencesStorage.Clear();
+                calc();
+                var equations = ReferencesStorage.DesignLog.Equations;
+                Assert.Single(equations);
+                return equations[0];
+            }
+            finally
+            {
+                ReferencesStorage.Clear();
+                ReferencesStorage.Enabled = false;
+            }
+        }
+
+        [Fact]
+        public void ColumnWallTyingBetaIsLoggedWithTheColumnSymbols()
+        {
+            // SCI P358 p. 29: p/(B - 3t) = 90/(200 - 30) = 0.529412.
+            Assert.Equal(0.529412, EqDesignEPColumnWallTyingBeta1.Calc(90, 200, 10), 6);
+            var equation = Logged(() => EqDesignEPColumnWallTyingBeta1.Calc(90, 200, 10));
+            Assert.Equal("SCI P358 p. 29", equation.Reference);
+            Assert.StartsWith("find_beta_1 = c/(b - 3*t_w)", equation.Equation);
+        }
+
+        [Fact]
+        public void FinPlateTyingEtaLogsItsValuesInMathStyle()
+        {
+            // h_p/b_0 = 230/200 = 1.15; the lengths are written between "~math~" markers.
+            Assert.Equal(1.15, EqDesignFinPColumnWallTyingEta.Calc(230, 200), 9);
+            var equation = Logged(() => EqDesignFinPColumnWallTyingEta.Calc(230, 200));
+            Assert.Contains("~math~230~math~/~math~200~math~", equation.Equation);
+        }
+
+        [Fact]
+        public void BasePlateOffsetOfAnIColumnIsNotClamped()
+        {
+            // (0.95*300 - 0.8*250)/2 = 42.5 and (0.95*200 - 0.8*250)/2 = -5.
+            Assert.Equal(42.5, EqBasePlateDeltaDimI.Calc(300, 250), 9);
+            Assert.Equal(-5.0, EqBasePlateDeltaDimI.Calc(200, 250), 9);
+            Assert.Equal("AISC DG1 Sec 3.1.4", Logged(() => EqBasePlateDeltaDimI.Calc(300, 250)).Reference);
+        }
+
+        [Fact]
+        public void CircularYieldingNamesItsMomentEndPlateSymbols()
+        {
+            // 2*pi*m_x = 2*pi*10 = 62.831853.
+            Assert.Equal(62.831853, EqCircularYieldingY.Calc(10), 6);
+            Assert.StartsWith("MEP_Syield = 2.0*π*MEP_renum", Logged(() => EqCircularYieldingY.Calc(10)).Equation);
+        }
+
+        [Fact]
+        public void UniformForceMethodKeepsTheGussetForcesInBalance()
+        {
+            // e_b = 200, e_c = 150, tan = 1, alpha_bar = beta_bar = 300: K = 50, K' = 300*(1 + 1) =
+            // 600, D = 2, alpha = (600 + 50)/2 = 325, beta = (600 - 50)/2 = 275, and the UFM
+            // relation alpha - beta*tan = e_b*tan - e_c holds (325 - 275 = 50).
+            double K = EqUFMFactorK.Calc(200, 1, 150);
+            double Kp = EqUFMFactorKp.Calc(300, 1, 300);
+            double D = EqUFMFactorD.Calc(1, 300, 300);
+            double alpha = EqUFMFactorAlpha.Calc(Kp, 1, K, 300, 300, D);
+            double beta = EqUFMFactorBeta.Calc(Kp, K, 1, D);
+            Assert.Equal(325.0, alpha, 9);
+            Assert.Equal(275.0, beta, 9);
+            Assert.Equal(K, alpha - beta * 1, 9);
+            // r = ((325 + 150)^2 + (275 + 200)^2)^0.5 = 671.75; the interface forces of P = 1000 at
+            // 45 degrees add back to its components, 1000*475/671.75 = 707.107 each way.
+            double r = EqGussetForceDistributionR.Calc(0, alpha, 150, beta, 200);
+            Assert.Equal(671.7514, r, 4);
+            Assert.Equal(707.1068, EqGussetForceDistributionHb.Calc(1000, alpha, r) + EqGussetForceDistributionHc.Calc(1000, 150, r), 4);
+            Assert.Equal(707.1068, EqGussetForceDistributionVb.Calc(1000, 200, r, 50) + EqGussetForceDistributionVc.Calc(1000, beta, r, 50), 4);
+            // With the moment kept off the column: beta = beta_bar = 300 and alpha = (200 + 300) - 150.
+            Assert.Equal(350.0, EqUFMFactorAlphaRigidBeam.Calc(EqUFMFactorBetaRigidBeam.Calc(300), 200, 1, 150), 9);
+        }
+
+        [Fact]
+        public void ConcreteConeResistanceOfACastInAnchor()
+        {
+            // EN 1992-4 7.2.1.4, cracked concrete: k_9 = 8.9, N0_Rk,c = 8.9*25^0.5*100^1.5 = 44500;
+            // c = 100 < c_cr,N = 150 gives psi_s,N = 0.9; A0_c,N = 300^2; a 300 x 250 cone area.
+            Assert.True(EqFastenerTensionSingleConcreteConeCharacteristicResistancek9Factor.Condition(true));
+            double k9 = EqFastenerTensionSingleConcreteConeCharacteristicResistancek9Factor.CalcTrue();
+            double N0 = EqFastenerTensionSingleConcreteConeCharacteristicResistance.Calc(k9, 25, 100);
+            Assert.Equal(44500.0, N0, 6);
+            double psiS = EqFastenerTensionStressDistributionFactor.Calc(100, EqFastenerReferenceEdgeDistance.Calc(100));
+            Assert.Equal(0.9, psiS, 9);
+            Assert.Equal(1.0, EqFastenerTensionStressDistributionFactor.Calc(200, 150), 9);
+            double A0 = EqFastenerTensionConcreteConeReferenceProjectedArea.Calc(100);
+            Assert.Equal(90000.0, A0, 6);
+            // 44500*(75000/90000)*0.9*1*1*1 = 33375, over gamma_c = 1.5 gives 22250.
+            double NRk = EqFastenerTensionConcreteConeCharacteristicResistance.Calc(N0, 75000, A0, psiS, 1, 1, 1);
+            Assert.Equal(33375.0, NRk, 6);
+            Assert.Equal(22250.0, EqFastenerTensionConcreteConeDesignResistance.Calc(NRk, 1.5), 6);
+        }
+
+        [Fact]
+        public void CompressionUnderTheFixtureRaisesTheConeResistanceDownToOne()
+        {
+            // psi_M,N = 2 - z/(1.5*h_ef): z = 150, h_ef = 200 give 1.5; z = 400, h_ef = 100 would
+            // give 0.33, held at 1; no compression force gives 1.
+            Assert.True(EqFastenerTensionCompressionForceFactor.Condition(true));
+            Assert.Equal(1.5, EqFastenerTensionCompressionForceFactor.CalcTrue(150, 200), 9);
+            Assert.Equal(1.0, EqFastenerTensionCompressionForceFactor.CalcTrue(400, 100), 9);
+            Assert.False(EqFastenerTensionCompressionForceFactor.Condition(false));
+            Assert.Equal(1.0, EqFastenerTensionCompressionForceFactor.CalcFalse(), 9);
+        }
+
+        [Fact]
+        public void ShearLagOfARoundHollowSectionDependsOnTheConnectionLength()
+        {
+            // l = 130 >= 1.3*D = 130 gives U = 1; l = 120 gives 1 - (100/pi)/120 = 0.734742.
+            Assert.True(EqShearLagCaseV.Condition(130, 100));
+            Assert.Equal(1.0, EqShearLagCaseV.CalcTrue(), 9);
+            Assert.False(EqShearLagCaseV.Condition(120, 100));
+            Assert.Equal(0.734742, EqShearLagCaseV.CalcFalse(EqShearLagCaseVxbar.Calc(100), 120), 6);
+            // The check is logged with its symbols, its values and the outcome.
+            var check = Logged(() => EqShearLagCaseV.Condition(130, 100)).Equation;
+            Assert.StartsWith("l ≥ 1.3*D~symbol~ ® ~symbol~", check);
+            Assert.EndsWith("~*B~True~*B~", check);
+        }
+
+        [Fact]
+        public void ColumnWebCompressionTakesTheSmallerResistance()
+        {
+            // omega = k_wc = 1, b_eff = 200, t_wc = 10, f_y = 250: 500000/1.1 = 454545.45 without
+            // buckling; rho = 0.5 with gamma 1.25 gives 200000.
+            Assert.Equal(454545.45, EqFcwcRdColumnWeb.Calc(1, 1, 200, 10, 250, 1.1, 1.0, 1.1), 2);
+            Assert.Equal(200000.0, EqFcwcRdColumnWeb.Calc(1, 1, 200, 10, 250, 1.1, 0.5, 1.25), 6);
+        }
+
+        [Fact]
+        public void WeldPartialFactorIsHigherForFieldWelds()
+        {
+            // IS 800 Table 5: gamma_mw 1.25 shop, 1.50 field; the other factors do not change.
+            var shop = new ISConnectionDesign.IS800_07.DesignCode.PartialSafetyFactors(false);
+            var field = new ISConnectionDesign.IS800_07.DesignCode.PartialSafetyFactors(true);
+            Assert.Equal(1.25, shop.gamma_mw, 9);
+            Assert.Equal(1.50, field.gamma_mw, 9);
+            Assert.Equal(shop.gamma_m0, field.gamma_m0, 9);
+        }
+        [Fact]
+        public void BeamClassificationLimitsFollowTable2()
+        {
+            // IS 800 Table 2 with epsilon = (250/350)^0.5 = 0.845154: flange 9.4, 10.5 and 15.7
+            // times epsilon, web 84, 105 and 126 times epsilon.
+            double epsilon = EqEpsilonConstant.Calc(350);
+            Assert.Equal(0.845154, epsilon, 6);
+            var limits = new ISConnectionDesign.IS800_07.DesignCode.BeamClassificationParameters(8, 90, epsilon);
+            Assert.Equal(10.5 * epsilon, limits.Lambda2f, 9);
+            Assert.Equal(84 * epsilon, limits.Lambda1w, 9);
+            Assert.Equal(105 * epsilon, limits.Lambda2w, 9);
+            Assert.Equal(126 * epsilon, limits.Lambda3w, 9);
+
+            // With the design log on, each of the six limits is written.
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                ReferencesStorage.Clear();
+                new ISConnectionDesign.IS800_07.DesignCode.BeamClassificationParameters(8, 90, 1.0);
+                Assert.Equal(6, ReferencesStorage.DesignLog.Equations.Length);
+            }
+            finally
+            {
+                ReferencesStorage.Clear();
+                ReferencesStorage.Enabled = false;
+            }
+        }
     }
 }

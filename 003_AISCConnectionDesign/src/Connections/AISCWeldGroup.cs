@@ -63,14 +63,14 @@ namespace AISCConnectionDesign.Connections
             // anything the base assigns.
             base.ResetToDefaults();
             DesignCode = AISCDesignCode.AISC_16_LRFD;
-            AnalysisMethod = BoltGroupAnalysisMethod.InstantaneousCenterOfRotation;
+            AnalysisMethod = BoltGroupAnalysisMethod.InstantaneousCenter;
             // This reads the weld database, so mDatabase must be set before this method first
             // runs.
             Weld = mDatabase.Welds.Default.Name;
             // WeldD is shown in the editor with a "/16" suffix, so the default 3 is displayed as
             // 3/16.
             WeldD = 3;
-            WeldGroupType = FilletWeldGroupType.LineWeldGroup;
+            WeldGroupType = FilletWeldGroupType.Line;
             ShearResistedForAlignedElementsOnly = false;
             // The sizes are parsed from persistence strings, so each default keeps millimetres as
             // its unit until the user edits it.
@@ -192,14 +192,14 @@ namespace AISCConnectionDesign.Connections
                 // The aligned-elements shear option applies only to vector analysis, and only for
                 // the channel, rectangle and I-section shapes.
                 case 7:
-                    return AnalysisMethod == BoltGroupAnalysisMethod.VectorAnalysis && (WeldGroupType == FilletWeldGroupType.ChannelsToeToToeVertWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsToeToToeHorzWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsUnequalFlangesWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsWithLipsWeldGroup || WeldGroupType == FilletWeldGroupType.RectangleWeldGroup || WeldGroupType == FilletWeldGroupType.ISectionWeldGroup);
+                    return AnalysisMethod == BoltGroupAnalysisMethod.Elastic && (WeldGroupType == FilletWeldGroupType.ChannelsVertical || WeldGroupType == FilletWeldGroupType.ChannelsHorizontal || WeldGroupType == FilletWeldGroupType.ChannelUnequalFlanges || WeldGroupType == FilletWeldGroupType.ChannelWithLips || WeldGroupType == FilletWeldGroupType.Rectangle || WeldGroupType == FilletWeldGroupType.ISection);
                 // Size B is used by the double-line, channel, rectangle and I-section shapes. Line
                 // and circular groups use only size D.
                 case 9:
-                    return WeldGroupType == FilletWeldGroupType.DoubleLineWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsToeToToeVertWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsToeToToeHorzWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsUnequalFlangesWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsWithLipsWeldGroup || WeldGroupType == FilletWeldGroupType.RectangleWeldGroup || WeldGroupType == FilletWeldGroupType.ISectionWeldGroup;
+                    return WeldGroupType == FilletWeldGroupType.DoubleLine || WeldGroupType == FilletWeldGroupType.ChannelsVertical || WeldGroupType == FilletWeldGroupType.ChannelsHorizontal || WeldGroupType == FilletWeldGroupType.ChannelUnequalFlanges || WeldGroupType == FilletWeldGroupType.ChannelWithLips || WeldGroupType == FilletWeldGroupType.Rectangle || WeldGroupType == FilletWeldGroupType.ISection;
                 // Size A is used only by the four channel shapes.
                 case 10:
-                    return WeldGroupType == FilletWeldGroupType.ChannelsToeToToeVertWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsToeToToeHorzWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsUnequalFlangesWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsWithLipsWeldGroup;
+                    return WeldGroupType == FilletWeldGroupType.ChannelsVertical || WeldGroupType == FilletWeldGroupType.ChannelsHorizontal || WeldGroupType == FilletWeldGroupType.ChannelUnequalFlanges || WeldGroupType == FilletWeldGroupType.ChannelWithLips;
                 default:
                     return base.IsActive(ID);
             }
@@ -382,39 +382,39 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public Boolean LineWeldGroupAISC_Visible()
         {
-            return WeldGroupType == FilletWeldGroupType.LineWeldGroup;
+            return WeldGroupType == FilletWeldGroupType.Line;
         }
         public Boolean DoubleLineWeldGroupAISC_Visible()
         {
-            return WeldGroupType == FilletWeldGroupType.DoubleLineWeldGroup;
+            return WeldGroupType == FilletWeldGroupType.DoubleLine;
         }
         public Boolean ChannelsToeToToeVertWeldGroupAISC_Visible()
         {
-            return WeldGroupType == FilletWeldGroupType.ChannelsToeToToeVertWeldGroup;
+            return WeldGroupType == FilletWeldGroupType.ChannelsVertical;
         }
         public Boolean ChannelsToeToToeHorzWeldGroupAISC_Visible()
         {
-            return WeldGroupType == FilletWeldGroupType.ChannelsToeToToeHorzWeldGroup;
+            return WeldGroupType == FilletWeldGroupType.ChannelsHorizontal;
         }
         public Boolean ChannelsUnequalFlangesWeldGroupAISC_Visible()
         {
-            return WeldGroupType == FilletWeldGroupType.ChannelsUnequalFlangesWeldGroup;
+            return WeldGroupType == FilletWeldGroupType.ChannelUnequalFlanges;
         }
         public Boolean ChannelsWithLipsWeldGroupAISC_Visible()
         {
-            return WeldGroupType == FilletWeldGroupType.ChannelsWithLipsWeldGroup;
+            return WeldGroupType == FilletWeldGroupType.ChannelWithLips;
         }
         public Boolean RectangleWeldGroupAISC_Visible()
         {
-            return WeldGroupType == FilletWeldGroupType.RectangleWeldGroup;
+            return WeldGroupType == FilletWeldGroupType.Rectangle;
         }
         public Boolean ISectionWeldGroupAISC_Visible()
         {
-            return WeldGroupType == FilletWeldGroupType.ISectionWeldGroup;
+            return WeldGroupType == FilletWeldGroupType.ISection;
         }
         public Boolean CircularWeldGroupAISC_Visible()
         {
-            return WeldGroupType == FilletWeldGroupType.CircularWeldGroup;
+            return WeldGroupType == FilletWeldGroupType.Circular;
         }
 
         public override Boolean CanAssignModelJoint(IModelJoint ModelJoint, out Int32[] Errors)

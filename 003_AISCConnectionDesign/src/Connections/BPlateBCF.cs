@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using General.Core;
 using System;
 using System.ComponentModel;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

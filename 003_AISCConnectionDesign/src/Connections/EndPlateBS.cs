@@ -11,6 +11,7 @@ using Bentley.Structural.Units;
 using General.Core;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign.LanguageStrings;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -10,6 +10,7 @@ using General.Core;
 using General.DataRepository;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

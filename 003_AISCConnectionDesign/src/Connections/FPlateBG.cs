@@ -10,6 +10,7 @@ using SteelFrameConnectionElements;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using SteelConnectionElements;
 
 using GrdModel = ConnectionDesignFramework.Model.IModelJointGirderBeam;
 using SprModel = ConnectionDesignFramework.Model.IModelJointDesignSupportBeamMomentAISC;

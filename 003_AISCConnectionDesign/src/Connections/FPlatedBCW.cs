@@ -16,6 +16,7 @@ using General.Core;
 using General.Core.Drawing;
 using General.Data;
 using General.DataRepository;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -10,6 +10,7 @@ using ConnectionDesignFramework.Registry;
 using General.Core;
 using General.DataRepository;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 using DBMaterial = ConnectionDesignFramework.Database.Material;
 using CNXDESFRWK = ConnectionDesignFramework.Joint;
 using CNXFRWK = ConnectionDesignFramework.Framework;

@@ -11,6 +11,7 @@ using MathExtensions;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -10,6 +10,7 @@ using SteelFrameConnectionElements;
 using AISCConnectionDesign.LanguageStrings;
 using General.Core;
 using MathExtensions;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

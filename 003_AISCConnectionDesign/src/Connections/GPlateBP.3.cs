@@ -10,10 +10,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Framework;
 namespace AISCConnectionDesign.Connections
 {
-    [Connection("Bentley.AISC.GPlateBP", "GBP", "GPlateBP.html", "{F5A70085-341E-406F-A17C-8E44C4658ACB}")]
-    [AISCConnection("Gusset", "ColumnToBase", "Gusset")]
-    [Model(typeof(IModelJointColumnBase), typeof(IModelJointDesignColumnBaseAISC))]
-    [Design(typeof(GussetBasePlateBracesJoint), typeof(DesignParametersAISC))]
     public partial class GPlateBP : SteelConnection, IGPlateBP, IConnection
     {
 

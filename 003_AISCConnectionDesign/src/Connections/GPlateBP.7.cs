@@ -9,6 +9,7 @@ using ConnectionDesignFramework.Registry;
 using General.Core;
 using Bentley.GeometryNET;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -7,6 +7,7 @@ using General.Data;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Model;
 using System;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -3,10 +3,6 @@ using SteelFrameConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {
-    [Connection("Bentley.AISC.GPlateCBB", "GP", "GPlateCBB.html", "{9F1F27B8-FCD1-4638-A834-681BFBE679AF}")]
-    [AISCConnection("Gusset", "ColumnBeamBraces", "Gusset")]
-    [Model(typeof(ConnectionDesignFramework.Model.IModelJointColumnBeamBrace), typeof(ConnectionDesignFramework.Model.IModelJointDesignGussetAISC))]
-    [Design(typeof(ConnectionDesignFramework.Joint.GussetBeamBracesJointDXF), typeof(ConnectionDesignFramework.Joint.DesignParametersAISC))]
     public partial class GPlateCBB : SteelConnectionElements.SteelConnection, IGPlateCBB, ConnectionDesignFramework.Framework.IConnection
     {
         #region Methods

@@ -16,10 +16,6 @@ namespace AISCConnectionDesign.Connections
     /// <summary>
     /// G chev on plateVR Connection
     /// </summary>
-    [Connection("Bentley.AISC.GPlateCVR", "GP", "GPlateCVR.html", "{94D5115D-5087-4FB2-8AE9-4BFCFE470879}")]
-    [AISCConnection("Gusset", "ChevronBraces", "Gusset")]
-    [Model(typeof(IModelJointCVR), typeof(IModelJointDesignGussetAISC))]
-    [Design(typeof(ChevronGussetJointDXF), typeof(DesignParametersAISC))]
     public partial class GPlateCVR : SteelConnection, IGPlateCVR
     {
         #region SCR Approach Methods

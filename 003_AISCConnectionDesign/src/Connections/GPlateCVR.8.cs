@@ -5,6 +5,7 @@ using ConnectionDesignFramework.Registry;
 using Bentley.GeometryNET;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 
 
 namespace AISCConnectionDesign.Connections

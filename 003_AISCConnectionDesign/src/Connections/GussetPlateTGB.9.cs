@@ -7,6 +7,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
 using Bentley.Structural.Units;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -4,6 +4,7 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements;
 using System;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

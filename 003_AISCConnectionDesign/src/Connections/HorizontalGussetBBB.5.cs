@@ -12,10 +12,6 @@ using SteelFrameConnectionElements.Loads;
 
 namespace AISCConnectionDesign.Connections
 {
-    [Connection("Bentley.AISC.HorizontalGussetBBB", "HBBB", "", "{4AB16787-A3B0-4FB7-944C-DF0ADEF9B633}")]
-    [AISCConnection("Gusset", "HorizontalBeamsBrace", "Gusset")]
-    [Model(typeof(IModelJointHBBB), typeof(IModelJointDesignAISC))]
-    [Design(typeof(HBBBGussetJoint), typeof(DesignParametersAISC))]
     public partial class HorizontalGussetBBB : SteelConnectionElements.SteelConnection, IHorizontalGussetBBB, IConnection
     {
         [Descriptor] public LoadsHCBB Loads { get; private set; }

@@ -6,6 +6,7 @@ using ConnectionDesignFramework.Framework;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Joint;
 using DxfDrawing;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -12,10 +12,6 @@ namespace AISCConnectionDesign.Connections
     /// <summary>
     ///     This class represents a Horizontal Brace Beam to Beam connection.
     /// </summary>
-    [Connection("Bentley.AISC.HorizontalGussetCBB", "HCBB", "HGussetCBB_AISC.html", "{379BA6A0-87BA-4571-9E92-FB80F14C1D39}")]
-    [AISCConnection("Gusset", "HorizontalColumnBeamsBrace", "Gusset")]
-    [Model(typeof(IModelJointHCBB), typeof(IModelJointDesignAISC))]
-    [Design(typeof(HCBBGussetJoint), typeof(DesignParametersAISC))]
     public partial class HorizontalGussetCBB : SteelConnection, IHorizontalGussetCBB, IConnection
     {
         /// <summary>

@@ -9,6 +9,7 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign.LanguageStrings;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

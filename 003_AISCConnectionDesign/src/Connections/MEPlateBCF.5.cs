@@ -4,6 +4,7 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

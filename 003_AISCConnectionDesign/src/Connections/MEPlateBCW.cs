@@ -10,6 +10,7 @@ using General.Core;
 using General.DataRepository;
 using MathExtensions;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -12,6 +12,7 @@ using General.DataRepository;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign.LanguageStrings;
 using MathExtensions;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -12,6 +12,7 @@ using MathExtensions;
 using SteelFrameConnectionElements;
 using System;
 using System.Collections.Generic;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

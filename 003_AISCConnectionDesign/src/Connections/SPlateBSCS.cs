@@ -13,6 +13,7 @@ using General.DataRepository;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

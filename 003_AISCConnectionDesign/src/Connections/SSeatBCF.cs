@@ -13,6 +13,7 @@ using ConnectionDesignFramework.Registry;
 using General.Core;
 using General.DataRepository;
 using SteelFrameConnectionElements;
+using SteelConnectionElements;
 using DesignParameters = ConnectionDesignFramework.Joint.DesignParametersAISC;
 namespace AISCConnectionDesign.Connections
 {

@@ -12,6 +12,7 @@ using AISCConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
 using General.Core;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -19,6 +19,7 @@ using Bentley.Structural;
 using General.Core;
 using General.Data;
 using General.DataRepository;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -12,6 +12,7 @@ using General.Core;
 using AISCConnectionDesign.LanguageStrings;
 using General.DataRepository;
 using MathExtensions;
+using SteelConnectionElements;
 
 namespace AISCConnectionDesign.Connections
 {

@@ -7,6 +7,7 @@ using General.Core;
 using General.DataRepository;
 using Bentley.Structural.Units;
 using AISCConnectionDesign.LanguageStrings;
+using SteelConnectionElements;
 
 using Framework = ConnectionDesignFramework.Framework;
 using Model = ConnectionDesignFramework.Model;

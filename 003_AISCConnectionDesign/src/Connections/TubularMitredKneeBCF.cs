@@ -9,6 +9,7 @@ using MathExtensions;
 using SteelFrameConnectionElements;
 using System;
 using System.Collections.Generic;
+using SteelConnectionElements;
 using res = AISCConnectionDesign.LanguageStrings.AISCStrings;
 
 namespace AISCConnectionDesign.Connections

@@ -121,7 +121,7 @@ namespace AISCConnectionDesign.Loads
         private double AmplifiedAxial(DesignLoadType p_DesignLoadType, double p_Axial)
         {
             double loadAxial = p_Axial;
-            if (mConsiderSeismicProvisions && p_DesignLoadType == DesignLoadType.Gravity)
+            if (mConsiderSeismicProvisions && p_DesignLoadType == DesignLoadType.Design)
                 loadAxial = 0;
             return loadAxial;
         }
@@ -187,7 +187,7 @@ namespace AISCConnectionDesign.Loads
         {
             // Gravity combinations read as zero when seismic provisions are on. All other cases
             // return the stored axial unchanged.
-            if (mConsiderSeismicProvisions && LoadType == DesignLoadType.Gravity)
+            if (mConsiderSeismicProvisions && LoadType == DesignLoadType.Design)
             {
                 return 0;
             }

@@ -66,7 +66,7 @@ namespace AISCConnectionDesign.Loads
         /// </summary>
         private double NonAmplifiedLoad(double value)
         {
-            return LoadType != SteelFrameConnectionElements.Loads.DesignLoadType.TensionAndCompressionLoadCombinationV6 ? value : 0;
+            return LoadType != SteelFrameConnectionElements.Loads.DesignLoadType.Seismic ? value : 0;
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace AISCConnectionDesign.Loads
         /// </summary>
         private double AmplifiedLoad(double value)
         {
-            return !mConsiderSeismicProvisions || LoadType != SteelFrameConnectionElements.Loads.DesignLoadType.TensionAndCompressionLoadCombination1 ? value : 0;
+            return !mConsiderSeismicProvisions || LoadType != SteelFrameConnectionElements.Loads.DesignLoadType.Design ? value : 0;
         }
 
         public BeamDesignLoadsMomentConnectionsOnFlangesAISC(ConnectionDesignFramework.Design.ILoadsCursor loadsCursor, bool considerSeismicProvisions)

@@ -74,20 +74,20 @@ namespace AISCConnectionDesign.Loads
         /// based on the load type.
         /// </summary>
         /// <param name="value">Value to get.</param>
-        /// <returns>Zero in case the value type is DesignLoadType.Amplified. Otherwise the value is returned.</returns>
-        private double NonAmplifiedLoad(double value) { return LoadType != DesignLoadType.Amplified ? value : 0.0; }
+        /// <returns>Zero in case the value type is DesignLoadType.Seismic. Otherwise the value is returned.</returns>
+        private double NonAmplifiedLoad(double value) { return LoadType != DesignLoadType.Seismic ? value : 0.0; }
 
 
         /// <summary>
         /// Gets a load value dependant on whether or not it should be amplified, based on the load type.
         /// </summary>
         /// <param name="value">Value to get.</param>
-        /// <returns>Zero if seismic provisions are considered and the value type is DesignLoadType.Factored</returns>
+        /// <returns>Zero if seismic provisions are considered and the value type is DesignLoadType.Design</returns>
         private double AmplifiedLoad(double value)
         {
             // Without seismic provisions every value passes through. With them, only Factored
             // cases are zeroed, so Amplified cases and any other load type keep their value.
-            return !mConsiderSeismicProvisions || LoadType != DesignLoadType.Factored ? value : 0.0;
+            return !mConsiderSeismicProvisions || LoadType != DesignLoadType.Design ? value : 0.0;
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace AISCConnectionDesign.Loads
         /// amplified values.
         /// </summary>
         private double AmplifiedLoad(double value) =>
-            !m_considerSeismicProvisions || LoadType != DesignLoadType.TensionAndCompressionLoadCombination1 ? value : 0;
+            !m_considerSeismicProvisions || LoadType != DesignLoadType.Design ? value : 0;
 
         public ColumnSpliceDesignLoadsTensionConnections(ILoadsCursor loadsCursor, bool considerSeismicProvisions)
         {

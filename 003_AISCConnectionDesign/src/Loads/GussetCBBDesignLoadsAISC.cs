@@ -72,10 +72,10 @@ namespace AISCConnectionDesign.Loads
         {
             switch (BraceIndex)
             {
-                case BracePosition.Position1: return Brace1Axial;
-                case BracePosition.Position2: return Brace2Axial;
-                case BracePosition.Position3: return Brace3Axial;
-                case BracePosition.Position4: return Brace4Axial;
+                case BracePosition.UpperRight: return Brace1Axial;
+                case BracePosition.UpperLeft: return Brace2Axial;
+                case BracePosition.LowerLeft: return Brace3Axial;
+                case BracePosition.LowerRight: return Brace4Axial;
                 default: return 0;
             }
         }

@@ -80,13 +80,13 @@ namespace AISCConnectionDesign.Loads {
         /// </summary>
         public virtual double BraceAxial(BracePosition BraceIndex) {
             switch (BraceIndex) {
-                case BracePosition.TL:
+                case BracePosition.UpperLeft:
                     return Brace1Axial;
-                case BracePosition.TR:
+                case BracePosition.UpperRight:
                     return Brace2Axial;
-                case BracePosition.BL:
+                case BracePosition.LowerLeft:
                     return Brace3Axial;
-                case BracePosition.BR:
+                case BracePosition.LowerRight:
                     return Brace4Axial;
                 default:
                     return 0;

@@ -126,7 +126,7 @@ namespace AISCConnectionDesign.Loads
         /// </summary>
         private double NonAmplifiedLoad (double value)
         {
-            if (LoadType == DesignLoadType.AmplifiedSeismic)
+            if (LoadType == DesignLoadType.Seismic)
             {
                 return 0;
             }
@@ -139,7 +139,7 @@ namespace AISCConnectionDesign.Loads
         /// </summary>
         private double AmplifiedLoad(double value)
         {
-            if (!mConsiderSeismicProvisions || LoadType != DesignLoadType.Normal)
+            if (!mConsiderSeismicProvisions || LoadType != DesignLoadType.Design)
             {
                 return value;
             }

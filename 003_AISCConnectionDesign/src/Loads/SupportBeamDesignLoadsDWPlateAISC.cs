@@ -130,7 +130,7 @@ namespace AISCConnectionDesign.Loads
 		{
 			// Amplified combinations are excluded from non-amplified results regardless of the
 			// seismic setting.
-			if (LoadType == DesignLoadType.Amplified)
+			if (LoadType == DesignLoadType.Seismic)
 				return 0;
 			return value;
 		}
@@ -138,7 +138,7 @@ namespace AISCConnectionDesign.Loads
 		{
 			// Plain combinations are dropped from amplified results only when seismic provisions
 			// are considered; otherwise every combination counts as amplified too.
-			if (mConsiderSeismicProvisions && LoadType == DesignLoadType.NoAmplification)
+			if (mConsiderSeismicProvisions && LoadType == DesignLoadType.Design)
 				return 0;
 			return value;
 		}

@@ -70,20 +70,20 @@ namespace AISCConnectionDesign.Loads
         /// based on the load type.
         /// </summary>
         /// <param name="value">Value to get.</param>
-        /// <returns>Zero in case the value type is DesignLoadType.Amplified. Otherwise the value is returned.</returns>
-        private double NonAmplifiedLoad(double value) { return LoadType != DesignLoadType.Amplified ? value : 0.0; }
+        /// <returns>Zero in case the value type is DesignLoadType.Seismic. Otherwise the value is returned.</returns>
+        private double NonAmplifiedLoad(double value) { return LoadType != DesignLoadType.Seismic ? value : 0.0; }
 
 
         /// <summary>
         /// Gets a load value dependant on whether or not it should be amplified, based on the load type.
         /// </summary>
         /// <param name="value">Value to get.</param>
-        /// <returns>Zero if seismic provisions are considered and the value type is DesignLoadType.Factored</returns>
+        /// <returns>Zero if seismic provisions are considered and the value type is DesignLoadType.Design</returns>
         private double AmplifiedLoad(double value)
         {
             // When seismic provisions apply, Factored cases give zero and other load types keep
             // their value.
-            return !mConsiderSeismicProvisions || LoadType != DesignLoadType.Factored ? value : 0.0;
+            return !mConsiderSeismicProvisions || LoadType != DesignLoadType.Design ? value : 0.0;
         }
 
         public SupportBeamDesignLoadsMomentConnectionsAISC(ILoadsCursor loadsCursor, bool considerSeismicProvisions)

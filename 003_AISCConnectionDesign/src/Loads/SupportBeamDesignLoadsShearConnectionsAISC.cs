@@ -81,7 +81,7 @@ namespace AISCConnectionDesign.Loads
         private double NonAmplifiedLoad(double value)
         {
             // Earthquake combinations read as zero in the non-amplified values.
-            if (LoadType != DesignLoadType.Earthquake)
+            if (LoadType != DesignLoadType.Seismic)
                 return value;
             else
                 return 0;
@@ -95,7 +95,7 @@ namespace AISCConnectionDesign.Loads
         {
             // With seismic provisions on, gravity combinations read as zero in the amplified
             // values.
-            if (mConsiderSeismicProvisions && LoadType == DesignLoadType.Gravity)
+            if (mConsiderSeismicProvisions && LoadType == DesignLoadType.Design)
                 return 0.0;
             else
                 return value;

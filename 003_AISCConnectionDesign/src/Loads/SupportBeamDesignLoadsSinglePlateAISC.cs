@@ -133,7 +133,7 @@ namespace AISCConnectionDesign.Loads
         {
             // The non-amplified value leaves out earthquake combinations entirely. A combination
             // typed Earthquake reads as zero, while every other type passes through unchanged.
-            if (LoadType != DesignLoadType.Earthquake)
+            if (LoadType != DesignLoadType.Seismic)
                 return value;
             else
                 return 0;
@@ -148,7 +148,7 @@ namespace AISCConnectionDesign.Loads
             // The amplified value is the opposite filter. When seismic provisions are on, gravity
             // combinations read as zero, so only non-gravity combinations count. When seismic
             // provisions are off, every value passes through.
-            if(mConsiderSeismicProvisions && LoadType == DesignLoadType.Gravity)                
+            if(mConsiderSeismicProvisions && LoadType == DesignLoadType.Design)                
                 return 0.0;
             else
                 return value;

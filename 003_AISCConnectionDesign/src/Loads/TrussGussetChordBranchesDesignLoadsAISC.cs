@@ -227,17 +227,17 @@ namespace AISCConnectionDesign.Loads
         {
             switch (branchIndex)
             {
-                case TrussBranchPosition.BranchA:
+                case TrussBranchPosition.UpperRight:
                     return Branch1Axial;
-                case TrussBranchPosition.BranchB:
+                case TrussBranchPosition.Upper:
                     return Branch2Axial;
-                case TrussBranchPosition.BranchC:
+                case TrussBranchPosition.UpperLeft:
                     return Branch3Axial;
-                case TrussBranchPosition.BranchD:
+                case TrussBranchPosition.LowerLeft:
                     return Branch4Axial;
-                case TrussBranchPosition.BranchE:
+                case TrussBranchPosition.Lower:
                     return Branch5Axial;
-                case TrussBranchPosition.BranchF:
+                case TrussBranchPosition.LowerRight:
                     return Branch6Axial;
                 default:
                     return 0;

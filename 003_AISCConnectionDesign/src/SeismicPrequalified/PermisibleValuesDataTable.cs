@@ -55,13 +55,13 @@ namespace AISCConnectionDesign.SeismicPrequalified
             switch (Index)
             {
                 case 0:
-                    return new DesignDataColumm<string[]>(LanguageReport.RequirementHeading, EColumnDataType.enStringList, GetStringColumn(Index));
+                    return new DesignDataColumm<string[]>(LanguageReport.RequirementHeading, EColumnDataType.String, GetStringColumn(Index));
                 case 1:
-                    return new DesignDataColumm<string[]>(LanguageReport.ValueHeading, EColumnDataType.enStringList, GetStringColumn(Index));
+                    return new DesignDataColumm<string[]>(LanguageReport.ValueHeading, EColumnDataType.String, GetStringColumn(Index));
                 case 2:
-                    return new DesignDataColumm<string[]>(LanguageReport.PermissibleHeading, EColumnDataType.enStringList, GetStringColumn(Index));
+                    return new DesignDataColumm<string[]>(LanguageReport.PermissibleHeading, EColumnDataType.String, GetStringColumn(Index));
                 case 3:
-                    return new DesignDataColumm<bool[]>(LanguageReport.StatusHeading, EColumnDataType.enBoolList, GetBoolColumn(Index));
+                    return new DesignDataColumm<bool[]>(LanguageReport.StatusHeading, EColumnDataType.Boolean, GetBoolColumn(Index));
                 default:
                     return null;
             }

@@ -17,6 +17,11 @@ namespace ASConnectionDesign.AS4100_1998
             return Symbol.ToString();
         }
 
+        public static string DisplayName(this Symbols Symbol)
+        {
+            return Symbol.ToString();
+        }
+
         public enum AS4100Nomenclature
         {
             Z_e
@@ -250,6 +255,164 @@ namespace ASConnectionDesign.AS4100_1998
             vx_y,
             vx_z
         }
+
+        // Symbols the equations name as members of the class itself; DisplayName shows the name.
+        public enum Symbols
+        {
+            A_g,
+            A_n,
+            A_v,
+            B_s,
+            Capacity_Y,
+            DimensionName_a,
+            DimensionName_b,
+            DimensionName_d,
+            DimensionName_p,
+            DimensionName_s,
+            GeneralKey_BEPTopLimitDistance,
+            L_h,
+            L_v,
+            PAR_ALPHA_C,
+            PAR_A_EV,
+            PAR_B_BW,
+            PAR_B_F,
+            PAR_CMB,
+            PAR_D_1,
+            PAR_D_2,
+            PAR_D_F,
+            PAR_F_UA,
+            PAR_F_UC,
+            PAR_F_YC,
+            PAR_F_YW,
+            PAR_G,
+            PAR_N_B,
+            PAR_PHI,
+            PAR_PHI_BB_V_BA,
+            PAR_PHI_BB_V_BC,
+            PAR_PHI_BB_V_F,
+            PAR_PHI_LS_V_C,
+            PAR_PHI_V_FG,
+            PAR_P_BBF_BEAM,
+            PAR_T_A,
+            PAR_T_C,
+            PAR_T_F,
+            PAR_T_WB,
+            V_cseat,
+            V_v,
+            V_w,
+            _12_b,
+            _137_d_f,
+            _140_d_i_ep,
+            _169_e_b2_ep,
+            _170_e_b2,
+            _171_e_b2_ep,
+            _205_f_ui,
+            _224_f_yi,
+            _31_A_eg,
+            _37_A_nt,
+            _393_n_p,
+            _412_phi,
+            _462_V_c1_ep,
+            _466_V_c3_ep,
+            _539_s_g,
+            _547_s_p,
+            _584_t_i,
+            _5_a_b,
+            _609_theta_rot,
+            _610_theta_rot_max,
+            _9_a_e1_ep,
+            c,
+            d1,
+            d_h,
+            e_w,
+            f_yc,
+            k_1,
+            k_4,
+            k_e,
+            k_g,
+            n_p,
+            phi_v_w,
+            r_a,
+            t,
+            t_a
+        }
+
+        public const Symbols A_g = Symbols.A_g;
+        public const Symbols A_n = Symbols.A_n;
+        public const Symbols A_v = Symbols.A_v;
+        public const Symbols B_s = Symbols.B_s;
+        public const Symbols Capacity_Y = Symbols.Capacity_Y;
+        public const Symbols DimensionName_a = Symbols.DimensionName_a;
+        public const Symbols DimensionName_b = Symbols.DimensionName_b;
+        public const Symbols DimensionName_d = Symbols.DimensionName_d;
+        public const Symbols DimensionName_p = Symbols.DimensionName_p;
+        public const Symbols DimensionName_s = Symbols.DimensionName_s;
+        public const Symbols GeneralKey_BEPTopLimitDistance = Symbols.GeneralKey_BEPTopLimitDistance;
+        public const Symbols L_h = Symbols.L_h;
+        public const Symbols L_v = Symbols.L_v;
+        public const Symbols PAR_ALPHA_C = Symbols.PAR_ALPHA_C;
+        public const Symbols PAR_A_EV = Symbols.PAR_A_EV;
+        public const Symbols PAR_B_BW = Symbols.PAR_B_BW;
+        public const Symbols PAR_B_F = Symbols.PAR_B_F;
+        public const Symbols PAR_CMB = Symbols.PAR_CMB;
+        public const Symbols PAR_D_1 = Symbols.PAR_D_1;
+        public const Symbols PAR_D_2 = Symbols.PAR_D_2;
+        public const Symbols PAR_D_F = Symbols.PAR_D_F;
+        public const Symbols PAR_F_UA = Symbols.PAR_F_UA;
+        public const Symbols PAR_F_UC = Symbols.PAR_F_UC;
+        public const Symbols PAR_F_YC = Symbols.PAR_F_YC;
+        public const Symbols PAR_F_YW = Symbols.PAR_F_YW;
+        public const Symbols PAR_G = Symbols.PAR_G;
+        public const Symbols PAR_N_B = Symbols.PAR_N_B;
+        public const Symbols PAR_PHI = Symbols.PAR_PHI;
+        public const Symbols PAR_PHI_BB_V_BA = Symbols.PAR_PHI_BB_V_BA;
+        public const Symbols PAR_PHI_BB_V_BC = Symbols.PAR_PHI_BB_V_BC;
+        public const Symbols PAR_PHI_BB_V_F = Symbols.PAR_PHI_BB_V_F;
+        public const Symbols PAR_PHI_LS_V_C = Symbols.PAR_PHI_LS_V_C;
+        public const Symbols PAR_PHI_V_FG = Symbols.PAR_PHI_V_FG;
+        public const Symbols PAR_P_BBF_BEAM = Symbols.PAR_P_BBF_BEAM;
+        public const Symbols PAR_T_A = Symbols.PAR_T_A;
+        public const Symbols PAR_T_C = Symbols.PAR_T_C;
+        public const Symbols PAR_T_F = Symbols.PAR_T_F;
+        public const Symbols PAR_T_WB = Symbols.PAR_T_WB;
+        public const Symbols V_cseat = Symbols.V_cseat;
+        public const Symbols V_v = Symbols.V_v;
+        public const Symbols V_w = Symbols.V_w;
+        public const Symbols _12_b = Symbols._12_b;
+        public const Symbols _137_d_f = Symbols._137_d_f;
+        public const Symbols _140_d_i_ep = Symbols._140_d_i_ep;
+        public const Symbols _169_e_b2_ep = Symbols._169_e_b2_ep;
+        public const Symbols _170_e_b2 = Symbols._170_e_b2;
+        public const Symbols _171_e_b2_ep = Symbols._171_e_b2_ep;
+        public const Symbols _205_f_ui = Symbols._205_f_ui;
+        public const Symbols _224_f_yi = Symbols._224_f_yi;
+        public const Symbols _31_A_eg = Symbols._31_A_eg;
+        public const Symbols _37_A_nt = Symbols._37_A_nt;
+        public const Symbols _393_n_p = Symbols._393_n_p;
+        public const Symbols _412_phi = Symbols._412_phi;
+        public const Symbols _462_V_c1_ep = Symbols._462_V_c1_ep;
+        public const Symbols _466_V_c3_ep = Symbols._466_V_c3_ep;
+        public const Symbols _539_s_g = Symbols._539_s_g;
+        public const Symbols _547_s_p = Symbols._547_s_p;
+        public const Symbols _584_t_i = Symbols._584_t_i;
+        public const Symbols _5_a_b = Symbols._5_a_b;
+        public const Symbols _609_theta_rot = Symbols._609_theta_rot;
+        public const Symbols _610_theta_rot_max = Symbols._610_theta_rot_max;
+        public const Symbols _9_a_e1_ep = Symbols._9_a_e1_ep;
+        public const Symbols c = Symbols.c;
+        public const Symbols d1 = Symbols.d1;
+        public const Symbols d_h = Symbols.d_h;
+        public const Symbols e_w = Symbols.e_w;
+        public const Symbols f_yc = Symbols.f_yc;
+        public const Symbols k_1 = Symbols.k_1;
+        public const Symbols k_4 = Symbols.k_4;
+        public const Symbols k_e = Symbols.k_e;
+        public const Symbols k_g = Symbols.k_g;
+        public const Symbols n_p = Symbols.n_p;
+        public const Symbols phi_v_w = Symbols.phi_v_w;
+        public const Symbols r_a = Symbols.r_a;
+        public const Symbols t = Symbols.t;
+        public const Symbols t_a = Symbols.t_a;
     }
 
     // The base plate symbols that the AS 4100 equations write into the design log. An equation names a
@@ -341,6 +504,26 @@ namespace ASConnectionDesign.AS4100_1998
             phi,
             t
         }
+
+        // Symbols the equations name as members of the class itself; DisplayName shows the name.
+        public enum Symbols
+        {
+            H,
+            L_w,
+            b,
+            b_c,
+            d_0,
+            l_xc,
+            t_f
+        }
+
+        public const Symbols H = Symbols.H;
+        public const Symbols L_w = Symbols.L_w;
+        public const Symbols b = Symbols.b;
+        public const Symbols b_c = Symbols.b_c;
+        public const Symbols d_0 = Symbols.d_0;
+        public const Symbols l_xc = Symbols.l_xc;
+        public const Symbols t_f = Symbols.t_f;
     }
 
     // The tubular joint symbols that the AS 4100 equations write into the design log. An equation names a
@@ -453,6 +636,28 @@ namespace ASConnectionDesign.AS4100_1998
             v_special_max,
             width
         }
+
+        // Symbols the equations name as members of the class itself; DisplayName shows the name.
+        public enum Symbols
+        {
+            A_g,
+            A_n,
+            N_c,
+            N_t,
+            f_u,
+            f_y,
+            k_f,
+            k_t
+        }
+
+        public const Symbols A_g = Symbols.A_g;
+        public const Symbols A_n = Symbols.A_n;
+        public const Symbols N_c = Symbols.N_c;
+        public const Symbols N_t = Symbols.N_t;
+        public const Symbols f_u = Symbols.f_u;
+        public const Symbols f_y = Symbols.f_y;
+        public const Symbols k_f = Symbols.k_f;
+        public const Symbols k_t = Symbols.k_t;
     }
 
     // The HSS mitred knee symbols that the AS 4100 equations write into the design log. An equation names a
@@ -488,6 +693,40 @@ namespace ASConnectionDesign.AS4100_1998
             CorrectionFactorDim,
             SectionCapacity
         }
+
+        // Symbols the equations name as members of the class itself; DisplayName shows the name.
+        public enum Symbols
+        {
+            HSSalpha,
+            I_we,
+            K_2,
+            L_crw,
+            THETA,
+            W_e,
+            a,
+            alpha,
+            b,
+            d,
+            d_w,
+            maxDepth,
+            r_max,
+            r_min
+        }
+
+        public const Symbols HSSalpha = Symbols.HSSalpha;
+        public const Symbols I_we = Symbols.I_we;
+        public const Symbols K_2 = Symbols.K_2;
+        public const Symbols L_crw = Symbols.L_crw;
+        public const Symbols THETA = Symbols.THETA;
+        public const Symbols W_e = Symbols.W_e;
+        public const Symbols a = Symbols.a;
+        public const Symbols alpha = Symbols.alpha;
+        public const Symbols b = Symbols.b;
+        public const Symbols d = Symbols.d;
+        public const Symbols d_w = Symbols.d_w;
+        public const Symbols maxDepth = Symbols.maxDepth;
+        public const Symbols r_max = Symbols.r_max;
+        public const Symbols r_min = Symbols.r_min;
     }
 
     // The anchor symbols that the AS 4100 equations write into the design log. An equation names a
@@ -540,6 +779,54 @@ namespace ASConnectionDesign.AS4100_1998
         {
             return Symbol.ToString();
         }
+
+        // Symbols the equations name as members of the class itself; DisplayName shows the name.
+        public enum Symbols
+        {
+            ApliedFactoredShearStressGussetTieColumn,
+            AspectFactorRestrainedEdge,
+            BlockShearMobilisationFactor,
+            CapacityAxialGusset,
+            CapacityBendingMajorAxisGusset,
+            CapacityShearGussetCriticalSection,
+            EffectiveCompressiveStressG,
+            FactorColumnWebBuckling,
+            FactorColumnWebBuckling1,
+            GussetEdgeSlenderness,
+            GussetPlateThickness,
+            HeightOfGussetPlate,
+            HorizontalComponentOfForceAppliedToGussetTieColumnBothSidesF_dy,
+            LengthOfEdgee,
+            LimitOnGussetLengthOrWidthToThickness,
+            ModulusOfElasticityOfSteel,
+            OuterDiameterOfHSS,
+            RatioOfDepthToWidthRectanglularMember,
+            WidthOfRectanglularMember,
+            YieldStress1,
+            YieldStressOfGussetPlate
+        }
+
+        public const Symbols ApliedFactoredShearStressGussetTieColumn = Symbols.ApliedFactoredShearStressGussetTieColumn;
+        public const Symbols AspectFactorRestrainedEdge = Symbols.AspectFactorRestrainedEdge;
+        public const Symbols BlockShearMobilisationFactor = Symbols.BlockShearMobilisationFactor;
+        public const Symbols CapacityAxialGusset = Symbols.CapacityAxialGusset;
+        public const Symbols CapacityBendingMajorAxisGusset = Symbols.CapacityBendingMajorAxisGusset;
+        public const Symbols CapacityShearGussetCriticalSection = Symbols.CapacityShearGussetCriticalSection;
+        public const Symbols EffectiveCompressiveStressG = Symbols.EffectiveCompressiveStressG;
+        public const Symbols FactorColumnWebBuckling = Symbols.FactorColumnWebBuckling;
+        public const Symbols FactorColumnWebBuckling1 = Symbols.FactorColumnWebBuckling1;
+        public const Symbols GussetEdgeSlenderness = Symbols.GussetEdgeSlenderness;
+        public const Symbols GussetPlateThickness = Symbols.GussetPlateThickness;
+        public const Symbols HeightOfGussetPlate = Symbols.HeightOfGussetPlate;
+        public const Symbols HorizontalComponentOfForceAppliedToGussetTieColumnBothSidesF_dy = Symbols.HorizontalComponentOfForceAppliedToGussetTieColumnBothSidesF_dy;
+        public const Symbols LengthOfEdgee = Symbols.LengthOfEdgee;
+        public const Symbols LimitOnGussetLengthOrWidthToThickness = Symbols.LimitOnGussetLengthOrWidthToThickness;
+        public const Symbols ModulusOfElasticityOfSteel = Symbols.ModulusOfElasticityOfSteel;
+        public const Symbols OuterDiameterOfHSS = Symbols.OuterDiameterOfHSS;
+        public const Symbols RatioOfDepthToWidthRectanglularMember = Symbols.RatioOfDepthToWidthRectanglularMember;
+        public const Symbols WidthOfRectanglularMember = Symbols.WidthOfRectanglularMember;
+        public const Symbols YieldStress1 = Symbols.YieldStress1;
+        public const Symbols YieldStressOfGussetPlate = Symbols.YieldStressOfGussetPlate;
     }
 
     public enum _Nomenclature
@@ -667,26 +954,54 @@ namespace ASConnectionDesign.AS4100_1998
 
     public enum ENomenclature
     {
+        A,
+        A_u,
+        D_b,
+        F_v,
+        I_n,
+        I_x,
         L_cp,
         M_pe,
+        MaxLength_d,
         N_tf,
         P_o,
         Phi_b_M_abp,
+        S_b,
         V_p,
+        Z_e,
         Z_hs,
+        Z_s,
         b,
         b_cp,
+        b_f,
+        cope,
+        d,
+        d_h,
+        d_pU,
+        d_w,
+        f_uw,
         f_y,
         f_ycp,
+        f_yw,
+        kr,
+        l,
+        n_c,
         phi,
         phi_m,
+        phi_v,
+        r,
         s_d,
         t,
         t_cp,
+        t_f,
         t_p,
+        t_w,
         t_w1,
         t_w2,
+        t_web,
         w_e,
+        y_c,
+        y_s,
         z_e
     }
 
@@ -970,6 +1285,7 @@ namespace ASConnectionDesign.AS4100_1998
 
     public enum NomenclatureASSpecional
     {
+        Ze,
         a_e2,
         lambda_s,
         phi_V_f
@@ -1023,5 +1339,55 @@ namespace ASConnectionDesign.AS4100_1998
         SYMBOL_Y_p,
         SYMBOL_d_c,
         SYMBOL_t_wcd
+    }
+
+    public enum NomenclatureGB300BoltCheck
+    {
+        d_h,
+        phi_V_bg,
+        phi_V_bi,
+        phi_V_df_ep
+    }
+
+    public enum NomenclatureDG10BACB2FullCover
+    {
+        a_e1,
+        d_i_ep
+    }
+
+    public enum EqNomenclature
+    {
+        N_009,
+        N_010,
+        N_023,
+        N_044,
+        N_045,
+        N_058,
+        N_136,
+        N_155,
+        N_156,
+        N_168,
+        N_219,
+        N_222,
+        N_289,
+        N_291,
+        N_315,
+        N_327,
+        N_330,
+        N_417,
+        N_573,
+        N_578
+    }
+
+    public enum nom
+    {
+        d_2,
+        d_b,
+        flag9_6_3_3,
+        t_fb,
+        t_fb_bolted,
+        t_fc,
+        t_fd,
+        t_i
     }
 }

@@ -1233,7 +1233,7 @@ namespace ASConnectionDesign.Connections
     [DescriptorAttribute]
     public bool ThreadsIncludedInShearPlane { get; set; }
     [DescriptorAttribute]
-    public ConnectionDesignFramework.Database.WeldingCategory WeldCategory { get; set; }
+    public ASConnectionDesign.WeldingCategory WeldCategory { get; set; }
     [DescriptorAttribute]
     public string BeamSection { get; set; }
     [DescriptorAttribute]

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Bentley.Structural.Units;
-using CoreExtensions = General.Core.CoreExtensions;
-using StringExtensions = General.Core.StringExtensions;
 using DoubleExtension = General.Core.DoubleExtension;
 using QuantityExtensions = General.Core.QuantityExtensions;
 using General.Data;

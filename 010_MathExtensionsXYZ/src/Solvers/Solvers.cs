@@ -59,7 +59,7 @@ namespace MathExtensions.Solvers
                 var J = new double[N, N];
                 for (int j = 0; j < N; j++)
                 {
-                    double h = 1E-07 * Math.Max(1.0, Math.Abs(Vars[j]));
+                    double h = 1E-05 * Math.Max(1.0, Math.Abs(Vars[j]));
                     var Shifted = (double[])Vars.Clone();
                     Shifted[j] += h;
                     m_system.SetVars(Shifted);

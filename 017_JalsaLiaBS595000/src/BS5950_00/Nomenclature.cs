@@ -108,7 +108,11 @@ namespace JalsaLia.BS5950_00
 
 		public enum EnumType { A_g, F_c, L, L_e, L_guw, L_sg, L_z, P_c, P_s, P_si, P_sl, P_sp, P_ss, R_1, R_2, S, b_s, b_sn, cc, d, f_c, p_y, p_ys, p_yw, r_y, s, s_g, t_c, t_s, t_w }
 
-		public enum ID { BSNABoltTensionCapacity, BSNBBoltAngle, BSNCCleatTensionCapacity }
+		/// <summary>
+		/// The cleat tension equation passes these by number (see DisplayName(int)): bolt tension
+		/// capacity P_t, the cleat angle teta and the cleat tension it gives.
+		/// </summary>
+		public enum ID { BSNABoltTensionCapacity = 305, BSNBBoltAngle = 377, BSNCCleatTensionCapacity = 376 }
 
 		public enum Parameter { A, A_net, A_sg, A_w, B, B_b, B_c, D_eff, D_eff_max, D_eff_min, D_h, F_b, F_sm, F_smh, F_smv, F_sv, F_t, F_v, F_vx, I, K_e, L_AB, LeverArm, M_uA, M_uB, P_r, P_r1, P_r2, P_r3, Pnt, Q, R_y, T_b, Z, _1_T_c, a, beta_1, c_r, epsilon, g, l, l_1, l_2, l_we, m, p_w, p_y, p_yb, p_yc, r, r_c, s, s_FEP_x, t_c, t_p, t_v, t_w }
 
@@ -131,27 +135,38 @@ namespace JalsaLia.BS5950_00
 			new System.Collections.Generic.Dictionary<int, string>
 		{
 			{ 0, "a" }, { 2, "A_e" }, { 9, "A_s" }, { 14, "A_t" }, { 15, "A_v" }, { 16, "A_vN" },
-			{ 17, "A_vnet" }, { 25, "B" }, { 32, "B_eff" }, { 40, "b_sn" }, { 63, "CorrosiveInfluences" },
-			{ 64, "d" }, { 73, "D_h" }, { 79, "DELTA" }, { 81, "e" }, { 82, "E" }, { 84, "e_2" },
-			{ 85, "e_3" }, { 86, "e_b" }, { 87, "e_b1" }, { 88, "e_b2" }, { 89, "e_e" }, { 90, "e_eA" },
-			{ 91, "e_eB" }, { 92, "e_t" }, { 95, "epsilon" }, { 96, "eta" }, { 116, "F_s" }, { 117, "F_sm" },
-			{ 118, "F_smh" }, { 119, "F_smv" }, { 120, "F_sv" }, { 125, "F_v" }, { 130, "g" }, { 132, "g_b" },
-			{ 135, "gamma" }, { 140, "HasOppositeConnection" }, { 145, "I_bg" }, { 146, "I_p" },
-			{ 148, "IsColumnSectionCHS" }, { 155, "IsSingleLineOfBolts" }, { 165, "K_e" }, { 167, "k_s" },
-			{ 169, "l" }, { 170, "L" }, { 172, "L_1" }, { 180, "L_e" }, { 181, "L_E" }, { 182, "L_eA" },
+			{ 17, "A_vnet" }, { 19, "A_wp" }, { 25, "B" }, { 32, "B_eff" }, { 40, "b_sn" }, { 42, "beta_2" },
+			{ 56, "c_1" }, { 62, "ColumnWebDepthToThicknessLimit" }, { 63, "CorrosiveInfluences" }, { 64, "d" },
+			{ 65, "D" }, { 71, "d_emax" }, { 73, "D_h" }, { 79, "DELTA" }, { 81, "e" }, { 82, "E" },
+			{ 83, "e_1" }, { 84, "e_2" }, { 85, "e_3" }, { 86, "e_b" }, { 87, "e_b1" }, { 88, "e_b2" },
+			{ 89, "e_e" }, { 90, "e_eA" }, { 91, "e_eB" }, { 92, "e_t" }, { 95, "epsilon" }, { 96, "eta" },
+			{ 108, "f_b" }, { 116, "F_s" }, { 117, "F_sm" }, { 118, "F_smh" }, { 119, "F_smv" },
+			{ 120, "F_sv" }, { 121, "F_t" }, { 125, "F_v" }, { 127, "F_v1A" }, { 128, "F_v2" }, { 130, "g" },
+			{ 132, "g_b" }, { 135, "gamma" }, { 140, "HasOppositeConnection" }, { 145, "I_bg" }, { 146, "I_p" },
+			{ 147, "InteractionTensionCapacity" }, { 148, "IsColumnSectionCHS" },
+			{ 155, "IsSingleLineOfBolts" }, { 164, "k_bs" }, { 165, "K_e" }, { 167, "k_s" }, { 169, "l" },
+			{ 170, "L" }, { 172, "L_1" }, { 173, "L_2" }, { 180, "L_e" }, { 181, "L_E" }, { 182, "L_eA" },
 			{ 183, "L_eB" }, { 184, "L_eff" }, { 185, "L_effPatternI" }, { 186, "L_effPatternII" },
 			{ 188, "L_effPatternIIIm2U" }, { 189, "L_effPatternIIIm2L" }, { 190, "L_effPatternIV" },
-			{ 200, "L_j" }, { 221, "lambda_LT" }, { 225, "M" }, { 239, "m_LT" }, { 249, "mu" }, { 250, "n" },
-			{ 253, "n_b" }, { 257, "n_p" }, { 258, "n_s" }, { 259, "n_t" }, { 260, "p" }, { 263, "P_bb" },
-			{ 264, "p_bb" }, { 266, "P_bg" }, { 267, "P_bmin" }, { 268, "p_bplate" }, { 269, "P_bs" },
-			{ 270, "p_bs" }, { 281, "p_e" }, { 283, "p_eA" }, { 284, "p_eB" }, { 286, "P_o" }, { 293, "P_s" },
-			{ 294, "p_s" }, { 295, "P_sBolt" }, { 298, "P_sl" }, { 300, "P_ss" }, { 303, "P_sTop" },
-			{ 306, "p_t" }, { 308, "p_tr" }, { 309, "P_ts" }, { 311, "p_u" }, { 323, "p_y" }, { 324, "p_yb" },
-			{ 326, "p_yf" }, { 328, "P_ys" }, { 334, "PryingRatio" }, { 340, "r_y" }, { 343, "s" },
-			{ 360, "SumSqrDist" }, { 362, "t" }, { 364, "T_b" }, { 367, "t_f" }, { 368, "t_p" },
-			{ 369, "t_pa" }, { 371, "t_s" }, { 374, "t_w" }, { 376, "Tension" }, { 377, "teta" },
-			{ 378, "teta_1" }, { 382, "U_s" }, { 385, "V" }, { 386, "vVonMises" }, { 387, "x" }, { 389, "y" },
-			{ 392, "Z_bg" }, { 393, "Z_gross" }, { 396, "Z_x" }
+			{ 200, "L_j" }, { 205, "l_Preparation" }, { 208, "L_t" }, { 212, "l_w" }, { 217, "lambda" },
+			{ 221, "lambda_LT" }, { 222, "lambda_p" }, { 225, "M" }, { 231, "M_b" }, { 239, "m_LT" },
+			{ 240, "M_ov" }, { 242, "M_pl" }, { 244, "M_u" }, { 245, "M_uA" }, { 246, "M_uB" },
+			{ 248, "Maximum_Prying_Distance_Ratio" }, { 249, "mu" }, { 250, "n" }, { 253, "n_b" },
+			{ 257, "n_p" }, { 258, "n_s" }, { 259, "n_t" }, { 260, "p" }, { 261, "P" }, { 263, "P_bb" },
+			{ 264, "p_bb" }, { 265, "P_bbt" }, { 266, "P_bg" }, { 267, "P_bmin" }, { 268, "p_bplate" },
+			{ 269, "P_bs" }, { 270, "p_bs" }, { 272, "P_bsmin" }, { 275, "P_bst" }, { 276, "P_bsTop" },
+			{ 277, "P_c" }, { 281, "p_e" }, { 282, "p_E" }, { 283, "p_eA" }, { 284, "p_eB" }, { 286, "P_o" },
+			{ 287, "P_ov" }, { 288, "P_p" }, { 293, "P_s" }, { 294, "p_s" }, { 295, "P_sBolt" },
+			{ 296, "P_sg" }, { 298, "P_sl" }, { 299, "P_sp" }, { 300, "P_ss" }, { 302, "P_stiffener" },
+			{ 303, "P_sTop" }, { 305, "P_t" }, { 306, "p_t" }, { 307, "P_tf" }, { 308, "p_tr" },
+			{ 309, "P_ts" }, { 311, "p_u" }, { 312, "p_ur" }, { 313, "P_v" }, { 317, "P_vN" }, { 320, "p_w" },
+			{ 323, "p_y" }, { 324, "p_yb" }, { 326, "p_yf" }, { 327, "p_yp" }, { 328, "P_ys" },
+			{ 330, "PartialPenetrationAngle" }, { 334, "PryingRatio" }, { 336, "r_c" }, { 340, "r_y" },
+			{ 343, "s" }, { 353, "SigmaP_s" }, { 354, "SpaMax" }, { 358, "SumP_s" }, { 360, "SumSqrDist" },
+			{ 362, "t" }, { 364, "T_b" }, { 367, "t_f" }, { 368, "t_p" }, { 369, "t_pa" }, { 371, "t_s" },
+			{ 374, "t_w" }, { 376, "Tension" }, { 377, "teta" }, { 378, "teta_1" }, { 379, "teta_2" },
+			{ 380, "TyingCapacity" }, { 382, "U_s" }, { 385, "V" }, { 386, "vVonMises" }, { 387, "x" },
+			{ 389, "y" }, { 390, "y_1" }, { 392, "Z_bg" }, { 393, "Z_gross" }, { 395, "Z_net" }, { 396, "Z_x" }
 		};
 
 		public static string DisplayName(int Symbol)
@@ -218,7 +233,14 @@ namespace JalsaLia.BS5950_00
 	/// number in the list of symbols (see Nomenclature.DisplayName(int)); the others show under
 	/// their member name.
 	/// </summary>
-	public enum Nomenclatures { BS5950_1990_p_y, BSBeamShearAndBendingInteractionAtTheNotchSingleNotch_F_v, BSBeamShearAndBendingInteractionAtTheNotchSingleNotch_M_cN, BSBeamShearAndBendingInteractionAtTheNotchSingleNotch_P_vN, BSBeamShearAndBendingInteractionAtTheNotchSingleNotch_Z_N, BSBeamShearAreaAtNotch_A_vN, BSBeamShearAreaAtNotch_D, BSBeamShearAreaAtNotch_d_c1, BSBeamShearAreaAtNotch_d_c2, BSBeamShearAreaAtNotch_t_w, BSBeamShearAreaAtNotchFlushPlate_e_b, BSBeamShearAreaAtNotchFlushPlate_e_t, BSBeamShearAreaAtNotchFlushPlate_HasDoubleCoped, BSBeamShearAreaAtNotchFlushPlate_n, BSBeamShearAreaAtNotchFlushPlate_p, Bx, d_1c, d_2c, Dreq, emin, F_1c, F_3c, F_max, g, k, k_bs, l_1, Leffone, leffPatternII, leffPatternIII, lmax, M_b, n, p, P_brst, pb, pbs, Sx, Sxeff, t_p, Zxeff, IndexSymbol4 = 73, IndexLWeld = 169, IndexLPlate = 170, Indexn = 250, IndexN = 257, IndexPy = 323, IndexS = 343, IndexSymbol10 = 368, IndextW = 374 }
+	public enum Nomenclatures { BS5950_1990_p_y, BSBeamShearAndBendingInteractionAtTheNotchSingleNotch_F_v, BSBeamShearAndBendingInteractionAtTheNotchSingleNotch_M_cN, BSBeamShearAndBendingInteractionAtTheNotchSingleNotch_P_vN, BSBeamShearAndBendingInteractionAtTheNotchSingleNotch_Z_N, BSBeamShearAreaAtNotch_A_vN, BSBeamShearAreaAtNotch_D, BSBeamShearAreaAtNotch_d_c1, BSBeamShearAreaAtNotch_d_c2, BSBeamShearAreaAtNotch_t_w, BSBeamShearAreaAtNotchFlushPlate_e_b, BSBeamShearAreaAtNotchFlushPlate_e_t, BSBeamShearAreaAtNotchFlushPlate_HasDoubleCoped, BSBeamShearAreaAtNotchFlushPlate_n, BSBeamShearAreaAtNotchFlushPlate_p, Bx, d_1c, d_2c, Dreq, emin, F_1c, F_3c, F_max, g, k, k_bs, l_1, Leffone, leffPatternII, leffPatternIII, lmax, M_b, n, p, P_brst, pb, pbs, Sx, Sxeff, t_p, Zxeff, IndexSymbol4 = 73, IndexLWeld = 169, IndexLPlate = 170, Indexn = 250, IndexN = 257, IndexPy = 323, IndexS = 343, IndexSymbol10 = 368, IndextW = 374,
+		IndexA_wp = 19, IndexD = 65, IndexL = 170, IndexlPreparation = 205, IndexLt = 208, Indexlw = 212, IndexM = 225, IndexPc = 277, IndexPt = 305, IndexSymbol3 = 313, SS3 = 320, IndexPyp = 327, IndexPartialPenetrationAngle = 330, IndexZnet = 395 }
+
+	/// <summary>
+	/// Symbols of the angle cleat tension equations, each valued by its number in the list of
+	/// symbols (see Nomenclature.DisplayName(int)).
+	/// </summary>
+	public enum All { beta2 = 42, dh = 73, e1 = 83, e2 = 84, ee = 89, Ft = 121, Gamma = 135, InteractionTensionCapacity = 147, l1 = 172, l2 = 173, NetLength = 180, M = 225, Mov = 240, n = 250, P = 261, pe = 281, Pov = 287, py = 323, rc = 336, t = 362, theta = 377, teta2 = 379, V = 385, y1 = 390 }
 
 	/// <summary>
 	/// Keys of the symbols that the weld and lateral-torsional equations and the BS load tables

@@ -27,10 +27,10 @@ namespace JalsaLia.BS5950_00.Equations {
                 "{6} = {7} * ({8}*sin({9})) = {7} * ({10}*sin({11})) = {5}{12}{5}",
                 new string[] {
                                                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                Nomenclature.DisplayName((int)Nomenclatures.Nomenclature.ID.BSNCCleatTensionCapacity),
+                                                Nomenclature.DisplayName((int)Nomenclature.ID.BSNCCleatTensionCapacity),
                                                 TimesFactor.ToSmartString(DataType.Number),
-                                                Nomenclature.DisplayName((int)Nomenclatures.Nomenclature.ID.BSNABoltTensionCapacity),
-                                                Nomenclature.DisplayName((int)Nomenclatures.Nomenclature.ID.BSNBBoltAngle),
+                                                Nomenclature.DisplayName((int)Nomenclature.ID.BSNABoltTensionCapacity),
+                                                Nomenclature.DisplayName((int)Nomenclature.ID.BSNBBoltAngle),
                                                 Tension.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                                 teta.ToSmartString(DataType.Number),
                                                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
@@ -42,9 +42,9 @@ namespace JalsaLia.BS5950_00.Equations {
                 "{6} = {7}*sin({8}) = {9}*sin({10}) = {5}{11}{5}",
                 new string[] {
                                                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                                Nomenclature.DisplayName((int)Nomenclatures.Nomenclature.ID.BSNCCleatTensionCapacity),
-                                                Nomenclature.DisplayName((int)Nomenclatures.Nomenclature.ID.BSNABoltTensionCapacity),
-                                                Nomenclature.DisplayName((int)Nomenclatures.Nomenclature.ID.BSNBBoltAngle),
+                                                Nomenclature.DisplayName((int)Nomenclature.ID.BSNCCleatTensionCapacity),
+                                                Nomenclature.DisplayName((int)Nomenclature.ID.BSNABoltTensionCapacity),
+                                                Nomenclature.DisplayName((int)Nomenclature.ID.BSNBBoltAngle),
                                                 Tension.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                                 teta.ToSmartString(DataType.Number),
                                                 Result.ToSmartString(DataType.Force, "{2}[", "]{2}")

@@ -40,7 +40,7 @@ namespace JalsaLia.BS5950_00.Loads
             /// The first DataTableColumn argument sets the report column order: description, axial,
             /// then the two moments.
             /// </summary>
-            [DataTableColumn(0, LanguageStrings.BSStrings.REPORT_SCR_000001D2,
+            [DataTableColumn(0, "REPORT_SCR_000001D2",
                              typeof(LanguageStrings.BSStrings))]
             public String Description
             {

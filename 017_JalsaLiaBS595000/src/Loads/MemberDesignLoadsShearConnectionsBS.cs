@@ -33,7 +33,7 @@ namespace JalsaLia.BS5950_00.Loads
                 this.mRup = Rup;
             }
 
-            [DataTableColumn(0, BSStrings.REPORT_SCR_000001D2,
+            [DataTableColumn(0, "REPORT_SCR_000001D2",
                              typeof(LanguageStrings.BSStrings))]
             public String Description
             {

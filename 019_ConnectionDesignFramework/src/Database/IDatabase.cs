@@ -202,6 +202,12 @@ namespace ConnectionDesignFramework.Database
         CLASS_5_6 = 7,
         CLASS_5_8 = 8,
         CLASS_6_8 = 9,
+        ASTM_Standard_A193B7 = 13,
+        Standard_AS_1252_Grade_7P2 = 14,
+        Standard_AS_1252_Grade_8P8 = 15,
+        Standard_AS_1252_Grade_10P9 = 16,
+        SwedishStandard_8_8 = 17,
+        SwedishStandard_10_9 = 18,
     }
 
     [ComVisible(true)]
@@ -288,7 +294,10 @@ namespace ConnectionDesignFramework.Database
         C,
         I2C,
         T2L,
-        ROUND_BAR
+        ROUND_BAR,
+        Angle2Reversed,
+        WideFlangeShape,
+        MixedShape
     }
 
     [ComVisible(true)]

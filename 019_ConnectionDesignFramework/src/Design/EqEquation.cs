@@ -62,12 +62,40 @@ namespace ConnectionDesignFramework.Design
 			ReferencesStorage.AddEquation(GetFormatedEquation(EquationFormat, Values), Reference, ConvertEquationPriorityToPriority(Priority));
 		}
 		
+		public static void AddEquationToLog(string EquationFormat, object[] Values, string Reference = "", EQuationPriority Priority = EQuationPriority.Low)
+		{
+			if(!IsLogginActive())
+				return;
+			
+			ReferencesStorage.AddEquation(GetFormatedEquation(EquationFormat, Values), Reference, ConvertEquationPriorityToPriority(Priority));
+		}
+		
 		public static void AddEquationToLog(string EquationFormat, string[] Values, int Reference, EQuationPriority Priority = EQuationPriority.Low)
 		{
 			if(!IsLogginActive())
 				return;
 			
 			ReferencesStorage.AddEquation(GetFormatedEquation(EquationFormat, Values), Reference, ConvertEquationPriorityToPriority(Priority));
+		}
+
+		public static void AddEquationToLog(string EquationFormat, params object[] Args)
+		{
+			if(!IsLogginActive())
+				return;
+
+			int n = Args.Length;
+			EQuationPriority Priority = EQuationPriority.Low;
+			if(n > 0 && Args[n - 1] is EQuationPriority)
+				Priority = (EQuationPriority)Args[--n];
+			object Reference = n > 0 ? Args[--n] : "";
+			string[] Values = new string[n];
+			for(int i = 0; i < n; i++)
+				Values[i] = Convert.ToString(Args[i]);
+
+			if(Reference is int)
+				AddEquationToLog(EquationFormat, Values, (int)Reference, Priority);
+			else
+				AddEquationToLog(EquationFormat, Values, Convert.ToString(Reference), Priority);
 		}
 	}
 }

@@ -13,7 +13,6 @@ namespace CSAConnectionDesign.Builders
     using SteelFrameConnectionElements.Definitions.Elements;
     using SteelFrameConnectionElements.Design;
     using SteelFrameConnectionElements.Optimization;
-    using static ConnectionDesignFramework.DesignConstants;
     using ConnectionDesignFramework.Database;
     using SteelFrameConnectionElements;
 

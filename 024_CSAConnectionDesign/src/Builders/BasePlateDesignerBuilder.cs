@@ -11,7 +11,6 @@ namespace CSAConnectionDesign.Builders
     using ConnectionDesignFramework.Joint;
     using SteelFrameConnectionElements.Definitions.Connectors;
     using SteelFrameConnectionElements.Optimization;
-    using static ConnectionDesignFramework.DesignConstants;
 
     /// <summary>
     /// Creates a Base Plate Designer Builder

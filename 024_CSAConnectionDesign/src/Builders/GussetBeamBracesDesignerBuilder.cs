@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
-using Vector3D = General.Vector3D.Vector3D;
 
 namespace CSAConnectionDesign.Builders
 {

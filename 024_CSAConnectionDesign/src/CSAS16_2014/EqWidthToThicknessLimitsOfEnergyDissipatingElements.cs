@@ -1,5 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
+using static CSAConnectionDesign.CSAS16_2014.Equations.StrUnits;
 using System;
 using Bentley.Structural.Units;
 

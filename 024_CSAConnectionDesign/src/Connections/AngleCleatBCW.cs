@@ -9,7 +9,7 @@ using System.Collections.Generic;
 namespace CSAConnectionDesign.Connections
 {
     [ConnectionDesignFramework.Registry.Connection("Bentley.CSA.AngleCleatBCW", "AC", "CSAAngleCleatBCW.html", "{92A84401-83ED-47C9-981D-2D35495A4602}")]
-    [CSAConnectionAttribute("Shear", "BeamToColumnWeb",  "Angle Cleat")]
+    [CSAConnection("Shear", "BeamToColumnWeb",  "Angle Cleat")]
     [ConnectionDesignFramework.Registry.Model(typeof(ConnectionDesignFramework.Model.IModelJointBeamColumnWeb), typeof(ConnectionDesignFramework.Model.IModelJointDesignSupportBeamCSA))]
     [ConnectionDesignFramework.Registry.Design(typeof(ConnectionDesignFramework.Joint.ClipAngleJoint), typeof(ConnectionDesignFramework.Joint.DesignParametersCSA))]
     public class AngleCleatBCW : SteelConnectionElements.SteelConnection, IAngleCleatBCW

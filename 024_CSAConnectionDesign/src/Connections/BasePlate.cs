@@ -18,7 +18,7 @@ namespace CSAConnectionDesign.Connections {
     /// matched to this class.
     /// </summary>
     [Connection("Bentley.CSA.BasePlate", "CB", "BasePlate.html", "{7F774FCF-3A70-4B7E-ABDD-49DEF42C4BCF}")]
-    [CSAConnectionAttribute("Combined", "ColumnToBase", "Base plate")]
+    [CSAConnection("Combined", "ColumnToBase", "Base plate")]
     [Model(typeof(ConnectionDesignFramework.Model.IModelJointColumnBase), typeof(ConnectionDesignFramework.Model.IModelJointDesignCSA))]
     [Design(typeof(BasePlateJoint), typeof(DesignParametersCSA))]
     public class BasePlate : SteelConnectionElements.SteelConnection, IBasePlate {

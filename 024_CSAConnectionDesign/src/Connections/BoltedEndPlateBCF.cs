@@ -25,7 +25,6 @@ using TransverseStiffenerLocation = SteelFrameConnectionElements.TransverseStiff
 using WebDoublerLocation = SteelFrameConnectionElements.WebDoublerLocation;
 using WebStiffenerType = SteelFrameConnectionElements.WebStiffenerType;
 using CSAConnectionDesign.LanguageStrings;
-using Basic=SteelFrameConnectionElements.CombinedConnections.Basic;
 
 namespace CSAConnectionDesign.Connections
 {
@@ -36,6 +35,8 @@ namespace CSAConnectionDesign.Connections
     public class BoltedEndPlateBCF : SteelConnection, IBoltedEndPlateBCF
     {                                                                                                                                
         private IConnectionDatabase mDatabase;
+
+        public bool HasOppositeConnection { get; set; }
         
         /// <summary>
         /// The effective top bolt configuration. SeismicProvisions picks which of the two stored

@@ -12,8 +12,6 @@ using System.Collections.Generic;
 using System.Linq;
 using General.Core;
 using ConnectionDesignFramework.Model;
-using static CSAConnectionDesign.ConnectionError.ConnectionErrorData;
-using static CSAConnectionDesign.PanelBase.CSAJointBase;
 using General.DataRepository;
 
 namespace CSAConnectionDesign.Connections

@@ -4,14 +4,8 @@ using ConnectionDesignFramework.Registry;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
-using static ConnectionDesignFramework.Framework.ConnectionDescriptorAttribute;
 using ConnectionDesignFramework.Joint;
 using Bentley.GeometryNET;
-using static SteelDesignBase.AISC.V14.SteelConstantsV14;
-using static SteelDesignBase.AISC.V14.SteelFasteners;
-using static SteelDesignBase.AISC.V14.SteelMembers;
-using static ConnectionDesignFramework.Items.Bolts.BoltsDesign;
-using static ConnectionDesignFramework.Items.Posulate;
 
 namespace CSAConnectionDesign.Connections
 {

@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using Dxf = General.DxfDrawing;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using BaseSC = SteelConnectionElements.SteelConnection;

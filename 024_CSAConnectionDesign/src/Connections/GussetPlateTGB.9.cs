@@ -9,7 +9,6 @@ using System.Linq;
 using ConnectionDesignFramework.Joint;
 using Bentley.Structural;
 using Bentley.Structural.Units;
-using Section = Structure.Section;
 using CSAConnectionDesign.Loads;
 
 namespace CSAConnectionDesign.Connections

@@ -9,7 +9,6 @@ using ConnectionDesignFramework.Design;
 
 using CSAConnectionDesign.Design;
 
-using System.Windows.Forms;
 
 
 

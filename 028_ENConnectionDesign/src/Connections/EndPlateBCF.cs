@@ -13,7 +13,6 @@ namespace ENConnectionDesign.Connections
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Connection = ConnectionDesignFramework.Registry.ConnectionAttribute;
     using MathExtensions;
     using Bentley.Structural.Units;
 

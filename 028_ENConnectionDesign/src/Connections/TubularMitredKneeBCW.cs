@@ -13,7 +13,7 @@ using ConnectionDesignFramework.Model;
 using General.DataRepository;
 namespace ENConnectionDesign.Connections
 {
-    [@Connection(@"Bentley.EN.TubularMitredKneeBCW", @"MKHSS", @"HSSMitredKneeBCW.html", @"{02B4C511-C12B-4949-B06C-0B5A785F3F93}")]
+    [Connection(@"Bentley.EN.TubularMitredKneeBCW", @"MKHSS", @"HSSMitredKneeBCW.html", @"{02B4C511-C12B-4949-B06C-0B5A785F3F93}")]
     [ENConnection(@"Combined", @"BeamToColumnWeb", @"Tubular mitred knee")]
     [Model(typeof(IModelJointBeamColumnWeb), typeof(IModelJointDesignSupportBeam))]
     [Design(typeof(HSSMitredKneeJoint), typeof(DesignParametersEN))]

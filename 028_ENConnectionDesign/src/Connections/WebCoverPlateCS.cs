@@ -35,13 +35,13 @@ namespace ENConnectionDesign.Connections
 		[Descriptor]
 		public Boolean ConsiderSlipResistance { get; set; }
 		[Descriptor]
-		public ConnectionDesignFramework.Model.SlipResistanceAldaDor SlipAldaDor { get; set; }
+		public ENConnectionDesign.SlipResistanceAldaDor SlipAldaDor { get; set; }
 		[Descriptor]
 		public string NationalAnnexDescription { get; set; }
 		[Descriptor]
 		public string AllowedBoltGrades { get; set; }
 		[Descriptor]
-		public ConnectionDesignFramework.Model.TriangularLimitMethod TriangularLimitCalculationMethod { get; set; }
+		public ENConnectionDesign.TriangularLimitMethod TriangularLimitCalculationMethod { get; set; }
 		[Descriptor]
 		public Double BoltPreloadReductionFactor { get; set; }
 		[Descriptor]
@@ -77,11 +77,11 @@ namespace ENConnectionDesign.Connections
 		[Descriptor]
 		public Double PartialSafetyFactorsGammaMp { get; set; }
 		[Descriptor]
-		public ConnectionDesignFramework.Model.ModificationFactor FastenersTensionPartialSafetyFactorsType { get; set; }
+		public ENConnectionDesign.ModificationFactor FastenersTensionPartialSafetyFactorsType { get; set; }
 		[Descriptor]
 		public Double FastenersPartialSafetyFactorsGammaMsTension { get; set; }
 		[Descriptor]
-		public ConnectionDesignFramework.Model.ModificationFactor FastenersShearPartialSafetyFactorsType { get; set; }
+		public ENConnectionDesign.ModificationFactor FastenersShearPartialSafetyFactorsType { get; set; }
 		[Descriptor]
 		public Double FastenersPartialSafetyFactorsGammaMsShear { get; set; }
 		[Descriptor]
@@ -89,13 +89,13 @@ namespace ENConnectionDesign.Connections
 		[Descriptor]
 		public Double LateralTorsionBucklingLambdaLT_x2 { get; set; }
 		[Descriptor]
-		public ConnectionDesignFramework.Model.ModificationFactor LateralTorsionBucklingAlphaLTFactorType { get; set; }
+		public ENConnectionDesign.ModificationFactor LateralTorsionBucklingAlphaLTFactorType { get; set; }
 		[Descriptor]
 		public Double LateralTorsionBucklingAlphaLT_x1 { get; set; }
 		[Descriptor]
 		public Double LateralTorsionBucklingAlphaLT_x2 { get; set; }
 		[Descriptor]
-		public ConnectionDesignFramework.Model.ModificationFactor LateralTorsionBucklingModificationFactorType { get; set; }
+		public ENConnectionDesign.ModificationFactor LateralTorsionBucklingModificationFactorType { get; set; }
 		[Descriptor]
 		public Double LateralTorsionBucklingModificationFactor { get; set; }
 		[Descriptor]
@@ -192,12 +192,12 @@ namespace ENConnectionDesign.Connections
 			IsCorrosionExposed = (Boolean)false;
 			ConsiderStructuralIntegrity = (Boolean)false;
 			ConsiderSlipResistance = (Boolean)false;
-			SlipAldaDor = (ConnectionDesignFramework.Model.SlipResistanceAldaDor)ConnectionDesignFramework.Model.SlipResistanceAldaDor.Ultimate;
+			SlipAldaDor = (ENConnectionDesign.SlipResistanceAldaDor)ENConnectionDesign.SlipResistanceAldaDor.Ultimate;
 			NationalAnnexDescription = (string)"General national annex";
 			// The bolt grades are stored as one semicolon-separated string that HasError checks
 			// with AreValidBoltGrades. Editing this default must keep that format.
 			AllowedBoltGrades = (string)"Class 4.6; Class 4.8; Class 5.6; Class 5.8; Class 6.8; Class 8.8; Class 10.9";
-			TriangularLimitCalculationMethod = (ConnectionDesignFramework.Model.TriangularLimitMethod)ConnectionDesignFramework.Model.TriangularLimitMethod.Standard;
+			TriangularLimitCalculationMethod = (ENConnectionDesign.TriangularLimitMethod)ENConnectionDesign.TriangularLimitMethod.Standard;
 			BoltPreloadReductionFactor = (Double)1.0;
 			// The two buckling curve limits are stored as a single semicolon-separated string,
 			// checked by AreValidBucklingCurveLimits.
@@ -217,16 +217,16 @@ namespace ENConnectionDesign.Connections
 			PartialSafetyFactorsGammaMu = (Double)1.1;
 			PartialSafetyFactorsGammaMsre = (Double)1.15;
 			PartialSafetyFactorsGammaMp = (Double)1.5;
-			FastenersTensionPartialSafetyFactorsType = (ConnectionDesignFramework.Model.ModificationFactor)ConnectionDesignFramework.Model.ModificationFactor.Equation;
+			FastenersTensionPartialSafetyFactorsType = (ENConnectionDesign.ModificationFactor)ENConnectionDesign.ModificationFactor.Equation;
 			FastenersPartialSafetyFactorsGammaMsTension = (Double)1.0;
-			FastenersShearPartialSafetyFactorsType = (ConnectionDesignFramework.Model.ModificationFactor)ConnectionDesignFramework.Model.ModificationFactor.Equation;
+			FastenersShearPartialSafetyFactorsType = (ENConnectionDesign.ModificationFactor)ENConnectionDesign.ModificationFactor.Equation;
 			FastenersPartialSafetyFactorsGammaMsShear = (Double)1.0;
 			LateralTorsionBucklingLambdaLT_x1 = (Double)0.4;
 			LateralTorsionBucklingLambdaLT_x2 = (Double)0.0;
-			LateralTorsionBucklingAlphaLTFactorType = (ConnectionDesignFramework.Model.ModificationFactor)ConnectionDesignFramework.Model.ModificationFactor.Table;
+			LateralTorsionBucklingAlphaLTFactorType = (ENConnectionDesign.ModificationFactor)ENConnectionDesign.ModificationFactor.Table;
 			LateralTorsionBucklingAlphaLT_x1 = (Double)0.4;
 			LateralTorsionBucklingAlphaLT_x2 = (Double)0.2;
-			LateralTorsionBucklingModificationFactorType = (ConnectionDesignFramework.Model.ModificationFactor)ConnectionDesignFramework.Model.ModificationFactor.Equation;
+			LateralTorsionBucklingModificationFactorType = (ENConnectionDesign.ModificationFactor)ENConnectionDesign.ModificationFactor.Equation;
 			LateralTorsionBucklingModificationFactor = (Double)1.0;
 			LateralTorsionBucklingBetaFactor = (Double)0.75;
 			// Lengths are parsed from persistence strings with units, so each default carries its
@@ -1226,10 +1226,10 @@ namespace ENConnectionDesign.Connections
 				IsCorrosionExposed = Data.Read("IsCorrosionExposed", (Boolean)IsCorrosionExposed);
 				ConsiderStructuralIntegrity = Data.Read("ConsiderStructuralIntegrity", (Boolean)ConsiderStructuralIntegrity);
 				ConsiderSlipResistance = Data.Read("ConsiderSlipResistance", (Boolean)ConsiderSlipResistance);
-				SlipAldaDor = (ConnectionDesignFramework.Model.SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+				SlipAldaDor = (ENConnectionDesign.SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
 				NationalAnnexDescription = Data.Read("NationalAnnexDescription", (string)NationalAnnexDescription);
 				AllowedBoltGrades = Data.Read("AllowedBoltGrades", (string)AllowedBoltGrades);
-				TriangularLimitCalculationMethod = (ConnectionDesignFramework.Model.TriangularLimitMethod)Data.Read("TriangularLimitCalculationMethod", (int)TriangularLimitCalculationMethod);
+				TriangularLimitCalculationMethod = (ENConnectionDesign.TriangularLimitMethod)Data.Read("TriangularLimitCalculationMethod", (int)TriangularLimitCalculationMethod);
 				BoltPreloadReductionFactor = (Double)Data.Read("BoltPreloadReductionFactor", (double)BoltPreloadReductionFactor);
 				BucklingCurveLimits = Data.Read("BucklingCurveLimits", (string)BucklingCurveLimits);
 				AlphaCCFactor = (Double)Data.Read("AlphaCCFactor", (double)AlphaCCFactor);
@@ -1247,16 +1247,16 @@ namespace ENConnectionDesign.Connections
 				PartialSafetyFactorsGammaMu = (Double)Data.Read("PartialSafetyFactorsGammaMu", (double)PartialSafetyFactorsGammaMu);
 				PartialSafetyFactorsGammaMsre = (Double)Data.Read("PartialSafetyFactorsGammaMsre", (double)PartialSafetyFactorsGammaMsre);
 				PartialSafetyFactorsGammaMp = (Double)Data.Read("PartialSafetyFactorsGammaMp", (double)PartialSafetyFactorsGammaMp);
-				FastenersTensionPartialSafetyFactorsType = (ConnectionDesignFramework.Model.ModificationFactor)Data.Read("FastenersTensionPartialSafetyFactorsType", (int)FastenersTensionPartialSafetyFactorsType);
+				FastenersTensionPartialSafetyFactorsType = (ENConnectionDesign.ModificationFactor)Data.Read("FastenersTensionPartialSafetyFactorsType", (int)FastenersTensionPartialSafetyFactorsType);
 				FastenersPartialSafetyFactorsGammaMsTension = (Double)Data.Read("FastenersPartialSafetyFactorsGammaMsTension", (double)FastenersPartialSafetyFactorsGammaMsTension);
-				FastenersShearPartialSafetyFactorsType = (ConnectionDesignFramework.Model.ModificationFactor)Data.Read("FastenersShearPartialSafetyFactorsType", (int)FastenersShearPartialSafetyFactorsType);
+				FastenersShearPartialSafetyFactorsType = (ENConnectionDesign.ModificationFactor)Data.Read("FastenersShearPartialSafetyFactorsType", (int)FastenersShearPartialSafetyFactorsType);
 				FastenersPartialSafetyFactorsGammaMsShear = (Double)Data.Read("FastenersPartialSafetyFactorsGammaMsShear", (double)FastenersPartialSafetyFactorsGammaMsShear);
 				LateralTorsionBucklingLambdaLT_x1 = (Double)Data.Read("LateralTorsionBucklingLambdaLT_x1", (double)LateralTorsionBucklingLambdaLT_x1);
 				LateralTorsionBucklingLambdaLT_x2 = (Double)Data.Read("LateralTorsionBucklingLambdaLT_x2", (double)LateralTorsionBucklingLambdaLT_x2);
-				LateralTorsionBucklingAlphaLTFactorType = (ConnectionDesignFramework.Model.ModificationFactor)Data.Read("LateralTorsionBucklingAlphaLTFactorType", (int)LateralTorsionBucklingAlphaLTFactorType);
+				LateralTorsionBucklingAlphaLTFactorType = (ENConnectionDesign.ModificationFactor)Data.Read("LateralTorsionBucklingAlphaLTFactorType", (int)LateralTorsionBucklingAlphaLTFactorType);
 				LateralTorsionBucklingAlphaLT_x1 = (Double)Data.Read("LateralTorsionBucklingAlphaLT_x1", (double)LateralTorsionBucklingAlphaLT_x1);
 				LateralTorsionBucklingAlphaLT_x2 = (Double)Data.Read("LateralTorsionBucklingAlphaLT_x2", (double)LateralTorsionBucklingAlphaLT_x2);
-				LateralTorsionBucklingModificationFactorType = (ConnectionDesignFramework.Model.ModificationFactor)Data.Read("LateralTorsionBucklingModificationFactorType", (int)LateralTorsionBucklingModificationFactorType);
+				LateralTorsionBucklingModificationFactorType = (ENConnectionDesign.ModificationFactor)Data.Read("LateralTorsionBucklingModificationFactorType", (int)LateralTorsionBucklingModificationFactorType);
 				LateralTorsionBucklingModificationFactor = (Double)Data.Read("LateralTorsionBucklingModificationFactor", (double)LateralTorsionBucklingModificationFactor);
 				LateralTorsionBucklingBetaFactor = (Double)Data.Read("LateralTorsionBucklingBetaFactor", (double)LateralTorsionBucklingBetaFactor);
 				Setback = QuantityRepositoryTools.Read(Data, "Setback", Setback);

@@ -189,19 +189,19 @@ namespace ISConnectionDesign.Connections
             }
         }
 
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {
                 // Any index outside 0 to 2 gives null rather than an exception.
                 switch (Index)
                 {
-                    case 0: return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.ECDT_String, Description);
-                    case 1: return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.ECDT_Quantity, V2);
+                    case 0: return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, Description);
+                    case 1: return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.Quantity, V2);
                     // The load type integer is shown as text by mapping it through these two
                     // dropdown strings.
                     case 2: string[] tmp = { ISStrings.DROPDOWN_SER_00000001, ISStrings.DROPDOWN_SER_00000002 };
-                            return new DataColumm<string[]>("Load type", "", EColumnDataType.ECDT_String, ConverEnumColumnToArrayString.Convert(LoadType, Count, tmp));
+                            return new DataColumm<string[]>("Load type", "", EColumnDataType.String, ConverEnumColumnToArrayString.Convert(LoadType, Count, tmp));
                     default: return null;
                 }
             }

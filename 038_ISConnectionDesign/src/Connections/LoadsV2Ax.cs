@@ -210,20 +210,20 @@ namespace ISConnectionDesign.Connections
             }
         }
 
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {
                 // Indexes 0 to 3 map to the columns below; anything else returns null.
                 switch (Index)
                 {
-                    case 0: return new DataColumm<IStringColumn>("Description", "", EColumnDataType.ECDT_String, Description);
-                    case 1: return new DataColumm<IQuantityColumn>("Axial", "Beam", EColumnDataType.ECDT_Quantity, Axial);
-                    case 2: return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.ECDT_Quantity, V2);
+                    case 0: return new DataColumm<IStringColumn>("Description", "", EColumnDataType.String, Description);
+                    case 1: return new DataColumm<IQuantityColumn>("Axial", "Beam", EColumnDataType.Quantity, Axial);
+                    case 2: return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.Quantity, V2);
                     // The integer load type becomes text through the two dropdown strings, one
                     // string per row.
                     case 3: string[] tmp = { ISStrings.DROPDOWN_SER_00000001, ISStrings.DROPDOWN_SER_00000002 };
-                            return new DataColumm<string[]>("Load type", "", EColumnDataType.ECDT_String, ConverEnumColumnToArrayString.Convert(LoadType, Count, tmp));
+                            return new DataColumm<string[]>("Load type", "", EColumnDataType.String, ConverEnumColumnToArrayString.Convert(LoadType, Count, tmp));
                     default: return null;
                 }
             }

@@ -236,7 +236,7 @@ namespace ISConnectionDesign.Connections
             }
         }
 
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {
@@ -244,14 +244,14 @@ namespace ISConnectionDesign.Connections
                 // beam or left beam.
                 switch (Index)
                 {
-                    case 0: return new DataColumm<IStringColumn>("Description", "", EColumnDataType.ECDT_String, Description);
-                    case 1: return new DataColumm<IQuantityColumn>("Axial", "Right beam", EColumnDataType.ECDT_Quantity, Axial);
-                    case 2: return new DataColumm<IQuantityColumn>("V2", "Right beam", EColumnDataType.ECDT_Quantity, V2);
-                    case 3: return new DataColumm<IQuantityColumn>("V2", "Left beam", EColumnDataType.ECDT_Quantity, LeftBeamV2);
+                    case 0: return new DataColumm<IStringColumn>("Description", "", EColumnDataType.String, Description);
+                    case 1: return new DataColumm<IQuantityColumn>("Axial", "Right beam", EColumnDataType.Quantity, Axial);
+                    case 2: return new DataColumm<IQuantityColumn>("V2", "Right beam", EColumnDataType.Quantity, V2);
+                    case 3: return new DataColumm<IQuantityColumn>("V2", "Left beam", EColumnDataType.Quantity, LeftBeamV2);
                     // The load type is shown by mapping the stored integer to one of the two
                     // dropdown strings.
                     case 4: string[] tmp = { ISStrings.DROPDOWN_SER_00000001, ISStrings.DROPDOWN_SER_00000002 };
-                            return new DataColumm<string[]>("Load type", "", EColumnDataType.ECDT_String, ConverEnumColumnToArrayString.Convert(LoadType, Count, tmp));
+                            return new DataColumm<string[]>("Load type", "", EColumnDataType.String, ConverEnumColumnToArrayString.Convert(LoadType, Count, tmp));
                     default: return null;
                 }
             }

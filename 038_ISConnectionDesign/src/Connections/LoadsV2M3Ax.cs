@@ -233,20 +233,20 @@ namespace ISConnectionDesign.Connections
             }
         }
 
-        IDataColumn IDataTable.this[int Index]
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
         {
             get
             {
                 // Heading M3 is shown for the M33 column; indexes outside 0 to 4 return null.
                 switch (Index)
                 {
-                    case 0: return new DataColumm<IStringColumn>("Description", "", EColumnDataType.ECDT_String, Description);
-                    case 1: return new DataColumm<IQuantityColumn>("Axial", "Beam", EColumnDataType.ECDT_Quantity, Axial);
-                    case 2: return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.ECDT_Quantity, V2);
-                    case 3: return new DataColumm<IQuantityColumn>("M3", "Beam", EColumnDataType.ECDT_Quantity, M33);
+                    case 0: return new DataColumm<IStringColumn>("Description", "", EColumnDataType.String, Description);
+                    case 1: return new DataColumm<IQuantityColumn>("Axial", "Beam", EColumnDataType.Quantity, Axial);
+                    case 2: return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.Quantity, V2);
+                    case 3: return new DataColumm<IQuantityColumn>("M3", "Beam", EColumnDataType.Quantity, M33);
                     // The integer load type is shown as one of the two dropdown strings.
                     case 4: string[] tmp = { ISStrings.DROPDOWN_SER_00000001, ISStrings.DROPDOWN_SER_00000002 };
-                            return new DataColumm<string[]>("Load type", "", EColumnDataType.ECDT_String, ConverEnumColumnToArrayString.Convert(LoadType, Count, tmp));
+                            return new DataColumm<string[]>("Load type", "", EColumnDataType.String, ConverEnumColumnToArrayString.Convert(LoadType, Count, tmp));
                     default: return null;
                 }
             }

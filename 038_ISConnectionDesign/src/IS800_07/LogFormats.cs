@@ -19,5 +19,14 @@ namespace ISConnectionDesign.IS800_07
         {
             return value.ToSmartString(dataType, "{2}[", "]{2}");
         }
+
+        /// <summary>
+        /// The value set in a log style (such as "~math~"): the marker opens and closes it, as the
+        /// bold marker does around a result.
+        /// </summary>
+        public static string ToSmartString(this double value, string style)
+        {
+            return style + value.ToSmartString() + style;
+        }
     }
 }

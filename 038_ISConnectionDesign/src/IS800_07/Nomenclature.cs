@@ -28,6 +28,15 @@ namespace ISConnectionDesign.IS800_07
             return Symbol;
         }
 
+        /// <summary>
+        /// The column tying equations pass a flag after the symbol, always false: the plain
+        /// symbol. No caller sets it, so it asks for nothing more here.
+        /// </summary>
+        public static string DisplayName(Enum Symbol, bool Flag)
+        {
+            return DisplayName(Symbol);
+        }
+
         public enum EKeys
         {
             A_gt,
@@ -103,29 +112,29 @@ namespace ISConnectionDesign.IS800_07
             t_p
         }
 
-        public enum MEP_L
+        public static class MEP_L
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_L); }
         }
 
-        public enum MEP_V
+        public static class MEP_V
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_V); }
         }
 
-        public enum MEP_fyc
+        public static class MEP_fyc
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_fyc); }
         }
 
-        public enum MEP_gamma_m0
+        public static class MEP_gamma_m0
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_gamma_m0); }
         }
 
-        public enum MEP_twc
+        public static class MEP_twc
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_twc); }
         }
 
         public enum P

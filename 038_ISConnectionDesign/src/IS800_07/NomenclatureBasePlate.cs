@@ -22,6 +22,14 @@ namespace ISConnectionDesign.IS800_07
             return Symbol.ToString();
         }
 
+        /// <summary>
+        /// A symbol named by its key (the MEP_* keys give theirs as Nomenclature.id).
+        /// </summary>
+        public static string DisplayName(string Symbol)
+        {
+            return Symbol;
+        }
+
         public enum DisplayNames
         {
             M_1,
@@ -76,24 +84,24 @@ namespace ISConnectionDesign.IS800_07
             t_f2
         }
 
-        public enum MEP_T_weld
+        public static class MEP_T_weld
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_T_weld); }
         }
 
-        public enum MEP_b_eff
+        public static class MEP_b_eff
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_b_eff); }
         }
 
-        public enum MEP_dbolt
+        public static class MEP_dbolt
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_dbolt); }
         }
 
-        public enum MEP_lIGT
+        public static class MEP_lIGT
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_lIGT); }
         }
 
         public enum Symbol

@@ -22,29 +22,37 @@ namespace ISConnectionDesign.IS800_07
             return Symbol.ToString();
         }
 
-        public enum MEP_Hc
+        /// <summary>
+        /// A symbol named by its key (the MEP_* keys give theirs as Nomenclature.id).
+        /// </summary>
+        public static string DisplayName(string Symbol)
         {
-            Nomenclature
+            return Symbol;
         }
 
-        public enum MEP_Mc
+        public static class MEP_Hc
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_Hc); }
         }
 
-        public enum MEP_N
+        public static class MEP_Mc
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_Mc); }
         }
 
-        public enum MEP_costheta
+        public static class MEP_N
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_N); }
         }
 
-        public enum MEP_eload
+        public static class MEP_costheta
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_costheta); }
+        }
+
+        public static class MEP_eload
+        {
+            public static class Nomenclature { public const string id = nameof(MEP_eload); }
         }
     }
 }

@@ -32,6 +32,31 @@ namespace ISConnectionDesign.IS800_07
         z_cgmax
     }
 
+    // Symbols of the column tying and fillet weld equations (SCI P358), named as Nomenclature.DisplayName(Col.x, false).
+    public enum Col
+    {
+        Moment,
+        Root,
+        TyingResistance,
+        b,
+        c,
+        d_0,
+        find_F_wp,
+        find_b_0,
+        find_beta_1,
+        find_eta_1,
+        find_f_wd,
+        find_f_wn,
+        find_gamma_1,
+        find_p_1,
+        gamma_mw,
+        h_w,
+        t_pf,
+        t_t,
+        t_w,
+        x
+    }
+
     public enum ECProperty
     {
         E101_Schema_F_us,

@@ -22,6 +22,14 @@ namespace ISConnectionDesign.IS800_07
             return Symbol.ToString();
         }
 
+        /// <summary>
+        /// A symbol named by its key (the MEP_* keys give theirs as Nomenclature.id).
+        /// </summary>
+        public static string DisplayName(string Symbol)
+        {
+            return Symbol;
+        }
+
         public enum DisplayNames
         {
             M_bpRd,
@@ -93,34 +101,34 @@ namespace ISConnectionDesign.IS800_07
             StraightEndDistoFreeEndDir
         }
 
-        public enum MEP_Syield
+        public static class MEP_Syield
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_Syield); }
         }
 
-        public enum MEP_e1
+        public static class MEP_e1
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_e1); }
         }
 
-        public enum MEP_r_c
+        public static class MEP_r_c
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_r_c); }
         }
 
-        public enum MEP_renum
+        public static class MEP_renum
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_renum); }
         }
 
-        public enum MEP_t_wc
+        public static class MEP_t_wc
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_t_wc); }
         }
 
-        public enum MEP_w
+        public static class MEP_w
         {
-            Nomenclature
+            public static class Nomenclature { public const string id = nameof(MEP_w); }
         }
 
         public enum P

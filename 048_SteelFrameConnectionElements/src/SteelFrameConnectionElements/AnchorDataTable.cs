@@ -20,7 +20,7 @@ namespace SteelFrameConnectionElements
         }
         public string Title { get { return mTitle; } }
         public string SuperTitle { get { return string.Empty; } }
-        public EColumnDataType DataType { get { return EColumnDataType.INTEGER; } }
+        public EColumnDataType DataType { get { return EColumnDataType.Integer; } }
         /// <summary>
         /// A new IntegerDataID is returned on each read; it holds no state, so every instance gives
         /// the same numbers.
@@ -38,7 +38,7 @@ namespace SteelFrameConnectionElements
         }
         public string Title { get { return mTitle; } }
         public string SuperTitle { get { return string.Empty; } }
-        public EColumnDataType DataType { get { return EColumnDataType.DOUBLE; } }
+        public EColumnDataType DataType { get { return EColumnDataType.Double; } }
         public object Data { get { return new DoubleData(mData); } }
     }
     /// <summary>

@@ -513,12 +513,12 @@ namespace SteelFrameConnectionElements
     public void CollectElementList(TConnectionElementList ConnectionElementList, Section ColumnSection, double ColumnDepth)
     {
       string plateDescription = PlateTools.BuildPlateDescription(m_basePlateData.LongitudinalDim, m_basePlateData.TransversalDim, m_basePlateData.Thickness);
-      ConnectionElementList.AddPlate(m_basePlateData.Material.Name, plateDescription, m_basePlateData.LongitudinalDim, m_basePlateData.TransversalDim, m_basePlateData.Thickness, LocationDescriptors.Description(ElementLocations.ColumnBase), ElementLocations.ColumnBase);
+      ConnectionElementList.AddPlate(m_basePlateData.Material.Name, plateDescription, m_basePlateData.LongitudinalDim, m_basePlateData.TransversalDim, m_basePlateData.Thickness, ElementLocations.ColumnBase, ElementLocations.ColumnBase);
 
       if (m_shearKeyType == ShearKeyType.Lug)
       {
         string shearLugPlateDescription = PlateTools.BuildPlateDescription(m_shearLugData.Width, m_shearLugData.Depth, m_shearLugData.Thickness);
-        ConnectionElementList.AddPlate(m_basePlateData.Material.Name, shearLugPlateDescription, m_shearLugData.Width, m_shearLugData.Depth, m_shearLugData.Thickness, LocationDescriptors.Description(ElementLocations.ColumnBase), ElementLocations.ColumnBase);
+        ConnectionElementList.AddPlate(m_basePlateData.Material.Name, shearLugPlateDescription, m_shearLugData.Width, m_shearLugData.Depth, m_shearLugData.Thickness, ElementLocations.ColumnBase, ElementLocations.ColumnBase);
       }
 
       var geometryConnector = new TBasePlateConnector(ColumnSection, m_columnFlangePosition);

@@ -12,7 +12,6 @@ using Bentley.Structural.Units;
 using SteelFrameConnectionElements.Drawing.Plate;
 using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.Connector;
-using static SteelFrameConnectionElements.Drawing.TUtilities;
 
 namespace SteelFrameConnectionElements
 {

@@ -20,7 +20,7 @@ namespace SteelFrameConnectionElements
             private void DrawTitle(IDxf Dxf)
             {
                 Dxf.PushAll();
-                Dxf.TextJustify(HorizontalTextAlignment.center, VerticalTextAlignment.Top);
+                Dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Top);
                 // The title is kept at least 30 inches above the origin, even when the plate is
                 // short and the computed Y is smaller.
                 Dxf.Translate(this.GetTitlePositionX(), Math.Max((double) (30.0 * GlobalUnitSystem.Length.In), this.GetTitlePositionY()));

@@ -145,12 +145,12 @@ namespace AISCConnectionDesign.ACI318.Design
                     // mTitles is indexed directly by column, so it needs at least COLUMN_COUNT
                     // entries.
                     return new DesignDataColumm<int[]>(mTitles[Index],
-                                                        EColumnDataType.JointNumber,
+                                                        EColumnDataType.Integer,
                                                         GetIDColumn());
                 case 1:
                 case 2:
                     return new DesignDataColumm<Quantity[]>(mTitles[Index],
-                                            EColumnDataType.Force,
+                                            EColumnDataType.Quantity,
                                             GetQuantityColumn(Index));
                 case 3:
                     // The anchors array is returned as it is, not rebuilt. Its length is expected

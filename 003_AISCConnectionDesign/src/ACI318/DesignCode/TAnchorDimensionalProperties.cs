@@ -2,7 +2,6 @@ using AISCConnectionDesign.Loads;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Members;
 using System;
-using static Bentley.Structural.Units.GlobalUnitSystem.Length;
 using Bentley.GeometryNET;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
@@ -13,6 +12,9 @@ namespace AISCConnectionDesign.ACI318.DesignCode
     public class TAnchorDimensionalProperties
 
     {
+        private static double mm => Bentley.Structural.Units.GlobalUnitSystem.Length.mm;
+        private static double In => Bentley.Structural.Units.GlobalUnitSystem.Length.In;
+        private static double In2 => Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
         /// <summary>
         /// Diameters match a table row when they are within 0.1 mm, which absorbs unit-conversion
         /// round-off. Nominal sizes are at least 1/8 in apart, so two rows can never both match.
@@ -55,10 +57,10 @@ namespace AISCConnectionDesign.ACI318.DesignCode
                 // headed stud, Square headed bolt, hex headed bolt, standard nut
                 switch (HeadType)
                 {
-                    case AnchorHeadTypes.Stud: return 0.142 * In2;
-                    case AnchorHeadTypes.SquareHead: return 0.201 * In2;
-                    case AnchorHeadTypes.HexHead: return 0.117 * In2;
-                    case AnchorHeadTypes.StandardNut: return 0.167 * In2;
+                    case AnchorHeadTypes.Square: return 0.142 * In2;
+                    case AnchorHeadTypes.HeavySquare: return 0.201 * In2;
+                    case AnchorHeadTypes.Hexagonal: return 0.117 * In2;
+                    case AnchorHeadTypes.HeavyHexagonal: return 0.167 * In2;
                     // Head types not listed return zero bearing area even when the diameter
                     // matches.
                     default: return 0;
@@ -69,10 +71,10 @@ namespace AISCConnectionDesign.ACI318.DesignCode
                 // headed stud, Square headed bolt, hex headed bolt, standard nut
                 switch (HeadType)
                 {
-                    case AnchorHeadTypes.Stud: return 0.280 * In2;
-                    case AnchorHeadTypes.SquareHead: return 0.362 * In2;
-                    case AnchorHeadTypes.HexHead: return 0.164 * In2;
-                    case AnchorHeadTypes.StandardNut: return 0.299 * In2;
+                    case AnchorHeadTypes.Square: return 0.280 * In2;
+                    case AnchorHeadTypes.HeavySquare: return 0.362 * In2;
+                    case AnchorHeadTypes.Hexagonal: return 0.164 * In2;
+                    case AnchorHeadTypes.HeavyHexagonal: return 0.299 * In2;
                     default: return 0;
                 }
             }
@@ -81,10 +83,10 @@ namespace AISCConnectionDesign.ACI318.DesignCode
                 // headed stud, Square headed bolt, hex headed bolt, standard nut
                 switch (HeadType)
                 {
-                    case AnchorHeadTypes.Stud: return 0.464 * In2;
-                    case AnchorHeadTypes.SquareHead: return 0.569 * In2;
-                    case AnchorHeadTypes.HexHead: return 0.291 * In2;
-                    case AnchorHeadTypes.StandardNut: return 0.467 * In2;
+                    case AnchorHeadTypes.Square: return 0.464 * In2;
+                    case AnchorHeadTypes.HeavySquare: return 0.569 * In2;
+                    case AnchorHeadTypes.Hexagonal: return 0.291 * In2;
+                    case AnchorHeadTypes.HeavyHexagonal: return 0.467 * In2;
                     default: return 0;
                 }
             }
@@ -93,10 +95,10 @@ namespace AISCConnectionDesign.ACI318.DesignCode
                 // headed stud, Square headed bolt, hex headed bolt, standard nut
                 switch (HeadType)
                 {
-                    case AnchorHeadTypes.Stud: return 0.693 * In2;
-                    case AnchorHeadTypes.SquareHead: return 0.822 * In2;
-                    case AnchorHeadTypes.HexHead: return 0.454 * In2;
-                    case AnchorHeadTypes.StandardNut: return 0.671 * In2;
+                    case AnchorHeadTypes.Square: return 0.693 * In2;
+                    case AnchorHeadTypes.HeavySquare: return 0.822 * In2;
+                    case AnchorHeadTypes.Hexagonal: return 0.454 * In2;
+                    case AnchorHeadTypes.HeavyHexagonal: return 0.671 * In2;
                     default: return 0;
                 }
             }
@@ -105,10 +107,10 @@ namespace AISCConnectionDesign.ACI318.DesignCode
                 // headed stud, Square headed bolt, hex headed bolt, standard nut
                 switch (HeadType)
                 {
-                    case AnchorHeadTypes.Stud: return 0.824 * In2;
-                    case AnchorHeadTypes.SquareHead: return 1.121 * In2;
-                    case AnchorHeadTypes.HexHead: return 0.654 * In2;
-                    case AnchorHeadTypes.StandardNut: return 0.911 * In2;
+                    case AnchorHeadTypes.Square: return 0.824 * In2;
+                    case AnchorHeadTypes.HeavySquare: return 1.121 * In2;
+                    case AnchorHeadTypes.Hexagonal: return 0.654 * In2;
+                    case AnchorHeadTypes.HeavyHexagonal: return 0.911 * In2;
                     default: return 0;
                 }
             }
@@ -117,10 +119,10 @@ namespace AISCConnectionDesign.ACI318.DesignCode
                 // headed stud, Square headed bolt, hex headed bolt, standard nut
                 switch (HeadType)
                 {
-                    case AnchorHeadTypes.Stud: return 1.121 * In2;
-                    case AnchorHeadTypes.SquareHead: return 1.465 * In2;
-                    case AnchorHeadTypes.HexHead: return 0.891 * In2;
-                    case AnchorHeadTypes.StandardNut: return 1.188 * In2;
+                    case AnchorHeadTypes.Square: return 1.121 * In2;
+                    case AnchorHeadTypes.HeavySquare: return 1.465 * In2;
+                    case AnchorHeadTypes.Hexagonal: return 0.891 * In2;
+                    case AnchorHeadTypes.HeavyHexagonal: return 1.188 * In2;
                     default: return 0;
                 }
             }
@@ -129,10 +131,10 @@ namespace AISCConnectionDesign.ACI318.DesignCode
                 // headed stud, Square headed bolt, hex headed bolt, standard nut
                 switch (HeadType)
                 {
-                    case AnchorHeadTypes.Stud: return 1.465 * In2;
-                    case AnchorHeadTypes.SquareHead: return 1.855 * In2;
-                    case AnchorHeadTypes.HexHead: return 1.163 * In2;
-                    case AnchorHeadTypes.StandardNut: return 1.501 * In2;
+                    case AnchorHeadTypes.Square: return 1.465 * In2;
+                    case AnchorHeadTypes.HeavySquare: return 1.855 * In2;
+                    case AnchorHeadTypes.Hexagonal: return 1.163 * In2;
+                    case AnchorHeadTypes.HeavyHexagonal: return 1.501 * In2;
                     default: return 0;
                 }
             }
@@ -141,10 +143,10 @@ namespace AISCConnectionDesign.ACI318.DesignCode
                 // headed stud, Square headed bolt, hex headed bolt, standard nut
                 switch (HeadType)
                 {
-                    case AnchorHeadTypes.Stud: return 1.854 * In2;
-                    case AnchorHeadTypes.SquareHead: return 2.291 * In2;
-                    case AnchorHeadTypes.HexHead: return 1.472 * In2;
-                    case AnchorHeadTypes.StandardNut: return 1.851 * In2;
+                    case AnchorHeadTypes.Square: return 1.854 * In2;
+                    case AnchorHeadTypes.HeavySquare: return 2.291 * In2;
+                    case AnchorHeadTypes.Hexagonal: return 1.472 * In2;
+                    case AnchorHeadTypes.HeavyHexagonal: return 1.851 * In2;
                     default: return 0;
                 }
             }
@@ -153,10 +155,10 @@ namespace AISCConnectionDesign.ACI318.DesignCode
                 // headed stud, Square headed bolt, hex headed bolt, standard nut
                 switch (HeadType)
                 {
-                    case AnchorHeadTypes.Stud: return 2.228 * In2;
-                    case AnchorHeadTypes.SquareHead: return 2.773 * In2;
-                    case AnchorHeadTypes.HexHead: return 1.817 * In2;
-                    case AnchorHeadTypes.StandardNut: return 2.237 * In2;
+                    case AnchorHeadTypes.Square: return 2.228 * In2;
+                    case AnchorHeadTypes.HeavySquare: return 2.773 * In2;
+                    case AnchorHeadTypes.Hexagonal: return 1.817 * In2;
+                    case AnchorHeadTypes.HeavyHexagonal: return 2.237 * In2;
                     default: return 0;
                 }
             }
@@ -165,10 +167,10 @@ namespace AISCConnectionDesign.ACI318.DesignCode
                 // headed stud, Square headed bolt, hex headed bolt, standard nut
                 switch (HeadType)
                 {
-                    case AnchorHeadTypes.Stud: return 2.769 * In2;
-                    case AnchorHeadTypes.SquareHead: return 3.3 * In2;
-                    case AnchorHeadTypes.HexHead: return 2.199 * In2;
-                    case AnchorHeadTypes.StandardNut: return 2.659 * In2;
+                    case AnchorHeadTypes.Square: return 2.769 * In2;
+                    case AnchorHeadTypes.HeavySquare: return 3.3 * In2;
+                    case AnchorHeadTypes.Hexagonal: return 2.199 * In2;
+                    case AnchorHeadTypes.HeavyHexagonal: return 2.659 * In2;
                     default: return 0;
                 }
             }
@@ -177,10 +179,10 @@ namespace AISCConnectionDesign.ACI318.DesignCode
                 // headed stud, Square headed bolt, hex headed bolt, standard nut
                 switch (HeadType)
                 {
-                    case AnchorHeadTypes.Stud: return 3.295 * In2;
-                    case AnchorHeadTypes.SquareHead: return 3.873 * In2;
-                    case AnchorHeadTypes.HexHead: return 2.617 * In2;
-                    case AnchorHeadTypes.StandardNut: return 3.118 * In2;
+                    case AnchorHeadTypes.Square: return 3.295 * In2;
+                    case AnchorHeadTypes.HeavySquare: return 3.873 * In2;
+                    case AnchorHeadTypes.Hexagonal: return 2.617 * In2;
+                    case AnchorHeadTypes.HeavyHexagonal: return 3.118 * In2;
                     default: return 0;
                 }
             }

@@ -30,7 +30,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 case 0:
                     return new DesignDataColumm<string[]>(mTitles[Index], EColumnDataType.String, mDescriptions);
                 case 1:
-                    return new DesignDataColumm<Quantity[]>(mTitles[Index], EColumnDataType.QuantityValue, mValues);
+                    return new DesignDataColumm<Quantity[]>(mTitles[Index], EColumnDataType.Quantity, mValues);
                 default:
                     return null;
             }

@@ -45,7 +45,7 @@ namespace AISCSpecifications.AISC341._2010
         {
             if (sectionShapes == SectionShapes.HSS_CALVALIN ||
                 sectionShapes == SectionShapes.L ||
-                sectionShapes == SectionShapes.Angle2 ||
+                sectionShapes == SectionShapes.T2L ||
                 sectionShapes == SectionShapes.Angle2Reversed ||
                 sectionShapes == SectionShapes.WideFlangeShape ||
                 sectionShapes == SectionShapes.MixedShape)
@@ -83,7 +83,7 @@ namespace AISCSpecifications.AISC341._2010
         {
             if (sectionShapes == SectionShapes.HSS_CALVALIN ||
                 sectionShapes == SectionShapes.L ||
-                sectionShapes == SectionShapes.Angle2 ||
+                sectionShapes == SectionShapes.T2L ||
                 sectionShapes == SectionShapes.Angle2Reversed ||
                 sectionShapes == SectionShapes.WideFlangeShape ||
                 sectionShapes == SectionShapes.MixedShape)

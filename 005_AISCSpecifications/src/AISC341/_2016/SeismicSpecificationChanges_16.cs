@@ -97,7 +97,7 @@ namespace AISCSpecifications.AISC341._2016
                 case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.L:
-                case SectionShapes.L2:
+                case SectionShapes.T2L:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.ROUND_BAR:
@@ -135,7 +135,7 @@ namespace AISCSpecifications.AISC341._2016
                 case SectionShapes.C:
                 case SectionShapes.I2C:
                 case SectionShapes.L:
-                case SectionShapes.L2:
+                case SectionShapes.T2L:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CALVALIN:
                 case SectionShapes.ROUND_BAR:

@@ -85,9 +85,9 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         public void AddCompatibilityWarnings()
         {
-            m_designer.AddWarning(m_owner, CheckConnectorFitInBeam(), WarningTypes.fatal);
-            m_designer.AddWarning(m_owner, CheckConnectorFitInSupport(), WarningTypes.fatal);
-            m_designer.AddWarning(m_owner, CheckMembersCompatibility(), WarningTypes.fatal);
+            m_designer.AddWarning(m_owner, CheckConnectorFitInBeam(), WarningTypes.Geometry);
+            m_designer.AddWarning(m_owner, CheckConnectorFitInSupport(), WarningTypes.Geometry);
+            m_designer.AddWarning(m_owner, CheckMembersCompatibility(), WarningTypes.Geometry);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     "~symbol~", // 3
                     "~*I~", // 4
                     "~*B~", // 5
-                    Nomenclature.DisplayName( (int)ASTypes.NomenclatureASSpecional.Ze ), // 6
+                    Nomenclature.DisplayName( (int)NomenclatureASSpecional.Ze ), // 6
                     DoubleExtension.ToSmartString( TimesFactor, DataType.DefaultLarge), // 7
                     Nomenclature.DisplayName( (int)NomenclatureCommon.Z ), // 8
                     Nomenclature.DisplayName( (int)NomenclatureASSpecional.lambda_s ), // 9
@@ -47,7 +47,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                     "~symbol~", // 3
                     "~*I~", // 4
                     "~*B~", // 5
-                    Nomenclature.DisplayName( (int)ASTypes.NomenclatureASSpecional.Ze ), // 6
+                    Nomenclature.DisplayName( (int)NomenclatureASSpecional.Ze ), // 6
                     Nomenclature.DisplayName( (int)NomenclatureCommon.Z ), // 7
                     Nomenclature.DisplayName( (int)NomenclatureASSpecional.lambda_s ), // 8
                     DoubleExtension.ToSmartString( Z, DataType.SectionModulus, "{2}[", "]{2}"), // 9

@@ -10,6 +10,7 @@ using Bentley.Structural.Units;
 using MathExtensions;
 using General.Core;
 using JalsaLia.LanguageStrings;
+using SteelConnectionElements;
 
 namespace JalsaLia.Connections
 {

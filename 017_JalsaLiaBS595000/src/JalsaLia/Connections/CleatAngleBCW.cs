@@ -13,6 +13,7 @@ using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
 using static MathExtensions.MathEx;
 using JalsaLia.LanguageStrings;
+using SteelConnectionElements;
 
 namespace JalsaLia.Connections
 {

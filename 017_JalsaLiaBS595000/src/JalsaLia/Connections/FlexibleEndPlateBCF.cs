@@ -12,6 +12,7 @@ using General.Core;
 using SteelFrameConnectionElements;
 using MathExtensions;
 using JalsaLia.LanguageStrings;
+using SteelConnectionElements;
 
 namespace JalsaLia.Connections
 {

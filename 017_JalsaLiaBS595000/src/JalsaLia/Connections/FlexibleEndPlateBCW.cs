@@ -19,6 +19,7 @@ using Bentley.Structural.Units;
 
 using JalsaLia.Connections;
 using JalsaLia.LanguageStrings;
+using SteelConnectionElements;
 
 namespace JalsaLia.Connections
 {

@@ -210,23 +210,22 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             // Configurations other than Standard ignore the brace shape and always return 1.20.
             switch (gussetConfiguration)
             {
-                case CSAGussetConfiguration.Standard:
+                case CSAGussetConfiguration.Corner:
                     //Section 13.10c)
                     switch (braceShape)
                     {
                         // Bars, W, WT, rectangular and round tubes share the 0.6 factor.
-                        case SectionShapes.Rectangle:
-                        case SectionShapes.RectangularTubes:
-                        case SectionShapes.RoundTubes:
+                        case SectionShapes.ROUND_BAR:
+                        case SectionShapes.HSS_RECT:
+                        case SectionShapes.HSS_CALVALIN:
                         case SectionShapes.I:
                         case SectionShapes.T:
                             //Rectangular bar, W, WT, RHS or CHS braces
                             return 0.6;
                         case SectionShapes.L:
-                        case SectionShapes.AngleWT:
+                        case SectionShapes.T2L:
                             return 0.5;
                         case SectionShapes.C:
-                        case SectionShapes.T:
                             return 1.20;
                         // Any shape not listed here, and any unknown configuration below, throws
                         // ArgumentException instead of falling back to a default factor.
@@ -234,11 +233,11 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                             throw new ArgumentException();
                     }
 
-                case CSAGussetConfiguration.Through:
+                case CSAGussetConfiguration.Y:
                     //Section 13.10d)
                     return 1.20;
 
-                case CSAGussetConfiguration.KBrace:
+                case CSAGussetConfiguration.K:
                     return 1.20;
 
                 default:
@@ -950,7 +949,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             // An ordinary steel moment frame never triggers the seismic provisions, even when they
             // are switched on.
-            return m_designParameters.SeismicProvisions && (m_designParameters.FramingSystem != FramingSystem.OrdinarySteelMomentFrame);
+            return m_designParameters.SeismicProvisions && (m_designParameters.FramingSystem != MomentFrameType.None);
         }
 
         /// <summary>

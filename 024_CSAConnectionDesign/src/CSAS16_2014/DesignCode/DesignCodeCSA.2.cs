@@ -24,7 +24,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             switch (Grade)
             {
                 case BoltGrade.ASTM_Standard_A193B7:
-                case BoltGrade.ASTM_Standard_A307_A:
+                case BoltGrade.A307:
                     return 240 * GlobalUnitSystem.Stress.MPa;
 
                 case BoltGrade.Standard_AS_1252_Grade_7P2:
@@ -34,8 +34,8 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                 case BoltGrade.SwedishStandard_8_8:
                     return 240 * GlobalUnitSystem.Stress.MPa;
 
-                case BoltGrade.ASTM_Standard_A325_F:
-                case BoltGrade.ASTM_Standard_A490_X:
+                case BoltGrade.A325:
+                case BoltGrade.A490:
                     return 660 * GlobalUnitSystem.Stress.MPa;
 
                 case BoltGrade.Standard_AS_1252_Grade_10P9:
@@ -58,7 +58,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             switch (grade)
             {
                 case BoltGrade.ASTM_Standard_A193B7:
-                case BoltGrade.ASTM_Standard_A307_A:
+                case BoltGrade.A307:
                     return 400 * GlobalUnitSystem.Stress.MPa;
 
                 case BoltGrade.Standard_AS_1252_Grade_7P2:
@@ -68,8 +68,8 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                 case BoltGrade.SwedishStandard_8_8:
                     return 500 * GlobalUnitSystem.Stress.MPa;
 
-                case BoltGrade.ASTM_Standard_A325_F:
-                case BoltGrade.ASTM_Standard_A490_X:
+                case BoltGrade.A325:
+                case BoltGrade.A490:
                     return 830 * GlobalUnitSystem.Stress.MPa;
 
                 case BoltGrade.Standard_AS_1252_Grade_10P9:
@@ -525,7 +525,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             double Beta;
             switch (Option)
             {
-                case UFMMomentAppliedToInterface.BeamAndColumnFree:
+                case UFMMomentAppliedToInterface.ToBoth:
 
                     // With both interfaces free, Alpha and Beta are solved from the K, K' and D
                     // factors, so no interface moment arises when the geometry allows it.
@@ -540,7 +540,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
 
                     break;
 
-                case UFMMomentAppliedToInterface.BeamFree:
+                case UFMMomentAppliedToInterface.ToBeam:
 
                     // Beam interface free: Beta comes from BetaBar, then Alpha is back-solved to
                     // satisfy the geometric constraint.
@@ -550,7 +550,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
 
                     break;
 
-                case UFMMomentAppliedToInterface.ColumnFree:
+                case UFMMomentAppliedToInterface.ToColumn:
 
                     Alpha = EqUFMFactorAlphaRigidColumn.Calc(AlphaBar);
 
@@ -663,7 +663,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
 
         private int GetNroOfFlanges(SectionShapes MemberShape)
         {
-            if (MemberShape == SectionShapes.I_Shape)
+            if (MemberShape == SectionShapes.I)
             {
                 return 2;
             }
@@ -679,7 +679,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             int Nroflanges = GetNroOfFlanges(MemberShape);
             // Plates of shape Other double the leg count, one per side of each flange.
-            if (FlangePlateShape == SectionShapes.Other)
+            if (FlangePlateShape == SectionShapes.T2L)
             {
                 Nroflanges = 2 * Nroflanges;
             }

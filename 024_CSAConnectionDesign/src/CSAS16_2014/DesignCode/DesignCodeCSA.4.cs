@@ -123,11 +123,11 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                     // plain hex formula, so only two distinct area equations exist.
                     case AnchorHeadTypes.Square:
                     return EqAnchorSquareBearingArea.Calc(AnchorHeadDimention, AnchorArea);         // Head dimention is 1.5 * T (CSA S16-14)
-                case AnchorHeadTypes.Round:
+                case AnchorHeadTypes.HeavySquare:
                     return EqAnchorSquareBearingArea.Calc(AnchorHeadDimention, AnchorArea);
-                case AnchorHeadTypes.HeavyHex:
+                case AnchorHeadTypes.HeavyHexagonal:
                     return EqAnchorHexBearingArea.Calc(AnchorHeadDimention, AnchorArea);
-                case AnchorHeadTypes.Hex:
+                case AnchorHeadTypes.Hexagonal:
                     return EqAnchorHexBearingArea.Calc(AnchorHeadDimention, AnchorArea);
 
             }
@@ -368,45 +368,45 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                 // The imperial cases are labelled by inch fractions but hold the tabulated bar
                 // areas, so 0.20 in² for Inch_1by4 is the listed area and not the area of a
                 // quarter-inch circle (about 0.049 in²).
-                case ReinforcementBarSize.Inch_1by8:
+                case ReinforcementBarSize.No_3:
                     return (0.11 * GlobalUnitSystem.Length.In2);
-                case ReinforcementBarSize.Inch_1by4:
+                case ReinforcementBarSize.No_4:
                     return (0.20 * GlobalUnitSystem.Length.In2);
-                case ReinforcementBarSize.Inch_3by8:
+                case ReinforcementBarSize.No_5:
                     return (0.31 * GlobalUnitSystem.Length.In2);
-                case ReinforcementBarSize.Inch_1by2:
+                case ReinforcementBarSize.No_6:
                     return (0.44 * GlobalUnitSystem.Length.In2);
-                case ReinforcementBarSize.Inch_5by8:
+                case ReinforcementBarSize.No_7:
                     return (0.6 * GlobalUnitSystem.Length.In2);
-                case ReinforcementBarSize.Inch_3by4:
+                case ReinforcementBarSize.No_8:
                     return (0.79 * GlobalUnitSystem.Length.In2);
-                case ReinforcementBarSize.Inch_7by8:
+                case ReinforcementBarSize.No_9:
                     return (1.00 * GlobalUnitSystem.Length.In2);
-                case ReinforcementBarSize.Inch_1:
+                case ReinforcementBarSize.No_10:
                     return (1.27 * GlobalUnitSystem.Length.In2);
-                case ReinforcementBarSize.Inch_1_1by8:
+                case ReinforcementBarSize.No_11:
                     return (1.56 * GlobalUnitSystem.Length.In2);
-                case ReinforcementBarSize.Inch_1_1by4:
+                case ReinforcementBarSize.No_14:
                     return (2.25 * GlobalUnitSystem.Length.In2);
-                case ReinforcementBarSize.Inch_2:
+                case ReinforcementBarSize.No_18:
                     return (4.00 * GlobalUnitSystem.Length.In2);
                 // The metric areas are tabulated per size and kept as written in mm²; they are not
                 // recomputed from the nominal diameter.
-                case ReinforcementBarSize.mm_10:
+                case ReinforcementBarSize.No_8mm:
                     return (50.3 * GlobalUnitSystem.Length.mm2);
-                case ReinforcementBarSize.mm_15:
+                case ReinforcementBarSize.No_10mm:
                     return (78.5 * GlobalUnitSystem.Length.mm2);
-                case ReinforcementBarSize.mm_20:
+                case ReinforcementBarSize.No_12mm:
                     return (113.0 * GlobalUnitSystem.Length.mm2);
-                case ReinforcementBarSize.mm_25:
+                case ReinforcementBarSize.No_16mm:
                     return (201.0 * GlobalUnitSystem.Length.mm2);
-                case ReinforcementBarSize.mm_30:
+                case ReinforcementBarSize.No_20mm:
                     return (314.0 * GlobalUnitSystem.Length.mm2);
-                case ReinforcementBarSize.mm_35:
+                case ReinforcementBarSize.No_25mm:
                     return (491.0 * GlobalUnitSystem.Length.mm2);
-                case ReinforcementBarSize.mm_45:
+                case ReinforcementBarSize.No_32mm:
                     return (804.0 * GlobalUnitSystem.Length.mm2);
-                case ReinforcementBarSize.mm_55:
+                case ReinforcementBarSize.No_40mm:
                     return (1260.0 * GlobalUnitSystem.Length.mm2);
             }
             // A bar size that is not listed gives 0, which makes the reinforcement tensile and
@@ -488,13 +488,13 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             switch (ColShape)
             {
-                case SectionShapes.WFlangeSection:
-                case SectionShapes.CSection:
+                case SectionShapes.I:
+                case SectionShapes.I2C:
                 case SectionShapes.C:
                     return EqCantDimParallelMomInMajorAxis.Calc(BPLength, ColDepth);
-                case SectionShapes.HSSRectangularSection:
+                case SectionShapes.HSS_RECT:
                     return EqCantDimParaMomHSSrInMajorAxis.Calc(BPLength, ColDepth);
-                case SectionShapes.HSSRoundSection:
+                case SectionShapes.HSS_CALVALIN:
                     return EqCantDimParallelMomHSSc.Calc(BPLength, ColDepth);
             }
             return 0;
@@ -507,13 +507,13 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             switch (ColShape)
             {
-                case SectionShapes.WFlangeSection:
-                case SectionShapes.CSection:
+                case SectionShapes.I:
+                case SectionShapes.I2C:
                 case SectionShapes.C:
                     return EqCantDimParallelMomInMinorAxis.Calc(BPLength, ColBf);
-                case SectionShapes.HSSRectangularSection:
+                case SectionShapes.HSS_RECT:
                     return EqCantDimParaMomHSSrInMinorAxis.Calc(BPLength, ColBf);
-                case SectionShapes.HSSRoundSection:
+                case SectionShapes.HSS_CALVALIN:
                     return EqCantDimParallelMomHSSc.Calc(BPLength, ColBf);
             }
             return 0;
@@ -526,13 +526,13 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             switch (ColShape)
             {
-                case SectionShapes.WFlangeSection:
-                case SectionShapes.CSection:
+                case SectionShapes.I:
+                case SectionShapes.I2C:
                 case SectionShapes.C:
                     return EqCantDimPerpMomIInMajorAxis.Calc(BPWidth, ColBf);
-                case SectionShapes.HSSRectangularSection:
+                case SectionShapes.HSS_RECT:
                     return EqCantDimPerpMomHSSrInMajorAxis.Calc(BPWidth, ColBf);
-                case SectionShapes.HSSRoundSection:
+                case SectionShapes.HSS_CALVALIN:
                     return EqCantDimPerpMomentHSSc.Calc(BPWidth, ColBf);
             }
             return 0;
@@ -544,13 +544,13 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             switch (ColShape)
             {
-                case SectionShapes.WFlangeSection:
-                case SectionShapes.CSection:
+                case SectionShapes.I:
+                case SectionShapes.I2C:
                 case SectionShapes.C:
                     return EqCantDimPerpMomIInMinorAxis.Calc(BPWidth, ColDepth);
-                case SectionShapes.HSSRectangularSection:
+                case SectionShapes.HSS_RECT:
                     return EqCantDimPerpMomHSSrInMinorAxis.Calc(BPWidth, ColDepth);
-                case SectionShapes.HSSRoundSection:
+                case SectionShapes.HSS_CALVALIN:
                     return EqCantDimPerpMomentHSSc.Calc(BPWidth, ColDepth);
             }
             return 0;
@@ -563,13 +563,13 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             switch (ColShape)
             {
-                case SectionShapes.WFlangeSection:
-                case SectionShapes.CSection:
+                case SectionShapes.I:
+                case SectionShapes.I2C:
                 case SectionShapes.C:
                     return EqBasePlateDeltaDimI.Calc(ColDepth, ColWidth);
-                case SectionShapes.HSSRectangularSection:
+                case SectionShapes.HSS_RECT:
                     return EqBasePlateDeltaDimHSSRect.Calc(ColDepth, ColWidth);
-                case SectionShapes.HSSRoundSection:
+                case SectionShapes.HSS_CALVALIN:
                     return EqBasePlateDeltaDimHSSCalvalin.Calc();
             }
             return 0;

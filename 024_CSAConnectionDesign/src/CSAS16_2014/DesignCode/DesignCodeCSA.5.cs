@@ -67,9 +67,9 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             // Any axis other than major or minor gives 0.
             switch (DesignAxis)
             {
-                case BasePlateAxis.MajorAxis:
+                case BasePlateAxis.Major:
                     return EqFlexYBearStifDistEdgeMajorAxis.Calc(BPWidth, ColWidth);
-                case BasePlateAxis.MinorAxis:
+                case BasePlateAxis.Minor:
                     return EqFlexYBearStifDistEdgeMinorAxis.Calc(BPWidth, ColWidth);
                 default:
                     return 0;
@@ -86,11 +86,9 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             switch (ColShape)
             {
                 case SectionShapes.I:
-                case SectionShapes.Tube:
                 case SectionShapes.HSS_CALVALIN:
                     return EqColumnWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
-                case SectionShapes.RectTube:
-                case SectionShapes.SquareTube:
+                case SectionShapes.HSS_RECT:
                     return EqColumnHSSWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
                 default:
                     return 0;
@@ -290,9 +288,9 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             switch (DesignAxis)
             {
-                case BasePlateAxis.MajorAxis:
+                case BasePlateAxis.Major:
                     return GetCantileverMajorAxisM(BPLength, ColLongDim, ColShape);
-                case BasePlateAxis.MinorAxis:
+                case BasePlateAxis.Minor:
                     return GetCantileverMinorAxisM(BPLength, ColLongDim, ColShape);
                 default:
                     return 0;
@@ -305,9 +303,9 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             switch (DesignAxis)
             {
-                case BasePlateAxis.MajorAxis:
+                case BasePlateAxis.Major:
                     return GetCantileverMajorAxisN(BPWidth, ColTransvDim, ColShape);
-                case BasePlateAxis.MinorAxis:
+                case BasePlateAxis.Minor:
                     return GetCantileverMinorAxisN(BPWidth, ColTransvDim, ColShape);
                 default:
                     return 0;
@@ -347,9 +345,9 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             // Any axis other than major or minor gives 0.
             switch (DesignAxis)
             {
-                case BasePlateAxis.MajorAxis:
+                case BasePlateAxis.Major:
                     return EqFlexYieldBearEffWidthMajorAxis.Calc(BPLength, ColDepth, BearingLength);
-                case BasePlateAxis.MinorAxis:
+                case BasePlateAxis.Minor:
                     return EqFlexYieldBearEffWidthMinorAxis.Calc(BPLength, ColDepth, BearingLength);
                 default:
                     return 0;
@@ -368,9 +366,9 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             // Any axis other than major or minor gives 0.
             switch (DesignAxis)
             {
-                case BasePlateAxis.MajorAxis:
+                case BasePlateAxis.Major:
                     return EqFlexYBearMomBetStiffMajorAxis.Calc(AverageStress, ColWidth, cantileverN);
-                case BasePlateAxis.MinorAxis:
+                case BasePlateAxis.Minor:
                     return EqFlexYBearMomBetStiffMinorAxis.Calc(AverageStress, ColWidth, cantileverN);
                 default:
                     return 0;

@@ -641,9 +641,8 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                     // are reduced by the hole size.
                     return centerEdgeDistance;
                 case HoleTypes.Oversize:
-                case HoleTypes.ShortSlotted:
-                case HoleTypes.LongSlottedNormal:
-                case HoleTypes.LongSlottedParallel:
+                case HoleTypes.ShortSlot:
+                case HoleTypes.LongSlot:
                     return BaseMinEdgeDistance(holeType, hasVerticalStress, slotDirection, diameter, centerEdgeDistance);
                 default:
                     // An unrecognised hole type throws an exception rather than returning a
@@ -665,8 +664,8 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             // Only these four grades count as high strength here; A490M, A354 BD, A193 B7 and
             // Grade 12 return false.
-            return boltGrade == BoltGrade.G_2_A325 || boltGrade == BoltGrade.G_3_A325M ||
-                   boltGrade == BoltGrade.G_4_A325 || boltGrade == BoltGrade.G_5_A490;
+            return boltGrade == BoltGrade.A325 || boltGrade == BoltGrade.A490 ||
+                   boltGrade == BoltGrade.F1852 || boltGrade == BoltGrade.F2280;
         }
         /// <summary>
         /// Find bolt minimum tensile strength 
@@ -678,9 +677,9 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
 
             switch (Grade)
             {
-                case BoltGrade.G_1_Grade12: { result = 410 * Stress.MPa; break; }
-                case BoltGrade.G_2_A325:
-                case BoltGrade.G_4_A325:
+                case BoltGrade.A307: { result = 410 * Stress.MPa; break; }
+                case BoltGrade.A325:
+                case BoltGrade.F1852:
                     {
                         // A325 drops to 725 MPa only when the diameter is strictly greater than 1
                         // in; a 1 in bolt keeps 825 MPa.
@@ -690,16 +689,16 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                             result = 825 * Stress.MPa;
                         break;
                     }
-                case BoltGrade.G_12_A193Gr_B7:
+                case BoltGrade.A325M:
                 {
                     result = (830 * Stress.MPa);
                     break;
                 }
-                case BoltGrade.G_3_A325M:
-                case BoltGrade.G_5_A490: { result = (1035 * Stress.MPa); break; }
-                case BoltGrade.G_11_A490M: { result = (1040 * Stress.MPa); break; }
+                case BoltGrade.A490:
+                case BoltGrade.F2280: { result = (1035 * Stress.MPa); break; }
+                case BoltGrade.A490M: { result = (1040 * Stress.MPa); break; }
                 // This grade is given in ksi, and the unit system converts the value.
-                case BoltGrade.G_10_A354Gr_BD: { result = (200 * Stress.ksi); break; }
+                case BoltGrade.F3043: { result = (200 * Stress.ksi); break; }
                 default:
                     // Any grade that is not listed falls back to 830 MPa.
                     result = 830 * Stress.MPa;
@@ -786,7 +785,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             // The reduced bearing only applies when the hole type is LongSlottedNormal and the
             // slot direction is Normal; every other combination uses the standard bearing
             // equation.
-            if (holeType == HoleTypes.LongSlottedNormal && slotDirection == SlotDirection.Normal)
+            if (holeType == HoleTypes.LongSlot && slotDirection == SlotDirection.TransverseToForce)
                 return EqBearingResistanceLongSlottedPerpendicular.Calc(connectorNumber, Phibr, totalBolts, plateThickness, boltDiameter, plateFu);                
             return EqBearingResistance.Calc(connectorNumber, Phibr, totalBolts, plateThickness, boltDiameter, plateFu);        
         }

@@ -26,11 +26,11 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                 case SurfaceClass.ClassA:
                     // A325 and ISO 8.8 share the highest c1 in each class; in Class A the ISO 5.6
                     // grade is not singled out and drops to the 0.72 fallback.
-                    if (grade == BoltGrade.ASTMA325 || grade == BoltGrade.ISO8_8)
+                    if (grade == BoltGrade.A325 || grade == BoltGrade.G8_8)
                     {
                         return 0.82;
                     }
-                    else if (grade == BoltGrade.ASTMA325M)
+                    else if (grade == BoltGrade.A325M)
                     {
                         return 0.78;
                     }
@@ -38,11 +38,11 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                         return 0.72;
 
                 case SurfaceClass.ClassB:
-                    if (grade == BoltGrade.ASTMA325 || grade == BoltGrade.ISO8_8)
+                    if (grade == BoltGrade.A325 || grade == BoltGrade.G8_8)
                     {
                         return 0.90;
                     }
-                    else if (grade == BoltGrade.ASTMA325M || grade == BoltGrade.ISO5_6)
+                    else if (grade == BoltGrade.A325M || grade == BoltGrade.CLASS_5_6)
                     {
                         return 0.85;
                     }
@@ -50,11 +50,11 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                         return 0.78;
 
                 case SurfaceClass.ClassC:
-                    if (grade == BoltGrade.ASTMA325 || grade == BoltGrade.ISO8_8)
+                    if (grade == BoltGrade.A325 || grade == BoltGrade.G8_8)
                     {
                         return 0.90;
                     }
-                    else if (grade == BoltGrade.ASTMA325M || grade == BoltGrade.ISO5_6)
+                    else if (grade == BoltGrade.A325M || grade == BoltGrade.CLASS_5_6)
                     {
                         return 0.85;
                     }
@@ -112,7 +112,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                     MaxTp = Diameter / 2 + 0.0625 * GlobalUnitSystem.Length.In;
                     HoleTypeValid = true;
                 }
-                else if (HoleType == SteelFrameConnectionElements.HoleTypes.Enlarged)
+                else if (HoleType == SteelFrameConnectionElements.HoleTypes.ShortSlot)
                 {
                     Eccentricity = a / 2;
                     // Null signals that no maximum plate thickness applies, shown as "None" in the
@@ -132,7 +132,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                     MaxTp = Diameter / 2 - 0.0625 * GlobalUnitSystem.Length.In;
                     HoleTypeValid = true;
                 }
-                else if (HoleType == SteelFrameConnectionElements.HoleTypes.Enlarged)
+                else if (HoleType == SteelFrameConnectionElements.HoleTypes.ShortSlot)
                 {
                     Eccentricity = a / 2;
                     MaxTp = Diameter / 2 + 0.0625 * GlobalUnitSystem.Length.In;
@@ -147,7 +147,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                 string maxTp = MaxTp.HasValue ? MaxTp.Value.FromDataType(DataType.DT_LENGTHCROSSSECTION).ToString(true) : "None";
                 ReferencesStorage.AddEquation(
                     string.Format("e={0}, Max. tp = {1}", eccentricity, maxTp),
-                    "AISC Table 10-9", PriorityType.Major);
+                    "AISC Table 10-9", PriorityType.High);
             }
         }
 
@@ -330,10 +330,10 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                 case SteelFrameConnectionElements.HoleTypes.Oversize:
                     d = boltDiameter + BoltD2;
                     break;
-                case SteelFrameConnectionElements.HoleTypes.Enlarged:
+                case SteelFrameConnectionElements.HoleTypes.ShortSlot:
                     d = boltDiameter + BoltD3;
                     break;
-                case SteelFrameConnectionElements.HoleTypes.Long:
+                case SteelFrameConnectionElements.HoleTypes.LongSlot:
                     d = boltDiameter + BoltD4;
                     break;
                 // Unrecognised hole types fall back to standard clearance rather than failing.
@@ -352,7 +352,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             // A long slot running horizontally takes the lowest coefficients, 1 and 2; otherwise
             // the flag chooses 1.2 and 2.4 or 1.5 and 3.
-            if (HoleType == SteelFrameConnectionElements.HoleTypes.Long && !VertSlot.IsVertical())
+            if (HoleType == SteelFrameConnectionElements.HoleTypes.LongSlot && !VertSlot.IsVertical())
                 return 1;
             else if (HoleDef == true)
                 return 1.2;
@@ -365,7 +365,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         private double GetBearingCoefK2(SteelFrameConnectionElements.HoleTypes HoleType, bool HoleDef,
             SteelFrameConnectionElements.SlotDirection VertSlot)
         {
-            if (HoleType == SteelFrameConnectionElements.HoleTypes.Long && !VertSlot.IsVertical())
+            if (HoleType == SteelFrameConnectionElements.HoleTypes.LongSlot && !VertSlot.IsVertical())
                 return 2;
             else if (HoleDef == true)
                 return 2.4;
@@ -379,7 +379,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             // Long-slotted holes reduce slip resistance to 75 %; every other hole type uses the
             // full value.
             double holeFlag = 1.0;
-            if (holeType == SteelFrameConnectionElements.HoleTypes.Long)
+            if (holeType == SteelFrameConnectionElements.HoleTypes.LongSlot)
             {
                 holeFlag = 0.75;
             }

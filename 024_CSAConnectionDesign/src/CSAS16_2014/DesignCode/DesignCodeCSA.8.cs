@@ -329,15 +329,15 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             // of resistances would then see zero capacity.
             switch (boltConfiguration)
             {
-                case BEPBoltConfiguration.FourOneRow:
+                case BEPBoltConfiguration.Unstiffened2Flush:
                     return 0.0;
-                case BEPBoltConfiguration.FourTwoRows:
+                case BEPBoltConfiguration.Unstiffened4Extended:
                     return E.EqBEP4BoltsPerFlangeUnstiffenedColumnFlangeYielding.Calc(bc, h1, s, ho, g, c);
-                case BEPBoltConfiguration.SixTwoRows:
+                case BEPBoltConfiguration.Unstiffened6Extended:
                     return 0.0;
-                case BEPBoltConfiguration.EightTwoRows:
+                case BEPBoltConfiguration.Unstiffened4Flush:
                     return 0.0;
-                case BEPBoltConfiguration.EightFourRows:
+                case BEPBoltConfiguration.Unstiffened8Extended:
                     return E.EqBEP8BoltsPerFlangeUnstiffenedColumnFlangeYielding.Calc(bc, h1, s, h4, g, pb, c, h2, h3);
                 default:
                     // Any configuration not listed throws, with an empty message.
@@ -354,37 +354,37 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             // Only the stiffened eight-bolt four-row layout is handled; every other configuration
             // throws.
-            if (boltConfiguration == BEPBoltConfiguration.EightFourRowsStiffened)
+            if (boltConfiguration == BEPBoltConfiguration.Stiffened8Extended)
             {
                 // The inner pitch psi enters only when it does not exceed s; otherwise the
                 // equation form without psi is used.
                 if (psiGreaterThanSDistance)
                 {
                     return E.EqBEP8BoltsPerFlangeStiffenedColumnFlangeYielding.CalcTrue(
-                            bc: bc,
-                            h1: h1,
+                            b_c: bc,
+                            h_1: h1,
                             s: s,
-                            h2: h2,
-                            pso: pso,
-                            h3: h3,
-                            h4: h4,
+                            h_2: h2,
+                            p_so: pso,
+                            h_3: h3,
+                            h_4: h4,
                             g: g,
-                            pb: pb
+                            p_b: pb
                         );
                 }
                 else
                 {
                     return E.EqBEP8BoltsPerFlangeStiffenedColumnFlangeYielding.CalcFalse(
-                            bc: bc,
-                            h1: h1,
+                            b_c: bc,
+                            h_1: h1,
                             s: s,
-                            h2: h2,
-                            pso: pso,
-                            psi: psi,
-                            h3: h3,
-                            h4: h4,
+                            h_2: h2,
+                            p_so: pso,
+                            p_si: psi,
+                            h_3: h3,
+                            h_4: h4,
                             g: g,
-                            pb: pb
+                            p_b: pb
                         );
                 }
             }
@@ -653,7 +653,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         public int? CheckSeismicBoltHoles(HoleTypes holeType)
         {
             // Only SC and STD holes pass; any other hole type returns code 28.
-            if (holeType == HoleTypes.SC || holeType == HoleTypes.STD)
+            if (holeType == HoleTypes.ShortSlot || holeType == HoleTypes.Standard)
                 return null;
             return 28;
 
@@ -690,7 +690,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             // the IsColumnEnd flag from the design parameters.
             bool isColumnEnd = m_designParameters.IsColumnEnd;
 
-            if (SupportElementType == ConnectedElementType.beam)
+            if (SupportElementType == ConnectedElementType.Beam)
             {
                 if (ConnectorLocation == 21 || ConnectorLocation == 22)
                     return isColumnEnd;
@@ -758,9 +758,9 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
 
             switch (SectionShape)
             {
-                case SectionShapes.BentonRectangularHSS:
+                case SectionShapes.HSS_RECT:
                     return HSSRectangularChordParameterQf(u);
-                case SectionShapes.BentonRoundHSS:
+                case SectionShapes.HSS_CALVALIN:
                     // Circular chords use a separate rule when the chord is in tension, meaning Pr
                     // above the MathEx.ZERO tolerance.
                     return HSSCircularChordParameterQf(Pr > MathEx.ZERO, u);
@@ -804,7 +804,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         public double HSSCalvalinChordPlastification(double Fy, double t, double D, double N, double Qf)
         {
             // Resistance factor 0.9 is fixed here for circular chords, not taken from Phi.
-            return E.EqHSSCalvalinChordPlastification.Calc(phi: 0.9, Fy, t, N, D, Qf);
+            return E.EqHSSCalvalinChordPlastification.Calc(PhiOmega: 0.9, Fy, t, N, D, Qf);
         }
 
         /// <summary>
@@ -813,7 +813,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         public double HSSRectChordPlastification(double Fy, double t, double tp, double B, double N, double Qf, double sinTheta)
         {
             // Resistance factor 1 is fixed for rectangular chords.
-            return E.EqHSSRecChordPlastification.Calc(phi: 1, Fy, t, tp, B, N, Qf, sinTheta);
+            return E.EqHSSRecChordPlastification.Calc(PhiOmega: 1, Fy, t, tp, B, N, Qf, sinTheta);
         }
 
         /// <summary>
@@ -822,7 +822,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         public double GetHSSWallPunchingShear(double Fuc, double t, double lp, double e)
         {
             // Punching shear uses a fixed factor of 0.75.
-            return E.EqHSSPunchingShear.Calc(phi: 0.75, Fuc, t, lp, e);
+            return E.EqHSSPunchingShear.Calc(PhiOmega: 0.75, Fuc, t, lp, e);
         }
 
         #endregion
@@ -981,7 +981,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         /// <returns>Ratio between width and thickness </returns>
         public double HSSMitredKneeWidthToThicknessRatio(SectionShapes shape, double b, double t)
         {
-            if (shape == SectionShapes.BentonRoundHSS)
+            if (shape == SectionShapes.HSS_CALVALIN)
                 return E.EqWidthToThicknessRatioCHS.Calc(b, t);
             return E.EqWidthToThicknessRatio.Calc(b, t);
         }
@@ -994,7 +994,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         /// <returns>Ratio Max Ratio</returns>
         public double HSSMitredKneeWidthToThicknessMaxRatio(SectionShapes shape, double E, double F_y)
         {
-            if (shape == SectionShapes.BentonRoundHSS)
+            if (shape == SectionShapes.HSS_CALVALIN)
                 return global::CSAConnectionDesign.CSAS16_2014.Equations.EqWidthToThicknessMaxRatioCHS.Calc(E, F_y);
             return global::CSAConnectionDesign.CSAS16_2014.Equations.EqWidthToThicknessMaxRatioRHS.Calc(E, F_y);
         }
@@ -1005,7 +1005,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         /// <returns>Min Ratio</returns>
         public double HSSMitredKneeWidthToThicknessMinRatio(SectionShapes shape)
         {
-            if (shape == SectionShapes.BentonRoundHSS)
+            if (shape == SectionShapes.HSS_CALVALIN)
                 return E.EqWidthToThicknessMinRatioCHS.Calc();
             return E.EqWidthToThicknessMinRatioRHS.Calc();
         }
@@ -1018,7 +1018,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         /// <returns>Minimum plate thickness</returns>
         public double HSSMitredKneePlateThicknessMin(SectionShapes shape, double t)
         {
-            if (shape == SectionShapes.BentonRoundHSS)
+            if (shape == SectionShapes.HSS_CALVALIN)
                 return E.EqPlateThicknesMinCHS.Calc(t);
             return E.EqPlateThicknesMinRHS.Calc(t);
         }
@@ -1179,19 +1179,19 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             RWeldArrange arrange = new RWeldArrange();
             switch (FilletType)
             {
-                case FilletArrangeType.CompleteWeld:
+                case FilletArrangeType.Full:
                     arrange.CompleteWeld(1, Ltop / Lw, Lbot / Lw);
                     break;
 
-                case FilletArrangeType.CwithFillet:
+                case FilletArrangeType.TopLateralBottom:
                     arrange.CWeld(1, Ltop / Lw, Lbot / Lw);
                     break;
 
-                case FilletArrangeType.FlangeWeldOnly:
+                case FilletArrangeType.Lateral:
                     arrange.CWeld(1, 0, 0);
                     break;
 
-                case FilletArrangeType.TransverseTopBotWeld:
+                case FilletArrangeType.LateralBothSides:
                     // Only the longer of the top and bottom fillets is used, so unequal transverse
                     // welds are treated as two welds of the larger length.
                     arrange.OnlyBothSidesWeld(1, Math.Max(Ltop, Lbot) / Lw);

@@ -214,27 +214,27 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             {
                 // Line groups return zero for Iwy. WeldGroupDesignForceZ relies on this zero to
                 // pick its two-term equation.
-                case FilletWeldGroupType.ParallelFlanges:
+                case FilletWeldGroupType.Line:
                     return 0;
-                case FilletWeldGroupType.OpposedFlanges:
+                case FilletWeldGroupType.DoubleLine:
                     return 0;
-                case FilletWeldGroupType.WToeToToeVertical:
+                case FilletWeldGroupType.ChannelsVertical:
                     return Equations.EqWGWeldCToeToToeVerticalIwy.Calc(b, d, a);
-                case FilletWeldGroupType.WToeToToeHorizontal:
+                case FilletWeldGroupType.ChannelsHorizontal:
                     return Equations.EqWGWeldCToeToToeHorizontalIwy.Calc(b, a);
-                case FilletWeldGroupType.WUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
 
                     // The unequal-flange and lipped shapes need the centroid offset cx for their
                     // Iwy. Other shapes use closed forms that need no centroid.
-                    WeldGroupCentroid(FilletWeldGroupType.WUnequalFlanges, d, b, a, out cx, out cy);
+                    WeldGroupCentroid(FilletWeldGroupType.ChannelUnequalFlanges, d, b, a, out cx, out cy);
                     return Equations.EqWGWeldCUnequalFlangesIwy.Calc(a, cx, d, b);
 
-                case FilletWeldGroupType.WTypical:
+                case FilletWeldGroupType.ChannelWithLips:
 
-                    WeldGroupCentroid(FilletWeldGroupType.WTypical, d, b, a, out cx, out cy);
+                    WeldGroupCentroid(FilletWeldGroupType.ChannelWithLips, d, b, a, out cx, out cy);
                     return Equations.EqWGWeldCWithLipsIwy.Calc(a, b, cx, d);
 
-                case FilletWeldGroupType.FourSides:
+                case FilletWeldGroupType.Rectangle:
                     return Equations.EqWGWeldRectangleIwy.Calc(b, d);
                 case FilletWeldGroupType.ISection:
                     return Equations.EqWGWeldISectionIwy.Calc(b);
@@ -249,25 +249,25 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             switch (weldGroupType)
             {
-                case FilletWeldGroupType.ParallelFlanges:
+                case FilletWeldGroupType.Line:
                     return Equations.EqWGWeldLineIwx.Calc(d);
-                case FilletWeldGroupType.OpposedFlanges:
+                case FilletWeldGroupType.DoubleLine:
                     return Equations.EqWGWeldLineIwx.Calc(2, d);
-                case FilletWeldGroupType.WToeToToeVertical:
+                case FilletWeldGroupType.ChannelsVertical:
                     return Equations.EqWGWeldCToeToToeVerticalIwx.Calc(a, d);
-                case FilletWeldGroupType.WToeToToeHorizontal:
+                case FilletWeldGroupType.ChannelsHorizontal:
                     return Equations.EqWGWeldCToeToToeHorizontalIwx.Calc(b, d, a);
-                case FilletWeldGroupType.WUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     double cxUnequalFlanges = 0;
                     double cyUnequalFlanges = 0;
                     // Iwx for unequal flanges depends on the vertical centroid offset, because the
                     // flanges differ in length.
-                    WeldGroupCentroid(FilletWeldGroupType.WUnequalFlanges, d, b, a, out cxUnequalFlanges, out cyUnequalFlanges);
+                    WeldGroupCentroid(FilletWeldGroupType.ChannelUnequalFlanges, d, b, a, out cxUnequalFlanges, out cyUnequalFlanges);
 
                     return Equations.EqWGWeldCUnequalFlangesIwx.Calc(a, d, cyUnequalFlanges, b);
-                case FilletWeldGroupType.WTypical:
+                case FilletWeldGroupType.ChannelWithLips:
                     return Equations.EqWGWeldCWithLipsIwx.Calc(a, d, b);
-                case FilletWeldGroupType.FourSides:
+                case FilletWeldGroupType.Rectangle:
                     return Equations.EqWGWeldRectangleIwx.Calc(d, b);
                 case FilletWeldGroupType.ISection:
                     return Equations.EqWGWeldISectionIwx.Calc(b, d);
@@ -287,25 +287,25 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             double Iyy = 0;
             switch (weldGroupType)
             {
-                case FilletWeldGroupType.ParallelFlanges:
+                case FilletWeldGroupType.Line:
                     return Equations.EqWGWeldLineIwp.Calc(d);
-                case FilletWeldGroupType.OpposedFlanges:
+                case FilletWeldGroupType.DoubleLine:
                     return Equations.EqWGWeldLineIwp.Calc(2, d);
-                case FilletWeldGroupType.WToeToToeVertical:
+                case FilletWeldGroupType.ChannelsVertical:
                     return Equations.EqWGWeldCToeToToeVerticalIwp.Calc(a, d, b);
-                case FilletWeldGroupType.WToeToToeHorizontal:
+                case FilletWeldGroupType.ChannelsHorizontal:
                     return Equations.EqWGWeldCToeToToeHorizontalIwp.Calc(b, d, a);
-                case FilletWeldGroupType.WUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     // For these shapes the polar moment is built from Iwx and Iwy, so both must
                     // accept the same d, b and a.
-                    Ixx = WeldGroupIwx(FilletWeldGroupType.WUnequalFlanges, d, b, a);
-                    Iyy = WeldGroupIwy(FilletWeldGroupType.WUnequalFlanges, d, b, a);
+                    Ixx = WeldGroupIwx(FilletWeldGroupType.ChannelUnequalFlanges, d, b, a);
+                    Iyy = WeldGroupIwy(FilletWeldGroupType.ChannelUnequalFlanges, d, b, a);
                     return Equations.EqWGWeldCUnequalFlangesIwp.Calc(Ixx, Iyy);
-                case FilletWeldGroupType.WTypical:
-                    Ixx = WeldGroupIwx(FilletWeldGroupType.WTypical, d, b, a);
-                    Iyy = WeldGroupIwy(FilletWeldGroupType.WTypical, d, b, a);
+                case FilletWeldGroupType.ChannelWithLips:
+                    Ixx = WeldGroupIwx(FilletWeldGroupType.ChannelWithLips, d, b, a);
+                    Iyy = WeldGroupIwy(FilletWeldGroupType.ChannelWithLips, d, b, a);
                     return Equations.EqWGWeldCWithLipsIwp.Calc(Ixx, Iyy);
-                case FilletWeldGroupType.FourSides:
+                case FilletWeldGroupType.Rectangle:
                     return Equations.EqWGWeldRectangleIwp.Calc(d, b);
                 case FilletWeldGroupType.ISection:
                     return Equations.EqWGWeldISectionIwp.Calc(b, d);
@@ -329,31 +329,31 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
 
             switch (weldGroupType)
             {
-                case FilletWeldGroupType.ParallelFlanges:
+                case FilletWeldGroupType.Line:
                     x = 0;
                     y = Equations.EqWGWeldLineGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.OpposedFlanges:
+                case FilletWeldGroupType.DoubleLine:
                     x = 0;
                     y = Equations.EqWGWeldLineGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.WToeToToeVertical:
+                case FilletWeldGroupType.ChannelsVertical:
                     x = Equations.EqWGWeldCToeToToeVerticalGCX.Calc(b);
                     y = Equations.EqWGWeldCToeToToeVerticalGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.WToeToToeHorizontal:
+                case FilletWeldGroupType.ChannelsHorizontal:
                     x = Equations.EqWGWeldCToeToToeHorizontalGCX.Calc(b);
                     y = Equations.EqWGWeldCToeToToeHorizontalGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.WUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     x = Equations.EqWGWeldCUnequalFlangesGCX.Calc(a, b, d);
                     y = Equations.EqWGWeldCUnequalFlangesGCY.Calc(a, d, b);
                     break;
-                case FilletWeldGroupType.WTypical:
+                case FilletWeldGroupType.ChannelWithLips:
                     x = Equations.EqWGWeldCWithLipsGCX.Calc(a, b, d);
                     y = Equations.EqWGWeldCWithLipsGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.FourSides:
+                case FilletWeldGroupType.Rectangle:
                     x = Equations.EqWGWeldRectangleGCX.Calc(b);
                     y = Equations.EqWGWeldRectangleGCY.Calc(d);
                     break;
@@ -480,28 +480,28 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             // A slotted hole is sized as a standard hole when the stress direction does not match
             // the slot orientation. Oversize holes keep their own size whatever the direction.
             if (VerticalStress != VerticalSlot.IsVertical() &&
-                holeType != HoleTypes.oversize)
+                holeType != HoleTypes.Oversize)
                             {
-                _holeType = HoleTypes.standard;
+                _holeType = HoleTypes.Standard;
             }
 
             switch (_holeType)
             {
-                case HoleTypes.standard:
+                case HoleTypes.Standard:
                     // Standard hole is the bolt diameter plus 2 mm, e.g. a 20 mm bolt gives a 22
                     // mm hole.
                     return boltDiameter + 2 * GlobalUnitSystem.Length.mm;
-                case HoleTypes.oversize:
+                case HoleTypes.Oversize:
                     return OversizeHoleDimension(boltDiameter);
-                case HoleTypes.shortSlot:
+                case HoleTypes.ShortSlot:
                     // Short slot is the oversize dimension plus 2 mm, e.g. a 20 mm bolt gives 24 +
                     // 2 = 26 mm.
                     return OversizeHoleDimension(boltDiameter) + 2 * GlobalUnitSystem.Length.mm; ;
-                case HoleTypes.longSlot:
+                case HoleTypes.LongSlot:
                     // Long slot scales with the diameter and has no fixed allowance, e.g. a 20 mm
                     // bolt gives 50 mm.
                     return 2.5 * boltDiameter;
-                case HoleTypes.mix:
+                case HoleTypes.Kidney:
                     // A mixed hole type has no single dimension, so it throws. Callers must size
                     // each hole type on its own.
                     throw new Exception();

@@ -4,6 +4,7 @@ using General.Core;
 using System;
 using static System.Convert;
 using static MathExtensions.MathEx;
+using static ENConnectionDesign.NomenclatureBasePlate;
 
 namespace ENConnectionDesign.EN1993_05.Equations
 {
@@ -25,7 +26,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 
             EqEquation.AddEquationToLog(
             "{6}>=({7} - 2.0*{8})/2.0{3} ® {3}{9}>=({10} - 2.0*{11})/2.0{3} ® {3}{5}{12}{5}",
-            props: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 DisplayName(17),
                 DisplayName(9),
                 DisplayName(69),
@@ -45,7 +46,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // multiplies the whole sum in CalcTrue.
                 EqEquation.AddEquationToLog(
             "{6} = {7} * (4.0*{8}{1}2.0{1} + 2.0*({9} + {10})*{8} + {9}*{10}) = {7} * (4.0*{11}{1}2.0{1} + 2.0*({12} + {13})*{11} + {12}*{13}) = {5}{14}{5}",
-            props: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   DisplayName(4),
                   DoubleExtension.ToSmartString(TimesFactor, DataType.Number),
                   DisplayName(17),
@@ -60,7 +61,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 EqEquation.AddEquationToLog(
             "{6} = 4.0*{7}{1}2.0{1} + 2.0*({8} + {9})*{7} + {8}*{9} = 4.0*{10}{1}2.0{1} + 2.0*({11} + {12})*{10} + {11}*{12} = {5}{13}{5}",
-            props: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   DisplayName(4),
                   DisplayName(17),
                   DisplayName(42),
@@ -81,7 +82,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // The factored template wraps the product in brackets after the factor, while the
                 // plain one omits the factor and the outer brackets.
                 EqEquation.AddEquationToLog("{6} = {7} * ({8}*({9} + 2.0*{10})) = {7} * ({11}*({12} + 2.0*{13})) = {5}{14}{5}",
-            props: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   DisplayName(4),
                   DoubleExtension.ToSmartString(TimesFactor, DataType.Number),
                   DisplayName(66),
@@ -95,7 +96,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             else
             {
                 EqEquation.AddEquationToLog("{6} = {7}*({8} + 2.0*{9}) = {10}*({11} + 2.0*{12}) = {5}{13}{5}",
-            props: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   DisplayName(4),
                   DisplayName(66),
                   DisplayName(69),

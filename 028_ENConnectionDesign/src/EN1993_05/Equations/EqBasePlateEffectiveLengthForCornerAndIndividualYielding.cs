@@ -1,6 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using static General.Core.DataType;
+using static ENConnectionDesign.NomenclatureBasePlate;
 using static System.Convert;
 namespace ENConnectionDesign.EN1993_05.Equations
 {
@@ -22,7 +22,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // formula must change together.
                 EqEquation.AddEquationToLog(
             "{6} = {7} * (2.0*{8} + 0.625*{9} + {10} + ({11} - 2.0)*(2.0*{8} + 0.625*{9})) = {7} * (2.0*{12} + 0.625*{13} + {14} + ({15} - 2.0)*(2.0*{12} + 0.625*{13})) = {5}{16}{5}",
-            props: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   DisplayName(48),
                   DoubleExtension.ToSmartString(TimesFactor, DataType.Number),
                   DisplayName(57),
@@ -41,7 +41,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 EqEquation.AddEquationToLog(
             "{6} = 2.0*{7} + 0.625*{8} + {9} + ({10} - 2.0)*(2.0*{7} + 0.625*{8}) = 2.0*{11} + 0.625*{12} + {13} + ({14} - 2.0)*(2.0*{11} + 0.625*{12}) = {5}{15}{5}",
-            props: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   DisplayName(48),
                   DisplayName(57),
                   DisplayName(22),

@@ -1,6 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using static General.Core.DataType;
+using static ENConnectionDesign.NomenclatureBasePlate;
 using static System.Convert;
 namespace ENConnectionDesign.EN1993_05.Equations
 {
@@ -21,7 +21,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // Calc.
                 EqEquation.AddEquationToLog(
             "{6} = {7} * (2.0*{8} + 0.625*{9} + ({10} - 1.0)*{11}/2.0) = {7} * (2.0*{12} + 0.625*{13} + ({14} - 1.0)*{15}/2.0) = {5}{16}{5}",
-            props: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   DisplayName(48),
                   DoubleExtension.ToSmartString(TimesFactor, DataType.Number),
                   DisplayName(57),
@@ -40,7 +40,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 EqEquation.AddEquationToLog(
             "{6} = 2.0*{7} + 0.625*{8} + ({9} - 1.0)*{10}/2.0 = 2.0*{11} + 0.625*{12} + ({13} - 1.0)*{14}/2.0 = {5}{15}{5}",
-            props: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   DisplayName(48),
                   DisplayName(57),
                   DisplayName(22),

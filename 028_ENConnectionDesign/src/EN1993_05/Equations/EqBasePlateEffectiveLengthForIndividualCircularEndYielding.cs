@@ -1,7 +1,7 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using static General.Core.DataType;
+using static ENConnectionDesign.NomenclatureBasePlate;
 using static System.Convert;
 namespace ENConnectionDesign.EN1993_05.Equations
 {
@@ -23,7 +23,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // substitution shows π rather than its digits.
                 EqEquation.AddEquationToLog(
             "{6} = {7} * ({8}/2.0*(π*{9} + 2.0*{10})) = {7} * ({11}/2.0*(π*{12} + 2.0*{13})) = {5}{14}{5}",
-            props: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   DisplayName(48),
                   DoubleExtension.ToSmartString(TimesFactor, DataType.Number),
                   DisplayName(58),
@@ -40,7 +40,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 EqEquation.AddEquationToLog(
             "{6} = {7}/2.0*(π*{8} + 2.0*{9}) = {10}/2.0*(π*{11} + 2.0*{12}) = {5}{13}{5}",
-            props: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   DisplayName(48),
                   DisplayName(58),
                   DisplayName(57),

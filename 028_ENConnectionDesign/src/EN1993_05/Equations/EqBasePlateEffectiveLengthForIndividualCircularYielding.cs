@@ -1,7 +1,7 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
-using static General.Core.DataType;
+using static ENConnectionDesign.NomenclatureBasePlate;
 using static System.Convert;
 namespace ENConnectionDesign.EN1993_05.Equations
 {
@@ -21,7 +21,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // The factor multiplies n*π*m_x as one bracket, matching Calc.
                 EqEquation.AddEquationToLog(
             "{6} = {7} * ({8}*π*{9}) = {7} * ({10}*π*{11}) = {5}{12}{5}",
-            props: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   DisplayName(48),
                   DoubleExtension.ToSmartString(TimesFactor, DataType.Number),
                   DisplayName(58),
@@ -36,7 +36,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {
                 EqEquation.AddEquationToLog(
             "{6} = {7}*π*{8} = {9}*π*{10} = {5}{11}{5}",
-            props: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            Values: new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   DisplayName(48),
                   DisplayName(58),
                   DisplayName(57),

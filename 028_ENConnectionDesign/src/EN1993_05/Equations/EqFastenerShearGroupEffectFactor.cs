@@ -23,10 +23,10 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // Placeholders {0}-{5} are the fixed formatting tokens at the start of the array,
                 // so the first value index is 6. Adding or removing an argument shifts every later
                 // index in the text.
-                AddEquationToLog(text:  "{6} = {7} * (min(1.0/(1.0 + 2.0*{8}/(3*{9})), 1.0)) = {7} * (min(1.0/(1.0 + 2.0*{10}/(3*{11})), 1.0))" +
+                AddEquationToLog(EquationFormat:  "{6} = {7} * (min(1.0/(1.0 + 2.0*{8}/(3*{9})), 1.0)) = {7} * (min(1.0/(1.0 + 2.0*{10}/(3*{11})), 1.0))" +
                     " = {5}{12}{5}",
 
-                    StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    Values: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k8),
                         TimesFactor.ToSmartString(dataType: DataType.F0),
                         NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.Ev),
@@ -34,21 +34,21 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         e_V.ToSmartString(dataType: DataType.F8, lead: "{2}[", trail: "]{2}"),
                         c_1.ToSmartString(dataType: DataType.F8, lead: "{2}[", trail: "]{2}"),
                         Result.ToSmartString(dataType: DataType.F0) },
-                    Link: "EN 1992-4: 2013, Eq. 7.46", EQuationPriority.Medium);
+                    Reference: "EN 1992-4: 2013, Eq. 7.46", EQuationPriority.Medium);
             }
             else
             {//equation without times factor
                 // Without a times factor the array holds one entry less, so the value indices here
                 // run one lower than in the branch above.
-                AddEquationToLog(text: "{6} = min(1.0/(1.0 + 2.0*{7}/(3*{8})), 1.0) = min(1.0/(1.0 + 2.0*{9}/(3*{10})), 1.0) = {5}{11}{5}",
-                    StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = min(1.0/(1.0 + 2.0*{7}/(3*{8})), 1.0) = min(1.0/(1.0 + 2.0*{9}/(3*{10})), 1.0) = {5}{11}{5}",
+                    Values: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k8),
                         NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.Ev),
                         NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.c_1),
                         e_V.ToSmartString(dataType: DataType.F8, lead: "{2}[", trail: "]{2}"),
                         c_1.ToSmartString(dataType: DataType.F8, lead: "{2}[", trail: "]{2}"),
                         Result.ToSmartString(dataType: DataType.F0) },
-                    Link: "EN 1992-4: 2013, Eq. 7.46", EQuationPriority.Medium);
+                    Reference: "EN 1992-4: 2013, Eq. 7.46", EQuationPriority.Medium);
             };
         }
 

@@ -35,8 +35,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
             {//equation without times factor
                 // The value indices are one lower than in the times-factor branch because
                 // TimesFactor is not in the array.
-                AddEquationToLog(text: "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-                StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
+                Values: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.V_Rd),
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k51),
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.V_Rks),

@@ -22,12 +22,12 @@ namespace ENConnectionDesign.EN1993_05.Equations
             //EN1993: Section 7.2.1.1; Section 7.2.2.3.1
             //if the steel member is ductile use k51 = 1.0; if the steel is not ductile use 0.8
 
-            AddEquationToLog(text: "{6}{3} ® {3}{5}{8}{5}",
-            StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            AddEquationToLog(EquationFormat: "{6}{3} ® {3}{5}{8}{5}",
+            Values: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.DUCTILE),
                     DuctileSteel.ToString(),
                     Convert.ToString(Result)},
-            Link: "", EQuationPriority.Low);
+            Reference: "", EQuationPriority.Low);
         }
 
 
@@ -39,19 +39,19 @@ namespace ENConnectionDesign.EN1993_05.Equations
             //EQUATION: k51 = 1.0
             if (MustApplyTimesFactor(TimesFactor))
             {//equation with times factor
-                AddEquationToLog(text: "{6} = {7} * (1.0) = {7} * (1.0) = {5}{8}{5}",
-                    StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = {7} * (1.0) = {7} * (1.0) = {5}{8}{5}",
+                    Values: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k51),
                             TimesFactor.ToSmartString(dataType: DataType.F0),
                             Result.ToSmartString(dataType: DataType.F0)},
-                    Link: "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Low);
+                    Reference: "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Low);
             }
             else
             {//equation without times factor
-                AddEquationToLog(text: "{6} = 1.0",
-                    StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = 1.0",
+                    Values: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k51)},
-                    Link: "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Low);
+                    Reference: "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Low);
             };
         }
 
@@ -63,19 +63,19 @@ namespace ENConnectionDesign.EN1993_05.Equations
             //EQUATION: k51 = 0.8
             if (MustApplyTimesFactor(TimesFactor))
             {//equation with times factor
-                AddEquationToLog(text: "{6} = {7} * (0.8) = {7} * (0.8) = {5}{8}{5}",
-                    StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = {7} * (0.8) = {7} * (0.8) = {5}{8}{5}",
+                    Values: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k51),
                             TimesFactor.ToSmartString(dataType: DataType.F0),
                             Result.ToSmartString(dataType: DataType.F0)},
-                    Link: "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Low);
+                    Reference: "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Low);
             }
             else
             {//equation without times factor
-                AddEquationToLog(text: "{6} = 0.8",
-                    StatisticalSymbols: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                AddEquationToLog(EquationFormat: "{6} = 0.8",
+                    Values: new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                             NomenclatureFasteners.DisplayName(NomenclatureFasteners.VariableNames.k51)},
-                    Link: "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Low);
+                    Reference: "EN 1992-4: 2013, Sec. 7.2.2.3.1", EQuationPriority.Low);
             };
         }
 

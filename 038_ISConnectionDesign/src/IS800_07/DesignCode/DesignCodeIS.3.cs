@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 using SteelFrameConnectionElements;
-using StandardSection = SteelFrameConnectionElements.SteelEntitiesApi.DesignIntegration.Database.StandardSections;
 using ISConnectionDesign.IS800_07.Equations;
 using System.Xml.Linq;
 using ConnectionDesignFramework.Joint;
@@ -40,9 +39,9 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			{
 			switch(designAxis)
 				{
-				case BasePlateAxis.MajorAxis:
+				case BasePlateAxis.Major:
 					return BasePlateCantileverMajorAxisA(basePlateLength, colDimension, sectionShape);
-				case BasePlateAxis.MinorAxis:
+				case BasePlateAxis.Minor:
 					return BasePlateCantileverMinorAxisA(basePlateLength, colDimension, sectionShape);
 				default:
 					return 0;
@@ -53,9 +52,9 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			{
 			switch(designAxis)
 				{
-				case BasePlateAxis.MajorAxis:
+				case BasePlateAxis.Major:
 					return BasePlateCantileverMajorAxisB(basePlateTransLength, colTransDimension, sectionShape);
-				case BasePlateAxis.MinorAxis:
+				case BasePlateAxis.Minor:
 					return BasePlateCantileverMinorAxisB(basePlateTransLength, colTransDimension, sectionShape);
 				default:
 					return 0;
@@ -205,9 +204,9 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			{
 			switch(designAxis)
 				{
-				case BasePlateAxis.MajorAxis:
+				case BasePlateAxis.Major:
 					return EqFlexuralYieldingBearingEffectiveWidth.CalcTrue(hp, hc, bearingLength); // h<=><b>
-				case BasePlateAxis.MinorAxis:
+				case BasePlateAxis.Minor:
 					return EqFlexuralYieldingBearingEffectiveWidth.CalcFalse(hp, hc, bearingLength); // b<=><h>
 				default:
 					return 0;
@@ -224,9 +223,9 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			{
 			switch(designAxis)
 				{
-				case BasePlateAxis.MajorAxis:
+				case BasePlateAxis.Major:
 					return EqFlexuralYieldingBearingStiffenerDistToEdge.CalcTrue(bp, bc);
-				case BasePlateAxis.MinorAxis:
+				case BasePlateAxis.Minor:
 					return EqFlexuralYieldingBearingStiffenerDistToEdge.CalcFalse(bp, bc);
 				default:
 					return 0;
@@ -251,9 +250,9 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			{
 			switch(designAxis)
 				{
-				case BasePlateAxis.MajorAxis:
+				case BasePlateAxis.Major:
 					return EqFlexuralYieldingBearingMomentBetweenStiffeners.CalcTrue(averageStress, bc, cantileverN);
-				case BasePlateAxis.MinorAxis:
+				case BasePlateAxis.Minor:
 					return EqFlexuralYieldingBearingMomentBetweenStiffeners.CalcFalse(averageStress, bc, cantileverN);
 				default:
 					return 0;
@@ -377,7 +376,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 		/// </summary>
 		private void AddEquationForReductionFactorOmega(string eq)
 			{
-			ReferencesStorage.AddEquation(string.Format(eq, ConstSymbols.OMEGA), "EN1993-05 1-8 Table 6.3", PriorityType.Secondary);
+			ReferencesStorage.AddEquation(string.Format(eq, ConstSymbols.OMEGA), "EN1993-05 1-8 Table 6.3", PriorityType.Medium);
 			}
 
 		/// <summary>
@@ -581,7 +580,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			double fub = BoltUltimateTensileStrength(boltGrade);	// Specified minimum tensile strength of bolt
 			// The hole diameter is taken in bearing mode, so the slot direction can change the
 			// value passed into kb.
-			double holeDiameter = BoltHoleDimension(diameter, holeType, isBearing: true, slotDirection: slotDirection);
+			double holeDiameter = BoltHoleDimension(diameter, holeType, verticalStress: true, slotDirection: slotDirection);
 			return EqBoltBearingKbFactor.Calc(e1, holeDiameter, p, fub, fu);
 			}
 

@@ -16,7 +16,7 @@ namespace ISConnectionDesign.IS800_07.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (84.0*{8}) = {7} * (84.0*{9}) = {5}{10}{5}",
-                    new string[] {  Nomenclature.DisplayName(206),
+                    new string[] {  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(206),
                                     TimesFactor.ToSmartString(DataType.IntSIInt),
                                     Nomenclature.DisplayName(104),
                                     epsilon.ToSmartString(DataType.IntSIInt),
@@ -25,7 +25,7 @@ namespace ISConnectionDesign.IS800_07.Equations
             else
             {
                 AddEquationToLog("{6} = 84.0*{7} = 84.0*{8} = {5}{9}{5}",
-                    new string[] {  Nomenclature.DisplayName(206),
+                    new string[] {  "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(206),
                                     Nomenclature.DisplayName(104),
                                     epsilon.ToSmartString(DataType.IntSIInt),
                                     Result.ToSmartString(DataType.IntSIInt)}, "Table 2", EQuationPriority.Medium);

@@ -24,8 +24,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * (Min({8} + {9}/2, 1.25*{10} + {9}/2)) = {7} * (Min({11} + {12}/2, 1.25*{13} + {12}/2)) = {5}{14}{5}",
                     new[]
                     {
-                        DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                        DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         NomenclatureBolts.DisplayName(NomenclatureBolts.APrima),
                         TimesFactor.ToSmartString(),
                         NomenclatureBolts.DisplayName(NomenclatureBolts.e_e),
@@ -42,8 +42,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = Min({7} + {8}/2, 1.25*{9} + {8}/2) = Min({10} + {11}/2, 1.25*{12} + {11}/2) = {5}{13}{5}",
                     new[]
                     {
-                        DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                        DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         NomenclatureBolts.DisplayName(NomenclatureBolts.APrima),
                         NomenclatureBolts.DisplayName(NomenclatureBolts.e_e),
                         NomenclatureBolts.DisplayName(NomenclatureBolts.diameter),

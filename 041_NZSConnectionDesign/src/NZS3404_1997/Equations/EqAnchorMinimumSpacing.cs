@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					"~symbol~",
 					"~*I~",
 					"~*B~",
-					NomenclatureAnchor.DisplayName(enumAnchorDesignStrengths.MinimumSpacing),
+					NomenclatureAnchor.DisplayName(NomenclatureAnchor.MinimumSpacing),
 					General.Core.DoubleExtension.ToSmartString(TimesFactor),
 					General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.tLength, "{2}[", "]{2}")
 				}, "Cl. 17.5.8.2");
@@ -57,7 +57,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				"~symbol~",
 				"~*I~",
 				"~*B~",
-				NomenclatureAnchor.DisplayName(enumAnchorDesignStrengths.MinimumSpacing)
+				NomenclatureAnchor.DisplayName(NomenclatureAnchor.MinimumSpacing)
 			}, "Cl. 17.5.8.2");
 		}
 	}

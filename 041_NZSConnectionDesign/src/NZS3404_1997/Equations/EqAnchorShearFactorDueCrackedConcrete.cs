@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                        "~symbol~",
                                        "~*I~",
                                        "~*B~",
-                                       NomenclatureAnchor.DisplayName(sSubscripts.sUncracked_concrete),
+                                       NomenclatureAnchor.DisplayName(NomenclatureAnchor.sUncracked_concrete),
                                        CrackedConcrete.ToString(),
                                        Convert.ToString(Result)
                                    },
@@ -57,7 +57,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureAnchor.DisplayName(sSubscripts.sW_c), 
+                                     NomenclatureAnchor.DisplayName(NomenclatureAnchor.sW_c), 
                                      TimesFactor.ToSmartString(),
                                      Result.ToSmartString()
                                  },
@@ -77,7 +77,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureAnchor.DisplayName(sSubscripts.sW_c)
+                                     NomenclatureAnchor.DisplayName(NomenclatureAnchor.sW_c)
                                  },
                                  "Cl. 17.5.8.2",
                                  EQuationPriority.Medium
@@ -106,7 +106,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureAnchor.DisplayName(sSubscripts.sW_c), 
+                                     NomenclatureAnchor.DisplayName(NomenclatureAnchor.sW_c), 
                                      TimesFactor.ToSmartString(),
                                      Result.ToSmartString()
                                  },
@@ -126,7 +126,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                      "~symbol~",
                                      "~*I~",
                                      "~*B~",
-                                     NomenclatureAnchor.DisplayName(sSubscripts.sW_c)
+                                     NomenclatureAnchor.DisplayName(NomenclatureAnchor.sW_c)
                                  },
                                  "Cl. 17.5.8.2",
                                  EQuationPriority.Medium

@@ -20,8 +20,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                 new[]
                 {
-                    DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                    DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                    EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                    EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.BuildUp),
                     BuiltUp.ToString(),
                     Convert.ToString(Result)
@@ -41,8 +41,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * (({8} - {9} - {10})*{11}) = {7} * (({12} - {13} - {14})*{15}) = {5}{16}{5}",
                     new[]
                     {
-                        DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                        DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.AreaOfShearResistingShearForce),
                         TimesFactor.ToSmartString(),
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Colum_d),
@@ -62,8 +62,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = ({7} - {8} - {9})*{10} = ({11} - {12} - {13})*{14} = {5}{15}{5}",
                     new[]
                     {
-                        DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                        DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.AreaOfShearResistingShearForce),
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Colum_d),
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Colum_tf_top),
@@ -88,8 +88,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                     new[]
                     {
-                        DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                        DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.AreaOfShearResistingShearForce),
                         TimesFactor.ToSmartString(),
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Colum_d),
@@ -105,8 +105,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new[]
                     {
-                        DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                        DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.AreaOfShearResistingShearForce),
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Colum_d),
                         NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Colum_tw),

@@ -22,8 +22,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                     new[]
                     {
-                        DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                        DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         NomenclatureMembers.DisplayName(NomenclatureMembers.AxialForceOnWebSimplifiedMethod),
                         TimesFactor.ToSmartString(),
                         NomenclatureMembers.DisplayName(NomenclatureMembers.k_b),
@@ -39,8 +39,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new[]
                     {
-                        DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                        DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         NomenclatureMembers.DisplayName(NomenclatureMembers.AxialForceOnWebSimplifiedMethod),
                         NomenclatureMembers.DisplayName(NomenclatureMembers.k_b),
                         NomenclatureMembers.DisplayName(NomenclatureMembers.k_w),

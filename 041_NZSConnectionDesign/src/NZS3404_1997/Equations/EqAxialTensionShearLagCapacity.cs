@@ -21,8 +21,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8}*0.85*({9}*{10} + 2*{11}*{12})*{13}) = {7} * ({14}*0.85*({15}*{16} + 2*{17}*{18})*{19}) = {5}{20}{5}",
                     new[]
                     {
-                        DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                        DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         NomenclatureMembers.DisplayName(NomenclatureMembers.AxialTensionShearLagCapacity),
                         TimesFactor.ToSmartString(),
                         NomenclatureMembers.DisplayName(NomenclatureMembers.phi),
@@ -46,8 +46,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7}*0.85*({8}*{9} + 2*{10}*{11})*{12} = {13}*0.85*({14}*{15} + 2*{16}*{17})*{18} = {5}{19}{5}",
                     new[]
                     {
-                        DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                        DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         NomenclatureMembers.DisplayName(NomenclatureMembers.AxialTensionShearLagCapacity),
                         NomenclatureMembers.DisplayName(NomenclatureMembers.phi),
                         NomenclatureMembers.DisplayName(NomenclatureMembers.k_i), 

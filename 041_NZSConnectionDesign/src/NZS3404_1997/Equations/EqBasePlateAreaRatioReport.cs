@@ -20,8 +20,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                     new[]
                     {
-                        DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                        DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.NSigma),
                         TimesFactor.ToSmartString(),
                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.NSigma),
@@ -35,8 +35,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                     new[]
                     {
-                        DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                        DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.NSigma),
                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.NSigma),
                         AreaRatio.ToSmartString(),

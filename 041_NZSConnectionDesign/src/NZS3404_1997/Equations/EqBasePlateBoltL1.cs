@@ -20,8 +20,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8}/2*(1 - {8}{1}2{1}/(4*{9}{1}2{1})){1}1/2{1}) = {7} * ({10}/2*(1 - {10}{1}2{1}/(4*{11}{1}2{1})){1}1/2{1}) = {5}{12}{5}",
                     new[]
                     {
-                        DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                        DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.L1), 
                         TimesFactor.ToSmartString(),
                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.d),
@@ -37,8 +37,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7}/2*(1 - {7}{1}2{1}/(4*{8}{1}2{1})){1}1/2{1} = {9}/2*(1 - {9}{1}2{1}/(4*{10}{1}2{1})){1}1/2{1} = {5}{11}{5}",
                     new[]
                     {
-                        DesignLogger.BeginStringItalic, DesignLogger.EndStringItalic, DesignLogger.BeginStringUnit,
-                        DesignLogger.EndStringUnit, DesignLogger.BeginStringBoldItalic, DesignLogger.EndStringBoldItalic,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.L1),
                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.d),
                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x),

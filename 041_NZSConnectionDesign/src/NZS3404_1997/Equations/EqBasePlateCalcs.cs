@@ -27,7 +27,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 			{
 				// {1}1/2{1} is the half power, matching Math.Sqrt in Calc. The symbol row and the
 				// substituted row must list the same inputs in the same order.
-				AddEquationToLog(lastEquation: "{6} = {7} * ((({8} - {9})*{8}/2){1}1/2{1}) = {7} * ((({10} - {11})*{10}/2){1}1/2{1}) = {5}{12}{5}", pArg: new string[13]
+				AddEquationToLog(EquationFormat: "{6} = {7} * ((({8} - {9})*{8}/2){1}1/2{1}) = {7} * ((({10} - {11})*{10}/2){1}1/2{1}) = {5}{12}{5}", Values: new string[13]
 				{
 					"~*s~",
 					"~*S~",
@@ -42,11 +42,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					b_fc1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
+				}, Reference: "ASI DG7 Sec 10.1", Priority: EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog(lastEquation: "{6} = (({7} - {8})*{7}/2){1}1/2{1} = (({9} - {10})*{9}/2){1}1/2{1} = {5}{11}{5}", pArg: new string[12]
+				AddEquationToLog(EquationFormat: "{6} = (({7} - {8})*{7}/2){1}1/2{1} = (({9} - {10})*{9}/2){1}1/2{1} = {5}{11}{5}", Values: new string[12]
 				{
 					"~*s~",
 					"~*S~",
@@ -60,7 +60,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					b_fc1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
+				}, Reference: "ASI DG7 Sec 10.1", Priority: EQuationPriority.High);
 			}
 		}
 
@@ -107,7 +107,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog(lastEquation: "{6} = {7} * (min({8}, {9})) = {7} * (min({10}, {11})) = {5}{12}{5}", pArg: new string[13]
+				AddEquationToLog(EquationFormat: "{6} = {7} * (min({8}, {9})) = {7} * (min({10}, {11})) = {5}{12}{5}", Values: new string[13]
 				{
 					"~*s~",
 					"~*S~",
@@ -122,11 +122,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					a_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					y_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
+				}, Reference: "ASI DG7 Sec 10.1", Priority: EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog(lastEquation: "{6} = min({7}, {8}) = min({9}, {10}) = {5}{11}{5}", pArg: new string[12]
+				AddEquationToLog(EquationFormat: "{6} = min({7}, {8}) = min({9}, {10}) = {5}{11}{5}", Values: new string[12]
 				{
 					"~*s~",
 					"~*S~",
@@ -140,7 +140,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					a_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					y_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
+				}, Reference: "ASI DG7 Sec 10.1", Priority: EQuationPriority.High);
 			}
 		}
 
@@ -185,7 +185,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog(lastEquation: "{6} = {7} * (min({8}, (({9} - {10})*{11}/2){1}1/2{1})) = {7} * (min({12}, (({13} - {14})*{15}/2){1}1/2{1})) = {5}{16}{5}", pArg: new string[17]
+				AddEquationToLog(EquationFormat: "{6} = {7} * (min({8}, (({9} - {10})*{11}/2){1}1/2{1})) = {7} * (min({12}, (({13} - {14})*{15}/2){1}1/2{1})) = {5}{16}{5}", Values: new string[17]
 				{
 					"~*s~",
 					"~*S~",
@@ -204,11 +204,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					x_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
+				}, Reference: "ASI DG7 Sec 10.1", Priority: EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog(lastEquation: "{6} = min({7}, (({8} - {9})*{10}/2){1}1/2{1}) = min({11}, (({12} - {13})*{14}/2){1}1/2{1}) = {5}{15}{5}", pArg: new string[16]
+				AddEquationToLog(EquationFormat: "{6} = min({7}, (({8} - {9})*{10}/2){1}1/2{1}) = min({11}, (({12} - {13})*{14}/2){1}1/2{1}) = {5}{15}{5}", Values: new string[16]
 				{
 					"~*s~",
 					"~*S~",
@@ -226,7 +226,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					x_4.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
+				}, Reference: "ASI DG7 Sec 10.1", Priority: EQuationPriority.High);
 			}
 		}
 
@@ -272,7 +272,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog(lastEquation: "{6} = {7} * ((2*{8} - 2*{8}*{9} + 4*{10}{1}2{1})/(4*{10}*{11})) = {7} * ((2*{12} - 2*{12}*{13} + 4*{14}{1}2{1})/(4*{14}*{15})) = {5}{16}{5}", pArg: new string[17]
+				AddEquationToLog(EquationFormat: "{6} = {7} * ((2*{8} - 2*{8}*{9} + 4*{10}{1}2{1})/(4*{10}*{11})) = {7} * ((2*{12} - 2*{12}*{13} + 4*{14}{1}2{1})/(4*{14}*{15})) = {5}{16}{5}", Values: new string[17]
 				{
 					"~*s~",
 					"~*S~",
@@ -291,11 +291,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					y_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					x_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Dimensionless)
-				}, desc: "ASI DG7 Sec. 10.1", priority: EQuationPriority.High);
+				}, Reference: "ASI DG7 Sec. 10.1", Priority: EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog(lastEquation: "{6} = (2*{7} - 2*{7}*{8} + 4*{9}{1}2{1})/(4*{9}*{10}) = (2*{11} - 2*{11}*{12} + 4*{13}{1}2{1})/(4*{13}*{14}) = {5}{15}{5}", pArg: new string[16]
+				AddEquationToLog(EquationFormat: "{6} = (2*{7} - 2*{7}*{8} + 4*{9}{1}2{1})/(4*{9}*{10}) = (2*{11} - 2*{11}*{12} + 4*{13}{1}2{1})/(4*{13}*{14}) = {5}{15}{5}", Values: new string[16]
 				{
 					"~*s~",
 					"~*S~",
@@ -313,7 +313,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					y_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					x_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Dimensionless)
-				}, desc: "ASI DG7 Sec. 10.1", priority: EQuationPriority.High);
+				}, Reference: "ASI DG7 Sec. 10.1", Priority: EQuationPriority.High);
 			}
 		}
 
@@ -356,7 +356,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog(lastEquation: "{6} = {7} * (min({8}/2, (({9} - {10})*{9}/2){1}1/2{1})) = {7} * (min({11}/2, (({12} - {13})*{12}/2){1}1/2{1})) = {5}{14}{5}", pArg: new string[15]
+				AddEquationToLog(EquationFormat: "{6} = {7} * (min({8}/2, (({9} - {10})*{9}/2){1}1/2{1})) = {7} * (min({11}/2, (({12} - {13})*{12}/2){1}1/2{1})) = {5}{14}{5}", Values: new string[15]
 				{
 					"~*s~",
 					"~*S~",
@@ -373,11 +373,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					b_fc1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
+				}, Reference: "ASI DG7 Sec 10.1", Priority: EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog(lastEquation: "{6} = min({7}/2, (({8} - {9})*{8}/2){1}1/2{1}) = min({10}/2, (({11} - {12})*{11}/2){1}1/2{1}) = {5}{13}{5}", pArg: new string[14]
+				AddEquationToLog(EquationFormat: "{6} = min({7}/2, (({8} - {9})*{8}/2){1}1/2{1}) = min({10}/2, (({11} - {12})*{11}/2){1}1/2{1}) = {5}{13}{5}", Values: new string[14]
 				{
 					"~*s~",
 					"~*S~",
@@ -393,7 +393,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					b_fc1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					d_h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec 10.1", priority: EQuationPriority.High);
+				}, Reference: "ASI DG7 Sec 10.1", Priority: EQuationPriority.High);
 			}
 		}
 
@@ -439,7 +439,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog(lastEquation: "{6} = {7} * ({8} + 2.0*{9}) = {7} * ({10} + 2.0*{11}) = {5}{12}{5}", pArg: new string[13]
+				AddEquationToLog(EquationFormat: "{6} = {7} * ({8} + 2.0*{9}) = {7} * ({10} + 2.0*{11}) = {5}{12}{5}", Values: new string[13]
 				{
 					"~*s~",
 					"~*S~",
@@ -458,7 +458,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 			}
 			else
 			{
-				AddEquationToLog(lastEquation: "{6} = {7} + 2.0*{8} = {9} + 2.0*{10} = {5}{11}{5}", pArg: new string[12]
+				AddEquationToLog(EquationFormat: "{6} = {7} + 2.0*{8} = {9} + 2.0*{10} = {5}{11}{5}", Values: new string[12]
 				{
 					"~*s~",
 					"~*S~",
@@ -513,7 +513,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog(lastEquation: "{6} = {7} * ({8} + 2.0*{9}) = {7} * ({10} + 2.0*{11}) = {5}{12}{5}", pArg: new string[13]
+				AddEquationToLog(EquationFormat: "{6} = {7} * ({8} + 2.0*{9}) = {7} * ({10} + 2.0*{11}) = {5}{12}{5}", Values: new string[13]
 				{
 					"~*s~",
 					"~*S~",
@@ -532,7 +532,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 			}
 			else
 			{
-				AddEquationToLog(lastEquation: "{6} = {7} + 2.0*{8} = {9} + 2.0*{10} = {5}{11}{5}", pArg: new string[12]
+				AddEquationToLog(EquationFormat: "{6} = {7} + 2.0*{8} = {9} + 2.0*{10} = {5}{11}{5}", Values: new string[12]
 				{
 					"~*s~",
 					"~*S~",
@@ -587,7 +587,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog(lastEquation: "{6} = {7} * (π*(({8}/2 + 0.8*{9} + {10}){1}2{1} - ({8}/2 + 0.8*{9}){1}2{1})) = {7} * (π*(({11}/2 + 0.8*{12} + {13}){1}2{1} - ({11}/2 + 0.8*{12}){1}2{1})) = {5}{14}{5}", pArg: new string[15]
+				AddEquationToLog(EquationFormat: "{6} = {7} * (π*(({8}/2 + 0.8*{9} + {10}){1}2{1} - ({8}/2 + 0.8*{9}){1}2{1})) = {7} * (π*(({11}/2 + 0.8*{12} + {13}){1}2{1} - ({11}/2 + 0.8*{12}){1}2{1})) = {5}{14}{5}", Values: new string[15]
 				{
 					"~*s~",
 					"~*S~",
@@ -604,11 +604,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					t_wi.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-				}, desc: "SCNZ 14.1 XVII.D.8.", priority: EQuationPriority.High);
+				}, Reference: "SCNZ 14.1 XVII.D.8.", Priority: EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog(lastEquation: "{6} = π*(({7}/2 + 0.8*{8} + {9}){1}2{1} - ({7}/2 + 0.8*{8}){1}2{1}) = π*(({10}/2 + 0.8*{11} + {12}){1}2{1} - ({10}/2 + 0.8*{11}){1}2{1}) = {5}{13}{5}", pArg: new string[14]
+				AddEquationToLog(EquationFormat: "{6} = π*(({7}/2 + 0.8*{8} + {9}){1}2{1} - ({7}/2 + 0.8*{8}){1}2{1}) = π*(({10}/2 + 0.8*{11} + {12}){1}2{1} - ({10}/2 + 0.8*{11}){1}2{1}) = {5}{13}{5}", Values: new string[14]
 				{
 					"~*s~",
 					"~*S~",
@@ -624,7 +624,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					t_wi.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 					Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
-				}, desc: "SCNZ 14.1 XVII.D.8.", priority: EQuationPriority.High);
+				}, Reference: "SCNZ 14.1 XVII.D.8.", Priority: EQuationPriority.High);
 			}
 		}
 
@@ -673,7 +673,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 			{
 				// The report text always shows 12 mm, whatever the active length unit. The
 				// returned number is expressed in that unit.
-				AddEquationToLog(lastEquation: "{6} = {7} * (12 {2}[mm]{2}) = {7} * (12 {2}[mm]{2}) = {5}{8}{5}", pArg: new string[9]
+				AddEquationToLog(EquationFormat: "{6} = {7} * (12 {2}[mm]{2}) = {7} * (12 {2}[mm]{2}) = {5}{8}{5}", Values: new string[9]
 				{
 					"~*s~",
 					"~*S~",
@@ -684,11 +684,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					NomenclatureBasePlate.DisplayName(102),
 					TimesFactor.ToSmartString(DataType.Dimensionless),
 					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-				}, desc: "ASI DG7 Sec. 4.2");
+				}, Reference: "ASI DG7 Sec. 4.2");
 			}
 			else
 			{
-				AddEquationToLog(lastEquation: "{6} = 12 {2}[mm]{2}", pArg: new string[7]
+				AddEquationToLog(EquationFormat: "{6} = 12 {2}[mm]{2}", Values: new string[7]
 				{
 					"~*s~",
 					"~*S~",
@@ -697,7 +697,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					"~*I~",
 					"~*B~",
 					NomenclatureBasePlate.DisplayName(102)
-				}, desc: "ASI DG7 Sec. 4.2");
+				}, Reference: "ASI DG7 Sec. 4.2");
 			}
 		}
 

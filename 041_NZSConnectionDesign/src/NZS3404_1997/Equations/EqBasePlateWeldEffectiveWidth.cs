@@ -14,11 +14,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 // The literal 2 in both templates mirrors the 2 in Calc, so changing the formula
                 // means editing both templates as well.
-                AddEquationToLog(("{6} = {7} * (2*{8}) = {7} * (2*{9}) = {5}{10}{5}"), new string[] { ("~*s~"), ("~*S~"), ("~Unit1~"), ("~symbol~"), ("~*I~"), ("~*B~"), NomenclatureBasePlate.DisplayName(BasePlate.DisplayPropPelriMex.b_e), DoubleExtension.ToSmartString(TimesFactor, DataType.count), NomenclatureBasePlate.DisplayName(BasePlate.DisplayPropPelriMex.s_c), DoubleExtension.ToSmartString(s_c, DataType.length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.length, "{2}[", "]{2}") }, ("AISC DG1 p. 35"), EQuationPriority.Medium);
+                AddEquationToLog(("{6} = {7} * (2*{8}) = {7} * (2*{9}) = {5}{10}{5}"), new string[] { ("~*s~"), ("~*S~"), ("~Unit1~"), ("~symbol~"), ("~*I~"), ("~*B~"), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.b_e), DoubleExtension.ToSmartString(TimesFactor, DataType.count), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.s_c), DoubleExtension.ToSmartString(s_c, DataType.length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.length, "{2}[", "]{2}") }, ("AISC DG1 p. 35"), EQuationPriority.Medium);
             }
             else
             {
-                AddEquationToLog(("{6} = 2*{7} = 2*{8} = {5}{9}{5}"), new string[] { ("~*s~"), ("~*S~"), ("~Unit1~"), ("~symbol~"), ("~*I~"), ("~*B~"), NomenclatureBasePlate.DisplayName(BasePlate.DisplayPropPelriMex.b_e), NomenclatureBasePlate.DisplayName(BasePlate.DisplayPropPelriMex.s_c), DoubleExtension.ToSmartString(s_c, DataType.length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.length, "{2}[", "]{2}") }, ("AISC DG1 p. 35"), EQuationPriority.Medium);
+                AddEquationToLog(("{6} = 2*{7} = 2*{8} = {5}{9}{5}"), new string[] { ("~*s~"), ("~*S~"), ("~Unit1~"), ("~symbol~"), ("~*I~"), ("~*B~"), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.b_e), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.s_c), DoubleExtension.ToSmartString(s_c, DataType.length, "{2}[", "]{2}"), DoubleExtension.ToSmartString(Result, DataType.length, "{2}[", "]{2}") }, ("AISC DG1 p. 35"), EQuationPriority.Medium);
             }
             
         }

@@ -54,14 +54,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					"~*I~",
 					"~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateMomentBetweenStiffeners),
-                    TimesFactor.ToSmartString(CommonDataStatic.Units.DataType_TimesFactor),
+                    TimesFactor.ToSmartString(DataType.Factor),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateAverageStress),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_IntUB_BasePlateStiffenerDistance),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStiffenerDistanceToEdge),
-                    sigma_baver.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}"),
-                    b_c.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    a_2.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}")
+                    sigma_baver.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    a_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                     },
                     "",
                     EQuationPriority.Medium);
@@ -81,10 +81,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateAverageStress),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_IntUB_BasePlateStiffenerDistance),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStiffenerDistanceToEdge),
-                    sigma_baver.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}"),
-                    b_c.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    a_2.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}")
+                    sigma_baver.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    a_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                     },
                     "",
                     EQuationPriority.Medium);
@@ -110,14 +110,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					"~*I~",
 					"~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateMomentBetweenStiffeners),
-                    TimesFactor.ToSmartString(CommonDataStatic.Units.DataType_TimesFactor),
+                    TimesFactor.ToSmartString(DataType.Factor),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateAverageStress),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_IntLB_BasePlateStiffenerDistance),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStiffenerDistanceToEdge),
-                    sigma_baver.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}"),
-                    d_c.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    a_2.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}")
+                    sigma_baver.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    a_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                     },
                     "",
                     EQuationPriority.Medium);
@@ -137,10 +137,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateAverageStress),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_IntLB_BasePlateStiffenerDistance),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStiffenerDistanceToEdge),
-                    sigma_baver.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}"),
-                    d_c.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    a_2.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}")
+                    sigma_baver.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    a_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                     },
                     "",
                     EQuationPriority.Medium);

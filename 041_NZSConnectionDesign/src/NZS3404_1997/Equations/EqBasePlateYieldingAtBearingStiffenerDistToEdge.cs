@@ -53,12 +53,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					"~*I~",
 					"~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStiffenerDistanceToEdge),
-                    TimesFactor.ToSmartString(CommonDataStatic.Units.DataType_TimesFactor),
+                    TimesFactor.ToSmartString(DataType.Factor),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStiffenerCenterToCenter),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_IntUB_BasePlateStiffenerDistance),
-                    b_i.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    b_c.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}")
+                    b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "",
                     EQuationPriority.Medium);
@@ -77,9 +77,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStiffenerDistanceToEdge),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStiffenerCenterToCenter),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_IntUB_BasePlateStiffenerDistance),
-                    b_i.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    b_c.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}")
+                    b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "",
                     EQuationPriority.Medium);
@@ -105,12 +105,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					"~*I~",
 					"~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStiffenerDistanceToEdge),
-                    TimesFactor.ToSmartString(CommonDataStatic.Units.DataType_TimesFactor),
+                    TimesFactor.ToSmartString(DataType.Factor),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStiffenerCenterToCenter),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_IntLB_BasePlateStiffenerDistance),
-                    b_i.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    d_c.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}")
+                    b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "",
                     EQuationPriority.Medium);
@@ -129,9 +129,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStiffenerDistanceToEdge),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStiffenerCenterToCenter),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_IntLB_BasePlateStiffenerDistance),
-                    b_i.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    d_c.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}")
+                    b_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    d_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "",
                     EQuationPriority.Medium);

@@ -29,12 +29,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					"~*I~",
 					"~*B~",
 					NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateMomentBetweenStiffenerAndFillets),
-                    TimesFactor.ToSmartString(CommonDataStatic.Units.DataType_TimesFactor),
+                    TimesFactor.ToSmartString(DataType.Factor),
 					NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateMoment_1),
 					NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateMomentBetweenStiffeners),
-                    M_1.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}"),
-                    M_2.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}"),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}")
+                    M_1.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
+                    M_2.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                     },
                     "",
                     EQuationPriority.High);
@@ -53,9 +53,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateMomentBetweenStiffenerAndFillets),
 					NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateMoment_1),
 					NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateMomentBetweenStiffeners),
-                    M_1.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}"),
-                    M_2.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}"),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_MomentMajorMinor, "{2}[", "]{2}")
+                    M_1.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
+                    M_2.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                     },
                     "",
                     EQuationPriority.High);

@@ -29,12 +29,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					"~*I~",
 					"~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateAverageStress),
-                    TimesFactor.ToSmartString(CommonDataStatic.Units.DataType_TimesFactor),
+                    TimesFactor.ToSmartString(DataType.Factor),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStressMin),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStressMax),
-                    sigma_b.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}"),
-                    sigma_bmax.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}"),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}")
+                    sigma_b.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    sigma_bmax.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                     "",
                     EQuationPriority.Medium);
@@ -53,9 +53,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateAverageStress),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStressMin),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStressMax),
-                    sigma_b.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}"),
-                    sigma_bmax.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}"),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}")
+                    sigma_b.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    sigma_bmax.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                     "",
                     EQuationPriority.Medium);

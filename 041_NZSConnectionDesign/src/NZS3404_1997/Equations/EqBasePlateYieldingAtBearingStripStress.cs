@@ -27,16 +27,16 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					"~*I~",
 					"~*B~",
 					NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStressMin),
-                    TimesFactor.ToSmartString(CommonDataStatic.Units.DataType_TimesFactor),
+                    TimesFactor.ToSmartString(DataType.Factor),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStandOffDistance),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStressMax),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateMaxStressLen),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateYielding),
-                    sigma_bmin.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}"),
-                    sigma_bmax.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}"),
-                    b_eff.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    Y.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}")
+                    sigma_bmin.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    sigma_bmax.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    b_eff.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Y.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                     "",
                     EQuationPriority.Medium);
@@ -57,11 +57,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateStressMax),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateMaxStressLen),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateYielding),
-                    sigma_bmin.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}"),
-                    sigma_bmax.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}"),
-                    b_eff.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    Y.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}")
+                    sigma_bmin.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    sigma_bmax.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    b_eff.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Y.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                     "",
                     EQuationPriority.Medium);

@@ -27,16 +27,16 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 					"~*I~",
 					"~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateYieldingTensionBearingStrip),
-                    TimesFactor.ToSmartString(CommonDataStatic.Units.DataType_TimesFactor),
+                    TimesFactor.ToSmartString(DataType.Factor),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_phi_SteelResistance),    
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateYieldingStress),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateThickness),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateAlphaFactor),
-                    phi.ToSmartString(CommonDataStatic.Units.DataType_NoDim),
-                    f_yi.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}"),
-                    t_i.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    alpha.ToSmartString(CommonDataStatic.Units.DataType_NoDim),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_StrengthMajorMinor, "{2}[", "]{2}")
+                    phi.ToSmartString(DataType.Factor),
+                    f_yi.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    alpha.ToSmartString(DataType.Factor),
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "ASI DG7 Sec. 10.1",
                     EQuationPriority.Medium);
@@ -57,11 +57,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateYieldingStress),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateThickness),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_BasePlateAlphaFactor),
-                    phi.ToSmartString(CommonDataStatic.Units.DataType_NoDim),
-                    f_yi.ToSmartString(CommonDataStatic.Units.DataType_BasePlateAverageStress, "{2}[", "]{2}"),
-                    t_i.ToSmartString(CommonDataStatic.Units.DataType_GenGeometry, "{2}[", "]{2}"),
-                    alpha.ToSmartString(CommonDataStatic.Units.DataType_NoDim),
-                    Result.ToSmartString(CommonDataStatic.Units.DataType_StrengthMajorMinor, "{2}[", "]{2}")
+                    phi.ToSmartString(DataType.Factor),
+                    f_yi.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                    t_i.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    alpha.ToSmartString(DataType.Factor),
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                     "ASI DG7 Sec. 10.1",
                     EQuationPriority.Medium);

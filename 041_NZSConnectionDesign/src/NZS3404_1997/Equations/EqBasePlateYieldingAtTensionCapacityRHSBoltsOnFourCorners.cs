@@ -21,7 +21,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}*{10}{1}2{1}/4*{11}*{12}/{13}) = {7} * ({14}*{15}*{16}{1}2{1}/4*{17}*{18}/{19}) = {5}{20}{5}",
-                    new string[] {EqEquation.StyleNameFraction, EqEquation.StyleNameIndex, "~Unit1~", "~symbol~", EqEquation.StyleNameInfo, "~*B~", NomenclatureBasePlate.BasePlateYieldingAtTensionCapacityRHSBoltsOnFourCorners,
+                    new string[] {EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, "~Unit1~", "~symbol~", EquationStyles.ITALIC, "~*B~", NomenclatureBasePlate.BasePlateYieldingAtTensionCapacityRHSBoltsOnFourCorners,
                             TimesFactor.ToSmartString(), NomenclatureBasePlate.Coefficientofstrengthreduction, NomenclatureBasePlate.YieldStrengthForBasePlate, NomenclatureBasePlate.DepthOfBasePlate, NomenclatureBasePlate.NumberOfConsideredBolts, NomenclatureBasePlate.EffectiveBasePlateWidth, NomenclatureBasePlate.SurrRadiusOfCircumscribedCircle, phi.ToSmartString(),
                             f_yi.ToSmartString(DataType.RepetitionalYieldStrength), t_i.ToSmartString(DataType.Thickness), Convert.ToString(n_b), b_e.ToSmartString(DataType.Thickness), s_c.ToSmartString(DataType.Thickness), Result.ToSmartString(DataType.ForceGlobalHigh)},
                         "ASI DG7 Sec. 10.1", EQuationPriority.Low);
@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             else
             {
                 AddEquationToLog("{6} = {7}*{8}*{9}{1}2{1}/4*{10}*{11}/{12} = {13}*{14}*{15}{1}2{1}/4*{16}*{17}/{18} = {5}{19}{5}",
-                    new string[] {EqEquation.StyleNameFraction, EqEquation.StyleNameIndex, "~Unit1~", "~symbol~", EqEquation.StyleNameInfo, "~*B~", NomenclatureBasePlate.BasePlateYieldingAtTensionCapacityRHSBoltsOnFourCorners,
+                    new string[] {EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, "~Unit1~", "~symbol~", EquationStyles.ITALIC, "~*B~", NomenclatureBasePlate.BasePlateYieldingAtTensionCapacityRHSBoltsOnFourCorners,
                             NomenclatureBasePlate.Coefficientofstrengthreduction, NomenclatureBasePlate.YieldStrengthForBasePlate, NomenclatureBasePlate.DepthOfBasePlate, NomenclatureBasePlate.NumberOfConsideredBolts, NomenclatureBasePlate.EffectiveBasePlateWidth, NomenclatureBasePlate.SurrRadiusOfCircumscribedCircle, phi.ToSmartString(), f_yi.ToSmartString(DataType.RepetitionalYieldStrength),
                             t_i.ToSmartString(DataType.Thickness), Convert.ToString(n_b), b_e.ToSmartString(DataType.Thickness), s_c.ToSmartString(DataType.Thickness), Result.ToSmartString(DataType.ForceGlobalHigh)},
                         "ASI DG7 Sec. 10.1", EQuationPriority.Low);

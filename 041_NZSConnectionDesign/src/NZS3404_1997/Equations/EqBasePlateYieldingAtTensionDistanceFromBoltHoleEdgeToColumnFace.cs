@@ -18,11 +18,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 EqEquation.AddEquationToLog("{6} = {7} * ({8} - 0.5*{9} + {10}) = {7} * ({11} - 0.5*{12} + {13}) = {5}{14}{5}",
                     new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.sprima_po),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.sprima_po),
                         General.Core.DoubleExtension.ToSmartString(TimesFactor),
-                        NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.s_po),
-                        NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.d_l),
-                        NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.t_o),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.s_po),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.d_l),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.t_o),
                         General.Core.DoubleExtension.ToSmartString(s_po,DataType.Thickness),
                         General.Core.DoubleExtension.ToSmartString(d_b,DataType.Thickness),
                         General.Core.DoubleExtension.ToSmartString(t_o,DataType.Thickness),General.Core.DoubleExtension.ToSmartString(Result,DataType.Thickness)},"ASI DG7 Sec. 10.1",EQuationPriority.Medium);
@@ -31,10 +31,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 EqEquation.AddEquationToLog("{6} = {7} - 0.5*{8} + {9} = {10} - 0.5*{11} + {12} = {5}{13}{5}",
                     new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.sprima_po),
-                        NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.s_po),
-                        NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.d_l),
-                        NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.t_o),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.sprima_po),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.s_po),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.d_l),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.t_o),
                         General.Core.DoubleExtension.ToSmartString(s_po,DataType.Thickness),
                         General.Core.DoubleExtension.ToSmartString(d_b,DataType.Thickness),
                         General.Core.DoubleExtension.ToSmartString(t_o,DataType.Thickness),General.Core.DoubleExtension.ToSmartString(Result,DataType.Thickness)},"ASI DG7 Sec. 10.1",EQuationPriority.Medium);

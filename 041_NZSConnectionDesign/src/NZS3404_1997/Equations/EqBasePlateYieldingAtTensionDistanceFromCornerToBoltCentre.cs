@@ -21,10 +21,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 EqEquation.AddEquationToLog("{6} = {7} * (({8}{1}2{1} + {9}{1}2{1}){1}1/2{1} +" +
                     " 0.414*{10}) = {7} * (({11}{1}2{1} + {12}{1}2{1}){1}1/2{1} + 0.414*{13}) = {5}{14}{5}",
                     new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.rprima_o),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.rprima_o),
                         General.Core.DoubleExtension.ToSmartString(TimesFactor),
-                        NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.x_1),NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.y_1),
-                        NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.r_o),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_1),NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.y_1),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.r_o),
                         General.Core.DoubleExtension.ToSmartString(x_1,DataType.Thickness),General.Core.DoubleExtension.ToSmartString(y_1,DataType.Thickness),
                         General.Core.DoubleExtension.ToSmartString(r_o,DataType.Thickness),General.Core.DoubleExtension.ToSmartString(Result,DataType.Thickness)},"ASI DG7 Sec. 10.1",EQuationPriority.High);
             }
@@ -33,9 +33,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 EqEquation.AddEquationToLog("{6} = ({7}{1}2{1} + {8}{1}2{1}){1}1/2{1} +" +
                     " 0.414*{9} = ({10}{1}2{1} + {11}{1}2{1}){1}1/2{1} + 0.414*{12} = {5}{13}{5}",
                     new string[] {"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.rprima_o),
-                        NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.x_1),NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.y_1),
-                        NomenclatureBasePlate.DisplayName(nomenclatureBasePlate.r_o),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.rprima_o),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.x_1),NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.y_1),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.r_o),
                         General.Core.DoubleExtension.ToSmartString(x_1,DataType.Thickness),General.Core.DoubleExtension.ToSmartString(y_1,DataType.Thickness),
                         General.Core.DoubleExtension.ToSmartString(r_o,DataType.Thickness),General.Core.DoubleExtension.ToSmartString(Result,DataType.Thickness)},"ASI DG7 Sec. 10.1",EQuationPriority.High);
             }

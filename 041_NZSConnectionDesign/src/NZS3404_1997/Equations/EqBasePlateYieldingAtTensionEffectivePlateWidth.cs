@@ -19,14 +19,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 // The report text always prints the cap as 125 [mm], whatever the display units.
                 AddEquationToLog("{6} = {7} * (min(2*{8}, 125 {2}[mm]{2})) = {7} * (min(2*{9}, 125 {2}[mm]{2})) = {5}{10}{5}",
-                       new string[] { EqEquation.StyleNameFraction, EqEquation.StyleNameIndex, "~Unit1~", "~symbol~", EqEquation.StyleNameInfo, "~*B~",
+                       new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, "~Unit1~", "~symbol~", EquationStyles.ITALIC, "~*B~",
                         NomenclatureBasePlate.EffectiveBasePlateWidth, TimesFactor.ToSmartString(), NomenclatureBasePlate.SurrRadiusOfCircumscribedCircle, s_c.ToSmartString(DataType.Thickness),Result.ToSmartString(DataType.Thickness)},
                     "ASI DG7 Sec. 10.1", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = min(2*{7}, 125 {2}[mm]{2}) = min(2*{8}, 125 {2}[mm]{2}) = {5}{9}{5}",
-                            new string[] { EqEquation.StyleNameFraction, EqEquation.StyleNameIndex, "~Unit1~", "~symbol~", EqEquation.StyleNameInfo, "~*B~", NomenclatureBasePlate.EffectiveBasePlateWidth
+                            new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, "~Unit1~", "~symbol~", EquationStyles.ITALIC, "~*B~", NomenclatureBasePlate.EffectiveBasePlateWidth
                                ,  NomenclatureBasePlate.SurrRadiusOfCircumscribedCircle, s_c.ToSmartString(DataType.Thickness), Result.ToSmartString(DataType.Thickness)},
                             "ASI DG7 Sec. 10.1", EQuationPriority.Low);
             }

@@ -20,7 +20,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // The scaled form reuses {7} so the factor appears in both the symbolic and
                 // numeric halves of the logged equation.
                 AddEquationToLog("{6} = {7} * (min(2*{8}, 2*{9}/{10})) = {7} * (min(2*{11}, 2*{12}/{13})) = {5}{14}{5}",
-                       new string[] { EqEquation.StyleNameFraction, EqEquation.StyleNameIndex, "~Unit1~", "~symbol~", EqEquation.StyleNameInfo, "~*B~",
+                       new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, "~Unit1~", "~symbol~", EquationStyles.ITALIC, "~*B~",
                         NomenclatureBasePlate.EffectiveBasePlateWidth, TimesFactor.ToSmartString(), NomenclatureBasePlate.SurrRadiusOfCircumscribedCircle, NomenclatureBasePlate.XDistanceBetweenBolts, NomenclatureBasePlate.NumberOfConsideredBolts,
                         s_c.ToSmartString(DataType.Thickness), d_i.ToSmartString(DataType.Thickness), Convert.ToString(n_b), Result.ToSmartString(DataType.Thickness)},
                     "ASI DG7 Sec. 10.1", EQuationPriority.Low);
@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             else
             {
                 AddEquationToLog("{6} = min(2*{7}, 2*{8}/{9}) = min(2*{10}, 2*{11}/{12}) = {5}{13}{5}",
-                            new string[] { EqEquation.StyleNameFraction, EqEquation.StyleNameIndex, "~Unit1~", "~symbol~", EqEquation.StyleNameInfo, "~*B~", NomenclatureBasePlate.EffectiveBasePlateWidth
+                            new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, "~Unit1~", "~symbol~", EquationStyles.ITALIC, "~*B~", NomenclatureBasePlate.EffectiveBasePlateWidth
                               , NomenclatureBasePlate.SurrRadiusOfCircumscribedCircle, NomenclatureBasePlate.XDistanceBetweenBolts, NomenclatureBasePlate.NumberOfConsideredBolts ,
                                 s_c.ToSmartString(DataType.Thickness), d_i.ToSmartString(DataType.Thickness), Convert.ToString(n_b), Result.ToSmartString(DataType.Thickness)},
                             "ASI DG7 Sec. 10.1", EQuationPriority.Low);

@@ -29,10 +29,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 Args = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureBasePlate.DisplayName(NomenclaturePart.lambda),
+                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.lambda),
                          TimesFactor.ToSmartString(),
-                         NomenclatureBasePlate.DisplayName(NomenclaturePart.kx),
-                         NomenclatureBasePlate.DisplayName(NomenclaturePart.X),
+                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.kx),
+                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.X),
                          k_x.ToSmartString(),
                          X.ToSmartString(),
                          Result.ToSmartString()
@@ -45,9 +45,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             else
             {
                 Args = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                         NomenclatureBasePlate.DisplayName(NomenclaturePart.lambda),
-                         NomenclatureBasePlate.DisplayName(NomenclaturePart.kx),
-                         NomenclatureBasePlate.DisplayName(NomenclaturePart.X),
+                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.lambda),
+                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.kx),
+                         NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.X),
                          k_x.ToSmartString(),
                          X.ToSmartString(),
                          Result.ToSmartString()

@@ -21,9 +21,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
     			// The 2.0 in the format text is literal and must match the multiplier in Calc.
     			AddEquationToLog("{6} = {7} * (2.0*{8}) = {7} * (2.0*{9}) = {5}{10}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-        	NomenclatureBasePlate.DisplayName(Nomenclature.SymbolUniqueID.BasePlateYieldingLimitLengtha_5),
+        	NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateYieldingLimitLengtha_5),
             TimesFactor.ToSmartString(DataType.Factor),
-            NomenclatureBasePlate.DisplayName(Nomenclature.SymbolUniqueID.BasePlateWidthb_c),
+            NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateWidthb_c),
             b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
             "ASI DG7 Table 6", 
@@ -33,8 +33,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
             	AddEquationToLog("{6} = 2.0*{7} = 2.0*{8} = {5}{9}{5}",
             new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-        	NomenclatureBasePlate.DisplayName(Nomenclature.SymbolUniqueID.BasePlateYieldingLimitLengtha_5),
-            NomenclatureBasePlate.DisplayName(Nomenclature.SymbolUniqueID.BasePlateWidthb_c),
+        	NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateYieldingLimitLengtha_5),
+            NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.BasePlateWidthb_c),
             b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
             Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
             "ASI DG7 Table 6", 

@@ -33,11 +33,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 Args = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                      NomenclatureBasePlate.DisplayName(NomenclaturePart.kx),
+                                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.kx),
                                       TimesFactor.ToSmartString(),
-                                      NomenclatureBasePlate.DisplayName(NomenclaturePart.dxi),
-                                      NomenclatureBasePlate.DisplayName(NomenclaturePart.Bi),
-                                      NomenclatureBasePlate.DisplayName(NomenclaturePart.b),
+                                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.dxi),
+                                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Bi),
+                                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.b),
                                       d_i.ToSmartString(DataType.BasePlate, "{2}[", "]{2}"),
                                       b_i.ToSmartString(DataType.BasePlate, "{2}[", "]{2}"),
                                       b_c.ToSmartString(DataType.BasePlate, "{2}[", "]{2}"),
@@ -53,10 +53,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             else
             {
                 Args = new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                      NomenclatureBasePlate.DisplayName(NomenclaturePart.kx),
-                                      NomenclatureBasePlate.DisplayName(NomenclaturePart.dxi),
-                                      NomenclatureBasePlate.DisplayName(NomenclaturePart.Bi),
-                                      NomenclatureBasePlate.DisplayName(NomenclaturePart.b),
+                                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.kx),
+                                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.dxi),
+                                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Bi),
+                                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.b),
                                       d_i.ToSmartString(DataType.BasePlate, "{2}[", "]{2}"),
                                       b_i.ToSmartString(DataType.BasePlate, "{2}[", "]{2}"),
                                       b_c.ToSmartString(DataType.BasePlate, "{2}[", "]{2}"),

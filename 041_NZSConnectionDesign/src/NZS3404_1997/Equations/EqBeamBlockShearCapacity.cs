@@ -1,3 +1,4 @@
+using System.Linq;
 using MathExtensions;
 using ConnectionDesignFramework.Design;
 using General.Core;
@@ -20,7 +21,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}*(0.5*{9}*{10} + 0.6*min({10}*{11}, {12}*{13}))) = {7} * ({14}*(0.5*{15}*{16} + 0.6*min({16}*{17}, {18}*{19}))) = {5}{20}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.eV_bBS),
                 TimesFactor.ToSmartString(DataType.None),
                 NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.eph),
@@ -29,12 +30,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.eA_nv),
                 NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.ef_y),
                 NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.eA_gv),
-                phi.ToSmartString(DataType.None), A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nv.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    , sReference: "ASI DG3 Sec. 10.6"
-                    , eLogPriority: EQuationPriority.Medium);
+                phi.ToSmartString(DataType.None), A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nv.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }
+                    , Reference: "ASI DG3 Sec. 10.6"
+                    , Priority: EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7}*(0.5*{8}*{9} + 0.6*min({9}*{10}, {11}*{12})) = {13}*(0.5*{14}*{15} + 0.6*min({15}*{16}, {17}*{18})) = {5}{19}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.eV_bBS),
                 NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.eph),
                 NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.eA_nt),
@@ -42,9 +43,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.eA_nv),
                 NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.ef_y),
                 NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.eA_gv),
-                phi.ToSmartString(DataType.None), A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nv.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    , sReference: "ASI DG3 Sec. 10.6"
-                    , eLogPriority: EQuationPriority.Medium);
+                phi.ToSmartString(DataType.None), A_nt.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_uw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_nv.ToSmartString(DataType.Area, "{2}[", "]{2}"), f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), A_gv.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }
+                    , Reference: "ASI DG3 Sec. 10.6"
+                    , Priority: EQuationPriority.Medium);
         }
 
         #endregion

@@ -20,21 +20,21 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eM_b),
                 TimesFactor.ToSmartString(DataType.None),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_b),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.ee_load),
-                V_bUFM.ToSmartString(DataType.Force, "{2}[", "]{2}"), e_load.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.High);
+                V_bUFM.ToSmartString(DataType.Force, "{2}[", "]{2}"), e_load.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }
+                    , Priority: EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eM_b),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_b),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.ee_load),
-                V_bUFM.ToSmartString(DataType.Force, "{2}[", "]{2}"), e_load.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.High);
+                V_bUFM.ToSmartString(DataType.Force, "{2}[", "]{2}"), e_load.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }
+                    , Priority: EQuationPriority.High);
         }
 
         #endregion

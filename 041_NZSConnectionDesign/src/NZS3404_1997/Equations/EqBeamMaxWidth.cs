@@ -18,21 +18,21 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.ENumHSSMitredKnee.eb_e),
                   TimesFactor.ToSmartString(DataType.None),
                   NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.ENumHSSMitredKnee.eb_1),
-                  b_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                      , sReference: "ASI DG25 Sec. 3.2"
-                      , eLogPriority: EQuationPriority.Medium);
+                  b_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }
+                      , Reference: "ASI DG25 Sec. 3.2"
+                      , Priority: EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.ENumHSSMitredKnee.eb_e),
                   NomenclatureHSSMitredKnee.DisplayName(NomenclatureHSSMitredKnee.ENumHSSMitredKnee.eb_1),
-                  b_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                      , sReference: "ASI DG25 Sec. 3.2"
-                      , eLogPriority: EQuationPriority.Medium);
+                  b_1.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }
+                      , Reference: "ASI DG25 Sec. 3.2"
+                      , Priority: EQuationPriority.Medium);
 
         }
 

@@ -18,7 +18,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}*{9}{1}2{1}/(12*{10}*{11})) = {7} * ({12}*{13}{1}2{1}/(12*{14}*{15})) = {5}{16}{5}",
-                "~*s~", "~*S~",
+                new[] { "~*s~", "~*S~",
                         "~Unit1~", "~symbol~", "~*I~", "~*B~",
                      NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.eth_e),
                      TimesFactor.ToSmartString(DataType.None),
@@ -29,11 +29,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                      V_xx.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                      L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                      E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                     I.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"), Result.ToSmartString(DataType.None)
-                         , sReference: "ASI DG3 Sec. 10.8"
-                         , eLogPriority: EQuationPriority.Medium);
+                     I.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"), Result.ToSmartString(DataType.None) }
+                         , Reference: "ASI DG3 Sec. 10.8"
+                         , Priority: EQuationPriority.Medium);
             else AddEquationToLog("{6} = {7}*{8}{1}2{1}/(12*{9}*{10}) = {11}*{12}{1}2{1}/(12*{13}*{14}) = {5}{15}{5}",
-                "~*s~", "~*S~",
+                new[] { "~*s~", "~*S~",
                     "~Unit1~", "~symbol~", "~*I~", "~*B~",
                  NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.eth_e),
                  NomenclatureMembers.DisplayName(NomenclatureMembers.ENumMembers.eV_xx),
@@ -43,9 +43,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                  V_xx.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                  L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                  E.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                 I.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"), Result.ToSmartString(DataType.None)
-                     , sReference: "ASI DG3 Sec. 10.8"
-                     , eLogPriority: EQuationPriority.Medium);
+                 I.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}"), Result.ToSmartString(DataType.None) }
+                     , Reference: "ASI DG3 Sec. 10.8"
+                     , Priority: EQuationPriority.Medium);
         }
 
         #endregion

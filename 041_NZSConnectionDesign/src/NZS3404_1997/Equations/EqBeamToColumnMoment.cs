@@ -21,23 +21,23 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8} + {9} + {10}) = {7} * ({11} + {12} + {13}) = {5}{14}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eM_bUF),
                 TimesFactor.ToSmartString(DataType.None),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eM_bUFB),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eM_bUFH),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eM_bUFM),
-                M_Beam.ToSmartString(DataType.Moment, "{2}[", "]{2}"), M_Top.ToSmartString(DataType.Moment, "{2}[", "]{2}"), M_Bot.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.High);
+                M_Beam.ToSmartString(DataType.Moment, "{2}[", "]{2}"), M_Top.ToSmartString(DataType.Moment, "{2}[", "]{2}"), M_Bot.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }
+                    , Priority: EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} + {8} + {9} = {10} + {11} + {12} = {5}{13}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eM_bUF),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eM_bUFB),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eM_bUFH),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eM_bUFM),
-                M_Beam.ToSmartString(DataType.Moment, "{2}[", "]{2}"), M_Top.ToSmartString(DataType.Moment, "{2}[", "]{2}"), M_Bot.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.High);
+                M_Beam.ToSmartString(DataType.Moment, "{2}[", "]{2}"), M_Top.ToSmartString(DataType.Moment, "{2}[", "]{2}"), M_Bot.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }
+                    , Priority: EQuationPriority.High);
         }
 
         #endregion

@@ -21,23 +21,23 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8} + {9} + {10}) = {7} * ({11} + {12} + {13}) = {5}{14}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eH_bUF),
                 TimesFactor.ToSmartString(DataType.None),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eH_bUFB),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eH_bUFH),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eH_bUFM),
-                H_Beam.ToSmartString(DataType.Force, "{2}[", "]{2}"), H_Top.ToSmartString(DataType.Force, "{2}[", "]{2}"), H_Bot.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.High);
+                H_Beam.ToSmartString(DataType.Force, "{2}[", "]{2}"), H_Top.ToSmartString(DataType.Force, "{2}[", "]{2}"), H_Bot.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }
+                    , Priority: EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} + {8} + {9} = {10} + {11} + {12} = {5}{13}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eH_bUF),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eH_bUFB),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eH_bUFH),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eH_bUFM),
-                H_Beam.ToSmartString(DataType.Force, "{2}[", "]{2}"), H_Top.ToSmartString(DataType.Force, "{2}[", "]{2}"), H_Bot.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.High);
+                H_Beam.ToSmartString(DataType.Force, "{2}[", "]{2}"), H_Top.ToSmartString(DataType.Force, "{2}[", "]{2}"), H_Bot.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }
+                    , Priority: EQuationPriority.High);
 
         }
 

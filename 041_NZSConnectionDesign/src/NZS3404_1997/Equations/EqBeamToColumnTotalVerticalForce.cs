@@ -19,23 +19,23 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // the expression in Calc.
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8} - {9} + {10}) = {7} * ({11} - {12} + {13}) = {5}{14}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_bUF),
                 TimesFactor.ToSmartString(DataType.None),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_bUFB),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_bUFH),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_bUFM),
-                V_Beam.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_Top.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_Bot.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.High);
+                V_Beam.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_Top.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_Bot.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }
+                    , Priority: EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} - {8} + {9} = {10} - {11} + {12} = {5}{13}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_bUF),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_bUFB),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_bUFH),
                 NomenclatureBracingLoads.DisplayName(NomenclatureBracingLoads.ENumBracingLoads.eV_bUFM),
-                V_Beam.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_Top.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_Bot.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
-                    , eLogPriority: EQuationPriority.High);
+                V_Beam.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_Top.ToSmartString(DataType.Force, "{2}[", "]{2}"), V_Bot.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }
+                    , Priority: EQuationPriority.High);
         }
 
         #endregion

@@ -23,7 +23,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    NomenclatureMembers.DisplayName(Nomenclature.d_bp_min),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.d_bp_min),
                     TimesFactor.ToSmartString(),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 }, "ASI DG6 Part D Sec. D1", EQuationPriority.Low);
@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    NomenclatureMembers.DisplayName(Nomenclature.d_bp_min)
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.d_bp_min)
                 }, "ASI DG6 Part D Sec. D1", EQuationPriority.Low);
             }
         }

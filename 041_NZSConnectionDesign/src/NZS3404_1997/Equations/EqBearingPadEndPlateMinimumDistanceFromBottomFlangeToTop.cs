@@ -20,9 +20,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    NomenclatureMembers.DisplayName(Nomenclature.e_Bottom_min),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.e_Bottom_min),
                     TimesFactor.ToSmartString(),
-                    NomenclatureMembers.DisplayName(Nomenclature.d_bs),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.d_bs),
                     d_bs.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 }, "", EQuationPriority.Low);
@@ -36,8 +36,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    NomenclatureMembers.DisplayName(Nomenclature.e_Bottom_min),
-                    NomenclatureMembers.DisplayName(Nomenclature.d_bs),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.e_Bottom_min),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.d_bs),
                     d_bs.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 }, "", EQuationPriority.Low);

@@ -21,7 +21,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    NomenclatureMembers.DisplayName(Nomenclature.t_bbp_min),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.t_bbp_min),
                     TimesFactor.ToSmartString(),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 }, "ASI DG6 Part D Sec. D1", EQuationPriority.Low);
@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     "~symbol~",
                     "~*I~",
                     "~*B~",
-                    NomenclatureMembers.DisplayName(Nomenclature.t_bbp_min)
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.t_bbp_min)
                 }, "ASI DG6 Part D Sec. D1", EQuationPriority.Low);
             }
         }

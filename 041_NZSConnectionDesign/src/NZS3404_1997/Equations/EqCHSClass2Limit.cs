@@ -24,7 +24,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog(
 
                 "{6} = {7} * (70.0*{8}{1}2{1}) = {7} * (70.0*{9}{1}2{1}) = {5}{10}{5}"
-                    , "~*s~"
+                    , new[] { "~*s~"
                     , "~*S~"
                     , "~Unit1~"
                     , "~symbol~"
@@ -36,7 +36,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     , NomenclatureTubular.DisplayName(76)
 
                 , epsilon.ToSmartString(DataType.Factor)
-                    , Result.ToSmartString(DataType.Factor)
+                    , Result.ToSmartString(DataType.Factor) }
                 , "[EC3-1] Tab. 5.2"
                 , EQuationPriority.High
                     );
@@ -46,7 +46,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog(
 
                 "{6} = 70.0*{7}{1}2{1} = 70.0*{8}{1}2{1} = {5}{9}{5}"
-                    , "~*s~"
+                    , new[] { "~*s~"
                     , "~*S~"
                     , "~Unit1~"
                     , "~symbol~"
@@ -57,7 +57,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     , NomenclatureTubular.DisplayName(76)
 
           , epsilon.ToSmartString(DataType.Factor)
-                    , Result.ToSmartString(DataType.Factor)
+                    , Result.ToSmartString(DataType.Factor) }
                 , "[EC3-1] Tab. 5.2"
                 , EQuationPriority.High
                     );

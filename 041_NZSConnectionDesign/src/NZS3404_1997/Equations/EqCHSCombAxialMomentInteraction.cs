@@ -24,7 +24,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog(
 
                               "{6} = {7} * ({8}/{9} + ({10}/{11}){1}2{1}) = {7} * ({12}/{13} + ({14}/{15}){1}2{1}) = {5}{16}{5}"
-                              , "~*s~"
+                              , new[] { "~*s~"
                   , "~*S~"
                   , "~Unit1~"
                   , "~symbol~"
@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   , N_m.ToSmartString(DataType.Force, "{2}[", "]{2}")
                   , M_xm.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                   , M_m.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                , Result.ToSmartString(DataType.Factor)
+                , Result.ToSmartString(DataType.Factor) }
                 , "ASI DG25 Sec. 4.11.14"
                         , EQuationPriority.High
                     );
@@ -52,7 +52,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog(
 
   "{6} = {7}/{8} + ({9}/{10}){1}2{1} = {11}/{12} + ({13}/{14}){1}2{1} = {5}{15}{5}"
-  , "~*s~"
+  , new[] { "~*s~"
                   , "~*S~"
                 , "~Unit1~"
                   , "~symbol~"
@@ -69,7 +69,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   , N_m.ToSmartString(DataType.Force, "{2}[", "]{2}")
                   , M_xm.ToSmartString(DataType.Moment, "{2}[", "]{2}")
                   , M_m.ToSmartString(DataType.Moment, "{2}[", "]{2}")
-                , Result.ToSmartString(DataType.Factor)
+                , Result.ToSmartString(DataType.Factor) }
                 , "ASI DG25 Sec. 4.11.14"
                         , EQuationPriority.High
                     );

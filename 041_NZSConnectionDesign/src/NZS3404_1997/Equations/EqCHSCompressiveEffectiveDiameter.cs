@@ -24,7 +24,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog(
                 "{6} = {7} * (Min(Min({8}*({9}/{10}){1}1/2{1}, {8}), {8}*(3*{9}/{10}){1}2{1})) = {7} * (Min(Min({11}*({12}/{13}){1}1/2{1}, {11}), {11}*(3*{12}/{13}){1}2{1})) = {5}{14}{5}"
-                    , "~*s~"
+                    , new[] { "~*s~"
                     , "~*S~"
                     , "~Unit1~"
                     , "~symbol~"
@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     , d.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 , lambda_ey.ToSmartString(DataType.Factor)
                     , lambda_e.ToSmartString(DataType.Factor)
-                    , Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
+                    , Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }
                 , "Cl. 6.2.3"
                         , EQuationPriority.Medium
                     );
@@ -50,7 +50,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog(
 
   "{6} = Min(Min({7}*({8}/{9}){1}1/2{1}, {7}), {7}*(3*{8}/{9}){1}2{1}) = Min(Min({10}*({11}/{12}){1}1/2{1}, {10}), {10}*(3*{11}/{12}){1}2{1}) = {5}{13}{5}"
-  , "~*s~"
+  , new[] { "~*s~"
                   , "~*S~"
                     , "~Unit1~"
                   , "~symbol~"
@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                   , d.ToSmartString(DataType.Length, "{2}[", "]{2}")
                   , lambda_ey.ToSmartString(DataType.Factor)
                   , lambda_e.ToSmartString(DataType.Factor)
-                , Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
+                , Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }
                 , "Cl. 6.2.3"
                         , EQuationPriority.Medium
                     );

@@ -21,7 +21,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog(
 
                 "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}"
-                    , "~*s~"
+                    , new[] { "~*s~"
                     , "~*S~"
                     , "~Unit1~"
                     , "~symbol~"
@@ -35,7 +35,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
                 , d_1.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 , t_1.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                    , Result.ToSmartString(DataType.Factor)
+                    , Result.ToSmartString(DataType.Factor) }
                 , "ASI DG25 T.4.1, DG26 T.3.1"
                 , EQuationPriority.High
                     );
@@ -45,7 +45,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog(
 
                 "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}"
-                    , "~*s~"
+                    , new[] { "~*s~"
                     , "~*S~"
                     , "~Unit1~"
                     , "~symbol~"
@@ -58,7 +58,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 
           , d_1.ToSmartString(DataType.Length, "{2}[", "]{2}")
                 , t_1.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                    , Result.ToSmartString(DataType.Factor)
+                    , Result.ToSmartString(DataType.Factor) }
                 , "ASI DG25 T.4.1, DG26 T.3.1"
                 , EQuationPriority.High
                     );

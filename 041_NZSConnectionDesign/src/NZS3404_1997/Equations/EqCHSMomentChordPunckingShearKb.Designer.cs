@@ -15,11 +15,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog(@"{6} = {7} * ((1 + 3*SinDeg({8}))/(4*SinDeg({8}))) = {7} * ((1 + 3*SinDeg({9}))/(4*SinDeg({9}))) = {5}{10}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(107), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(185), theta_1.ToSmartString(), Result.ToSmartString(), "ASI DG25 Sec. 4.11.11", EQuationPriority.Low);
+                AddEquationToLog(@"{6} = {7} * ((1 + 3*SinDeg({8}))/(4*SinDeg({8}))) = {7} * ((1 + 3*SinDeg({9}))/(4*SinDeg({9}))) = {5}{10}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(107), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(185), theta_1.ToSmartString(), Result.ToSmartString() }, "ASI DG25 Sec. 4.11.11", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog(@"{6} = (1 + 3*SinDeg({7}))/(4*SinDeg({7})) = (1 + 3*SinDeg({8}))/(4*SinDeg({8})) = {5}{9}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(107), NomenclatureTubular.DisplayName(185), theta_1.ToSmartString(), Result.ToSmartString(), "ASI DG25 Sec. 4.11.11", EQuationPriority.Low);                
+                AddEquationToLog(@"{6} = (1 + 3*SinDeg({7}))/(4*SinDeg({7})) = (1 + 3*SinDeg({8}))/(4*SinDeg({8})) = {5}{9}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(107), NomenclatureTubular.DisplayName(185), theta_1.ToSmartString(), Result.ToSmartString() }, "ASI DG25 Sec. 4.11.11", EQuationPriority.Low);                
             }
         }
 

@@ -16,11 +16,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog(@"{6} = {7} * (0.1349 + 0.127*{8}/{9} - 0.01284*({8}/{9}){1}2{1}) = {7} * (0.1349 + 0.127*{10}/{11} - 0.01284*({10}/{11}){1}2{1}) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(105), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(173), NomenclatureTubular.DisplayName(172), r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
+                AddEquationToLog(@"{6} = {7} * (0.1349 + 0.127*{8}/{9} - 0.01284*({8}/{9}){1}2{1}) = {7} * (0.1349 + 0.127*{10}/{11} - 0.01284*({10}/{11}){1}2{1}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(105), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(173), NomenclatureTubular.DisplayName(172), r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog(@"{6} = 0.1349 + 0.127*{7}/{8} - 0.01284*({7}/{8}){1}2{1} = 0.1349 + 0.127*{9}/{10} - 0.01284*({9}/{10}){1}2{1} = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(105), NomenclatureTubular.DisplayName(173), NomenclatureTubular.DisplayName(172), r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
+                AddEquationToLog(@"{6} = 0.1349 + 0.127*{7}/{8} - 0.01284*({7}/{8}){1}2{1} = 0.1349 + 0.127*{9}/{10} - 0.01284*({9}/{10}){1}2{1} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(105), NomenclatureTubular.DisplayName(173), NomenclatureTubular.DisplayName(172), r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
             }
         }
         public static double Calc(double TimesFactor, double r_min, double r_max)

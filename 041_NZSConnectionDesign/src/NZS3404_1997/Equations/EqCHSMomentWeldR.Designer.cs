@@ -15,11 +15,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog(@"{6} = {7} * (({8} - {9})/({8} - {9})) = {7} * (({10} - {11})/({10} - {11})) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(171), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(173), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
+                AddEquationToLog(@"{6} = {7} * (({8} - {9})/({8} - {9})) = {7} * (({10} - {11})/({10} - {11})) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(171), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(173), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog(@"{6} = ({7} - {8})/({7} - {8}) = ({9} - {10})/({9} - {10}) = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(171), NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(173), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);                
+                AddEquationToLog(@"{6} = ({7} - {8})/({7} - {8}) = ({9} - {10})/({9} - {10}) = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(171), NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(173), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString() }, "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);                
             }
         }
 

@@ -16,11 +16,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog(@"{6} = {7} * ({8}/(2*SinDeg({9}))) = {7} * ({10}/(2*SinDeg({11}))) = {5}{12}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(172), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(49), NomenclatureTubular.DisplayName(185), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), theta_1.ToSmartString(), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
+                AddEquationToLog(@"{6} = {7} * ({8}/(2*SinDeg({9}))) = {7} * ({10}/(2*SinDeg({11}))) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(172), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(49), NomenclatureTubular.DisplayName(185), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), theta_1.ToSmartString(), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog(@"{6} = {7}/(2*SinDeg({8})) = {9}/(2*SinDeg({10})) = {5}{11}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(49), NomenclatureTubular.DisplayName(185), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), theta_1.ToSmartString(), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);                
+                AddEquationToLog(@"{6} = {7}/(2*SinDeg({8})) = {9}/(2*SinDeg({10})) = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(49), NomenclatureTubular.DisplayName(185), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), theta_1.ToSmartString(), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);                
             }
         }
 

@@ -15,11 +15,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog(@"{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(173), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(49), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
+                AddEquationToLog(@"{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(173), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(49), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog(@"{6} = {7}/2 = {8}/2 = {5}{9}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(173), NomenclatureTubular.DisplayName(49), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);                
+                AddEquationToLog(@"{6} = {7}/2 = {8}/2 = {5}{9}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(173), NomenclatureTubular.DisplayName(49), d_i.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);                
             }
         }
         public static double Calc(double TimesFactor, double d_i)

@@ -15,11 +15,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                AddEquationToLog(@"{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(192), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(130), NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(102), M_ix.ToSmartString(DataType.Force, "{2}[", "]{2}"), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wx.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}"), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
+                AddEquationToLog(@"{6} = {7} * ({8}*{9}/{10}) = {7} * ({11}*{12}/{13}) = {5}{14}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(192), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(130), NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(102), M_ix.ToSmartString(DataType.Force, "{2}[", "]{2}"), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wx.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}") }, "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);
             }
             else
             {
-                AddEquationToLog(@"{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(192), NomenclatureTubular.DisplayName(130), NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(102), M_ix.ToSmartString(DataType.Force, "{2}[", "]{2}"), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wx.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}"), "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);                
+                AddEquationToLog(@"{6} = {7}*{8}/{9} = {10}*{11}/{12} = {5}{13}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(192), NomenclatureTubular.DisplayName(130), NomenclatureTubular.DisplayName(172), NomenclatureTubular.DisplayName(102), M_ix.ToSmartString(DataType.Force, "{2}[", "]{2}"), r_max.ToSmartString(DataType.Length, "{2}[", "]{2}"), I_wx.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString(DataType.ForcePerLength, "{2}[", "]{2}") }, "ASI DG25 Sec. 4.11.13", EQuationPriority.Low);                
             }
         }
         public static double Calc(double TimesFactor, double M_ix, double r_max, double I_wx)

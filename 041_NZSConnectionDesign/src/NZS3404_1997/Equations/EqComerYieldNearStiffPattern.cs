@@ -55,11 +55,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.M6), TimesFactor.ToSmartString(),
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.Alpha),
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.M4),
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.e),
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.a_e_1),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.M6), TimesFactor.ToSmartString(),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Alpha),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.M4),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.e),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.a_e_1),
                         alpha.ToSmartString(),
                         m_4.ToSmartString(DataType.LongDistance), e.ToSmartString(DataType.LongDistance),
                         a_e1.ToSmartString(DataType.LongDistance), Result.ToSmartString(DataType.LongDistance)
@@ -74,11 +74,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.M6),
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.Alpha),
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.M4),
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.e),
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.a_e_1), alpha.ToSmartString(),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.M6),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.Alpha),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.M4),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.e),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.a_e_1), alpha.ToSmartString(),
                         m_4.ToSmartString(DataType.LongDistance), e.ToSmartString(DataType.LongDistance),
                         a_e1.ToSmartString(DataType.LongDistance), Result.ToSmartString(DataType.LongDistance)
                     }, "SCNZ X.D.5", EQuationPriority.Medium);

@@ -55,10 +55,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.M5), TimesFactor.ToSmartString(),
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.M4),
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.e),
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.a_e_1), m_4.ToSmartString(DataType.LongDistance),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.M5), TimesFactor.ToSmartString(),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.M4),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.e),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.a_e_1), m_4.ToSmartString(DataType.LongDistance),
                         e.ToSmartString(DataType.LongDistance), a_e1.ToSmartString(DataType.LongDistance),
                         Result.ToSmartString(DataType.LongDistance)
                     }, "SCNZ X.D.5", EQuationPriority.Medium);
@@ -70,10 +70,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                  new[]
                                  {
                                      "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                     NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.M5),
-                                     NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.M4),
-                                     NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.e),
-                                     NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.a_e_1),
+                                     NomenclatureBEP.DisplayName(NomenclatureBEP.M5),
+                                     NomenclatureBEP.DisplayName(NomenclatureBEP.M4),
+                                     NomenclatureBEP.DisplayName(NomenclatureBEP.e),
+                                     NomenclatureBEP.DisplayName(NomenclatureBEP.a_e_1),
                                      m_4.ToSmartString(DataType.LongDistance), e.ToSmartString(DataType.LongDistance),
                                      a_e1.ToSmartString(DataType.LongDistance), Result.ToSmartString(DataType.LongDistance)
                                  }, "SCNZ X.D.5", EQuationPriority.Medium);

@@ -54,10 +54,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.M6_Prime), TimesFactor.ToSmartString(),
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.M3),
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.a_e_1),
-                        NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.e), m_3.ToSmartString(DataType.LongDistance),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.M6_Prime), TimesFactor.ToSmartString(),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.M3),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.a_e_1),
+                        NomenclatureBEP.DisplayName(NomenclatureBEP.e), m_3.ToSmartString(DataType.LongDistance),
                         a_e1.ToSmartString(DataType.LongDistance), e.ToSmartString(DataType.LongDistance),
                         Result.ToSmartString(DataType.LongDistance)
                     }, "SCNZ X.D.5", EQuationPriority.Medium);
@@ -68,10 +68,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                  new[]
                                  {
                                      "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                     NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.M6_Prime),
-                                     NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.M3),
-                                     NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.a_e_1),
-                                     NomenclatureBEP.DisplayName(NomenclatureBEP_Symbol.e),
+                                     NomenclatureBEP.DisplayName(NomenclatureBEP.M6_Prime),
+                                     NomenclatureBEP.DisplayName(NomenclatureBEP.M3),
+                                     NomenclatureBEP.DisplayName(NomenclatureBEP.a_e_1),
+                                     NomenclatureBEP.DisplayName(NomenclatureBEP.e),
                                      m_3.ToSmartString(DataType.LongDistance), a_e1.ToSmartString(DataType.LongDistance),
                                      e.ToSmartString(DataType.LongDistance), Result.ToSmartString(DataType.LongDistance)
                                  }, "SCNZ X.D.5", EQuationPriority.Medium);

@@ -54,12 +54,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners_Symbol.N_UTW),
-                        TimesFactor.ToSmartString(), NomenclatureStiffeners.DisplayName(NomenclatureStiffeners_Symbol.phi_m),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners_Symbol.alpha_c),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners_Symbol.k_f),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners_Symbol.A_wd),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners_Symbol.f_ycw), phi.ToSmartString(),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N_UTW),
+                        TimesFactor.ToSmartString(), NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.phi_m),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.alpha_c),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.k_f),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.A_wd),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.f_ycw), phi.ToSmartString(),
                         alpha_c.ToSmartString(), k_f.ToSmartString(), A_wd.ToSmartString(DataType.LongArea),
                         f_ycw.ToSmartString(DataType.Stress), Result.ToSmartString(DataType.Force)
                     }, "ASI DG12 p. 57", EQuationPriority.Medium);
@@ -71,12 +71,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners_Symbol.N_UTW),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners_Symbol.phi_m),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners_Symbol.alpha_c),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners_Symbol.k_f),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners_Symbol.A_wd),
-                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners_Symbol.f_ycw), phi.ToSmartString(),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.N_UTW),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.phi_m),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.alpha_c),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.k_f),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.A_wd),
+                        NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.f_ycw), phi.ToSmartString(),
                         alpha_c.ToSmartString(), k_f.ToSmartString(), A_wd.ToSmartString(DataType.LongArea),
                         f_ycw.ToSmartString(DataType.Stress), Result.ToSmartString(DataType.Force)
                     }, "ASI DG12 p. 57", EQuationPriority.Medium);

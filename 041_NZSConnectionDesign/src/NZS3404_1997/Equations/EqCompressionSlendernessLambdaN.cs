@@ -59,11 +59,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureTubular.DisplayName(NomenclatureTubular_Symbol.lambda_ne), TimesFactor.ToSmartString(),
-                        NomenclatureTubular.DisplayName(NomenclatureTubular_Symbol.l_e_r),
-                        NomenclatureTubular.DisplayName(NomenclatureTubular_Symbol.k_f),
-                        NomenclatureTubular.DisplayName(NomenclatureTubular_Symbol.phi_m),
-                        NomenclatureTubular.DisplayName(NomenclatureTubular_Symbol.f_y0), le_r.ToSmartString(),
+                        NomenclatureTubular.DisplayName(NomenclatureTubular.lambda_ne), TimesFactor.ToSmartString(),
+                        NomenclatureTubular.DisplayName(NomenclatureTubular.l_e_r),
+                        NomenclatureTubular.DisplayName(NomenclatureTubular.k_f),
+                        NomenclatureTubular.DisplayName(NomenclatureTubular.phi_m),
+                        NomenclatureTubular.DisplayName(NomenclatureTubular.f_y0), le_r.ToSmartString(),
                         k_f.ToSmartString(), phi_m.ToSmartString(), f_y0.ToSmartString(DataType.Stress),
                         Result.ToSmartString()
                     }, "ASI DG25 Sec. 4.11.4", EQuationPriority.Medium);
@@ -75,11 +75,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     new[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureTubular.DisplayName(NomenclatureTubular_Symbol.lambda_ne),
-                        NomenclatureTubular.DisplayName(NomenclatureTubular_Symbol.l_e_r),
-                        NomenclatureTubular.DisplayName(NomenclatureTubular_Symbol.k_f),
-                        NomenclatureTubular.DisplayName(NomenclatureTubular_Symbol.phi_m),
-                        NomenclatureTubular.DisplayName(NomenclatureTubular_Symbol.f_y0), le_r.ToSmartString(),
+                        NomenclatureTubular.DisplayName(NomenclatureTubular.lambda_ne),
+                        NomenclatureTubular.DisplayName(NomenclatureTubular.l_e_r),
+                        NomenclatureTubular.DisplayName(NomenclatureTubular.k_f),
+                        NomenclatureTubular.DisplayName(NomenclatureTubular.phi_m),
+                        NomenclatureTubular.DisplayName(NomenclatureTubular.f_y0), le_r.ToSmartString(),
                         k_f.ToSmartString(), phi_m.ToSmartString(), f_y0.ToSmartString(DataType.Stress),
                         Result.ToSmartString()
                     }, "ASI DG25 Sec. 4.11.4", EQuationPriority.Medium);

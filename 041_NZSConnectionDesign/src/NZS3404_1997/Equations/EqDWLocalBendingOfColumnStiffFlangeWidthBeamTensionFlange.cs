@@ -18,11 +18,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // two must be changed together.
                 AddEquationToLog("{6} = {7} * (0.90*6.25*{8}{1}2{1}*{9}*{10}) = {7} * (0.90*6.25*{11}{1}2{1}*{12}*{13}) = {5}{14}{5}"
                 , new[]{ "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureStiffeners.DisplayName(StiffenerSymbol.M_c),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.M_c),
                     TimesFactor.ToSmartString(DataType.Unitless),
-                    NomenclatureStiffeners.DisplayName(StiffenerSymbol.t_fc),
-                    NomenclatureStiffeners.DisplayName(StiffenerSymbol.f_ycf),
-                    NomenclatureStiffeners.DisplayName(StiffenerSymbol.c_t),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.t_fc),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.f_ycf),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.c_t),
                     t_fc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     f_ycf.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     c_t.ToSmartString(DataType.Unitless),
@@ -33,10 +33,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = 0.90*6.25*{7}{1}2{1}*{8}*{9} = 0.90*6.25*{10}{1}2{1}*{11}*{12} = {5}{13}{5}"
                     , new[]{ "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureStiffeners.DisplayName(StiffenerSymbol.M_c),
-                    NomenclatureStiffeners.DisplayName(StiffenerSymbol.t_fc),
-                    NomenclatureStiffeners.DisplayName(StiffenerSymbol.f_ycf),
-                    NomenclatureStiffeners.DisplayName(StiffenerSymbol.c_t),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.M_c),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.t_fc),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.f_ycf),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.c_t),
                     t_fc.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     f_ycf.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     c_t.ToSmartString(DataType.Unitless),

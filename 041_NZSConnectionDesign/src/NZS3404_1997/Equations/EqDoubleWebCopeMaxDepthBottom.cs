@@ -15,9 +15,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.2*{8}) = {7} * (0.2*{9}) = {5}{10}{5}"
                     , new[]{ "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureMembers.DisplayName(MemberSymbol.d_b_cope_b),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.d_b_cope_b),
                     TimesFactor.ToSmartString(DataType.Unitless),
-                    NomenclatureMembers.DisplayName(MemberSymbol.d),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.d),
                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}
                     , "ASI DG3, ASI DG4, ASI DG5 Sec. 10.9");
@@ -26,8 +26,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = 0.2*{7} = 0.2*{8} = {5}{9}{5}"
                 , new[]{ "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureMembers.DisplayName(MemberSymbol.d_b_cope_b),
-                    NomenclatureMembers.DisplayName(MemberSymbol.d),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.d_b_cope_b),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.d),
                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}
                 , "ASI DG3, ASI DG4, ASI DG5 Sec. 10.9");

@@ -18,7 +18,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // at index 6; keep the array order in step with the template.
             AddEquationToLog("{6} = ({7}<=2*{8}) and ({9}<=0.2*{8}) and ({10}<=2*{8}) and ({11}<=0.2*{8}) = ({12}<=2*{13}) and ({14}<=0.2*{13}) and ({15}<=2*{13}) and ({16}<=0.2*{13}) = {5}{17}{5}", new []
                 {
-                   Rounding.StartRoundingBlock, Rounding.EndRoundingBlock, unit1, symbol, ItalicsStart, ItalicsEnd,
+                   EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                    NomenclatureMembers.DisplayName(NomenclatureMembers.ns_IsBeamCopedAtBothFlanges),
                    NomenclatureMembers.DisplayName(NomenclatureMembers.ns_L_ct),
                    NomenclatureMembers.DisplayName(NomenclatureMembers.ns_d),
@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                    L_cb.ToSmartString(DataType.DesignLength),
                    d_cb.ToSmartString(DataType.DesignLength),
                    Result.ToString()
-                }, ASIManual1_Section66, EQuationPriority.High);
+                }, "ASI Handbook 1 Sec. 6.6", EQuationPriority.High);
         }
         public static bool Calc(double L_ct, double d, double d_ct, double L_cb, double d_cb)
         {

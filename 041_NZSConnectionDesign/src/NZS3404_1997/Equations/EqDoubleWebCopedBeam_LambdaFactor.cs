@@ -18,7 +18,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7} * (({8}/(1 {2}[MPa]{2})){1}1/2{1}*{9}/(438*{10}*2*{11})) = {7} * (({12}/(1 {2}[MPa]{2})){1}1/2{1}*{13}/(438*{14}*2*{15})) = {5}{16}{5}", new []
                     {
-                        Rounding.StartRoundingBlock, Rounding.EndRoundingBlock, unit1, symbol, ItalicsStart, ItalicsEnd,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
 
                         NomenclatureMembers.DisplayName(NomenclatureMembers.ns_lambda),
 
@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         K_buck.ToSmartString(DataType.Greek),
                         t_web.ToSmartString(DataType.DesignLength),
                         Result.ToSmartString(DataType.Greek)
-                    }, ASIManual1_Section66);
+                    }, "ASI Handbook 1 Sec. 6.6");
             }
             else
             {
@@ -42,7 +42,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // the branch above.
                 AddEquationToLog("{6} = ({7}/(1 {2}[MPa]{2})){1}1/2{1}*{8}/(438*{9}*2*{10}) = ({11}/(1 {2}[MPa]{2})){1}1/2{1}*{12}/(438*{13}*2*{14}) = {5}{15}{5}", new []
                     {
-                        Rounding.StartRoundingBlock, Rounding.EndRoundingBlock, unit1, symbol, ItalicsStart, ItalicsEnd,
+                        EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
 
                         NomenclatureMembers.DisplayName(NomenclatureMembers.ns_lambda),
 
@@ -56,7 +56,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         K_buck.ToSmartString(DataType.Greek),
                         t_web.ToSmartString(DataType.DesignLength),
                         Result.ToSmartString(DataType.Greek)
-                    }, ASIManual1_Section66);
+                    }, "ASI Handbook 1 Sec. 6.6");
             }
         }
 

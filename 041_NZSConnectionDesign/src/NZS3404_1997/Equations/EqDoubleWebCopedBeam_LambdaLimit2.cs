@@ -16,12 +16,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             AddEquationToLog("{6} = ({7}>0.7) and ({7}<=1.41) = ({8}>0.7) and ({8}<=1.41) = {5}{9}{5}", new []
                 {
-                   Rounding.StartRoundingBlock, Rounding.EndRoundingBlock, unit1, symbol, ItalicsStart, ItalicsEnd,
+                   EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                    NomenclatureMembers.DisplayName(NomenclatureMembers.ns_LambdaCheck2_DoubleWeb),
                    NomenclatureMembers.DisplayName(NomenclatureMembers.ns_lambda),
                     lambda.ToSmartString(DataType.Greek),
                     Result.ToString()
-                }, ASIManual1_Section66, EQuationPriority.High);
+                }, "ASI Handbook 1 Sec. 6.6", EQuationPriority.High);
         }
         public static bool Calc(double lambda)
         {

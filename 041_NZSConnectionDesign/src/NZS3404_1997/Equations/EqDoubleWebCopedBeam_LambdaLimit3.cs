@@ -10,8 +10,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             AddEquationToLog("{6} = {7}>1.41 = {8}>1.41 = {5}{9}{5}"
                 , new[]{ "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                NomenclatureMembers.DisplayName(MemberSymbol.lambda_limit),
-                NomenclatureMembers.DisplayName(MemberSymbol.lambda),
+                NomenclatureMembers.DisplayName(NomenclatureMembers.lambda_limit),
+                NomenclatureMembers.DisplayName(NomenclatureMembers.lambda),
                 lambda.ToSmartString(DataType.Unitless),
                 Result.ToString() }
                 , "ASI Handbook 1 Sec. 6.6", EQuationPriority.Low);

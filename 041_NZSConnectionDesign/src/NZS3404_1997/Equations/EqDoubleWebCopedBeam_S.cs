@@ -16,10 +16,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.25*{8}*{9}{1}2{1}) = {7} * (0.25*{10}*{11}{1}2{1}) = {5}{12}{5}"
                 , new[]{ "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureMembers.DisplayName(MemberSymbol.S),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.S),
                     TimesFactor.ToSmartString(DataType.Unitless),
-                    NomenclatureMembers.DisplayName(MemberSymbol.t_web),
-                    NomenclatureMembers.DisplayName(MemberSymbol.d_w),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.t_web),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.d_w),
                     t_web.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")}
@@ -29,9 +29,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = 0.25*{7}*{8}{1}2{1} = 0.25*{9}*{10}{1}2{1} = {5}{11}{5}"
                 , new[]{ "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureMembers.DisplayName(MemberSymbol.S),
-                    NomenclatureMembers.DisplayName(MemberSymbol.t_web),
-                    NomenclatureMembers.DisplayName(MemberSymbol.d_w),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.S),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.t_web),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.d_w),
                     t_web.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.SectionModulus, "{2}[", "]{2}")}

@@ -18,11 +18,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.225*{8}*{9}*{10}{1}2{1}) = {7} * (0.225*{11}*{12}*{13}{1}2{1}) = {5}{14}{5}"
                     , new[]{ "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureMembers.DisplayName(MemberSymbol.phi_Msd),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.phi_Msd),
                     TimesFactor.ToSmartString(DataType.Unitless),
-                    NomenclatureMembers.DisplayName(MemberSymbol.f_yw),
-                    NomenclatureMembers.DisplayName(MemberSymbol.t_web),
-                    NomenclatureMembers.DisplayName(MemberSymbol.d_w),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.f_yw),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.t_web),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.d_w),
                     f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     t_web.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -33,10 +33,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = 0.225*{7}*{8}*{9}{1}2{1} = 0.225*{10}*{11}*{12}{1}2{1} = {5}{13}{5}"
                 , new[]{ "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureMembers.DisplayName(MemberSymbol.phi_Msd),
-                    NomenclatureMembers.DisplayName(MemberSymbol.f_yw),
-                    NomenclatureMembers.DisplayName(MemberSymbol.t_web),
-                    NomenclatureMembers.DisplayName(MemberSymbol.d_w),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.phi_Msd),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.f_yw),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.t_web),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.d_w),
                     f_yw.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                     t_web.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     d_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),

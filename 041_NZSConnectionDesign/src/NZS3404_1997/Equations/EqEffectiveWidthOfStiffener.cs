@@ -1,4 +1,5 @@
 using System;
+using Units = Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
 

@@ -25,33 +25,33 @@ public class EqFactoredConcreteBearingMaxStress : EqEquation
     // two branches.
     if (MustApplyTimesFactor(TimesFactor))
     {
-      AddEquationToLog("{6} = {7} * ({8}*min(0.85*{9}*({10}){1}1/2{1}, 1.7*{9})) = {7} * ({11}*min(0.85*{12}*({13}){1}1/2{1}, 1.7*{12})) = {5}{14}{5}", "~*s~", "~*S~",
+      AddEquationToLog("{6} = {7} * ({8}*min(0.85*{9}*({10}){1}1/2{1}, 1.7*{9})) = {7} * ({11}*min(0.85*{12}*({13}){1}1/2{1}, 1.7*{12})) = {5}{14}{5}", new[] { "~*s~", "~*S~",
                       "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                      NomenclatureBasePlate.DisplayName(Nomenclature.P_bmax),
+                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.P_bmax),
                       TimesFactor.ToSmartString(DataType.DataTypeDimensionless),
-                      NomenclatureBasePlate.DisplayName(Nomenclature.phi),
-                      NomenclatureBasePlate.DisplayName(Nomenclature.f_c),
-                      NomenclatureBasePlate.DisplayName(Nomenclature.A_2_over_A_1),
+                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.phi),
+                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.f_c),
+                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.A_2_over_A_1),
                       phi.ToSmartString(DataType.DataTypeDimensionless),
                       f_c.ToSmartString(DataType.DataTypeStress),
                       AreaRatio.ToSmartString(DataType.DataTypeDimensionless),
-                      Result.ToSmartString(DataType.DataTypeStress), "NZS 3101:2006 cl. 16.3.1", EQuationPriority.High);
+                      Result.ToSmartString(DataType.DataTypeStress) }, "NZS 3101:2006 cl. 16.3.1", EQuationPriority.High);
     }
     else
     {
 
       // Without the factor, placeholders {7} to {9} are the symbol names and {10} to {13} their
       // values, one lower than in the factored form.
-      AddEquationToLog("{6} = {7}*min(0.85*{8}*({9}){1}1/2{1}, 1.7*{8}) = {10}*min(0.85*{11}*({12}){1}1/2{1}, 1.7*{11}) = {5}{13}{5}", "~*s~", "~*S~",
+      AddEquationToLog("{6} = {7}*min(0.85*{8}*({9}){1}1/2{1}, 1.7*{8}) = {10}*min(0.85*{11}*({12}){1}1/2{1}, 1.7*{11}) = {5}{13}{5}", new[] { "~*s~", "~*S~",
         "~Unit1~", "~symbol~", "~*I~", "~*B~",
-        NomenclatureBasePlate.DisplayName(Nomenclature.P_bmax),
-        NomenclatureBasePlate.DisplayName(Nomenclature.phi),
-        NomenclatureBasePlate.DisplayName(Nomenclature.f_c),
-        NomenclatureBasePlate.DisplayName(Nomenclature.A_2_over_A_1),
+        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.P_bmax),
+        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.phi),
+        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.f_c),
+        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.A_2_over_A_1),
         phi.ToSmartString(DataType.DataTypeDimensionless),
         f_c.ToSmartString(DataType.DataTypeStress),
         AreaRatio.ToSmartString(DataType.DataTypeDimensionless),
-        Result.ToSmartString(DataType.DataTypeStress), "NZS 3101:2006 cl. 16.3.1", EQuationPriority.High);
+        Result.ToSmartString(DataType.DataTypeStress) }, "NZS 3101:2006 cl. 16.3.1", EQuationPriority.High);
     }
   }
 

@@ -21,28 +21,28 @@ public class EqFactoredMidCantilever : EqEquation
     // base cantilever length.
     if (MustApplyTimesFactor(TimesFactor))
     {
-      AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", "~*s~", "~*S~",
+      AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~",
                       "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                      NomenclatureBasePlate.DisplayName(Nomenclature.m_max),
+                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.m_max),
                       TimesFactor.ToSmartString(DataType.DataTypeDimensionless),
-                      NomenclatureBasePlate.DisplayName(Nomenclature.l),
-                      NomenclatureBasePlate.DisplayName(Nomenclature.a_4),
+                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.l),
+                      NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.a_4),
                       lambda.ToSmartString(DataType.DataTypeDimensionless),
                       a_4.ToSmartString(DataType.DataTypeLength),
-                      Result.ToSmartString(DataType.DataTypeLength), "ASI DG7 Sec 9.2", EQuationPriority.Medium);
+                      Result.ToSmartString(DataType.DataTypeLength) }, "ASI DG7 Sec 9.2", EQuationPriority.Medium);
     }
     else
     {
       // Placeholders {7} and {8} are symbol names and {9} and {10} their values, one lower than in
       // the factored branch.
-      AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", "~*s~", "~*S~",
+      AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] { "~*s~", "~*S~",
         "~Unit1~", "~symbol~", "~*I~", "~*B~",
-        NomenclatureBasePlate.DisplayName(Nomenclature.m_max),
-        NomenclatureBasePlate.DisplayName(Nomenclature.l),
-        NomenclatureBasePlate.DisplayName(Nomenclature.a_4),
+        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.m_max),
+        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.l),
+        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.a_4),
         lambda.ToSmartString(DataType.DataTypeDimensionless),
         a_4.ToSmartString(DataType.DataTypeLength),
-        Result.ToSmartString(DataType.DataTypeLength), "ASI DG7 Sec 9.2", EQuationPriority.Medium);
+        Result.ToSmartString(DataType.DataTypeLength) }, "ASI DG7 Sec 9.2", EQuationPriority.Medium);
     }
   }
 

@@ -21,27 +21,27 @@ public class EqFactoredShearCapacity : EqEquation
     // labels match member checks.
     if (MustApplyTimesFactor(TimesFactor))
     {
-      AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", "~*s~", "~*S~",
+      AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~",
                       "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                      NomenclatureMembers.DisplayName(Nomenclature.V_w),
+                      NomenclatureMembers.DisplayName(NomenclatureMembers.V_w),
                       TimesFactor.ToSmartString(DataType.DataTypeDimensionless),
-                      NomenclatureMembers.DisplayName(Nomenclature.phi),
-                      NomenclatureMembers.DisplayName(Nomenclature.V_v),
+                      NomenclatureMembers.DisplayName(NomenclatureMembers.phi),
+                      NomenclatureMembers.DisplayName(NomenclatureMembers.V_v),
                       phi.ToSmartString(DataType.DataTypeDimensionless),
                       V_v.ToSmartString(DataType.DataTypeForce),
-                      Result.ToSmartString(DataType.DataTypeForce), "Cl. 5.11.1", EQuationPriority.High);
+                      Result.ToSmartString(DataType.DataTypeForce) }, "Cl. 5.11.1", EQuationPriority.High);
     }
     else
     {
 
-      AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", "~*s~", "~*S~",
+      AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] { "~*s~", "~*S~",
         "~Unit1~", "~symbol~", "~*I~", "~*B~",
-        NomenclatureMembers.DisplayName(Nomenclature.V_w),
-        NomenclatureMembers.DisplayName(Nomenclature.phi),
-        NomenclatureMembers.DisplayName(Nomenclature.V_v),
+        NomenclatureMembers.DisplayName(NomenclatureMembers.V_w),
+        NomenclatureMembers.DisplayName(NomenclatureMembers.phi),
+        NomenclatureMembers.DisplayName(NomenclatureMembers.V_v),
         phi.ToSmartString(DataType.DataTypeDimensionless),
         V_v.ToSmartString(DataType.DataTypeForce),
-        Result.ToSmartString(DataType.DataTypeForce), "Cl. 5.11.1", EQuationPriority.High);
+        Result.ToSmartString(DataType.DataTypeForce) }, "Cl. 5.11.1", EQuationPriority.High);
     }
   }
 

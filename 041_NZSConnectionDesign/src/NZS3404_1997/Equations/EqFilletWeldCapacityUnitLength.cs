@@ -23,36 +23,36 @@ public class EqFilletWeldCapacityUnitLength : EqEquation
     // product computed in Calc.
     if (MustApplyTimesFactor(TimesFactor))
     {
-      AddEquationToLog("{6} = {7} * ({8}*0.6*{9}*{10}*{11}) = {7} * ({12}*0.6*{13}*{14}*{15}) = {5}{16}{5}", "~*s~", "~*S~",
+      AddEquationToLog("{6} = {7} * ({8}*0.6*{9}*{10}*{11}) = {7} * ({12}*0.6*{13}*{14}*{15}) = {5}{16}{5}", new[] { "~*s~", "~*S~",
                       "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                      NomenclatureTubular.DisplayName(Nomenclature.phiR),
+                      NomenclatureTubular.DisplayName(NomenclatureTubular.phiR),
                       TimesFactor.ToSmartString(DataType.DataTypeDimensionless),
-                      NomenclatureTubular.DisplayName(Nomenclature.phi),
-                      NomenclatureTubular.DisplayName(Nomenclature.f_uw),
-                      NomenclatureTubular.DisplayName(Nomenclature.t_t),
-                      NomenclatureTubular.DisplayName(Nomenclature.k_r),
+                      NomenclatureTubular.DisplayName(NomenclatureTubular.phi),
+                      NomenclatureTubular.DisplayName(NomenclatureTubular.f_uw),
+                      NomenclatureTubular.DisplayName(NomenclatureTubular.t_t),
+                      NomenclatureTubular.DisplayName(NomenclatureTubular.k_r),
                       phi.ToSmartString(DataType.DataTypeDimensionless),
                       f_uw.ToSmartString(DataType.DataTypeStress),
                       t_t.ToSmartString(DataType.DataTypeLength),
                       k_r.ToSmartString(DataType.DataTypeDimensionless),
-                      Result.ToSmartString(DataType.DataTypeCapacityPerLength), "ASI DG25 Sec. 4.11.7", EQuationPriority.High);
+                      Result.ToSmartString(DataType.DataTypeCapacityPerLength) }, "ASI DG25 Sec. 4.11.7", EQuationPriority.High);
     }
     else
     {
       // Placeholders {7} to {10} are symbol names and {11} to {14} their values, one lower than in
       // the factored branch.
-      AddEquationToLog("{6} = {7}*0.6*{8}*{9}*{10} = {11}*0.6*{12}*{13}*{14} = {5}{15}{5}", "~*s~", "~*S~",
+      AddEquationToLog("{6} = {7}*0.6*{8}*{9}*{10} = {11}*0.6*{12}*{13}*{14} = {5}{15}{5}", new[] { "~*s~", "~*S~",
         "~Unit1~", "~symbol~", "~*I~", "~*B~",
-        NomenclatureTubular.DisplayName(Nomenclature.phiR),
-        NomenclatureTubular.DisplayName(Nomenclature.phi),
-        NomenclatureTubular.DisplayName(Nomenclature.f_uw),
-        NomenclatureTubular.DisplayName(Nomenclature.t_t),
-        NomenclatureTubular.DisplayName(Nomenclature.k_r),
+        NomenclatureTubular.DisplayName(NomenclatureTubular.phiR),
+        NomenclatureTubular.DisplayName(NomenclatureTubular.phi),
+        NomenclatureTubular.DisplayName(NomenclatureTubular.f_uw),
+        NomenclatureTubular.DisplayName(NomenclatureTubular.t_t),
+        NomenclatureTubular.DisplayName(NomenclatureTubular.k_r),
         phi.ToSmartString(DataType.DataTypeDimensionless),
         f_uw.ToSmartString(DataType.DataTypeStress),
         t_t.ToSmartString(DataType.DataTypeLength),
         k_r.ToSmartString(DataType.DataTypeDimensionless),
-        Result.ToSmartString(DataType.DataTypeCapacityPerLength), "ASI DG25 Sec. 4.11.7", EQuationPriority.High);
+        Result.ToSmartString(DataType.DataTypeCapacityPerLength) }, "ASI DG25 Sec. 4.11.7", EQuationPriority.High);
     }
   }
 

@@ -25,36 +25,36 @@ public class EqFlangeLambda_s : EqEquation
     // matching Calc.
     if (MustApplyTimesFactor(TimesFactor))
     {
-      AddEquationToLog("{6} = {7} * ((({8} - {9})/(2.0*{10}))*({11}/(250 {2}[MPa]{2})){1}(1/2){1}) = {7} * ((({12} - {13})/(2.0*{14}))*({15}/(250 {2}[MPa]{2})){1}(1/2){1}) = {5}{16}{5}", "~*s~", "~*S~",
+      AddEquationToLog("{6} = {7} * ((({8} - {9})/(2.0*{10}))*({11}/(250 {2}[MPa]{2})){1}(1/2){1}) = {7} * ((({12} - {13})/(2.0*{14}))*({15}/(250 {2}[MPa]{2})){1}(1/2){1}) = {5}{16}{5}", new[] { "~*s~", "~*S~",
                       "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                      NomenclatureMembers.DisplayName(Nomenclature.lambda_s),
+                      NomenclatureMembers.DisplayName(NomenclatureMembers.lambda_s),
                       TimesFactor.ToSmartString(DataType.DataTypeDimensionless),
-                      NomenclatureMembers.DisplayName(Nomenclature.b),
-                      NomenclatureMembers.DisplayName(Nomenclature.t_w),
-                      NomenclatureMembers.DisplayName(Nomenclature.t_f),
-                      NomenclatureMembers.DisplayName(Nomenclature.f_y),
+                      NomenclatureMembers.DisplayName(NomenclatureMembers.b),
+                      NomenclatureMembers.DisplayName(NomenclatureMembers.t_w),
+                      NomenclatureMembers.DisplayName(NomenclatureMembers.t_f),
+                      NomenclatureMembers.DisplayName(NomenclatureMembers.f_y),
                       b_f.ToSmartString(DataType.DataTypeLength),
                       t_w.ToSmartString(DataType.DataTypeLength),
                       t_f.ToSmartString(DataType.DataTypeLength),
                       f_y.ToSmartString(DataType.DataTypeStress),
-                      Result.ToSmartString(DataType.DataTypeDimensionless), "Cl. 5.2.2", EQuationPriority.Medium);
+                      Result.ToSmartString(DataType.DataTypeDimensionless) }, "Cl. 5.2.2", EQuationPriority.Medium);
     }
     else
     {
       // Placeholders {7} to {10} are symbol names and {11} to {14} their values, one lower than in
       // the factored branch.
-      AddEquationToLog("{6} = (({7} - {8})/(2.0*{9}))*({10}/(250 {2}[MPa]{2})){1}(1/2){1} = (({11} - {12})/(2.0*{13}))*({14}/(250 {2}[MPa]{2})){1}(1/2){1} = {5}{15}{5}", "~*s~", "~*S~",
+      AddEquationToLog("{6} = (({7} - {8})/(2.0*{9}))*({10}/(250 {2}[MPa]{2})){1}(1/2){1} = (({11} - {12})/(2.0*{13}))*({14}/(250 {2}[MPa]{2})){1}(1/2){1} = {5}{15}{5}", new[] { "~*s~", "~*S~",
         "~Unit1~", "~symbol~", "~*I~", "~*B~",
-        NomenclatureMembers.DisplayName(Nomenclature.lambda_s),
-        NomenclatureMembers.DisplayName(Nomenclature.b),
-        NomenclatureMembers.DisplayName(Nomenclature.t_w),
-        NomenclatureMembers.DisplayName(Nomenclature.t_f),
-        NomenclatureMembers.DisplayName(Nomenclature.f_y),
+        NomenclatureMembers.DisplayName(NomenclatureMembers.lambda_s),
+        NomenclatureMembers.DisplayName(NomenclatureMembers.b),
+        NomenclatureMembers.DisplayName(NomenclatureMembers.t_w),
+        NomenclatureMembers.DisplayName(NomenclatureMembers.t_f),
+        NomenclatureMembers.DisplayName(NomenclatureMembers.f_y),
         b_f.ToSmartString(DataType.DataTypeLength),
         t_w.ToSmartString(DataType.DataTypeLength),
         t_f.ToSmartString(DataType.DataTypeLength),
         f_y.ToSmartString(DataType.DataTypeStress),
-        Result.ToSmartString(DataType.DataTypeDimensionless), "Cl. 5.2.2", EQuationPriority.Medium);
+        Result.ToSmartString(DataType.DataTypeDimensionless) }, "Cl. 5.2.2", EQuationPriority.Medium);
     }
   }
 

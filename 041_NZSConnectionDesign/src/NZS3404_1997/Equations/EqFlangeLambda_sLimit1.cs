@@ -18,11 +18,11 @@ public class EqFlangeLambda_sLimit1 : EqEquation
   private static void WriteToLog(double lambda_s, bool Result)
   {
     // The Boolean result is printed as text with ToString rather than ToSmartString.
-    AddEquationToLog("{6} = {7}<=9 = {8}<=9 = {5}{9}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureMembers.DisplayName(Nomenclature.lambda_s_criteria),
-                    NomenclatureMembers.DisplayName(Nomenclature.lambda_s),
+    AddEquationToLog("{6} = {7}<=9 = {8}<=9 = {5}{9}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.lambda_s_criteria),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.lambda_s),
                     lambda_s.ToSmartString(DataType.DataTypeDimensionless),
-                    Result.ToString(), "Cl. 5.2.3", EQuationPriority.Medium);
+                    Result.ToString() }, "Cl. 5.2.3", EQuationPriority.Medium);
   }
 
   /// <summary>

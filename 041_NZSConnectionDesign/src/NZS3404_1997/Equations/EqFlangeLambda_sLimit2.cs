@@ -18,11 +18,11 @@ public class EqFlangeLambda_sLimit2 : EqEquation
   private static void WriteToLog(double lambda_s, bool Result)
   {
     // Placeholder {7} appears twice, so the symbol shows in both bounds of the range.
-    AddEquationToLog("{6} = ({7}<=16) and ({7}>9) = ({8}<=16) and ({8}>9) = {5}{9}{5}", "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureMembers.DisplayName(Nomenclature.lambda_s_criteria2),
-                    NomenclatureMembers.DisplayName(Nomenclature.lambda_s),
+    AddEquationToLog("{6} = ({7}<=16) and ({7}>9) = ({8}<=16) and ({8}>9) = {5}{9}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.lambda_s_criteria2),
+                    NomenclatureMembers.DisplayName(NomenclatureMembers.lambda_s),
                     lambda_s.ToSmartString(DataType.DataTypeDimensionless),
-                    Result.ToString(), "Cl. 5.2", EQuationPriority.Medium);
+                    Result.ToString() }, "Cl. 5.2", EQuationPriority.Medium);
   }
 
   /// <summary>

@@ -21,15 +21,15 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8}*(4*{9}/{10} + 2*{11}*({12}*{13})*({14} + {10}))) = {7} * ({15}*(4*{16}/{17} + 2*{18}*({19}*{20})*({21} + {17}))) = {5}{22}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
                                 
-                                NomenclatureMembers.DisplayName(Nomenclature.phiR_n),//6
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.phiR_n),//6
                                 TimesFactor.ToSmartString(DataType.Integer),//7
-                                NomenclatureMembers.DisplayName(Nomenclature.phi),//8
-                                NomenclatureMembers.DisplayName(Nomenclature.M_pe),//9
-                                NomenclatureMembers.DisplayName(Nomenclature.z_e),//10
-                                NomenclatureMembers.DisplayName(Nomenclature.t),//11
-                                NomenclatureMembers.DisplayName(Nomenclature.phi_m),//12
-                                NomenclatureMembers.DisplayName(Nomenclature.f_y),//13
-                                NomenclatureMembers.DisplayName(Nomenclature.w_e),//14
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.phi),//8
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.M_pe),//9
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.z_e),//10
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t),//11
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.phi_m),//12
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.f_y),//13
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.w_e),//14
                                 phi.ToSmartString(DataType.Integer),//15
                                 M_pe.ToSmartString(DataType.Moment, "{2}[", "]{2}"),//16
                                 z_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),//17
@@ -50,14 +50,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7}*(4*{8}/{9} + 2*{10}*({11}*{12})*({13} + {9})) = {14}*(4*{15}/{16} + 2*{17}*({18}*{19})*({20} + {16})) = {5}{21}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
                                 
-                                NomenclatureMembers.DisplayName(Nomenclature.phiR_n),//6
-                                NomenclatureMembers.DisplayName(Nomenclature.phi),//7
-                                NomenclatureMembers.DisplayName(Nomenclature.M_pe),//8
-                                NomenclatureMembers.DisplayName(Nomenclature.z_e),//9
-                                NomenclatureMembers.DisplayName(Nomenclature.t),//10
-                                NomenclatureMembers.DisplayName(Nomenclature.phi_m),//11
-                                NomenclatureMembers.DisplayName(Nomenclature.f_y),//12
-                                NomenclatureMembers.DisplayName(Nomenclature.w_e),//13
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.phiR_n),//6
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.phi),//7
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.M_pe),//8
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.z_e),//9
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t),//10
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.phi_m),//11
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.f_y),//12
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.w_e),//13
                                 phi.ToSmartString(DataType.Integer),//14
                                 M_pe.ToSmartString(DataType.Moment, "{2}[", "]{2}"),//15
                                 z_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),//16

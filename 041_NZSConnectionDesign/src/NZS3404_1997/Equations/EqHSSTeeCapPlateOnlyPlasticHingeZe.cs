@@ -21,12 +21,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * (Min((2*{8}/({9}*{10})){1}1/2{1}, {11})) = {7} * (Min((2*{12}/({13}*{14})){1}1/2{1}, {15})) = {5}{16}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
                                 
-                                NomenclatureMembers.DisplayName(Nomenclature.z_e),//6
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.z_e),//6
                                 TimesFactor.ToSmartString(DataType.Integer),//7
-                                NomenclatureMembers.DisplayName(Nomenclature.M_pe),//8
-                                NomenclatureMembers.DisplayName(Nomenclature.t),//9
-                                NomenclatureMembers.DisplayName(Nomenclature.f_y),//10
-                                NomenclatureMembers.DisplayName(Nomenclature.z_hs),//11
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.M_pe),//8
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t),//9
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.f_y),//10
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.z_hs),//11
                                 M_pe.ToSmartString(DataType.Moment, "{2}[", "]{2}"),//12
                                 t.ToSmartString(DataType.Length, "{2}[", "]{2}"),//13
                                 f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),//14
@@ -41,11 +41,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = Min((2*{7}/({8}*{9})){1}1/2{1}, {10}) = Min((2*{11}/({12}*{13})){1}1/2{1}, {14}) = {5}{15}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
                                 
-                                NomenclatureMembers.DisplayName(Nomenclature.z_e),//6
-                                NomenclatureMembers.DisplayName(Nomenclature.M_pe),//7
-                                NomenclatureMembers.DisplayName(Nomenclature.t),//8
-                                NomenclatureMembers.DisplayName(Nomenclature.f_y),//9
-                                NomenclatureMembers.DisplayName(Nomenclature.z_hs),//10
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.z_e),//6
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.M_pe),//7
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t),//8
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.f_y),//9
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.z_hs),//10
                                 M_pe.ToSmartString(DataType.Moment, "{2}[", "]{2}"),//11
                                 t.ToSmartString(DataType.Length, "{2}[", "]{2}"),//12
                                 f_y.ToSmartString(DataType.Stress, "{2}[", "]{2}"),//13

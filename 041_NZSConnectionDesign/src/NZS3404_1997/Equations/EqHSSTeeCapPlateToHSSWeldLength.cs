@@ -19,12 +19,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * (Min({8} + 2*{9} + 5*{10}, 0.5*{11})) = {7} * (Min({12} + 2*{13} + 5*{14}, 0.5*{15})) = {5}{16}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
                                 
-                                NomenclatureMembers.DisplayName(Nomenclature.ltotal),//6
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.ltotal),//6
                                 TimesFactor.ToSmartString(DataType.Integer),//7
-                                NomenclatureMembers.DisplayName(Nomenclature.t_p),//8
-                                NomenclatureMembers.DisplayName(Nomenclature.t_w1),//9
-                                NomenclatureMembers.DisplayName(Nomenclature.t_cp),//10
-                                NomenclatureMembers.DisplayName(Nomenclature.P_o),//11
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t_p),//8
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t_w1),//9
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t_cp),//10
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.P_o),//11
                                 t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),//12
                                 t_w1.ToSmartString(DataType.Length, "{2}[", "]{2}"),//13
                                 t_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"),//14
@@ -39,11 +39,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = Min({7} + 2*{8} + 5*{9}, 0.5*{10}) = Min({11} + 2*{12} + 5*{13}, 0.5*{14}) = {5}{15}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
                                 
-                                NomenclatureMembers.DisplayName(Nomenclature.ltotal),//6
-                                NomenclatureMembers.DisplayName(Nomenclature.t_p),//7
-                                NomenclatureMembers.DisplayName(Nomenclature.t_w1),//8
-                                NomenclatureMembers.DisplayName(Nomenclature.t_cp),//9
-                                NomenclatureMembers.DisplayName(Nomenclature.P_o),//10
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.ltotal),//6
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t_p),//7
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t_w1),//8
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t_cp),//9
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.P_o),//10
                                 t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),//11
                                 t_w1.ToSmartString(DataType.Length, "{2}[", "]{2}"),//12
                                 t_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"),//13

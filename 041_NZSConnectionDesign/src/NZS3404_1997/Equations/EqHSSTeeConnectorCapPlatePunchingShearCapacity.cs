@@ -20,15 +20,15 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8}*(0.6*{9}*{10}*{11} + {12}*{13}*{14})) = {7} * ({15}*(0.6*{16}*{17}*{18} + {19}*{20}*{21})) = {5}{22}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
                                 
-                                NomenclatureMembers.DisplayName(Nomenclature.V_vfe),//6
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.V_vfe),//6
                                 TimesFactor.ToSmartString(DataType.Integer),//7
-                                NomenclatureMembers.DisplayName(Nomenclature.phi),//8
-                                NomenclatureMembers.DisplayName(Nomenclature.b_cp),//9
-                                NomenclatureMembers.DisplayName(Nomenclature.t_cp),//10
-                                NomenclatureMembers.DisplayName(Nomenclature.f_ycp),//11
-                                NomenclatureMembers.DisplayName(Nomenclature.w_e),//12
-                                NomenclatureMembers.DisplayName(Nomenclature.t),//13
-                                NomenclatureMembers.DisplayName(Nomenclature.f_y),//14
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.phi),//8
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.b_cp),//9
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t_cp),//10
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.f_ycp),//11
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.w_e),//12
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t),//13
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.f_y),//14
                                 phi.ToSmartString(DataType.Integer),//15
                                 b_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"),//16
                                 t_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"),//17
@@ -47,14 +47,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7}*(0.6*{8}*{9}*{10} + {11}*{12}*{13}) = {14}*(0.6*{15}*{16}*{17} + {18}*{19}*{20}) = {5}{21}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
                                 
-                                NomenclatureMembers.DisplayName(Nomenclature.V_vfe),//6
-                                NomenclatureMembers.DisplayName(Nomenclature.phi),//7
-                                NomenclatureMembers.DisplayName(Nomenclature.b_cp),//8
-                                NomenclatureMembers.DisplayName(Nomenclature.t_cp),//9
-                                NomenclatureMembers.DisplayName(Nomenclature.f_ycp),//10
-                                NomenclatureMembers.DisplayName(Nomenclature.w_e),//11
-                                NomenclatureMembers.DisplayName(Nomenclature.t),//12
-                                NomenclatureMembers.DisplayName(Nomenclature.f_y),//13
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.V_vfe),//6
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.phi),//7
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.b_cp),//8
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t_cp),//9
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.f_ycp),//10
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.w_e),//11
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t),//12
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.f_y),//13
                                 phi.ToSmartString(DataType.Integer),//14
                                 b_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"),//15
                                 t_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"),//16

@@ -18,10 +18,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8} + 2*{9}) = {7} * ({10} + 2*{11}) = {5}{12}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
                                 
-                                NomenclatureMembers.DisplayName(Nomenclature.w_e),//6
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.w_e),//6
                                 TimesFactor.ToSmartString(DataType.Integer),//7
-                                NomenclatureMembers.DisplayName(Nomenclature.t_p),//8
-                                NomenclatureMembers.DisplayName(Nomenclature.t_w1),//9
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t_p),//8
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t_w1),//9
                                 t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),//10
                                 t_w1.ToSmartString(DataType.Length, "{2}[", "]{2}"),//11
                                 
@@ -34,9 +34,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} + 2*{8} = {9} + 2*{10} = {5}{11}{5}",
                 new string[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
                                 
-                                NomenclatureMembers.DisplayName(Nomenclature.w_e),//6
-                                NomenclatureMembers.DisplayName(Nomenclature.t_p),//7
-                                NomenclatureMembers.DisplayName(Nomenclature.t_w1),//8
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.w_e),//6
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t_p),//7
+                                NomenclatureMembers.DisplayName(NomenclatureMembers.t_w1),//8
                                 t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),//9
                                 t_w1.ToSmartString(DataType.Length, "{2}[", "]{2}"),//10
                                 

@@ -27,11 +27,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                          "~*B~",
 
                          //Nomenclature and Value
-                         NomenclatureMembers.DisplayName(Nomenclature.L_wcl),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.L_wcl),
                          TimesFactor.ToSmartString(DataType.Unitless),
-                         NomenclatureMembers.DisplayName(Nomenclature.t_w2),
-                         NomenclatureMembers.DisplayName(Nomenclature.t_cp),
-                         NomenclatureMembers.DisplayName(Nomenclature.s_d),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.t_w2),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.t_cp),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.s_d),
                          t_w2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                          t_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                          s_d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -54,10 +54,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                          "~*B~",
 
                          //Nomenclature and Value
-                         NomenclatureMembers.DisplayName(Nomenclature.L_wcl),
-                         NomenclatureMembers.DisplayName(Nomenclature.t_w2),
-                         NomenclatureMembers.DisplayName(Nomenclature.t_cp),
-                         NomenclatureMembers.DisplayName(Nomenclature.s_d),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.L_wcl),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.t_w2),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.t_cp),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.s_d),
                          t_w2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                          t_cp.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                          s_d.ToSmartString(DataType.Length, "{2}[", "]{2}"),

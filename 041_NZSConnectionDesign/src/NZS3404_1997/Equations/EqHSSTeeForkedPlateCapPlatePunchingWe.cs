@@ -25,11 +25,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                          "~*B~",
 
                          //Nomenclature and Value
-                         NomenclatureMembers.DisplayName(Nomenclature.L_cu),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.L_cu),
                          TimesFactor.ToSmartString(DataType.Unitless),
-                         NomenclatureMembers.DisplayName(Nomenclature.t_p),
-                         NomenclatureMembers.DisplayName(Nomenclature.t_w1),
-                         NomenclatureMembers.DisplayName(Nomenclature.t_j),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.t_p),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.t_w1),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.t_j),
                          t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                          t_w1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                          t_j.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -51,10 +51,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                          "~*B~",
 
                          //Nomenclature and Value
-                         NomenclatureMembers.DisplayName(Nomenclature.L_cu),
-                         NomenclatureMembers.DisplayName(Nomenclature.t_p),
-                         NomenclatureMembers.DisplayName(Nomenclature.t_w1),
-                         NomenclatureMembers.DisplayName(Nomenclature.t_j),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.L_cu),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.t_p),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.t_w1),
+                         NomenclatureMembers.DisplayName(NomenclatureMembers.t_j),
                          t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                          t_w1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                          t_j.ToSmartString(DataType.Length, "{2}[", "]{2}"),

@@ -24,13 +24,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // template.
                 AddEquationToLog("{6} = {7} * (Min(2*{8} + 2*{9} + 5*{10} + Min({11}, 5*{10}), 0.5*{12})) = {7} * (Min(2*{13} + 2*{14} + 5*{15} + Min({16}, 5*{15}), 0.5*{17})) = {5}{18}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureMembers.DisplayName(MemberEnum.MinimumLengthOfWeldHSSTeePlateToHSS),
+                        NomenclatureMembers.DisplayName(NomenclatureMembers.MinimumLengthOfWeldHSSTeePlateToHSS),
                         ToSmartString(TimesFactor),
-                        NomenclatureMembers.DisplayName(MemberEnum.ThicknessPlate),
-                        NomenclatureMembers.DisplayName(MemberEnum.ThicknessWeldPlateToHSS1),
-                        NomenclatureMembers.DisplayName(MemberEnum.ThicknessWeldPlateToCapPlate),
-                        NomenclatureMembers.DisplayName(MemberEnum.HeightCapPlate),
-                        NomenclatureMembers.DisplayName(MemberEnum.UltimateTensileStrengthOfPlateUnderWeldingCapacity),
+                        NomenclatureMembers.DisplayName(NomenclatureMembers.ThicknessPlate),
+                        NomenclatureMembers.DisplayName(NomenclatureMembers.ThicknessWeldPlateToHSS1),
+                        NomenclatureMembers.DisplayName(NomenclatureMembers.ThicknessWeldPlateToCapPlate),
+                        NomenclatureMembers.DisplayName(NomenclatureMembers.HeightCapPlate),
+                        NomenclatureMembers.DisplayName(NomenclatureMembers.UltimateTensileStrengthOfPlateUnderWeldingCapacity),
                         ToSmartString(t_p, DataType.Sensitivity, "{2}[", "]{2}"),ToSmartString(t_w1, DataType.Sensitivity, "{2}[", "]{2}"),ToSmartString(t_cp, DataType.Sensitivity, "{2}[", "]{2}"),ToSmartString(t_j, DataType.Sensitivity, "{2}[", "]{2}"), ToSmartString(P_o, DataType.Sensitivity, "{2}[", "]{2}"), ToSmartString(Result, DataType.Sensitivity, "{2}[", "]{2}") },
                     "ASI DG21 Sec. 4.11", EQuationPriority.High);
             }
@@ -41,12 +41,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // {17} values).
                 AddEquationToLog("{6} = Min(2*{7} + 2*{8} + 5*{9} + Min({10}, 5*{9}), 0.5*{11}) = Min(2*{12} + 2*{13} + 5*{14} + Min({15}, 5*{14}), 0.5*{16}) = {5}{17}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureMembers.DisplayName(MemberEnum.MinimumLengthOfWeldHSSTeePlateToHSS),
-                        NomenclatureMembers.DisplayName(MemberEnum.ThicknessPlate),
-                        NomenclatureMembers.DisplayName(MemberEnum.ThicknessWeldPlateToHSS1),
-                        NomenclatureMembers.DisplayName(MemberEnum.ThicknessWeldPlateToCapPlate),
-                        NomenclatureMembers.DisplayName(MemberEnum.HeightCapPlate),
-                        NomenclatureMembers.DisplayName(MemberEnum.UltimateTensileStrengthOfPlateUnderWeldingCapacity),
+                        NomenclatureMembers.DisplayName(NomenclatureMembers.MinimumLengthOfWeldHSSTeePlateToHSS),
+                        NomenclatureMembers.DisplayName(NomenclatureMembers.ThicknessPlate),
+                        NomenclatureMembers.DisplayName(NomenclatureMembers.ThicknessWeldPlateToHSS1),
+                        NomenclatureMembers.DisplayName(NomenclatureMembers.ThicknessWeldPlateToCapPlate),
+                        NomenclatureMembers.DisplayName(NomenclatureMembers.HeightCapPlate),
+                        NomenclatureMembers.DisplayName(NomenclatureMembers.UltimateTensileStrengthOfPlateUnderWeldingCapacity),
                         ToSmartString(t_p, DataType.Sensitivity, "{2}[", "]{2}"),ToSmartString(t_w1, DataType.Sensitivity, "{2}[", "]{2}"),ToSmartString(t_cp, DataType.Sensitivity, "{2}[", "]{2}"),ToSmartString(t_j, DataType.Sensitivity, "{2}[", "]{2}"), ToSmartString(P_o, DataType.Sensitivity, "{2}[", "]{2}"), ToSmartString(Result, DataType.Sensitivity, "{2}[", "]{2}") },
                     "ASI DG21 Sec. 4.11", EQuationPriority.High);
             }

@@ -25,8 +25,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           " = {7} * ((1/(1 + (4*{10}{1}2{1})/(3*{11}{1}2{1}))){1}1/2{1}) = {5}{12}{5}",
           new string[] {
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", 
-          NomenclatureTubular.DisplayName(EnKTubular.alpha_f), TimesFactor.ToSmartString(DataType.Double),
-          NomenclatureTubular.DisplayName(EnKTubular.g), NomenclatureTubular.DisplayName(EnKTubular.t_0),
+          NomenclatureTubular.DisplayName(NomenclatureTubular.alpha_f), TimesFactor.ToSmartString(DataType.Double),
+          NomenclatureTubular.DisplayName(NomenclatureTubular.g), NomenclatureTubular.DisplayName(NomenclatureTubular.t_0),
           g.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Double) },
           "ASI DG26 Sec. 3.11.7", EQuationPriority.Low);
@@ -37,8 +37,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
           " = (1/(1 + (4*{9}{1}2{1})/(3*{10}{1}2{1}))){1}1/2{1} = {5}{11}{5}",
           new string[] {
           "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-          NomenclatureTubular.DisplayName(EnKTubular.alpha_f),
-          NomenclatureTubular.DisplayName(EnKTubular.g), NomenclatureTubular.DisplayName(EnKTubular.t_0),
+          NomenclatureTubular.DisplayName(NomenclatureTubular.alpha_f),
+          NomenclatureTubular.DisplayName(NomenclatureTubular.g), NomenclatureTubular.DisplayName(NomenclatureTubular.t_0),
           g.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
           Result.ToSmartString(DataType.Double) },
           "ASI DG26 Sec. 3.11.7", EQuationPriority.Low);

@@ -15,13 +15,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog(
                   "{6} = {7} * ({8}*{9}*{10}) = {7} * ({11}*{12}*{13}) = {5}{14}{5}",
-                  new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.N_kG), TimesFactor.ToSmartString(), DisplayName(Nom.k_f), DisplayName(Nom.A_n), DisplayName(Nom.f_y), k_f.ToSmartString(), A_n.ToSmartString(DataType.SectionArea), f_y.ToSmartString(DataType.Stress), Result.ToSmartString(DataType.ReactionForce) },
+                  new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureTubular.DisplayName(NomenclatureTubular.N_kG), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(NomenclatureTubular.k_f), NomenclatureTubular.DisplayName(NomenclatureTubular.A_n), NomenclatureTubular.DisplayName(NomenclatureTubular.f_y), k_f.ToSmartString(), A_n.ToSmartString(DataType.SectionArea), f_y.ToSmartString(DataType.Stress), Result.ToSmartString(DataType.ReactionForce) },
                   "ASI DG26 Sec. 3.11.5",
                   EQuationPriority.Medium);
             else
                 AddEquationToLog(
                     "{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
-                    new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.N_kG), DisplayName(Nom.k_f), DisplayName(Nom.A_n), DisplayName(Nom.f_y), k_f.ToSmartString(), A_n.ToSmartString(DataType.SectionArea), f_y.ToSmartString(DataType.Stress), Result.ToSmartString(DataType.ReactionForce) },
+                    new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureTubular.DisplayName(NomenclatureTubular.N_kG), NomenclatureTubular.DisplayName(NomenclatureTubular.k_f), NomenclatureTubular.DisplayName(NomenclatureTubular.A_n), NomenclatureTubular.DisplayName(NomenclatureTubular.f_y), k_f.ToSmartString(), A_n.ToSmartString(DataType.SectionArea), f_y.ToSmartString(DataType.Stress), Result.ToSmartString(DataType.ReactionForce) },
                     "ASI DG26 Sec. 3.11.5",
                     EQuationPriority.Medium);
         }

@@ -17,13 +17,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog(
                   "{6} = {7} * (Min({8}*{9}, 0.85*{10}*{11}*{12})) = {7} * (Min({13}*{14}, 0.85*{15}*{16}*{17})) = {5}{18}{5}",
-                  new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.T_kG), TimesFactor.ToSmartString(), DisplayName(Nom.A_g), DisplayName(Nom.f_y), DisplayName(Nom.k_t), DisplayName(Nom.A_n), DisplayName(Nom.f_u), A_g.ToSmartString(DataType.SectionArea), f_y.ToSmartString(DataType.Stress), k_t.ToSmartString(), A_n.ToSmartString(DataType.SectionArea), f_u.ToSmartString(DataType.Stress), Result.ToSmartString(DataType.ReactionForce) },
+                  new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureTubular.DisplayName(NomenclatureTubular.T_kG), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(NomenclatureTubular.A_g), NomenclatureTubular.DisplayName(NomenclatureTubular.f_y), NomenclatureTubular.DisplayName(NomenclatureTubular.k_t), NomenclatureTubular.DisplayName(NomenclatureTubular.A_n), NomenclatureTubular.DisplayName(NomenclatureTubular.f_u), A_g.ToSmartString(DataType.SectionArea), f_y.ToSmartString(DataType.Stress), k_t.ToSmartString(), A_n.ToSmartString(DataType.SectionArea), f_u.ToSmartString(DataType.Stress), Result.ToSmartString(DataType.ReactionForce) },
                   "ASI DG26 Sec. 3.11.5",
                   EQuationPriority.Medium);
             else
                 AddEquationToLog(
                   "{6} = Min({7}*{8}, 0.85*{9}*{10}*{11}) = Min({12}*{13}, 0.85*{14}*{15}*{16}) = {5}{17}{5}",
-                  new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.T_kG), DisplayName(Nom.A_g), DisplayName(Nom.f_y), DisplayName(Nom.k_t), DisplayName(Nom.A_n), DisplayName(Nom.f_u), A_g.ToSmartString(DataType.SectionArea), f_y.ToSmartString(DataType.Stress), k_t.ToSmartString(), A_n.ToSmartString(DataType.SectionArea), f_u.ToSmartString(DataType.Stress), Result.ToSmartString(DataType.ReactionForce) },
+                  new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureTubular.DisplayName(NomenclatureTubular.T_kG), NomenclatureTubular.DisplayName(NomenclatureTubular.A_g), NomenclatureTubular.DisplayName(NomenclatureTubular.f_y), NomenclatureTubular.DisplayName(NomenclatureTubular.k_t), NomenclatureTubular.DisplayName(NomenclatureTubular.A_n), NomenclatureTubular.DisplayName(NomenclatureTubular.f_u), A_g.ToSmartString(DataType.SectionArea), f_y.ToSmartString(DataType.Stress), k_t.ToSmartString(), A_n.ToSmartString(DataType.SectionArea), f_u.ToSmartString(DataType.Stress), Result.ToSmartString(DataType.ReactionForce) },
                   "ASI DG26 Sec. 3.11.5",
                   EQuationPriority.Medium);
         }

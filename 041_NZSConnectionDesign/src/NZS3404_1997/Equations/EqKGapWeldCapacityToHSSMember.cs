@@ -14,13 +14,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog(
                   "{6} = {7} * ({8}*({9})) = {7} * ({10}*({11})) = {5}{12}{5}",
-                  new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.Nw_i), TimesFactor.ToSmartString(), DisplayName(Nom.phi_v_w), DisplayName(Nom.L_w),L_wi.ToSmartString(DataType.Dimensioned), phi_v_w.ToSmartString(DataType.Pressure), Result.ToSmartString(DataType.ReactionForce) },
+                  new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureTubular.DisplayName(NomenclatureTubular.Nw_i), TimesFactor.ToSmartString(), NomenclatureTubular.DisplayName(NomenclatureTubular.phi_v_w), NomenclatureTubular.DisplayName(NomenclatureTubular.L_w),L_wi.ToSmartString(DataType.Dimensioned), phi_v_w.ToSmartString(DataType.Pressure), Result.ToSmartString(DataType.ReactionForce) },
                   "ASI DG26 Sec. 3.11.6",
                   EQuationPriority.Medium);
             else
                 AddEquationToLog(
                   "{6} = {7}*({8}) = {9}*({10}) = {5}{11}{5}",
-                  new[] { EQL, EQLS, EQU, SY, ES, BS, DisplayName(Nom.Nw_i), DisplayName(Nom.phi_v_w), DisplayName(Nom.L_w), L_wi.ToSmartString(DataType.Dimensioned), phi_v_w.ToSmartString(DataType.Pressure), Result.ToSmartString(DataType.ReactionForce) },
+                  new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureTubular.DisplayName(NomenclatureTubular.Nw_i), NomenclatureTubular.DisplayName(NomenclatureTubular.phi_v_w), NomenclatureTubular.DisplayName(NomenclatureTubular.L_w), L_wi.ToSmartString(DataType.Dimensioned), phi_v_w.ToSmartString(DataType.Pressure), Result.ToSmartString(DataType.ReactionForce) },
                   "ASI DG26 Sec. 3.11.6",
                   EQuationPriority.Medium);
         }

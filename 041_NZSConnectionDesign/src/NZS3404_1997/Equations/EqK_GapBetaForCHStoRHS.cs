@@ -22,7 +22,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // branch below. Lengths are wrapped in the {2} markers and the result in the {5}
                 // markers.
                 AddEquationToLog("{6} = {7} * (({8} + {9})/(2*{10})) = {7} * (({11} + {12})/(2*{13})) = {5}{14}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 //6
                 NomenclatureTubular.DisplayName(NomenclatureTubular.TubularNames.GapRatio_Beta),
                 //7
@@ -40,14 +40,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 //13
                 b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 //14
-                Result.ToSmartString(),
+                Result.ToSmartString() },
                 //-------------------
-                referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.Medium);
+                Reference: "ASI DG26 Table 3.1", Priority: EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = ({7} + {8})/(2*{9}) = ({10} + {11})/(2*{12}) = {5}{13}{5}",
-                //0, 1, 2, 3, 4, 5,
+                new[] { //0, 1, 2, 3, 4, 5,
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 //6
                 NomenclatureTubular.DisplayName(NomenclatureTubular.TubularNames.GapRatio_Beta),
@@ -64,9 +64,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 //12
                 b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 //13
-                Result.ToSmartString(),
+                Result.ToSmartString() },
                 //--------------------
-                referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.Medium);
+                Reference: "ASI DG26 Table 3.1", Priority: EQuationPriority.Medium);
             }
         }
 

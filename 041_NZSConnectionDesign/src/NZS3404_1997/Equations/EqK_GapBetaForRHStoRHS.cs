@@ -20,7 +20,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // In the factor branch {7} is the factor, so names run {8} to {12} and values {13}
                 // to {17}, one higher than in the plain branch.
                 AddEquationToLog("{6} = {7} * (({8} + {9} + {10} + {11})/(4*{12})) = {7} * (({13} + {14} + {15} + {16})/(4*{17})) = {5}{18}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 //6
                 NomenclatureTubular.DisplayName(NomenclatureTubular.TubularNames.GapRatio_Beta),
                 //7
@@ -46,15 +46,15 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 //17
                 b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 //18
-                Result.ToSmartString(),
-                referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.Medium);
+                Result.ToSmartString() },
+                Reference: "ASI DG26 Table 3.1", Priority: EQuationPriority.Medium);
             }
             else
             {
                 // β is a ratio, so the result is formatted without a DataType while the five
                 // inputs are formatted as lengths.
                 AddEquationToLog("{6} = ({7} + {8} + {9} + {10})/(4*{11}) = ({12} + {13} + {14} + {15})/(4*{16}) = {5}{17}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 //6
                 NomenclatureTubular.DisplayName(NomenclatureTubular.TubularNames.GapRatio_Beta),
                 //7
@@ -78,8 +78,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 //16
                 b_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 //17
-                Result.ToSmartString(),
-                referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.Medium);
+                Result.ToSmartString() },
+                Reference: "ASI DG26 Table 3.1", Priority: EQuationPriority.Medium);
             }
         }
 

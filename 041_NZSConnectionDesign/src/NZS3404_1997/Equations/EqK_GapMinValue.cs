@@ -21,7 +21,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // {7} is the factor and appears twice, once before the symbolic sum and once
                 // before the numeric sum.
                 AddEquationToLog("{6} = {7} * ({8} + {9}) = {7} * ({10} + {11}) = {5}{12}{5}",
-                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                        new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         //6
                         NomenclatureTubular.DisplayName(NomenclatureTubular.TubularNames.ActualY),
                         //7
@@ -35,14 +35,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         //11
                         t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         //12
-                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                         //--------------
-                        referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.Medium);
+                        Reference: "ASI DG26 Table 3.1", Priority: EQuationPriority.Medium);
             }
             else
             {
                 AddEquationToLog("{6} = {7} + {8} = {9} + {10} = {5}{11}{5}",
-                        "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                        new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         //6
                         NomenclatureTubular.DisplayName(NomenclatureTubular.TubularNames.ActualY),
                         //7
@@ -54,9 +54,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                         //10
                         t_2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         //11
-                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                         //--------------
-                        referenceToUnitOne: "ASI DG26 Table 3.1", priority: EQuationPriority.Medium);
+                        Reference: "ASI DG26 Table 3.1", Priority: EQuationPriority.Medium);
             }
         }
 

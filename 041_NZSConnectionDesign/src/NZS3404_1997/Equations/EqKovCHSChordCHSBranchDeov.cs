@@ -21,7 +21,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // factor at 7, six symbol names at 8–13, six values at 14–19, result at 20.
                 // Inserting an argument shifts every later index.
                 AddEquationToLog("{6} = {7} * (Min((12/({8}/{9}))*(({10}*{9})/({11}*{12}))*{13}, {13})) = {7} * (Min((12/({14}/{15}))*(({16}*{15})/({17}*{18}))*{19}, {19})) = {5}{20}{5}",
-            "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 
             (NomenclatureTubular.DisplayName(48)),
             TimesFactor.ToSmartString(),
@@ -32,7 +32,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             f_y1.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
             t_1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             d_1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Double, "{2}[", "]{2}"), "DG27 Sec. 3.11.3", EQuationPriority.Medium);
+            Result.ToSmartString(DataType.Double, "{2}[", "]{2}") }, "DG27 Sec. 3.11.3", EQuationPriority.Medium);
 
             }
             else
@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // Same layout without the factor, so every index from 7 on is one lower than in
                 // the factored template.
                 AddEquationToLog("{6} = Min((12/({7}/{8}))*(({9}*{8})/({10}*{11}))*{12}, {12}) = Min((12/({13}/{14}))*(({15}*{14})/({16}*{17}))*{18}, {18}) = {5}{19}{5}",
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 
             (NomenclatureTubular.DisplayName(48)),
             NomenclatureTubular.DisplayName(45), NomenclatureTubular.DisplayName(180), NomenclatureTubular.DisplayName(90), NomenclatureTubular.DisplayName(89), NomenclatureTubular.DisplayName(179), NomenclatureTubular.DisplayName(44),
@@ -50,7 +50,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             f_y1.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
             t_1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             d_1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Double, "{2}[", "]{2}"), "DG27 Sec. 3.11.3", EQuationPriority.Medium);
+            Result.ToSmartString(DataType.Double, "{2}[", "]{2}") }, "DG27 Sec. 3.11.3", EQuationPriority.Medium);
             }
         }
 

@@ -17,7 +17,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // Indices follow argument order: markers 0–5, result name 6, factor 7, four names
                 // 8–11, four values 12–15, result 16.
                 AddEquationToLog("{6} = {7} * (2*{8} + {9} + {10} - 4*{11}) = {7} * (2*{12} + {13} + {14} - 4*{15}) = {5}{16}{5}",
-            "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 
             (NomenclatureTubular.DisplayName(117)),
             TimesFactor.ToSmartString(),
@@ -26,13 +26,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             d_e1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             d_eov.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             t_1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Double, "{2}[", "]{2}"), "DG27 Sec. 3.11.3", EQuationPriority.Medium);
+            Result.ToSmartString(DataType.Double, "{2}[", "]{2}") }, "DG27 Sec. 3.11.3", EQuationPriority.Medium);
 
             }
             else
             {
                 AddEquationToLog("{6} = 2*{7} + {8} + {9} - 4*{10} = 2*{11} + {12} + {13} - 4*{14} = {5}{15}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 
             (NomenclatureTubular.DisplayName(117)),
             NomenclatureTubular.DisplayName(44), NomenclatureTubular.DisplayName(47), NomenclatureTubular.DisplayName(48), NomenclatureTubular.DisplayName(179),
@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             d_e1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             d_eov.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             t_1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Double, "{2}[", "]{2}"), "DG27 Sec. 3.11.3", EQuationPriority.Medium);
+            Result.ToSmartString(DataType.Double, "{2}[", "]{2}") }, "DG27 Sec. 3.11.3", EQuationPriority.Medium);
             }
         }
 

@@ -17,7 +17,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // Names at 8–10 and values at 11–13 follow the template's symbol order. Reordering
                 // one without the other mislabels the report.
                 AddEquationToLog("{6} = {7} * (2*{8} + 2*{9} - 4*{10}) = {7} * (2*{11} + 2*{12} - 4*{13}) = {5}{14}{5}",
-            "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 
             (NomenclatureTubular.DisplayName(118)),
             TimesFactor.ToSmartString(),
@@ -25,20 +25,20 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             d_side.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             d_eov.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             t_1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Double, "{2}[", "]{2}"), "DG27 Sec. 3.11.6", EQuationPriority.Medium);
+            Result.ToSmartString(DataType.Double, "{2}[", "]{2}") }, "DG27 Sec. 3.11.6", EQuationPriority.Medium);
 
             }
             else
             {
                 AddEquationToLog("{6} = 2*{7} + 2*{8} - 4*{9} = 2*{10} + 2*{11} - 4*{12} = {5}{13}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 
             (NomenclatureTubular.DisplayName(118)),
             (NomenclatureTubular.DisplayName(215)), NomenclatureTubular.DisplayName(48), NomenclatureTubular.DisplayName(179),
             d_side.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             d_eov.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             t_1.ToSmartString(DataType.Double, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Double, "{2}[", "]{2}"), "DG27 Sec. 3.11.6", EQuationPriority.Medium);
+            Result.ToSmartString(DataType.Double, "{2}[", "]{2}") }, "DG27 Sec. 3.11.6", EQuationPriority.Medium);
             }
         }
 

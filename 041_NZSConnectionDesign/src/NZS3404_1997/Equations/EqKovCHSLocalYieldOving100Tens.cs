@@ -22,7 +22,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 // π/4 is printed as text, not computed. Keep it matched to the constant in Calc.
                 AddEquationToLog("{6} = {7} * (Min({8}*({9}*{10})*{11}*π/4*{12}, {13}*{14})) = {7} * (Min({15}*({16}*{17})*{18}*π/4*{19}, {20}*{21})) = {5}{22}{5}",
-            "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+            new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 
             (NomenclatureTubular.DisplayName(140)),
             TimesFactor.ToSmartString(),
@@ -34,13 +34,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             l_beff100.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             phi_a.ToSmartString(),
             N_t.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG27 Sec. 3.11.3", EQuationPriority.Medium);
+            Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "DG27 Sec. 3.11.3", EQuationPriority.Medium);
 
             }
             else
             {
                 AddEquationToLog("{6} = Min({7}*({8}*{9})*{10}*π/4*{11}, {12}*{13}) = Min({14}*({15}*{16})*{17}*π/4*{18}, {19}*{20}) = {5}{21}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
 
             (NomenclatureTubular.DisplayName(140)),
             NomenclatureTubular.DisplayName(157), NomenclatureTubular.DisplayName(159), NomenclatureTubular.DisplayName(89), NomenclatureTubular.DisplayName(179), NomenclatureTubular.DisplayName(118), NomenclatureTubular.DisplayName(158), NomenclatureTubular.DisplayName(153),
@@ -51,7 +51,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             l_beff100.ToSmartString(DataType.Double, "{2}[", "]{2}"),
             phi_a.ToSmartString(),
             N_t.ToSmartString(DataType.Force, "{2}[", "]{2}"),
-            Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "DG27 Sec. 3.11.3", EQuationPriority.Medium);
+            Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "DG27 Sec. 3.11.3", EQuationPriority.Medium);
             }
         }
 

@@ -1,3 +1,4 @@
+using ConnectionDesignFramework.Design;
 using General.Core;
 using static System.Math;
 using MathExtensions;
@@ -25,12 +26,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (ConnectionDesignFramework.Design.EqEquation.MustApplyTimesFactor(TimesFactor))
             {
                 ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
-                    "{6} = {7} * (π/4*(2*{8} + 2*{9} - 4*{10})) = {7} * (π/4*(2*{11} + 2*{12} - 4*{13})) = {5}{14}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.Lbeff_100), TimesFactor.ToSmartString(0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_eov), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_1), d_1.ToSmartString(), d_eov.ToSmartString(), t_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", Design.EQuationPriority.Medium);
+                    "{6} = {7} * (π/4*(2*{8} + 2*{9} - 4*{10})) = {7} * (π/4*(2*{11} + 2*{12} - 4*{13})) = {5}{14}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.Lbeff_100), TimesFactor.ToSmartString(0), NomenclatureTubular.DisplayName(NomenclatureTubular.d_1), NomenclatureTubular.DisplayName(NomenclatureTubular.d_eov), NomenclatureTubular.DisplayName(NomenclatureTubular.t_1), d_1.ToSmartString(), d_eov.ToSmartString(), t_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", EQuationPriority.Medium);
             }
             else
             {
                 ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
-                    "{6} = π/4*(2*{7} + 2*{8} - 4*{9}) = π/4*(2*{10} + 2*{11} - 4*{12}) = {5}{13}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.Lbeff_100), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_eov), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_1), d_1.ToSmartString(), d_eov.ToSmartString(), t_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", Design.EQuationPriority.Medium);
+                    "{6} = π/4*(2*{7} + 2*{8} - 4*{9}) = π/4*(2*{10} + 2*{11} - 4*{12}) = {5}{13}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.Lbeff_100), NomenclatureTubular.DisplayName(NomenclatureTubular.d_1), NomenclatureTubular.DisplayName(NomenclatureTubular.d_eov), NomenclatureTubular.DisplayName(NomenclatureTubular.t_1), d_1.ToSmartString(), d_eov.ToSmartString(), t_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", EQuationPriority.Medium);
             }
         }
 

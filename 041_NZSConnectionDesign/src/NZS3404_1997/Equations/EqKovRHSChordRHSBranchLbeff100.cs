@@ -1,3 +1,4 @@
+using ConnectionDesignFramework.Design;
 using General.Core;
 using static System.Math;
 using MathExtensions;
@@ -22,12 +23,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (ConnectionDesignFramework.Design.EqEquation.MustApplyTimesFactor(TimesFactor))
             {
                 ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
-                    "{6} = {7} * (2*{8} + {9} + {10} - 4*{11}) = {7} * (2*{12} + {13} + {14} - 4*{15}) = {5}{16}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.Lbeff_100), TimesFactor.ToSmartString(0), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.b_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.B_eov), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_1), d_1.ToSmartString(), b_1.ToSmartString(), b_eov.ToSmartString(), t_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", Design.EQuationPriority.Medium);
+                    "{6} = {7} * (2*{8} + {9} + {10} - 4*{11}) = {7} * (2*{12} + {13} + {14} - 4*{15}) = {5}{16}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.Lbeff_100), TimesFactor.ToSmartString(0), NomenclatureTubular.DisplayName(NomenclatureTubular.d_1), NomenclatureTubular.DisplayName(NomenclatureTubular.b_1), NomenclatureTubular.DisplayName(NomenclatureTubular.B_eov), NomenclatureTubular.DisplayName(NomenclatureTubular.t_1), d_1.ToSmartString(), b_1.ToSmartString(), b_eov.ToSmartString(), t_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", EQuationPriority.Medium);
             }
             else
             {
                 ConnectionDesignFramework.Design.EqEquation.AddEquationToLog(
-                    "{6} = 2*{7} + {8} + {9} - 4*{10} = 2*{11} + {12} + {13} - 4*{14} = {5}{15}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.Lbeff_100), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.d_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.b_1), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.B_eov), NomenclatureTubular.DisplayName(NomenclatureOfVariables.eVariables.t_1), d_1.ToSmartString(), b_1.ToSmartString(), b_eov.ToSmartString(), t_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", Design.EQuationPriority.Medium);
+                    "{6} = 2*{7} + {8} + {9} - 4*{10} = 2*{11} + {12} + {13} - 4*{14} = {5}{15}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureTubular.DisplayName(NomenclatureTubular.Lbeff_100), NomenclatureTubular.DisplayName(NomenclatureTubular.d_1), NomenclatureTubular.DisplayName(NomenclatureTubular.b_1), NomenclatureTubular.DisplayName(NomenclatureTubular.B_eov), NomenclatureTubular.DisplayName(NomenclatureTubular.t_1), d_1.ToSmartString(), b_1.ToSmartString(), b_eov.ToSmartString(), t_1.ToSmartString(), Result.ToSmartString() }, "DG27 Sec. 3.11.3", EQuationPriority.Medium);
             }
         }
 

@@ -22,9 +22,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             // divisor is written out to match the computation in Condition.
             AddEquationToLog("({6}/{7})<=(82/({8}/(250*(1.0 {2}[MPa]{2}))){1}1/2{1}){3} ® {3}({9}/{10})<=(82/({11}/(250*(1.0 {2}[MPa]{2}))){1}1/2{1}){3} ® {3}{5}{12}{5}",
                              new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.dp),
-                                    NomenclatureMembers.DisplayName(nomMemberNet.tw),
-                                    NomenclatureMembers.DisplayName(nomMemberDesign.fy),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.dp),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.tw),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.fy),
                                     d_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     f_y.ToSmartString(DataType.StressOrPressure, "{2}[", "]{2}"),
@@ -36,9 +36,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.fvs),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.fvs),
                                     TimesFactor.ToSmartString(DataType.Dimensionless),
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.Vw),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.Vw),
                                     V_w.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 5.11.2.2", EQuationPriority.Low );
             }
@@ -46,8 +46,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.fvs),
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.Vw),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.fvs),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.Vw),
                                     V_w.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 5.11.2.2", EQuationPriority.Low );
             }
@@ -62,12 +62,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7} * ((82/(({8}/{9})*({10}/(250*(1.0 {2}[MPa]{2}))){1}1/2{1})){1}2{1}*{11}) = {7} * ((82/(({12}/{13})*({14}/(250*(1.0 {2}[MPa]{2}))){1}1/2{1})){1}2{1}*{15}) = {5}{16}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.fvs),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.fvs),
                                     TimesFactor.ToSmartString(DataType.Dimensionless),
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.dp),
-                                    NomenclatureMembers.DisplayName(nomMemberNet.tw),
-                                    NomenclatureMembers.DisplayName(nomMemberDesign.fy),
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.Vw),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.dp),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.tw),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.fy),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.Vw),
                                     d_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     f_y.ToSmartString(DataType.StressOrPressure, "{2}[", "]{2}"),
@@ -78,11 +78,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = (82/(({7}/{8})*({9}/(250*(1.0 {2}[MPa]{2}))){1}1/2{1})){1}2{1}*{10} = (82/(({11}/{12})*({13}/(250*(1.0 {2}[MPa]{2}))){1}1/2{1})){1}2{1}*{14} = {5}{15}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.fvs),
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.dp),
-                                    NomenclatureMembers.DisplayName(nomMemberNet.tw),
-                                    NomenclatureMembers.DisplayName(nomMemberDesign.fy),
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.Vw),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.fvs),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.dp),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.tw),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.fy),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.Vw),
                                     d_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                     f_y.ToSmartString(DataType.StressOrPressure, "{2}[", "]{2}"),

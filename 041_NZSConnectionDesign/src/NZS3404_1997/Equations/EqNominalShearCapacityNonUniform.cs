@@ -20,10 +20,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7} * (Min(2*{8}/(0.9 + ({9})), {8})) = {7} * (Min(2*{10}/(0.9 + ({11})), {10})) = {5}{12}{5}",
                                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.fva),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.fva),
                                     TimesFactor.ToSmartString(DataType.Dimensionless),
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.fvs),
-                                    NomenclatureMembers.DisplayName(nomMemberRatio.bsv__fsi),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.fvs),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.bsv__fsi),
                                     V_vu.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                     StressRatio.ToSmartString(DataType.Dimensionless),
                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 5.11.3", EQuationPriority.Medium);
@@ -32,9 +32,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = Min(2*{7}/(0.9 + ({8})), {7}) = Min(2*{9}/(0.9 + ({10})), {9}) = {5}{11}{5}",
                                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.fva),
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.fvs),
-                                    NomenclatureMembers.DisplayName(nomMemberRatio.bsv__fsi),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.fva),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.fvs),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.bsv__fsi),
                                     V_vu.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                                     StressRatio.ToSmartString(DataType.Dimensionless),
                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 5.11.3", EQuationPriority.Medium);

@@ -19,10 +19,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.6*{8}*{9}) = {7} * (0.6*{10}*{11}) = {5}{12}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.Vw),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.Vw),
                                     TimesFactor.ToSmartString(DataType.Dimensionless),
-                                    NomenclatureMembers.DisplayName(nomMemberDesign.fy),
-                                    NomenclatureMembers.DisplayName(nomMemberNet.Aw),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.fy),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.Aw),
                                     f_y.ToSmartString(DataType.StressOrPressure, "{2}[", "]{2}"),
                                     A_w.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 5.11.4.1", EQuationPriority.Medium );
@@ -31,9 +31,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = 0.6*{7}*{8} = 0.6*{9}*{10} = {5}{11}{5}",
                                  new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                                    NomenclatureMembers.DisplayName(nomMemberDesignMetal.Vw),
-                                    NomenclatureMembers.DisplayName(nomMemberDesign.fy),
-                                    NomenclatureMembers.DisplayName(nomMemberNet.Aw),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.Vw),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.fy),
+                                    NomenclatureMembers.DisplayName(NomenclatureMembers.Aw),
                                     f_y.ToSmartString(DataType.StressOrPressure, "{2}[", "]{2}"),
                                     A_w.ToSmartString(DataType.Area, "{2}[", "]{2}"), 
                                     Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 5.11.4.1", EQuationPriority.Medium );

@@ -20,7 +20,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}*1.25*{9}*{10}*{11}) = {7} * ({12}*1.25*{13}*{14}*{15}) = {5}{16}{5}",
-                    new[] { INFORMATION, SUMMARY, UNIT1, SYMBOL, AMOUNT, BOLD,
+                    new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                     NomenclatureSeatedConnectors.DisplayName(33),
                     ToSmartString(TimesFactor),
                     NomenclatureSeatedConnectors.DisplayName(34),
@@ -38,7 +38,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             else
             {
                 AddEquationToLog("{6} = {7}*1.25*{8}*{9}*{10} = {11}*1.25*{12}*{13}*{14} = {5}{15}{5}",
-                    new[] { INFORMATION, SUMMARY, UNIT1, SYMBOL, AMOUNT, BOLD,
+                    new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                     NomenclatureSeatedConnectors.DisplayName(33),
                     NomenclatureSeatedConnectors.DisplayName(34),
                     NomenclatureSeatedConnectors.DisplayName(50),

@@ -17,7 +17,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // {7}, the factor, appears twice so it shows in both the symbolic half and the
                 // numeric half of the line.
                 AddEquationToLog("{6} = {7} * ({8} + 2.5*{9}) = {7} * ({10} + 2.5*{11}) = {5}{12}{5}",
-                    new[] { INFORMATION, SUMMARY, UNIT1, SYMBOL, AMOUNT, BOLD,
+                    new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                     NomenclatureSeatedConnectors.DisplayName(35),
                     ToSmartString(TimesFactor),
                     NomenclatureSeatedConnectors.DisplayName(36),
@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             else
             {
                 AddEquationToLog("{6} = {7} + 2.5*{8} = {9} + 2.5*{10} = {5}{11}{5}",
-                    new[] { INFORMATION, SUMMARY, UNIT1, SYMBOL, AMOUNT, BOLD,
+                    new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                     NomenclatureSeatedConnectors.DisplayName(35),
                     NomenclatureSeatedConnectors.DisplayName(36),
                     NomenclatureSeatedConnectors.DisplayName(37),

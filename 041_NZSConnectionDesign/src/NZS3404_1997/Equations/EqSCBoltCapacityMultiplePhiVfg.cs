@@ -22,7 +22,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (Min({8}, {9}, {10})*{11}) = {7} * (Min({12}, {13}, {14})*{15}) = {5}{16}{5}",
-                    new[] { INFORMATION, SUMMARY, UNIT1, SYMBOL, AMOUNT, BOLD,
+                    new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                     NomenclatureSeatedConnectors.DisplayName(21),
                     ToSmartString(TimesFactor),
                     NomenclatureSeatedConnectors.DisplayName(22),
@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             else
             {
                 AddEquationToLog("{6} = Min({7}, {8}, {9})*{10} = Min({11}, {12}, {13})*{14} = {5}{15}{5}",
-                    new[] { INFORMATION, SUMMARY, UNIT1, SYMBOL, AMOUNT, BOLD,
+                    new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                     NomenclatureSeatedConnectors.DisplayName(21),
                     NomenclatureSeatedConnectors.DisplayName(22),
                     NomenclatureSeatedConnectors.DisplayName(13),

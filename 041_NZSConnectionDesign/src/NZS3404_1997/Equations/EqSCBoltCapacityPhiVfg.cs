@@ -17,7 +17,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // {7} appears twice so the factor shows in both the symbolic half and the numeric
                 // half.
                 AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
-                    new[] { INFORMATION, SUMMARY, UNIT1, SYMBOL, AMOUNT, BOLD,
+                    new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                     NomenclatureSeatedConnectors.DisplayName(21),
                     ToSmartString(TimesFactor),
                     NomenclatureSeatedConnectors.DisplayName(22),
@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             else
             {
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
-                    new[] { INFORMATION, SUMMARY, UNIT1, SYMBOL, AMOUNT, BOLD,
+                    new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                     NomenclatureSeatedConnectors.DisplayName(21),
                     NomenclatureSeatedConnectors.DisplayName(22),
                     NomenclatureSeatedConnectors.DisplayName(23),

@@ -17,7 +17,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // The log spells out 0.9*0.6 where Calc uses the product 0.54, so a change to
                 // either constant must be made in both.
                 AddEquationToLog("{6} = {7} * (0.9*0.6*{8}*{9}*{10}) = {7} * (0.9*0.6*{11}*{12}*{13}) = {5}{14}{5}",
-                    new[] { INFORMATION, SUMMARY, UNIT1, SYMBOL, AMOUNT, BOLD,
+                    new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                     NomenclatureSeatedConnectors.DisplayName(31),
                     ToSmartString(TimesFactor),
                     NomenclatureSeatedConnectors.DisplayName(32),
@@ -33,7 +33,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             else
             {
                 AddEquationToLog("{6} = 0.9*0.6*{7}*{8}*{9} = 0.9*0.6*{10}*{11}*{12} = {5}{13}{5}",
-                    new[] { INFORMATION, SUMMARY, UNIT1, SYMBOL, AMOUNT, BOLD,
+                    new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                     NomenclatureSeatedConnectors.DisplayName(31),
                     NomenclatureSeatedConnectors.DisplayName(32),
                     NomenclatureSeatedConnectors.DisplayName(29),

@@ -15,7 +15,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8} + {9}) = {7} * ({10} + {11}) = {5}{12}{5}",
-                    new[] { INFORMATION, SUMMARY, UNIT1, SYMBOL, AMOUNT, BOLD,
+                    new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                     NomenclatureSeatedConnectors.DisplayName(29),
                     ToSmartString(TimesFactor),
                     NomenclatureSeatedConnectors.DisplayName(26),
@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             else
             {
                 AddEquationToLog("{6} = {7} + {8} = {9} + {10} = {5}{11}{5}",
-                    new[] { INFORMATION, SUMMARY, UNIT1, SYMBOL, AMOUNT, BOLD,
+                    new[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                     NomenclatureSeatedConnectors.DisplayName(29),
                     NomenclatureSeatedConnectors.DisplayName(26),
                     NomenclatureSeatedConnectors.DisplayName(27),

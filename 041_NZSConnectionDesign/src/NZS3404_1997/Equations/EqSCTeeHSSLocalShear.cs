@@ -1,3 +1,4 @@
+using ConnectionDesignFramework.Design;
 using General.Core;
 namespace NZSConnectionDesign.NZS3404_1997.Equations
 {

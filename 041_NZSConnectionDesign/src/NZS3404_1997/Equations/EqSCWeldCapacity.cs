@@ -1,3 +1,4 @@
+using ConnectionDesignFramework.Design;
 using General.Core;
 using System;
 

@@ -23,7 +23,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (Min(π{1}2{1}*{8}/(12*(1 - {9}{1}2{1}))*({10}/({11} + {12})){1}2{1}*{13}*{14}, {15})) = {7} * (Min(π{1}2{1}*{16}/(12*(1 - {17}{1}2{1}))*({18}/({19} + {20})){1}2{1}*{21}*{22}, {23})) = {5}{24}{5}",
-                               new string[] { s, S, Unit1, symbol, I, B,
+                               new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                    NomenclatureMembers.DisplayName(NomenclatureMembers.f_cr),
                                    DoubleExtension.ToSmartString(TimesFactor, DataType.Int),
                                    NomenclatureMembers.DisplayName(NomenclatureMembers.E),
@@ -48,7 +48,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             else
             {
                 AddEquationToLog("{6} = Min(π{1}2{1}*{7}/(12*(1 - {8}{1}2{1}))*({9}/({10} + {11})){1}2{1}*{12}*{13}, {14}) = Min(π{1}2{1}*{15}/(12*(1 - {16}{1}2{1}))*({17}/({18} + {19})){1}2{1}*{20}*{21}, {22}) = {5}{23}{5}",
-                                new string[]{ s, S, Unit1, symbol, I, B,
+                                new string[]{ EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.f_cr),
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.E),
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.nu),

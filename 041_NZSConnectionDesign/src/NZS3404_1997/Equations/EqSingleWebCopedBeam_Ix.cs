@@ -21,7 +21,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7} * ({8}*{9}{1}3{1}/12.0 + {8}*{9}*({10} - 0.5*{9}){1}2{1} + 0.0152*{11}{1}4{1} + 0.4292*{11}{1}2{1}*({10} - {9} - 0.223*{11}){1}2{1} + {12}*{13}{1}3{1}/12.0 + {12}*{13}*({9} + 0.5*{13} - {10}){1}2{1}) = {7} * ({14}*{15}{1}3{1}/12.0 + {14}*{15}*({16} - 0.5*{15}){1}2{1} + 0.0152*{17}{1}4{1} + 0.4292*{17}{1}2{1}*({16} - {15} - 0.223*{17}){1}2{1} + {18}*{19}{1}3{1}/12.0 + {18}*{19}*({15} + 0.5*{19} - {16}){1}2{1}) = {5}{20}{5}",
                                new string[] {
-                                   s, S, Unit1, symbol, I, B,
+                                   EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                    NomenclatureMembers.DisplayName(NomenclatureMembers.I_x),
                                    DoubleExtension.ToSmartString(TimesFactor, DataType.Int),
                                    NomenclatureMembers.DisplayName(NomenclatureMembers.b_f),
@@ -43,7 +43,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7}*{8}{1}3{1}/12.0 + {7}*{8}*({9} - 0.5*{8}){1}2{1} + 0.0152*{10}{1}4{1} + 0.4292*{10}{1}2{1}*({9} - {8} - 0.223*{10}){1}2{1} + {11}*{12}{1}3{1}/12.0 + {11}*{12}*({8} + 0.5*{12} - {9}){1}2{1} = {13}*{14}{1}3{1}/12.0 + {13}*{14}*({15} - 0.5*{14}){1}2{1} + 0.0152*{16}{1}4{1} + 0.4292*{16}{1}2{1}*({15} - {14} - 0.223*{16}){1}2{1} + {17}*{18}{1}3{1}/12.0 + {17}*{18}*({14} + 0.5*{18} - {15}){1}2{1} = {5}{19}{5}",
                                 new string[] {
-                                    s, S, Unit1, symbol, I, B,
+                                    EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.I_x),
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.b_f),
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.t_f),

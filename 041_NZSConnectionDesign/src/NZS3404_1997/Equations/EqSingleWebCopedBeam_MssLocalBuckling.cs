@@ -17,7 +17,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7} * (0.9*{8}*{9}) = {7} * (0.9*{10}*{11}) = {5}{12}{5}",
                                new string[] {
-                                   s, S, Unit1, symbol, I, B,
+                                   EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                    NomenclatureMembers.DisplayName(NomenclatureMembers.M_ss),
                                    DoubleExtension.ToSmartString(TimesFactor, DataType.Int),
                                    NomenclatureMembers.DisplayName(NomenclatureMembers.f_cr),
@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = 0.9*{7}*{8} = 0.9*{9}*{10} = {5}{11}{5}",
                                 new string[] {
-                                    s, S, Unit1, symbol, I, B,
+                                    EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.M_ss),
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.f_cr),
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.Z_s),

@@ -20,7 +20,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             AddEquationToLog("{6}/({7} + {8})<=1{3} ® {3}{9}/({10} + {11})<=1{3} ® {3}{5}{12}{5}",
                            new string[] {
-                               s, S, Unit1, symbol, I, B,
+                               EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                NomenclatureMembers.DisplayName(NomenclatureMembers.L_c),
                                NomenclatureMembers.DisplayName(NomenclatureMembers.d_w),
                                NomenclatureMembers.DisplayName(NomenclatureMembers.t_f),
@@ -41,7 +41,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7} * (2.2*(({8} + {9})/{10}){1}1.65{1}) = {7} * (2.2*(({11} + {12})/{13}){1}1.65{1}) = {5}{14}{5}",
                                new string[] {
-                                   s, S, Unit1, symbol, I, B,
+                                   EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                    NomenclatureMembers.DisplayName(NomenclatureMembers.k_cr),
                                    DoubleExtension.ToSmartString(TimesFactor, DataType.Int),
                                    NomenclatureMembers.DisplayName(NomenclatureMembers.d_w),
@@ -58,7 +58,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = 2.2*(({7} + {8})/{9}){1}1.65{1} = 2.2*(({10} + {11})/{12}){1}1.65{1} = {5}{13}{5}",
                                 new string[] {
-                                    s, S, Unit1, symbol, I, B,
+                                    EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.k_cr),
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.d_w),
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.t_f),
@@ -81,7 +81,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7} * (2.2*({8} + {9})/{10}) = {7} * (2.2*({11} + {12})/{13}) = {5}{14}{5}",
                                new string[] {
-                                   s, S, Unit1, symbol, I, B,
+                                   EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                    NomenclatureMembers.DisplayName(NomenclatureMembers.k_cr),
                                    DoubleExtension.ToSmartString(TimesFactor, DataType.Int),
                                    NomenclatureMembers.DisplayName(NomenclatureMembers.d_w),
@@ -98,7 +98,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = 2.2*({7} + {8})/{9} = 2.2*({10} + {11})/{12} = {5}{13}{5}",
                                 new string[] {
-                                    s, S, Unit1, symbol, I, B,
+                                    EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.k_cr),
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.d_w),
                                     NomenclatureMembers.DisplayName(NomenclatureMembers.t_f),

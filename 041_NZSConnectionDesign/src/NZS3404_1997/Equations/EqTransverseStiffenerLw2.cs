@@ -24,22 +24,22 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             {
                 AddEquationToLog("{6} = {7} * (Min((17.5*{8}/({9}/(250 {2}[MPa]{2})){1}1/2{1}), 0.50*{10})) = " +
                                  "{7} * (Min((17.5*{11}/({12}/(250 {2}[MPa]{2})){1}1/2{1}), 0.50*{13})) = {5}{14}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~",
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~",
                     "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.TransverseStiffener.w), TimesFactor.ToSmartString(DataType.None),
                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Column.t_wc), NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Common.f_yw),
                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.TransverseStiffener.s_stiffAvg),
-                    t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ycw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), s_stiff.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ycw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), s_stiff.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "ASI DG12 p. 66", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = Min((17.5*{7}/({8}/(250 {2}[MPa]{2})){1}1/2{1}), 0.50*{9}) = " +
                                  "Min((17.5*{10}/({11}/(250 {2}[MPa]{2})){1}1/2{1}), 0.50*{12}) = {5}{13}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~",
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~",
                     "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.TransverseStiffener.w),
                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Column.t_wc), NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Common.f_yw),
                     NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.TransverseStiffener.s_stiffAvg),
-                    t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ycw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), s_stiff.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                    t_wc.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ycw.ToSmartString(DataType.Stress, "{2}[", "]{2}"), s_stiff.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
                     "ASI DG12 p. 66", EQuationPriority.High);
             }
         }

@@ -18,17 +18,17 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * (0.00326*({8} - 13.5)) = {7} * (0.00326*({9} - 13.5)) = {5}{10}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~",
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~",
                     "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.TransverseStiffener.NanoPointFive), TimesFactor.ToSmartString(DataType.None),
-                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Column.lambda), lambda.ToSmartString(DataType.None), Result.ToSmartString(DataType.None),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Column.lambda), lambda.ToSmartString(DataType.None), Result.ToSmartString(DataType.None) },
                     "Cl. 6.3.3", EQuationPriority.High);
             }
             else
             {
                 AddEquationToLog("{6} = 0.00326*({7} - 13.5) = 0.00326*({8} - 13.5) = {5}{9}{5}",
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~",
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~",
                     "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.TransverseStiffener.NanoPointFive),
-                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Column.lambda), lambda.ToSmartString(DataType.None), Result.ToSmartString(DataType.None),
+                    NomenclatureStiffeners.DisplayName(NomenclatureStiffeners.Column.lambda), lambda.ToSmartString(DataType.None), Result.ToSmartString(DataType.None) },
                     "Cl. 6.3.3", EQuationPriority.High);
             }
         }

@@ -19,11 +19,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 			{
 				AddEquationToLog("{6} = {7} * ({8} + {9}) = {7} * ({10} + {11}) = {5}{12}{5}",
-				                 new[] {GLOBALS.FORMULA_BOLD_START, GLOBALS.FORMULA_BOLD_END, GLOBALS.UNIT, GLOBALS.SYMBOL, GLOBALS.UNDERLINE_START, GLOBALS.UNDERLINE_END,
-				                 	NomenclatureWelds.DisplayName(Welds.Iw_p),
+				                 new[] {EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+				                 	NomenclatureWelds.DisplayName(NomenclatureWelds.Iw_p),
 				                 	DoubleExtension.ToSmartString(TimesFactor),
-				                 	NomenclatureWelds.DisplayName(Welds.Iwx),
-				                 	NomenclatureWelds.DisplayName(Welds.Iwy),
+				                 	NomenclatureWelds.DisplayName(NomenclatureWelds.Iwx),
+				                 	NomenclatureWelds.DisplayName(NomenclatureWelds.Iwy),
 				                 	DoubleExtension.ToSmartString(I_wx, DataType.Unknown),
 				                 	DoubleExtension.ToSmartString(I_wy, DataType.Unknown),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Unknown)},
@@ -32,10 +32,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 			else
 			{
 				AddEquationToLog("{6} = {7} + {8} = {9} + {10} = {5}{11}{5}",
-				                 new[] {GLOBALS.FORMULA_BOLD_START, GLOBALS.FORMULA_BOLD_END, GLOBALS.UNIT, GLOBALS.SYMBOL, GLOBALS.UNDERLINE_START, GLOBALS.UNDERLINE_END,
-				                 	NomenclatureWelds.DisplayName(Welds.Iw_p),
-				                 	NomenclatureWelds.DisplayName(Welds.Iwx),
-				                 	NomenclatureWelds.DisplayName(Welds.Iwy),
+				                 new[] {EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+				                 	NomenclatureWelds.DisplayName(NomenclatureWelds.Iw_p),
+				                 	NomenclatureWelds.DisplayName(NomenclatureWelds.Iwx),
+				                 	NomenclatureWelds.DisplayName(NomenclatureWelds.Iwy),
 				                 	DoubleExtension.ToSmartString(I_wx, DataType.Unknown),
 				                 	DoubleExtension.ToSmartString(I_wy, DataType.Unknown),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Unknown)},

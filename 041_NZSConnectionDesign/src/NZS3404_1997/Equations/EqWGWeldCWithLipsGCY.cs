@@ -14,10 +14,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 			if (MustApplyTimesFactor(TimesFactor))
 			{
 				AddEquationToLog("{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}",
-				                 new[] {GLOBALS.FORMULA_BOLD_START, GLOBALS.FORMULA_BOLD_END, GLOBALS.UNIT, GLOBALS.SYMBOL, GLOBALS.UNDERLINE_START, GLOBALS.UNDERLINE_END,
-				                 	NomenclatureWelds.DisplayName(Welds.WeldPerimeterY),
+				                 new[] {EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+				                 	NomenclatureWelds.DisplayName(NomenclatureWelds.WeldPerimeterY),
 				                 	DoubleExtension.ToSmartString(TimesFactor),
-				                 	NomenclatureWelds.DisplayName(Welds.WeldWidthD),
+				                 	NomenclatureWelds.DisplayName(NomenclatureWelds.WeldWidthD),
 				                 	DoubleExtension.ToSmartString(weld_d, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Length_Long)},
 				                 "ASI Handbook 1 Table 25", EQuationPriority.Low);
@@ -25,9 +25,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 			else
 			{
 				AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}",
-				                 new[] {GLOBALS.FORMULA_BOLD_START, GLOBALS.FORMULA_BOLD_END, GLOBALS.UNIT, GLOBALS.SYMBOL, GLOBALS.UNDERLINE_START, GLOBALS.UNDERLINE_END,
-				                 	NomenclatureWelds.DisplayName(Welds.WeldPerimeterY),
-				                 	NomenclatureWelds.DisplayName(Welds.WeldWidthD),
+				                 new[] {EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+				                 	NomenclatureWelds.DisplayName(NomenclatureWelds.WeldPerimeterY),
+				                 	NomenclatureWelds.DisplayName(NomenclatureWelds.WeldWidthD),
 				                 	DoubleExtension.ToSmartString(weld_d, DataType.Length_Long),
 				                 	DoubleExtension.ToSmartString(Result, DataType.Length_Long)},
 				                 "ASI Handbook 1 Table 25", EQuationPriority.Low);

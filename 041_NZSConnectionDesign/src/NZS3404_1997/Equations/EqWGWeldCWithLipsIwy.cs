@@ -21,7 +21,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     "{6} = {7} * (2*{8}*({9} - {10}){1}2{1} + {11}*{10}{1}2{1} + 2*{9}{1}3{1}/12 + 2*{9}*({9}/2 - {10}){1}2{1}) = {7} * (2*{12}*({13} - {14}){1}2{1} + {15}*{14}{1}2{1} + 2*{13}{1}3{1}/12 + 2*{13}*({13}/2 - {14}){1}2{1}) = {5}{16}{5}",
                     new[]
                         {
-                            Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I, Constants.B,
+                            EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                             NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_I_WELDED_GIRDER_END_C_UNSTIFF_Y),
                             TimesFactor.ToSmartString(), NomenclatureWelds.DisplayName(67),
                             NomenclatureWelds.DisplayName(68), NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_GC_WELD_NORMAL_X_EFFECTIVE_LINE) ,
@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     "{6} = 2*{7}*({8} - {9}){1}2{1} + {10}*{9}{1}2{1} + 2*{8}{1}3{1}/12 + 2*{8}*({8}/2 - {9}){1}2{1} = 2*{11}*({12} - {13}){1}2{1} + {14}*{13}{1}2{1} + 2*{12}{1}3{1}/12 + 2*{12}*({12}/2 - {13}){1}2{1} = {5}{15}{5}",
                     new[]
                         {
-                            Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I, Constants.B,
+                            EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                             NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_I_WELDED_GIRDER_END_C_UNSTIFF_Y),
                             NomenclatureWelds.DisplayName(67), NomenclatureWelds.DisplayName(68),
                             NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_GC_WELD_NORMAL_X_EFFECTIVE_LINE), NomenclatureWelds.DisplayName(69),

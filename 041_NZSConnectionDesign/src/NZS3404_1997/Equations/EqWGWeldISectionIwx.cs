@@ -24,22 +24,22 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     "{6} = {7} * ({8}*{9}{1}2{1} + {9}{1}3{1}/6) = {7} * ({10}*{11}{1}2{1} + {11}{1}3{1}/6) = {5}{12}{5}",
                     new[]
                         {
-                            Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I, Constants.B,
+                            EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                             NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_I_WELD_NORMAL_X_EFFECTIVE_LINE),
                             TimesFactor.ToSmartString(), NomenclatureWelds.DisplayName(68),
                             NomenclatureWelds.DisplayName(69), weld_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.InertiaMomentSquare, "{2}[", "]{2}")
-                        }, CONSTANT_SECTION_ASI_TABLE25);
+                        }, "ASI Handbook 1 Table 25");
             else
                 AddEquationToLog(
                     "{6} = {7}*{8}{1}2{1} + {8}{1}3{1}/6 = {9}*{10}{1}2{1} + {10}{1}3{1}/6 = {5}{11}{5}",
                     new[]
                         {
-                            Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I, Constants.B,
+                            EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                             NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_I_WELD_NORMAL_X_EFFECTIVE_LINE), NomenclatureWelds.DisplayName(68),
                             NomenclatureWelds.DisplayName(69), weld_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.InertiaMomentSquare, "{2}[", "]{2}")
-                        }, CONSTANT_SECTION_ASI_TABLE25);
+                        }, "ASI Handbook 1 Table 25");
         }
 
         public static double Calc(double TimesFactor, double weld_b, double weld_d)
@@ -78,13 +78,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}",
                                  new[]
                                      {
-                                         Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I,
-                                         Constants.B, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_GC_WELD_NORMAL_Y_EFFECTIVE_LINE), TimesFactor.ToSmartString(),
+                                         EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC,
+                                         EquationStyles.BOLD, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_GC_WELD_NORMAL_Y_EFFECTIVE_LINE), TimesFactor.ToSmartString(),
                                          NomenclatureWelds.DisplayName(69), weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                          Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                                     }, CONSTANT_SECTION_ASI_TABLE25);
+                                     }, "ASI Handbook 1 Table 25");
             else
-                AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}", new[]{Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I, Constants.B, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_GC_WELD_NORMAL_Y_EFFECTIVE_LINE), NomenclatureWelds.DisplayName(69), weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, CONSTANT_SECTION_ASI_TABLE25);
+                AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}", new[]{EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_GC_WELD_NORMAL_Y_EFFECTIVE_LINE), NomenclatureWelds.DisplayName(69), weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")}, "ASI Handbook 1 Table 25");
         }
 
         public static double Calc(double TimesFactor, double weld_d)
@@ -127,22 +127,22 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     "{6} = {7} * ({8}*{9}{1}2{1} + {9}{1}3{1}/6 + {8}{1}3{1}/3) = {7} * ({10}*{11}{1}2{1} + {11}{1}3{1}/6 + {10}{1}3{1}/3) = {5}{12}{5}",
                     new[]
                         {
-                            Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I, Constants.B,
+                            EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                             NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_I_WELD_PARALLEL_EFFECTIVE_LINE), TimesFactor.ToSmartString(),
                             NomenclatureWelds.DisplayName(68), NomenclatureWelds.DisplayName(69),
                             weld_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.InertiaMomentSquare, "{2}[", "]{2}")
-                        }, CONSTANT_SECTION_ASI_TABLE25);
+                        }, "ASI Handbook 1 Table 25");
             else
                 AddEquationToLog(
                     "{6} = {7}*{8}{1}2{1} + {8}{1}3{1}/6 + {7}{1}3{1}/3 = {9}*{10}{1}2{1} + {10}{1}3{1}/6 + {9}{1}3{1}/3 = {5}{11}{5}",
                     new[]
                         {
-                            Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I, Constants.B,
+                            EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
                             NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_I_WELD_PARALLEL_EFFECTIVE_LINE), NomenclatureWelds.DisplayName(68),
                             NomenclatureWelds.DisplayName(69), weld_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.InertiaMomentSquare, "{2}[", "]{2}")
-                        }, CONSTANT_SECTION_ASI_TABLE25);
+                        }, "ASI Handbook 1 Table 25");
         }
 
         public static double Calc(double TimesFactor, double weld_b, double weld_d)
@@ -180,20 +180,20 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8}{1}3{1}/3) = {7} * ({9}{1}3{1}/3) = {5}{10}{5}",
                                  new[]
                                      {
-                                         Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I,
-                                         Constants.B, NomenclatureWelds.DisplayName(66),
+                                         EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC,
+                                         EquationStyles.BOLD, NomenclatureWelds.DisplayName(66),
                                          TimesFactor.ToSmartString(), NomenclatureWelds.DisplayName(68),
                                          weld_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.InertiaMomentSquare, "{2}[", "]{2}")
-                                     }, CONSTANT_SECTION_ASI_TABLE25);
+                                     }, "ASI Handbook 1 Table 25");
             else
                 AddEquationToLog("{6} = {7}{1}3{1}/3 = {8}{1}3{1}/3 = {5}{9}{5}",
                                  new[]
                                      {
-                                         Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I,
-                                         Constants.B, NomenclatureWelds.DisplayName(66),
+                                         EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC,
+                                         EquationStyles.BOLD, NomenclatureWelds.DisplayName(66),
                                          NomenclatureWelds.DisplayName(68), weld_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                          Result.ToSmartString(DataType.InertiaMomentSquare, "{2}[", "]{2}")
-                                     }, CONSTANT_SECTION_ASI_TABLE25);
+                                     }, "ASI Handbook 1 Table 25");
         }
 
         public static double Calc(double TimesFactor, double weld_b)
@@ -232,20 +232,20 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}",
                                  new[]
                                      {
-                                         Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I,
-                                         Constants.B, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_GC_WELD_NORMAL_X_EFFECTIVE_LINE),
+                                         EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC,
+                                         EquationStyles.BOLD, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_GC_WELD_NORMAL_X_EFFECTIVE_LINE),
                                          TimesFactor.ToSmartString(), NomenclatureWelds.DisplayName(68),
                                          weld_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                                     }, CONSTANT_SECTION_ASI_TABLE25);
+                                     }, "ASI Handbook 1 Table 25");
             else
                 AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}",
                                  new[]
                                      {
-                                         Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I,
-                                         Constants.B, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_GC_WELD_NORMAL_X_EFFECTIVE_LINE),
+                                         EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC,
+                                         EquationStyles.BOLD, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_GC_WELD_NORMAL_X_EFFECTIVE_LINE),
                                          NomenclatureWelds.DisplayName(68), weld_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                          Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                                     }, CONSTANT_SECTION_ASI_TABLE25);
+                                     }, "ASI Handbook 1 Table 25");
         }
 
         public static double Calc(double TimesFactor, double weld_b)

@@ -20,19 +20,19 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8}{1}3{1}/12) = {7} * ({9}{1}3{1}/12) = {5}{10}{5}",
                                  new[]
                                      {
-                                         Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I,
-                                         Constants.B, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_I_WELD_PARALLEL_EFFECTIVE_LINE), TimesFactor.ToSmartString(),
+                                         EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC,
+                                         EquationStyles.BOLD, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_I_WELD_PARALLEL_EFFECTIVE_LINE), TimesFactor.ToSmartString(),
                                          NomenclatureWelds.DisplayName(69),
                                          weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.InertiaMomentSquare, "{2}[", "]{2}")
-                                     }, CONSTANT_SECTION_ASI_TABLE25);
+                                     }, "ASI Handbook 1 Table 25");
             else
                 AddEquationToLog("{6} = {7}{1}3{1}/12 = {8}{1}3{1}/12 = {5}{9}{5}",
                                  new[]
                                      {
-                                         Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I,
-                                         Constants.B, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_I_WELD_PARALLEL_EFFECTIVE_LINE), NomenclatureWelds.DisplayName(69),
+                                         EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC,
+                                         EquationStyles.BOLD, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_I_WELD_PARALLEL_EFFECTIVE_LINE), NomenclatureWelds.DisplayName(69),
                                          weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.InertiaMomentSquare, "{2}[", "]{2}")
-                                     }, CONSTANT_SECTION_ASI_TABLE25);
+                                     }, "ASI Handbook 1 Table 25");
         }
 
         public static double Calc(double TimesFactor, double weld_d)
@@ -74,19 +74,19 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 AddEquationToLog("{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}",
                                  new[]
                                      {
-                                         Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I,
-                                         Constants.B, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_GC_WELD_PARALLEL), TimesFactor.ToSmartString(),
+                                         EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC,
+                                         EquationStyles.BOLD, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_GC_WELD_PARALLEL), TimesFactor.ToSmartString(),
                                          NomenclatureWelds.DisplayName(69), weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                          Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                                     }, CONSTANT_SECTION_ASI_TABLE25);
+                                     }, "ASI Handbook 1 Table 25");
             else
                 AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}",
                                  new[]
                                      {
-                                         Constants.X_UNIT, Constants.SUP, Constants.SUB, Constants.SYMBOL, Constants.I,
-                                         Constants.B, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_GC_WELD_PARALLEL), NomenclatureWelds.DisplayName(69),
+                                         EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC,
+                                         EquationStyles.BOLD, NomenclatureWelds.DisplayName(NomenclatureWelds.UNIT_GC_WELD_PARALLEL), NomenclatureWelds.DisplayName(69),
                                          weld_d.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
-                                     }, CONSTANT_SECTION_ASI_TABLE25);
+                                     }, "ASI Handbook 1 Table 25");
         }
 
         public static double Calc(double TimesFactor, double weld_d)

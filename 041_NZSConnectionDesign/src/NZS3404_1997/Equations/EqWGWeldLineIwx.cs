@@ -19,13 +19,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // entries must keep their order.
                 EqEquation.AddEquationToLog("{6} = {7} * ({8}{1}3{1}/12) = {7} * ({9}{1}3{1}/12) = {5}{10}{5}", new string[]
                 {
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(VariableWelds.i_wx), TimesFactor.ToSmartString(), NomenclatureWelds.DisplayName(VariableWelds.weld_d), weld_d.ToSmartString(DataType.GRAD_SMALL_DASH), Result.ToSmartString(DataType.GRAD_FORCE)
+                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(NomenclatureWelds.i_wx), TimesFactor.ToSmartString(), NomenclatureWelds.DisplayName(NomenclatureWelds.weld_d), weld_d.ToSmartString(DataType.GRAD_SMALL_DASH), Result.ToSmartString(DataType.GRAD_FORCE)
                 }, "ASI Handbook 1 Table 25");
                 return;
             }
             EqEquation.AddEquationToLog("{6} = {7}{1}3{1}/12 = {8}{1}3{1}/12 = {5}{9}{5}", new string[]
             {
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(VariableWelds.i_wx), NomenclatureWelds.DisplayName(VariableWelds.weld_d), weld_d.ToSmartString(DataType.GRAD_SMALL_DASH), Result.ToSmartString(DataType.GRAD_FORCE)
+                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(NomenclatureWelds.i_wx), NomenclatureWelds.DisplayName(NomenclatureWelds.weld_d), weld_d.ToSmartString(DataType.GRAD_SMALL_DASH), Result.ToSmartString(DataType.GRAD_FORCE)
             }, "ASI Handbook 1 Table 25");
         }
 

@@ -18,13 +18,13 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                 // garbles the report line.
                 EqEquation.AddEquationToLog("{6} = {7} * ({8}/2) = {7} * ({9}/2) = {5}{10}{5}", new string[]
                 {
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(VariableWelds.c_gy), TimesFactor.ToSmartString(), NomenclatureWelds.DisplayName(VariableWelds.weld_d), weld_d.ToSmartString(DataType.GRAD_SMALL_DASH), Result.ToSmartString(DataType.GRAD_SMALL_DASH)
+                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(NomenclatureWelds.c_gy), TimesFactor.ToSmartString(), NomenclatureWelds.DisplayName(NomenclatureWelds.weld_d), weld_d.ToSmartString(DataType.GRAD_SMALL_DASH), Result.ToSmartString(DataType.GRAD_SMALL_DASH)
                 }, "ASI Handbook 1 Table 25");
                 return;
             }
             EqEquation.AddEquationToLog("{6} = {7}/2 = {8}/2 = {5}{9}{5}", new string[]
             {
-                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(VariableWelds.c_gy), NomenclatureWelds.DisplayName(VariableWelds.weld_d), weld_d.ToSmartString(DataType.GRAD_SMALL_DASH), Result.ToSmartString(DataType.GRAD_SMALL_DASH)
+                "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureWelds.DisplayName(NomenclatureWelds.c_gy), NomenclatureWelds.DisplayName(NomenclatureWelds.weld_d), weld_d.ToSmartString(DataType.GRAD_SMALL_DASH), Result.ToSmartString(DataType.GRAD_SMALL_DASH)
             }, "ASI Handbook 1 Table 25");
         }
 

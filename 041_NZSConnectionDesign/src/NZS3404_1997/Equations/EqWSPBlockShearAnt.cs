@@ -16,8 +16,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         private static void WriteConditionToLog(bool IsSingleLineOfBolts, bool Result)
         {
             AddEquationToLog(@"{6}{3} ® {3}{5}{8}{5}",
-                             new string[] { Markdown.Standard, Markdown.Subscript, Unit.Standard, Symbol.Standard, Markdown.Italics, Markdown.Bold, 
-                                            NomenclatureMembers.DisplayName(NM.Nsb),
+                             new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, 
+                                            NomenclatureMembers.DisplayName(NomenclatureMembers.Nsb),
                                             IsSingleLineOfBolts.ToString(), System.Convert.ToString(Result)});
         }
 
@@ -29,27 +29,27 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if(MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog(@"{6} = {7} * (({8} - 0.5*{9})*{10}) = {7} * (({11} - 0.5*{12})*{13}) = {5}{14}{5}",
-                                 new string[] { Markdown.Standard, Markdown.Subscript, Unit.Standard, Symbol.Standard, Markdown.Italics, Markdown.Bold, 
-                                               NomenclatureMembers.DisplayName(NM.Ant),  TimesFactor.ToSmartString(),
-                                               NomenclatureMembers.DisplayName(NM.a_e7),
-                                               NomenclatureMembers.DisplayName(NM.d_h),
-                                               NomenclatureMembers.DisplayName(NM.t_i),
-                                               a_e7.ToSmartString(DataType.LengthS, Markdown.LeftWrapper, Markdown.RightWrapper),
-                                               d_h.ToSmartString(DataType.LengthS, Markdown.LeftWrapper, Markdown.RightWrapper),
-                                               t_i.ToSmartString(DataType.LengthS, Markdown.LeftWrapper, Markdown.RightWrapper),
-                                               Result.ToSmartString(DataType.ForceArea, Markdown.LeftWrapper, Markdown.RightWrapper)},
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, 
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.Ant),  TimesFactor.ToSmartString(),
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.a_e7),
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.d_h),
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.t_i),
+                                               a_e7.ToSmartString(DataType.LengthS, "{2}[", "]{2}"),
+                                               d_h.ToSmartString(DataType.LengthS, "{2}[", "]{2}"),
+                                               t_i.ToSmartString(DataType.LengthS, "{2}[", "]{2}"),
+                                               Result.ToSmartString(DataType.ForceArea, "{2}[", "]{2}")},
                                  "ASI DG3 Sec. 10.4");
             else
                 AddEquationToLog(@"{6} = ({7} - 0.5*{8})*{9} = ({10} - 0.5*{11})*{12} = {5}{13}{5}",
-                                 new string[] { Markdown.Standard, Markdown.Subscript, Unit.Standard, Symbol.Standard, Markdown.Italics, Markdown.Bold, 
-                                               NomenclatureMembers.DisplayName(NM.Ant),
-                                               NomenclatureMembers.DisplayName(NM.a_e7),
-                                               NomenclatureMembers.DisplayName(NM.d_h),
-                                               NomenclatureMembers.DisplayName(NM.t_i),
-                                               a_e7.ToSmartString(DataType.LengthS, Markdown.LeftWrapper, Markdown.RightWrapper),
-                                               d_h.ToSmartString(DataType.LengthS, Markdown.LeftWrapper, Markdown.RightWrapper), 
-                                               t_i.ToSmartString(DataType.LengthS, Markdown.LeftWrapper, Markdown.RightWrapper),
-                                               Result.ToSmartString(DataType.ForceArea, Markdown.LeftWrapper, Markdown.RightWrapper)},
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, 
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.Ant),
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.a_e7),
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.d_h),
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.t_i),
+                                               a_e7.ToSmartString(DataType.LengthS, "{2}[", "]{2}"),
+                                               d_h.ToSmartString(DataType.LengthS, "{2}[", "]{2}"), 
+                                               t_i.ToSmartString(DataType.LengthS, "{2}[", "]{2}"),
+                                               Result.ToSmartString(DataType.ForceArea, "{2}[", "]{2}")},
                                  "ASI DG3 Sec. 10.4");
         }
 
@@ -61,31 +61,31 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             if(MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog(@"{6} = {7} * (({8} + {9} - 1.5*{10})*{11}) = {7} * (({12} + {13} - 1.5*{14})*{15}) = {5}{16}{5}",
-                                 new string[] { Markdown.Standard, Markdown.Subscript, Unit.Standard, Symbol.Standard, Markdown.Italics, Markdown.Bold, 
-                                               NomenclatureMembers.DisplayName(NM.Ant),  TimesFactor.ToSmartString(),
-                                               NomenclatureMembers.DisplayName(NM.s_g2),
-                                               NomenclatureMembers.DisplayName(NM.a_e7),
-                                               NomenclatureMembers.DisplayName(NM.d_h),
-                                               NomenclatureMembers.DisplayName(NM.t_i),
-                                               s_g2.ToSmartString(DataType.LengthS, Markdown.LeftWrapper, Markdown.RightWrapper),
-                                               a_e7.ToSmartString(DataType.LengthS, Markdown.LeftWrapper, Markdown.RightWrapper),
-                                               d_h.ToSmartString(DataType.LengthS, Markdown.LeftWrapper, Markdown.RightWrapper),
-                                               t_i.ToSmartString(DataType.LengthS, Markdown.LeftWrapper, Markdown.RightWrapper),
-                                               Result.ToSmartString(DataType.ForceArea, Markdown.LeftWrapper, Markdown.RightWrapper)},
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, 
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.Ant),  TimesFactor.ToSmartString(),
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.s_g2),
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.a_e7),
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.d_h),
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.t_i),
+                                               s_g2.ToSmartString(DataType.LengthS, "{2}[", "]{2}"),
+                                               a_e7.ToSmartString(DataType.LengthS, "{2}[", "]{2}"),
+                                               d_h.ToSmartString(DataType.LengthS, "{2}[", "]{2}"),
+                                               t_i.ToSmartString(DataType.LengthS, "{2}[", "]{2}"),
+                                               Result.ToSmartString(DataType.ForceArea, "{2}[", "]{2}")},
                                  "ASI DG3 Sec. 10.4");
             else
                 AddEquationToLog(@"{6} = ({7} + {8} - 1.5*{9})*{10} = ({11} + {12} - 1.5*{13})*{14} = {5}{15}{5}",
-                                 new string[] { Markdown.Standard, Markdown.Subscript, Unit.Standard, Symbol.Standard, Markdown.Italics, Markdown.Bold, 
-                                               NomenclatureMembers.DisplayName(NM.Ant),
-                                               NomenclatureMembers.DisplayName(NM.s_g2),
-                                               NomenclatureMembers.DisplayName(NM.a_e7),
-                                               NomenclatureMembers.DisplayName(NM.d_h),
-                                               NomenclatureMembers.DisplayName(NM.t_i),
-                                               s_g2.ToSmartString(DataType.LengthS, Markdown.LeftWrapper, Markdown.RightWrapper),
-                                               a_e7.ToSmartString(DataType.LengthS, Markdown.LeftWrapper, Markdown.RightWrapper), 
-                                               d_h.ToSmartString(DataType.LengthS, Markdown.LeftWrapper, Markdown.RightWrapper),
-                                               t_i.ToSmartString(DataType.LengthS, Markdown.LeftWrapper, Markdown.RightWrapper),
-                                               Result.ToSmartString(DataType.ForceArea, Markdown.LeftWrapper, Markdown.RightWrapper)},
+                                 new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, 
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.Ant),
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.s_g2),
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.a_e7),
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.d_h),
+                                               NomenclatureMembers.DisplayName(NomenclatureMembers.t_i),
+                                               s_g2.ToSmartString(DataType.LengthS, "{2}[", "]{2}"),
+                                               a_e7.ToSmartString(DataType.LengthS, "{2}[", "]{2}"), 
+                                               d_h.ToSmartString(DataType.LengthS, "{2}[", "]{2}"),
+                                               t_i.ToSmartString(DataType.LengthS, "{2}[", "]{2}"),
+                                               Result.ToSmartString(DataType.ForceArea, "{2}[", "]{2}")},
                                  "ASI DG3 Sec. 10.4");
         }
 

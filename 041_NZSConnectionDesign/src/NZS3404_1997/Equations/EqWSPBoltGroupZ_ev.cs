@@ -21,7 +21,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                          "~Unit1~", // first unit
                                                          "~symbol~", // point between number and unit
                                                          "~*I~", "~*B~", // italic, bold
-                                                         NomenclatureMembers.DisplayName(NomenclatureTags.Single_line_of_bolts),
+                                                         NomenclatureMembers.DisplayName(NomenclatureMembers.Single_line_of_bolts),
                                                          IsSingleLineOfBolts.ToString(),
                                                          Convert.ToString(Result)
                                                      });
@@ -40,7 +40,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                                                 "~Unit1~", // first unit
                                                                                 "~symbol~", // point between number and unit
                                                                                 "~*I~", "~*B~", // italic, bold
-                                                                                NomenclatureMembers.DisplayName(NomenclatureTags.ZV),
+                                                                                NomenclatureMembers.DisplayName(NomenclatureMembers.ZV),
                                                                                 TimesFactor.ToSmartString(DataType.Double),
                                                                                 Result.ToSmartString(DataType.Double)
                                                                             }, "ASI DG3 Sec. 10.3.2" );
@@ -53,7 +53,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                 "~Unit1~", // first unit
                                                 "~symbol~", // point between number and unit
                                                 "~*I~", "~*B~", // italic, bold
-                                                NomenclatureMembers.DisplayName(NomenclatureTags.ZV)
+                                                NomenclatureMembers.DisplayName(NomenclatureMembers.ZV)
                                             }, "ASI DG3 Sec. 10.3.2");
             }
         }
@@ -71,12 +71,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                                                                                                   "~Unit1~", // first unit
                                                                                                                                   "~symbol~", // point between number and unit
                                                                                                                                   "~*I~", "~*B~", // italic, bold
-                                                                                                                                  NomenclatureMembers.DisplayName(NomenclatureTags.ZV),
+                                                                                                                                  NomenclatureMembers.DisplayName(NomenclatureMembers.ZV),
                                                                                                                                   TimesFactor.ToSmartString(DataType.Double),
-                                                                                                                                  NomenclatureMembers.DisplayName(NomenclatureTags.np),
-                                                                                                                                  NomenclatureMembers.DisplayName(NomenclatureTags.e),
-                                                                                                                                  NomenclatureMembers.DisplayName(NomenclatureTags.S_g2),
-                                                                                                                                  NomenclatureMembers.DisplayName(NomenclatureTags.I_bp),
+                                                                                                                                  NomenclatureMembers.DisplayName(NomenclatureMembers.np),
+                                                                                                                                  NomenclatureMembers.DisplayName(NomenclatureMembers.e),
+                                                                                                                                  NomenclatureMembers.DisplayName(NomenclatureMembers.S_g2),
+                                                                                                                                  NomenclatureMembers.DisplayName(NomenclatureMembers.I_bp),
                                                                                                                                   n_p.ToSmartString(DataType.Double),
                                                                                                                                   e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                                                   s_g2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
@@ -94,11 +94,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                                                                                                                  "~Unit1~", // first unit
                                                                                                                  "~symbol~", // point between number and unit
                                                                                                                  "~*I~", "~*B~", // italic, bold
-                                                                                                                 NomenclatureMembers.DisplayName(NomenclatureTags.ZV),
-                                                                                                                 NomenclatureMembers.DisplayName(NomenclatureTags.np),
-                                                                                                                 NomenclatureMembers.DisplayName(NomenclatureTags.e),
-                                                                                                                 NomenclatureMembers.DisplayName(NomenclatureTags.S_g2),
-                                                                                                                 NomenclatureMembers.DisplayName(NomenclatureTags.I_bp),
+                                                                                                                 NomenclatureMembers.DisplayName(NomenclatureMembers.ZV),
+                                                                                                                 NomenclatureMembers.DisplayName(NomenclatureMembers.np),
+                                                                                                                 NomenclatureMembers.DisplayName(NomenclatureMembers.e),
+                                                                                                                 NomenclatureMembers.DisplayName(NomenclatureMembers.S_g2),
+                                                                                                                 NomenclatureMembers.DisplayName(NomenclatureMembers.I_bp),
                                                                                                                  n_p.ToSmartString(DataType.Double),
                                                                                                                  e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                                                                                                                  s_g2.ToSmartString(DataType.Length, "{2}[", "]{2}"),

@@ -31,7 +31,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 				// reference.
 				AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
 							new String[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-								NomenclatureMembers.DisplayName(MemberNomenclature.iIsTopCoped),
+								NomenclatureMembers.DisplayName(NomenclatureMembers.iIsTopCoped),
 								IsTopCoped.ToString(),
 								Convert.ToString(Result)},
 								String.Empty,
@@ -46,10 +46,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
     		if (MustApplyTimesFactor(TimesFactor)==true)
 				AddEquationToLog("{6} = {7} * ({8} - {9}) = {7} * ({10} - {11}) = {5}{12}{5}",
 							new String[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-								NomenclatureMembers.DisplayName(MemberNomenclature.iBranch_CenterToTopEdgeOnBranch_d2),
+								NomenclatureMembers.DisplayName(NomenclatureMembers.iBranch_CenterToTopEdgeOnBranch_d2),
 								TimesFactor.ToSmartString(),
-								NomenclatureMembers.DisplayName(MemberNomenclature.iEdgeDistance_a),
-								NomenclatureMembers.DisplayName(PropertyMembers.iDiameterOfCope),
+								NomenclatureMembers.DisplayName(NomenclatureMembers.iEdgeDistance_a),
+								NomenclatureMembers.DisplayName(NomenclatureMembers.iDiameterOfCope),
 								a.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								d_ct.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 								Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
@@ -58,9 +58,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 			else
     			AddEquationToLog("{6} = {7} - {8} = {9} - {10} = {5}{11}{5}",
 							new String[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-											  NomenclatureMembers.DisplayName(MemberNomenclature.iBranch_CenterToTopEdgeOnBranch_d2),
-											  NomenclatureMembers.DisplayName(MemberNomenclature.iEdgeDistance_a),
-											  NomenclatureMembers.DisplayName(PropertyMembers.iDiameterOfCope),
+											  NomenclatureMembers.DisplayName(NomenclatureMembers.iBranch_CenterToTopEdgeOnBranch_d2),
+											  NomenclatureMembers.DisplayName(NomenclatureMembers.iEdgeDistance_a),
+											  NomenclatureMembers.DisplayName(NomenclatureMembers.iDiameterOfCope),
 											  a.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 											  d_ct.ToSmartString(DataType.Length, "{2}[", "]{2}"),
 											  Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
@@ -74,7 +74,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
     		if (MustApplyTimesFactor(TimesFactor)==true)
 				AddEquationToLog("{6} = {7} * (1000 {2}[mm]{2}) = {7} * (1000 {2}[mm]{2}) = {5}{8}{5}",
 							new String[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-										NomenclatureMembers.DisplayName(MemberNomenclature.iBranch_CenterToTopEdgeOnBranch_d2),
+										NomenclatureMembers.DisplayName(NomenclatureMembers.iBranch_CenterToTopEdgeOnBranch_d2),
 										TimesFactor.ToSmartString(),
 										Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
 										"ASI DG3 Fig. 10",
@@ -82,7 +82,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 			else
     			AddEquationToLog("{6} = 1000 {2}[mm]{2}",
 							new String[] {"~*s~","~*S~","~Unit1~","~symbol~","~*I~","~*B~",
-										NomenclatureMembers.DisplayName(MemberNomenclature.iBranch_CenterToTopEdgeOnBranch_d2)},
+										NomenclatureMembers.DisplayName(NomenclatureMembers.iBranch_CenterToTopEdgeOnBranch_d2)},
 										 "ASI DG3 Fig. 10",
                                          EQuationPriority.Low);
 		}

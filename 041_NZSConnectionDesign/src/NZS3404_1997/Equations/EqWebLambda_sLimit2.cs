@@ -15,12 +15,12 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         {
             AddEquationToLog("{6} = ({7}<=130) and ({7}>82) = ({8}<=130) and ({8}>82) = {5}{9}{5}",
                 new string[] {
-                        CommonFrameworkImports.SmartSymbol,
-                        CommonFrameworkImports.MathSymbol,
-                        CommonFrameworkImports.DisplayUnit1Symbol,
-                        CommonFrameworkImports.SymbolSymbol,
-                        CommonFrameworkImports.DisplayInputSymbol,
-                        CommonFrameworkImports.BRSymbol,
+                        EquationStyles.SUBSCRIPT,
+                        EquationStyles.SUPERSCRIPT,
+                        EquationStyles.EQ_UNITS,
+                        EquationStyles.SYMBOL,
+                        EquationStyles.ITALIC,
+                        EquationStyles.BOLD,
                         NomenclatureMembers.DisplayName(NomenclatureMembers.Elambda_slimit2),
                         NomenclatureMembers.DisplayName(NomenclatureMembers.Elambda_s),
                     lambda_s.ToSmartString(DataType.Double),

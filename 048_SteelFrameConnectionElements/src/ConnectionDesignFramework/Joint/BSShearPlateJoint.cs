@@ -755,40 +755,40 @@ namespace ConnectionDesignFramework.Joint
 	private void AddPlatesElement(TConnectionElementList ConnectionElementList)
 	{
 		ConnectionElementList.AddPlate(m_plateMaterial.Name, Description,
-			PlateLength, LeftPlateWidth + RightPlateWidth, PlateThickness, LocationDescriptors.Description(PlateLocationDescriptor.ShearSpliceFiller),
+			PlateLength, LeftPlateWidth + RightPlateWidth, PlateThickness, LocationDescriptors.Description(LocationDescriptors.Default),
 			ElementLocations.BothMembers);
 
 		if (HasLeftFiller())
 		{
 			ConnectionElementList.AddPlate(m_plateMaterial.Name, LeftFillerPlateDescription,
-				PlateLength, LeftPlateWidth, GetFillerThickness(), LocationDescriptors.Description(PlateLocationDescriptor.ShearSpliceFiller),
+				PlateLength, LeftPlateWidth, GetFillerThickness(), LocationDescriptors.Description(LocationDescriptors.Default),
 				ElementLocations.BothMembers);
 		}
 
 		if (HasRightFiller())
 		{
             ConnectionElementList.AddPlate(m_plateMaterial.Name, RightFillerPlateDescription,
-                PlateLength, RightPlateWidth, GetFillerThickness(), LocationDescriptors.Description(PlateLocationDescriptor.ShearSpliceFiller),
+                PlateLength, RightPlateWidth, GetFillerThickness(), LocationDescriptors.Description(LocationDescriptors.Default),
                 ElementLocations.BothMembers);
 		}
 
 		if (DoublePlate)
 		{
 			ConnectionElementList.AddPlate(m_plateMaterial.Name, Description,
-				PlateLength, LeftPlateWidth + RightPlateWidth, PlateThickness, LocationDescriptors.Description(PlateLocationDescriptor.ShearSpliceFiller),
+				PlateLength, LeftPlateWidth + RightPlateWidth, PlateThickness, LocationDescriptors.Description(LocationDescriptors.Default),
 				ElementLocations.BothMembers);
 
 			if (HasLeftFiller())
 			{
 				ConnectionElementList.AddPlate(m_plateMaterial.Name, LeftFillerPlateDescription,
-					PlateLength, LeftPlateWidth, GetFillerThickness(), LocationDescriptors.Description(PlateLocationDescriptor.ShearSpliceFiller),
+					PlateLength, LeftPlateWidth, GetFillerThickness(), LocationDescriptors.Description(LocationDescriptors.Default),
 					ElementLocations.BothMembers);
 			}
 
 			if (HasRightFiller())
 			{
 				ConnectionElementList.AddPlate(m_plateMaterial.Name, RightFillerPlateDescription,
-					PlateLength, RightPlateWidth, GetFillerThickness(), LocationDescriptors.Description(PlateLocationDescriptor.ShearSpliceFiller),
+					PlateLength, RightPlateWidth, GetFillerThickness(), LocationDescriptors.Description(LocationDescriptors.Default),
 					ElementLocations.BothMembers);
 			}
 		}
@@ -829,12 +829,12 @@ namespace ConnectionDesignFramework.Joint
 		ConnectionElementList.AddBoltGroup(m_leftBeamBolts.Name, // "A325N" or "A490N"
 			m_leftBeamBolts.Grade, // B or A
 			m_leftPlateBeamNrow, m_leftPlateBeamNcol, GetBoltLength(BeamWebLocation.Left), m_leftBeamBolts.Diameter,
-			LocationDescriptors.Description(PlateLocationDescriptor.BoltsOverBeamLeft), ElementLocations.BeamSide);
+			LocationDescriptors.Description(LocationDescriptors.Left), ElementLocations.BeamSide);
 
 		ConnectionElementList.AddBoltGroup(m_rightBeamBolts.Name, 
 			m_rightBeamBolts.Grade, 
 			m_rightPlateBeamNrow, m_rightPlateBeamNcol, GetBoltLength(BeamWebLocation.Right), m_rightBeamBolts.Diameter,
-			LocationDescriptors.Description(PlateLocationDescriptor.BoltsOverBeamRight), ElementLocations.BeamSide);
+			LocationDescriptors.Description(LocationDescriptors.Right), ElementLocations.BeamSide);
 	}
 
 	private void AssignConnectionElements(TConnectionElementList ConnectionElementList)
@@ -905,7 +905,7 @@ namespace ConnectionDesignFramework.Joint
 	private bool FlipLeftBeamHorizontally()
 	{
 		// Only a 180 degree rotation mirrors the beam. Every other rotation is drawn unflipped.
-		if (LeftBeamRotation == SectionRotationAngle.Rotation180)
+		if (LeftBeamRotation == SectionRotationAngle.Angle_180)
 		{
 			return true;
 		}
@@ -915,7 +915,7 @@ namespace ConnectionDesignFramework.Joint
 
 	private bool FlipRightBeamHorizontally()
 	{
-		if (RightBeamRotation == SectionRotationAngle.Rotation180)
+		if (RightBeamRotation == SectionRotationAngle.Angle_180)
 		{
 			return true;
 		}

@@ -726,11 +726,11 @@ namespace ConnectionDesignFramework.Joint
 		/// </summary>
 		private void DrawColumn(Id3d d3d)
 		{
-			if (m_columnType == MemberSectionType.Standard)
+			if (m_columnType == MemberSectionType.Prismatic)
 			{
 				if (IncludeOpening)
 				{
-					if (GetSupportInfo().SectionShape == SectionShapes.Tube)
+					if (GetSupportInfo().SectionShape == SectionShapes.HSS_RECT)
 					{
 						// Push and Pop keep the shift from reaching the grout and concrete drawn
 						// after the column.
@@ -803,7 +803,7 @@ namespace ConnectionDesignFramework.Joint
 		{
 			ColumnJointDXF columnJointDXF;
 
-			if (m_columnType == MemberSectionType.Standard)
+			if (m_columnType == MemberSectionType.Prismatic)
 			{
 				columnJointDXF = new ColumnJointDXF(Dxf, GetColumnDataToDraw(), OnDxfVariable);
 			}
@@ -819,7 +819,7 @@ namespace ConnectionDesignFramework.Joint
 
 			columnJointDXF.AssignViewsOffsets(aboveZUp, aboveZDown, aboveWDown, belowZDown);
 			columnJointDXF.AssignEccentricity(GetGeometrySupport().LongitudinalDelta, GetGeometrySupport().TransversalDelta);
-			columnJointDXF.DrawDxf();
+			columnJointDXF.DrawDxf(0);
 
 			// These positions are produced here and must exist before the connector DXF is drawn.
 			viewPositions = columnJointDXF.ViewPositionsDXF;
@@ -850,7 +850,7 @@ namespace ConnectionDesignFramework.Joint
 		/// </summary>
 		private xyz[][] GetColumnBorder()
 		{
-			if (m_columnType == MemberSectionType.Standard)
+			if (m_columnType == MemberSectionType.Prismatic)
 				return m_support.Section.Border;
 
 			return GetColumnBorderBuiltUp();
@@ -858,7 +858,7 @@ namespace ConnectionDesignFramework.Joint
 
 		private SectionShapes GetColumnShape()
 		{
-			if (m_columnType == MemberSectionType.Standard)
+			if (m_columnType == MemberSectionType.Prismatic)
 				return m_support.Section.Shape;
 
 			return m_supportTaperedData.Section.Shape;
@@ -1599,7 +1599,7 @@ namespace ConnectionDesignFramework.Joint
 		/// </summary>
 		public RSupportInfo GetSupportInfo()
 		{
-			if (m_columnType == MemberSectionType.Standard)
+			if (m_columnType == MemberSectionType.Prismatic)
 				return new RSupportInfo(m_support.Section, m_support.Material, JointType.BeamToColumnFlange);
 			return new RSupportInfo(m_supportTaperedData.Section, m_support.Material, 0, m_supportTaperedData.InitialDepth, SupportFlangePosition);
 		}

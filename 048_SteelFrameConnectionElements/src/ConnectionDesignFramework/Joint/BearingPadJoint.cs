@@ -48,7 +48,7 @@ namespace ConnectionDesignFramework.Joint
                         default:
                             throw new ArgumentException("Invalid support position type");
                     }
-                case SectionShapes.HollowBox:
+                case SectionShapes.HSS_RECT:
                     switch (SupportPositionType)
                     {
                         case JointType.BeamToColumnWeb:
@@ -125,7 +125,7 @@ namespace ConnectionDesignFramework.Joint
                             throw new ArgumentException("Invalid support position type");
                     }
                     break;
-                case SectionShapes.HollowBox:
+                case SectionShapes.HSS_RECT:
                     switch (SupportPositionType)
                     {
                         case JointType.BeamToColumnWeb:

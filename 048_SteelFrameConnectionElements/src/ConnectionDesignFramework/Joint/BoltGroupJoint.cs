@@ -350,7 +350,7 @@ namespace ConnectionDesignFramework.Joint
             dxf.ArrowHeadSize(0.4 * GlobalUnitSystem.Length.In);
             dxf.DimSize(0.5 * offset);
             dxf.FontSize(0.5 * GlobalUnitSystem.Length.In);
-            dxf.DimStyle(EDimStyles.ARCHITEC);
+            dxf.DimStyle(EDimStyles.TextNormal);
             dxf.Begin(EElement.Dim);
 
             try
@@ -473,9 +473,9 @@ namespace ConnectionDesignFramework.Joint
             dxf.ArrowHeadSize(0.5 * GlobalUnitSystem.Length.In);
             dxf.DimSize(0.5 * offset);
             dxf.FontSize(0.5 * GlobalUnitSystem.Length.In);
-            dxf.DimStyle(EDimStyles.BLUECAD);
-            dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.BaseLine);
-            dxf.TextDirection(EStackedTextDirection.COUNTERCLOCKWISE_ROTATED);
+            dxf.DimStyle(EDimStyles.TextNormal);
+            dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.BaseLine);
+            dxf.TextDirection(EStackedTextDirection.Upwards);
             dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
 
             dxf.cdxfLeaderWithBoltInformation(3, leaderPoint.ToXYZ(), 0.8 * L, L, allBolts.Count, new TOnDxfVariablesBoltInfo((Sender, boltsCount) => OnDxfVariable?.Invoke(0, 30, $"{boltsCount} {LanguageDXF.Bolts}", string.Empty)));
@@ -493,9 +493,9 @@ namespace ConnectionDesignFramework.Joint
             dxf.ArrowHeadSize(0.5 * GlobalUnitSystem.Length.In);
             dxf.DimSize(0.5 * offset);
             dxf.FontSize(0.5 * GlobalUnitSystem.Length.In);
-            dxf.DimStyle(EDimStyles.BLUECAD);
-            dxf.TextJustify(p2.X > 0 ? HorizontalTextAlignment.LEFT : HorizontalTextAlignment.RIGHT, p2.Y > 0 ? VerticalTextAlignment.Top : VerticalTextAlignment.BaseLine);
-            dxf.TextDirection(p2.Y > 0 ? EStackedTextDirection.CLOCKWISE_ROTATED : EStackedTextDirection.COUNTERCLOCKWISE_ROTATED);
+            dxf.DimStyle(EDimStyles.TextNormal);
+            dxf.TextJustify(p2.X > 0 ? HorizontalTextAlignment.Left : HorizontalTextAlignment.Right, p2.Y > 0 ? VerticalTextAlignment.Top : VerticalTextAlignment.BaseLine);
+            dxf.TextDirection(p2.Y > 0 ? EStackedTextDirection.Downwards : EStackedTextDirection.Upwards);
             dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
 
             dxf.cdxfLeaderHyphen(Pelrimex, p1.ToXYZ(), p2.X, p2.Y, OnDxfVariable, new int[1], new[] { dxfVar }, description);
@@ -602,16 +602,16 @@ namespace ConnectionDesignFramework.Joint
         public override void AssignConnectionElementList(TConnectionElementList ConnectionElementList)
         {
             var numberOfBolts = GetBoltCoordinates().Count;
-            ConnectionElementList.AddBoltGroup(((Database.Article)Bolt).Name, Bolt.Grade, numberOfBolts, 1, GetBoltsSeparation(), Bolt.Diameter, LocationDescriptors.Description(LocationDescriptors.eLocation.MemberGroupCentroid),
+            ConnectionElementList.AddBoltGroup(((Database.Article)Bolt).Name, Bolt.Grade, numberOfBolts, 1, GetBoltsSeparation(), Bolt.Diameter, LocationDescriptors.Description(LocationDescriptors.Default),
                 ElementLocations.BothMembers);
 
             // bolt group plates
             GetPlateDimensions(out var w, out var h);
 
-            ConnectionElementList.AddPlate(((Database.Article)PlateMaterial1).Name, PlateTools.BuildPlateDescription(h, w, PlateThickness1), h, w, PlateThickness1, LocationDescriptors.Description(LocationDescriptors.eLocation.MemberGroupCentroid), ElementLocations.BothMembers);
+            ConnectionElementList.AddPlate(((Database.Article)PlateMaterial1).Name, PlateTools.BuildPlateDescription(h, w, PlateThickness1), h, w, PlateThickness1, LocationDescriptors.Description(LocationDescriptors.Default), ElementLocations.BothMembers);
             // One second plate is listed per shear plane, all of the same size as the first plate.
             for (int i = 0; i < GetPlanesNro(); i++)
-                ConnectionElementList.AddPlate(((Database.Article)PlateMaterial2).Name, PlateTools.BuildPlateDescription(h, w, PlateThickness2), h, w, PlateThickness2, LocationDescriptors.Description(LocationDescriptors.eLocation.MemberGroupCentroid), ElementLocations.BothMembers);
+                ConnectionElementList.AddPlate(((Database.Article)PlateMaterial2).Name, PlateTools.BuildPlateDescription(h, w, PlateThickness2), h, w, PlateThickness2, LocationDescriptors.Description(LocationDescriptors.Default), ElementLocations.BothMembers);
         }
 
         #endregion

@@ -222,7 +222,7 @@ namespace ConnectionDesignFramework.Joint
         
 
         [Registry.Rendering3DMethodAttribute()]
-        public void Render3D(Drawing._3D.Id3d d3d, bool DrawMembers)
+        public void Render3D(SteelFrameConnectionElements.Drawing._3D.Id3d d3d, bool DrawMembers)
         {
 
             if (DrawMembers)

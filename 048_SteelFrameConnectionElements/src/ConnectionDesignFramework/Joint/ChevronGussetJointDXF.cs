@@ -37,7 +37,7 @@ namespace ConnectionDesignFramework.Joint
             // Offsets the beam by half the support web thickness so it starts at the web face, not
             // the web centreline.
             Dxf.Translate(GetSupport().Section.tw / 2.0, 0);
-            var drawingSupport = new Connector.TSupportDxfDrawing(Dxf, GetBeamDataToDraw(),
+            var drawingSupport = new SteelFrameConnectionElements.Connector.TSupportDxfDrawing(Dxf, GetBeamDataToDraw(),
                 GetSupport().PositionType, false, OnDxfVariable);
             drawingSupport.DrawDXFFront();
             Dxf.PopMatrix();
@@ -109,7 +109,7 @@ namespace ConnectionDesignFramework.Joint
         }
         
         [Registry.Rendering3DMethodAttribute()]
-        public void Render3D(Drawing._3D.Id3d d3d, bool DrawMembers)
+        public void Render3D(SteelFrameConnectionElements.Drawing._3D.Id3d d3d, bool DrawMembers)
         {
 
             // DrawMembers chooses between the full model with members and the connectors and

@@ -1318,7 +1318,7 @@ namespace ConnectionDesignFramework.Joint
                 // A flush doubler is shortened by one stiffener thickness. With fillet stiffener
                 // welds it also loses two stiffener welds and two web-stiffener welds. Example:
                 // arm 480, tp 12, fillet welds 8 and 6 give 480-12-16-12 = 440.
-                if (TransverseStiffenersLocation != TransverseStiffenerLocation.Nothing)
+                if (TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                     wLength = wLength - StiffenersTp +
                               ((StiffenerWeldType == WeldTypeDraw.Fillet) ?
                                -2 * StiffenersWeldSize - 2 * WebStiffenerWeldSize :

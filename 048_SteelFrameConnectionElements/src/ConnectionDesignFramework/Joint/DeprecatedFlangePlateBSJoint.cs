@@ -4,7 +4,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing._3D;
-using static SteelFrameConnectionElements.Math.MathTools;
 using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.Reports;
 using ConnectionDesignFramework.Database;

@@ -45,7 +45,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 TFlangePlateConnectorBase result;
 
-                if (this.SupportSection.Shape == SectionShapes.Tube)
+                if (this.SupportSection.Shape == SectionShapes.HSS_RECT)
                 {
                     result = new TFlangePlateConnectorHSSDXF(GetBeamPlate(), GetSupportPlate());
                 }

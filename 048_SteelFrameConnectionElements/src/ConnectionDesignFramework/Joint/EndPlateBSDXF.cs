@@ -559,8 +559,8 @@ namespace ConnectionDesignFramework.Joint
                 m_dxf.PushAttrib();
                 try
                 {
-                    m_dxf.TextJustify(General.Core.Drawing.HorizontalTextAlignment.LeftJustified, General.Core.Drawing.VerticalTextAlignment.BaseLine);
-                    m_dxf.TextDirection(DxfDrawing.EStackedTextDirection.bStackedVert);
+                    m_dxf.TextJustify(General.Core.Drawing.HorizontalTextAlignment.Left, General.Core.Drawing.VerticalTextAlignment.BaseLine);
+                    m_dxf.TextDirection(DxfDrawing.EStackedTextDirection.Upwards);
                     m_dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
 
                     m_dxf.cdxfLeaderHyphen(5, PlateInfoStartPoint(), m_section.Width / 3, -m_section.Width / 4, m_onDxfVariable, new int[1],
@@ -621,7 +621,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 var dxfBoltedInfo = new SteelFrameConnectionElements.Drawing.BoltInfo.TDxfBoltedInfo(m_dxf, m_location);
 
-                dxfBoltedInfo.OnDxfVariablesInfo = new SteelFrameConnectionElements.Drawing.BoltInfo.TOnDxfVariablesBoltInfo(PonDxfVariablesForInfoBolt);
+                dxfBoltedInfo.OnDxfVariablesInfo = new SteelFrameConnectionElements.Drawing.Dxf.TOnDxfVariablesBoltInfo(PonDxfVariablesForInfoBolt);
 
                 // The bolt count passed is Rows * Cols.
                 dxfBoltedInfo.Draw(23, BoltInfoStartPoint(),

@@ -139,8 +139,8 @@ namespace ConnectionDesignFramework.Joint
 
 				try
 				{
-					this.m_dxf.TextJustify(HorizontalTextAlignment.TextCentre, VerticalTextAlignment.Bottom);
-					this.m_dxf.TextDirection(EStackedTextDirection.TextRotated);
+					this.m_dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Bottom);
+					this.m_dxf.TextDirection(EStackedTextDirection.Upwards);
 					this.m_dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
 					this.m_dxf.cdxfLeaderHyphen(5, PlateInfoStartPoint(), PlateInfoDistanceX(), PlateInfoDistanceY(), this.m_onDxfVariable, new int[] { 0 }, new int[] { 54 }, m_plateDescription);
 				}
@@ -582,7 +582,7 @@ namespace ConnectionDesignFramework.Joint
 
 		private bool IsMemberRectangular()
 		{
-			return (m_columnSection.Shape == SectionShapes.ssdcRectangular);
+			return (m_columnSection.Shape == SectionShapes.HSS_RECT);
 		}
 
 		private Double GetBoltCircularArrayDiameter()

@@ -23,6 +23,7 @@ using SteelConnectionElements.Elements;
 using ConnectionGraphics;
 
 namespace ConnectionDesignFramework.Joint {
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
    public class FlangeAnglesJoint : SteelFrameJoint {
       // Beam
       private RBeamMemberData    m_beam;
@@ -750,7 +751,7 @@ namespace ConnectionDesignFramework.Joint {
         private bool HasStiffeners() {
             bool AuxCond = SupportSection.Shape == SectionShapes.I && SupportPositionType == JointType.BeamToColumnFlange;
             bool PanelStiff = WebPanelZoneStiffenersType != WebStiffenerType.NoStiffening;
-            bool TransStiff = TransverseStiffenersLocation != TransverseStiffenerLocation.NotAppling;
+            bool TransStiff = TransverseStiffenersLocation != TransverseStiffenerLocation.None;
             return AuxCond && (PanelStiff || TransStiff);
         }
 
@@ -789,7 +790,7 @@ namespace ConnectionDesignFramework.Joint {
                 ShowFrontView = true,
                 ShowBottomView = false
             };
-            model.DrawDxf();
+            model.DrawDxf(0);
             ViewPositionsDXF = model.ViewPositionsDXF;
         }
         #endregion Main Dxf draw
@@ -958,7 +959,7 @@ namespace ConnectionDesignFramework.Joint {
             if (DoublersFlush) {
                 // Flush doublers stop against the transverse stiffeners, so the stiffener
                 // thickness is removed. Plug welds also remove twice the difference in weld size.
-                result = (TransverseStiffenersLocation != TransverseStiffenerLocation.NotAppling) ? 
+                result = (TransverseStiffenersLocation != TransverseStiffenerLocation.None) ? 
                              result - StiffenersTp + ((StiffenerWeldType == WeldTypeDraw.Plug) ? -2 * (StiffenersWeldSize - WebStiffenerWeldSize) : 0) : result;
             }
             else {
@@ -1019,7 +1020,7 @@ namespace ConnectionDesignFramework.Joint {
                 vertOffset += ((RightArm() - LeftArm) / 2 -
                     (LeftBeamSection.d / MathEx.CosDeg(LeftBeamSlopeAngle) - PanelZoneStiffenerLength) / 2);
                 if (DoublersFlush) {
-                    if (TransverseStiffenersLocation != TransverseStiffenerLocation.NotAppling) {
+                    if (TransverseStiffenersLocation != TransverseStiffenerLocation.None) {
                         // This mirrors the flush reduction in PanelZoneStiffenerLength, at half
                         // size because it is applied to one side.
                         vertOffset += StiffenersTp / 2 + ((StiffenerWeldType == WeldTypeDraw.Plug) ? StiffenersWeldSize - WebStiffenerWeldSize : 0);

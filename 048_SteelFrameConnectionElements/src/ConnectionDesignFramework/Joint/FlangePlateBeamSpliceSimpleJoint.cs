@@ -276,7 +276,7 @@ namespace ConnectionDesignFramework.Joint
         {
             // Only the Opposed rotation mirrors the section. This flag drives the channel
             // eccentricity sign and the DXF member orientation.
-            if (this.Rotation == COM.SectionRotationAngle.Opposed)
+            if (this.Rotation == COM.SectionRotationAngle.Angle_180)
                 return true;
             return false;
         }

@@ -858,7 +858,7 @@ namespace ConnectionDesignFramework.Joint
                , CreateDoublerWebWeldInfo(), TransverseStiffenersLocation, WebPanelZoneStiffenersType);
          // Tube columns and web supports get no column stiffeners here, even though the drawer has
          // already been built.
-         if (SupportSection.Shape == SectionShapes.Tube || SupportPositionType != JointType.BeamToColumnFlange)
+         if (SupportSection.Shape == SectionShapes.HSS_RECT || SupportPositionType != JointType.BeamToColumnFlange)
             return;
          if (WebPanelZoneStiffenersType == WebStiffenerType.Doubler)
             stiffeners3DDraw.AssignDoublerGeometryData((CreateDoublerGeometry()),0.0);
@@ -877,7 +877,7 @@ namespace ConnectionDesignFramework.Joint
          DrawDxfMembers(Dxf, out viewPositions);
          DrawDxfConnector(Dxf, viewPositions);
          // Tube columns skip column stiffeners in the DXF output.
-         if (SupportSection.Shape == SectionShapes.Tube)
+         if (SupportSection.Shape == SectionShapes.HSS_RECT)
             return;
 
          DrawDXFColumnStiffeners(Dxf, viewPositions);

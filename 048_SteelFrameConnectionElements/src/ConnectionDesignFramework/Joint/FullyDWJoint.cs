@@ -655,7 +655,7 @@ namespace ConnectionDesignFramework.Joint
         {
             if (this.BeamSection.Shape == SectionShapes.I)
             {
-                Design.SectionIInfo info = new Design.SectionIInfo(this.BeamSection, this.BeamFlangePosition);
+                SteelFrameConnectionElements.Design.SectionIInfo info = new SteelFrameConnectionElements.Design.SectionIInfo(this.BeamSection, this.BeamFlangePosition);
                 return new Drawing._3D.RSectionIDimensions(info.d, info.tw, info.k1, info.bfTop, info.tfTop, info.kTop, info.bfBot, info.tfBot, info.kBot);
             }
             else

@@ -16,6 +16,7 @@ using SteelFrameConnectionElements.Plates;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
     /// <summary>
     ///   Joint element that merges a lateral and an upper gusset and a base plate with or without pedestal.
     /// </summary>

@@ -4,7 +4,7 @@ namespace ConnectionDesignFramework.Joint
     public abstract partial class GussetJoint : JointDxf
     {
         ///<summary> The Ncol of the single plate on lower right beam. </summary>
-        protected int LowerRightConnectorBeamSinglePlateBeamNcol
+        public virtual int LowerRightConnectorBeamSinglePlateBeamNcol
         { get { return GetSinglePlateBeamNcol(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam); }
             // Nothing is cached in this class; every read and write goes straight to the shared
             // accessor keyed by the connector position. A value set here is seen only through the
@@ -13,7 +13,7 @@ namespace ConnectionDesignFramework.Joint
             { SetSinglePlateBeamNcol(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam, value); } }
 
         ///<summary> The SpaH of the single plate on lower right beam. </summary>
-        protected double LowerRightConnectorBeamSinglePlateBeamSpaH
+        public virtual double LowerRightConnectorBeamSinglePlateBeamSpaH
         { get { return GetSinglePlateBeamSpaH(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam); }
             // SpaH and SpaV are separate doubles. A value written to one leaves the other
             // unchanged.
@@ -21,7 +21,7 @@ namespace ConnectionDesignFramework.Joint
             { SetSinglePlateBeamSpaH(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam, value); } }
 
         ///<summary> The SpaV of the single plate on lower right beam. </summary>
-        protected double LowerRightConnectorBeamSinglePlateBeamSpaV
+        public virtual double LowerRightConnectorBeamSinglePlateBeamSpaV
         {
             // This and the other "LowerRightConnectorBeam" members all pass
             // ConnectorPosition.LowerRightBeam. The "LowerRightConnectorColumn" members pass
@@ -35,7 +35,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         ///<summary> The LeV of the single plate on lower right beam. </summary>
-        protected double LowerRightConnectorBeamSinglePlateBeamLeV
+        public virtual double LowerRightConnectorBeamSinglePlateBeamLeV
         {
             // LeV and LeH are independent. Each setter forwards only its own value with the
             // LowerRightBeam key.
@@ -44,13 +44,13 @@ namespace ConnectionDesignFramework.Joint
         }
 
         ///<summary> The LeH of the single plate on lower right beam. </summary>
-        protected double LowerRightConnectorBeamSinglePlateBeamLeH
+        public virtual double LowerRightConnectorBeamSinglePlateBeamLeH
         { get { return GetSinglePlateBeamLeH(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam); }
             set
             { SetSinglePlateBeamLeH(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam, value); } }
 
         ///<summary> The Spacing (angle) of the single plate on lower right beam. </summary>
-        protected double LowerRightConnectorBeamSinglePlatea
+        public virtual double LowerRightConnectorBeamSinglePlatea
         { get { return GetSinglePlatea(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam); }
             // "a" is passed through unchanged to GetSinglePlatea and SetSinglePlatea. Any unit or
             // range rule for it lives in those accessors, not here.
@@ -58,7 +58,7 @@ namespace ConnectionDesignFramework.Joint
             { SetSinglePlatea(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam, value); } }
 
         ///<summary> The Bolt of the single plate on lower right beam. </summary>
-        protected Bolt LowerRightConnectorBeamSinglePlateBeamBolt
+        public virtual Bolt LowerRightConnectorBeamSinglePlateBeamBolt
         { get { return GetSinglePlateBeamBolt(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam); }
             // The single plate bolt at LowerRightBeam, independent of the LowerRightColumn single
             // plate bolt further down.
@@ -66,32 +66,32 @@ namespace ConnectionDesignFramework.Joint
             { SetSinglePlateBeamBolt(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam, value); } }
 
         ///<summary> The Hole Type of the single plate on lower right beam. </summary>
-        protected SteelFrameConnectionElements.HoleTypes LowerRightConnectorBeamSinglePlateBeamHoleType
+        public virtual SteelFrameConnectionElements.HoleTypes LowerRightConnectorBeamSinglePlateBeamHoleType
         { get { return GetSinglePlateBeamHoleType(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam); }
             // Hole type and VertSlot for the single plate are stored separately. Consistency
             // between them is not enforced in this wrapper.
             set { SetSinglePlateBeamHoleType(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam, value); } }
 
         ///<summary> The Vertical Slot of the single plate on lower right beam. </summary>
-        protected SteelFrameConnectionElements.SlotDirection LowerRightConnectorBeamSinglePlateBeamVertSlot
+        public virtual SteelFrameConnectionElements.SlotDirection LowerRightConnectorBeamSinglePlateBeamVertSlot
         { get { return GetSinglePlateBeamVertSlot(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam); }
             set
             { SetSinglePlateBeamVertSlot(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam, value); } }
 
         ///<summary> The weld of the single plate on lower right beam. </summary>
-        protected Weld LowerRightConnectorBeamSinglePlateSupportWeld
+        public virtual Weld LowerRightConnectorBeamSinglePlateSupportWeld
         { get { return GetSinglePlateSupportWeld(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam); }
             set { SetSinglePlateSupportWeld(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam, value); } }
 
         ///<summary> The weld D of the single plate on lower right beam. </summary>
-        protected int LowerRightConnectorBeamSinglePlateSupportWeldD
+        public virtual int LowerRightConnectorBeamSinglePlateSupportWeldD
         { get { return GetSinglePlateSupportWeldD(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam); }
             // WeldD and WeldSize are stored through separate calls. Keeping them consistent with
             // each other is left to the caller or the accessor.
             set { SetSinglePlateSupportWeldD(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam, value); } }
 
         ///<summary> The weld size of the single plate on lower right beam. </summary>
-        protected double LowerRightConnectorBeamSinglePlateSupportWeldSize
+        public virtual double LowerRightConnectorBeamSinglePlateSupportWeldSize
         {
             // The getter calls GetSinglePlateSupportWeldsize, with a lowercase "size", while the
             // setter calls SetSinglePlateSupportWeldSize. Keep both names as they are when
@@ -101,12 +101,12 @@ namespace ConnectionDesignFramework.Joint
         }
 
         ///<summary> The eccentricity of the single plate on lower right beam. </summary>
-        protected double LowerRightConnectorBeamSinglePlateEccentricity
+        public virtual double LowerRightConnectorBeamSinglePlateEccentricity
         { get { return GetSinglePlateEccentricity(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam); }
             set { SetSinglePlateEccentricity(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam, value); } }
         
         /// <summary> Gets or Sets the Beam Weld on Lower Right Side of the connector using BeamSupportType: Directly Welded to the beam </summary>
-        protected Weld LowerRightConnectorBeamDirectlyWeldedBeamWeld
+        public virtual Weld LowerRightConnectorBeamDirectlyWeldedBeamWeld
         {
             // The directly welded members read and write the same position key as the single plate
             // members above. Which set of settings applies depends on the connector's support
@@ -115,7 +115,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetDirectlyWeldedBeamWeld(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam, value); }
         }
         /// <summary> Gets or Sets the Beam Weld D on Lower Right Side of the connector using BeamSupportType: Directly Welded to the beam </summary>
-        protected int LowerRightConnectorBeamDirectlyWeldedBeamWeldD
+        public virtual int LowerRightConnectorBeamDirectlyWeldedBeamWeldD
         {
             // WeldD is an int while WeldSize is a double. The two are read and written through
             // separate accessors, so setting one does not update the other here.
@@ -123,20 +123,20 @@ namespace ConnectionDesignFramework.Joint
             set { SetDirectlyWeldedBeamWeldD(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam, value); }
         }
         /// <summary> Gets or Sets the Beam Weld Size on Lower Right Side of the connector using BeamSupportType: Directly Welded to the beam </summary>
-        protected double LowerRightConnectorBeamDirectlyWeldedBeamWeldSize
+        public virtual double LowerRightConnectorBeamDirectlyWeldedBeamWeldSize
         {
             get { return GetDirectlyWeldedBeamWeldSize(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam); }
             set { SetDirectlyWeldedBeamWeldSize(SteelFrameConnectionElements.ConnectorPosition.LowerRightBeam, value); }
         }
         /// <summary> Gets or Sets the lower right connector Connector Type </summary>
-        protected SteelFrameConnectionElements.GussetConnectorType LowerRightConnectorColumnType
+        public virtual SteelFrameConnectionElements.GussetConnectorType LowerRightConnectorColumnType
         { get { return GetConnectorType(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             // The lower-right connector type is keyed on LowerRightColumn, not LowerRightBeam.
             // Code that selects the type here and then reads the beam-position single plate
             // members is working with two different position keys.
             set { SetConnectorType(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); } }
         /// <summary> Gets or Sets the lower right connector clip angles section </summary>
-        protected Section LowerRightConnectorColumnClipAnglesSection
+        public virtual Section LowerRightConnectorColumnClipAnglesSection
         {
             // Section is a reference type and is passed through as given. A null section is not
             // checked here.
@@ -144,7 +144,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetClipAnglesSection(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector clip angles material </summary>
-        protected Material LowerRightConnectorColumnClipAnglesMaterial
+        public virtual Material LowerRightConnectorColumnClipAnglesMaterial
         {
             // The material is passed through as given. The clip angle material and the single
             // plate material are different slots even at the same position.
@@ -152,7 +152,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetClipAnglesMaterial(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector clip angles long side on support </summary>
-        protected bool LowerRightConnectorColumnClipAnglesLongSideOnSupport
+        public virtual bool LowerRightConnectorColumnClipAnglesLongSideOnSupport
         {
             // This is a bool. Flipping it changes which angle leg is on the support, so gage and
             // edge settings entered for the old orientation are not adjusted by this setter.
@@ -160,7 +160,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetClipAnglesLongSideOnSupport(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector clip angles eccentricity </summary>
-        protected double LowerRightConnectorColumnClipAnglesEccentricity
+        public virtual double LowerRightConnectorColumnClipAnglesEccentricity
         {
             // Clip angle eccentricity and single plate eccentricity are separate accessors at the
             // same position key. Changing the connector type does not carry one into the other
@@ -169,7 +169,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetClipAnglesEccentricity(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector clip angles welded to support</summary>
-        protected SteelFrameConnectionElements.ConnectionTypes LowerRightConnectorColumnConnectorWeldedToSupport
+        public virtual SteelFrameConnectionElements.ConnectionTypes LowerRightConnectorColumnConnectorWeldedToSupport
         {
             // This returns a ConnectionTypes value rather than a bool, so "welded" in the name
             // does not mean true or false. The enum value decides how the connector meets the
@@ -178,7 +178,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetConnectorWeldedToSupport(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector clip angles gage </summary>
-        protected double LowerRightConnectorColumnClipAnglesGage
+        public virtual double LowerRightConnectorColumnClipAnglesGage
         {
             // Gage is stored per position. The clip angle gage for LowerRightColumn and for
             // RightColumn are separate values.
@@ -186,7 +186,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetClipAnglesGage(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector support clip angle Nrow info </summary>
-        protected int LowerRightConnectorColumnClipAnglesSupportNrow
+        public virtual int LowerRightConnectorColumnClipAnglesSupportNrow
         {
             // Support-side and beam-side bolt groups for the clip angles are separate settings
             // (Support* versus Beam*). Changing one side's Nrow does not change the other's
@@ -195,37 +195,37 @@ namespace ConnectionDesignFramework.Joint
             set { SetClipAnglesSupportNrow(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector support clip angle Ncol info </summary>
-        protected int LowerRightConnectorColumnClipAnglesSupportNcol
+        public virtual int LowerRightConnectorColumnClipAnglesSupportNcol
         {
             get { return GetClipAnglesSupportNcol(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesSupportNcol(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector support SpaH info </summary>
-        protected double LowerRightConnectorColumnClipAnglesSupportSpaH
+        public virtual double LowerRightConnectorColumnClipAnglesSupportSpaH
         {
             get { return GetClipAnglesSupportSpaH(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesSupportSpaH(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector support SpaV info</summary>
-        protected double LowerRightConnectorColumnClipAnglesSupportSpaV
+        public virtual double LowerRightConnectorColumnClipAnglesSupportSpaV
         {
             get { return GetClipAnglesSupportSpaV(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesSupportSpaV(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector support clip angle LeH info </summary>
-        protected double LowerRightConnectorColumnClipAnglesSupportLeH
+        public virtual double LowerRightConnectorColumnClipAnglesSupportLeH
         {
             get { return GetClipAnglesSupportLeH(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesSupportLeH(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector support clip angle LeV info </summary>
-        protected double LowerRightConnectorColumnClipAnglesSupportLeV
+        public virtual double LowerRightConnectorColumnClipAnglesSupportLeV
         {
             get { return GetClipAnglesSupportLeV(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesSupportLeV(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector support clip angle bolt info </summary>
-        protected Bolt LowerRightConnectorColumnClipAnglesSupportBolt
+        public virtual Bolt LowerRightConnectorColumnClipAnglesSupportBolt
         {
             // Bolt is a reference type. Assigning it passes the object to the setter, and whether
             // it is stored or copied is decided there.
@@ -233,7 +233,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetClipAnglesSupportBolt(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector support clip angle hole type info </summary>
-        protected SteelFrameConnectionElements.HoleTypes LowerRightConnectorColumnClipAnglesSupportHoleType
+        public virtual SteelFrameConnectionElements.HoleTypes LowerRightConnectorColumnClipAnglesSupportHoleType
         {
             // Hole type and slot direction are separate settings. A slotted hole type with a slot
             // direction set, or the reverse, is not checked here.
@@ -241,7 +241,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetClipAnglesSupportHoleType(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector support clip angle vert slot info </summary>
-        protected SteelFrameConnectionElements.SlotDirection LowerRightConnectorColumnClipAnglesSupportVertSlot
+        public virtual SteelFrameConnectionElements.SlotDirection LowerRightConnectorColumnClipAnglesSupportVertSlot
         {
             // The slot direction is stored on its own. No link to the hole type is made in this
             // setter.
@@ -249,7 +249,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetClipAnglesSupportVertSlot(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right support clip angle weld info </summary>
-        protected Weld LowerRightConnectorColumnClipAnglesSupportWeld
+        public virtual Weld LowerRightConnectorColumnClipAnglesSupportWeld
         {
             // Support-side and beam-side clip angle welds are separate Weld slots, each with its
             // own D and size below.
@@ -257,19 +257,19 @@ namespace ConnectionDesignFramework.Joint
             set { SetClipAnglesSupportWeld(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right support clip angle weld D info </summary>
-        protected int LowerRightConnectorColumnClipAnglesSupportWeldD
+        public virtual int LowerRightConnectorColumnClipAnglesSupportWeldD
         {
             get { return GetClipAnglesSupportWeldD(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesSupportWeldD(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right support clip angle weld size info </summary>
-        protected double LowerRightConnectorColumnClipAnglesSupportWeldSize
+        public virtual double LowerRightConnectorColumnClipAnglesSupportWeldSize
         {
             get { return GetClipAnglesSupportWeldSize(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesSupportWeldSize(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector clip angles welded to beam</summary>
-        protected SteelFrameConnectionElements.ConnectionTypes LowerRightConnectorColumnClipAnglesWeldedToBeam
+        public virtual SteelFrameConnectionElements.ConnectionTypes LowerRightConnectorColumnClipAnglesWeldedToBeam
         {
             // The property name says ClipAngles, but it calls the general GetConnectorWeldedToBeam
             // and SetConnectorWeldedToBeam accessors. The same slot is therefore read whatever
@@ -278,7 +278,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetConnectorWeldedToBeam(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector beam clip angle Nrow info </summary>
-        protected int LowerRightConnectorColumnClipAnglesBeamNrow
+        public virtual int LowerRightConnectorColumnClipAnglesBeamNrow
         {
             // Beam-side Nrow, independent of the support-side Nrow above even though both belong
             // to the same clip angles.
@@ -286,55 +286,55 @@ namespace ConnectionDesignFramework.Joint
             set { SetClipAnglesBeamNrow(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector beam clip angle Ncol info </summary>
-        protected int LowerRightConnectorColumnClipAnglesBeamNcol
+        public virtual int LowerRightConnectorColumnClipAnglesBeamNcol
         {
             get { return GetClipAnglesBeamNcol(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesBeamNcol(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector beam clip angle SpaH info </summary>
-        protected double LowerRightConnectorColumnClipAnglesBeamSpaH
+        public virtual double LowerRightConnectorColumnClipAnglesBeamSpaH
         {
             get { return GetClipAnglesBeamSpaH(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesBeamSpaH(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector beam clip angle SpaV info </summary>
-        protected double LowerRightConnectorColumnClipAnglesBeamSpaV
+        public virtual double LowerRightConnectorColumnClipAnglesBeamSpaV
         {
             get { return GetClipAnglesBeamSpaV(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesBeamSpaV(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector beam clip angle LeH info </summary>
-        protected double LowerRightConnectorColumnClipAnglesBeamLeH
+        public virtual double LowerRightConnectorColumnClipAnglesBeamLeH
         {
             get { return GetClipAnglesBeamLeH(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesBeamLeH(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector beam clip angle LeV info </summary>
-        protected double LowerRightConnectorColumnClipAnglesBeamLeV
+        public virtual double LowerRightConnectorColumnClipAnglesBeamLeV
         {
             get { return GetClipAnglesBeamLeV(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesBeamLeV(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector beam clip angle bolt info </summary>
-        protected Bolt LowerRightConnectorColumnClipAnglesBeamBolt
+        public virtual Bolt LowerRightConnectorColumnClipAnglesBeamBolt
         {
             get { return GetClipAnglesBeamBolt(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesBeamBolt(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector beam clip angle hole type info </summary>
-        protected SteelFrameConnectionElements.HoleTypes LowerRightConnectorColumnClipAnglesBeamHoleType
+        public virtual SteelFrameConnectionElements.HoleTypes LowerRightConnectorColumnClipAnglesBeamHoleType
         {
             get { return GetClipAnglesBeamHoleType(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesBeamHoleType(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector beam clip angle vert slot info </summary>
-        protected SteelFrameConnectionElements.SlotDirection LowerRightConnectorColumnClipAnglesBeamVertSlot
+        public virtual SteelFrameConnectionElements.SlotDirection LowerRightConnectorColumnClipAnglesBeamVertSlot
         {
             get { return GetClipAnglesBeamVertSlot(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesBeamVertSlot(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right beam clip angle weld info </summary>
-        protected Weld LowerRightConnectorColumnClipAnglesBeamWeld
+        public virtual Weld LowerRightConnectorColumnClipAnglesBeamWeld
         {
             // The beam-side weld is independent of the support-side weld above, even when both
             // sides are welded.
@@ -342,20 +342,20 @@ namespace ConnectionDesignFramework.Joint
             set { SetClipAnglesBeamWeld(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right beam clip angle weld D info </summary>
-        protected int LowerRightConnectorColumnClipAnglesBeamWeldD
+        public virtual int LowerRightConnectorColumnClipAnglesBeamWeldD
         {
             // An int, like the other WeldD members, unlike the double WeldSize.
             get { return GetClipAnglesBeamWeldD(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesBeamWeldD(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right beam clip angle weld size info </summary>
-        protected double LowerRightConnectorColumnClipAnglesBeamWeldSize
+        public virtual double LowerRightConnectorColumnClipAnglesBeamWeldSize
         {
             get { return GetClipAnglesBeamWeldSize(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetClipAnglesBeamWeldSize(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the lower right connector clip angles length </summary>
-        protected double LowerRightConnectorColumnClipAnglesLength
+        public virtual double LowerRightConnectorColumnClipAnglesLength
         {
             // The clip angle length is stored on its own. It is not derived here from Nrow, SpaV
             // or LeV, so those must be kept consistent by whoever sets them.
@@ -363,7 +363,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetClipAnglesLength(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The tp of the single plate on lower right column. </summary>
-        protected double LowerRightConnectorColumnSinglePlatetp
+        public virtual double LowerRightConnectorColumnSinglePlatetp
         {
             // Plate thickness (tp) and material for the single plate are exposed only for
             // LowerRightColumn. The LowerRightBeam group reads the other single plate settings
@@ -372,7 +372,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetSinglePlatetp(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The Material of the single plate on lower right column. </summary>
-        protected Material LowerRightConnectorColumnSinglePlateMaterial
+        public virtual Material LowerRightConnectorColumnSinglePlateMaterial
         {
             // The single plate material is separate from
             // LowerRightConnectorColumnClipAnglesMaterial, although both use the LowerRightColumn
@@ -382,7 +382,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /// <summary> The Lower Right Connector Column Single Plate Nrow. </summary>
-        protected int LowerRightConnectorColumnSinglePlateBeamNrow
+        public virtual int LowerRightConnectorColumnSinglePlateBeamNrow
         {
             // Nrow for the single plate exists only on the column position. The lower-right beam
             // group above has Ncol but no Nrow property, so a beam-position Nrow must be reached
@@ -391,37 +391,37 @@ namespace ConnectionDesignFramework.Joint
             set { SetSinglePlateBeamNrow(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The Lower Right Connector Column Single Plate Ncol. </summary>
-        protected int LowerRightConnectorColumnSinglePlateBeamNcol
+        public virtual int LowerRightConnectorColumnSinglePlateBeamNcol
         {
             get { return GetSinglePlateBeamNcol(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetSinglePlateBeamNcol(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The Lower Right Connector Column Single Plate SpaH. </summary>
-        protected double LowerRightConnectorColumnSinglePlateBeamSpaH
+        public virtual double LowerRightConnectorColumnSinglePlateBeamSpaH
         {
             get { return GetSinglePlateBeamSpaH(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetSinglePlateBeamSpaH(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The Lower Right Connector Column Single Plate SpaV. </summary>
-        protected double LowerRightConnectorColumnSinglePlateBeamSpaV
+        public virtual double LowerRightConnectorColumnSinglePlateBeamSpaV
         {
             get { return GetSinglePlateBeamSpaV(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetSinglePlateBeamSpaV(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The Lower Right Connector Column Single Plate LeV. </summary>
-        protected double LowerRightConnectorColumnSinglePlateBeamLeV
+        public virtual double LowerRightConnectorColumnSinglePlateBeamLeV
         {
             get { return GetSinglePlateBeamLeV(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetSinglePlateBeamLeV(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The Lower Right Connector Column Single Plate LeH. </summary>
-        protected double LowerRightConnectorColumnSinglePlateBeamLeH
+        public virtual double LowerRightConnectorColumnSinglePlateBeamLeH
         {
             get { return GetSinglePlateBeamLeH(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetSinglePlateBeamLeH(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The Lower Right Connector Column Single Plate spacing(angle). </summary>
-        protected double LowerRightConnectorColumnSinglePlatea
+        public virtual double LowerRightConnectorColumnSinglePlatea
         {
             // Same accessor pair as the beam-position "a" above, but keyed on LowerRightColumn, so
             // the two values are independent slots.
@@ -429,7 +429,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetSinglePlatea(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The Lower Right Connector Column Single Plate Bolt. </summary>
-        protected Bolt LowerRightConnectorColumnSinglePlateBeamBolt
+        public virtual Bolt LowerRightConnectorColumnSinglePlateBeamBolt
         {
             // The single plate bolt at the column position is independent of the beam-position
             // single plate bolt above.
@@ -437,31 +437,31 @@ namespace ConnectionDesignFramework.Joint
             set { SetSinglePlateBeamBolt(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The Lower Right Connector Column Single Plate Hole type. </summary>
-        protected SteelFrameConnectionElements.HoleTypes LowerRightConnectorColumnSinglePlateBeamHoleType
+        public virtual SteelFrameConnectionElements.HoleTypes LowerRightConnectorColumnSinglePlateBeamHoleType
         {
             get { return GetSinglePlateBeamHoleType(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetSinglePlateBeamHoleType(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The Lower Right Connector Column Single Plate Vertical Slot. </summary>
-        protected SteelFrameConnectionElements.SlotDirection LowerRightConnectorColumnSinglePlateBeamVertSlot
+        public virtual SteelFrameConnectionElements.SlotDirection LowerRightConnectorColumnSinglePlateBeamVertSlot
         {
             get { return GetSinglePlateBeamVertSlot(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetSinglePlateBeamVertSlot(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The Lower Right Connector Column Single Plate Weld. </summary>
-        protected Weld LowerRightConnectorColumnSinglePlateSupportWeld
+        public virtual Weld LowerRightConnectorColumnSinglePlateSupportWeld
         {
             get { return GetSinglePlateSupportWeld(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetSinglePlateSupportWeld(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The Lower Right Connector Column Single Plate Weld D. </summary>
-        protected int LowerRightConnectorColumnSinglePlateSupportWeldD
+        public virtual int LowerRightConnectorColumnSinglePlateSupportWeldD
         {
             get { return GetSinglePlateSupportWeldD(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetSinglePlateSupportWeldD(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The Lower Right Connector Column Single Plate Weld Size. </summary>
-        protected double LowerRightConnectorColumnSinglePlateSupportWeldSize
+        public virtual double LowerRightConnectorColumnSinglePlateSupportWeldSize
         {
             // This getter also calls GetSinglePlateSupportWeldsize, with a lowercase "size",
             // against the setter's SetSinglePlateSupportWeldSize. Both must stay aligned with the
@@ -470,7 +470,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetSinglePlateSupportWeldSize(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary> The Lower Right Connector Column Single Plate Ecc. </summary>
-        protected double LowerRightConnectorColumnSinglePlateEccentricity
+        public virtual double LowerRightConnectorColumnSinglePlateEccentricity
         {
             // The single plate eccentricity at LowerRightColumn, distinct from the clip angle
             // eccentricity kept for the same position.
@@ -478,7 +478,7 @@ namespace ConnectionDesignFramework.Joint
             set { SetSinglePlateEccentricity(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the Lower Right Connector Column Beam Weld using BeamSupportType: Directly Welded to the beam </summary>
-        protected Weld LowerRightConnectorColumnDirectlyWeldedBeamWeld
+        public virtual Weld LowerRightConnectorColumnDirectlyWeldedBeamWeld
         {
             // Column-position counterpart of the directly welded beam weld. It is keyed on
             // LowerRightColumn and is separate from the LowerRightBeam weld above.
@@ -486,44 +486,44 @@ namespace ConnectionDesignFramework.Joint
             set { SetDirectlyWeldedBeamWeld(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the Lower Right Connector Column Beam Weld D using BeamSupportType: Directly Welded to the beam </summary>
-        protected int LowerRightConnectorColumnDirectlyWeldedBeamWeldD
+        public virtual int LowerRightConnectorColumnDirectlyWeldedBeamWeldD
         {
             get { return GetDirectlyWeldedBeamWeldD(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetDirectlyWeldedBeamWeldD(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         /// <summary> Gets or Sets the Lower Right Connector Column Beam Weld Size using BeamSupportType: Directly Welded to the beam </summary>
-        protected double LowerRightConnectorColumnDirectlyWeldedBeamWeldSize
+        public virtual double LowerRightConnectorColumnDirectlyWeldedBeamWeldSize
         {
             get { return GetDirectlyWeldedBeamWeldSize(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn); }
             set { SetDirectlyWeldedBeamWeldSize(SteelFrameConnectionElements.ConnectorPosition.LowerRightColumn, value); }
         }
         ///<summary>The connector type selected by the user for the right connector</summary>
-        protected SteelFrameConnectionElements.GussetConnectorType RightConnectorType
+        public virtual SteelFrameConnectionElements.GussetConnectorType RightConnectorType
         { get { return GetConnectorType(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
         // From here on, every member uses RightColumn. The right side has no beam-position group
         // in this file, and no right single plate or directly welded members.
         set { SetConnectorType(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle section for the right connector</summary>
-        protected Section RightConnectorClipAnglesSection
+        public virtual Section RightConnectorClipAnglesSection
         { get { return GetClipAnglesSection(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             set
             { SetClipAnglesSection(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle material for the right connector</summary>
-        protected Material RightConnectorClipAnglesMaterial
+        public virtual Material RightConnectorClipAnglesMaterial
         { get { return GetClipAnglesMaterial(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             set
             { SetClipAnglesMaterial(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle long side on support for the right connector</summary>
-        protected bool RightConnectorClipAnglesLongSideOnSupport
+        public virtual bool RightConnectorClipAnglesLongSideOnSupport
         { get { return GetClipAnglesLongSideOnSupport(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             set
             { SetClipAnglesLongSideOnSupport(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle eccentricity for the right connector</summary>
-        protected double RightConnectorClipAnglesEccentricity
+        public virtual double RightConnectorClipAnglesEccentricity
         { get { return GetClipAnglesEccentricity(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             // The right clip angle eccentricity is kept apart from the lower-right values. Copying
             // between sides must be done explicitly.
@@ -531,7 +531,7 @@ namespace ConnectionDesignFramework.Joint
             { SetClipAnglesEccentricity(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> How the right connector is connected to the support </summary>
-        protected SteelFrameConnectionElements.ConnectionTypes RightConnectorWeldedToSupport
+        public virtual SteelFrameConnectionElements.ConnectionTypes RightConnectorWeldedToSupport
         { get { return GetConnectorWeldedToSupport(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             // Like its lower-right counterpart, this is a ConnectionTypes value, not a flag,
             // despite the "WeldedToSupport" name.
@@ -539,89 +539,89 @@ namespace ConnectionDesignFramework.Joint
             { SetConnectorWeldedToSupport(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle gage for the right connector</summary>
-        protected double RightConnectorClipAnglesGage
+        public virtual double RightConnectorClipAnglesGage
         { get { return GetClipAnglesGage(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             set
             { SetClipAnglesGage(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle support Nrow info</summary>
-        protected int RightConnectorClipAnglesSupportNrow
+        public virtual int RightConnectorClipAnglesSupportNrow
         { get { return GetClipAnglesSupportNrow(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             // The right connector's support bolt rows, kept apart from the lower-right values.
             set
             { SetClipAnglesSupportNrow(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle support Ncol info</summary>
-        protected int RightConnectorClipAnglesSupportNcol
+        public virtual int RightConnectorClipAnglesSupportNcol
         { get { return GetClipAnglesSupportNcol(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             set
             { SetClipAnglesSupportNcol(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle support SpaH info</summary>
-        protected double RightConnectorClipAnglesSupportSpaH
+        public virtual double RightConnectorClipAnglesSupportSpaH
         { get { return GetClipAnglesSupportSpaH(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             set
             { SetClipAnglesSupportSpaH(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle support SpaV info</summary>
-        protected double RightConnectorClipAnglesSupportSpaV
+        public virtual double RightConnectorClipAnglesSupportSpaV
         { get { return GetClipAnglesSupportSpaV(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             set
             { SetClipAnglesSupportSpaV(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle support LeH info</summary>
-        protected double RightConnectorClipAnglesSupportLeH
+        public virtual double RightConnectorClipAnglesSupportLeH
         { get { return GetClipAnglesSupportLeH(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             set
             { SetClipAnglesSupportLeH(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle support LeV info</summary>
-        protected double RightConnectorClipAnglesSupportLeV
+        public virtual double RightConnectorClipAnglesSupportLeV
         { get { return GetClipAnglesSupportLeV(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             set
             { SetClipAnglesSupportLeV(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle support bolt info</summary>
-        protected Bolt RightConnectorClipAnglesSupportBolt
+        public virtual Bolt RightConnectorClipAnglesSupportBolt
         { get { return GetClipAnglesSupportBolt(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             set
             { SetClipAnglesSupportBolt(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle support hole type info</summary>
-        protected SteelFrameConnectionElements.HoleTypes RightConnectorClipAnglesSupportHoleType
+        public virtual SteelFrameConnectionElements.HoleTypes RightConnectorClipAnglesSupportHoleType
         { get { return GetClipAnglesSupportHoleType(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             // Right-side hole type. The slot direction below is a separate setting.
             set
             { SetClipAnglesSupportHoleType(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle support vert slot info</summary>
-        protected SteelFrameConnectionElements.SlotDirection RightConnectorClipAnglesSupportVertSlot
+        public virtual SteelFrameConnectionElements.SlotDirection RightConnectorClipAnglesSupportVertSlot
         { get { return GetClipAnglesSupportVertSlot(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             set
             { SetClipAnglesSupportVertSlot(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle support weld info</summary>
-        protected Weld RightConnectorClipAnglesSupportWeld
+        public virtual Weld RightConnectorClipAnglesSupportWeld
         { get { return GetClipAnglesSupportWeld(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             // The right support weld is a separate Weld slot from the lower-right one.
             set
             { SetClipAnglesSupportWeld(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle support weld D info</summary>
-        protected int RightConnectorClipAnglesSupportWeldD
+        public virtual int RightConnectorClipAnglesSupportWeldD
         { get { return GetClipAnglesSupportWeldD(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             set
             { SetClipAnglesSupportWeldD(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> The clip angle support weld size info</summary>
-        protected double RightConnectorClipAnglesSupportWeldSize
+        public virtual double RightConnectorClipAnglesSupportWeldSize
         { get { return GetClipAnglesSupportWeldSize(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             // WeldSize is a double and is stored apart from WeldD above.
             set
             { SetClipAnglesSupportWeldSize(SteelFrameConnectionElements.ConnectorPosition.RightColumn, value); } }
 
         ///<summary> How the right connector is connected to the beam </summary>
-        protected SteelFrameConnectionElements.ConnectionTypes RightConnectorWeldedToBeam
+        public virtual SteelFrameConnectionElements.ConnectionTypes RightConnectorWeldedToBeam
         { get { return GetConnectorWeldedToBeam(SteelFrameConnectionElements.ConnectorPosition.RightColumn); }
             // The right connector's beam-side connection type is the last right-side setting
             // shown. The right clip angle beam-side bolts, holes, welds and length have no

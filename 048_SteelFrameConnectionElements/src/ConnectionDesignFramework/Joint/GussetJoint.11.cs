@@ -13,7 +13,7 @@ namespace ConnectionDesignFramework.Joint
 
         //Clip Angles
         /** The number of Rows a bolt Group has. */
-        protected int RightConnectorClipAnglesBeamNrow
+        public virtual int RightConnectorClipAnglesBeamNrow
         {
             get
             {
@@ -32,7 +32,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** The number of Cols a bolt Group has. */
-        protected int RightConnectorClipAnglesBeamNcol
+        public virtual int RightConnectorClipAnglesBeamNcol
         {
             get
             {
@@ -45,7 +45,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** Spacing between the Cols of bolts. */
-        protected double RightConnectorClipAnglesBeamSpaH
+        public virtual double RightConnectorClipAnglesBeamSpaH
         {
             get
             {
@@ -59,7 +59,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** Spacing between the Rows of bolts. */
-        protected double RightConnectorClipAnglesBeamSpaV
+        public virtual double RightConnectorClipAnglesBeamSpaV
         {
             get
             {
@@ -73,7 +73,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** Horizontal distance between the first Col of bolts and the weld toe. */
-        protected double RightConnectorClipAnglesBeamLeH
+        public virtual double RightConnectorClipAnglesBeamLeH
         {
             get
             {
@@ -87,7 +87,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** Vertical distance between the last rowm of bolts and the weld toe. */
-        protected double RightConnectorClipAnglesBeamLeV
+        public virtual double RightConnectorClipAnglesBeamLeV
         {
             get
             {
@@ -100,7 +100,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The bolt of this bolt group. */
-        protected ConnectionDesignFramework.Database.Bolt RightConnectorClipAnglesBeamBolt
+        public virtual ConnectionDesignFramework.Database.Bolt RightConnectorClipAnglesBeamBolt
         {
             get
             {
@@ -113,7 +113,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The Bolt geometry drawn on the clip angles */
-        protected BIM.HoleTypes RightConnectorClipAnglesBeamHoleType
+        public virtual BIM.HoleTypes RightConnectorClipAnglesBeamHoleType
         {
             get
             {
@@ -126,7 +126,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The Bolt slot direciton drawn on the clip angles */
-        protected BIM.SlotDirection RightConnectorClipAnglesBeamVertSlot
+        public virtual BIM.SlotDirection RightConnectorClipAnglesBeamVertSlot
         {
             get
             {
@@ -140,7 +140,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The weld for this bolt group. */
-        protected ConnectionDesignFramework.Database.Weld RightConnectorClipAnglesBeamWeld
+        public virtual ConnectionDesignFramework.Database.Weld RightConnectorClipAnglesBeamWeld
         {
             get
             {
@@ -154,7 +154,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The number of welds in this weld group. */
-        protected int RightConnectorClipAnglesBeamWeldD
+        public virtual int RightConnectorClipAnglesBeamWeldD
         {
             get
             {
@@ -167,7 +167,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The size of welds in this weld group. */
-        protected double RightConnectorClipAnglesBeamWeldSize
+        public virtual double RightConnectorClipAnglesBeamWeldSize
         {
             get
             {
@@ -181,7 +181,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The length of the clip angles  */
-        protected double RightConnectorClipAnglesLength
+        public virtual double RightConnectorClipAnglesLength
         {
             get
             {
@@ -197,7 +197,7 @@ namespace ConnectionDesignFramework.Joint
 
         //Singple plate
         /** thickness of the single plate */
-        protected double RightConnectorSinglePlatetp
+        public virtual double RightConnectorSinglePlatetp
         {
             get
             {
@@ -211,7 +211,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The material of the Single Plate. */
-        protected ConnectionDesignFramework.Database.Material RightConnectorSinglePlateMaterial
+        public virtual ConnectionDesignFramework.Database.Material RightConnectorSinglePlateMaterial
         {
             get
             {
@@ -224,7 +224,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The number of rows in the Single plate bolt group. */
-        protected int RightConnectorSinglePlateBeamNrow
+        public virtual int RightConnectorSinglePlateBeamNrow
         {
             get
             {
@@ -237,7 +237,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The number of cols in the Single plate bolt group. */
-        protected int RightConnectorSinglePlateBeamNcol
+        public virtual int RightConnectorSinglePlateBeamNcol
         {
             get
             {
@@ -250,7 +250,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** Spacing between the cols of bolts in the Single plate bolt group. */
-        protected double RightConnectorSinglePlateBeamSpaH
+        public virtual double RightConnectorSinglePlateBeamSpaH
         {
             get
             {
@@ -263,7 +263,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** Spacing between the rows of bolts in the Single plate bolt group. */
-        protected double RightConnectorSinglePlateBeamSpaV
+        public virtual double RightConnectorSinglePlateBeamSpaV
         {
             get
             {
@@ -276,7 +276,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** Vertical distance between the last row of bolts in the Single plate bolt group and the connecting flange of the column. */
-        protected double RightConnectorSinglePlateBeamLeV
+        public virtual double RightConnectorSinglePlateBeamLeV
         {
             get
             {
@@ -289,7 +289,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** Horizontal distance between the first col of bolts in the Single plate bolt group and the connecting edge of the plate */
-        protected double RightConnectorSinglePlateBeamLeH
+        public virtual double RightConnectorSinglePlateBeamLeH
         {
             get
             {
@@ -302,7 +302,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** setback of the single plate away from the beam web */
-        protected double RightConnectorSinglePlatea
+        public virtual double RightConnectorSinglePlatea
         {
             get
             {
@@ -315,7 +315,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The bolt of the single plate to beam connection. */
-        protected ConnectionDesignFramework.Database.Bolt RightConnectorSinglePlateBeamBolt
+        public virtual ConnectionDesignFramework.Database.Bolt RightConnectorSinglePlateBeamBolt
         {
             get
             {
@@ -331,7 +331,7 @@ namespace ConnectionDesignFramework.Joint
         /// <summary>
         /// The hole type of the right single plate's beam-side bolts.
         /// </summary>
-        protected BIM.HoleTypes RightConnectorSinglePlateBeamHoleType
+        public virtual BIM.HoleTypes RightConnectorSinglePlateBeamHoleType
         {
             get
             {
@@ -347,7 +347,7 @@ namespace ConnectionDesignFramework.Joint
         /// <summary>
         /// The slot direction of the right single plate's beam-side holes.
         /// </summary>
-        protected BIM.SlotDirection RightConnectorSinglePlateBeamVertSlot
+        public virtual BIM.SlotDirection RightConnectorSinglePlateBeamVertSlot
         {
             get
             {
@@ -360,7 +360,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The weld of the single plate support connection. */
-        protected ConnectionDesignFramework.Database.Weld RightConnectorSinglePlateSupportWeld
+        public virtual ConnectionDesignFramework.Database.Weld RightConnectorSinglePlateSupportWeld
         {
             get
             {
@@ -374,7 +374,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The number of welds of the single plate support connection. */
-        protected int RightConnectorSinglePlateSupportWeldD
+        public virtual int RightConnectorSinglePlateSupportWeldD
         {
             get
             {
@@ -387,7 +387,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The weld size of the single plate support connection. */
-        protected double RightConnectorSinglePlateSupportWeldSize
+        public virtual double RightConnectorSinglePlateSupportWeldSize
         {
             get
             {
@@ -403,7 +403,7 @@ namespace ConnectionDesignFramework.Joint
         /// <summary>
         /// The eccentricity of the right single plate, stored per position.
         /// </summary>
-        protected double RightConnectorSinglePlateEccentricity
+        public virtual double RightConnectorSinglePlateEccentricity
             {
             get
             {
@@ -418,7 +418,7 @@ namespace ConnectionDesignFramework.Joint
 
         //End Plate
         /** The type of EndPlate. */
-        protected BIM.ExtendedPlateConfiguration RightColumnBEPlateType
+        public virtual BIM.ExtendedPlateConfiguration RightColumnBEPlateType
         {
             get
             {
@@ -433,7 +433,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** the material of the EndPlate. */
-        protected ConnectionDesignFramework.Database.Material RightColumnEndPlateMaterial
+        public virtual ConnectionDesignFramework.Database.Material RightColumnEndPlateMaterial
         {
             get
             {
@@ -446,7 +446,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The thickness of the EndPlate in the right side of the gusset. */
-        protected double RightColumnEndPlateThickness
+        public virtual double RightColumnEndPlateThickness
         {
             get
             {
@@ -460,7 +460,7 @@ namespace ConnectionDesignFramework.Joint
         }
         
         /** The edge distance from the top of the plate to the top of the gusset plate. */
-        protected double RightColumnFlushExtensionDistance
+        public virtual double RightColumnFlushExtensionDistance
         {
             get
             {
@@ -474,7 +474,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The edge distance from the bottom of the plate to the bottom of the gusset plate. */
-        protected double RightColumnBottomFlushExtensionDistance
+        public virtual double RightColumnBottomFlushExtensionDistance
         {
             get
             {
@@ -488,7 +488,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The Weld Type Drawn for the top connection to the gusset plate */
-        protected BIM.WeldTypeDraw RightColumnBeamTopFlangeWeldType
+        public virtual BIM.WeldTypeDraw RightColumnBeamTopFlangeWeldType
         {
             get
             {
@@ -501,7 +501,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The Weld Type Drawn for the bottom connection to the gusset plate */
-        protected BIM.WeldTypeDraw RightColumnBeamBottomFlangeWeldType
+        public virtual BIM.WeldTypeDraw RightColumnBeamBottomFlangeWeldType
         {
             get
             {
@@ -515,7 +515,7 @@ namespace ConnectionDesignFramework.Joint
         }
         //top flange
         /** The weld between the endplate and the top beam flange. */
-        protected ConnectionDesignFramework.Database.Weld RightColumnBeamTopFlangeWeld
+        public virtual ConnectionDesignFramework.Database.Weld RightColumnBeamTopFlangeWeld
         {
             get
             {
@@ -529,7 +529,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** Number of top beam flange welds. */
-        protected int RightColumnBeamTopFlangeWeldD
+        public virtual int RightColumnBeamTopFlangeWeldD
         {
             get
             {
@@ -542,7 +542,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The size of each top beam flange weld. */
-        protected double RightColumnBeamTopFlangeWeldSize
+        public virtual double RightColumnBeamTopFlangeWeldSize
         {
             get
             {
@@ -556,7 +556,7 @@ namespace ConnectionDesignFramework.Joint
         }
         //bottom flange
         /** The weld between the endplate and the bottom beam flange. */
-        protected ConnectionDesignFramework.Database.Weld RightColumnBeamBottomFlangeWeld
+        public virtual ConnectionDesignFramework.Database.Weld RightColumnBeamBottomFlangeWeld
         {
             get
             {
@@ -569,7 +569,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The weld size between the endplate and the bottom beam flange. */
-        protected double RightColumnBeamBottomFlangeWeldSize
+        public virtual double RightColumnBeamBottomFlangeWeldSize
         {
             get
             {
@@ -582,7 +582,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The number of welds between the endplate and the bottom beam flange. */
-        protected int RightColumnBeamBottomFlangeWeldD
+        public virtual int RightColumnBeamBottomFlangeWeldD
         {
             get
             {
@@ -596,7 +596,7 @@ namespace ConnectionDesignFramework.Joint
         }
         //web
         /** The weld between the endplate and the beam web. */
-        protected ConnectionDesignFramework.Database.Weld RightColumnBeamWebWeld
+        public virtual ConnectionDesignFramework.Database.Weld RightColumnBeamWebWeld
         {
             get
             {
@@ -610,7 +610,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The weld size between the endplate and the beam web. */
-        protected double RightColumnBeamWebWeldSize
+        public virtual double RightColumnBeamWebWeldSize
         {
             get
             {
@@ -623,7 +623,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The number of welds between the endplate and the beam web. */
-        protected int RightColumnBeamWebWeldD
+        public virtual int RightColumnBeamWebWeldD
         {
             get
             {
@@ -636,7 +636,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
         /** The bolt of the end plate support connection */
-        protected ConnectionDesignFramework.Database.Bolt RightColumnBoltsSupport
+        public virtual ConnectionDesignFramework.Database.Bolt RightColumnBoltsSupport
         {
             get
             {
@@ -653,7 +653,7 @@ namespace ConnectionDesignFramework.Joint
         /// The support hole type and the plate hole type are stored apart, so each side of the
         /// bolted joint can have its own hole.
         /// </summary>
-        protected BIM.HoleTypes RightColumnSupportHoleType { get
+        public virtual BIM.HoleTypes RightColumnSupportHoleType { get
             {
                 // Reads the hole type on the support side.
                 return GetBoltedEndPlateSupportHoleType(SteelFrameConnectionElements.ConnectorPosition.RightColumn);
@@ -666,7 +666,7 @@ namespace ConnectionDesignFramework.Joint
         /// <summary>
         /// The slot direction of the holes on the support side.
         /// </summary>
-        protected BIM.SlotDirection RightColumnSupportVertSlot
+        public virtual BIM.SlotDirection RightColumnSupportVertSlot
         {
             get
             {
@@ -685,7 +685,7 @@ namespace ConnectionDesignFramework.Joint
         /// <summary>
         /// The hole type in the end plate itself, as distinct from the support.
         /// </summary>
-        protected BIM.HoleTypes RightColumnPlateHoleType { get
+        public virtual BIM.HoleTypes RightColumnPlateHoleType { get
             {
                 // Reads the end plate's own hole type.
                 return GetBoltedEndPlateHoleType(SteelFrameConnectionElements.ConnectorPosition.RightColumn);
@@ -698,7 +698,7 @@ namespace ConnectionDesignFramework.Joint
         /// <summary>
         /// The slot direction of the end plate's own holes.
         /// </summary>
-        protected BIM.SlotDirection RightColumnPlateVertSlot
+        public virtual BIM.SlotDirection RightColumnPlateVertSlot
         {
             get
             {
@@ -719,7 +719,7 @@ namespace ConnectionDesignFramework.Joint
         #region endplate general
 
         /** The spacing between the colomns. */
-        protected double RightColumnSupportSpaH
+        public virtual double RightColumnSupportSpaH
         {
             get
             {
@@ -733,7 +733,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** The vertical edge distance of the plate. */
-        protected double RightColumnPlateLeV
+        public virtual double RightColumnPlateLeV
         {
             get
             {
@@ -747,7 +747,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** The horizontal edge distance of the plate . */
-        protected double RightColumnPlateLeH
+        public virtual double RightColumnPlateLeH
         {
             get
             {
@@ -761,7 +761,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** Number of bolt rows on the outer top flange */
-        protected int RightColumnOuterTopBoltRow
+        public virtual int RightColumnOuterTopBoltRow
         {
             get
             {
@@ -776,7 +776,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** The vertical spacing of the bolts on the outer top beam flange */
-        protected double RightColumnOuterTopBoltSpaV
+        public virtual double RightColumnOuterTopBoltSpaV
         {
             get
             {
@@ -790,7 +790,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** The vertical distance between the beam flange and the bolts on the outer beam flange */
-        protected double RightColumnOuterTopBoltBeamFlangeDistance
+        public virtual double RightColumnOuterTopBoltBeamFlangeDistance
         {
             get
             {
@@ -804,7 +804,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** Number of bolt rows on the inner top flange */
-        protected int RightColumnInnerTopBoltRow
+        public virtual int RightColumnInnerTopBoltRow
         {
             get
             {
@@ -818,7 +818,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** The vertical distance between the beam flange and the bolts on the inner beam flange */
-        protected double RightColumnInnerTopBoltBeamFlangeDistance
+        public virtual double RightColumnInnerTopBoltBeamFlangeDistance
         {
             get
             {
@@ -832,7 +832,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** The vertical spacing of the bolts on the inner top beam flange */
-        protected double RightColumnInnerTopBoltSpaV
+        public virtual double RightColumnInnerTopBoltSpaV
         {
             get
             {
@@ -846,7 +846,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** Number of bolt rows on the inner bottom flange */
-        protected int RightColumnInnerBottomBoltRow
+        public virtual int RightColumnInnerBottomBoltRow
         {
             get
             {
@@ -860,7 +860,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** The vertical distance between the beam flange and the bolts on the inner beam flange */
-        protected double RightColumnInnerBottomBoltBeamFlangeDistance
+        public virtual double RightColumnInnerBottomBoltBeamFlangeDistance
         {
             get
             {
@@ -874,7 +874,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** The vertical spacing of the bolts on the inner bottom beam flange */
-        protected double RightColumnInnerBottomBoltSpaV
+        public virtual double RightColumnInnerBottomBoltSpaV
         {
             get
             {
@@ -888,7 +888,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** Number of bolt rows on the outer bottom flange */
-        protected int RightColumnOuterBottomBoltRow
+        public virtual int RightColumnOuterBottomBoltRow
         {
             get
             {
@@ -902,7 +902,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** The vertical spacing of the bolts on the outer bottom beam flange */
-        protected double RightColumnOuterBottomBoltSpaV
+        public virtual double RightColumnOuterBottomBoltSpaV
         {
             get
             {
@@ -916,7 +916,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** The vertical distance between the beam flange and the bolts on the bottom beam flange */
-        protected double RightColumnOuterBottomBeamFlangeDistance
+        public virtual double RightColumnOuterBottomBeamFlangeDistance
         {
             get
             {
@@ -931,7 +931,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /** The horizontal distance between the column edge and the end of the connection. */
-        protected double RightColumnEdgeDistance { get; set; }
+        public virtual double RightColumnEdgeDistance { get; set; }
 
         /** whether the beam is clipped within the gusset or if the beam is going behind the gusset */
         protected BIM.BuiltUpIFlangePosition RightBeamFlangePosition { get; set; }
@@ -944,7 +944,7 @@ namespace ConnectionDesignFramework.Joint
         /// Whether the right end plate connects to the gusset. It is stored with the other end
         /// plate settings for the right column.
         /// </summary>
-        protected bool RightColumnEndPlateConnectedToGusset
+        public virtual bool RightColumnEndPlateConnectedToGusset
         {
             get
             {
@@ -965,7 +965,7 @@ namespace ConnectionDesignFramework.Joint
         #region Left Connector Properties
         //Configuration Data
         //! Type of connector to use
-        protected BIM.GussetConnectorType LeftConnectorType
+        public virtual BIM.GussetConnectorType LeftConnectorType
         {
             get
             {
@@ -983,7 +983,7 @@ namespace ConnectionDesignFramework.Joint
 
         //Clip Angle Connections
         //! Section for clip angles
-        protected ConnectionDesignFramework.Database.Section LeftConnectorClipAnglesSection
+        public virtual ConnectionDesignFramework.Database.Section LeftConnectorClipAnglesSection
         {
             get
             {
@@ -998,7 +998,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //!Material for the clip angles
-        protected ConnectionDesignFramework.Database.Material LeftConnectorClipAnglesMaterial
+        public virtual ConnectionDesignFramework.Database.Material LeftConnectorClipAnglesMaterial
         {
             get
             {
@@ -1014,7 +1014,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! Whether the long side of the clip angle is on the support
-        protected bool LeftConnectorClipAnglesLongSideOnSupport
+        public virtual bool LeftConnectorClipAnglesLongSideOnSupport
         {
             get
             {
@@ -1029,7 +1029,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! horizontal distance from the support (column) to the edge of the gusset
-        protected double LeftConnectorClipAnglesEccentricity
+        public virtual double LeftConnectorClipAnglesEccentricity
         {
             get
             {
@@ -1044,7 +1044,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! Whether the clip angles are welded to the support.
-        protected BIM.ConnectionTypes LeftConnectorWeldedToSupport
+        public virtual BIM.ConnectionTypes LeftConnectorWeldedToSupport
         {
             get
             {
@@ -1060,7 +1060,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! Length of the clip angles, from gusket edge to support
-        protected double LeftConnectorClipAnglesGage
+        public virtual double LeftConnectorClipAnglesGage
         {
             get
             {
@@ -1075,7 +1075,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! Number of rows of bolts
-        protected int LeftConnectorClipAnglesSupportNrow
+        public virtual int LeftConnectorClipAnglesSupportNrow
         {
             get
             {
@@ -1091,7 +1091,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! Number of bolt columns
-        protected int LeftConnectorClipAnglesSupportNcol
+        public virtual int LeftConnectorClipAnglesSupportNcol
         {
             get
             {
@@ -1106,7 +1106,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! horizontal bolt spacing
-        protected double LeftConnectorClipAnglesSupportSpaH
+        public virtual double LeftConnectorClipAnglesSupportSpaH
         {
             get
             {
@@ -1121,7 +1121,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! Vertical bolt spacing
-        protected double LeftConnectorClipAnglesSupportSpaV
+        public virtual double LeftConnectorClipAnglesSupportSpaV
         {
             get
             {
@@ -1136,7 +1136,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! horizontal edge spacing - from first column of bolts to gusset edge
-        protected double LeftConnectorClipAnglesSupportLeH
+        public virtual double LeftConnectorClipAnglesSupportLeH
         {
             get
             {
@@ -1151,7 +1151,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! vertical edge spacing - from last column of bolts to gusset edge
-        protected double LeftConnectorClipAnglesSupportLeV
+        public virtual double LeftConnectorClipAnglesSupportLeV
         {
             get
             {
@@ -1166,7 +1166,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! Bolt between clip anlges and support
-        protected ConnectionDesignFramework.Database.Bolt LeftConnectorClipAnglesSupportBolt
+        public virtual ConnectionDesignFramework.Database.Bolt LeftConnectorClipAnglesSupportBolt
         {
             get
             {
@@ -1181,7 +1181,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! type of bolt hole
-        protected BIM.HoleTypes LeftConnectorClipAnglesSupportHoleType
+        public virtual BIM.HoleTypes LeftConnectorClipAnglesSupportHoleType
         {
 
             get
@@ -1199,7 +1199,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! vertical slot direction in clip connection holes
-        protected BIM.SlotDirection LeftConnectorClipAnglesSupportVertSlot
+        public virtual BIM.SlotDirection LeftConnectorClipAnglesSupportVertSlot
         {
 
             get
@@ -1217,7 +1217,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! Weld in-between clip angles and support
-        protected ConnectionDesignFramework.Database.Weld LeftConnectorClipAnglesSupportWeld
+        public virtual ConnectionDesignFramework.Database.Weld LeftConnectorClipAnglesSupportWeld
         {
 
             get
@@ -1235,7 +1235,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! Number of welds
-        protected int LeftConnectorClipAnglesSupportWeldD
+        public virtual int LeftConnectorClipAnglesSupportWeldD
         {
             get
             {
@@ -1252,7 +1252,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! Size of welds
-        protected double LeftConnectorClipAnglesSupportWeldSize
+        public virtual double LeftConnectorClipAnglesSupportWeldSize
         {
 
             get
@@ -1267,7 +1267,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! Whether the clip angles are welded to the beam.
-        protected BIM.ConnectionTypes LeftConnectorWeldedToBeam
+        public virtual BIM.ConnectionTypes LeftConnectorWeldedToBeam
         {
             get
             {
@@ -1286,7 +1286,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! Number of rows of bolts
-        protected int LeftConnectorClipAnglesBeamNrow
+        public virtual int LeftConnectorClipAnglesBeamNrow
         {
             get
             {
@@ -1306,7 +1306,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! Number of bolt columns
-        protected int LeftConnectorClipAnglesBeamNcol
+        public virtual int LeftConnectorClipAnglesBeamNcol
         {
             get
             {
@@ -1323,7 +1323,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! horizontal bolt spacing
-        protected double LeftConnectorClipAnglesBeamSpaH
+        public virtual double LeftConnectorClipAnglesBeamSpaH
         {
             get
             {
@@ -1339,7 +1339,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         //! Vertical bolt spacing
-        protected double LeftConnectorClipAnglesBeamSpaV
+        public virtual double LeftConnectorClipAnglesBeamSpaV
         {
             get
             {

@@ -306,7 +306,7 @@ namespace ConnectionDesignFramework.Joint
         /// ConnectorPosition.LeftColumn. Reading one before that connector exists goes through
         /// m_connectors, which throws on a missing key.
         /// </summary>
-        protected double LeftConnectorClipAnglesBeamLeH
+        public virtual double LeftConnectorClipAnglesBeamLeH
         {
             get
             {
@@ -318,7 +318,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected double LeftConnectorClipAnglesBeamLeV
+        public virtual double LeftConnectorClipAnglesBeamLeV
         {
             get
             {
@@ -330,7 +330,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected Database.Bolt LeftConnectorClipAnglesBeamBolt
+        public virtual Database.Bolt LeftConnectorClipAnglesBeamBolt
         {
             get
             {
@@ -342,7 +342,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected HoleTypes LeftConnectorClipAnglesBeamHoleType
+        public virtual HoleTypes LeftConnectorClipAnglesBeamHoleType
         {
             get
             {
@@ -354,7 +354,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected SlotDirection LeftConnectorClipAnglesBeamVertSlot
+        public virtual SlotDirection LeftConnectorClipAnglesBeamVertSlot
         {
             get
             {
@@ -366,7 +366,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected Weld LeftConnectorClipAnglesBeamWeld
+        public virtual Weld LeftConnectorClipAnglesBeamWeld
         {
             get
             {
@@ -378,7 +378,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected int LeftConnectorClipAnglesBeamWeldD
+        public virtual int LeftConnectorClipAnglesBeamWeldD
         {
             get
             {
@@ -390,7 +390,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected double LeftConnectorClipAnglesBeamWeldSize
+        public virtual double LeftConnectorClipAnglesBeamWeldSize
         {
             get
             {
@@ -402,7 +402,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected double LeftConnectorClipAnglesLength
+        public virtual double LeftConnectorClipAnglesLength
         {
             get
             {
@@ -417,7 +417,7 @@ namespace ConnectionDesignFramework.Joint
         /// <summary>
         /// Plate thickness for the left-column single-plate connector.
         /// </summary>
-        protected double LeftConnectorSinglePlatetp
+        public virtual double LeftConnectorSinglePlatetp
         {
             get
             {
@@ -429,7 +429,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected Material LeftConnectorSinglePlateMaterial
+        public virtual Material LeftConnectorSinglePlateMaterial
         {
             get
             {
@@ -444,7 +444,7 @@ namespace ConnectionDesignFramework.Joint
         /// <summary>
         /// Bolt row and column counts for the single plate on the beam side.
         /// </summary>
-        protected int LeftConnectorSinglePlateBeamNrow
+        public virtual int LeftConnectorSinglePlateBeamNrow
         {
             get
             {
@@ -456,7 +456,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected int LeftConnectorSinglePlateBeamNcol
+        public virtual int LeftConnectorSinglePlateBeamNcol
         {
             get
             {
@@ -468,7 +468,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected double LeftConnectorSinglePlateBeamSpaH
+        public virtual double LeftConnectorSinglePlateBeamSpaH
         {
             get
             {
@@ -480,7 +480,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected double LeftConnectorSinglePlateBeamSpaV
+        public virtual double LeftConnectorSinglePlateBeamSpaV
         {
             get
             {
@@ -492,7 +492,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected double LeftConnectorSinglePlateBeamLeV
+        public virtual double LeftConnectorSinglePlateBeamLeV
         {
             get
             {
@@ -504,7 +504,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected double LeftConnectorSinglePlateBeamLeH
+        public virtual double LeftConnectorSinglePlateBeamLeH
         {
             get
             {
@@ -516,7 +516,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected double LeftConnectorSinglePlatea
+        public virtual double LeftConnectorSinglePlatea
         {
             get
             {
@@ -528,7 +528,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected Database.Bolt LeftConnectorSinglePlateBeamBolt
+        public virtual Database.Bolt LeftConnectorSinglePlateBeamBolt
         {
             get
             {
@@ -540,7 +540,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected HoleTypes LeftConnectorSinglePlateBeamHoleType
+        public virtual HoleTypes LeftConnectorSinglePlateBeamHoleType
         {
             get
             {
@@ -552,7 +552,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected SlotDirection LeftConnectorSinglePlateBeamVertSlot
+        public virtual SlotDirection LeftConnectorSinglePlateBeamVertSlot
         {
             get
             {
@@ -564,7 +564,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected Weld LeftConnectorSinglePlateSupportWeld
+        public virtual Weld LeftConnectorSinglePlateSupportWeld
         {
             get
             {
@@ -588,7 +588,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected int LeftConnectorSinglePlateSupportWeldD
+        public virtual int LeftConnectorSinglePlateSupportWeldD
         {
             get
             {

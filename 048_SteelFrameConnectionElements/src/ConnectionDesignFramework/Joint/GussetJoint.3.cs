@@ -14,6 +14,7 @@ using SteelFrameConnectionElements.Plates;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
     public abstract partial class GussetJoint : JointDxf
     {
         /// <summary>

@@ -619,7 +619,7 @@ namespace ConnectionDesignFramework.Joint
 			}
 			// In manual geometry mode the gusset plate's own LH is reported; otherwise the brace's
 			// computed horizontal length is used, so the two may differ for the same brace.
-			if (m_manualGeometry.IsManualMethod())
+			if (SFCE.GussetDimensionCalculationMethodExtension.IsManualMethod(m_manualGeometry))
 			{
 				return GetBrace(Index).GussetPlate.LH;
 			}

@@ -1,7 +1,6 @@
 using ConnectionDesignFramework.Database;
 using System.Management.Instrumentation;
 using SteelFrameConnectionElements;
-using static ConnectionDesignFramework.Utility.MiscellaneousUtility;
 
 namespace ConnectionDesignFramework.Joint
 {
@@ -422,7 +421,7 @@ namespace ConnectionDesignFramework.Joint
                 SetSinglePlateMaterial(ConnectorPosition.LowerLeftColumn, value);
             }
         }
-        protected int LowerLeftConnectorColumnSinglePlateBeamNrow
+        public virtual int LowerLeftConnectorColumnSinglePlateBeamNrow
         {
             get
             {
@@ -433,7 +432,7 @@ namespace ConnectionDesignFramework.Joint
                 SetSinglePlateBeamNrow(ConnectorPosition.LowerLeftColumn, value);
             }
         }
-        protected int LowerLeftConnectorColumnSinglePlateBeamNcol
+        public virtual int LowerLeftConnectorColumnSinglePlateBeamNcol
         {
             get
             {
@@ -444,7 +443,7 @@ namespace ConnectionDesignFramework.Joint
                 SetSinglePlateBeamNcol(ConnectorPosition.LowerLeftColumn, value);
             }
         }
-        protected double LowerLeftConnectorColumnSinglePlateBeamSpaH
+        public virtual double LowerLeftConnectorColumnSinglePlateBeamSpaH
         {
             get
             {
@@ -455,7 +454,7 @@ namespace ConnectionDesignFramework.Joint
                 SetSinglePlateBeamSpaH(ConnectorPosition.LowerLeftColumn, value);
             }
         }
-        protected double LowerLeftConnectorColumnSinglePlateBeamSpaV
+        public virtual double LowerLeftConnectorColumnSinglePlateBeamSpaV
         {
             get
             {
@@ -470,7 +469,7 @@ namespace ConnectionDesignFramework.Joint
         /// The LeV property comes before LeH here, the reverse of the clip-angle order. Each still
         /// maps to the helper with the matching suffix.
         /// </summary>
-        protected double LowerLeftConnectorColumnSinglePlateBeamLeV
+        public virtual double LowerLeftConnectorColumnSinglePlateBeamLeV
         {
             get
             {
@@ -481,7 +480,7 @@ namespace ConnectionDesignFramework.Joint
                 SetSinglePlateBeamLeV(ConnectorPosition.LowerLeftColumn, value);
             }
         }
-        protected double LowerLeftConnectorColumnSinglePlateBeamLeH
+        public virtual double LowerLeftConnectorColumnSinglePlateBeamLeH
         {
             get
             {
@@ -495,7 +494,7 @@ namespace ConnectionDesignFramework.Joint
         /// <summary>
         /// Singleplatea is forwarded as is to GetSinglePlatea/SetSinglePlatea for LowerLeftColumn.
         /// </summary>
-        protected double LowerLeftConnectorColumnSinglePlatea
+        public virtual double LowerLeftConnectorColumnSinglePlatea
         {
             get
             {
@@ -507,7 +506,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected ConnectionDesignFramework.Database.Bolt LowerLeftConnectorColumnSinglePlateBeamBolt
+        public virtual ConnectionDesignFramework.Database.Bolt LowerLeftConnectorColumnSinglePlateBeamBolt
         {
             get
             {
@@ -518,7 +517,7 @@ namespace ConnectionDesignFramework.Joint
                 SetSinglePlateBeamBolt(ConnectorPosition.LowerLeftColumn, value);
             }
         }
-        protected HoleTypes LowerLeftConnectorColumnSinglePlateBeamHoleType
+        public virtual HoleTypes LowerLeftConnectorColumnSinglePlateBeamHoleType
         {
             get
             {
@@ -529,7 +528,7 @@ namespace ConnectionDesignFramework.Joint
                 SetSinglePlateBeamHoleType(ConnectorPosition.LowerLeftColumn, value);
             }
         }
-        protected SlotDirection LowerLeftConnectorColumnSinglePlateBeamVertSlot
+        public virtual SlotDirection LowerLeftConnectorColumnSinglePlateBeamVertSlot
         {
             get
             {
@@ -545,7 +544,7 @@ namespace ConnectionDesignFramework.Joint
         /// Only the support-side weld is exposed for the single plate at this position. Its WeldD
         /// and WeldSize follow in separate properties.
         /// </summary>
-        protected Weld LowerLeftConnectorColumnSinglePlateSupportWeld
+        public virtual Weld LowerLeftConnectorColumnSinglePlateSupportWeld
         {
             get
             {
@@ -556,7 +555,7 @@ namespace ConnectionDesignFramework.Joint
                 SetSinglePlateSupportWeld(ConnectorPosition.LowerLeftColumn, value);
             }
         }
-        protected int LowerLeftConnectorColumnSinglePlateSupportWeldD
+        public virtual int LowerLeftConnectorColumnSinglePlateSupportWeldD
         {
             get
             {
@@ -571,7 +570,7 @@ namespace ConnectionDesignFramework.Joint
         /// The getter calls GetSinglePlateSupportWeldsize and the setter calls
         /// SetSinglePlateSupportWeldSize. Keep both names exactly as written when renaming helpers.
         /// </summary>
-        protected double LowerLeftConnectorColumnSinglePlateSupportWeldSize
+        public virtual double LowerLeftConnectorColumnSinglePlateSupportWeldSize
         {
             get
             {
@@ -587,7 +586,7 @@ namespace ConnectionDesignFramework.Joint
         /// This eccentricity is separate from the clip-angle eccentricity at the same position,
         /// because it goes through a different helper.
         /// </summary>
-        protected double LowerLeftConnectorColumnSinglePlateEccentricity
+        public virtual double LowerLeftConnectorColumnSinglePlateEccentricity
         {
             get
             {
@@ -603,7 +602,7 @@ namespace ConnectionDesignFramework.Joint
         /// The directly welded beam uses its own weld helpers, independent of the clip-angle and
         /// single-plate welds.
         /// </summary>
-        protected Weld LowerLeftConnectorColumnDirectlyWeldedBeamWeld
+        public virtual Weld LowerLeftConnectorColumnDirectlyWeldedBeamWeld
         {
             get
             {
@@ -614,7 +613,7 @@ namespace ConnectionDesignFramework.Joint
                 SetDirectlyWeldedBeamWeld(ConnectorPosition.LowerLeftColumn, value);
             }
         }
-        protected int LowerLeftConnectorColumnDirectlyWeldedBeamWeldD
+        public virtual int LowerLeftConnectorColumnDirectlyWeldedBeamWeldD
         {
             get
             {
@@ -625,7 +624,7 @@ namespace ConnectionDesignFramework.Joint
                 SetDirectlyWeldedBeamWeldD(ConnectorPosition.LowerLeftColumn, value);
             }
         }
-        protected double LowerLeftConnectorColumnDirectlyWeldedBeamWeldSize
+        public virtual double LowerLeftConnectorColumnDirectlyWeldedBeamWeldSize
         {
             get
             {
@@ -641,7 +640,7 @@ namespace ConnectionDesignFramework.Joint
         /// GetConnectorType/SetConnectorType. The clip-angle, single-plate and weld properties for
         /// this position all address the same LowerRightBeam slot, whichever type is set.
         /// </summary>
-        protected GussetConnectorType LowerRightConnectorBeamType
+        public virtual GussetConnectorType LowerRightConnectorBeamType
         {
             get
             {
@@ -656,7 +655,7 @@ namespace ConnectionDesignFramework.Joint
         /// The full Database.Section name is used for the clip-angle section, so the imported
         /// element namespaces cannot supply a same-named type.
         /// </summary>
-        protected ConnectionDesignFramework.Database.Section LowerRightConnectorBeamClipAnglesSection
+        public virtual ConnectionDesignFramework.Database.Section LowerRightConnectorBeamClipAnglesSection
         {
             get
             {
@@ -671,7 +670,7 @@ namespace ConnectionDesignFramework.Joint
         /// This is the clip-angle material for LowerRightBeam. The single-plate material for the
         /// same position is a separate property further down.
         /// </summary>
-        protected ConnectionDesignFramework.Database.Material LowerRightConnectorBeamClipAnglesMaterial
+        public virtual ConnectionDesignFramework.Database.Material LowerRightConnectorBeamClipAnglesMaterial
         {
             get
             {
@@ -686,7 +685,7 @@ namespace ConnectionDesignFramework.Joint
         /// This mirrors the LowerLeftColumn property of the same suffix, with the position switched
         /// to LowerRightBeam.
         /// </summary>
-        protected bool LowerRightConnectorBeamClipAnglesLongSideOnSupport
+        public virtual bool LowerRightConnectorBeamClipAnglesLongSideOnSupport
         {
             get
             {
@@ -698,7 +697,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected double LowerRightConnectorBeamClipAnglesEccentricity
+        public virtual double LowerRightConnectorBeamClipAnglesEccentricity
         {
             get
             {
@@ -714,7 +713,7 @@ namespace ConnectionDesignFramework.Joint
         /// This is the generic welded-to-support helper for LowerRightBeam. It is shared with any
         /// other caller that passes that position.
         /// </summary>
-        protected ConnectionTypes LowerRightConnectorBeamConnectorWeldedToSupport
+        public virtual ConnectionTypes LowerRightConnectorBeamConnectorWeldedToSupport
         {
             get
             {
@@ -726,7 +725,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected double LowerRightConnectorBeamClipAnglesGage
+        public virtual double LowerRightConnectorBeamClipAnglesGage
         {
             get
             {
@@ -742,7 +741,7 @@ namespace ConnectionDesignFramework.Joint
         /// The support-side row and column counts are int and go through separate helpers, so
         /// setting one leaves the other unchanged here.
         /// </summary>
-        protected int LowerRightConnectorBeamClipAnglesSupportNrow
+        public virtual int LowerRightConnectorBeamClipAnglesSupportNrow
         {
             get
             {
@@ -753,7 +752,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesSupportNrow(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected int LowerRightConnectorBeamClipAnglesSupportNcol
+        public virtual int LowerRightConnectorBeamClipAnglesSupportNcol
         {
             get
             {
@@ -764,7 +763,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesSupportNcol(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected double LowerRightConnectorBeamClipAnglesSupportSpaH
+        public virtual double LowerRightConnectorBeamClipAnglesSupportSpaH
         {
             get
             {
@@ -775,7 +774,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesSupportSpaH(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected double LowerRightConnectorBeamClipAnglesSupportSpaV
+        public virtual double LowerRightConnectorBeamClipAnglesSupportSpaV
         {
             get
             {
@@ -786,7 +785,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesSupportSpaV(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected double LowerRightConnectorBeamClipAnglesSupportLeH
+        public virtual double LowerRightConnectorBeamClipAnglesSupportLeH
         {
             get
             {
@@ -797,7 +796,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesSupportLeH(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected double LowerRightConnectorBeamClipAnglesSupportLeV
+        public virtual double LowerRightConnectorBeamClipAnglesSupportLeV
         {
             get
             {
@@ -813,7 +812,7 @@ namespace ConnectionDesignFramework.Joint
         /// This is the support-side bolt for LowerRightBeam. The beam-side bolt is a separate
         /// property below.
         /// </summary>
-        protected ConnectionDesignFramework.Database.Bolt LowerRightConnectorBeamClipAnglesSupportBolt
+        public virtual ConnectionDesignFramework.Database.Bolt LowerRightConnectorBeamClipAnglesSupportBolt
         {
             get
             {
@@ -824,7 +823,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesSupportBolt(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected HoleTypes LowerRightConnectorBeamClipAnglesSupportHoleType
+        public virtual HoleTypes LowerRightConnectorBeamClipAnglesSupportHoleType
         {
             get
             {
@@ -835,7 +834,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesSupportHoleType(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected SlotDirection LowerRightConnectorBeamClipAnglesSupportVertSlot
+        public virtual SlotDirection LowerRightConnectorBeamClipAnglesSupportVertSlot
         {
             get
             {
@@ -847,7 +846,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected Weld LowerRightConnectorBeamClipAnglesSupportWeld
+        public virtual Weld LowerRightConnectorBeamClipAnglesSupportWeld
         {
             get
             {
@@ -858,7 +857,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesSupportWeld(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected int LowerRightConnectorBeamClipAnglesSupportWeldD
+        public virtual int LowerRightConnectorBeamClipAnglesSupportWeldD
         {
             get
             {
@@ -869,7 +868,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesSupportWeldD(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected double LowerRightConnectorBeamClipAnglesSupportWeldSize
+        public virtual double LowerRightConnectorBeamClipAnglesSupportWeldSize
         {
             get
             {
@@ -885,7 +884,7 @@ namespace ConnectionDesignFramework.Joint
         /// The name says clip angles, but the helpers are the generic connector welded-to-beam ones
         /// for LowerRightBeam.
         /// </summary>
-        protected ConnectionTypes LowerRightConnectorBeamClipAnglesWeldedToBeam
+        public virtual ConnectionTypes LowerRightConnectorBeamClipAnglesWeldedToBeam
         {
             get
             {
@@ -897,7 +896,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected int LowerRightConnectorBeamClipAnglesBeamNrow
+        public virtual int LowerRightConnectorBeamClipAnglesBeamNrow
         {
             get
             {
@@ -908,7 +907,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesBeamNrow(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected int LowerRightConnectorBeamClipAnglesBeamNcol
+        public virtual int LowerRightConnectorBeamClipAnglesBeamNcol
         {
             get
             {
@@ -919,7 +918,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesBeamNcol(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected double LowerRightConnectorBeamClipAnglesBeamSpaH
+        public virtual double LowerRightConnectorBeamClipAnglesBeamSpaH
         {
             get
             {
@@ -930,7 +929,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesBeamSpaH(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected double LowerRightConnectorBeamClipAnglesBeamSpaV
+        public virtual double LowerRightConnectorBeamClipAnglesBeamSpaV
         {
             get
             {
@@ -941,7 +940,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesBeamSpaV(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected double LowerRightConnectorBeamClipAnglesBeamLeH
+        public virtual double LowerRightConnectorBeamClipAnglesBeamLeH
         {
             get
             {
@@ -952,7 +951,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesBeamLeH(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected double LowerRightConnectorBeamClipAnglesBeamLeV
+        public virtual double LowerRightConnectorBeamClipAnglesBeamLeV
         {
             get
             {
@@ -968,7 +967,7 @@ namespace ConnectionDesignFramework.Joint
         /// This is the beam-side bolt for LowerRightBeam, kept apart from the support-side bolt
         /// above.
         /// </summary>
-        protected ConnectionDesignFramework.Database.Bolt LowerRightConnectorBeamClipAnglesBeamBolt
+        public virtual ConnectionDesignFramework.Database.Bolt LowerRightConnectorBeamClipAnglesBeamBolt
         {
             get
             {
@@ -979,7 +978,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesBeamBolt(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected HoleTypes LowerRightConnectorBeamClipAnglesBeamHoleType
+        public virtual HoleTypes LowerRightConnectorBeamClipAnglesBeamHoleType
         {
             get
             {
@@ -990,7 +989,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesBeamHoleType(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected SlotDirection LowerRightConnectorBeamClipAnglesBeamVertSlot
+        public virtual SlotDirection LowerRightConnectorBeamClipAnglesBeamVertSlot
         {
             get
             {
@@ -1002,7 +1001,7 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        protected Weld LowerRightConnectorBeamClipAnglesBeamWeld
+        public virtual Weld LowerRightConnectorBeamClipAnglesBeamWeld
         {
             get
             {
@@ -1013,7 +1012,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesBeamWeld(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected int LowerRightConnectorBeamClipAnglesBeamWeldD
+        public virtual int LowerRightConnectorBeamClipAnglesBeamWeldD
         {
             get
             {
@@ -1024,7 +1023,7 @@ namespace ConnectionDesignFramework.Joint
                 SetClipAnglesBeamWeldD(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected double LowerRightConnectorBeamClipAnglesBeamWeldSize
+        public virtual double LowerRightConnectorBeamClipAnglesBeamWeldSize
         {
             get
             {
@@ -1040,7 +1039,7 @@ namespace ConnectionDesignFramework.Joint
         /// The clip-angle length for LowerRightBeam is stored through its own helper and is not
         /// computed here.
         /// </summary>
-        protected double LowerRightConnectorBeamClipAnglesLength
+        public virtual double LowerRightConnectorBeamClipAnglesLength
         {
             get
             {
@@ -1056,7 +1055,7 @@ namespace ConnectionDesignFramework.Joint
         /// This starts the single-plate group for LowerRightBeam. It uses the same helpers as the
         /// LowerLeftColumn group, with the position switched.
         /// </summary>
-        protected double LowerRightConnectorBeamSinglePlatetp
+        public virtual double LowerRightConnectorBeamSinglePlatetp
         {
             get
             {
@@ -1067,7 +1066,7 @@ namespace ConnectionDesignFramework.Joint
                 SetSinglePlatetp(ConnectorPosition.LowerRightBeam, value);
             }
         }
-        protected ConnectionDesignFramework.Database.Material LowerRightConnectorBeamSinglePlateMaterial
+        public virtual ConnectionDesignFramework.Database.Material LowerRightConnectorBeamSinglePlateMaterial
         {
             get
             {
@@ -1082,7 +1081,7 @@ namespace ConnectionDesignFramework.Joint
         /// This is the last mirrored property for LowerRightBeam in this part of the class. It
         /// forwards the row count to SetSinglePlateBeamNrow.
         /// </summary>
-        protected int LowerRightConnectorBeamSinglePlateBeamNrow
+        public virtual int LowerRightConnectorBeamSinglePlateBeamNrow
         {
             get
             {

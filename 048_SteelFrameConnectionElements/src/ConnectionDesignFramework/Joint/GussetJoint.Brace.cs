@@ -175,10 +175,10 @@ namespace ConnectionDesignFramework.Joint {
             return new TDirectBraceTDxf(Section, Rotation, DoubleSection);
           return new TBraceTDxf(Section, Rotation);
         case SectionShapes.C:
-        case SectionShapes.C:
+        case SectionShapes.I2C:
           return new TBraceCDxf(Section);
         case SectionShapes.L:
-        case SectionShapes.DA:
+        case SectionShapes.T2L:
           return new TBraceLDxf(Section, LongSideOverGusset, BraceOSLonBeamSide);
         case SectionShapes.HSS_RECT:
           return new TBraceHSSRectDxf(Section, LongSideOverGusset);

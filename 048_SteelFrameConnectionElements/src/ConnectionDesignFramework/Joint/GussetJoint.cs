@@ -309,7 +309,7 @@ namespace ConnectionDesignFramework.Joint
 
             // The integer weld value is turned into a weld size by the weld tools before it is
             // stored, unlike SetBraceDirectlyWeldedWeldSize, which stores the size as given.
-            GetFilletDirectlyWelded(Index).WeldSize = Plates.WeldTools.WeldDToWeldSize(Value);
+            GetFilletDirectlyWelded(Index).WeldSize = SteelFrameConnectionElements.Plates.WeldTools.WeldDToWeldSize(Value);
         }
 
         private void SetBraceDirectlyWeldedWeldSize(BracePosition Index, double value)
@@ -708,7 +708,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private void DrawConnector(Id3d d3d, ConnectorPosition Index)
         {
-            Connector.TConnectorDXF connector = GetConnector(Index);
+            SteelFrameConnectionElements.Connector.TConnectorDXF connector = GetConnector(Index);
 
             if (connector == null) return;
 
@@ -725,7 +725,7 @@ namespace ConnectionDesignFramework.Joint
 
             // Single-plate connectors are turned only about Z; every other connector type also
             // gets the X rotation.
-            if(!(connector is Connector.TSinglePlateConnectorDXF))
+            if(!(connector is SteelFrameConnectionElements.Connector.TSinglePlateConnectorDXF))
             {
                 d3d.RotateAboutX(GetConnectorRotationAngleAboutX(Index));
             }
@@ -735,7 +735,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 connector.DrawWithoutSection(d3d);
             }
-            else if (connector is Connector.BoltedEndPlateConnectorDXF)
+            else if (connector is SteelFrameConnectionElements.Connector.BoltedEndPlateConnectorDXF)
             {
                 // A bolted end-plate connector is drawn only at the left or right column; at beam
                 // positions it draws nothing.
@@ -763,23 +763,23 @@ namespace ConnectionDesignFramework.Joint
 
             // Both clip-angle types share one name. The type must match exactly, so a subclass of
             // a listed type falls through to the exception.
-            if (type == typeof(Connector.TClipAngleConnectorDXF) || type == typeof(Connector.TClipAngleGussetConnectorDXF))
+            if (type == typeof(SteelFrameConnectionElements.Connector.TClipAngleConnectorDXF) || type == typeof(SteelFrameConnectionElements.Connector.TClipAngleGussetConnectorDXF))
             {
                 return LanguageDXF.DxfClipAngleConnectorName;
             }
-            else if (type == typeof(Connector.TSinglePlateConnectorDXF))
+            else if (type == typeof(SteelFrameConnectionElements.Connector.TSinglePlateConnectorDXF))
             {
                 return LanguageDXF.DxfSinglePlateConnectorName;
             }
-            else if (type == typeof(Connector.TDirectlyWeldedPlateConnectorDXF))
+            else if (type == typeof(SteelFrameConnectionElements.Connector.TDirectlyWeldedPlateConnectorDXF))
             {
                 return LanguageDXF.DxfDirectlyWeldedConnectorName;
             }
-            else if (type == typeof(Connector.BoltedEndPlateConnectorDXF))
+            else if (type == typeof(SteelFrameConnectionElements.Connector.BoltedEndPlateConnectorDXF))
             {
                 return LanguageDXF.DxfBoltedEndPlateConnectorName;
             }
-            else if (type == typeof(Connector.NoGussetToMemberConnectorDXF))
+            else if (type == typeof(SteelFrameConnectionElements.Connector.NoGussetToMemberConnectorDXF))
             {
                 return String.Empty;
             }
@@ -845,9 +845,9 @@ namespace ConnectionDesignFramework.Joint
             }
         }
 
-        private Design.SectionIInfo CreateSection(Section section, BuiltUpIFlangePosition flangePosition)
+        private SteelFrameConnectionElements.Design.SectionIInfo CreateSection(Section section, BuiltUpIFlangePosition flangePosition)
         {
-            return new Design.SectionIInfo(section, flangePosition);
+            return new SteelFrameConnectionElements.Design.SectionIInfo(section, flangePosition);
         }
 
         /// <summary>

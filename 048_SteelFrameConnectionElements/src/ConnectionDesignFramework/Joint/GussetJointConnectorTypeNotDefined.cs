@@ -2,6 +2,7 @@ using SteelFrameConnectionElements;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
     /// <summary>
     /// Thrown when a gusset joint has no connector type assigned.
     /// </summary>

@@ -802,7 +802,7 @@ namespace ConnectionDesignFramework.Joint
         private RDrawingBeamData GirderDrawingInfo()
         {
             return new RDrawingBeamData(
-                new Design.SectionIInfo(
+                new SteelFrameConnectionElements.Design.SectionIInfo(
                     m_girder.Section,
                     BuiltUpIFlangePosition.None),
                 new REccentricity(0, 0, 0),
@@ -816,7 +816,7 @@ namespace ConnectionDesignFramework.Joint
         private RDrawingBeamData BeamDrawingInfo()
         {
             return new RDrawingBeamData(
-                new Design.SectionIInfo(
+                new SteelFrameConnectionElements.Design.SectionIInfo(
                     m_beam.Section,
                     BuiltUpIFlangePosition.None),
                 new REccentricity(0, 0, 0),
@@ -1893,7 +1893,7 @@ namespace ConnectionDesignFramework.Joint
             dxf.FontSize(2.0 * GlobalUnitSystem.Length.In);
             dxf.Begin(DxfDrawing.EElement.Text);
             dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
-            dxf.TextJustify(HorizontalTextAlignment.AlignLeft, VerticalTextAlignment.Middle);
+            dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Middle);
             dxf.TextDirection(DxfDrawing.EStackedTextDirection.CDxfStackedDirectionToLeft);
             dxf.Text(text);
             dxf.Vertex(position.x, position.y + yOffset);

@@ -992,7 +992,7 @@ namespace ConnectionDesignFramework.Joint
                 }
                 else
                 {
-                    if (m_column.Section.Shape == SectionShapes.Tube)
+                    if (m_column.Section.Shape == SectionShapes.HSS_RECT)
                         d3d.Translate(ColumnRightSideDepth() / 2, 0, 0);
                     TSupport3DDrawing ColumnDrawing = new TSupport3DDrawing(d3d, columnInfo, JointType.BeamToColumnWeb);
                     ColumnDrawing.Draw();
@@ -1382,7 +1382,7 @@ namespace ConnectionDesignFramework.Joint
                     dxf.Translate(ColumnRightSideDepth() / 2, 0);
                 else
                 {
-                    if(m_column.Section.Shape == SectionShapes.Tube)
+                    if(m_column.Section.Shape == SectionShapes.HSS_RECT)
                        dxf.Translate(ColumnRightSideDepth()/2, 0);
                     else
                        dxf.Translate(m_column.WebConnectedThickness/2, 0);

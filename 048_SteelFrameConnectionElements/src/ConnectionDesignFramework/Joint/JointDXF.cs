@@ -159,7 +159,7 @@ namespace ConnectionDesignFramework.Joint
             m_jointTemplateDxfOld.OnDrawTitleLateralViewExecute = new TDrawTitleView(POnDrawTitleLateralViewExecute);
             m_jointTemplateDxfOld.OnDrawTitleFrontViewExecute = new TDrawTitleView(POnDrawTitleFrontViewExecute);
             m_jointTemplateDxfOld.OnDrawTitleBottomViewExecute = new TDrawTitleView(POnDrawTitleBottomViewExecute);
-            m_jointTemplateDxfOld.OnBuilderDXFExecute = new ConnectionDesignFramework.Framework.TDrawBuilder(POnBuilderDxfExecute);
+            m_jointTemplateDxfOld.OnBuilderDXFExecute = new TDrawBuilder(POnBuilderDxfExecute);
             m_jointTemplateDxfOld.OnInitializeDXFExecute = new TDrawProcedure(POnInitializeDxfExecute);
             m_jointTemplateDxfOld.OnFinalizeDXFExecute = new TDrawProcedure(POnFinalizeDxfExecute);
 

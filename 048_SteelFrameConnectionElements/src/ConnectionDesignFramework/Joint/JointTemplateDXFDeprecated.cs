@@ -533,11 +533,11 @@ namespace ConnectionDesignFramework.Joint
             double MaxDistTopEdge;
             switch (m_posOfConnection)
             {
-                case ConnectionPosition.SagM:
+                case ConnectionPosition.BottomLocated:
                     MaxDistTopEdge = Math.Max(CalcDistTopGetRightDistTopEdge(), CalcDistTop_GetLeftDistTopEdge());
                     break;
-                case ConnectionPosition.Top:
-                case ConnectionPosition.Elevation:
+                case ConnectionPosition.TopLocated:
+                case ConnectionPosition.CenterLocated:
                     MaxDistTopEdge = Math.Min(CalcDistTopGetRightDistTopEdge(), CalcDistTop_GetLeftDistTopEdge());
                     break;
                 default:
@@ -548,9 +548,9 @@ namespace ConnectionDesignFramework.Joint
         }
         #endregion
 
-        private Design.SectionIInfo CreateSectionInfo(Section section, BuiltUpIFlangePosition flangePosition)
+        private SteelFrameConnectionElements.Design.SectionIInfo CreateSectionInfo(Section section, BuiltUpIFlangePosition flangePosition)
         {
-            return new Design.SectionIInfo(section, flangePosition);
+            return new SteelFrameConnectionElements.Design.SectionIInfo(section, flangePosition);
         }
 
         #region Default setters

@@ -2,13 +2,11 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using MathExtensions;
 using static Bentley.Structural.Units.GlobalUnitSystem;
-using static Bentley.Structural.Units.GlobalUnitSystem.Length;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.LanguageStrings;
-using static SteelFrameConnectionElements.Drawing.RelativeLength;
 using static System.Math;
 using SteelFrameConnectionElements.Definitions.Graphics;
 
@@ -51,17 +49,17 @@ namespace ConnectionDesignFramework.Joint
         private double GetOffsetDistanceTitle()
         {
             // Titles sit 5 in to the left of the view origin.
-            return 5 * In;
+            return 5 * Length.In;
         }
 
         private double GetOffsetDistanceVerticalView()
         {
-            return 15 * In;
+            return 15 * Length.In;
         }
 
         private double GetOffsetDistanceHorizontalView()
         {
-            return 15 * In;
+            return 15 * Length.In;
         }
 
         #endregion

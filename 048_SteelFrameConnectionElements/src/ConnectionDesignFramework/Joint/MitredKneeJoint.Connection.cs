@@ -52,7 +52,7 @@ namespace ConnectionDesignFramework.Joint
 
         private double GetHaunchTf()
         {
-            if (HaunchSection.Shape != SectionShapes.RCTGL)
+            if (HaunchSection.Shape != SectionShapes.HSS_RECT)
             {
                 return HaunchSection.tf;
             }
@@ -61,7 +61,7 @@ namespace ConnectionDesignFramework.Joint
 
         private double GetHaunchBf()
         {
-            if (HaunchSection.Shape != SectionShapes.RCTGL)
+            if (HaunchSection.Shape != SectionShapes.HSS_RECT)
             {
                 return HaunchSection.bf;
             }
@@ -330,7 +330,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double GetFlangeWeldSize(double tf)
         {
-            if (FlangeWeldType == WeldTypeDraw.FilletWeld)
+            if (FlangeWeldType == WeldTypeDraw.Fillet)
             {
                 return FlangeWeldSize;
             }
@@ -339,7 +339,7 @@ namespace ConnectionDesignFramework.Joint
 
         private double GetWebWeldSize(double tw)
         {
-            if (WebWeldType == WeldTypeDraw.FilletWeld)
+            if (WebWeldType == WeldTypeDraw.Fillet)
             {
                 return WebWeldSize;
             }

@@ -1,6 +1,5 @@
 using System;
 using General.Core.Drawing;
-using Drawing = SteelFrameConnectionElements.Drawing._3D.Drawing;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;

@@ -236,7 +236,7 @@ namespace ConnectionDesignFramework.Joint
 
             private double GetHaunchTf()
             {
-                if (m_haunchSection.Shape != SectionShapes.RCTGL)
+                if (m_haunchSection.Shape != SectionShapes.HSS_RECT)
                 {
                     return m_haunchSection.tf;
                 }
@@ -624,7 +624,7 @@ namespace ConnectionDesignFramework.Joint
             /// </summary>
             private double GetFlangeWeldLength(double plateWidth, double flangeWidth, WeldTypeDraw weldType)
             {
-                if (weldType == WeldTypeDraw.FilletWeld)
+                if (weldType == WeldTypeDraw.Fillet)
                 {
                     return 2 * (Math.Min(plateWidth, flangeWidth) - K1);
                 }
@@ -672,7 +672,7 @@ namespace ConnectionDesignFramework.Joint
             public double GetWebWeldLength(WeldTypeDraw weldType)
             {
                 double variableBoltedEndPlateDepth = Depth - K - (IsTee ? 0 : K);
-                if (weldType == WeldTypeDraw.FilletWeld)
+                if (weldType == WeldTypeDraw.Fillet)
                 {
                     return 2 * variableBoltedEndPlateDepth;
                 }
@@ -717,7 +717,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 var welds = new List<DPoint3d[]>();
                 welds.Add(new[] { DPoint3d.FromXY(bf / 2, y), DPoint3d.FromXY(-bf / 2, y) });
-                if (weldType != WeldTypeDraw.FilletWeld)
+                if (weldType != WeldTypeDraw.Fillet)
                 {
                     return welds;
                 }
@@ -824,7 +824,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 var welds = new List<DPoint3d[]>();
                 welds.Add(new[] { DPoint3d.FromXY(-Section.Tw / 2, -Section.K), DPoint3d.FromXY(-Section.Tw / 2, -Section.Depth + Section.K) });
-                if (weldType != WeldTypeDraw.FilletWeld)
+                if (weldType != WeldTypeDraw.Fillet)
                 {
                     return welds;
                 }
@@ -836,7 +836,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 var welds = new List<DPoint3d[]>();
                 welds.Add(new[] { DPoint3d.FromXY(-Section.HaunchSection.Tw / 2, -Section.Depth), DPoint3d.FromXY(-Section.HaunchSection.Tw / 2, -Section.GetTotalDepth() + Section.HaunchSection.K) });
-                if (weldType != WeldTypeDraw.FilletWeld)
+                if (weldType != WeldTypeDraw.Fillet)
                 {
                     return welds;
                 }

@@ -12,7 +12,6 @@ using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Drawing._2D;
 using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.Loads;
-using static SteelFrameConnectionElements.ToleranceProcessor;
 namespace ConnectionDesignFramework.Joint
 {
     /// <summary>

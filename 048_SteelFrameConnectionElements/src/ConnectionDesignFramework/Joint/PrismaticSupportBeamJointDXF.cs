@@ -6,8 +6,6 @@ using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using static Bentley.Structural.Units.GlobalUnitSystem;
-using static Bentley.Structural.Units.GlobalUnitSystem.Length;
-using static SteelFrameConnectionElements.Drawing.RelativeLength;
 using static System.Math;
 
 namespace ConnectionDesignFramework.Joint
@@ -60,7 +58,7 @@ namespace ConnectionDesignFramework.Joint
 
         private double GetOffsetDistanceTitle()
         {
-            return 5 * In;
+            return 5 * Length.In;
         }
 
         private double GetOffsetDistanceVerticalView()
@@ -71,13 +69,13 @@ namespace ConnectionDesignFramework.Joint
                 case JointType.BeamToColumnFlange:
                     // Column joints use 20 in and girder joints 10 in; any other type gets 0,
                     // which leaves the views with no added margin.
-                    Value = 20 * In;
+                    Value = 20 * Length.In;
                     break;
                 case JointType.BeamToColumnWeb:
-                    Value = 20 * In;
+                    Value = 20 * Length.In;
                     break;
                 case JointType.BeamToGirder:
-                    Value = 10 * In;
+                    Value = 10 * Length.In;
                     break;
                 default:
                     Value = 0;
@@ -92,13 +90,13 @@ namespace ConnectionDesignFramework.Joint
             switch( this.GetJointType() )
             {
                 case JointType.BeamToColumnFlange:
-                    Value = 20 * In;
+                    Value = 20 * Length.In;
                     break;
                 case JointType.BeamToColumnWeb:
-                    Value = 20 * In;
+                    Value = 20 * Length.In;
                     break;
                 case JointType.BeamToGirder:
-                    Value = 10 * In;
+                    Value = 10 * Length.In;
                     break;
                 default:
                     Value = 0;
@@ -231,12 +229,12 @@ namespace ConnectionDesignFramework.Joint
                     {
                         // Values 400 and 401 are passed through to the drawer unchanged and must
                         // stay as they are.
-                        this.m_beamDrawing.cdxfDimSetbackForTopView( 400 , -5*In );
+                        this.m_beamDrawing.cdxfDimSetbackForTopView( 400 , -5*Length.In );
                         break;
                     }
                 case ViewType.Lateral:
                     {
-                      this.m_beamDrawing.cdxfDimSetbackForLateralView( 401 , 5 * In , this.SetbackDimEditable);
+                      this.m_beamDrawing.cdxfDimSetbackForLateralView( 401 , 5 * Length.In , this.SetbackDimEditable);
                         break;
                     }
             }
@@ -347,7 +345,7 @@ namespace ConnectionDesignFramework.Joint
 
             // The right extent adds a fixed 5 in beyond the support plus half the horizontal
             // offset.
-            Value = Value + 5 * In + GetOffsetDistanceHorizontalView() / 2;
+            Value = Value + 5 * Length.In + GetOffsetDistanceHorizontalView() / 2;
             return Value;
         }
 

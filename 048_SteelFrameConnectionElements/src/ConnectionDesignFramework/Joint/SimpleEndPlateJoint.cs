@@ -443,7 +443,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double GetConnectedMemberThickness()
         {
-            if (GetSupportSection().Shape == SectionShapes.HSS)
+            if (GetSupportSection().Shape == SectionShapes.HSS_RECT)
             {
                 return GetSupportSection().T;
             }
@@ -1396,7 +1396,7 @@ namespace ConnectionDesignFramework.Joint
                         default:
                             throw new ArgumentException("Invalid joint type");
                     }
-                case SectionShapes.HSS:
+                case SectionShapes.HSS_RECT:
                     switch (SupportPositionType)
                     {
                         case JointType.BeamToGirder:
@@ -1495,7 +1495,7 @@ namespace ConnectionDesignFramework.Joint
         private void AddPlatesElement(TConnectionElementList ConnectionElementList)
         {
 
-            ConnectionElementList.AddPlate(this.m_plateMaterial.Name, this.Description, this.GetEndPlateLength(), this.EndPlateWidth, this.EndPlateThickness, LocationDescriptors.Description(LocationConnectorDescriptions.Support), ElementLocations.SupportSide);
+            ConnectionElementList.AddPlate(this.m_plateMaterial.Name, this.Description, this.GetEndPlateLength(), this.EndPlateWidth, this.EndPlateThickness, LocationDescriptors.Description(LocationDescriptors.Default), ElementLocations.SupportSide);
 
         }
 
@@ -1503,10 +1503,10 @@ namespace ConnectionDesignFramework.Joint
         private void AddBasicPlatesElement(TConnectionElementList ConnectionElementList)
         {
             EndPlateWeldDrawingInfo weldInfo = new EndPlateWeldDrawingInfo(this.WeldBeam, this.BeamWeldSize);
-            this.AddBasicElements(ConnectionElementList, LocationDescriptors.Description(LocationConnectorDescriptions.Support), ElementLocations.SupportSide);
+            this.AddBasicElements(ConnectionElementList, LocationDescriptors.Description(LocationDescriptors.Default), ElementLocations.SupportSide);
             // The beam-side weld is reported as twice the plate length, one line for each side of
             // the web.
-            ConnectionElementList.AddWeldGroup(weldInfo.Weld.Name, WeldTypeDrawExtension.ToWeldType(WeldTypeDraw.Fillet), weldInfo.Weld.Fexx, this.GetEndPlateLength() * 2, weldInfo.WeldSize, LocationDescriptors.Description(LocationConnectorDescriptions.Support), ElementLocations.BeamSide);
+            ConnectionElementList.AddWeldGroup(weldInfo.Weld.Name, WeldTypeDrawExtension.ToWeldType(WeldTypeDraw.Fillet), weldInfo.Weld.Fexx, this.GetEndPlateLength() * 2, weldInfo.WeldSize, LocationDescriptors.Description(LocationDescriptors.Default), ElementLocations.BeamSide);
         }
 
         /// <summary>
@@ -1555,7 +1555,7 @@ namespace ConnectionDesignFramework.Joint
                             default: throw new ArgumentException("Invalid support position type");
                         }
                     }
-                case SectionShapes.HSS:
+                case SectionShapes.HSS_RECT:
                     {
                         switch (this.SupportPositionType)
                         {
@@ -1581,7 +1581,7 @@ namespace ConnectionDesignFramework.Joint
         }
         private bool FlipBeamHorizontally()
         {
-            if (Rotation == SectionRotationAngle.FA180deg)
+            if (Rotation == SectionRotationAngle.Angle_180)
             {
                 return true;
             };

@@ -857,7 +857,7 @@ namespace ConnectionDesignFramework.Joint
         {
             // The drawing module requires special orientations (90º, etc.) that take into account the local corrdinate axis (Strongly Typped)
             // and thus it is easier to flip the beam if rotated 180.
-            if (this.Rotation == SectionRotationAngle.FlippedY)
+            if (this.Rotation == SectionRotationAngle.Angle_180)
                 return true;
             return false;
         }

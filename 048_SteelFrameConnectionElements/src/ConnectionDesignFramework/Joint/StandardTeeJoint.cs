@@ -3,7 +3,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Drawing.Dxf;
-using static SteelFrameConnectionElements.ToleranceProcessor;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements.Definitions;
@@ -39,7 +38,7 @@ namespace ConnectionDesignFramework.Joint
             // rotation returns false, since an I-section or tee is symmetric about its web and
             // needs no flip.
             if (Beam.Section.Shape == SectionShapes.C
-                && Rotation == SectionRotationAngle.Rotate180Degrees)
+                && Rotation == SectionRotationAngle.Angle_180)
             {
                 return true;
             }

@@ -68,7 +68,7 @@ namespace ConnectionDesignFramework.Joint
 			// With the top angle on top, the setback dimension is shifted up by three quarters of
 			// the beam depth. PushMatrix and PopMatrix keep that shift from leaking into later DXF
 			// drawing.
-			if (TopAngleLocation == AngleLocation.TOP)
+			if (TopAngleLocation == AngleLocation.Top)
 				Dxf.Translate(0, Beam.SectionDepth * 0.75); //Translating ST for Dim Setback
 			base.DrawDimSetback(Dxf);
 			Dxf.PopMatrix();
@@ -78,7 +78,7 @@ namespace ConnectionDesignFramework.Joint
 		{
 			// This must agree with DrawDimSetback: a top-located angle is dimensioned in the
 			// lateral view, any other location in the top view.
-			if (TopAngleLocation == AngleLocation.TOP)
+			if (TopAngleLocation == AngleLocation.Top)
 				return ViewType.Lateral;
 			else
 				return ViewType.Top;

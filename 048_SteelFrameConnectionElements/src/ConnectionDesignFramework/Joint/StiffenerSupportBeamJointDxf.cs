@@ -6,7 +6,6 @@ using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.LanguageStrings;
 using static Bentley.Structural.Units.GlobalUnitSystem;
-using static SteelFrameConnectionElements.Drawing.RelativeLength;
 
 namespace ConnectionDesignFramework.Joint
 {

@@ -94,7 +94,7 @@ namespace ConnectionDesignFramework.Joint
           case SectionShapes.I:
             FBeamDrawing = new SectionIBeamDxfDrawing(Dxf, GetBeamDataToDrawing(), Beam.DogBone, Beam.Coped, OnDxfVariable);
             break;
-          case SectionShapes.CBeam:
+          case SectionShapes.C:
             m_channelBeamDrawing = new SectionCBeamDxfDrawing(Dxf, GetChannelBeamDrawingData(), Beam.Coped, OnDxfVariable);
             break;
         }

@@ -241,7 +241,7 @@ namespace ConnectionDesignFramework.Joint
 
         protected bool IsRectangularColumn()
         {
-            return (m_support.Section.Shape == SectionShapes.Rectangular);
+            return (m_support.Section.Shape == SectionShapes.HSS_RECT);
         }
 
         protected double GetHorizontalEccentricity()

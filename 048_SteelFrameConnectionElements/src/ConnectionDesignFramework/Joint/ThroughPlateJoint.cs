@@ -269,7 +269,7 @@ namespace ConnectionDesignFramework.Joint
 			if (Beam.Section.Shape != SectionShapes.C)
 				return false;
 			   
-			if (Rotation == SectionRotationAngle.Degree90)
+			if (Rotation == SectionRotationAngle.Angle_90)
 				return true;
 
 			return false;

@@ -155,7 +155,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (UpperRightBranchSection.Shape)
             {
-                case SectionShapes.Rectangular:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.GeneralSection:
                 case SectionShapes.CatalogueSection:
@@ -188,7 +188,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (UpperBranchSection.Shape)
             {
-                case SectionShapes.Rectangular:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.GeneralSection:
                 case SectionShapes.CatalogueSection:
@@ -215,7 +215,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (UpperLeftBranchSection.Shape)
             {
-                case SectionShapes.Rectangular:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.GeneralSection:
                 case SectionShapes.CatalogueSection:
@@ -246,7 +246,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (LowerLeftBranchSection.Shape)
             {
-                case SectionShapes.Rectangular:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.GeneralSection:
                 case SectionShapes.CatalogueSection:
@@ -273,7 +273,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (LowerBranchSection.Shape)
             {
-                case SectionShapes.Rectangular:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.GeneralSection:
                 case SectionShapes.CatalogueSection:
@@ -300,7 +300,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (LowerRightBranchSection.Shape)
             {
-                case SectionShapes.Rectangular:
+                case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.GeneralSection:
                 case SectionShapes.CatalogueSection:

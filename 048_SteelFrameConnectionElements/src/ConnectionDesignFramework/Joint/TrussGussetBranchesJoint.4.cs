@@ -4,7 +4,7 @@ using ConnectionDesignFramework.Framework;
 using System;
 using Drawing = SteelFrameConnectionElements.Drawing;
 using Drawing3d = SteelFrameConnectionElements.Drawing._3D;
-using static UnitConverter;
+using static Bentley.Structural.Units.UnitConverter;
 using xyz = MathExtensions.XYZ.xyz;
 
 namespace ConnectionDesignFramework.Joint

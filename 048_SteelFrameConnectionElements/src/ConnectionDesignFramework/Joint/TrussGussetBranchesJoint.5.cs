@@ -261,7 +261,7 @@ namespace ConnectionDesignFramework.Joint {
                     UpperRightBranchSplicePlatesT, UpperRightBranchSplicePlatesDouble,
                     UpperRightBranchSplicePlatesLeH, UpperRightBranchSplicePlatesLeV,
                     UpperRightBranchSetBack,
-                    UpperRightBranchSection.Shape != SectionShapes.HSS ? UpperRightBranchSplicePlatesEccentricity : 0
+                    UpperRightBranchSection.Shape != SectionShapes.HSS_RECT ? UpperRightBranchSplicePlatesEccentricity : 0
                     );
         }
         /// <summary>
@@ -291,7 +291,7 @@ namespace ConnectionDesignFramework.Joint {
                     UpperBranchSplicePlatesT, UpperBranchSplicePlatesDouble,
                     UpperBranchSplicePlatesLeH, UpperBranchSplicePlatesLeV,
                     UpperBranchSetBack,
-                    UpperBranchSection.Shape != SectionShapes.HSS ? UpperBranchSplicePlatesEccentricity : 0
+                    UpperBranchSection.Shape != SectionShapes.HSS_RECT ? UpperBranchSplicePlatesEccentricity : 0
                     );
         }
         /// <summary>
@@ -320,7 +320,7 @@ namespace ConnectionDesignFramework.Joint {
                     UpperLeftBranchSplicePlatesT, UpperLeftBranchSplicePlatesDouble,
                     UpperLeftBranchSplicePlatesLeH, UpperLeftBranchSplicePlatesLeV,
                     UpperLeftBranchSetBack,
-                    UpperLeftBranchSection.Shape != SectionShapes.HSS ? UpperLeftBranchSplicePlatesEccentricity : 0
+                    UpperLeftBranchSection.Shape != SectionShapes.HSS_RECT ? UpperLeftBranchSplicePlatesEccentricity : 0
                     );
         }
         /// <summary>
@@ -350,7 +350,7 @@ namespace ConnectionDesignFramework.Joint {
                     LowerLeftBranchSplicePlatesT, LowerLeftBranchSplicePlatesDouble,
                     LowerLeftBranchSplicePlatesLeH, LowerLeftBranchSplicePlatesLeV,
                     LowerLeftBranchSetBack,
-                    LowerLeftBranchSection.Shape != SectionShapes.HSS ? LowerLeftBranchSplicePlatesEccentricity : 0
+                    LowerLeftBranchSection.Shape != SectionShapes.HSS_RECT ? LowerLeftBranchSplicePlatesEccentricity : 0
                     );
         }
         /// <summary>
@@ -380,7 +380,7 @@ namespace ConnectionDesignFramework.Joint {
                     LowerBranchSplicePlatesT, LowerBranchSplicePlatesDouble,
                     LowerBranchSplicePlatesLeH, LowerBranchSplicePlatesLeV,
                     LowerBranchSetBack,
-                    LowerBranchSection.Shape != SectionShapes.HSS ? LowerBranchSplicePlatesEccentricity : 0
+                    LowerBranchSection.Shape != SectionShapes.HSS_RECT ? LowerBranchSplicePlatesEccentricity : 0
                     );
         }
         /// <summary>
@@ -410,7 +410,7 @@ namespace ConnectionDesignFramework.Joint {
                     LowerRightBranchSplicePlatesT, LowerRightBranchSplicePlatesDouble,
                     LowerRightBranchSplicePlatesLeH, LowerRightBranchSplicePlatesLeV,
                     LowerRightBranchSetBack,
-                    LowerRightBranchSection.Shape != SectionShapes.HSS ? LowerRightBranchSplicePlatesEccentricity : 0
+                    LowerRightBranchSection.Shape != SectionShapes.HSS_RECT ? LowerRightBranchSplicePlatesEccentricity : 0
                     );
         }
 

@@ -860,7 +860,7 @@ namespace ConnectionDesignFramework.Joint
 
                     // Hollow sections get zero splice eccentricity, whatever eccentricity value is
                     // stored.
-                    spliceEccentricity = (this.UpperRightBranchSection.Shape == SectionShapes.HSS ? 0 : this.UpperRightBranchSplicePlatesEccentricity);
+                    spliceEccentricity = (this.UpperRightBranchSection.Shape == SectionShapes.HSS_RECT ? 0 : this.UpperRightBranchSplicePlatesEccentricity);
                 }
 
                 if (this.UpperRightBranchWithAngles)

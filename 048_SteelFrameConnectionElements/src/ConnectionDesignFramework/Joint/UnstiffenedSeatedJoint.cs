@@ -4,6 +4,7 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using System;
+using Plates = SteelFrameConnectionElements.Plates;
 
 namespace ConnectionDesignFramework.Joint
 {
@@ -27,7 +28,7 @@ namespace ConnectionDesignFramework.Joint
             Dxf.PushMatrix();
             // When the top angle is up, the setback dimension moves up by three quarters of the
             // beam depth and is placed in the lateral view instead of the top view.
-            if (TopAngleLocation == AngleLocation.Up)
+            if (TopAngleLocation == AngleLocation.Top)
                 Dxf.Translate(0, Beam.SectionDepth * 0.75);
             base.DrawDimSetback(Dxf);
             Dxf.PopMatrix();
@@ -35,7 +36,7 @@ namespace ConnectionDesignFramework.Joint
 
         protected override ViewType GetDxfDimSetbackPositionView()
         {
-            if (TopAngleLocation == AngleLocation.Up)
+            if (TopAngleLocation == AngleLocation.Top)
                 return ViewType.Lateral;
             else
                 return ViewType.Top;
@@ -52,7 +53,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         [Registry.Rendering3DMethodAttribute()]
-        public void Render3D(Drawing._3D.Id3d d3d, bool DrawMembers)
+        public void Render3D(SteelFrameConnectionElements.Drawing._3D.Id3d d3d, bool DrawMembers)
         {
 
             if (DrawMembers)

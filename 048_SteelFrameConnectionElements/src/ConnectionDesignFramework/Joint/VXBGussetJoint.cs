@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 namespace ConnectionDesignFramework.Joint
 {
-    using Connector;
     using ConnectionDesignFramework.Database;
     using MathExtensions.XYZ;
     using SteelFrameConnectionElements;

@@ -109,7 +109,7 @@ namespace SteelFrameConnectionElements.BasePlate
             {
                 case 0:
                     // Titles must hold one entry per column, five in all.
-                    return new DesignDataColumm<int[]>(mTitles[Index], EColumnDataType.Int, GetIDColumn());
+                    return new DesignDataColumm<int[]>(mTitles[Index], EColumnDataType.Integer, GetIDColumn());
                 case 1: case 2: case 3: case 4:  
                     return new DesignDataColumm<Quantity[]>(mTitles[Index], EColumnDataType.Quantity, GetQuantityColumn(Index));
  

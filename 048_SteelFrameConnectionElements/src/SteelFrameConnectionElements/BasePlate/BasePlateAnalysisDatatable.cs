@@ -80,7 +80,7 @@ namespace SteelFrameConnectionElements.BasePlate
             switch (Index)
             {
                 case 0:
-                    return new DesignDataColumm<string[]>(string.Empty, EColumnDataType.string_type, mName);
+                    return new DesignDataColumm<string[]>(string.Empty, EColumnDataType.String, mName);
                 case 1:  
                     return new DesignDataColumm<Quantity[]>(string.Empty, EColumnDataType.Quantity, mValue);
                 default:

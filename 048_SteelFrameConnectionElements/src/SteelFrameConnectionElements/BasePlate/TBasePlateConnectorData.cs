@@ -384,7 +384,7 @@ namespace SteelFrameConnectionElements.BasePlate
         public void AddBasicPlatesElement(TConnectionElementList ConnectionElementList)
         {
             m_basePlate.AddBasicElements(ConnectionElementList,
-                LocationDescriptors.Description((int)ElementLocations.ColumnBase), 
+                ElementLocations.ColumnBase, 
                 ElementLocations.ColumnBase);
             
 
@@ -392,9 +392,9 @@ namespace SteelFrameConnectionElements.BasePlate
             // second lug is added only for BothDirections.
             if (!ShearLugAssigned) 
                 return;
-            m_shearLug.AddBasicElements(ConnectionElementList, LocationDescriptors.Description((int)ElementLocations.ColumnBase), ElementLocations.ColumnBase);
+            m_shearLug.AddBasicElements(ConnectionElementList, ElementLocations.ColumnBase, ElementLocations.ColumnBase);
             if (m_shearLug.Orientation == BasePlateShearLugOrientation.BothDirections)
-                m_longShearLug.AddBasicElements(ConnectionElementList, LocationDescriptors.Description((int)ElementLocations.ColumnBase), ElementLocations.ColumnBase);
+                m_longShearLug.AddBasicElements(ConnectionElementList, ElementLocations.ColumnBase, ElementLocations.ColumnBase);
 
         }
 

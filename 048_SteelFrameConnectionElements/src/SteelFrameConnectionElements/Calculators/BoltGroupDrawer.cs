@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Bentley.GeometryNET;
+using Polygon = Bentley.GeometryNET.Polygon;
 using MathExtensions.XYZ;
 
 namespace SteelFrameConnectionElements.Calculators

@@ -9,6 +9,7 @@ using SteelFrameConnectionElements.Drawing._2D;
 using Bentley.Structural.Units;
 using System.Linq;
 using Bentley.GeometryNET;
+using Angle = Bentley.GeometryNET.Angle;
 
 namespace SteelFrameConnectionElements.Calculators
 {
@@ -483,7 +484,7 @@ namespace SteelFrameConnectionElements.Calculators
 
         public void AddForce(double x, double y, double P, double Beta)
         {
-            FForces.Add(new RForce(x, y, P, 0, Beta * MathEx.DegToRad));
+            FForces.Add(new RForce(x, y, P, 0, MathEx.DegToRad(Beta)));
             InvalidateGeometry();
             InvalidateCalculation();
         }

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Bentley.GeometryNET;
+using Angle = Bentley.GeometryNET.Angle;
 using Bent = Bentley.Structural;
 using Bentley.Structural.Units;
 

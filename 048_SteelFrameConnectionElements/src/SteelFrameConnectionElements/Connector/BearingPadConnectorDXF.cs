@@ -238,8 +238,8 @@ namespace SteelFrameConnectionElements.Connector
                DrawCompoundDXF drawObj = new DrawCompoundDXF(m_dxf, OnDxfVariable);
                // The weld symbol points at one third of the way down the plate from its top. The
                // leader ends 4 in past the gap and 3 in above the beam's top flange.
-               drawObj.dxfWeldFilletBasic(new xyz(m_supportBeamGap, - m_membersInfo.SectionBeam.d / 2 + m_endPlateInfo.BeamBottomFlangeToEndPlateTopDistance - m_endPlateInfo.Length / 3),
-                                   new xyz(m_supportBeamGap + 4.0 * GlobalUnitSystem.Length.In, m_membersInfo.SectionBeam.d / 2 + 3.0 * GlobalUnitSystem.Length.In),
+               drawObj.dxfWeldFilletBasic(new[] { new xyz(m_supportBeamGap, - m_membersInfo.SectionBeam.d / 2 + m_endPlateInfo.BeamBottomFlangeToEndPlateTopDistance - m_endPlateInfo.Length / 3),
+                                   new xyz(m_supportBeamGap + 4.0 * GlobalUnitSystem.Length.In, m_membersInfo.SectionBeam.d / 2 + 3.0 * GlobalUnitSystem.Length.In) },
                                    m_location, 11, 3);
             }
             finally
@@ -256,8 +256,8 @@ namespace SteelFrameConnectionElements.Connector
                 DrawCompoundDXF drawObj = new DrawCompoundDXF(m_dxf, OnDxfVariable);
                 // Points at the support weld two thirds of the way down the pad, with the leader
                 // ending 5 in right and 4 in below the beam's bottom flange.
-                drawObj.dxfWeldFilletBasic(new xyz(0, - m_membersInfo.SectionBeam.d / 2 + m_endPlateInfo.BeamBottomFlangeToEndPlateTopDistance - m_endPlateInfo.Length - 2.0 / 3.0 * m_bearingPadInfo.Length),
-                                    new xyz(5.0 * GlobalUnitSystem.Length.In, - (m_membersInfo.SectionBeam.d / 2 + 4.0 * GlobalUnitSystem.Length.In)),
+                drawObj.dxfWeldFilletBasic(new[] { new xyz(0, - m_membersInfo.SectionBeam.d / 2 + m_endPlateInfo.BeamBottomFlangeToEndPlateTopDistance - m_endPlateInfo.Length - 2.0 / 3.0 * m_bearingPadInfo.Length),
+                                    new xyz(5.0 * GlobalUnitSystem.Length.In, - (m_membersInfo.SectionBeam.d / 2 + 4.0 * GlobalUnitSystem.Length.In)) },
                                     m_location, 37, 1);
             }
             finally

@@ -52,7 +52,7 @@ namespace SteelFrameConnectionElements.Connector
         }
         private void DrawWeldGroupDims(IDxf Dxf, int VarName, xyz[] Origin, WeldTypeDraw WeldType)
         {
-            if (WeldType == ConnectionDesignFramework.Design.WeldTypeDraw.Fillet)
+            if (WeldType == WeldTypeDraw.Fillet)
             {
                 this.DrawWeldGroupDimsFilletWeld(Dxf, VarName, Origin);
             }

@@ -317,7 +317,7 @@ namespace SteelFrameConnectionElements.Connector
             // The text is rotated counter-clockwise and right/bottom justified. PushAttrib and
             // PopAttrib keep these settings from leaking into later drawing.
             m_dxf.TextJustify(HorizontalTextAlignment.Right, VerticalTextAlignment.Bottom);
-            m_dxf.TextDirection(EStackedTextDirection.Ccw);
+            m_dxf.TextDirection(EStackedTextDirection.Upwards);
             m_dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
             m_dxf.cdxfLeaderHyphen(GetCompleteCommandID(5), leaderStart, leaderEnd.x, leaderEnd.y, OnDxfVariable, new[] { 0 }, new[] { 54 }, m_endPlateInfo.Description);
             m_dxf.PopAttrib();

@@ -729,9 +729,9 @@ namespace SteelFrameConnectionElements.Connector
 		/// </summary>
 		private void DrawTopViewBolts()
 		{
-			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.rectangular)
+			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.HSS_RECT)
 			{
-				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.rectangular)
+				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.HSS_RECT)
 				{
 					m_dxf.PushMatrix();
 					m_dxfBolted.dxfArrayBolts(m_firstQuadrantTopOutsidePlate.Bolts);
@@ -761,9 +761,9 @@ namespace SteelFrameConnectionElements.Connector
 
 		private void DrawBottomViewBolts()
 		{
-			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.rectangular)
+			if (m_memberSpliceGeometry.RightSectionShape == SectionShapes.HSS_RECT)
 			{
-				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.rectangular)
+				if (m_memberSpliceGeometry.LeftSectionShape == SectionShapes.HSS_RECT)
 				{
 					m_dxf.PushMatrix();
 					m_dxfBolted.dxfArrayBolts(m_firstQuadrantBottomOutsidePlate.Bolts);

@@ -866,7 +866,7 @@ namespace SteelFrameConnectionElements.Connector
             // Both text lines are attached to one point element at the given position.
             mDxf.Begin(DxfDrawing.EElement.Points);
             mDxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
-            mDxf.TextDirection(DxfDrawing.EStackedTextDirection.Vertical);
+            mDxf.TextDirection(DxfDrawing.EStackedTextDirection.Upwards);
             mDxf.Text(title);
             mDxf.Text(description);
 
@@ -883,7 +883,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             mDxf.PushAttrib();
             mDxf.TextJustify(General.Core.Drawing.HorizontalTextAlignment.Center, General.Core.Drawing.VerticalTextAlignment.Top);
-            mDxf.TextDirection(DxfDrawing.EStackedTextDirection.Vertical);
+            mDxf.TextDirection(DxfDrawing.EStackedTextDirection.Upwards);
 
             DrawTopBottomDetailingTitle(new xyz(0, GetDetailingTitleTopViewTitleSeparateY()),
                                                                   LanguageDXF.FrontViewTitle, GetTopBottomDetailingTitlePlateBeamDescription

@@ -674,7 +674,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             this.m_dxf.PushMatrix();
             RDimensionValues oDim = new RDimensionValues(this.m_dxf, this.GetCompleteCommandID(64), 0, -((this.GetBaseY() / 2) + this.m_membersInfo.BeamSection.tfTop));
-            oDim.Style = EDimStyles.ASTM;
+            oDim.Style = EDimStyles.TextNormal;
             oDim.DrawInX(this.GetBaseXTop(), -3 * GlobalUnitSystem.Length.In);
             this.m_dxf.PopMatrix();
         }
@@ -932,7 +932,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             this.m_dxf.PushMatrix();
             this.m_dxf.Translate(this.m_plateInfo.FlangePlateExtraWidth + plateLength, plateWidth / 2);
-            RDimensionValues oDim = new RDimensionValues(this.m_dxf, this.GetCompleteCommandID(58), 0, 0, EDimStyles.ASTM);
+            RDimensionValues oDim = new RDimensionValues(this.m_dxf, this.GetCompleteCommandID(58), 0, 0, EDimStyles.TextNormal);
 
             int varNamePlate = isTopPlate ? 516 : 545;
 
@@ -956,7 +956,7 @@ namespace SteelFrameConnectionElements.Connector
         /// <param name="isTopPlate">Indicates if is top plate.</param>
         private void DrawTopBottomWidthDimensionSideHSS(double plateLength, double plateWidth, bool isTopPlate)
         {
-            RDimensionValues oDim = new RDimensionValues(this.m_dxf, this.GetCompleteCommandID(59), this.m_plateInfo.FlangePlateExtraWidth + plateLength, plateWidth / 2, EDimStyles.ASTM);
+            RDimensionValues oDim = new RDimensionValues(this.m_dxf, this.GetCompleteCommandID(59), this.m_plateInfo.FlangePlateExtraWidth + plateLength, plateWidth / 2, EDimStyles.TextNormal);
             oDim.DrawInY(this.m_plateInfo.FlangePlateExtraWidth + (this.GetBaseYHSS() / 2) - (plateWidth / 2), -5 * GlobalUnitSystem.Length.In);
         }
 
@@ -2017,7 +2017,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             this.m_dxf.PushMatrix();
             RDimensionValues oDim = new RDimensionValues(this.m_dxf, this.GetCompleteCommandID(68), 0, -((this.GetBaseY() / 2) + this.m_membersInfo.BeamSection.tfBot));
-            oDim.Style = EDimStyles.ASTM;
+            oDim.Style = EDimStyles.TextNormal;
             oDim.DrawInX(this.GetBaseXBottom(), -3 * GlobalUnitSystem.Length.In);
             this.m_dxf.PopMatrix();
         }
@@ -2628,7 +2628,7 @@ namespace SteelFrameConnectionElements.Connector
 
             RDimensionValues oDim = new RDimensionValues(this.m_dxf, this.GetCompleteCommandID(44), 0, -(plateLeH + this.GetGageSpaH()));
             oDim.AssignTextForSectionDimension(this.m_boltInfo.FlangePlateBeamNcol - 1, this.GetGageSpaH());
-            oDim.Style = EDimStyles.ASTM;
+            oDim.Style = EDimStyles.TextNormal;
             oDim.DrawInY(this.GetGageSpaH(), -3 * GlobalUnitSystem.Length.In, this.OnDxfVariable, this.m_location, 2);
         }
 
@@ -2820,7 +2820,7 @@ namespace SteelFrameConnectionElements.Connector
         private void DrawDxfDetailingTitleTopViewTitle()
         {
             this.m_dxf.PushAttrib();
-            this.m_dxf.TextJustify(General.Core.Drawing.HorizontalTextAlignment.CENTERED, General.Core.Drawing.VerticalTextAlignment.Middle);
+            this.m_dxf.TextJustify(General.Core.Drawing.HorizontalTextAlignment.Center, General.Core.Drawing.VerticalTextAlignment.Middle);
             this.m_dxf.TextDirection(EStackedTextDirection.Unstacked);
 
             this.DrawTopBottomDetailingTitle(
@@ -2837,7 +2837,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             this.m_dxf.PushAll();
             this.m_dxf.Rotate(-this.m_membersInfo.SkewAngle);
-            this.m_dxf.TextJustify(General.Core.Drawing.HorizontalTextAlignment.CENTERED, General.Core.Drawing.VerticalTextAlignment.Middle);
+            this.m_dxf.TextJustify(General.Core.Drawing.HorizontalTextAlignment.Center, General.Core.Drawing.VerticalTextAlignment.Middle);
             this.m_dxf.TextDirection(EStackedTextDirection.Unstacked);
 
             this.DrawTopBottomDetailingTitle(
@@ -2879,7 +2879,7 @@ namespace SteelFrameConnectionElements.Connector
             // Relative, done for simplicity. Differences abs for top or bottom.
             if (Math.Abs(Rotate) < MathEx.ZERO)
             {
-                this.m_dxf.DimStyle(EDimStyles.ASTM);
+                this.m_dxf.DimStyle(EDimStyles.TextNormal);
             }
 
             this.m_dxf.dxfConnectionDim(

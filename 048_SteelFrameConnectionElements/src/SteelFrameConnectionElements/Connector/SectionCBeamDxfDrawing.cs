@@ -11,14 +11,7 @@ using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Plates;
-using static SteelFrameConnectionElements.Drawing.Dxf.dxfConnectionDims;
-using static SteelFrameConnectionElements.Drawing.Dxf.dxfConnectionShapeAngleVert;
-using static SteelFrameConnectionElements.Drawing.Dxf.dxfDims;
-using static SteelFrameConnectionElements.Drawing.Dxf.dxfHatch;
-using static SteelFrameConnectionElements.Drawing.Dxf.dxfMemberDims;
-using static SteelFrameConnectionElements.Drawing.Dxf.dxfMemberLeaders;
 using static MathExtensions.MathEx;
-using static SteelFrameConnectionElements.Drawing.Applications2DGeometry.CreateC2D;
 
 //=======================================================================================================================
 namespace SteelFrameConnectionElements.Connector
@@ -378,7 +371,7 @@ namespace SteelFrameConnectionElements.Connector
     {
       m_dxf.PushAttrib();
       m_dxf.FontWeights(FontWeights.Normal);
-      m_dxf.FontStyle(FontStyles.NONE);
+      m_dxf.FontStyle(FontStyles.Normal);
       m_dxf.cdxfVariables(StartPos, m_onDxfVariable, Location, VarsName);
       m_dxf.PopAttrib();
     }

@@ -163,7 +163,7 @@ namespace SteelFrameConnectionElements.Connector
         private void cdxfLeaderSectionMaterial(double EndsOutSideShape)
         {
             m_dxf.PushAttrib();
-            m_dxf.TextDirection(EStackedTextDirection.Vertical);
+            m_dxf.TextDirection(EStackedTextDirection.Upwards);
             // A level beam's label is right-justified and a sloped beam's label is left-justified,
             // so the text stays clear of the slanted outline.
             if (Math.Abs(GetSlopeAngle()) < MathEx.ZERO)
@@ -563,7 +563,7 @@ namespace SteelFrameConnectionElements.Connector
             m_dxf.PopMatrix();
         }
 
-        public void DrawDXFLateral(double EndsOutSideShape)
+        public void DrawDXFLateral(double EndsOutSideShape = 0)
         {
             DrawDXFLateral(EndsOutSideShape, 0);
         }

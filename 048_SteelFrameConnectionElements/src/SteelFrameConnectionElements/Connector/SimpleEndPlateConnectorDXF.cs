@@ -1,4 +1,5 @@
 using System;
+using DxfDrawing;
 using ConnectionDesignFramework.Database;
 using General.Core;
 using General.Core.Drawing;
@@ -151,14 +152,14 @@ namespace SteelFrameConnectionElements.Connector
     /// </summary>
     private double GetBeamSectionBfTop()
     {
-      if (m_membersInfo.SectionBeam.Shape != SectionShapes.RolledUI)
+      if (m_membersInfo.SectionBeam.Shape != SectionShapes.I)
         return m_membersInfo.SectionBeam.bf;
       return m_membersInfo.SectionBeam.bfTop;
     }
 
     private double GetBeamSectionBfBot()
     {
-      if (m_membersInfo.SectionBeam.Shape != SectionShapes.RolledUI)
+      if (m_membersInfo.SectionBeam.Shape != SectionShapes.I)
         return m_membersInfo.SectionBeam.bf;
       return m_membersInfo.SectionBeam.bfBot;
     }
@@ -168,7 +169,7 @@ namespace SteelFrameConnectionElements.Connector
     /// </summary>
     private double GetBeamSectionK()
     {
-      if (m_membersInfo.SectionBeam.Shape != SectionShapes.RolledUI)
+      if (m_membersInfo.SectionBeam.Shape != SectionShapes.I)
         return m_membersInfo.SectionBeam.k;
       return m_membersInfo.SectionBeam.kTop;
     }

@@ -706,7 +706,7 @@ namespace SteelFrameConnectionElements.Connector
             RDimensionValues dimValues = new RDimensionValues(m_dxf, GetCompleteCommandID(106), 0,
                                                               -m_singlePlateInfo.PlateLengthOnBeam / 2)
             {
-                Style = DxfDrawing.EDimStyles.LetterNotation
+                Style = DxfDrawing.EDimStyles.TextNormal
             };
 
             dimValues.DrawInX(m_singlePlateInfo.PlateWidthOnBeam, -GetVerticalSizeForDims() * 0.5);

@@ -6,7 +6,7 @@ using SteelFrameConnectionElements.Drawing.Bolts;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Definitions.Connectors;
-using AnchorHeadTypes = SteelFrameConnectionElements.Definitions.Connectors.AnchorHeadTypes;
+using AnchorHeadTypes = SteelFrameConnectionElements.AnchorHeadTypes;
 
 namespace SteelFrameConnectionElements.Connector {
     

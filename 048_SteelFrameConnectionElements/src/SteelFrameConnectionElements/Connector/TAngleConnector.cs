@@ -171,7 +171,7 @@ namespace SteelFrameConnectionElements.Connector
 
             // Only a web-located angle at a top connection is set down from the top edge by the
             // section's k.
-            if (PosOfConnection == ConnectionPosition.Top)
+            if (PosOfConnection == ConnectionPosition.TopLocated)
             {
                 return BeamPlate.Section.k;
             }

@@ -47,9 +47,9 @@ namespace SteelFrameConnectionElements.Connector
         {
             switch (m_basePlateConnectorData.ShearLugOrientation)
             {
-                case BasePlateShearLugOrientation.StiffenerDirection:
+                case BasePlateShearLugOrientation.Longitudinal:
                     return m_basePlateConnectorData.ShearLugThickness;
-                case BasePlateShearLugOrientation.PerpendicularDirection:
+                case BasePlateShearLugOrientation.Transversal:
                 case BasePlateShearLugOrientation.BothDirections:
                     return m_basePlateConnectorData.ShearLugWidth;
             }
@@ -65,9 +65,9 @@ namespace SteelFrameConnectionElements.Connector
         {
             switch (m_basePlateConnectorData.ShearLugOrientation)
             {
-                case BasePlateShearLugOrientation.StiffenerDirection:
+                case BasePlateShearLugOrientation.Longitudinal:
                     return m_basePlateConnectorData.ShearLugWidth;
-                case BasePlateShearLugOrientation.PerpendicularDirection:
+                case BasePlateShearLugOrientation.Transversal:
                 case BasePlateShearLugOrientation.BothDirections:
                     return m_basePlateConnectorData.ShearLugThickness;
             }

@@ -94,7 +94,7 @@ namespace SteelFrameConnectionElements.Connector
             mDxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
             mDxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
             mDxf.FontWeights(FontWeights.Bold);
-            mDxf.FontStyle(FontStyles.Default);
+            mDxf.FontStyle(FontStyles.Normal);
             // Variable text sits at the top left corner of the channel; 1005 is passed as given.
             mDxf.cdxfVariables(new xyz(-FStiffenerLength / 2, FStiffenerSection.d), FOnDXFVariable, new int[] { 0 },
                                new int[] { 1005 });

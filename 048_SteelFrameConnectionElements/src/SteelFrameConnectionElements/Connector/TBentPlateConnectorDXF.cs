@@ -20,7 +20,7 @@ namespace SteelFrameConnectionElements.Connector
         private double GetOffsetBoltedPlateLength(TGenericPlate Bolted)
         {
             double ValueReturn = 0;
-            if (Bolted.PlateType != Corail.ConnectionTypes.Bolted)
+            if (Bolted.PlateType != ConnectionTypes.Bolted)
             {
                 return ValueReturn;
             }
@@ -179,7 +179,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             // With a welded support, the beam-web bolt info is moved by the beam plate's leftover
             // length and flipped. Otherwise it is drawn in place.
-            if (LeftBentPlateSupport.PlateType == Corail.ConnectionTypes.Welded)
+            if (LeftBentPlateSupport.PlateType == ConnectionTypes.Welded)
             {
                 Dxf.PushMatrix();
                 Dxf.Translate(0, GetOffsetBoltedPlateLength(BentPlateBeam));
@@ -330,7 +330,7 @@ namespace SteelFrameConnectionElements.Connector
         protected override void DrawDxfTopDimension(IDxf Dxf)
         {
             
-            if (this.BentPlateBeam.PlateType == Corail.ConnectionTypes.Bolted)
+            if (this.BentPlateBeam.PlateType == ConnectionTypes.Bolted)
             {
                 xyz StartPoint, P1;
                 double SuppVal;
@@ -410,14 +410,14 @@ namespace SteelFrameConnectionElements.Connector
         {
             // When one leg is bolted and the other welded, only the bolt dimensions are drawn. The
             // plate-length weld dimension needs both legs welded.
-            if (this.BentPlateBeam.PlateType == Corail.ConnectionTypes.Bolted ||
-                this.LeftBentPlateSupport.PlateType == Corail.ConnectionTypes.Bolted)
+            if (this.BentPlateBeam.PlateType == ConnectionTypes.Bolted ||
+                this.LeftBentPlateSupport.PlateType == ConnectionTypes.Bolted)
             {
                 DrawLateralDimensionBoltPlateLength(Dxf);
                 DrawLateralDimensionBeamBoltToBeam(Dxf);
             }
-            if (this.BentPlateBeam.PlateType == Corail.ConnectionTypes.Welded &&
-                this.LeftBentPlateSupport.PlateType == Corail.ConnectionTypes.Welded)
+            if (this.BentPlateBeam.PlateType == ConnectionTypes.Welded &&
+                this.LeftBentPlateSupport.PlateType == ConnectionTypes.Welded)
             {
                 xyz StartP, P1;
                 this.CalculatePositionWeldPlateLength(out StartP, out P1);
@@ -439,7 +439,7 @@ namespace SteelFrameConnectionElements.Connector
         }
         protected override void DrawDxfFrontBeamSide(IDxf Dxf)
         {
-            if (BentPlateBeam.PlateType != Corail.ConnectionTypes.Bolted)
+            if (BentPlateBeam.PlateType != ConnectionTypes.Bolted)
             {
                 return;
             }
@@ -481,7 +481,7 @@ namespace SteelFrameConnectionElements.Connector
         }
         protected override void DrawDxfFrontDimension(IDxf Dxf)
         {
-            if (this.LeftBentPlateSupport.PlateType == Corail.ConnectionTypes.Bolted)
+            if (this.LeftBentPlateSupport.PlateType == ConnectionTypes.Bolted)
             {
                 xyz StartPoint, P1;
                 double SuppVal;

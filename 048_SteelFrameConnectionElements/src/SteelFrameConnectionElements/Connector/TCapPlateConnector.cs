@@ -37,7 +37,7 @@ namespace SteelFrameConnectionElements.Connector
 
 		double GetSupportWebThickness()
 		{
-			if (SupportPlate.Section.Shape == SectionShapes.Rectangular)
+			if (SupportPlate.Section.Shape == SectionShapes.HSS_RECT)
 				return SupportPlate.Section.T;
 			else
 				return SupportPlate.Section.tw;
@@ -45,7 +45,7 @@ namespace SteelFrameConnectionElements.Connector
 
 		bool GetSupportIsHSSRectangularSection()
 		{
-			return SupportPlate.Section.Shape == SectionShapes.Rectangular;
+			return SupportPlate.Section.Shape == SectionShapes.HSS_RECT;
 		}
         #endregion
 
@@ -317,7 +317,7 @@ namespace SteelFrameConnectionElements.Connector
 
 			// For rectangular tubes, orientation decides which outer side is the plate length and
 			// which is the width.
-			if (SupportPlate.Section.Shape == SectionShapes.Rectangular)
+			if (SupportPlate.Section.Shape == SectionShapes.HSS_RECT)
 			{
                 if (SupportOrientation == SupportOrientation.Longitudinal)
 				{
@@ -402,7 +402,7 @@ namespace SteelFrameConnectionElements.Connector
             // Built-up joints shift the whole support side by the flange-minus-connection-plate
             // offset so the welds stay under the cap plate.
             if (IsBuiltUp) { d3d.Translate(0, BeamPlate.Section.tf - ConnectionPlateThickness); }
-            if (SupportPlate.Section.Shape == SectionShapes.Rectangular)
+            if (SupportPlate.Section.Shape == SectionShapes.HSS_RECT)
             {
                 DrawSupportSideDrawWeldHSS(d3d);
             }

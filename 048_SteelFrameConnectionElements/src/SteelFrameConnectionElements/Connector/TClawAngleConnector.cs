@@ -354,7 +354,7 @@ namespace SteelFrameConnectionElements.Connector
                         BeamPlate.b = BeamPlate.Section.bf;
                         break;
                     }
-                case SectionShapes.Rectangular :
+                case SectionShapes.HSS_RECT :
                     {
                         BeamPlate.tp = BeamPlate.Section.tf;
                         this.BeamPlate.L = BeamPlate.Section.bf;

@@ -27,13 +27,13 @@ namespace SteelFrameConnectionElements.Connector
 
 
         #region Methods (valid after CheckGeometry)
-        protected override void SetBeamConnectionType(ConnectionDesignFramework.Database.ConnectionTypes Value)
+        protected override void SetBeamConnectionType(ConnectionTypes Value)
         {
             base.SetBeamConnectionType(Value);
             AngleBeam.PlateType = Value;
         }
 
-        protected override void SetSupportConnectionType(ConnectionDesignFramework.Database.ConnectionTypes Value)
+        protected override void SetSupportConnectionType(ConnectionTypes Value)
         {
             base.SetSupportConnectionType(Value);
             AngleSupport.PlateType = Value;
@@ -86,7 +86,7 @@ namespace SteelFrameConnectionElements.Connector
             AngleBeam.L = AngleLength;
             AngleBeam.h = AngleBeam.L;
 
-            if (BeamConnectionType == ConnectionDesignFramework.Database.ConnectionTypes.Welded)
+            if (BeamConnectionType == ConnectionTypes.Welded)
             {
                 // Lateral welds run the full angle length for every arrangement except those with
                 // no sides; top and bottom returns are added only for the arrangements listed
@@ -117,7 +117,7 @@ namespace SteelFrameConnectionElements.Connector
                 }
             }
 
-            if (BeamConnectionType == ConnectionDesignFramework.Database.ConnectionTypes.Bolted)
+            if (BeamConnectionType == ConnectionTypes.Bolted)
             {
                 // Grip is the beam web plus one angle leg per angle; with two angles the bolt
                 // passes through both.
@@ -129,7 +129,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             AngleSupport.L = AngleLength;
             AngleSupport.h = AngleSupport.L;
-            if (SupportConnectionType == ConnectionDesignFramework.Database.ConnectionTypes.Welded)
+            if (SupportConnectionType == ConnectionTypes.Welded)
             {
                 AngleSupport.SideFillet = AngleSupport.L;
                 AngleSupport.TopFillet = 0;
@@ -146,7 +146,7 @@ namespace SteelFrameConnectionElements.Connector
                 }
             }
 
-            if (SupportConnectionType == ConnectionDesignFramework.Database.ConnectionTypes.Bolted)
+            if (SupportConnectionType == ConnectionTypes.Bolted)
             {
                 if (SupportPlate.Section.Shape == SectionShapes.I)
                 {
@@ -169,7 +169,7 @@ namespace SteelFrameConnectionElements.Connector
 
                     // Beam supports take the flange at the connection side: upper positions the
                     // top flange, lower positions the bottom flange.
-                    if (m_connectorPosition == ConnectorPosition.UpperBeam || m_connectorPosition == ConnectorPosition.RightBeam || m_connectorPosition == ConnectorPosition.UpperLeftBeam)
+                    if (m_connectorPosition == ConnectorPosition.UpperBeam || m_connectorPosition == ConnectorPosition.UpperRightBeam || m_connectorPosition == ConnectorPosition.UpperLeftBeam)
                     {
                         AngleSupport.BoltLength = SupportPlate.Section.tfTop + AngleSupport.tp;
                     }
@@ -190,7 +190,7 @@ namespace SteelFrameConnectionElements.Connector
         protected override void FillSupportPlate()
         {
             base.FillSupportPlate();
-            if (SupportPlate.PlateType == ConnectionDesignFramework.Database.ConnectionTypes.Bolted)
+            if (SupportPlate.PlateType == ConnectionTypes.Bolted)
             {
                 if (DoubleConnector && m_gage > MathEx.ZERO)
                 {
@@ -213,7 +213,7 @@ namespace SteelFrameConnectionElements.Connector
         protected override void FillBeamPlate()
         {
             base.FillBeamPlate();
-            if (BeamPlate.PlateType == ConnectionDesignFramework.Database.ConnectionTypes.Bolted)
+            if (BeamPlate.PlateType == ConnectionTypes.Bolted)
             {
                 // Beam vertical edge distance adds how far the angle top sits below the cope; when
                 // the angle starts above the cope bottom the term is clamped to zero instead of
@@ -290,7 +290,7 @@ namespace SteelFrameConnectionElements.Connector
             d3d.PopMatrix();
             // With bolts the beam side is drawn once, as the bolts pass through both angles; welds
             // on each angle need separate drawing.
-            if (DoubleConnector && BeamConnectionType == ConnectionDesignFramework.Database.ConnectionTypes.Welded)
+            if (DoubleConnector && BeamConnectionType == ConnectionTypes.Welded)
             {
                 d3d.PushMatrix();
                 d3d.Translate(0, 0, -BeamPlate.tp / 2 / Math.Cos(MathEx.DegToRad(SkewAngle)));
@@ -305,7 +305,7 @@ namespace SteelFrameConnectionElements.Connector
         protected override double GetLengthOnBeamSide()
         {
             double BmHeight = AngleBeam.b;
-            if (BeamConnectionType == ConnectionDesignFramework.Database.ConnectionTypes.Welded)
+            if (BeamConnectionType == ConnectionTypes.Welded)
             {
                 BmHeight += AngleBeam.WeldSize;
             }
@@ -510,18 +510,18 @@ namespace SteelFrameConnectionElements.Connector
 
                 // No User Length... it depends on the type of fastening
                 double size = 0;
-                if (BeamConnectionType == ConnectionDesignFramework.Database.ConnectionTypes.Bolted)
+                if (BeamConnectionType == ConnectionTypes.Bolted)
                 {
                     // Bolted sides drive the length; when both are bolted the longer bolt group
                     // governs.
                     size = AngleBeam.Length;
                 }
-                if (SupportConnectionType == ConnectionDesignFramework.Database.ConnectionTypes.Bolted)
+                if (SupportConnectionType == ConnectionTypes.Bolted)
                 {
                     size = Math.Max(size, AngleSupport.Length);
                 }
-                if (BeamConnectionType == ConnectionDesignFramework.Database.ConnectionTypes.Welded &&
-                    SupportConnectionType == ConnectionDesignFramework.Database.ConnectionTypes.Welded)
+                if (BeamConnectionType == ConnectionTypes.Welded &&
+                    SupportConnectionType == ConnectionTypes.Welded)
                 {
                     // Fully welded angles have no bolt layout, so the user length is used even
                     // when not enabled.
@@ -782,7 +782,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 // These beam positions always report the top flange, regardless of the stored
                 // support flange position.
-                if (m_connectorPosition == ConnectorPosition.RightBeam 
+                if (m_connectorPosition == ConnectorPosition.UpperRightBeam 
                     ||
                      m_connectorPosition == ConnectorPosition.LowerRightBeam || 
                      m_connectorPosition == ConnectorPosition.UpperLeftBeam ||

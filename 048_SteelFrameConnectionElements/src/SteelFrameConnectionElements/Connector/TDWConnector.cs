@@ -26,10 +26,10 @@ namespace SteelFrameConnectionElements.Connector
         private Weld m_bottomExtentionPlateColumnWebWeld;
         private double m_bottomExtentionPlateColumnWebWeldSize;
         private bool m_considerPartialWeldLength = false;
-        private SteelFrameConnectionElements.Connector.WeldTypeDraw m_beamFlangeWeldType;
+        private WeldTypeDraw m_beamFlangeWeldType;
         private double m_beamFlangeWeldSize;
         private Weld m_beamFlangeWeld;
-        private SteelFrameConnectionElements.Connector.WeldTypeDraw m_beamWebWeldType;
+        private WeldTypeDraw m_beamWebWeldType;
         private double m_beamWebWeldSize;
         private Weld m_beamWebWeld;
         private double m_stiffenerVerticalWeldSize;

@@ -143,9 +143,9 @@ namespace SteelFrameConnectionElements.Connector
     {
       Dxf.PushMatrix();
       if (WeldType == WeldTypeDraw.Fillet)
-        TDWConnectorDXF.dxfWeldFilletBasic(Dxf, MainPoints, Location, VarName, 3);
+        dxfWeldFilletBasic(Dxf, MainPoints, Location, VarName, 3);
       else
-        TDWConnectorDXF.dxfButtWeldBasic(Dxf, MainPoints, Location, VarName, WeldType);
+        dxfButtWeldBasic(Dxf, MainPoints, Location, VarName, WeldType);
       Dxf.PopMatrix();
     }
 
@@ -331,7 +331,7 @@ namespace SteelFrameConnectionElements.Connector
       Dxf.Translate(0.0, this.HorizontalEccentricity);
       // The leader and the weld arrow share the common point on the support flange edge.
       Dxf.cdxfLeader(new xyz[2]{new xyz(0.2 * this.SupportPlate.Section.bf, -this.SupportPlate.Section.d / 2.0 + this.SupportPlate.Section.tf), this.GetTopSupportSideCommonPoint()});
-      TDWConnectorDXF.dxfWeldFilletBasic(Dxf, new xyz[2]{this.GetTopSupportSideArrowPointTop(), this.GetTopSupportSideCommonPoint()}, this.Location, 560, 3);
+      dxfWeldFilletBasic(Dxf, new xyz[2]{this.GetTopSupportSideArrowPointTop(), this.GetTopSupportSideCommonPoint()}, this.Location, 560, 3);
       Dxf.PopAttrib();
     }
 

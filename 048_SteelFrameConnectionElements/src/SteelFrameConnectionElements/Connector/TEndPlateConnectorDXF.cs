@@ -176,7 +176,7 @@ namespace SteelFrameConnectionElements.Connector
             // Justification, direction and colour are set only for this label and restored by
             // PopAttrib.
             Dxf.PushAttrib();
-            Dxf.TextJustify(HorizontalTextAlignment.RIGHT, VerticalTextAlignment.Bottom);
+            Dxf.TextJustify(HorizontalTextAlignment.Right, VerticalTextAlignment.Bottom);
             Dxf.TextDirection(DxfDrawing.EStackedTextDirection.LEFT);
             Dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
             Dxf.cdxfLeaderHyphen(GetCompleteCommandID((int)ECommandPelrimex.END_PLATE_SUPPORT_LABEL), A, B.x, B.y, OnDxfVariable, new int[1], new int[] { (int)ECommandPelrimex.ORTHOGONAL_DIMENSION_TEXT_LAYER }, sText);

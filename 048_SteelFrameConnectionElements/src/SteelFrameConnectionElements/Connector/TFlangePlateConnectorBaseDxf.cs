@@ -810,7 +810,7 @@ namespace SteelFrameConnectionElements.Connector
         public void DrawDxfBottomView(IDxf Dxf)
         {
             // When there is no support, nothing is drawn and the matrix stack is not touched.
-            if (SupportPositionType == JointType.None) { return; }
+            if (SupportPositionType == JointType.Empty) { return; }
             Dxf.PushMatrix();
             // The whole bottom view is shifted by the horizontal eccentricity, downward for a
             // positive value.

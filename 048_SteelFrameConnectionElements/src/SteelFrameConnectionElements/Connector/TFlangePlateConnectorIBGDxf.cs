@@ -1,3 +1,4 @@
+using Units = Bentley.Structural.Units;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using ConnectionDesignFramework.Framework;

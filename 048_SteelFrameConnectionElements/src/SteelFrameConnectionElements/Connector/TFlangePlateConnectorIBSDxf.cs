@@ -1,3 +1,4 @@
+using Units = Bentley.Structural.Units;
 using System;
 
 using Bentley.Structural.Units;

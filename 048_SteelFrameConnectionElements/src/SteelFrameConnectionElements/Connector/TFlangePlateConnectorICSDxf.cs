@@ -178,7 +178,7 @@ namespace SteelFrameConnectionElements.Connector
         private void DrawLateralDimensionLength(IDxf Dxf)
         {
             Dxf.PushAttrib();
-            Dxf.DimStyle(EDimStyles.DimArch);
+            Dxf.DimStyle(EDimStyles.TextNormal);
             RDimensionValues DL = new RDimensionValues(Dxf, GetCompleteDimensionID(81), 0, GetLateralDistanceToBeamEdgeCS() + TopFPThickness);
             DL.DrawInX(TopFPLength, 5 * GlobalUnitSystem.Length.In, OnDxfVariable, Location, 515);
             Dxf.PopAttrib();

@@ -105,7 +105,7 @@ namespace SteelFrameConnectionElements.Connector
             mDxf.PopAll();
         }
 
-        public THaunchDXF(IDxf Dxf, RDrawingHaunchData HaunchData, TOnDxfVariable OnDXFVariable, int Location, double deltaL = 0d)
+        public THaunchDXF(IDxf Dxf, RDrawingHaunchData HaunchData, TOnDxfVariable OnDXFVariable, int Location = 0, double deltaL = 0d)
         {
             mDxf = Dxf;
             FHaunchData = HaunchData;

@@ -1,4 +1,5 @@
 using System;
+using DxfDrawing;
 using System.Collections.Generic;
 using MathExtensions.XYZ;
 using MathExtensions;

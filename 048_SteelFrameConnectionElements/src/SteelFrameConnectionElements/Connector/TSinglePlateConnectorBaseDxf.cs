@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Framework;
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using SteelFrameConnectionElements.Plates;
-using static DxfDrawing.dxfInterface;
 
 namespace SteelFrameConnectionElements.Connector
 {
@@ -25,7 +24,7 @@ namespace SteelFrameConnectionElements.Connector
 
         private void DrawDXFTopPlate(IDxf Dxf)
         {
-            if (this.SupportPositionType == JointType.BeamColumn)
+            if (this.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 Section Steel = this.SupportPlate.Section;
                 // For a column support the left offset is half the flange outstand, (bf - tw) / 2.
@@ -84,7 +83,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             // Beam-to-column joints use a third of the vertical dimension space; all other joints
             // use half.
-            if(this.SupportPositionType == JointType.BeamColumn)
+            if(this.SupportPositionType == JointType.BeamToColumnWeb)
                 return GetVerticalSizeForDims() / 3;
             return GetVerticalSizeForDims() / 2;
         }
@@ -142,7 +141,7 @@ namespace SteelFrameConnectionElements.Connector
         protected override void DrawDxfLateralBeamSide(IDxf Dxf)
         {
             // Welded beam sides draw no bolts.
-            if (this.ShearPlateBeam.PlateType != TypeDef.ConnectionTypes.Bolted)
+            if (this.ShearPlateBeam.PlateType != ConnectionTypes.Bolted)
                 return;
 
             Dxf.PushMatrix();
@@ -192,7 +191,7 @@ namespace SteelFrameConnectionElements.Connector
 
         protected override void DrawDxfTopBeamSide(IDxf Dxf)
         {
-            if (this.ShearPlateBeam.PlateType != TypeDef.ConnectionTypes.Bolted)
+            if (this.ShearPlateBeam.PlateType != ConnectionTypes.Bolted)
                 return;
 
             Dxf.PushMatrix();
@@ -226,7 +225,7 @@ namespace SteelFrameConnectionElements.Connector
 
         protected override void DrawDxfFrontBeamSide(IDxf Dxf)
         {
-            if (ShearPlateBeam.PlateType != TypeDef.ConnectionTypes.Bolted)
+            if (ShearPlateBeam.PlateType != ConnectionTypes.Bolted)
                 return;
 
             Dxf.PushMatrix();
@@ -295,7 +294,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             // Start at mid point plate(with the weld) 
             RDimensionValues Dimensions = new RDimensionValues(Dxf, GetCompleteCommandID(106), 0, ShearPlateBeamLength / 2);
-            Dimensions.Style = DxfDrawing.EDimStyles.DimWithoutZeroPrefix;
+            Dimensions.Style = DxfDrawing.EDimStyles.TextNormal;
             Dimensions.DrawInX(ShearPlateBeamWidth, GetVerticalSizeForDims() * 0.5);
         }
 

@@ -320,7 +320,7 @@ namespace SteelFrameConnectionElements.Connector
                     Material.Name,
                     TeeLength,
                     m_section.Shape,
-                    Location.Description(),
+                    Description(Location),
                     BothMembers
                     );
         }
@@ -329,11 +329,11 @@ namespace SteelFrameConnectionElements.Connector
         {
             base.AddBasicPlatesElement(ConnectionElementList);
 
-            TeeBeam.AddBasicElements(ConnectionElementList, Location.Description(), BeamSide);
+            TeeBeam.AddBasicElements(ConnectionElementList, Description(Location), BeamSide);
             // The support face is added twice because the tee has two flange halves, one on each
             // side of the stem.
-            TeeSupport.AddBasicElements(ConnectionElementList, Location.Description(), SupportSide);
-            TeeSupport.AddBasicElements(ConnectionElementList, Location.Description(), SupportSide);
+            TeeSupport.AddBasicElements(ConnectionElementList, Description(Location), SupportSide);
+            TeeSupport.AddBasicElements(ConnectionElementList, Description(Location), SupportSide);
         }
 
         #endregion Protected Methods

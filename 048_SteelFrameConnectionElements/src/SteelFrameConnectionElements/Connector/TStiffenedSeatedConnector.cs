@@ -1007,7 +1007,7 @@ namespace SteelFrameConnectionElements.Connector
             }
         }
 
-        public ConnectionDesignFramework.Database.HoleTypes StiffenerHoleType
+        public HoleTypes StiffenerHoleType
         {
             get
             {
@@ -1017,7 +1017,7 @@ namespace SteelFrameConnectionElements.Connector
                 }
                 else
                 {
-                    return ConnectionDesignFramework.Database.HoleTypes.Standard;
+                    return HoleTypes.Standard;
                 }
             }
             set
@@ -1038,7 +1038,7 @@ namespace SteelFrameConnectionElements.Connector
             }
         }
 
-        public ConnectionDesignFramework.Database.HoleTypes SupportStiffenerHoleType
+        public HoleTypes SupportStiffenerHoleType
         {
             get
             {

@@ -75,19 +75,19 @@ namespace SteelFrameConnectionElements.Connector
             switch (m_jointType)
             {
                 case JointType.BeamToColumnWeb:
-                    m_dxf.TextJustify(HorizontalTextAlignment.RIGHT, VerticalTextAlignment.Bottom);
+                    m_dxf.TextJustify(HorizontalTextAlignment.Right, VerticalTextAlignment.Bottom);
                     break;
                 case JointType.ColumnSplice:
                 case JointType.ColumnToBase:
                     {
                         // Columns run vertically here, so the text is stacked clockwise along the
                         // member.
-                        m_dxf.TextDirection(EStackedTextDirection.CW);
-                        m_dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.Top);
+                        m_dxf.TextDirection(EStackedTextDirection.Downwards);
+                        m_dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Top);
                     }
                     break;
                 default:
-                    m_dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.Bottom);
+                    m_dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
                     break;
             }
             // Both variables are looked up at the same member location; the two numbers select
@@ -104,7 +104,7 @@ namespace SteelFrameConnectionElements.Connector
 
             // Text Justify and text Direction
             m_dxf.TextDirection(EStackedTextDirection.Unstacked);
-            m_dxf.TextJustify(HorizontalTextAlignment.RIGHT, VerticalTextAlignment.Bottom);
+            m_dxf.TextJustify(HorizontalTextAlignment.Right, VerticalTextAlignment.Bottom);
             GetLeaderSectionMaterialVariablesSectionMaterial(
                 new xyz(GetLeaderSectionMaterialStarPosX() - GlobalUnitSystem.Length.In, 0),
                 new[] { m_data.Location, m_data.Location }, new[] { 35, 36 });
@@ -410,7 +410,7 @@ namespace SteelFrameConnectionElements.Connector
 
             m_dxf.MemberDimension();
             m_dxf.FontWeights(FontWeights.Bold);
-            m_dxf.FontStyle(FontStyles.ENGINEERING_FONT);
+            m_dxf.FontStyle(FontStyles.Italic);
             m_dxf.cdxfVariables(StartPos, m_onDxfVariable, Location, VarsName);
 
 

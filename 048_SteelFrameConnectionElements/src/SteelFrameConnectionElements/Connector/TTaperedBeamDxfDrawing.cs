@@ -1,4 +1,5 @@
 using System;
+using DxfDrawing;
 using MathExtensions.XYZ;
 using Bentley.Structural.Units;
 using General.Core.Drawing;
@@ -114,10 +115,10 @@ namespace SteelFrameConnectionElements.Connector
         void DrawLateralVariablesSectionMaterial()
         {
             m_dxf.PushAttrib();
-            m_dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.Bottom);
+            m_dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
             m_dxf.TextDirection(EStackedTextDirection.Unstacked);
             m_dxf.FontWeights(FontWeights.Bold);
-            m_dxf.FontStyle(FontStyles.ENGINEERING_FONT);
+            m_dxf.FontStyle(FontStyles.Italic);
             m_dxf.cdxfVariables(new xyz(GetLateralStarPointX(), GetLateralStarPointY()),
                 m_onDxfVariable, new[] { m_data.Location, m_data.Location }, new[] { 109, 16 });
             m_dxf.PopAttrib();

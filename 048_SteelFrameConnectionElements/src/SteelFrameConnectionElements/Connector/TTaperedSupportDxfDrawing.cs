@@ -61,9 +61,9 @@ namespace SteelFrameConnectionElements.Connector
         {
             m_dxf.PushAttrib();
             m_dxf.TextDirection(EStackedTextDirection.Unstacked);
-            m_dxf.TextJustify(HorizontalTextAlignment.LEFT, VerticalTextAlignment.Bottom);
+            m_dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
             m_dxf.FontWeights(FontWeights.Bold);
-            m_dxf.FontStyle(FontStyles.ENGINEERING_FONT);
+            m_dxf.FontStyle(FontStyles.Italic);
             m_dxf.cdxfVariables(StartPos, m_onDxfVariable, Location, VarsName);
             m_dxf.PopAttrib();
         }

@@ -6,7 +6,6 @@ namespace SteelFrameConnectionElements.Connector
     using SteelFrameConnectionElements.Drawing.Dxf;
     using SteelFrameConnectionElements.Drawing._3D;
     using SteelFrameConnectionElements.Plates;
-    using static SteelFrameConnectionElements.Drawing.General.GlobalConstants;
 
     /// <summary>Through plate connector</summary>
     public abstract class TThroughPlateConnector : TSinglePlateConnectorBaseDxf

@@ -44,23 +44,23 @@ namespace SteelFrameConnectionElements.Design
             // Unlike SimpleDesignTemplate, the loads table is passed on without a null check.
             mDesigner.ReportDataTable(LanguageReport.Loads, mLoads);
 
-            mDesigner.ReportBegin(EParagraphType.Geometry, LanguageReport.Dimensions);
+            mDesigner.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.Dimensions);
             try
             {
                 foreach (var design in mDesigns)
-                    mReportTools.ReportSection(EParagraphType.Geometry, design);
+                    mReportTools.ReportSection(EParagraphType.GeometryCheck, design);
             }
             finally
             {
                 mDesigner.ReportEnd();
             }
 
-            mDesigner.ReportBegin(EParagraphType.Capacities, LanguageReport.Capacities);
+            mDesigner.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Capacities);
             try
             {
 
                 foreach (var design in mDesigns)
-                    mReportTools.ReportSection(EParagraphType.Capacities, design);
+                    mReportTools.ReportSection(EParagraphType.DesignCapacity, design);
 
                 // Reported after all designs, so the heading covers the maximum ratio across every
                 // design.

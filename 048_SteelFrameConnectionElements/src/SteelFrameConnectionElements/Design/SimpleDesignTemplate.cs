@@ -31,7 +31,7 @@ namespace SteelFrameConnectionElements.Design
             if (m_loads != null)
                 m_designer.ReportDataTable(LanguageStrings.LanguageReport.Loads, m_loads);
 
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageStrings.LanguageReport.Dimensions);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Dimensions);
             try
             {
                 m_design.ReportGeometry();
@@ -43,7 +43,7 @@ namespace SteelFrameConnectionElements.Design
                 m_designer.ReportEnd();
             }
 
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.Capacities);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Capacities);
             // The critical capacity push is paired with the pop in finally, so an exception during
             // capacities leaves the designer's stack balanced.
             m_designer.PushCriticalCapacity();
@@ -51,7 +51,7 @@ namespace SteelFrameConnectionElements.Design
             {
                 m_design.ReportCapacities();
 
-                m_designer.ReportWarnings(m_design, WarningTypes.Capacity);
+                m_designer.ReportWarnings(m_design, WarningTypes.Design);
                 // The ratio is reported inside the pushed scope so it reflects only the capacities
                 // of this design.
                 m_designer.ReportRatio(ConnectionDesignFramework.LanguageStrings.LanguageReport.StrengthRatioHeading);

@@ -59,10 +59,10 @@ namespace SteelFrameConnectionElements.Design
         {
             switch (ParagraphType)
             {
-                case EParagraphType.Geometry:
+                case EParagraphType.GeometryCheck:
                     DesignReport.ReportGeometry();
                     break;
-                case EParagraphType.Capacities:
+                case EParagraphType.DesignCapacity:
                     DesignReport.ReportCapacities();
                     break;
             }
@@ -75,12 +75,12 @@ namespace SteelFrameConnectionElements.Design
         {
             switch (ParagraphType)
             {
-                case EParagraphType.Geometry:
+                case EParagraphType.GeometryCheck:
                     return WarningTypes.Geometry;
-                case EParagraphType.Capacities:
-                    return WarningTypes.Capacity;
+                case EParagraphType.DesignCapacity:
+                    return WarningTypes.Design;
                 default:
-                    return WarningTypes.Capacity;
+                    return WarningTypes.Design;
             }
         }
 

@@ -3,7 +3,6 @@ using MathExtensions.XYZ;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements.Drawing.BoltInfo;
-using dxf = SteelFrameConnectionElements.Drawing.Dxf.dxf;
 using dxfConnectionConstants = SteelFrameConnectionElements.Drawing.Dxf.dxfConnectionConstants;
 using SteelFrameConnectionElements.LanguageStrings;
 

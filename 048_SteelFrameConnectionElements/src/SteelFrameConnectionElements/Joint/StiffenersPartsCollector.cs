@@ -152,7 +152,7 @@ namespace SteelFrameConnectionElements.Joint
             // the enum later, falls to the default branch and reports two.
             switch (m_webDoublerLocation)
             {
-                case WebDoublerLocation.One:
+                case WebDoublerLocation.OneSide:
                     rWeldList.Add(GetWebDoublerStiffenersWeldElementReportInfo());
                     break;
                 default:
@@ -172,7 +172,7 @@ namespace SteelFrameConnectionElements.Joint
             // a different number of doubler plates than doubler welds.
             switch (m_webDoublerLocation)
             {
-                case WebDoublerLocation.One:
+                case WebDoublerLocation.OneSide:
                     rPlateList.Add(GetWebDoublerStiffenersPlateElementReportInfo());
                     break;
                 default:

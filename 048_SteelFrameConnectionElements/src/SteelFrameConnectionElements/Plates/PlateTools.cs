@@ -32,6 +32,13 @@ namespace SteelFrameConnectionElements.Plates {
 		}
 
 		/// <summary>
+		/// The dimensions in the order length, width, thickness.
+		/// </summary>
+		public static string BuildPlateDescription(double[] Dimensions) {
+			return BuildPlateDescription(Dimensions[0], Dimensions[1], Dimensions[2]);
+		}
+
+		/// <summary>
 		/// Millimetres, metres and centimetres get metric labels. Every other unit, including any
 		/// unit not listed here, gets imperial fraction labels.
 		/// </summary>

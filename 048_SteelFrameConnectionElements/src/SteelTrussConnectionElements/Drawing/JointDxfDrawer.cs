@@ -58,7 +58,7 @@ namespace SteelTrussConnectionElements.Drawing
             m_dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
             m_dxf.TextColor(RGBAColor.White);
             m_dxf.LineWidth(LineWidth.Normal);
-            m_dxf.TextDirection(EStackedTextDirection.Vertical);
+            m_dxf.TextDirection(EStackedTextDirection.Upwards);
             try { SetLayer(LanguageDXF.DxfGroupLayerLabels, LanguageDXF.DxfLayerMemberProperties, RGBAColor.White, action); }
             finally { m_dxf.PopAttrib(); }
         }

@@ -22,10 +22,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
 				// values start at slot 6, and slot 5 wraps the result, so the indices must follow
 				// the array order.
 				AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					 EquationNomenclatureAISC360.DisplayName((int)EStrength.MemberStrength),
+					 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MemberStrength),
 					 TimesFactor.ToSmartString(DataType.Unitless),
-					 EquationNomenclatureAISC360.DisplayName((int)ENomenclature.BoltArea),
-					 EquationNomenclatureAISC360.DisplayName((int)ENomenclature.FnomTension),
+					 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_b),
+					 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_nt),
 					 A_b.ToSmartString(DataType.SquareInch, "{2}[", "]{2}"),
 					 F_nt.ToSmartString(DataType.ksi, "{2}[", "]{2}"),
 					 Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
@@ -36,9 +36,9 @@ namespace AISCSpecifications.AISC360._2005.Equations
 				// Same layout without the factor. With the factor gone, every value index from 7
 				// on is one lower than in the factored form.
 				AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-					 EquationNomenclatureAISC360.DisplayName((int)EStrength.MemberStrength),
-					 EquationNomenclatureAISC360.DisplayName((int)ENomenclature.BoltArea),
-					 EquationNomenclatureAISC360.DisplayName((int)ENomenclature.FnomTension),
+					 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.MemberStrength),
+					 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.A_b),
+					 EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_nt),
 					 A_b.ToSmartString(DataType.SquareInch, "{2}[", "]{2}"),
 					 F_nt.ToSmartString(DataType.ksi, "{2}[", "]{2}"),
 					 Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },

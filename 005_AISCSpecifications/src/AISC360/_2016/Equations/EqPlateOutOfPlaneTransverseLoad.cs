@@ -30,9 +30,9 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7} * ({8}*{9}{1}2{1}*({10}/4.0)*(4.0*(2.0*{11}*{12}*{13}*({12} + {13})){1}0.5{1} + {14}*({12} + {13}))/({12}*{13})) = {7} * ({15}*{16}{1}2{1}*({17}/4.0)*(4.0*(2.0*{18}*{19}*{20}*({19} + {20})){1}0.5{1} + {21}*({19} + {20}))/({19}*{20})) = {5}{22}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.ØP_n_Or_P_nOmega),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ØP_n_Or_P_nOmega),
                         TimesFactor.ToSmartString(DataType.F0),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.φd_Or_OmegaV),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.φd_Or_OmegaV),
                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_ywly),
                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T_procedureI),
@@ -55,8 +55,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7}*{8}{1}2{1}*({9}/4.0)*(4.0*(2.0*{10}*{11}*{12}*({11} + {12})){1}0.5{1} + {13}*({11} + {12}))/({11}*{12}) = {14}*{15}{1}2{1}*({16}/4.0)*(4.0*(2.0*{17}*{18}*{19}*({18} + {19})){1}0.5{1} + {20}*({18} + {19}))/({18}*{19}) = {5}{21}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.ØP_n_Or_P_nOmega),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.φd_Or_OmegaV),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ØP_n_Or_P_nOmega),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.φd_Or_OmegaV),
                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.t_w),
                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.F_ywly),
                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.T_procedureI),

@@ -23,9 +23,9 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = {7} * (0.5*{8}) = {7} * (0.5*{9}) = {5}{10}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.ØP_n_Or_P_nOmega),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ØP_n_Or_P_nOmega),
                         TimesFactor.ToSmartString(DataType.F0),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.ØP_n_Or_P_nOmega),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ØP_n_Or_P_nOmega),
                         PhiOmegaR_n.ToSmartString(DataType.F3, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.F3, "{2}[", "]{2}") },
                     "p.9-16");
@@ -36,8 +36,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     "{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}",
                     new string[] {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.ØP_n_Or_P_nOmega),
-                        EquationNomenclatureAISC360.DisplayName(eAISC360.ØP_n_Or_P_nOmega),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ØP_n_Or_P_nOmega),
+                        EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.ØP_n_Or_P_nOmega),
                         PhiOmegaR_n.ToSmartString(DataType.F3, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.F3, "{2}[", "]{2}") },
                     "p.9-16");

@@ -21,7 +21,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EtaMax), TimesFactor.ToSmartString(),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchOutOfPlaneWidth),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchInPlaneWidth),
-                    B_b.ToSmartString(wrapInUnit: false), B_HSS.ToSmartString(wrapInUnit: false), Result.ToSmartString() },
+                    B_b.ToSmartString(), B_HSS.ToSmartString(), Result.ToSmartString() },
                     "Table K3.2A", EQuationPriority.Medium);
             }
             else
@@ -31,7 +31,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EtaMax),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchOutOfPlaneWidth),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchInPlaneWidth),
-                    B_b.ToSmartString(wrapInUnit: false), B_HSS.ToSmartString(wrapInUnit: false), Result.ToSmartString() },
+                    B_b.ToSmartString(), B_HSS.ToSmartString(), Result.ToSmartString() },
                     "Table K3.2A", EQuationPriority.Medium);
             }
         }

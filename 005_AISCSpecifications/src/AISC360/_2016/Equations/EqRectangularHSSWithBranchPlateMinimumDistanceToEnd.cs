@@ -21,7 +21,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchMinDisttoEndofHSSMember), TimesFactor.ToSmartString(),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchInPlaneWidth), EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EtaMax),
-                    B_HSS.ToSmartString(wrapInUnit: false), beta_HSS.ToSmartString(), Result.ToSmartString(wrapInUnit: false) },
+                    B_HSS.ToSmartString(), beta_HSS.ToSmartString(), Result.ToSmartString() },
                     "Table K3.2A", EQuationPriority.Low);
             }
             else
@@ -31,8 +31,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchMinDisttoEndofHSSMember),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.HSSBranchInPlaneWidth),
                     EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.EtaMax),
-                    B_HSS.ToSmartString(wrapInUnit: false), beta_HSS.ToSmartString(),
-                    Result.ToSmartString(wrapInUnit: false) },
+                    B_HSS.ToSmartString(), beta_HSS.ToSmartString(),
+                    Result.ToSmartString() },
                     "Table K3.2A", EQuationPriority.Low);
             }
         }

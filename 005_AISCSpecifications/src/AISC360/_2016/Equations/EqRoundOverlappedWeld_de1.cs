@@ -1,4 +1,5 @@
 using General.Core;
+using static AISCSpecifications.EquationNomenclatureAISC360Truss;
 using ConnectionDesignFramework.Design;
 using MathExtensions;
 

@@ -1,4 +1,5 @@
 using General.Core;
+using static AISCSpecifications.EquationNomenclatureAISC360Truss;
 using ConnectionDesignFramework.Design;
 
 namespace AISCSpecifications.AISC360._2016.Equations

@@ -37,9 +37,9 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360Truss.DisplayName(cDefinedEquationValue.Fnw),
+                        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_nw),
                         TimesFactor.ToSmartString(),
-                        EquationNomenclatureAISC360Truss.DisplayName(cDefinedEquationValue.FEXX),
+                        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_EXX),
                         F_EXX.ToSmartString(DataType.Kip_Per_SquareInch_mul_TenToThe3, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Kip_Per_SquareInch_mul_TenToThe3, "{2}[", "]{2}")
                     },
@@ -56,8 +56,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
                     new string[]
                     {
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        EquationNomenclatureAISC360Truss.DisplayName(cDefinedEquationValue.Fnw),
-                        EquationNomenclatureAISC360Truss.DisplayName(cDefinedEquationValue.FEXX),
+                        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_nw),
+                        EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.F_EXX),
                         F_EXX.ToSmartString(DataType.Kip_Per_SquareInch_mul_TenToThe3, "{2}[", "]{2}"),
                         Result.ToSmartString(DataType.Kip_Per_SquareInch_mul_TenToThe3, "{2}[", "]{2}")
                     },

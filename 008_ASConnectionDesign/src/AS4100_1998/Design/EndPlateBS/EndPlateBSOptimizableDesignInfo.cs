@@ -1,4 +1,3 @@
-using ASConnectionDesign.AS4100_1998.DesignCode;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
 using SteelFrameConnectionElements.Loads;

@@ -26,6 +26,6 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlate
         /// True only for the all-round arrangement; any other arrangement reports the beam side as
         /// not fully welded.
         /// </summary>
-        public bool IsBeamSideFullyWelded => m_topFilletArrangementOnBeam == FilletArrangeType.BothFilletWeldOnBothSidesAround;
+        public bool IsBeamSideFullyWelded => m_topFilletArrangementOnBeam == FilletArrangeType.Full;
     }
 }

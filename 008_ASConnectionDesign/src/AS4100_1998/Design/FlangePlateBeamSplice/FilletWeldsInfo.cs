@@ -29,7 +29,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlateBeamSplice
         {
             get 
             {
-                if (m_arrangement == FilletArrangeType.BothFilletWeldOnBothSidesAround)
+                if (m_arrangement == FilletArrangeType.Full)
                 {
                     return 2*m_lengthOnPlate + m_plateWidth;
                 }

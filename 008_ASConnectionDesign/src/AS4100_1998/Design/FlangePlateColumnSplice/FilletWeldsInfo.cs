@@ -36,7 +36,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlateColumnSplice
             {
                 // Transverse welds add a run across the plate width. Example: 2×150 + 200 = 500.
                 // Otherwise only the two longitudinal runs count, giving 300.
-                if (m_arrangement == FilletArrangeType.TRANSVERSAL)
+                if (m_arrangement == FilletArrangeType.Full)
                     return 2.0 * m_lengthOnPlate + m_plateWidth;
                 else
                     return 2.0 * m_lengthOnPlate;

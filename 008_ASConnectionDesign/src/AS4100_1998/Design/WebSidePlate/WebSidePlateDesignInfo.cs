@@ -80,11 +80,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
             // stands in for the flange width, and any other shape falls back to the overall depth.
             switch (this.m_section.Shape)
             {
-                case SectionShapes.it_Built_Up:
+                case SectionShapes.I:
                     return this.m_sectionI.bfTop;
-                case SectionShapes.it_Rectangular:
+                case SectionShapes.HSS_RECT:
                     return this.m_section.b;
-                case SectionShapes.it_Circular:
+                case SectionShapes.HSS_CALVALIN:
                     return this.m_section.d;
                 default:
                     return this.m_section.Depth;
@@ -95,11 +95,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             switch (this.m_section.Shape)
             {
-                case SectionShapes.it_Built_Up:
+                case SectionShapes.I:
                     return this.m_sectionI.bfBot;
-                case SectionShapes.it_Rectangular:
+                case SectionShapes.HSS_RECT:
                     return this.m_section.b;
-                case SectionShapes.it_Circular:
+                case SectionShapes.HSS_CALVALIN:
                     return this.m_section.d;
                 default:
                     return this.m_section.Depth;
@@ -112,11 +112,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
             // without a case return 0, so any value derived from it, such as RTop, collapses to k.
             switch (this.m_section.Shape)
             {
-                case SectionShapes.it_Built_Up:
+                case SectionShapes.I:
                     return this.m_sectionI.tfTop;
-                case SectionShapes.it_Rectangular:
+                case SectionShapes.HSS_RECT:
                     return this.m_section.T;
-                case SectionShapes.it_Circular:
+                case SectionShapes.HSS_CALVALIN:
                     return this.m_section.T;
                 default:
                     return 0.0;
@@ -127,11 +127,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             switch (this.m_section.Shape)
             {
-                case SectionShapes.it_Built_Up:
+                case SectionShapes.I:
                     return this.m_sectionI.tfBot;
-                case SectionShapes.it_Rectangular:
+                case SectionShapes.HSS_RECT:
                     return this.m_section.T;
-                case SectionShapes.it_Circular:
+                case SectionShapes.HSS_CALVALIN:
                     return this.m_section.T;
                 default:
                     return 0.0;
@@ -142,10 +142,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             switch (this.m_section.Shape)
             {
-                case SectionShapes.it_Built_Up:
+                case SectionShapes.I:
                     return this.m_sectionI.tw;
-                case SectionShapes.it_Circular:
-                case SectionShapes.it_Rectangular:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                     return this.m_section.T;
                 default:
                     return 0.0;
@@ -158,10 +158,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
             // thickness. This fixed value is what gives the 0.5T root radius above.
             switch (this.m_section.Shape)
             {
-                case SectionShapes.it_Built_Up:
+                case SectionShapes.I:
                     return this.m_sectionI.kTop;
-                case SectionShapes.it_Circular:
-                case SectionShapes.it_Rectangular:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                     return 1.5 * this.m_section.T;
                 default:
                     return 0.0;
@@ -172,10 +172,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             switch (this.m_section.Shape)
             {
-                case SectionShapes.it_Built_Up:
+                case SectionShapes.I:
                     return this.m_sectionI.kBot;
-                case SectionShapes.it_Circular:
-                case SectionShapes.it_Rectangular:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
                     return 1.5 * this.m_section.T;
                 default:
                     return 0.0;
@@ -188,11 +188,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             get
             {
-                if (this.Shape == SectionShapes.it_Rectangular || this.Shape == SectionShapes.it_Circular)
+                if (this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CALVALIN)
                     return this.m_section.Depth;
                 // This branch reads kTop and kBot from Section, whereas KTop and KBottom read them
                 // from SectionIInfo. The two sources are not interchangeable.
-                if (this.Shape == SectionShapes.it_Built_Up)
+                if (this.Shape == SectionShapes.I)
                     return this.m_section.Depth - this.m_section.kTop - this.m_section.kBot;
                 else
                     throw new ArgumentException("Only HSS or I Sections allowed");
@@ -203,9 +203,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             get
             {
-                if (this.Shape == SectionShapes.it_Rectangular || this.Shape == SectionShapes.it_Circular)
+                if (this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CALVALIN)
                     return this.m_section.Width;                
-                return this.m_sectionI.FlangePosition == BuiltUpIFlangePosition.it_BuiltUp_Top
+                return this.m_sectionI.FlangePosition == BuiltUpIFlangePosition.TopFlange
                     ? this.BfTop
                     : this.BfBottom;
             }
@@ -215,7 +215,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         /// A hollow section is never treated as built-up, whatever SectionIInfo reports.
         /// </summary>
         public bool IsBuiltUp =>
-            this.Shape == SectionShapes.it_Rectangular || this.Shape == SectionShapes.it_Circular
+            this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CALVALIN
                 ? false
                 : this.m_sectionI.IsBuiltUp;
 

@@ -16,7 +16,6 @@ using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 
 using static ConnectionDesignFramework.Design.DesignTolerances;
-using static Bentley.Structural.Units.GlobalUnitSystem.Length;
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
 {

@@ -9,7 +9,6 @@ using General.Core;
 using SteelConnectionElements.Optimization;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Design;
-using CECC=CSAConnectionDesign.CSAS16_2014.ConnectionElements.Connectors;
 using CSAConnectionDesign.CSAS16_2014.Design.EndPlateBS;
 using CSAConnectionDesign.CSAS16_2014.DesignCode;
 using CSAConnectionDesign.Loads;

@@ -286,9 +286,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
             switch (m_location)
             {
                 case (int)Connectors.LONGITUDINAL_BASE_PLATE:
-                    return BasePlateAxis.MAJOR_AXIS;
+                    return BasePlateAxis.Major;
                 case (int)Connectors.TRANSVERSAL_BASE_PLATE:
-                    return BasePlateAxis.MINOR_AXIS;
+                    return BasePlateAxis.Minor;
                 default:
                     throw new ArgumentException("Unknown design axis for baseplate");
             }
@@ -341,9 +341,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         {
             switch (GetDesignAxis())
             {
-                case BasePlateAxis.MAJOR_AXIS:
+                case BasePlateAxis.Major:
                     return m_column.Depth;
-                case BasePlateAxis.MINOR_AXIS:
+                case BasePlateAxis.Minor:
                     return m_column.MaxWidth;
                 default:
                     throw new ArgumentException("Unknown design axis for baseplate");
@@ -354,9 +354,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         {
             switch (GetDesignAxis())
             {
-                case BasePlateAxis.MAJOR_AXIS:
+                case BasePlateAxis.Major:
                     return m_column.MaxWidth;
-                case BasePlateAxis.MINOR_AXIS:
+                case BasePlateAxis.Minor:
                     return m_column.Depth;
                 default:
                     throw new ArgumentException("Unknown design axis for baseplate");
@@ -536,10 +536,10 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
                 case SectionShapes.MILD_C:
                     switch (GetDesignAxis())
                     {
-                        case BasePlateAxis.MAJOR_AXIS:
+                        case BasePlateAxis.Major:
                             reduction = 0.95;
                             break;
-                        case BasePlateAxis.MINOR_AXIS:
+                        case BasePlateAxis.Minor:
                             reduction = 0.80;
                             break;
                         default:
@@ -572,10 +572,10 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
                 case SectionShapes.MILD_C:
                     switch (GetDesignAxis())
                     {
-                        case BasePlateAxis.MAJOR_AXIS:
+                        case BasePlateAxis.Major:
                             reduction = 0.8;
                             break;
-                        case BasePlateAxis.MINOR_AXIS:
+                        case BasePlateAxis.Minor:
                             reduction = 0.95;
                             break;
                         default:
@@ -1124,9 +1124,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
             {
                 switch (GetDesignAxis())
                 {
-                    case BasePlateAxis.MAJOR_AXIS:
+                    case BasePlateAxis.Major:
                         return 9;
-                    case BasePlateAxis.MINOR_AXIS:
+                    case BasePlateAxis.Minor:
                         return 8;
                     default:
                         return 8;
@@ -1158,12 +1158,12 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
             // wide, along the plate dimension across the design axis.
             xyz ToPlateBorder = new xyz(0.0, GetColumnCenterCoordinates().y + (m_column.Depth + m_stiffener.WidthOnSupport) / 2.0);
 
-            double Length = (this.GetDesignAxis() == BasePlateAxis.MAJOR_AXIS ? m_basePlate.TransversalDim : m_basePlate.LongitudinalDim);
+            double Length = (this.GetDesignAxis() == BasePlateAxis.Major ? m_basePlate.TransversalDim : m_basePlate.LongitudinalDim);
 
             xyz[] StiffenedRectangularGeometry = CreateRectangularGeometry(ToPlateBorder, Length,
                                                                                    m_stiffener.WidthOnSupport);
 
-            if (this.GetDesignAxis() == BasePlateAxis.MINOR_AXIS)
+            if (this.GetDesignAxis() == BasePlateAxis.Minor)
             {
                 StiffenedRectangularGeometry = MathXYZ.RotateAboutZ(-90.0, StiffenedRectangularGeometry);
             }

@@ -1,5 +1,6 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
+using NZSConnectionDesign;
 
 
 namespace LanroNex.NZS3404_1997.Equations

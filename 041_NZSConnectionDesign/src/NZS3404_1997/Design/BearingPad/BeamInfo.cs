@@ -1,5 +1,4 @@
 using MathExtensions;
-using NZSConnectionDesign.Design;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;

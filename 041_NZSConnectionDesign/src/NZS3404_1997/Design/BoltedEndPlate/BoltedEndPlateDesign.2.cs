@@ -1,7 +1,6 @@
 using ConnectionDesignFramework;
 using System.ComponentModel;
 using ConnectionDesignFramework.Reports;
-using IComponent = SteelFrameConnectionElements.IComponent;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Formatters.Soap;
 using ConnectionDesignFramework.Design;

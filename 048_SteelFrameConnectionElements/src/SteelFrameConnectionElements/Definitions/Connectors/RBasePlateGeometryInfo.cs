@@ -67,7 +67,7 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
                 {
                     // HSS sections use a single bf; other shapes use the wider of top and bottom
                     // flanges.
-                    if (m_section.Shape == SectionShapes.HSS)
+                    if (m_section.Shape == SectionShapes.HSS_RECT)
                         return m_section.bf;
 
                     return MathEx.Max(m_section.bfTop, m_section.bfBot);

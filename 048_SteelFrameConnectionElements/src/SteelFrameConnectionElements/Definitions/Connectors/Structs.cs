@@ -335,7 +335,7 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
         /// <summary>
         /// Any location other than NotExisting counts as present.
         /// </summary>
-        private bool GetIsTransverseStiffenerExist() => (m_transverseStiffenersLocation != TransverseStiffenerLocation.NotExisting);
+        private bool GetIsTransverseStiffenerExist() => (m_transverseStiffenersLocation != TransverseStiffenerLocation.None);
         /// <summary>
         /// Derived from DoublerStiffenersNumber, so it follows the same rule: it is false for None,
         /// Diagonal and Morris types even when a doubler location is set.

@@ -45,21 +45,21 @@ namespace SteelFrameConnectionElements.Definitions.Elements
         public double SectionZ
         {
             // Every rotation except Rotation0 takes the y-axis value.
-            get { return (m_rotation == Rotation.Rotation0) ? m_section.Sxx : m_section.Syy; }
+            get { return (m_rotation == Rotation.Angle0) ? m_section.Sxx : m_section.Syy; }
         }
         public double SectionS
         {
-            get { return (m_rotation == Rotation.Rotation0) ? m_section.Zxx : m_section.Zyy; }
+            get { return (m_rotation == Rotation.Angle0) ? m_section.Zxx : m_section.Zyy; }
         }
         public double SectionWidth
         {
             // Width along local X after rotation
-            get { return (m_rotation == Rotation.Rotation0) ? m_section.b : m_section.a; }
+            get { return (m_rotation == Rotation.Angle0) ? m_section.b : m_section.a; }
         }
         public double SectionDepth
         {
             // Depth along local Y after rotation
-            get { return (m_rotation == Rotation.Rotation0) ? m_section.a : m_section.b; }
+            get { return (m_rotation == Rotation.Angle0) ? m_section.a : m_section.b; }
         }
         public double SectionArea
         {

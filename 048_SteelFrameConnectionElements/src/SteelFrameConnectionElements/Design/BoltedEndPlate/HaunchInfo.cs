@@ -46,7 +46,7 @@ namespace SteelFrameConnectionElements.Design.BoltedEndPlate
         {
             get
             {
-                if (m_section.Shape == SectionShapes.RectangularHSS_1)
+                if (m_section.Shape == SectionShapes.HSS_RECT)
                     return m_section.tfBot;
                 return m_section.tf;
             }
@@ -61,7 +61,7 @@ namespace SteelFrameConnectionElements.Design.BoltedEndPlate
         {
             get
             {
-                if (m_section.Shape == SectionShapes.RectangularHSS_1)
+                if (m_section.Shape == SectionShapes.HSS_RECT)
                     return m_section.bfBot;
                 return m_section.bf;
             }

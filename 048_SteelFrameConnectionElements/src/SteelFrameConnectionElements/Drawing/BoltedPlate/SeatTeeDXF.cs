@@ -1,6 +1,7 @@
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements.Definitions.Graphics;
 using SteelFrameConnectionElements.Drawing.Dxf;
+using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Drawing.WeldedPlate;
 using SteelFrameConnectionElements.Plates;
 using MathExtensions.XYZ;

@@ -201,7 +201,7 @@ namespace SteelFrameConnectionElements.Drawing.Bolts
 
 			mDxf.Begin(DxfDrawing.EElement.Arcs);
 			// A half-circle of bar diameter closes the hook end seen end-on.
-			mDxf.Angles(90, 270, DxfDrawing.EArrowPosition.Middle);
+			mDxf.Angles(90, 270, DxfDrawing.EArrowPosition.None);
 			mDxf.Radius(FAnchor.Diameter / 2);
 			mDxf.Vertex(- FAnchor.HookRadius, 0);
 			mDxf.End();
@@ -219,7 +219,7 @@ namespace SteelFrameConnectionElements.Drawing.Bolts
 			// The J hook is a half turn (90 to 270 degrees), drawn as outer and inner arcs about
 			// the hook centre one hook radius below.
 			mDxf.Begin(DxfDrawing.EElement.Arcs);
-			mDxf.Angles(90, 270, DxfDrawing.EArrowPosition.Middle);
+			mDxf.Angles(90, 270, DxfDrawing.EArrowPosition.None);
 
 			mDxf.Radius(FAnchor.HookRadius + FAnchor.Radius);
 			mDxf.Vertex(0, -FAnchor.HookRadius);
@@ -254,7 +254,7 @@ namespace SteelFrameConnectionElements.Drawing.Bolts
 		{
 			// The hook orientation chooses which view shows the hook profile; the other view shows
 			// it end-on, so the two branches are swapped between lateral and front views.
-			if(FHeadView == BasePlateAnchorsHookOrientation.LateralView)
+			if(FHeadView == BasePlateAnchorsHookOrientation.Transversal)
 				DrawBoltHeadLateral();
 			else
 				DrawBoltHeadFront();
@@ -262,7 +262,7 @@ namespace SteelFrameConnectionElements.Drawing.Bolts
 
 		protected override void DrawBoltHeadFrontView()
 		{
-			if(FHeadView == BasePlateAnchorsHookOrientation.LateralView)
+			if(FHeadView == BasePlateAnchorsHookOrientation.Transversal)
 				DrawBoltHeadFront();
 			else
 				DrawBoltHeadLateral();
@@ -278,7 +278,7 @@ namespace SteelFrameConnectionElements.Drawing.Bolts
 
 			mDxf.Begin(DxfDrawing.EElement.Arcs);
 			// The L hook is a quarter turn, so only 90 to 180 degrees is drawn.
-			mDxf.Angles(90, 180, DxfDrawing.EArrowPosition.Middle);
+			mDxf.Angles(90, 180, DxfDrawing.EArrowPosition.None);
 
 			mDxf.Radius(FAnchor.HookRadius + FAnchor.Radius);
 			mDxf.Vertex(0, -FAnchor.HookRadius);
@@ -310,7 +310,7 @@ namespace SteelFrameConnectionElements.Drawing.Bolts
 			mDxf.End();
 
 			// The end of the hook is shown as an unfilled circle of bar radius.
-			mDxf.Begin(DxfDrawing.EElement.UnFilledBeziers);
+			mDxf.Begin(DxfDrawing.EElement.Circles);
 			mDxf.Radius(FAnchor.Radius);
 			mDxf.Vertex(- FAnchor.HookRadius, 0);
 			mDxf.End();
@@ -460,7 +460,7 @@ namespace SteelFrameConnectionElements.Drawing.Bolts
 
 		public void DrawBodyTopViewSolidCircle()
 		{
-			mDxf.Begin(DxfDrawing.EElement.FilledArcs);
+			mDxf.Begin(DxfDrawing.EElement.SolidCircles);
 			mDxf.Radius(FBolt.Diameter / 2);
 			mDxf.Vertex(0, 0);
 			mDxf.End();

@@ -4,7 +4,7 @@ namespace SteelFrameConnectionElements.Drawing.Brace
     /// Draws an I-section brace with one reinforcement plate on each flange, mirrored about the
     /// member axis.
     /// </summary>
-    public class TBraceIDxf : Members.TBraceI
+    public class TBraceIDxf : SteelFrameConnectionElements.Members.TBraceI
     {
         #region Private methods
 

@@ -3,7 +3,7 @@ namespace SteelFrameConnectionElements.Drawing.Brace
     /// <summary>
     /// Draws an angle brace whose leg orientation depends on LocalRotation (0 to 3).
     /// </summary>
-    public class TBraceLDxf : Members.TBraceL
+    public class TBraceLDxf : SteelFrameConnectionElements.Members.TBraceL
     {
         #region Private methods
 

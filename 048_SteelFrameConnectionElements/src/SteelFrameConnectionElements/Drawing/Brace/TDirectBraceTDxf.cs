@@ -6,7 +6,7 @@ namespace SteelFrameConnectionElements.Drawing.Brace
     /// <summary>
     /// Draws a tee brace connected directly to the gusset, optionally doubled.
     /// </summary>
-    public class TDirectBraceTDxf : Members.TDirectBraceT
+    public class TDirectBraceTDxf : SteelFrameConnectionElements.Members.TDirectBraceT
     {
         #region private methods
 

@@ -115,6 +115,10 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 		{
 			Draw(0, Distance, Size, OnDxfVariable, Location, VarName);
 		}
+		public void DrawInY(Double Distance, Double Size, TOnDxfVariable OnDxfVariable)
+		{
+			DrawInY(Distance, Size, OnDxfVariable, 0, -1);
+		}
 		public void DrawIn(Double DistanceX, Double DistanceY, Double Size)
 		{
 			Draw(DistanceX, DistanceY, Size, null, 0, -1);

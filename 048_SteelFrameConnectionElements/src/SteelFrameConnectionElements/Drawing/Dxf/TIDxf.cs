@@ -397,7 +397,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
           double YMiddle);
 
         void dxfMemberSupportWithHSSCircleSection(double D, double Tp, double SupportLength, double XMiddle,
-          double YMiddle, bool DrawTopBrokenLine, bool DrawBottomBrokenLine);
+          double YMiddle, bool DrawTopBrokenLine, bool DrawBottomBrokenLine = true);
 
         void dxfMemberTFlange(double Length, double Height, double Thickness, int Rotation);
 
@@ -517,7 +517,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
         void FontWeights(General.Core.Drawing.FontWeights fontWeight);
 
-        void Translate(double X, double Y);
+        void Translate(double x, double y);
 
         /// <summary>
         /// This assigns an id to the next piece of text, taken from the same unique numbering used

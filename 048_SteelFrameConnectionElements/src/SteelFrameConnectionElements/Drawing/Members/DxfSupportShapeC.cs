@@ -52,10 +52,10 @@ namespace SteelFrameConnectionElements.Drawing.Members
 
             m_dxf.Rotate(90);
             m_dxf.dxfMemberBeamBase(
-                AnalyticalLength: Length,
-                 InPlaneDepth: m_section.bf,
-                 xbroken: GetBrokenX(),
-                 brokenLengthBisect: GetBrokenY());
+                Length,
+                 m_section.bf,
+                 GetBrokenX(),
+                 GetBrokenY());
 
             m_dxf.PopMatrix();
             // This line is drawn after PopMatrix, so it is in unrotated coordinates; it marks the
@@ -72,13 +72,13 @@ namespace SteelFrameConnectionElements.Drawing.Members
 
             m_dxf.Rotate(90);
             m_dxf.dxfMemberBeamFlange(
-                AnalyticalLength: Length,
-                Depth: m_section.d,
-                 tf: m_section.tf,
-                 tp: m_section.tf,
-                 xbroken: GetBrokenX(),
-                 brokenLengthBisect: GetBrokenY(),
-                 rotated: false);
+                Length,
+                m_section.d,
+                 m_section.tf,
+                 m_section.tf,
+                 GetBrokenX(),
+                 GetBrokenY(),
+                 false);
 
             m_dxf.PopMatrix();
         }

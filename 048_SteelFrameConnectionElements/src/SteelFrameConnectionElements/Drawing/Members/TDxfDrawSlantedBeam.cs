@@ -86,7 +86,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
         {
             // The bottom-left point is the top-left point inverted, which assumes the shape is
             // symmetric about its axis.
-            return GetTopLeftPoint().Inverted();
+            return -GetTopLeftPoint();
         }
         public virtual XYZ.xyz GetBottomRightPoint()
         {

@@ -1,3 +1,4 @@
+using Units = Bentley.Structural.Units;
 using Bentley.Structural;
 using SteelFrameConnectionElements.Calculators;
 

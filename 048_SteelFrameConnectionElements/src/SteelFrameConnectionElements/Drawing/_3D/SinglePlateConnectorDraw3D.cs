@@ -28,14 +28,14 @@ namespace SteelFrameConnectionElements.Drawing._3D
         /// </summary>
         private double GetSectionBeamtfTop()
         {
-            return m_membersInfo.SectionBeam.Shape != ConnectionDesignFramework.Database.SectionShapes.RCPZ
+            return m_membersInfo.SectionBeam.Shape != ConnectionDesignFramework.Database.SectionShapes.I
                        ? m_membersInfo.SectionBeam.tf
                        : m_membersInfo.SectionBeam.tfTop;
         }
 
         private double GetSectionBeamtfBot()
         {
-            return m_membersInfo.SectionBeam.Shape != ConnectionDesignFramework.Database.SectionShapes.RCPZ
+            return m_membersInfo.SectionBeam.Shape != ConnectionDesignFramework.Database.SectionShapes.I
                        ? m_membersInfo.SectionBeam.tf
                        : m_membersInfo.SectionBeam.tfBot;
         }

@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using MathExtensions;
 using static MathExtensions.MathEx;
-using static SteelDesign.GenericConnection.Contracts.ConnectionTypes;
-using static SteelDesign.GenericConnection.Drawing.HelperConnectionGraphics;
-using static SteelDesign.GenericConnection.Drawing.SectionHelper;
+using static SteelFrameConnectionElements.ConnectionTypes;
 using XYZ = MathExtensions.XYZ.xyz;
 
 namespace SteelFrameConnectionElements.Drawing._3D {

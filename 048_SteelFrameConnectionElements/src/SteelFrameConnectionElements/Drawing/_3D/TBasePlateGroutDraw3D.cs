@@ -30,7 +30,7 @@ public class TBasePlateGroutDraw3D
         md3d.PushMatrix();
         md3d.Translate(0, -info.Depth / 2 + FVerticalOffset);
         // Longitudinal stubs are turned 90 degrees so the pocket follows the stub.
-        if (info.Orientation == ShearStifferOrientation.Longitudinal) md3d.RotateAboutY(90);
+        if (info.Orientation == BasePlateShearLugOrientation.Longitudinal) md3d.RotateAboutY(90);
 
         // The grout pocket around the stub is the stub width and height each grown by the grout
         // thickness on both sides; its depth equals the stub depth.

@@ -1,0 +1,203 @@
+using General.Core;
+using General.DataRepository;
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Registry;
+using ConnectionDesignFramework.Reports;
+
+namespace JalsaLia.Connections
+{
+    /// <summary>
+    /// Axial, shear and major-axis moment table of a BS connection, paired by name with
+    /// ILoadsV2M3AxRecord.
+    /// </summary>
+    public interface ILoadsV2M3Ax
+    {
+        IStringColumn Description { get; }
+        IQuantityColumn Axial { get; }
+        IQuantityColumn V2 { get; }
+        IQuantityColumn M33 { get; }
+    }
+
+    public interface ILoadsV2M3AxRecord
+    {
+        string Description { get; set; }
+        [QuantitySpecifications(DataType.Force)]
+        Quantity Axial { get; set; }
+        [QuantitySpecifications(DataType.Force)]
+        Quantity V2 { get; set; }
+        [QuantitySpecifications(DataType.Moment)]
+        Quantity M33 { get; set; }
+    }
+
+    /// <summary>
+    /// Load table with one row per load case holding axial force, V2 shear and M33 moment for one
+    /// beam.
+    /// </summary>
+    public class LoadsV2M3Ax
+                    : SpreadSheetData<ILoadsV2M3AxRecord>, ILoadsV2M3Ax, IDataTable
+    {
+        private IStringColumn mDescription;
+        private IQuantityColumn mAxial;
+        private IQuantityColumn mV2;
+        private IQuantityColumn mM33;
+
+        public LoadsV2M3Ax(string Name) : base(Name) { }
+
+        protected override ILoadsV2M3AxRecord CreateRecord()
+        { return new LoadsV2M3AxRecord(); }
+
+        #region CDataTable<ILoadsV2M3AxRecord>
+
+        private string GetDescription(int Row) { return this[Row].Description; }
+        private void SetDescription(int Row, string Value) { this[Row].Description = Value; }
+
+        private Quantity GetAxial(int Row) { return this[Row].Axial; }
+        private void SetAxial(int Row, Quantity Value) { this[Row].Axial = Value; }
+
+        private Quantity GetV2(int Row) { return this[Row].V2; }
+        private void SetV2(int Row, Quantity Value) { this[Row].V2 = Value; }
+
+        private Quantity GetM33(int Row) { return this[Row].M33; }
+        private void SetM33(int Row, Quantity Value) { this[Row].M33 = Value; }
+        #endregion
+
+        #region IDataTransporter Members
+
+        /// <summary>
+        /// Writes every row under Name using the column layout built by CreateDescriptor. That
+        /// layout must keep matching the record properties, or values will not round-trip.
+        /// </summary>
+        public void SaveToRepository(string Name, IData Data)
+        { new SpreadSheetTableDataTransporter<ILoadsV2M3AxRecord>(this).WriteToTable(Name, Data); }
+
+        public void ReadFromRepository(IData Data, string Name)
+        { new SpreadSheetTableDataTransporter<ILoadsV2M3AxRecord>(this).ReadFromTable(Name, Data); }
+
+        #endregion
+
+        /// <summary>
+        /// Column names and order here define the stored table. Renaming or reordering them changes
+        /// what ReadFromRepository expects of data already saved.
+        /// </summary>
+        public static void CreateDescriptor(TableDescriptor Descriptor)
+        {
+            Descriptor.AddColumn("Description", DataValueType.String);
+            Descriptor.AddColumn("Axial", DataValueType.Quantity);
+            Descriptor.AddColumn("V2", DataValueType.Quantity);
+            Descriptor.AddColumn("M33", DataValueType.Quantity);
+        }
+
+        #region ILoadsV2M3Ax Members
+
+        [Descriptor]
+        public IStringColumn Description
+        {
+            get { if (mDescription == null) mDescription = new CStringColumn(GetDescription, SetDescription); return mDescription; }
+        }
+
+        [Descriptor]
+        public IQuantityColumn Axial
+        {
+            get { if (mAxial == null) mAxial = new CQuantityColumn(GetAxial, SetAxial); return mAxial; }
+        }
+
+        [Descriptor]
+        public IQuantityColumn V2
+        {
+            get { if (mV2 == null) mV2 = new CQuantityColumn(GetV2, SetV2); return mV2; }
+        }
+
+        [Descriptor]
+        public IQuantityColumn M33
+        {
+            get { if (mM33 == null) mM33 = new CQuantityColumn(GetM33, SetM33); return mM33; }
+        }
+        #endregion
+
+        #region IDataTable Members
+
+        /// <summary>
+        /// Replaces the target's rows with copies of this table's rows. When this table is empty
+        /// the target is left unchanged rather than cleared.
+        /// </summary>
+        public void CopyDataTo(LoadsV2M3Ax target)
+        {
+            if (Count == 0)
+                return;
+            target.Clear();
+
+            foreach (ILoadsV2M3AxRecord record in this)
+            {
+                int i = target.Append();
+                target[i].Description = record.Description;
+                target[i].Axial = record.Axial;
+                target[i].V2 = record.V2;
+                target[i].M33 = record.M33;
+            }
+        }
+
+        /// <summary>
+        /// Must equal the number of cases in the indexer below, which is four here.
+        /// </summary>
+        int IDataTable.ColumnCount
+        {
+            get { return 4; }
+        }
+
+        int IDataTable.RowCount
+        {
+            get { return Count; }
+        }
+
+        ConnectionDesignFramework.Reports.IDataColumn IDataTable.this[int Index]
+        {
+            get
+            {
+                switch (Index)
+                {
+                    case 0:
+                        return new DataColumm<IStringColumn>("Description", "", EColumnDataType.String, Description);
+                    case 1:
+                        return new DataColumm<IQuantityColumn>("Axial", "Beam", EColumnDataType.Quantity, Axial);
+                    case 2:
+                        return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.Quantity, V2);
+                    case 3:
+                        // The report heading is "M3" while the stored column and property are
+                        // named M33.
+                        return new DataColumm<IQuantityColumn>("M3", "Beam", EColumnDataType.Quantity, M33);
+                    default:
+                        return null;
+                }
+            }
+        }
+
+        #endregion
+    }
+
+    /// <summary>
+    /// Loads V2 M3 Ax Record
+    /// </summary>
+    [System.Serializable]
+    public class LoadsV2M3AxRecord : ILoadsV2M3AxRecord
+    {
+        public string Description { get; set; }
+    
+        public Quantity Axial { get; set; }
+    
+        public Quantity V2 { get; set; }
+    
+        public Quantity M33 { get; set; }
+
+        /// <summary>
+        /// Sets up the default Loads V2 M3 Ax Record.
+        /// </summary>
+        public LoadsV2M3AxRecord()
+        {
+            // Quantities start at zero with their unit types set. Description stays null until it
+            // is assigned.
+            Axial = 0.0.FromDataType(DataType.Force);
+            V2 = 0.0.FromDataType(DataType.Force);
+            M33 = 0.0.FromDataType(DataType.Moment);
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Design;
+using MathExtensions;
+using System;
+
+namespace CSAConnectionDesign.CSAS16_2014.Equations
+{
+    /// <summary>
+    /// I_wp (Weld group properties).
+    /// Calc: b * Pow(d, 2.0) / 2.0 + Pow(a, 3.0) / 3.0 + a * Pow(d - a, 2.0) + Pow(b, 3.0) / 6.0 + a * Pow(b, 2.0)
+    /// </summary>
+    public class EqWGWeldCToeToToeHorizontalIwp : EqEquation
+    {
+        public static double Calc(double b, double d, double a)
+        {
+            double result = b * Math.Pow(d, 2.0) / 2.0 + Math.Pow(a, 3.0) / 3.0 + a * Math.Pow(d - a, 2.0) + Math.Pow(b, 3.0) / 6.0 + a * Math.Pow(b, 2.0);
+            if (IsLogginActive())
+                EqLogCSA.Write("Weld group properties", "I_wp", "b * Pow(d, 2.0) / 2.0 + Pow(a, 3.0) / 3.0 + a * Pow(d - a, 2.0) + Pow(b, 3.0) / 6.0 + a * Pow(b, 2.0)", result, new string[] { "b", "d", "a" }, b, d, a);
+            return result;
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Design;
+using MathExtensions;
+using System;
+
+namespace CSAConnectionDesign.CSAS16_2014.Equations
+{
+    /// <summary>
+    /// I_wy (Weld group properties).
+    /// Calc: Pow(b, 3.0) / 3.0
+    /// </summary>
+    public class EqWGWeldISectionIwy : EqEquation
+    {
+        public static double Calc(double b)
+        {
+            double result = Math.Pow(b, 3.0) / 3.0;
+            if (IsLogginActive())
+                EqLogCSA.Write("Weld group properties", "I_wy", "Pow(b, 3.0) / 3.0", result, new string[] { "b" }, b);
+            return result;
+        }
+    }
+}

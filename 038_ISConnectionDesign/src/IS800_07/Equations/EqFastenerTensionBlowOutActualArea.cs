@@ -1,0 +1,37 @@
+using System;
+using ConnectionDesignFramework.Design;
+using General.Core;
+
+namespace ISConnectionDesign.IS800_07.Equations
+{
+    /// <summary>
+    /// Actual blow-out area of one anchor on the side face, (c_1,top + c_1,bot)*(c_2,left + c_2,right).
+    /// Example: (100 + 100)*(50 + 100) gives 30000.
+    /// </summary>
+    public class EqFastenerTensionBlowOutActualArea : EqEquation
+    {
+        private static void WriteCalcToLog(double TimesFactor, double c_1Top, double c_1Bot, double c_2Left, double c_2Right, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+                AddEquationToLog("{6} = {7} * (({8} + {9})*({10} + {11})) = {7} * (({12} + {13})*({14} + {15})) = {5}{16}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName("A_cNb"), TimesFactor.ToSmartString(DataType.Unitless), Nomenclature.DisplayName("c_1Top"), Nomenclature.DisplayName("c_1Bot"), Nomenclature.DisplayName("c_2Left"), Nomenclature.DisplayName("c_2Right"), c_1Top.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_1Bot.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_2Left.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_2Right.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "EN 1992-4 7.2.1.8", EQuationPriority.Medium);
+            else
+                AddEquationToLog("{6} = ({7} + {8})*({9} + {10}) = ({11} + {12})*({13} + {14}) = {5}{15}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName("A_cNb"), Nomenclature.DisplayName("c_1Top"), Nomenclature.DisplayName("c_1Bot"), Nomenclature.DisplayName("c_2Left"), Nomenclature.DisplayName("c_2Right"), c_1Top.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_1Bot.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_2Left.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_2Right.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "EN 1992-4 7.2.1.8", EQuationPriority.Medium);
+        }
+
+        public static double Calc(double TimesFactor, double c_1Top, double c_1Bot, double c_2Left, double c_2Right)
+        {
+            double Result = TimesFactor * ((c_1Top + c_1Bot) * (c_2Left + c_2Right));
+            if (IsLogginActive())
+                WriteCalcToLog(TimesFactor, c_1Top, c_1Bot, c_2Left, c_2Right, Result);
+            return Result;
+        }
+
+        public static double Calc(double c_1Top, double c_1Bot, double c_2Left, double c_2Right)
+        {
+            double Result = (c_1Top + c_1Bot) * (c_2Left + c_2Right);
+            if (IsLogginActive())
+                WriteCalcToLog(1.0, c_1Top, c_1Bot, c_2Left, c_2Right, Result);
+            return Result;
+        }
+    }
+}

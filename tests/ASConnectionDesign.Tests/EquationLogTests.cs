@@ -1,0 +1,93 @@
+using ASConnectionDesign.AS4100_1998.Equations;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework.Design;
+using Xunit;
+
+namespace ASConnectionDesign.Tests
+{
+    // Equations that name their log symbols through the nomenclature sets, LogSymbol and the
+    // phrase list.
+    public class EquationLogTests
+    {
+        public EquationLogTests()
+        {
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Newton,
+                Length = LengthUnit.Millimeter,
+                Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Second,
+            }, "ASConnectionDesign.Tests");
+        }
+
+        private static IEquation[] Logged(System.Action calc)
+        {
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                ReferencesStorage.Clear();
+                calc();
+                return ReferencesStorage.DesignLog.Equations;
+            }
+            finally
+            {
+                ReferencesStorage.Clear();
+                ReferencesStorage.Enabled = false;
+            }
+        }
+
+        [Fact]
+        public void EndPlateEdgeDistanceTakesHalfTheHoleAndOneMillimetre()
+        {
+            // DG4 10.3: a_e2 = s_p - d_h/2 - 1 mm = 35 - 11 - 1 = 23 mm.
+            Assert.Equal(23, EqEndPlateAe2.Calc(35, 22), 9);
+        }
+
+        [Fact]
+        public void FilletWeldCapacityUsesTheThroatOfAnEqualLegFillet()
+        {
+            // phi*0.6*f_uw*0.7071*t_w*k_r = 0.8*0.6*480*0.7071*6*1 = 977.49504 N/mm.
+            Assert.Equal(977.49504, EqWeldCapacityPerUnitLength.Calc(0.8, 480, 6, 1), 6);
+        }
+
+        [Fact]
+        public void BoltedEndPlateYieldLineIsLoggedWithItsDimensionNames()
+        {
+            // DG12 p. 41: 0.5*200*(50/40) + (2/100)*(50*(40 + 0.25*60) + 0.5*60^2) + 0.5*100
+            // = 125 + 91 + 50 = 266.
+            double result = 0;
+            IEquation[] equations = Logged(() => result = EqBEP_2BoltOutUnstiffenedColumnYieldPattern.CalcTrue(200, 50, 40, 100, 60));
+
+            Assert.Equal(266, result, 9);
+            Assert.Single(equations);
+            Assert.StartsWith("Capacity_Y = 0.5*DimensionName_b*(DimensionName_d/DimensionName_a) + ", equations[0].Equation);
+            Assert.Equal("DG. 12 p. 41", equations[0].Reference);
+        }
+
+        [Fact]
+        public void TwoBoltUnstiffenedYieldLineIsLoggedWithThePhraseSymbols()
+        {
+            // 0.5*b_i*(d_10/s_po - 0.5) = 0.5*200*(100/50 - 0.5) = 150.
+            double result = 0;
+            IEquation[] equations = Logged(() => result = EqYieldLinePattern_2BoltsUnstiffened.Calc(200, 100, 50));
+
+            Assert.Equal(150, result, 9);
+            Assert.Single(equations);
+            Assert.Equal("DG12 Sec. 9.6", equations[0].Reference);
+        }
+
+        [Fact]
+        public void FlangeDoublerLengthCountsTheEndPlateOnlyForBoltedEndPlates()
+        {
+            // AS 4100 doubler length: t_fb + 5*(t_i + t_fc + t_fd) with the end plate,
+            // t_fb + 5*(t_fc + t_fd) without: 10 + 5*(20 + 12 + 8) = 210 and 10 + 5*(12 + 8) = 110.
+            Assert.True(EqMinFlangeDoublerLength.Condition(true));
+            Assert.Equal(210, EqMinFlangeDoublerLength.CalcTrue(10, 20, 12, 8), 9);
+            Assert.Equal(110, EqMinFlangeDoublerLength.CalcFalse(10, 12, 8), 9);
+        }
+    }
+}

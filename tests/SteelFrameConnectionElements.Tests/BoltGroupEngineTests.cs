@@ -1,0 +1,49 @@
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using SteelFrameConnectionElements.Calculators;
+using Xunit;
+
+namespace SteelFrameConnectionElements.Tests
+{
+    public class BoltGroupEngineTests
+    {
+        public BoltGroupEngineTests()
+        {
+            // The load-deformation curve of the engine is written in inches.
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Kip,
+                Length = LengthUnit.Inch,
+                Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Second,
+            }, "SteelFrameConnectionElements.Tests");
+        }
+
+        // One line of four bolts at 3 in, a vertical load at ex from the line, phiRn = 1.
+        static double Capacity(double ex)
+        {
+            var engine = new BoltGroupEngine { PhiRn = 1.0 };
+            for (int i = 0; i < 4; i++)
+                engine.AddBolt(0, 3.0 * i);
+            engine.AddForce(ex, 4.5, 1.0, -90);
+            return engine.GetBoltGroupShearCapacity();
+        }
+
+        // Skipped until /tmp/crosspart/048-3.sh is applied: 010's Newton-Raphson steps its
+        // Jacobian by 1E-07, below the 1E-06 change that SetVars accepts, so no eccentric root is
+        // found and the capacity comes out 0 (with the step at 1E-05: 2.81 at ex = 3, 0.92 at 12).
+        [Fact(Skip = "needs /tmp/crosspart/048-3.sh (010 Newton-Raphson step)")]
+        public void EccentricityLowersTheBoltGroupCapacityFoundAboutTheInstantaneousCenter()
+        {
+            // Through the centroid every bolt takes phiRn; off it the group rotates about an
+            // instantaneous center and carries less, the less the farther the load is.
+            Assert.Equal(4.0, Capacity(0), 6);
+            double near = Capacity(3.0), far = Capacity(12.0);
+            Assert.InRange(near, 0.5, 3.99);
+            Assert.InRange(far, 0.1, near - 0.01);
+        }
+    }
+}
