@@ -117,6 +117,9 @@ namespace AISCSpecifications
         I2C,
         T2L,
         ROUND_BAR,
+        Angle2Reversed,
+        WideFlangeShape,
+        MixedShape,
     };
 
     public enum BracedFrameType
@@ -171,6 +174,9 @@ namespace AISCSpecifications
         Fillet = 0,
         FullPenetration = 1,
         PartialPenetration = 2,
+        WeldedBothSides = 3,
+        WeldedElbow = 4,
+        WeldedLeg = 5,
     };
 
 

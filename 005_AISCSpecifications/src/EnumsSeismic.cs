@@ -34,6 +34,7 @@ namespace AISCSpecifications
         OMF,
         IMF,
         SMF,
+        OCBF,
     };
 
     public enum StrengthLevel

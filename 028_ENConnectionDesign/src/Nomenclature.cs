@@ -1585,6 +1585,10 @@ namespace ENConnectionDesign
         "N_Rd_ecc", // 1081
         "V_RdLTB", // 1082
         "gamma_M,tying", // 1083
+        "d_w", // 1084
+        "V_y", // 1085
+        "N_j", // 1086
+        "M", // 1087
     };
         private static readonly bool[] Used = new bool[Names.Length];
 

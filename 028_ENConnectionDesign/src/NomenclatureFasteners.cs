@@ -296,6 +296,12 @@ namespace ENConnectionDesign
             "V_Rds", // 214
             "Interaction_s", // 215
             "k_2", // 216
+            "N_Rks", // 217
+            "c", // 218
+            "N0_Rksp", // 219
+            "psi_hsp", // 220
+            "N_Rksp", // 221
+            "N_Rdsp", // 222
         };
         private static readonly bool[] Used = new bool[Names.Length];
 

@@ -51,5 +51,20 @@ namespace AISCSpecifications.Tests
             // 2025 - 3*30^2 < 0: the radicand is held at zero.
             Assert.Equal(0.0, EqCriticalStress.Calc(0.9, 50.0, 30.0));
         }
+
+        [Fact]
+        public void EndPlateSpliceWebLengthAddsTheWeldAndPlateTerms()
+        {
+            // 2*(g_ep - 2.5t + d_bh/2 + π/4*(2.5t + t_weld - t_p/2)) with g_ep 100, t 10, d_bh 22,
+            // t_weld 8, t_p 20: 2*(100 - 25 + 11 + π/4*23) = 172 + 36.128 = 208.128.
+            Assert.Equal(208.128, AISCSpecifications.AISC360._2016.Equations.EqEPSpliceMLsw.Calc(100.0, 10.0, 22.0, 8.0, 20.0), 3);
+        }
+
+        [Fact]
+        public void OverlappedRoundBranchSideLengthInterpolatesOnTheOverlap()
+        {
+            // d_side = d_side0 + Ov/100*(d_side100 - d_side0) = 10 + 0.5*(16 - 10) = 13.
+            Assert.Equal(13.0, AISCSpecifications.AISC360._2016.Equations.EqRoundOverlappedWeld_dside.Calc(10.0, 50.0, 16.0), 9);
+        }
     }
 }

@@ -72,5 +72,13 @@ namespace ASConnectionDesign.Tests
             Assert.Equal(4000, loads.BranchAxial(BranchOrientation.BottomLeft));
             Assert.Equal(6000, loads.BranchAxial(BranchOrientation.BottomRight));
         }
+
+        [Fact]
+        public void AllRoundSplicePlateWeldAddsTheTransverseRun()
+        {
+            // Two longitudinal runs of 150 plus the 200 plate width when welded all round, else 300.
+            Assert.Equal(500, new AS4100_1998.Design.FlangePlateColumnSplice.FilletWeldsInfo(null, FilletArrangeType.Full, 150, 200).TotalWeldLength, 9);
+            Assert.Equal(300, new AS4100_1998.Design.FlangePlateColumnSplice.FilletWeldsInfo(null, FilletArrangeType.Lateral, 150, 200).TotalWeldLength, 9);
+        }
     }
 }

@@ -89,5 +89,18 @@ namespace ASConnectionDesign.Tests
             Assert.Equal(210, EqMinFlangeDoublerLength.CalcTrue(10, 20, 12, 8), 9);
             Assert.Equal(110, EqMinFlangeDoublerLength.CalcFalse(10, 12, 8), 9);
         }
+
+        [Fact]
+        public void SeatWeldCapacityIsLoggedFromItsObjectValues()
+        {
+            // DG6 check 6: 2*L_v*phi_v_w/sqrt(1 + (6*e_w/L_v)^2) = 400000/sqrt(3.25) = 221880.0785 N.
+            double result = 0;
+            IEquation[] equations = Logged(() => result = EqSCWeldCapacity.Calc(200, 1000, 50));
+
+            Assert.Equal(221880.0785, result, 4);
+            Assert.Single(equations);
+            Assert.Contains("/(1 + (6*", equations[0].Equation);
+            Assert.Equal("DG6,  Design check 6", equations[0].Reference);
+        }
     }
 }

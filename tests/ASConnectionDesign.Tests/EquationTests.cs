@@ -79,5 +79,15 @@ namespace ASConnectionDesign.Tests
                 ReferencesStorage.Enabled = false;
             }
         }
+
+        [Fact]
+        public void SeatBearingLengthIsFlooredByTheAngleRootZone()
+        {
+            // DG6 check 4: Bs = max(min(V/k_1 - k_4, L_h - c), (t_a + r_a - c)*2).
+            // 100000/2000 - 20 = 30 < 100 - 10 = 90; floor (12 + 10 - 10)*2 = 24: Bs = 30.
+            Assert.Equal(30, EqSCUnstiffenedBearingLengthBs.Calc(100000, 2000, 20, 100, 10, 12, 10), 9);
+            // A thicker angle, (16 + 12 - 10)*2 = 36, lifts Bs to the floor.
+            Assert.Equal(36, EqSCUnstiffenedBearingLengthBs.Calc(100000, 2000, 20, 100, 10, 16, 12), 9);
+        }
     }
 }

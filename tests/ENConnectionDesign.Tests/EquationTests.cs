@@ -217,6 +217,26 @@ namespace ENConnectionDesign.Tests
         }
 
         [Fact]
+        public void EquationsLoggingValuesOneByOne_WriteTheirEntryAndSymbols()
+        {
+            BaseUnitSystem.Set("ENConnectionDesign.Tests", UnitSystems.SI);
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                Nomenclature.ClearUsed();
+                // SCI P358 notched beam, M = V_Ed (g_h + l_n); by hand 100000 N * (10 + 40) mm = 5e6 Nmm; factored twice = 1e7.
+                Assert.Equal(5e6, EqMomentDueShearAtNotch.Calc(100000, 10, 40), 6);
+                Assert.Equal(1e7, EqMomentDueShearAtNotch.Calc(2, 100000, 10, 40), 6);
+                Assert.True(Nomenclature.IsUsed((int)Symbol.MomentDueShear));
+                Assert.True(Nomenclature.IsUsed((int)Symbol.HalfNetSeatLength));
+            }
+            finally
+            {
+                ReferencesStorage.Enabled = false;
+            }
+        }
+
+        [Fact]
         public void EquationNomenclature_ListsTheFourSourcesInOrder()
         {
             // General symbols come first, then the end plate ones: the first index past the general list is the first BEP symbol.

@@ -113,6 +113,63 @@ namespace NZSConnectionDesign.Tests
             Assert.Equal(2 * 8.0e6 / 12, EqWGWeldLineIwp.Calc(2, 200), 6);
         }
 
+        [Fact]
+        public void TensionSectionCapacityTakesTheLesserOfYieldAndFracture()
+        {
+            // N_t = min(A_g*f_y, 0.85*k_t*A_n*f_u) = min(1000*300, 0.85*1*800*440) = min(300000, 299200).
+            Assert.Equal(299200, EqSectionCapacityInAxialTension.Calc(1000, 300, 1, 800, 440), 6);
+            // With A_n = 1000 yield governs: 300000.
+            Assert.Equal(300000, EqSectionCapacityInAxialTension.Calc(1000, 300, 1, 1000, 440), 6);
+        }
+
+        [Fact]
+        public void CompressionImperfectionAndXiFactors()
+        {
+            // lambda = 90: eta = 0.00326*(90 - 13.5) = 0.24939; xi = ((90/90)^2 + 1 + eta)/(2*(90/90)^2) = 1.124695.
+            double eta = EqMemberCompressiveImperfectionFactor.Calc(90);
+            Assert.Equal(0.24939, eta, 9);
+            Assert.Equal(1.124695, EqMemberCompressiveEpsilonFactor.Calc(90, eta), 9);
+            // At or below lambda = 13.5 the imperfection factor is clamped to 0.
+            Assert.Equal(0.0, EqMemberCompressiveImperfectionFactor.Calc(10), 9);
+        }
+
+        [Fact]
+        public void BoltShearTensionInteraction()
+        {
+            // (V_f*/phiV_f)^2 + (N_tf*/phiN_tf)^2 = (30/60)^2 + (40/80)^2 = 0.5.
+            Assert.Equal(0.5, EqSingleBoltShearTensionCombinedInteraction.Calc(30, 60, 40, 80), 9);
+        }
+
+        [Fact]
+        public void SupportLimitIsTheLesserOfBearingAndTearOut()
+        {
+            // Bearing 2*0.9*3.2*430*20*10 = 495360; tear-out 2*0.9*35*10*430 = 270900.
+            double bearing = EqSupportBearing.Calc(2, 0.9, 430, 20, 10);
+            double tearing = EqSupportTearing.Calc(2, 0.9, 35, 10, 430);
+            Assert.Equal(495360, bearing, 6);
+            Assert.Equal(270900, EqSupDesignStrengthLimit.Calc(bearing, tearing), 6);
+        }
+
+        [Fact]
+        public void AnchorPryoutWithSeismicReduction()
+        {
+            // h_ef = 50 mm < 65 mm gives k_cp = 1; V_cp = 1*20000; seismic path 0.75*0.65*20000 = 9750.
+            Assert.True(EqAnchorShearPryoutCoefficient.Condition(50));
+            Assert.False(EqAnchorShearPryoutCoefficient.Condition(100));
+            double vcp = EqAnchorSingleNominalShearConcretePryout.Calc(EqAnchorShearPryoutCoefficient.CalcTrue(), 20000);
+            Assert.Equal(9750, EqAnchorSingleShearConcretPryout.CalcTrue(0.65, vcp), 6);
+            Assert.Equal(13000, EqAnchorSingleShearConcretPryout.CalcFalse(0.65, vcp), 6);
+        }
+
+        [Fact]
+        public void ShearBreakoutEdgeEffectFactor()
+        {
+            // c_a2 = 100 < 1.5*c_a1 = 150: psi_ed,V = 0.7 + 0.3*100/150 = 0.9; otherwise 1.
+            Assert.True(EqAnchorShearFactorDueEdgeEffect.Condition(100, 100));
+            Assert.Equal(0.9, EqAnchorShearFactorDueEdgeEffect.CalcTrue(100, 100), 9);
+            Assert.False(EqAnchorShearFactorDueEdgeEffect.Condition(200, 100));
+        }
+
         private static IEquation[] Logged(Action Run)
         {
             ReferencesStorage.Enabled = true;

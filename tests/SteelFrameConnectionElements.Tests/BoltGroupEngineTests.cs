@@ -32,10 +32,9 @@ namespace SteelFrameConnectionElements.Tests
             return engine.GetBoltGroupShearCapacity();
         }
 
-        // Skipped until /tmp/crosspart/048-3.sh is applied: 010's Newton-Raphson steps its
-        // Jacobian by 1E-07, below the 1E-06 change that SetVars accepts, so no eccentric root is
-        // found and the capacity comes out 0 (with the step at 1E-05: 2.81 at ex = 3, 0.92 at 12).
-        [Fact(Skip = "needs /tmp/crosspart/048-3.sh (010 Newton-Raphson step)")]
+        // SetVars ignores changes not above MathEx.ZERO, so the solver's Jacobian step must be
+        // larger than that (it found no root at all with a 1E-07 step).
+        [Fact]
         public void EccentricityLowersTheBoltGroupCapacityFoundAboutTheInstantaneousCenter()
         {
             // Through the centroid every bolt takes phiRn; off it the group rotates about an

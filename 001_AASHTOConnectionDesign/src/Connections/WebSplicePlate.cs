@@ -119,9 +119,9 @@ namespace AASHTOConnectionDesign.Connections
             LMemberPlateBoltsSpaVMax = Quantity.ParsePersistenceString("3 in");
             LPlateLev = Quantity.ParsePersistenceString("1.5 in");
             LPlateLeh = Quantity.ParsePersistenceString("1.5 in");
-            LMemberPlateBoltsBoltHT = HoleTypes.STD;
+            LMemberPlateBoltsBoltHT = HoleTypes.Standard;
             LMemberPlateBoltsBoltVertSlot = SlotDirection.NONE;
-            LPlateBoltsBoltHT = HoleTypes.STD;
+            LPlateBoltsBoltHT = HoleTypes.Standard;
             LPlateBoltsBoltVertSlot = SlotDirection.NONE;
             efL = Quantity.ParsePersistenceString("1.75 in");
             LPlateB = Quantity.ParsePersistenceString("4 in");
@@ -139,9 +139,9 @@ namespace AASHTOConnectionDesign.Connections
             RMemberPlateBoltsSpaV = Quantity.ParsePersistenceString("3 in");
             RPlateLev = Quantity.ParsePersistenceString("1.5 in");
             RPlateLeh = Quantity.ParsePersistenceString("1.5 in");
-            RMemberPlateBoltsBoltHT = HoleTypes.STD;
+            RMemberPlateBoltsBoltHT = HoleTypes.Standard;
             RMemberPlateBoltsBoltVertSlot = SlotDirection.NONE;
-            RPlateBoltsBoltHT = HoleTypes.STD;
+            RPlateBoltsBoltHT = HoleTypes.Standard;
             RPlateBoltsBoltVertSlot = SlotDirection.NONE;
             efR = Quantity.ParsePersistenceString("1.75 in");
             RPlateB = Quantity.ParsePersistenceString("4 in");
@@ -679,9 +679,9 @@ namespace AASHTOConnectionDesign.Connections
             47 => false,
             51 => LMemberPlateBoltsNcol > 1,
             56 => false,
-            57 => LMemberPlateBoltsBoltHT == HoleTypes.OVERSIZED || LMemberPlateBoltsBoltHT == HoleTypes.SLOTTED,
+            57 => LMemberPlateBoltsBoltHT == HoleTypes.Oversize || LMemberPlateBoltsBoltHT == HoleTypes.SLOTTED,
             58 => false,
-            59 => LPlateBoltsBoltHT == HoleTypes.OVERSIZED || LPlateBoltsBoltHT == HoleTypes.SLOTTED,
+            59 => LPlateBoltsBoltHT == HoleTypes.Oversize || LPlateBoltsBoltHT == HoleTypes.SLOTTED,
             61 => !SymmetricalConnection,
             65 => !SymmetricalConnection,
             66 => !SymmetricalConnection,
@@ -691,9 +691,9 @@ namespace AASHTOConnectionDesign.Connections
             70 => !SymmetricalConnection,
             71 => !SymmetricalConnection,
             72 => false,
-            73 => !SymmetricalConnection && (RMemberPlateBoltsBoltHT == HoleTypes.OVERSIZED || RMemberPlateBoltsBoltHT == HoleTypes.SLOTTED),
+            73 => !SymmetricalConnection && (RMemberPlateBoltsBoltHT == HoleTypes.Oversize || RMemberPlateBoltsBoltHT == HoleTypes.SLOTTED),
             74 => false,
-            75 => !SymmetricalConnection && (RPlateBoltsBoltHT == HoleTypes.OVERSIZED || RPlateBoltsBoltHT == HoleTypes.SLOTTED),
+            75 => !SymmetricalConnection && (RPlateBoltsBoltHT == HoleTypes.Oversize || RPlateBoltsBoltHT == HoleTypes.SLOTTED),
             76 => !SymmetricalConnection,
             77 => !SymmetricalConnection,
             82 => IsTubGirder,

@@ -103,13 +103,13 @@ namespace AASHTOConnectionDesign.LanguageStrings
                 case HoleTypes.Standard:
                     return AASHTOStrings.DROPDOWN_JOA_0000009C;
 
-                case HoleTypes.Oversized:
+                case HoleTypes.Oversize:
                     return AASHTOStrings.DROPDOWN_JOA_0000009D;
 
-                case HoleTypes.Short_slotted:
+                case HoleTypes.ShortSlot:
                     return AASHTOStrings.DROPDOWN_JOA_0000009E;
 
-                case HoleTypes.Long_slotted:
+                case HoleTypes.LongSlot:
                     return AASHTOStrings.DROPDOWN_JOA_0000009F;
 
                 // Default has its own label here. Only values that fall through to the default

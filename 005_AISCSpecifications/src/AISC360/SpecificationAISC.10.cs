@@ -602,7 +602,7 @@ namespace AISCSpecifications.AISC360
 
             if (ReferencesStorage.Enabled)
             {
-                ReferencesStorage.AddEquation($"Min. eb={distance.ToString(true)}", "", PriorityType.Normal);
+                ReferencesStorage.AddEquation($"Min. eb={distance.ToString(true)}", "", PriorityType.Medium);
             }
 
             return (distance.ToDouble());

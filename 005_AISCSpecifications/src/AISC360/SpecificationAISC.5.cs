@@ -37,9 +37,9 @@ namespace AISCSpecifications.AISC360
 			{
 				// The both-ways four-bolt layout falls through and uses the same yield-line
 				// routine as the one-way extended four-bolt layout.
-				case EEPSeismicBoltConfiguration.Bolts4ExtendedBothWays:
+				case EEPSeismicBoltConfiguration.Bolts4ES:
 
-				case EEPSeismicBoltConfiguration.Bolts4Extended:
+				case EEPSeismicBoltConfiguration.Bolts4E:
 					return this.EEP4YieldLineMechanismParameter(Width, SpaH, Pfo, Pfi, Lev, h0, h1, Stiffened);
 
 				// Only the eight-bolt layout uses SpaV and h2 to h4. The four-bolt routine ignores
@@ -60,9 +60,9 @@ namespace AISCSpecifications.AISC360
 			{
 				// The column-side mechanism also treats the both-ways four-bolt layout like the
 				// one-way extended layout.
-				case EEPSeismicBoltConfiguration.Bolts4ExtendedBothWays:
+				case EEPSeismicBoltConfiguration.Bolts4ES:
 
-				case EEPSeismicBoltConfiguration.Bolts4Extended:
+				case EEPSeismicBoltConfiguration.Bolts4E:
 					return this.EEP4YieldLineColumnMechanismParameter(SupportSectionBf, BeamSectionTf, SpaH, Pfo, Pfi, h0, h1, Lev, IsColumnEnd, ColumnStiffenerThickness);
 
 				case EEPSeismicBoltConfiguration.Bolts8ES:

@@ -716,7 +716,7 @@ namespace AISCSpecifications.AISC360
         {
             // The yield distance s comes first because the effective pf is limited by s, and both
             // values feed the mechanism parameter.
-            double s = EqMEPYieldDistanceS.Calc(bp, g);
+            double s = EqEEPYieldDistanceS.Calc(bp, g);
             double p = EqMEPYieldLineMechanismParameterPf.Calc(pf, s);
             return EqMEPFlushConfig1YieldLineMechanismParameter.Calc(bp, h1, p, s, g);
         }

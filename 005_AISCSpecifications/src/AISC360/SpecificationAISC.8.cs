@@ -96,13 +96,13 @@ namespace AISCSpecifications.AISC360
             {
                 // Thick behavior uses Mnp and the yielding phi; thin behavior uses Mu and no
                 // yielding phi.
-                case MEPBehavior.Thick:
+                case MEPBehavior.ThickControledByNoPryingBoltRupture:
                     //D-L-3.5
                     return EqMEPPlateRequiredThicknessThickBehavior.Calc(GammaR, PhiOmega, Mnp, PhiYieldingFactor, Fyp, Yp);
                 // ThinModified shares the thin-behavior thickness equation; the modification
                 // affects other terms, not this formula.
-                case MEPBehavior.ThinModified:
-                case MEPBehavior.Thin:
+                case MEPBehavior.ThinControledByPlateYielding:
+                case MEPBehavior.ThinControledByBoltRuptureWithPrying:
                     //D-L-3.6
                     return EqMEPPlateRequiredThicknessThinBehavior.Calc(GammaR, Mu, PhiOmega, Fyp, Yp);
             }

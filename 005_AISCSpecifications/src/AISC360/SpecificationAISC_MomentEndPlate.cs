@@ -21,7 +21,7 @@ namespace AISCSpecifications.AISC360
         {
             // s comes from bp and g and has to be computed before the adjusted pf, because that
             // value depends on it.
-            double s = EqMEPYieldDistanceS.Calc(bp, g);
+            double s = EqEEPYieldDistanceS.Calc(bp, g);
             double pfYld = EqMEPYieldLineMechanismParameterPf.Calc(pf, s);
             return EqMEPFlushConfig2YieldLineMechanismParameter.Calc(bp, h1, pfYld, h2, s, g, pb);
         }
@@ -43,7 +43,7 @@ namespace AISCSpecifications.AISC360
         {
             // s comes from bp and g and has to be computed before the adjusted pf, because that
             // value depends on it.
-            double s = EqMEPYieldDistanceS.Calc(bp, g);
+            double s = EqEEPYieldDistanceS.Calc(bp, g);
             double pfYld = EqMEPYieldLineMechanismParameterPf.Calc(pf, s);
             return EqMEPFlushConfig3YieldLineMechanismParameter.Calc(bp, h1, pfYld, pso, h2, s, psi, g);
         }
@@ -60,7 +60,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPFlushConfig3BoltRowsYieldLineMechanismParameter(double bp, double h1, double h3, double pb, double pf, double g)
         {
-            double s = EqMEPYieldDistanceS.Calc(bp, g);
+            double s = EqEEPYieldDistanceS.Calc(bp, g);
             double yldCase1 = EqMEPFlush3BoltRowsYieldLineMechanismParameterCaseI.Calc(bp, h1, s, h3, g, pb);
             double yldCase2 = EqMEPFlush3BoltRowsYieldLineMechanismParameterCaseII.Calc(bp, h1, pf, h3, s, g, pb);
             // The test is strict, so pf equal to s uses Case II. Both cases are computed first,
@@ -87,7 +87,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPFlushConfig4BoltRowsYieldLineMechanismParameter(double bp, double h1, double h4, double pb, double pf, double g)
         {
-            double s = EqMEPYieldDistanceS.Calc(bp, g);
+            double s = EqEEPYieldDistanceS.Calc(bp, g);
             double yldCase1 = EqMEPFlush4BoltRowsYieldLineMechanismParameterCaseI.Calc(bp, h1, s, h4, g, pb);
             double yldCase2 = EqMEPFlush4BoltRowsYieldLineMechanismParameterCaseII.Calc(bp, h1, pf, h4, s, g, pb);
             // The test is strict, so pf equal to s uses Case II. Both cases are computed first,
@@ -140,7 +140,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig1YieldLineMechanismParameter(double bp, double h0, double h1, double pfi, double pfo, double g)
         {
-            double s = EqMEPYieldDistanceS.Calc(bp, g);
+            double s = EqEEPYieldDistanceS.Calc(bp, g);
             // The mechanism equation receives pfi adjusted against s, while pfo is passed through
             // unchanged.
             double pfiYld = EqMEPYieldLineMechanismParameterPfi.Calc(pfi, s);
@@ -159,7 +159,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig2YieldLineMechanismParameter(double bp, double h0, double h1, double pfi, double pfo, double g, double de)
         {
-            double s = EqMEPYieldDistanceS.Calc(bp, g);
+            double s = EqEEPYieldDistanceS.Calc(bp, g);
             double pfiYld = EqMEPYieldLineMechanismParameterPfi.Calc(pfi, s);
             // The Condition on s and de decides which form applies. Only the true branch uses the
             // edge distance de.
@@ -190,7 +190,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig3YieldLineMechanismParameter(double bp, double h0, double h1, double h2, double pfi, double pfo, double pb, double g)
         {
-            double s = EqMEPYieldDistanceS.Calc(bp, g);
+            double s = EqEEPYieldDistanceS.Calc(bp, g);
             double pfiYld = EqMEPYieldLineMechanismParameterPfi.Calc(pfi, s);
             return EqMEPExtendedConfig3YieldLineMechanismParameter.Calc(bp, h1, pfiYld, h2, s, h0, pfo, g, pb);
         }
@@ -208,7 +208,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig4YieldLineMechanismParameter(double bp, double h0, double h1, double h3, double pfi, double pfo, double pb, double g)
         {
-            double s = EqMEPYieldDistanceS.Calc(bp, g);
+            double s = EqEEPYieldDistanceS.Calc(bp, g);
             double pfiYld = EqMEPYieldLineMechanismParameterPfi.Calc(pfi, s);
             return EqMEPExtendedConfig4YieldLineMechanismParameter.Calc(bp, h1, pfiYld, h3, s, h0, pfo, g, pb);
         }
@@ -227,7 +227,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig5YieldLineMechanismParameter(double bp, double h0, double h1, double h3, double pfi, double pfo, double pb, double g, double de)
         {
-            double s = EqMEPYieldDistanceS.Calc(bp, g);
+            double s = EqEEPYieldDistanceS.Calc(bp, g);
             double pfiYld = EqMEPYieldLineMechanismParameterPfi.Calc(pfi, s);
             // The Condition on s and de decides which form applies. Only the true branch uses the
             // edge distance de.
@@ -245,7 +245,7 @@ namespace AISCSpecifications.AISC360
 
         public double MEPExtendedConfig4InternalBoltRowsYieldLineMechanismParameter(double bp, double h0, double h1, double h4, double pfi,double pfo, double pb, double g)
         {
-            double s = EqMEPYieldDistanceS.Calc(bp, g);
+            double s = EqEEPYieldDistanceS.Calc(bp, g);
             // Unlike the other extended configurations, this one passes the raw pfi to the
             // equation without adjusting it against s.
             return EqMEPExtended4InternalBoltRowsYieldLineMechanismParameter.Calc(bp, h1, pfi, h4, s, h0, pfo, g, pb);
@@ -267,7 +267,7 @@ namespace AISCSpecifications.AISC360
         {
             // For column-flange mechanisms, s is computed from the column flange width bcf instead
             // of the plate width bp.
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             // The Condition on s and Lev is evaluated only at a column end. Away from the end, Lev
             // is ignored.
             if (IsColumnEnd)
@@ -300,7 +300,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPFlushConfig1StiffenedColumnYieldLineMechanismParameter(double bcf, double h1, double ps, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             // Lev and IsColumnEnd are accepted but not used, so the stiffened result does not
             // depend on the column-end position.
             return EqMEPFlushConfig1YieldLineMechanismStiffenedColumn.Calc(bcf, h1, ps, s, g);
@@ -320,7 +320,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPFlushConfig2UnstiffenedColumnYieldLineMechanismParameter(double bcf, double h1, double h2, double pb, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             // Lev is used only at a column end, and then only when the Condition on s and Lev
             // holds.
             if (IsColumnEnd)
@@ -370,7 +370,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPFlushConfig2StiffenedColumnYieldLineMechanismParameter(double bcf, double h1, double h2, double ps, double pb, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             // Lev and IsColumnEnd are accepted but not used, so the stiffened result does not
             // depend on the column-end position.
             return EqMEPFlushConfig2YieldLineMechanismStiffenedColumn.Calc(bcf, h1, ps, h2, s, g, pb);
@@ -391,7 +391,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPFlushConfig3UnstiffenedColumnYieldLineMechanismParameter(double bcf, double h1, double h2, double pb, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             if (IsColumnEnd)
             {
                 if (EqMEPFlushConfig3YieldLineMechanismUnstiffenedColumnEnd.Condition(s, Lev))
@@ -422,7 +422,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPFlushConfig3StiffenedColumnYieldLineMechanismParameter(double bcf, double h1, double h2, double ps, double pb, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             // Lev and IsColumnEnd are accepted but not used, so the stiffened result does not
             // depend on the column-end position.
             return EqMEPFlushConfig3YieldLineMechanismStiffenedColumn.Calc(bcf, h1, ps, h2, s, g, pb);
@@ -442,7 +442,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPFlushConfig4UnstiffenedColumnYieldLineMechanismParameter(double bcf, double h1, double h2, double pb, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             if (IsColumnEnd)
             {
                 if (EqMEPFlushConfig4YieldLineMechanismUnstiffenedColumnEnd.Condition(s, Lev))
@@ -473,7 +473,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPFlushConfig4StiffenedColumnYieldLineMechanismParameter(double bcf, double h1, double h2, double ps, double pb, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             // Lev and IsColumnEnd are accepted but not used, so the stiffened result does not
             // depend on the column-end position.
             return EqMEPFlushConfig4YieldLineMechanismStiffenedColumn.Calc(bcf, h1, ps, h2, s, g, pb);
@@ -494,7 +494,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig1UnstiffenedColumnYieldLineMechanismParameter(double bcf, double h0, double h1, double c, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             if (IsColumnEnd)
             {
                 if (EqMEPExtendedConfig1YieldLineMechanismColumnUnstiffenedEnd.Condition(s, Lev))
@@ -526,7 +526,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig1StiffenedColumnYieldLineMechanismParameter(double bcf, double h0, double h1, double psi, double pso, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             // At a column end, Lev is used only when the Condition on s and Lev holds. Otherwise
             // the interior stiffened form is used.
             if (IsColumnEnd)
@@ -561,7 +561,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig2UnstiffenedColumnYieldLineMechanismParameter(double bcf, double h0, double h1, double c, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             if (IsColumnEnd)
             {
                 if (EqMEPExtendedConfig2YieldLineMechanismColumnUnstiffenedEnd.Condition(s, Lev))
@@ -592,7 +592,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig2StiffenedColumnYieldLineMechanismParameter(double bcf, double h0, double h1, double psi, double pso, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             if (IsColumnEnd)
             {
                 if (EqMEPExtendedConfig2YieldLineMechanismColumnStiffenedEnd.Condition(s, Lev))
@@ -627,7 +627,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig3UnstiffenedColumnYieldLineMechanismParameter(double bcf, double h0, double h1, double h2, double pb, double c, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             if (IsColumnEnd)
             {
                 if (EqMEPExtendedConfig3YieldLineMechanismColumnUnstiffenedEnd.Condition(s, Lev))
@@ -662,7 +662,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig3StiffenedColumnYieldLineMechanismParameter(double bcf, double h0, double h1, double h2, double psi, double pso, double pb, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             if (IsColumnEnd)
             {
                 if (EqMEPExtendedConfig3YieldLineMechanismColumnStiffenedEnd.Condition(s, Lev))
@@ -699,7 +699,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig4UnstiffenedColumnYieldLineMechanismParameter(double bcf, double h0, double h1, double h2, double h3, double pb, double c, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             if (IsColumnEnd)
             {
                 if (EqMEPExtendedConfig4YieldLineMechanismColumnUnstiffenedEnd.Condition(s, Lev))
@@ -736,7 +736,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig4StiffenedColumnYieldLineMechanismParameter(double bcf, double h0, double h1, double h2, double h3, double psi, double pso, double pb, double c, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             if (IsColumnEnd)
             {
                 if (EqMEPExtendedConfig4YieldLineMechanismColumnStiffenedEnd.Condition(s, Lev))
@@ -772,7 +772,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig5UnstiffenedColumnYieldLineMechanismParameter(double bcf, double h0, double h1, double h2, double h3, double pb, double c, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             if (IsColumnEnd)
             {
                 if (EqMEPExtendedConfig5YieldLineMechanismColumnUnstiffenedEnd.Condition(s, Lev))
@@ -807,7 +807,7 @@ namespace AISCSpecifications.AISC360
         /// <returns></returns>
         public double MEPExtendedConfig5StiffenedColumnYieldLineMechanismParameter(double bcf, double h0, double h1, double h3, double psi, double pso, double pb, double g, double Lev, bool IsColumnEnd)
         {
-            double s = EqMEPYieldDistanceS.Calc(bcf, g);
+            double s = EqEEPYieldDistanceS.Calc(bcf, g);
             if (IsColumnEnd)
             {
                 if (EqMEPExtendedConfig5YieldLineMechanismColumnStiffenedEnd.Condition(s, Lev))

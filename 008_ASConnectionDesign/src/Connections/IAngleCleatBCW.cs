@@ -1,15 +1,8 @@
+using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Registry;
-using General.Core;
-using General.DataRepository;
-using MathExtensions;
-using System.Collections.Generic;
-using System.Linq;
-using System;
+using SteelFrameConnectionElements;
 
 namespace ASConnectionDesign.Connections
 {

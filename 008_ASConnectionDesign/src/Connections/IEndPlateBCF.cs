@@ -1,13 +1,8 @@
-using ConnectionDesignFramework.Registry;
-using General.Core;
-using MathExtensions;
-using SteelFrameConnectionElements;
+using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Joint;
-using System.Collections.Generic;
-using System;
+using SteelFrameConnectionElements;
 
 namespace ASConnectionDesign.Connections
 {
@@ -18,14 +13,14 @@ namespace ASConnectionDesign.Connections
     {
         LoadsV2Ax Loads { get; }
         ElementEdgeType EdgeType { get; set; }
-        Boolean IsCorrosionExposed { get; set; }
-        Boolean ThreadsIncludedInShearPlane { get; set; }
+        bool IsCorrosionExposed { get; set; }
+        bool ThreadsIncludedInShearPlane { get; set; }
         WeldingCategory WeldCategory { get; set; }
-        String BeamSection { get; set; }
-        String BeamPlateMaterial { get; set; }
+        string BeamSection { get; set; }
+        string BeamPlateMaterial { get; set; }
         Quantity MemberLength1 { get; set; }
-        Double SkewAngle { get; set; }
-        Double SlopeAngle { get; set; }
+        double SkewAngle { get; set; }
+        double SlopeAngle { get; set; }
         Quantity ConnEccHrz { get; set; }
         BuiltUpIFlangePosition BeamFlangePosition { get; set; }
         SectionRotationAngle Rotation { get; set; }
@@ -33,21 +28,21 @@ namespace ASConnectionDesign.Connections
         Quantity Ct { get; set; }
         Quantity Dc2 { get; set; }
         Quantity Cb { get; set; }
-        String SupportSection { get; set; }
-        String SupportPlateMaterial { get; set; }
-        Boolean ColumnEnd { get; set; }
+        string SupportSection { get; set; }
+        string SupportPlateMaterial { get; set; }
+        bool ColumnEnd { get; set; }
         BuiltUpIFlangePosition SupportFlangePosition { get; set; }
         PlateComponentType PlateType { get; set; }
-        Boolean FullDepthEndPlate { get; set; }
+        bool FullDepthEndPlate { get; set; }
         Quantity tp { get; set; }
-        String EndPlateMaterial { get; set; }
+        string EndPlateMaterial { get; set; }
         Quantity FlushExtensionDistance { get; set; }
         ConnectionPosition PosC { get; set; }
         Quantity BoltDistanceToTopBeamFlange { get; set; }
-        String EndPlateWeldsWeld { get; set; }
+        string EndPlateWeldsWeld { get; set; }
         Quantity EndPlateWeldsWeldSize { get; set; }
-        String Bolt { get; set; }
-        Int32 Nrow { get; set; }
+        string Bolt { get; set; }
+        int Nrow { get; set; }
         Quantity SpaH { get; set; }
         Quantity InnerTopBoltBeamFlangeDistance { get; set; }
         Quantity SpaV { get; set; }

@@ -1,16 +1,8 @@
-using ASConnectionDesign.LanguageStrings;
+using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Registry;
-using General.Core;
-using General.DataRepository;
-using MathExtensions;
 using SteelFrameConnectionElements;
-using System.Collections.Generic;
-using System;
 
 namespace ASConnectionDesign.Connections
 {

@@ -208,6 +208,11 @@ namespace ConnectionDesignFramework.Database
         Standard_AS_1252_Grade_10P9 = 16,
         SwedishStandard_8_8 = 17,
         SwedishStandard_10_9 = 18,
+        Grade_F1949 = 19,
+        Grade_HSBeam_A325 = 20,
+        Grade_HSBeam_A490 = 21,
+        Grade_TU_A325 = 22,
+        Grade_TU_A490 = 23,
     }
 
     [ComVisible(true)]

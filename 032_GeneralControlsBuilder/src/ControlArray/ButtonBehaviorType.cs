@@ -8,6 +8,10 @@ namespace General.ControlsBuilder.ControlArray
         IconAndCaption,
         IconOnly,
         CaptionOnly,
-        Empty
+        Empty,
+        Toggle,
+        ContextToggle,
+        Button,
+        ContextButton
     }
 }

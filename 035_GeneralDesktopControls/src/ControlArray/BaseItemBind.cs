@@ -95,6 +95,26 @@ namespace General.DesktopControls.ControlArray
     /// </summary>
     public class ToggleMenuItemBind
     {
+        public ToggleMenuItemBind(ToggleMenuItem item)
+        {
+            m_item = item;
+        }
+
+        public string Caption
+        {
+            get { return m_item.Caption; }
+        }
+
+        /// <summary>
+        /// Read from and written to the entry's linked value.
+        /// </summary>
+        public bool IsChecked
+        {
+            get { return m_item.LinkedValue.Value; }
+            set { m_item.LinkedValue.Value = value; }
+        }
+
+        readonly ToggleMenuItem m_item;
     }
 
     public class PreviewValueChangeEventArgs : EventArgs

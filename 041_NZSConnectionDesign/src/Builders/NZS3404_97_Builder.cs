@@ -877,7 +877,7 @@ namespace NZSConnectionDesign.Builders
             // The first plate always gets one.
             var geometry = new BoltsGroupDesignInfo(joint.ArrangementType, joint.BoltsCoordinates, joint.SpaH, joint.SpaV, joint.LeH, joint.LeV, joint.Staggered,
                     new PlateInfo(joint.PlateMaterial1, joint.PlateThickness1, joint.HoleType1, joint.VertSlot1, joint.PlateType1, 1),
-                    new PlateInfo(joint.PlateMaterial2, joint.PlateThickness2, joint.HoleType2, joint.VertSlot2, joint.PlateType2, joint.ShearPlanes == ShearPlanes.Single ? 1 : 2))
+                    new PlateInfo(joint.PlateMaterial2, joint.PlateThickness2, joint.HoleType2, joint.VertSlot2, joint.PlateType2, joint.ShearPlanes == ShearPlanes.One ? 1 : 2))
                         { Bolt = joint.Bolt, Ncol = joint.Ncol, Nrow = joint.Nrow };
 
             var optimization = new BoltsGroupOptimizationInfo(joint.OptimizeBolt, joint.MaxCols, joint.MinCols, joint.MaxRows, joint.MinRows);

@@ -204,7 +204,7 @@ namespace NZSConnectionDesign.Builders
 					// width, not the section depth. A bolted round rod below does the same with
 					// its tie-rod width.
 					return m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : UpperLeftBranchVerticalData().InPlaneDepth;
-				case SectionShapes.Round_Rod:
+				case SectionShapes.ROUND_BAR:
 					return m_joint.UpperLeftBranchIsTieRodBolted ? m_joint.UpperLeftBranchTieRodAttachedConnectionWidth : UpperLeftBranchVerticalData().InPlaneDepth;
 				default:
 					// Any shape not listed throws, so new brace shapes need a case here and in the
@@ -337,7 +337,7 @@ namespace NZSConnectionDesign.Builders
 					return UpperLeftBranchVerticalData().InPlaneDepth - 1.5 * UpperLeftBranchVerticalData().OutstandingLegThickness;
 				case SectionShapes.I_Beam:
 					return UpperLeftBranchVerticalData().InPlaneDepth;
-				case SectionShapes.Round_Rod:
+				case SectionShapes.ROUND_BAR:
 					return m_joint.UpperLeftBranchIsTieRodBolted ? m_joint.UpperLeftBranchTieRodAttachedConnectionWidth : (double?)null;
 				default:
 					throw new ArgumentException("Brace section shape not allowed");
@@ -629,7 +629,7 @@ namespace NZSConnectionDesign.Builders
 				case SectionShapes.HSS_RECT:
 				case SectionShapes.HSS_CALVALIN:
 					return m_joint.LowerLeftBranchIsHollowBolted ? m_joint.LowerLeftBranchHollowAttachedConnectionWidth : LowerLeftBranchVerticalData().InPlaneDepth;
-				case SectionShapes.Round_Rod:
+				case SectionShapes.ROUND_BAR:
 					return m_joint.LowerLeftBranchIsTieRodBolted ? m_joint.LowerLeftBranchTieRodAttachedConnectionWidth : LowerLeftBranchVerticalData().InPlaneDepth;
 				default:
 					throw new ArgumentException("Brace section shape not allowed");

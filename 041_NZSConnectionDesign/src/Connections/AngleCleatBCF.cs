@@ -50,7 +50,7 @@ namespace NZSConnectionDesign.Connections {
       this.ConnEccHrz = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
       this.Setback = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
       this.BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange;
-      this.Rotation = ConnectionDesignFramework.Database.SectionRotationAngle.Deg_0;
+      this.Rotation = ConnectionDesignFramework.Database.SectionRotationAngle.Angle_0;
       this.Dc1 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
       this.Ct = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
       this.Dc2 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");

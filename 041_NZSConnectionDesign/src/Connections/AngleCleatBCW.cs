@@ -78,7 +78,7 @@ namespace NZSConnectionDesign.Connections
             ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
             Setback = Quantity.ParsePersistenceString("10 mm");
             BeamFlangePosition = BuiltUpIFlangePosition.Before;
-            Rotation = SectionRotationAngle.A0;
+            Rotation = SectionRotationAngle.Angle_0;
             // A zero cope depth and length means the beam is uncoped. The coping visibility
             // methods need both depth and length above zero before they report a cope.
             Dc1 = Quantity.ParsePersistenceString("0 mm");
@@ -119,9 +119,9 @@ namespace NZSConnectionDesign.Connections
             BeamPlateBoltsSpaV = Quantity.ParsePersistenceString("70 mm");
             BeamSidePlateLev = Quantity.ParsePersistenceString("35 mm");
             BeamSidePlateLeh = Quantity.ParsePersistenceString("35 mm");
-            BeamPlateBoltsBoltHT = HoleTypes.Normal;
+            BeamPlateBoltsBoltHT = HoleTypes.Standard;
             BeamPlateBoltsBoltVertSlot = SlotDirection.LongVertical;
-            BeamSidePlateBoltHT = HoleTypes.Normal;
+            BeamSidePlateBoltHT = HoleTypes.Standard;
             BeamSidePlateBoltVertSlot = SlotDirection.LongVertical;
             // The weld values are only used when this side is welded. PelriMex 45 and 46 are active
             // only for ConnectionTypes.Welded.
@@ -138,9 +138,9 @@ namespace NZSConnectionDesign.Connections
             SupportPlateBoltsSpaV = Quantity.ParsePersistenceString("70 mm");
             SupSidePlateLev = Quantity.ParsePersistenceString("35 mm");
             SupSidePlateLeh = Quantity.ParsePersistenceString("35 mm");
-            SupportPlateBoltsBoltHT = HoleTypes.Normal;
+            SupportPlateBoltsBoltHT = HoleTypes.Standard;
             SupportPlateBoltsBoltVertSlot = SlotDirection.LongVertical;
-            SupSidePlateBoltHT = HoleTypes.Normal;
+            SupSidePlateBoltHT = HoleTypes.Standard;
             SupSidePlateBoltVertSlot = SlotDirection.LongVertical;
             SupportPlateWeldsWeld = mDatabase.Welds.Default.Name;
             SupportPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -536,11 +536,11 @@ namespace NZSConnectionDesign.Connections
                     return false;
                 case 42:
                     // Slot direction matters only for slotted holes. Normal holes hide it.
-                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.Short_Slotted || BeamPlateBoltsBoltHT == HoleTypes.Long_Slotted);
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.ShortSlot || BeamPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 43:
                     return false;
                 case 44:
-                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.Short_Slotted || BeamSidePlateBoltHT == HoleTypes.Long_Slotted);
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.ShortSlot || BeamSidePlateBoltHT == HoleTypes.LongSlot);
                 case 45:
                     return BeamPlateBoltsBolted == ConnectionTypes.Welded;
                 case 46:
@@ -562,11 +562,11 @@ namespace NZSConnectionDesign.Connections
                 case 55:
                     return false;
                 case 56:
-                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.Short_Slotted || SupportPlateBoltsBoltHT == HoleTypes.Long_Slotted);
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.ShortSlot || SupportPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 57:
                     return false;
                 case 58:
-                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.Short_Slotted || SupSidePlateBoltHT == HoleTypes.Long_Slotted);
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.ShortSlot || SupSidePlateBoltHT == HoleTypes.LongSlot);
                 case 59:
                     return SupportPlateBoltsBolted == ConnectionTypes.Welded;
                 case 60:

@@ -62,7 +62,7 @@ namespace NZSConnectionDesign.Connections
             ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
             Setback = Quantity.ParsePersistenceString("10 mm");
             BeamFlangePosition = BuiltUpIFlangePosition.WestFlangeInNorth;
-            Rotation = SectionRotationAngle.Rotation0;
+            Rotation = SectionRotationAngle.Angle_0;
             // The cope sizes Dc1, Ct, Dc2 and Cb default to zero, which means the beam is uncoped.
             // The *_Visible helpers treat a cope as present only when both its depth and its
             // length are above zero.

@@ -291,7 +291,7 @@ namespace NZSConnectionDesign.Connections
             EndPlateLeV = Bentley.Structural.Units.Quantity.ParsePersistenceString("40 mm");
             EndPlateLeH = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
             EndPlateSpaH = Bentley.Structural.Units.Quantity.ParsePersistenceString("140 mm");
-            EndPlateHoleType = HoleTypes.STD;
+            EndPlateHoleType = HoleTypes.Standard;
             EndPlateVertSlot = SlotDirection.Horizontal;
             OuterTopBoltsNro = 1;
             OuterTopBoltBeamFlangeDistance = Bentley.Structural.Units.Quantity.ParsePersistenceString("65 mm");
@@ -755,7 +755,7 @@ namespace NZSConnectionDesign.Connections
                 case 26:
                     return
                         EndPlateHoleType == HoleTypes.LV
-                        || EndPlateHoleType == HoleTypes.OVS;
+                        || EndPlateHoleType == HoleTypes.Oversize;
 
                 case 28:
                     return OuterTopBoltsNro > 0;

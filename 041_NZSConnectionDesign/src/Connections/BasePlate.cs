@@ -543,12 +543,12 @@ namespace NZSConnectionDesign.Connections
         case 29: // BasePlateConnectionType
           // A circular hollow column has no base plate type choice, so the stored type is ignored
           // for it.
-          return !MatchesShape(ColumnSection, SectionShapes.HSSCalvalin);
+          return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
 
         case 30: // StiffenerChannelSection
           // The channel section is only needed for the on-stiffener type, and never for a circular
           // hollow column.
-          return !MatchesShape(ColumnSection, SectionShapes.HSSCalvalin) && BasePlateConnectionType == BasePlateType.BasePlateOnStiffener;
+          return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && BasePlateConnectionType == BasePlateType.BasePlateOnStiffener;
 
         case 32: // BasePlateLongitudinalOffset
           // The longitudinal offset is hidden for None, MinimumCover and FilledInStiffenerFlange,
@@ -1769,12 +1769,12 @@ namespace NZSConnectionDesign.Connections
 
     public bool NZSBasePlateShapeHSSRectWithoutStiffener_Visible()
     {
-      return MatchesShape(ColumnSection, SectionShapes.HSSRect);
+      return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
     }
 
     public bool NZSBasePlateShapeHSSCalvalin_Visible()
     {
-      return MatchesShape(ColumnSection, SectionShapes.HSSCalvalin);
+      return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
     }
 
     public bool ASNZSBasePlateShapeC_Visible()

@@ -69,9 +69,9 @@ namespace NZSConnectionDesign.Connections
 			Leh = Quantity.ParsePersistenceString("1.5 in");
 			Pf = Quantity.ParsePersistenceString("1.625 in");
 			SpaV = Quantity.ParsePersistenceString("3 in");
-			CapPlateBoltsBoltHT = HoleTypes.StandardHole;
+			CapPlateBoltsBoltHT = HoleTypes.Standard;
 			CapPlateBoltsBoltVertSlot = SlotDirection.Vertical;
-			BeamPlateBoltsBoltHT = HoleTypes.StandardHole;
+			BeamPlateBoltsBoltHT = HoleTypes.Standard;
 			BeamPlateBoltsBoltVertSlot = SlotDirection.Vertical;
 			ColumnWeld = mDatabase.Welds.Default.Name;
 			ColumnWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -380,8 +380,8 @@ namespace NZSConnectionDesign.Connections
                 case 14: return BuiltUp;
 				// A slot direction only matters for oversize or short-slotted holes, so the
 				// direction input stays inactive for standard holes.
-				case 22: return CapPlateBoltsBoltHT == HoleTypes.OversizeHole || CapPlateBoltsBoltHT == HoleTypes.ShortSlottedHole;
-				case 24: return BeamPlateBoltsBoltHT == HoleTypes.OversizeHole || BeamPlateBoltsBoltHT == HoleTypes.ShortSlottedHole;
+				case 22: return CapPlateBoltsBoltHT == HoleTypes.Oversize || CapPlateBoltsBoltHT == HoleTypes.ShortSlot;
+				case 24: return BeamPlateBoltsBoltHT == HoleTypes.Oversize || BeamPlateBoltsBoltHT == HoleTypes.ShortSlot;
                 // This relies on None being the lowest member of CapPlateStiffeners, so any
                 // stiffener count above it turns on the stiffener inputs 28 to 30.
                 case 28: return Ns > CapPlateStiffeners.None;

@@ -232,7 +232,7 @@ namespace NZSConnectionDesign.Connections
             SlopeAngle = 0.0;
             ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
             BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.Left;
-            Rotation = SectionRotationAngle._0Degree;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Quantity.ParsePersistenceString("0 mm");
             Ct = Quantity.ParsePersistenceString("0 mm");
             Dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -255,9 +255,9 @@ namespace NZSConnectionDesign.Connections
             SpaV = Quantity.ParsePersistenceString("70 mm");
             Lev = Quantity.ParsePersistenceString("40 mm");
             Leh = Quantity.ParsePersistenceString("40 mm");
-            SupportPlateBoltHT = SteelFrameConnectionElements.HoleTypes.Standart;
+            SupportPlateBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
             SupportPlateBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Vertical;
-            EndPlateBoltHT = SteelFrameConnectionElements.HoleTypes.Standart;
+            EndPlateBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
             EndPlateBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Vertical;
         }
 

@@ -57,7 +57,7 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
         SlopeAngle = 0;
         ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
         BeamFlangePosition = BuiltUpIFlangePosition.Top;
-        Rotation = SectionRotationAngle._0;
+        Rotation = SectionRotationAngle.Angle_0;
         Dc1 = Quantity.ParsePersistenceString("0 mm");
         Ct = Quantity.ParsePersistenceString("0 mm");
         Dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -369,9 +369,9 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
             case Keys.SupportPlateBoltVertSlot:
                 // A slot direction applies only to slotted or oversized holes; for other hole
                 // types it is inactive and is neither compared nor read back.
-                return SupportPlateBoltHT is HoleTypes.Slotted or HoleTypes.OverSized;
+                return SupportPlateBoltHT is HoleTypes.Slotted or HoleTypes.Oversize;
             case Keys.EndPlateBoltVertSlot:
-                return EndPlateBoltHT is HoleTypes.Slotted or HoleTypes.OverSized;
+                return EndPlateBoltHT is HoleTypes.Slotted or HoleTypes.Oversize;
             default:
                 return base.IsActive(ID);
         }

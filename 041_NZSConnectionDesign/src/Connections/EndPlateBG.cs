@@ -98,9 +98,9 @@ namespace NZSConnectionDesign.Connections
             SpaV = Bentley.Structural.Units.Quantity.ParsePersistenceString("70 mm");
             Lev = Bentley.Structural.Units.Quantity.ParsePersistenceString("40 mm");
             Leh = Bentley.Structural.Units.Quantity.ParsePersistenceString("40 mm");
-            SupportPlateBoltHT = HoleTypes.StdClearance;
+            SupportPlateBoltHT = HoleTypes.Standard;
             SupportPlateBoltVertSlot = SlotDirection.Horizontal;
-            EndPlateBoltHT = HoleTypes.StdClearance;
+            EndPlateBoltHT = HoleTypes.Standard;
             EndPlateBoltVertSlot = SlotDirection.Horizontal;
         }
 
@@ -478,12 +478,12 @@ namespace NZSConnectionDesign.Connections
                 case 39:
                     // The slot direction only matters for long-slotted or double-slot holes.
                     // Standard clearance holes hide PelriMex 39 and 41.
-                    return SupportPlateBoltHT == HoleTypes.LongSlotted ||
+                    return SupportPlateBoltHT == HoleTypes.LongSlot ||
                         SupportPlateBoltHT == HoleTypes.DoubleSlot;
 
                 // HoleTypeEndPlate
                 case 41:
-                    return EndPlateBoltHT == HoleTypes.LongSlotted ||
+                    return EndPlateBoltHT == HoleTypes.LongSlot ||
                         EndPlateBoltHT == HoleTypes.DoubleSlot;
             }
             return base.IsActive(ID);

@@ -176,7 +176,7 @@ namespace NZSConnectionDesign.Connections
             ConsiderAsMomentEndPlate = false;
             BeamSection = mDatabase.Sections.DefaultHssRect.Name;
             BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
-            BeamRotation = SectionRotationAngle.ZeroDeg;
+            BeamRotation = SectionRotationAngle.Angle_0;
             tp = Quantity.ParsePersistenceString("60 mm");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             PlateComponentType = PlateComponentType.ExtendedOneWayFourBolt;
@@ -195,7 +195,7 @@ namespace NZSConnectionDesign.Connections
             Lev = Quantity.ParsePersistenceString("30 mm");
             Leh = Quantity.ParsePersistenceString("30 mm");
             DistanceToColumn = Quantity.ParsePersistenceString("70 mm");
-            EndPlateBoltHT = HoleTypes.Normal;
+            EndPlateBoltHT = HoleTypes.Standard;
             EndPlateBoltVertSlot = SlotDirection.Vertical;
         }
 
@@ -406,7 +406,7 @@ namespace NZSConnectionDesign.Connections
                 case DATA_SpaV: return MatchesShape(BeamSection, SectionShapes.RectHSS);
                 case DATA_Lev: return MatchesShape(BeamSection, SectionShapes.RectHSS);
                 // The slot direction matters only for short or long slotted holes.
-                case DATA_EndPlateBoltVertSlot: return EndPlateBoltHT == HoleTypes.ShortSlotted || EndPlateBoltHT == HoleTypes.LongSlotted;
+                case DATA_EndPlateBoltVertSlot: return EndPlateBoltHT == HoleTypes.ShortSlot || EndPlateBoltHT == HoleTypes.LongSlot;
             }
             return base.IsActive(ID);
         }

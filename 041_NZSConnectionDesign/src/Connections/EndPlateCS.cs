@@ -62,7 +62,7 @@ namespace NZSConnectionDesign.Connections
             Lev = Quantity.ParsePersistenceString("30 mm");
             Leh = Quantity.ParsePersistenceString("30 mm");
             DistanceToColumn = Quantity.ParsePersistenceString("70 mm");
-            EndPlateBoltHT = HoleTypes.STD;
+            EndPlateBoltHT = HoleTypes.Standard;
             EndPlateBoltVertSlot = SlotDirection.Vertical;
         }
         #endregion
@@ -126,7 +126,7 @@ namespace NZSConnectionDesign.Connections
                     // Only W and rectangular HSS columns are accepted; IsActive switches between
                     // the two bolt layouts on exactly these shapes, so adding a shape here also
                     // needs a layout there.
-                    if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSS_Rect)) { return 58; /*Requires {0} shape.*/ }
+                    if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSS_RECT)) { return 58; /*Requires {0} shape.*/ }
                     break;
                 case 8:
                     if (string.IsNullOrWhiteSpace(ColumnMaterial)) { return 0; }
@@ -260,12 +260,12 @@ namespace NZSConnectionDesign.Connections
                 // Nrow is used only when a W column is bolted on all four sides; with two-sided
                 // bolting only columns are counted.
                 case 17: return (MatchesShape(ColumnSection, SectionShapes.I) && BoltsOnFourSides);
-                case 18: return (MatchesShape(ColumnSection, SectionShapes.HSS_Rect));
+                case 18: return (MatchesShape(ColumnSection, SectionShapes.HSS_RECT));
                 case 19: return (MatchesShape(ColumnSection, SectionShapes.I));
                 case 20: return (MatchesShape(ColumnSection, SectionShapes.I));
                 case 21: return (MatchesShape(ColumnSection, SectionShapes.I));
                 // The slot direction matters only for short or long slotted holes.
-                case 25: return (EndPlateBoltHT == HoleTypes.SSL || EndPlateBoltHT == HoleTypes.LSL);
+                case 25: return (EndPlateBoltHT == HoleTypes.ShortSlot || EndPlateBoltHT == HoleTypes.LongSlot);
             }
             return base.IsActive(ID);
         }
@@ -549,7 +549,7 @@ namespace NZSConnectionDesign.Connections
 
         public bool ASNZSEPColumnSpliceCalvalin_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.HSS_Rect);
+            return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
         }
 
         /// <summary>

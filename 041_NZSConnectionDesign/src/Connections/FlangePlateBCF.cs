@@ -80,7 +80,7 @@ namespace NZSConnectionDesign.Connections
             PlateType = PlateComponentType.Plate;   // Default: Plate
             BoltsBeam = mDatabase.Bolts.Default.Name;
             FlangePlateDistToBeamEdge = Quantity.ParsePersistenceString("50 mm");
-            BeamHoleType = HoleTypes.StandardHoles;   // Default: StandardHoles
+            BeamHoleType = HoleTypes.Standard;   // Default: StandardHoles
             BeamVertSlot = SlotDirection.Longitudinal;   // Default: Longitudinal
             // Two rows by default, which activates the vertical spacing (ID 33), since that is
             // active only when the row count is greater than 1.
@@ -92,7 +92,7 @@ namespace NZSConnectionDesign.Connections
             TopFlangePlateThickness = Quantity.ParsePersistenceString("16 mm");
             TopFlangePlateBeamLeV = Quantity.ParsePersistenceString("50 mm");
             TopFlangePlateBeamLeH = Quantity.ParsePersistenceString("50 mm");
-            TopFlangePlateBeamHoleType = HoleTypes.StandardHoles;   // Default: StandardHoles
+            TopFlangePlateBeamHoleType = HoleTypes.Standard;   // Default: StandardHoles
             TopFlangePlateBeamVertSlot = SlotDirection.Longitudinal;   // Default: Longitudinal
             TopFlangePlateWeld = mDatabase.Welds.Default.Name;
             WeldsBeamArrangeF = FilletArrangeType.Cshape;   // Default: Cshape
@@ -105,7 +105,7 @@ namespace NZSConnectionDesign.Connections
             BottomFlangePlateThickness = Quantity.ParsePersistenceString("16 mm");
             BottomFlangePlateBeamLeV = Quantity.ParsePersistenceString("50 mm");
             BottomFlangePlateBeamLeH = Quantity.ParsePersistenceString("50 mm");
-            BottomFlangePlateBeamHoleType = HoleTypes.StandardHoles;   // Default: StandardHoles
+            BottomFlangePlateBeamHoleType = HoleTypes.Standard;   // Default: StandardHoles
             BottomFlangePlateBeamVertSlot = SlotDirection.Longitudinal;   // Default: Longitudinal
             BottomFlangePlateWeld = mDatabase.Welds.Default.Name;
             BottomFlangePlateBeamWeldSize = Quantity.ParsePersistenceString("8 mm");
@@ -897,7 +897,7 @@ namespace NZSConnectionDesign.Connections
         case 29:
           return BeamConnectionType == ConnectionTypes.Bolted;   //  BeamConnectionType[1](BOLTED)
         case 30:
-          return BeamConnectionType == ConnectionTypes.Bolted && (BeamHoleType == HoleTypes.Slotted || BeamHoleType == HoleTypes.OversizedHoles);   //  BeamConnectionType[1](BOLTED) and (  BeamHoleType[2](Slotted) or  BeamHoleType[3](OversizedHoles))
+          return BeamConnectionType == ConnectionTypes.Bolted && (BeamHoleType == HoleTypes.Slotted || BeamHoleType == HoleTypes.Oversize);   //  BeamConnectionType[1](BOLTED) and (  BeamHoleType[2](Slotted) or  BeamHoleType[3](OversizedHoles))
         case 31:
           return BeamConnectionType == ConnectionTypes.Bolted;   //  BeamConnectionType[1](BOLTED)
         case 32:
@@ -918,7 +918,7 @@ namespace NZSConnectionDesign.Connections
         case 39:
           return BeamConnectionType == ConnectionTypes.Bolted;   //  BeamConnectionType[1](BOLTED)
         case 40:
-          return BeamConnectionType == ConnectionTypes.Bolted && (TopFlangePlateBeamHoleType == HoleTypes.Slotted || TopFlangePlateBeamHoleType == HoleTypes.OversizedHoles);   //  BeamConnectionType[1](BOLTED) and (  TopFlangePlateBeamHoleType[2](Slotted) or  TopFlangePlateBeamHoleType[3](OversizedHoles))
+          return BeamConnectionType == ConnectionTypes.Bolted && (TopFlangePlateBeamHoleType == HoleTypes.Slotted || TopFlangePlateBeamHoleType == HoleTypes.Oversize);   //  BeamConnectionType[1](BOLTED) and (  TopFlangePlateBeamHoleType[2](Slotted) or  TopFlangePlateBeamHoleType[3](OversizedHoles))
         case 42:
           return BeamConnectionType == ConnectionTypes.SMAW;   //  BeamConnectionType[2](SMAW)
         case 43:
@@ -938,7 +938,7 @@ namespace NZSConnectionDesign.Connections
         case 51:
           return BeamConnectionType == ConnectionTypes.Bolted;   //  BeamConnectionType[1](BOLTED)
         case 52:
-          return BeamConnectionType == ConnectionTypes.Bolted && (BottomFlangePlateBeamHoleType == HoleTypes.Slotted || BottomFlangePlateBeamHoleType == HoleTypes.OversizedHoles);   //  BeamConnectionType[1](BOLTED) and (  BottomFlangePlateBeamHoleType[2](Slotted) or  BottomFlangePlateBeamHoleType[3](OversizedHoles))
+          return BeamConnectionType == ConnectionTypes.Bolted && (BottomFlangePlateBeamHoleType == HoleTypes.Slotted || BottomFlangePlateBeamHoleType == HoleTypes.Oversize);   //  BeamConnectionType[1](BOLTED) and (  BottomFlangePlateBeamHoleType[2](Slotted) or  BottomFlangePlateBeamHoleType[3](OversizedHoles))
         case 54:
           return BeamConnectionType == ConnectionTypes.SMAW;   //  BeamConnectionType[2](SMAW)
         case 56:

@@ -65,12 +65,12 @@ namespace NZSConnectionDesign.Connections
             SupportFlangePosition = BuiltUpIFlangePosition.OutsideTop;
             ColumnEnd = false;
             // The bolted default decides which PelriMex start out active; see IsActive.
-            BeamConnectionType = SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+            BeamConnectionType = SteelFrameConnectionElements.ConnectionTypes.Bolted;
             FlangePlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             PlateType = PlateComponentType.DOUBLE;
             BoltsBeam = mDatabase.Bolts.Default.Name;
             FlangePlateDistToBeamEdge = Quantity.ParsePersistenceString("50 mm");
-            BeamHoleType = HoleTypes.STANDARD;
+            BeamHoleType = HoleTypes.Standard;
             BeamVertSlot = SlotDirection.Downwards;
             // Two rows at 80 mm vertical and 100 mm horizontal spacing, with 50 mm edge distances
             // on both plates.
@@ -82,7 +82,7 @@ namespace NZSConnectionDesign.Connections
             TopFlangePlateThickness = Quantity.ParsePersistenceString("16 mm");
             TopFlangePlateBeamLeV = Quantity.ParsePersistenceString("50 mm");
             TopFlangePlateBeamLeH = Quantity.ParsePersistenceString("50 mm");
-            TopFlangePlateBeamHoleType = HoleTypes.STANDARD;
+            TopFlangePlateBeamHoleType = HoleTypes.Standard;
             TopFlangePlateBeamVertSlot = SlotDirection.Downwards;
             TopFlangePlateWeld = mDatabase.Welds.Default.Name;
             // There is one arrangement setting, used by both plates. The bottom plate has no
@@ -96,7 +96,7 @@ namespace NZSConnectionDesign.Connections
             BottomFlangePlateThickness = Quantity.ParsePersistenceString("16 mm");
             BottomFlangePlateBeamLeV = Quantity.ParsePersistenceString("50 mm");
             BottomFlangePlateBeamLeH = Quantity.ParsePersistenceString("50 mm");
-            BottomFlangePlateBeamHoleType = HoleTypes.STANDARD;
+            BottomFlangePlateBeamHoleType = HoleTypes.Standard;
             BottomFlangePlateBeamVertSlot = SlotDirection.Downwards;
             BottomFlangePlateWeld = mDatabase.Welds.Default.Name;
             BottomFlangePlateBeamWeldSize = Quantity.ParsePersistenceString("8 mm");
@@ -543,9 +543,9 @@ namespace NZSConnectionDesign.Connections
             switch (ID)
             {
                 case 2:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 3:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 // PelriMex 9 and 12 (beam and support flange position) are never active. EqualData
                 // therefore never compares them, and AcquireData never reads them back from the
                 // joint. CopyDataTo, Save, Load, AssingData and AssignModelData still carry them.
@@ -554,61 +554,61 @@ namespace NZSConnectionDesign.Connections
                 case 12:
                     return false;
                 case 17:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 18:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 19:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 20:
                     // The slot direction only matters for oversize or short-slotted holes. With
                     // the default STANDARD hole, PelriMex 20, 30 and 42 stay inactive.
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED && (BeamHoleType == HoleTypes.OVERSIZE || BeamHoleType == HoleTypes.SHORT_SLOT);
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted && (BeamHoleType == HoleTypes.Oversize || BeamHoleType == HoleTypes.ShortSlot);
                 case 21:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 22:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 23:
                     // A single bolt row has no vertical spacing. With the default two rows, ID 23
                     // is active. Setting FlangePlateBeamNrow to 1 drops it.
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED && FlangePlateBeamNrow > 1;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted && FlangePlateBeamNrow > 1;
                 case 24:
                     // PelriMex 24, 25, 32, 33, 36, 37 and 44 apply only to welded beam connections.
                     // With the BOLTED default they are all inactive, while the bolt and
                     // edge-distance PelriMex 17 to 23, 27 to 30 and 39 to 42 are active.
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.WELDED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 case 25:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.WELDED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 case 27:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 28:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 29:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 30:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED && (TopFlangePlateBeamHoleType == HoleTypes.OVERSIZE || TopFlangePlateBeamHoleType == HoleTypes.SHORT_SLOT);
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted && (TopFlangePlateBeamHoleType == HoleTypes.Oversize || TopFlangePlateBeamHoleType == HoleTypes.ShortSlot);
                 case 32:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.WELDED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 case 33:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.WELDED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 // The support weld size follows the plate's own weld type, not the beam connection
                 // type. It stays active for bolted and welded beams alike while the type is
                 // FILLET.
                 case 35:
                     return TopFlangePlateWeldType == WeldTypeDraw.FILLET;
                 case 36:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.WELDED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 case 37:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.WELDED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 case 39:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 40:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 41:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 42:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED && (BottomFlangePlateBeamHoleType == HoleTypes.OVERSIZE || BottomFlangePlateBeamHoleType == HoleTypes.SHORT_SLOT);
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted && (BottomFlangePlateBeamHoleType == HoleTypes.Oversize || BottomFlangePlateBeamHoleType == HoleTypes.ShortSlot);
                 case 44:
-                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.WELDED;
+                    return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 case 46:
                     return BottomFlangePlateWeldType == WeldTypeDraw.FILLET;
                 // PelriMex not listed here get their activity from the base class. These include
@@ -1464,15 +1464,15 @@ namespace NZSConnectionDesign.Connections
         /// </summary>
         public bool ASFlangePlateBoltedBCW_Visible()
         {
-            return this.MatchesShape(this.SupportSection, SectionShapes.I) && BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+            return this.MatchesShape(this.SupportSection, SectionShapes.I) && BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
         }
         public bool ASFlangePlateWeldedBCW_Visible()
         {
-            return this.MatchesShape(this.SupportSection, SectionShapes.I) && BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.WELDED;
+            return this.MatchesShape(this.SupportSection, SectionShapes.I) && BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded;
         }
         public bool FlangePlateBeamNcol_Visible()
         {
-            return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.BOLTED;
+            return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
         }
         /// <summary>
         /// The length and width visibility rules key on the connection not being welded, while
@@ -1481,19 +1481,19 @@ namespace NZSConnectionDesign.Connections
         /// </summary>
         public bool TopFlangePlateLength_Visible()
         {
-            return BeamConnectionType != SteelFrameConnectionElements.ConnectionTypes.WELDED;
+            return BeamConnectionType != SteelFrameConnectionElements.ConnectionTypes.Welded;
         }
         public bool TopFlangePlateWidth_Visible()
         {
-            return BeamConnectionType != SteelFrameConnectionElements.ConnectionTypes.WELDED;
+            return BeamConnectionType != SteelFrameConnectionElements.ConnectionTypes.Welded;
         }
         public bool BottomFlangePlateLength_Visible()
         {
-            return BeamConnectionType != SteelFrameConnectionElements.ConnectionTypes.WELDED;
+            return BeamConnectionType != SteelFrameConnectionElements.ConnectionTypes.Welded;
         }
         public bool BottomFlangePlateWidth_Visible()
         {
-            return BeamConnectionType != SteelFrameConnectionElements.ConnectionTypes.WELDED;
+            return BeamConnectionType != SteelFrameConnectionElements.ConnectionTypes.Welded;
         }
         /// <summary>
         /// Reports whether a model joint fits this connection. Codes: 13 non-prismatic members, 14

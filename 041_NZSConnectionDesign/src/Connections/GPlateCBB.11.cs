@@ -29,7 +29,7 @@ namespace NZSConnectionDesign.Connections
               new Bentley.Structural.Units.Quantity(12.0, Bentley.Structural.Units.Quantity.UnitTypes.Length, Bentley.Structural.Units.Quantity.Units.mm);
         [Descriptor()]
         public HoleTypes LLBrace_Splice_Bolts_bolt_HT { get; set; } =
-              HoleTypes.STD;
+              HoleTypes.Standard;
         [Descriptor()]
         public SlotDirection LLBrace_Splice_Bolts_bolt_VertSlot { get; set; } =
               SlotDirection.Auto;
@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.Connections
                "M24";
         [Descriptor()]
         public HoleTypes LLColCnx_SP_BP_bolts_bolt_HT { get; set; } =
-              HoleTypes.STD;
+              HoleTypes.Standard;
         [Descriptor()]
         public SlotDirection LLColCnx_SP_BP_bolts_bolt_VertSlot { get; set; } =
               SlotDirection.Auto;
@@ -156,7 +156,7 @@ namespace NZSConnectionDesign.Connections
                "M24";
         [Descriptor()]
         public HoleTypes LLColCnx_CA_SP_bolts_bolt_HT { get; set; } =
-              HoleTypes.STD;
+              HoleTypes.Standard;
         [Descriptor()]
         public SlotDirection LLColCnx_CA_SP_bolts_bolt_VertSlot { get; set; } =
               SlotDirection.Auto;
@@ -198,7 +198,7 @@ namespace NZSConnectionDesign.Connections
                "M20";
         [Descriptor()]
         public HoleTypes LLColCnx_CA_BP_bolts_bolt_HT { get; set; } =
-              HoleTypes.STD;
+              HoleTypes.Standard;
         [Descriptor()]
         public SlotDirection LLColCnx_CA_BP_bolts_bolt_VertSlot { get; set; } =
               SlotDirection.Auto;
@@ -276,7 +276,7 @@ namespace NZSConnectionDesign.Connections
                "M24";
         [Descriptor()]
         public HoleTypes LLBeamCnx_SP_BP_bolts_bolt_HT { get; set; } =
-              HoleTypes.STD;
+              HoleTypes.Standard;
         [Descriptor()]
         public SlotDirection LLBeamCnx_SP_BP_bolts_bolt_VertSlot { get; set; } =
               SlotDirection.Auto;
@@ -338,7 +338,7 @@ namespace NZSConnectionDesign.Connections
                "M24";
         [Descriptor()]
         public HoleTypes LLBeamCnx_CA_SP_bolts_bolt_HT { get; set; } =
-              HoleTypes.STD;
+              HoleTypes.Standard;
         [Descriptor()]
         public SlotDirection LLBeamCnx_CA_SP_bolts_bolt_VertSlot { get; set; } =
               SlotDirection.Auto;
@@ -376,7 +376,7 @@ namespace NZSConnectionDesign.Connections
                "M20";
         [Descriptor()]
         public HoleTypes LLBeamCnx_CA_BP_bolts_bolt_HT { get; set; } =
-              HoleTypes.STD;
+              HoleTypes.Standard;
         [Descriptor()]
         public SlotDirection LLBeamCnx_CA_BP_bolts_bolt_VertSlot { get; set; } =
               SlotDirection.Auto;
@@ -539,7 +539,7 @@ namespace NZSConnectionDesign.Connections
                "M20";
         [Descriptor()]
         public HoleTypes LRBrace_DC_Bolts_bolt_HT { get; set; } =
-              HoleTypes.STD;
+              HoleTypes.Standard;
         [Descriptor()]
         public SlotDirection LRBrace_DC_Bolts_bolt_VertSlot { get; set; } =
               SlotDirection.Auto;
@@ -662,7 +662,7 @@ namespace NZSConnectionDesign.Connections
               new Bentley.Structural.Units.Quantity(75.0, Bentley.Structural.Units.Quantity.UnitTypes.Length, Bentley.Structural.Units.Quantity.Units.mm);
         [Descriptor()]
         public HoleTypes LRBrace_Claw_Bolts_bolt_HT { get; set; } =
-              HoleTypes.STD;
+              HoleTypes.Standard;
         [Descriptor()]
         public SlotDirection LRBrace_Claw_Bolts_bolt_VertSlot { get; set; } =
               SlotDirection.Auto;

@@ -16,7 +16,7 @@ namespace NZSConnectionDesign.Connections
               HasLLBrace && 
               !HasFullEndPlateAtLeftSide && 
               LLColCnx_ClipType == GussetConnectorType.Individually &&
-              (LLColCnx_CA_WeldedToSupport == ConnectionTypes.WeldedConnection || LLColCnx_CA_WeldedToBeam == ConnectionTypes.WeldedConnection) && 
+              (LLColCnx_CA_WeldedToSupport == ConnectionTypes.Welded || LLColCnx_CA_WeldedToBeam == ConnectionTypes.Welded) && 
               (!Continuous || !HasLeftBeam) && !LowerBraceInKJoint(BRACE_LL_CODE));
 
         }
@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.Connections
               (!HasFullEndPlateAtLeftSide &&
               LLColCnx_ClipType == GussetConnectorType.Individually ||
               Continuous && HasLeftBeam) &&
-              (LLColCnx_CA_WeldedToSupport != ConnectionTypes.BoltedConnection ||
+              (LLColCnx_CA_WeldedToSupport != ConnectionTypes.Bolted ||
               Continuous && HasLeftBeam) && !LowerBraceInKJoint(BRACE_LL_CODE));
                  
         }
@@ -38,14 +38,14 @@ namespace NZSConnectionDesign.Connections
             (HasLLBrace &&
              HasLeftBeam &&
              (LLBeamCnx_ClipType == GussetConnectorType.Individually &&
-             (LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.WeldedConnection || LLBeamCnx_CA_WeldedToBeam == ConnectionTypes.WeldedConnection)));
+             (LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded || LLBeamCnx_CA_WeldedToBeam == ConnectionTypes.Welded)));
         }
         public bool LowerLeftConnectorBeamClipAnglesSupportLeH_Visible()
         {
             return
             (HasLLBrace &&
              HasLeftBeam && (LLBeamCnx_ClipType == GussetConnectorType.Individually && 
-             LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.WeldedConnection));
+             LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded));
         }
 
 
@@ -80,7 +80,7 @@ namespace NZSConnectionDesign.Connections
               HasLRBrace &&
               !HasFullEndPlateAtRightSide &&
               LRColCnx_ClipType == GussetConnectorType.Individually &&
-              (LRColCnx_CA_WeldedToSupport == ConnectionTypes.WeldedConnection || LRColCnx_CA_WeldedToBeam == ConnectionTypes.WeldedConnection) &&
+              (LRColCnx_CA_WeldedToSupport == ConnectionTypes.Welded || LRColCnx_CA_WeldedToBeam == ConnectionTypes.Welded) &&
               (!Continuous || !HasRightBeam) && !LowerBraceInKJoint(BRACE_LR_CODE));
 
         }
@@ -92,7 +92,7 @@ namespace NZSConnectionDesign.Connections
               (!HasFullEndPlateAtRightSide &&
               LRColCnx_ClipType == GussetConnectorType.Individually ||
               Continuous && HasRightBeam) &&
-              (LRColCnx_CA_WeldedToSupport != ConnectionTypes.BoltedConnection ||
+              (LRColCnx_CA_WeldedToSupport != ConnectionTypes.Bolted ||
               Continuous && HasRightBeam) && !LowerBraceInKJoint(BRACE_LR_CODE));
 
         }
@@ -102,14 +102,14 @@ namespace NZSConnectionDesign.Connections
             (HasLRBrace &&
              HasRightBeam &&
              (LRBeamCnx_ClipType == GussetConnectorType.Individually &&
-             (LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.WeldedConnection || LRBeamCnx_CA_WeldedToBeam == ConnectionTypes.WeldedConnection)));
+             (LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded || LRBeamCnx_CA_WeldedToBeam == ConnectionTypes.Welded)));
         }
         public bool LowerRightConnectorBeamClipAnglesSupportLeH_Visible()
         {
             return
             (HasLRBrace &&
              HasRightBeam && (LRBeamCnx_ClipType == GussetConnectorType.Individually && 
-             LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.WeldedConnection));
+             LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded));
         }
 
 

@@ -77,7 +77,7 @@ namespace NZSConnectionDesign.Connections
             EndPlateLeV = Quantity.ParsePersistenceString( "40 mm" );
             EndPlateLeH = Quantity.ParsePersistenceString( "35 mm" );
             EndPlateSpaH = Quantity.ParsePersistenceString( "140 mm" );
-            EndPlateHoleType = HoleTypes.Regular;
+            EndPlateHoleType = HoleTypes.Standard;
             EndPlateVertSlot = SlotDirection.Horizontal;
             FlangeWeldType = WeldTypeDraw.Mitre;
             FlangeWeld = mDatabase.Welds.Default.Name;
@@ -97,7 +97,7 @@ namespace NZSConnectionDesign.Connections
             InnerBottomBoltsNro = 1;
             InnerBottomBoltBeamFlangeDistance = Quantity.ParsePersistenceString( "65 mm" );
             InnerBottomBoltSpaV = Quantity.ParsePersistenceString( "70 mm" );
-            ColumnHoleType = HoleTypes.Regular;
+            ColumnHoleType = HoleTypes.Standard;
             ColumnBoltsVertSlot = SlotDirection.Horizontal;
             HasBeamStiffeners = false;
             ThicknessOfStiffener = Quantity.ParsePersistenceString( "5 mm" );

@@ -520,9 +520,9 @@ namespace NZSConnectionDesign.Connections
 			SupportBoltsSpaV = Quantity.ParsePersistenceString("60 mm");
 			AngleSupportBoltsLeH = Quantity.ParsePersistenceString("50 mm");
 			AngleSupportBoltsLeV = Quantity.ParsePersistenceString("50 mm");
-			AngleSupportBoltsHoleType = HoleTypes.STD;
+			AngleSupportBoltsHoleType = HoleTypes.Standard;
 			AngleSupportBoltsVertSlot = SlotDirection.Horizontal;
-			SupportBoltsHoleType = HoleTypes.STD;
+			SupportBoltsHoleType = HoleTypes.Standard;
 			SupportBoltsVertSlot = SlotDirection.Horizontal;
 
 			// Seat weld

@@ -351,7 +351,7 @@ namespace NZSConnectionDesign.Connections
             LRBranch_SlopeAngle = 40;
             LRBranch_Rotated = false;
             Weld = mDatabase.Welds.Default.Name;
-            WeldType = TrussWeldType.CJP;
+            WeldType = TrussWeldType.FullPenetration;
             WeldSize = Quantity.ParsePersistenceString("5 mm");
             ReinforcingPlateType = TrussReinforcingPlateType.None;
             ReinforcingPlateMaterial = mDatabase.Materials.DefaultSteel.Name;

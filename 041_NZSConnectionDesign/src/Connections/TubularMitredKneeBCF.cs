@@ -85,7 +85,7 @@ namespace NZSConnectionDesign.Connections
             BeamSection = mDatabase.Sections.DefaultHssRect.Name;
             BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
             BeamSlopeAngle = 0.0;
-            BeamRotation = SectionRotationAngle.Angle0;
+            BeamRotation = SectionRotationAngle.Angle_0;
             SupportSection = mDatabase.Sections.DefaultHssRect.Name;
             SupportMaterial = mDatabase.Materials.DefaultSteel.Name;
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;

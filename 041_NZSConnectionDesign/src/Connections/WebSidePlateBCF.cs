@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.Connections
             ConnEcc = Quantity.ParsePersistenceString("0 mm");
             Setback = Quantity.ParsePersistenceString("10 mm");
             BeamFlangePosition = BuiltUpIFlangePosition.Left;
-            Rotation = SectionRotationAngle.A_0;
+            Rotation = SectionRotationAngle.Angle_0;
             dc1 = Quantity.ParsePersistenceString("0 mm");
             ct = Quantity.ParsePersistenceString("0 mm");
             dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -88,9 +88,9 @@ namespace NZSConnectionDesign.Connections
             SpaV = Quantity.ParsePersistenceString("70 mm");
             Lev = Quantity.ParsePersistenceString("40 mm");
             Leh = Quantity.ParsePersistenceString("50 mm");
-            PlateBoltsHT = HoleTypes.STD;
+            PlateBoltsHT = HoleTypes.Standard;
             PlateBoltsVertSlot = SlotDirection.Vertical;
-            BeamPlateBoltsHT = HoleTypes.STD;
+            BeamPlateBoltsHT = HoleTypes.Standard;
             BeamPlateBoltsVertSlot = SlotDirection.Vertical;
             Weld = mDatabase.Welds.Default.Name;
             WeldSize = Quantity.ParsePersistenceString("8 mm");

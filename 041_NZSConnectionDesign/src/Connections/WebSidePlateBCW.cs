@@ -68,7 +68,7 @@ namespace NZSConnectionDesign.Connections
             IsBeamEndInsideSupport = true;
             StiffenPlate = false;
             BeamFlangePosition = BuiltUpIFlangePosition.Centered;
-            Rotation = SectionRotationAngle.Angle0;
+            Rotation = SectionRotationAngle.Angle_0;
             dc1 = Quantity.ParsePersistenceString("0 mm");
             ct = Quantity.ParsePersistenceString("0 mm");
             dc2 = Quantity.ParsePersistenceString("0 mm");

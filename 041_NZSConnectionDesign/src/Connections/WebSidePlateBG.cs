@@ -399,7 +399,7 @@ namespace NZSConnectionDesign.Connections
       centered = GirderBeamAlignment.Centered;
       DistTopGirder = Quantity.ParsePersistenceString("50 mm");
       BeamFlangePosition = BuiltUpIFlangePosition.Centered;
-      Rotation = SectionRotationAngle.Z000;
+      Rotation = SectionRotationAngle.Angle_0;
       dc1 = Quantity.ParsePersistenceString("0 mm");
       ct = Quantity.ParsePersistenceString("0 mm");
       dc2 = Quantity.ParsePersistenceString("0 mm");

@@ -305,13 +305,13 @@ namespace NZSConnectionDesign.LanguageStrings
             // Unlisted hole types, including any added later, produce an empty string.
             switch (p)
             {
-                case HoleTypes.StandardHole:
+                case HoleTypes.Standard:
                     return NZSStrings.DROPDOWN_CAR_0000000B;
                 case HoleTypes.Oversize:
                     return NZSStrings.DROPDOWN_CAR_0000000C;
-                case HoleTypes.ShortSlotted:
+                case HoleTypes.ShortSlot:
                     return NZSStrings.DROPDOWN_CAR_0000000D;
-                case HoleTypes.LongSloted:
+                case HoleTypes.LongSlot:
                     return NZSStrings.DROPDOWN_CAR_0000000E;
             }
             return String.Empty;
@@ -1015,13 +1015,13 @@ namespace NZSConnectionDesign.LanguageStrings
             // string.
             switch (p)
             {
-                case ExtendedPlateConfiguration.BeamTopFlangeExt:
+                case ExtendedPlateConfiguration.ExtendedTop:
                     return NZSStrings.DROPDOWN_SER_00000005;
-                case ExtendedPlateConfiguration.BeamBottomFlangeExt:
+                case ExtendedPlateConfiguration.ExtendedBottom:
                     return NZSStrings.DROPDOWN_SER_0000000F;
-                case ExtendedPlateConfiguration.BeamBothFlangesExt:
+                case ExtendedPlateConfiguration.ExtendedBoth:
                     return NZSStrings.DROPDOWN_SER_00000008;
-                case ExtendedPlateConfiguration.BeamNoneExt:
+                case ExtendedPlateConfiguration.Flush:
                     return NZSStrings.DROPDOWN_SER_00000007;
             }
             return String.Empty;
@@ -1159,13 +1159,13 @@ namespace NZSConnectionDesign.LanguageStrings
             // These four angle keys are also returned by BraceRotationAngle for the same angles.
             switch (p)
             {
-                case SectionRotationAngle.Angle0:
+                case SectionRotationAngle.Angle_0:
                     return NZSStrings.DROPDOWN_SER_00000010;
-                case SectionRotationAngle.Angle90:
+                case SectionRotationAngle.Angle_90:
                     return NZSStrings.DROPDOWN_SER_00000011;
-                case SectionRotationAngle.Angle180:
+                case SectionRotationAngle.Angle_180:
                     return NZSStrings.DROPDOWN_SER_00000012;
-                case SectionRotationAngle.Angle270:
+                case SectionRotationAngle.Angle_270:
                     return NZSStrings.DROPDOWN_SER_00000013;
             }
             return String.Empty;

@@ -425,7 +425,14 @@ namespace SteelFrameConnectionElements
         Stiffened4Bolts = 3,
         Stiffened8Bolts = 4,
         Unstiffened6Bolts = 5,
-        Unstiffened8Bolts = 6
+        Unstiffened8Bolts = 6,
+        Form4E0,
+        Form4E4,
+        Form4E8,
+        Form4E10,
+        Form4E16,
+        Form4E20,
+        Form4E24
     }
     public enum ConnectionTypes
     {

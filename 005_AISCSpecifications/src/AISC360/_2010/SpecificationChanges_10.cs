@@ -243,7 +243,7 @@ namespace AISCSpecifications.AISC360._2010
                 string tpLimitText = MaxTp == null ? "None" : ((double)MaxTp).FromDataType(DataType.Distance).ToString(true);
                 ReferencesStorage.AddEquation(
                     string.Format("e={0}, Max. tp = {1}", ((double)Eccentricity).FromDataType(DataType.Distance).ToString(true), tpLimitText),
-                    "Table 10-9", PriorityType.Auxiliar);
+                    "Table 10-9", PriorityType.Low);
             }
         }
 
@@ -277,7 +277,7 @@ namespace AISCSpecifications.AISC360._2010
             {
                 ReferencesStorage.AddEquation(
                     string.Format("Min. nrow={0}, Max. nrow = {1}", MinN, MaxN),
-                    "p 10-102", PriorityType.Auxiliar);
+                    "p 10-102", PriorityType.Low);
             }
         }
 
@@ -292,7 +292,7 @@ namespace AISCSpecifications.AISC360._2010
             {
                 ReferencesStorage.AddEquation(
                     string.Format("Max. a = {0}", a.ToString(true)),
-                    "p 10-102", PriorityType.Auxiliar);
+                    "p 10-102", PriorityType.Low);
             }
             return a.ToDouble();
         }

@@ -19,7 +19,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         private static void WriteToLog(double TimesFactor, double h_c, double b_c, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor))
-                AddEquationToLog("{6} = {7} * ((0.95*{8} - 0.8*{9})/2.0) = {7} * ((0.95*{10} - 0.8*{11})/2.0) = {5}{12}{5}", new[] {
+                AddEquationToLog("{6} = {7} * ((0.95*{8} - 0.8*{9})/2.0) = {7} * ((0.95*{10} - 0.8*{11})/2.0) = {5}{12}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.delta_dim),
                     TimesFactor.ToSmartString(),
@@ -27,16 +27,16 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.b_c),
                     h_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "AISC DG1 Sec 3.1.4",EQuationPriority.High);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "AISC DG1 Sec 3.1.4",EQuationPriority.High);
             else
-                AddEquationToLog("{6} = (0.95*{7} - 0.8*{8})/2.0 = (0.95*{9} - 0.8*{10})/2.0 = {5}{11}{5}", new[] {
+                AddEquationToLog("{6} = (0.95*{7} - 0.8*{8})/2.0 = (0.95*{9} - 0.8*{10})/2.0 = {5}{11}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.delta_dim),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.h_c),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.b_c),
                     h_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b_c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "AISC DG1 Sec 3.1.4",EQuationPriority.High);
+                    Result.ToSmartString(DataType.Length, "{2}[", "]{2}"), "AISC DG1 Sec 3.1.4",EQuationPriority.High);
         }
         
         public static double Calc(double TimesFactor, double h_c, double b_c)

@@ -17,7 +17,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         private static void WriteToLog(double TimesFactor, double A_eff, double f_pmax, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor))
-                AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}", new[] {
+                AddEquationToLog("{6} = {7} * ({8}*{9}) = {7} * ({10}*{11}) = {5}{12}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.f_c),
                     TimesFactor.ToSmartString(),
@@ -25,16 +25,16 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.f_pmax),
                     A_eff.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     f_pmax.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 7.4.1.1",EQuationPriority.Medium);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "Cl. 7.4.1.1",EQuationPriority.Medium);
             else
-                AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}", new[] {
+                AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.f_c),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.A_eff),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.f_pmax),
                     A_eff.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                     f_pmax.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}") }, "Cl. 7.4.1.1",EQuationPriority.Medium);
+                    Result.ToSmartString(DataType.Force, "{2}[", "]{2}"), "Cl. 7.4.1.1",EQuationPriority.Medium);
         }
         public static double Calc(double TimesFactor, double A_eff, double f_pmax)
         {

@@ -14,7 +14,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         private static void WriteConditionToLog(double c, double d, double t, bool Result)
         {
 
-            AddEquationToLog("{6}>=({7} - 2.0*{8})/2.0{3} ® {3}{9}>=({10} - 2.0*{11})/2.0{3} ® {3}{5}{12}{5}", new[] {
+            AddEquationToLog("{6}>=({7} - 2.0*{8})/2.0{3} ® {3}{9}>=({10} - 2.0*{11})/2.0{3} ® {3}{5}{12}{5}",
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.c),
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.d),
@@ -22,7 +22,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Convert.ToString(Result) },"");
+                Convert.ToString(Result),"");
         }
         /// <summary>
         /// The parameter order here is d, c, as in CalcTrue, not c, d as in Condition.
@@ -30,7 +30,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         private static void WriteCalcTrueToLog(double TimesFactor, double d, double c, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor))
-                AddEquationToLog("{6} = {7} * (0.25*π*({8} + 2.0*{9}){1}2.0{1}) = {7} * (0.25*π*({10} + 2.0*{11}){1}2.0{1}) = {5}{12}{5}", new[] {
+                AddEquationToLog("{6} = {7} * (0.25*π*({8} + 2.0*{9}){1}2.0{1}) = {7} * (0.25*π*({10} + 2.0*{11}){1}2.0{1}) = {5}{12}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.A_eff),
                     TimesFactor.ToSmartString(),
@@ -38,16 +38,16 @@ namespace ISConnectionDesign.IS800_07.Equations
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.c),
                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "");
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "");
             else
-                AddEquationToLog("{6} = 0.25*π*({7} + 2.0*{8}){1}2.0{1} = 0.25*π*({9} + 2.0*{10}){1}2.0{1} = {5}{11}{5}", new[] {
+                AddEquationToLog("{6} = 0.25*π*({7} + 2.0*{8}){1}2.0{1} = 0.25*π*({9} + 2.0*{10}){1}2.0{1} = {5}{11}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.A_eff),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.d),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.c),
                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "");
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "");
         }
         /// <summary>
         /// The templates mirror π(d - t)(t + 2c) from CalcFalse and must change with it.
@@ -55,7 +55,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         private static void WriteCalcFalseToLog(double TimesFactor, double d, double t, double c, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor))
-                AddEquationToLog("{6} = {7} * (π*({8} - {9})*({9} + 2.0*{10})) = {7} * (π*({11} - {12})*({12} + 2.0*{13})) = {5}{14}{5}", new[] {
+                AddEquationToLog("{6} = {7} * (π*({8} - {9})*({9} + 2.0*{10})) = {7} * (π*({11} - {12})*({12} + 2.0*{13})) = {5}{14}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.A_eff),
                     TimesFactor.ToSmartString(),
@@ -65,9 +65,9 @@ namespace ISConnectionDesign.IS800_07.Equations
                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "");
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "");
             else
-                AddEquationToLog("{6} = π*({7} - {8})*({8} + 2.0*{9}) = π*({10} - {11})*({11} + 2.0*{12}) = {5}{13}{5}", new[] {
+                AddEquationToLog("{6} = π*({7} - {8})*({8} + 2.0*{9}) = π*({10} - {11})*({11} + 2.0*{12}) = {5}{13}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.A_eff),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.d),
@@ -76,7 +76,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     d.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     t.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "");
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "");
         }
 
         /// <summary>

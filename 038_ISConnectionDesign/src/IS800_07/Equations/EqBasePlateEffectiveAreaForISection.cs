@@ -16,7 +16,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         private static void WriteConditionToLog(double c, double h, double t_f1, double t_f2, bool Result)
         {
 
-            AddEquationToLog("{6}>=({7} - ({8} + {9}))/2.0{3} ® {3}{10}>=({11} - ({12} + {13}))/2.0{3} ® {3}{5}{14}{5}", new[] {
+            AddEquationToLog("{6}>=({7} - ({8} + {9}))/2.0{3} ® {3}{10}>=({11} - ({12} + {13}))/2.0{3} ® {3}{5}{14}{5}",
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.c),
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.h),
@@ -26,7 +26,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                 h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_f1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_f2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Convert.ToString(Result) },"",EQuationPriority.Low);
+                Convert.ToString(Result),"",EQuationPriority.Low);
         }
         /// <summary>
         /// The templates expand the same polynomial that CalcTrue computes. Edit both together.
@@ -34,7 +34,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         private static void WriteCalcTrueToLog(double TimesFactor, double c, double h, double b, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor))
-                AddEquationToLog("{6} = {7} * (4.0*{8}{1}2.0{1} + 2.0*({9} + {10})*{8} + {9}*{10}) = {7} * (4.0*{11}{1}2.0{1} + 2.0*({12} + {13})*{11} + {12}*{13}) = {5}{14}{5}", new[] {
+                AddEquationToLog("{6} = {7} * (4.0*{8}{1}2.0{1} + 2.0*({9} + {10})*{8} + {9}*{10}) = {7} * (4.0*{11}{1}2.0{1} + 2.0*({12} + {13})*{11} + {12}*{13}) = {5}{14}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.A_eff),
                     TimesFactor.ToSmartString(),
@@ -44,9 +44,9 @@ namespace ISConnectionDesign.IS800_07.Equations
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "");
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "");
             else
-                AddEquationToLog("{6} = 4.0*{7}{1}2.0{1} + 2.0*({8} + {9})*{7} + {8}*{9} = 4.0*{10}{1}2.0{1} + 2.0*({11} + {12})*{10} + {11}*{12} = {5}{13}{5}", new[] {
+                AddEquationToLog("{6} = 4.0*{7}{1}2.0{1} + 2.0*({8} + {9})*{7} + {8}*{9} = 4.0*{10}{1}2.0{1} + 2.0*({11} + {12})*{10} + {11}*{12} = {5}{13}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.A_eff),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.c),
@@ -55,7 +55,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "");
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "");
         }
         /// <summary>
         /// P_col is formatted as a length and A_col as an area, matching their roles as perimeter
@@ -64,7 +64,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         private static void WriteCalcFalseToLog(double TimesFactor, double c, double P_col, double A_col, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor))
-                AddEquationToLog("{6} = {7} * (4.0*{8}{1}2.0{1} + {9}*{8} + {10}) = {7} * (4.0*{11}{1}2.0{1} + {12}*{11} + {13}) = {5}{14}{5}", new[] {
+                AddEquationToLog("{6} = {7} * (4.0*{8}{1}2.0{1} + {9}*{8} + {10}) = {7} * (4.0*{11}{1}2.0{1} + {12}*{11} + {13}) = {5}{14}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.A_eff),
                     TimesFactor.ToSmartString(),
@@ -74,9 +74,9 @@ namespace ISConnectionDesign.IS800_07.Equations
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     P_col.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     A_col.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "");
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "");
             else
-                AddEquationToLog("{6} = 4.0*{7}{1}2.0{1} + {8}*{7} + {9} = 4.0*{10}{1}2.0{1} + {11}*{10} + {12} = {5}{13}{5}", new[] {
+                AddEquationToLog("{6} = 4.0*{7}{1}2.0{1} + {8}*{7} + {9} = 4.0*{10}{1}2.0{1} + {11}*{10} + {12} = {5}{13}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.A_eff),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.c),
@@ -85,7 +85,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     P_col.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     A_col.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },"");
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}"),"");
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace ISConnectionDesign.IS800_07.Equations
         private static void WriteConditionToLog(double c, double h, double t_f, bool Result)
         {
 
-            AddEquationToLog("{6}>=({7} - 2.0*{8})/2.0{3} ® {3}{9}>=({10} - 2.0*{11})/2.0{3} ® {3}{5}{12}{5}", new[] {
+            AddEquationToLog("{6}>=({7} - 2.0*{8})/2.0{3} ® {3}{9}>=({10} - 2.0*{11})/2.0{3} ® {3}{5}{12}{5}",
                 "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.c),
                 NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.h),
@@ -169,12 +169,12 @@ namespace ISConnectionDesign.IS800_07.Equations
                 c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 t_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                Convert.ToString(Result) },"",EQuationPriority.Low);
+                Convert.ToString(Result),"",EQuationPriority.Low);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double c, double h, double b, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor))
-                AddEquationToLog("{6} = {7} * (4.0*{8}{1}2.0{1} + 2.0*({9} + {10})*{8} + {9}*{10}) = {7} * (4.0*{11}{1}2.0{1} + 2.0*({12} + {13})*{11} + {12}*{13}) = {5}{14}{5}", new[] {
+                AddEquationToLog("{6} = {7} * (4.0*{8}{1}2.0{1} + 2.0*({9} + {10})*{8} + {9}*{10}) = {7} * (4.0*{11}{1}2.0{1} + 2.0*({12} + {13})*{11} + {12}*{13}) = {5}{14}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.A_eff),
                     TimesFactor.ToSmartString(),
@@ -184,9 +184,9 @@ namespace ISConnectionDesign.IS800_07.Equations
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "");
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "");
             else
-                AddEquationToLog("{6} = 4.0*{7}{1}2.0{1} + 2.0*({8} + {9})*{7} + {8}*{9} = 4.0*{10}{1}2.0{1} + 2.0*({11} + {12})*{10} + {11}*{12} = {5}{13}{5}", new[] {
+                AddEquationToLog("{6} = 4.0*{7}{1}2.0{1} + 2.0*({8} + {9})*{7} + {8}*{9} = 4.0*{10}{1}2.0{1} + 2.0*({11} + {12})*{10} + {11}*{12} = {5}{13}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.A_eff),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.c),
@@ -195,12 +195,12 @@ namespace ISConnectionDesign.IS800_07.Equations
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     h.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "");
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "");
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double c, double P_col, double A_col, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor))
-                AddEquationToLog("{6} = {7} * (4.0*{8}{1}2.0{1} + {9}*{8} + {10}) = {7} * (4.0*{11}{1}2.0{1} + {12}*{11} + {13}) = {5}{14}{5}", new[] {
+                AddEquationToLog("{6} = {7} * (4.0*{8}{1}2.0{1} + {9}*{8} + {10}) = {7} * (4.0*{11}{1}2.0{1} + {12}*{11} + {13}) = {5}{14}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.A_eff),
                     TimesFactor.ToSmartString(),
@@ -210,9 +210,9 @@ namespace ISConnectionDesign.IS800_07.Equations
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     P_col.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     A_col.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "");
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "");
             else
-                AddEquationToLog("{6} = 4.0*{7}{1}2.0{1} + {8}*{7} + {9} = 4.0*{10}{1}2.0{1} + {11}*{10} + {12} = {5}{13}{5}", new[] {
+                AddEquationToLog("{6} = 4.0*{7}{1}2.0{1} + {8}*{7} + {9} = 4.0*{10}{1}2.0{1} + {11}*{10} + {12} = {5}{13}{5}",
                     "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.A_eff),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.EProp.c),
@@ -221,7 +221,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                     c.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     P_col.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                     A_col.ToSmartString(DataType.Area, "{2}[", "]{2}"),
-                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "");
+                    Result.ToSmartString(DataType.Area, "{2}[", "]{2}"), "");
         }
 
         /// <summary>

@@ -16,15 +16,15 @@ namespace ISConnectionDesign.IS800_07.Equations
                 // Placeholders {0}–{5} are the formatting tokens passed first; {6} onward are the
                 // symbols and values in the order listed.
                 AddEquationToLog(
-                    "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}", new[] {
-                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ID.Fdb), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ID.AnotherShortShearFactor), Nomenclature.DisplayName(Nomenclature.ID.gamma_mb), T_nb.ToSmartString(DataType.Force, "{2}[", "]{2}"), gamma_mb.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
+                    "{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
+                    "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ID.Fdb), TimesFactor.ToSmartString(), Nomenclature.DisplayName(Nomenclature.ID.AnotherShortShearFactor), Nomenclature.DisplayName(Nomenclature.ID.gamma_mb), T_nb.ToSmartString(DataType.Force, "{2}[", "]{2}"), gamma_mb.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
                     "Cl. 10.3.5");
             }
             else
             {
                 AddEquationToLog(
-                    "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new[] {
-            "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ID.Fdb), Nomenclature.DisplayName(Nomenclature.ID.AnotherShortShearFactor), Nomenclature.DisplayName(Nomenclature.ID.gamma_mb), T_nb.ToSmartString(DataType.Force, "{2}[", "]{2}"), gamma_mb.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
+                    "{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
+            "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.ID.Fdb), Nomenclature.DisplayName(Nomenclature.ID.AnotherShortShearFactor), Nomenclature.DisplayName(Nomenclature.ID.gamma_mb), T_nb.ToSmartString(DataType.Force, "{2}[", "]{2}"), gamma_mb.ToSmartString(), Result.ToSmartString(DataType.Force, "{2}[", "]{2}"),
             "Cl. 10.3.5");
             }
         }

@@ -330,17 +330,17 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
               foreach (IConnectionResult connection in connectionResult)
               {
-                var b1 = GetBranchResults(connection, BranchNumber.B1);
-                var b2 = GetBranchResults(connection, BranchNumber.B2);
-                var b3 = GetBranchResults(connection, BranchNumber.B3);
-                var b4 = GetBranchResults(connection, BranchNumber.B4);
+                var b1 = GetBranchResults(connection, BranchNumber.Branch1);
+                var b2 = GetBranchResults(connection, BranchNumber.Branch2);
+                var b3 = GetBranchResults(connection, BranchNumber.Branch3);
+                var b4 = GetBranchResults(connection, BranchNumber.Branch4);
                 switch (connection.ConnectionType)
                 {
                   case ConnectionType.KOVLP:
                     {
                       // Gap versus overlap depends only on section geometry, so every load case
                       // takes the same branch for a given pair.
-                      if (GetCalculatedAdjacentConfiuration12() == AdjacentBranchConfiguration.GapBetweenBranches)
+                      if (GetCalculatedAdjacentConfiuration12() == AdjacentBranchConfiguration.Gapped)
                       { // B1 and B2 K gapped joint
 
                         if (b1 != null)
@@ -393,7 +393,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                         // overlapped designer is still built from whatever the loads hold.
                         m_kOverlappedLoadValid12 = true;
                       }
-                      if (GetCalculatedAdjacentConfiuration34() == AdjacentBranchConfiguration.GapBetweenBranches)
+                      if (GetCalculatedAdjacentConfiuration34() == AdjacentBranchConfiguration.Gapped)
                       {
                         // B3 and B4 K gapped joint
                         if (b3 != null)
@@ -634,11 +634,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
       // tolerance band, including exactly zero, is treated as a gapped joint.
       if (gap.IsLessThan(-DesignCodeNZS.ToleranceForLengths()))
       {
-        return AdjacentBranchConfiguration.OverlappingBranches;
+        return AdjacentBranchConfiguration.Overlapped;
       }
       else
       {
-        return AdjacentBranchConfiguration.GapBetweenBranches;
+        return AdjacentBranchConfiguration.Gapped;
       }
     }
 

@@ -260,7 +260,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                                     // the chord shear is the gap shear from the branch slope. An
                                     // overlapped K joint needs both branches in the same result,
                                     // with the loads sorted into overlapping and overlapped.
-                                    if (m_kConfiguration == AdjacentBranchConfiguration.GappedJoint)
+                                    if (m_kConfiguration == AdjacentBranchConfiguration.Gapped)
                                     {
 
 

@@ -57,7 +57,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                     {
                         return 0;
                     }
-                case FilletWeldGroupType.TwoLines:
+                case FilletWeldGroupType.DoubleLine:
                     {
                         return Equations.EqWGWeldCToeToToeVerticalIwy.Calc(b, d, a);
                     }
@@ -65,29 +65,29 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                     {
                         return Equations.EqWGWeldCToeToToeHorizontalIwy.Calc(b, a);
                     }
-                case FilletWeldGroupType.C_shapeUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     {
                         // Iwy for this shape depends on the centroid's x offset. Only x is used,
                         // and y is discarded.
-                        WeldGroupCentroid(FilletWeldGroupType.C_shapeUnequalFlanges, d, b, a, out x, out y);
+                        WeldGroupCentroid(FilletWeldGroupType.ChannelUnequalFlanges, d, b, a, out x, out y);
                         return Equations.EqWGWeldCUnequalFlangesIwy.Calc(a, x, d, b);
                     }
-                case FilletWeldGroupType.C_shapeOrLips:
+                case FilletWeldGroupType.ChannelWithLips:
                     {
                         // Iwy for this shape also needs the centroid x, so the centroid is
                         // computed first.
-                        WeldGroupCentroid(FilletWeldGroupType.C_shapeOrLips, d, b, a, out x, out y);
+                        WeldGroupCentroid(FilletWeldGroupType.ChannelWithLips, d, b, a, out x, out y);
                         return Equations.EqWGWeldCWithLipsIwy.Calc(a, b, x, d);
                     }
                 case FilletWeldGroupType.Rectangle:
                     {
                         return Equations.EqWGWeldRectangleIwy.Calc(b, d);
                     }
-                case FilletWeldGroupType.I_Section:
+                case FilletWeldGroupType.ISection:
                     {
                         return Equations.EqWGWeldISectionIwy.Calc(b);
                     }
-                case FilletWeldGroupType.Circle:
+                case FilletWeldGroupType.Circular:
                     {
                         return Equations.EqWGWeldCircleIwy.Calc(d);
                     }
@@ -112,7 +112,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                     {
                         return Equations.EqWGWeldLineIwx.Calc(2.0, d);
                     }
-                case FilletWeldGroupType.TwoLines:
+                case FilletWeldGroupType.DoubleLine:
                     {
                         return Equations.EqWGWeldCToeToToeVerticalIwx.Calc(a, d);
                     }
@@ -120,14 +120,14 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                     {
                         return Equations.EqWGWeldCToeToToeHorizontalIwx.Calc(b, d, a);
                     }
-                case FilletWeldGroupType.C_shapeUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     {
                         double x = 0;
                         double y = 0;
-                        WeldGroupCentroid(FilletWeldGroupType.C_shapeUnequalFlanges, d, b, a, out x, out y);
+                        WeldGroupCentroid(FilletWeldGroupType.ChannelUnequalFlanges, d, b, a, out x, out y);
                         return Equations.EqWGWeldCUnequalFlangesIwx.Calc(a, d, y, b);
                     }
-                case FilletWeldGroupType.C_shapeOrLips:
+                case FilletWeldGroupType.ChannelWithLips:
                     {
                         return Equations.EqWGWeldCWithLipsIwx.Calc(a, d, b);
                     }
@@ -135,11 +135,11 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                     {
                         return Equations.EqWGWeldRectangleIwx.Calc(d, b);
                     }
-                case FilletWeldGroupType.I_Section:
+                case FilletWeldGroupType.ISection:
                     {
                         return Equations.EqWGWeldISectionIwx.Calc(b, d);
                     }
-                case FilletWeldGroupType.Circle:
+                case FilletWeldGroupType.Circular:
                     {
                         return Equations.EqWGWeldCircleIwx.Calc(d);
                     }
@@ -163,7 +163,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                     {
                         return Equations.EqWGWeldLineIwp.Calc(2, d);
                     }
-                case FilletWeldGroupType.TwoLines:
+                case FilletWeldGroupType.DoubleLine:
                     {
                         return Equations.EqWGWeldCToeToToeVerticalIwp.Calc(a, d, b);
                     }
@@ -171,35 +171,35 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                     {
                         return Equations.EqWGWeldCToeToToeHorizontalIwp.Calc(b, d, a);
                     }
-                case FilletWeldGroupType.C_shapeUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     {
                         // Polar inertia for the C shapes is built from Iwx and Iwy. Each call
                         // therefore recomputes the centroid inside those methods.
-                        double Iwx = WeldGroupIwx(FilletWeldGroupType.C_shapeUnequalFlanges, d, b, a);
-                        Iwy = WeldGroupIwy(FilletWeldGroupType.C_shapeUnequalFlanges, d, b, a);
+                        double Iwx = WeldGroupIwx(FilletWeldGroupType.ChannelUnequalFlanges, d, b, a);
+                        Iwy = WeldGroupIwy(FilletWeldGroupType.ChannelUnequalFlanges, d, b, a);
                         return Equations.EqWGWeldCUnequalFlangesIwp.Calc(Iwx, Iwy);
                     }
-                case FilletWeldGroupType.C_shapeOrLips:
+                case FilletWeldGroupType.ChannelWithLips:
                     {
-                        double Iwx = WeldGroupIwx(FilletWeldGroupType.C_shapeOrLips, d, b, a);
-                        Iwy = WeldGroupIwy(FilletWeldGroupType.C_shapeOrLips, d, b, a);
+                        double Iwx = WeldGroupIwx(FilletWeldGroupType.ChannelWithLips, d, b, a);
+                        Iwy = WeldGroupIwy(FilletWeldGroupType.ChannelWithLips, d, b, a);
                         return Equations.EqWGWeldCWithLipsIwp.Calc(Iwx, Iwy);
                     }
                 case FilletWeldGroupType.Rectangle:
                     {
                         return Equations.EqWGWeldRectangleIwp.Calc(d, b);
                     }
-                case FilletWeldGroupType.I_Section:
+                case FilletWeldGroupType.ISection:
                     {
                         return Equations.EqWGWeldISectionIwp.Calc(b, d);
                     }
-                case FilletWeldGroupType.Circle:
+                case FilletWeldGroupType.Circular:
                     {
                         x = 0.0;
                         y = 0.0;
-                        WeldGroupCentroid(FilletWeldGroupType.Circle, d, b, a, out x, out y);
-                        double Iwx = WeldGroupIwx(FilletWeldGroupType.Circle, d, b, a);
-                        Iwy = WeldGroupIwy(FilletWeldGroupType.Circle, d, b, a);
+                        WeldGroupCentroid(FilletWeldGroupType.Circular, d, b, a, out x, out y);
+                        double Iwx = WeldGroupIwx(FilletWeldGroupType.Circular, d, b, a);
+                        Iwy = WeldGroupIwy(FilletWeldGroupType.Circular, d, b, a);
                         return Equations.EqWGWeldCircleIwp.Calc(Iwx, Iwy);
                     }
                 default:
@@ -229,7 +229,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                         y = Equations.EqWGWeldLineGCY.Calc(d);
                         return;
                     }
-                case FilletWeldGroupType.TwoLines:
+                case FilletWeldGroupType.DoubleLine:
                     {
                         x = Equations.EqWGWeldCToeToToeVerticalGCX.Calc(b);
                         y = Equations.EqWGWeldCToeToToeVerticalGCY.Calc(d);
@@ -241,13 +241,13 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                         y = Equations.EqWGWeldCToeToToeHorizontalGCY.Calc(d);
                         return;
                     }
-                case FilletWeldGroupType.C_shapeUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     {
                         x = Equations.EqWGWeldCUnequalFlangesGCX.Calc(a, b, d);
                         y = Equations.EqWGWeldCUnequalFlangesGCY.Calc(a, d, b);
                         return;
                     }
-                case FilletWeldGroupType.C_shapeOrLips:
+                case FilletWeldGroupType.ChannelWithLips:
                     {
                         x = Equations.EqWGWeldCWithLipsGCX.Calc(a, b, d);
                         y = Equations.EqWGWeldCWithLipsGCY.Calc(d);
@@ -259,13 +259,13 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                         y = Equations.EqWGWeldRectangleGCY.Calc(d);
                         return;
                     }
-                case FilletWeldGroupType.I_Section:
+                case FilletWeldGroupType.ISection:
                     {
                         x = Equations.EqWGWeldISectionGCX.Calc(b);
                         y = Equations.EqWGWeldISectionGCY.Calc(d);
                         return;
                     }
-                case FilletWeldGroupType.Circle:
+                case FilletWeldGroupType.Circular:
                     {
                         x = Equations.EqWGWeldCircleGCX.Calc(d);
                         y = Equations.EqWGWeldCircleGCY.Calc(d);
@@ -400,9 +400,9 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case HoleTypes.Standard:
                     return centerEdgeDistance;
 
-                case HoleTypes.ShortSlotted:
+                case HoleTypes.ShortSlot:
                 case HoleTypes.WShortSlotted:
-                case HoleTypes.LongSlotted:
+                case HoleTypes.LongSlot:
                 case HoleTypes.WLongSlotted:
                     return BaseMinEdgeDistance(holeType, hasVerticalStress, slotDirection, diameter, centerEdgeDistance);
 

@@ -690,26 +690,26 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             // and treated as a normal hole. Oversized holes keep their own size whatever the
             // direction.
             if (VerticalStress != VerticalSlot.IsVertical() &&
-                holeType != HoleTypes.OVERSIZED
+                holeType != HoleTypes.Oversize
                 )
-                boltHoleType = HoleTypes.NORMAL;
+                boltHoleType = HoleTypes.Standard;
 
             var holeDimension = boltDiameter + 2 * GlobalUnitSystem.Length.mm;
             switch (boltHoleType)
             {
-                case HoleTypes.NORMAL:
+                case HoleTypes.Standard:
                     // Normal holes are d + 2 mm up to a 24 mm bolt and d + 3 mm above it. For
                     // example, M20 gives 22 mm and M30 gives 33 mm.
                     return boltDiameter.IsLessOrEqualThan(24 * GlobalUnitSystem.Length.mm + ToleranceForLengths())
                         ? holeDimension
                         : boltDiameter + 3 * GlobalUnitSystem.Length.mm;
-                case HoleTypes.OVERSIZED:
+                case HoleTypes.Oversize:
                     // For example, an M24 oversized hole is max(32, 30) = 32 mm and an M24 short
                     // slot is max(31.9, 34) = 34 mm.
                     return Math.Max(boltDiameter + 8 * GlobalUnitSystem.Length.mm, 1.25*boltDiameter);
-                case HoleTypes.SHORTSLOT:
+                case HoleTypes.ShortSlot:
                     return Math.Max(1.33*boltDiameter, (boltDiameter + 10 * GlobalUnitSystem.Length.mm));
-                case HoleTypes.LONGSLOT:
+                case HoleTypes.LongSlot:
                     return 2.5*boltDiameter;
                 default:
                     return holeDimension;
@@ -837,13 +837,13 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             {
                 // Slotted holes are penalised only when the slot runs parallel to the force.
                 // Oversized holes are always 0.85.
-                case HoleTypes.SHORTSLOT:
+                case HoleTypes.ShortSlot:
                     return slotParallelToForce ? 0.85 : 1.0;
-                case HoleTypes.OVERSIZED:
+                case HoleTypes.Oversize:
                     return 0.85;
-                case HoleTypes.LONGSLOT:
+                case HoleTypes.LongSlot:
                     return slotParallelToForce ? 0.7 : 1.0;
-                case HoleTypes.NORMAL:
+                case HoleTypes.Standard:
                     return 1.0;
                 default:
                     // Any hole type not listed here has no kh value, so friction capacity cannot

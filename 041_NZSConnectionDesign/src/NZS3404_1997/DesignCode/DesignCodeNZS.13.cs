@@ -449,7 +449,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             var hType = holeType;
             // A hole is treated as standard when the load direction and the slot orientation
             // disagree, unless it is oversized; oversized holes keep their type in every case.
-            if ((LF != vertSlot.IsVertical()) && (holeType != HoleTypes.Oversized))
+            if ((LF != vertSlot.IsVertical()) && (holeType != HoleTypes.Oversize))
                 hType = HoleTypes.Standard;
 
             var Di = (1/16.0) * GlobalUnitSystem.Length.In; // 1.6mm
@@ -503,7 +503,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case HoleTypes.Standard:
                     d = boltDiameter + Di;
                     break;
-                case HoleTypes.Oversized:
+                case HoleTypes.Oversize:
                     d = boltDiameter + Do;
                     break;
                 case HoleTypes.OversizedOverlength:
@@ -606,14 +606,14 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             {
                 case HoleTypes.Standard:
                     return HoleTypes.Standard;
-                case HoleTypes.Oversized:
-                    return HoleTypes.Oversized;
+                case HoleTypes.Oversize:
+                    return HoleTypes.Oversize;
                 case HoleTypes.OversizedOverlength:
                     return HoleTypes.OversizedOverlength;
                 case HoleTypes.Slotted:
                     return HoleTypes.Slotted;
-                case HoleTypes.ShortSlotted:
-                    return HoleTypes.ShortSlotted;
+                case HoleTypes.ShortSlot:
+                    return HoleTypes.ShortSlot;
                 default:
                     throw new ArgumentException();
             }

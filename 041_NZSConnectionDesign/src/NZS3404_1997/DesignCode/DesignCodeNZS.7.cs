@@ -23,7 +23,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             // or a new enum member not added here, throws ArgumentException.
             switch (colShape)
             {
-                case SectionShapes.I_Shape:
+                case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.PFC:
                 case SectionShapes.H_Shape:
@@ -47,7 +47,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             // equation, and unlisted shapes throw.
             switch (colShape)
             {
-                case SectionShapes.I_Shape:
+                case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.PFC:
                 case SectionShapes.H_Shape:
@@ -99,7 +99,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             // throwing, so callers receive a zero width.
             switch (ColShape)
             {
-                case SectionShapes.I_Shape:
+                case SectionShapes.I:
                 case SectionShapes.PFC:
                 case SectionShapes.H_Shape:
                     return EqBasePlateWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
@@ -627,7 +627,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             double a_5 = 0;
             switch (colShape)
             {
-                case SectionShapes.I_Shape:
+                case SectionShapes.I:
                 case SectionShapes.H_Shape:
                     a_5 = EqBasePlateYieldinga_5ForI.Calc(dc, bc);
                     return EqBasePlateYieldingXForI.Calc(Nc, fbmax, a_5);
@@ -658,7 +658,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             double kx = 0;
             switch (colShape)
             {
-                case SectionShapes.I_Shape:
+                case SectionShapes.I:
                 case SectionShapes.H_Shape:
                     kx = EqBasePlateYieldingkxForI.Calc(bpLength, bpWidth, coldepth, colwidth);
                     break;
@@ -693,7 +693,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         {
             switch (shape)
             {
-                case SectionShapes.I_Shape:
+                case SectionShapes.I:
                 case SectionShapes.H_Shape:
                     return EqBasePlateYieldinga_4ForI.Calc(dc, bc);
                 case SectionShapes.PFC:

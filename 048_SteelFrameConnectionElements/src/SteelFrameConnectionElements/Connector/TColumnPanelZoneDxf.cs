@@ -51,12 +51,12 @@ namespace SteelFrameConnectionElements.Connector
                 return;
             }
 
-            if (TransverseStiffenersLocation != TransverseStiffenersLocations.No)
+            if (TransverseStiffenersLocation != TransverseStiffenerLocation.None)
             {
                 DrawStiffenerPlateTopViewTransverseBottom(Dxf, NumberOfDoublers > 0);
             }
 
-            if (TransverseStiffenersLocation != TransverseStiffenersLocations.No)
+            if (TransverseStiffenersLocation != TransverseStiffenerLocation.None)
             {
                 DrawStiffenerPlateTopViewTransverseTop(Dxf);
             }
@@ -204,7 +204,7 @@ namespace SteelFrameConnectionElements.Connector
 
         void DrawStiffenerPlateLateralView(IDxf Dxf)
         {
-            if (TransverseStiffenersLocation == TransverseStiffenersLocations.No)
+            if (TransverseStiffenersLocation == TransverseStiffenerLocation.None)
             {
                 return;
             }
@@ -262,7 +262,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         void DrawDimensionLateralView(IDxf Dxf)
         {
-            if (TransverseStiffenersLocation != TransverseStiffenersLocations.No)
+            if (TransverseStiffenersLocation != TransverseStiffenerLocation.None)
             {
                 if (IsRightBeamSectionI())
                 {
@@ -274,7 +274,7 @@ namespace SteelFrameConnectionElements.Connector
                 }
             }
 
-            if (TransverseStiffenersLocation != TransverseStiffenersLocations.No)
+            if (TransverseStiffenersLocation != TransverseStiffenerLocation.None)
             {
                 if (IsRightBeamSectionI())
                 {
@@ -321,13 +321,13 @@ namespace SteelFrameConnectionElements.Connector
 
             Dxf.Translate(0.0, GetAdditionalVerticalOffset());
 
-            if (TransverseStiffenersLocation != TransverseStiffenersLocations.No)
+            if (TransverseStiffenersLocation != TransverseStiffenerLocation.None)
             {
                 DrawStiffenerPlateFrontViewTransverseLeftTop(Dxf);
                 DrawStiffenerPlateFrontViewTransverseLeftBottom(Dxf);
             }
 
-            if (TransverseStiffenersLocation != TransverseStiffenersLocations.No)
+            if (TransverseStiffenersLocation != TransverseStiffenerLocation.None)
             {
                 DrawStiffenerPlateFrontViewTransverseRightTop(Dxf);
                 DrawStiffenerPlateFrontViewTransverseRightBottom(Dxf);
@@ -367,7 +367,7 @@ namespace SteelFrameConnectionElements.Connector
                 return;
             }
 
-            if (TransverseStiffenersLocation == TransverseStiffenersLocations.No)
+            if (TransverseStiffenersLocation == TransverseStiffenerLocation.None)
             {
                 return;
             }
@@ -437,7 +437,7 @@ namespace SteelFrameConnectionElements.Connector
 
         void DrawWeldsForTransverseStiffener(IDxf Dxf)
         {
-            if (TransverseStiffenersLocation == TransverseStiffenersLocations.No)
+            if (TransverseStiffenersLocation == TransverseStiffenerLocation.None)
             {
                 return;
             }
@@ -481,7 +481,7 @@ namespace SteelFrameConnectionElements.Connector
             // Solid outline when nothing can hide the doubler: no stiffeners, no I-beams, or a
             // doubler that is neither flush nor at the column top, which pushes the stiffener out
             // past it.
-            if ((TransverseStiffenersLocation == TransverseStiffenersLocations.No)
+            if ((TransverseStiffenersLocation == TransverseStiffenerLocation.None)
                 || ((!IsRightBeamSectionI() && !IsLeftBeamSectionI())
                     || (!LocatedAtColumnTop && !DoublersFlush)))
             {
@@ -510,7 +510,7 @@ namespace SteelFrameConnectionElements.Connector
         void DrawDoublersPlateTopViewTop(IDxf Dxf)
         {
             Dxf.PushAll();
-            if (TransverseStiffenersLocation != TransverseStiffenersLocations.No)
+            if (TransverseStiffenersLocation != TransverseStiffenerLocation.None)
             {
                 if (LocatedAtColumnTop || DoublersFlush)
                 {

@@ -176,7 +176,7 @@ namespace SteelFrameConnectionElements.Definitions
                     CornerClipWidth,
                     rotationAngle * 180 / System.Math.PI,
                     ClipType,
-                    center: PointI + System.Math.Abs(Thickness / 2 * vec.y / vec.x) * unit
+                    InsertionPoint: PointI + System.Math.Abs(Thickness / 2 * vec.y / vec.x) * unit
                     );
 
             return StiffenerGeometry;

@@ -10,7 +10,6 @@ using System;
 using System.Linq;
 using Bentley.Structural.UnitsApi1;
 using Bentley.Structural.Units;
-using static General.Core.UnitsConvValues;
 
 namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 {

@@ -294,8 +294,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
         public double GetEquivalent_Tfb() {
 
             switch (BeamType) {
-                case MemberSectionType.Varying:
-                case MemberSectionType.Simple: {
+                case MemberSectionType.Tapered:
+                case MemberSectionType.Prismatic: {
                         return (BeamSection.tfTop / MathEx.CosDeg(TopFlange.Angle) + BeamSection.tfBot / MathEx.CosDeg(BottomFlange.Angle)) / 2;
                     }
                 case MemberSectionType.Haunched: {
@@ -312,10 +312,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
         public double GetBeam_d_b() {
 
             switch (BeamType) {
-                case MemberSectionType.Simple: {
+                case MemberSectionType.Prismatic: {
                         return BeamSection.d / MathEx.CosDeg(TopFlange.Angle);
                     }
-                case MemberSectionType.Varying: {
+                case MemberSectionType.Tapered: {
                         return BeamInitialDepth;
                     }
                 case MemberSectionType.Haunched: {
@@ -331,10 +331,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
         public double GetBeamDepth() {
 
             switch (BeamType) {
-                case MemberSectionType.Simple: {
+                case MemberSectionType.Prismatic: {
                         return BeamSection.d / MathEx.CosDeg(TopFlange.Angle);
                     }
-                case MemberSectionType.Varying: {
+                case MemberSectionType.Tapered: {
                         return BeamInitialDepth;
                     }
                 case MemberSectionType.Haunched: {
@@ -466,10 +466,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
         /// </summary>
         public double GetWebFilletWeldShearLength() {
             switch (BeamType) {
-                case MemberSectionType.Simple: {
+                case MemberSectionType.Prismatic: {
                         return BeamSection.T / MathEx.CosDeg(TopFlange.Angle) / 2;
                     }
-                case MemberSectionType.Varying: {
+                case MemberSectionType.Tapered: {
                         return BeamInitialDepth / 2;
                     }
                 case MemberSectionType.Haunched: {

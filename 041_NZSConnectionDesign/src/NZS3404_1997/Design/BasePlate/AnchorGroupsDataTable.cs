@@ -52,7 +52,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (Index)
             {
                 case 0:
-                    return new DesignDataColumm<int[]>(mTitles[Index], EColumnDataType.Int, GetIDColumn());
+                    return new DesignDataColumm<int[]>(mTitles[Index], EColumnDataType.Integer, GetIDColumn());
                 case 1:
                 case 2:
                     return new DesignDataColumm<Quantity[]>(mTitles[Index], EColumnDataType.Double, GetQuantityColumn(Index));

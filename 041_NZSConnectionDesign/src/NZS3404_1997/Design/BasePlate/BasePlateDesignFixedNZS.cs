@@ -500,11 +500,11 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             switch (m_location)
             {
                 case PointAttributes.DSP_AlongXAxis:
-                    return SteelFrameConnectionElements.BasePlateAxis.Strong;
+                    return SteelFrameConnectionElements.BasePlateAxis.Major;
                 case PointAttributes.DSP_AlongYAxis:
-                    return SteelFrameConnectionElements.BasePlateAxis.Weak;
+                    return SteelFrameConnectionElements.BasePlateAxis.Minor;
                 default:
-                    return SteelFrameConnectionElements.BasePlateAxis.Strong;
+                    return SteelFrameConnectionElements.BasePlateAxis.Major;
             }
         }
 
@@ -536,9 +536,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                 case SectionShapes.CChannel:
                     switch (GetDesignAxis())
                     {
-                        case SteelFrameConnectionElements.BasePlateAxis.Strong:
+                        case SteelFrameConnectionElements.BasePlateAxis.Major:
                             return ReductionFactorES;
-                        case SteelFrameConnectionElements.BasePlateAxis.Weak:
+                        case SteelFrameConnectionElements.BasePlateAxis.Minor:
                             return ReductionFactorSTS;
                         default:
                             return 0.0;
@@ -557,9 +557,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
             switch (GetDesignAxis())
             {
-                case SteelFrameConnectionElements.BasePlateAxis.Strong:
+                case SteelFrameConnectionElements.BasePlateAxis.Major:
                     return m_column.Depth;
-                case SteelFrameConnectionElements.BasePlateAxis.Weak:
+                case SteelFrameConnectionElements.BasePlateAxis.Minor:
                     return m_column.MaxWidth;
                 default:
                     return 0.0;
@@ -578,9 +578,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                 case SectionShapes.CChannel:
                     switch (GetDesignAxis())
                     {
-                        case SteelFrameConnectionElements.BasePlateAxis.Strong:
+                        case SteelFrameConnectionElements.BasePlateAxis.Major:
                             return ReductionFactorSTS;
-                        case SteelFrameConnectionElements.BasePlateAxis.Weak:
+                        case SteelFrameConnectionElements.BasePlateAxis.Minor:
                             return ReductionFactorES;
                         default:
                             return 0.0;
@@ -598,9 +598,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         {
             switch (GetDesignAxis())
             {
-                case SteelFrameConnectionElements.BasePlateAxis.Strong:
+                case SteelFrameConnectionElements.BasePlateAxis.Major:
                     return m_column.MaxWidth;
-                case SteelFrameConnectionElements.BasePlateAxis.Weak:
+                case SteelFrameConnectionElements.BasePlateAxis.Minor:
                     return m_column.Depth;
                 default:
                     return 0.0;

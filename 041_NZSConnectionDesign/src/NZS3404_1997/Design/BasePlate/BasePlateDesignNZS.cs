@@ -125,9 +125,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 			switch (m_location)
 			{
 				case LOCATION_COLUMN_BASE_PLATE_MAJOR:
-					return BasePlateAxis.MAJOR;
+					return BasePlateAxis.Major;
 				case LOCATION_COLUMN_BASE_PLATE_MINOR:
-					return BasePlateAxis.MINOR;
+					return BasePlateAxis.Minor;
 				default:
 					throw new ArgumentException("Unknown design axis for baseplate");
 			}
@@ -164,9 +164,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (GetDesignAxis())
 			{
-				case BasePlateAxis.MAJOR:
+				case BasePlateAxis.Major:
 					return m_column.Depth;
-				case BasePlateAxis.MINOR:
+				case BasePlateAxis.Minor:
 					return m_column.MaxWidth;
 				default:
 					throw new ArgumentException("Unknown design axis for baseplate");
@@ -177,9 +177,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (GetDesignAxis())
 			{
-				case BasePlateAxis.MAJOR:
+				case BasePlateAxis.Major:
 					return m_column.MaxWidth;
-				case BasePlateAxis.MINOR:
+				case BasePlateAxis.Minor:
 					return m_column.Depth;
 				default:
 					throw new ArgumentException("Unknown design axis for baseplate");
@@ -338,9 +338,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (GetDesignAxis())
 			{
-				case BasePlateAxis.MAJOR:
+				case BasePlateAxis.Major:
 					return m_loads.TransversalShear;
-				case BasePlateAxis.MINOR:
+				case BasePlateAxis.Minor:
 					return m_loads.Shear;
 				default:
 					throw new ArgumentException();
@@ -351,9 +351,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (GetDesignAxis())
 			{
-				case BasePlateAxis.MAJOR:
+				case BasePlateAxis.Major:
 					return m_loads.Shear;
-				case BasePlateAxis.MINOR:
+				case BasePlateAxis.Minor:
 					return m_loads.TransversalShear;
 				default:
 					throw new ArgumentException();
@@ -716,9 +716,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 		{
 			switch (GetDesignAxis())
 			{
-				case BasePlateAxis.MAJOR:
+				case BasePlateAxis.Major:
 					return GetWeldLengthInYDirection();
-				case BasePlateAxis.MINOR:
+				case BasePlateAxis.Minor:
 					return GetWeldLengthInXDirection();
 				default:
 					throw new ArgumentException();

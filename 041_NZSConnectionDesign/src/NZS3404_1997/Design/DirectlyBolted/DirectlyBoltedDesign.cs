@@ -410,7 +410,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                 case SectionShapes.T:
                 case SectionShapes.L:
                 case SectionShapes.Channel2L:
-                case SectionShapes.Tee2L:
+                case SectionShapes.T2L:
                 case SectionShapes.TieRod:
                     return m_boltsRowsTransversely > 1;
                 case SectionShapes.SHSBolted:
@@ -427,7 +427,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                 case SectionShapes.RectHSSBolted:
                 case SectionShapes.Round:
                 case SectionShapes.T:
-                case SectionShapes.Tee2L:
+                case SectionShapes.T2L:
                 case SectionShapes.TieRod:
                     return true;
                 case SectionShapes.SHSBolted:
@@ -450,7 +450,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                 case SectionShapes.T:
                 case SectionShapes.L:
                 case SectionShapes.Channel2L:
-                case SectionShapes.Tee2L:
+                case SectionShapes.T2L:
                     return false;
                 case SectionShapes.SHSBolted:
                     // An even row count always satisfies this test, so C applies for SHS with any
@@ -504,7 +504,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                 case SectionShapes.T:
                 case SectionShapes.L:
                 case SectionShapes.Channel2L:
-                case SectionShapes.Tee2L:
+                case SectionShapes.T2L:
                     return m_brace.SectionDepth;
                 case SectionShapes.TieRod:
                     // The tie rod plate width comes from the bolt group. With 2 rows at 60 spacing
@@ -742,7 +742,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
         /// <returns></returns>
         private xyz GetCenterLastPoint()
         {
-            if (this.m_brace.Shape == SectionShapes.T || this.m_brace.Shape == SectionShapes.Tee2L)
+            if (this.m_brace.Shape == SectionShapes.T || this.m_brace.Shape == SectionShapes.T2L)
             {
                 // Distance from the section mid-depth to the middle of the bolt group. With depth
                 // 200, edge distance 40, 2 rows at 60 spacing it is 100-40-30 = 30.
@@ -1171,7 +1171,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
             switch (m_brace.Shape)
             {
                 case SectionShapes.T:
-                case SectionShapes.Tee2L:
+                case SectionShapes.T2L:
                     if (m_brace.TransversalEdgeDistance + (m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing > GetAvailableConnectingTransverseSpaceInAngles())
                         return 12;
                     return null;
@@ -1448,7 +1448,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                         return 1;
                     }
                 case SectionShapes.Channel2L:
-                case SectionShapes.Tee2L:
+                case SectionShapes.T2L:
                     return 2;
                 default:
                     throw new System.ArgumentException("Brace section shape not allowed");
@@ -1476,7 +1476,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                 case SectionShapes.SHSBolted:
                 case SectionShapes.L:
                 case SectionShapes.Channel2L:
-                case SectionShapes.Tee2L:
+                case SectionShapes.T2L:
                     return m_brace.SectionArea;
                 default:
                     throw new System.ArgumentException();
@@ -1518,7 +1518,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                 case SectionShapes.SHSBolted:
                 case SectionShapes.L:
                 case SectionShapes.Channel2L:
-                case SectionShapes.Tee2L:
+                case SectionShapes.T2L:
                     return m_designCode.NetAreaTensionMember(m_brace.SectionArea, m_boltsRowsTransversely,
                                                              GetBoltBraceTransversalHoleSize(),
                                                              GetSimpleTabPlateThickness(), GetConnectorNumber());
@@ -1599,7 +1599,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                     return true;
                 case SectionShapes.C:
                 case SectionShapes.Channel2L:
-                case SectionShapes.Tee2L:
+                case SectionShapes.T2L:
                     return false;
                 default:
                     throw new System.ArgumentException();
@@ -1632,7 +1632,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyBolted
                 case SectionShapes.TieRod:
                     return 0.6;
                 case SectionShapes.T:
-                case SectionShapes.Tee2L:
+                case SectionShapes.T2L:
                     return 0.5;
                 default:
                     throw new System.ArgumentException();

@@ -90,7 +90,7 @@ namespace SteelFrameConnectionElements.Drawing.Plate
             if (FView != ViewType.Lateral)
                 return;
 
-            if (FPlateData.WeldType == WeldType.Fillet)
+            if (FPlateData.WeldType == WeldTypeDraw.Fillet)
                 DrawWeldDimensions_DrawFilletWeld();
             else
                 DrawWeldDimensions_DrawFullPenetrationWeld();

@@ -224,7 +224,7 @@ namespace SteelFrameConnectionElements.Drawing.StiffenedSeatedConnector
             {
                 return FConnectorFriend.SupportPlate.Section.bf;
             }
-            else if (FConnectorFriend.SupportPlate.Section.Shape == SectionShapes.RECTANGLE)
+            else if (FConnectorFriend.SupportPlate.Section.Shape == SectionShapes.HSS_RECT)
             {
                 return FConnectorFriend.SupportPlate.Section.b;
             }

@@ -1,0 +1,30 @@
+using System;
+using ConnectionDesignFramework.Design;
+using General.Core;
+using MathExtensions;
+using Bentley.Structural.Units;
+
+namespace AISCSpecifications.AISC360._2005.Equations
+{
+    /// <summary>
+    /// GussetEdgeBeamShearStressOnWeld = H_b / (t_p * l).
+    /// </summary>
+    public class EqGussetEdgeBeamShearStressOnWeld : EqEquation
+    {
+        public static double Calc(double H_b, double t_p, double l)
+        {
+            double result = H_b / (t_p * l);
+            if (IsLogginActive())
+                AddEquationToLog("{6} = {7} = {8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", "GussetEdgeBeamShearStressOnWeld", "H_b / (t_p * l)", $"{H_b.ToSmartString(DataType.Scalar)} / ({t_p.ToSmartString(DataType.Scalar)} * {l.ToSmartString(DataType.Scalar)})", result.ToSmartString(DataType.Scalar) }, "", EQuationPriority.Low);
+            return result;
+        }
+
+        public static double Calc(double TimesFactor, double H_b, double t_p, double l)
+        {
+            double result = TimesFactor * (H_b / (t_p * l));
+            if (IsLogginActive())
+                AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", "GussetEdgeBeamShearStressOnWeld", TimesFactor.ToSmartString(DataType.Scalar), "H_b / (t_p * l)", $"{H_b.ToSmartString(DataType.Scalar)} / ({t_p.ToSmartString(DataType.Scalar)} * {l.ToSmartString(DataType.Scalar)})", result.ToSmartString(DataType.Scalar) }, "", EQuationPriority.Low);
+            return result;
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using ConnectionDesignFramework.Design;
+using General.Core;
+using MathExtensions;
+using Bentley.Structural.Units;
+
+namespace AISCSpecifications.AISC360._2005.Equations
+{
+    /// <summary>
+    /// Limit of applicability D/t <= 50 of a round HSS in a T connection with a branch plate, AISC 360-05 Sect. K1.2.
+    /// </summary>
+    public class EqHSSDiameterToThicknessRatioAxialMaxTConnections : EqEquation
+    {
+        public static double Calc()
+        {
+            double result = 50;
+            if (IsLogginActive())
+                AddEquationToLog("{6} = {7} = {8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", "(D/t)_max", "50", $"50", result.ToSmartString(DataType.Scalar) }, "Sect. K1.2", EQuationPriority.Low);
+            return result;
+        }
+    }
+}

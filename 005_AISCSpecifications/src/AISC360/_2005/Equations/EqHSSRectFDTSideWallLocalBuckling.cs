@@ -1,0 +1,30 @@
+using System;
+using ConnectionDesignFramework.Design;
+using General.Core;
+using MathExtensions;
+using Bentley.Structural.Units;
+
+namespace AISCSpecifications.AISC360._2005.Equations
+{
+    /// <summary>
+    /// Local buckling of the side walls of a rectangular HSS under transverse compression on both faces, R_n = 48*t^3/(H - 3*t)*sqrt(E*F_y)*Q_f, AISC 360-05 Eq. K1-11.
+    /// </summary>
+    public class EqHSSRectFDTSideWallLocalBuckling : EqEquation
+    {
+        public static double Calc(double PhiOmega, double t, double H, double E, double F_y, double Q_f)
+        {
+            double result = PhiOmega * 48 * Math.Pow(t, 3) / (H - 3 * t) * Math.Sqrt(E * F_y) * Q_f;
+            if (IsLogginActive())
+                AddEquationToLog("{6} = {7} = {8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", "R_n", "PhiOmega * 48 * pow(t, 3) / (H - 3 * t) * sqrt(E * F_y) * Q_f", $"{PhiOmega.ToSmartString(DataType.Scalar)} * 48 * pow({t.ToSmartString(DataType.Scalar)}, 3) / ({H.ToSmartString(DataType.Scalar)} - 3 * {t.ToSmartString(DataType.Scalar)}) * sqrt({E.ToSmartString(DataType.Scalar)} * {F_y.ToSmartString(DataType.Scalar)}) * {Q_f.ToSmartString(DataType.Scalar)}", result.ToSmartString(DataType.Scalar) }, "Eq. K1-11", EQuationPriority.Low);
+            return result;
+        }
+
+        public static double Calc(double TimesFactor, double PhiOmega, double t, double H, double E, double F_y, double Q_f)
+        {
+            double result = TimesFactor * (PhiOmega * 48 * Math.Pow(t, 3) / (H - 3 * t) * Math.Sqrt(E * F_y) * Q_f);
+            if (IsLogginActive())
+                AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", "R_n", TimesFactor.ToSmartString(DataType.Scalar), "PhiOmega * 48 * pow(t, 3) / (H - 3 * t) * sqrt(E * F_y) * Q_f", $"{PhiOmega.ToSmartString(DataType.Scalar)} * 48 * pow({t.ToSmartString(DataType.Scalar)}, 3) / ({H.ToSmartString(DataType.Scalar)} - 3 * {t.ToSmartString(DataType.Scalar)}) * sqrt({E.ToSmartString(DataType.Scalar)} * {F_y.ToSmartString(DataType.Scalar)}) * {Q_f.ToSmartString(DataType.Scalar)}", result.ToSmartString(DataType.Scalar) }, "Eq. K1-11", EQuationPriority.Low);
+            return result;
+        }
+    }
+}

@@ -1,0 +1,152 @@
+using ConnectionDesignFramework.Design;
+using System;
+using Bentley.Structural.Units;
+using General.Core;
+
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+  /// <summary>
+  /// Eq. 7.1 [1] p.146
+  /// </summary>
+  public class EqCripplingOfColumnWebWithDoublerAtBeamCompressionFlangeArrangeII : 
+    ConnectionDesignFramework.Design.EqEquation
+  {
+
+
+
+
+    /// <summary>
+    /// Writes the formula as symbols, then with values, then the result. The first six array
+    /// entries fill slots {0} to {5}. The template wraps exponents in {1}, units in {2} and the
+    /// result in {5}.
+    /// </summary>
+    private static void WriteToLog(double TimesFactor, double phi, double t_wcd, double b_sc, double d_c,
+    double t_fc, double f_ycw, double Result)
+    {
+      // With the TimesFactor prefix, TimesFactor takes slot {7} and every later slot moves up by
+      // one, so the array order must match the chosen template.
+      if (MustApplyTimesFactor(TimesFactor))
+      {
+
+        ConnectionDesignFramework.Design.EqEquation.AddEquationToLog("{6} = {7} * ({8}*0.4*{9}{1}2{1}*(1 + 3*({10}/{11})*({9}/{12}){1}1.5{1})*((200 {2}[MPa]{2}*{13}*{12})/{9}){1}1/2{1}) = {7} * ({14}*0.4*{15}{1}2{1}*(1 + 3*({16}/{17})*({15}/{18}){1}1.5{1})*((200 {2}[MPa]{2}*{19}*{18})/{15}){1}1/2{1}) = {5}{20}{5}",
+          new string[] {
+						EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+            NomenclatureMembers.DisplayName("SUFFIX_PHI_INDEX"),
+            TimesFactor.ToSmartString(General.Core.DataType.Dimensionless), 
+            NomenclatureMembers.DisplayName(412),
+            NomenclatureMembers.DisplayName("SYMBOL_t_wcd"),
+            NomenclatureMembers.DisplayName(88),
+            NomenclatureMembers.DisplayName("SYMBOL_d_c"),
+            NomenclatureMembers.DisplayName("FORMATED_SYMBOL_t_f"),
+            NomenclatureMembers.DisplayName("FORMATED_SYMBOL_f_cy"),
+
+            phi.ToSmartString(General.Core.DataType.Dimensionless),
+
+            t_wcd.ToSmartString(General.Core.DataType.Length, "{2}[", "]{2}"),
+            b_sc.ToSmartString(General.Core.DataType.Length, "{2}[", "]{2}"),
+            d_c.ToSmartString(General.Core.DataType.Length, "{2}[", "]{2}"),
+            t_fc.ToSmartString(General.Core.DataType.Length, "{2}[", "]{2}"),
+            f_ycw.ToSmartString(General.Core.DataType.Pressure, "{2}[", "]{2}"),
+            Result.ToSmartString(General.Core.DataType.Force, "{2}[", "]{2}")
+          },
+        "", ConnectionDesignFramework.Design.EQuationPriority.Medium);
+      }
+      else
+      {
+
+        ConnectionDesignFramework.Design.EqEquation.AddEquationToLog("{6} = {7}*0.4*{8}{1}2{1}*(1 + 3*({9}/{10})*({8}/{11}){1}1.5{1})*((200 {2}[MPa]{2}*{12}*{11})/{8}){1}1/2{1} = {13}*0.4*{14}{1}2{1}*(1 + 3*({15}/{16})*({14}/{17}){1}1.5{1})*((200 {2}[MPa]{2}*{18}*{17})/{14}){1}1/2{1} = {5}{19}{5}",
+          new string[] {
+						EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD,
+            NomenclatureMembers.DisplayName("SUFFIX_PHI_INDEX"),
+            NomenclatureMembers.DisplayName(412),
+            NomenclatureMembers.DisplayName("SYMBOL_t_wcd"),
+            NomenclatureMembers.DisplayName(88),
+            NomenclatureMembers.DisplayName("SYMBOL_d_c"),
+            NomenclatureMembers.DisplayName("FORMATED_SYMBOL_t_f"),
+            NomenclatureMembers.DisplayName("FORMATED_SYMBOL_f_cy"),
+
+            phi.ToSmartString(General.Core.DataType.Dimensionless),              
+      
+            t_wcd.ToSmartString(General.Core.DataType.Length, "{2}[", "]{2}"),
+            b_sc.ToSmartString(General.Core.DataType.Length, "{2}[", "]{2}"),
+            d_c.ToSmartString(General.Core.DataType.Length, "{2}[", "]{2}"),
+            t_fc.ToSmartString(General.Core.DataType.Length, "{2}[", "]{2}"),
+            f_ycw.ToSmartString(General.Core.DataType.Pressure, "{2}[", "]{2}"),
+            Result.ToSmartString(General.Core.DataType.Force, "{2}[", "]{2}")
+          },
+        "", ConnectionDesignFramework.Design.EQuationPriority.Medium);
+      }
+    }
+
+
+
+
+
+
+    /// <summary>
+    /// [kN]
+    /// </summary>
+    public static double Calc(double TimesFactor, double phi, 
+      double t_wcd, double b_sc, double d_c,
+      double t_fc, double f_ycw)
+    {
+
+
+      // Example: phi 0.9, t_wcd 10 mm, b_sc 100 mm, d_c 300 mm, t_fc 15 mm, f_ycw 300 MPa gives 36
+      // mm² × 1.544 × 300 MPa ≈ 16.7 kN. The 200 N/mm² is built from GlobalUnitSystem so it is in
+      // the same units as f_ycw.
+      double result = TimesFactor * (phi * 0.4d * Math.Pow(t_wcd, 2) 
+        * (1 + 3 * (b_sc / d_c) * Math.Pow(t_wcd / t_fc, 1.5))
+        * Math.Sqrt(200 * GlobalUnitSystem.Force.N / 
+        Bentley.Structural.Units.GlobalUnitSystem.Length.mm /          
+        GlobalUnitSystem.Length.mm * f_ycw * t_fc / t_wcd));
+
+      // The result is computed before this check, so logging never alters the returned value. When
+      // logging is off, no log strings are built.
+      if (NZSConnectionDesign.NZS3404_1997.Equations.EqCripplingOfColumnWebWithDoublerAtBeamCompressionFlangeArrangeII.
+        IsLogginActive() == true)
+      {
+        NZSConnectionDesign.NZS3404_1997.Equations.EqCripplingOfColumnWebWithDoublerAtBeamCompressionFlangeArrangeII.
+        WriteToLog(TimesFactor, phi, t_wcd, b_sc, d_c, t_fc, f_ycw, result);
+      }
+
+      return result;
+    }
+
+
+
+    /// <summary>
+    /// [kN]
+    /// </summary>
+    public static double Calc(double phi,
+      double t_wcd, double b_sc, double d_c,
+      double t_fc, double f_ycw)
+    {
+
+      // A t_wcd or t_fc of zero gives NaN, because zero meets an infinite factor. A d_c of zero
+      // with a positive b_sc gives infinity, and a negative f_ycw makes the root NaN.
+      double result = phi * 0.4d * Math.Pow(t_wcd, 2) * (1 + 3 * (b_sc / d_c) * Math.Pow(t_wcd / t_fc, 1.5))
+        * Math.Sqrt(200 * GlobalUnitSystem.Force.N / 
+        Bentley.Structural.Units.GlobalUnitSystem.Length.mm /
+        GlobalUnitSystem.Length.mm * f_ycw * t_fc / t_wcd);
+
+      if (NZSConnectionDesign.NZS3404_1997.Equations.EqCripplingOfColumnWebWithDoublerAtBeamCompressionFlangeArrangeII.
+        IsLogginActive() == true)
+      {
+        // Logs with TimesFactor 1, and MustApplyTimesFactor decides which template is written.
+        NZSConnectionDesign.NZS3404_1997.Equations.EqCripplingOfColumnWebWithDoublerAtBeamCompressionFlangeArrangeII.
+        WriteToLog(1, phi, t_wcd, b_sc, d_c, t_fc, f_ycw, result);
+      }
+
+      return result;
+    }
+
+
+
+  }
+
+
+
+
+}

@@ -1,0 +1,89 @@
+using General;
+using General.Core;
+using ConnectionDesignFramework.Design;
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+    /// <summary>
+    /// Block shear Agv, case I: 2·t·(a_e7 + s_g2·(n_c − 1)). This is exactly twice the case II
+    /// value for the same inputs. For example, t = 10, a_e7 = 40, s_g2 = 80 and n_c = 3 give
+    /// 2·10·(40 + 160) = 4000.
+    /// </summary>
+    public class EqPlateBlockShearAgvTensionCaseI : EqEquation
+    {
+        /// <summary>
+        /// The leading 2 is written literally in both templates. It must change together with the
+        /// factor in Calc, or the log will disagree with the returned value.
+        /// </summary>
+        private static void WriteToLog(double TimesFactor, double t, double a_e7, double s_g2, double n_c, double Result)
+        {
+            if (MustApplyTimesFactor(TimesFactor))
+            {
+                AddEquationToLog("{6} = {7} * (2*{8}*({9} + {10}*({11} - 1))) = {7} * (2*{12}*({13} + {14}*({15} - 1))) = {5}{16}{5}", //TEQUATION
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, // 0-5
+                         NomenclatureMembers.DisplayName(31), // 6
+                         TimesFactor.ToSmartString(), //7
+                         NomenclatureMembers.DisplayName(564), //8
+                         NomenclatureMembers.DisplayName(17), // 9
+                         NomenclatureMembers.DisplayName(541), // 10
+                         NomenclatureMembers.DisplayName(367), // 11
+                         t.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 12
+                         a_e7.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 13
+                         s_g2.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 14
+                         n_c.ToSmartString(), // 15
+                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") // 16
+                    },
+                    "", EQuationPriority.High); // TEQUATION
+            }
+            else
+            {
+                AddEquationToLog("{6} = 2*{7}*({8} + {9}*({10} - 1)) = 2*{11}*({12} + {13}*({14} - 1)) = {5}{15}{5}", //TEQUATION
+                    new string[] { EquationStyles.SUBSCRIPT, EquationStyles.SUPERSCRIPT, EquationStyles.EQ_UNITS, EquationStyles.SYMBOL, EquationStyles.ITALIC, EquationStyles.BOLD, // 0-5
+                         NomenclatureMembers.DisplayName(31), // 6
+                         NomenclatureMembers.DisplayName(564), //7
+                         NomenclatureMembers.DisplayName(17), // 8
+                         NomenclatureMembers.DisplayName(541), // 9
+                         NomenclatureMembers.DisplayName(367), // 10
+                         t.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 11
+                         a_e7.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 12
+                         s_g2.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 13
+                         n_c.ToSmartString(), // 14
+                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") // 15
+                    },
+                    "", EQuationPriority.High); // TEQUATION
+
+            }
+        }
+
+        /// <summary>
+        /// With n_c = 1 the s_g2 term drops out, leaving 2·t·a_e7. An n_c below 1 subtracts s_g2
+        /// and can make the area negative.
+        /// </summary>
+        public static double Calc(double TimesFactor, double t, double a_e7, double s_g2, double n_c)
+        {
+            double Result = TimesFactor * (2 * t * (a_e7 + s_g2 * (n_c - 1)));
+
+            if (IsLogginActive())
+            {
+                WriteToLog(TimesFactor, t, a_e7, s_g2, n_c, Result);
+            }
+
+            return Result;
+        }
+
+        /// <summary>
+        /// Unscaled form, logged with a factor of 1.
+        /// </summary>
+        public static double Calc(double t, double a_e7, double s_g2, double n_c)
+        {
+            double Result = 2 * t * (a_e7 + s_g2 * (n_c - 1));
+
+            if (IsLogginActive())
+            {
+                WriteToLog(1, t, a_e7, s_g2, n_c, Result);
+            }
+
+            return Result;
+        }
+    }
+}
