@@ -49,6 +49,11 @@ namespace DxfDrawing
             return value1.ToString(GetFormat(qty.Value, qty.Tolerance().Value));
         }
 
+        public static string ToSmartStringDXF(this double value)
+        {
+            return value.ToSmartStringDXF(DataType.Length);
+        }
+
         public static string ToSmartStringDXF(this Quantity qty)
         {
             return qty.ToString(GetFormat(qty.Value, qty.Tolerance().Value), false);

@@ -785,7 +785,7 @@ namespace JalsaLia.BS5950_00.DesignCode
             // example, a = 400 gives 120 mm.
             double va = 90 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm;   // 'BS 5950-1 (2000)
 
-            if (Support.Shape == ConnectionDesignFramework.Database.SectionShapes.RectangularHollowSection)
+            if (Support.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
             {
                 // LongSideOnBeam selects dimension a, otherwise b.
                 if (LongSideOnBeam)

@@ -506,7 +506,7 @@ namespace JalsaLia.BS5950_00.DesignCode
         public double GetMaximumConnectorLengthOnBeam(double SectionDepth, double SectionK, double CopedTop, double CopedBot)
         {
             // A middle position ignores the top edge distance, so 0 is passed for it.
-            return GetMaximumConnectorLengthOnBeam(SectionDepth, 0, SectionK, CopedTop, CopedBot, ConnectionPosition.Middle);
+            return GetMaximumConnectorLengthOnBeam(SectionDepth, 0, SectionK, CopedTop, CopedBot, ConnectionPosition.CenterLocated);
         }
 
 
@@ -517,13 +517,13 @@ namespace JalsaLia.BS5950_00.DesignCode
         {
             switch (Position)
             {
-                case ConnectionPosition.Top:
+                case ConnectionPosition.TopLocated:
                     // A top position uses the distance to the top edge in place of the top cope.
                     // The bottom cope still applies.
                     return EqMaxConnectorLengthLocationTop.Calc(SectionDepth, TopDistToEdge, CopedBot, SectionK);
 
-                case ConnectionPosition.Middle:
-                case ConnectionPosition.Bottom:
+                case ConnectionPosition.CenterLocated:
+                case ConnectionPosition.BottomLocated:
                     return EqMaxConnectorLength.Calc(SectionDepth, CopedTop, SectionK, CopedBot);
                 default:
                     // Positions that are not recognised are treated as an uncoped middle

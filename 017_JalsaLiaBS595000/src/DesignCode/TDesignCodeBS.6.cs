@@ -372,7 +372,7 @@ namespace JalsaLia.BS5950_00.DesignCode
 
         public double OutermostBoltForceDueToMoment(double Fv, double a, double Zbg)
         {
-            return Equations.EqOutermostBoltForceDueToMoment.Calc(Fv, a, Zbg);            
+            return Equations.EqBoltOutermostForceDueToMoment.Calc(Fv, a, Zbg);            
         }
 
         public double ElasticSectionModulusOfBoltGroup(int n, double p)
@@ -387,11 +387,11 @@ namespace JalsaLia.BS5950_00.DesignCode
 
         public double OutermostBoltVerticalForceDueToMoment(double M, double x, double Ibg)
         {
-            return Equations.EqOutermostBoltVerticalForceDueToMoment.Calc(M, x, Ibg);   
+            return Equations.EqBoltOutermostVerticalForceDueToMoment.Calc(M, x, Ibg);   
         }
         public double OutermostBoltHorizontalForceDueToMoment(double M, double y, double Ibg)
         {
-            return Equations.EqOutermostBoltHorizontalForceDueToMoment.Calc(M, y, Ibg);   
+            return Equations.EqBoltOutermostHorizontalForceDueToMoment.Calc(M, y, Ibg);   
         }
 
         public double BeamWebShearForceAtBC(double Fv, double Pv, double Pvbc)

@@ -118,7 +118,7 @@ namespace JalsaLia.BS5950_00.DesignCode
                 case HoleTypes.Sloted_H:
                 case HoleTypes.Sloted_V:
                     return 0.7;
-                case HoleTypes.Lug:
+                case HoleTypes.LongSlot:
                 case HoleTypes.Countersunk:
                     return 0.5;
                 default:
@@ -132,11 +132,11 @@ namespace JalsaLia.BS5950_00.DesignCode
         {
             switch (Grade)
             {
-                case BoltGrade.Grade_4_6:
+                case BoltGrade.CLASS_4_6:
                     return (400 * GlobalUnitSystem.Force.N / (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm));
-                case BoltGrade.Grade_8_8:
+                case BoltGrade.CLASS_8_8:
                     return 800 * GlobalUnitSystem.Force.N / (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm);
-                case BoltGrade.Grade_10_9:
+                case BoltGrade.CLASS_10_9:
                     return 1000 * GlobalUnitSystem.Force.N /
                            (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm);
                 // Any grade not listed here, including 12.9 and Class 5, is given 1000 N/mm². The
@@ -152,11 +152,11 @@ namespace JalsaLia.BS5950_00.DesignCode
         {
             switch (boltGrade)
             {
-                case BoltGrade.Grade_4_6:
+                case BoltGrade.CLASS_4_6:
                     return 240 * GlobalUnitSystem.Force.N / (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm);
-                case BoltGrade.Grade_8_8:
+                case BoltGrade.CLASS_8_8:
                     return 640 * GlobalUnitSystem.Force.N / (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm);
-                case BoltGrade.Grade_10_9:
+                case BoltGrade.CLASS_10_9:
                     return 900 * GlobalUnitSystem.Force.N / (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm);
                 // Unlisted grades use 900 N/mm², the same as 10.9.
                 default:
@@ -170,11 +170,11 @@ namespace JalsaLia.BS5950_00.DesignCode
         {
             switch (Grade)
             {
-                case BoltGrade.Grade_4_6:
+                case BoltGrade.CLASS_4_6:
                     return 160 * GlobalUnitSystem.Force.N / (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm);
-                case BoltGrade.Grade_8_8:
+                case BoltGrade.CLASS_8_8:
                     return 375 * GlobalUnitSystem.Force.N / (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm);
-                case BoltGrade.Grade_10_9:
+                case BoltGrade.CLASS_10_9:
                     return 400 * GlobalUnitSystem.Force.N / (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm);
                 case BoltGrade.Grade_12_9:
                     // The diameter is divided by mm to give a plain number of millimetres. The 24
@@ -204,11 +204,11 @@ namespace JalsaLia.BS5950_00.DesignCode
         {
             switch (boltGrade)
             {
-                case BoltGrade.Grade_4_6:
+                case BoltGrade.CLASS_4_6:
                     return 240 * GlobalUnitSystem.Force.N / (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm);
-                case BoltGrade.Grade_8_8:
+                case BoltGrade.CLASS_8_8:
                     return 560 * GlobalUnitSystem.Force.N / (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm);
-                case BoltGrade.Grade_10_9:
+                case BoltGrade.CLASS_10_9:
                     return 700 * GlobalUnitSystem.Force.N / (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm);
                 case BoltGrade.Grade_12_9:
                     if (boldDiameter / (double)GlobalUnitSystem.Length.mm < 24 + MathEx.ZERO)
@@ -232,12 +232,12 @@ namespace JalsaLia.BS5950_00.DesignCode
         {
             switch (boltGrade)
             {
-                case BoltGrade.Grade_4_6:
+                case BoltGrade.CLASS_4_6:
                     return 460 * GlobalUnitSystem.Force.N / (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm);
-                case BoltGrade.Grade_8_8:
+                case BoltGrade.CLASS_8_8:
                     return 1000 * GlobalUnitSystem.Force.N /
                            (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm);
-                case BoltGrade.Grade_10_9:
+                case BoltGrade.CLASS_10_9:
                     return 1300 * GlobalUnitSystem.Force.N /
                            (GlobalUnitSystem.Length.mm * GlobalUnitSystem.Length.mm);
                 case BoltGrade.Grade_12_9:
@@ -322,7 +322,7 @@ namespace JalsaLia.BS5950_00.DesignCode
                 case HoleTypes.Sloted_H:
                 case HoleTypes.Sloted_V:
                     return 0.85;
-                case HoleTypes.Lug:
+                case HoleTypes.LongSlot:
                     return !IsPerpendicular ? 0.7 : 0.85;
                 default:
                     return 1;
@@ -337,7 +337,7 @@ namespace JalsaLia.BS5950_00.DesignCode
                 case HoleTypes.Sloted_H:
                 case HoleTypes.Sloted_V:
                     return 1.1;
-                case HoleTypes.Lug:
+                case HoleTypes.LongSlot:
                     // A Lug hole loaded along its length uses CONST_U_LTB (0.9) instead of 1.1.
                     // Every other case uses 1.1.
                     return !IsPerpendicular ? CONST_U_LTB : 1.1;
@@ -445,7 +445,7 @@ namespace JalsaLia.BS5950_00.DesignCode
                     return boltDiameter + holeIncrement2;
                 case HoleTypes.Sloted_V:
                     return boltDiameter + holeIncrement3;
-                case HoleTypes.Lug:
+                case HoleTypes.LongSlot:
                     return boltDiameter + holeIncrement4;
                 case HoleTypes.Countersunk:
                     return boltDiameter + holeIncrement5;

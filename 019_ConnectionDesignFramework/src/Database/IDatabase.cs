@@ -213,6 +213,11 @@ namespace ConnectionDesignFramework.Database
         Grade_HSBeam_A490 = 21,
         Grade_TU_A325 = 22,
         Grade_TU_A490 = 23,
+        Grade_12_9 = 24,
+        Grade_Class_5 = 25,
+        Grade8_8CR = 26,
+        Grade10_9CR = 27,
+        Grade4_6S = 28
     }
 
     [ComVisible(true)]
@@ -302,7 +307,20 @@ namespace ConnectionDesignFramework.Database
         ROUND_BAR,
         Angle2Reversed,
         WideFlangeShape,
-        MixedShape
+        MixedShape,
+        SectionLeftI,
+        SectionRightI,
+        RectangularBuiltUp,
+        CIWBuiltUp,
+        Shape_XSection,
+        Unclassified,
+        Rolled,
+        BPlate,
+        HFromShape,
+        ProcessedI,
+        ProcessedH,
+        TWFLToWide,
+        TWTToWide
     }
 
     [ComVisible(true)]

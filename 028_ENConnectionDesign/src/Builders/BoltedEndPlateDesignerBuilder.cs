@@ -246,10 +246,10 @@ namespace ENConnectionDesign.Builders
                 case WebStiffenerType.SupplementaryWebPlates:
                     panelZoneDesigner.SupplementaryWebPlatesDesigner = CreateSupplementaryWebPlatesDesigner();
                     break;
-                case WebStiffenerType.DiagonalStiffener:
+                case WebStiffenerType.Diagonal:
                     panelZoneDesigner.DiagonalStiffenerDesigner = CreateDiagonalStiffenerDesigner();
                     break;
-                case WebStiffenerType.MorrisStiffener:
+                case WebStiffenerType.Morris:
                     panelZoneDesigner.MorrisStiffenerDesigner = CreateMorrisStiffenerDesigner();
                     break;
             }

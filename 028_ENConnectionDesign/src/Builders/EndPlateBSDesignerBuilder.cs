@@ -81,7 +81,7 @@ namespace ENConnectionDesign.Builders
         private MemberHSSInfo GetMemberInfo()
         {
             // Any rotation other than Degree0 is treated as Degree90.
-            return new MemberHSSInfo(m_joint.BeamSection, m_joint.BeamMaterial, m_joint.BeamRotation == SectionRotationAngle.Degree0 ? SteelFrameConnectionElements.Rotation.Degree0 : SteelFrameConnectionElements.Rotation.Degree90);
+            return new MemberHSSInfo(m_joint.BeamSection, m_joint.BeamMaterial, m_joint.BeamRotation == SectionRotationAngle.Angle_0 ? SteelFrameConnectionElements.Rotation.Degree0 : SteelFrameConnectionElements.Rotation.Degree90);
         }
 
         public EndPlateBSDesignerBuilder(EndPlateBSJoint joint,

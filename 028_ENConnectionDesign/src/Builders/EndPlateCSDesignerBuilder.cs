@@ -98,7 +98,7 @@ namespace ENConnectionDesign.Builders
         private RSupportInfo GetSupportInfo()
         {
             // The column always stands as the support, tagged as a beam-column splice joint type.
-            return new RSupportInfo(mJoint.ColumnSection, mJoint.ColumnMaterial, JointType.BeamColumnSplice);
+            return new RSupportInfo(mJoint.ColumnSection, mJoint.ColumnMaterial, JointType.ColumnSplice);
         }
     }
 }

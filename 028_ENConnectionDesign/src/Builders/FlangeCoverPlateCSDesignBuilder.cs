@@ -33,7 +33,7 @@ namespace ENConnectionDesign.Builders
 
         private SectionIInfo GetBottomColumnSectionInfo()
         {
-            return new SectionIInfo(m_joint.BottomColumnSection, BuiltUpIFlangePosition.Top);
+            return new SectionIInfo(m_joint.BottomColumnSection, BuiltUpIFlangePosition.TopFlange);
         }
 
         private double GetTopPackingThickness()
@@ -249,7 +249,7 @@ namespace ENConnectionDesign.Builders
                     // The bottom column always uses the Top flange position here, as it does in
                     // GetBottomColumnSectionInfo. CreateBottomMemberDesignInfo uses the joint's
                     // BottomColumnFlangePosition instead.
-                    var sectionInfo = new SectionIInfo(m_joint.BottomColumnSection, BuiltUpIFlangePosition.Top);
+                    var sectionInfo = new SectionIInfo(m_joint.BottomColumnSection, BuiltUpIFlangePosition.TopFlange);
                     sectionDimensions = new SectionDimensionsInfo(sectionInfo.d, sectionInfo.bfTop, sectionInfo.bfBot, sectionInfo.tfTop, sectionInfo.tfBot, sectionInfo.kTop, sectionInfo.kBot, sectionInfo.k1, sectionInfo.tw, sectionInfo.T);
                     sectionProperties = new SectionPropertiesInfo(SectionShapes.I, sectionInfo.Area, sectionInfo.Ixx, sectionInfo.Iyy, sectionInfo.SxxTop, sectionInfo.SxxBot, sectionInfo.SyyTop, sectionInfo.SyyBot, sectionInfo.Zxx, sectionInfo.Zyy);
                 }

@@ -1637,7 +1637,7 @@ namespace ENConnectionDesign.Connections
 			// SpaH2 applies only to the four-column layout. With the default of 2 columns it stays
 			// inactive.
 			case 70: return BoltColumns == 4;
-			case 72: return EndPlateBoltsBoltHT == HoleTypes.ShortSlotted || EndPlateBoltsBoltHT == HoleTypes.LongSlotted;
+			case 72: return EndPlateBoltsBoltHT == HoleTypes.ShortSlot || EndPlateBoltsBoltHT == HoleTypes.LongSlot;
 			case 74: return BEPlateType != ExtendedPlateConfiguration.Flush;
 			case 76: return BEPlateType != ExtendedPlateConfiguration.Flush;
 			// Row spacing matters only when there are at least two rows. For example, 1 inner top

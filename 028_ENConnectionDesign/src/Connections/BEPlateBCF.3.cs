@@ -173,7 +173,7 @@ namespace ENConnectionDesign.Connections
                     return 0;
                 if (mDatabase.Sections[MiniHaunchSection] == null)
                     return 1;
-                if (!MatchesShape(MiniHaunchSection, SectionShapes.I, SectionShapes.Rectangular))
+                if (!MatchesShape(MiniHaunchSection, SectionShapes.I, SectionShapes.HSS_RECT))
                     return 20;
                 break;
             case 48:
@@ -190,7 +190,7 @@ namespace ENConnectionDesign.Connections
                 if (mDatabase.Sections[HaunchSection] == null)
                     return 1;
                 if (!MatchesShape(HaunchSection, SectionShapes.I) &&
-                    !MatchesShape(HaunchSection, SectionShapes.Rectangular))
+                    !MatchesShape(HaunchSection, SectionShapes.HSS_RECT))
                     return 20;
                 break;
             case 51:
@@ -232,7 +232,7 @@ namespace ENConnectionDesign.Connections
                     return 0;
                 if (mDatabase.Sections[LeftMiniHaunchSection] == null)
                     return 1;
-                if (!MatchesShape(LeftMiniHaunchSection, SectionShapes.I, SectionShapes.Rectangular))
+                if (!MatchesShape(LeftMiniHaunchSection, SectionShapes.I, SectionShapes.HSS_RECT))
                     return 20;
                 break;
             case 62:
@@ -249,7 +249,7 @@ namespace ENConnectionDesign.Connections
                 if (mDatabase.Sections[LeftHaunchSection] == null)
                     return 1;
                 if (!MatchesShape(LeftHaunchSection, SectionShapes.I) &&
-                    !MatchesShape(LeftHaunchSection, SectionShapes.Rectangular))
+                    !MatchesShape(LeftHaunchSection, SectionShapes.HSS_RECT))
                     return 20;
                 break;
             case 65:

@@ -2345,7 +2345,7 @@ namespace ENConnectionDesign.Connections
 
     public bool BasePlateShapeHSSCalvalin_Visible()
     {
-      return MatchesShape(ColumnSection, SectionShapes.CircularHSS);
+      return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
     }
 
     public bool BasePlateShapeCEN_Visible()

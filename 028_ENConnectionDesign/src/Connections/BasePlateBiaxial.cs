@@ -511,8 +511,8 @@ namespace ENConnectionDesign.Connections
                 case 56: return (BasePlateDesignAxis == BasePlateDesignAxisOption.DesignAxisY || BasePlateDesignAxis == BasePlateDesignAxisOption.BothDesignAxis);
                 // A circular column has no connection type choice, and the channel stiffener
                 // section also requires stiffeners on both sides.
-                case 57: return !MatchesShape(ColumnSection, SectionShapes.Circular);
-                case 58: return !MatchesShape(ColumnSection, SectionShapes.Circular) && BasePlateConnectionType == BasePlateType.StiffenerBoth;
+                case 57: return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+                case 58: return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && BasePlateConnectionType == BasePlateType.StiffenerBoth;
                 // Each plate offset is hidden for the support positions listed here. Both offsets
                 // are hidden for a plate on top of a centred pedestal.
                 case 60: return BasePlateLocation != BasePlateLocationOnSupport.OnTopOfCenteredPedestal &&
@@ -522,15 +522,15 @@ namespace ENConnectionDesign.Connections
                                 BasePlateLocation != BasePlateLocationOnSupport.RightOfCenteredPedestal &&
                                 BasePlateLocation != BasePlateLocationOnSupport.BottomOfCenteredPedestal;
                 case 69: return OverrideConcreteAreaPlateAreaRatio;
-                case 71: return ShearKeyType == ShearKeyType.ShearLug;
-                case 72: return ShearKeyType == ShearKeyType.ShearLug;
-                case 73: return ShearKeyType == ShearKeyType.ShearLug;
-                case 74: return ShearKeyType == ShearKeyType.ShearLug && !ConsiderShearLugWidthAsBasePlate;
-                case 75: return ShearKeyType == ShearKeyType.ShearLug;
-                case 76: return ShearKeyType == ShearKeyType.ShearLug;
-                case 77: return ShearKeyType == ShearKeyType.ShearLug;
-                case 78: return ShearKeyType == ShearKeyType.ShearLug && ShearLugWeldType == WeldTypeDraw.WeldAnglePlanView;
-                case 79: return ShearKeyType == ShearKeyType.ShearLug && ShearLugWeldType == WeldTypeDraw.WeldAnglePlanView;
+                case 71: return ShearKeyType == ShearKeyType.Lug;
+                case 72: return ShearKeyType == ShearKeyType.Lug;
+                case 73: return ShearKeyType == ShearKeyType.Lug;
+                case 74: return ShearKeyType == ShearKeyType.Lug && !ConsiderShearLugWidthAsBasePlate;
+                case 75: return ShearKeyType == ShearKeyType.Lug;
+                case 76: return ShearKeyType == ShearKeyType.Lug;
+                case 77: return ShearKeyType == ShearKeyType.Lug;
+                case 78: return ShearKeyType == ShearKeyType.Lug && ShearLugWeldType == WeldTypeDraw.WeldAnglePlanView;
+                case 79: return ShearKeyType == ShearKeyType.Lug && ShearLugWeldType == WeldTypeDraw.WeldAnglePlanView;
                 case 80: return ShearKeyType == ShearKeyType.ShearStud;
                 case 81: return ShearKeyType == ShearKeyType.ShearStud;
                 case 82: return ShearKeyType == ShearKeyType.ShearStud;
@@ -1581,8 +1581,8 @@ namespace ENConnectionDesign.Connections
         }
 
         public bool BasePlateShapeIWithoutStiffener_Visible() => MatchesShape(ColumnSection, SectionShapes.IWideFlange) || MatchesShape(ColumnSection, SectionShapes.T);
-        public bool BasePlateShapeHSSRectWithoutStiffener_Visible() => MatchesShape(ColumnSection, SectionShapes.Rectangular);
-        public bool BasePlateShapeHSSCalvalin_Visible() => MatchesShape(ColumnSection, SectionShapes.Circular);
+        public bool BasePlateShapeHSSRectWithoutStiffener_Visible() => MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
+        public bool BasePlateShapeHSSCalvalin_Visible() => MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
         public bool BasePlateShapeCEN_Visible() => MatchesShape(ColumnSection, SectionShapes.C);        
         /// <summary>
         /// Reports every reason the model joint cannot use this connection, not just the first.

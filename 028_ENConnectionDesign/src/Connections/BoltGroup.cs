@@ -657,7 +657,7 @@ namespace ENConnectionDesign.Connections
       LeH = Quantity.ParsePersistenceString("2 in");
       Lev = Quantity.ParsePersistenceString("2 in");
       Staggered = false;
-      ShearPlanes = SteelFrameConnectionElements.ShearPlanes.Single;
+      ShearPlanes = SteelFrameConnectionElements.ShearPlanes.One;
       PlateMaterial1 = mDatabase.Materials.DefaultSteel.Name;
       PlateThickness1 = Quantity.ParsePersistenceString("0.5 in");
       HoleType1 = SteelFrameConnectionElements.HoleTypes.Standard;

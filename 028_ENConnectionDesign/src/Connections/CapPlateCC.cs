@@ -405,7 +405,7 @@ namespace ENConnectionDesign.Connections
                         return 1;
                     // The beam accepts only the Rectangular shape family. The column below also
                     // accepts HSS.
-                    if(!MatchesShape(BeamSection, SectionShapes.Rectangular))
+                    if(!MatchesShape(BeamSection, SectionShapes.HSS_RECT))
                         return 8;
                     break;
                 }
@@ -427,7 +427,7 @@ namespace ENConnectionDesign.Connections
                         return 1;
                     // A column passing this check is either Rectangular or HSS. The four *_Visible
                     // methods and IsActive(41) rely on exactly these two families.
-                    if(!MatchesShape(ColumnSection, SectionShapes.Rectangular, SectionShapes.HSS))
+                    if(!MatchesShape(ColumnSection, SectionShapes.HSS_RECT, SectionShapes.HSS))
                         return 7;
                     break;
                 }
@@ -1258,7 +1258,7 @@ namespace ENConnectionDesign.Connections
             // The four *_Visible methods split the valid column shapes (Rectangular or HSS) by
             // BuiltUp, so at most one of them is true. All four are false when the column matches
             // neither shape.
-            return MatchesShape(ColumnSection, SectionShapes.Rectangular) && BuiltUp;
+            return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BuiltUp;
         }
 
         /// <summary>
@@ -1267,7 +1267,7 @@ namespace ENConnectionDesign.Connections
         /// <returns></returns>
         public bool CnxCapPlateEN_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.Rectangular) && !BuiltUp;
+            return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && !BuiltUp;
         }
 
         /// <summary>

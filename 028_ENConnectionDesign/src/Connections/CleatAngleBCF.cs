@@ -101,8 +101,8 @@ namespace ENConnectionDesign.Connections
 			this.SlopeAngle = 0;
 			this.ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
 			this.Setback = Quantity.ParsePersistenceString("10 mm");
-			this.BeamFlangePosition = BuiltUpIFlangePosition.Bottom;
-			this.Rotation = SectionRotationAngle.ZeroDeg;
+			this.BeamFlangePosition = BuiltUpIFlangePosition.BottomFlange;
+			this.Rotation = SectionRotationAngle.Angle_0;
 			this.Dc1 = Quantity.ParsePersistenceString("0 mm");
 			this.Ct = Quantity.ParsePersistenceString("0 mm");
 			this.Dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -110,7 +110,7 @@ namespace ENConnectionDesign.Connections
 			this.SupportSection = mDatabase.Sections.DefaultI.Name;
 			this.SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			this.ColumnEnd = false;
-			this.SupportFlangePosition = BuiltUpIFlangePosition.Bottom;
+			this.SupportFlangePosition = BuiltUpIFlangePosition.BottomFlange;
 			// Defaults describe a double bolted angle below the top edge: one bolt column, two
 			// rows at 70 mm pitch, and 40 mm edge distances on both legs.
 			this.Double = true;
@@ -962,14 +962,14 @@ namespace ENConnectionDesign.Connections
 					// The slot direction applies only to oversized or slotted holes on a bolted
 					// leg. Standard holes hide it.
 					return BeamPlateBoltsBolted == ConnectionTypes.Bolted &&
-						(BeamPlateBoltsBoltHT == HoleTypes.Oversized || BeamPlateBoltsBoltHT == HoleTypes.Slotted);
+						(BeamPlateBoltsBoltHT == HoleTypes.Oversize || BeamPlateBoltsBoltHT == HoleTypes.Slotted);
 
 				case 72:
 					return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
 
 				case 73:
 					return BeamPlateBoltsBolted == ConnectionTypes.Bolted &&
-						(BeamSidePlateBoltHT == HoleTypes.Oversized || BeamSidePlateBoltHT == HoleTypes.Slotted);
+						(BeamSidePlateBoltHT == HoleTypes.Oversize || BeamSidePlateBoltHT == HoleTypes.Slotted);
 
 				case 74:
 					return (false);
@@ -994,14 +994,14 @@ namespace ENConnectionDesign.Connections
 
 				case 81:
 					return SupportPlateBoltsBolted == ConnectionTypes.Bolted &&
-						(SupportPlateBoltsBoltHT == HoleTypes.Oversized || SupportPlateBoltsBoltHT == HoleTypes.Slotted);
+						(SupportPlateBoltsBoltHT == HoleTypes.Oversize || SupportPlateBoltsBoltHT == HoleTypes.Slotted);
 
 				case 82:
 					return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
 
 				case 83:
 					return SupportPlateBoltsBolted == ConnectionTypes.Bolted &&
-						(SupSidePlateBoltHT == HoleTypes.Oversized || SupSidePlateBoltHT == HoleTypes.Slotted);
+						(SupSidePlateBoltHT == HoleTypes.Oversize || SupSidePlateBoltHT == HoleTypes.Slotted);
 
 				default:
 					return (base.IsActive(ID));
@@ -1378,7 +1378,7 @@ namespace ENConnectionDesign.Connections
 			joint.SupportConnectionType = SupportPlateBoltsBolted;
 			// These values are fixed for this connection type and not user inputs. The support leg
 			// always has one bolt column, and the long side of the angle is never on the beam.
-			joint.SupportPositionType = JointType.ColumnFlange;
+			joint.SupportPositionType = JointType.BeamToColumnFlange;
 			joint.AngleSupportNcol = 1;
 			joint.ShortSideOnBeam = false;
 			joint.BeamSection = mDatabase.Sections[BeamSection];

@@ -486,8 +486,8 @@ namespace ENConnectionDesign.Connections
             SlopeAngle = 0d;
             ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
             Setback = Quantity.ParsePersistenceString("10 mm");
-            BeamFlangePosition = BuiltUpIFlangePosition.TOP;
-            Rotation = SectionRotationAngle.Zero;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Quantity.ParsePersistenceString("0 mm");
             Ct = Quantity.ParsePersistenceString("0 mm");
             Dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -495,13 +495,13 @@ namespace ENConnectionDesign.Connections
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnEnd = false;
-            SupportFlangePosition = BuiltUpIFlangePosition.TOP;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
             Double = true;
             Angle = mDatabase.Sections.DefaultL.Name;
             CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
             PosC = ConnectionPosition.Web;
             DistTopEdge = Quantity.ParsePersistenceString("80 mm");
-            BeamPlateBoltsBolted = ConnectionTypes.BOLTEDCONNECTION;
+            BeamPlateBoltsBolted = ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             // One column of two rows, which is the minimum that HasError accepts (Ncol at least 1,
             // Nrow at least 2).
@@ -511,19 +511,19 @@ namespace ENConnectionDesign.Connections
             BeamPlateBoltsSpaV = Quantity.ParsePersistenceString("70 mm");
             BeamSidePlateLev = Quantity.ParsePersistenceString("40 mm");
             BeamSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
-            BeamPlateBoltsBoltHT = HoleTypes.CIRCULARSTANDARDHOLE;
+            BeamPlateBoltsBoltHT = HoleTypes.Standard;
             BeamPlateBoltsBoltVertSlot = SlotDirection.VERTICALSLOT;
-            BeamSidePlateBoltHT = HoleTypes.CIRCULARSTANDARDHOLE;
+            BeamSidePlateBoltHT = HoleTypes.Standard;
             BeamSidePlateBoltVertSlot = SlotDirection.VERTICALSLOT;
-            SupportPlateBoltsBolted = ConnectionTypes.BOLTEDCONNECTION;
+            SupportPlateBoltsBolted = ConnectionTypes.Bolted;
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             SupportPlateBoltsNrow = 2;
             SupportPlateBoltsSpaV = Quantity.ParsePersistenceString("70 mm");
             SupSidePlateLev = Quantity.ParsePersistenceString("40 mm");
             SupSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
-            SupportPlateBoltsBoltHT = HoleTypes.CIRCULARSTANDARDHOLE;
+            SupportPlateBoltsBoltHT = HoleTypes.Standard;
             SupportPlateBoltsBoltVertSlot = SlotDirection.VERTICALSLOT;
-            SupSidePlateBoltHT = HoleTypes.CIRCULARSTANDARDHOLE;
+            SupSidePlateBoltHT = HoleTypes.Standard;
             SupSidePlateBoltVertSlot = SlotDirection.VERTICALSLOT;
         }
 
@@ -718,10 +718,10 @@ namespace ENConnectionDesign.Connections
                 case Variables.BeamSection:
                     if (String.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (mDatabase.Sections[BeamSection] == null) return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.SHAPE_I, SectionShapes.SHAPE_H)) return 45;
-                    if ((!(Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.SHAPE_I)) &&
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.SHAPE_H)) return 45;
+                    if ((!(Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) &&
                         !(Math.Abs(SkewAngle) < 1d)) ||
-                        (!(Math.Abs(SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.SHAPE_I)) &&
+                        (!(Math.Abs(SlopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I)) &&
                         !(Math.Abs(SlopeAngle) < 1d)))
                         return 46;
                     break;
@@ -747,7 +747,7 @@ namespace ENConnectionDesign.Connections
                     if (!(Setback.ToDouble() >= 0.0d)) return 5;
                     break;
                 case Variables.BeamFlangePosition:
-                    if (!MatchesShape(BeamSection, SectionShapes.SHAPE_I)) return 2;
+                    if (!MatchesShape(BeamSection, SectionShapes.I)) return 2;
                     break;
                 case Variables.Dc1:
                     if (!(Dc1.ToDouble() >= 0.0d)) return 5;
@@ -764,7 +764,7 @@ namespace ENConnectionDesign.Connections
                 case Variables.SupportSection:
                     if (String.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (mDatabase.Sections[SupportSection] == null) return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.SHAPE_I, SectionShapes.SHAPE_RECT_HSS)) return 7;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT)) return 7;
                     break;
                 case Variables.SupportPlateMaterial:
                     if (String.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;
@@ -813,8 +813,8 @@ namespace ENConnectionDesign.Connections
                     // Valid pairings are an I-shaped support with any connection type, or a
                     // rectangular hollow support with a welded connection. A bolted connection to
                     // a hollow section gives 12, and so does any other support shape.
-                    if (!(MatchesShape(SupportSection, SectionShapes.SHAPE_RECT_HSS) && SupportPlateBoltsBolted == ConnectionTypes.WELDEDCONNECTION) &&
-                        !MatchesShape(SupportSection, SectionShapes.SHAPE_I))
+                    if (!(MatchesShape(SupportSection, SectionShapes.HSS_RECT) && SupportPlateBoltsBolted == ConnectionTypes.Welded) &&
+                        !MatchesShape(SupportSection, SectionShapes.I))
                         return 12;
                     break;
                 case Variables.SupportPlateBoltsBolt:
@@ -978,7 +978,7 @@ namespace ENConnectionDesign.Connections
                 case Variables.SkewAngle:
                     return false;
                 case Variables.SlopeAngle:
-                    return MatchesShape(BeamSection, SectionShapes.SHAPE_I);
+                    return MatchesShape(BeamSection, SectionShapes.I);
                 case Variables.BeamFlangePosition:
                     return false;
                 case Variables.Rotation:
@@ -992,57 +992,57 @@ namespace ENConnectionDesign.Connections
                 case Variables.BeamPlateBoltsBolted:
                     return false;
                 case Variables.BeamPlateBoltsBolt:
-                    return BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case Variables.BeamPlateBoltsNcol:
-                    return BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case Variables.BeamPlateBoltsNrow:
-                    return BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 // Horizontal bolt spacing only exists with more than one bolt column. With Ncol =
                 // 1 it is inactive and ignored.
                 case Variables.BeamPlateBoltsSpaH:
 
-                    return BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION && BeamPlateBoltsNcol > 1;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted && BeamPlateBoltsNcol > 1;
                 case Variables.BeamPlateBoltsSpaV:
-                    return BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case Variables.BeamSidePlateLev:
-                    return BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case Variables.BeamSidePlateLeh:
-                    return BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case Variables.BeamPlateBoltsBoltHT:
-                    return BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case Variables.BeamPlateBoltsBoltVertSlot:
                     // Slot direction matters only for slotted holes, short or long. A standard
                     // circular hole keeps the stored direction without using it.
-                    return BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION &&
-                        (BeamPlateBoltsBoltHT == HoleTypes.SLOTTEDSHORTHOLE || BeamPlateBoltsBoltHT == HoleTypes.SLOTTEDLONGHOLE);
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted &&
+                        (BeamPlateBoltsBoltHT == HoleTypes.ShortSlot || BeamPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case Variables.BeamSidePlateBoltHT:
-                    return BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case Variables.BeamSidePlateBoltVertSlot:
-                    return BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION &&
-                        (BeamSidePlateBoltHT == HoleTypes.SLOTTEDSHORTHOLE || BeamSidePlateBoltHT == HoleTypes.SLOTTEDLONGHOLE);
+                    return BeamPlateBoltsBolted == ConnectionTypes.Bolted &&
+                        (BeamSidePlateBoltHT == HoleTypes.ShortSlot || BeamSidePlateBoltHT == HoleTypes.LongSlot);
 
                 case Variables.SupportPlateBoltsBolted:
                     return false;
                 case Variables.SupportPlateBoltsBolt:
-                    return SupportPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case Variables.SupportPlateBoltsNrow:
-                    return SupportPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case Variables.SupportPlateBoltsSpaV:
-                    return SupportPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case Variables.SupSidePlateLev:
-                    return SupportPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case Variables.SupSidePlateLeh:
-                    return SupportPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case Variables.SupportPlateBoltsBoltHT:
-                    return SupportPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case Variables.SupportPlateBoltsBoltVertSlot:
-                    return SupportPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION &&
-                        (SupportPlateBoltsBoltHT == HoleTypes.SLOTTEDSHORTHOLE || SupportPlateBoltsBoltHT == HoleTypes.SLOTTEDLONGHOLE);
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted &&
+                        (SupportPlateBoltsBoltHT == HoleTypes.ShortSlot || SupportPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case Variables.SupSidePlateBoltHT:
-                    return SupportPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION;
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case Variables.SupSidePlateBoltVertSlot:
-                    return SupportPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION &&
-                        (SupSidePlateBoltHT == HoleTypes.SLOTTEDSHORTHOLE || SupSidePlateBoltHT == HoleTypes.SLOTTEDLONGHOLE);
+                    return SupportPlateBoltsBolted == ConnectionTypes.Bolted &&
+                        (SupSidePlateBoltHT == HoleTypes.ShortSlot || SupSidePlateBoltHT == HoleTypes.LongSlot);
                 default:
                     return base.IsActive(ID);
             }
@@ -1803,10 +1803,10 @@ namespace ENConnectionDesign.Connections
             if (Joint.Column != null) SupportFlangePosition = Joint.Column.FlangePosition;
         }
 
-        public Boolean ENCleatDoubleAngle_Visible() { return Double && BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION; }
-        public Boolean ENCleatSingleAngle_Visible() { return !Double && BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION; }
-        public Boolean ENCleatAngleBCW_Visible() { return MatchesShape(SupportSection, SectionShapes.SHAPE_I) && BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION; }
-        public Boolean ENCleatAngleRHSBCW_Visible() { return MatchesShape(SupportSection, SectionShapes.SHAPE_RECT_HSS) && BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION; }
+        public Boolean ENCleatDoubleAngle_Visible() { return Double && BeamPlateBoltsBolted == ConnectionTypes.Bolted; }
+        public Boolean ENCleatSingleAngle_Visible() { return !Double && BeamPlateBoltsBolted == ConnectionTypes.Bolted; }
+        public Boolean ENCleatAngleBCW_Visible() { return MatchesShape(SupportSection, SectionShapes.I) && BeamPlateBoltsBolted == ConnectionTypes.Bolted; }
+        public Boolean ENCleatAngleRHSBCW_Visible() { return MatchesShape(SupportSection, SectionShapes.HSS_RECT) && BeamPlateBoltsBolted == ConnectionTypes.Bolted; }
         /// <summary>
         /// Top-only notch: both top cope dimensions are positive and the bottom cope is not
         /// complete. The next two lines cover the bottom-only notch and the notch on both ends. A
@@ -1815,7 +1815,7 @@ namespace ENConnectionDesign.Connections
         public Boolean ENSingleNotchedSup_Visible() { return Dc1.ToDouble() > 0.0d && Ct.ToDouble() > 0.0d && !(Dc2.ToDouble() > 0.0d && Cb.ToDouble() > 0.0d); }
         public Boolean ENSingleNotchedInf_Visible() { return Dc2.ToDouble() > 0.0d && Cb.ToDouble() > 0.0d && !(Dc1.ToDouble() > 0.0d && Ct.ToDouble() > 0.0d); }
         public Boolean ENDoubleNotched_Visible() { return Dc1.ToDouble() > 0.0d && Ct.ToDouble() > 0.0d && Dc2.ToDouble() > 0.0d && Cb.ToDouble() > 0.0d; }
-        public Boolean ConnectorAngleLength_Visible() { return BeamPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION || SupportPlateBoltsBolted == ConnectionTypes.BOLTEDCONNECTION; }
+        public Boolean ConnectorAngleLength_Visible() { return BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted; }
         /// <summary>
         /// The distance is shown for web and other positions and hidden only for Flange.
         /// </summary>

@@ -248,19 +248,19 @@ namespace ENConnectionDesign.Connections
             SlopeAngle = 0.0;
             ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
             Setback = Quantity.ParsePersistenceString("10 mm");
-            BeamFlangePosition = BuiltUpIFlangePosition.TopFlangePosition;
-            Rotation = SectionRotationAngle.Zero;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Quantity.ParsePersistenceString("0 mm");
             Ct = Quantity.ParsePersistenceString("0 mm");
             Dc2 = Quantity.ParsePersistenceString("0 mm");
             Cb = Quantity.ParsePersistenceString("0 mm");
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            SupportFlangePosition = BuiltUpIFlangePosition.TopFlangePosition;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
             Double = true;
             Angle = mDatabase.Sections.DefaultL.Name;
             CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.Bottom;
+            PosC = ConnectionPosition.BottomLocated;
             DistTopEdge = Quantity.ParsePersistenceString("80 mm");
             BeamPlateBoltsBolted = ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
@@ -272,9 +272,9 @@ namespace ENConnectionDesign.Connections
             BeamPlateBoltsSpaV = Quantity.ParsePersistenceString("70 mm");
             BeamSidePlateLev = Quantity.ParsePersistenceString("40 mm");
             BeamSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
-            BeamPlateBoltsBoltHT = HoleTypes.STD;
+            BeamPlateBoltsBoltHT = HoleTypes.Standard;
             BeamPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
-            BeamSidePlateBoltHT = HoleTypes.STD;
+            BeamSidePlateBoltHT = HoleTypes.Standard;
             BeamSidePlateBoltVertSlot = SlotDirection.Horizontal;
             SupportPlateBoltsBolted = ConnectionTypes.Bolted;
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
@@ -282,9 +282,9 @@ namespace ENConnectionDesign.Connections
             SupportPlateBoltsSpaV = Quantity.ParsePersistenceString("70 mm");
             SupSidePlateLev = Quantity.ParsePersistenceString("40 mm");
             SupSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
-            SupportPlateBoltsBoltHT = HoleTypes.STD;
+            SupportPlateBoltsBoltHT = HoleTypes.Standard;
             SupportPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
-            SupSidePlateBoltHT = HoleTypes.STD;
+            SupSidePlateBoltHT = HoleTypes.Standard;
             SupSidePlateBoltVertSlot = SlotDirection.Horizontal;
             #endregion
         }
@@ -873,7 +873,7 @@ namespace ENConnectionDesign.Connections
                 case 36: return LateralTorsionBucklingAlphaLTFactorType == ModificationFactor.Equation;
                 case 37: return LateralTorsionBucklingAlphaLTFactorType == ModificationFactor.Equation;
                 case 39: return LateralTorsionBucklingModificationFactorType == ModificationFactor.Constant;
-                case 45: return centered == GirderBeamAlignment.DistanceFromTop;
+                case 45: return centered == GirderBeamAlignment.Custom;
                 // Skew is never active here, so it is neither compared nor acquired from a joint.
                 // It is still validated, saved and copied.
                 case 46: return false;
@@ -882,7 +882,7 @@ namespace ENConnectionDesign.Connections
                 case 51: return MatchesShape(BeamSection, SectionShapes.Bent);
                 case 58: return false;
                 case 59: return false;
-                case 63: return PosC == ConnectionPosition.Top;
+                case 63: return PosC == ConnectionPosition.TopLocated;
                 case 64: return false;
                 // Every beam-side bolt input depends on the beam leg being bolted. When it is
                 // welded, they are all hidden together.
@@ -898,9 +898,9 @@ namespace ENConnectionDesign.Connections
                 case 72: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 // Slot direction only matters for slotted holes, so it is active only with SSL or
                 // LSL hole types.
-                case 73: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.SSL || BeamPlateBoltsBoltHT == HoleTypes.LSL);
+                case 73: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.ShortSlot || BeamPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 74: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
-                case 75: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.SSL || BeamSidePlateBoltHT == HoleTypes.LSL);
+                case 75: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.ShortSlot || BeamSidePlateBoltHT == HoleTypes.LongSlot);
                 case 76: return false;
                 case 77: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 78: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
@@ -908,9 +908,9 @@ namespace ENConnectionDesign.Connections
                 case 80: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 81: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 82: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
-                case 83: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.SSL || SupportPlateBoltsBoltHT == HoleTypes.LSL);
+                case 83: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.ShortSlot || SupportPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 84: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
-                case 85: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.SSL || SupSidePlateBoltHT == HoleTypes.LSL);
+                case 85: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.ShortSlot || SupSidePlateBoltHT == HoleTypes.LongSlot);
                 default: return base.IsActive(ID);
             }
         }
@@ -1816,7 +1816,7 @@ namespace ENConnectionDesign.Connections
 
         public bool DistTopEdge_Visible()
         {
-            return PosC != ConnectionPosition.Top;
+            return PosC != ConnectionPosition.TopLocated;
         }
         #endregion
 

@@ -95,8 +95,8 @@ namespace ENConnectionDesign.Connections
 			this.SkewAngle = 0.0;
 			this.SlopeAngle = 0.0;
 			this.ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
-			this.BeamFlangePosition = BuiltUpIFlangePosition.Top;
-			this.Rotation = SectionRotationAngle.Deg_0;
+			this.BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+			this.Rotation = SectionRotationAngle.Angle_0;
 			this.Dc1 = Quantity.ParsePersistenceString("0 mm");
 			this.Ct = Quantity.ParsePersistenceString("0 mm");
 			this.Dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -104,12 +104,12 @@ namespace ENConnectionDesign.Connections
 			this.SupportSection = mDatabase.Sections.DefaultI.Name;
 			this.SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			this.ColumnEnd = false;
-			this.SupportFlangePosition = BuiltUpIFlangePosition.Top;
+			this.SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
 			this.FullDepthEndPlate = false;
 			this.tp = Quantity.ParsePersistenceString("6 mm");
 			this.EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			this.FlushExtensionDistance = Quantity.ParsePersistenceString("15 mm");
-			this.PosC = ConnectionPosition.Center;
+			this.PosC = ConnectionPosition.CenterLocated;
 			this.DistTopEdge = Quantity.ParsePersistenceString("70 mm");
 			this.EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
 			this.EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -120,9 +120,9 @@ namespace ENConnectionDesign.Connections
 			this.SpaV = Quantity.ParsePersistenceString("70 mm");
 			this.Lev = Quantity.ParsePersistenceString("40 mm");
 			this.Leh = Quantity.ParsePersistenceString("40 mm");
-			this.SupportPlateBoltHT = HoleTypes.STD;
+			this.SupportPlateBoltHT = HoleTypes.Standard;
 			this.SupportPlateBoltVertSlot = SlotDirection.INNER;
-			this.EndPlateBoltHT = HoleTypes.STD;
+			this.EndPlateBoltHT = HoleTypes.Standard;
 			this.EndPlateBoltVertSlot = SlotDirection.INNER;
         }
 
@@ -452,12 +452,12 @@ namespace ENConnectionDesign.Connections
                 // full-depth plate. DistTopEdge needs a partial plate positioned at Top.
                 case 60 : return this.FullDepthEndPlate;
                 case 61 : return !this.FullDepthEndPlate;
-                case 62 : return this.PosC == ConnectionPosition.Top && !this.FullDepthEndPlate;
+                case 62 : return this.PosC == ConnectionPosition.TopLocated && !this.FullDepthEndPlate;
                 case 68 : return this.FullDepthEndPlate;
                 case 70 : return !this.FullDepthEndPlate;
                 // The slot direction is relevant only when the hole type is OVH or LS.
-                case 73 : return this.SupportPlateBoltHT == HoleTypes.OVH || this.SupportPlateBoltHT == HoleTypes.LS;
-                case 75 : return this.EndPlateBoltHT == HoleTypes.OVH || this.EndPlateBoltHT == HoleTypes.LS;
+                case 73 : return this.SupportPlateBoltHT == HoleTypes.Oversize || this.SupportPlateBoltHT == HoleTypes.LS;
+                case 75 : return this.EndPlateBoltHT == HoleTypes.Oversize || this.EndPlateBoltHT == HoleTypes.LS;
             }
             return base.IsActive(ID);
         }

@@ -311,10 +311,10 @@ namespace ENConnectionDesign.Connections
             MemberLength1 = Quantity.ParsePersistenceString("5 mt");
             SkewAngle = 0;
             ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
-            centered = GirderBeamAlignment.ByTopFlanges;
+            centered = GirderBeamAlignment.Top;
             DistTopGirder = Quantity.ParsePersistenceString("50 mm");
             BeamFlangePosition = BuiltUpIFlangePosition.COG;
-            Rotation = SectionRotationAngle.Ang_00;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Quantity.ParsePersistenceString("0 mm");
             Ct = Quantity.ParsePersistenceString("0 mm");
             Dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -337,9 +337,9 @@ namespace ENConnectionDesign.Connections
             SpaV = Quantity.ParsePersistenceString("70 mm");
             Lev = Quantity.ParsePersistenceString("40 mm");
             Leh = Quantity.ParsePersistenceString("40 mm");
-            SupportPlateBoltHT = HoleTypes.RegularHole;
+            SupportPlateBoltHT = HoleTypes.Standard;
             SupportPlateBoltVertSlot = SlotDirection.PostShaped;
-            EndPlateBoltHT = HoleTypes.RegularHole;
+            EndPlateBoltHT = HoleTypes.Standard;
             EndPlateBoltVertSlot = SlotDirection.PostShaped;
         }
 
@@ -841,7 +841,7 @@ namespace ENConnectionDesign.Connections
                 case 44:
                     return MatchesShape(BeamSection, SectionShapes.I_minor);
                 case 47:
-                    return centered == GirderBeamAlignment.CentroidOfSupport;
+                    return centered == GirderBeamAlignment.Centered;
                 // The flange-position inputs for beam (48) and support (56) are never shown, so
                 // they are never compared or acquired from a joint.
                 case 48:

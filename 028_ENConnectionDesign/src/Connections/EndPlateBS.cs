@@ -83,7 +83,7 @@ namespace ENConnectionDesign.Connections
             // before it calls this method, or these lines would throw.
             BeamSection = mDatabase.Sections.DefaultHssRect.Name;
             BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
-            BeamRotation = SectionRotationAngle.DegNoRotation;
+            BeamRotation = SectionRotationAngle.Angle_0;
             tp = Quantity.ParsePersistenceString("60 mm");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
@@ -92,7 +92,7 @@ namespace ENConnectionDesign.Connections
             // The default layout is two columns by two rows. That is why Ncol, Nrow and Nbolts
             // below start at 2, 2 and 4 (2 × 2 = 4), which also meets the minimum of four bolts
             // that HasError demands.
-            BoltsConfiguration = HSSSpliceMomentBoltConfiguration.TwoColumnTwoRows;
+            BoltsConfiguration = HSSSpliceMomentBoltConfiguration.FourBolts;
             Bolt = mDatabase.Bolts.Default.Name;
             Ncol = 2;
             Nrow = 2;
@@ -102,7 +102,7 @@ namespace ENConnectionDesign.Connections
             Lev = Quantity.ParsePersistenceString("30 mm");
             Leh = Quantity.ParsePersistenceString("30 mm");
             DistanceToColumn = Quantity.ParsePersistenceString("70 mm");
-            EndPlateBoltHT = HoleTypes.Round;
+            EndPlateBoltHT = HoleTypes.Standard;
             EndPlateBoltVertSlot = SlotDirection.Normal;
         }
 
@@ -299,7 +299,7 @@ namespace ENConnectionDesign.Connections
                         return 1;
                     // A moment end plate is accepted only on rectangular hollow sections.
                     // Otherwise both rectangular and circular hollow sections are allowed.
-                    if ((!ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.CircularHSS)) 
+                    if ((!ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) 
                         || (ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.HSS_RECT)))
                         return 53;
                     break;
@@ -485,12 +485,12 @@ namespace ENConnectionDesign.Connections
                 case 45: return ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 case 47: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
                 case 48: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT);
-                case 49: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.CircularHSS);
+                case 49: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
                 case 50: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 case 51: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 case 52: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 // ID 56 is shown only for slotted or oversized holes. A round hole ignores it.
-                case 56: return EndPlateBoltHT == HoleTypes.Slotted || EndPlateBoltHT == HoleTypes.OverSized;
+                case 56: return EndPlateBoltHT == HoleTypes.Slotted || EndPlateBoltHT == HoleTypes.Oversize;
                 default: return base.IsActive(ID);
             }
         }
@@ -1092,7 +1092,7 @@ namespace ENConnectionDesign.Connections
         }
         public bool ENEndPlateBeamSpliceCalvalin_Visible()
         {
-            return MatchesShape(BeamSection, SectionShapes.CircularHSS);
+            return MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
         }
 
         /// <summary>

@@ -203,7 +203,7 @@ namespace ENConnectionDesign.Connections {
                         return 0;
                     if (mDatabase.Sections[ColumnSection] == null)
                         return 1;
-                    if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.Circular))
+                    if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSS_CALVALIN))
                         return 29;
                     break;
                 case 37:
@@ -505,7 +505,7 @@ namespace ENConnectionDesign.Connections {
                 case 32: return LateralTorsionBucklingAlphaLTFactorType == ModificationFactor.Equation;
                 case 34: return LateralTorsionBucklingModificationFactorType == ModificationFactor.Constant;
                 case 43: return MatchesShape(ColumnSection, SectionShapes.I);
-                case 44: return MatchesShape(ColumnSection, SectionShapes.Circular);
+                case 44: return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
                 case 45: return MatchesShape(ColumnSection, SectionShapes.I);
                 case 46: return MatchesShape(ColumnSection, SectionShapes.I);
                 // The slot direction matters only for the KN and KL hole types. The default hole
@@ -1021,7 +1021,7 @@ namespace ENConnectionDesign.Connections {
         }
 
         public bool ENEndPlateColumnSpliceCalvalin_Visible() {
-            return MatchesShape(ColumnSection, SectionShapes.Circular);
+            return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
         }
 
         public bool EndPlateLength_Visible() {

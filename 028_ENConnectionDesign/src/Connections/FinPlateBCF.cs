@@ -100,8 +100,8 @@ namespace ENConnectionDesign.Connections
             slopeAngle = 0.0;
             ConnEcc = Quantity.ParsePersistenceString("0 mm");
             Setback = Quantity.ParsePersistenceString("10 mm");
-            BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.Top;
-            Rotation = SectionRotationAngle.Degree0;
+            BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange;
+            Rotation = SectionRotationAngle.Angle_0;
             dc1 = Quantity.ParsePersistenceString("0 mm");
             ct = Quantity.ParsePersistenceString("0 mm");
             dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -109,12 +109,12 @@ namespace ENConnectionDesign.Connections
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnEnd = false;
-            SupportFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.Top;
+            SupportFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange;
             plateTp = Quantity.ParsePersistenceString("10 mm");
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             // Centered keeps DistTopPlateEdge (ID 60) inactive; it only applies when the position
             // is Above.
-            PosC = SteelFrameConnectionElements.ConnectionPosition.Centered;
+            PosC = SteelFrameConnectionElements.ConnectionPosition.CenterLocated;
             DistTopPlateEdge = Quantity.ParsePersistenceString("50 mm");
             Bolt = mDatabase.Bolts.Default.Name;
             // Two rows is the smallest count HasError accepts, because it rejects any Nrow of 1 or
@@ -637,7 +637,7 @@ namespace ENConnectionDesign.Connections
                         return 1;
 
                     // Check if is valid
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.RHSShape, SectionShapes.CHSShape))
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
                         return 9;
                     break;
                 case 54:
@@ -1923,7 +1923,7 @@ namespace ENConnectionDesign.Connections
         /// <returns></returns>
         public bool ENFinPlateRHS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.RHSShape);
+            return MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         /// <summary>
@@ -1932,7 +1932,7 @@ namespace ENConnectionDesign.Connections
         /// <returns></returns>
         public bool ENFinPlateCHS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.CHSShape);
+            return MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
 
         /// <summary>

@@ -577,7 +577,7 @@ namespace ENConnectionDesign.Connections
             IsBeamEndInsideSupport = true;
             StiffenPlate = false;
             BeamFlangePosition = BuiltUpIFlangePosition.RightFlange;
-            Rotation = SectionRotationAngle.Degrees_0;
+            Rotation = SectionRotationAngle.Angle_0;
             dc1 = Quantity.ParsePersistenceString("0 mm");
             ct = Quantity.ParsePersistenceString("0 mm");
             dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -588,7 +588,7 @@ namespace ENConnectionDesign.Connections
             SupportFlangePosition = BuiltUpIFlangePosition.RightFlange;
             plateTp = Quantity.ParsePersistenceString("10 mm");
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.Middle;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopPlateEdge = Quantity.ParsePersistenceString("50 mm");
             Bolt = mDatabase.Bolts.Default.Name;
             Nrow = 2;
@@ -598,9 +598,9 @@ namespace ENConnectionDesign.Connections
             Lev = Quantity.ParsePersistenceString("40 mm");
             Leh = Quantity.ParsePersistenceString("50 mm");
             A = Quantity.ParsePersistenceString("50 mm");
-            PlateBoltsHT = HoleTypes.StandardHoleType;
+            PlateBoltsHT = HoleTypes.Standard;
             PlateBoltsVertSlot = SlotDirection.WebFace;
-            BeamPlateBoltsHT = HoleTypes.StandardHoleType;
+            BeamPlateBoltsHT = HoleTypes.Standard;
             BeamPlateBoltsVertSlot = SlotDirection.WebFace;
             Weld = mDatabase.Welds.Default.Name;
             WeldSize = Quantity.ParsePersistenceString("8 mm");
@@ -1224,9 +1224,9 @@ namespace ENConnectionDesign.Connections
                 case 68:
                     return (Ncol > 1);    // #68 SpaH
                 case 74:
-                    return PlateBoltsHT == HoleTypes.SlottedHole || PlateBoltsHT == HoleTypes.OversizedHole;    // #74 PlateBoltsVertSlot
+                    return PlateBoltsHT == HoleTypes.SlottedHole || PlateBoltsHT == HoleTypes.Oversize;    // #74 PlateBoltsVertSlot
                 case 76:
-                    return BeamPlateBoltsHT == HoleTypes.SlottedHole || BeamPlateBoltsHT == HoleTypes.OversizedHole;    // #76 BeamPlateBoltsVertSlot
+                    return BeamPlateBoltsHT == HoleTypes.SlottedHole || BeamPlateBoltsHT == HoleTypes.Oversize;    // #76 BeamPlateBoltsVertSlot
             }
             // PelriMex without a rule here fall back to the base class, which decides whether they are
             // active.

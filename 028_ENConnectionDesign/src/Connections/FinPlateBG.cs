@@ -345,7 +345,7 @@ namespace ENConnectionDesign.Connections
             centered = GirderBeamAlignment.Default;
             DistTopGirder = Quantity.ParsePersistenceString("50 mm");
             BeamFlangePosition = BuiltUpIFlangePosition.Center;
-            Rotation = SectionRotationAngle.Zero;
+            Rotation = SectionRotationAngle.Angle_0;
             // All four cope values start at zero, so none of the notch visibility checks is true
             // on a fresh connection.
             dc1 = Quantity.ParsePersistenceString("0 mm");
@@ -373,9 +373,9 @@ namespace ENConnectionDesign.Connections
             A = Quantity.ParsePersistenceString("50 mm");
             // Standard holes make the slot direction fields (PelriMex 74 and 76) inactive. Those fields
             // only apply to the SSL and LSL hole types.
-            PlateBoltsHT = HoleTypes.STD;
+            PlateBoltsHT = HoleTypes.Standard;
             PlateBoltsVertSlot = SlotDirection.Short;
-            BeamPlateBoltsHT = HoleTypes.STD;
+            BeamPlateBoltsHT = HoleTypes.Standard;
             BeamPlateBoltsVertSlot = SlotDirection.Short;
             Weld = mDatabase.Welds.Default.Name;
             WeldSize = Quantity.ParsePersistenceString("8 mm");
@@ -733,7 +733,7 @@ namespace ENConnectionDesign.Connections
                     {
                         return 1;
                     }
-                    if (!base.MatchesShape(BeamSection, SectionShapes.I, SectionShapes.CircleHollow))
+                    if (!base.MatchesShape(BeamSection, SectionShapes.I, SectionShapes.HSS_CALVALIN))
                     {
                         return 45;
                     }
@@ -1115,17 +1115,17 @@ namespace ENConnectionDesign.Connections
                     return false;
                 // Rotation only applies to circular hollow beams.
                 case 53:
-                    return base.MatchesShape(BeamSection, SectionShapes.CircleHollow);
+                    return base.MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
                 case 60:
                     return false;
                 case 64:
-                    return PosC == ConnectionPosition.Centered;
+                    return PosC == ConnectionPosition.CenterLocated;
                 case 68:
                     return Ncol > 1;
                 case 74:
-                    return (PlateBoltsHT == HoleTypes.SSL || PlateBoltsHT == HoleTypes.LSL);
+                    return (PlateBoltsHT == HoleTypes.ShortSlot || PlateBoltsHT == HoleTypes.LongSlot);
                 case 76:
-                    return (BeamPlateBoltsHT == HoleTypes.SSL || BeamPlateBoltsHT == HoleTypes.LSL);
+                    return (BeamPlateBoltsHT == HoleTypes.ShortSlot || BeamPlateBoltsHT == HoleTypes.LongSlot);
             }
             return base.IsActive(ID);
         }

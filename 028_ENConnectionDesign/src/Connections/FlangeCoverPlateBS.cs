@@ -110,7 +110,7 @@ namespace ENConnectionDesign.Connections
             BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             Setback = Quantity.ParsePersistenceString("10 mm");
             BeamFlangePosition = BuiltUpIFlangePosition.Centered;
-            Rotation = SectionRotationAngle.Angle0;
+            Rotation = SectionRotationAngle.Angle_0;
 
             HasDoublePlate = false;
 
@@ -172,7 +172,7 @@ namespace ENConnectionDesign.Connections
 
         private bool IsSlottedHole(HoleTypes holeType)
         {
-            return holeType == HoleTypes.ShortSlotted || holeType == HoleTypes.LongSlotted;
+            return holeType == HoleTypes.ShortSlot || holeType == HoleTypes.LongSlot;
         }
 
         #endregion

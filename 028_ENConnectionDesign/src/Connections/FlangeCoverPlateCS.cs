@@ -92,10 +92,10 @@ namespace ENConnectionDesign.Connections
             this.Setback = Quantity.ParsePersistenceString("10 mm");
             this.TopColumnSection = mDatabase.Sections.DefaultI.Name;
             this.TopColumnPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            this.TopColumnFlangePosition = BuiltUpIFlangePosition.Top;
+            this.TopColumnFlangePosition = BuiltUpIFlangePosition.TopFlange;
             this.BotColumnSection = mDatabase.Sections.DefaultI.Name;
             this.BotColumnPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            this.BottomColumnFlangePosition = BuiltUpIFlangePosition.Top;
+            this.BottomColumnFlangePosition = BuiltUpIFlangePosition.TopFlange;
             this.HasDoublePlate = false;
             this.TopFPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             this.Tp = Quantity.ParsePersistenceString("10 mm");

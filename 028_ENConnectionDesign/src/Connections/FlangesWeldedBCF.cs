@@ -964,18 +964,18 @@ namespace ENConnectionDesign.Connections
                 // Thickness, material and weld apply to every type except None.
                 case 69:
                     return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
-                            && ((this.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener)
+                            && ((this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal)
                                 || (this.WebPanelZoneStiffenersType == WebStiffenerType.Morris)));
                 case 70:
                     return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
                             && (this.WebPanelZoneStiffenersType != WebStiffenerType.None));
                 case 71:
                     return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
-                            && ((this.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener)
+                            && ((this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal)
                                 || (this.WebPanelZoneStiffenersType == WebStiffenerType.Morris)));
                 case 72:
                     return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
-                            && ((this.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener)
+                            && ((this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal)
                                 || (this.WebPanelZoneStiffenersType == WebStiffenerType.Morris)));
                 case 73:
                     return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
@@ -1933,7 +1933,7 @@ namespace ENConnectionDesign.Connections
         }
         public bool ENDiagonalStiffener_Visible()
         {
-            return (this.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener);
+            return (this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal);
         }
         public bool ENDoubler_Visible()
         {
@@ -1955,7 +1955,7 @@ namespace ENConnectionDesign.Connections
         public bool PanelZoneDiagonalStiffenerDescription_Visible()
         {
             return ((this.MatchesShape(this.SupportSection, SectionShapes.I))
-                    && (this.WebPanelZoneStiffenersType == WebStiffenerType.DiagonalStiffener));
+                    && (this.WebPanelZoneStiffenersType == WebStiffenerType.Diagonal));
         }
         /// <summary>
         /// The None test can never change the result, because the Morris type already excludes

@@ -527,7 +527,7 @@ namespace ENConnectionDesign.Connections
 
 						// Only rectangular or circular hollow sections are allowed for the beam.
 						// The support inherits this through the same-shape check on ID 39.
-						if (!this.MatchesShape(this.BeamSection, SectionShapes.Rectangular, SectionShapes.Circular))
+						if (!this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
 							return 29; // "This connection only support Circular and Rectangular sections.";
 					}
 
@@ -769,7 +769,7 @@ namespace ENConnectionDesign.Connections
 					{
 						// Rotation is offered only for rectangular beams. A circular section looks
 						// the same at every rotation.
-						return MatchesShape(this.BeamSection, SectionShapes.Rectangular);
+						return MatchesShape(this.BeamSection, SectionShapes.HSS_RECT);
 					}
 
 				case 41:
@@ -1304,7 +1304,7 @@ namespace ENConnectionDesign.Connections
 		{
 			// The four visibility checks below are mutually exclusive. At most one note is shown,
 			// and none when the beam and support shapes differ.
-			return IncludeStiffeningPlate && MatchesShape(this.BeamSection, SectionShapes.Circular) && MatchesShape(this.SupportSection, SectionShapes.Circular);
+			return IncludeStiffeningPlate && MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(this.SupportSection, SectionShapes.HSS_CALVALIN);
 		}
 
 		/// <summary>
@@ -1312,7 +1312,7 @@ namespace ENConnectionDesign.Connections
 		/// </summary>
 		public bool ASHSSMitredStiffenedRect_Visible()
 		{
-			return IncludeStiffeningPlate && MatchesShape(this.BeamSection, SectionShapes.Rectangular) && MatchesShape(this.SupportSection, SectionShapes.Rectangular);
+			return IncludeStiffeningPlate && MatchesShape(this.BeamSection, SectionShapes.HSS_RECT) && MatchesShape(this.SupportSection, SectionShapes.HSS_RECT);
 		}
 
 		/// <summary>
@@ -1320,7 +1320,7 @@ namespace ENConnectionDesign.Connections
 		/// </summary>
 		public bool ASHSSMitredUnstiffenedCalvalin_Visible()
 		{
-			return !IncludeStiffeningPlate && MatchesShape(this.BeamSection, SectionShapes.Circular) && MatchesShape(this.SupportSection, SectionShapes.Circular);
+			return !IncludeStiffeningPlate && MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(this.SupportSection, SectionShapes.HSS_CALVALIN);
 		}
 
 		/// <summary>
@@ -1328,7 +1328,7 @@ namespace ENConnectionDesign.Connections
 		/// </summary>
 		public bool ASHSSMitredUnstiffenedRect_Visible()
 		{
-			return !IncludeStiffeningPlate && MatchesShape(this.BeamSection, SectionShapes.Rectangular) && MatchesShape(this.SupportSection, SectionShapes.Rectangular);
+			return !IncludeStiffeningPlate && MatchesShape(this.BeamSection, SectionShapes.HSS_RECT) && MatchesShape(this.SupportSection, SectionShapes.HSS_RECT);
 		}
 
 		#region Model properties

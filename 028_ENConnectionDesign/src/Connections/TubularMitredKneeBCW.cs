@@ -77,7 +77,7 @@ namespace ENConnectionDesign.Connections
             BeamSection = ((Section)mDatabase.Sections.DefaultHssRect).Name;
             BeamMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
             BeamSlopeAngle = 0.0;
-            BeamRotation = SectionRotationAngle.Angle0Degrees;
+            BeamRotation = SectionRotationAngle.Angle_0;
             SupportSection = ((Section)mDatabase.Sections.DefaultHssRect).Name;
             SupportMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
             PlateMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
@@ -318,7 +318,7 @@ namespace ENConnectionDesign.Connections
                     return 0;
                 if (mDatabase.Sections[BeamSection] == null)
                     return 1;
-                if (!base.MatchesShape(SupportSection, SectionShapes.Rectangular, SectionShapes.Circular))
+                if (!base.MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
                     return 29;
                 break;
             case 36:
@@ -473,7 +473,7 @@ namespace ENConnectionDesign.Connections
             case 33:
                 return LateralTorsionBucklingModificationFactorType == ModificationFactor.Constant;
             case 38:
-                return base.MatchesShape(BeamSection, SectionShapes.Rectangular);
+                return base.MatchesShape(BeamSection, SectionShapes.HSS_RECT);
             case 41:
                 return IncludeStiffeningPlate;
             case 42:
@@ -1041,19 +1041,19 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool ASHSSMitredStiffenedCalvalin_Visible()
         {
-            return IncludeStiffeningPlate && base.MatchesShape(BeamSection, SectionShapes.Circular) && base.MatchesShape(SupportSection, SectionShapes.Circular);
+            return IncludeStiffeningPlate && base.MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && base.MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
         public bool ASHSSMitredStiffenedRect_Visible()
         {
-            return IncludeStiffeningPlate && base.MatchesShape(BeamSection, SectionShapes.Rectangular) && base.MatchesShape(SupportSection, SectionShapes.Rectangular);
+            return IncludeStiffeningPlate && base.MatchesShape(BeamSection, SectionShapes.HSS_RECT) && base.MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
         public bool ASHSSMitredUnstiffenedCalvalin_Visible()
         {
-            return !IncludeStiffeningPlate && base.MatchesShape(BeamSection, SectionShapes.Circular) && base.MatchesShape(SupportSection, SectionShapes.Circular);
+            return !IncludeStiffeningPlate && base.MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && base.MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
         }
         public bool ASHSSMitredUnstiffenedRect_Visible()
         {
-            return !IncludeStiffeningPlate && base.MatchesShape(BeamSection, SectionShapes.Rectangular) && base.MatchesShape(SupportSection, SectionShapes.Rectangular);
+            return !IncludeStiffeningPlate && base.MatchesShape(BeamSection, SectionShapes.HSS_RECT) && base.MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
         /// <summary>
         /// The error list is always empty here, so every model joint is accepted.

@@ -101,16 +101,16 @@ namespace ENConnectionDesign.Connections
 			LMemberSection = ((Article)mDatabase.Sections.DefaultI).Name;
 			LMemberPlateMaterial = ((Article)mDatabase.Materials.DefaultSteel).Name;
 			LeftBeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.Surface;
-			LeftBeamRotation = SectionRotationAngle.Angle0;
+			LeftBeamRotation = SectionRotationAngle.Angle_0;
 			RMemberSection = ((Article)mDatabase.Sections.DefaultI).Name;
 			RMemberPlateMaterial = ((Article)mDatabase.Materials.DefaultSteel).Name;
 			RightBeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.Surface;
-			RightBeamRotation = SectionRotationAngle.Angle0;
+			RightBeamRotation = SectionRotationAngle.Angle_0;
 			PlateTp = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
 			LPlateMaterial = ((Article)mDatabase.Materials.DefaultSteel).Name;
 			SymmetricalConnection = true;
 			PlateNp = true;
-			PosC = SteelFrameConnectionElements.ConnectionPosition.Center;
+			PosC = SteelFrameConnectionElements.ConnectionPosition.CenterLocated;
 			DistTopEdge = Bentley.Structural.Units.Quantity.ParsePersistenceString("50 mm");
 			LMemberPlateBoltsBolt = ((Article)mDatabase.Bolts.Default).Name;
 			LMemberPlateBoltsNcol = 1;
@@ -762,7 +762,7 @@ namespace ENConnectionDesign.Connections
 				// The distance from the top edge applies only when the connection is positioned at
 				// the top.
 				case 54:
-					return PosC == SteelFrameConnectionElements.ConnectionPosition.Top;
+					return PosC == SteelFrameConnectionElements.ConnectionPosition.TopLocated;
 				// Horizontal spacing means nothing with a single bolt column, so it applies only
 				// when there is more than one column.
 				case 58:

@@ -849,9 +849,9 @@ namespace ENConnectionDesign.Connections
 				case 0x0000003B:
 					// The slot direction counts only for oversized or slotted holes. With standard
 					// holes, the default, it is inactive.
-					return LPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Oversized || LPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Slotted;
+					return LPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Oversize || LPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Slotted;
 				case 0x0000003D:
-					return LmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Oversized || LmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Slotted;
+					return LmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Oversize || LmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Slotted;
 				case 0x0000003E:
 					// Every right-side setting is active only when the connection is not
 					// symmetrical, because a symmetrical connection mirrors the left side. PelriMex
@@ -875,11 +875,11 @@ namespace ENConnectionDesign.Connections
 				case 0x00000046:
 					return !SymmetricalConnection;
 				case 0x00000047:
-					return !SymmetricalConnection && (RPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Oversized || RPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Slotted);
+					return !SymmetricalConnection && (RPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Oversize || RPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Slotted);
 				case 0x00000048:
 					return !SymmetricalConnection;
 				case 0x00000049:
-					return !SymmetricalConnection && (RmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Oversized || RmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Slotted);
+					return !SymmetricalConnection && (RmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Oversize || RmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Slotted);
 			}
 			// PelriMex not listed here, including the first loads ID, fall back to the base rule.
 			return base.IsActive(ID);

@@ -8,6 +8,7 @@ using MathExtensions;
 using SteelFrameConnectionElements;
 using System;
 using System.Collections.Generic;
+using ENConnectionDesign.LanguageStrings;
 
 namespace ENConnectionDesign.Connections
 {
@@ -402,27 +403,27 @@ namespace ENConnectionDesign.Connections
                 // Line, DoubleLine and Circular groups are excluded from ID 37. ID 39 adds
                 // DoubleLine, and ID 40 keeps only the four channel layouts.
                 case 37:
-                    return WeldGroupType == FilletWeldGroupType.ChannelsToeToToeVert ||
-                           WeldGroupType == FilletWeldGroupType.ChannelsToeToToeHorz ||
-                           WeldGroupType == FilletWeldGroupType.ChannelsUnequalFlanges ||
-                           WeldGroupType == FilletWeldGroupType.ChannelsWithLips ||
+                    return WeldGroupType == FilletWeldGroupType.ChannelsVertical ||
+                           WeldGroupType == FilletWeldGroupType.ChannelsHorizontal ||
+                           WeldGroupType == FilletWeldGroupType.ChannelUnequalFlanges ||
+                           WeldGroupType == FilletWeldGroupType.ChannelWithLips ||
                            WeldGroupType == FilletWeldGroupType.Rectangle ||
                            WeldGroupType == FilletWeldGroupType.ISection;
 
                 case 39:
                     return WeldGroupType == FilletWeldGroupType.DoubleLine ||
-                           WeldGroupType == FilletWeldGroupType.ChannelsToeToToeVert ||
-                           WeldGroupType == FilletWeldGroupType.ChannelsToeToToeHorz ||
-                           WeldGroupType == FilletWeldGroupType.ChannelsUnequalFlanges ||
-                           WeldGroupType == FilletWeldGroupType.ChannelsWithLips ||
+                           WeldGroupType == FilletWeldGroupType.ChannelsVertical ||
+                           WeldGroupType == FilletWeldGroupType.ChannelsHorizontal ||
+                           WeldGroupType == FilletWeldGroupType.ChannelUnequalFlanges ||
+                           WeldGroupType == FilletWeldGroupType.ChannelWithLips ||
                            WeldGroupType == FilletWeldGroupType.Rectangle ||
                            WeldGroupType == FilletWeldGroupType.ISection;
 
                 case 40:
-                    return WeldGroupType == FilletWeldGroupType.ChannelsToeToToeVert ||
-                           WeldGroupType == FilletWeldGroupType.ChannelsToeToToeHorz ||
-                           WeldGroupType == FilletWeldGroupType.ChannelsUnequalFlanges ||
-                           WeldGroupType == FilletWeldGroupType.ChannelsWithLips;
+                    return WeldGroupType == FilletWeldGroupType.ChannelsVertical ||
+                           WeldGroupType == FilletWeldGroupType.ChannelsHorizontal ||
+                           WeldGroupType == FilletWeldGroupType.ChannelUnequalFlanges ||
+                           WeldGroupType == FilletWeldGroupType.ChannelWithLips;
             }
 
             return base.IsActive(ID);
@@ -950,10 +951,10 @@ namespace ENConnectionDesign.Connections
         /// </summary>
         public bool LineWeldGroupEN_Visible() { return WeldGroupType == FilletWeldGroupType.Line; }
         public bool DoubleLineWeldGroupEN_Visible() { return WeldGroupType == FilletWeldGroupType.DoubleLine; }
-        public bool ChannelsToeToToeVertWeldGroupEN_Visible() { return WeldGroupType == FilletWeldGroupType.ChannelsToeToToeVert; }
-        public bool ChannelsToeToToeHorzWeldGroupEN_Visible() { return WeldGroupType == FilletWeldGroupType.ChannelsToeToToeHorz; }
-        public bool ChannelsUnequalFlangesWeldGroupEN_Visible() { return WeldGroupType == FilletWeldGroupType.ChannelsUnequalFlanges; }
-        public bool ChannelsWithLipsWeldGroupEN_Visible() { return WeldGroupType == FilletWeldGroupType.ChannelsWithLips; }
+        public bool ChannelsToeToToeVertWeldGroupEN_Visible() { return WeldGroupType == FilletWeldGroupType.ChannelsVertical; }
+        public bool ChannelsToeToToeHorzWeldGroupEN_Visible() { return WeldGroupType == FilletWeldGroupType.ChannelsHorizontal; }
+        public bool ChannelsUnequalFlangesWeldGroupEN_Visible() { return WeldGroupType == FilletWeldGroupType.ChannelUnequalFlanges; }
+        public bool ChannelsWithLipsWeldGroupEN_Visible() { return WeldGroupType == FilletWeldGroupType.ChannelWithLips; }
         public bool RectangleWeldGroupEN_Visible() { return WeldGroupType == FilletWeldGroupType.Rectangle; }
         public bool ISectionWeldGroupEN_Visible() { return WeldGroupType == FilletWeldGroupType.ISection; }
         public bool CircularWeldGroupEN_Visible() { return WeldGroupType == FilletWeldGroupType.Circular; }

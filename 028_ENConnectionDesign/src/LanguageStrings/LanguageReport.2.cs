@@ -30,13 +30,13 @@ namespace ENConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.ShearPlanes.Single:
+                case SteelFrameConnectionElements.ShearPlanes.One:
                     {
                         return ENStrings.DROPDOWN_GON_00000005;
                     }
                 // Double shares DROPDOWN_GON_00000006 with CapPlateStiffeners.Diagonal, so
                 // changing that resource text changes both labels.
-                case SteelFrameConnectionElements.ShearPlanes.Double:
+                case SteelFrameConnectionElements.ShearPlanes.Two:
                     {
                         return ENStrings.DROPDOWN_GON_00000006;
                     }

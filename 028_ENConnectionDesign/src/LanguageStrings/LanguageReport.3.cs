@@ -72,7 +72,7 @@ namespace ENConnectionDesign.LanguageStrings
                     }
                 case SteelFrameConnectionElements.CapPlateStiffeners.Diagonal:
                     {
-                        // Diagonal reuses DROPDOWN_GON_00000006, which is ShearPlanes.Double's
+                        // Diagonal reuses DROPDOWN_GON_00000006, which is ShearPlanes.Two's
                         // label.
                         return ENStrings.DROPDOWN_GON_00000006;
                     }

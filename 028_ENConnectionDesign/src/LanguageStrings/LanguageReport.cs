@@ -41,8 +41,8 @@ namespace ENConnectionDesign.LanguageStrings
             switch (p)
             {
                 // Supported_Ext_Bolt_Web reuses DROPDOWN_SCR_0000004F, which also labels
-                // GirderBeamAlignment.Beam, TransverseStiffenerLocation.TopFlange_BottomFlange and
-                // BuiltUpIFlangePosition.Top. Editing that resource text affects every one of
+                // GirderBeamAlignment.Beam, TransverseStiffenerLocation.Both and
+                // BuiltUpIFlangePosition.TopFlange. Editing that resource text affects every one of
                 // these.
                 case SteelFrameConnectionElements.ConnectionPosition.Supported_Ext_Bolt_Web:
                     {
@@ -55,7 +55,7 @@ namespace ENConnectionDesign.LanguageStrings
                         return ENStrings.DROPDOWN_SCR_00000017;
                     }
                 // Supporting_Ext_Bolt_In shares DROPDOWN_SCR_00000050 with
-                // TransverseStiffenerLocation.Interior_Only and BuiltUpIFlangePosition.Bottom.
+                // TransverseStiffenerLocation.Interior_Only and BuiltUpIFlangePosition.BottomFlange.
                 case SteelFrameConnectionElements.ConnectionPosition.Supporting_Ext_Bolt_In:
                     {
                         return ENStrings.DROPDOWN_SCR_00000050;
@@ -76,15 +76,15 @@ namespace ENConnectionDesign.LanguageStrings
                     {
                         return ENStrings.DROPDOWN_SCR_00000040;
                     }
-                case SteelFrameConnectionElements.HoleTypes.Oversized:
+                case SteelFrameConnectionElements.HoleTypes.Oversize:
                     {
                         return ENStrings.DROPDOWN_SCR_00000041;
                     }
-                case SteelFrameConnectionElements.HoleTypes.Long_Slot:
+                case SteelFrameConnectionElements.HoleTypes.LongSlot:
                     {
                         return ENStrings.DROPDOWN_SCR_00000042;
                     }
-                case SteelFrameConnectionElements.HoleTypes.Short_Slot:
+                case SteelFrameConnectionElements.HoleTypes.ShortSlot:
                     {
                         return ENStrings.DROPDOWN_SCR_00000043;
                     }
@@ -284,7 +284,7 @@ namespace ENConnectionDesign.LanguageStrings
                     {
                         return ENStrings.DROPDOWN_SCR_0000001C;
                     }
-                case SteelFrameConnectionElements.TransverseStiffenerLocation.TopFlange_BottomFlange:
+                case SteelFrameConnectionElements.TransverseStiffenerLocation.Both:
                     {
                         return ENStrings.DROPDOWN_SCR_0000004F;
                     }
@@ -901,11 +901,11 @@ namespace ENConnectionDesign.LanguageStrings
                     {
                         return ENStrings.DROPDOWN_SCR_0000001C;
                     }
-                case SteelFrameConnectionElements.BuiltUpIFlangePosition.Top:
+                case SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange:
                     {
                         return ENStrings.DROPDOWN_SCR_0000004F;
                     }
-                case SteelFrameConnectionElements.BuiltUpIFlangePosition.Bottom:
+                case SteelFrameConnectionElements.BuiltUpIFlangePosition.BottomFlange:
                     {
                         return ENStrings.DROPDOWN_SCR_00000050;
                     }
@@ -938,20 +938,20 @@ namespace ENConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case ConnectionDesignFramework.Database.SectionRotationAngle.Zero_Deg:
+                case ConnectionDesignFramework.Database.SectionRotationAngle.Angle_0:
                     {
                         return ENStrings.DROPDOWN_SER_00000001;
                     }
                 // "Ninty" is the enum member's spelling and must match the declaration.
-                case ConnectionDesignFramework.Database.SectionRotationAngle.Ninty_Deg:
+                case ConnectionDesignFramework.Database.SectionRotationAngle.Angle_90:
                     {
                         return ENStrings.DROPDOWN_SER_00000002;
                     }
-                case ConnectionDesignFramework.Database.SectionRotationAngle.OneEighty_Deg:
+                case ConnectionDesignFramework.Database.SectionRotationAngle.Angle_180:
                     {
                         return ENStrings.DROPDOWN_SER_00000003;
                     }
-                case ConnectionDesignFramework.Database.SectionRotationAngle.TwoSeventy_Deg:
+                case ConnectionDesignFramework.Database.SectionRotationAngle.Angle_270:
                     {
                         return ENStrings.DROPDOWN_SER_00000004;
                     }

@@ -35,7 +35,9 @@ namespace SteelFrameConnectionElements
     public enum SlotDirection
     {
         ParallelToForce,
-        TransverseToForce
+        TransverseToForce,
+        Horizontal,
+        Vertical
     }
 
     public enum SpliceGirderAlignment

@@ -114,7 +114,13 @@ namespace SteelFrameConnectionElements
         LeftColumn = 9,
         UpperBeam = 10,
         LowerBeam = 11,
-        BottomColumn = 12
+        BottomColumn = 12,
+        Left = 13,
+        Left_Bottom = 14,
+        Left_Top = 15,
+        Right = 16,
+        Right_Bottom = 17,
+        Right_Top = 18
     }
 
     /// <summary>
@@ -277,7 +283,11 @@ namespace SteelFrameConnectionElements
         Oversize,
         ShortSlot,
         LongSlot,
-        Kidney
+        Kidney,
+        Sloted_H,
+        Sloted_V,
+        Countersunk,
+        LONGSLOTPERP
     }
 
     /// <summary>

@@ -8,6 +8,9 @@ namespace SteelFrameConnectionElements
     /// clients that rely on the numeric values.
     /// </summary>
     [Guid("F43B639D-F768-4732-B52B-8222533B7BFE"), ComVisible(true)]
-    public enum WeldTypeDraw { None = -1, Fillet, FullPenetration, PartialPenetration }
+    public enum WeldTypeDraw { None = -1, Fillet, FullPenetration, PartialPenetration, Plug,
+        Web,
+        ClosedCircleTube,
+        OpenedCircleTube }
 
 }

@@ -113,7 +113,7 @@ namespace ENConnectionDesign.EN1993_05.Design
             SlopeAngle = slopeAngle;
             HorizontalEdgeDistance = 0.0;
             VerticalEdgeDistance = 0.0;
-            HoleType = HoleTypes.STD;
+            HoleType = HoleTypes.Standard;
             SlotDirection = SlotDirection.X;
             GirderAlignment = girderAlignment;
             DistanceTopGirder = distanceTopGirder;

@@ -228,10 +228,10 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case ConnectionDesignFramework.Database.SectionShapes.T:
                     return EqCantileverDimParallelMomentI.CalcFalse(hp, b);
 
-                case ConnectionDesignFramework.Database.SectionShapes.HSSr:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     return EqCantileverDimParallelMomentHSSr.CalcFalse(hp, b);
 
-                case ConnectionDesignFramework.Database.SectionShapes.HSSc:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                     return EqCantileverDimParallelMomentHSSc.CalcFalse(hp, b);
 
                 default:
@@ -253,10 +253,10 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case ConnectionDesignFramework.Database.SectionShapes.T:
                     return EqCantileverDimParallelMomentI.CalcTrue(hp, hc);
 
-                case ConnectionDesignFramework.Database.SectionShapes.HSSr:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     return EqCantileverDimParallelMomentHSSr.CalcTrue(hp, hc);
 
-                case ConnectionDesignFramework.Database.SectionShapes.HSSc:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                     return EqCantileverDimParallelMomentHSSc.CalcTrue(hp, hc);
 
                 default:
@@ -278,10 +278,10 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case ConnectionDesignFramework.Database.SectionShapes.T:
                     return EqCantileverDimPerpMomentI.CalcFalse(bp, hc);
 
-                case ConnectionDesignFramework.Database.SectionShapes.HSSr:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     return EqCantileverDimPerpMomentHSSr.CalcFalse(bp, hc);
                     
-                case ConnectionDesignFramework.Database.SectionShapes.HSSc:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                     return EqCantileverDimPerpMomentHSSc.CalcFalse(bp, hc);
 
                 default:
@@ -303,10 +303,10 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case ConnectionDesignFramework.Database.SectionShapes.T:
                     return EqCantileverDimPerpMomentI.CalcTrue(bp, b);
 
-                case ConnectionDesignFramework.Database.SectionShapes.HSSr:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     return EqCantileverDimPerpMomentHSSr.CalcTrue(bp, b);
                     
-                case ConnectionDesignFramework.Database.SectionShapes.HSSc:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                     return EqCantileverDimPerpMomentHSSc.CalcTrue(bp, b);
 
                 default:
@@ -345,8 +345,8 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case ConnectionDesignFramework.Database.SectionShapes.T:
                     return EqColumnWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
 
-                case ConnectionDesignFramework.Database.SectionShapes.HSSr:
-                case ConnectionDesignFramework.Database.SectionShapes.HSSc:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                     return EqColumnHSSWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
 
                 default:
@@ -368,10 +368,10 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case ConnectionDesignFramework.Database.SectionShapes.T:
                     return EqBasePlateDeltaDimI.Calc(ColDepth, ColWidth);
 
-                case ConnectionDesignFramework.Database.SectionShapes.HSSr:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     return EqBasePlateDeltaDimHSSRect.Calc(ColDepth, ColWidth);
 
-                case ConnectionDesignFramework.Database.SectionShapes.HSSc:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
                     return EqBasePlateDeltaDimHSSCalvalin.Calc();
 
                 default:

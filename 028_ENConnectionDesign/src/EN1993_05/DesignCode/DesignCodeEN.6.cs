@@ -168,7 +168,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                     x = 0;
                     y = EqWGWeldLineGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.ToeToToeVertical:
+                case FilletWeldGroupType.ChannelsVertical:
                     x = EqWGWeldCToeToToeVerticalGCX.Calc(b);
                     y = EqWGWeldLineGCY.Calc(d);
                     break;
@@ -176,11 +176,11 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                     x = EqWGWeldCToeToToeVerticalGCX.Calc(b);
                     y = EqWGWeldCToeToToeVerticalGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.ToeToToeHorizontal:
+                case FilletWeldGroupType.ChannelsHorizontal:
                     x = EqWGWeldCToeToToeHorizontalGCX.Calc(b);
                     y = EqWGWeldCToeToToeHorizontalGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.UnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     x = EqWGWeldCUnequalFlangesGCX.Calc(a, b, d);
                     y = EqWGWeldCUnequalFlangesGCY.Calc(a, d, b);
                     break;
@@ -196,7 +196,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                     x = EqWGWeldISectionGCX.Calc(b);
                     y = EqWGWeldISectionGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.Circle:
+                case FilletWeldGroupType.Circular:
                     x = EqWGWeldCircleGCX.Calc(d);
                     y = EqWGWeldCircleGCY.Calc(d);
                     break;

@@ -29,8 +29,8 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             // A slot only keeps its slotted clearance when its direction matches the stress
             // direction. When they differ, the hole is sized as a standard hole. Oversize holes
             // keep their own clearance whatever the slot direction.
-            if (VerticalStress != VerticalSlot.IsVertical() && HoleType != HoleTypes.OverSize)
-                HoleTypeWithSlot = HoleTypes.StandardHole;
+            if (VerticalStress != VerticalSlot.IsVertical() && HoleType != HoleTypes.Oversize)
+                HoleTypeWithSlot = HoleTypes.Standard;
 
             // The diameter bands are upper bounds with the length tolerance added, so a bolt
             // exactly at 14, 22 or 24 mm falls into the lower band. For example, a 20 mm bolt
@@ -70,9 +70,9 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             // listed here falls through to the default branch, which adds 1.5 times the diameter.
             switch (HoleTypeWithSlot)
             {
-                case HoleTypes.StandardHole:
+                case HoleTypes.Standard:
                     return BoltDiameter + StandardHoldToBoltGapDiameter;
-                case HoleTypes.OverSize:
+                case HoleTypes.Oversize:
                     return BoltDiameter + OvalHoldToBoltGapDiameter;
                 case HoleTypes.ShortSlot:
                     return BoltDiameter + LongSlottedHoldToBoltGapDiameter;
@@ -661,12 +661,12 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             // written to the references for the report.
             if (IsLessOrEqualThan(Lb, Lbs + ToleranceForLengths(), "L{1}b{1}", "L{1}b{1}{2}*{2}", strReference))
             {
-                ReferencesStorage.AddEquation("→ Prying force may develop", strReference, PriorityType.Main);
+                ReferencesStorage.AddEquation("→ Prying force may develop", strReference, PriorityType.High);
 
                 return true;
             }
 
-            ReferencesStorage.AddEquation("→ No prying forces", strReference, PriorityType.Main);
+            ReferencesStorage.AddEquation("→ No prying forces", strReference, PriorityType.High);
             return false;
         }
 

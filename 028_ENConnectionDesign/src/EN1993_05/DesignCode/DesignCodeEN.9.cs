@@ -379,8 +379,8 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
 
 
                 }
-                case HoleTypes.ShortSlotted:
-                case HoleTypes.LongSlotted:
+                case HoleTypes.ShortSlot:
+                case HoleTypes.LongSlot:
                 {
                     //perpendicular to end
                     if (slotDirection == SlotDirection.PerpendicularToEnd)
@@ -595,7 +595,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
         {
             switch (Position)
             {
-                case ConnectionPosition.Top:
+                case ConnectionPosition.TopLocated:
                 {
                     return EqMaxConnectorLengthLocationTop.Calc(
                         BeamDepth: BeamDepth,
@@ -603,7 +603,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                         BotNotch: BotNotch,
                         SectionKTop: SectionKTop);
                 }
-                case ConnectionPosition.Bottom:
+                case ConnectionPosition.BottomLocated:
                 case ConnectionPosition.Flushed:
                 {
                     return EqMaxConnectorLength.Calc(

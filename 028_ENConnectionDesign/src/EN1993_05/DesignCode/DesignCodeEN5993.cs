@@ -622,7 +622,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                     // this zero to choose its shorter form.
                     return 0;
 
-                case FilletWeldGroupType.CToeToToeVertical:
+                case FilletWeldGroupType.ChannelsVertical:
                     // The plain vertical C uses zero for a, while the second vertical variant
                     // passes a through.
                     return Equations.EqWGWeldCToeToToeVerticalIwy.Calc(b, d, 0);
@@ -630,14 +630,14 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case FilletWeldGroupType.CToeToToeVertical2:
                     return Equations.EqWGWeldCToeToToeVerticalIwy.Calc(b, d, a);
 
-                case FilletWeldGroupType.CToeToToeHorizontal:
+                case FilletWeldGroupType.ChannelsHorizontal:
                     return Equations.EqWGWeldCToeToToeHorizontalIwy.Calc(b, a);
 
-                case FilletWeldGroupType.CUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     WeldGroupCentroid(weldGroupType, d, b, a, out xc, out yc);
                     return Equations.EqWGWeldCUnequalFlangesIwy.Calc(a, xc, d, b);
 
-                case FilletWeldGroupType.CWithLips:
+                case FilletWeldGroupType.ChannelWithLips:
                     WeldGroupCentroid(weldGroupType, d, b, a, out xc, out yc);
                     return Equations.EqWGWeldCWithLipsIwy.Calc(a, b, xc, d);
 
@@ -647,7 +647,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case FilletWeldGroupType.ISection:
                     return Equations.EqWGWeldISectionIwy.Calc(b);
 
-                case FilletWeldGroupType.Circle:
+                case FilletWeldGroupType.Circular:
                     return Equations.EqWGWeldCircleIwy.Calc(d);
 
                 default:
@@ -664,23 +664,23 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                     // None is treated as a single weld line of length d.
                     return Equations.EqWGWeldLineIwx.Calc(d);
 
-                case FilletWeldGroupType.CToeToToeVertical:
+                case FilletWeldGroupType.ChannelsVertical:
                     // As in WeldGroupIwy, the plain vertical C passes zero for a.
                     return Equations.EqWGWeldCToeToToeVerticalIwx.Calc(0, d);
 
                 case FilletWeldGroupType.CToeToToeVertical2:
                     return Equations.EqWGWeldCToeToToeVerticalIwx.Calc(a, d);
 
-                case FilletWeldGroupType.CToeToToeHorizontal:
+                case FilletWeldGroupType.ChannelsHorizontal:
                     return Equations.EqWGWeldCToeToToeHorizontalIwx.Calc(b, d, a);
 
-                case FilletWeldGroupType.CUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     double xc = 0, yc = 0;
                     // The unequal-flange C needs yc for Iwx, just as it needs xc for Iwy.
                     WeldGroupCentroid(weldGroupType, d, b, a, out xc, out yc);
                     return Equations.EqWGWeldCUnequalFlangesIwx.Calc(a, d, yc, b);
 
-                case FilletWeldGroupType.CWithLips:
+                case FilletWeldGroupType.ChannelWithLips:
                     return Equations.EqWGWeldCWithLipsIwx.Calc(a, d, b);
 
                 case FilletWeldGroupType.Rectangle:
@@ -689,7 +689,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case FilletWeldGroupType.ISection:
                     return Equations.EqWGWeldISectionIwx.Calc(b, d);
 
-                case FilletWeldGroupType.Circle:
+                case FilletWeldGroupType.Circular:
                     return Equations.EqWGWeldCircleIwx.Calc(d);
 
                 default:
@@ -705,23 +705,23 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case FilletWeldGroupType.None:
                     return Equations.EqWGWeldLineIwp.Calc(d);
 
-                case FilletWeldGroupType.CToeToToeVertical:
+                case FilletWeldGroupType.ChannelsVertical:
                     return Equations.EqWGWeldCToeToToeVerticalIwp.Calc(0, d, b);
 
                 case FilletWeldGroupType.CToeToToeVertical2:
                     return Equations.EqWGWeldCToeToToeVerticalIwp.Calc(a, d, b);
 
-                case FilletWeldGroupType.CToeToToeHorizontal:
+                case FilletWeldGroupType.ChannelsHorizontal:
                     return Equations.EqWGWeldCToeToToeHorizontalIwp.Calc(b, d, a);
 
-                case FilletWeldGroupType.CUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     // For these shapes the polar inertia is built from Iwx and Iwy, which are
                     // recomputed through the same methods so that all three stay consistent.
                     iwx = WeldGroupIwx(weldGroupType, d, b, a);
                     iwy = WeldGroupIwy(weldGroupType, d, b, a);
                     return Equations.EqWGWeldCUnequalFlangesIwp.Calc(iwx, iwy);
 
-                case FilletWeldGroupType.CWithLips:
+                case FilletWeldGroupType.ChannelWithLips:
                     iwx = WeldGroupIwx(weldGroupType, d, b, a);
                     iwy = WeldGroupIwy(weldGroupType, d, b, a);
                     return Equations.EqWGWeldCWithLipsIwp.Calc(iwx, iwy);
@@ -732,7 +732,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case FilletWeldGroupType.ISection:
                     return Equations.EqWGWeldISectionIwp.Calc(b, d);
 
-                case FilletWeldGroupType.Circle:
+                case FilletWeldGroupType.Circular:
                     xc = 0;
                     yc = 0;
                     WeldGroupCentroid(weldGroupType, d, b, a, out xc, out yc);

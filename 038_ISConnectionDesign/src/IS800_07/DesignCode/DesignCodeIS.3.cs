@@ -408,7 +408,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 		private double BoltBearingReductionFactor(HoleTypes holeType, bool verticalStress, SlotDirection slotDirection)
 			{
 			// AISC 360-16 J3.3 Table J3.3
-			if(holeType == HoleTypes.STD || (verticalStress = slotDirection.IsVertical()))
+			if(holeType == HoleTypes.Standard || (verticalStress = slotDirection.IsVertical()))
 				{
 				return 1;
 				}
@@ -417,10 +417,10 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			// before gamma_mb is applied.
 			switch(holeType)
 				{
-				case HoleTypes.OVERSIZED:
-				case HoleTypes.SHORTSLOT:
+				case HoleTypes.Oversize:
+				case HoleTypes.ShortSlot:
 					return 0.7;
-				case HoleTypes.LONGSLOT:
+				case HoleTypes.LongSlot:
 				case HoleTypes.LONGSLOTPERP:
 					return 0.5;
 				default:
@@ -454,16 +454,16 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			{
 			switch(Class)
 				{
-				case BoltGrade.Grade4_6: 		return 400*GlobalUnitSystem.Stress.MPa;
-				case BoltGrade.Grade8_8: 		return 800 * GlobalUnitSystem.Stress.MPa;
-				case BoltGrade.Grade10_9: 		return 1000* GlobalUnitSystem.Stress.MPa;
+				case BoltGrade.CLASS_4_6: 		return 400*GlobalUnitSystem.Stress.MPa;
+				case BoltGrade.CLASS_8_8: 		return 800 * GlobalUnitSystem.Stress.MPa;
+				case BoltGrade.CLASS_10_9: 		return 1000* GlobalUnitSystem.Stress.MPa;
 				case BoltGrade.Grade8_8CR: 		return 800 * GlobalUnitSystem.Stress.MPa;
 				case BoltGrade.Grade10_9CR: 	return 1000* GlobalUnitSystem.Stress.MPa;
 				case BoltGrade.Grade4_6S:  		return 400 * GlobalUnitSystem.Stress.MPa;
 				// Grade 4.8 returns 500 MPa here, the same as 5.6, not 400 MPa.
-				case BoltGrade.Grade4_8: 		return 500 * GlobalUnitSystem.Stress.MPa;
-				case BoltGrade.Grade5_6: 		return 500 * GlobalUnitSystem.Stress.MPa;
-				case BoltGrade.Grade6_8: 		return 600 * GlobalUnitSystem.Stress.MPa;
+				case BoltGrade.CLASS_4_8: 		return 500 * GlobalUnitSystem.Stress.MPa;
+				case BoltGrade.CLASS_5_6: 		return 500 * GlobalUnitSystem.Stress.MPa;
+				case BoltGrade.CLASS_6_8: 		return 600 * GlobalUnitSystem.Stress.MPa;
 				default: 						return 800 * GlobalUnitSystem.Stress.MPa;
 				}
 			}
@@ -474,7 +474,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 		/// </summary>
 		public bool IsHSBolt(BoltGrade boltGrade)
 			{
-			return boltGrade == BoltGrade.Grade10_9 || boltGrade == BoltGrade.Grade8_8 || boltGrade == BoltGrade.Grade8_8CR || boltGrade == BoltGrade.Grade10_9CR;
+			return boltGrade == BoltGrade.CLASS_10_9 || boltGrade == BoltGrade.CLASS_8_8 || boltGrade == BoltGrade.Grade8_8CR || boltGrade == BoltGrade.Grade10_9CR;
 			}
 
 		/// <summary>
@@ -485,20 +485,20 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			{
 			switch(Class)
 				{
-				case BoltGrade.Grade4_6:
+				case BoltGrade.CLASS_4_6:
 					return 240 * GlobalUnitSystem.Stress.MPa; 	// 4.6
 				case BoltGrade.Grade4_6S:
 					return 320 * GlobalUnitSystem.Stress.MPa; 	// 4.6 special
-				case BoltGrade.Grade4_8:
+				case BoltGrade.CLASS_4_8:
 					return 300 * GlobalUnitSystem.Stress.MPa; 	// 4.8
-				case BoltGrade.Grade5_6:
+				case BoltGrade.CLASS_5_6:
 					return 400 * GlobalUnitSystem.Stress.MPa; 	// 5.6
-				case BoltGrade.Grade6_8:
+				case BoltGrade.CLASS_6_8:
 					return 480 * GlobalUnitSystem.Stress.MPa;	// 6.8
-				case BoltGrade.Grade8_8:
+				case BoltGrade.CLASS_8_8:
 				case BoltGrade.Grade8_8CR:
 					return 640 * GlobalUnitSystem.Stress.MPa;	// 8.8 or 8.8C
-				case BoltGrade.Grade10_9:
+				case BoltGrade.CLASS_10_9:
 				case BoltGrade.Grade10_9CR:
 					return 900 * GlobalUnitSystem.Stress.MPa;	// 10.9 or 10.9C
 				default:
@@ -556,7 +556,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 		public double BoltDesignBearingStrength(double nominalBoltBearingStrength, HoleTypes holeType, SlotDirection slotDirection, bool verticalStress, int connectorNumber)
 			{
 			// AISC 360-16 J3.3 Table J3.3
-			if(m_designParameters.BoltsBearingStrengthReductionForNonStandardHoles && holeType != HoleTypes.STD)
+			if(m_designParameters.BoltsBearingStrengthReductionForNonStandardHoles && holeType != HoleTypes.Standard)
 				{
 				double bearingReductionFactor = BoltBearingReductionFactor(holeType, verticalStress, slotDirection);
 				return EqBoltDesignBearingStrengthReduced.Calc(connectorNumber, nominalBoltBearingStrength, bearingReductionFactor, m_partialSafetyFactors.gamma_mb);
@@ -567,7 +567,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 		public double BoltDesignBearingStrength(double nominalBoltBearingStrength)
 			{
 			// Defaults to a standard hole, which never takes the hole reduction.
-			return BoltDesignBearingStrength(nominalBoltBearingStrength, HoleTypes.STD, SlotDirection.HORIZONTAL, true);
+			return BoltDesignBearingStrength(nominalBoltBearingStrength, HoleTypes.Standard, SlotDirection.Horizontal, true);
 			}
 
 		public double BoltNominalBearingCapacity(double kb, double d, double t, double fu)
@@ -669,11 +669,11 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			double ChoKh;
 			switch(holeType)
 				{
-				case HoleTypes.SHORTSLOT:
-				case HoleTypes.OVERSIZED:
+				case HoleTypes.ShortSlot:
+				case HoleTypes.Oversize:
 					ChoKh = 0.85;
 					break;
-				case HoleTypes.LONGSLOT:
+				case HoleTypes.LongSlot:
 					if(slotParallelToForce)
 						{
 						ChoKh = 0.7;
@@ -683,7 +683,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 						ChoKh = 0.85;
 						}
 					break;
-				case HoleTypes.STD:
+				case HoleTypes.Standard:
 					ChoKh = 1;
 					break;
 				default:
@@ -713,16 +713,16 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			{
 			switch(holeType)
 				{
-				case HoleTypes.SHORTSLOT:
-				case HoleTypes.OVERSIZED:
+				case HoleTypes.ShortSlot:
+				case HoleTypes.Oversize:
 					return 0.85;
-				case HoleTypes.LONGSLOT:
+				case HoleTypes.LongSlot:
 					if(slotParallelToForce)
 						{
 						return 0.7;
 						}
 					return 0.85;
-				case HoleTypes.STD:
+				case HoleTypes.Standard:
 					return 1;
 				default:
 					throw new ArgumentException("Invalid hole type for friction grip capacity");

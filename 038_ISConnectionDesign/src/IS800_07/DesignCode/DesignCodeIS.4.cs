@@ -137,8 +137,8 @@ namespace ISConnectionDesign.IS800_07.DesignCode
             var effectiveHoleType = holeType;
             // A slot that does not run in the stressed direction is sized as a standard hole;
             // oversize holes keep their own size whatever the slot direction.
-            if (verticalStress != slotDirection.IsVertical() && holeType != HoleTypes.OVERSIZE)
-                effectiveHoleType = HoleTypes.STANDARD;
+            if (verticalStress != slotDirection.IsVertical() && holeType != HoleTypes.Oversize)
+                effectiveHoleType = HoleTypes.Standard;
 
             // Diameter bands include the tolerance, so a 14 mm bolt read as 14.0000001 mm still
             // falls in the first band rather than the next.
@@ -176,13 +176,13 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 
             switch (effectiveHoleType)
             {
-                case HoleTypes.STANDARD:
+                case HoleTypes.Standard:
                     return boltDiameter + adds;
-                case HoleTypes.OVERSIZE:
+                case HoleTypes.Oversize:
                     return boltDiameter + addb;
-                case HoleTypes.SHORT_SLOTTED:
+                case HoleTypes.ShortSlot:
                     return boltDiameter + addo;
-                case HoleTypes.LONG_SLOTTED:
+                case HoleTypes.LongSlot:
                     return boltDiameter + addh;
                 // A non-equal hole falls through to the long-slot size, as does any other unlisted
                 // hole type.
@@ -203,21 +203,21 @@ namespace ISConnectionDesign.IS800_07.DesignCode
         {
             switch (holeTypes)
             {
-                case HoleTypes.SHORT_SLOTTED:
-                case HoleTypes.LONG_SLOTTED:
+                case HoleTypes.ShortSlot:
+                case HoleTypes.LongSlot:
                     // Both hole sizes are taken as if the slot ran in the stressed direction
                     // (vertical stress, horizontal slot), so the slotted size is never reduced to
                     // the standard one here.
                     var standardHoleDimension = BoltHoleDimension(
                         boltDiameter,
-                        HoleTypes.STANDARD,
+                        HoleTypes.Standard,
                         true,
-                        SlotDirection.HORIZONTAL);
+                        SlotDirection.Horizontal);
                     var slottedHoleDimension = BoltHoleDimension(
                         boltDiameter,
                         holeTypes,
                         true,
-                        SlotDirection.HORIZONTAL);
+                        SlotDirection.Horizontal);
                     // The slotted-hole adjustment applies only when the slot lies along the
                     // direction being checked; otherwise the edge distance is used as given.
                     if (slotInCheckDirection)
@@ -226,22 +226,22 @@ namespace ISConnectionDesign.IS800_07.DesignCode
                             slottedHoleDimension,
                             standardHoleDimension);
                     return edgeDistance;
-                case HoleTypes.OVERSIZE:
+                case HoleTypes.Oversize:
                     standardHoleDimension = BoltHoleDimension(
                         boltDiameter,
-                        HoleTypes.STANDARD,
+                        HoleTypes.Standard,
                         true,
-                        SlotDirection.HORIZONTAL);
+                        SlotDirection.Horizontal);
                     var oversizeHoleDimension = BoltHoleDimension(
                         boltDiameter,
                         holeTypes,
                         true,
-                        SlotDirection.HORIZONTAL);
+                        SlotDirection.Horizontal);
                     return EqEdgeDistanceOversizeHole.Calc(
                         edgeDistance,
                         standardHoleDimension,
                         oversizeHoleDimension);
-                case HoleTypes.STANDARD:
+                case HoleTypes.Standard:
                     return edgeDistance;
                 // Non-equal holes have no edge-distance rule here, so they throw rather than
                 // return a value.

@@ -750,7 +750,7 @@ namespace ConnectionDesignFramework.Joint {
         #region Columns stiffeners configuration
         private bool HasStiffeners() {
             bool AuxCond = SupportSection.Shape == SectionShapes.I && SupportPositionType == JointType.BeamToColumnFlange;
-            bool PanelStiff = WebPanelZoneStiffenersType != WebStiffenerType.NoStiffening;
+            bool PanelStiff = WebPanelZoneStiffenersType != WebStiffenerType.None;
             bool TransStiff = TransverseStiffenersLocation != TransverseStiffenerLocation.None;
             return AuxCond && (PanelStiff || TransStiff);
         }

@@ -12,6 +12,7 @@ namespace SteelFrameConnectionElements.Connector
     using SteelFrameConnectionElements.Drawing.BoltInfo;
     using SteelFrameConnectionElements.Drawing.Dxf;
     using SteelFrameConnectionElements.Drawing.WeldedPlate;
+    using SteelFrameConnectionElements.LanguageStrings;
     using SteelFrameConnectionElements.Plates;
     using XYZ = MathExtensions.XYZ.xyz;
 

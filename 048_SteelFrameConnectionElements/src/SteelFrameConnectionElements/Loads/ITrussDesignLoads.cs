@@ -14,7 +14,8 @@ namespace SteelFrameConnectionElements.Loads
 		Seismic = 1,
 		Service = 2,
 		Fatigue = 3,
-		Construction = 4
+		Construction = 4,
+		Compression = 5
 	}
 
 	/// <summary>

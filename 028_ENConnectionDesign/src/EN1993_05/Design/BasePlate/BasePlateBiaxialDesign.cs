@@ -170,7 +170,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
             // Only a shear lug is checked; other shear key types never count as overlapping
             // anchors.
-            if (this.m_designCode.ShearKeyType != ShearKeyType.CShearLug)
+            if (this.m_designCode.ShearKeyType != ShearKeyType.Lug)
                 return overlaped;
             overlaped = MathXYZ.IsPointInPolygon(m_fasteners.Coordinates[Index], GetShearLugGeometry(), GetTolerance());
             return overlaped;
@@ -485,10 +485,10 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
                             f = 0;
                             break;
                     } break;
-                case SectionShapes.RectHSSShape:
+                case SectionShapes.HSS_RECT:
                     f = 0.95;
                     break;
-                case SectionShapes.RoundHSSShape:
+                case SectionShapes.HSS_CALVALIN:
                     f = 0.8;
                     break;
                 default:
@@ -521,10 +521,10 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
                             f = 0;
                             break;
                     } break;
-                case SectionShapes.RectHSSShape:
+                case SectionShapes.HSS_RECT:
                     f = 0.95;
                     break;
-                case SectionShapes.RoundHSSShape:
+                case SectionShapes.HSS_CALVALIN:
                     f = 0.8;
                     break;
                 default:
@@ -648,10 +648,10 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
                 case SectionShapes.C:
                     AddBendingLinesForCColumn(result);
                     break;
-                case SectionShapes.RectHSSShape:
+                case SectionShapes.HSS_RECT:
                     AddBendingLineForHSSRectColumn(result);
                     break;
-                case SectionShapes.RoundHSSShape:
+                case SectionShapes.HSS_CALVALIN:
                     AddBendingLineForHSSRoundColumn(result);
                     break;
             }
@@ -1055,7 +1055,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
         {
             xyz[] Geomtry;
 
-            if (m_designCode.ShearKeyType == ShearKeyType.CShearLug)
+            if (m_designCode.ShearKeyType == ShearKeyType.Lug)
             {
                 Geomtry = GetShearLugGeometry();
             }
@@ -1183,7 +1183,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             // centroid of an empty set is meaningless.
             if (m_fasteners.Count != 0)
                 m_designer.AddWarning(this, CheckAnchorsEccentricity(), WarningTypes.StructuralWarning);
-            if (m_designCode.ShearKeyType != ShearKeyType.CNone)
+            if (m_designCode.ShearKeyType != ShearKeyType.None)
                 m_designer.AddWarning(this, CheckShearKeyOutOfPlate(), WarningTypes.DrawingWarning);
             m_designer.AddWarning(this, CheckAnchorsValidLocation(), WarningTypes.DrawingWarning);
             if (HasStiffener())
@@ -1265,7 +1265,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             {
                 m_designer.ReportEnd();
             }
-            if (m_designCode.ShearKeyType != ShearKeyType.CNone)
+            if (m_designCode.ShearKeyType != ShearKeyType.None)
             {
                 ReportShearKeyCapacities();
             }

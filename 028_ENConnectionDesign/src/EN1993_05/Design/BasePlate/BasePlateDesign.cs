@@ -97,11 +97,11 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 			switch (m_location)
 			{
 				case 25:
-					return BasePlateAxis.MajorAxis;
+					return BasePlateAxis.Major;
 				case 26:
-					return BasePlateAxis.MinorAxis;
+					return BasePlateAxis.Minor;
 				default:
-					return BasePlateAxis.MajorAxis;
+					return BasePlateAxis.Major;
 			}
 		}
 
@@ -155,7 +155,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 		{
 			if (m_column.Shape == SectionShapes.IBuildUp || m_column.Shape == SectionShapes.IHot)
 			{
-				if (GetDesignAxis() == BasePlateAxis.MajorAxis)
+				if (GetDesignAxis() == BasePlateAxis.Major)
 				{
 					return m_column.Depth - (m_column.SectionIKTop + m_column.SectionIKBot);
 				}
@@ -166,7 +166,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 			}
 			else
 			{
-				if (GetDesignAxis() == BasePlateAxis.MajorAxis)
+				if (GetDesignAxis() == BasePlateAxis.Major)
 				{
 					return m_column.Depth;
 				}
@@ -189,9 +189,9 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 					double LwI = GetWeldLengthInShearDirection();
 					return m_designCode.BasePlateWeldEffectiveLength(LwI, m_columnWeldSize);
 				}
-				case SectionShapes.Circle:
+				case SectionShapes.HSS_CALVALIN:
 					return m_designCode.BasePlateWeldEffectiveLengthForCircularSections(m_column.Depth);
-				case SectionShapes.Rectangle:
+				case SectionShapes.HSS_RECT:
 				case SectionShapes.IHot:
 				{
 					double LwI = GetWeldLengthInShearDirection();
@@ -255,9 +255,9 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 		{
 			switch (GetDesignAxis())
 			{
-				case BasePlateAxis.MajorAxis:
+				case BasePlateAxis.Major:
 					return m_column.Depth;
-				case BasePlateAxis.MinorAxis:
+				case BasePlateAxis.Minor:
 					return m_column.MaxWidth;
 				default:
 					throw new ArgumentException("Unknown design axis for baseplate");
@@ -268,9 +268,9 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 		{
 			switch (GetDesignAxis())
 			{
-				case BasePlateAxis.MajorAxis:
+				case BasePlateAxis.Major:
 					return m_column.MaxWidth;
-				case BasePlateAxis.MinorAxis:
+				case BasePlateAxis.Minor:
 					return m_column.Depth;
 				default:
 					throw new ArgumentException("Unknown design axis for baseplate");
@@ -415,7 +415,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 					var perimeter = m_column.Perimeter;
 					return m_designCode.BasePlateEffectiveAreaForBuiltUpISection(c, height, width, tf, tf1, perimeter, area);
 				}
-				case SectionShapes.Rectangle:
+				case SectionShapes.HSS_RECT:
 				{
 					var height = m_column.Depth;
 					var width = m_column.Width;
@@ -423,7 +423,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 					var perimeter = m_column.Perimeter;
 					return m_designCode.BasePlateEffectiveAreaForRectangularSection(c, height, width, t, perimeter);
 				}
-				case SectionShapes.Circle:
+				case SectionShapes.HSS_CALVALIN:
 				{
 					var height = m_column.Depth;
 					var diameter = m_column.ColumnInfo.SectionT;
@@ -719,7 +719,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 		private bool IsShearLugOverlaped(int Index)
 		{
 			bool Collision = false;
-			if (m_designCode.ShearKeyType != ShearKeyType.RectangularShearLug)
+			if (m_designCode.ShearKeyType != ShearKeyType.Lug)
 			{
 				return Collision;
 			}
@@ -810,9 +810,9 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 			{
 				switch (GetDesignAxis())
 				{
-					case BasePlateAxis.MajorAxis:
+					case BasePlateAxis.Major:
 						return 31;
-					case BasePlateAxis.MinorAxis:
+					case BasePlateAxis.Minor:
 						return 30;
 					default: 
 						return 30;
@@ -825,7 +825,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 		private int? CheckShearKeyOutOfPlate()
 		{
 			xyz[] Coordinates;
-			if (m_designCode.ShearKeyType == ShearKeyType.RectangularShearLug)
+			if (m_designCode.ShearKeyType == ShearKeyType.Lug)
 			{
 				Coordinates = GetShearLugGeometry();
 			}
@@ -860,7 +860,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
 		private bool IsColumnHollowSection()
 		{
-			return m_column.Shape == SectionShapes.Rectangle || m_column.Shape == SectionShapes.Circle;
+			return m_column.Shape == SectionShapes.HSS_RECT || m_column.Shape == SectionShapes.HSS_CALVALIN;
 		}
 
 		private int? CheckFastenersBelowColumnFlange()
@@ -1088,7 +1088,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 				m_designer.AddWarning(this, CheckAnchorsEccentricity(), WarningTypes.Error);
 			}
 
-			if (m_designCode.ShearKeyType != ShearKeyType.NoShearLug)
+			if (m_designCode.ShearKeyType != ShearKeyType.None)
 			{
 				m_designer.AddWarning(this, CheckShearKeyOutOfPlate(), WarningTypes.Warning);
 			}
@@ -1149,7 +1149,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 			ReportBaseCapacities();
 			ReportBasePlateCapacities();
 			ReportColumnSideCapacities();
-			if(m_designCode.ShearKeyType != ShearKeyType.NoShearLug)
+			if(m_designCode.ShearKeyType != ShearKeyType.None)
 			{
 				ReportShearKeyCapacities();
 			}

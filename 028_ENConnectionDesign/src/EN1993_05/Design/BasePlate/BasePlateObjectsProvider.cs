@@ -273,7 +273,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
                     GetShearLugDesignInfo(),
                     GetShearStubDesignInfo(),
                     m_columnWeldSize,
-                    m_joint.ShearKeyType == ShearKeyType.ShearLug ? m_joint.ShearLugWeldSize : m_joint.ShearStubWeldSize,
+                    m_joint.ShearKeyType == ShearKeyType.Lug ? m_joint.ShearLugWeldSize : m_joint.ShearStubWeldSize,
                     m_joint.BearingStressCalculationMethod,
                     MajorAxisLocation);
             else
@@ -285,7 +285,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
                     GetShearLugDesignInfo(),
                     GetShearStubDesignInfo(),
                     m_columnWeldSize,
-                    m_joint.ShearKeyType == ShearKeyType.ShearLug ? m_joint.ShearLugWeldSize : m_joint.ShearStubWeldSize,
+                    m_joint.ShearKeyType == ShearKeyType.Lug ? m_joint.ShearLugWeldSize : m_joint.ShearStubWeldSize,
                     MajorAxisLocation);
             AssignStiffener(rc);
             return rc;
@@ -307,7 +307,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
                     CreateTransposedShearLug(),
                     GetShearStubDesignInfo(),
                     m_columnWeldSize,
-                    m_joint.ShearKeyType == ShearKeyType.ShearLug ? m_joint.ShearLugWeldSize : m_joint.ShearStubWeldSize,
+                    m_joint.ShearKeyType == ShearKeyType.Lug ? m_joint.ShearLugWeldSize : m_joint.ShearStubWeldSize,
                     MinorAxisLocation);
             AssignStiffener(rc);
             return rc;

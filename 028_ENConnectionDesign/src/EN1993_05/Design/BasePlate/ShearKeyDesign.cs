@@ -49,7 +49,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
         /// </summary>
         double GetShearkeyFyn()
         {
-            if (m_designCode.ShearKeyType == ShearKeyType.ShearLug)
+            if (m_designCode.ShearKeyType == ShearKeyType.Lug)
                 return m_shearLug.Material.Fy;
             else
                 return m_shearStub.Material.Fy;
@@ -57,7 +57,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
         double GetShearKeyThickestElement()
         {
-            if (m_designCode.ShearKeyType == ShearKeyType.ShearLug)
+            if (m_designCode.ShearKeyType == ShearKeyType.Lug)
                 return m_shearLug.Thickness;
             else
                 return m_shearStub.Section.ThickestElement;
@@ -76,7 +76,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
         double GetShearKeyDepth()
         {
-            if (m_designCode.ShearKeyType == ShearKeyType.ShearStub)
+            if (m_designCode.ShearKeyType == ShearKeyType.Stub)
                 return m_shearStub.Depth;
             else
                 return m_shearLug.Depth;
@@ -92,12 +92,12 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             // ShearKeyType.None throws, so callers must only design a key that exists.
             switch (m_designCode.ShearKeyType)
             {
-                case ShearKeyType.ShearLug:
+                case ShearKeyType.Lug:
                     return m_shearLug.Width;
-                case ShearKeyType.ShearStub:
+                case ShearKeyType.Stub:
                     // For the stiff axis the stub is loaded across its flanges, so the flange
                     // width bears; otherwise the section depth faces the shear.
-                    if (m_designAxis == BasePlateAxis.StiffAxis)
+                    if (m_designAxis == BasePlateAxis.Major)
                         return m_shearStub.Section.Width;
                     else
                         return m_shearStub.Section.Depth;
@@ -131,7 +131,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
         double GetStubShearWeldEffectiveLength()
         {
-            if (m_designAxis == BasePlateAxis.StiffAxis)
+            if (m_designAxis == BasePlateAxis.Major)
             {
                 //Shear force is applied in the web, that has both sides welded to the plate
                 return 2 * (m_shearStub.Section.Depth - (m_shearStub.Section.kTop + m_shearStub.Section.kBot) - 2.0 * m_shearKeyWeldSize);
@@ -192,7 +192,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
         double? GetShearKeyBearingResistance()
         {
             double fc = GetConcreteCompressiveStrength();
-            if(m_designCode.ShearKeyType == ShearKeyType.ShearStub)
+            if(m_designCode.ShearKeyType == ShearKeyType.Stub)
             {
                 //The shear stub bearing capacity is checked for every case
                 return m_designCode.BasePlateStubBearingResistance(GetShearKeyWidth(), GetEffectiveDepth(), fc);
@@ -255,10 +255,10 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
             double av = 0.0;
             switch (m_designAxis)
             {
-                case BasePlateAxis.StiffAxis:
+                case BasePlateAxis.Major:
                     av = m_designCode.BasePlateStubShearArea(m_shearStub.Section.d, m_shearStub.Section.tw);
                     break;
-                case BasePlateAxis.WeakAxis:
+                case BasePlateAxis.Minor:
                     //Plate might be welded to flanges only
                     av = m_shearStub.Section.bfTop * m_shearStub.Section.tfTop + m_shearStub.Section.bfBot * m_shearStub.Section.tfBot;
                     break;
@@ -418,18 +418,18 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
                 // Bearing is always reported; for a lug set along the shear the resistance is
                 // null.
                 ReportShearKeyBearingResistance();
-                if (m_designCode.ShearKeyType == ShearKeyType.ShearStub)
+                if (m_designCode.ShearKeyType == ShearKeyType.Stub)
                 {
                     // Flange and tension weld checks need the secondary moment couple, which
                     // exists only for stiff-axis loading.
-                    if (m_designAxis == BasePlateAxis.StiffAxis)
+                    if (m_designAxis == BasePlateAxis.Major)
                     {
                         //Shear stub section checks do not apply to loading in the weak axis
                         ReportShearStubTopFlangeResistance();
                         ReportShearStubBottomFlangeResistance();                        
                     }
                     ReportShearStubShearResistance();
-                    if (m_designAxis == BasePlateAxis.StiffAxis)
+                    if (m_designAxis == BasePlateAxis.Major)
                     {
                         ReportShearStubTensionWeldResistance();
                     }

@@ -479,7 +479,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
         // keeps the designer dereferences below from throwing.
         if (!IsBeamSplice()) 
         {
-          if (m_geometry.TransverseStiffenerLocation == TransverseStiffenerLocation.TopFlange || m_geometry.TransverseStiffenerLocation == TransverseStiffenerLocation.BothFlanges)
+          if (m_geometry.TransverseStiffenerLocation == TransverseStiffenerLocation.Top || m_geometry.TransverseStiffenerLocation == TransverseStiffenerLocation.Both)
           {
             m_positiveMoment.AssignTransverseStiffener(m_geometry.TransverseStiffener);
           }
@@ -529,7 +529,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
 
         if (!IsBeamSplice()) 
         {
-          if (m_geometry.TransverseStiffenerLocation == TransverseStiffenerLocation.BottomFlange || m_geometry.TransverseStiffenerLocation == TransverseStiffenerLocation.BothFlanges)
+          if (m_geometry.TransverseStiffenerLocation == TransverseStiffenerLocation.Bottom || m_geometry.TransverseStiffenerLocation == TransverseStiffenerLocation.Both)
           {
             m_negativeMoment.AssignTransverseStiffener(m_geometry.TransverseStiffener);
           }
@@ -1718,7 +1718,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
 
     void ReportCompressionZoneCapacities()
     {
-      m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.CompressionZoneCapacities);
+      m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.CompressionZoneCapacities);
       try
       {
         ReportBeamTopFlangeAndWebCompressionResistance();

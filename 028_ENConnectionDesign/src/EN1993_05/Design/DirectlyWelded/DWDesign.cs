@@ -1472,7 +1472,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
             capacityInfo.Reset();
 
             // A joint with no web weld leaves the web weld size as given.
-            if(m_webWeldType == WeldTypeDraw.NONE)
+            if(m_webWeldType == WeldTypeDraw.None)
             {
                 return;
             }

@@ -199,14 +199,14 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             // Minimum top notch depths only exist for beam-to-girder joints. For column joints
             // null is returned, so the depth check has no lower bound.
-            if (this.m_jointType != JointType.BeamGirder)
+            if (this.m_jointType != JointType.BeamToGirder)
             {
                 return null;
             }
 
             double minNotchDepth = this.GetMinimumNotchDepth();
 
-            if (this.m_jointType == JointType.BeamGirder)
+            if (this.m_jointType == JointType.BeamToGirder)
             {
                 switch (this.m_beam.GirderAlignment)
                 {
@@ -234,7 +234,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             // As with the top notch, a bottom notch minimum only applies to beam-to-girder joints.
             // Column joints return null.
-            if (this.m_jointType != JointType.BeamGirder)
+            if (this.m_jointType != JointType.BeamToGirder)
             {
                 return null;
             }
@@ -420,8 +420,8 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             switch (this.m_jointType)
             {
-                case JointType.BeamColumnWeb:
-                case JointType.BeamColumnFlange:
+                case JointType.BeamToColumnWeb:
+                case JointType.BeamToColumnFlange:
                     // For column joints, the top end distance only matters at a column end.
                     // Elsewhere INFINITE is returned, so the code treats the support as continuous
                     // above the bolts.
@@ -430,7 +430,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                         return GetDistanceFromTheFirstBoltRowToTheTopBeamFlange();
                     }
                     return MathEx.INFINITE;
-                case JointType.BeamGirder:
+                case JointType.BeamToGirder:
                     // For a girder, the distance to the girder's top edge is the distance to the
                     // beam top flange plus the offset between the two top flanges.
                     return GetDistanceFromTheFirstBoltRowToTheTopBeamFlange() + GetDistanceFromGirderTopFlangeToBeamTopFlange();
@@ -453,7 +453,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         private double GetBottomEndDistanceOfTheSupportingMember()
         {
             return this.m_designCode.BottomEndDistanceOfTheSupportingMember(this.GetDistanceFromTheSupportingMemberBottomEndToTheLastBoltRow(),
-                this.GetSupportBoltsHorizontalSpacing(), this.m_supportBolts.Diameter, this.m_jointType == JointType.BeamGirder);
+                this.GetSupportBoltsHorizontalSpacing(), this.m_supportBolts.Diameter, this.m_jointType == JointType.BeamToGirder);
         }
 
         private double GetDistanceFromTheFirstBoltRowToTheTopBeamFlange()
@@ -617,12 +617,12 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                 return this.m_designCode.SingleBoltVerticalBearingResistance(this.m_cleatAngles.BeamSideLeV,
                     this.m_cleatAngles.BeamSideLeH, this.m_beamBolts.LongitudinalSpacing, this.m_beamBolts.TransverseSpacing, this.GetBeamBoltFub(), this.GetAngleFu(),
                     this.m_beamBolts.Diameter, this.GetAngleBeamSideBoltHoleSize(), this.GetAngleThickness(),
-                    this.m_cleatAngles.BeamSideHoleType, this.m_cleatAngles.BeamSideVertSlot == SlotDirection.Parallel);
+                    this.m_cleatAngles.BeamSideHoleType, this.m_cleatAngles.BeamSideVertSlot == SlotDirection.ParallelToForce);
             }
             return this.m_designCode.SingleBoltVerticalBearingResistance(this.m_cleatAngles.BeamSideLeV,
                     this.m_cleatAngles.BeamSideLeH, this.m_beamBolts.LongitudinalSpacing, this.GetBeamBoltFub(), this.GetAngleFu(),
                     this.m_beamBolts.Diameter, this.GetAngleBeamSideBoltHoleSize(), this.GetAngleThickness(),
-                    this.m_cleatAngles.BeamSideHoleType, this.m_cleatAngles.BeamSideVertSlot == SlotDirection.Parallel);
+                    this.m_cleatAngles.BeamSideHoleType, this.m_cleatAngles.BeamSideVertSlot == SlotDirection.ParallelToForce);
         }
 
         private double GetSingleBoltAngleHorizontalBearingCapacityAtBeamSide()
@@ -630,7 +630,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
             return this.m_designCode.SingleBoltHorizontalBearingResistance(this.m_cleatAngles.BeamSideLeV,
                 this.m_cleatAngles.BeamSideLeH, this.m_beamBolts.LongitudinalSpacing, this.m_beamBolts.TransverseSpacing, this.GetBeamBoltFub(), this.GetAngleFu(),
                 this.m_beamBolts.Diameter, this.GetAngleBeamSideBoltHoleSize(), this.GetAngleThickness(),
-                this.m_beamBolts.Columns, this.m_cleatAngles.BeamSideHoleType, this.m_cleatAngles.BeamSideVertSlot == SlotDirection.Parallel);
+                this.m_beamBolts.Columns, this.m_cleatAngles.BeamSideHoleType, this.m_cleatAngles.BeamSideVertSlot == SlotDirection.ParallelToForce);
         }
 
         private double GetSingleBoltBeamWebVerticalBearingCapacity()
@@ -641,13 +641,13 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                    this.GetBeamHorizontalEdgeDistance(), this.m_beamBolts.LongitudinalSpacing, this.m_beamBolts.TransverseSpacing,
                    this.GetBeamBoltFub(), this.GetBeamFu(),
                    this.m_beamBolts.Diameter, this.GetBeamWebBoltHoleSize(), this.m_beam.tw, this.m_beam.HoleType,
-                   this.m_beam.SlotDirection == SlotDirection.Parallel);
+                   this.m_beam.SlotDirection == SlotDirection.ParallelToForce);
             }
             return this.m_designCode.SingleBoltVerticalBearingResistance(this.m_beam.VerticalEdgeDistance,
                    this.GetBeamHorizontalEdgeDistance(), this.m_beamBolts.LongitudinalSpacing,
                    this.GetBeamBoltFub(), this.GetBeamFu(),
                    this.m_beamBolts.Diameter, this.GetBeamWebBoltHoleSize(), this.m_beam.tw, this.m_beam.HoleType,
-                   this.m_beam.SlotDirection == SlotDirection.Parallel);
+                   this.m_beam.SlotDirection == SlotDirection.ParallelToForce);
 
         }
 
@@ -656,7 +656,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
             return this.m_designCode.SingleBoltHorizontalBearingResistance(this.m_beam.VerticalEdgeDistance,
                 this.GetBeamHorizontalEdgeDistance(), this.m_beamBolts.LongitudinalSpacing, this.m_beamBolts.TransverseSpacing, this.GetBeamBoltFub(), this.GetBeamFu(),
                 this.m_beamBolts.Diameter, this.GetBeamWebBoltHoleSize(), this.m_beam.tw,
-                this.m_beamBolts.Columns, this.m_beam.HoleType, this.m_beam.SlotDirection == SlotDirection.Perpendicular);
+                this.m_beamBolts.Columns, this.m_beam.HoleType, this.m_beam.SlotDirection == SlotDirection.TransverseToForce);
 
         }
 
@@ -1178,7 +1178,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                     this.m_cleatAngles.SupportSideLeH, m_supportBolts.LongitudinalSpacing,
                     this.GetSupportBoltFub(), this.GetAngleFu(),
                     this.m_supportBolts.Diameter, this.GetAngleSupportSideBoltHoleSize(), this.GetAngleThickness(),
-                    this.m_cleatAngles.SupportSideHoleType, this.m_cleatAngles.SupportSideVertSlot == SlotDirection.Parallel);
+                    this.m_cleatAngles.SupportSideHoleType, this.m_cleatAngles.SupportSideVertSlot == SlotDirection.ParallelToForce);
             // Shear and bearing are combined per bolt across both angles, with eccentricity
             // ignored on the support side.
             return this.m_designCode.BoltShearAndBearingResistance(2, boltShearCapacity, boltBearingCapacity, this.GetSupportSideBoltsNumber());
@@ -1220,7 +1220,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                     this.m_supportBolts.LongitudinalSpacing, this.GetSupportBoltsHorizontalSpacing(),
                     this.GetSupportBoltFub(), this.GetSupportFu(),
                     this.m_supportBolts.Diameter, this.GetAngleSupportSideBoltHoleSize(), this.GetSupportConnectedThickness(),
-                    this.m_support.HoleType, this.m_support.SlotDirection == SlotDirection.Parallel);
+                    this.m_support.HoleType, this.m_support.SlotDirection == SlotDirection.ParallelToForce);
             // The support bearing is treated as concentric over all support-side bolts, that is
             // rows times columns in each angle.
             return this.m_designCode.BoltGroupConcentricBearingResistance(singleVerticalBearingResistance, this.GetSupportSideBoltsNumber());
@@ -1321,7 +1321,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                     this.m_cleatAngles.BeamSideLeH, this.m_beamBolts.LongitudinalSpacing, this.m_beamBolts.TransverseSpacing,
                     this.GetBeamBoltFub(), this.GetAngleFu(),
                     this.m_beamBolts.Diameter, this.GetAngleBeamSideBoltHoleSize(), this.GetAngleThickness(),
-                    this.m_beamBolts.Columns, this.m_cleatAngles.BeamSideHoleType, this.m_cleatAngles.BeamSideVertSlot == SlotDirection.Perpendicular);
+                    this.m_beamBolts.Columns, this.m_cleatAngles.BeamSideHoleType, this.m_cleatAngles.BeamSideVertSlot == SlotDirection.TransverseToForce);
             return this.m_designCode.BoltGroupConcentricBearingResistance(2, boltBearingCapacity, this.GetBeamSideBoltsNumber());
         }
 
@@ -1390,7 +1390,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                     this.GetBeamHorizontalEdgeDistance(), this.m_beamBolts.LongitudinalSpacing, this.m_beamBolts.TransverseSpacing,
                     this.GetBeamBoltFub(), this.GetBeamFu(),
                     this.m_beamBolts.Diameter, this.GetBeamWebBoltHoleSize(), this.m_beam.tw,
-                    this.m_beamBolts.Columns, this.m_beam.HoleType, this.m_beam.SlotDirection == SlotDirection.Perpendicular);
+                    this.m_beamBolts.Columns, this.m_beam.HoleType, this.m_beam.SlotDirection == SlotDirection.TransverseToForce);
             return this.m_designCode.BoltGroupConcentricBearingResistance(boltBearingCapacity, this.GetBeamSideBoltsNumber());
         }
 
@@ -1403,12 +1403,12 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
             }
             switch (m_jointType)
             {
-                case JointType.BeamColumnWeb:
-                case JointType.BeamGirder:
+                case JointType.BeamToColumnWeb:
+                case JointType.BeamToGirder:
                     // A web or girder connection goes through the support web. A flange connection
                     // goes through the bottom flange thickness.
                     return m_support.Tw;
-                case JointType.BeamColumnFlange:
+                case JointType.BeamToColumnFlange:
                     return m_support.TfBottom;
                 default:
                     // An unknown joint type yields a thickness of 0, which gives zero
@@ -1437,7 +1437,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             switch (m_jointType)
             {
-                case JointType.BeamColumnFlange:
+                case JointType.BeamToColumnFlange:
                     // For a hollow-section flange joint the connected face width is A. Otherwise
                     // it is B.
                     return this.m_support.A;
@@ -1481,7 +1481,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         }
         private void ReportConnectorBeamSideCapacities()
         {
-            this.m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.AngleBeamSide);
+            this.m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.AngleBeamSide);
             try
             {
                 this.ReportBoltsGroupShearCapacityAtBeamSide();
@@ -1498,7 +1498,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
 
         private void ReportBeamSideCapacities()
         {
-            this.m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.Beam);
+            this.m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Beam);
             try
             {
                 this.ReportBoltsGroupBeamWebBearingCapacity();
@@ -1518,7 +1518,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
 
         private void ReportConnectorSupportSideCapacities()
         {
-            this.m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.AngleSupportSide);
+            this.m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.AngleSupportSide);
             try
             {
                 this.ReportBoltsGroupShearAndBearingCapacityAtSupportSide();
@@ -1535,7 +1535,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
 
         private void ReportSupportSideCapacities()
         {
-            this.m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.Support);
+            this.m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.Support);
             try
             {
                 this.ReportSupportShearGrossSectionCapacity();
@@ -1551,7 +1551,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
 
         private void ReportStructuralIntegrityConnectorSide()
         {
-            this.m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.StructuralIntegrityAngleSide);
+            this.m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.StructuralIntegrityAngleSide);
             try
             {
                 this.ReportAnglesTyingCapacity();
@@ -1567,7 +1567,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
 
         private void ReportStructuralIntegrityBeamSide()
         {
-            this.m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.StructuralIntegrityBeamSide);
+            this.m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.StructuralIntegrityBeamSide);
             try
             {
                 this.ReportBeamWebNetAreaTensionCapacity();
@@ -1584,13 +1584,13 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             // Girders have no support-side tying check. Hollow columns check the wall, open
             // columns only the web, and flange joints report nothing.
-            if (m_jointType == JointType.BeamGirder)
+            if (m_jointType == JointType.BeamToGirder)
             {
                 return;
             }
             if (this.IsColumnHollowSection())
             {
-                this.m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.StructuralIntegritySupportSide);
+                this.m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.StructuralIntegritySupportSide);
                 try
                 {
                     this.ReportSupportingColumnWallTyingCapacity();
@@ -1600,9 +1600,9 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                     this.m_designer.ReportEnd();
                 }
             }
-            else if (m_jointType == JointType.BeamColumnWeb)
+            else if (m_jointType == JointType.BeamToColumnWeb)
             {
-                this.m_designer.ReportBegin(EParagraphType.Capacities, LanguageStrings.LanguageReport.StructuralIntegritySupportSide);
+                this.m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.StructuralIntegritySupportSide);
                 try
                 {
                     this.ReportSupportingColumnWebTyingCapacity();
@@ -1628,7 +1628,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
 
         private void ReportGeometryConnector()
         {
-            this.m_designer.ReportBegin(EParagraphType.Geometry, LanguageStrings.LanguageReport.Angle);
+            this.m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.Angle);
             try
             {
                 this.m_designer.ReportCheck(LanguageStrings.LanguageReport.Length, this.CheckAngleLength, DataType.Geometry);
@@ -1641,7 +1641,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
 
         private void ReportGeometryConnectorBeamSide()
         {
-            this.m_designer.ReportBegin(EParagraphType.Geometry, string.Format(LanguageStrings.LanguageReport.AngleSide, LanguageStrings.LanguageReport.BeamSide(this.m_location)));
+            this.m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageStrings.LanguageReport.AngleSide, LanguageStrings.LanguageReport.BeamSide(this.m_location)));
             try
             {
                 this.m_designer.ReportCheck(LanguageStrings.LanguageReport.VerticalEdgeDistance, this.CheckAngleBeamVerticalEdgeDistance, DataType.Geometry);
@@ -1660,7 +1660,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
 
         private void ReportGeometryConnectorSupportSide()
         {
-            this.m_designer.ReportBegin(EParagraphType.Geometry, string.Format(LanguageStrings.LanguageReport.AngleSide,
+            this.m_designer.ReportBegin(EParagraphType.GeometryCheck, string.Format(LanguageStrings.LanguageReport.AngleSide,
                 LanguageStrings.LanguageReport.SupportSide(this.m_location)));
             try
             {
@@ -1676,7 +1676,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
 
         private void ReportGeometryBeamSide()
         {
-            this.m_designer.ReportBegin(EParagraphType.Geometry, LanguageStrings.LanguageReport.BeamSide(this.m_location));
+            this.m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.BeamSide(this.m_location));
             try
             {
                 // Cope depth and length checks are only shown for notched beams.
@@ -1714,12 +1714,12 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
 
         private void ReportGeometrySupportSide()
         {
-            this.m_designer.ReportBegin(EParagraphType.Geometry, LanguageStrings.LanguageReport.SupportSide(this.m_location));
+            this.m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.SupportSide(this.m_location));
             try
             {
                 this.m_designer.ReportCheck(LanguageStrings.LanguageReport.VerticalBoltSpacing, this.CheckSupportVerticalBoltSpacing, DataType.Geometry);
                 this.m_designer.ReportCheck(LanguageStrings.LanguageReport.HorizontalBoltSpacing, this.CheckSupportHorizontalBoltSpacing, DataType.Geometry);
-                if (m_jointType == JointType.BeamColumnFlange)
+                if (m_jointType == JointType.BeamToColumnFlange)
                 {
                     this.m_designer.ReportCheck(LanguageStrings.LanguageReport.HorizontalEdgeDistance, this.CheckSupportHorizontalEdgeDistance, DataType.Geometry);
                 }
@@ -1947,7 +1947,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
 
             // The transverse position check yields null when the bolt clears the root. Otherwise
             // it yields a warning id, and AddWarning receives that id.
-            this.m_designer.AddWarning(this, this.CheckAngleSupportBoltsTransversalPosition(), WarningTypes.GeometricalError);
+            this.m_designer.AddWarning(this, this.CheckAngleSupportBoltsTransversalPosition(), WarningTypes.Geometry);
         }
 
         /// <summary>
@@ -1958,11 +1958,11 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             switch (this.m_jointType)
             {
-                case JointType.BeamGirder:
+                case JointType.BeamToGirder:
                     return MathEx.INFINITE;
-                case JointType.BeamColumnWeb:
+                case JointType.BeamToColumnWeb:
                     return this.m_support.FreeDepth;
-                case JointType.BeamColumnFlange:
+                case JointType.BeamToColumnFlange:
                     return this.m_support.Width;
                 default:
                     throw new ArgumentException("Only BCF BCW BG joints considered");

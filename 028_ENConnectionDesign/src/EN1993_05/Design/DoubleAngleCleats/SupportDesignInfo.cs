@@ -25,11 +25,11 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
             // Any other shape falls back to the overall depth.
             switch (this.m_section.Shape)
             {
-                case SectionShapes.SectionI:
+                case SectionShapes.I:
                     return this.m_sectionI.bfTop;
-                case SectionShapes.Rectangle:
+                case SectionShapes.HSS_RECT:
                     return this.m_section.b;
-                case SectionShapes.Circle:
+                case SectionShapes.HSS_CALVALIN:
                     return this.m_section.d;
                 default:
                     return this.m_section.Depth;
@@ -40,11 +40,11 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             switch (this.m_section.Shape)
             {
-                case SectionShapes.SectionI:
+                case SectionShapes.I:
                     return this.m_sectionI.bfBot;
-                case SectionShapes.Rectangle:
+                case SectionShapes.HSS_RECT:
                     return this.m_section.b;
-                case SectionShapes.Circle:
+                case SectionShapes.HSS_CALVALIN:
                     return this.m_section.d;
                 default:
                     return this.m_section.Depth;
@@ -59,10 +59,10 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             switch (this.m_section.Shape)
             {
-                case SectionShapes.SectionI:
+                case SectionShapes.I:
                     return this.m_sectionI.kTop;
-                case SectionShapes.Rectangle:
-                case SectionShapes.Circle:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return 1.5 * this.m_section.T;
                 default:
                     // Returning 0 here makes RTop clamp to 0 rather than go negative.
@@ -74,10 +74,10 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             switch (this.m_section.Shape)
             {
-                case SectionShapes.SectionI:
+                case SectionShapes.I:
                     return this.m_sectionI.kBot;
-                case SectionShapes.Rectangle:
-                case SectionShapes.Circle:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return 1.5 * this.m_section.T;
                 default:
                     return 0;
@@ -88,11 +88,11 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             switch (this.m_section.Shape)
             {
-                case SectionShapes.SectionI:
+                case SectionShapes.I:
                     return this.m_sectionI.tfTop;
-                case SectionShapes.Rectangle:
+                case SectionShapes.HSS_RECT:
                     return this.m_section.T;
-                case SectionShapes.Circle:
+                case SectionShapes.HSS_CALVALIN:
                     return this.m_section.T;
                 default:
                     return 0;
@@ -103,11 +103,11 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             switch (this.m_section.Shape)
             {
-                case SectionShapes.SectionI:
+                case SectionShapes.I:
                     return this.m_sectionI.tfBot;
-                case SectionShapes.Rectangle:
+                case SectionShapes.HSS_RECT:
                     return this.m_section.T;
-                case SectionShapes.Circle:
+                case SectionShapes.HSS_CALVALIN:
                     return this.m_section.T;
                 default:
                     return 0;
@@ -118,10 +118,10 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             switch (this.m_section.Shape)
             {
-                case SectionShapes.SectionI:
+                case SectionShapes.I:
                     return this.m_sectionI.tw;
-                case SectionShapes.Rectangle:
-                case SectionShapes.Circle:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return this.m_section.T;
                 default:
                     return 0;
@@ -176,10 +176,10 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
             {
                 switch (this.Shape)
                 {
-                    case SectionShapes.Rectangle:
-                    case SectionShapes.Circle:
+                    case SectionShapes.HSS_RECT:
+                    case SectionShapes.HSS_CALVALIN:
                         return this.m_section.Depth;
-                    case SectionShapes.SectionI:
+                    case SectionShapes.I:
                         return this.m_section.Depth - this.m_section.kTop - this.m_section.kBot;
                     default:
                         throw new ArgumentException("Only HSS or I Sections allowed");
@@ -191,13 +191,13 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             get
             {
-                if (this.Shape == SectionShapes.Rectangle || this.Shape == SectionShapes.Circle)
+                if (this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CALVALIN)
                 {
                     return this.m_section.Width;
                 }
                 else // only for a built-up I section!
                 {
-                    if (this.m_sectionI.FlangePosition == BuiltUpIFlangePosition.Top)
+                    if (this.m_sectionI.FlangePosition == BuiltUpIFlangePosition.TopFlange)
                     {
                         return this.GetBfTop();
                     }

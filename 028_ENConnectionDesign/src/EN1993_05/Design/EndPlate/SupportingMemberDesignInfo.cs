@@ -28,9 +28,9 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.bfTop;
-                case SectionShapes.HSSRectangle:
+                case SectionShapes.HSS_RECT:
                     return m_section.b;
-                case SectionShapes.HSSCircle:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.d;
                 default:
                     return m_section.Depth;
@@ -43,9 +43,9 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.bfBot;
-                case SectionShapes.HSSRectangle:
+                case SectionShapes.HSS_RECT:
                     return m_section.b;
-                case SectionShapes.HSSCircle:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.d;
                 default:
                     return m_section.Depth;
@@ -58,8 +58,8 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.kTop;
-                case SectionShapes.HSSRectangle:
-                case SectionShapes.HSSCircle:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -72,8 +72,8 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.kBot;
-                case SectionShapes.HSSRectangle:
-                case SectionShapes.HSSCircle:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -89,8 +89,8 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             {
                 case SectionShapes.I:
                     return m_sectionI.tfBot;
-                case SectionShapes.HSSRectangle:
-                case SectionShapes.HSSCircle:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.T;
                 default:
                     return 0;
@@ -104,8 +104,8 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 case SectionShapes.I:
                     return m_sectionI.tfBot;
 
-                case SectionShapes.HSSRectangle:
-                case SectionShapes.HSSCircle:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.T;
                 default:
                     return 0;
@@ -119,8 +119,8 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 case SectionShapes.I:
                     return m_sectionI.tw;
 
-                case SectionShapes.HSSRectangle:
-                case SectionShapes.HSSCircle:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return m_section.T;
                 default:
                     return 0;
@@ -187,7 +187,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
         {
             get
             {
-                if (Shape == SectionShapes.HSSRectangle || Shape == SectionShapes.HSSCircle)
+                if (Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSS_CALVALIN)
                     return m_section.Depth;
                 else if (Shape == SectionShapes.I)
                     return m_section.Depth - m_section.kTop - m_section.kBot;
@@ -202,9 +202,9 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             {
                 // Non-hollow shapes take the bottom flange width unless the flange position is
                 // Top; this branch never throws for unsupported shapes.
-                if (Shape == SectionShapes.HSSRectangle || Shape == SectionShapes.HSSCircle)
+                if (Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSS_CALVALIN)
                     return m_section.Width;
-                else if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.Top)
+                else if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.TopFlange)
                     return BfTop;
                 else
                     return BfBottom;

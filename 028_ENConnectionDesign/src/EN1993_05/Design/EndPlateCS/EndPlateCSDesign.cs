@@ -84,7 +84,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateCS
 
       bool IsRectangularSection()
       {
-         return (m_column.Section.Shape == SectionShapes.Rectangle);
+         return (m_column.Section.Shape == SectionShapes.HSS_RECT);
       }
 
       double GetBoltHolesDiameter()
@@ -143,7 +143,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateCS
 
             case HoleTypes.Oversize_M16_or_Smaller:
             case HoleTypes.Oversize_M20_or_Larger:
-               if (slotDirection == SlotDirection.Parallel)
+               if (slotDirection == SlotDirection.ParallelToForce)
                   return m_designCode.BoltEdgeDistanceForSlottedHoles(boltsDiameter, holeType, edgeDistance);
                return edgeDistance;
 
@@ -181,16 +181,16 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateCS
 
       SmallDimensionCheckConstrains CheckHorizontalEdgeDistance()
       {
-         return new SmallDimensionCheckConstrains(GetEdgeDistance(m_bolts.Diameter, m_endPlate.HorizontalEdgeDistance, m_endPlate.HoleType, SlotDirection.Perpendicular),
-                                                  m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, false, SlotDirection.Perpendicular),
-                                                  m_designCode.MaximumEdgeDistance(m_endPlate.HoleType, SlotDirection.Perpendicular, EndPlateThickness));
+         return new SmallDimensionCheckConstrains(GetEdgeDistance(m_bolts.Diameter, m_endPlate.HorizontalEdgeDistance, m_endPlate.HoleType, SlotDirection.TransverseToForce),
+                                                  m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, false, SlotDirection.TransverseToForce),
+                                                  m_designCode.MaximumEdgeDistance(m_endPlate.HoleType, SlotDirection.TransverseToForce, EndPlateThickness));
       }
 
       SmallDimensionCheckConstrains CheckVerticalEdgeDistance()
       {
-         return new SmallDimensionCheckConstrains(GetEdgeDistance(m_bolts.Diameter, m_endPlate.VerticalEdgeDistance, m_endPlate.HoleType, SlotDirection.Perpendicular),
-                                                  m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, false, SlotDirection.Perpendicular),
-                                                  m_designCode.MaximumEdgeDistance(m_endPlate.HoleType, SlotDirection.Perpendicular, EndPlateThickness));
+         return new SmallDimensionCheckConstrains(GetEdgeDistance(m_bolts.Diameter, m_endPlate.VerticalEdgeDistance, m_endPlate.HoleType, SlotDirection.TransverseToForce),
+                                                  m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, false, SlotDirection.TransverseToForce),
+                                                  m_designCode.MaximumEdgeDistance(m_endPlate.HoleType, SlotDirection.TransverseToForce, EndPlateThickness));
       }
 
       SmallDimensionCheckConstrains CheckPlateThickness()
@@ -445,7 +445,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateCS
       #region IDesignReport members
       void IDesignReport.ReportGeometry()
       {
-         m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Geometry, LanguageStrings.LanguageReport.EndPlate);
+         m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageStrings.LanguageReport.EndPlate);
          // finally makes ReportEnd always pair with ReportBegin, even if a check throws.
          try
          {
@@ -465,7 +465,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlateCS
 
       void IDesignReport.ReportCapacities()
       {
-         m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacity, LanguageStrings.LanguageReport.EndPlate);
+         m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageStrings.LanguageReport.EndPlate);
          try
          {
             // For rectangular sections this reports a null plate resistance.

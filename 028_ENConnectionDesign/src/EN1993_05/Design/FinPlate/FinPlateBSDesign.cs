@@ -330,7 +330,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
                 if(Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSS_CALVALIN)
                     return m_section.Width;
 
-                if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.Top)
+                if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.TopFlange)
                     return BfTop;
                 return BfBottom;
             }

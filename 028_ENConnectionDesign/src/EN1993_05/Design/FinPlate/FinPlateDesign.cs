@@ -402,12 +402,12 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             // depth difference is added. For example, beam 500 and column 400 add 50 mm to the
             // minimum top notch depth.
             if (m_supportPositionType == JointType.BeamColumn &&
-                m_beam.GirderAlignment == GirderBeamAlignment.TopFlanges &&
+                m_beam.GirderAlignment == GirderBeamAlignment.Top &&
                 MathEx.IsGreaterThan(m_beam.Depth, m_support.Depth))
             {
                 minimumNotchDepth += Math.Abs((m_beam.Depth - m_support.Depth) / 2.0);
             }
-            if (m_beam.GirderAlignment == GirderBeamAlignment.TopOfGirderAtDistance)
+            if (m_beam.GirderAlignment == GirderBeamAlignment.Custom)
             {
                 // Only a negative distance to the top of the girder changes the depth, and it
                 // reduces it.
@@ -433,7 +433,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
             if (m_beam.GirderAlignment == GirderBeamAlignment.BottomFlanges)
             {
-                if (m_support.Shape != SectionShapes.IShaped)
+                if (m_support.Shape != SectionShapes.I)
                 {
                     // The flange alignment rules read the support root distances, so a non-I
                     // support is rejected with an exception and no value is returned.
@@ -447,9 +447,9 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
                 }
             }
 
-            if (m_beam.GirderAlignment == GirderBeamAlignment.TopFlanges && MathEx.IsGreaterThan(m_beam.Depth, m_support.Depth))
+            if (m_beam.GirderAlignment == GirderBeamAlignment.Top && MathEx.IsGreaterThan(m_beam.Depth, m_support.Depth))
             {
-                if (m_support.Shape != SectionShapes.IShaped)
+                if (m_support.Shape != SectionShapes.I)
                 {
                     throw new InvalidOperationException("Support should have an I shaped section");
                 }
@@ -458,7 +458,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
                 connectorOverlap = (m_beam.Depth - (m_support.Depth - m_support.KTop - m_support.KBottom)) / 2.0;
             }
 
-            if (m_beam.GirderAlignment == GirderBeamAlignment.TopOfGirderAtDistance)
+            if (m_beam.GirderAlignment == GirderBeamAlignment.Custom)
             {
                 connectorOverlap += Math.Min(0, m_beam.DistanceTopGirder);
             }
@@ -618,7 +618,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         private bool IsPunchableSupportingMember()
         {
             // Punching checks apply only to I, RHS and CHS shapes.
-            return (new ArrayList { SectionShapes.IShaped, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN }).Contains(m_support.Shape);
+            return (new ArrayList { SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN }).Contains(m_support.Shape);
         }
 
         private bool SupportWebLoadedBothSidesApply()
@@ -773,7 +773,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             if (ReferencesStorage.Enabled)
             {
                 ReferencesStorage.AddEquation($"hp < 2.73*z", "1",
-                    PriorityType.Tertiary);
+                    PriorityType.Low);
             }
         }
 
@@ -781,7 +781,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             if (ReferencesStorage.Enabled)
             {
-                ReferencesStorage.AddEquation($"zp > tp/0.15", "1", PriorityType.Tertiary);
+                ReferencesStorage.AddEquation($"zp > tp/0.15", "1", PriorityType.Low);
             }
         }
 
@@ -790,7 +790,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
             if (ReferencesStorage.Enabled)
             {
                 ReferencesStorage.AddEquation(String.Format(LanguageReport.StructuralIntegrityApplies), "1",
-                    PriorityType.Tertiary);
+                    PriorityType.Low);
             }
         }
 
@@ -1283,7 +1283,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private double? GetRolledColumnWebTyingCapacity()
         {
-            if (m_support.Shape == SectionShapes.IShaped && 
+            if (m_support.Shape == SectionShapes.I && 
                 m_supportPositionType == JointType.BeamColumnWebSplice &&
                 !m_finPlate.StiffenPlate)
             {
@@ -2047,7 +2047,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
                 {
                     m_designer.ReportCheck(LanguageReport.Thickness, CheckPlateThickness, DataType.Distance);
                 }
-                m_designer.ReportCheck(LanguageReport.BoltsNumber, CheckBoltRowsNumber, IntDataType.Unitless);
+                m_designer.ReportCheck(LanguageReport.BoltsNumber, CheckBoltRowsNumber, IntDataType.None);
             }
 
             finally

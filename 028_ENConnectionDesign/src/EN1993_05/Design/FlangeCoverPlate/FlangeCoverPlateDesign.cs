@@ -559,7 +559,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 		private bool IsHoleSlotAlignedWithForceDirection()
 		{
 			//The same slot directions for both plates...
-			if (SlotDirection.Parallel == m_flangePlate.TopSlotDirection && SlotDirection.Parallel == m_member.SlotDirection)
+			if (SlotDirection.ParallelToForce == m_flangePlate.TopSlotDirection && SlotDirection.ParallelToForce == m_member.SlotDirection)
 				return true;
 			return false;
 		}
@@ -856,7 +856,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 			double resistance = m_designCode.SingleBoltVerticalBearingResistance(
 				m_flangePlate.TopFlangeLongitEdgeDistance, m_flangePlate.TopFlangeTransvEdgeDistance, m_bolts.LongitudinalSpacing, m_bolts.TransverseSpacing,
 				GetBoltFub(), GetTopPlateFu(), m_bolts.Diameter, GetTopBoltPlateLongitudinalHoleSize(), TopPlateThickness,
-				GetConnectorNumber(), m_flangePlate.TopHoleType, (SlotDirection.Perpendicular == m_flangePlate.TopSlotDirection));
+				GetConnectorNumber(), m_flangePlate.TopHoleType, (SlotDirection.TransverseToForce == m_flangePlate.TopSlotDirection));
 			return m_designCode.DesignBoltGroupBearingResistanceInCoverSplice(m_bolts.Diameter, m_jointAdditional.PackingThickness,
 				GetSpliceLength(), resistance, BoltsRows * m_bolts.Columns);
 		}
@@ -866,7 +866,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 			double resistance = m_designCode.SingleBoltVerticalBearingResistance(
 				m_flangePlate.BottomFlangeLongitEdgeDistance, m_flangePlate.BottomFlangeTransvEdgeDistance, m_bolts.LongitudinalSpacing, m_bolts.TransverseSpacing,
 				GetBoltFub(), GetBottomPlateFu(), m_bolts.Diameter, GetBottomBoltPlateLongitudinalHoleSize(), BottomPlateThickness,
-				GetConnectorNumber(), m_flangePlate.BottomHoleType, (SlotDirection.Perpendicular == m_flangePlate.BottomSlotDirection));
+				GetConnectorNumber(), m_flangePlate.BottomHoleType, (SlotDirection.TransverseToForce == m_flangePlate.BottomSlotDirection));
 			return m_designCode.DesignBoltGroupBearingResistanceInCoverSplice(m_bolts.Diameter, m_jointAdditional.PackingThickness,
 				GetSpliceLength(), resistance, BoltsRows * m_bolts.Columns);
 		}
@@ -878,7 +878,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 			double resistance = m_designCode.SingleBoltVerticalBearingResistance(
 				m_flangePlate.TopFlangeLongitEdgeDistance, m_flangePlate.TopFlangeTransvEdgeDistance, m_bolts.LongitudinalSpacing, m_bolts.TransverseSpacing,
 				GetBoltFub(), GetMemberFu(), m_bolts.Diameter, GetBoltMemberFlangeHoleSize(), m_member.TfTop, m_member.HoleType,
-				(SlotDirection.Perpendicular == m_member.SlotDirection));
+				(SlotDirection.TransverseToForce == m_member.SlotDirection));
 			return m_designCode.DesignBoltGroupBearingResistanceInCoverSplice(m_bolts.Diameter, m_jointAdditional.PackingThickness,
 				GetSpliceLength(), resistance, BoltsRows * m_bolts.Columns);
 		}
@@ -888,7 +888,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 			double resistance = m_designCode.SingleBoltVerticalBearingResistance(
 				m_flangePlate.BottomFlangeLongitEdgeDistance, m_flangePlate.BottomFlangeTransvEdgeDistance, m_bolts.LongitudinalSpacing, m_bolts.TransverseSpacing,
 				GetBoltFub(), GetMemberFu(), m_bolts.Diameter, GetBoltMemberFlangeHoleSize(), m_member.TfBottom, m_member.HoleType,
-				(SlotDirection.Perpendicular == m_member.SlotDirection));
+				(SlotDirection.TransverseToForce == m_member.SlotDirection));
 			return m_designCode.DesignBoltGroupBearingResistanceInCoverSplice(m_bolts.Diameter, m_jointAdditional.PackingThickness,
 				GetSpliceLength(), resistance, BoltsRows * m_bolts.Columns);
 		}
@@ -1002,10 +1002,10 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 			double boltShearResistance = m_designCode.BoltShearResistance(GetConnectorNumber(), m_bolts.Grade, m_bolts.Diameter, m_bolts.Pitch);
 			double topBoltBearingResistance = m_designCode.SingleBoltHorizontalBearingResistance(m_flangePlate.TopFlangeLongitEdgeDistance, m_flangePlate.TopFlangeTransvEdgeDistance,
 				m_bolts.LongitudinalSpacing, m_bolts.TransverseSpacing, GetBoltFub(), GetTopPlateFu(), m_bolts.Diameter, GetTopBoltPlateLongitudinalHoleSize(), TopPlateThickness, m_bolts.Columns,
-				GetConnectorNumber(), m_flangePlate.TopHoleType, (SlotDirection.Perpendicular == m_flangePlate.TopSlotDirection));
+				GetConnectorNumber(), m_flangePlate.TopHoleType, (SlotDirection.TransverseToForce == m_flangePlate.TopSlotDirection));
 			double bottomBoltBearingResistance = m_designCode.SingleBoltHorizontalBearingResistance(m_flangePlate.BottomFlangeLongitEdgeDistance, m_flangePlate.BottomFlangeTransvEdgeDistance,
 				m_bolts.LongitudinalSpacing, m_bolts.TransverseSpacing, GetBoltFub(), GetBottomPlateFu(), m_bolts.Diameter, GetBottomBoltPlateLongitudinalHoleSize(), BottomPlateThickness,
-				m_bolts.Columns, GetConnectorNumber(), m_flangePlate.BottomHoleType, (SlotDirection.Perpendicular == m_flangePlate.BottomSlotDirection));
+				m_bolts.Columns, GetConnectorNumber(), m_flangePlate.BottomHoleType, (SlotDirection.TransverseToForce == m_flangePlate.BottomSlotDirection));
 			double plateBearingResistance = MathEx.Min(topBoltBearingResistance, bottomBoltBearingResistance);
 			// The smaller of bolt shear and plate bearing governs. Each branch applies its own
 			// packing and long-joint reduction.
@@ -1623,7 +1623,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 		#region Reports
 		private void ReportGeometryConnector()
 		{
-			m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.FlangeCoverPlate);
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.FlangeCoverPlate);
 			try
 			{
 				m_designer.ReportCheck(LanguageReport.BoltDiameter, new DoubleCheckDelegate(CheckBoltDiameterWithPackingThickness), DataType.LENGTH);
@@ -1636,7 +1636,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private void ReportGeometryTopConnector()
 		{
-			m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.TopFlangePlate(IsVerticallyLoaded()));
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.TopFlangePlate(IsVerticallyLoaded()));
 			try
 			{
 				m_designer.ReportCheck(LanguageReport.Thickness, new DoubleCheckDelegate(CheckTopFlangePlateThickness), DataType.LENGTH);
@@ -1659,7 +1659,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private void ReportGeometryBottomConnector()
 		{
-			m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.BottomFlangePlate(IsVerticallyLoaded()));
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BottomFlangePlate(IsVerticallyLoaded()));
 			try
 			{
 				m_designer.ReportCheck(LanguageReport.Thickness, new DoubleCheckDelegate(CheckBottomFlangePlateThickness), DataType.LENGTH);
@@ -1680,7 +1680,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private void ReportGeometryMember()
 		{
-			m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.BeamSide(m_location));
+			m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.BeamSide(m_location));
 			try
 			{
 				m_designer.ReportCheck(LanguageReport.TopFlangeLongitudinalEdgeDistance, new DoubleCheckDelegate(CheckMemberTopLongitudinalInternalEdgeDistance), DataType.LENGTH);
@@ -1703,7 +1703,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private void ReportBoltsCommonCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.FlangeCoverPlate);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.FlangeCoverPlate);
 			try
 			{
 				ReportBoltsShearCapacity();
@@ -1718,7 +1718,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 		private void ReportTopConnectorCapacities()
 		{
 			// Outer plates' report
-			m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.TopFlangePlate(IsVerticallyLoaded()));
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TopFlangePlate(IsVerticallyLoaded()));
 			try
 			{
 				ReportTopBoltsFlangePlateBearingCapacity();
@@ -1736,7 +1736,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 		private void ReportTopInteriorConnectorCapacities()
 		{
 			// Interior plates' report
-			m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.TopInteriorFlangePlate(IsVerticallyLoaded()));
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.TopInteriorFlangePlate(IsVerticallyLoaded()));
 			try
 			{
 				ReportInteriorPlateCompressionAtMemberTopFlange();
@@ -1753,7 +1753,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 		private void ReportBottomInteriorConnectorCapacities()
 		{
 			// Interior plates' report
-			m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.BottomInteriorFlangePlate(IsVerticallyLoaded()));
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BottomInteriorFlangePlate(IsVerticallyLoaded()));
 			try
 			{
 				ReportInteriorPlateCompressionAtMemberBottomFlange();
@@ -1770,7 +1770,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private void ReportBottomConnectorCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.BottomFlangePlate(IsVerticallyLoaded()));
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.BottomFlangePlate(IsVerticallyLoaded()));
 			try
 			{
 				ReportBottomBoltsFlangePlateBearingCapacity();
@@ -1787,7 +1787,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private void ReportMinimumResistancesMajorAxis()
 		{
-			m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.MinimumFlangePlateCapacitiesMajor);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.MinimumFlangePlateCapacitiesMajor);
 			try
 			{
 				ReportPlateMinimumBendingResistanceMajorAxis();
@@ -1801,7 +1801,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private void ReportMinimumResistancesMinorAxis()
 		{
-			m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.MinimumFlangePlateCapacitiesMinor);
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.MinimumFlangePlateCapacitiesMinor);
 			try
 			{
 				ReportPlateMinimumBendingResistanceMinorAxis();
@@ -1817,7 +1817,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private void ReportTopStructuralIntegrityCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.StructuralIntegrityPlateTop(IsVerticallyLoaded()));
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegrityPlateTop(IsVerticallyLoaded()));
 			try
 			{
 				ReportStructuralIntegrityTyingTopPlateGrossTension();
@@ -1834,7 +1834,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private void ReportBottomStructuralIntegrityCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.StructuralIntegrityPlateBottom(IsVerticallyLoaded()));
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegrityPlateBottom(IsVerticallyLoaded()));
 			try
 			{
 				ReportStructuralIntegrityTyingBottomPlateGrossTension();
@@ -1851,7 +1851,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private void ReportTopInteriorStructuralIntegrityCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.StructuralIntegrityPlateTopInterior(IsVerticallyLoaded()));
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegrityPlateTopInterior(IsVerticallyLoaded()));
 			try
 			{
 				ReportStructuralIntegrityTyingInteriorTopPlateGrossTension();
@@ -1866,7 +1866,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private void ReportBottomInteriorStructuralIntegrityCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.StructuralIntegrityPlateBottomInterior(IsVerticallyLoaded()));
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegrityPlateBottomInterior(IsVerticallyLoaded()));
 			try
 			{
 				ReportStructuralIntegrityTyingBottomInteriorPlateGrossTension();
@@ -1892,7 +1892,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		private void ReportMemberCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.Capacities, GetMemberTitle());
+			m_designer.ReportBegin(EParagraphType.DesignCapacity, GetMemberTitle());
 			try
 			{
 				ReportTopBoltsMemberFlangeBearingCapacity();

@@ -137,11 +137,11 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         {
             switch (m_panelZoneInfo.WebStiffenerType)
             {
-                case WebStiffenerType.Unstiffener:
-                case WebStiffenerType.DiagonalStiffener:
-                case WebStiffenerType.MorrisStiffener:
+                case WebStiffenerType.None:
+                case WebStiffenerType.Diagonal:
+                case WebStiffenerType.Morris:
                     return m_panelZoneInfo.twc;
-                case WebStiffenerType.SupplementaryWebPlateShear:
+                case WebStiffenerType.Doubler:
                     return m_designCode.ColumnWebEffectiveThicknessDueSupplementaryWebPlates(m_supplementaryWebPlatesDesigner.PlateLocation == WebDoublerLocation.Inner, m_panelZoneInfo.twc);
                 default:
                     return 0;
@@ -161,13 +161,13 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         {
             switch (m_panelZoneInfo.WebStiffenerType)
             {
-                case WebStiffenerType.Unstiffener:
+                case WebStiffenerType.None:
                     return UnstiffenerColumnWebPanelShearRersistance();
-                case WebStiffenerType.SupplementaryWebPlateShear:
+                case WebStiffenerType.Doubler:
                     return m_designCode.ShearResistanceOfWebPanelWithSupplementaryWebPlate(GetAvc(), m_supplementaryWebPlatesDesigner.DesignWidth, m_panelZoneInfo.twc, GetColumnFy());
-                case WebStiffenerType.DiagonalStiffener:
+                case WebStiffenerType.Diagonal:
                     return null;
-                case WebStiffenerType.MorrisStiffener:
+                case WebStiffenerType.Morris:
                     return null;
                 default:
                     return 0.0;
@@ -197,7 +197,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         {
             switch (m_panelZoneInfo.TransverseStiffenerLocation)
             {
-                case TransverseStiffenerLocation.BothFlanges:
+                case TransverseStiffenerLocation.Both:
                     if (m_transverseStiffenerDesign.IsFullDepth)
                     {
                         double? shearA = DesignPlasticShearResistance();
@@ -397,12 +397,12 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
 
         public bool HasTopStiffener()
         {
-            return m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.TopFlange || m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.BothFlanges;
+            return m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.Top || m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.Both;
         }
 
         public bool HasBottomStiffener()
         {
-            return m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.BottomFlange || m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.BothFlanges;
+            return m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.Bottom || m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.Both;
         }
 
         public double? GetColumnWebPanelShearResistance()
@@ -426,7 +426,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
             double avc = GetAvc();
 
             // Add area of the supplementary web plate
-            if (m_panelZoneInfo.WebStiffenerType == WebStiffenerType.SupplementaryWebPlateShear)
+            if (m_panelZoneInfo.WebStiffenerType == WebStiffenerType.Doubler)
             {
                 avc += m_supplementaryWebPlatesDesigner.DesignWidth * m_panelZoneInfo.twc;
             }
@@ -468,7 +468,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
             }
             // A diagonal stiffener design covers the bottom compression (see
             // TransverseStiffenerBottomCompressionForce), so the web check is skipped there.
-            if (m_panelZoneInfo.WebStiffenerType == WebStiffenerType.DiagonalStiffener)
+            if (m_panelZoneInfo.WebStiffenerType == WebStiffenerType.Diagonal)
             {
                 return null;
             }
@@ -573,7 +573,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
                 {
                     // The extra shear resistance only applies, and so can only be neglected, for
                     // full-depth stiffeners at both flanges.
-                    if (m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.BothFlanges && m_transverseStiffenerDesign.IsFullDepth)
+                    if (m_panelZoneInfo.TransverseStiffenerLocation == TransverseStiffenerLocation.Both && m_transverseStiffenerDesign.IsFullDepth)
                     {
                         if (!ValidDesignPlasticShearIncrement())
                         {

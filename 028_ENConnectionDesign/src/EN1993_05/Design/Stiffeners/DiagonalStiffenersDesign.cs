@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         {
             // ReportEnd sits in a finally block so that the paragraph opened here is always
             // closed, even when a check throws.
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Geometry, LanguageReport.DiagonalStiffeners);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.GeometryCheck, LanguageReport.DiagonalStiffeners);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Width, CheckWidth, DataType.Length);
@@ -49,7 +49,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         public void ReportCapacities()
         {
             // All three capacities go into one paragraph, which the finally block always closes.
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacities, LanguageReport.DiagonalStiffeners);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.DiagonalStiffeners);
             try
             {
                 ReportShearResistance();

@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         public void ReportGeometry()
         {
             // The finally block always closes the geometry paragraph.
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.MorrisStiffener);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.MorrisStiffener);
             try
             {
                 m_designer.ReportCheck(LanguageReport.Width, CheckWidth, DataType.Length);
@@ -52,7 +52,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         public void ReportCapacities()
         {
             // All four capacities go into one paragraph, which is always closed.
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.MorrisStiffener);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.MorrisStiffener);
             try
             {
                 ReportShearResistance();

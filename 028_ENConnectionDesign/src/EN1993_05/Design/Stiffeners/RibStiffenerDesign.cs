@@ -38,7 +38,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         public void ReportCapacities()
         {
             // The finally block always closes the paragraph, even when a rib check throws.
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Capacities, LanguageReport.RibStiffeners);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.DesignCapacity, LanguageReport.RibStiffeners);
             try
             {
                 // Index i is the rib between bolt rows i+1 and i+2. It is reported only if that

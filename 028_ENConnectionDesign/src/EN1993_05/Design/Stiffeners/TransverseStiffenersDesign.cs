@@ -185,11 +185,11 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         }
         private bool HasTopStiffener()
         {
-            return (m_stiffener.Location == TransverseStiffenerLocation.eTopStiffenerOnly) || (m_stiffener.Location == TransverseStiffenerLocation.eTopAndBottomStiffeners);
+            return (m_stiffener.Location == TransverseStiffenerLocation.Top) || (m_stiffener.Location == TransverseStiffenerLocation.Both);
         }
         private bool HasBottomStiffener()
         {
-            return (m_stiffener.Location == TransverseStiffenerLocation.eBottomStiffenerOnly) || (m_stiffener.Location == TransverseStiffenerLocation.eTopAndBottomStiffeners);
+            return (m_stiffener.Location == TransverseStiffenerLocation.Bottom) || (m_stiffener.Location == TransverseStiffenerLocation.Both);
         }
         private SmallDimensionCheckConstrains CheckWidth()
         {
@@ -460,7 +460,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         {
             get 
             {
-                if (m_stiffener.Location == TransverseStiffenerLocation.eBottomStiffenerOnly)
+                if (m_stiffener.Location == TransverseStiffenerLocation.Bottom)
                 {
                     return null;
                 }
@@ -497,7 +497,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         {
             get
             {
-                if (m_stiffener.Location == TransverseStiffenerLocation.eTopStiffenerOnly)
+                if (m_stiffener.Location == TransverseStiffenerLocation.Top)
                 {
                     return null;
                 }
@@ -536,7 +536,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         {
             get
             {
-                if (m_stiffener.Location == TransverseStiffenerLocation.eBottomStiffenerOnly)
+                if (m_stiffener.Location == TransverseStiffenerLocation.Bottom)
                 {
                     return null;
                 }
@@ -551,7 +551,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
         {
             get
             {
-                if (m_stiffener.Location == TransverseStiffenerLocation.eTopStiffenerOnly)
+                if (m_stiffener.Location == TransverseStiffenerLocation.Top)
                 {
                     return null;
                 }

@@ -206,11 +206,11 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
         {
             switch (m_webPlate.ConnectionPosition)
             {
-                case ConnectionPosition.Top:
+                case ConnectionPosition.TopLocated:
                     return m_webPlate.DistanceBeamTopEdge + m_webPlate.VerticalTopEdgeDistance;
-                case ConnectionPosition.Middle:
+                case ConnectionPosition.CenterLocated:
                     return m_member.Depth / 2 - (BoltsRows - 1) * m_bolts.LongitudinalSpacing / 2;
-                case ConnectionPosition.Bottom:
+                case ConnectionPosition.BottomLocated:
                     return m_member.KBottom + m_webPlate.VerticalTopEdgeDistance;
                 default:
                     return 0;

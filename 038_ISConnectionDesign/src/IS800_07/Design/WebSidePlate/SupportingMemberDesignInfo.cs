@@ -21,9 +21,9 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
       {
          switch (this.m_section.Shape)
          {
-            case SectionShapes.Builtup_I:
+            case SectionShapes.I:
                return this.m_sectionI.bfTop;
-            case SectionShapes.HSSR:
+            case SectionShapes.HSS_RECT:
                return this.m_section.b;
             case SectionShapes.HSS_CALVALIN:
                return this.m_section.d;
@@ -36,9 +36,9 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
       {
          switch (this.m_section.Shape)
          {
-            case SectionShapes.Builtup_I:
+            case SectionShapes.I:
                return this.m_sectionI.bfBot;
-            case SectionShapes.HSSR:
+            case SectionShapes.HSS_RECT:
                return this.m_section.b;
             case SectionShapes.HSS_CALVALIN:
                return this.m_section.d;
@@ -51,9 +51,9 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
       {
          switch (this.m_section.Shape)
          {
-            case SectionShapes.Builtup_I:
+            case SectionShapes.I:
                return this.m_sectionI.tfTop;
-            case SectionShapes.HSSR:
+            case SectionShapes.HSS_RECT:
             case SectionShapes.HSS_CALVALIN:
                return this.m_section.T;
             default:
@@ -65,9 +65,9 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
       {
          switch (this.m_section.Shape)
          {
-            case SectionShapes.Builtup_I:
+            case SectionShapes.I:
                return this.m_sectionI.tfBot;
-            case SectionShapes.HSSR:
+            case SectionShapes.HSS_RECT:
             case SectionShapes.HSS_CALVALIN:
                return this.m_section.T;
             default:
@@ -79,9 +79,9 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
       {
          switch (this.m_section.Shape)
          {
-            case SectionShapes.Builtup_I:
+            case SectionShapes.I:
                return this.m_sectionI.tw;
-            case SectionShapes.HSSR:
+            case SectionShapes.HSS_RECT:
             case SectionShapes.HSS_CALVALIN:
                return this.m_section.T;
             default:
@@ -97,9 +97,9 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
       {
          switch (this.m_section.Shape)
          {
-            case SectionShapes.Builtup_I:
+            case SectionShapes.I:
                return this.m_sectionI.kTop;
-            case SectionShapes.HSSR:
+            case SectionShapes.HSS_RECT:
             case SectionShapes.HSS_CALVALIN:
                return 1.5 * this.m_section.T;
             default:
@@ -111,9 +111,9 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
       {
          switch (this.m_section.Shape)
          {
-            case SectionShapes.Builtup_I:
+            case SectionShapes.I:
                return this.m_sectionI.kBot;
-            case SectionShapes.HSSR:
+            case SectionShapes.HSS_RECT:
             case SectionShapes.HSS_CALVALIN:
                return 1.5 * this.m_section.T;
             default:
@@ -166,9 +166,9 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
       {
          get
          {
-            if (this.Shape == SectionShapes.HSS_CALVALIN || this.Shape == SectionShapes.HSSR)
+            if (this.Shape == SectionShapes.HSS_CALVALIN || this.Shape == SectionShapes.HSS_RECT)
                return this.m_section.Depth;
-            if (this.Shape == SectionShapes.Builtup_I)
+            if (this.Shape == SectionShapes.I)
                return this.m_section.Depth - this.m_section.kTop - this.m_section.kBot;
             throw new ArgumentException("Only HSS or I Sections allowed");
          }
@@ -181,10 +181,10 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
       {
          get
          {
-            if (this.Shape == SectionShapes.HSS_CALVALIN || this.Shape == SectionShapes.HSSR)
+            if (this.Shape == SectionShapes.HSS_CALVALIN || this.Shape == SectionShapes.HSS_RECT)
                return this.m_section.Width;
             // ReSharper disable once ConvertIfStatementToReturnStatement
-            if (this.m_sectionI.FlangePosition == BuiltUpIFlangePosition.TOP)
+            if (this.m_sectionI.FlangePosition == BuiltUpIFlangePosition.TopFlange)
                return this.BfTop;
             return this.BfBottom;
          }

@@ -130,7 +130,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         void cdxfGeneralPlateCut(double XSide, double YSide, double DistanceInX, bool brokenLineTop,
           bool brokenLineBottom, bool IsLineDashed);
 
-        void cdxfGeneralPlateFromCorner(double XSide, double YSide, double LineDistanceInX, bool IsLineDashed);
+        void cdxfGeneralPlateFromCorner(double XSide, double YSide, double LineDistanceInX, bool IsLineDashed = false);
 
         /// <summary>
         /// CornerPosition chooses which corner the clip, of the given length and width, is cut
@@ -272,7 +272,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         /// <param name="T">T-angle thickness along side.</param>
         /// <param name="ContinuousValue">Enter 0: not continous, 1: Full continous, 2: broken left,3 broken right</param>
         /// <param name="Angle">Angle x axis rotation.</param>
-        void dxfAngleL(double XSide, double YSide, double T, double ContinuousValue, double Angle);
+        void dxfAngleL(double XSide, double YSide, double T, double ContinuousValue, double Angle = 0);
 
         /// <summary>
         /// Every call to Begin needs a matching End for the same element mode.

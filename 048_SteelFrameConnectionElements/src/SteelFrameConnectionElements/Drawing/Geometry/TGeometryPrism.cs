@@ -107,7 +107,7 @@ namespace SteelFrameConnectionElements.Drawing.Geometry
 			mDxf.PushAll();
 			mDxf.Color(dxfConnectionConstants.DXF_COLOR_GROUT);
 			mDxf.LineStyle(LineStyles.Dashed);
-			mDxf.Begin(EElement.ELEM_POLY3);
+			mDxf.Begin(EElement.LineLoop);
 			// The rotation is applied before the translation, so the rectangle is centred and then
 			// turned about the origin.
 			if (FIsPerpendicular)

@@ -187,7 +187,7 @@ namespace SteelFrameConnectionElements.Drawing.Geometry
 		{
 			mDxf.PushAll();
 			mDxf.Color(dxfConnectionConstants.DXF_COLOR_GROUT);
-			mDxf.Begin(EElement.ELEM_POLY3);
+			mDxf.Begin(EElement.LineLoop);
 			switch (View)
 			{
 				case ViewType.Front:

@@ -277,7 +277,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate.Infos
         {
             get
             {
-                return m_section.Shape == SectionShapes.BuiltUpI_Symmetric ? m_section.tfBot : m_section.tf;
+                return m_section.Shape == SectionShapes.I ? m_section.tfBot : m_section.tf;
             }
         }
         public double SectionTw { get { return m_section.tw; } }
@@ -285,7 +285,7 @@ namespace ISConnectionDesign.IS800_07.Design.MomentEndPlate.Infos
         {
             get
             {
-                return m_section.Shape == SectionShapes.BuiltUpI_Symmetric ? m_section.bfBot : m_section.bf;
+                return m_section.Shape == SectionShapes.I ? m_section.bfBot : m_section.bf;
             }
         }
         public double MaterialFy { get { return m_material.Fy; } }
