@@ -12,6 +12,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
     {
         internal static void Write(string reference, string symbol, string formula, object result, string[] names, params object[] values)
         {
+            if (!EqEquation.IsLogginActive())
+                return;
+
             string withValues = formula;
             for (int i = 0; i < names.Length && i < values.Length; i++)
                 withValues = Regex.Replace(withValues, @"\b" + Regex.Escape(names[i]) + @"\b", ToText(values[i]));
