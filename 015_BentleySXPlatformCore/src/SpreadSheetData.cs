@@ -44,6 +44,19 @@ namespace General.Core
         }
 
         /// <summary>
+        /// Replaces every record with the given rows, in their order (the load grids hand back the
+        /// whole table at once).
+        /// </summary>
+        public T[] Data
+        {
+            set
+            {
+                mRecords.Clear();
+                mRecords.AddRange(value);
+            }
+        }
+
+        /// <summary>
         /// Adds a new record at the end and returns its row.
         /// </summary>
         public int Append()

@@ -1,6 +1,7 @@
 using System;
 using Bentley.Structural.Units;
 using General.Core;
+using Core = General.Core;
 using IRecord = JalsaLia.Connections.ILoadsV2AxOpV2MmaxMLTRecord;
 using Record = JalsaLia.Connections.LoadsV2AxOpV2MmaxMLTRecord;
 using BSResx = JalsaLia.LanguageStrings.BSStrings;

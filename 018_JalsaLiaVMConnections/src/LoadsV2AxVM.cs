@@ -1,6 +1,7 @@
 using System;
 using Bentley.Structural.Units;
 using General.Core;
+using Core = General.Core;
 using IRecord = JalsaLia.Connections.ILoadsV2AxRecord;
 using Record = JalsaLia.Connections.LoadsV2AxRecord;
 using BSResx = JalsaLia.LanguageStrings.BSStrings;

@@ -251,5 +251,72 @@ namespace ENConnectionDesign.Tests
         {
             Assert.StartsWith("{0} : Angle End Row: {1} {1}", ENStrings.REPORT_SCR_0000019A);
         }
+
+        [Fact]
+        public void BoltBearing_ScalesWithTheConnectorNumber()
+        {
+            // EN 1993-1-8 Table 3.4, F_b,Rd = k1 alpha_b f_u d t / gamma_M2; by hand 2.5 * 1 * 400 * 20 * 10 / 1.25 = 160000 N, two connectors 320000 N.
+            Assert.Equal(320000.0, EqDesignBoltBearingResistance.Calc(2, 2.5, 1.0, 400, 20, 10, 1.25), 6);
+        }
+
+        [Fact]
+        public void LongFinPlate_BucklingGovernsOnlyBeyondTheSlendernessLimit()
+        {
+            // SCI P358: long when z_p > t_p / 0.15; 100 > 66.7 but 60 is not.
+            Assert.True(EqDesignFinPlateLTBResistance.Condition(100, 10));
+            Assert.False(EqDesignFinPlateLTBResistance.Condition(60, 10));
+            // By hand min(6e6 / (100 * 0.6), 12e6 / 100) = min(100000, 120000) = 100000 N; short plate 12e6 / 100 = 120000 N.
+            Assert.Equal(100000.0, EqDesignFinPlateLTBResistance.CalcTrue(6e6, 100, 0.6, 12e6), 6);
+            Assert.Equal(120000.0, EqDesignFinPlateLTBResistance.CalcFalse(12e6, 100), 6);
+        }
+
+        [Fact]
+        public void BeamWebBlockMoment_ReducedOnlyUnderHighShear()
+        {
+            // SCI P358, M_c,BC,Rd = f_y t_w / (6 gamma_M0) ((n1 - 1) p1)^2; by hand 275 * 10 / 6 * 210^2 = 20212500 Nmm.
+            Assert.False(EqFinPBeamWebShearAndBendingInteractionMoment.Condition(50, 100));
+            Assert.Equal(20212500.0, EqFinPBeamWebShearAndBendingInteractionMoment.CalcFalse(275, 10, 1.0, 4, 70), 3);
+            // V = 0.75 V_pl: factor 1 - (1.5 - 1)^2 = 0.75, by hand 15159375 Nmm.
+            Assert.True(EqFinPBeamWebShearAndBendingInteractionMoment.Condition(75, 100));
+            Assert.Equal(15159375.0, EqFinPBeamWebShearAndBendingInteractionMoment.CalcTrue(275, 10, 1.0, 4, 70, 75, 100), 3);
+        }
+
+        [Fact]
+        public void CircularColumnBearingArea_AnnulusUntilTheInsideCloses()
+        {
+            // c = 50 < (200 - 20) / 2 = 90: annulus pi (d - t)(t + 2c) = pi * 190 * 110 = 65659.29 mm2.
+            Assert.False(EqBasePlateEffectiveAreaForCircularSection.Condition(50, 200, 10));
+            Assert.Equal(65659.29, EqBasePlateEffectiveAreaForCircularSection.CalcFalse(200, 10, 50), 2);
+            // c = 90 closes it: full circle pi / 4 (d + 2c)^2 = pi / 4 * 380^2 = 113411.49 mm2.
+            Assert.True(EqBasePlateEffectiveAreaForCircularSection.Condition(90, 200, 10));
+            Assert.Equal(113411.49, EqBasePlateEffectiveAreaForCircularSection.CalcTrue(200, 90), 2);
+        }
+
+        [Fact]
+        public void ActiveLog_WrittenEquationsFormatTheirValues()
+        {
+            BaseUnitSystem.Set("ENConnectionDesign.Tests", UnitSystems.SI);
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                // EN 1993-1-8 (4.1): sqrt(100^2 + 3 (0^2 + 100^2)) = 200 MPa; the log format must not throw.
+                Assert.Equal(200.0, EqStressesOnTheThroatSectionOfAFilletWeld.Calc(100, 0, 100), 9);
+                // UFM with the moment to the column: beta = (alpha + e_c) / tan - e_b; by hand (150 + 100) / 1 - 200 = 50 mm.
+                Assert.Equal(50.0, EqUFMFactorBetaRigidColumn.Calc(150, 100, 1.0, 200), 9);
+            }
+            finally
+            {
+                ReferencesStorage.Enabled = false;
+            }
+        }
+
+        [Fact]
+        public void HollowMemberUtilizationLimits_FallWithSlendernessAndAngle()
+        {
+            // (0.05 d/t + 0.77)^-1.2 sqrt(235 / f_y); by hand d/t = 20, S235: 1.77^-1.2 = exp(-1.2 * 0.570980) = 0.504002.
+            Assert.Equal(0.504002, EqStressReductionFactorCHSUns.Calc(200, 10, 235 * Bentley.Structural.Units.GlobalUnitSystem.Stress.MPa), 6);
+            // 1 - sqrt(2) cos(theta / 2) (1 - kappa_90); at 90 degrees the limit is kappa_90 itself: 0.5.
+            Assert.Equal(0.5, EqStressReductionFactorRHSUns.Calc(Math.PI / 2, 0.5), 9);
+        }
     }
 }

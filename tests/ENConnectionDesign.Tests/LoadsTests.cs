@@ -83,5 +83,23 @@ namespace ENConnectionDesign.Tests
             Assert.Equal(33.0, loads.BraceAxial(SteelFrameConnectionElements.BracePosition.LowerLeft));
             Assert.Equal(44.0, loads.BraceAxial(SteelFrameConnectionElements.BracePosition.LowerRight));
         }
+
+        [Fact]
+        public void BraceAxialLoadsTakeTheirExtremesOverAllCases()
+        {
+            var cursor = new LoadsCursor();
+            cursor.Add(1, "A");
+            cursor.Add(2, "B");
+            var loads = new AxialDesignLoadsEN(cursor);
+            cursor.Current = 0;
+            loads.Assign("A", 80, SteelFrameConnectionElements.Loads.DesignLoadType.Design);
+            cursor.Current = 1;
+            loads.Assign("B", -50, SteelFrameConnectionElements.Loads.DesignLoadType.Design);
+
+            Assert.Equal(-50.0, loads.Axial());
+            // Over both cases: largest tension 80, largest compression -50 (sign kept, as the callers take its magnitude).
+            Assert.Equal(80.0, loads.MaxAxialTension());
+            Assert.Equal(-50.0, loads.MaxAxialCompression());
+        }
     }
 }

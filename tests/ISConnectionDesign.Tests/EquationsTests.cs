@@ -284,6 +284,35 @@ namespace ISConnectionDesign.Tests
             Assert.Equal(shop.gamma_m0, field.gamma_m0, 9);
         }
         [Fact]
+        public void AnchorTensionAndShearInteractionForms()
+        {
+            // N/N_Rd = V/V_Rd = 0.5: 2*0.5^1.5 = 0.707107 (limit 1), 0.5 + 0.5 = 1.0 (limit 1.2) and,
+            // with supplementary reinforcement for one action only, 2*0.5^(2/3) = 1.259921.
+            Assert.Equal(0.707107, EqFastenerTensionAndShearInteraction1.Calc(50, 100, 20, 40), 6);
+            Assert.Equal(1.0, EqFastenerTensionAndShearInteraction2.Calc(50, 100, 20, 40), 9);
+            Assert.Equal(1.259921, EqFastenerTensionAndShearInteraction3.Calc(50, 100, 20, 40), 6);
+        }
+
+        [Fact]
+        public void ConcreteLeverArmUsesTheEffectiveDepthCappedByEmbedmentAndEdge()
+        {
+            // d = 600 - 50 - 16/2 = 542; Min(542, 2*200, 2*300) = 400; z = 0.85*400 = 340.
+            double d = EqFastenerTensionConcreteBaseDepth.Calc(600, 50, 16);
+            Assert.Equal(542.0, d, 9);
+            double dmax = EqFastenerTensionConcreteMaxBaseDepth.Calc(d, 200, 300);
+            Assert.Equal(400.0, dmax, 9);
+            Assert.Equal(340.0, EqFastenerTensionLeverArm.Calc(dmax), 9);
+        }
+
+        [Fact]
+        public void SeatAngleRootMomentAndStiffenerInertia()
+        {
+            // V*b_2^2/(2*b_1) = 100000*30^2/(2*60) = 750000.
+            Assert.Equal(750000.0, EqSAMomentAtAngleRoot.Calc(100000, 30, 60), 6);
+            // 10*(2*80 + 8)^3/12 + (200 - 10)*8^3/12 = 3951360 + 8106.667 = 3959466.667.
+            Assert.Equal(3959466.667, EqCompressionStiffenerInertia.Calc(10, 80, 200, 8), 3);
+        }
+        [Fact]
         public void BeamClassificationLimitsFollowTable2()
         {
             // IS 800 Table 2 with epsilon = (250/350)^0.5 = 0.845154: flange 9.4, 10.5 and 15.7

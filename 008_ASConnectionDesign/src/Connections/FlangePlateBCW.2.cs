@@ -12,10 +12,6 @@ using Bentley.GeometryNET;
 using SteelFrameConnectionElements;
 using System;
 using Bentley.Structural.Units;
-using COMS = ConnectionDesignFramework.Model.ConnectionMemberStance;
-using COLS = ConnectionDesignFramework.Model.ConnectionLocationStance;
-using AST = ConnectionDesignFramework.Model.AnalysisSupportType;
-using AS = ConnectionDesignFramework.Model.AnalysisSupport;
 #endregion
 
 namespace ASConnectionDesign.Connections;

@@ -13,10 +13,6 @@ using SteelFrameConnectionElements;
 using System;
 using System.Linq;
 using Bentley.Structural.Units;
-using COMS = ConnectionDesignFramework.Model.ConnectionMemberStance;
-using COLS = ConnectionDesignFramework.Model.ConnectionLocationStance;
-using AST = ConnectionDesignFramework.Model.AnalysisSupportType;
-using AS = ConnectionDesignFramework.Model.AnalysisSupport;
 #endregion
 
 namespace ASConnectionDesign.Connections;

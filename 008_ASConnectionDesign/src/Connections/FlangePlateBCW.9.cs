@@ -10,10 +10,6 @@ using General.Core;
 using Bentley.GeometryNET;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
-using COMS = ConnectionDesignFramework.Model.ConnectionMemberStance;
-using COLS = ConnectionDesignFramework.Model.ConnectionLocationStance;
-using AST = ConnectionDesignFramework.Model.AnalysisSupportType;
-using AS = ConnectionDesignFramework.Model.AnalysisSupport;
 
 namespace ASConnectionDesign.Connections;
 

@@ -14,6 +14,7 @@ using CSAConnectionDesign.CSAS16_2014.Design.FlangePlate;
 using CSAConnectionDesign.CSAS16_2014.Design.HSSMitredKnee;
 using CSAConnectionDesign.CSAS16_2014.Design.WeldedBeamToColumn;
 using CSAConnectionDesign.Loads;
+using CSAConnectionDesign.Connections;
 using Bentley.GeometryNET;
 using ConnectionDesignFramework.Database;
 

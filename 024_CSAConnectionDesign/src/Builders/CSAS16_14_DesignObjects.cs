@@ -60,7 +60,7 @@ namespace CSAConnectionDesign.Builders {
       m_configuration = configuration;
       // Only the CSA code is accepted; any other code value throws before the optimizer or
       // designer is built.
-      if (designParameters.DesignCode == DesignCode.CSA) {
+      if (designParameters.DesignCode == CSADesignCode.CSA_14) {
         m_designCode = CreateDesignCode(designParameters);
       } else {
         throw new ArgumentException(string.Format("Unknonwn desing code \"{0}\"",

@@ -58,8 +58,8 @@ namespace CSAConnectionDesign.Connections
             // Zero horizontal eccentricity, so the default connection is concentric.
             ConnEccHrz = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
             Setback = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
-            BeamFlangePosition = BuiltUpIFlangePosition.NormalOrCenter;
-            Rotation = SectionRotationAngle.NoRotation;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
             Ct = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
             Dc2 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
@@ -67,7 +67,7 @@ namespace CSAConnectionDesign.Connections
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnEnd = false;
-            SupportFlangePosition = BuiltUpIFlangePosition.NormalOrCenter;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
             Angle = mDatabase.Sections.DefaultL.Name;
             CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
             // The defaults describe a double angle with its short leg on the beam, bolted on both
@@ -76,12 +76,12 @@ namespace CSAConnectionDesign.Connections
             ShortSideOnBeam = true;
             Double = true;
             Length = Bentley.Structural.Units.Quantity.ParsePersistenceString("140 mm");
-            PosC = ConnectionPosition.StandardDistanceFromEdge;
+            PosC = ConnectionPosition.TopLocated;
             // This default is written in inches while the neighbouring defaults are in
             // millimetres. The Quantity keeps the unit it was parsed with until a value read from
             // the joint replaces it through FromSample.
             DistTopEdge = Bentley.Structural.Units.Quantity.ParsePersistenceString("3 in");
-            BeamPlateBoltsBolted = ConnectionTypes.UsingBolts;
+            BeamPlateBoltsBolted = ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             // The support side below repeats the beam-side bolt and weld defaults value for value.
             BeamPlateBoltsNcol = 1;
@@ -90,13 +90,13 @@ namespace CSAConnectionDesign.Connections
             BeamPlateBoltsSpaV = Bentley.Structural.Units.Quantity.ParsePersistenceString("70 mm");
             BeamSidePlateLev = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
             BeamSidePlateLeh = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
-            BeamPlateBoltsBoltHT = HoleTypes.StandardHoles;
-            BeamPlateBoltsBoltVertSlot = SlotDirection.NA;
-            BeamSidePlateBoltHT = HoleTypes.StandardHoles;
-            BeamSidePlateBoltVertSlot = SlotDirection.NA;
+            BeamPlateBoltsBoltHT = HoleTypes.Standard;
+            BeamPlateBoltsBoltVertSlot = SlotDirection.Vertical;
+            BeamSidePlateBoltHT = HoleTypes.Standard;
+            BeamSidePlateBoltVertSlot = SlotDirection.Vertical;
             BeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
             BeamPlateWeldsWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
-            SupportPlateBoltsBolted = ConnectionTypes.UsingBolts;
+            SupportPlateBoltsBolted = ConnectionTypes.Bolted;
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             SupportPlateBoltsNcol = 1;
             SupportPlateBoltsNrow = 2;
@@ -104,10 +104,10 @@ namespace CSAConnectionDesign.Connections
             SupportPlateBoltsSpaV = Bentley.Structural.Units.Quantity.ParsePersistenceString("70 mm");
             SupSidePlateLev = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
             SupSidePlateLeh = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
-            SupportPlateBoltsBoltHT = HoleTypes.StandardHoles;
-            SupportPlateBoltsBoltVertSlot = SlotDirection.NA;
-            SupSidePlateBoltHT = HoleTypes.StandardHoles;
-            SupSidePlateBoltVertSlot = SlotDirection.NA;
+            SupportPlateBoltsBoltHT = HoleTypes.Standard;
+            SupportPlateBoltsBoltVertSlot = SlotDirection.Vertical;
+            SupSidePlateBoltHT = HoleTypes.Standard;
+            SupSidePlateBoltVertSlot = SlotDirection.Vertical;
             SupportPlateWeldsWeld = mDatabase.Welds.Default.Name;
             SupportPlateWeldsWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
         }
@@ -277,7 +277,7 @@ namespace CSAConnectionDesign.Connections
                     }
                     // The beam must be either a CSA W-table shape or a channel. Anything else
                     // returns 48 before the angle checks run.
-                    if (!base.MatchesShape(BeamSection, SectionShapes.UsingCSAWTable, SectionShapes.UsingWChannel))
+                    if (!base.MatchesShape(BeamSection, SectionShapes.I, SectionShapes.C))
                     {
                         return 48;
                     }
@@ -286,7 +286,7 @@ namespace CSAConnectionDesign.Connections
                     // shape. For example, a channel with a skew of 0.5 passes, but a channel with
                     // a skew of 2 returns 49. A W shape with a skew of 2 passes here and is then
                     // limited by ID 8.
-                    if (!((Math.Abs(SkewAngle) > MathEx.ZERO && base.MatchesShape(BeamSection, SectionShapes.UsingCSAWTable)) || Math.Abs(SkewAngle) < 1.0) || !((Math.Abs(SlopeAngle) > MathEx.ZERO && base.MatchesShape(BeamSection, SectionShapes.UsingCSAWTable)) || Math.Abs(SlopeAngle) < 1.0))
+                    if (!((Math.Abs(SkewAngle) > MathEx.ZERO && base.MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SkewAngle) < 1.0) || !((Math.Abs(SlopeAngle) > MathEx.ZERO && base.MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SlopeAngle) < 1.0))
                     {
                         return 49;
                     }
@@ -331,7 +331,7 @@ namespace CSAConnectionDesign.Connections
                 // Flange position applies only to W-table beams. For other shapes this returns 2
                 // even though IsActive hides ID 12.
                 case 12:
-                    if (!base.MatchesShape(BeamSection, SectionShapes.UsingCSAWTable))
+                    if (!base.MatchesShape(BeamSection, SectionShapes.I))
                     {
                         return 2;
                     }
@@ -373,7 +373,7 @@ namespace CSAConnectionDesign.Connections
                     }
                     // The column must be a CSA W-table shape. Unlike the beam, a channel support
                     // is rejected with 12.
-                    if (!base.MatchesShape(SupportSection, SectionShapes.UsingCSAWTable))
+                    if (!base.MatchesShape(SupportSection, SectionShapes.I))
                     {
                         return 12;
                     }
@@ -508,7 +508,7 @@ namespace CSAConnectionDesign.Connections
                 case 43:
                     // Same W-table requirement as ID 12, applied to the support section. A failure
                     // returns 2 even when the support is welded.
-                    if (!base.MatchesShape(SupportSection, SectionShapes.UsingCSAWTable))
+                    if (!base.MatchesShape(SupportSection, SectionShapes.I))
                     {
                         return 2;
                     }
@@ -677,7 +677,7 @@ namespace CSAConnectionDesign.Connections
             switch (ID)
             {
                 // Thread position in the shear plane matters only when the beam side is bolted.
-                case 3: return (BeamPlateBoltsBolted == ConnectionTypes.UsingBolts);
+                case 3: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
                 case 5: return (ConsiderSlipResistanceAtBeam);
                 // PelriMex 8, 12 and 45 always report inactive. As a result, skew angle, beam flange
                 // position and support column count are never compared in EqualData, never read
@@ -686,48 +686,48 @@ namespace CSAConnectionDesign.Connections
                 case 8: return (false);
                 // Slope is editable only for W-table beams, which matches the HasError rule for ID
                 // 6 that allows a slope of 1 degree or more only on that shape.
-                case 9: return (base.MatchesShape(BeamSection, SectionShapes.UsingCSAWTable));
+                case 9: return (base.MatchesShape(BeamSection, SectionShapes.I));
                 case 12: return (false);
                 // Rotation applies only to channel beams.
-                case 13: return (base.MatchesShape(BeamSection, SectionShapes.UsingWChannel));
-                case 20: return base.MatchesShape(SupportSection, SectionShapes.UsingCSAWTable);
+                case 13: return (base.MatchesShape(BeamSection, SectionShapes.C));
+                case 20: return base.MatchesShape(SupportSection, SectionShapes.I);
                 // The support flange position matters only for a built-up W-table column that is
                 // not symmetric.
-                case 21: return base.MatchesShape(SupportSection, SectionShapes.UsingCSAWTable) && base.IsBuiltUpSectionSymmetric(SupportSection) == false;
+                case 21: return base.MatchesShape(SupportSection, SectionShapes.I) && base.IsBuiltUpSectionSymmetric(SupportSection) == false;
                 // Cleat length is an input only when both sides are welded.
                 // ConnectorAngleLength_Visible is true in exactly the opposite case, when either
                 // side is bolted.
-                case 26: return (BeamPlateBoltsBolted == ConnectionTypes.UsingWelds && SupportPlateBoltsBolted == ConnectionTypes.UsingWelds);
+                case 26: return (BeamPlateBoltsBolted == ConnectionTypes.Welded && SupportPlateBoltsBolted == ConnectionTypes.Welded);
                 // The top-edge distance is active only for a centred connection, while
                 // DistTopEdge_Visible shows it only when the connection is not centred. The two
                 // conditions are exact opposites.
-                case 28: return (PosC == ConnectionPosition.Centered);
-                case 30: return (BeamPlateBoltsBolted == ConnectionTypes.UsingBolts);
-                case 31: return (BeamPlateBoltsBolted == ConnectionTypes.UsingBolts);
-                case 32: return (BeamPlateBoltsBolted == ConnectionTypes.UsingBolts);
+                case 28: return (PosC == ConnectionPosition.CenterLocated);
+                case 30: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 31: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 32: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
                 // Horizontal bolt spacing means something only when there is more than one bolt
                 // column. With Ncol = 1 the spacing is ignored.
-                case 33: return (BeamPlateBoltsBolted == ConnectionTypes.UsingBolts && BeamPlateBoltsNcol > 1);
-                case 34: return (BeamPlateBoltsBolted == ConnectionTypes.UsingBolts);
-                case 35: return (BeamPlateBoltsBolted == ConnectionTypes.UsingBolts);
-                case 36: return (BeamPlateBoltsBolted == ConnectionTypes.UsingBolts);
+                case 33: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted && BeamPlateBoltsNcol > 1);
+                case 34: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 35: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 36: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
                 // A slot direction applies only to oversized or short-slotted holes. For standard
                 // holes it stays inactive.
-                case 38: return (BeamPlateBoltsBolted == ConnectionTypes.UsingBolts && (BeamPlateBoltsBoltHT == HoleTypes.OversizedHoles || BeamPlateBoltsBoltHT == HoleTypes.ShortSlottedHoles));
-                case 40: return (BeamPlateBoltsBolted == ConnectionTypes.UsingBolts && (BeamSidePlateBoltHT == HoleTypes.OversizedHoles || BeamSidePlateBoltHT == HoleTypes.ShortSlottedHoles));
-                case 41: return (BeamPlateBoltsBolted == ConnectionTypes.UsingWelds);
-                case 42: return (BeamPlateBoltsBolted == ConnectionTypes.UsingWelds);
-                case 44: return (SupportPlateBoltsBolted == ConnectionTypes.UsingBolts);
+                case 38: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.Oversize || BeamPlateBoltsBoltHT == HoleTypes.ShortSlot));
+                case 40: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.Oversize || BeamSidePlateBoltHT == HoleTypes.ShortSlot));
+                case 41: return (BeamPlateBoltsBolted == ConnectionTypes.Welded);
+                case 42: return (BeamPlateBoltsBolted == ConnectionTypes.Welded);
+                case 44: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
                 case 45: return (false);
-                case 46: return (SupportPlateBoltsBolted == ConnectionTypes.UsingBolts);
-                case 47: return (SupportPlateBoltsBolted == ConnectionTypes.UsingBolts && SupportPlateBoltsNcol > 1);
-                case 48: return (SupportPlateBoltsBolted == ConnectionTypes.UsingBolts);
-                case 49: return (SupportPlateBoltsBolted == ConnectionTypes.UsingBolts);
-                case 50: return (SupportPlateBoltsBolted == ConnectionTypes.UsingBolts);
-                case 52: return (SupportPlateBoltsBolted == ConnectionTypes.UsingBolts && (SupportPlateBoltsBoltHT == HoleTypes.OversizedHoles || SupportPlateBoltsBoltHT == HoleTypes.ShortSlottedHoles));
-                case 54: return (SupportPlateBoltsBolted == ConnectionTypes.UsingBolts && (SupSidePlateBoltHT == HoleTypes.OversizedHoles || SupSidePlateBoltHT == HoleTypes.ShortSlottedHoles));
-                case 55: return (SupportPlateBoltsBolted == ConnectionTypes.UsingWelds);
-                case 56: return (SupportPlateBoltsBolted == ConnectionTypes.UsingWelds);
+                case 46: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 47: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted && SupportPlateBoltsNcol > 1);
+                case 48: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 49: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 50: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted);
+                case 52: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.Oversize || SupportPlateBoltsBoltHT == HoleTypes.ShortSlot));
+                case 54: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.Oversize || SupSidePlateBoltHT == HoleTypes.ShortSlot));
+                case 55: return (SupportPlateBoltsBolted == ConnectionTypes.Welded);
+                case 56: return (SupportPlateBoltsBolted == ConnectionTypes.Welded);
                 // PelriMex not listed here, such as 1, 2, 4, 6 and 7, fall through to the base class.
                 default: return base.IsActive(ID);
             }
@@ -1721,7 +1721,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool CSAAngleCleatBCF_Visible()
         {
-            return base.MatchesShape(SupportSection, SectionShapes.UsingCSAWTable) && BeamPlateBoltsBolted == ConnectionTypes.UsingBolts;
+            return base.MatchesShape(SupportSection, SectionShapes.I) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -1754,12 +1754,12 @@ namespace CSAConnectionDesign.Connections
 
         public bool ConnectorAngleLength_Visible()
         {
-            return BeamPlateBoltsBolted == ConnectionTypes.UsingBolts || SupportPlateBoltsBolted == ConnectionTypes.UsingBolts;
+            return BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         public bool DistTopEdge_Visible()
         {
-            return PosC != ConnectionPosition.Centered;
+            return PosC != ConnectionPosition.CenterLocated;
         }
 
         /// <summary>

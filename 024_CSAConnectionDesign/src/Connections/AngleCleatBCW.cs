@@ -50,8 +50,8 @@ namespace CSAConnectionDesign.Connections
             // take that quantity as their sample.
             ConnEccHrz = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
             Setback = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
-            BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.Top;
-            Rotation = ConnectionDesignFramework.Database.SectionRotationAngle.Deg0;
+            BeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange;
+            Rotation = ConnectionDesignFramework.Database.SectionRotationAngle.Angle_0;
             Dc1 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
             Ct = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
             Dc2 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
@@ -59,16 +59,16 @@ namespace CSAConnectionDesign.Connections
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnEnd = false;
-            SupportFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.Top;
+            SupportFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange;
             Angle = mDatabase.Sections.DefaultL.Name;
             CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
             ShortSideOnBeam = true;
             Double = true;
             Length = Bentley.Structural.Units.Quantity.ParsePersistenceString("140 mm");
-            PosC = SteelFrameConnectionElements.ConnectionPosition.Below;
+            PosC = SteelFrameConnectionElements.ConnectionPosition.TopLocated;
             // This default is given in inches while the other lengths use millimetres.
             DistTopEdge = Bentley.Structural.Units.Quantity.ParsePersistenceString("3 in");
-            BeamPlateBoltsBolted = SteelFrameConnectionElements.ConnectionTypes.Bearing;
+            BeamPlateBoltsBolted = SteelFrameConnectionElements.ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             BeamPlateBoltsNcol = 1;
             // Two rows is the smallest count HasError accepts.
@@ -83,7 +83,7 @@ namespace CSAConnectionDesign.Connections
             BeamSidePlateBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
             BeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
             BeamPlateWeldsWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
-            SupportPlateBoltsBolted = SteelFrameConnectionElements.ConnectionTypes.Bearing;
+            SupportPlateBoltsBolted = SteelFrameConnectionElements.ConnectionTypes.Bolted;
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             SupportPlateBoltsNcol = 1;
             SupportPlateBoltsNrow = 2;
@@ -243,7 +243,7 @@ namespace CSAConnectionDesign.Connections
                     // the name resolves, so this order must stay.
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (mDatabase.Sections[BeamSection] == null) return 1;
-                    if (!MatchesShape(BeamSection, ConnectionDesignFramework.Database.SectionShapes.I, ConnectionDesignFramework.Database.SectionShapes.HSS)) return 48;
+                    if (!MatchesShape(BeamSection, ConnectionDesignFramework.Database.SectionShapes.I, ConnectionDesignFramework.Database.SectionShapes.C)) return 48;
                     // An I-section beam passes this check at any skew or slope. Any other beam
                     // shape that gets this far must have both angles under 1 in magnitude. For
                     // example, an HSS beam at a skew of 0.5 passes, but at a skew of 2 or a slope
@@ -473,7 +473,7 @@ namespace CSAConnectionDesign.Connections
             switch (ID)
             {
                 case 4:
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing;
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 6:
                     return ConsiderSlipResistanceAtBeam == true;
                 // PelriMex 9, 13, 22, 30 and 46 are always inactive. Skew, beam flange position,
@@ -486,7 +486,7 @@ namespace CSAConnectionDesign.Connections
                 case 13:
                     return false;
                 case 14:
-                    return MatchesShape(BeamSection, ConnectionDesignFramework.Database.SectionShapes.HSS);
+                    return MatchesShape(BeamSection, ConnectionDesignFramework.Database.SectionShapes.C);
                 case 21:
                     return MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.I);
                 case 22:
@@ -495,64 +495,64 @@ namespace CSAConnectionDesign.Connections
                     // Angle length is only active when both the beam side and the support side are
                     // Field. So with the default Bearing on both sides, Length is ignored by
                     // EqualData and AcquireData.
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Field && SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Field;
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded && SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 case 29:
                     // Here ID 29 is active only for an Intermediate position. DistTopEdge_Visible
                     // uses the opposite test.
-                    return PosC == ConnectionPosition.Intermediate;
+                    return PosC == ConnectionPosition.CenterLocated;
                 case 30:
                     return false;
                 case 31:
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing;
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 32:
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing;
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 33:
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing;
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 34:
                     // Horizontal spacing only matters with more than one bolt column. With the
                     // default single column, SpaH is inactive.
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing && BeamPlateBoltsNcol > 1;
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && BeamPlateBoltsNcol > 1;
                 case 35:
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing;
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 36:
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing;
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 37:
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing;
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 39:
                     // The slot direction is only active for oversize round or long slot holes on a
                     // bearing side. With standard holes it is ignored.
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing && (BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.OversizeRound || BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.Oversize || BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
                 case 41:
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing && (BeamSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.OversizeRound || BeamSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (BeamSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.Oversize || BeamSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
                 // Weld name and size are active only for Field, while the bolt fields are active
                 // only for Bearing. So each side compares and acquires one set or the other, never
                 // both.
                 case 42:
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Field;
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 case 43:
-                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Field;
+                    return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 case 45:
-                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing;
+                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 46:
                     return false;
                 case 47:
-                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing;
+                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 48:
-                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing && SupportPlateBoltsNcol > 1;
+                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && SupportPlateBoltsNcol > 1;
                 case 49:
-                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing;
+                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 50:
-                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing;
+                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 51:
-                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing;
+                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 53:
-                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing && (SupportPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.OversizeRound || SupportPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
+                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.Oversize || SupportPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
                 case 55:
-                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing && (SupSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.OversizeRound || SupSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
+                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (SupSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.Oversize || SupSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
                 case 56:
-                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Field;
+                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 case 57:
-                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Field;
+                    return SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
             }
             // Any ID not listed, such as 2, 3, 5, 7, 8, 11, 12 and 15 to 20, falls back to the
             // base class rule.
@@ -703,7 +703,7 @@ namespace CSAConnectionDesign.Connections
             Joint_z_.SupportConnectionType = SupportPlateBoltsBolted;
             Joint_z_.ShortSideOnBeam = ShortSideOnBeam;
             // The support is always a column for this connection type, whatever the model says.
-            Joint_z_.SupportPositionType = SteelFrameConnectionElements.JointType.Column;
+            Joint_z_.SupportPositionType = SteelFrameConnectionElements.JointType.BeamToColumnWeb;
             Joint_z_.BeamSection = mDatabase.Sections[BeamSection];
             Joint_z_.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             Joint_z_.TopCopeDepth = Dc1.ToDouble();
@@ -1273,7 +1273,7 @@ namespace CSAConnectionDesign.Connections
         #region Visibles
         public bool CSAAngleCleatBCW_Visible()
         {
-            return MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.I) && BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing;
+            return MatchesShape(SupportSection, ConnectionDesignFramework.Database.SectionShapes.I) && BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
         }
         /// <summary>
         /// This is true only for a top cope alone: both top dimensions are positive and the bottom
@@ -1316,7 +1316,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool ConnectorAngleLength_Visible()
         {
-            return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing || SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bearing;
+            return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted || SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
         }
         /// <summary>
         /// This is shown for every position except Intermediate, the reverse of the IsActive rule
@@ -1324,7 +1324,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool DistTopEdge_Visible()
         {
-            return PosC != SteelFrameConnectionElements.ConnectionPosition.Intermediate;
+            return PosC != SteelFrameConnectionElements.ConnectionPosition.CenterLocated;
         }
         #endregion
 

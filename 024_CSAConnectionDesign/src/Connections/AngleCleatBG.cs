@@ -172,29 +172,29 @@ namespace CSAConnectionDesign.Connections
             ContactSurfaceClass = SurfaceClass.ClassA;
             BeamSection = mDatabase.Sections.DefaultI.Name;
             BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            centered = GirderBeamAlignment.OutsideFaces;
+            centered = GirderBeamAlignment.Top;
             DistTopGirder = Quantity.ParsePersistenceString("2 mm");
             SkewAngle= 0.0;
             SlopeAngle= 0.0;
             ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
             Setback = Quantity.ParsePersistenceString("10 mm");
-            BeamFlangePosition = BuiltUpIFlangePosition.Top;
-            Rotation = SectionRotationAngle.None;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Quantity.ParsePersistenceString("0 mm");
             Ct = Quantity.ParsePersistenceString("0 mm");
             Dc2 = Quantity.ParsePersistenceString("0 mm");
             Cb = Quantity.ParsePersistenceString("0 mm");
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            SupportFlangePosition = BuiltUpIFlangePosition.Top;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
             Angle = mDatabase.Sections.DefaultL.Name;
             CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
             ShortSideOnBeam= true;
             Double= true;
             Length= Quantity.ParsePersistenceString("140 mm");
-            PosC = ConnectionPosition.Centered;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopEdge= Quantity.ParsePersistenceString("3 in");
-            BeamPlateBoltsBolted = ConnectionTypes.EndPlateBolted;
+            BeamPlateBoltsBolted = ConnectionTypes.Bolted;
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             BeamPlateBoltsNcol= 1;
             BeamPlateBoltsNrow= 2;
@@ -202,13 +202,13 @@ namespace CSAConnectionDesign.Connections
             BeamPlateBoltsSpaV= Quantity.ParsePersistenceString("70 mm");
             BeamSidePlateLev= Quantity.ParsePersistenceString("35 mm");
             BeamSidePlateLeh= Quantity.ParsePersistenceString("35 mm");
-            BeamPlateBoltsBoltHT= HoleTypes.STD;
+            BeamPlateBoltsBoltHT= HoleTypes.Standard;
             BeamPlateBoltsBoltVertSlot= SlotDirection.Vertical;
-            BeamSidePlateBoltHT= HoleTypes.STD;
+            BeamSidePlateBoltHT= HoleTypes.Standard;
             BeamSidePlateBoltVertSlot= SlotDirection.Vertical;
             BeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
             BeamPlateWeldsWeldSize= Quantity.ParsePersistenceString("6 mm");
-            SupportPlateBoltsBolted = ConnectionTypes.EndPlateBolted;
+            SupportPlateBoltsBolted = ConnectionTypes.Bolted;
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             SupportPlateBoltsNcol= 1;
             SupportPlateBoltsNrow= 2;
@@ -216,9 +216,9 @@ namespace CSAConnectionDesign.Connections
             SupportPlateBoltsSpaV= Quantity.ParsePersistenceString("70 mm");
             SupSidePlateLev= Quantity.ParsePersistenceString("35 mm");
             SupSidePlateLeh= Quantity.ParsePersistenceString("35 mm");
-            SupportPlateBoltsBoltHT= HoleTypes.STD;
+            SupportPlateBoltsBoltHT= HoleTypes.Standard;
             SupportPlateBoltsBoltVertSlot= SlotDirection.Vertical;
-            SupSidePlateBoltHT= HoleTypes.STD;
+            SupSidePlateBoltHT= HoleTypes.Standard;
             SupSidePlateBoltVertSlot= SlotDirection.Vertical;
             SupportPlateWeldsWeld = mDatabase.Welds.Default.Name;
             SupportPlateWeldsWeldSize= Quantity.ParsePersistenceString("6 mm");
@@ -323,10 +323,10 @@ namespace CSAConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[BeamSection] == null)
                         return 1;
-                    if (!this.MatchesShape(BeamSection, SectionShapes.GeneralI, SectionShapes.I))
+                    if (!this.MatchesShape(BeamSection, SectionShapes.I, SectionShapes.I))
                         return 48;
-                    if (!((Math.Abs(SkewAngle) > MathEx.ZERO && this.MatchesShape(BeamSection, SectionShapes.GeneralI)) || Math.Abs(SkewAngle) < 1)
-                        || !((Math.Abs(SlopeAngle) > MathEx.ZERO && this.MatchesShape(BeamSection, SectionShapes.GeneralI)) || Math.Abs(SlopeAngle) < 1)) return 49;
+                    if (!((Math.Abs(SkewAngle) > MathEx.ZERO && this.MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SkewAngle) < 1)
+                        || !((Math.Abs(SlopeAngle) > MathEx.ZERO && this.MatchesShape(BeamSection, SectionShapes.I)) || Math.Abs(SlopeAngle) < 1)) return 49;
                     break;
 
                 case 8: if (string.IsNullOrWhiteSpace(BeamPlateMaterial))
@@ -359,7 +359,7 @@ namespace CSAConnectionDesign.Connections
 
                 // BeamFlangePosition applies only to built-up GeneralI beams. IsActive(15) is
                 // always false, however, so this check has no effect on EqualData or AcquireData.
-                case 15: if (!this.MatchesShape(BeamSection, SectionShapes.GeneralI))
+                case 15: if (!this.MatchesShape(BeamSection, SectionShapes.I))
                         return 2;
                     break;
 
@@ -384,7 +384,7 @@ namespace CSAConnectionDesign.Connections
                     if (mDatabase.Sections[SupportSection] == null)
                         return 1;
                     // The girder must be a GeneralI section, while the beam above may also be WF.
-                    if (!this.MatchesShape(SupportSection, SectionShapes.GeneralI))
+                    if (!this.MatchesShape(SupportSection, SectionShapes.I))
                         return 12;
                     break;
 
@@ -625,44 +625,44 @@ namespace CSAConnectionDesign.Connections
         {
             switch (ID)
             {
-                case 4: return BeamPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
+                case 4: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 6: return ConsiderSlipResistanceAtBeam;
-                case 10: return centered == GirderBeamAlignment.Centerline;
+                case 10: return centered == GirderBeamAlignment.Centered;
                 case 11: return false;
-                case 12: return this.MatchesShape(BeamSection, SectionShapes.GeneralI);
+                case 12: return this.MatchesShape(BeamSection, SectionShapes.I);
                 case 15: return false;
                 case 16: return this.MatchesShape(BeamSection, SectionShapes.I);
                 case 23: return false;
                 // The angle length is editable only when both legs are welded. When either leg is
                 // bolted, the length comes from the bolt layout.
-                case 28: return BeamPlateBoltsBolted == ConnectionTypes.Welding && SupportPlateBoltsBolted == ConnectionTypes.Welding;
-                case 30: return PosC == ConnectionPosition.Top;
-                case 32: return BeamPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
-                case 33: return BeamPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
-                case 34: return BeamPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
+                case 28: return BeamPlateBoltsBolted == ConnectionTypes.Welded && SupportPlateBoltsBolted == ConnectionTypes.Welded;
+                case 30: return PosC == ConnectionPosition.TopLocated;
+                case 32: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 33: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 34: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 // Horizontal bolt spacing matters only with more than one column. For example,
                 // with Ncol 1 the spacing is ignored.
-                case 35: return BeamPlateBoltsBolted == ConnectionTypes.EndPlateBolted && BeamPlateBoltsNcol > 1;
-                case 36: return BeamPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
-                case 37: return BeamPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
-                case 38: return BeamPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
+                case 35: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && BeamPlateBoltsNcol > 1;
+                case 36: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 37: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 38: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 // Slot direction applies only to oversize (OVL) or slotted (OSL) holes, and only
                 // on a bolted leg.
-                case 40: return BeamPlateBoltsBolted == ConnectionTypes.EndPlateBolted && (BeamPlateBoltsBoltHT == HoleTypes.OVL || BeamPlateBoltsBoltHT == HoleTypes.OSL);
-                case 42: return BeamPlateBoltsBolted == ConnectionTypes.EndPlateBolted && (BeamSidePlateBoltHT == HoleTypes.OVL || BeamSidePlateBoltHT == HoleTypes.OSL);
-                case 43: return BeamPlateBoltsBolted == ConnectionTypes.Welding;
-                case 44: return BeamPlateBoltsBolted == ConnectionTypes.Welding;
-                case 46: return SupportPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
+                case 40: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.Oversize || BeamPlateBoltsBoltHT == HoleTypes.ShortSlot);
+                case 42: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.Oversize || BeamSidePlateBoltHT == HoleTypes.ShortSlot);
+                case 43: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
+                case 44: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
+                case 46: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 47: return false;
-                case 48: return SupportPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
-                case 49: return SupportPlateBoltsBolted == ConnectionTypes.EndPlateBolted && SupportPlateBoltsNcol > 1;
-                case 50: return SupportPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
-                case 51: return SupportPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
-                case 52: return SupportPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
-                case 54: return SupportPlateBoltsBolted == ConnectionTypes.EndPlateBolted && (SupportPlateBoltsBoltHT == HoleTypes.OVL || SupportPlateBoltsBoltHT == HoleTypes.OSL);
-                case 56: return SupportPlateBoltsBolted == ConnectionTypes.EndPlateBolted && (SupSidePlateBoltHT == HoleTypes.OVL || SupSidePlateBoltHT == HoleTypes.OSL);
-                case 57: return SupportPlateBoltsBolted == ConnectionTypes.Welding;
-                case 58: return SupportPlateBoltsBolted == ConnectionTypes.Welding;
+                case 48: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 49: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && SupportPlateBoltsNcol > 1;
+                case 50: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 51: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 52: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
+                case 54: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.Oversize || SupportPlateBoltsBoltHT == HoleTypes.ShortSlot);
+                case 56: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.Oversize || SupSidePlateBoltHT == HoleTypes.ShortSlot);
+                case 57: return SupportPlateBoltsBolted == ConnectionTypes.Welded;
+                case 58: return SupportPlateBoltsBolted == ConnectionTypes.Welded;
 
                 default:
                     return base.IsActive(ID);
@@ -756,7 +756,7 @@ namespace CSAConnectionDesign.Connections
             joint.ShortSideOnBeam = ShortSideOnBeam;
             // The support position is always between flanges, and the angle is always located from
             // its bolt distances, whatever the user has entered.
-            joint.SupportPositionType = JointType.BtwFlanges;
+            joint.SupportPositionType = JointType.BeamToGirder;
             joint.BeamSection = mDatabase.Sections[BeamSection];
             joint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             joint.CenteredMembers = centered;
@@ -1231,7 +1231,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool CSAAngleCleatBG_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.GeneralI) && BeamPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
+            return MatchesShape(SupportSection, SectionShapes.I) && BeamPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -1278,7 +1278,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool ConnectorAngleLength_Visible()
         {
-            return BeamPlateBoltsBolted == ConnectionTypes.EndPlateBolted || SupportPlateBoltsBolted == ConnectionTypes.EndPlateBolted;
+            return BeamPlateBoltsBolted == ConnectionTypes.Bolted || SupportPlateBoltsBolted == ConnectionTypes.Bolted;
         }
 
         /// <summary>
@@ -1287,7 +1287,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool DistTopEdge_Visible()
         {
-            return PosC != ConnectionPosition.Top;
+            return PosC != ConnectionPosition.TopLocated;
         }
 
         /// <summary>

@@ -46,11 +46,11 @@ namespace CSAConnectionDesign.Connections
 
             BeamSection = mDatabase.Sections.DefaultI.Name;
             BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            BeamFlangePosition = BuiltUpIFlangePosition.Top;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnEnd = false;
-            SupportFlangePosition = BuiltUpIFlangePosition.Top;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             // Defaults are parsed from persistence strings so each Quantity carries millimetres as
             // its unit, not just a bare number.
@@ -153,7 +153,7 @@ namespace CSAConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[BeamSection] == null)
                         return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.I_build))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 12;
                     break;
                 case 3:
@@ -168,7 +168,7 @@ namespace CSAConnectionDesign.Connections
                 // its own value, so a non-built-up beam section is reported on both PelriMex 2 and 4.
                 case 4:
 
-                    if (!MatchesShape(BeamSection, SectionShapes.I_build))
+                    if (!MatchesShape(BeamSection, SectionShapes.I))
                         return 2;
                     break;
                 case 5:
@@ -176,7 +176,7 @@ namespace CSAConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[SupportSection] == null)
                         return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.I_build, SectionShapes.any_hollow))
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT))
                         return 30;
                     break;
                 case 6:
@@ -356,9 +356,9 @@ namespace CSAConnectionDesign.Connections
                 case 7:
                     // Column end is offered only for an I-shaped support; when the support is
                     // hollow the flag keeps its last value but is ignored by EqualData.
-                    return MatchesShape(SupportSection, SectionShapes.I_build);
+                    return MatchesShape(SupportSection, SectionShapes.I);
                 case 8:
-                    return MatchesShape(SupportSection, SectionShapes.I_build) && !IsBuiltUpSectionSymmetric(SupportSection);
+                    return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection);
                 default:
                     return base.IsActive(ID);
             }
@@ -471,7 +471,7 @@ namespace CSAConnectionDesign.Connections
             // These three values are fixed for this connection type: the support is always a
             // column and the end plate always carries one row of two bolts, whatever the user
             // entered.
-            joint.SupportPositionType = JointType.Column;
+            joint.SupportPositionType = JointType.BeamToColumnFlange;
             joint.EndPlateBoltsNrows = 1;
             joint.EndPlateBoltsNcols = 2;
             // UpdateData runs last so the joint recomputes from the complete set of inputs
@@ -834,12 +834,12 @@ namespace CSAConnectionDesign.Connections
 
         public bool ASBearingPadBCF_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I_build);
+            return MatchesShape(SupportSection, SectionShapes.I);
         }
 
         public bool ASBearingPadHSS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.any_hollow);
+            return MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         public override bool CanAssignModelJoint(IModelJoint ModelJoint,

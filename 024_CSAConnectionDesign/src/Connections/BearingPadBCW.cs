@@ -56,11 +56,11 @@ namespace CSAConnectionDesign.Connections
             OppositeConnection = false;
             BeamSection = mDatabase.Sections.DefaultI.Name;
             BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            BeamFlangePosition = BuiltUpIFlangePosition.Standard;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnEnd = false;
-            SupportFlangePosition = BuiltUpIFlangePosition.Standard;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             EndPlateLength = Quantity.ParsePersistenceString("200 mm");
             EndPlateWidth = Quantity.ParsePersistenceString("150 mm");
@@ -220,7 +220,7 @@ namespace CSAConnectionDesign.Connections
                 case 6:
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (mDatabase.Sections[SupportSection] == null) return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS)) return 30;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT)) return 30;
                     break;
 
                 case 7:
@@ -375,7 +375,7 @@ namespace CSAConnectionDesign.Connections
             {
                 // An opposite connection applies only when the support is not an HSS.
                 case 2:
-                    return !MatchesShape(SupportSection, SectionShapes.HSS);
+                    return !MatchesShape(SupportSection, SectionShapes.HSS_RECT);
 
                 case 5:
                     return false;    //not needed for BearingPadBCW
@@ -492,7 +492,7 @@ namespace CSAConnectionDesign.Connections
             // These are fixed for this connection and are not user inputs: an outer support
             // position and one bolt row of two columns. That gives two end plate bolts spaced
             // EndPlateBoltsSpaH apart, 90 mm by default.
-            joint.SupportPositionType = JointType.Outer;
+            joint.SupportPositionType = JointType.BeamToColumnWeb;
             joint.EndPlateBoltsNrows = 1;
             joint.EndPlateBoltsNcols = 2;
 
@@ -723,7 +723,7 @@ namespace CSAConnectionDesign.Connections
         }
         public bool ASBearingPadHSS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HSS);
+            return MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
         /// <summary>

@@ -189,7 +189,7 @@ namespace CSAConnectionDesign.Connections
             ConsiderSlipResistanceAtBeam = false;
             ContactSurfaceClass = SurfaceClass.ClassA;
             Bolt = mDatabase.Bolts.Default.Name;
-            ArrangementType = ArrangementType.Uniform;
+            ArrangementType = ArrangementType.Matrix;
             // The default uniform grid is 2 columns by 3 rows, which is 6 bolts. With Nrow greater
             // than 2 and Ncol greater than 1, the Staggered option (ID 17) is active by default.
             Ncol = 2;
@@ -201,16 +201,16 @@ namespace CSAConnectionDesign.Connections
             LeH = Bentley.Structural.Units.Quantity.ParsePersistenceString("2 in");
             Lev = Bentley.Structural.Units.Quantity.ParsePersistenceString("2 in");
             Staggered = false;
-            ShearPlanes = ShearPlanes.SinglePlane;
+            ShearPlanes = ShearPlanes.One;
 
             PlateMaterial1 = mDatabase.Materials.DefaultSteel.Name;
             PlateThickness1 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0.5 in");
-            HoleType1 = HoleTypes.Undersized;
+            HoleType1 = HoleTypes.Standard;
             VertSlot1 = SlotDirection.Vertical;
 
             PlateMaterial2 = mDatabase.Materials.DefaultSteel.Name;
             PlateThickness2 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0.5 in");
-            HoleType2 = HoleTypes.Undersized;
+            HoleType2 = HoleTypes.Standard;
             VertSlot2 = SlotDirection.Vertical;
 
             OptimizeBolt = false;
@@ -532,44 +532,44 @@ namespace CSAConnectionDesign.Connections
                 // spacings and the optimiser range (PelriMex 11 to 14 and 28 to 31) apply only to a
                 // uniform one. The two sets never apply together.
                 case 10:
-                    return ArrangementType == ArrangementType.Variable;
+                    return ArrangementType == ArrangementType.Custom;
 
                 case 11:
-                    return ArrangementType == ArrangementType.Uniform;
+                    return ArrangementType == ArrangementType.Matrix;
 
                 case 12:
-                    return ArrangementType == ArrangementType.Uniform;
+                    return ArrangementType == ArrangementType.Matrix;
 
                 case 13:
-                    return ArrangementType == ArrangementType.Uniform;
+                    return ArrangementType == ArrangementType.Matrix;
 
                 case 14:
-                    return ArrangementType == ArrangementType.Uniform;
+                    return ArrangementType == ArrangementType.Matrix;
 
                 case 17:
                     // Staggering needs a uniform grid with at least 2 columns and 3 rows. For
                     // example, a 2 by 2 grid hides it.
-                    return ArrangementType == ArrangementType.Uniform && Ncol > 1 && Nrow > 2;
+                    return ArrangementType == ArrangementType.Matrix && Ncol > 1 && Nrow > 2;
 
                 case 22:
                     // The slot direction matters only for oversized or short-slotted holes in each
                     // plate.
-                    return HoleType1 == HoleTypes.Oversized || HoleType1 == HoleTypes.ShortSlotted;
+                    return HoleType1 == HoleTypes.Oversize || HoleType1 == HoleTypes.ShortSlot;
 
                 case 26:
-                    return HoleType2 == HoleTypes.Oversized || HoleType2 == HoleTypes.ShortSlotted;
+                    return HoleType2 == HoleTypes.Oversize || HoleType2 == HoleTypes.ShortSlot;
 
                 case 28:
-                    return ArrangementType == ArrangementType.Uniform;
+                    return ArrangementType == ArrangementType.Matrix;
 
                 case 29:
-                    return ArrangementType == ArrangementType.Uniform;
+                    return ArrangementType == ArrangementType.Matrix;
 
                 case 30:
-                    return ArrangementType == ArrangementType.Uniform;
+                    return ArrangementType == ArrangementType.Matrix;
 
                 case 31:
-                    return ArrangementType == ArrangementType.Uniform;
+                    return ArrangementType == ArrangementType.Matrix;
 
 
                 default:

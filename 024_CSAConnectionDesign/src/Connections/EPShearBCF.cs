@@ -130,8 +130,8 @@ namespace CSAConnectionDesign.Connections
             SkewAngle = 0;
             SlopeAngle = 0;
             ConnEccHrz = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
-            BeamFlangePosition = BuiltUpIFlangePosition.TopOfFlange;
-            Rotation = SectionRotationAngle.Ang0;
+            BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
             Ct = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
             Dc2 = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
@@ -139,10 +139,10 @@ namespace CSAConnectionDesign.Connections
             SupportSection = mDatabase.Sections.DefaultI.Name;
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnEnd = false;
-            SupportFlangePosition = BuiltUpIFlangePosition.TopOfFlange;
+            SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
             tp = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.Middle;
+            PosC = ConnectionPosition.CenterLocated;
             BoltDistanceToTopBeamFlange = Bentley.Structural.Units.Quantity.ParsePersistenceString("80 mm");
             EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
             EndPlateWeldsWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("5 mm");
@@ -154,9 +154,9 @@ namespace CSAConnectionDesign.Connections
             Lev = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
             Leh = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
             SupportPlateBoltHT = HoleTypes.Standard;
-            SupportPlateBoltVertSlot = SlotDirection.Perpendicular_to_Joint;
+            SupportPlateBoltVertSlot = SlotDirection.TransverseToForce;
             EndPlateBoltHT = HoleTypes.Standard;
-            EndPlateBoltVertSlot = SlotDirection.Perpendicular_to_Joint;
+            EndPlateBoltVertSlot = SlotDirection.TransverseToForce;
         }
 
         /// <summary>
@@ -313,17 +313,17 @@ namespace CSAConnectionDesign.Connections
                         
                         // The shape check runs only after the section has been found in the
                         // database.
-                        if (!MatchesShape(BeamSection, SectionShapes.IGirderSymmetricSection, SectionShapes.IGirderSection))
+                        if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.I))
                         {
                             return 48;
                         }
                         
-                        if ((!(Math.Abs(SkewAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.IGirderSymmetricSection)) && !(Math.Abs(SkewAngle) < 1))
+                        if ((!(Math.Abs(SkewAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.I)) && !(Math.Abs(SkewAngle) < 1))
                         {
                             return 49;
                         }
                        
-                        if ((!(Math.Abs(SlopeAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.IGirderSymmetricSection)) && !(Math.Abs(SlopeAngle) < 1))
+                        if ((!(Math.Abs(SlopeAngle) > MathEx.ZERO) || !MatchesShape(BeamSection, SectionShapes.I)) && !(Math.Abs(SlopeAngle) < 1))
                         {
                             return 49;
                         }
@@ -376,7 +376,7 @@ namespace CSAConnectionDesign.Connections
 
                 case 11:
                     {
-                        if (!(MatchesShape(BeamSection, SectionShapes.IGirderSymmetricSection)))
+                        if (!(MatchesShape(BeamSection, SectionShapes.I)))
                         {
                             return 2;
                         }
@@ -432,7 +432,7 @@ namespace CSAConnectionDesign.Connections
                         {
                             return 1;
                         }
-                        if (!(MatchesShape(SupportSection, SectionShapes.IGirderSymmetricSection)))
+                        if (!(MatchesShape(SupportSection, SectionShapes.I)))
                         {
                             return 12;
                         }
@@ -663,24 +663,24 @@ namespace CSAConnectionDesign.Connections
             switch (ID)
             {
                 case 5: return ConsiderSlipResistanceAtBeam;
-                case 8: return MatchesShape(BeamSection, SectionShapes.IGirderSymmetricSection);
-                case 9: return MatchesShape(BeamSection, SectionShapes.IGirderSymmetricSection);
+                case 8: return MatchesShape(BeamSection, SectionShapes.I);
+                case 9: return MatchesShape(BeamSection, SectionShapes.I);
                 // Flange position (ID 11) is never active, so it is never compared or read back
                 // from the joint.
                 case 11: return false;
-                case 12: return MatchesShape(BeamSection, SectionShapes.IGirderSection);
-                case 19: return MatchesShape(SupportSection, SectionShapes.IGirderSymmetricSection);
+                case 12: return MatchesShape(BeamSection, SectionShapes.I);
+                case 19: return MatchesShape(SupportSection, SectionShapes.I);
                 // The support flange position only matters for a built-up symmetric girder that is
                 // not itself symmetric.
-                case 20: return MatchesShape(SupportSection, SectionShapes.IGirderSymmetricSection)
+                case 20: return MatchesShape(SupportSection, SectionShapes.I)
                               && (!IsBuiltUpSectionSymmetric(SupportSection));
                 // The bolt distance to the top flange applies only when the connection is
                 // positioned by the beam.
-                case 24: return PosC == ConnectionPosition.Beam;
+                case 24: return PosC == ConnectionPosition.TopLocated;
              
                 // The slot direction is only relevant for short-slotted or large holes.
-                case 34: return (SupportPlateBoltHT == HoleTypes.SHORT_SLOTTED || SupportPlateBoltHT == HoleTypes.LARGE);
-                case 36: return (EndPlateBoltHT == HoleTypes.SHORT_SLOTTED || EndPlateBoltHT == HoleTypes.LARGE);
+                case 34: return (SupportPlateBoltHT == HoleTypes.ShortSlot || SupportPlateBoltHT == HoleTypes.Oversize);
+                case 36: return (EndPlateBoltHT == HoleTypes.ShortSlot || EndPlateBoltHT == HoleTypes.Oversize);
                 default: return base.IsActive(ID);
             }
         }
@@ -785,9 +785,9 @@ namespace CSAConnectionDesign.Connections
             SimepleEPJoint.EndPlateSupportVertSlot = EndPlateBoltVertSlot;
             // These values are fixed for this connection type and are not user inputs. In
             // particular, the end plate always has two bolt columns.
-            SimepleEPJoint.SupportPositionType = JointType.BEAMCOLUMNFLANGE;
+            SimepleEPJoint.SupportPositionType = JointType.BeamToColumnFlange;
             SimepleEPJoint.EndPlateSupportNcol = 2;
-            SimepleEPJoint.SupportConnectionType = ConnectionTypes.Shear;
+            SimepleEPJoint.SupportConnectionType = ConnectionTypes.Bolted;
             SimepleEPJoint.UseBoltDistanceToLocateAngle = true;
             // UpdateData must come last so that it works from the fully assigned joint.
             SimepleEPJoint.UpdateData();

@@ -1,3 +1,4 @@
+using CSAConnectionDesign.LanguageStrings;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -57,7 +58,7 @@ namespace CSAConnectionDesign.Connections
             SlopeAngle = 0.0;
             ConnEccHrz = Quantity.ParsePersistenceString("0 mm");
             BeamFlangePosition = BuiltUpIFlangePosition.BottomFlange;
-            Rotation = SectionRotationAngle.Rotation0;
+            Rotation = SectionRotationAngle.Angle_0;
             Dc1 = Quantity.ParsePersistenceString("0 mm");
             Ct = Quantity.ParsePersistenceString("0 mm");
             Dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -71,7 +72,7 @@ namespace CSAConnectionDesign.Connections
             // flange. All of these pass the positive-value checks in HasError.
             tp = Quantity.ParsePersistenceString("6 mm");
             EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.Middle;
+            PosC = ConnectionPosition.CenterLocated;
             BoltDistanceToTopBeamFlange = Quantity.ParsePersistenceString("80 mm");
             EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
             EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("5 mm");
@@ -81,9 +82,9 @@ namespace CSAConnectionDesign.Connections
             SpaV = Quantity.ParsePersistenceString("80 mm");
             Lev = Quantity.ParsePersistenceString("35 mm");
             Leh = Quantity.ParsePersistenceString("35 mm");
-            SupportPlateBoltHT = HoleTypes.StandardRound;
+            SupportPlateBoltHT = HoleTypes.Standard;
             SupportPlateBoltVertSlot = SlotDirection.Vertical;
-            EndPlateBoltHT = HoleTypes.StandardRound;
+            EndPlateBoltHT = HoleTypes.Standard;
             EndPlateBoltVertSlot = SlotDirection.Vertical;
         }
 
@@ -164,18 +165,18 @@ namespace CSAConnectionDesign.Connections
                         // shape test, so MatchesShape only runs on names the database knows.
                         if (this.mDatabase.Sections[this.BeamSection] == null)
                         {
-                            return (int)EnumErrors.ElementNotFoundError;
+                            return (int)ConnectionErrors.ObjectDoesNotExist;
                         }
                         if (!this.MatchesShape(this.BeamSection, new SectionShapes[]{
-                            SectionShapes.I, SectionShapes.WideFlanges }))
+                            SectionShapes.I, SectionShapes.I }))
                         {
-                            return (int)EnumErrors.BeamShapeMismatch;
+                            return (int)ConnectionErrors.MustBeISection;
                         }
                         if ((!(((Math.Abs(this.SkewAngle) > MathEx.ZERO) && this.MatchesShape(this.BeamSection, new SectionShapes[]{
                             SectionShapes.I })) || (Math.Abs(this.SkewAngle) < 1.0))) || (!(((Math.Abs(this.SlopeAngle) > MathEx.ZERO) && this.MatchesShape(this.BeamSection, new SectionShapes[]{
                             SectionShapes.I})) || (Math.Abs(this.SlopeAngle) < 1.0))))
                         {
-                            return (int)EnumErrors.ChannelAngleMismatch;
+                            return (int)ConnectionErrors.MustBeIShapedBeamToAllowAngles;
                         }
                     }
                 break;
@@ -187,11 +188,11 @@ namespace CSAConnectionDesign.Connections
                         }
                         if (this.mDatabase.Materials[this.BeamPlateMaterial] == null)
                         {
-                            return (int)EnumErrors.ElementNotFoundError;
+                            return (int)ConnectionErrors.ObjectDoesNotExist;
                         }
                         if (!this.ValidMaterial(this.BeamPlateMaterial))
                         {
-                            return (int)EnumErrors.NotDetailingMaterial;
+                            return (int)ConnectionErrors.MustBeValidMaterial;
                         }
                     }
                 break;
@@ -201,7 +202,7 @@ namespace CSAConnectionDesign.Connections
                         // -60) passes. A skew of 60.5 is reported as not considered.
                         if (!(Math.Abs(this.SkewAngle) < (60.0 + MathEx.ZERO)))
                         {
-                            return (int)EnumErrors.NotConsideredAngle;
+                            return (int)ConnectionErrors.MustBeLessThanMaximumAllowed;
                         }
                     }
                 break;
@@ -211,7 +212,7 @@ namespace CSAConnectionDesign.Connections
                         // limit. A slope of 45 passes and 46 fails.
                         if (!(Math.Abs(this.SlopeAngle) < (45.0 + MathEx.ZERO)))
                         {
-                            return (int)EnumErrors.NotConsideredAngle;
+                            return (int)ConnectionErrors.MustBeLessThanMaximumAllowed;
                         }
                     }
                 break;
@@ -220,7 +221,7 @@ namespace CSAConnectionDesign.Connections
                         if (!this.MatchesShape(this.BeamSection, new SectionShapes[]{
                             SectionShapes.I}))
                         {
-                            return (int)EnumErrors.RollingDirectionMismatch;
+                            return (int)ConnectionErrors.InvidValue;
                         }
                     }
                 break;
@@ -230,7 +231,7 @@ namespace CSAConnectionDesign.Connections
                         // cope, but not negative. The defaults are all 0 mm.
                         if (!(Dc1.ToDouble() >= 0.0))
                         {
-                            return (int)EnumErrors.ValueShouldBeNonNegative;
+                            return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero;
                         }
                     }
                 break;
@@ -238,7 +239,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(Ct.ToDouble() >= 0.0))
                         {
-                            return (int)EnumErrors.ValueShouldBeNonNegative;
+                            return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero;
                         }
                     }
                 break;
@@ -246,7 +247,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(Dc2.ToDouble() >= 0.0))
                         {
-                            return (int)EnumErrors.ValueShouldBeNonNegative;
+                            return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero;
                         }
                     }
                 break;
@@ -254,7 +255,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(Cb.ToDouble() >= 0.0))
                         {
-                            return (int)EnumErrors.ValueShouldBeNonNegative;
+                            return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero;
                         }
                     }
                 break;
@@ -266,12 +267,12 @@ namespace CSAConnectionDesign.Connections
                         }
                         if (this.mDatabase.Sections[this.SupportSection] == null)
                         {
-                            return (int)EnumErrors.ElementNotFoundError;
+                            return (int)ConnectionErrors.ObjectDoesNotExist;
                         }
                         if (!this.MatchesShape(this.SupportSection, new SectionShapes[]{
                             SectionShapes.I}))
                         {
-                            return (int)EnumErrors.InvalidShape;
+                            return (int)ConnectionErrors.MustBeISection;
                         }
                     }
                 break;
@@ -283,11 +284,11 @@ namespace CSAConnectionDesign.Connections
                         }
                         if (this.mDatabase.Materials[this.SupportPlateMaterial] == null)
                         {
-                            return (int)EnumErrors.ElementNotFoundError;
+                            return (int)ConnectionErrors.ObjectDoesNotExist;
                         }
                         if (!this.ValidMaterial(this.SupportPlateMaterial))
                         {
-                            return (int)EnumErrors.NotDetailingMaterial;
+                            return (int)ConnectionErrors.MustBeValidMaterial;
                         }
                     }
                 break;
@@ -297,7 +298,7 @@ namespace CSAConnectionDesign.Connections
                         // strictly positive, so 0 mm is rejected here, unlike the cope values.
                         if (!(tp.ToDouble() > 0.0))
                         {
-                            return (int)EnumErrors.ValueShouldBePositive;
+                            return (int)ConnectionErrors.MustBeGreaterThanZero;
                         }
                     }
                 break;
@@ -309,11 +310,11 @@ namespace CSAConnectionDesign.Connections
                         }
                         if (this.mDatabase.Materials[this.EndPlateMaterial] == null)
                         {
-                            return (int)EnumErrors.ElementNotFoundError;
+                            return (int)ConnectionErrors.ObjectDoesNotExist;
                         }
                         if (!this.ValidMaterial(this.EndPlateMaterial))
                         {
-                            return (int)EnumErrors.NotDetailingMaterial;
+                            return (int)ConnectionErrors.MustBeValidMaterial;
                         }
                     }
                 break;
@@ -324,7 +325,7 @@ namespace CSAConnectionDesign.Connections
                         // only when PosC is Top.
                         if (!this.TopRowDistanceValidForBeamGeometry(BeamSection, Dc1.ToDouble(), Lev.ToDouble(), BoltDistanceToTopBeamFlange.ToDouble()))
                         {
-                            return (int)EnumErrors.InvalidTopRowDistanceToTopBeamFlange;
+                            return (int)ConnectionErrors.TopBoltRowDistanceNotAdequateToBeamGeometry;
                         }
                     }
                 break;
@@ -336,11 +337,11 @@ namespace CSAConnectionDesign.Connections
                         }
                         if (this.mDatabase.Welds[this.EndPlateWeldsWeld] == null)
                         {
-                            return (int)EnumErrors.ElementNotFoundError;
+                            return (int)ConnectionErrors.ObjectDoesNotExist;
                         }
                         if (!ValidWelds(this.EndPlateWeldsWeld))
                         {
-                            return (int)EnumErrors.NotDetailingWeld;
+                            return (int)ConnectionErrors.MustBeValidWeld;
                         }
                     }
                 break;
@@ -348,7 +349,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(EndPlateWeldsWeldSize.ToDouble() > 0.0))
                         {
-                            return (int)EnumErrors.ValueShouldBePositive;
+                            return (int)ConnectionErrors.MustBeGreaterThanZero;
                         }
                     }
                 break;
@@ -360,11 +361,11 @@ namespace CSAConnectionDesign.Connections
                         }
                         if (this.mDatabase.Bolts[this.Bolt] == null)
                         {
-                            return (int)EnumErrors.ElementNotFoundError;
+                            return (int)ConnectionErrors.ObjectDoesNotExist;
                         }
                         if (!this.ValidBolt(this.Bolt))
                         {
-                            return (int)EnumErrors.NotDetailingBolt;
+                            return (int)ConnectionErrors.MustBeValidBolt;
                         }
                     }
                 break;
@@ -374,7 +375,7 @@ namespace CSAConnectionDesign.Connections
                         // this limit.
                         if (Nrow < 2)
                         {
-                            return (int)EnumErrors.NotEnouthBoltRows;
+                            return (int)ConnectionErrors.MustBeInt2OrMore;
                         }
                     }
                 break;
@@ -382,7 +383,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(SpaH.ToDouble() > 0.0))
                         {
-                            return (int)EnumErrors.ValueShouldBePositive;
+                            return (int)ConnectionErrors.MustBeGreaterThanZero;
                         }
                     }
                 break;
@@ -390,7 +391,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(SpaV.ToDouble() > 0.0))
                         {
-                            return (int)EnumErrors.ValueShouldBePositive;
+                            return (int)ConnectionErrors.MustBeGreaterThanZero;
                         }
                     }
                 break;
@@ -398,7 +399,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(Lev.ToDouble() > 0.0))
                         {
-                            return (int)EnumErrors.ValueShouldBePositive;
+                            return (int)ConnectionErrors.MustBeGreaterThanZero;
                         }
                     }
                 break;
@@ -406,7 +407,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(Leh.ToDouble() > 0.0))
                         {
-                            return (int)EnumErrors.ValueShouldBePositive;
+                            return (int)ConnectionErrors.MustBeGreaterThanZero;
                         }
                     }
                 break;
@@ -494,16 +495,16 @@ namespace CSAConnectionDesign.Connections
                 // or offered for editing, whatever is stored.
                 case 12: return false;
                 case 13: return this.MatchesShape(this.BeamSection, new SectionShapes[]{
-                    SectionShapes.WideFlanges});
+                    SectionShapes.I});
                 case 20: return this.MatchesShape(SupportSection, new SectionShapes[]{
                     SectionShapes.I});
                 case 21: return false;
                 // The top row distance only matters when the connection is placed at the top.
-                case 25: return PosC == ConnectionPosition.Top;
+                case 25: return PosC == ConnectionPosition.TopLocated;
                 // Slot direction is meaningful only for short or long slotted holes. For standard
                 // round holes it is hidden.
-                case 35: return SupportPlateBoltHT == HoleTypes.SlottedShort || SupportPlateBoltHT == HoleTypes.SlottedLong;
-                case 37: return EndPlateBoltHT == HoleTypes.SlottedShort || EndPlateBoltHT == HoleTypes.SlottedLong;
+                case 35: return SupportPlateBoltHT == HoleTypes.ShortSlot || SupportPlateBoltHT == HoleTypes.LongSlot;
+                case 37: return EndPlateBoltHT == HoleTypes.ShortSlot || EndPlateBoltHT == HoleTypes.LongSlot;
                 default: return base.IsActive(ID);
             }
         }
@@ -609,7 +610,7 @@ namespace CSAConnectionDesign.Connections
             // These joint settings are fixed for this connection and are not user inputs:
             // eccentric support, two bolt columns, a bolted support side, and bolt distance used
             // to locate the angle.
-            iJoint.SupportPositionType = JointType.Eccentric;
+            iJoint.SupportPositionType = JointType.BeamToColumnWeb;
             iJoint.EndPlateSupportNcol = 2;
             iJoint.SupportConnectionType = ConnectionTypes.Bolted;
             iJoint.UseBoltDistanceToLocateAngle = true;
@@ -985,7 +986,7 @@ namespace CSAConnectionDesign.Connections
             var iModelJoint = ModelJoint as IModelJointBeamColumnWeb;
             var iModelDesignParameters = ModelJoint.DesignParameters;
             var lResult = new List<int>();
-            if (!iModelJoint.AreMembersPrismatic) lResult.Add((int)EnumErrors.HaveNonPrismaticMemberError);
+            if (!iModelJoint.AreMembersPrismatic) lResult.Add((int)ConnectionErrors.ConnectionSupportsOnlyPrismaticMembers);
             Errors = lResult.ToArray();
             return lResult.Count == 0;
         }

@@ -114,13 +114,13 @@ namespace CSAConnectionDesign.Connections
       ConsiderAsMomentEndPlate = false;
       BeamSection = mDatabase.Sections.DefaultHssRect.Name;
       BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
-      BeamRotation = SectionRotationAngle.Deg0;
+      BeamRotation = SectionRotationAngle.Angle_0;
       tp = Quantity.ParsePersistenceString("60 mm");
       EndPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
       EndPlateWeldsWeld = mDatabase.Welds.Default.Name;
       EndPlateWeldsWeldSize = Quantity.ParsePersistenceString("10 mm");
       BoltsOnFourSides = false;
-      BoltsConfiguration = SteelFrameConnectionElements.HSSSpliceMomentBoltConfiguration.FourBoltsVert;
+      BoltsConfiguration = SteelFrameConnectionElements.HSSSpliceMomentBoltConfiguration.FourBolts;
       Bolt = mDatabase.Bolts.Default.Name;
       Ncol = 2;
       Nrow = 2;
@@ -132,8 +132,8 @@ namespace CSAConnectionDesign.Connections
       Lev = Quantity.ParsePersistenceString("30 mm");
       Leh = Quantity.ParsePersistenceString("30 mm");
       DistanceToColumn = Quantity.ParsePersistenceString("70 mm");
-      EndPlateBoltHT = SteelFrameConnectionElements.HoleTypes.STD;
-      EndPlateBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Vert;
+      EndPlateBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
+      EndPlateBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Vertical;
     }
 
     protected override int GetDataCount()
@@ -185,7 +185,7 @@ namespace CSAConnectionDesign.Connections
           // at the first failure, so a blank name never reaches the lookup.
           if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
           if (mDatabase.Sections[BeamSection] == null) return 1;
-          if (!ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.I, SectionShapes.HSSRect) ||
+          if (!ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.I, SectionShapes.HSS_RECT) ||
             ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.I)) return 65;
           break;
         case 5:
@@ -312,7 +312,7 @@ namespace CSAConnectionDesign.Connections
         case 15:
           return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.I);
         case 16:
-          return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSSRect);
+          return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT);
         case 17:
           // Spacings and vertical edge distance are hidden for HSS sections, but horizontal edge
           // distance (20) and distance to column (21) fall through to the base rule.
@@ -325,8 +325,8 @@ namespace CSAConnectionDesign.Connections
           // Hole type only toggles the slot-direction row: item 23 is editable just for short
           // (SSL) or long (LSL) slotted holes, so a standard hole leaves the stored slot direction
           // untouched but ignored.
-          return EndPlateBoltHT == SteelFrameConnectionElements.HoleTypes.SSL
-              || EndPlateBoltHT == SteelFrameConnectionElements.HoleTypes.LSL;
+          return EndPlateBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot
+              || EndPlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot;
       }
 
       return base.IsActive(ID);
@@ -648,7 +648,7 @@ namespace CSAConnectionDesign.Connections
     public bool AISCCSAEndPlateBeamSpliceCalvalin_Visible()
     {
       // Despite the name, this drawing is shown for rectangular HSS sections.
-      return MatchesShape(BeamSection, SectionShapes.HSSRect);
+      return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
     }
 
     public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)

@@ -315,7 +315,7 @@ namespace CSAConnectionDesign.Connections
             // in millimetres whatever unit system is active.
             this.ConnEcc = Quantity.ParsePersistenceString("0 mm");
             this.Setback = Quantity.ParsePersistenceString("10 mm");
-            this.BeamFlangePosition = BuiltUpIFlangePosition.IFlangePositionBelowTopPlate;
+            this.BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
             this.Rotation = SectionRotationAngle.Angle_0;
             // The four cope dimensions default to zero, which means uncoped. The coped drawings
             // only show when both the depth and the length of a cope are above zero.
@@ -326,10 +326,10 @@ namespace CSAConnectionDesign.Connections
             this.SupportSection = this.mDatabase.Sections.DefaultI.Name;
             this.SupportPlateMaterial = this.mDatabase.Materials.DefaultSteel.Name;
             this.ColumnEnd = false;
-            this.SupportFlangePosition = BuiltUpIFlangePosition.IFlangePositionBelowTopPlate;
+            this.SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
             this.plateTp = Quantity.ParsePersistenceString("10 mm");
             this.PlateMaterial = this.mDatabase.Materials.DefaultSteel.Name;
-            this.PosC = ConnectionPosition.Centered;
+            this.PosC = ConnectionPosition.CenterLocated;
             this.Bolt = this.mDatabase.Bolts.Default.Name;
             this.DistBeamTopFirstBoltsRow = Quantity.ParsePersistenceString("100 mm");
             this.A = Quantity.ParsePersistenceString("55 mm");
@@ -341,10 +341,10 @@ namespace CSAConnectionDesign.Connections
             this.SpaV = Quantity.ParsePersistenceString("70 mm");
             this.Lev = Quantity.ParsePersistenceString("40 mm");
             this.Leh = Quantity.ParsePersistenceString("50 mm");
-            this.PlateBoltsHT = HoleTypes.StandardHoles;
-            this.PlateBoltsVertSlot = SlotDirection.ParallelToSupport;
-            this.BeamPlateBoltsHT = HoleTypes.StandardHoles;
-            this.BeamPlateBoltsVertSlot = SlotDirection.ParallelToSupport;
+            this.PlateBoltsHT = HoleTypes.Standard;
+            this.PlateBoltsVertSlot = SlotDirection.Vertical;
+            this.BeamPlateBoltsHT = HoleTypes.Standard;
+            this.BeamPlateBoltsVertSlot = SlotDirection.Vertical;
             this.Weld = this.mDatabase.Welds.Default.Name;
             this.WeldSize = Quantity.ParsePersistenceString("8 mm");
         }
@@ -467,103 +467,103 @@ namespace CSAConnectionDesign.Connections
                 // The checks run in order: empty name, then database lookup, then shape. A later
                 // check therefore never sees a missing section.
                 case 6:
-                    if(string.IsNullOrWhiteSpace(this.BeamSection)) { return (int)ConnectionError.YouHaveNotSelectedASection; }
-                    if (this.mDatabase.Sections[this.BeamSection] == null) {  return (int)ConnectionError.SectionNotFoundInDatabase; }
-                    if (!this.MatchesShape(this.BeamSection , SectionShapes.I , SectionShapes.I)) { return (int)ConnectionError.BeamNotIsantSectionOrNotIsantBuiltUpSection; }
-                    if ((!(Math.Abs(this.SkewAngle) < 1) && !this.MatchesShape(this.BeamSection , SectionShapes.I)) || (!(Math.Abs(this.slopeAngle) < 1) && !this.MatchesShape(this.BeamSection , SectionShapes.I))) { return (int)ConnectionError.SkewAndSlopenLettThan1DegreeNoteAvailableForBuiltUpSections; }
+                    if(string.IsNullOrWhiteSpace(this.BeamSection)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
+                    if (this.mDatabase.Sections[this.BeamSection] == null) {  return (int)ConnectionErrors.ObjectDoesNotExist; }
+                    if (!this.MatchesShape(this.BeamSection , SectionShapes.I , SectionShapes.I)) { return (int)ConnectionErrors.MustBeISection; }
+                    if ((!(Math.Abs(this.SkewAngle) < 1) && !this.MatchesShape(this.BeamSection , SectionShapes.I)) || (!(Math.Abs(this.slopeAngle) < 1) && !this.MatchesShape(this.BeamSection , SectionShapes.I))) { return (int)ConnectionErrors.MustBeIShapedBeamToAllowAngles; }
 
                     break;
                 case 7:
-                    if(string.IsNullOrWhiteSpace(this.BeamPlateMaterial)) { return (int)ConnectionError.YouHaveNotSelectedAMaterial; }
-                     if (this.mDatabase.Materials[this.BeamPlateMaterial] == null) { return (int)ConnectionError.MaterialNotFoundInDatabase; }
-                    if (!this.ValidMaterial(this.BeamPlateMaterial)) { return (int)ConnectionError.MaterialIsNotCompatibleWithActiveDesignStandard ; }
+                    if(string.IsNullOrWhiteSpace(this.BeamPlateMaterial)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
+                     if (this.mDatabase.Materials[this.BeamPlateMaterial] == null) { return (int)ConnectionErrors.ObjectDoesNotExist; }
+                    if (!this.ValidMaterial(this.BeamPlateMaterial)) { return (int)ConnectionErrors.MustBeValidMaterial ; }
                     break;
                 case 8:
                     // Adding MathEx.ZERO lets exactly 60 pass, matching the "less or equal"
                     // message. The slope check does the same with 45.
-                    if(!(Math.Abs(this.SkewAngle) < 60 + MathEx.ZERO)) { return (int)ConnectionError.SkewAngleShouldBeLessOrEqualThan60; }
+                    if(!(Math.Abs(this.SkewAngle) < 60 + MathEx.ZERO)) { return (int)ConnectionErrors.MustBeLessThanMaximumAllowed; }
                     break;
                 case 9:
-                    if(!(Math.Abs(this.slopeAngle) < 45 + MathEx.ZERO)) { return (int)ConnectionError.SlopeAngleShouldBeLessOrEqualThan45; }
+                    if(!(Math.Abs(this.slopeAngle) < 45 + MathEx.ZERO)) { return (int)ConnectionErrors.MustBeLessThanMaximumAllowed; }
                     break;
                 case 11:
                     // The "not >= 0" form also rejects NaN, which fails every comparison. The
                     // other numeric checks here are written the same way.
-                    if(!(this.Setback.ToDouble() >= 0)) { return (int)ConnectionError.VariableShouldBeBiggerOrEqualThanZero; }
+                    if(!(this.Setback.ToDouble() >= 0)) { return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
                     break;
                 case 12:
-                    if(!this.MatchesShape(this.BeamSection , SectionShapes.I , SectionShapes.I)) { return (int)ConnectionError.BeamNotIsantSectionOrNotIsantBuiltUpSection; }
+                    if(!this.MatchesShape(this.BeamSection , SectionShapes.I , SectionShapes.I)) { return (int)ConnectionErrors.MustBeISection; }
                     break;
                 case 14:
-                    if(!(this.dc1.ToDouble() >= 0)) { return (int)ConnectionError.VariableShouldBeBiggerOrEqualThanZero; }
+                    if(!(this.dc1.ToDouble() >= 0)) { return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
                     break;
                 case 15:
-                    if(!(this.ct.ToDouble() >= 0)) { return (int)ConnectionError.VariableShouldBeBiggerOrEqualThanZero; }
+                    if(!(this.ct.ToDouble() >= 0)) { return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
                     break;
                 case 16:
-                    if(!(this.dc2.ToDouble() >= 0)) { return (int)ConnectionError.VariableShouldBeBiggerOrEqualThanZero; }
+                    if(!(this.dc2.ToDouble() >= 0)) { return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
                     break;
                 case 17:
-                    if(!(this.cb.ToDouble() >= 0)) { return (int)ConnectionError.VariableShouldBeBiggerOrEqualThanZero; }
+                    if(!(this.cb.ToDouble() >= 0)) { return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
                     break;
                 case 18:
-                    if(string.IsNullOrWhiteSpace(this.SupportSection)) { return (int)ConnectionError.YouHaveNotSelectedASection; }
-                    if (this.mDatabase.Sections[this.SupportSection] == null) {  return (int)ConnectionError.SectionNotFoundInDatabase; }
-                    if (!this.MatchesShape(this.SupportSection , SectionShapes.I , SectionShapes.RHSShape , SectionShapes.CHSShape)) { return (int)ConnectionError.SupportElementMustBeWIRHSOrCHSSection; }
+                    if(string.IsNullOrWhiteSpace(this.SupportSection)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
+                    if (this.mDatabase.Sections[this.SupportSection] == null) {  return (int)ConnectionErrors.ObjectDoesNotExist; }
+                    if (!this.MatchesShape(this.SupportSection , SectionShapes.I , SectionShapes.HSS_RECT , SectionShapes.HSS_CALVALIN)) { return (int)ConnectionErrors.MustBeValid_I_RECT_CALVALIN; }
                     break;
                 case 19:
-                    if(string.IsNullOrWhiteSpace(this.SupportPlateMaterial)) { return (int)ConnectionError.YouHaveNotSelectedAMaterial; }
-                     if (this.mDatabase.Materials[this.SupportPlateMaterial] == null) { return (int)ConnectionError.MaterialNotFoundInDatabase; }
-                    if (!this.ValidMaterial(this.SupportPlateMaterial)) { return (int)ConnectionError.MaterialIsNotCompatibleWithActiveDesignStandard ; }
+                    if(string.IsNullOrWhiteSpace(this.SupportPlateMaterial)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
+                     if (this.mDatabase.Materials[this.SupportPlateMaterial] == null) { return (int)ConnectionErrors.ObjectDoesNotExist; }
+                    if (!this.ValidMaterial(this.SupportPlateMaterial)) { return (int)ConnectionErrors.MustBeValidMaterial ; }
                     break;
 
                 case 22:
-                    if(!(this.plateTp.ToDouble() > 0)) { return (int)ConnectionError.ValuetOBePositive; }
+                    if(!(this.plateTp.ToDouble() > 0)) { return (int)ConnectionErrors.MustBeGreaterThanZero; }
                     break;
                 case 23:
-                    if(string.IsNullOrWhiteSpace(this.PlateMaterial)) { return (int)ConnectionError.YouHaveNotSelectedAMaterial; }
-                     if (this.mDatabase.Materials[this.PlateMaterial] == null) { return (int)ConnectionError.MaterialNotFoundInDatabase; }
-                    if (!this.ValidMaterial(this.PlateMaterial)) { return (int)ConnectionError.MaterialIsNotCompatibleWithActiveDesignStandard ; }
+                    if(string.IsNullOrWhiteSpace(this.PlateMaterial)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
+                     if (this.mDatabase.Materials[this.PlateMaterial] == null) { return (int)ConnectionErrors.ObjectDoesNotExist; }
+                    if (!this.ValidMaterial(this.PlateMaterial)) { return (int)ConnectionErrors.MustBeValidMaterial ; }
                     break;
                 case 25:
-                    if(string.IsNullOrWhiteSpace(this.Bolt)) { return (int)ConnectionError.YouHaveNotSelectedABolt; }
-                     if (this.mDatabase.Bolts[this.Bolt] == null) { return (int)ConnectionError.BoltNotFoundInDatabase; }
-                    if (!this.ValidBolt(this.Bolt)) { return (int)ConnectionError.BoltIsNotCompatibleWithActiveDesignStandard ; }
+                    if(string.IsNullOrWhiteSpace(this.Bolt)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
+                     if (this.mDatabase.Bolts[this.Bolt] == null) { return (int)ConnectionErrors.ObjectDoesNotExist; }
+                    if (!this.ValidBolt(this.Bolt)) { return (int)ConnectionErrors.MustBeValidBolt ; }
                     break;
                 case 26:
                     // The top-row check depends on the beam section, the top cope depth, Lev and
                     // the distance to the first row together, so changing any of them can change
                     // this result.
-                    if (!TopRowDistanceValidForBeamGeometry(BeamSection, dc1.ToDouble(), Lev.ToDouble(), DistBeamTopFirstBoltsRow.ToDouble())) { return (int)ConnectionError.MinimumDistanceBoltToBeamTopMayNotBeProvided; }
+                    if (!TopRowDistanceValidForBeamGeometry(BeamSection, dc1.ToDouble(), Lev.ToDouble(), DistBeamTopFirstBoltsRow.ToDouble())) { return (int)ConnectionErrors.TopBoltRowDistanceNotAdequateToBeamGeometry; }
                     break;
                 case 27:
-                    if(!(this.A.ToDouble() > 0)) { return (int)ConnectionError.ValuetOBePositive; }
+                    if(!(this.A.ToDouble() > 0)) { return (int)ConnectionErrors.MustBeGreaterThanZero; }
                     break;
                 case 28:
-                    if(!(this.Nrow > 1)) { return (int)ConnectionError.ValuetOBeBiggerOrEqualToOne; }
+                    if(!(this.Nrow > 1)) { return (int)ConnectionErrors.MustBeInt1OrMore; }
                     break;
                 case 29:
-                    if(!(this.Ncol > 0)) { return (int)ConnectionError.ValuetOBeBiggerOrEqualToOne; }
+                    if(!(this.Ncol > 0)) { return (int)ConnectionErrors.MustBeInt1OrMore; }
                     break;
                 case 30:
-                    if(!(this.SpaH.ToDouble() > 0)) { return (int)ConnectionError.ValuetOBePositive; }
+                    if(!(this.SpaH.ToDouble() > 0)) { return (int)ConnectionErrors.MustBeGreaterThanZero; }
                     break;
                 case 31:
-                    if(!(this.SpaV.ToDouble() > 0)) { return (int)ConnectionError.ValuetOBePositive; }
+                    if(!(this.SpaV.ToDouble() > 0)) { return (int)ConnectionErrors.MustBeGreaterThanZero; }
                     break;
                 case 32:
-                    if(!(this.Lev.ToDouble() > 0)) { return (int)ConnectionError.ValuetOBePositive; }
+                    if(!(this.Lev.ToDouble() > 0)) { return (int)ConnectionErrors.MustBeGreaterThanZero; }
                     break;
                 case 33:
-                    if(!(this.Leh.ToDouble() > 0)) { return (int)ConnectionError.ValuetOBePositive; }
+                    if(!(this.Leh.ToDouble() > 0)) { return (int)ConnectionErrors.MustBeGreaterThanZero; }
                     break;
                 case 38:
-                    if(string.IsNullOrWhiteSpace(this.Weld)) { return (int)ConnectionError.YouHaveNotSelectedAWeld; }
-                     if (this.mDatabase.Welds[this.Weld] == null) { return (int)ConnectionError.WeldNotFoundInDatabase; }
-                    if (!this.ValidWelds(this.Weld)) { return (int)ConnectionError.WeldIsNotCompatibleWithActiveDesignStandard ; }
+                    if(string.IsNullOrWhiteSpace(this.Weld)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
+                     if (this.mDatabase.Welds[this.Weld] == null) { return (int)ConnectionErrors.ObjectDoesNotExist; }
+                    if (!this.ValidWelds(this.Weld)) { return (int)ConnectionErrors.MustBeValidWeld ; }
                     break;
                 case 39:
-                    if(!(this.WeldSize.ToDouble() > 0)) { return (int)ConnectionError.ValuetOBePositive; }
+                    if(!(this.WeldSize.ToDouble() > 0)) { return (int)ConnectionErrors.MustBeGreaterThanZero; }
                     break;
 
             }
@@ -603,7 +603,7 @@ namespace CSAConnectionDesign.Connections
                 case 26:
                     // The distance from the beam top to the first bolt row is only editable when
                     // the connection is positioned above the plate.
-                    return this.PosC == ConnectionPosition.AbovePlate;
+                    return this.PosC == ConnectionPosition.TopLocated;
 
                 case 30:
                     // Horizontal spacing is only active when there is more than one bolt column.
@@ -611,9 +611,9 @@ namespace CSAConnectionDesign.Connections
                 case 35:
                     // The slot direction only applies when the plate holes are one of the two
                     // slotted hole types. Line 557 does the same for the beam holes.
-                    return this.PlateBoltsHT == HoleTypes.SlottedHoles24 || this.PlateBoltsHT == HoleTypes.SlottedHoles26;
+                    return this.PlateBoltsHT == HoleTypes.ShortSlot || this.PlateBoltsHT == HoleTypes.LongSlot;
                 case 37:
-                    return this.BeamPlateBoltsHT == HoleTypes.SlottedHoles24 || this.BeamPlateBoltsHT == HoleTypes.SlottedHoles26;
+                    return this.BeamPlateBoltsHT == HoleTypes.ShortSlot || this.BeamPlateBoltsHT == HoleTypes.LongSlot;
 
                 default:
                     return base.IsActive(ID);
@@ -692,8 +692,8 @@ namespace CSAConnectionDesign.Connections
 
             // The type, eccentricity method, inside-support flag and support position are fixed
             // for a beam-to-column-flange plate, whatever the user entered.
-            _Joint.SinglePlateType =  SinglePlateTypes.BeamToColumnFlange; 
-            _Joint.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.OutsideFaceofColumnFlangeToFirstVerticalBoltRow; 
+            _Joint.SinglePlateType =  SinglePlateTypes.Standard; 
+            _Joint.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.AISC_05; 
             _Joint.IsBeamEndInsideSupport = true;
             _Joint.SupportPositionType = JointType.BeamToColumnFlange; 
             _Joint.SinglePlateLeV = this.Lev.ToDouble();
@@ -905,8 +905,8 @@ namespace CSAConnectionDesign.Connections
         /// support section shape.
         /// </summary>
         public bool CSAWebSidePlateBCF_Visible() { return (this.MatchesShape(this.SupportSection, SectionShapes.I)) != false; }
-        public bool CSAWebSidePlateRHS_Visible() { return (this.MatchesShape(this.SupportSection, SectionShapes.RHSShape)) != false; }
-        public bool CSAWebSidePlateCHS_Visible() { return(this.MatchesShape(this.SupportSection, SectionShapes.CHSShape)) != false; }
+        public bool CSAWebSidePlateRHS_Visible() { return (this.MatchesShape(this.SupportSection, SectionShapes.HSS_RECT)) != false; }
+        public bool CSAWebSidePlateCHS_Visible() { return(this.MatchesShape(this.SupportSection, SectionShapes.HSS_CALVALIN)) != false; }
         /// <summary>
         /// At most one cope drawing is visible: top only, bottom only, or both. A cope counts only
         /// when both its depth and its length are above zero.
@@ -914,7 +914,7 @@ namespace CSAConnectionDesign.Connections
         public bool CnxCopedSup_Visible() { return(this.dc1.ToDouble() > 0.0 && this.ct.ToDouble() > 0.0 && !(this.dc2.ToDouble() > 0.0 && this.cb.ToDouble() > 0.0)) != false; }
         public bool CnxCopedInf_Visible() { return(this.dc2.ToDouble() > 0.0 && this.cb.ToDouble() > 0.0 && !(this.dc1.ToDouble() > 0.0 && this.ct.ToDouble() > 0.0)) != false; }
         public bool CnxCopedSupInf_Visible() { return (this.dc1.ToDouble() > 0.0 && this.ct.ToDouble() > 0.0 && this.dc2.ToDouble() > 0.0 && this.cb.ToDouble() > 0.0) != false; }
-        public bool DistFromTopBoltToBeamTopEdge_Visible() { return (this.PosC != ConnectionPosition.AbovePlate) != false; }
+        public bool DistFromTopBoltToBeamTopEdge_Visible() { return (this.PosC != ConnectionPosition.TopLocated) != false; }
 
         /// <summary>
         /// Maps screen field numbers to variable PelriMex and returns the current value as text. Only
@@ -1087,7 +1087,7 @@ namespace CSAConnectionDesign.Connections
             List<int> _Errors = new List<int>();
             // Non-prismatic members are the only reason this method gives for rejecting a model
             // joint.
-            if (!_ModelJoint.AreMembersPrismatic) { _Errors.Add((int)ConnectionError.ModelBeamMustBePrismatic); }
+            if (!_ModelJoint.AreMembersPrismatic) { _Errors.Add((int)ConnectionErrors.ConnectionSupportsOnlyPrismaticMembers); }
                        
              Errors = _Errors.ToArray();
             return (_Errors.Count == 0);

@@ -73,8 +73,8 @@ namespace CSAConnectionDesign.Connections
 			Setback = Quantity.ParsePersistenceString("10 mm");
 			IsBeamEndInsideSupport = true;
 			StiffenPlate = false;
-			BeamFlangePosition = BuiltUpIFlangePosition.FLANGE_UP;
-			Rotation = SectionRotationAngle.SRA_normal;
+			BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+			Rotation = SectionRotationAngle.Angle_0;
 			dc1 = Quantity.ParsePersistenceString("0 mm");
 			ct = Quantity.ParsePersistenceString("0 mm");
 			dc2 = Quantity.ParsePersistenceString("0 mm");
@@ -82,10 +82,10 @@ namespace CSAConnectionDesign.Connections
 			SupportSection = mDatabase.Sections.DefaultI.Name;
 			SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			ColumnEnd = false;
-			SupportFlangePosition = BuiltUpIFlangePosition.FLANGE_UP;
+			SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
 			plateTp = Quantity.ParsePersistenceString("10 mm");
 			PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-			PosC = ConnectionPosition.IN_BEAM;
+			PosC = ConnectionPosition.CenterLocated;
 			Bolt = mDatabase.Bolts.Default.Name;
             DistBeamTopFirstBoltsRow = Quantity.ParsePersistenceString("100 mm");
 			A = Quantity.ParsePersistenceString("55 mm");
@@ -95,10 +95,10 @@ namespace CSAConnectionDesign.Connections
 			SpaV = Quantity.ParsePersistenceString("70 mm");
 			Lev = Quantity.ParsePersistenceString("40 mm");
 			Leh = Quantity.ParsePersistenceString("50 mm");
-			PlateBoltsHT = HoleTypes.STANDARD;
-			PlateBoltsVertSlot = SlotDirection.VERTICAL;
-			BeamPlateBoltsHT = HoleTypes.STANDARD;
-			BeamPlateBoltsVertSlot = SlotDirection.VERTICAL;
+			PlateBoltsHT = HoleTypes.Standard;
+			PlateBoltsVertSlot = SlotDirection.Vertical;
+			BeamPlateBoltsHT = HoleTypes.Standard;
+			BeamPlateBoltsVertSlot = SlotDirection.Vertical;
 			Weld = mDatabase.Welds.Default.Name;
 			WeldSize = Quantity.ParsePersistenceString("8 mm");
 		}
@@ -217,7 +217,7 @@ namespace CSAConnectionDesign.Connections
                 case 7: // BeamSection
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (mDatabase.Sections[BeamSection] == null) return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.WTs)) return 48;
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.T)) return 48;
                     if (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I) || Math.Abs(SkewAngle) < 1) &&
                         (Math.Abs(slopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I) || Math.Abs(slopeAngle) < 1))) return 49;
                     break;
@@ -421,21 +421,21 @@ namespace CSAConnectionDesign.Connections
                 case 15: // BeamFlangePosition 
                     return false;
                 case 16: // Rotation
-                    return MatchesShape(BeamSection, SectionShapes.WTs);
+                    return MatchesShape(BeamSection, SectionShapes.T);
                 case 23: // ColumnEnd
                     return MatchesShape(SupportSection, SectionShapes.I);
                 case 24: // SupportFlangePosition 
                     return false;
                 case 29: // DistBeamTopFirstBoltsRow
-                    return PosC == ConnectionPosition.ABOVE_BEAM;
+                    return PosC == ConnectionPosition.TopLocated;
                 case 33: // SpaH
                     // Horizontal spacing only applies with more than one bolt column.
                     return Ncol > 1;
                 case 38:// PlateBoltsVertSlot 
                     // Slot direction is only active for oversized or short-slot holes.
-                    return PlateBoltsHT == HoleTypes.OVERSIZED || PlateBoltsHT == HoleTypes.SHORT_SLOT;
+                    return PlateBoltsHT == HoleTypes.Oversize || PlateBoltsHT == HoleTypes.ShortSlot;
                 case 40: // BeamPlateBoltsVertSlot 
-                    return BeamPlateBoltsHT == HoleTypes.OVERSIZED || BeamPlateBoltsHT == HoleTypes.SHORT_SLOT;
+                    return BeamPlateBoltsHT == HoleTypes.Oversize || BeamPlateBoltsHT == HoleTypes.ShortSlot;
                 default:
                     return base.IsActive(ID);
             }
@@ -597,13 +597,13 @@ namespace CSAConnectionDesign.Connections
             SinglePlateJoint sPlate = Joint as SinglePlateJoint;
             DesignParametersCSA csaDesignParameters = DesignParameters as DesignParametersCSA;
 
-            sPlate.SinglePlateType = SinglePlateTypes.BOLTED_CLEAT;
+            sPlate.SinglePlateType = SinglePlateTypes.Standard;
 
-            sPlate.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.BOLT_BASED;
+            sPlate.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.AISC_05;
 
             sPlate.MomentConnection = false;
 
-            sPlate.SupportPositionType = JointType.BCW;
+            sPlate.SupportPositionType = JointType.BeamToColumnWeb;
 
             // Lev and DistBeamTopFirstBoltsRow are passed whether or not their fields are active.
             sPlate.SinglePlateLeV = Lev.ToDouble();
@@ -1248,7 +1248,7 @@ namespace CSAConnectionDesign.Connections
         /// <summary>
         /// This is the inverse of IsActive(29), so exactly one of the two is shown for any PosC.
         /// </summary>
-        public bool DistFromTopBoltToBeamTopEdge_Visible() => PosC != ConnectionPosition.ABOVE_BEAM;
+        public bool DistFromTopBoltToBeamTopEdge_Visible() => PosC != ConnectionPosition.TopLocated;
         #endregion
 
         #region CSA additional methods

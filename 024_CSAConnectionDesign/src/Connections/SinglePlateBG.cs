@@ -268,20 +268,20 @@ namespace CSAConnectionDesign.Connections
 			Setback =     Structural.Units.Quantity.ParsePersistenceString("10 mm");
 			IsBeamEndInsideSupport = true;
 			StiffenPlate = false;
-			centered = GirderBeamAlignment.EqualMembersOutOfConnection;
+			centered = GirderBeamAlignment.Top;
 			DistTopGirder =     Structural.Units.Quantity.ParsePersistenceString("50 mm");
-			BeamFlangePosition = BuiltUpIFlangePosition.Left;
-			Rotation = SectionRotationAngle._0;
+			BeamFlangePosition = BuiltUpIFlangePosition.TopFlange;
+			Rotation = SectionRotationAngle.Angle_0;
 			dc1 =     Structural.Units.Quantity.ParsePersistenceString("0 mm");
 			ct =     Structural.Units.Quantity.ParsePersistenceString("0 mm");
 			dc2 =     Structural.Units.Quantity.ParsePersistenceString("0 mm");
 			cb =     Structural.Units.Quantity.ParsePersistenceString("0 mm");
 			SupportSection = mDatabase.Sections.DefaultI.Name;
 			SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-			SupportFlangePosition = BuiltUpIFlangePosition.Left;
+			SupportFlangePosition = BuiltUpIFlangePosition.TopFlange;
 			plateTp =     Structural.Units.Quantity.ParsePersistenceString("10 mm");
 			PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-			PosC = ConnectionPosition.Centered;
+			PosC = ConnectionPosition.CenterLocated;
 			Bolt = mDatabase.Bolts.Default.Name;
 			DistBeamTopFirstBoltsRow =     Structural.Units.Quantity.ParsePersistenceString("100 mm");
 			A =     Structural.Units.Quantity.ParsePersistenceString("55 mm");
@@ -292,9 +292,9 @@ namespace CSAConnectionDesign.Connections
 			Lev =     Structural.Units.Quantity.ParsePersistenceString("40 mm");
 			Leh =     Structural.Units.Quantity.ParsePersistenceString("50 mm");
 			PlateBoltsHT = HoleTypes.Standard;
-			PlateBoltsVertSlot = SlotDirection.Normal;
+			PlateBoltsVertSlot = SlotDirection.Vertical;
 			BeamPlateBoltsHT = HoleTypes.Standard;
-			BeamPlateBoltsVertSlot = SlotDirection.Normal;
+			BeamPlateBoltsVertSlot = SlotDirection.Vertical;
 			Weld = mDatabase.Welds.Default.Name;
 			WeldSize =     Structural.Units.Quantity.ParsePersistenceString("8 mm");
 		}
@@ -418,55 +418,55 @@ namespace CSAConnectionDesign.Connections
 
 				case 7: //Beam Section
 					if (String.IsNullOrWhiteSpace(BeamSection))
-						return Errors.EMPTY_STRING_ERROR_ID;
+						return ConnectionErrors.ObjectMustBeAssigned;
 					if (mDatabase.Sections[BeamSection] == null)
-						return Errors.CATALOG_MISS_ERROR;
-					if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.TeeShape))
-						return Errors.INVALID_SECTION_ERROR;
-					if ((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.TeeShape)) || (Math.Abs(SkewAngle) < 1 && MatchesShape(BeamSection, SectionShapes.TeeShape)) ||
-						(Math.Abs(slopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.TeeShape)) || (Math.Abs(slopeAngle) < 1 && MatchesShape(BeamSection, SectionShapes.TeeShape)))
-						return Errors.INVALID_CONNECTIONTYPE_ERROR;
+						return ConnectionErrors.ObjectDoesNotExist;
+					if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.T))
+						return ConnectionErrors.MustBeIorCSection;
+					if ((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.T)) || (Math.Abs(SkewAngle) < 1 && MatchesShape(BeamSection, SectionShapes.T)) ||
+						(Math.Abs(slopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.T)) || (Math.Abs(slopeAngle) < 1 && MatchesShape(BeamSection, SectionShapes.T)))
+						return ConnectionErrors.MustBeIShapedBeamToAllowAngles;
 					
 					break;
 
 				case 8: //Beam Material
 					if (string.IsNullOrWhiteSpace(BeamPlateMaterial))
-						return Errors.EMPTY_STRING_ERROR_ID;
+						return ConnectionErrors.ObjectMustBeAssigned;
 					if (mDatabase.Materials[BeamPlateMaterial] == null)
-						return Errors.CATALOG_MISS_ERROR;
+						return ConnectionErrors.ObjectDoesNotExist;
 					if (!ValidMaterial(BeamPlateMaterial))
-						return Errors.INVALID_MATERIAL_ERROR;
+						return ConnectionErrors.MustBeValidMaterial;
 					break;
 
 				case 9: //Skew Angle
 					// The tolerance is added to the limit, so a skew of exactly 60 is accepted and
 					// only values beyond 60 plus MathEx.ZERO in either direction are rejected.
 					if (Math.Abs(SkewAngle) >= 60+ MathEx.ZERO)
-						return Errors.INVALID_ANGLE_ERROR;
+						return ConnectionErrors.MustBeLessThanMaximumAllowed;
 					break;
 
 				case 10: //Slope Angle
 					// The same rule applies to slope with a 45 limit: plus or minus 45 is
 					// accepted.
 					if (Math.Abs(slopeAngle) >= 45 + MathEx.ZERO)
-						return Errors.INVALID_ANGLE_ERROR;
+						return ConnectionErrors.MustBeLessThanMaximumAllowed;
 					break;
 
 				case 12: //Setback
 					// Zero is allowed here, unlike the plate and bolt dimensions below, which must
 					// be strictly positive.
 					if (Setback.ToDouble() < 0)
-						return Errors.INVALID_SETBACK_ERROR;
+						return ConnectionErrors.MustBeGreaterThanOrEqualToZero;
 					break;
 
 				case 16: //Distance top of the supported beam to the bottom flange of girder
 					if (DistTopGirder.ToDouble() < 0)
-						return Errors.INVALID_SETBACK_ERROR;
+						return ConnectionErrors.MustBeGreaterThanOrEqualToZero;
 					break;
 
 				case 17: //Beam Flange Alignment
 					if (!MatchesShape(BeamSection, SectionShapes.I))
-						return Errors.NONIS_SECTION_ERROR;
+						return ConnectionErrors.MustBeISection;
 					break;
 
 
@@ -474,66 +474,66 @@ namespace CSAConnectionDesign.Connections
 					// A cope value of zero means there is no cope, so only negative values are
 					// rejected. The same holds for the three checks that follow.
 					if (dc1.ToDouble() < 0)
-						return Errors.INVALID_SETBACK_ERROR;
+						return ConnectionErrors.MustBeGreaterThanOrEqualToZero;
 					break;
 
 				case 20: //Top Flange - Copped length
 					if (ct.ToDouble() < 0)
-						return Errors.INVALID_SETBACK_ERROR;
+						return ConnectionErrors.MustBeGreaterThanOrEqualToZero;
 					break;
 
 				case 21: //Bottom Flange - Copped depth
 					if (dc2.ToDouble() < 0)
-						return Errors.INVALID_SETBACK_ERROR;
+						return ConnectionErrors.MustBeGreaterThanOrEqualToZero;
 					break;
 
 				case 22: //Bottom Flange - Copped length
 					if (cb.ToDouble() < 0)
-						return Errors.INVALID_SETBACK_ERROR;
+						return ConnectionErrors.MustBeGreaterThanOrEqualToZero;
 					break;
 
 
 				case 23: //Girder section
 					if (String.IsNullOrWhiteSpace(SupportSection))
-						return Errors.EMPTY_STRING_ERROR_ID;
+						return ConnectionErrors.ObjectMustBeAssigned;
 					if (mDatabase.Sections[SupportSection] == null)
-						return Errors.CATALOG_MISS_ERROR;
+						return ConnectionErrors.ObjectDoesNotExist;
 					if (!MatchesShape(SupportSection, SectionShapes.I))
-						return Errors.NONIS_SECTION_ERROR;
+						return ConnectionErrors.MustBeISection;
 					break;
 
 				case 24: //Supprting girder material
 					if (String.IsNullOrWhiteSpace(SupportPlateMaterial))
-						return Errors.EMPTY_STRING_ERROR_ID;
+						return ConnectionErrors.ObjectMustBeAssigned;
 					if (mDatabase.Materials[SupportPlateMaterial] == null)
-						return Errors.CATALOG_MISS_ERROR;
+						return ConnectionErrors.ObjectDoesNotExist;
 					if (!ValidMaterial(SupportPlateMaterial))
-						return Errors.INVALID_MATERIAL_ERROR;
+						return ConnectionErrors.MustBeValidMaterial;
 					break;
 
 
 				case 26: //Plate thickness
 					if (plateTp.ToDouble() <= 0)
-						return Errors.INVALID_LENGTH_ERROR;
+						return ConnectionErrors.MustBeGreaterThanZero;
 					break;
 
 				case 27: //Connecting plate material
 					if (String.IsNullOrWhiteSpace(PlateMaterial))
-						return Errors.EMPTY_STRING_ERROR_ID;
+						return ConnectionErrors.ObjectMustBeAssigned;
 					if (mDatabase.Materials[PlateMaterial] == null)
-						return Errors.CATALOG_MISS_ERROR;
+						return ConnectionErrors.ObjectDoesNotExist;
 					if (!ValidMaterial(PlateMaterial))
-						return Errors.INVALID_MATERIAL_ERROR;
+						return ConnectionErrors.MustBeValidMaterial;
 					break;
 
 
 				case 29: //Bolts in the connection
 					if (String.IsNullOrWhiteSpace(Bolt))
-						return Errors.EMPTY_STRING_ERROR_ID;
+						return ConnectionErrors.ObjectMustBeAssigned;
 					if (mDatabase.Bolts[Bolt] == null)
-						return Errors.CATALOG_MISS_ERROR;
+						return ConnectionErrors.ObjectDoesNotExist;
 					if (!ValidBolt(Bolt))
-						return Errors.INVALID_BOLTS_ERROR;
+						return ConnectionErrors.MustBeValidBolt;
 					break;
 
 				case 30:
@@ -541,60 +541,60 @@ namespace CSAConnectionDesign.Connections
 					// and the vertical end distance together. Changing any of those three can make
 					// this input fail even when it was not edited itself.
 					if (!TopRowDistanceValidForBeamGeometry(BeamSection, dc1.ToDouble(), Lev.ToDouble(), DistBeamTopFirstBoltsRow.ToDouble()))
-						return Errors.INVALID_SUPPORT_SECTION;
+						return ConnectionErrors.TopBoltRowDistanceNotAdequateToBeamGeometry;
 					break;
 
 					case 31: //Distance between the line of bolts
 					if (A.ToDouble() <= 0)
-						return Errors.INVALID_LENGTH_ERROR;
+						return ConnectionErrors.MustBeGreaterThanZero;
 					break;
 
 				case 32: //Rows number
 					// At least two bolt rows are required. A single row is rejected, while one
 					// column is enough.
 					if (Nrow <= 1)
-						return Errors.INVALID_BOLT_NUMBER;
+						return ConnectionErrors.MustBeInt1OrMore;
 					break;
 
 				case 33: //Columns number
 					if (Ncol <= 0)
-						return Errors.INVALID_BOLT_NUMBER;
+						return ConnectionErrors.MustBeInt1OrMore;
 					break;
 
 				case 34: //Horizontal distance
 					if (SpaH.ToDouble() <= 0)
-						return Errors.INVALID_LENGTH_ERROR;
+						return ConnectionErrors.MustBeGreaterThanZero;
 					break;
 
 				case 35: //Vertical distance
 					if (SpaV.ToDouble() <= 0)
-						return Errors.INVALID_LENGTH_ERROR;
+						return ConnectionErrors.MustBeGreaterThanZero;
 					break;
 
 				case 36: //Vertical end distance
 					if (Lev.ToDouble() <= 0)
-						return Errors.INVALID_LENGTH_ERROR;
+						return ConnectionErrors.MustBeGreaterThanZero;
 					break;
 
 				case 37: //Horizontal end distance
 					if (Leh.ToDouble() <= 0)
-						return Errors.INVALID_LENGTH_ERROR;
+						return ConnectionErrors.MustBeGreaterThanZero;
 					break;
 
 
 				case 42: //Electrode
 					if (String.IsNullOrWhiteSpace(Weld))
-						return Errors.EMPTY_STRING_ERROR_ID;
+						return ConnectionErrors.ObjectMustBeAssigned;
 					if (mDatabase.Welds[Weld] == null)
-						return Errors.CATALOG_MISS_ERROR;
+						return ConnectionErrors.ObjectDoesNotExist;
 					if (!ValidWelds(Weld))
-						return Errors.INVALID_WELD_ERROR;
+						return ConnectionErrors.MustBeValidWeld;
 					break;
 
 
 				case 43: //Throat thickness / leg length
 					if (WeldSize.ToDouble() <= 0)
-						return Errors.INVALID_LENGTH_ERROR;
+						return ConnectionErrors.MustBeGreaterThanZero;
 					break;
 
 
@@ -703,13 +703,13 @@ namespace CSAConnectionDesign.Connections
 				case 16: //Distance top of the supported beam to the bottom flange of girder
 					// The distance to the girder's bottom flange is used only when the members
 					// must be centered.
-					return centered == GirderBeamAlignment.MustBeCentered;
+					return centered == GirderBeamAlignment.Centered;
 				case 17: //Beam Flange Alignment
 					// Beam flange alignment is never active, so it is never compared, acquired
 					// from the joint or offered for editing.
 					return false;
 				case 18: //Section Rotation Angle
-					return MatchesShape(BeamSection, SectionShapes.TeeShape);
+					return MatchesShape(BeamSection, SectionShapes.T);
 
 				//-----------------------------------
 				case 25: //Girder Flange Alignment
@@ -718,7 +718,7 @@ namespace CSAConnectionDesign.Connections
 
 
 				case 30: //Distance from beam top to first bolt row
-					return PosC == ConnectionPosition.Top;
+					return PosC == ConnectionPosition.TopLocated;
 
 
 				case 34:
@@ -730,12 +730,12 @@ namespace CSAConnectionDesign.Connections
 				case 39: //Slot Bearing orientation for Plate
 					// Slot orientation applies only to the oversize or slotted hole types, not to
 					// standard holes.
-					return PlateBoltsHT == HoleTypes.OversizeOrShortSlot || PlateBoltsHT == HoleTypes.OversizeOrLongSlot;
+					return PlateBoltsHT == HoleTypes.ShortSlot || PlateBoltsHT == HoleTypes.LongSlot;
 
 				
 
 				case 41: //Slot Bearing orientation for Beam Plate
-					return BeamPlateBoltsHT == HoleTypes.OversizeOrShortSlot || BeamPlateBoltsHT == HoleTypes.OversizeOrLongSlot;
+					return BeamPlateBoltsHT == HoleTypes.ShortSlot || BeamPlateBoltsHT == HoleTypes.LongSlot;
 
 				
 				default:
@@ -855,9 +855,9 @@ namespace CSAConnectionDesign.Connections
 
 
 			// These three settings are fixed for this connection type and are not user inputs.
-			mJoint.SinglePlateType = SinglePlateTypes.PlateEccentricityOnWeb;
-			mJoint.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.HorizontalEccentricity;
-			mJoint.SupportPositionType = JointType.FramingAlongFlange;
+			mJoint.SinglePlateType = SinglePlateTypes.Standard;
+			mJoint.EccentrictyCalcMethod = SinglePlateEccentricityCalcMethod.AISC_05;
+			mJoint.SupportPositionType = JointType.BeamToGirder;
 			mJoint.SinglePlateLeV = Lev.ToDouble();
 			mJoint.DistBeamTopFirstBoltsRow = DistBeamTopFirstBoltsRow.ToDouble();
 
@@ -1485,7 +1485,7 @@ namespace CSAConnectionDesign.Connections
 		{
 			// The sketch for the distance to the first bolt row shows when the position is not
 			// Top. IsActive(30) enables that input only when the position is Top.
-			return PosC != ConnectionPosition.Top;
+			return PosC != ConnectionPosition.TopLocated;
 		}
 
 		public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)

@@ -34,7 +34,7 @@ namespace CSAConnectionDesign.Connections
             // Quantities are parsed from persistence strings in millimetres. For example, an 8 mm
             // weld on a 250 by 200 group with a 50 mm A size.
             WeldSize = Quantity.ParsePersistenceString("8 mm");
-            WeldGroupType = FilletWeldGroupType.LineWeldGroup;
+            WeldGroupType = FilletWeldGroupType.Line;
             ShearResistedForAlignedElementsOnly = false;
             FilletGroupWeldSizeD = Quantity.ParsePersistenceString("250 mm");
             FilletGroupWeldSizeB = Quantity.ParsePersistenceString("200 mm");
@@ -132,9 +132,9 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public override bool IsActive(int ID) =>
             ID switch {
-            6 => AnalysisMethod == BoltGroupAnalysisMethod.ConnectionDesign && (WeldGroupType == FilletWeldGroupType.ChannelsToeToToeVertWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsToeToToeHorzWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsUnequalFlangesWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsWithLipsWeldGroup || WeldGroupType == FilletWeldGroupType.RectangleWeldGroup || WeldGroupType == FilletWeldGroupType.ISectionWeldGroup),
-            8 => WeldGroupType == FilletWeldGroupType.DoubleLineWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsToeToToeVertWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsToeToToeHorzWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsUnequalFlangesWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsWithLipsWeldGroup || WeldGroupType == FilletWeldGroupType.RectangleWeldGroup || WeldGroupType == FilletWeldGroupType.ISectionWeldGroup,
-            9 => WeldGroupType == FilletWeldGroupType.ChannelsToeToToeVertWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsToeToToeHorzWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsUnequalFlangesWeldGroup || WeldGroupType == FilletWeldGroupType.ChannelsWithLipsWeldGroup,
+            6 => AnalysisMethod == BoltGroupAnalysisMethod.Elastic && (WeldGroupType == FilletWeldGroupType.ChannelsVertical || WeldGroupType == FilletWeldGroupType.ChannelsHorizontal || WeldGroupType == FilletWeldGroupType.ChannelUnequalFlanges || WeldGroupType == FilletWeldGroupType.ChannelWithLips || WeldGroupType == FilletWeldGroupType.Rectangle || WeldGroupType == FilletWeldGroupType.ISection),
+            8 => WeldGroupType == FilletWeldGroupType.DoubleLine || WeldGroupType == FilletWeldGroupType.ChannelsVertical || WeldGroupType == FilletWeldGroupType.ChannelsHorizontal || WeldGroupType == FilletWeldGroupType.ChannelUnequalFlanges || WeldGroupType == FilletWeldGroupType.ChannelWithLips || WeldGroupType == FilletWeldGroupType.Rectangle || WeldGroupType == FilletWeldGroupType.ISection,
+            9 => WeldGroupType == FilletWeldGroupType.ChannelsVertical || WeldGroupType == FilletWeldGroupType.ChannelsHorizontal || WeldGroupType == FilletWeldGroupType.ChannelUnequalFlanges || WeldGroupType == FilletWeldGroupType.ChannelWithLips,
             _ => base.IsActive(ID),
             };
 
@@ -281,31 +281,31 @@ namespace CSAConnectionDesign.Connections
         /// WeldGroupType.
         /// </summary>
         public bool LineWeldGroup_Visible() =>
-            WeldGroupType == FilletWeldGroupType.LineWeldGroup;
+            WeldGroupType == FilletWeldGroupType.Line;
 
         public bool DoubleLineWeldGroup_Visible() =>
-            WeldGroupType == FilletWeldGroupType.DoubleLineWeldGroup;
+            WeldGroupType == FilletWeldGroupType.DoubleLine;
 
         public bool ChannelsToeToToeVertWeldGroup_Visible() =>
-            WeldGroupType == FilletWeldGroupType.ChannelsToeToToeVertWeldGroup;
+            WeldGroupType == FilletWeldGroupType.ChannelsVertical;
 
         public bool ChannelsToeToToeHorzWeldGroup_Visible() =>
-            WeldGroupType == FilletWeldGroupType.ChannelsToeToToeHorzWeldGroup;
+            WeldGroupType == FilletWeldGroupType.ChannelsHorizontal;
 
         public bool ChannelsUnequalFlangesWeldGroup_Visible() =>
-            WeldGroupType == FilletWeldGroupType.ChannelsUnequalFlangesWeldGroup;
+            WeldGroupType == FilletWeldGroupType.ChannelUnequalFlanges;
 
         public bool ChannelsWithLipsWeldGroup_Visible() =>
-            WeldGroupType == FilletWeldGroupType.ChannelsWithLipsWeldGroup;
+            WeldGroupType == FilletWeldGroupType.ChannelWithLips;
 
         public bool RectangleWeldGroup_Visible() =>
-            WeldGroupType == FilletWeldGroupType.RectangleWeldGroup;
+            WeldGroupType == FilletWeldGroupType.Rectangle;
 
         public bool ISectionWeldGroup_Visible() =>
-            WeldGroupType == FilletWeldGroupType.ISectionWeldGroup;
+            WeldGroupType == FilletWeldGroupType.ISection;
 
         public bool CircularWeldGroup_Visible() =>
-            WeldGroupType == FilletWeldGroupType.CircularWeldGroup;
+            WeldGroupType == FilletWeldGroupType.Circular;
 
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {

@@ -139,7 +139,7 @@ namespace CSAConnectionDesign.LanguageStrings
       {
         // None shares the DROPDOWN_DEP_0000002B key with the None and empty entries of several
         // other enums. Editing that resource changes all of them at once.
-        case ConnectionTypes.None:
+        case ConnectionTypes.Unconnected:
           return CSAStrings.DROPDOWN_DEP_0000002B;
         case ConnectionTypes.FlangePlate:
           return CSAStrings.DROPDOWN_DEP_0000000A;
@@ -155,9 +155,9 @@ namespace CSAConnectionDesign.LanguageStrings
       switch (p)
       {
         // Top here reads the same key as BasePlateLocationOnSupport.T.
-        case ConnectionPosition.Top:
+        case ConnectionPosition.TopLocated:
           return CSAStrings.DROPDOWN_DEP_00000009;
-        case ConnectionPosition.Bottom:
+        case ConnectionPosition.BottomLocated:
           return CSAStrings.DROPDOWN_DEP_00000007;
         case ConnectionPosition.Both:
           return CSAStrings.DROPDOWN_DEP_00000008;
@@ -171,7 +171,7 @@ namespace CSAConnectionDesign.LanguageStrings
       switch (p)
       {
         case HoleTypes.Standard: return CSAStrings.DROPDOWN_DEP_0000000C;
-        case HoleTypes.OversizeForStd: return CSAStrings.DROPDOWN_DEP_0000000D;
+        case HoleTypes.Oversize: return CSAStrings.DROPDOWN_DEP_0000000D;
         case HoleTypes.ShortSlot: return CSAStrings.DROPDOWN_DEP_0000000E;
         case HoleTypes.LongSlot: return CSAStrings.DROPDOWN_DEP_0000000F;
         default:
@@ -183,10 +183,10 @@ namespace CSAConnectionDesign.LanguageStrings
     {
       switch (p)
       {
-        // Top reuses the key that ConnectionPosition.Bottom, BuiltUpIFlangePosition.Top and
+        // Top reuses the key that ConnectionPosition.BottomLocated, BuiltUpIFlangePosition.TopFlange and
         // TransverseStiffenerLocation.Top also read. The captions therefore stay identical across
         // those lists.
-        case GirderBeamAlignment.Axial:
+        case GirderBeamAlignment.Centered:
           return CSAStrings.DROPDOWN_DEP_00000012;
         case GirderBeamAlignment.Top:
           return CSAStrings.DROPDOWN_DEP_00000007;
@@ -222,7 +222,7 @@ namespace CSAConnectionDesign.LanguageStrings
           return CSAStrings.DROPDOWN_DEP_00000030;
         case WeldTypeDraw.PartialPenetration:
           return CSAStrings.DROPDOWN_DEP_00000031;
-        case WeldTypeDraw.FULLJOINT:
+        case WeldTypeDraw.FullPenetration:
           return CSAStrings.DROPDOWN_DEP_0000006D;
         default:
           return string.Empty;
@@ -233,8 +233,8 @@ namespace CSAConnectionDesign.LanguageStrings
     {
       switch (p)
       {
-        case SlotDirection.X: return CSAStrings.DROPDOWN_DEP_00000010;
-        case SlotDirection.Y: return CSAStrings.DROPDOWN_DEP_00000011;
+        case SlotDirection.Horizontal: return CSAStrings.DROPDOWN_DEP_00000010;
+        case SlotDirection.Vertical: return CSAStrings.DROPDOWN_DEP_00000011;
         default:
           return string.Empty;
       }
@@ -248,9 +248,9 @@ namespace CSAConnectionDesign.LanguageStrings
         // TransverseStiffenerLocation.Bottom.
         case BuiltUpIFlangePosition.None:
           return CSAStrings.DROPDOWN_DEP_0000002B;
-        case BuiltUpIFlangePosition.Top:
+        case BuiltUpIFlangePosition.TopFlange:
           return CSAStrings.DROPDOWN_DEP_00000007;
-        case BuiltUpIFlangePosition.Bottom:
+        case BuiltUpIFlangePosition.BottomFlange:
           return CSAStrings.DROPDOWN_DEP_00000008;
         default:
           return string.Empty;
@@ -310,7 +310,7 @@ namespace CSAConnectionDesign.LanguageStrings
     {
       switch (p)
       {
-        case SlipResistanceAldaDor.Service:
+        case SlipResistanceAldaDor.Serviceability:
           return CSAStrings.DROPDOWN_DEP_00000073;
         case SlipResistanceAldaDor.Ultimate:
           return CSAStrings.DROPDOWN_DEP_00000072;
@@ -492,7 +492,7 @@ namespace CSAConnectionDesign.LanguageStrings
       {
         case ShearKeyType.None:
           return CSAStrings.DROPDOWN_DEP_0000002B;
-        case ShearKeyType.Beam:
+        case ShearKeyType.Stub:
           return CSAStrings.DROPDOWN_DEP_0000002C;
         default:
           return string.Empty;
@@ -697,9 +697,9 @@ namespace CSAConnectionDesign.LanguageStrings
           return CSAStrings.DROPDOWN_DEP_0000002B;
         case GussetConnectorType.Tee:
           return CSAStrings.DROPDOWN_SER_00000001;
-        case GussetConnectorType.Clip:
+        case GussetConnectorType.ClipAngles:
           return CSAStrings.DROPDOWN_SER_0000000F;
-        case GussetConnectorType.BP:
+        case GussetConnectorType.BoltedEndPlate:
           return CSAStrings.DROPDOWN_SER_00000002;
         case GussetConnectorType.SBP:
           return CSAStrings.DROPDOWN_SER_00000003;
@@ -716,13 +716,13 @@ namespace CSAConnectionDesign.LanguageStrings
     {
       switch (p)
       {
-        case GussetToBraceConnectors.Bolted:
+        case GussetToBraceConnectors.DirectlyBolted:
           return CSAStrings.REPORT_SER_00000005;
         case GussetToBraceConnectors.ExtendedPlate:
           return CSAStrings.REPORT_SER_00000006;
         case GussetToBraceConnectors.EndTee:
           return CSAStrings.REPORT_CAR_00000058;
-        case GussetToBraceConnectors.Weld:
+        case GussetToBraceConnectors.DirectlyFilletWelded:
           return CSAStrings.REPORT_CAR_00000059;
         default:
           return string.Empty;
@@ -801,7 +801,7 @@ namespace CSAConnectionDesign.LanguageStrings
       {
         case ArrangementType.RAdial:
           return CSAStrings.DROPDOWN_GON_00000003;
-        case ArrangementType.Normal:
+        case ArrangementType.Matrix:
           return CSAStrings.DROPDOWN_GON_00000004;
         default:
           return string.Empty;
@@ -812,9 +812,9 @@ namespace CSAConnectionDesign.LanguageStrings
     {
       switch (p)
       {
-        case ShearPlanes.Single:
+        case ShearPlanes.One:
           return CSAStrings.DROPDOWN_GON_00000005;
-        case ShearPlanes.Double:
+        case ShearPlanes.Two:
           return CSAStrings.DROPDOWN_GON_00000006;
         default:
           return string.Empty;
@@ -827,7 +827,7 @@ namespace CSAConnectionDesign.LanguageStrings
       {
         case BoltGroupAnalysisMethod.Elastic:
           return CSAStrings.DROPDOWN_GON_00000001;
-        case BoltGroupAnalysisMethod.Instantaneous:
+        case BoltGroupAnalysisMethod.InstantaneousCenter:
           return CSAStrings.DROPDOWN_GON_00000002;
         default:
           return string.Empty;
@@ -867,13 +867,13 @@ namespace CSAConnectionDesign.LanguageStrings
     {
       switch (p)
       {
-        case SectionRotationAngle.Theta0:
+        case SectionRotationAngle.Angle_0:
           return CSAStrings.DROPDOWN_SER_00000011;
-        case SectionRotationAngle.Theta90:
+        case SectionRotationAngle.Angle_90:
           return CSAStrings.DROPDOWN_SER_00000012;
-        case SectionRotationAngle.Theta180:
+        case SectionRotationAngle.Angle_180:
           return CSAStrings.DROPDOWN_SER_00000013;
-        case SectionRotationAngle.Theta270:
+        case SectionRotationAngle.Angle_270:
           return CSAStrings.DROPDOWN_SER_00000014;
         default:
           return string.Empty;
@@ -886,13 +886,13 @@ namespace CSAConnectionDesign.LanguageStrings
       {
         case BraceRotationAngle.None:
           return CSAStrings.DROPDOWN_SER_00000015;
-        case BraceRotationAngle.Theta0:
+        case BraceRotationAngle.Angle0:
           return CSAStrings.DROPDOWN_SER_00000011;
-        case BraceRotationAngle.Theta90:
+        case BraceRotationAngle.Angle90:
           return CSAStrings.DROPDOWN_SER_00000012;
-        case BraceRotationAngle.Theta180:
+        case BraceRotationAngle.Angle180:
           return CSAStrings.DROPDOWN_SER_00000013;
-        case BraceRotationAngle.Theta270:
+        case BraceRotationAngle.Angle270:
           return CSAStrings.DROPDOWN_SER_00000014;
         default:
           return string.Empty;
@@ -935,9 +935,9 @@ namespace CSAConnectionDesign.LanguageStrings
     {
       switch (p)
       {
-        case CapPlateStiffeners.None:
+        case CapPlateStiffeners.ZeroStiffener:
           return CSAStrings.DROPDOWN_DEP_0000002B;
-        // Welds reads the same key as ShearPlanes.Double.
+        // Welds reads the same key as ShearPlanes.Two.
         case CapPlateStiffeners.Welds:
           return CSAStrings.DROPDOWN_GON_00000006;
         default:

@@ -39,7 +39,7 @@ namespace CSAConnectionDesign.Loads {
         private double AmplifiedLoad(double value) {
             // AmplifiedLoad changes a value only for a dead-load case with seismic provisions on.
             // It then gives 0, and every other case is passed through unchanged.
-            if (!m_considerSeismicProvisions || LoadType != DesignLoadType.DeadLoad)
+            if (!m_considerSeismicProvisions || LoadType != DesignLoadType.Design)
                 return value;
 
             return 0;

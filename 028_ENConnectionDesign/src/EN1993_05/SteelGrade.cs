@@ -5,6 +5,6 @@ namespace ENConnectionDesign.EN1993_05
     /// </summary>
     public enum SteelGrade
     {
-        S235, S275, S355, S420, S450, S460
+        S235, S275, S355, S420, S450, S460, S500
     }
 }

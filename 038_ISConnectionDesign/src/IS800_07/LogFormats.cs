@@ -13,6 +13,19 @@ namespace ISConnectionDesign.IS800_07
         SQUARE_BRACKET
     }
 
+    /// <summary>
+    /// The fixed unit an equation that builds its own log text writes a value in.
+    /// </summary>
+    public enum eUnitType
+    {
+        mm,
+        mm3,
+        /// <summary>
+        /// Forces in kN.
+        /// </summary>
+        Force
+    }
+
     public static class LogFormats
     {
         public static string ToSmartString(this double value, DataType dataType, ENTERS enclosure)
@@ -26,7 +39,24 @@ namespace ISConnectionDesign.IS800_07
         /// </summary>
         public static string ToSmartString(this double value, string style)
         {
-            return style + value.ToSmartString() + style;
+            return style + DoubleExtension.ToSmartString(value) + style;
+        }
+
+        /// <summary>
+        /// A plain number, as General.Core writes it.
+        /// </summary>
+        public static string ToSmartString(this double value)
+        {
+            return DoubleExtension.ToSmartString(value);
+        }
+
+        /// <summary>
+        /// The value read in the fixed unit, followed by the unit in square brackets in unit style.
+        /// </summary>
+        public static string ToSmartString(this double value, eUnitType unit)
+        {
+            UnitDisplay display = unit == eUnitType.mm ? UnitDisplay.Length_mm : unit == eUnitType.mm3 ? UnitDisplay.Volume_mm3 : UnitDisplay.Force_kN;
+            return value.ToSmartString(display, "~Unit1~[", "]~Unit1~");
         }
     }
 }

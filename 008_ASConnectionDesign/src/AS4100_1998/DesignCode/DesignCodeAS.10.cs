@@ -4,6 +4,9 @@ using MathExtensions;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements;
+using RWeldArrange = CSAConnectionDesign.RWeldArrange;
+using TWeldGroup = CSAConnectionDesign.TWeldGroup;
+using WeldGroupList = CSAConnectionDesign.WeldGroupList;
 
 using ASConnectionDesign.AS4100_1998.Equations;
 namespace ASConnectionDesign.AS4100_1998.DesignCode
@@ -254,11 +257,11 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		}
 		public double EndPlateSpliceWidthToThicknessRatio(bool IsRectangular, double b, double t)
 		{
-			return this.HSSMitredKneeWidthToThicknessRatio(IsRectangular ? SectionShapes.Rectangular : SectionShapes.Circular, b, t);
+			return this.HSSMitredKneeWidthToThicknessRatio(IsRectangular ? SectionShapes.HSS_RECT : SectionShapes.HSS_CALVALIN, b, t);
 		}
 		public double GetSectionEuroCodeClass(bool IsRectangular, double slenderness, double fy)
 		{
-			return this.GetSectionEuroCodeClass(IsRectangular ? SectionShapes.Rectangular : SectionShapes.Circular, slenderness, fy);
+			return this.GetSectionEuroCodeClass(IsRectangular ? SectionShapes.HSS_RECT : SectionShapes.HSS_CALVALIN, slenderness, fy);
 		}
 		public double EndPlateSpliceMinPlateThickness()
 		{
@@ -296,8 +299,8 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 					return WeldTypeDraw.Fillet;
 				case TrussWeldType.PartialPenetration:
 					return WeldTypeDraw.PartialPenetration;
-				case TrussWeldType.CompletePenetration:
-					return WeldTypeDraw.CompletePenetration;
+				case TrussWeldType.FullPenetration:
+					return WeldTypeDraw.FullPenetration;
 				default:
 					// Any weld type not listed throws, so a new TrussWeldType member needs its own
 					// case here.
@@ -321,11 +324,11 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			// The tolerance widens each bound slightly, so a length at the bound still falls in
 			// the lower band. Example: lw = 3 m gives kr = 1.1 − 0.18 = 0.92. At 8 m the linear
 			// formula gives 0.62, so the bands meet.
-			if (lw < 1.7 * GlobalUnitSystem.Length.m + this.ToleranceForLengths())
+			if (lw < 1.7 * GlobalUnitSystem.Length.m + ToleranceForLengths())
 			{
 				kr = 1.0;
 			}
-			else if (lw < 8.0 * GlobalUnitSystem.Length.m + this.ToleranceForLengths())
+			else if (lw < 8.0 * GlobalUnitSystem.Length.m + ToleranceForLengths())
 			{
 				kr = 1.1 - 0.06 * lw / GlobalUnitSystem.Length.m;
 			}
@@ -494,19 +497,19 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			// raised.
 			switch (FilletType)
 			{
-				case FilletArrangeType.AllAround:
+				case FilletArrangeType.Full:
 					// Top and bottom lengths are normalised by Lw, with the side length taken as
 					// 1. Lw must therefore be non-zero. The eccentricity passed to GetCFactors is
 					// normalised by the same Lw.
 					arrange.CompleteWeld(1.0, Ltop / Lw, Lbot / Lw);
 					break;
-				case FilletArrangeType.CShape:
+				case FilletArrangeType.TopLateralBottom:
 					arrange.CWeld(1.0, Ltop / Lw, Lbot / Lw);
 					break;
 				case FilletArrangeType.Top:
 					arrange.CWeld(1.0, 0.0, 0.0);
 					break;
-				case FilletArrangeType.BothSides:
+				case FilletArrangeType.LateralBothSides:
 					// Only the longer of top and bottom is used for the both-sides arrangement.
 					arrange.OnlyBothSidesWeld(1.0, Math.Max(Ltop, Lbot) / Lw);
 					break;

@@ -58,24 +58,24 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 
             switch (weldGroupType)
             {
-                case FilletWeldGroupType.Linear :
+                case FilletWeldGroupType.Line :
                     return 0;
-                case FilletWeldGroupType.LinearHorizontal:
+                case FilletWeldGroupType.DoubleLine:
                     // LinearHorizontal reuses the toe-to-toe vertical equation with the lip term
                     // forced to 0. LinearVertical passes the actual a.
                     return EqWGWeldCToeToToeVerticalIwy.Calc(b, d, 0);
-                case FilletWeldGroupType.LinearVertical:
+                case FilletWeldGroupType.ChannelsVertical:
                     return EqWGWeldCToeToToeVerticalIwy.Calc(b, d, a);
-                case FilletWeldGroupType.CToeToToeHorizontal:
+                case FilletWeldGroupType.ChannelsHorizontal:
                     return EqWGWeldCToeToToeHorizontalIwy.Calc(b, a);
                     
-                case FilletWeldGroupType.CUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     // The Iwy of this shape depends on the centroid offset xbar, so the centroid
                     // must be computed first. ybar is not used here.
                     WeldGroupCentroid(weldGroupType, d, b, a, out xbar, out ybar);
                     return EqWGWeldCUnequalFlangesIwy.Calc(a, xbar, d, b);
 
-                case FilletWeldGroupType.CWithLips:
+                case FilletWeldGroupType.ChannelWithLips:
                     WeldGroupCentroid(weldGroupType, d, b, a, out xbar, out ybar);
                     return EqWGWeldCWithLipsIwy.Calc(a, b, xbar, d);
 
@@ -83,7 +83,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                     return EqWGWeldRectangleIwy.Calc(b, d);
                 case FilletWeldGroupType.ISection:
                     return EqWGWeldISectionIwy.Calc(b);
-                case FilletWeldGroupType.Circle:
+                case FilletWeldGroupType.Circular:
                     return EqWGWeldCircleIwy.Calc(d);
                 default:
                     // Any group type not listed here is rejected rather than returning 0. A new
@@ -108,32 +108,32 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 
             switch (weldGroupType)
             {
-                case FilletWeldGroupType.Linear :
+                case FilletWeldGroupType.Line :
                     return EqWGWeldLineIwx.Calc(d);
-                case FilletWeldGroupType.LinearHorizontal:
+                case FilletWeldGroupType.DoubleLine:
                     // This follows the same pattern as Iwy: the horizontal line passes a lip
                     // length of 0, and the vertical line passes a.
                     return EqWGWeldCToeToToeVerticalIwx.Calc(0, d);
-                case FilletWeldGroupType.LinearVertical:
+                case FilletWeldGroupType.ChannelsVertical:
                     return EqWGWeldCToeToToeVerticalIwx.Calc(a, d);
                     
-                case FilletWeldGroupType.CToeToToeHorizontal:
+                case FilletWeldGroupType.ChannelsHorizontal:
                     return EqWGWeldCToeToToeHorizontalIwx.Calc(b, d, a);
 
-                case FilletWeldGroupType.CUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     // The Iwx of unequal flanges needs ybar from the centroid, computed before the
                     // equation.
                     WeldGroupCentroid(weldGroupType, d, b, a, out xbar, out ybar);
                     return EqWGWeldCUnequalFlangesIwx.Calc(a, d, ybar, b);
 
-                case FilletWeldGroupType.CWithLips:
+                case FilletWeldGroupType.ChannelWithLips:
                     // Unlike Iwy, the Iwx of the lipped C is computed without a centroid offset.
                     return EqWGWeldCWithLipsIwx.Calc(a, d, b);
                 case FilletWeldGroupType.Rectangle:
                     return EqWGWeldRectangleIwx.Calc(d, b);
                 case FilletWeldGroupType.ISection :
                     return EqWGWeldISectionIwx.Calc(b, d);
-                case FilletWeldGroupType.Circle:
+                case FilletWeldGroupType.Circular:
                     return EqWGWeldCircleIwx.Calc(d);
                 default:
                     // An unlisted group type throws an exception, matching Iwy.
@@ -158,25 +158,25 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 
             switch (weldGroupType)
             {
-                case FilletWeldGroupType.Linear:
+                case FilletWeldGroupType.Line:
                     return EqWGWeldLineIwp.Calc(d);
-                case FilletWeldGroupType.LinearHorizontal:
+                case FilletWeldGroupType.DoubleLine:
                     // The lip term is again 0 for the horizontal line, so both linear types share
                     // one equation.
                     return EqWGWeldCToeToToeVerticalIwp.Calc(0, d, b);
-                case FilletWeldGroupType.LinearVertical:
+                case FilletWeldGroupType.ChannelsVertical:
                     return EqWGWeldCToeToToeVerticalIwp.Calc(a, d, b);
-                case FilletWeldGroupType.CToeToToeHorizontal:
+                case FilletWeldGroupType.ChannelsHorizontal:
                     return EqWGWeldCToeToToeHorizontalIwp.Calc(b, d, a);
 
-                case FilletWeldGroupType.CUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     // For unequal flanges and lipped C groups, Iwp is built from this class's own
                     // Iwx and Iwy. Any change to those two methods carries through to Iwp.
                     double Iwx = WeldGroupIwx(weldGroupType, d, b, a);
                     Iwy = WeldGroupIwy(weldGroupType, d, b, a);
                     return EqWGWeldCUnequalFlangesIwp.Calc(Iwx, Iwy);
 
-                case FilletWeldGroupType.CWithLips:
+                case FilletWeldGroupType.ChannelWithLips:
                     double Ixx = WeldGroupIwx(weldGroupType, d, b, a);
                     Iwy = WeldGroupIwy(weldGroupType, d, b, a);
                     return EqWGWeldCWithLipsIwp.Calc(Ixx, Iwy);
@@ -185,7 +185,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                     return EqWGWeldRectangleIwp.Calc(d, b);
                 case FilletWeldGroupType.ISection :
                     return EqWGWeldISectionIwp.Calc(b, d);
-                case FilletWeldGroupType.Circle:
+                case FilletWeldGroupType.Circular:
                     WeldGroupCentroid(weldGroupType, d, b, a, out xbar, out ybar);
                     double Iwx1 = WeldGroupIwx(weldGroupType, d, b, a);
                     Iwy = WeldGroupIwy(weldGroupType, d, b, a);
@@ -214,30 +214,30 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             y = 0; // default
             switch(weldGroupType)
             {
-                case FilletWeldGroupType.Linear:
+                case FilletWeldGroupType.Line:
                     // The x offset of a single weld line is 0, so only its y centroid comes from
                     // an equation.
                     x = 0;
                     y = EqWGWeldLineGCY.Calc(d);
                     break;
 
-                case FilletWeldGroupType.LinearHorizontal:
+                case FilletWeldGroupType.DoubleLine:
                     x = EqWGWeldCToeToToeVerticalGCX.Calc(b);
                     y = EqWGWeldLineGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.LinearVertical:
+                case FilletWeldGroupType.ChannelsVertical:
                     x = EqWGWeldCToeToToeVerticalGCX.Calc(b); // b = a since we rotate the section in the calling procedure
                     y = EqWGWeldCToeToToeVerticalGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.CToeToToeHorizontal :
+                case FilletWeldGroupType.ChannelsHorizontal :
                     x = EqWGWeldCToeToToeHorizontalGCX.Calc(b);
                     y = EqWGWeldCToeToToeHorizontalGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.CUnequalFlanges:
+                case FilletWeldGroupType.ChannelUnequalFlanges:
                     x = EqWGWeldCUnequalFlangesGCX.Calc(a, b, d);
                     y = EqWGWeldCUnequalFlangesGCY.Calc(a, d, b);
                     break;
-                case FilletWeldGroupType.CWithLips:
+                case FilletWeldGroupType.ChannelWithLips:
                     x = EqWGWeldCWithLipsGCX.Calc(a, b, d);
                     y = EqWGWeldCWithLipsGCY.Calc(d);
                     break;
@@ -250,7 +250,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                     x = EqWGWeldISectionGCX.Calc(b);
                     y = EqWGWeldISectionGCY.Calc(d);
                     break;
-                case FilletWeldGroupType.Circle :
+                case FilletWeldGroupType.Circular :
                     x = EqWGWeldCircleGCX.Calc(d);
                     y = EqWGWeldCircleGCY.Calc(d);
                     break;
@@ -735,11 +735,11 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             // and tee takes 0.9. Any other shape throws an exception.
             switch(braceShape)
             {
-                case SectionShapes.TwoAngles:
+                case SectionShapes.T2L:
                 case SectionShapes.LipChannel:
-                case SectionShapes.HSS_Circular:
-                case SectionShapes.HSS_Rectangular:
-                case SectionShapes.WideFlangeH_Beam:
+                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.I:
                     return 1;
                 case SectionShapes.C:
                     return 0.85;

@@ -421,21 +421,21 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                     return 2.25 * Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
                 case ReinforcementBarSize.No_18:
                     return 4.00 * Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.D_10:
+                case ReinforcementBarSize.No_10mm:
                     return 50.3 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
-                case ReinforcementBarSize.D_12:
+                case ReinforcementBarSize.No_12mm:
                     return 78.5* Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
-                case ReinforcementBarSize.D_16:
+                case ReinforcementBarSize.No_16mm:
                     return 113* Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
-                case ReinforcementBarSize.D_20:
+                case ReinforcementBarSize.No_20mm:
                     return 201* Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
-                case ReinforcementBarSize.D_24:
+                case ReinforcementBarSize.No_24mm:
                     return 314 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
-                case ReinforcementBarSize.D_28:
+                case ReinforcementBarSize.No_28mm:
                     return 491 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
-                case ReinforcementBarSize.D_32:
+                case ReinforcementBarSize.No_32mm:
                     return 804 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
-                case ReinforcementBarSize.D_36:
+                case ReinforcementBarSize.No_36mm:
                     return 1260 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
                 // Any bar size not listed here yields an area of zero rather than an error. A
                 // reinforcement strength built from it is then zero too, so a new enum member must
@@ -488,9 +488,9 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         {
             switch(DesignAxis)
             {
-                case BasePlateAxis.XX:
+                case BasePlateAxis.Major:
                     return EqBasePlateYieldingAtBearingStiffenerDistToEdge.CalcTrue(bi, bc);
-                case BasePlateAxis.YY:
+                case BasePlateAxis.Minor:
                     return EqBasePlateYieldingAtBearingStiffenerDistToEdge.CalcFalse(bi, bc);
                 default:
                     throw new ArgumentException();
@@ -505,9 +505,9 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 
             switch (DesignAxis)
             {
-                case BasePlateAxis.XX:
+                case BasePlateAxis.Major:
                     return EqBasePlateYieldingAtBearingMomentBetweenStiffeners.CalcTrue(AverageStress, ColWidth, cantileverN);
-                case BasePlateAxis.YY:
+                case BasePlateAxis.Minor:
                     return EqBasePlateYieldingAtBearingMomentBetweenStiffeners.CalcFalse(AverageStress, ColWidth, cantileverN);
                 default:
                     throw new ArgumentException();
@@ -672,9 +672,9 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         {
             switch (DesignAxis)
             {
-                case BasePlateAxis.XX:
+                case BasePlateAxis.Major:
                     return GetCantilevera_1(BPLength, ColLongDim, ColShape);
-                case BasePlateAxis.YY:
+                case BasePlateAxis.Minor:
                     return GetCantilevera_2(BPLength, ColLongDim, ColShape);
                 default:
                     throw new ArgumentException();

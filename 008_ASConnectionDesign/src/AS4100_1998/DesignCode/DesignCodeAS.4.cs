@@ -25,13 +25,13 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         {
             switch (colShape)
             {
-                case SectionShapes.WIDE_FLANGE:
+                case SectionShapes.I:
                 case SectionShapes.PROF_C:
-                case SectionShapes.PFC:
+                case SectionShapes.C:
                     return EqBasePlateYieldinga_1.Calc(bPLength, colLongDim);
                 case SectionShapes.HSS_RECT:
                     return EqBasePlateYieldinga_1.Calc(bPLength, colLongDim);
-                case SectionShapes.CALVALIN_TUBE:
+                case SectionShapes.HSS_CALVALIN:
                     return EqBasePlateYieldinga_1ForCHS.Calc(bPLength, colLongDim);
                 default:
                     throw new ArgumentException();
@@ -61,9 +61,9 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             // selects the a_1 cantilever. Any other value throws.
             switch (DesignAxis)
             {
-                case BasePlateAxis.TRUE:
+                case BasePlateAxis.Major:
                     return GetCantilevera_2(BPLength, ColLongDim, ColShape);
-                case BasePlateAxis.FALSE:
+                case BasePlateAxis.Minor:
                     return GetCantilevera_1(BPLength, ColLongDim, ColShape);
                 default:
                     throw new ArgumentException();
@@ -84,11 +84,11 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             double a_5 = 0;
             switch (colShape)
             {
-                case SectionShapes.WIDE_FLANGE:
+                case SectionShapes.I:
                 case SectionShapes.PROF_C:
                     a_5 = EqBasePlateYieldinga_5ForI.Calc(dc, bc);
                     return EqBasePlateYieldingXForI.Calc(Nc, fbmax, a_5);
-                case SectionShapes.PFC:
+                case SectionShapes.C:
                     // The PFC a_5 equation takes its arguments in the order (bc, dc), which is the
                     // reverse of the I-section call.
                     a_5 = EqBasePlateYieldinga_5ForPFC.Calc(bc, dc);
@@ -106,7 +106,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                         a_5 = EqBasePlateYieldinga_5ForRHS.Calc(bc, dc);
                     }
                     return EqBasePlateYieldingXForI.Calc(Nc, fbmax, a_5);
-                case SectionShapes.CALVALIN_TUBE:
+                case SectionShapes.HSS_CALVALIN:
                     // For circular tubes, the concrete bearing capacity factor is passed where the
                     // other shapes pass fbmax, and no a_5 value is computed.
                     return EqBasePlateYieldingXForCHS.Calc(Nc, PhiConcreteBearing, dc);
@@ -132,11 +132,11 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             switch (colShape)
             {
                 case SectionShapes.PROF_C:
-                case SectionShapes.PFC:
-                case SectionShapes.WIDE_FLANGE:
+                case SectionShapes.C:
+                case SectionShapes.I:
                     kx = EqBasePlateYieldingkxForI.Calc(bpLength, bpWidth, coldepth, colwidth);
                     break;
-                case SectionShapes.CALVALIN_TUBE:
+                case SectionShapes.HSS_CALVALIN:
                     kx = EqBasePlateYieldingkxForCHS.Calc(bpLength, bpWidth, coldepth);
                     break;
                 case SectionShapes.HSS_RECT:
@@ -609,9 +609,9 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         {
             switch (DesignAxis)
             {
-                case BasePlateAxis.TRUE:
+                case BasePlateAxis.Major:
                     return EqBasePlateYieldingAtBearingEffectiveWidth.CalcTrue(bi, dc, bearingLength);
-                case BasePlateAxis.FALSE:
+                case BasePlateAxis.Minor:
                     return EqBasePlateYieldingAtBearingEffectiveWidth.CalcFalse(bi, dc, bearingLength);
                 default:
                     throw new ArgumentException();
@@ -701,13 +701,13 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         {
             switch (ColShape)
             {
-                case SectionShapes.WIDE_FLANGE:
+                case SectionShapes.I:
                 case SectionShapes.PROF_C:
-                case SectionShapes.PFC:
+                case SectionShapes.C:
                     return EqBasePlateDeltaDimI.Calc(ColDepth, ColWidth);
                 case SectionShapes.HSS_RECT:
                     return EqBasePlateDeltaDimHSSRect.Calc(ColDepth, ColWidth);
-                case SectionShapes.CALVALIN_TUBE:
+                case SectionShapes.HSS_CALVALIN:
                     return EqBasePlateDeltaDimHSSCalvalin.Calc();
                 default:
                     // Shapes not listed get a delta of zero instead of throwing, so their
@@ -1054,10 +1054,10 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             // Only an oversize hole survives a mismatch between the load direction and the slot
             // direction; any slotted hole across the load is treated as a standard hole, so the
             // slot length never enters the bearing check.
-            if (VerticalStress != VerticalSlot.IsVertical() && holeType != HoleTypes.OVER_SIZE)
+            if (VerticalStress != VerticalSlot.IsVertical() && holeType != HoleTypes.Oversize)
             {
                 //For localHole Type Slotted hole only one direction is available, so slotted is restored to Standard
-                localHoleType = HoleTypes.STANDARD;
+                localHoleType = HoleTypes.Standard;
             }
 
             // In Australia the standard holes should be 2mm oversize.
@@ -1066,7 +1066,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             var localHoleDimension = standardHole;
             switch (localHoleType)
             {
-                case HoleTypes.STANDARD:
+                case HoleTypes.Standard:
                     // The length tolerance lets a diameter that falls a rounding error above 24 mm
                     // still take the 2 mm clearance; larger bolts get 3 mm, for example 30 + 3 =
                     // 33 mm.
@@ -1080,17 +1080,17 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                     }
 
                     break;
-                case HoleTypes.OVER_SIZE:
+                case HoleTypes.Oversize:
                     // The larger of the two rules governs: an M20 gives max(28, 25) = 28 mm, and
                     // an M36 gives max(44, 45) = 45 mm.
                     localHoleDimension = Math.Max(boltDiameter + 8 * GlobalUnitSystem.Length.mm, 1.25 * boltDiameter);
                     break;
-                case HoleTypes.SLOT_SHORT:
+                case HoleTypes.ShortSlot:
                     // For an M20 the short slot is max(26.6, 30) = 30 mm; the 1.33 factor only
                     // governs above about 30 mm diameter.
                     localHoleDimension = Math.Max(1.33 * boltDiameter, boltDiameter + 10 * GlobalUnitSystem.Length.mm);
                     break;
-                case HoleTypes.SLOT_LONG:
+                case HoleTypes.LongSlot:
                     // The long slot depends only on the diameter, so an M20 gives 50 mm.
                     localHoleDimension = 2.5 * boltDiameter;
                     break;

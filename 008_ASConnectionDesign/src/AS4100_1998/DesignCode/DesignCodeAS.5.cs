@@ -96,9 +96,9 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             // to the force; a slot across the force keeps the full 1.0.
             switch (holeType)
             {
-                case HoleTypes.LargeSlot:
+                case HoleTypes.LongSlot:
                     return slotParallelToForce ? 0.85 : 1.0;
-                case HoleTypes.Oversized:
+                case HoleTypes.Oversize:
                     return 0.85;
                 case HoleTypes.ShortSlot:
                     return slotParallelToForce ? 0.7 : 1.0;
@@ -220,10 +220,10 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         {
             // Only grade 8.8 and 10.9 bolts, in both their S and non-S variants, count as high
             // strength. Any other grade returns false.
-            return (boltGrade == BoltGrade.ASNZS1252GR8_8) || 
-                (boltGrade == BoltGrade.ASNZS1252GR8_8S) ||
-                (boltGrade == BoltGrade.ASNZS1252GR10_9) || 
-                (boltGrade == BoltGrade.ASNZS1252GR10_9S);
+            return (boltGrade == BoltGrade.Standard_AS_1252_Grade_8P8) || 
+                (boltGrade == BoltGrade.Standard_AS_1252_Grade_8P8S) ||
+                (boltGrade == BoltGrade.Standard_AS_1252_Grade_10P9) || 
+                (boltGrade == BoltGrade.Standard_AS_1252_Grade_10P9S);
         }
 
         /// <summary>
@@ -363,7 +363,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         {
             // Only the 8.8 and 8.8S grades pass, so 10.9 bolts also raise warning 35 even though
             // they count as high strength.
-            if ((grade == BoltGrade.ASNZS1252GR8_8) || (grade == BoltGrade.ASNZS1252GR8_8S))
+            if ((grade == BoltGrade.Standard_AS_1252_Grade_8P8) || (grade == BoltGrade.Standard_AS_1252_Grade_8P8S))
             {
                 return null;
             }

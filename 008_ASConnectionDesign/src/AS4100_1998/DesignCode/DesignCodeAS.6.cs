@@ -26,7 +26,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			// A slotted hole whose slot runs across the bolt line direction is sized as a regular
 			// hole; oversize holes keep their size whatever the orientation.
 			if ( LF != vertSlot.IsVertical() && holeType != HoleTypes.Oversize )
-				convertedHoleType = HoleTypes.Regular;
+				convertedHoleType = HoleTypes.Standard;
 
 			double k1 = 0.0625 * GlobalUnitSystem.Length.In;
 			double k2;
@@ -76,16 +76,16 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 
 			switch ( convertedHoleType )
 			{
-				case HoleTypes.Regular:
+				case HoleTypes.Standard:
 					dim = boltDiameter + k1;
 					break;
 				case HoleTypes.Oversize:
 					dim = boltDiameter + k2;
 					break;
-				case HoleTypes.ShortSlotted:
+				case HoleTypes.ShortSlot:
 					dim = boltDiameter + k3;
 					break;
-				case HoleTypes.LongSlotted:
+				case HoleTypes.LongSlot:
 					dim = boltDiameter + k4;
 					break;
 				// Unrecognised hole types are sized as regular holes instead of raising.
@@ -195,10 +195,10 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			switch ( parameter )
 			{
 				case HoleTypes.Slotted:
-				case HoleTypes.Regular:
+				case HoleTypes.Standard:
 				case HoleTypes.Oversize:
-				case HoleTypes.ShortSlotted:
-				case HoleTypes.LongSlotted:
+				case HoleTypes.ShortSlot:
+				case HoleTypes.LongSlot:
 								// Slotted is accepted here although GetNominalHoleDimension sizes
 								// it through its default branch, i.e. as a regular hole.
 								return parameter;
@@ -286,11 +286,11 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		{
 			switch ( holeType )
 			{
-				case HoleTypes.Regular:
+				case HoleTypes.Standard:
 					return centerEdgeDistance;
 				case HoleTypes.Oversize:
-				case HoleTypes.ShortSlotted:
-				case HoleTypes.LongSlotted:
+				case HoleTypes.ShortSlot:
+				case HoleTypes.LongSlot:
 				case HoleTypes.Slotted:
 					// For enlarged holes the edge distance is taken from the hole edge plus half
 					// the bolt: a 20 mm bolt in a 26 mm hole with 40 mm to centre gives 40 - 26 +
@@ -325,12 +325,12 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			switch ( MemberSection.Shape )
 			{
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.PFC:
+				case SectionShapes.C:
 				case SectionShapes.PFCQ:
 								return MemberSection.tf;
 				case SectionShapes.L:
-				case SectionShapes.L:
-				case SectionShapes.T:
+				case SectionShapes.Angle:
+				case SectionShapes.WT:
 				case SectionShapes.ChannelC:
 								return MemberSection.t;
 				// For a T the flange and web roles are swapped compared with the other shapes.
@@ -346,12 +346,12 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			switch ( MemberSection.Shape )
 			{
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.PFC:
+				case SectionShapes.C:
 				case SectionShapes.PFCQ:
 								return MemberSection.tw;
 				case SectionShapes.L:
-				case SectionShapes.L:
-				case SectionShapes.T:
+				case SectionShapes.Angle:
+				case SectionShapes.WT:
 				case SectionShapes.ChannelC:
 								return MemberSection.t;
 				case SectionShapes.T:
@@ -667,12 +667,12 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		{
 			switch ( type )
 			{
-				case SteelFrameConnectionElements.WeldTypeDraw.Fillet_Weld:
+				case SteelFrameConnectionElements.WeldTypeDraw.Fillet:
 				case SteelFrameConnectionElements.WeldTypeDraw.Fillet_Weld_One_Side:
 								// The weld category picks phi: SP gives 0.8 for fillet and 0.9 for
 								// CJP, GP gives 0.6 for both. Any other category throws.
 								return GetPhiFilletWeld( m_designParameters.WeldCategory );
-				case SteelFrameConnectionElements.WeldTypeDraw.Complete_Joint_Penetration_Weld:
+				case SteelFrameConnectionElements.WeldTypeDraw.FullPenetration:
 								return GetPhiCJPWeld( m_designParameters.WeldCategory );
 				default:
 						throw new System.ArgumentException();

@@ -1046,7 +1046,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 						return EqGussetDepthRatioRectangularMember.Calc(depth, width);
 					}
 
-					case SectionShapes.HssRound:
+					case SectionShapes.HSS_CALVALIN:
 					{
 						return EqGussetDepthRatioRoundMember.Calc(depth, width);
 					}

@@ -35,5 +35,6 @@ namespace ConnectionDesignFramework.Joint
         public ShearKeyType ShearKeyType { get; internal set; }
         public double BoltPryingReductionFactor { get; internal set; }
         public bool AllAnchorsEffectiveInShear { get; internal set; }
+        public bool ShearResistedForAlignedElementsOnly { get; set; }
     }
 }

@@ -318,5 +318,599 @@ namespace JalsaLia.LanguageStrings {
                 return ResourceManager.GetString("LABEL_SCR_00000112", resourceCulture);
             }
         }
+
+        public static string REPORT_SCR_00000029 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000029", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000000E1 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000000E1", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000014D {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000014D", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000174 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000174", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000017B {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000017B", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000017C {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000017C", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000017D {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000017D", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000017E {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000017E", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000017F {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000017F", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000180 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000180", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000181 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000181", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000183 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000183", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000184 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000184", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000185 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000185", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000186 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000186", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000187 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000187", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000188 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000188", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000189 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000189", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000018A {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000018A", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000018B {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000018B", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000018C {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000018C", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000018D {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000018D", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000018E {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000018E", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000018F {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000018F", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000190 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000190", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000191 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000191", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000192 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000192", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000193 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000193", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000194 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000194", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000195 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000195", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000196 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000196", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000197 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000197", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000198 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000198", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_00000199 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_00000199", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000019A {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000019A", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000019B {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000019B", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000019C {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000019C", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000019D {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000019D", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000019E {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000019E", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_0000019F {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_0000019F", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001A0 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001A0", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001A1 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001A1", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001A2 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001A2", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001A3 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001A3", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001A4 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001A4", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001A5 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001A5", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001A6 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001A6", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001A7 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001A7", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001A8 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001A8", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001A9 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001A9", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001AA {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001AA", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001AB {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001AB", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001AC {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001AC", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001AD {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001AD", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001AE {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001AE", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001AF {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001AF", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001B0 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001B0", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001B1 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001B1", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001B2 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001B2", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001B3 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001B3", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001B4 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001B4", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001B5 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001B5", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001B6 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001B6", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001B7 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001B7", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001B8 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001B8", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001B9 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001B9", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001BA {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001BA", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001BB {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001BB", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001BC {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001BC", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001BD {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001BD", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001BE {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001BE", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001BF {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001BF", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001C0 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001C0", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001C1 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001C1", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001C2 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001C2", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001C3 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001C3", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001C4 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001C4", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001C5 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001C5", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001C6 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001C6", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001C7 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001C7", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001C8 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001C8", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001C9 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001C9", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001CA {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001CA", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001CB {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001CB", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001CC {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001CC", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001CD {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001CD", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001CE {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001CE", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001CF {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001CF", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001D0 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001D0", resourceCulture);
+            }
+        }
+
+        public static string REPORT_SCR_000001D1 {
+            get {
+                return ResourceManager.GetString("REPORT_SCR_000001D1", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SCR_00000001 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000001", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SCR_00000002 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000002", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SCR_00000003 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000003", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SCR_00000004 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000004", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SCR_00000006 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000006", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SCR_00000007 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000007", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SCR_00000008 {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_00000008", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SCR_0000000A {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000000A", resourceCulture);
+            }
+        }
+
+        public static string LABEL_SCR_0000000B {
+            get {
+                return ResourceManager.GetString("LABEL_SCR_0000000B", resourceCulture);
+            }
+        }
     }
 }

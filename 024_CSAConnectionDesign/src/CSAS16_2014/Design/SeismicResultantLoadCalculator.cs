@@ -96,7 +96,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
 
             // Both SidePlate and WelderedUnreinforced uses the welded flanges section modulus
             if (momentConnectorType == MomentConnectorTypes.SidePlate
-                || momentConnectorType == MomentConnectorTypes.WUF)
+                || momentConnectorType == MomentConnectorTypes.DirectlyWelded)
                 return m_designCode.BeamFlexuralZeWeldedFlanges(m_beamMemberInfo.d, Math.Min(m_beamMemberInfo.tftop, m_beamMemberInfo.tfbot), m_plasticHingeInfo.RBSc, m_beamMemberInfo.Section.Zxx); ;
 
             // Any other connector type has no effective modulus here, so every flange force method

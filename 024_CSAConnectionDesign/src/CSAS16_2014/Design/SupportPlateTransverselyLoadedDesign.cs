@@ -47,8 +47,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
         {
             switch (m_jointType)
             {
-                case JointType.RightMajorJoint: return m_loads.ColumnM22();
-                case JointType.RightMinorJoint: return m_loads.ColumnM33();
+                case JointType.BeamToColumnFlange: return m_loads.ColumnM22();
+                case JointType.BeamToColumnWeb: return m_loads.ColumnM33();
             }
             return 0;
         }
@@ -61,7 +61,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
         {
             switch (m_jointType)
             {
-                case JointType.RightMajorJoint: return true;
+                case JointType.BeamToColumnFlange: return true;
                 default: return false;
             }
         }
@@ -69,7 +69,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
         private double? GetSupportWebStrengthDueToOutOfPlaneToTransverseLoad()
         {
             // The web check only applies to a right major joint, and null means not applicable.
-            if (m_jointType != JointType.RightMajorJoint)
+            if (m_jointType != JointType.BeamToColumnFlange)
                 return null;
 
             // An axial force below the tolerance skips the check.
@@ -98,7 +98,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
             var fsc = m_designCode.GetAvailableStressForHSSChordPlastification(m_Fy);
             // Qf reduces wall strength by the column's axial and bending stress about the loaded
             // axis.
-            var qf = m_designCode.HSSChordStressInteractionParameterQf(SectionShapes.cHSS, m_loads.ColumnAxial(), GetMomentAccordingToCurrentAxis(), m_area, fsc, IsMinorAxis() ? m_syy : m_sxx);
+            var qf = m_designCode.HSSChordStressInteractionParameterQf(SectionShapes.HSS_RECT, m_loads.ColumnAxial(), GetMomentAccordingToCurrentAxis(), m_area, fsc, IsMinorAxis() ? m_syy : m_sxx);
 
             return m_designCode.HSSWallPlateStrengthSubjectedToOutOfPlaneTransverseLoad(m_thickness, m_Fy, w1, w2, m_width, m_loadLength, qf);
         }

@@ -591,13 +591,13 @@ namespace ConnectionDesignFramework.Model
                     switch (modelJoint.Column.ColumnOrientation)
                     {
                         // With X orientation the column's Mr and Vt map directly onto M33 and V22.
-                        case SupportOrientation.XDirection:
+                        case SupportOrientation.Longitudinal:
                             sheetLoads.M33[idx] = Quantity.FromF_L(modelJoint.Column.Forces.Mr[i], GlobalUnitSystem.Force.Unit, GlobalUnitSystem.Length.Unit);
                             sheetLoads.V22[idx] = Quantity.FromF(modelJoint.Column.Forces.Vt[i], GlobalUnitSystem.Force.Unit);
                             break;
                         // With Y orientation the axes swap, so Mt fills M33 and Vr fills V22. For
                         // any other orientation M33 and V22 are left as Append set them.
-                        case SupportOrientation.YDirection:
+                        case SupportOrientation.Transversal:
 
                             sheetLoads.M33[idx] = Quantity.FromF_L(modelJoint.Column.Forces.Mt[i], GlobalUnitSystem.Force.Unit, GlobalUnitSystem.Length.Unit);
                             sheetLoads.V22[idx] = Quantity.FromF(modelJoint.Column.Forces.Vr[i], GlobalUnitSystem.Force.Unit);

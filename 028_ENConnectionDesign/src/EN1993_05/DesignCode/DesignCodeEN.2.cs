@@ -830,7 +830,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             switch (headType)
             {
                 case AnchorHeadTypes.Square:                    
-                case AnchorHeadTypes.Hex:
+                case AnchorHeadTypes.Hexagonal:
                     return EqFastenerSquareBearingArea.Calc(F, Ag);                    
 
                 case AnchorHeadTypes.SquareUSM:

@@ -722,31 +722,31 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
         {
             switch (BarSize)
             {
-                case ReinforcementBarSize.d8:
+                case ReinforcementBarSize.No_8mm:
                     // Multiplying by the millimetre unit turns the nominal size into the global
                     // unit system. d8 becomes 8 mm in whatever length unit the system uses
                     // internally, so the results must not be read as raw millimetres.
                     return 8 * GlobalUnitSystem.Length.mm;
 
-                case ReinforcementBarSize.d10:
+                case ReinforcementBarSize.No_10mm:
                     return 10 * GlobalUnitSystem.Length.mm;
 
-                case ReinforcementBarSize.d12:
+                case ReinforcementBarSize.No_12mm:
                     return 12 * GlobalUnitSystem.Length.mm;
 
-                case ReinforcementBarSize.d16:
+                case ReinforcementBarSize.No_16mm:
                     return 16 * GlobalUnitSystem.Length.mm;
 
-                case ReinforcementBarSize.d20:
+                case ReinforcementBarSize.No_20mm:
                     return 20 * GlobalUnitSystem.Length.mm;
 
-                case ReinforcementBarSize.d25:
+                case ReinforcementBarSize.No_25mm:
                     return 25 * GlobalUnitSystem.Length.mm;
 
-                case ReinforcementBarSize.d32:
+                case ReinforcementBarSize.No_32mm:
                     return 32 * GlobalUnitSystem.Length.mm;
 
-                case ReinforcementBarSize.d40:
+                case ReinforcementBarSize.No_40mm:
                     return 40 * GlobalUnitSystem.Length.mm;
 
                 // Any bar size without a case here, including enum values added later, yields a

@@ -21,27 +21,27 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
         {
             switch (BarSize)
             {
-                case ReinforcementBarSize.N3:
+                case ReinforcementBarSize.No_3:
                     return 0.11 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N4:
+                case ReinforcementBarSize.No_4:
                     return 0.2 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N5:
+                case ReinforcementBarSize.No_5:
                     return 0.31 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N6:
+                case ReinforcementBarSize.No_6:
                     return 0.44 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N7:
+                case ReinforcementBarSize.No_7:
                     return 0.6 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N8:
+                case ReinforcementBarSize.No_8:
                     return 0.79 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N9:
+                case ReinforcementBarSize.No_9:
                     return 1 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N10:
+                case ReinforcementBarSize.No_10:
                     return 1.27 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N11:
+                case ReinforcementBarSize.No_11:
                     return 1.56 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N14:
+                case ReinforcementBarSize.No_14:
                     return 2.25 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N18:
+                case ReinforcementBarSize.No_18:
                     return 4 * GlobalUnitSystem.Length.In2;
                 case ReinforcementBarSize.M10:
                     return 50.3 * GlobalUnitSystem.Length.mm2;

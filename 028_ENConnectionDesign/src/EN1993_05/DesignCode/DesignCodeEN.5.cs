@@ -1,4 +1,5 @@
 using ENConnectionDesign.EN1993_05.Equations;
+using ENConnectionDesign.EN1993_1_8_2005.Equations;
 
 
 using SteelFrameConnectionElements.Analysis;
@@ -1142,18 +1143,18 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             // is looked up from its yield strength fyn rather than passed in directly.
             var steelGrade = GetMaterialSteelGrade(fyn);
             // S235, S275 and S355 share one formula for the effective web thickness.
-            if (steelGrade == SteelFrameConnectionElements.Analysis.SteelGrade.S235 ||
-                steelGrade == SteelFrameConnectionElements.Analysis.SteelGrade.S275 ||
-                steelGrade == SteelFrameConnectionElements.Analysis.SteelGrade.S355)
+            if (steelGrade == SteelGrade.S235 ||
+                steelGrade == SteelGrade.S275 ||
+                steelGrade == SteelGrade.S355)
             {
                 return EqColWebEffecThickForTensFlangeDueSupplementaryWebPlates_235_275_355.Calc(twc);
             }
 
             // S420, S460 and S500 share a second formula. Moving a grade between these two groups
             // changes the tension flange check for every plate of that grade.
-            if (steelGrade == SteelFrameConnectionElements.Analysis.SteelGrade.S420 ||
-                steelGrade == SteelFrameConnectionElements.Analysis.SteelGrade.S460 ||
-                steelGrade == SteelFrameConnectionElements.Analysis.SteelGrade.S500)
+            if (steelGrade == SteelGrade.S420 ||
+                steelGrade == SteelGrade.S460 ||
+                steelGrade == SteelGrade.S500)
             {
                 return EqColWebEffecThickForTensFlangeDueSupplementaryWebPlates_420_460.
                     Calc(twc);

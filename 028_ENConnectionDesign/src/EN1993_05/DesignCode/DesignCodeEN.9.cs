@@ -136,13 +136,13 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             // buckling-reduced term.
             double result = EqFcwcRdColumnWeb.Calc(
                 omega: omega,
-                kwc: kwc,
-                beffcwc: beffcwc,
-                twc: twc,
-                fywc: fywc,
-                gamma: gammaM0,
+                k_wc: kwc,
+                b_effcwc: beffcwc,
+                t_wc: twc,
+                f_ywc: fywc,
+                gamma_M0: gammaM0,
                 rho: rho,
-                gammamo: gammaM1);
+                gamma_M1: gammaM1);
             return result;
         }
 
@@ -208,8 +208,8 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             double s)
         {
             double result = EqDepthColumnWebRolled.Calc(
-                hc: hc,
-                tfc: tfc,
+                h_c: hc,
+                t_fc: tfc,
                 s: s);
             return result;
         }
@@ -229,10 +229,10 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             double hx)
         {
             double result = EqEffectiveDesignTensionResistance.Calc(
-                FtrRd: FtrRd,
-                FtxRd: FtxRd,
-                hr: hr,
-                hx: hx);
+                F_trRd: FtrRd,
+                F_txRd: FtxRd,
+                h_r: hr,
+                h_x: hx);
 
             return result;
         }
@@ -246,7 +246,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             double sumhrFtrRd)
         {
             double result = EqDesignMomentResistance.Calc(
-                sumhrFtrRd: sumhrFtrRd);
+                Sumh_rF_jrRd: sumhrFtrRd);
 
             return result;
         }
@@ -286,9 +286,9 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             double Avc)
         {
             double result = EqDesignPlasticShearResistanceColumn.Calc(
-                fywc: fywc,
-                Avc: Avc,
-                gamma0: gammaM0);
+                f_ywc: fywc,
+                A_vc: Avc,
+                gamma_M0: gammaM0);
             return result;
         }
 
@@ -361,10 +361,10 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             // washer, whatever slotDirection is passed in; slotDirection only chooses which
             // equation is used.
             double d0 = BoltHoleDimension(
-                    boltDiameter: diameter,
-                    holeType: holeType,
-                    fillerWasher: false,
-                    direction: SlotDirection.AlongTheFiller);
+                    BoltDiameter: diameter,
+                    HoleType: holeType,
+                    VerticalStress: false,
+                    VerticalSlot: SlotDirection.AlongTheFiller);
             switch (holeType)
             {
                 case HoleTypes.PreDrilled:
@@ -475,9 +475,9 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             // For slotted holes, d0 is the hole dimension perpendicular to the end and h0 is the
             // dimension along the filler; both are passed to the edge-distance equation.
             double d0 =
-                BoltHoleDimension(boltDiameter, holeType, fillerWasher: false, direction: SlotDirection.PerpendicularToEnd);
-            double h0 = BoltHoleDimension(boltDiameter, holeType, fillerWasher: false,
-                direction: SlotDirection.AlongTheFiller);
+                BoltHoleDimension(boltDiameter, holeType, VerticalStress: false, VerticalSlot: SlotDirection.PerpendicularToEnd);
+            double h0 = BoltHoleDimension(boltDiameter, holeType, VerticalStress: false,
+                VerticalSlot: SlotDirection.AlongTheFiller);
             return EqBolte4Distance.Calc(e_1, d0, h0);
         }
 
@@ -509,12 +509,12 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             // S275 formula.
             switch (GetMaterialSteelGrade(MaterialFy))
             {
-                case MaterialProperties.SteelGrade.S275:
+                case SteelGrade.S275:
                 {
                     return EqMaximumFinPlateThicknessS275.Calc(BoltsDiameter);
                 }
 
-                case MaterialProperties.SteelGrade.S355:
+                case SteelGrade.S355:
                 {
                     return EqMaximumFinPlateThicknessS355.Calc(BoltsDiameter);
                 }
@@ -555,11 +555,11 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             // size.
             switch (GetMaterialSteelGrade(MaterialFy))
             {
-                case MaterialProperties.SteelGrade.S275:
+                case SteelGrade.S275:
                 {
                     return EqMinimumWeldSizeForFinPlateS275.Calc(tp);
                 }
-                case MaterialProperties.SteelGrade.S355:
+                case SteelGrade.S355:
                 {
                     return EqMinimumWeldSizeForFinPlateS355.Calc(tp);
                 }
@@ -598,31 +598,31 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case ConnectionPosition.TopLocated:
                 {
                     return EqMaxConnectorLengthLocationTop.Calc(
-                        BeamDepth: BeamDepth,
-                        TopDistToEdge: TopDistToEdge,
-                        BotNotch: BotNotch,
-                        SectionKTop: SectionKTop);
+                        h_b: BeamDepth,
+                        e: TopDistToEdge,
+                        d_nb: BotNotch,
+                        k_section: SectionKTop);
                 }
                 case ConnectionPosition.BottomLocated:
                 case ConnectionPosition.Flushed:
                 {
                     return EqMaxConnectorLength.Calc(
-                        BeamDepth: BeamDepth,
-                        TopNotch: TopNotch,
-                        SectionKTop: SectionKTop,
-                        BotNotch: BotNotch,
-                        SectionKBottom: SectionKBottom);
+                        h_b: BeamDepth,
+                        d_nt: TopNotch,
+                        k_sectiontop: SectionKTop,
+                        d_nb: BotNotch,
+                        k_sectionbottom: SectionKBottom);
                 }
                 // Positions not listed are computed as unnotched, with both notch depths passed as
                 // 0.
                 default:
                 {
                     return EqMaxConnectorLength.Calc(
-                        BeamDepth: BeamDepth,
-                        TopNotch: 0,
-                        SectionKTop: SectionKTop,
-                        BotNotch: 0,
-                        SectionKBottom: SectionKBottom);
+                        h_b: BeamDepth,
+                        d_nt: 0,
+                        k_sectiontop: SectionKTop,
+                        d_nb: 0,
+                        k_sectionbottom: SectionKBottom);
                 }
             }
         }
@@ -671,12 +671,12 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 {
                     case BoltGrade.STEEL_B_10_9_YR:
                     {
-                        grade = BoltGrade.STEEL_B_10_9;
+                        grade = BoltGrade.CLASS_10_9;
                         break;
                     }
                     case BoltGrade.STEEL_B_8_8_YR:
                     {
-                        grade = BoltGrade.STEEL_B_8_8;
+                        grade = BoltGrade.CLASS_8_8;
                         break;
                     }
                 }
@@ -724,9 +724,9 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
         public double BoltsTensionCapacityPryingAction(double B, double pryingCoefficient, int boltsNumber)
         {
             double result = EqBoltAvailableTensileStrengthPryingAction.Calc(
-                n: boltsNumber,
-                B: B,
-                pryingCoefficient: pryingCoefficient);
+                TimesFactor: boltsNumber,
+                B_bolts: B,
+                Q: pryingCoefficient);
 
             return result;
         }
@@ -1048,15 +1048,15 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             double hw)
         {
             double result = EqBoltedBeamWebUnnotchedGrossArea.Calc(
-                Ag: Ag,
-                bfTop: bfTop,
-                tfTop: tfTop,
-                bfBottom: bfBottom,
-                tfBottom: tfBottom,
-                tw: tw,
-                rbTop: rbTop,
-                rbBottom: rbBottom,
-                hw: hw);
+                A_g: Ag,
+                b_fTop: bfTop,
+                t_fTop: tfTop,
+                b_fBottom: bfBottom,
+                t_fBottom: tfBottom,
+                t_w: tw,
+                r_bTop: rbTop,
+                r_bBottom: rbBottom,
+                h_w: hw);
 
             return result;
         }
@@ -1162,11 +1162,11 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             double p1)
         {
             double result = EqShearAreaOfABoltedSupportingMember.Calc(
-                t2: t2,
-                et: et,
-                n1: n1,
-                p1: p1,
-                eb: eb);
+                t_2: t2,
+                e_t: et,
+                n_1: n1,
+                p_1: p1,
+                e_b: eb);
             return result;
         }
 
@@ -1420,14 +1420,14 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             }
 
             return EqMomentResistanceForDoubleNotchedBeam.CalcFalse(
-                fy: fy,
-                tw: tw,
-                hb: hb,
-                dnt: dnt,
-                dnb: dnb,
-                gamma: gammaM0,
-                Ved: Ved,
-                VplDNRd: VplDNRd);
+                f_y: fy,
+                t_w: tw,
+                h_b: hb,
+                d_nt: dnt,
+                d_nb: dnb,
+                gamma_M0: gammaM0,
+                V_Ed: Ved,
+                V_plDNRd: VplDNRd);
         }
         #endregion
 
@@ -1479,10 +1479,10 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             int n2)
         {
             double result = EqMomentDueShearAtFurthestBoltLine.Calc(
-                Ved: Ved,
-                zp: zp,
-                n2: n2,
-                p2: p2);
+                V_Ed: Ved,
+                z_p: zp,
+                n_2: n2,
+                p_2: p2);
 
             return result;
         }
@@ -1570,12 +1570,12 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             double tp)
         {
             return EqSupportThicknessToPreventPunchingShearRigorous.Calc(
-                tp: tp,
-                VEd: VEd,
+                t_p: tp,
+                V_Ed: VEd,
                 z: z,
-                gamma: gammaM2section,
-                fu2: fu2,
-                hp: hp);
+                gamma_M2: gammaM2section,
+                f_u2: fu2,
+                h_p: hp);
         }
         #endregion
 
@@ -1600,7 +1600,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
         /// <returns></returns>
         public double ShearAreaToPreventPunchingShear(double hp, double t2)
         {
-            return EqShearAreaToPreventPunchingShear.Calc(hp: hp, t2: t2);
+            return EqShearAreaToPreventPunchingShear.Calc(h_p: hp, t_2: t2);
         }
         #endregion
 
@@ -1627,11 +1627,11 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             double hpMin = MinimumPlateHeightForPunchingShear(hp1, hp2);
 
             double result = EqCombinedShearLocalAndPunchingBothSides.Calc(
-                VEd1: VEd1,
-                hp1: hp1,
-                VEd2: VEd2,
-                hp2: hp2,
-                hpMin: hpMin);
+                V_Ed1: VEd1,
+                h_p1: hp1,
+                V_Ed2: VEd2,
+                h_p2: hp2,
+                h_pmin: hpMin);
             return result;
         }
 

@@ -94,16 +94,16 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
       // raw number.
       switch (Grade)
       {
-        case BoltGrade.BoltGrade_4P6:
+        case BoltGrade.CLASS_4_6:
         case BoltGrade.BoltGrade_4T:
           return 240.0 * GlobalUnitSystem.Stress.MPa;
-        case BoltGrade.BoltGrade_5P6:
+        case BoltGrade.CLASS_5_6:
         case BoltGrade.BoltGrade_5T:
           return 240.0 * GlobalUnitSystem.Stress.MPa;
-        case BoltGrade.BoltGrade_8P8:
+        case BoltGrade.CLASS_8_8:
         case BoltGrade.BoltGrade_8TB:
           return 660.0 * GlobalUnitSystem.Stress.MPa;
-        case BoltGrade.BoltGrade_10P9:
+        case BoltGrade.CLASS_10_9:
         case BoltGrade.BoltGrade_Bc:
           return 660.0 * GlobalUnitSystem.Stress.MPa;
         case BoltGrade.BoltGrade_Bd:
@@ -118,16 +118,16 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
       // this value as fuf, and unlisted grades take the default.
       switch (grade)
       {
-        case BoltGrade.BoltGrade_4P6:
+        case BoltGrade.CLASS_4_6:
         case BoltGrade.BoltGrade_4T:
           return 400.0 * GlobalUnitSystem.Stress.MPa;
-        case BoltGrade.BoltGrade_5P6:
+        case BoltGrade.CLASS_5_6:
         case BoltGrade.BoltGrade_5T:
           return 500.0 * GlobalUnitSystem.Stress.MPa;
-        case BoltGrade.BoltGrade_8P8:
+        case BoltGrade.CLASS_8_8:
         case BoltGrade.BoltGrade_8TB:
           return 830.0 * GlobalUnitSystem.Stress.MPa;
-        case BoltGrade.BoltGrade_10P9:
+        case BoltGrade.CLASS_10_9:
         case BoltGrade.BoltGrade_Bc:
           return 1000.0 * GlobalUnitSystem.Stress.MPa;
         case BoltGrade.BoltGrade_Bd:
@@ -535,18 +535,18 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
       // AlphaBar first. Any other value throws.
       switch (Option)
       {
-        case SteelFrameConnectionElements.UFMMomentAppliedToInterface.kZeroMomentAppliedToInterface:
+        case SteelFrameConnectionElements.UFMMomentAppliedToInterface.ToBoth:
           double K = Equations.EqUFMFactorK.Calc(eb, TanTheta, ec);
           double Kp = Equations.EqUFMFactorKp.Calc(AlphaBar, TanTheta, BetaBar);
           double D = Equations.EqUFMFactorD.Calc(TanTheta, AlphaBar, BetaBar);
           Alpha = Equations.EqUFMFactorAlpha.Calc(Kp, TanTheta, K, AlphaBar, BetaBar, D);
           Beta = Equations.EqUFMFactorBeta.Calc(Kp, K, TanTheta, D);
           break;
-        case SteelFrameConnectionElements.UFMMomentAppliedToInterface.kRigidBeam:
+        case SteelFrameConnectionElements.UFMMomentAppliedToInterface.ToBeam:
           Beta = Equations.EqUFMFactorBetaRigidBeam.Calc(BetaBar);
           Alpha = Equations.EqUFMFactorAlphaRigidBeam.Calc(Beta, eb, TanTheta, ec);
           break;
-        case SteelFrameConnectionElements.UFMMomentAppliedToInterface.kRigidColumn:
+        case SteelFrameConnectionElements.UFMMomentAppliedToInterface.ToColumn:
           Alpha = Equations.EqUFMFactorAlphaRigidColumn.Calc(AlphaBar);
           Beta = Equations.EqUFMFactorBetaRigidColumn.Calc(Alpha, ec, TanTheta, eb);
           break;

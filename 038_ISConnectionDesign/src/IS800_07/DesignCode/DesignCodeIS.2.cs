@@ -745,14 +745,14 @@ namespace ISConnectionDesign.IS800_07.DesignCode
             {
                 // Each diameter is scaled by the millimetre unit so the result is in the global
                 // unit system, not a raw millimetre count.
-                case ReinforcementBarSize._M_5: return 8 * GlobalUnitSystem.Length.mm;
-                case ReinforcementBarSize._M_6: return 10 * GlobalUnitSystem.Length.mm;
-                case ReinforcementBarSize._M_7: return 12 * GlobalUnitSystem.Length.mm;
-                case ReinforcementBarSize._M_8: return 16 * GlobalUnitSystem.Length.mm;
-                case ReinforcementBarSize._M_9: return 20 * GlobalUnitSystem.Length.mm;
-                case ReinforcementBarSize._M_10: return 25 * GlobalUnitSystem.Length.mm;
-                case ReinforcementBarSize._M_11: return 32 * GlobalUnitSystem.Length.mm;
-                case ReinforcementBarSize._M_12: return 40 * GlobalUnitSystem.Length.mm;
+                case ReinforcementBarSize.No_8mm: return 8 * GlobalUnitSystem.Length.mm;
+                case ReinforcementBarSize.No_10mm: return 10 * GlobalUnitSystem.Length.mm;
+                case ReinforcementBarSize.No_12mm: return 12 * GlobalUnitSystem.Length.mm;
+                case ReinforcementBarSize.No_16mm: return 16 * GlobalUnitSystem.Length.mm;
+                case ReinforcementBarSize.No_20mm: return 20 * GlobalUnitSystem.Length.mm;
+                case ReinforcementBarSize.No_25mm: return 25 * GlobalUnitSystem.Length.mm;
+                case ReinforcementBarSize.No_32mm: return 32 * GlobalUnitSystem.Length.mm;
+                case ReinforcementBarSize.No_40mm: return 40 * GlobalUnitSystem.Length.mm;
                 default: return 0;
             }
         }
@@ -770,29 +770,29 @@ namespace ISConnectionDesign.IS800_07.DesignCode
             {
                 // Imperial areas are scaled by the square-inch unit, so they mix with the metric
                 // entries in the same internal units.
-                case ReinforcementBarSize._U_2: return 0.11 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize._U_3: return 0.2 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize._U_4: return 0.31 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize._U_5: return 0.44 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize._U_6: return 0.6 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize._U_7: return 0.79 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize._U_8: return 1 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize._U_9: return 1.27 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize._U_10: return 1.56 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize._U_11: return 2.25 * GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize._U_12: return 4 * GlobalUnitSystem.Length.In2;
+                case ReinforcementBarSize.No_3: return 0.11 * GlobalUnitSystem.Length.In2;
+                case ReinforcementBarSize.No_4: return 0.2 * GlobalUnitSystem.Length.In2;
+                case ReinforcementBarSize.No_5: return 0.31 * GlobalUnitSystem.Length.In2;
+                case ReinforcementBarSize.No_6: return 0.44 * GlobalUnitSystem.Length.In2;
+                case ReinforcementBarSize.No_7: return 0.6 * GlobalUnitSystem.Length.In2;
+                case ReinforcementBarSize.No_8: return 0.79 * GlobalUnitSystem.Length.In2;
+                case ReinforcementBarSize.No_9: return 1 * GlobalUnitSystem.Length.In2;
+                case ReinforcementBarSize.No_10: return 1.27 * GlobalUnitSystem.Length.In2;
+                case ReinforcementBarSize.No_11: return 1.56 * GlobalUnitSystem.Length.In2;
+                case ReinforcementBarSize.No_14: return 2.25 * GlobalUnitSystem.Length.In2;
+                case ReinforcementBarSize.No_18: return 4 * GlobalUnitSystem.Length.In2;
                 // Metric areas are rounded nominal areas. For the 8 mm bar, pi * 8^2 / 4 = 50.27,
                 // which is listed as 50.3 mm2.
-                case ReinforcementBarSize._M_5: return 50.3 * GlobalUnitSystem.Length.mm2;
-                case ReinforcementBarSize._M_6: return 78.5 * GlobalUnitSystem.Length.mm2;
-                case ReinforcementBarSize._M_7: return 113 * GlobalUnitSystem.Length.mm2;
+                case ReinforcementBarSize.No_8mm: return 50.3 * GlobalUnitSystem.Length.mm2;
+                case ReinforcementBarSize.No_10mm: return 78.5 * GlobalUnitSystem.Length.mm2;
+                case ReinforcementBarSize.No_12mm: return 113 * GlobalUnitSystem.Length.mm2;
                 // As a check, the 16 mm bar gives pi * 16^2 / 4 = 201.06, which is listed as 201
                 // mm2.
-                case ReinforcementBarSize._M_8: return 201 * GlobalUnitSystem.Length.mm2;
-                case ReinforcementBarSize._M_9: return 314 * GlobalUnitSystem.Length.mm2;
-                case ReinforcementBarSize._M_10: return 491 * GlobalUnitSystem.Length.mm2;
-                case ReinforcementBarSize._M_11: return 804 * GlobalUnitSystem.Length.mm2;
-                case ReinforcementBarSize._M_12: return 1260 * GlobalUnitSystem.Length.mm2;
+                case ReinforcementBarSize.No_16mm: return 201 * GlobalUnitSystem.Length.mm2;
+                case ReinforcementBarSize.No_20mm: return 314 * GlobalUnitSystem.Length.mm2;
+                case ReinforcementBarSize.No_25mm: return 491 * GlobalUnitSystem.Length.mm2;
+                case ReinforcementBarSize.No_32mm: return 804 * GlobalUnitSystem.Length.mm2;
+                case ReinforcementBarSize.No_40mm: return 1260 * GlobalUnitSystem.Length.mm2;
                 default: return 0;
             }
         }

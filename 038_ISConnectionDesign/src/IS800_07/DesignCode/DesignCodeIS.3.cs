@@ -376,7 +376,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 		/// </summary>
 		private void AddEquationForReductionFactorOmega(string eq)
 			{
-			ReferencesStorage.AddEquation(string.Format(eq, ConstSymbols.OMEGA), "EN1993-05 1-8 Table 6.3", PriorityType.Medium);
+			ReferencesStorage.AddEquation(string.Format(eq, EquationStyles.SYMBOL), "EN1993-05 1-8 Table 6.3", PriorityType.Medium);
 			}
 
 		/// <summary>

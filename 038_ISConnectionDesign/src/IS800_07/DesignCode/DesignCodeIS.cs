@@ -653,7 +653,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
             {
                 // The general case needs K, Kp and D first, because both alpha and beta are built
                 // from all three.
-                case UFMMomentAppliedToInterface.GussetPlateToColumn:
+                case UFMMomentAppliedToInterface.ToBoth:
                     double K = EqUFMFactorK.Calc(eb, TanTheta, ec);
                     double Kp = EqUFMFactorKp.Calc(AlphaBar, TanTheta, BetaBar);
                     double D = EqUFMFactorD.Calc(TanTheta, AlphaBar, BetaBar);
@@ -661,11 +661,11 @@ namespace ISConnectionDesign.IS800_07.DesignCode
                     alpha = EqUFMFactorAlpha.Calc(Kp, TanTheta, K, AlphaBar, BetaBar, D);
                     beta = EqUFMFactorBeta.Calc(Kp, K, TanTheta, D);
                     break;
-                case UFMMomentAppliedToInterface.GussetPlateToColumnRigidColumn:
+                case UFMMomentAppliedToInterface.ToBeam:
                     beta = EqUFMFactorBetaRigidBeam.Calc(BetaBar);
                     alpha = EqUFMFactorAlphaRigidBeam.Calc(beta, eb, TanTheta, ec);
                     break;
-                case UFMMomentAppliedToInterface.GussetPlateToBeamRigidBeam:
+                case UFMMomentAppliedToInterface.ToColumn:
                     alpha = EqUFMFactorAlphaRigidColumn.Calc(AlphaBar);
                     beta = EqUFMFactorBetaRigidColumn.Calc(alpha, ec, TanTheta, eb);
                     break;

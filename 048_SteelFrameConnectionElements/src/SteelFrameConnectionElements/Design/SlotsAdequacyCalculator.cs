@@ -69,7 +69,7 @@ namespace SteelFrameConnectionElements.Design
 
             switch (position)
             {
-                case PositionType.Span:
+                case PositionType.Beam:
                     // At a span position, shear and axial acting together always fail; a single
                     // load passes only when the slot runs across it (shear with a non-vertical
                     // slot, axial with a vertical slot).

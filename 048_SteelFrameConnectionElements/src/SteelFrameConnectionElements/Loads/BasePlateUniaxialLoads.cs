@@ -229,7 +229,7 @@ namespace SteelFrameConnectionElements.Loads
         protected override RBasePlateEffectiveResults GetEffectiveResults(BasePlateAxis Axis, int LoadIndex)
         {
             UpdateAnalysisResults(Axis, LoadIndex);
-            return m_effectiveResults[Axis][LoadIndex] as RBasePlateEffectiveResults;
+            return m_effectiveResults[Axis][LoadIndex];
         }
         /// <summary>
         /// Minor-axis positions come from X, with the sign set by SwitchAppliedLoadsSign: false

@@ -78,7 +78,7 @@ namespace SteelFrameConnectionElements.TrussConnectionLoadsClassification
         {
             if (Results.Count == 0)
                 return;
-            m_designer.ReportTitle(Title, ETitleType.H3);
+            m_designer.ReportTitle(Title, ETitleType.SubTitle);
             m_designer.ReportDataTable(string.Empty, GetConnectionClassificationDatatable(Results));
         }
 

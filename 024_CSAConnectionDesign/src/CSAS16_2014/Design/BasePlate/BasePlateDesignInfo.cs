@@ -453,13 +453,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             {
                 switch (m_headType)
                 {
-                    case AnchorHeadTypes.SquareHead:
+                    case AnchorHeadTypes.Square:
                         return m_fasteners.SquareHeadSize;
-                    case AnchorHeadTypes.HeavySquareHead:
+                    case AnchorHeadTypes.HeavySquare:
                         return m_fasteners.HeavySquareHeadSize;
-                    case AnchorHeadTypes.HexHead:
+                    case AnchorHeadTypes.Hexagonal:
                         return m_fasteners.HexHeadSize;
-                    case AnchorHeadTypes.HeavyHexHead:
+                    case AnchorHeadTypes.HeavyHexagonal:
                         return m_fasteners.HeavyHexHeadSize;
                     default:
                         return m_fasteners.SquareHeadSize;
@@ -498,13 +498,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             {
                 switch (m_headType)
                 {
-                    case AnchorHeadTypes.SquareHead:
+                    case AnchorHeadTypes.Square:
                         return m_fasteners.SquareHeadSize;
-                    case AnchorHeadTypes.HeavySquareHead:
+                    case AnchorHeadTypes.HeavySquare:
                         return m_fasteners.HeavySquareHeadSize;
-                    case AnchorHeadTypes.HexHead:
+                    case AnchorHeadTypes.Hexagonal:
                         return m_fasteners.HexHeadSize;
-                    case AnchorHeadTypes.HeavyHexHead:
+                    case AnchorHeadTypes.HeavyHexagonal:
                         return m_fasteners.HeavyHexHeadSize;
                     default:
                         throw new ArgumentException();

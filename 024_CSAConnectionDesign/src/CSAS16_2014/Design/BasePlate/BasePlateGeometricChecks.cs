@@ -76,7 +76,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             // True only for a rectangular shear key; IsShearLugOverlaped reads this before it
             // tests any geometry.
-            return m_designCode.ShearKeyType == ShearKeyType.Rectangular;
+            return m_designCode.ShearKeyType == ShearKeyType.Lug;
         }
 
 
@@ -250,12 +250,12 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             switch (m_location)
             {
                 case DesignAxisXLocation:
-                    return BasePlateAxis.X;
+                    return BasePlateAxis.Major;
                 case DesignAxisYLocation:
-                    return BasePlateAxis.Y;
+                    return BasePlateAxis.Minor;
                 default:
                     // Any location other than the two known codes is treated as the X axis.
-                    return BasePlateAxis.X;
+                    return BasePlateAxis.Major;
             }
         }
 
@@ -317,7 +317,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         public int? CheckTransversalMomentValid(double maxEccentricity)
         {
             // With the Y axis or both axes selected this check does not apply and always passes.
-            if (new ArrayList(new[] { BasePlateDesignAxisOption.Y_Axis, BasePlateDesignAxisOption.Both_Axis }).Contains(m_designCode.BasePlateDesignAxis))  
+            if (new ArrayList(new[] { BasePlateDesignAxisOption.Minor, BasePlateDesignAxisOption.Both }).Contains(m_designCode.BasePlateDesignAxis))  
                 return null;
 
             // An eccentricity up to 1 mm in the global length unit is treated as zero.
@@ -378,7 +378,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             // Whenever the design is for both axes, the anchor eccentricity is not limited.
             xyz centroid = MathXYZ.Centroid(m_fasteners.Coordinates);
-            if (m_designCode.BasePlateDesignAxis == BasePlateDesignAxisOption.Both_Axis) 
+            if (m_designCode.BasePlateDesignAxis == BasePlateDesignAxisOption.Both) 
                 return null;
             
             // Only the x of the anchor centroid is tested, against the library zero tolerance.
@@ -386,9 +386,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
             {
                 switch (GetDesignAxis())
                 {
-                    case BasePlateAxis.X:
+                    case BasePlateAxis.Major:
                         return X_AxisNotDesignedCode;
-                    case BasePlateAxis.Y:
+                    case BasePlateAxis.Minor:
                     default:
                         return Y_AxisNotDesignedCode;
                 }
@@ -431,10 +431,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             // The rectangle length runs across the design axis: the transversal plate dimension
             // for X and the longitudinal one for Y. The Y case is then rotated by -90 degrees.
-            double rectangleLong = designAxis == BasePlateAxis.X ? m_basePlate.TransversalDim : m_basePlate.LongitudinalDim;
+            double rectangleLong = designAxis == BasePlateAxis.Major ? m_basePlate.TransversalDim : m_basePlate.LongitudinalDim;
             xyz[] geom = m_designCode.CreateRectangularGeometry(centerCoordinates, rectangleLong, stiffenerWidthOnSupport);
 
-            if (designAxis == BasePlateAxis.Y)
+            if (designAxis == BasePlateAxis.Minor)
             {
                 geom = MathXYZ.RotateAboutZ(-90, geom);
             }

@@ -9,6 +9,8 @@ using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Framework;
 using MathExtensions;
+using ConnectionDesignFramework;
+using SteelFrameConnectionElements;
 
 
 namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad

@@ -88,13 +88,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedBrace
             switch(shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.M:
-                case SectionShapes.S:
-                case SectionShapes.I:                    
                     return true;
 
-                case SectionShapes.HSS:
-                case SectionShapes.ROUND:
+                case SectionShapes.HSS_RECT:
+                case SectionShapes.HSS_CALVALIN:
                     return false;
             }
 

@@ -229,7 +229,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate
 
             // this two designs base on same loads
             m_leftDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode,
-                boltsLeft, memberHolesLeft, plateHolesLeft, weldsLeft, webPlateLeft, memberLeft, limits, leftConnectorFitInBeamCheck, 1, JointType.WeldedFlange);
+                boltsLeft, memberHolesLeft, plateHolesLeft, weldsLeft, webPlateLeft, memberLeft, limits, leftConnectorFitInBeamCheck, 1, JointType.BeamSplice);
 
             // Both sides start from the same plate thickness, since one plate serves both members.
             m_leftDesign.PlateThickness = optimizableParameters.PlateThickness;
@@ -239,7 +239,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate
             m_leftDesign.PlateWeldedLength = optimizableParameters.LeftWeldedLength;
 
             m_rightDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode,
-                boltsRight, memberHolesRight, plateHolesRight, weldsRight, webPlateRight, memberRight, limits, rightConnectorFitInBeamCheck, 2, JointType.WeldedFlange);
+                boltsRight, memberHolesRight, plateHolesRight, weldsRight, webPlateRight, memberRight, limits, rightConnectorFitInBeamCheck, 2, JointType.BeamSplice);
 
             m_rightDesign.PlateThickness = optimizableParameters.PlateThickness;
             m_rightDesign.BoltsLongitudinalRows = optimizableParameters.RightBoltsColumns;
@@ -558,10 +558,10 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.WebCoverPlate
             // this two designs base on same loads
             m_topDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode,
                 boltsTop, memberHolesTop, plateHolesTop, weldsTop, webPlateTop, memberTop, limits, topConnectorFitInBeamCheck, 3,
-                JointType.ShearConnectionSlabIsConnectedToTopFlange);
+                JointType.ColumnSplice);
             m_bottomDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode,
                 boltsBottom, memberHolesBottom, plateHolesBottom, weldsBottom, webPlateBottom, memberBottom, limits, bottomConnectorFitInBeamCheck, 4,
-                JointType.ShearConnectionSlabIsConnectedToTopFlange);       
+                JointType.ColumnSplice);       
 
             m_topDesign.AssignPackingThickness(GetTopTotalPackingThickness(memberTop.Tw, memberBottom.Tw));
             m_topDesign.PlateThickness = optimizableParameters.PlateThickness;

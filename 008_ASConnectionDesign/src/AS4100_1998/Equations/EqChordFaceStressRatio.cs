@@ -1,0 +1,21 @@
+using System;
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Design;
+using MathExtensions;
+
+namespace ASConnectionDesign.AS4100_1998.Equations
+{
+    /// <summary>
+    /// Chord stress ratio n = N_0/N_pl,0 + M_0/M_pl,0.
+    /// </summary>
+    public class EqChordFaceStressRatio : EqEquation
+    {
+        public static double Calc(double N_0, double N_pl0, double M_0, double M_pl0)
+        {
+            double result = N_0 / N_pl0 + M_0 / M_pl0;
+            if (IsLogginActive())
+                EqLogAS.Write("ASI DG25 T.4.1", "ChordFaceStressRatio", "N_0 / N_pl0 + M_0 / M_pl0", result, new string[] { "N_0", "N_pl0", "M_0", "M_pl0" }, N_0, N_pl0, M_0, M_pl0);
+            return result;
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using ConnectionDesignFramework.Design;
+using General.DataRepository;
+using General.Core;
+using Bentley.Structural.Units;
+
+namespace ASConnectionDesign.AS4100_1998.Equations
+{
+    /// <summary>
+    /// ---------------------------------------------------------
+    /// Limiting Thickness for Bolted Connections
+    /// </summary>
+    public class EqEPSpliceMinPlateThickness : EqEquation
+    {
+
+        #region 	Private Methods
+
+        private static void  WriteToLog(double TimesFactor, double Result)
+        {			
+			// The plain line prints the 12 mm text rather than Result. Keep that text equal to the
+			// constant in Calc.
+			if ( MustApplyTimesFactor ( TimesFactor ) )
+				AddEquationToLog("{6} = {7} * (12 {2}[mm]{2}) = {7} * (12 {2}[mm]{2}) = {5}{8}{5}", new[] {
+				"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+					"MinPlThickness",
+					TimesFactor.ToSmartString(),
+					Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
+				}, "ASI DG24 Table 3.1");
+			else
+				AddEquationToLog("{6} = 12 {2}[mm]{2}", new[] {
+				"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
+					"MinPlThickness",
+				}, "ASI DG24 Table 3.1");
+        }
+
+        #endregion
+
+        public static double Calc(double TimesFactor)
+        {
+            // The 12 mm limit goes through GlobalUnitSystem so the result is in the active length
+            // unit. For example, a factor of 1.5 gives 18 mm.
+            double result = TimesFactor * (12 * GlobalUnitSystem.Length.mm);
+
+			if ( IsLogginActive() ) WriteToLog(TimesFactor, result);
+			
+            return result;
+
+        }
+
+        public static double Calc()
+        {
+            // The logged value of 12 mm must match this constant. It is half the 24 mm maximum
+            // thickness.
+            double result = 12 * GlobalUnitSystem.Length.mm;
+
+			if ( IsLogginActive() ) WriteToLog(1, result);
+			
+            return result;
+        }
+    }
+}

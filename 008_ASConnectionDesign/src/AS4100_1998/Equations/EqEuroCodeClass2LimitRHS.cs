@@ -1,0 +1,21 @@
+using System;
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Design;
+using MathExtensions;
+
+namespace ASConnectionDesign.AS4100_1998.Equations
+{
+    /// <summary>
+    /// Class 2 limit of c/t of an RHS wall in compression: 38 eps.
+    /// </summary>
+    public class EqEuroCodeClass2LimitRHS : EqEquation
+    {
+        public static double Calc(double f_y)
+        {
+            double result = 38.0 * Math.Sqrt(235.0 * GlobalUnitSystem.Stress.MPa / f_y);
+            if (IsLogginActive())
+                EqLogAS.Write("EN 1993-1-1 Table 5.2", "EuroCodeClass2LimitRHS", "38.0 * Sqrt(235.0 * MPa / f_y)", result, new string[] { "f_y" }, f_y);
+            return result;
+        }
+    }
+}

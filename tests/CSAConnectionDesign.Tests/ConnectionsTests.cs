@@ -1,0 +1,67 @@
+using System;
+using ConnectionDesignFramework.Database;
+using CSAConnectionDesign.Connections;
+using SteelFrameConnectionElements;
+using Xunit;
+
+namespace CSAConnectionDesign.Tests
+{
+    /// <summary>
+    /// Which input fields the CSA weld group and bolt group connections offer, over a database that
+    /// holds only the defaults their constructors read.
+    /// </summary>
+    public class ConnectionsTests
+    {
+        static ConnectionDatabase NewDatabase()
+        {
+            var database = new ConnectionDatabase();
+            int welds = database.AddDataBase("CSA", "", DataBaseElementType.Weld);
+            database.AddWeld(welds, database.AddTable(welds, "Electrodes", "", DataBaseElementType.Weld), 1, "E49XX");
+            int bolts = database.AddDataBase("CSA", "", DataBaseElementType.Bolt);
+            database.AddBolt(bolts, database.AddTable(bolts, "Bolts", "", DataBaseElementType.Bolt), 1, "M20 A325M");
+            int materials = database.AddDataBase("CSA", "", DataBaseElementType.Material);
+            database.AddMaterial(materials, database.AddTable(materials, "Steel", "", DataBaseElementType.Material), 1, "350W", MaterialTypes.Steel);
+            return database;
+        }
+
+        [Fact]
+        public void AlignedElementsOptionNeedsElasticAnalysisAndAChannelRectangleOrISection()
+        {
+            var group = new WeldGroup(Guid.NewGuid(), NewDatabase());
+            // Defaults: elastic analysis, line group. A line uses neither size B (8) nor size A (9).
+            Assert.False(group.IsActive(6));
+            Assert.False(group.IsActive(8));
+
+            group.WeldGroupType = FilletWeldGroupType.ChannelsVertical;
+            Assert.True(group.IsActive(6));
+            Assert.True(group.IsActive(9));
+
+            group.WeldGroupType = FilletWeldGroupType.Rectangle;
+            Assert.True(group.IsActive(6));
+            Assert.False(group.IsActive(9));
+
+            group.AnalysisMethod = BoltGroupAnalysisMethod.InstantaneousCenter;
+            Assert.False(group.IsActive(6));
+        }
+
+        [Fact]
+        public void SlotDirectionAppliesOnlyToOversizeAndShortSlotHolesAndCountsOnlyToAMatrix()
+        {
+            var group = new BoltGroup(Guid.NewGuid(), NewDatabase());
+            // Standard holes by default: no slot direction for either plate (22, 26).
+            Assert.False(group.IsActive(22));
+            group.HoleType1 = HoleTypes.ShortSlot;
+            Assert.True(group.IsActive(22));
+            Assert.False(group.IsActive(26));
+            group.HoleType2 = HoleTypes.LongSlot;
+            Assert.False(group.IsActive(26));
+
+            // A matrix layout takes counts (11), a custom one takes coordinates (10).
+            Assert.True(group.IsActive(11));
+            Assert.False(group.IsActive(10));
+            group.ArrangementType = ArrangementType.Custom;
+            Assert.True(group.IsActive(10));
+            Assert.False(group.IsActive(11));
+        }
+    }
+}
