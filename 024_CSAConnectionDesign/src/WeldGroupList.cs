@@ -85,6 +85,22 @@ namespace CSAConnectionDesign
 			C = WeldGroupResults.CFactor;
 		}
 
+		/// <summary>
+		/// Returns both factors of the cached entry.
+		/// </summary>
+		public void GetCFactors(double EccentricityX, double ForceAngle, Weld Weld, int WeldD, RWeldArrange Arrange, out double C, out double C1)
+		{
+			WeldGroupData WeldGroupData = new WeldGroupData(EccentricityX, ForceAngle, Weld, WeldD, Arrange);
+			WeldGroupResults WeldGroupResults;
+			if (!mDictionary.TryGetValue(WeldGroupData, out WeldGroupResults))
+			{
+				WeldGroupResults = CalculateCFactors(WeldGroupData);
+				mDictionary.Add(WeldGroupData, WeldGroupResults);
+			}
+			C = WeldGroupResults.CFactor;
+			C1 = WeldGroupResults.C1Factor;
+		}
+
         #endregion
 
 		#region WeldGroupData

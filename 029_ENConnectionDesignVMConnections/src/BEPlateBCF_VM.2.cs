@@ -1,12 +1,9 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFramework.Tools;
 using ConnectionDesignFrameworkVM.Database;
 using ENConnectionDesign.Connections;
 using ENConnectionDesign.LanguageStrings;
-using ENConnectionDesignVM.Connections.Perspectives.PModel;
-using ENConnectionDesignVM.Extensions;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using System;

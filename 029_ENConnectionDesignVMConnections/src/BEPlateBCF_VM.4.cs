@@ -60,7 +60,7 @@ namespace ENConnectionDesignVM.Connections
 			/// millimetres, here 60 mm. The inner-row distances use 60 mm, the spacings 90 mm and
 			/// the outer distances 40 mm.
 			/// </summary>
-			[Property(105, ENStrings.Member.LABEL_SCR_000000C5, typeof(ENStrings), Html = "BoltedEndPlateBoltsEN", OrderIndex = 33, IsLeading = false),
+			[Property(105, nameof(ENStrings.LABEL_SCR_000000C5), typeof(ENStrings), Html = "BoltedEndPlateBoltsEN", OrderIndex = 33, IsLeading = false),
 				QuantitySpecifications("60 mm")]
 			public Bentley.Structural.Units.Quantity InnerBottomBoltBeamFlangeDistance
 			{
@@ -90,7 +90,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[Property(106, ENStrings.Member.LABEL_SCR_000000C6, typeof(ENStrings), Html = "BoltedEndPlateBoltsEN", OrderIndex = 34, IsLeading = false),
+			[Property(106, nameof(ENStrings.LABEL_SCR_000000C6), typeof(ENStrings), Html = "BoltedEndPlateBoltsEN", OrderIndex = 34, IsLeading = false),
 				QuantitySpecifications("90 mm")]
 			public Bentley.Structural.Units.Quantity InnerBottomBoltSpaV
 			{
@@ -116,7 +116,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[Property(107, ENStrings.Member.LABEL_SCR_000000C7, typeof(ENStrings), Html = "BoltedEndPlateBoltsEN", OrderIndex = 35, IsLeading = false),
+			[Property(107, nameof(ENStrings.LABEL_SCR_000000C7), typeof(ENStrings), Html = "BoltedEndPlateBoltsEN", OrderIndex = 35, IsLeading = false),
 				QuantitySpecifications("40 mm")]
 			public Bentley.Structural.Units.Quantity OuterBottomBeamFlangeDistance
 			{
@@ -150,7 +150,7 @@ namespace ENConnectionDesignVM.Connections
 			/// This is an int choice field without a quantity specification. Its choices come from
 			/// the PropertyValues entry with the same id, 108.
 			/// </summary>
-			[Property(108, ENStrings.Member.LABEL_SCR_000000C8, typeof(ENStrings), Html = "BoltedEndPlateBoltsEN", OrderIndex = 36, IsLeading = false)]
+			[Property(108, nameof(ENStrings.LABEL_SCR_000000C8), typeof(ENStrings), Html = "BoltedEndPlateBoltsEN", OrderIndex = 36, IsLeading = false)]
 			public int InnerHaunchBoltRow
 			{
 				get
@@ -191,7 +191,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[Property(109, ENStrings.Member.LABEL_SCR_000000C9, typeof(ENStrings), Html = "BoltedEndPlateBoltsEN", OrderIndex = 37, IsLeading = false),
+			[Property(109, nameof(ENStrings.LABEL_SCR_000000C9), typeof(ENStrings), Html = "BoltedEndPlateBoltsEN", OrderIndex = 37, IsLeading = false),
 				QuantitySpecifications("60 mm")]
 			public Bentley.Structural.Units.Quantity InnerHaunchBoltBeamFlangeDistance
 			{
@@ -217,7 +217,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[Property(110, ENStrings.Member.LABEL_SCR_000000CA, typeof(ENStrings), Html = "BoltedEndPlateBoltsEN", OrderIndex = 38, IsLeading = false),
+			[Property(110, nameof(ENStrings.LABEL_SCR_000000CA), typeof(ENStrings), Html = "BoltedEndPlateBoltsEN", OrderIndex = 38, IsLeading = false),
 				QuantitySpecifications("90 mm")]
 			public Bentley.Structural.Units.Quantity InnerHaunchBoltSpaV
 			{
@@ -243,7 +243,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[Property(111, ENStrings.Member.LABEL_SCR_000000CB, typeof(ENStrings), Html = "BoltedEndPlateBoltsEN", OrderIndex = 39, IsLeading = false),
+			[Property(111, nameof(ENStrings.LABEL_SCR_000000CB), typeof(ENStrings), Html = "BoltedEndPlateBoltsEN", OrderIndex = 39, IsLeading = false),
 				QuantitySpecifications("40 mm")]
 			public Bentley.Structural.Units.Quantity OuterHaunchBoltBeamFlangeDistance
 			{
@@ -275,9 +275,9 @@ namespace ENConnectionDesignVM.Connections
 		}
 
 
-		[PropertyGroup(ENStrings.Member.LABEL_SCR_000000FC, typeof(ENStrings), 0, 12),
-			PropertyGroup(ENStrings.Member.LABEL_SCR_000000FD, typeof(ENStrings), 13, 26),
-			PropertyGroup(ENStrings.Member.LABEL_SCR_000000FE, typeof(ENStrings), 27, 40)]
+		[PropertyGroup(nameof(ENStrings.LABEL_SCR_000000FC), typeof(ENStrings), 0, 12),
+			PropertyGroup(nameof(ENStrings.LABEL_SCR_000000FD), typeof(ENStrings), 13, 26),
+			PropertyGroup(nameof(ENStrings.LABEL_SCR_000000FE), typeof(ENStrings), 27, 40)]
 		private partial class BEPlateBCF_VM_Zone7 : RegionZoneViewModel
 		{
 			#region Fields
@@ -348,7 +348,7 @@ namespace ENConnectionDesignVM.Connections
 
 			/// <param name="Criteria">The current selected articles.</param>
 			/// <returns>Provides visual presentation of items for selection.</returns>
-			[PropertyArticleItemsValues(121, ENStrings.Member.LABEL_SCR_0000008B, typeof(ENStrings))]
+			[PropertyArticleItemsValues(121, nameof(ENStrings.LABEL_SCR_0000008B), typeof(ENStrings))]
 			public NameImagePair[] StiffenersMaterialArticleContent(string[] Criteria)
 			{
 				// A null criteria array asks for the unfiltered collection. One entry filters by
@@ -372,7 +372,7 @@ namespace ENConnectionDesignVM.Connections
 
 			/// <param name="Criteria">The current selected articles.</param>
 			/// <returns>Provides visual presentation of items for selection.</returns>
-			[PropertyArticleItemsValues(123, ENStrings.Member.LABEL_SCR_00000091, typeof(ENStrings))]
+			[PropertyArticleItemsValues(123, nameof(ENStrings.LABEL_SCR_00000091), typeof(ENStrings))]
 			public NameImagePair[] StiffenersWeldArticleContent(string[] Criteria)
 			{
 				// Uses the same criteria handling as StiffenersMaterialArticleContent: null gives
@@ -393,7 +393,7 @@ namespace ENConnectionDesignVM.Connections
 
 			/// <param name="Criteria">The current selected articles.</param>
 			/// <returns>Provides visual presentation of items for selection.</returns>
-			[PropertyArticleItemsValues(125, ENStrings.Member.LABEL_SCR_0000008B, typeof(ENStrings))]
+			[PropertyArticleItemsValues(125, nameof(ENStrings.LABEL_SCR_0000008B), typeof(ENStrings))]
 			public NameImagePair[] RibMaterialArticleContent(string[] Criteria)
 			{
 				// Uses the same criteria handling as the stiffener material list, but on the rib's
@@ -415,7 +415,7 @@ namespace ENConnectionDesignVM.Connections
 
 			/// <param name="Criteria">The current selected articles.</param>
 			/// <returns>Provides visual presentation of items for selection.</returns>
-			[PropertyArticleItemsValues(137, ENStrings.Member.LABEL_SCR_00000091, typeof(ENStrings))]
+			[PropertyArticleItemsValues(137, nameof(ENStrings.LABEL_SCR_00000091), typeof(ENStrings))]
 			public NameImagePair[] RibWeldArticleContent(string[] Criteria)
 			{
 				// Uses the same null, one-entry and two-entry handling as the other article lists,
@@ -436,7 +436,7 @@ namespace ENConnectionDesignVM.Connections
 
 			/// <param name="Criteria">The current selected articles.</param>
 			/// <returns>Provides visual presentation of items for selection.</returns>
-			[PropertyArticleItemsValues(149, ENStrings.Member.LABEL_SCR_0000008B, typeof(ENStrings))]
+			[PropertyArticleItemsValues(149, nameof(ENStrings.LABEL_SCR_0000008B), typeof(ENStrings))]
 			public NameImagePair[] WebStiffenerMaterialArticleContent(string[] Criteria)
 			{
 				// Uses the same criteria handling as the other material lists, applied to the web
@@ -457,7 +457,7 @@ namespace ENConnectionDesignVM.Connections
 
 			/// <param name="Criteria">The current selected articles.</param>
 			/// <returns>Provides visual presentation of items for selection.</returns>
-			[PropertyArticleItemsValues(151, ENStrings.Member.LABEL_SCR_00000091, typeof(ENStrings))]
+			[PropertyArticleItemsValues(151, nameof(ENStrings.LABEL_SCR_00000091), typeof(ENStrings))]
 			public NameImagePair[] WebStiffenerWeldArticleContent(string[] Criteria)
 			{
 				// Uses the same criteria handling as the other weld lists, applied to the web
@@ -486,7 +486,7 @@ namespace ENConnectionDesignVM.Connections
 			/// The Html key differs by group: TransverseStiffenersEN for the location and flags,
 			/// TStiffenersEN for the stiffener dimensions, and MaterialEN for the material.
 			/// </summary>
-			[Property(112, ENStrings.Member.LABEL_SCR_000000E3, typeof(ENStrings), Html = "TransverseStiffenersEN", OrderIndex = 0, IsLeading = false)]
+			[Property(112, nameof(ENStrings.LABEL_SCR_000000E3), typeof(ENStrings), Html = "TransverseStiffenersEN", OrderIndex = 0, IsLeading = false)]
 			public int TransverseStiffenersLocation
 			{
 				get
@@ -533,7 +533,7 @@ namespace ENConnectionDesignVM.Connections
 			/// These booleans are passed straight to the connection. Whether they change which
 			/// fields are active is decided by IsActive on the connection.
 			/// </summary>
-			[Property(113, ENStrings.Member.LABEL_SCR_000000E4, typeof(ENStrings), Html = "TransverseStiffenersEN", OrderIndex = 1, IsLeading = false)]
+			[Property(113, nameof(ENStrings.LABEL_SCR_000000E4), typeof(ENStrings), Html = "TransverseStiffenersEN", OrderIndex = 1, IsLeading = false)]
 			public bool IsFullDepth
 			{
 				get
@@ -558,7 +558,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[Property(114, ENStrings.Member.LABEL_SCR_000000E5, typeof(ENStrings), Html = "TransverseStiffenersEN", OrderIndex = 2, IsLeading = false)]
+			[Property(114, nameof(ENStrings.LABEL_SCR_000000E5), typeof(ENStrings), Html = "TransverseStiffenersEN", OrderIndex = 2, IsLeading = false)]
 			public bool IsSloped
 			{
 				get
@@ -583,7 +583,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[Property(115, ENStrings.Member.LABEL_SCR_000000E6, typeof(ENStrings), Html = "TransverseStiffenersEN", OrderIndex = 3, IsLeading = false)]
+			[Property(115, nameof(ENStrings.LABEL_SCR_000000E6), typeof(ENStrings), Html = "TransverseStiffenersEN", OrderIndex = 3, IsLeading = false)]
 			public bool IsCapPlate
 			{
 				get
@@ -612,7 +612,7 @@ namespace ENConnectionDesignVM.Connections
 			/// The quantity specification is 150 mm. The width below uses 120 mm, the clip sizes 25
 			/// mm and the thickness 10 mm.
 			/// </summary>
-			[Property(116, ENStrings.Member.LABEL_SCR_000000E7, typeof(ENStrings), Html = "TStiffenersEN", OrderIndex = 4, IsLeading = false),
+			[Property(116, nameof(ENStrings.LABEL_SCR_000000E7), typeof(ENStrings), Html = "TStiffenersEN", OrderIndex = 4, IsLeading = false),
 				QuantitySpecifications("150 mm")]
 			public Bentley.Structural.Units.Quantity Ls
 			{
@@ -638,7 +638,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[Property(117, ENStrings.Member.LABEL_SCR_000000E8, typeof(ENStrings), Html = "TStiffenersEN", OrderIndex = 5, IsLeading = false),
+			[Property(117, nameof(ENStrings.LABEL_SCR_000000E8), typeof(ENStrings), Html = "TStiffenersEN", OrderIndex = 5, IsLeading = false),
 				QuantitySpecifications("120 mm")]
 			public Bentley.Structural.Units.Quantity Bs
 			{
@@ -664,7 +664,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[Property(118, ENStrings.Member.LABEL_SCR_000000E9, typeof(ENStrings), Html = "TStiffenersEN", OrderIndex = 6, IsLeading = false),
+			[Property(118, nameof(ENStrings.LABEL_SCR_000000E9), typeof(ENStrings), Html = "TStiffenersEN", OrderIndex = 6, IsLeading = false),
 				QuantitySpecifications("25 mm")]
 			public Bentley.Structural.Units.Quantity CcLength
 			{
@@ -690,7 +690,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[Property(119, ENStrings.Member.LABEL_SCR_000000EA, typeof(ENStrings), Html = "TStiffenersEN", OrderIndex = 7, IsLeading = false),
+			[Property(119, nameof(ENStrings.LABEL_SCR_000000EA), typeof(ENStrings), Html = "TStiffenersEN", OrderIndex = 7, IsLeading = false),
 				QuantitySpecifications("25 mm")]
 			public Bentley.Structural.Units.Quantity CcWidth
 			{
@@ -716,7 +716,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[Property(120, ENStrings.Member.LABEL_SCR_000000EB, typeof(ENStrings), Html = "TStiffenersEN", OrderIndex = 8, IsLeading = false),
+			[Property(120, nameof(ENStrings.LABEL_SCR_000000EB), typeof(ENStrings), Html = "TStiffenersEN", OrderIndex = 8, IsLeading = false),
 				QuantitySpecifications("10 mm")]
 			public Bentley.Structural.Units.Quantity Ts
 			{
@@ -746,7 +746,7 @@ namespace ENConnectionDesignVM.Connections
 			/// Holds a material name from the catalogue. The choices for it come from
 			/// StiffenersMaterialArticleContent, which shares id 121.
 			/// </summary>
-			[Property(121, ENStrings.Member.LABEL_SCR_00000049, typeof(ENStrings), Html = "MaterialEN", OrderIndex = 9, IsLeading = false)]
+			[Property(121, nameof(ENStrings.LABEL_SCR_00000049), typeof(ENStrings), Html = "MaterialEN", OrderIndex = 9, IsLeading = false)]
 			public string StiffenersMaterial
 			{
 				get

@@ -1,7 +1,6 @@
 using Bentley.Structural.Units;
 
 using General.Core;
-using ConnectionDesignFramework.ElementLibrary;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Framework;
 using ENConnectionDesign;

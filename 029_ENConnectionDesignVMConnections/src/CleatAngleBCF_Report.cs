@@ -5,7 +5,6 @@ using General.Core;
 using ConnectionDesignFramework.Joint;
 using General.ControlsBuilder;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Helpers;
 
 namespace ENConnectionDesignVM.Connections
 {

@@ -1,9 +1,7 @@
 using System;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Analysis;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Plates.Detailing;
 using ConnectionDesignFramework.Reports;
 using ENConnectionDesign.LanguageStrings;
 using General.Core;

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Global;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
 using ENConnectionDesign;

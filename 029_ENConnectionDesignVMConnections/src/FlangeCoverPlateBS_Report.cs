@@ -1,6 +1,5 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Helpers;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
 using ENConnectionDesign.Connections;

@@ -7,11 +7,11 @@ using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Project;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using ENConnectionDesign;
 using ENConnectionDesign.Connections;
+using LanguageStrings = ENConnectionDesign.LanguageStrings;
 
 namespace ENConnectionDesignVM.Connections
 {

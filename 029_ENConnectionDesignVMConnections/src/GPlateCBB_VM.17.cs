@@ -4,7 +4,6 @@ using Bentley.Structural.Units;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Zones;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using ENConnectionDesign.Connections;

@@ -2,14 +2,10 @@ using System.ComponentModel;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Symbols;
 using ConnectionDesignFrameworkVM;
 using ENConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
 using ENConnectionDesign.Connections;
-using ENConnectionDesign.UI.Symbols;
-using NameGenerators;
-using Bentley.Structural.Global;
 
 namespace ENConnectionDesignVM.Connections
 {

@@ -1,4 +1,3 @@
-using ConnectionDesignFramework.DocView;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;

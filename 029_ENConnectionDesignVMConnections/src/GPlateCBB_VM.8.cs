@@ -2,10 +2,8 @@ using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Helpers;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ENConnectionDesignVM.Framework;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
@@ -15,11 +13,9 @@ using PropertyGroup = General.DesktopControls.PropertyEditor.PropertyGroupAttrib
 using LABELS = ENConnectionDesign.LanguageStrings.ENStrings;
 using TITLE = ENConnectionDesign.LanguageStrings.SteelFrameConnectionElements;
 using ENConnectionDesign.Framework;
-using ENConnectionDesign.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework;
 using ENConnectionDesign.Connections;
-using ENConnectionDesign.Database.Framework;
 
 namespace ENConnectionDesignVM.Connections
 {

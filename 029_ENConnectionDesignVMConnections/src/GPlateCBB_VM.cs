@@ -3,7 +3,6 @@ using ENConnectionDesign.Connections;
 using ENConnectionDesign.LanguageStrings;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using Bentley.Str.Units;
 using ConnectionDesignFramework.Database;
 
 

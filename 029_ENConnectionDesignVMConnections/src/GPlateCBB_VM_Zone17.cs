@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Toolbox;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using ENConnectionDesign;
@@ -9,6 +8,7 @@ using ENConnectionDesign.Connections;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
+using LanguageStrings = ENConnectionDesign.LanguageStrings;
 
 namespace ENConnectionDesignVM.Connections
 {

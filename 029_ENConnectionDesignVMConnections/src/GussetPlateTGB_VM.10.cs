@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using ENConnectionDesignVM.Properties;
 using System;
 using ConnectionDesignFrameworkVM.Database;
 using SteelFrameConnectionElements;

@@ -1,10 +1,7 @@
 using System;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Geometry;
-using ConnectionDesignFramework.VisualModel;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using ConnectionDesignFramework.Database.DatabaseManagerWrappers;
 using General.DesktopControls.PropertyEditor;
 using ENConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;

@@ -1,9 +1,7 @@
 using System;
 using Bentley.Structural.Units;
 
-using ConnectionDesignFramework.Diagnostics;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Helpers;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
@@ -13,8 +11,6 @@ using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
 
 using ENConnectionDesign.Connections;
-using ENConnectionDesignVM.Diagnostics;
-using ENConnectionDesign.Diagnostics;
 using SteelFrameConnectionElements;
 
 using C = ENConnectionDesign.LanguageStrings.ENStrings;

@@ -3,8 +3,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ENConnectionDesign.Connections;
 using ENConnectionDesign.LanguageStrings;
-using ENConnectionDesignVM.Common;
-using ENConnectionDesignVM.Connections.ConnectionDesignVisuals;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 

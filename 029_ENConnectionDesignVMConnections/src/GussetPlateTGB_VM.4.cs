@@ -6,11 +6,8 @@ using ENConnectionDesign.Connections;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.StatusMessages;
 using ConnectionDesignFrameworkVM.Database;
-using ENConnectionDesign.Export;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Extensions;
 using ENConnectionDesign.LanguageStrings;
 
 namespace ENConnectionDesignVM.Connections

@@ -10,12 +10,8 @@ using SteelFrameConnectionElements;
 using ConnectionFWVM = ConnectionDesignFramework.ViewModel;
 
 using Bentley.Structural.Units;
-using Bentley.Structural.Mathematics.Number;
-using Bentley.Structural.BasicMaterials.Steel.Article;
-using Bentley.Structural.BasicMaterials.Bolt;
 
 using ENConnectionDesign.LanguageStrings;
-using ConnectionDesignFrameworkENImplementation;
 
 namespace ENConnectionDesignVM.Connections
 {

@@ -2,16 +2,13 @@ using System;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
-using Connection;
 using ENConnectionDesign.Connections;
-using ENConnectionDesign.Connections.Assemblies;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM.Database;
 using ENConnectionDesign.LanguageStrings;
-using SteelFrameMemberElements;
 
 
 namespace ENConnectionDesignVM.Connections

@@ -1,7 +1,5 @@
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Visuals;
-using ConnectionDesignFramework.Visuals.ReportViewer;
 using ConnectionDesignFrameworkVM;
 using ENConnectionDesign;
 using ENConnectionDesign.Connections;

@@ -2,7 +2,6 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Reports;
 using General.Core;
 using ISConnectionDesign.Connections;
-using ISConnectionDesign.CustomBoltsClasses;
 using ISConnectionDesign.LanguageStrings;
 
 namespace ISConnectionDesignVM.Connections

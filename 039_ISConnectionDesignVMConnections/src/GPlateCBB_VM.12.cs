@@ -3,24 +3,14 @@ using System.Linq;
 using General.DesktopControls.PropertyEditor;
 using General.Core;
 using ISConnectionDesign.Connections;
-using Bentley.Str.DefinedQuantities;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
-using Bentley.OpenCableCAD.Database;
 using ISConnectionDesign.LanguageStrings;
-using Bentley.Str.Drawing.Styling;
-using Bentley.Str.CreateGraphicalRepresentation;
-using Bentley.Str.AnalyticalDatabase;
-using ISConnectionDesign.CheckResults;
-using Bentley.Str.AnalyticalModel.Loads;
 using General.ControlsBuilder;
-using ISConnectionDesign.Tools;
-using ConnectionDesignFramework.Database.Specification;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.CheckProtocol;
 
 namespace ISConnectionDesignVM.Connections
 {

@@ -6,7 +6,6 @@ using ISConnectionDesign.LanguageStrings;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using ConnectionDesignFramework.Database.Interfaces;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using Section = ConnectionDesignFramework.Database.Section;

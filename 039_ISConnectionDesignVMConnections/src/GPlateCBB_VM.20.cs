@@ -1,13 +1,11 @@
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Graphics;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls;
 using General.DesktopControls.PropertyEditor;
 using ISConnectionDesign.Connections;
 using ISConnectionDesign.LanguageStrings;
-using ISConnectionDesignVM.Connections.Controls;
 using Bentley.Structural.Units;
 
 namespace ISConnectionDesignVM.Connections

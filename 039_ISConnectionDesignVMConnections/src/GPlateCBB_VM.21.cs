@@ -2,20 +2,12 @@ using System;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Framework.Access;
-using ConnectionDesignFramework.Framework.Checkers;
-using ConnectionDesignFramework.Utility;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DataMapping;
-using General.Description;
 using General.DesktopControls.PropertyEditor;
 using ISConnectionDesign.Connections;
 using ISConnectionDesign.LanguageStrings;
-using ISConnectionDesignVM.Custom;
-using ISConnectionDesignVM.Model;
-using Model.LanguageStrings;
 using SteelFrameConnectionElements;
 
 namespace ISConnectionDesignVM.Connections

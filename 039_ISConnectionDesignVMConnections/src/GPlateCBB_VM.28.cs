@@ -1,6 +1,5 @@
 using System;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Helpers;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using General.DesktopControls.PropertyEditor;

@@ -7,7 +7,6 @@ using ConnectionDesignFrameworkVM.Database;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 
-using ISConnectionDesign.API;
 using ISConnectionDesign.Connections;
 
 using SteelFrameConnectionElements;

@@ -7,7 +7,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 using ISConnectionDesign.Connections;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Database.ApplyToDataModel;
 using SteelFrameConnectionElements;
 using ISConnectionDesign.LanguageStrings;
 

@@ -4,7 +4,6 @@ using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using general_controls_framework;
 using ISConnectionDesign.Connections;
 using ISConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;

@@ -1,17 +1,11 @@
 using System;
 using ISConnectionDesign.Connections;
-using ISConnectionDesignVM.Common;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.ViewModels;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Common;
-using ConnectionDesignFramework.ViewModels.UserControls.SectionSelector;
 using ISConnectionDesign.LanguageStrings;
 using System.Xml.Serialization;
-using ISConnectionDesignVM.Connections.Row;
-using ISConnectionDesignVM.Connections.CommonDataZone;
 using General.DesktopControls.PropertyEditor;
 using double_t = System.Double;
 using SteelFrameConnectionElements;

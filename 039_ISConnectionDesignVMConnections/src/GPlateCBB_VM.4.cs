@@ -10,7 +10,6 @@ using Units = Bentley.Structural.Units;
 
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.DisplayExtensions;
 
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;

@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Database;
 using General.DesktopControls.PropertyEditor;
 using ISConnectionDesign.LanguageStrings;
 using General.Core;
-using General.IconCreator;
 using SteelFrameConnectionElements;
 
 namespace ISConnectionDesignVM.Connections

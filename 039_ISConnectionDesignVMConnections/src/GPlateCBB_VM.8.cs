@@ -6,7 +6,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Database;
-using General.Controls.PropertyEditorBuilder;
 using ISConnectionDesign.LanguageStrings;
 using ISConnectionDesign.Connections;
 using SteelFrameConnectionElements;

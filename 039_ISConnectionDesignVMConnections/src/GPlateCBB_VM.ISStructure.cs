@@ -1,16 +1,12 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Services;
-using ConnectionDesignFramework.UI;
-using ConnectionDesignFramework.UI.Services;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using ISConnectionDesign.Connections;
 using ISConnectionDesign.LanguageStrings;
-using ISConnectionDesign.Services.Browser;
 using System;
 namespace ISConnectionDesignVM.Connections
 {

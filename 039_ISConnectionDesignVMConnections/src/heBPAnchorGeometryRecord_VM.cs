@@ -3,15 +3,9 @@ using Bentley.Structural.Units;
 using General.Core;
 using General.ControlsBuilder;
 using ConnectionDesignFramework.Framework;
-using ISConnectionDesign.Model;
 using ISConnectionDesign.Connections;
 using General.ControlsBuilder.Annotations;
 using ISConnectionDesign.LanguageStrings;
-using ISConnectionDesign.Model.Plates;
-using ISConnectionDesign.Model.ModifyParameters.Parameters;
-using ISConnectionDesign.Model.DataTableCache;
-using ConnectionDesignFramework.Rule;
-using CDFVM.Controls;
 
 namespace ISConnectionDesignVM.Connections
 {

@@ -11,6 +11,7 @@ namespace AISCSpecifications.Tests
     /// With logging on, an equation writes its symbols through the AISC 360 nomenclature, which
     /// marks them used and picks the design method's form of phi/Omega symbols.
     /// </summary>
+    [Collection("GlobalUnitSystem")]
     public class NomenclatureLogTests
     {
         public NomenclatureLogTests()

@@ -12,6 +12,7 @@ namespace AISCSpecifications.Tests
     /// Equation classes the specification classes call, checked against values worked out by
     /// hand from each clause's formula.
     /// </summary>
+    [Collection("GlobalUnitSystem")]
     public class WrittenEquationTests
     {
         [Fact]

@@ -4,6 +4,8 @@ using System;
 
 namespace AISCSpecifications.AISC360
 {
+    using BoltGrade = ConnectionDesignFramework.Database.BoltGrade;
+
     public partial class SpecificationAISC : SpecificationBase
     {
         private AISCFactors m_factors;
@@ -63,7 +65,7 @@ namespace AISCSpecifications.AISC360
                     return 660 * Bentley.Structural.Units.GlobalUnitSystem.Stress.MPa;
 
                 case BoltGrade.BoltGradeA450:
-                case BoltGrade.BoltGradeA490:
+                case BoltGrade.A490:
                     return 660 * Bentley.Structural.Units.GlobalUnitSystem.Stress.MPa;
 
                 default:
@@ -95,7 +97,7 @@ namespace AISCSpecifications.AISC360
                     return 830 * Bentley.Structural.Units.GlobalUnitSystem.Stress.MPa;
 
                 case BoltGrade.BoltGradeA450:
-                case BoltGrade.BoltGradeA490:
+                case BoltGrade.A490:
                     return 1000 * Bentley.Structural.Units.GlobalUnitSystem.Stress.MPa;
 
                 default:

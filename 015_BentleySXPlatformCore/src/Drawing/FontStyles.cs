@@ -7,6 +7,7 @@ namespace General.Core.Drawing
     {
         Normal,
         Italic,
-        Oblique
+        Oblique,
+        MAGRIT_DRAWING
     }
 }

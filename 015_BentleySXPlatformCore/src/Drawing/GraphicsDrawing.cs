@@ -28,7 +28,8 @@ namespace General.Core.Drawing
         Dot,
         Dashed,
         DashDot,
-        DashDotDot
+        DashDotDot,
+        Hatch
     }
 
     /// <summary>

@@ -169,9 +169,46 @@ namespace JalsaLia.BS5950_00
 			{ 389, "y" }, { 390, "y_1" }, { 392, "Z_bg" }, { 393, "Z_gross" }, { 395, "Z_net" }, { 396, "Z_x" }
 		};
 
+		private static readonly bool[] s_used = new bool[Count()];
+
+		/// <summary>
+		/// The length of the list of symbols: one past the highest number the equations use.
+		/// </summary>
+		public static int Count()
+		{
+			int count = 0;
+			foreach (int number in s_symbolsByNumber.Keys)
+				count = System.Math.Max(count, number + 1);
+			return count;
+		}
+
+		/// <summary>
+		/// The symbol's name; a number no equation uses has none (empty).
+		/// </summary>
+		public static string Description(int Index)
+		{
+			string name;
+			return s_symbolsByNumber.TryGetValue(Index, out name) ? name : string.Empty;
+		}
+
+		/// <summary>
+		/// Whether a symbol has been shown by number (DisplayName(int)) since the last ClearUsed.
+		/// </summary>
+		public static bool IsUsed(int Index)
+		{
+			return s_used[Index];
+		}
+
+		public static void ClearUsed()
+		{
+			System.Array.Clear(s_used, 0, s_used.Length);
+		}
+
 		public static string DisplayName(int Symbol)
 		{
-			return s_symbolsByNumber[Symbol];
+			string name = s_symbolsByNumber[Symbol];
+			s_used[Symbol] = true;
+			return name;
 		}
 
 		public static string DisplayName(string Key)

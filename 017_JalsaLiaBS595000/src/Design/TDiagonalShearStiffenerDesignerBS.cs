@@ -148,7 +148,7 @@ namespace JalsaLia.BS5950_00.Design
 
         public void ReportGeometryDiagonalStiffener()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.DiagonalStiffeners);
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, LanguageReport.DiagonalStiffeners);
             try
             {
                 m_designer.ReportCheck(LanguageReport.SupportFlangeWeldSize, CheckWeldsToColumnFlange, DataType.Length);

@@ -159,7 +159,7 @@ namespace JalsaLia.BS5950_00.Design
 
         public void ReportGeometry()
         {
-            m_designer.ReportBegin(EParagraphType.Geometry, GetStiffenerTitle());
+            m_designer.ReportBegin(EParagraphType.GeometryCheck, GetStiffenerTitle());
 
             try
             {

@@ -78,6 +78,32 @@ namespace ConnectionDesignFramework.Design
 			ReferencesStorage.AddEquation(GetFormatedEquation(EquationFormat, Values), Reference, ConvertEquationPriorityToPriority(Priority));
 		}
 
+		/// <summary>
+		/// Equations that write their own text: "{{r}}" is the result, shown bold; "{0}" opens and
+		/// closes a superscript; any other "{...}" holds a symbol ("Index_x", "Symbol_x") or a value
+		/// ("$v" for a factor), shown without the braces and prefix. The text is logged as built, with
+		/// no format pass. Priority is an EQuationPriority value (2 = Low).
+		/// </summary>
+		public static void AddEquationToLog(string Equation, string Reference, int Priority = (int)EQuationPriority.Low)
+		{
+			if(!IsLogginActive())
+				return;
+
+			string text = System.Text.RegularExpressions.Regex.Replace(Equation, @"\{\{(.*?)\}\}", EquationStyles.BOLD + "$1" + EquationStyles.BOLD);
+			text = text.Replace("{0}", EquationStyles.SUPERSCRIPT);
+			text = System.Text.RegularExpressions.Regex.Replace(text, @"\{\$?(?:Index_|Symbol_)?([^{}]*)\}", "$1");
+			ReferencesStorage.AddEquation(text, Reference, ConvertEquationPriorityToPriority((EQuationPriority)Priority));
+		}
+
+		/// <summary>
+		/// The placeholder form under the names some equations use; the values come formatted, so
+		/// decimals is not read again here.
+		/// </summary>
+		public static void AddEquationToLog(string caption, string[] parameters, int decimals, EQuationPriority priority, string referenceName = "")
+		{
+			AddEquationToLog(caption, parameters, referenceName, priority);
+		}
+
 		public static void AddEquationToLog(string EquationFormat, params object[] Args)
 		{
 			if(!IsLogginActive())

@@ -50,6 +50,7 @@ namespace ConnectionDesignFramework.Reports
         Double,
         String,
         Boolean,
-        Quantity
+        Quantity,
+        Percentage
     }
 }

@@ -1156,5 +1156,221 @@ namespace CSAConnectionDesign.LanguageStrings {
                 return ResourceManager.GetString("DROPDOWN_SER_0000001C", resourceCulture);
             }
         }
+        
+        public static string LABEL_CAR_00000034 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000034", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_CAR_00000035 {
+            get {
+                return ResourceManager.GetString("LABEL_CAR_00000035", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_00000001 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000001", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_00000002 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000002", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_00000003 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000003", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_00000004 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000004", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_00000005 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000005", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_00000006 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000006", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_00000007 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000007", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_00000008 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000008", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_00000009 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000009", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_0000000A {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_0000000A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_0000000B {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_0000000B", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_0000000C {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_0000000C", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_0000000D {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_0000000D", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_0000000E {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_0000000E", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_0000000F {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_0000000F", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_0000004A {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_0000004A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_0000004C {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_0000004C", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_0000004D {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_0000004D", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_DEP_00000051 {
+            get {
+                return ResourceManager.GetString("LABEL_DEP_00000051", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_00000001 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000001", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_00000002 {
+            get {
+                return ResourceManager.GetString("LABEL_GON_00000002", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_0000001A {
+            get {
+                return ResourceManager.GetString("LABEL_GON_0000001A", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_0000001B {
+            get {
+                return ResourceManager.GetString("LABEL_GON_0000001B", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_GON_0000001C {
+            get {
+                return ResourceManager.GetString("LABEL_GON_0000001C", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_MAR_00000001 {
+            get {
+                return ResourceManager.GetString("LABEL_MAR_00000001", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_00000002 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000002", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_00000003 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000003", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_00000004 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000004", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_00000067 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000067", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_00000069 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000069", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_0000006F {
+            get {
+                return ResourceManager.GetString("LABEL_SER_0000006F", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_00000070 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000070", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_00000071 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000071", resourceCulture);
+            }
+        }
+        
+        public static string LABEL_SER_00000077 {
+            get {
+                return ResourceManager.GetString("LABEL_SER_00000077", resourceCulture);
+            }
+        }
     }
 }

@@ -17,6 +17,7 @@ namespace Bentley.GeometryNET
         }
 
         public static DRay3d FromOriginAndDirection(DPoint3d origin, DVector3d direction) => new DRay3d(origin, direction);
+        public static DRay3d FromOriginAndDirection(double x, double y, double dx, double dy) => new DRay3d(new DPoint3d(x, y), new DVector3d(dx, dy, 0.0));
         public static DRay3d FromOriginAndTarget(DPoint3d origin, DPoint3d target) => new DRay3d(origin, target - origin);
 
         public DPoint3d PointAtFraction(double fraction) => Origin + fraction * Direction;

@@ -1,13 +1,10 @@
 namespace NZSConnectionDesign.Builders
 {
     using System;
-    using NZSConnectionDesign.NZS3404_1997.Connector;
     using NZS3404_1997.Design.TrussGussetChordBranches;
     using ConnectionDesignFramework;
     using NZS3404_1997.Design.SplicePlates;
     using NZS3404_1997.Design.ClawAngles;
-    using NZS3404_1997.Design.ClawAngles.Generics;
-    using NZS3404_1997.Design.SplicePlates.Generics;
     using Loads;
     using NZS3404_1997.Design.Braces;
     using NZS3404_1997.Design.DirectlyBolted;

@@ -10,8 +10,6 @@ using SteelFrameConnectionElements.Drawing.Geometry;
 using SteelFrameConnectionElements.Optimization;
 using System;
 using System.Linq;
-using UnitsNet;
-using UnitsNet.Units;
 using Loads = NZSConnectionDesign.Loads;
 
 namespace NZSConnectionDesign.Builders

@@ -5,13 +5,10 @@ namespace NZSConnectionDesign.Connections
 	using Bentley.Structural.Units;
 	using General.Core;
 	using ConnectionDesignFramework.Database;
-	using ConnectionDesignFramework.Database.Filters;
 	using ConnectionDesignFramework.Framework;
 	using ConnectionDesignFramework.Joint;
 	using ConnectionDesignFramework.Model;
 	using ConnectionDesignFramework.Registry;
-	using ConnectionDesignFramework.Equations;
-	using ConnectionDesignFramework.AnalyticalModel;
 	using SteelFrameConnectionElements;
 	using SteelConnectionElements;
 	using General.DataRepository;

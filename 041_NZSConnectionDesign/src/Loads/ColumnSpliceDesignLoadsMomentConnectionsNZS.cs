@@ -169,10 +169,10 @@ namespace NZSConnectionDesign.Loads {
             }
             var calculator = new AxialMaximumValuesCalculator(m_loadsCursor.Count);
             calculator.CalculateMaximumValues(
-                getTension: new AxialMaximumValuesCalculator.DoubleDelegate(loadIndex => GetTension(m_loads[loadIndex].Axial)),
-                getCompression: new AxialMaximumValuesCalculator.DoubleDelegate(loadIndex => GetCompression(m_loads[loadIndex].Axial)),
-                maximumTension: out this.m_maxAxialTension,
-                maximumCompression: out this.m_maxAxialCompression);
+                AxialTension: new AxialMaximumValuesCalculator.DoubleDelegate(loadIndex => GetTension(m_loads[loadIndex].Axial)),
+                AxialCompression: new AxialMaximumValuesCalculator.DoubleDelegate(loadIndex => GetCompression(m_loads[loadIndex].Axial)),
+                MaxAxialTension: out this.m_maxAxialTension,
+                MaxAxialCompression: out this.m_maxAxialCompression);
         }
 
         /// <summary>

@@ -132,10 +132,10 @@ namespace NZSConnectionDesign.Loads {
             }
             var calculator = new AxialMaximumValuesCalculator(m_loadsCursor.Count);
             calculator.CalculateMaximumValues(
-                getTension: new AxialMaximumValuesCalculator.DoubleDelegate(loadIndex => GetTension(m_loads[loadIndex].FactoredAxial)),
-                getCompression: new AxialMaximumValuesCalculator.DoubleDelegate(loadIndex => GetCompression(m_loads[loadIndex].FactoredAxial)),
-                maximumTension: out this.m_maxAxialTension,
-                maximumCompression: out this.m_maxAxialCompression);
+                AxialTension: new AxialMaximumValuesCalculator.DoubleDelegate(loadIndex => GetTension(m_loads[loadIndex].FactoredAxial)),
+                AxialCompression: new AxialMaximumValuesCalculator.DoubleDelegate(loadIndex => GetCompression(m_loads[loadIndex].FactoredAxial)),
+                MaxAxialTension: out this.m_maxAxialTension,
+                MaxAxialCompression: out this.m_maxAxialCompression);
         }
         double GetTension(double value) {
             return Math.Max(value, 0.0);

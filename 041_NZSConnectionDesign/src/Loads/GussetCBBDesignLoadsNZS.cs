@@ -252,13 +252,13 @@ namespace NZSConnectionDesign.Loads
         {
             switch (BraceIndex)
             {
-                case BracePosition.eBrace1:
+                case BracePosition.UpperRight:
                     return Brace1Axial;
-                case BracePosition.eBrace2:
+                case BracePosition.UpperLeft:
                     return Brace2Axial;
-                case BracePosition.eBrace3:
+                case BracePosition.LowerLeft:
                     return Brace3Axial;
-                case BracePosition.eBrace4:
+                case BracePosition.LowerRight:
                     return Brace4Axial;
                 default:
                     return 0;

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace SteelFrameConnectionElements
 {
     [Guid("B2A2F59F-42B3-4943-8BB0-3B449197DCAB"), ComVisible(true)]
-    public enum SupportOrientation { Longitudinal, Transversal };
+    public enum SupportOrientation { Longitudinal, Transversal, Vertical, Horizontal };
 
 
     [Guid("6D41EFBF-F496-4917-AD51-85B7830CA193"), ComVisible(true)]
@@ -16,7 +16,13 @@ namespace SteelFrameConnectionElements
     public enum SectionType { Stiffener, Connector, Member };
 
     [Guid("CD01B103-9546-4252-87D9-7273CE584267"), ComVisible(true)]
-    public enum MemberSectionType { Prismatic, Tapered, Haunched };
+    public enum MemberSectionType { Prismatic, Tapered, Haunched,
+		IWelded,
+		IRolled,
+		NONE,
+		W_H,
+		HSS,
+		HSS_EL };
 
 
     [Guid("719E15A7-6D5C-4D2E-9071-2864D18C9FB1"), ComVisible(true)]

@@ -24,20 +24,46 @@ namespace SteelFrameConnectionElements
         No_20mm,
         No_25mm,
         No_32mm,
-        No_40mm
+        No_40mm,
+        M10,
+        M12,
+        M16,
+        M20,
+        M25,
+        M32,
+        M40,
+        M50,
+        M24,
+        M30,
+        M36,
+        M48,
+        M56,
+        No_24mm,
+        No_28mm,
+        No_36mm,
+        H11,
+        H15,
+        H16,
+        H19,
+        H20,
+        H25,
+        H30,
+        H35
     }
     /// <summary>
     /// Only quarter turns are represented.
     /// </summary>
     public enum Rotation { Angle0, Angle90, Angle180, Angle270 };
-    public enum SeatConnectorType { SeatingAngle, SeatingTee };
+    public enum SeatConnectorType { SeatingAngle, SeatingTee, None, Bolted };
 
     public enum SlotDirection
     {
         ParallelToForce,
         TransverseToForce,
         Horizontal,
-        Vertical
+        Vertical,
+        PerpendicularToEnd,
+        AlongTheFiller
     }
 
     public enum SpliceGirderAlignment

@@ -6,6 +6,13 @@ namespace SteelFrameConnectionElements
         FlangePlate,
         MomentEndPlate,
         DirectlyWelded,
-        PrConnector
+        PrConnector,
+        MaxForce,
+        Weak,
+        Strong,
+        MidHeight,
+        Bottom,
+        SidePlate,
+        ExtendedShearTab
     }
 }

@@ -33,7 +33,10 @@ namespace SteelFrameConnectionElements
         /// Empty matches the joint built by CreateEmptyModelJoint.
         /// </summary>
         Empty,
-        ChordBranches
+        ChordBranches,
+        T_Joint,
+        CornerJoint,
+        ContinousBeam
     };
 
     /// <summary>
@@ -67,7 +70,9 @@ namespace SteelFrameConnectionElements
         DirectlyBolted,
         ClawAngle,
         SplicePlate,
-        DirectlyFilletWelded
+        DirectlyFilletWelded,
+        ExtendedPlate,
+        EndTee
     }
     /// <summary>
     /// Both is listed after Left and Right but is not their bitwise sum, since the enum is not
@@ -90,7 +95,9 @@ namespace SteelFrameConnectionElements
         /// </summary>
         TopLocated = 0,
         CenterLocated = 1,
-        BottomLocated = 2
+        BottomLocated = 2,
+        Flushed = 3,
+        Both = 4
     }
 
     /// <summary>
@@ -150,7 +157,11 @@ namespace SteelFrameConnectionElements
         UpperRight,
         UpperLeft,
         LowerLeft,
-        LowerRight
+        LowerRight,
+        Left,
+        Up,
+        Right,
+        Down
     }
 
     /// <summary>
@@ -223,6 +234,8 @@ namespace SteelFrameConnectionElements
         DirectlyWelded,
         BoltedEndPlate,
         DirectlyBolted,
+        Tee,
+        SBP
     }
     /// <summary>
     /// Defines the supported methods for calculating the gusset dimensions 
@@ -243,6 +256,15 @@ namespace SteelFrameConnectionElements
         HeavySquare,
         Hexagonal,
         HeavyHexagonal,
+        SquareUSM,
+        HexUSM,
+        Circular,
+        Hexagonal12,
+        Hexagonal16,
+        HEADED,
+        HEADED_AND_BENT,
+        HOOKED,
+        THREADED_ROD
     }
     public enum AdjacentBranchConfiguration
     {
@@ -253,6 +275,8 @@ namespace SteelFrameConnectionElements
     {
         Primary,
         Supplementary,
+        Beam,
+        BeamBetweenAnchors
     }
     /// <summary>
     /// Defines a SPECIFIC Names for a BasePlate Anchor Rods 
@@ -261,7 +285,10 @@ namespace SteelFrameConnectionElements
     {
         Headed,
         HookedL,
-        HookedJ
+        HookedJ,
+        CAST_IN_PLACE,
+        ADHESIVE,
+        WITHOUT_ADHESIVE
     }
     /// <summary>
     /// Internal, so only this assembly can create or invoke these resolvers.
@@ -287,7 +314,15 @@ namespace SteelFrameConnectionElements
         Sloted_H,
         Sloted_V,
         Countersunk,
-        LONGSLOTPERP
+        LONGSLOTPERP,
+        Ohole2,
+        PreDrilled,
+        Drilled,
+        NONEQUAL,
+        Slotted,
+        OversizedOverlength,
+        WShortSlotted,
+        WLongSlotted
     }
 
     /// <summary>
@@ -347,7 +382,8 @@ namespace SteelFrameConnectionElements
         /// A Custom arrangament only can be generated datailing the Row of each matrix, thefore the rows can't be modified
         /// the columns could be modified.
         /// </summary>
-        Custom
+        Custom,
+        RAdial
     }
     /// <summary>
     /// Upper-case names differ from the other enums; renaming them would change any text written
@@ -413,7 +449,9 @@ namespace SteelFrameConnectionElements
         Major,
         Minor,
         Both,
-        Biaxial
+        Biaxial,
+        Diagonal = 4,
+        MajorDesignDiagonalCheck = 5
     }
     public enum BasePlateAnchorsGeometry
     {
@@ -421,7 +459,14 @@ namespace SteelFrameConnectionElements
         Longitudinal,
         Transversal,
         Custom,
-        Circular
+        Circular,
+        Corner,
+        Side,
+        Pair,
+        Square,
+        SquareEndRect,
+        RectEndSquare,
+        Rect
     }
     public enum ExtendedEndPlateForms
     {
@@ -442,7 +487,14 @@ namespace SteelFrameConnectionElements
         Form4E10,
         Form4E16,
         Form4E20,
-        Form4E24
+        Form4E24,
+        Type2 = 14,
+        Type2U = 15,
+        Type2E = 16,
+        Type3 = 17,
+        Type3R = 18,
+        Type3E = 19,
+        Type4 = 20
     }
     public enum ConnectionTypes
     {
@@ -451,7 +503,9 @@ namespace SteelFrameConnectionElements
         /// </summary>
         Unconnected = 0,
         Bolted = 1,
-        Welded = 2
+        Welded = 2,
+        FlangePlate = 3,
+        EndPlate = 4
     }
     public enum BraceConnectorType
     {
@@ -471,7 +525,14 @@ namespace SteelFrameConnectionElements
         SlottedWithForkPlates,
         TeeWithCoverPlates,
         SlottedWithCoverPlates,
-        Flattened
+        Flattened,
+        AngleClip,
+        AngleClipAndGravityAngle,
+        VerticalFilletWeld,
+        HorizontalFilletWeld,
+        VerticalPartialPenetrationWeld,
+        HorizontalPartialPenetrationWeld,
+        TeeSingleSupportSingle
     }
     public enum FilletArrangeType
     {
@@ -481,7 +542,17 @@ namespace SteelFrameConnectionElements
         Full,
         TopLateral,
         TopLateralBottom,
-        LateralBothSides
+        LateralBothSides,
+        WrapAllAround,
+        TopAndBottom,
+        OneSide,
+        Straddle,
+        DualWeldsHSSplice,
+        DualWeldsSSplice,
+        CapPlateHSSplice,
+        CapPlateSSplice,
+        CompactSplice_HSS,
+        CompactSplice_H
     }
     public enum FilletWeldGroupType
     {
@@ -493,7 +564,21 @@ namespace SteelFrameConnectionElements
         ChannelWithLips,
         Rectangle,
         ISection,
-        Circular
+        Circular,
+        None,
+        CToeToToeVertical2,
+        FlangesToToeYBolts,
+        FlangesWithDoubleToe,
+        Unknown,
+        TopAndBottomLine,
+        SingleLongitudinal,
+        SingleTransverse,
+        DoubleLongitudinal,
+        DoubleTransverse,
+        C_Composite,
+        C_Transverse,
+        C_Longitudinal,
+        C_Circular
     }
     /// <summary>
     /// Definition of the BasePlate Axis
@@ -506,7 +591,9 @@ namespace SteelFrameConnectionElements
     public enum HSSSpliceMomentBoltConfiguration
     {
         FourBolts,
-        EightBolts
+        EightBolts,
+        Null,
+        DoubleRow
     }
 
     public enum FlangeSpliceBoltConfiguration
@@ -519,7 +606,9 @@ namespace SteelFrameConnectionElements
     public enum EndTeeConnectorType
     {
         Rolled,
-        Builtup
+        Builtup,
+        Bolted,
+        Welded
     }
     /// <summary>
     /// Orientation of the Base Plate Anchors.
@@ -574,7 +663,13 @@ namespace SteelFrameConnectionElements
         Stiffened4Extended,
         Unstiffened6Extended,
         Unstiffened8Extended,
-        Stiffened8Extended
+        Stiffened8Extended,
+        OneThroughBolt,
+        TwoThroughBolts,
+        ThreeThroughBolts,
+        TwoOuterTwoInner,
+        TwoOuterOneInner,
+        OneOuterOneInner
     }
 
     /// <summary>
@@ -594,7 +689,11 @@ namespace SteelFrameConnectionElements
         BeamTopFlange,
         BeamBottomFlange,
         BothBeamFlanges,
-        FullHeight
+        FullHeight,
+        OuterFlange,
+        InnerFlange,
+        BothFlangesFull,
+        BothFlangesPartial
     }
 
     public enum CVRBracesAvailable
@@ -615,7 +714,8 @@ namespace SteelFrameConnectionElements
         Angle0,
         Angle90,
         Angle180,
-        Angle270
+        Angle270,
+        None
     }
     public enum ChordConnectedFaceLocation
     {
@@ -627,14 +727,19 @@ namespace SteelFrameConnectionElements
         Flush,
         ExtendedTop,
         ExtendedBottom,
-        ExtendedBoth
+        ExtendedBoth,
+        LAPPED_HSS_LAPPED_INSIDE,
+        LAPPED_HSS_LAPPED_OUTSIDE,
+        BUTT_HSS_BUTT_INSIDE,
+        BUTT_HSS_BUTT_OUTSIDE
     }
 
     public enum GirderBeamAlignment
     {
         Centered,
         Top,
-        Custom
+        Custom,
+        Bottom
     }
 
     public enum BracketConnectorTypes
@@ -655,13 +760,16 @@ namespace SteelFrameConnectionElements
         /// <summary>
         /// The Bottom Portion of the Column has two Stiffeners
         /// </summary>
-        TwoStiffener = 2
+        TwoStiffener = 2,
+        Welds = 3
     }
 
     public enum AngleLocation
     {
         Top,
-        Side
+        Side,
+        DagLengthFlanges,
+        DagLengthNoFlanges
     }
 
     /// <summary>
@@ -695,7 +803,16 @@ namespace SteelFrameConnectionElements
         CenterRight,
         BottomLeft,
         BottomCenter,
-        BottomRight
+        BottomRight,
+        C,
+        E,
+        S,
+        M,
+        T,
+        ES,
+        EM,
+        SM,
+        ESM
     }
 
     /// <summary>
@@ -737,7 +854,8 @@ namespace SteelFrameConnectionElements
     {
         Longitudinal,
         Transversal,
-        BothDirections
+        BothDirections,
+        DoubleFlange
     }
 
     /// <summary>
@@ -757,6 +875,9 @@ namespace SteelFrameConnectionElements
         /// <summary>
         /// Channel-Stiffened Base Plate
         /// </summary>
-        ChannelStiffened
+        ChannelStiffened,
+        FourAnchorsRectangle,
+        EightAnchorsRectangle,
+        FourAnchorsTrapezoidal
     }
 }

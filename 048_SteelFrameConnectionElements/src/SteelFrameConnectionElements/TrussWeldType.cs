@@ -8,6 +8,9 @@ namespace SteelFrameConnectionElements
     {
         Fillet = 0,
         FullPenetration = 1,
-        PartialPenetration = 2
+        PartialPenetration = 2,
+        Equal = 3,
+        LargerShop = 4,
+        LargerSite = 5
     }
 }

@@ -1,5 +1,5 @@
 namespace SteelFrameConnectionElements
 {
-    public enum WebDoublerLocation { OneSide, BothSide };
+    public enum WebDoublerLocation { OneSide, BothSide, Full, Strip };
 
 }

@@ -1,4 +1,4 @@
 namespace SteelFrameConnectionElements
 {
-    public enum WebStiffenerType { None, Doubler, Diagonal, Morris };
+    public enum WebStiffenerType { None, Doubler, Diagonal, Morris, Horizontal, Auto };
 }

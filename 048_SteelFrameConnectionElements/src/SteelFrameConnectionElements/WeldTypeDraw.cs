@@ -11,6 +11,12 @@ namespace SteelFrameConnectionElements
     public enum WeldTypeDraw { None = -1, Fillet, FullPenetration, PartialPenetration, Plug,
         Web,
         ClosedCircleTube,
-        OpenedCircleTube }
+        OpenedCircleTube,
+        ConcealedFillet = 7,
+        FuseFaceFull = 8,
+        LARGER_SHOP = 9,
+        LARGER_SITE = 10,
+        Fillet_Weld_One_Side = 11,
+        CHSBranchChord = 12 }
 
 }

@@ -657,7 +657,7 @@ namespace AISCSpecifications.AISC360._2005
 
         public virtual double HSSRectangularChordParameterQf(double u)
         {
-            return Equations.EqHSSRectangularChordParameterQf.Calc(u);
+            return _2010.Equations.EqHSSRectangularChordParameterQf.Calc(u);
         }
 
         public virtual double? HSSRectChordPlastification(double PhiShearYielding, double Fy, double t, double tp, double B, double N, double Qf, double sinTheta)

@@ -53,7 +53,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
         {
             // The section is wrapped with the top flange taken as the beam flange, so bf, tf, k
             // and Sxx below all read the top-flange values.
-            m_section = new SectionIInfo(section, BuiltUpIFlangePosition.Top); // Top flange is the beam flanges
+            m_section = new SectionIInfo(section, BuiltUpIFlangePosition.TopFlange); // Top flange is the beam flanges
             m_material = material;
             m_verticalEdgeDistance = LeV;
             m_horizontalEdgeDistance = LeH;

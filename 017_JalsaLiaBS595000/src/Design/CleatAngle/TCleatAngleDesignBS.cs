@@ -1054,7 +1054,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 
         private void ReportConnectorBeamSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.AngleBeamSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.AngleBeamSide);
             try
             {
                 ReportSupportedBeamBoltShearCapacity();
@@ -1070,7 +1070,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 
         private void ReportBeamSideCapacities()
         {
-		    m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.Beam);
+		    m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Beam);
             try
             {
                 ReportSupportedBeamPlainShearCapacity();
@@ -1092,7 +1092,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 
         private void ReportConnectorSupportSideCapacities()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.AngleSupportSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.AngleSupportSide);
             try
             {
                 ReportSupportingMemberBoltGroupShearCapacity();
@@ -1108,7 +1108,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
         
         private void ReportSupportSideCapacities()
         {
-		    m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.Support);
+		    m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.Support);
             try
             {
 			    // An opposite connection on the web uses the both-sides checks. Otherwise corner
@@ -1132,7 +1132,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 
         private void ReportStructuralIntegrityConnector()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.StructuralIntegrityAngleSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegrityAngleSide);
             try
             {
                 ReportStructuralIntegrityCleatTensionCapacity();
@@ -1146,7 +1146,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 
         private void ReportStructuralIntegrityBeamSide()
         {
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.StructuralIntegrityBeamSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegrityBeamSide);
             try
             {
                 ReportStructuralIntegritySupportedBeamWebTensionCapacity();
@@ -1165,7 +1165,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
 		    if (!(m_supportPlate.Shape == SectionShapes.L || m_jointType == JointType.Mid))
 			    return;
 
-            m_designer.ReportBegin(EParagraphType.Capacities, LanguageReport.StructuralIntegritySupportSide);
+            m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.StructuralIntegritySupportSide);
             try
             {
 				if (m_supportPlate.Shape == SectionShapes.L)

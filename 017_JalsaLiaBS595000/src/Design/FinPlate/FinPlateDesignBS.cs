@@ -749,14 +749,14 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 		#region Warnings
 		private int? CheckBoltGradeForFinPlateRecommendedDetailing()
 		{
-			if (m_bolts.Grade != BoltGrade.BoltGrade8_8)
+			if (m_bolts.Grade != BoltGrade.CLASS_8_8)
 				return (int)WarningNotes.BoltGradeShouldBe8To8;
 			return null;
 		}
 
 		private int? CheckBoltHoleForFinPlateRecommendedDetailing()
 		{
-			if (m_finPlate.HoleType != HoleTypes.StandardHole || m_beam.HoleType != HoleTypes.StandardHole)
+			if (m_finPlate.HoleType != HoleTypes.Standard || m_beam.HoleType != HoleTypes.Standard)
 				return (int) WarningNotes.HolesShouldBeStandards;
 			return null;
 		}

@@ -20,7 +20,7 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
     private readonly SectionIInfo m_sectionIInfo;
     private SectionIInfo GetSectionIInfo( Section section )
     {
-      return new SectionIInfo( section, BuiltUpIFlangePosition.NotBuiltUp );
+      return new SectionIInfo( section, BuiltUpIFlangePosition.None );
     }
 
     public BeamDesignInfoFlexibleEndPlate( Section section, Material material, NotchDesignInfo notchInfo )

@@ -321,7 +321,7 @@ namespace JalsaLia.Builders
             return new RGeometricLimits(platewe_min, platewe_nom, plane_min, plane_nom, platewi_min, platewi_nom);
         }
 
-        private RGeometricLimits GetEndPlateConnectorLimits(EndPlateJoint joint)
+        private RGeometricLimits GetEndPlateConnectorLimits(SimpleEndPlateJoint joint)
         {
             double platewe_min, platewe_nom, plane_min, plane_nom, platewi_min, platewi_nom;
             joint.GetLimits(out platewe_min, out platewe_nom, out plane_min, out plane_nom, out platewi_min, out platewi_nom);
@@ -615,7 +615,7 @@ namespace JalsaLia.Builders
         /// Bolt spacing for a flexible end plate is taken from the support side, because the plate
         /// is bolted to the support.
         /// </summary>
-        private BoltDesignInfo CreateFlexibleEndPlateBoltInfo(EndPlateJoint joint)
+        private BoltDesignInfo CreateFlexibleEndPlateBoltInfo(SimpleEndPlateJoint joint)
         {
             return new BoltDesignInfo(
                 joint.BoltsSupport,
@@ -623,7 +623,7 @@ namespace JalsaLia.Builders
                 joint.EndPlateSupportSpaH);
         }
 
-        private PlateDesignInfo CreateFlexibleEndPlatePlateInfo(EndPlateJoint joint)
+        private PlateDesignInfo CreateFlexibleEndPlatePlateInfo(SimpleEndPlateJoint joint)
         {
             return new PlateDesignInfo(
                    joint.Material,
@@ -640,7 +640,7 @@ namespace JalsaLia.Builders
         /// <summary>
         /// Cope dimensions are packed into the beam info so that the notched beam checks see them.
         /// </summary>
-        private BeamDesignInfoFlexibleEndPlate CreateFlexibleEndPlateBeamInfo(EndPlateJoint joint)
+        private BeamDesignInfoFlexibleEndPlate CreateFlexibleEndPlateBeamInfo(SimpleEndPlateJoint joint)
         {
             NotchDesignInfo notchInfo = new NotchDesignInfo(
                 joint.TopCopeDepth,
@@ -653,7 +653,7 @@ namespace JalsaLia.Builders
                     notchInfo);
         }
 
-        private SupportDesignInfoFlexibleEndPlate CreateFlexibleEndPlateSupportInfo(EndPlateJoint joint)
+        private SupportDesignInfoFlexibleEndPlate CreateFlexibleEndPlateSupportInfo(SimpleEndPlateJoint joint)
         {
             return new SupportDesignInfoFlexibleEndPlate(
                     joint.SupportSection,
@@ -724,7 +724,7 @@ namespace JalsaLia.Builders
         }
 
 
-        public IDesign DesignFlexibleEndPlate(DesignConfiguration configuration, LoadsV2AxMmaxMLT Loads, EndPlateJoint joint, DesignParametersBS designParameters)
+        public IDesign DesignFlexibleEndPlate(DesignConfiguration configuration, LoadsV2AxMmaxMLT Loads, SimpleEndPlateJoint joint, DesignParametersBS designParameters)
         {
 
             var loadCursor = BSLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
@@ -762,7 +762,7 @@ namespace JalsaLia.Builders
             return designer;
         }
 
-        public IDesign DesignFlexibleEndPlateBCW_BG(DesignConfiguration configuration, LoadsV2AxOpV2MmaxMLT Loads, EndPlateJoint joint, DesignParametersBS designParameters)
+        public IDesign DesignFlexibleEndPlateBCW_BG(DesignConfiguration configuration, LoadsV2AxOpV2MmaxMLT Loads, SimpleEndPlateJoint joint, DesignParametersBS designParameters)
         {
 
             var loadCursor = BSLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);

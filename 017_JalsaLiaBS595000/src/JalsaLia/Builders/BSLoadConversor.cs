@@ -163,7 +163,7 @@ namespace JalsaLia.Builders
             return ConvertLoadsV2AxMmaxMLTNEW(loadsCursor, sheetLoads, joint.SlopeAngle, joint.HasOppositeBeam);
         }
 
-        public static SupportBeamDesignLoadsShearConnectionsBS ConvertLoadsV2AxMmaxMLT(LoadsCursor loadsCursor, LoadsV2AxMmaxMLT sheetLoads, EndPlateJoint joint)
+        public static SupportBeamDesignLoadsShearConnectionsBS ConvertLoadsV2AxMmaxMLT(LoadsCursor loadsCursor, LoadsV2AxMmaxMLT sheetLoads, SimpleEndPlateJoint joint)
         {
             return ConvertLoadsV2AxMmaxMLTNEW(loadsCursor, sheetLoads, joint.SlopeAngle, joint.HasOppositeBeam);
         }
@@ -230,7 +230,7 @@ namespace JalsaLia.Builders
             return ConvertLoadsV2AxOpV2MmaxMLTNEW(loadsCursor, sheetLoads, joint.SlopeAngle, joint.HasOppositeBeam);
         }
 
-        public static SupportBeamDesignLoadsShearConnectionsBS ConvertLoadsV2AxOpV2MmaxMLT(LoadsCursor loadsCursor, LoadsV2AxOpV2MmaxMLT sheetLoads, EndPlateJoint joint)
+        public static SupportBeamDesignLoadsShearConnectionsBS ConvertLoadsV2AxOpV2MmaxMLT(LoadsCursor loadsCursor, LoadsV2AxOpV2MmaxMLT sheetLoads, SimpleEndPlateJoint joint)
         {
             return ConvertLoadsV2AxOpV2MmaxMLTNEW(loadsCursor, sheetLoads, joint.SlopeAngle, joint.HasOppositeBeam);
         }

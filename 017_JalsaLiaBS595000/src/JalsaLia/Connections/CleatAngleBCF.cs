@@ -223,9 +223,9 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
       BeamSidePlateLev = Quantity.ParsePersistenceString("40 mm");
       BeamSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
       BeamPlateBoltsBoltHT = HoleTypes.Standard;
-      BeamPlateBoltsBoltVertSlot = SlotDirection.Parallel;
+      BeamPlateBoltsBoltVertSlot = SlotDirection.ParallelToForce;
       BeamSidePlateBoltHT = HoleTypes.Standard;
-      BeamSidePlateBoltVertSlot = SlotDirection.Parallel;
+      BeamSidePlateBoltVertSlot = SlotDirection.ParallelToForce;
 
       // Connection Support Side (Angle)
       SupportPlateBoltsBolted = ConnectionTypes.Bolted;
@@ -235,9 +235,9 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
       SupSidePlateLev = Quantity.ParsePersistenceString("40 mm");
       SupSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
       SupportPlateBoltsBoltHT = HoleTypes.Standard;
-      SupportPlateBoltsBoltVertSlot = SlotDirection.Parallel;
+      SupportPlateBoltsBoltVertSlot = SlotDirection.ParallelToForce;
       SupSidePlateBoltHT = HoleTypes.Standard;
-      SupSidePlateBoltVertSlot = SlotDirection.Parallel;
+      SupSidePlateBoltVertSlot = SlotDirection.ParallelToForce;
       }
 
    // Get the count of variables

@@ -135,9 +135,9 @@ namespace JalsaLia.Connections
             BeamSidePlateLev = Quantity.ParsePersistenceString("40 mm");
             BeamSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
             BeamPlateBoltsBoltHT = HoleTypes.Standard;
-            BeamPlateBoltsBoltVertSlot = SlotDirection.Slot_Vertical;
+            BeamPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             BeamSidePlateBoltHT = HoleTypes.Standard;
-            BeamSidePlateBoltVertSlot = SlotDirection.Slot_Vertical;
+            BeamSidePlateBoltVertSlot = SlotDirection.Vertical;
             SupportPlateBoltsBolted = ConnectionTypes.Bolted;
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             SupportPlateBoltsNrow = 2;
@@ -145,9 +145,9 @@ namespace JalsaLia.Connections
             SupSidePlateLev = Quantity.ParsePersistenceString("40 mm");
             SupSidePlateLeh = Quantity.ParsePersistenceString("40 mm");
             SupportPlateBoltsBoltHT = HoleTypes.Standard;
-            SupportPlateBoltsBoltVertSlot = SlotDirection.Slot_Vertical;
+            SupportPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             SupSidePlateBoltHT = HoleTypes.Standard;
-            SupSidePlateBoltVertSlot = SlotDirection.Slot_Vertical;
+            SupSidePlateBoltVertSlot = SlotDirection.Vertical;
         }
         #endregion
 
@@ -499,9 +499,9 @@ namespace JalsaLia.Connections
                 case (int)BSVariables.CleatAngleBCW_BeamPlateBoltsBoltHT: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 // Slot direction applies only to oval holes, either short or long, and only when
                 // that side is bolted.
-                case (int)BSVariables.CleatAngleBCW_BeamPlateBoltsBoltVertSlot: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.OvalShort || BeamPlateBoltsBoltHT == HoleTypes.OvalLong);
+                case (int)BSVariables.CleatAngleBCW_BeamPlateBoltsBoltVertSlot: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamPlateBoltsBoltHT == HoleTypes.ShortSlot || BeamPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case (int)BSVariables.CleatAngleBCW_BeamSidePlateBoltHT: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
-                case (int)BSVariables.CleatAngleBCW_BeamSidePlateBoltVertSlot: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.OvalShort || BeamSidePlateBoltHT == HoleTypes.OvalLong);
+                case (int)BSVariables.CleatAngleBCW_BeamSidePlateBoltVertSlot: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && (BeamSidePlateBoltHT == HoleTypes.ShortSlot || BeamSidePlateBoltHT == HoleTypes.LongSlot);
                 case (int)BSVariables.CleatAngleBCW_SupportPlateBoltsBolted: return false;
                 // Support-side bolt inputs depend only on the support connection type, independent
                 // of the beam side.
@@ -511,9 +511,9 @@ namespace JalsaLia.Connections
                 case (int)BSVariables.CleatAngleBCW_SupSidePlateLev: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case (int)BSVariables.CleatAngleBCW_SupSidePlateLeh: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
                 case (int)BSVariables.CleatAngleBCW_SupportPlateBoltsBoltHT: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
-                case (int)BSVariables.CleatAngleBCW_SupportPlateBoltsBoltVertSlot: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.OvalShort || SupportPlateBoltsBoltHT == HoleTypes.OvalLong);
+                case (int)BSVariables.CleatAngleBCW_SupportPlateBoltsBoltVertSlot: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupportPlateBoltsBoltHT == HoleTypes.ShortSlot || SupportPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case (int)BSVariables.CleatAngleBCW_SupSidePlateBoltHT: return SupportPlateBoltsBolted == ConnectionTypes.Bolted;
-                case (int)BSVariables.CleatAngleBCW_SupSidePlateBoltVertSlot: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.OvalShort || SupSidePlateBoltHT == HoleTypes.OvalLong);
+                case (int)BSVariables.CleatAngleBCW_SupSidePlateBoltVertSlot: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.ShortSlot || SupSidePlateBoltHT == HoleTypes.LongSlot);
                 default: return base.IsActive(ID);
             }
         }

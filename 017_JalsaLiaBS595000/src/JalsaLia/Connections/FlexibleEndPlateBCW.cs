@@ -25,13 +25,13 @@ namespace JalsaLia.Connections
 {
     /// <summary>
     /// Registers this connection with the framework. The attributes tie it to the
-    /// beam-to-column-web model joint and to EndPlateJoint with DesignParametersBS, which
+    /// beam-to-column-web model joint and to SimpleEndPlateJoint with DesignParametersBS, which
     /// AssingData, AcquireData and AssignModelData cast their arguments to.
     /// </summary>
     [Connection("Bentley.BS.FlexibleEndPlateBCW", "FEP", "FlexibleEndPlateBCW.html", "{4F044F51-50CE-4247-821D-EE6D9E9F82B4}")]
     [BSConnection("Shear", "BeamToColumnWeb", "End plate")]
     [Model(typeof(IModelJointBeamColumnWeb), typeof(IModelJointDesignSupportBeamBS))]
-    [Design(typeof(EndPlateJoint), typeof(DesignParametersBS))]
+    [Design(typeof(SimpleEndPlateJoint), typeof(DesignParametersBS))]
     public class FlexibleEndPlateBCW : SteelConnection, IFlexibleEndPlateBCW
     {
         readonly IConnectionDatabase mDatabase;
@@ -305,8 +305,8 @@ namespace JalsaLia.Connections
                 case 24: return (PosC == ConnectionPosition.Top);
                 // The slot direction only matters for slotted holes. With standard holes it is
                 // inactive, so EqualData ignores it and AcquireData does not overwrite it.
-                case 34: return (SupportPlateBoltHT == HoleTypes.ShortSlotted || SupportPlateBoltHT == HoleTypes.LongSlotted);
-                case 36: return (EndPlateBoltHT == HoleTypes.ShortSlotted || EndPlateBoltHT == HoleTypes.LongSlotted);
+                case 34: return (SupportPlateBoltHT == HoleTypes.ShortSlot || SupportPlateBoltHT == HoleTypes.LongSlot);
+                case 36: return (EndPlateBoltHT == HoleTypes.ShortSlot || EndPlateBoltHT == HoleTypes.LongSlot);
                 default: return base.IsActive(ID);
             }
         }
@@ -367,7 +367,7 @@ namespace JalsaLia.Connections
         /// </summary>
         public override void AssingData(Joint Joint, object DesignParameters)
         {
-            var tJoint = Joint as EndPlateJoint;
+            var tJoint = Joint as SimpleEndPlateJoint;
             var tDesignParameters = DesignParameters as DesignParametersBS;
 
             if (tDesignParameters != null) tDesignParameters.IsColumnEnd = ColumnEnd;
@@ -425,7 +425,7 @@ namespace JalsaLia.Connections
         /// </summary>
         public override void AcquireData(Joint Joint, object DesignParameters)
         {
-            var tJoint = Joint as EndPlateJoint;
+            var tJoint = Joint as SimpleEndPlateJoint;
 
             // Database objects are copied by name only when the joint holds one. A null on the
             // joint keeps the current name.

@@ -18,7 +18,7 @@ namespace JalsaLia.Connections
     [BSConnection("Shear", "BeamToGirder", "End plate")]
     [Model(typeof(IModelJointGirderBeam),
            typeof(IModelJointDesignSupportBeamBS))]
-    [Design(typeof(EndPlateJoint),
+    [Design(typeof(SimpleEndPlateJoint),
             typeof(DesignParametersBS))]
     public class FlexibleEndPlateBG : SteelConnection, IFlexibleEndPlateBG
     {
@@ -83,9 +83,9 @@ namespace JalsaLia.Connections
             SpaV = Quantity.ParsePersistenceString("70 mm");
             Lev = Quantity.ParsePersistenceString("40 mm");
             Leh = Quantity.ParsePersistenceString("40 mm");
-            SupportPlateBoltHT = HoleTypes.StandardHole;
+            SupportPlateBoltHT = HoleTypes.Standard;
             SupportPlateBoltVertSlot = SlotDirection.Normal;
-            EndPlateBoltHT = HoleTypes.StandardHole;
+            EndPlateBoltHT = HoleTypes.Standard;
             EndPlateBoltVertSlot = SlotDirection.Normal;
         }
         /// <summary>
@@ -378,11 +378,11 @@ namespace JalsaLia.Connections
         }
         /// <summary>
         /// Pushes the inputs into the joint and the design parameters. Joint must be an
-        /// EndPlateJoint. The design parameters are optional, and every write to them is guarded.
+        /// SimpleEndPlateJoint. The design parameters are optional, and every write to them is guarded.
         /// </summary>
         public override void AssingData(Joint Joint, object DesignParameters)
         {
-            EndPlateJoint joint = Joint as EndPlateJoint;
+            SimpleEndPlateJoint joint = Joint as SimpleEndPlateJoint;
             DesignParametersBS dp = DesignParameters as DesignParametersBS;
             if (dp != null) dp.HoleDeformation = HoleDef;
             if (dp != null) dp.ShearedEdges = ShearedEdges;
@@ -438,7 +438,7 @@ namespace JalsaLia.Connections
         /// </summary>
         public override void AcquireData(Joint Joint, object DesignParameters)
         {
-            EndPlateJoint joint = Joint as EndPlateJoint;
+            SimpleEndPlateJoint joint = Joint as SimpleEndPlateJoint;
             // A null catalogue object from the joint leaves the stored name unchanged rather than
             // clearing it.
             if (IsActive(8) && joint.BeamSection != null) BeamSection = joint.BeamSection.Name;

@@ -29,9 +29,9 @@ namespace JalsaLia.Framework
             var builder = new Builders.BS5950_00_Designer();
             Registry.RegisterConnection<CleatAngleBCF, LoadsV2AxMmaxMLT, ClipAngleJoint, DesignParametersBS>(builder.DesignCleatAngle);
             Registry.RegisterConnection<CleatAngleBCW, LoadsV2AxOpV2MmaxMLT, ClipAngleJoint, DesignParametersBS>(builder.DesignCleatAngleBCW_BG);
-            Registry.RegisterConnection<FlexibleEndPlateBCF, LoadsV2AxMmaxMLT, EndPlateJoint, DesignParametersBS>(builder.DesignFlexibleEndPlate);
-            Registry.RegisterConnection<FlexibleEndPlateBCW, LoadsV2AxOpV2MmaxMLT, EndPlateJoint, DesignParametersBS>(builder.DesignFlexibleEndPlateBCW_BG);
-            Registry.RegisterConnection<FlexibleEndPlateBG, LoadsV2AxOpV2MmaxMLT, EndPlateJoint, DesignParametersBS>(builder.DesignFlexibleEndPlateBCW_BG);
+            Registry.RegisterConnection<FlexibleEndPlateBCF, LoadsV2AxMmaxMLT, SimpleEndPlateJoint, DesignParametersBS>(builder.DesignFlexibleEndPlate);
+            Registry.RegisterConnection<FlexibleEndPlateBCW, LoadsV2AxOpV2MmaxMLT, SimpleEndPlateJoint, DesignParametersBS>(builder.DesignFlexibleEndPlateBCW_BG);
+            Registry.RegisterConnection<FlexibleEndPlateBG, LoadsV2AxOpV2MmaxMLT, SimpleEndPlateJoint, DesignParametersBS>(builder.DesignFlexibleEndPlateBCW_BG);
             Registry.RegisterConnection<BEPlateBSBCF, LoadsStiffenerE, MomentEndPlateJointObsolete, DesignParametersBS>(builder.DesignMomentEndPlate);
             Registry.RegisterConnection<BEPBeamSpliceBS, LoadsV2M3Ax, BEPlateBeamSpliceJoint, DesignParametersBS>(builder.DesignMomentEndPlateBeamSplice);
             Registry.RegisterConnection<FlangeCoverPlateCS, LoadsCM3M2Ax, FlangePlateCSJoint, DesignParametersBS>(builder.DesignFlangeCoverPlateColumnSplice);

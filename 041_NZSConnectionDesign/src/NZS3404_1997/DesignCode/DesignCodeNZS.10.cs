@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using Bentley.GeometryNET;
 using Bentley.Structural.Units;
+using Angle = Bentley.GeometryNET.Angle;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Joint;
 using MathExtensions;
@@ -285,7 +286,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         {
             // Shear is spread over the effective weld length derived from the circumference, not
             // over the full Lcirc.
-            double leff = Equations.EqWeldEffectiveLengthCHS.Calc(Lcirc);
+            double leff = LanroNex.NZS3404_1997.Equations.EqWeldEffectiveLengthCHS.Calc(Lcirc);
             // Only the magnitude of the shear is used, so a reversed load gives the same force per
             // unit length.
             return Equations.EqWeldResultantYCHS.Calc(Math.Abs(Vy), leff);
@@ -306,7 +307,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
 
         public double WeldCircunferenceLengthCHS(double rmax, double rmin, double R)
         {
-            return Equations.EqWeldCircunLength.Calc(rmax, rmin, R);
+            return LanroNex.NZS3404_1997.Equations.EqWeldCircunLength.Calc(rmax, rmin, R);
         }
 
         public double WeldMinMaxRatioCHS(double rmax, double rmin)

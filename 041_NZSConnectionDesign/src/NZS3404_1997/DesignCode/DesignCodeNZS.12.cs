@@ -581,7 +581,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         // 3.2.1.4
         public double HSSMitredKneeWidthToThicknessRatio(SectionShapes shape, double b, double t)
         {
-            if (shape == SectionShapes.TypeTube)
+            if (shape == SectionShapes.HSS_CALVALIN)
                 return NZSConnectionDesign.NZS3404_1997.Equations.EqWidthToThicknessRatioCHS.Calc(b, t);
 
             return NZSConnectionDesign.NZS3404_1997.Equations.EqWidthToThicknessRatio.Calc(b, t);
@@ -606,7 +606,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         public double GetSectionEuroCodeClass(SectionShapes shape, double slenderness, double fy)
         {
             double euroCode1, euroCode2, euroCode3;
-            if (shape == SectionShapes.TypeTube)
+            if (shape == SectionShapes.HSS_CALVALIN)
             {
                 euroCode1 = NZSConnectionDesign.NZS3404_1997.Equations.EqEuroCodeClass1LimitCHS.Calc(fy);
                 euroCode2 = NZSConnectionDesign.NZS3404_1997.Equations.EqEuroCodeClass2LimitCHS.Calc(fy);

@@ -623,10 +623,10 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         {
             switch (parameter)
             {
-                case SlotDirection.HorizontalSlot:
-                    return SlotDirection.HorizontalSlot;
-                case SlotDirection.VerticalSlot:
-                    return SlotDirection.VerticalSlot;
+                case SlotDirection.Horizontal:
+                    return SlotDirection.Horizontal;
+                case SlotDirection.Vertical:
+                    return SlotDirection.Vertical;
                 default:
                     throw new ArgumentException();
             }

@@ -1,11 +1,8 @@
 namespace NZSConnectionDesign.NZS3404_1997.DesignCode {
     using System;
     using System.Collections;
-    using Bentley.RuntimeFramework;
     using ConnectionDesignFramework.Joint;
     using ConnectionDesignFramework.Design;
-    using ConnectionDesignFramework.Analyzers;
-    using ConnectionDesignFramework.Connections.Base;
     using Bentley.Structural.Units;
     using SteelFrameConnectionElements;
     using SteelFrameConnectionElements.Calculators;
@@ -518,7 +515,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode {
                 case WeldTypeDraw.Fillet:
                 case WeldTypeDraw.ConcealedFillet:
                     return GetPhiFilletWeld(m_designParameters.WeldCategory);
-                case WeldTypeDraw.CompletePenetration:
+                case WeldTypeDraw.FullPenetration:
                     return GetPhiCJPWeld(m_designParameters.WeldCategory);
             }
 

@@ -11,6 +11,9 @@ using NZSConnectionDesign.Loads;
 using NZSConnectionDesign.NZS3404_1997.Equations;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;
+using RWeldArrange = CSAConnectionDesign.RWeldArrange;
+using TWeldGroup = CSAConnectionDesign.TWeldGroup;
+using WeldGroupList = CSAConnectionDesign.WeldGroupList;
 
 namespace NZSConnectionDesign.NZS3404_1997.DesignCode
 {

@@ -1,4 +1,5 @@
 using NZSConnectionDesign.NZS3404_1997.Equations;
+using LanroNex.NZS3404_1997.Equations;
 using System;
 using SteelFrameConnectionElements;
 

@@ -1,6 +1,7 @@
 using System;
 using Bentley.Structural.Units;
 using NZSConnectionDesign.NZS3404_1997.Equations;
+using LanroNex.NZS3404_1997.Equations;
 
 namespace NZSConnectionDesign.NZS3404_1997.DesignCode
 {

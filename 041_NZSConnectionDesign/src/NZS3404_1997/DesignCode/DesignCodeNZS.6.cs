@@ -181,27 +181,27 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         {
             switch (BarSize)
             {
-                case ReinforcementBarSize.N3:
+                case ReinforcementBarSize.No_3:
                     return 0.11 * Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N4:
+                case ReinforcementBarSize.No_4:
                     return 0.2 * Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N5:
+                case ReinforcementBarSize.No_5:
                     return 0.31 * Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N6:
+                case ReinforcementBarSize.No_6:
                     return 0.44 * Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N7:
+                case ReinforcementBarSize.No_7:
                     return 0.6 * Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N8:
+                case ReinforcementBarSize.No_8:
                     return 0.79 * Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N9:
+                case ReinforcementBarSize.No_9:
                     return 1 * Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N10:
+                case ReinforcementBarSize.No_10:
                     return 1.27 * Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N11:
+                case ReinforcementBarSize.No_11:
                     return 1.56 * Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N12:
+                case ReinforcementBarSize.No_14:
                     return 2.25 * Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
-                case ReinforcementBarSize.N14:
+                case ReinforcementBarSize.No_18:
                     return 4 * Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
                 case ReinforcementBarSize.M10:
                     return 50.3 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
@@ -568,7 +568,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 // Calling this has a side effect: every qualifying row records one reference
                 // equation in ReferencesStorage. The placeholders are filled in order: symbol
                 // marker, subscript marker, then the comparison sign.
-                ReferencesStorage.AddEquation(string.Format("{0}f{0}N{1}1{1}{2}min({0}f{0}N{1}2{1},{0}f{0}N{1}3{1})", "~symbol~", "~*s~", sign1), "SCNZ X.D.1", PriorityType.Normal); // NZS3404_1997-2.8.2.2.4y(ii), EQN-2551
+                ReferencesStorage.AddEquation(string.Format("{0}f{0}N{1}1{1}{2}min({0}f{0}N{1}2{1},{0}f{0}N{1}3{1})", "~symbol~", "~*s~", sign1), "SCNZ X.D.1", PriorityType.Medium); // NZS3404_1997-2.8.2.2.4y(ii), EQN-2551
                 // Across several rows, once rigidity becomes true it stays true. A later non-rigid
                 // row cannot reset it to false. It only becomes false directly when it was null.
                 // The caller must reset it to null to start a new connection.

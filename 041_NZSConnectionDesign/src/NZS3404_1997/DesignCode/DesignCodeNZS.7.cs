@@ -25,7 +25,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             {
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.PFC:
+                case SectionShapes.C:
                 case SectionShapes.H_Shape:
                     return EqBasePlateYieldinga_2.Calc(bPLength, colLongDim);
                 case SectionShapes.HSS_CALVALIN:
@@ -49,7 +49,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             {
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.PFC:
+                case SectionShapes.C:
                 case SectionShapes.H_Shape:
                     return EqBasePlateYieldinga_1.Calc(bPLength, colLongDim);
                 case SectionShapes.HSS_CALVALIN:
@@ -65,9 +65,9 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             // False branch; any other axis value throws.
             switch (DesignAxis)
             {
-                case BasePlateAxis.X:
+                case BasePlateAxis.Major:
                     return EqBasePlateYieldingAtBearingStiffenerDistToEdge.CalcTrue(bi, bc);
-                case BasePlateAxis.Y:
+                case BasePlateAxis.Minor:
                     return EqBasePlateYieldingAtBearingStiffenerDistToEdge.CalcFalse(bi, bc);
                 default:
                     throw new ArgumentException();
@@ -80,9 +80,9 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             // CalcFalse of the moment between stiffeners.
             switch (DesignAxis)
             {
-                case BasePlateAxis.X:
+                case BasePlateAxis.Major:
                     return EqBasePlateYieldingAtBearingMomentBetweenStiffeners.CalcTrue(AverageStress, ColWidth, cantileverN);
-                case BasePlateAxis.Y:
+                case BasePlateAxis.Minor:
                     return EqBasePlateYieldingAtBearingMomentBetweenStiffeners.CalcFalse(AverageStress, ColWidth, cantileverN);
                 default:
                     throw new ArgumentException();
@@ -100,7 +100,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             switch (ColShape)
             {
                 case SectionShapes.I:
-                case SectionShapes.PFC:
+                case SectionShapes.C:
                 case SectionShapes.H_Shape:
                     return EqBasePlateWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
                 case SectionShapes.HSS_RECT:
@@ -578,9 +578,9 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             // duplicating shape logic.
             switch (DesignAxis)
             {
-                case BasePlateAxis.X:
+                case BasePlateAxis.Major:
                     return GetCantilevera_1(BPLength, ColLongDim, ColShape);
-                case BasePlateAxis.Y:
+                case BasePlateAxis.Minor:
                     return GetCantilevera_2(BPLength, ColLongDim, ColShape);
                 default:
                     throw new ArgumentException();
@@ -610,9 +610,9 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             // Keep the two switches consistent or the arms will be swapped.
             switch (DesignAxis)
             {
-                case BasePlateAxis.X:
+                case BasePlateAxis.Major:
                     return GetCantilevera_2(BPLength, ColLongDim, ColShape);
-                case BasePlateAxis.Y:
+                case BasePlateAxis.Minor:
                     return GetCantilevera_1(BPLength, ColLongDim, ColShape);
                 default:
                     throw new ArgumentException();
@@ -631,7 +631,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case SectionShapes.H_Shape:
                     a_5 = EqBasePlateYieldinga_5ForI.Calc(dc, bc);
                     return EqBasePlateYieldingXForI.Calc(Nc, fbmax, a_5);
-                case SectionShapes.PFC:
+                case SectionShapes.C:
                     a_5 = EqBasePlateYieldinga_5ForPFC.Calc(bc, dc);
                     return EqBasePlateYieldingXForPFC.Calc(Nc, fbmax, a_5);
                 case SectionShapes.HSS_RECT:
@@ -662,7 +662,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case SectionShapes.H_Shape:
                     kx = EqBasePlateYieldingkxForI.Calc(bpLength, bpWidth, coldepth, colwidth);
                     break;
-                case SectionShapes.PFC:
+                case SectionShapes.C:
                     kx = EqBasePlateYieldingkxForPFC.Calc(bpLength, bpWidth, coldepth, colwidth);
                     break;
                 case SectionShapes.HSS_RECT:
@@ -696,7 +696,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case SectionShapes.I:
                 case SectionShapes.H_Shape:
                     return EqBasePlateYieldinga_4ForI.Calc(dc, bc);
-                case SectionShapes.PFC:
+                case SectionShapes.C:
                     return EqBasePlateYieldinga_4ForPFC.Calc(dc, bc);
                 case SectionShapes.HSS_RECT:
                     // Square hollow sections use a single-dimension a_4 equation; other RHS use

@@ -25,9 +25,9 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         {
             switch (DesignAxis)
             {
-                case BasePlateAxis.YAxis:
+                case BasePlateAxis.Minor:
                     return EqBasePlateYieldingAtBearingEffectiveWidth.CalcTrue(bi, dc, bearingLength);
-                case BasePlateAxis.XAxis:
+                case BasePlateAxis.Major:
                     return EqBasePlateYieldingAtBearingEffectiveWidth.CalcFalse(bi, dc, bearingLength);
                 default:
                     throw new ArgumentException();
@@ -238,7 +238,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         public double TransverseStiffenerShearResistance(double phi, double b_cs, double t_i, double c_t,
                                                          double t_fc, double t_wc, double f_ycw)
         {
-            return EqTransverseStiffenerShearResistance.Calc(phi, b_cs, t_i, c_t, t_fc, t_wc, f_ycw);
+            return EqBEPLocalYieldingOfUnstiffenedColumnWebAtBeamCompressionFlange.Calc(phi, b_cs, t_i, c_t, t_fc, t_wc, f_ycw);
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Joint;
 using MathExtensions;
 using NZSConnectionDesign.NZS3404_1997.Equations;
+using LanroNex.NZS3404_1997.Equations;
 using SteelFrameConnectionElements;
 namespace NZSConnectionDesign.NZS3404_1997.DesignCode
 {
@@ -440,7 +441,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
 
         public double EndPlateWeldDirectShear(double fuw, double tw, double di)
         {
-            return EqEndPlateWeldDirectShear.Calc(PhiWeld(WeldTypeDraw.FILLET), fuw, tw, di);
+            return EqEndPlateWeldDirectShear.Calc(PhiWeld(WeldTypeDraw.Fillet), fuw, tw, di);
         }
 
         public double EndPlateWeldResultantStrength(double phiVww, double Ngfi)
@@ -515,7 +516,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         {
             switch (weldType)
             {
-                case TrussWeldType.Equal: return WeldTypeDraw.FILLET;
+                case TrussWeldType.Equal: return WeldTypeDraw.Fillet;
                 case TrussWeldType.LargerShop: return WeldTypeDraw.LARGER_SHOP;
                 case TrussWeldType.LargerSite: return WeldTypeDraw.LARGER_SITE;
                 // Only the three truss weld types map to drawing weld types; anything else throws.
@@ -529,7 +530,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         /// </summary>
         public double FilletWeldCapacityPerUnitLength(double fuw, double tw, int connectorNumber)
         {
-            return EqWeldCapacityPerUnitLength.Calc(connectorNumber, PhiWeld(WeldTypeDraw.FILLET), fuw, tw, 1);
+            return EqWeldCapacityPerUnitLength.Calc(connectorNumber, PhiWeld(WeldTypeDraw.Fillet), fuw, tw, 1);
         }
 
         /// <summary>
@@ -562,7 +563,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             {
                 kl = 0.62;
             }
-            return EqWeldCapacityPerUnitLength.Calc(PhiWeld(WeldTypeDraw.FILLET), fuw, tw, kl);
+            return EqWeldCapacityPerUnitLength.Calc(PhiWeld(WeldTypeDraw.Fillet), fuw, tw, kl);
         }
 
         public double WeldCapacityForFillets(double fuw, double tw, double lw, int filletsNumber)

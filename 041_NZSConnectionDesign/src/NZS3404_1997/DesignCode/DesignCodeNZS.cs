@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Joint;
 using NZSConnectionDesign.NZS3404_1997.Equations;
 using SteelFrameConnectionElements;
 
-using static SteelFrameConnectionElements.IpeStructure;
 
 namespace NZSConnectionDesign.NZS3404_1997.DesignCode
 {

@@ -35,9 +35,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureMembers.DisplayName((int)ENomenclature.d_h),
                     NomenclatureMembers.DisplayName((int)ENomenclature.P_CC),
                     n_p.ToSmartString(),
-                    s_p.ToSmartString(ProUnits.mm),
-                    d_h.ToSmartString(ProUnits.mm),
-                    d_cc.ToSmartString(ProUnits.mm),
+                    s_p.ToSmartString(DataType.Length),
+                    d_h.ToSmartString(DataType.Length),
+                    d_cc.ToSmartString(DataType.Length),
                     Result.ToSmartString()
                 }, "SCI 212 p.31", EQuationPriority.High);
             }
@@ -61,9 +61,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     NomenclatureMembers.DisplayName((int)ENomenclature.d_h),
                     NomenclatureMembers.DisplayName((int)ENomenclature.P_CC),
                     n_p.ToSmartString(),
-                    s_p.ToSmartString(ProUnits.mm),
-                    d_h.ToSmartString(ProUnits.mm),
-                    d_cc.ToSmartString(ProUnits.mm),
+                    s_p.ToSmartString(DataType.Length),
+                    d_h.ToSmartString(DataType.Length),
+                    d_cc.ToSmartString(DataType.Length),
                     Result.ToSmartString()
                 }, "SCI 212 p.31", EQuationPriority.High);
             }

@@ -13,10 +13,11 @@ using SteelFrameConnectionElements.Drawing._3D;
 using SteelFrameConnectionElements.Drawing.Dxf;
 using BoltsGroup = SteelFrameConnectionElements.Drawing._3D.BoltsGroup;
 using Elements = SteelFrameConnectionElements.Elements;
-using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
+using Angle = Bentley.GeometryNET.Angle;
 
 namespace ConnectionDesignFramework.Joint
 {
+    using LanguageStrings = SteelFrameConnectionElements.LanguageStrings;
     public partial class MitredKneeJoint : SteelFrameJoint
     {
         private void DrawPrismaticMember3D(Id3d d3d, Section section, double length, double angle)

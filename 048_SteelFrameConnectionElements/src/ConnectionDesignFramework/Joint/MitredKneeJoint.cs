@@ -1023,7 +1023,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     m_dxf.FontWeights(FontWeights.Normal);
                     m_dxf.FontStyle(FontStyles.MAGRIT_DRAWING);
-                    m_dxf.TextJustify(HorizontalTextAlignment.LEF, VerticalTextAlignment.Top);
+                    m_dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Top);
                     m_dxf.cdxfVariables(center.ToXYZ(), m_onDXFVariable, new[] { 0, 0 }, new[] { member.SectionDXFName, member.MaterialDXFName });
                 }
                 finally

@@ -49,8 +49,8 @@ namespace SteelFrameConnectionElements.Connector
     private double m_WebWeldSize;
 
     private BoltedEndPlateInfo? m_boltedEndPlateDrawingInfo = null;
-    private SectionIInfo m_Beam = null;
-    private SectionIInfo m_supportSection = null;
+    private SectionIInfo m_Beam;
+    private SectionIInfo m_supportSection;
     private Section m_Support = null;
         
     private Material m_beamMaterial = null;

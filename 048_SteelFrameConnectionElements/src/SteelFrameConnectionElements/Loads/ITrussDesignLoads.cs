@@ -15,7 +15,11 @@ namespace SteelFrameConnectionElements.Loads
 		Service = 2,
 		Fatigue = 3,
 		Construction = 4,
-		Compression = 5
+		Compression = 5,
+		CalculatedLoads = 6,
+		ManualLoads = 7,
+		PreviousCalculatedLoads = 8,
+		Amplified = 6
 	}
 
 	/// <summary>

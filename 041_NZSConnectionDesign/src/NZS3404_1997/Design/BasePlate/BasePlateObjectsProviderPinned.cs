@@ -3,18 +3,14 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
     using SteelFrameConnectionElements.Design;
     using MathExtensions;
     using NZSConnectionDesign.Loads;
-    using NZSConnectionDesign.NZS3404_1997.DataDefinitions;
     using NZSConnectionDesign.LanguageStrings;
     using ConnectionDesignFramework.Design;
     using ConnectionDesignFramework.Joint;
-    using NZSConnectionDesign.NZS3404_1997.Connectors;
     using SteelFrameConnectionElements.Loads;
     using ConnectionDesignFramework;
     using SteelFrameConnectionElements;
-    using SectionDesignData;
     using SteelFrameConnectionElements.Definitions;
     using SteelFrameConnectionElements.Definitions.Connectors;
-    using ConnectionDesignFramework.PrintElements;
     using NZSConnectionDesign.NZS3404_1997.DesignCode;
     /// <summary>
     /// Works as the bridge between ConnectionDesigner and the design.

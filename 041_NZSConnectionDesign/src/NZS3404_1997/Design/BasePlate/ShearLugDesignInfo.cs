@@ -45,8 +45,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             m_thickness = shearLug.Thickness;
             m_material = shearLug.Material;
             m_plateComponentType = shearLug.PlateComponentType;
-            m_orientation = shearLug.Orientation == BasePlateShearLugOrientation.AlongBeam ?
-                BasePlateShearLugOrientation.AcrossBeam : BasePlateShearLugOrientation.AlongBeam;
+            m_orientation = shearLug.Orientation == BasePlateShearLugOrientation.Longitudinal ?
+                BasePlateShearLugOrientation.Transversal : BasePlateShearLugOrientation.Longitudinal;
         }
         public double Depth { get { return m_depth; } }
         public double Width { get { return m_width; } }

@@ -53,7 +53,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BoltedEndPlate
         /// </summary>
         double GetFlangeWeldSize()
         {
-            if (m_flange.WeldType != SteelFrameConnectionElements.WeldTypeDraw.Unwelded)
+            if (m_flange.WeldType != SteelFrameConnectionElements.WeldTypeDraw.None)
                 return m_flange.WeldSize;
             else
                 return 0;

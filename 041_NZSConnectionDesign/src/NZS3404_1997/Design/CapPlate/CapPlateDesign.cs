@@ -12,9 +12,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
     using SteelFrameConnectionElements.Optimization;
     using NZSConnectionDesign.LanguageStrings;
     using NZSConnectionDesign.Loads;
-    using NZSConnectionDesign.NZS3404_1997.BuildingCode;
     using NZSConnectionDesign.NZS3404_1997.DesignCode;
-    using NZSConnectionDesign.NZS3404_1997.Optimization;
     using System;
     using System.Collections.Generic;
     using Bentley.Structural.Units;

@@ -447,7 +447,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateBeamSplice
 				// The transverse arrangement adds one weld run across the plate width to the two
 				// runs along the plate. With lengthOnPlate 200 and plateWidth 150 this gives 2*200
 				// + 150 = 550; any other arrangement gives 400.
-				if(m_arrangement == FilletArrangeType.TransversePlate)
+				if(m_arrangement == FilletArrangeType.Full)
 				{
 					return (2.0 * m_lengthOnPlate) + m_plateWidth;
 				}

@@ -70,7 +70,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
     { 
       get 
       {
-        return new SectionIInfo(m_section,m_invertedOrientation? BuiltUpIFlangePosition.Bottom : BuiltUpIFlangePosition.Top);
+        return new SectionIInfo(m_section,m_invertedOrientation? BuiltUpIFlangePosition.BottomFlange : BuiltUpIFlangePosition.TopFlange);
       } 
     }
 
@@ -169,7 +169,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.FlangePlateColumnSplice
     /// </summary>
     public double TotalWeldLength { get 
       {
-        if (m_arrangement == FilletArrangeType.AllAround)
+        if (m_arrangement == FilletArrangeType.Full)
           return 2.0 * m_lengthOnPlate + m_plateWidth;
         return 2.0 * m_lengthOnPlate;
       } }

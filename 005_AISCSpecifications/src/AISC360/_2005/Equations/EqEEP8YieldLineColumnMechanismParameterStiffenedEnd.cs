@@ -1,0 +1,36 @@
+using System;
+using ConnectionDesignFramework.Design;
+using General.Core;
+using MathExtensions;
+using Bentley.Structural.Units;
+
+namespace AISCSpecifications.AISC360._2005.Equations
+{
+    /// <summary>
+    /// Condition: s &gt;= L_ev - MathEx.ZERO; CalcTrue: b_cf / 2.0 * (h_1 / (2.0 * L_ev) + h_2 / p_so + h_3 / p_si + h_4 / s) + 2.0 / g * (h_1 * (L_ev + p_b / 4.0) + h_2 * (p_so + 3.0 * p_b / 4.0) + h_3 * (p_si + p_b / 4.0) + h_4 * (s + 3.0 * p_b / 4.0) + Math.Pow(p_b, 2)) + g; CalcFalse: b_cf / 2.0 * (h_1 / s + h_2 / p_so + h_3 / p_si + h_4 / s) + 2.0 / g * (h_1 * (s + p_b / 4.0) + h_2 * (p_so + 3.0 * p_b / 4.0) + h_3 * (p_si + p_b / 4.0) + h_4 * (s + 3.0 * p_b / 4.0) + Math.Pow(p_b, 2)) + g (DG4 Table 6.7).
+    /// </summary>
+    public class EqEEP8YieldLineColumnMechanismParameterStiffenedEnd : EqEquation
+    {
+        public static bool Condition(double s, double L_ev)
+        {
+            bool result = s >= L_ev - MathEx.ZERO;
+            if (IsLogginActive())
+                AddEquationToLog("{6} = {7} = {8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", "EEP8YieldLineColumnMechanismParameterStiffenedEnd.Condition", "s >= L_ev - MathEx.ZERO", $"{s.ToSmartString(DataType.Scalar)} >= {L_ev.ToSmartString(DataType.Scalar)} - MathEx.ZERO", Convert.ToString(result) }, "DG4 Table 6.7", EQuationPriority.Low);
+            return result;
+        }
+        public static double CalcTrue(double b_cf, double h_1, double L_ev, double h_2, double p_so, double h_3, double p_si, double h_4, double s, double g, double p_b)
+        {
+            double result = b_cf / 2.0 * (h_1 / (2.0 * L_ev) + h_2 / p_so + h_3 / p_si + h_4 / s) + 2.0 / g * (h_1 * (L_ev + p_b / 4.0) + h_2 * (p_so + 3.0 * p_b / 4.0) + h_3 * (p_si + p_b / 4.0) + h_4 * (s + 3.0 * p_b / 4.0) + Math.Pow(p_b, 2)) + g;
+            if (IsLogginActive())
+                AddEquationToLog("{6} = {7} = {8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", "EEP8YieldLineColumnMechanismParameterStiffenedEnd.CalcTrue", "b_cf / 2.0 * (h_1 / (2.0 * L_ev) + h_2 / p_so + h_3 / p_si + h_4 / s) + 2.0 / g * (h_1 * (L_ev + p_b / 4.0) + h_2 * (p_so + 3.0 * p_b / 4.0) + h_3 * (p_si + p_b / 4.0) + h_4 * (s + 3.0 * p_b / 4.0) + Math.Pow(p_b, 2)) + g", $"{b_cf.ToSmartString(DataType.Scalar)} / 2.0 * ({h_1.ToSmartString(DataType.Scalar)} / (2.0 * {L_ev.ToSmartString(DataType.Scalar)}) + {h_2.ToSmartString(DataType.Scalar)} / {p_so.ToSmartString(DataType.Scalar)} + {h_3.ToSmartString(DataType.Scalar)} / {p_si.ToSmartString(DataType.Scalar)} + {h_4.ToSmartString(DataType.Scalar)} / {s.ToSmartString(DataType.Scalar)}) + 2.0 / {g.ToSmartString(DataType.Scalar)} * ({h_1.ToSmartString(DataType.Scalar)} * ({L_ev.ToSmartString(DataType.Scalar)} + {p_b.ToSmartString(DataType.Scalar)} / 4.0) + {h_2.ToSmartString(DataType.Scalar)} * ({p_so.ToSmartString(DataType.Scalar)} + 3.0 * {p_b.ToSmartString(DataType.Scalar)} / 4.0) + {h_3.ToSmartString(DataType.Scalar)} * ({p_si.ToSmartString(DataType.Scalar)} + {p_b.ToSmartString(DataType.Scalar)} / 4.0) + {h_4.ToSmartString(DataType.Scalar)} * ({s.ToSmartString(DataType.Scalar)} + 3.0 * {p_b.ToSmartString(DataType.Scalar)} / 4.0) + Math.Pow({p_b.ToSmartString(DataType.Scalar)}, 2)) + {g.ToSmartString(DataType.Scalar)}", result.ToSmartString(DataType.Scalar) }, "DG4 Table 6.7", EQuationPriority.Low);
+            return result;
+        }
+        public static double CalcFalse(double b_cf, double h_1, double s, double h_2, double p_so, double h_3, double p_si, double h_4, double g, double p_b)
+        {
+            double result = b_cf / 2.0 * (h_1 / s + h_2 / p_so + h_3 / p_si + h_4 / s) + 2.0 / g * (h_1 * (s + p_b / 4.0) + h_2 * (p_so + 3.0 * p_b / 4.0) + h_3 * (p_si + p_b / 4.0) + h_4 * (s + 3.0 * p_b / 4.0) + Math.Pow(p_b, 2)) + g;
+            if (IsLogginActive())
+                AddEquationToLog("{6} = {7} = {8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", "EEP8YieldLineColumnMechanismParameterStiffenedEnd.CalcFalse", "b_cf / 2.0 * (h_1 / s + h_2 / p_so + h_3 / p_si + h_4 / s) + 2.0 / g * (h_1 * (s + p_b / 4.0) + h_2 * (p_so + 3.0 * p_b / 4.0) + h_3 * (p_si + p_b / 4.0) + h_4 * (s + 3.0 * p_b / 4.0) + Math.Pow(p_b, 2)) + g", $"{b_cf.ToSmartString(DataType.Scalar)} / 2.0 * ({h_1.ToSmartString(DataType.Scalar)} / {s.ToSmartString(DataType.Scalar)} + {h_2.ToSmartString(DataType.Scalar)} / {p_so.ToSmartString(DataType.Scalar)} + {h_3.ToSmartString(DataType.Scalar)} / {p_si.ToSmartString(DataType.Scalar)} + {h_4.ToSmartString(DataType.Scalar)} / {s.ToSmartString(DataType.Scalar)}) + 2.0 / {g.ToSmartString(DataType.Scalar)} * ({h_1.ToSmartString(DataType.Scalar)} * ({s.ToSmartString(DataType.Scalar)} + {p_b.ToSmartString(DataType.Scalar)} / 4.0) + {h_2.ToSmartString(DataType.Scalar)} * ({p_so.ToSmartString(DataType.Scalar)} + 3.0 * {p_b.ToSmartString(DataType.Scalar)} / 4.0) + {h_3.ToSmartString(DataType.Scalar)} * ({p_si.ToSmartString(DataType.Scalar)} + {p_b.ToSmartString(DataType.Scalar)} / 4.0) + {h_4.ToSmartString(DataType.Scalar)} * ({s.ToSmartString(DataType.Scalar)} + 3.0 * {p_b.ToSmartString(DataType.Scalar)} / 4.0) + Math.Pow({p_b.ToSmartString(DataType.Scalar)}, 2)) + {g.ToSmartString(DataType.Scalar)}", result.ToSmartString(DataType.Scalar) }, "DG4 Table 6.7", EQuationPriority.Low);
+            return result;
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using ConnectionDesignFramework.Design;
+using General.Core;
+using MathExtensions;
+using Bentley.Structural.Units;
+
+namespace AISCSpecifications.AISC360._2005.Equations
+{
+    /// <summary>
+    /// b_cf / 2.0 * (h_0 * (1.0 / s + 1.0 / p_so) + h_1 * (1.0 / p_si) + h_2 * (1.0 / s)) + 2.0 / g * (h_0 * (s + p_so) + h_1 * (p_si + 0.75 * p_b) + h_2 * (s + 0.25 * p_b)) + g / 2.0 (DG4 Table 6.7).
+    /// </summary>
+    public class EqMEPExtendedConfig3YieldLineMechanismColumnStiffened : EqEquation
+    {
+        public static double Calc(double b_cf, double h_1, double p_si, double h_2, double s, double h_0, double p_so, double g, double p_b)
+        {
+            double result = b_cf / 2.0 * (h_0 * (1.0 / s + 1.0 / p_so) + h_1 * (1.0 / p_si) + h_2 * (1.0 / s)) + 2.0 / g * (h_0 * (s + p_so) + h_1 * (p_si + 0.75 * p_b) + h_2 * (s + 0.25 * p_b)) + g / 2.0;
+            if (IsLogginActive())
+                AddEquationToLog("{6} = {7} = {8} = {5}{9}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", "MEPExtendedConfig3YieldLineMechanismColumnStiffened", "b_cf / 2.0 * (h_0 * (1.0 / s + 1.0 / p_so) + h_1 * (1.0 / p_si) + h_2 * (1.0 / s)) + 2.0 / g * (h_0 * (s + p_so) + h_1 * (p_si + 0.75 * p_b) + h_2 * (s + 0.25 * p_b)) + g / 2.0", $"{b_cf.ToSmartString(DataType.Scalar)} / 2.0 * ({h_0.ToSmartString(DataType.Scalar)} * (1.0 / {s.ToSmartString(DataType.Scalar)} + 1.0 / {p_so.ToSmartString(DataType.Scalar)}) + {h_1.ToSmartString(DataType.Scalar)} * (1.0 / {p_si.ToSmartString(DataType.Scalar)}) + {h_2.ToSmartString(DataType.Scalar)} * (1.0 / {s.ToSmartString(DataType.Scalar)})) + 2.0 / {g.ToSmartString(DataType.Scalar)} * ({h_0.ToSmartString(DataType.Scalar)} * ({s.ToSmartString(DataType.Scalar)} + {p_so.ToSmartString(DataType.Scalar)}) + {h_1.ToSmartString(DataType.Scalar)} * ({p_si.ToSmartString(DataType.Scalar)} + 0.75 * {p_b.ToSmartString(DataType.Scalar)}) + {h_2.ToSmartString(DataType.Scalar)} * ({s.ToSmartString(DataType.Scalar)} + 0.25 * {p_b.ToSmartString(DataType.Scalar)})) + {g.ToSmartString(DataType.Scalar)} / 2.0", result.ToSmartString(DataType.Scalar) }, "DG4 Table 6.7", EQuationPriority.Low);
+            return result;
+        }
+    }
+}

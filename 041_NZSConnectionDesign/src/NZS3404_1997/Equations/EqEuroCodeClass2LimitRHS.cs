@@ -1,0 +1,22 @@
+using System;
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Design;
+using General.Core;
+using MathExtensions;
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+    /// <summary>
+    /// Class 2 limit of an internal part in compression: 38*epsilon.
+    /// </summary>
+    public class EqEuroCodeClass2LimitRHS : EqEquation
+    {
+        public static double Calc(double f_y)
+        {
+            double Result = 38 * Math.Sqrt(235.0 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm / f_y);
+            if (IsLogginActive())
+                AddEquationToLog("38*epsilon = 38 * Sqrt(235.0 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm / f_y) = 38 * Sqrt(235.0 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm / {0}) = {1}", new[] { DoubleExtension.ToSmartString(f_y), DoubleExtension.ToSmartString(Result) }, "EN 1993-1-1 Table 5.2");
+            return Result;
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Design;
+using General.Core;
+using MathExtensions;
+
+namespace NZSConnectionDesign.NZS3404_1997.Equations
+{
+    /// <summary>
+    /// Limit of the RHS chord depth to thickness ratio.
+    /// </summary>
+    public class EqRHSChordMaxDepthToThickness : EqEquation
+    {
+        public static double Calc()
+        {
+            double Result = 35.0;
+            if (IsLogginActive())
+                AddEquationToLog("(d_0/t_0)_max = {0}", new[] { DoubleExtension.ToSmartString(Result) }, "ASI DG25 T.4.1, DG26 T.3.1");
+            return Result;
+        }
+    }
+}
