@@ -112,24 +112,24 @@ namespace AISCConnectionDesign
 		{
 			if(new ArrayList{ConnectionDesignFramework.Database.BoltGrade.A_Inch, ConnectionDesignFramework.Database.BoltGrade.A_Inch, ConnectionDesignFramework.Database.BoltGrade.A_Inch, ConnectionDesignFramework.Database.BoltGrade.A_Inch}.Contains(parameter))
 				return AISCSpecifications.BoltGrade.A_Inch;
-			if(new ArrayList{ConnectionDesignFramework.Database.BoltGrade.A325_Inch, ConnectionDesignFramework.Database.BoltGrade.A325_Inch, ConnectionDesignFramework.Database.BoltGrade.A325_Inch, ConnectionDesignFramework.Database.BoltGrade.A325_Inch}.Contains(parameter))
-				return AISCSpecifications.BoltGrade.A325_Inch;
-			if(new ArrayList{ConnectionDesignFramework.Database.BoltGrade.A490_Inch, ConnectionDesignFramework.Database.BoltGrade.A490_Inch, ConnectionDesignFramework.Database.BoltGrade.A490_Inch, ConnectionDesignFramework.Database.BoltGrade.A490_Inch}.Contains(parameter))
-				return AISCSpecifications.BoltGrade.A490_Inch;
+			if(new ArrayList{ConnectionDesignFramework.Database.BoltGrade.A325, ConnectionDesignFramework.Database.BoltGrade.A325, ConnectionDesignFramework.Database.BoltGrade.A325, ConnectionDesignFramework.Database.BoltGrade.A325}.Contains(parameter))
+				return AISCSpecifications.BoltGrade.A325;
+			if(new ArrayList{ConnectionDesignFramework.Database.BoltGrade.A490, ConnectionDesignFramework.Database.BoltGrade.A490, ConnectionDesignFramework.Database.BoltGrade.A490, ConnectionDesignFramework.Database.BoltGrade.A490}.Contains(parameter))
+				return AISCSpecifications.BoltGrade.A490;
 			// F1554_36 and F1554_55 are returned as A325_Inch, not as a grade of their own.
 			if(new ArrayList{ConnectionDesignFramework.Database.BoltGrade.F1554_36, ConnectionDesignFramework.Database.BoltGrade.F1554_36, ConnectionDesignFramework.Database.BoltGrade.F1554_55, ConnectionDesignFramework.Database.BoltGrade.F1554_55}.Contains(parameter))
-				return AISCSpecifications.BoltGrade.A325_Inch;
+				return AISCSpecifications.BoltGrade.A325;
 			// F1554_105 is returned as A490_Inch.
 			if(new ArrayList{ConnectionDesignFramework.Database.BoltGrade.F1554_105, ConnectionDesignFramework.Database.BoltGrade.F1554_105}.Contains(parameter))
-				return AISCSpecifications.BoltGrade.A490_Inch;
+				return AISCSpecifications.BoltGrade.A490;
 			// These F1554 values are returned as A_Inch.
 			if(new ArrayList{ConnectionDesignFramework.Database.BoltGrade.F1554_GrainA, ConnectionDesignFramework.Database.BoltGrade.F1554_GrainC, ConnectionDesignFramework.Database.BoltGrade.F1554_GrainD, ConnectionDesignFramework.Database.BoltGrade.F1554_GrainA, ConnectionDesignFramework.Database.BoltGrade.F1554_GrainC, ConnectionDesignFramework.Database.BoltGrade.F1554_GrainD}.Contains(parameter))
 				return AISCSpecifications.BoltGrade.A_Inch;
 			// The INCH_ grades below are returned as metric or A588 grades of the library.
 			if(new ArrayList{ConnectionDesignFramework.Database.BoltGrade.INCH_75, ConnectionDesignFramework.Database.BoltGrade.INCH_75}.Contains(parameter))
-				return AISCSpecifications.BoltGrade.A325_Metric;
+				return AISCSpecifications.BoltGrade.A325M;
 			if(new ArrayList{ConnectionDesignFramework.Database.BoltGrade.INCH_90, ConnectionDesignFramework.Database.BoltGrade.INCH_90}.Contains(parameter))
-				return AISCSpecifications.BoltGrade.A490_Metric;
+				return AISCSpecifications.BoltGrade.A490M;
 			if(new ArrayList{ConnectionDesignFramework.Database.BoltGrade.INCH_100, ConnectionDesignFramework.Database.BoltGrade.INCH_100}.Contains(parameter))
 				return AISCSpecifications.BoltGrade.A588_Bolt;
 			throw new ArgumentException();
@@ -143,16 +143,16 @@ namespace AISCConnectionDesign
 		{
 			switch (parameter)
 			{
-				case ConnectionDesignFramework.Database.BoltSlipClass.A:
-				case ConnectionDesignFramework.Database.BoltSlipClass.C:
-				case ConnectionDesignFramework.Database.BoltSlipClass.D:
-				case ConnectionDesignFramework.Database.BoltSlipClass.E:
+				case ConnectionDesignFramework.Database.BoltSlipClass.ClassA:
+				case ConnectionDesignFramework.Database.BoltSlipClass.ClassC:
+				case ConnectionDesignFramework.Database.BoltSlipClass.ClassD:
+				case ConnectionDesignFramework.Database.BoltSlipClass.ClassE:
 				case ConnectionDesignFramework.Database.BoltSlipClass._90:
-					return AISCSpecifications.BoltSlipClass.A;
-				case ConnectionDesignFramework.Database.BoltSlipClass.B:
-					return AISCSpecifications.BoltSlipClass.B;
-				case ConnectionDesignFramework.Database.BoltSlipClass.NotApplicable:
-					return AISCSpecifications.BoltSlipClass.NotApplicable;
+					return AISCSpecifications.BoltSlipClass.ClassA;
+				case ConnectionDesignFramework.Database.BoltSlipClass.ClassB:
+					return AISCSpecifications.BoltSlipClass.ClassB;
+				case ConnectionDesignFramework.Database.BoltSlipClass.ClassNone:
+					return AISCSpecifications.BoltSlipClass.ClassNone;
 			}
 			throw new ArgumentException();
 		}
@@ -163,8 +163,8 @@ namespace AISCConnectionDesign
 			{
 				case ConnectionDesignFramework.Database.BoltThreads.Excluded:
 					return AISCSpecifications.BoltThreads.Excluded;
-				case ConnectionDesignFramework.Database.BoltThreads.Included:
-					return AISCSpecifications.BoltThreads.Included;
+				case ConnectionDesignFramework.Database.BoltThreads.NotExcluded:
+					return AISCSpecifications.BoltThreads.NotExcluded;
 				case ConnectionDesignFramework.Database.BoltThreads.None:
 					return AISCSpecifications.BoltThreads.None;
 			}
@@ -249,12 +249,12 @@ namespace AISCConnectionDesign
 		{
 			switch (parameter)
 			{
-				case SteelFrameConnectionElements.HoleTypes.Long:
-					return AISCSpecifications.HoleTypes.Long;
-				case SteelFrameConnectionElements.HoleTypes.Oversized:
-					return AISCSpecifications.HoleTypes.Oversized;
-				case SteelFrameConnectionElements.HoleTypes.Short:
-					return AISCSpecifications.HoleTypes.Short;
+				case SteelFrameConnectionElements.HoleTypes.LongSlot:
+					return AISCSpecifications.HoleTypes.LongSlot;
+				case SteelFrameConnectionElements.HoleTypes.Oversize:
+					return AISCSpecifications.HoleTypes.Oversize;
+				case SteelFrameConnectionElements.HoleTypes.ShortSlot:
+					return AISCSpecifications.HoleTypes.ShortSlot;
 				case SteelFrameConnectionElements.HoleTypes.StandardDrilled:
 					return AISCSpecifications.HoleTypes.StandardDrilled;
 				case SteelFrameConnectionElements.HoleTypes.StandardPunched:
@@ -321,11 +321,11 @@ namespace AISCConnectionDesign
 					return AISCSpecifications.SectionShapes.C;
 				// The application's tube names are lower case. They map to the library's
 				// capitalised names.
-				case ConnectionDesignFramework.Database.SectionShapes.rectangular_tube:
-					return AISCSpecifications.SectionShapes.Rectangular_Tube;
-				case ConnectionDesignFramework.Database.SectionShapes.round_tube:
-					return AISCSpecifications.SectionShapes.Round_Tube;
-				case ConnectionDesignFramework.Database.SectionShapes.square_tube:
+				case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
+					return AISCSpecifications.SectionShapes.HSS_RECT;
+				case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+					return AISCSpecifications.SectionShapes.HSS_CALVALIN;
+				case ConnectionDesignFramework.Database.SectionShapes.HSSSquare:
 					return AISCSpecifications.SectionShapes.Square_Tube;
 				case ConnectionDesignFramework.Database.SectionShapes.W_shape:
 					return AISCSpecifications.SectionShapes.W_shape;
@@ -387,8 +387,8 @@ namespace AISCConnectionDesign
 		{
 			switch (parameter)
 			{
-				case SteelFrameConnectionElements.UFMMomentAppliedToInterface.Both:
-					return AISCSpecifications.UFMMomentAppliedToInterface.Both;
+				case SteelFrameConnectionElements.UFMMomentAppliedToInterface.ToBoth:
+					return AISCSpecifications.UFMMomentAppliedToInterface.ToBoth;
 				case SteelFrameConnectionElements.UFMMomentAppliedToInterface.None:
 					return AISCSpecifications.UFMMomentAppliedToInterface.None;
 				case SteelFrameConnectionElements.UFMMomentAppliedToInterface.ShearPlate:
@@ -410,10 +410,10 @@ namespace AISCConnectionDesign
 					return AISCSpecifications.WeldType.None;
 				case SteelFrameConnectionElements.WeldTypeDraw.Fillet:
 					return AISCSpecifications.WeldType.Fillet;
-				case SteelFrameConnectionElements.WeldTypeDraw.PJP:
-					return AISCSpecifications.WeldType.PJP;
-				case SteelFrameConnectionElements.WeldTypeDraw.CJP:
-					return AISCSpecifications.WeldType.CJP;
+				case SteelFrameConnectionElements.WeldTypeDraw.PartialPenetration:
+					return AISCSpecifications.WeldType.PartialPenetration;
+				case SteelFrameConnectionElements.WeldTypeDraw.FullPenetration:
+					return AISCSpecifications.WeldType.FullPenetration;
 			}
 			throw new ArgumentException();
 		}

@@ -7,6 +7,7 @@ namespace AISCConnectionDesign
         /// </summary>
         None,
         Rigid,
-        Flexible
+        Flexible,
+        PlateFlangeYielding
     }
 }

@@ -71,5 +71,23 @@ namespace AISCTrussConnectionDesign.Tests
             Assert.Equal(AISCDesignCode.AISC_16_LRFD, first.DesignCode);
             Assert.Equal(AISCDesignCode.AISC_10_ASD, second.DesignCode);
         }
+
+        [Fact]
+        public void TrussLoadsReadEachBranchByItsPlaceRoundTheChord()
+        {
+            // Branches 1..6 run round the chord from upper right to lower right, as the joint's
+            // Has flags do; an orientation that names no single branch reads zero.
+            var cursor = new LoadsCursor();
+            cursor.Add(0, "D");
+            var loads = new TrussDesignLoadsAISC(cursor);
+            loads.Assign(0, "D", 0, 0, 0, 0, 0, 0,
+                11, 12, 13, 21, 22, 23, 31, 32, 33, 41, 42, 43, 51, 52, 53, 61, 62, 63,
+                0, 0, DesignLoadType.Design);
+            cursor.Current = 0;
+            Assert.Equal(11.0, loads.BranchAxial(SteelFrameConnectionElements.BranchOrientation.TopRight));
+            Assert.Equal(32.0, loads.BranchInPlaneMoment(SteelFrameConnectionElements.BranchOrientation.TopLeft));
+            Assert.Equal(63.0, loads.BranchOutOfPlaneMoment(SteelFrameConnectionElements.BranchOrientation.BottomRight));
+            Assert.Equal(0.0, loads.BranchAxial(SteelFrameConnectionElements.BranchOrientation.Top | SteelFrameConnectionElements.BranchOrientation.Bottom));
+        }
     }
 }

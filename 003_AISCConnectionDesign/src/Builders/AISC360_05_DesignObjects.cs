@@ -12,6 +12,7 @@ using AISCSpecifications.AISC341._2010;
 using AISCSpecifications.AISC360._2016;
 using AISCSpecifications.AISC341._2016;
 using AISCSpecifications;
+using WeldGroupList = CSAConnectionDesign.WeldGroupList;
 
 namespace AISCConnectionDesign.Builders
 {

@@ -5,6 +5,7 @@ using AISCConnectionDesign.Connections;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;
 using AISCConnectionDesign.AISC360.Design;
+using SinglePlate = AISCConnectionDesign.AISC360.Design.SinglePlate;
 
 namespace AISCConnectionDesign.Builders
 {

@@ -9,13 +9,13 @@ using Bentley.Structural.Units;
 using AISCConnectionDesign.LanguageStrings;
 using SteelConnectionElements;
 
-using Framework = ConnectionDesignFramework.Framework;
-using Model = ConnectionDesignFramework.Model;
-using Registry = ConnectionDesignFramework.Registry;
-using Joint = ConnectionDesignFramework.Joint;
-
 namespace AISCConnectionDesign.Connections
 {
+  using Framework = ConnectionDesignFramework.Framework;
+  using Model = ConnectionDesignFramework.Model;
+  using Registry = ConnectionDesignFramework.Registry;
+  using Joint = ConnectionDesignFramework.Joint;
+
   [Connection("Bentley.AISC.ThroughPlateBCF", "TP", "ThroughPlateBCF.html", "{5E34BC04-757D-49F1-B170-C68B78161946}")]
   [AISCConnection("Shear", "BeamToColumnFlange", "Through Plate")]
   [ModelAttribute(typeof(Model.IModelJointBeamColumnFlange), typeof(Model.IModelJointDesignSupportBeamMomentAISC))]

@@ -11,6 +11,7 @@ namespace SteelFrameConnectionElements
         PartialPenetration = 2,
         Equal = 3,
         LargerShop = 4,
-        LargerSite = 5
+        LargerSite = 5,
+        FullBevel = 6
     }
 }

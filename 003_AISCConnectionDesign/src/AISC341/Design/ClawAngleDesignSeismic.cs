@@ -8,6 +8,7 @@ using SteelFrameConnectionElements.Optimization;
 
 namespace AISCConnectionDesign.AISC341.Design
 {
+    using Loads = AISCConnectionDesign.Loads;
     /// <summary>
     /// Claw angle brace connection design that swaps in expected material strengths for block shear
     /// on the brace when the braced frame is not an OCBF.

@@ -4,6 +4,7 @@ using AISCConnectionDesign.AISC341.DesignCode;
 
 namespace AISCConnectionDesign.AISC341.Design
 {
+    using Loads = AISCConnectionDesign.Loads;
     /// <summary>
     /// Clase que efectúa diseño de placas de empalme.
     /// </summary>

@@ -3,6 +3,7 @@ using AISCConnectionDesign.AISC360.DesignCode;
 using AISCConnectionDesign.Design;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.Design;
+using WeldGroupList = CSAConnectionDesign.WeldGroupList;
 
 // ReSharper disable once CheckNamespace
 namespace AISCConnectionDesign.AISC341.DesignCode

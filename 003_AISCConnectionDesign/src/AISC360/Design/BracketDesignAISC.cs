@@ -16,6 +16,7 @@ using SteelFrameConnectionElements.Warnings;
 
 namespace AISCConnectionDesign.AISC360.Design
 {
+    using Loads = AISCConnectionDesign.Loads;
     public class BracketDesignAISC : IDesign, IDesignReport
     {
         readonly TBracketConnector mConnector;

@@ -33,7 +33,7 @@ namespace AISCConnectionDesign.AISC360.Design
         private readonly JointType m_supportPositionType;
         private readonly ConnectionTypes m_supportConnectionType;
         private readonly double m_width;
-        private SlotsAdequacyCalculator2 m_slotsAdequacyCalculator = null;
+        private SlotsAdequacyCalculator m_slotsAdequacyCalculator = null;
         #endregion
         #region Constructors
         public SupportBeamWarnings2(object owner, ConnectionDesigner designer,
@@ -52,7 +52,7 @@ namespace AISCConnectionDesign.AISC360.Design
             m_limits = limits;
             m_supportPositionType = supportPositionType;
             m_width = supportWidth;
-            m_slotsAdequacyCalculator = new SlotsAdequacyCalculator2(supportPositionType, slotsHoleAdecuacy);
+            m_slotsAdequacyCalculator = new SlotsAdequacyCalculator(supportPositionType, slotsHoleAdecuacy);
             m_supportConnectionType = supportConnectionType;
         }
         #endregion

@@ -5,6 +5,9 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Plates;
+using WeldGroupList = CSAConnectionDesign.WeldGroupList;
+using TWeldGroup = CSAConnectionDesign.TWeldGroup;
+using RWeldArrange = CSAConnectionDesign.RWeldArrange;
 
 namespace AISCConnectionDesign.AISC360.DesignCode
 {
@@ -630,7 +633,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
             // tfTop or tfBot. Any position other than Top reads the bottom flange.
             if ((MemberSection.Shape == SectionShapes.I) || (MemberSection.Shape == SectionShapes.I))
             {
-                if (flangePosition == BuiltUpIFlangePosition.Top)
+                if (flangePosition == BuiltUpIFlangePosition.TopFlange)
                     FlangeThickness = MemberSection.tfTop;
                 else
                     FlangeThickness = MemberSection.tfBot;
@@ -708,6 +711,15 @@ namespace AISCConnectionDesign.AISC360.DesignCode
             return isFlangePlateConnectionExists == false && isWebPlateConnectionExists == true && webPlateConnectionType == ConnectionTypes.DirectlyWelded;
         }
 
+        private bool IsDirectlyBoltedConnection(bool isFlangePlateConnectionExists, bool isWebPlateConnectionExists, ConnectionTypes webPlateConnectionType, SectionShapes memberSectionShape)
+        {
+            // Directly bolted: no flange plate, and a bolted web plate on a T, L, 2L, C or 2C member
+            // (the shapes bolted through one web or leg).
+            return isFlangePlateConnectionExists == false && isWebPlateConnectionExists == true && webPlateConnectionType == ConnectionTypes.Bolted
+                && (memberSectionShape == SectionShapes.T || memberSectionShape == SectionShapes.L || memberSectionShape == SectionShapes.T2L
+                    || memberSectionShape == SectionShapes.C || memberSectionShape == SectionShapes.I2C);
+        }
+
         protected WeldGroupList GetWeldGroupList()
         {
             return FWeldGroupList;
@@ -724,8 +736,8 @@ namespace AISCConnectionDesign.AISC360.DesignCode
                               WebPlate != null && WebPlate.PlateType == ConnectionTypes.BoltedEndPlate ? WebPlate.Bolt.Diameter : 0,
                               FlangePlate != null ? FlangePlate.HoleType : HoleTypes.Standard,
                               WebPlate != null ? WebPlate.HoleType : HoleTypes.Standard,
-                              FlangePlate != null ? FlangePlate.VertSlot : SlotDirection.Hor,
-                              WebPlate != null ? WebPlate.VertSlot : SlotDirection.Hor,
+                              FlangePlate != null ? FlangePlate.VertSlot : SlotDirection.Horizontal,
+                              WebPlate != null ? WebPlate.VertSlot : SlotDirection.Horizontal,
                               FlangePlate != null ? FlangePlate.ncol : 0, FlangePlate != null ? FlangePlate.nrow : 0,
                               WebPlate != null ? WebPlate.ncol : 0, WebPlate != null ? WebPlate.nrow : 0,
                               MemberSection.Shape == SectionShapes.I || MemberSection.Shape == SectionShapes.T || MemberSection.Shape == SectionShapes.C || MemberSection.Shape == SectionShapes.I ? MemberSection.tf : MemberSection.tfTop,

@@ -7,6 +7,7 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Database;
 using AISCSpecifications.AISC360;
 using MathExtensions;
+using WeldGroupList = CSAConnectionDesign.WeldGroupList;
 
 namespace AISCConnectionDesign.AISC360.DesignCode
 {
@@ -64,7 +65,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
       {
         return calculatedArea;
       }
-      if ((new ArrayList() { SectionShapes.HSSRect, SectionShapes.HSS_CALVALIN }.Contains(memberSectionShape)))
+      if ((new ArrayList() { SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN }.Contains(memberSectionShape)))
       {
         // Rectangular and round HSS take the slotted-end net area using the cut length and wall
         // thickness.
@@ -88,11 +89,11 @@ namespace AISCConnectionDesign.AISC360.DesignCode
         double Af = 0;
         double Aw = 0;
         //Plate Bolted AISC 360-10 Section B4.3(b)
-        if (isFlangePlateConnectionExists && flangePlateConnectionType == ConnectionTypes.BOLTED)
+        if (isFlangePlateConnectionExists && flangePlateConnectionType == ConnectionTypes.Bolted)
         {
           Af = m_specifications.BoltHolesAreaOnFlanges(flangePlateNcol, GetFlangeThickness(MemberSection, flangePosition), GetAreaReduction(flangePlateBoltDiameter, flangePlateHoleType, false, flangePlateSlotDirection), GetNroOfLegs(memberSectionShape, flangeSectionShape));
         }
-        if (isWebPlateConnectionExists && webPlateConnectionType == ConnectionTypes.BOLTED)
+        if (isWebPlateConnectionExists && webPlateConnectionType == ConnectionTypes.Bolted)
         {
           Aw = m_specifications.BoltHolesAreaOnWeb(webPlateNcol, GetWebThickness(MemberSection), GetAreaReduction(webPlateBoltDiameter, webPlateHoleType, false, webPlateSlotDirection));
         }
@@ -102,13 +103,13 @@ namespace AISCConnectionDesign.AISC360.DesignCode
           return m_specifications.BraceSimplifiedNetArea(calculatedArea, Af, Aw);
         }
         double NonStaggeredBoltedArea = Af + Aw;
-        if (isFlangePlateConnectionExists & isWebPlateConnectionExists && flangePlateConnectionType == ConnectionTypes.BOLTED && webPlateConnectionType == ConnectionTypes.BOLTED)
+        if (isFlangePlateConnectionExists & isWebPlateConnectionExists && flangePlateConnectionType == ConnectionTypes.Bolted && webPlateConnectionType == ConnectionTypes.Bolted)
         {
           // The difference in fastened length between flange and web plates is the stagger s used
           // in the s²/(4g)-type terms. It can be negative.
           double staggeredLength = flangePlateFastenedLength - webPlateFastenedLength;
           //I Sections
-          if ((memberSectionShape == SectionShapes.SteelI))
+          if ((memberSectionShape == SectionShapes.I))
           {
             // Gauge from the web bolt line to the top flange; the next line gives the same for the
             // bottom flange, since the flanges may differ.
@@ -116,7 +117,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
             double hfwp = Depth / 2 - webPlateWidth / 2 + webPlateLeh - memberSectionTfBot;
             double lf = (CutLength + 2 * flangePlateLength - 2 * flangePlateLeh) / 2;
             double hp = hfwb + hfwp + lf;
-            Uwb = NonStaggeredBoltedArea - (GetNroOfLegs(memberSectionShape, flangeSectionShape) * staggeredLength * staggeredLength / 2 / hp * ((memberSectionTfTop * lf) + (memberSectionTw * hfwb / ((flangeSectionShape == SectionShapes.CChannel) ? 1 : 2))) / hp + GetNroOfLegs(memberSectionShape, flangeSectionShape) * staggeredLength * staggeredLength / 2 / hp * ((memberSectionTfBot * lf) + (memberSectionTw * hfwp / ((flangeSectionShape == SectionShapes.CChannel) ? 1 : 2))) / hp);
+            Uwb = NonStaggeredBoltedArea - (GetNroOfLegs(memberSectionShape, flangeSectionShape) * staggeredLength * staggeredLength / 2 / hp * ((memberSectionTfTop * lf) + (memberSectionTw * hfwb / ((flangeSectionShape == SectionShapes.C) ? 1 : 2))) / hp + GetNroOfLegs(memberSectionShape, flangeSectionShape) * staggeredLength * staggeredLength / 2 / hp * ((memberSectionTfBot * lf) + (memberSectionTw * hfwp / ((flangeSectionShape == SectionShapes.C) ? 1 : 2))) / hp);
           }
           else
           {
@@ -126,7 +127,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
             double hp = hfw + lf;
             // Single-flange profiles have one flange path, so s²/4 is used instead of two s²/2
             // terms.
-            Uwb = NonStaggeredBoltedArea - GetNroOfLegs(memberSectionShape, flangeSectionShape) * staggeredLength * staggeredLength / 4 / hp * ((memberSectionTf * lf) + (memberSectionTw * hfw / ((flangeSectionShape == SectionShapes.CChannel) ? 1 : 2))) / hp;
+            Uwb = NonStaggeredBoltedArea - GetNroOfLegs(memberSectionShape, flangeSectionShape) * staggeredLength * staggeredLength / 4 / hp * ((memberSectionTf * lf) + (memberSectionTw * hfw / ((flangeSectionShape == SectionShapes.C) ? 1 : 2))) / hp;
           }
           // When the flange plates are at least as long as the web plates, part of the flange
           // axial load is carried by the extra flange rows. Otherwise the extra web rows carry

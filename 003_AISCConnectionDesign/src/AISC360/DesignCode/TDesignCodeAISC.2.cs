@@ -455,7 +455,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 			double lNetArea = GetNetArea(MemberSection, Material, CutLength,
 									FlangePlate, WebPlate, FlangeAxial, WebAxial,
 									Area, Depth, ConsiderStaggeredBoltsBraceFlangeAndWeb,
-									BuiltUpIFlangePosition.notAplicable);
+									BuiltUpIFlangePosition.None);
 
 			//Shear lag factor
 			double lShearLagFactor = GetShearLagFactor(MemberSection, FlangePlate, WebPlate,
@@ -541,7 +541,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 									webNrow, memberSection.tf, memberSection.tfTop, memberSection.tfBot, memberSection.tw,
 									webPlateWidth, webPlateLeh, flangePlateLength, flangePlateLeh, cutLength,
 									FlangeAxial, WebAxial, area, Depth, webPlateFastenedLength, flangePlateFastenedLength,
-									ConsiderStaggeredBoltsBraceFlangeAndWeb, BuiltUpIFlangePosition.notAplicable);
+									ConsiderStaggeredBoltsBraceFlangeAndWeb, BuiltUpIFlangePosition.None);
 
 			//Shear lag factor
 			double lShearLagFactor = GetShearLagFactor(webPlateConnectionExists, flangePlateConnectionExists,
@@ -632,8 +632,8 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 					(WebPlate != null ? WebPlate.FastedLength : 0.0f), MemberSection.d,
 					(MemberSection.Shape == SectionShapes.Builtup ? MemberSection.bfTop : MemberSection.bf),
 					(MemberSection.Shape == SectionShapes.Builtup ? MemberSection.bfBot : MemberSection.bf),
-					(MemberSection.Shape == SectionShapes.Builtup || MemberSection.Shape == SectionShapes.I_shape
-					|| MemberSection.Shape == SectionShapes.boxed || MemberSection.Shape == SectionShapes.channel ? MemberSection.tw : MemberSection.t),
+					(MemberSection.Shape == SectionShapes.Builtup || MemberSection.Shape == SectionShapes.I
+					|| MemberSection.Shape == SectionShapes.boxed || MemberSection.Shape == SectionShapes.C ? MemberSection.tw : MemberSection.t),
 					(MemberSection.Shape == SectionShapes.Builtup ? MemberSection.tfTop : MemberSection.tf),
 					(MemberSection.Shape == SectionShapes.Builtup ? MemberSection.tfBot : MemberSection.tf),
 					MemberSection.b, MemberSection.a, MemberSection.d, InPlaneDepth, OutOfPlaneDepth, 
@@ -685,28 +685,28 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 			switch (braceSectionShape)
 			{
 				case SectionShapes.Builtup:
-				case SectionShapes.I_shape:
+				case SectionShapes.I:
 					return GetShearLagFactorForIandT(flangePlateConnectionExists, webPlateConnectionExists, braceSectionShape, 
 						flangeFastenedLength, webFastenedLength, braceDepth, braceBfTop, braceBfBot, braceTw, braceTfTop, braceTfBot,
 						flangeNrow, webNrow, Area, NetArea, Ar, Xr);
-				case SectionShapes.angle:
-				case SectionShapes.T_shape:
+				case SectionShapes.L:
+				case SectionShapes.T:
 					return GetShearLagFactorForLandT2L(webPlateConnectionExists, webFastenedLength, 
 						braceSectionShape, webConnectionType, webNrow, braceInPlaneDepth,
 						braceOutOfPlaneDepth, braceTw, Ar, Xr, NetArea,
 						HeelWeldLength, ToeWeldLength);
-				case SectionShapes.channel:
+				case SectionShapes.C:
 				case SectionShapes.boxed:
 					return GetShearLagFactorForCandI2C(webPlateConnectionExists,
 						webConnectionType, braceDepth, braceTfTop, braceTw, braceBfTop, webFastenedLength,
 						NetArea, Xr, Ar, HeelWeldLength, ToeWeldLength);
-				case SectionShapes.HSS_Rectangular:
+				case SectionShapes.HSS_RECT:
 					return GetShearLagFactorForHSS_RECT(webPlateConnectionExists,
 						braceWidth, braceHeight, webFastenedLength, NetArea, Xr, Ar, braceOutOfPlaneDepth, CutLength);
-				case SectionShapes.HSS_Circular:
+				case SectionShapes.HSS_CALVALIN:
 					return GetShearLagFactorForHSS_CALVALIN(webPlateConnectionExists, braceDiameter,
 						webFastenedLength, NetArea, Xr, Ar, CutLength);
-				case SectionShapes.rectangular:
+				case SectionShapes.Rectangular:
 					return m_specifications.ShearLagFactorCaseI();
 				default:
 					throw new System.ArgumentException("Invalid section type");
@@ -746,7 +746,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 				case HollowSectionEndConnectionType.crushedAndWelded:
 					switch (shape)
 					{
-						case SectionShapes.HSS_Rectangular:
+						case SectionShapes.HSS_RECT:
 							lX = m_specifications.ShearLagCaseVIaXbar(outOfPlaneWidth, inPlaneDepth);
 							// Cas F
 							if (Aref > MathEx.ZERO * GlobalUnitSystem.Area.Inch2)
@@ -754,7 +754,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 								lX = (lX * Anet + Xref * Aref) / (Anet + Aref) - cutLength / 2;
 							}
 							return m_specifications.ShearLagFactorCaseII(lX, lCasoI);
-						case SectionShapes.HSS_Circular:
+						case SectionShapes.HSS_CALVALIN:
 							if (Aref < MathEx.ZERO * GlobalUnitSystem.Area.Inch2)
 							{
 								lX = inPlaneDepth / System.Math.PI;
@@ -766,7 +766,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 							throw new System.ArgumentException(
 								"Invalid section shape for this connection type");
 					}
-				case HollowSectionEndConnectionType.flattened:
+				case HollowSectionEndConnectionType.Flattened:
 					lX = t;
 					return m_specifications.ShearLagFactorCaseII(lX, boltedConnectionLength);
 				default:
@@ -958,7 +958,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 			double HeelWeldLength, double ToeWeldLength)
 		{
 			double lX = 0;
-			if (braceSectionShape == SectionShapes.angle && webConnectionType == ConnectionTypes.regular)
+			if (braceSectionShape == SectionShapes.L && webConnectionType == ConnectionTypes.regular)
 			{
 				lX = m_specifications.ShearLagFactorCaseVIII((double)webBoltNrow);
 			}

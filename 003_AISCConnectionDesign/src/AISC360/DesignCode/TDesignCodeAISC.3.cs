@@ -114,7 +114,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
                     return MathEx.IsGreaterOrEqualThan(connectionLength,
                         braceRotated ? outOfPlaneWidth : inPlaneDepth);
 
-                case SectionShapes.HSS_ROUND:
+                case SectionShapes.HSS_CALVALIN:
                     // A round tube has no orientation, so rotation does not matter and only the
                     // diameter (passed as inPlaneDepth) is checked.
                     return MathEx.IsGreaterOrEqualThan(connectionLength, inPlaneDepth);
@@ -138,7 +138,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
                     return MathEx.IsGreaterOrEqualThan(ConnectionLength,
                         braceRotated ? MemberSection.b : MemberSection.a);
 
-                case SectionShapes.HSS_ROUND:
+                case SectionShapes.HSS_CALVALIN:
                     return MathEx.IsGreaterOrEqualThan(ConnectionLength,
                         MemberSection.d);
 

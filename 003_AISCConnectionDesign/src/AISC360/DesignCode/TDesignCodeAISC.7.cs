@@ -97,7 +97,6 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 				case SectionShapes.S:
 				case SectionShapes.WOrHP:
 				case SectionShapes.C:
-				case SectionShapes.C:
 				case SectionShapes.M:
 					// An internal block needs at least two bolt rows to have a tension face
 					// between them. With a single row the inside areas keep their zero values.
@@ -149,7 +148,6 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 				// so the rupture is evaluated on zero areas.
 				case SectionShapes.C:
 				case SectionShapes.S:
-				case SectionShapes.C:
 				case SectionShapes.M:
 					return BlockShearRupture(AntIn, AgvIn, AnvIn, 1, Plate.Material.Fu, Plate.Material.Fy,
 					                         ConnectorNumber);

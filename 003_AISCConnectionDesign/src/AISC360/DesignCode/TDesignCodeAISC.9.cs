@@ -5,6 +5,7 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Plates;
 using System;
 using WeldGroupType = AISCSpecifications.WeldGroupType;
+using RWeldArrange = CSAConnectionDesign.RWeldArrange;
 
 namespace AISCConnectionDesign.AISC360.DesignCode
 {

@@ -4,6 +4,7 @@ using ConnectionDesignFramework;
 using AISCSpecifications.AISC360;
 using MathExtensions;
 using SteelFrameConnectionElements;
+using WeldGroupList = CSAConnectionDesign.WeldGroupList;
 namespace AISCConnectionDesign.AISC360.DesignCode
 {
     public partial class TDesignCodeAISC : DesignCodeBase
@@ -16,10 +17,8 @@ namespace AISCConnectionDesign.AISC360.DesignCode
         /// type enums are converted to the specification's own types at each call. The unit type is
         /// handed to the base class.
         /// </summary>
-        public TDesignCodeAISC(StrUnitType unitType) : base(unitType)
-        {          
-            m_specifications = new SpecificationAISC();
-        }
+        // The constructor is TDesignCodeAISC(WeldGroupList, SpecificationAISC) in TDesignCodeAISC.11.cs (the one
+        // AISC360_05_DesignObjects calls); a form taking StrUnitType (declared nowhere, no DesignCodeBase constructor) stood here.
         #region Steel design parametes
         /// <summary>
         /// Reports Base Plate Area

@@ -326,17 +326,17 @@ namespace AISCTrussConnectionDesign.Loads
         {
             switch (BraceIndex)
             {
-                case BranchOrientation.One:
+                case BranchOrientation.TopRight:
                     return Branch1Axial;
-                case BranchOrientation.Two:
+                case BranchOrientation.Top:
                     return Branch2Axial;
-                case BranchOrientation.Three:
+                case BranchOrientation.TopLeft:
                     return Branch3Axial;
-                case BranchOrientation.Four:
+                case BranchOrientation.BottomLeft:
                     return Branch4Axial;
-                case BranchOrientation.Five:
+                case BranchOrientation.Bottom:
                     return Branch5Axial;
-                case BranchOrientation.Six:
+                case BranchOrientation.BottomRight:
                     return Branch6Axial;
                 // Unlisted orientations give zero rather than an exception.
                 default:
@@ -351,17 +351,17 @@ namespace AISCTrussConnectionDesign.Loads
         {
             switch (BraceIndex)
             {
-                case BranchOrientation.One:
+                case BranchOrientation.TopRight:
                     return Branch1InPlaneMoment;
-                case BranchOrientation.Two:
+                case BranchOrientation.Top:
                     return Branch2InPlaneMoment;
-                case BranchOrientation.Three:
+                case BranchOrientation.TopLeft:
                     return Branch3InPlaneMoment;
-                case BranchOrientation.Four:
+                case BranchOrientation.BottomLeft:
                     return Branch4InPlaneMoment;
-                case BranchOrientation.Five:
+                case BranchOrientation.Bottom:
                     return Branch5InPlaneMoment;
-                case BranchOrientation.Six:
+                case BranchOrientation.BottomRight:
                     return Branch6InPlaneMoment;
                 default:
                     return 0.0;
@@ -375,17 +375,17 @@ namespace AISCTrussConnectionDesign.Loads
         {
             switch (BraceIndex)
             {
-                case BranchOrientation.One:
+                case BranchOrientation.TopRight:
                     return Branch1OutOfPlaneMoment;
-                case BranchOrientation.Two:
+                case BranchOrientation.Top:
                     return Branch2OutOfPlaneMoment;
-                case BranchOrientation.Three:
+                case BranchOrientation.TopLeft:
                     return Branch3OutOfPlaneMoment;
-                case BranchOrientation.Four:
+                case BranchOrientation.BottomLeft:
                     return Branch4OutOfPlaneMoment;
-                case BranchOrientation.Five:
+                case BranchOrientation.Bottom:
                     return Branch5OutOfPlaneMoment;
-                case BranchOrientation.Six:
+                case BranchOrientation.BottomRight:
                     return Branch6OutOfPlaneMoment;
                 default:
                     return 0.0;

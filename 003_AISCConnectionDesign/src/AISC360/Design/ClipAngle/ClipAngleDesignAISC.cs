@@ -17,6 +17,7 @@ using AISCConnectionDesign.Design;
 using AISCConnectionDesign.Loads;
 using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
+using GetBooleanDelegate = ConnectionDesignFramework.GetBooleanDelegate;
 
 namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 {

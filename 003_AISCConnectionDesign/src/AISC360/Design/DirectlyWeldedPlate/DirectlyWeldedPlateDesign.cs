@@ -11,6 +11,7 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Plates;
+using JetBrains.Annotations;
 
 namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
 {

@@ -17,6 +17,7 @@ using AISCConnectionDesign.LanguageStrings;
 
 namespace AISCConnectionDesign.AISC360.Design.EndPlateBS
 {
+    using Loads = AISCConnectionDesign.Loads;
     class EndPlateBSDesign : IDesign, IDesignReport, IOptimizationNotification
     {
         #region Fields

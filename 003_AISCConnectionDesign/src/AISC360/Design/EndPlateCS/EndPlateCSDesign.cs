@@ -13,6 +13,7 @@ using Bentley.Structural.Units;
 
 namespace AISCConnectionDesign.AISC360.Design.EndPlateCS
 {
+    using Loads = AISCConnectionDesign.Loads;
     /// <summary>
     /// Tension end-plate column splice between two hollow sections; the optimizer mutates the m_
     /// fields in the Optimization region, so every check and capacity reads the current trial

@@ -8,6 +8,7 @@ using System;
 
 namespace AISCConnectionDesign.AISC360.Design.FlangePlate
 {
+    using Loads = AISCConnectionDesign.Loads;
     public class FlangePlateDesignBaseAISC : ConnectionDesignFramework.Framework.IDesign, IDesignReport, 
         ConnectionDesignFramework.Framework.IOptimizationNotification
     {

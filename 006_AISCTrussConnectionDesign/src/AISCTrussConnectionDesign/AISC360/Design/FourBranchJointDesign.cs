@@ -290,7 +290,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                                 // load sets. An overlapped pair shares one combined
                                                 // load set.
                                                 case ConnectionType.K:
-                                                    if (GetCalculatedAdjacentConfiuration12() == AdjacentBranchConfiguration.Gap)
+                                                    if (GetCalculatedAdjacentConfiuration12() == AdjacentBranchConfiguration.Gapped)
                                                     {
                                                         if(branch1Results != null)
                                                         {
@@ -332,7 +332,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                                         m_kOverlappedLoadValid12 = true;
                                                     }
 
-                                                    if (GetCalculatedAdjacentConfiuration34() == AdjacentBranchConfiguration.Gap)
+                                                    if (GetCalculatedAdjacentConfiuration34() == AdjacentBranchConfiguration.Gapped)
                                                     {
                                                         if(branch3Results != null)
                                                         {
@@ -514,10 +514,10 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         {
             if (gap.IsLessThan(-DesignCodeAISC.ToleranceForLengths()))
             {
-                return AdjacentBranchConfiguration.Overlap;
+                return AdjacentBranchConfiguration.Overlapped;
             }
 
-            return AdjacentBranchConfiguration.Gap;
+            return AdjacentBranchConfiguration.Gapped;
         }
 
         AdjacentBranchConfiguration GetCalculatedAdjacentConfiuration12()

@@ -404,9 +404,9 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             // as a gap, so tiny numerical overlaps do not switch the joint to overlapped design.
             if (overlap.IsLessThan(DesignCodeAISC.ToleranceForLengths()))
             {
-                return AdjacentBranchConfiguration.KGap;
+                return AdjacentBranchConfiguration.Gapped;
             }
-            return AdjacentBranchConfiguration.KOverlapped;
+            return AdjacentBranchConfiguration.Overlapped;
         }
 
         /// <summary>
@@ -515,9 +515,9 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                         //Assign the loads to associate based on type
                         foreach (var connectionResult in connectionResults)
                         {
-                            var branch1Results = GetBranchResults(connectionResult, BranchNumber.First);
-                            var branch2Results = GetBranchResults(connectionResult, BranchNumber.Second);
-                            var branch3Results = GetBranchResults(connectionResult, BranchNumber.Third);
+                            var branch1Results = GetBranchResults(connectionResult, BranchNumber.Branch1);
+                            var branch2Results = GetBranchResults(connectionResult, BranchNumber.Branch2);
+                            var branch3Results = GetBranchResults(connectionResult, BranchNumber.Branch3);
 
                             switch (connectionResult.ConnectionType)
                             {
@@ -530,7 +530,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                         // the user eccentricity, not on the load combination, so
                                         // every combination takes the same branch of this test for
                                         // a given pair.
-                                        if (GetCalculatedAdjacentConfiuration12() == AdjacentBranchConfiguration.KGap)
+                                        if (GetCalculatedAdjacentConfiuration12() == AdjacentBranchConfiguration.Gapped)
                                         {
                                             if (branch1Results != null)
                                             {
@@ -572,7 +572,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                     //K-gap branches 1 and 3.
                                     if (HasBraces1And3(connectionResult))
                                     {
-                                        if (GetCalculatedAdjacentConfiuration13() == AdjacentBranchConfiguration.KGap)
+                                        if (GetCalculatedAdjacentConfiuration13() == AdjacentBranchConfiguration.Gapped)
                                         {
                                             if (branch1Results != null)
                                             {
@@ -612,7 +612,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                     //K-gap branches 2 and 3.
                                     if (HasBraces2And3(connectionResult))
                                     {
-                                        if (GetCalculatedAdjacentConfiuration23() == AdjacentBranchConfiguration.KGap)
+                                        if (GetCalculatedAdjacentConfiuration23() == AdjacentBranchConfiguration.Gapped)
                                         {
                                             if (branch2Results != null)
                                             {
@@ -699,7 +699,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// <returns> True, if branches 1 and 2 are present in joint result, false if not.</returns>
         private bool HasBraces1And2(IConnectionResult connectionResult)
         {
-            return HasBranch(connectionResult, BranchNumber.First) && HasBranch(connectionResult, BranchNumber.Second);
+            return HasBranch(connectionResult, BranchNumber.Branch1) && HasBranch(connectionResult, BranchNumber.Branch2);
         }
 
         /// <summary>
@@ -709,7 +709,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// <returns> True, if branches 1 and 3 are present in joint result, false if not.</returns>
         private bool HasBraces1And3(IConnectionResult connectionResult)
         {
-            return HasBranch(connectionResult, BranchNumber.First) && HasBranch(connectionResult, BranchNumber.Third);
+            return HasBranch(connectionResult, BranchNumber.Branch1) && HasBranch(connectionResult, BranchNumber.Branch3);
         }
 
         /// <summary>
@@ -719,7 +719,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// <returns> True, if branches 2 and 3 are present in joint result, false if not.</returns>
         private bool HasBraces2And3(IConnectionResult connectionResult)
         {
-            return HasBranch(connectionResult, BranchNumber.Second) && HasBranch(connectionResult, BranchNumber.Third);
+            return HasBranch(connectionResult, BranchNumber.Branch2) && HasBranch(connectionResult, BranchNumber.Branch3);
         }
 
         #endregion

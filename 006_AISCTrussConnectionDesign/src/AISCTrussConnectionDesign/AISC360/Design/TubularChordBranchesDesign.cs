@@ -32,16 +32,16 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         {
             switch(branchOrientation)
             {
-                case BranchOrientation.LeftUp:
+                case BranchOrientation.TopLeft:
                     return LanguageReport.Branch1Number;
 
-                case BranchOrientation.RightUp:
+                case BranchOrientation.TopRight:
                     return LanguageReport.Branch2Number;
 
-                case BranchOrientation.LeftDown:
+                case BranchOrientation.BottomLeft:
                     return LanguageReport.Branch3Number;
 
-                case BranchOrientation.RightDown:
+                case BranchOrientation.BottomRight:
                     return LanguageReport.Branch4Number;
 
                 case BranchOrientation.Left:
@@ -83,7 +83,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         {
             // Thickness throws for shapes other than HSS, so this check only works on a tubular
             // chord.
-            double weldSize = m_designCode.MinimumDofFilletWelds(m_chord.Thickness);
+            int weldSize = m_designCode.MinimumDofFilletWelds(m_chord.Thickness);
             return new SmallDimensionCheckConstrains(WeldSize, DesignCodeAISC.WeldDToWeldSize(weldSize), null);
         }
 

@@ -601,7 +601,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             m_designer.ReportBegin(EParagraphType.SmallTitle, LanguageReport.Weld);
             try
             {
-                m_designer.ReportCheck(LanguageReport.WeldSize, CheckWeldSize, IntDataType.WeldSize);
+                m_designer.ReportCheck(LanguageReport.WeldSize, CheckWeldSize, IntDataType.WeldD);
 
             }
             finally

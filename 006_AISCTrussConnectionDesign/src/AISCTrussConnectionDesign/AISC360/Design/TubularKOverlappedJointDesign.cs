@@ -258,11 +258,11 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             }
             switch (m_connectedFaceBranch1)
             {
-                case ChordConnectedFaceLocation.TopFace:
+                case ChordConnectedFaceLocation.Top:
                     // A strictly positive fibre stress counts as tension, so zero stress is
                     // treated as compression.
                     return stressTopFibre > 0.0;
-                case ChordConnectedFaceLocation.BottomFace:
+                case ChordConnectedFaceLocation.Bottom:
                     return stressBottomFibre > 0.0;
                 default:
                     throw new ArgumentException();
@@ -921,7 +921,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             m_designer.ReportBegin(EParagraphType.SubHeader, LanguageStrings.LanguageReport.Weld);
             try
             {
-                m_designer.ReportCheck(LanguageStrings.LanguageReport.WeldSize, CheckWeldSize, IntDataType.Sixteenths);
+                m_designer.ReportCheck(LanguageStrings.LanguageReport.WeldSize, CheckWeldSize, IntDataType.WeldD);
             }
             finally
             {

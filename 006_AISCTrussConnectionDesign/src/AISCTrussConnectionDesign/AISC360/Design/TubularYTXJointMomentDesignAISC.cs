@@ -294,9 +294,9 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             // tension, so zero stress counts as compression.
             switch (m_connectedFace)
             {
-                case ChordConnectedFaceLocation.TopFibre:
+                case ChordConnectedFaceLocation.Top:
                     return topFibreStress > 0;
-                case ChordConnectedFaceLocation.BottomFibre:
+                case ChordConnectedFaceLocation.Bottom:
                     return bottomFibreStress > 0;
                 default:
                     // Only top and bottom faces are handled. Any other face value throws.

@@ -212,8 +212,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                         // Either result can be null when the classifier gave no share of this
                         // connection type to that branch. Each case below assigns only the
                         // branches that have a result.
-                        BranchResults? branchResults1 = GetBranchResults(classifiedResult, BranchNumber.First);
-                        BranchResults? branchResults2 = GetBranchResults(classifiedResult, BranchNumber.Second);
+                        BranchResults? branchResults1 = GetBranchResults(classifiedResult, BranchNumber.Branch1);
+                        BranchResults? branchResults2 = GetBranchResults(classifiedResult, BranchNumber.Branch2);
 
                         switch (classifiedResult.ConnectionType)
                         {
@@ -374,12 +374,12 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// </summary>
         private bool AreBranchesOpposite()
         {
-            bool opposite = m_branch1Orientation == BranchOrientation.LeftDown && 
-                                         m_branch2Orientation == BranchOrientation.RightUp;
+            bool opposite = m_branch1Orientation == BranchOrientation.BottomLeft && 
+                                         m_branch2Orientation == BranchOrientation.TopRight;
             bool horizOpposite = m_branch1Orientation == BranchOrientation.Left && 
                                  m_branch2Orientation == BranchOrientation.Right;
-            bool vertUpOpposite = m_branch1Orientation == BranchOrientation.Down && 
-                                  m_branch2Orientation == BranchOrientation.Up;
+            bool vertUpOpposite = m_branch1Orientation == BranchOrientation.Bottom && 
+                                  m_branch2Orientation == BranchOrientation.Top;
             // This term reads the current load case, so the answer can change from case to case.
             bool typeKZeroProjectedForceOpposite = KJointWithOneZeroAxialMember() && 
                                                    Math.Abs(m_loads.JointLoadVert).IsGreaterThan(DesignCodeAISC.ToleranceForForces());
@@ -420,8 +420,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// </summary>
         private bool BranchesCreateProjectedGap()
         {
-            bool leftDownRightUp = m_branch1Orientation == BranchOrientation.LeftDown && m_branch2Orientation == BranchOrientation.RightUp;
-            bool downUp = m_branch1Orientation == BranchOrientation.Down && m_branch2Orientation == BranchOrientation.Up;
+            bool leftDownRightUp = m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.TopRight;
+            bool downUp = m_branch1Orientation == BranchOrientation.Bottom && m_branch2Orientation == BranchOrientation.Top;
             bool creatingProjectedGap = GetProjectedDistanceBetweenBranchTips().IsGreaterThan(DesignCodeAISC.ToleranceForLengths());
             return (leftDownRightUp || downUp) && creatingProjectedGap;
         }
@@ -627,31 +627,31 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// </summary>
         private TubularMemberDesignInfo GetOverlappedBranch()
         {
-            if (m_branch1Orientation == BranchOrientation.LeftDown && m_branch2Orientation == BranchOrientation.Left)
+            if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.Left)
             {
                 return m_branch2;
             }
-            else if (m_branch1Orientation == BranchOrientation.LeftDown && m_branch2Orientation == BranchOrientation.Down)
+            else if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.Bottom)
             {
                 return m_branch2;
             }
-            else if (m_branch1Orientation == BranchOrientation.Left && m_branch2Orientation == BranchOrientation.Down)
+            else if (m_branch1Orientation == BranchOrientation.Left && m_branch2Orientation == BranchOrientation.Bottom)
             {
                 return m_branch1;
             }
-            else if (m_branch1Orientation == BranchOrientation.RightUp && m_branch2Orientation == BranchOrientation.Right)
+            else if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.Right)
             {
                 return m_branch2;
             }
-            else if (m_branch1Orientation == BranchOrientation.RightUp && m_branch2Orientation == BranchOrientation.Up)
+            else if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.Top)
             {
                 return m_branch1;
             }
-            else if (m_branch1Orientation == BranchOrientation.Right && (m_branch2Orientation == BranchOrientation.Up || m_branch2Orientation == BranchOrientation.LeftUp))
+            else if (m_branch1Orientation == BranchOrientation.Right && (m_branch2Orientation == BranchOrientation.Top || m_branch2Orientation == BranchOrientation.TopLeft))
             {
                 return m_branch1;
             }
-            else if (m_branch1Orientation == BranchOrientation.LeftUp && m_branch2Orientation == BranchOrientation.Up)
+            else if (m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.Top)
             {
                 return m_branch1;
             }
@@ -667,31 +667,31 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// </summary>
         private TubularMemberDesignInfo GetOverlappingBranch()
         {
-            if (m_branch1Orientation == BranchOrientation.LeftDown && m_branch2Orientation == BranchOrientation.Left)
+            if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.Left)
             {
                 return m_branch1;
             }
-            else if (m_branch1Orientation == BranchOrientation.LeftDown && m_branch2Orientation == BranchOrientation.Down)
+            else if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.Bottom)
             {
                 return m_branch1;
             }
-            else if (m_branch1Orientation == BranchOrientation.Left && m_branch2Orientation == BranchOrientation.Down)
+            else if (m_branch1Orientation == BranchOrientation.Left && m_branch2Orientation == BranchOrientation.Bottom)
             {
                 return m_branch2;
             }
-            else if (m_branch1Orientation == BranchOrientation.RightUp && m_branch2Orientation == BranchOrientation.Right)
+            else if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.Right)
             {
                 return m_branch1;
             }
-            else if (m_branch1Orientation == BranchOrientation.RightUp && m_branch2Orientation == BranchOrientation.Up)
+            else if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.Top)
             {
                 return m_branch2;
             }
-            else if (m_branch1Orientation == BranchOrientation.Right && (m_branch2Orientation == BranchOrientation.Up || m_branch2Orientation == BranchOrientation.LeftUp))
+            else if (m_branch1Orientation == BranchOrientation.Right && (m_branch2Orientation == BranchOrientation.Top || m_branch2Orientation == BranchOrientation.TopLeft))
             {
                 return m_branch2;
             }
-            else if (m_branch1Orientation == BranchOrientation.LeftUp && m_branch2Orientation == BranchOrientation.Up)
+            else if (m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.Top)
             {
                 return m_branch2;
             }
@@ -707,31 +707,31 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// </summary>
         private double GetOverlappedBranchAxial(double branch1Axial, double branch2Axial)
         {
-            if (m_branch1Orientation == BranchOrientation.LeftDown && m_branch2Orientation == BranchOrientation.Left)
+            if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.Left)
             {
                 return branch2Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.LeftDown && m_branch2Orientation == BranchOrientation.Down)
+            else if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.Bottom)
             {
                 return branch2Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.Left && m_branch2Orientation == BranchOrientation.Down)
+            else if (m_branch1Orientation == BranchOrientation.Left && m_branch2Orientation == BranchOrientation.Bottom)
             {
                 return branch1Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.RightUp && m_branch2Orientation == BranchOrientation.Right)
+            else if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.Right)
             {
                 return branch2Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.RightUp && m_branch2Orientation == BranchOrientation.Up)
+            else if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.Top)
             {
                 return branch1Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.Right && (m_branch2Orientation == BranchOrientation.Up || m_branch2Orientation == BranchOrientation.LeftUp))
+            else if (m_branch1Orientation == BranchOrientation.Right && (m_branch2Orientation == BranchOrientation.Top || m_branch2Orientation == BranchOrientation.TopLeft))
             {
                 return branch1Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.LeftUp && m_branch2Orientation == BranchOrientation.Up)
+            else if (m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.Top)
             {
                 return branch1Axial;
             }
@@ -747,31 +747,31 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// </summary>
         private double GetOverlappingBranchAxial(double branch1Axial, double branch2Axial)
         {
-            if (m_branch1Orientation == BranchOrientation.LeftDown && m_branch2Orientation == BranchOrientation.Left)
+            if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.Left)
             {
                 return branch1Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.LeftDown && m_branch2Orientation == BranchOrientation.Down)
+            else if (m_branch1Orientation == BranchOrientation.BottomLeft && m_branch2Orientation == BranchOrientation.Bottom)
             {
                 return branch1Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.Left && m_branch2Orientation == BranchOrientation.Down)
+            else if (m_branch1Orientation == BranchOrientation.Left && m_branch2Orientation == BranchOrientation.Bottom)
             {
                 return branch2Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.RightUp && m_branch2Orientation == BranchOrientation.Right)
+            else if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.Right)
             {
                 return branch1Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.RightUp && m_branch2Orientation == BranchOrientation.Up)
+            else if (m_branch1Orientation == BranchOrientation.TopRight && m_branch2Orientation == BranchOrientation.Top)
             {
                 return branch2Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.Right && (m_branch2Orientation == BranchOrientation.Up || m_branch2Orientation == BranchOrientation.LeftUp))
+            else if (m_branch1Orientation == BranchOrientation.Right && (m_branch2Orientation == BranchOrientation.Top || m_branch2Orientation == BranchOrientation.TopLeft))
             {
                 return branch2Axial;
             }
-            else if (m_branch1Orientation == BranchOrientation.LeftUp && m_branch2Orientation == BranchOrientation.Up)
+            else if (m_branch1Orientation == BranchOrientation.TopLeft && m_branch2Orientation == BranchOrientation.Top)
             {
                 return branch2Axial;
             }
@@ -813,7 +813,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         private void ReportInteraction(SimpleFunctionDelegate branch1TrussRatio, SimpleFunctionDelegate branch1TotalRatio, SimpleFunctionDelegate branch2TrussRatio,
                                        SimpleFunctionDelegate branch2TotalRatio, SimpleFunctionDelegate branch1WeldRatio, SimpleFunctionDelegate branch2WeldRatio)
         {
-            m_designer.ReportBegin(EParagraphType.Normal, LanguageReport.Interaction);
+            m_designer.ReportBegin(EParagraphType.Text, LanguageReport.Interaction);
             try
             {
                 if (this.ConsiderMomentConnection(m_branch1MomentLoads))

@@ -250,7 +250,7 @@ namespace AISCTrussConnectionDesign.AISC360.DesignCode
                     {
                         return FilletWeldEffectiveThroatSize(weldSize);
                     }
-                case TrussWeldType.SingleBevel:
+                case TrussWeldType.PartialPenetration:
                     {
                         return PartialPenetrationWeldEffectiveThroatSizeAISCApproach(weldSize, thickness);
                     }
@@ -315,7 +315,7 @@ namespace AISCTrussConnectionDesign.AISC360.DesignCode
                     {
                         return m_specifications.FactoredWeldStrength(Rn);
                     }
-                case TrussWeldType.SingleBevel:
+                case TrussWeldType.PartialPenetration:
                     {
                         // Set to NaN so a skipped assignment would be noticed. The out parameter
                         // always overwrites it before the comparison.
@@ -354,7 +354,7 @@ namespace AISCTrussConnectionDesign.AISC360.DesignCode
                     {
                         return m_specifications.FactoredWeldStress(Fn);
                     }
-                case TrussWeldType.SingleBevel:
+                case TrussWeldType.PartialPenetration:
                     {
                         double preparationLengthForHalfPenetration = double.NaN;
                         CalculatePartialPenetrationAdditionalThroat(weldSize, thickness, out preparationLengthForHalfPenetration);
